@@ -1,0 +1,15 @@
+namespace AC_MiddleTierPublic
+{
+    using MTEnum = MiddletierEnums;
+
+    /// <summary>
+    /// Provide unified interface to Standard IMD Of all Modes.
+    /// </summary>
+    public interface IIMDMode
+    {
+        /// <summary>
+        /// Returns one IMDStatus for the whole setup; per-tone detail comes from IIMDStatus.
+        /// </summary>
+        MTEnum.IMDStatus ConfigureAndValidateSetup();
+    }
+}

@@ -1,0 +1,15 @@
+namespace AC_MiddleTierPublic
+{
+    using System.Drawing;
+    using MTEnum = MiddletierEnums;
+    using RecordType = RecordTypes;
+
+    public interface ILimitLineColor
+    {
+        /// <summary>
+        /// Separate colors for normal and inverted limit-line display.
+        /// </summary>
+        Color LimitLineNormal { get; set; }
+        Color LimitLineInvert { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace AC_MiddleTierPublic
+{
+    /// <summary>
+    /// Search mode for one marker; Tracking repeats the search every sweep.
+    /// </summary>
+    public interface IMarkerSearch
+    {
+        MTEnum.MarkerSearchType SearchType { get; set; }
+        bool Tracking { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace AC_MiddleTierPublic
+{
+    using System;
+    using MTEnum = MiddletierEnums;
+
+    public interface IMeanOpticalPowerResponse : IResponse, IResponseSetting
+    {
+        event EventHandler<OneParamEventArg<float>> ResponsivityChangedEvent;
+        /// <summary>
+        /// Changes are reported through ResponsivityChangedEvent with the float value.
+        /// </summary>
+        float Responsivity { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace AC_MiddleTierPublic
+{
+    using System.Collections.Generic;
+    using MTEnum = MiddletierEnums;
+
+    public interface IMemoryCollection
+    {
+        /// <summary>
+        /// One memory per MemoryTraceEnum key, read-only.
+        /// </summary>
+        IMemory this[MTEnum.MemoryTraceEnum key] { get; }
+        IEnumerator<IMemory> GetEnumerator();
+    }
+}

@@ -1,0 +1,15 @@
+using MTEnum = AC_MiddleTierPublic.MTCoreEnum;
+
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
+{
+    /// <summary>
+    /// Header data read from a kit file without loading the whole kit.
+    /// </summary>
+    public interface ICalKitFileInfo
+    {
+        string Label { get; }
+        string SerialNumber { get; }
+        MTEnum.CalMethod CalMethod{ get; }
+        bool IsSexless { get;  }
+    }
+}

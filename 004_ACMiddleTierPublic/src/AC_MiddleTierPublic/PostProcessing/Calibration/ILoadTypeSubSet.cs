@@ -1,0 +1,13 @@
+using MTEnum = AC_MiddleTierPublic.MTCoreEnum;
+
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
+{
+    /// <summary>
+    /// Load type chosen for one calibration.
+    /// </summary>
+    public interface ILoadTypeSubSet
+    {
+        MTEnum.LoadType LoadType { get; set;}
+        MTEnum.CalNum CalNum { get;}
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace ObneTec
+{
+    /// <summary>
+    /// Voltage driven on one port, with an event raised when it changes.
+    /// </summary>
+    public interface IDrivenPortVolt
+    {
+        float DrivenPortVolt { get; set; }
+        event EventHandler DrivenPortVoltChangeEvent;
+    }
+}

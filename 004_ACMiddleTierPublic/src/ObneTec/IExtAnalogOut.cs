@@ -1,0 +1,28 @@
+using System;
+using ObneTec.Sweep;
+using ObneTec.PostProcessing;
+ 
+namespace ObneTec
+{/*---------------------------------------------------------------------
+ Class Name          : IExtAnalogOut
+ Description         : Provide way to get the fault count data
+ <summary>
+ Member Functions    : None
+ Public Members      : 1) MarkerStimulus : double - Set/Get Marker Stimulus
+ Events              : OneParamEventArg.MarkerStimulusChangeEvent - notifies the user of the marker stimulus change
+ Constructor         : None
+ Modification History: 29Feb2004: Converted to C#.
+ -----------------------------------------------------------------------*/
+    public interface IExtAnalogOut
+    {
+        event System.EventHandler<OneParamEventArg<double>> MarkerStimulusChangeEvent;
+        event System.EventHandler NumberOfDataPointEvent;
+
+        IMarkerCollection MarkerCollection { get; } 
+        double MarkerStimulus { get; set;}
+        /// <summary>
+        /// Read-only; NumberOfDataPointEvent reports changes.
+        /// </summary>
+        int NumberOfDataPointsForExternalAnalogOut { get;}
+    }
+}

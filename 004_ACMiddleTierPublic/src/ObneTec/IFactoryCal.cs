@@ -1,0 +1,17 @@
+using AC_DspTypes;
+using CenterSpace.NMath.Core;
+
+namespace ObneTec
+{
+    /// <summary>
+    /// Wrapper for factory related calibrations
+    /// </summary>
+    public interface IFactoryCal
+    {
+        /// <summary>
+        /// RF and receiver factory cals, reached from one place.
+        /// </summary>
+        IFactoryRFCal RFCal{get;}
+        IFactoryRcvrCalModule RcvrCalModule { get; } 
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+namespace ObneTec
+{
+    /// <summary>
+    /// Receiver cal coefficients, keyed by attenuator step.
+    /// </summary>
+    public interface IFactoryRcvrCalCoeffCollection
+    {
+         /// <summary>
+         /// Returns the coefficients for one attenuator step.
+         /// </summary>
+         IFactoryRcvrCalCoeff this[MTEnum.AttenuationSteps key] { get; }
+
+        /// <summary>
+        /// Walks the coefficients of each attenuator step.
+        /// </summary>
+        IEnumerator<IFactoryRcvrCalCoeff> GetEnumerator();
+
+        /// <summary>
+        /// Number of attenuator steps held.
+        /// </summary>
+        int Count { get; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace ObneTec
+{
+    /// <summary>
+    /// Description of IHarmonic.
+    /// </summary>
+    public interface IHarmonic : IApplication
+    {
+        /// <summary>
+        /// Harmonic number used by this application.
+        /// </summary>
+        int  HarmonicNumber { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using ObneTec.PostProcessing.Calibration;
+
+namespace ObneTec.PostProcessing.Calibration
+{
+    /// <summary>
+    /// Coax kit holding one reference model for each connector sex.
+    /// </summary>
+    public interface ISSSTCoaxRefModelKit : ICalKit
+    {
+        CalKitConst.SSSTConnectorId KitId { get; }
+        ISSSTRefModel MaleModel { get; }
+        ISSSTRefModel FemaleModel { get; }
+        /// <summary>
+        /// Puts the kit coefficients back to their factory values, replacing any user edits.
+        /// </summary>
+        void RestoreFactoryCoef();
+    }
+}

@@ -1,0 +1,13 @@
+using ObneTec.PostProcessing.Calibration;
+
+namespace ObneTec.PostProcessing.Calibration
+{
+    /// <summary>
+    /// Microstrip kit carries one model only, with no male and female pair.
+    /// </summary>
+    public interface ISSSTMicrostripRefModelKit:ICalKit
+    {
+        CalKitConst.SSSTConnectorId KitId { get;  }
+        ISSSTRefModel Model { get; }
+    }
+}

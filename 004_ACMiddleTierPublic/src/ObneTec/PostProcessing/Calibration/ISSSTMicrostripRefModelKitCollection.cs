@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using ObneTec.PostProcessing.Calibration;
+
+namespace ObneTec.PostProcessing.Calibration
+{
+    /// <summary>
+    /// Kits of this collection are looked up by microstrip connector id.
+    /// </summary>
+    public interface ISSSTMicrostripRefModelKitCollection : ICalKitCollection
+    {
+        ISSSTMicrostripRefModelKit this[CalKitConst.SSSTMicrostripConnectorId key] { get; }
+        int Count { get; }
+        IEnumerator<ISSSTMicrostripRefModelKit> GetEnumerator();
+        IDictionary<CalKitConst.SSSTMicrostripConnectorId, ISSSTMicrostripRefModelKit> Kits { get; }
+    }
+}

@@ -1,0 +1,17 @@
+using ObneTec.PostProcessing.Calibration;
+
+namespace ObneTec.PostProcessing.Calibration
+{
+    /// <summary>
+    /// Waveguide kit parameters, including the offset lengths of three shorts.
+    /// </summary>
+    public interface ISSSTWaveGuideKit : ICalKit
+    {
+        CalKitConst.SSSTWaveGuideKitId KitId { get; }
+        double CutOffFreq { get; set; }
+        double Dieletric { get; set; }
+        double Short1OffsetLength { get; set; }
+        double Short2OffsetLength { get; set; }
+        double Short3OffsetLength { get; set; }
+    }
+}

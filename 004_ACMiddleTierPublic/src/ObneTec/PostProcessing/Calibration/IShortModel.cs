@@ -1,0 +1,15 @@
+using ObneTec.PostProcessing.Calibration;
+
+namespace ObneTec.PostProcessing.Calibration
+{
+    /// <summary>
+    /// Short standard model with four inductance coefficients, Inductance0 to Inductance3.
+    /// </summary>
+    public interface IShortModel : ICalModel
+    {
+         double Inductance0 { get; set; }
+         double Inductance1 { get; set; }
+         double Inductance2 { get; set; }
+         double Inductance3 { get; set; }
+    }
+}

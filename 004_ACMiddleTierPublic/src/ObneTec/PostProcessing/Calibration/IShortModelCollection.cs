@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using ObneTec.PostProcessing.Calibration;
+
+namespace ObneTec.PostProcessing.Calibration
+{
+    /// <summary>
+    /// The key is an object, so the accepted key type is set by the implementing class.
+    /// </summary>
+    public interface IShortModelCollection
+    {
+        IShortModel this[object key] { get; set; }
+        IEnumerator<IShortModel> GetEnumerator();
+    }
+}

@@ -1,0 +1,13 @@
+using ObneTec.PostProcessing.Calibration;
+
+namespace ObneTec.PostProcessing.Calibration
+{
+    /// <summary>
+    /// Kit holding one reference model for each connector sex.
+    /// </summary>
+    public interface IW1Kit:ICalKit
+    {
+        IW1RefModel MaleModel { get; }
+        IW1RefModel FemaleModel { get;}
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace ObneTec.Sweep
+{
+    /// <summary>
+    /// Single-frequency mode, taking NumPoints readings at CwFrequency.
+    /// </summary>
+    public interface ICwMode
+    {
+        double CwFrequency { get; set; }
+        int NumPoints { get; set; }
+        bool IsCwOn { get; set; }
+        /// <summary>
+        /// List of frequencies swept while CW mode applies.
+        /// </summary>
+        double[] FrequencyList { get; }
+        double GetFreqStepSize();
+        event EventHandler<ThreeParamEventArgs<double>> CwFrequencyEvent;
+        event EventHandler<ThreeParamEventArgs<int>> CwNumPointsEvent;
+        event EventHandler<ThreeParamEventArgs<bool>> CwModeEvent;
+    }
+}

@@ -1,0 +1,15 @@
+using ObneTec.Power;
+
+namespace ObneTec.Sweep
+{
+    /// <summary>
+    /// Frequency sweep made of the frequency, CW and port power settings.
+    /// </summary>
+    public interface ILinearFrequencySweep : ISweep
+    {
+        double[] FrequencyList { get; }
+        IFrequencySweep Frequency { get; }
+        ICwMode CwMode { get; }
+        IPortPowerCollection PortPowerCollection { get; }
+    }
+}

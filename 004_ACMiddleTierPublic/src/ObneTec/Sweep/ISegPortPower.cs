@@ -1,0 +1,14 @@
+using ObneTec.Power;
+
+namespace ObneTec.Sweep
+{
+    /// <summary>
+    /// Per-port power for one segment; EffectivePower follows from source power and attenuation.
+    /// </summary>
+    public interface ISegPortPower
+    {
+        float SrcPower { get; set; }
+        IAttenuation Attenuation { get; }
+        float EffectivePower { get;}
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace ObneTec.Sweep
+{
+    /// <summary>
+    /// Port powers of one segment, keyed by port number.
+    /// </summary>
+    public interface ISegPortPowerCollection
+    {
+        ISegPortPower this[MTEnum.PortNumberEnum key] { get; }
+        IEnumerator<ISegPortPower> GetEnumerator();
+    }
+}

@@ -1,0 +1,93 @@
+namespace ObneTec
+{
+    public class TestSetConst
+    {
+        /// <summary>
+        /// InitialBand is pinned to 7, the same number as WR10, and the later members count on from
+        /// WR1pt5 = 0 in declaration order, so reordering or inserting a member shifts every value
+        /// after it.
+        /// </summary>
+        public enum TestSetBand { InitialBand = 7, WR1pt5 = 0, WR2pt2, WR3 ,WR5, WR6, WR8, WR10, WR10Ext, WR12, WR12Ext, WR15 };
+        public const float RFDefaultPower = 13f;
+        public const float LODefaultPower = 17f;
+        /// <summary>
+        /// This must match the count of bands from WR1pt5 to WR15, which is 11; update it together
+        /// with the enum.
+        /// </summary>
+        public const int numOfTestSet = 11;
+
+        /// <summary>
+        /// A multiplier of 1 leaves the RF and LO frequencies unscaled.
+        /// </summary>
+        public const int defaultRFMult = 1; 
+        public const int defaultLOMult = 1;
+
+        /// <summary>
+        /// Band limits are in hertz: 5.0e11 is 500 GHz and 7.5e11 is 750 GHz.
+        /// </summary>
+        public const double WR1pt5_BandStart = 5.0e11;
+        public const double WR1pt5_BandStop = 7.5e11;
+        public const int WR1pt5_RFDiv = 30;
+        public const int WR1pt5_LODiv = 28;
+
+
+        public const double WR2pt2_BandStart = 3.25e11;
+        public const double WR2pt2_BandStop = 5.0e11;
+        public const int WR2pt2_RFDiv = 30;
+        public const int WR2pt2_LODiv = 28;
+
+
+        public const double WR3_BandStart = 2.2e11;
+        public const double WR3_BandStop = 3.25e11;
+        public const int WR3_RFDiv = 18;
+        public const int WR3_LODiv = 18;
+
+        public const double WR5_BandStart = 1.4e11;
+        public const double WR5_BandStop = 2.2e11;
+        public const int WR5_RFDiv = 12;
+        public const int WR5_LODiv = 12;
+
+        public const double WR6_BandStart = 1.1e11;
+        public const double WR6_BandStop = 1.7e11;
+        public const int WR6_RFDiv = 12;
+        public const int WR6_LODiv = 10;
+
+        public const double WR8_BandStart = 0.9e11;
+        public const double WR8_BandStop = 1.4e11;
+        public const int WR8_RFDiv = 12;
+        public const int WR8_LODiv = 8;
+
+        public const double WR10_BandStart = 0.75e11;
+        public const double WR10_BandStop = 1.1e11;
+        public const int WR10_RFDiv = 6;
+        public const int WR10_LODiv = 8;
+
+        /// <summary>
+        /// The Ext bands widen the plain ones: WR10Ext starts at 67 GHz instead of 75 GHz with the
+        /// same divider ratios.
+        /// </summary>
+        public const double WR10Ext_BandStart = 0.67e11;
+        public const double WR10Ext_BandStop = 1.1e11;
+        public const int WR10Ext_RFDiv = 6;
+        public const int WR10Ext_LODiv = 8;
+
+        public const double WR12_BandStart = 0.6e11;
+        public const double WR12_BandStop = 0.9e11;
+        public const int WR12_RFDiv = 6;
+        public const int WR12_LODiv = 5;
+
+        /// <summary>
+        /// WR12Ext spans 56 to 94 GHz, wider than WR12's 60 to 90 GHz, and keeps its RF 6 and LO 5
+        /// dividers.
+        /// </summary>
+        public const double WR12Ext_BandStart = 0.56e11;
+        public const double WR12Ext_BandStop = 0.94e11;
+        public const int WR12Ext_RFDiv = 6;
+        public const int WR12Ext_LODiv = 5;
+
+        public const double WR15_BandStart = 0.5e11;
+        public const double WR15_BandStop = 0.75e11;
+        public const int WR15_RFDiv = 4;
+        public const int WR15_LODiv = 5;
+    }
+}

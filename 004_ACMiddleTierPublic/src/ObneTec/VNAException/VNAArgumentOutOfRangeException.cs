@@ -1,0 +1,22 @@
+using System;
+
+namespace ObneTec.VNAException
+{
+    /// <summary>
+    /// The error code is fixed at construction and is read-only.
+    /// </summary>
+    public class VNAArgumentOutOfRangeException : ArgumentOutOfRangeException
+    {
+        public VNAArgumentOutOfRangeException(ExceptionEnum ErrorCode, string message, string paramName) : base(message, paramName)
+        {
+            errorCode = ErrorCode;
+        }
+
+        private ExceptionEnum errorCode;
+        public ExceptionEnum ErrorCode
+        {
+            get { return errorCode; }
+        }
+    }
+
+}

@@ -1,0 +1,13 @@
+using AC_MiddleTierPublic;
+
+namespace BelveBex
+{
+    /// <summary>
+    /// Gives callers a way to read and set the memory slot of a drawing without knowing its
+    /// concrete type.
+    /// </summary>
+    interface IMemoryTraceDrawingClass
+    {
+        MTEnum.MemoryTraceEnum MemoryTraceNum { get; set; }
+    }
+}

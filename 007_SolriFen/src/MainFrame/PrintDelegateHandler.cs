@@ -1,0 +1,7 @@
+namespace SolriFen.MainFrame
+{
+    /// <summary>
+    /// Parameterless callback used to trigger printing.
+    /// </summary>
+    internal delegate void PrintDelegateHandler();
+}

@@ -1,0 +1,12 @@
+namespace SolriFen.MenuComponents.KrakatoaMenus
+{
+    /// <summary>
+    /// Which part a phase offset applies to.
+    /// </summary>
+    internal enum PhaseOffSet
+    {
+        All,
+        Upper,
+        Lower
+    }
+}

@@ -1,0 +1,605 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.MTEnum;
+
+using GUIEnum = SolriFen.AppContext.GUIEnum;
+
+namespace SolriFen.MenuComponents.Menus
+{
+    /// <summary>
+    /// Sliding-load step of the RF calibration wizard: six positions on one test port, each with a
+    /// check mark that tracks the calibrator's completion table.
+    /// </summary>
+    public class RFCalPerformSlidingLoadMenu : BaseRFCalPerform
+    {
+        private SelectionRMenuItem connectorTypeLO;
+        private ToolStripSeparator connectorTypeLOSeparator;
+        private SelectionRMenuItem portXPosition1Func;
+        private ToolStripSeparator portXPositon1FuncSeparator;
+        private SelectionRMenuItem portXPosition2Func;
+        private ToolStripSeparator portXPosition2FuncSeparator;
+        private SelectionRMenuItem portXPosition3Func;
+        private ToolStripSeparator portXPosition3FuncSeparator;
+        private SelectionRMenuItem portXPosition4Func;
+        private ToolStripSeparator portXPosition4FuncSeparator;
+        private SelectionRMenuItem portXPosition5Func;
+        private ToolStripSeparator portXPosition5FuncSeparator;
+        private ToolStripSeparator portXPosition6FuncSeparator;
+        private SelectionRMenuItem portXPosition6Func;
+        private MenuLabel portUse;
+        private ToolStripSeparator portUseSeparator;
+        private AC_MiddleTierPublic.MTEnum.PortNumberEnum SelectedPort
+        {
+            get { return selectedPort; }
+            set { selectedPort = value; }
+        }
+        /// <summary>
+        /// Port1 matches the "----Port 1----" text the designer gives portUse, so the label and the
+        /// port agree before any port is set.
+        /// </summary>
+        private AC_MiddleTierPublic.MTEnum.PortNumberEnum selectedPort =
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1;
+
+        private System.ComponentModel.IContainer components = null;
+
+
+        #region Construction
+
+        public RFCalPerformSlidingLoadMenu()
+            : base() // Call the base Constructor.
+        {
+            InitializeComponent();
+        }
+
+        #endregion
+
+        #region Logic
+
+        /// <summary>
+        /// Only stores the port. The port label, connector type and checks keep their old values
+        /// until updatePortLabel, AssignConnectorType and SetMeasureComplete run.
+        /// </summary>
+        internal void SetSelectedPort(AC_MiddleTierPublic.MTEnum.PortNumberEnum p)
+        {
+            selectedPort = p;
+        }
+
+        protected override void HandleSubClick(BaseRMenuItem item)
+        {
+            string Name = item.Name;
+
+            try
+            {
+                // Each case string must equal the Name set on the item in InitializeComponent;
+                // renaming an item there makes its click fall through this switch and do nothing.
+                switch (Name)
+                {
+                    case "portXPosition1Func":
+                        // The check is cleared before measuring so a position never shows as done
+                        // while it is being remeasured. It comes back only through the
+                        // SetSxxxComplete handlers, so if the measurement throws, the position
+                        // stays unchecked.
+                        portXPosition1Func.ShowChecked = false;
+                        MTCalibrator.MeasureSlidingLoad1(SelectedPort);
+                        break;
+                    case "portXPosition2Func":
+                        portXPosition2Func.ShowChecked = false;
+                        MTCalibrator.MeasureSlidingLoad2(SelectedPort);
+                        break;
+                    case "portXPosition3Func":
+                        portXPosition3Func.ShowChecked = false;
+                        MTCalibrator.MeasureSlidingLoad3(SelectedPort);
+                        break;
+                    case "portXPosition4Func":
+                        portXPosition4Func.ShowChecked = false;
+                        MTCalibrator.MeasureSlidingLoad4(SelectedPort);
+                        break;
+                    case "portXPosition5Func":
+                        portXPosition5Func.ShowChecked = false;
+                        MTCalibrator.MeasureSlidingLoad5(SelectedPort);
+                        break;
+                    case "portXPosition6Func":
+                        portXPosition6Func.ShowChecked = false;
+                        MTCalibrator.MeasureSlidingLoad6(SelectedPort);
+                        break;
+                    case "cancelFunc":
+                        AbortCal();
+                        break;
+                    case "doneFunc":
+                        SetCalComplete();
+                        break;
+                }
+            }
+            catch (Exception xcp)
+            {
+                // Failures are only written to the console; the user sees no message and the check
+                // stays cleared.
+                Console.WriteLine(xcp.Message);
+            }
+            finally
+            {
+                // Runs on success, on a caught exception and on an unmatched name alike, so every
+                // click on this menu ends with SendCommit set.
+                SendCommit = true;
+            }
+        }
+
+
+        protected override void updatePortLabel()
+        {
+            updatePortXLabel();
+        }
+
+
+        /// <summary>
+        /// Reads SelectedPort, so it must run after SetSelectedPort or the connector shown belongs
+        /// to the previous port.
+        /// </summary>
+        protected override void AssignConnectorType()
+        {
+            connectorTypeLO.Selection =
+                GetConnectorString(SelectedPort, CalMethod, LineType);
+        }
+
+
+        protected override void updatePortXLabel()
+        {
+            // A port outside Port1 to Port4 leaves the label showing the previous port.
+            switch (SelectedPort)
+            {
+                case AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1:
+                    portUse.ParamLabel = "----Port 1----";
+                    break;
+                case AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2:
+                    portUse.ParamLabel = "----Port 2----";
+                    break;
+                case AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port3:
+                    portUse.ParamLabel = "----Port 3----";
+                    break;
+                case AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port4:
+                    portUse.ParamLabel = "----Port 4----";
+                    break;
+            }
+        }
+
+
+        /// <summary>
+        /// Only the six sliding-load types change a check; any other type is ignored. The port
+        /// argument is not read, so the check is set whichever port the notification names.
+        /// </summary>
+        protected override void SetSOLXComplete(AC_MiddleTierPublic.MTEnum.CalMeasurementType type, bool done, GUIEnum.GUIPort port)
+        {
+            switch (type)
+            {
+                case CalMeasurementType.SlidingLoad1:
+                    portXPosition1Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad2:
+                    portXPosition2Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad3:
+                    portXPosition3Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad4:
+                    portXPosition4Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad5:
+                    portXPosition5Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad6:
+                    portXPosition6Func.ShowChecked = done;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Same mapping as SetSOLXComplete, used for the SSLT method.
+        /// </summary>
+        protected override void SetSSLTComplete(AC_MiddleTierPublic.MTEnum.CalMeasurementType type, bool done, GUIEnum.GUIPort port)
+        {
+            switch (type)
+            {
+                case CalMeasurementType.SlidingLoad1:
+                    portXPosition1Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad2:
+                    portXPosition2Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad3:
+                    portXPosition3Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad4:
+                    portXPosition4Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad5:
+                    portXPosition5Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad6:
+                    portXPosition6Func.ShowChecked = done;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Same mapping as SetSOLXComplete, used for the SSST method.
+        /// </summary>
+        protected override void SetSSSTComplete(AC_MiddleTierPublic.MTEnum.CalMeasurementType type, bool done, GUIEnum.GUIPort port)
+        {
+            switch (type)
+            {
+                case CalMeasurementType.SlidingLoad1:
+                    portXPosition1Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad2:
+                    portXPosition2Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad3:
+                    portXPosition3Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad4:
+                    portXPosition4Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad5:
+                    portXPosition5Func.ShowChecked = done;
+                    break;
+                case CalMeasurementType.SlidingLoad6:
+                    portXPosition6Func.ShowChecked = done;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds all six checks from the calibrator's table for the selected port, so it is the
+        /// way to refresh the menu after the port changes. Each lookup uses the dictionary indexer,
+        /// which throws if any of the six sliding-load types is absent from the table.
+        /// </summary>
+        protected override void SetMeasureComplete()
+        {
+            CalPort activePort = SelectedPort;
+            IDictionary<CalMeasurementType,
+                    ICalMeasurementCollection> measureComplete =
+                    AC_MiddleTier.Instance.MTCalibrator.MeasurementsCompletedTable;
+
+            #region SlidingLoad1
+            ICalMeasurementCollection mc;
+            mc = measureComplete[CalMeasurementType.SlidingLoad1];
+            portXPosition1Func.ShowChecked =
+                    mc.Measurement[activePort].IsDone;
+            #endregion
+            #region SlidingLoad2
+            mc = measureComplete[CalMeasurementType.SlidingLoad2];
+            portXPosition2Func.ShowChecked =
+                    mc.Measurement[activePort].IsDone;
+            #endregion
+            #region SlidingLoad3
+            mc = measureComplete[CalMeasurementType.SlidingLoad3];
+            portXPosition3Func.ShowChecked =
+                    mc.Measurement[activePort].IsDone;
+            #endregion
+            #region SlidingLoad4
+            mc = measureComplete[CalMeasurementType.SlidingLoad4];
+            portXPosition4Func.ShowChecked =
+                    mc.Measurement[activePort].IsDone;
+            #endregion
+            #region SlidingLoad5
+            mc = measureComplete[CalMeasurementType.SlidingLoad5];
+            portXPosition5Func.ShowChecked =
+                    mc.Measurement[activePort].IsDone;
+            #endregion
+            #region SlidingLoad6
+            mc = measureComplete[CalMeasurementType.SlidingLoad6];
+            portXPosition6Func.ShowChecked =
+                    mc.Measurement[activePort].IsDone;
+            #endregion
+        }
+
+        #endregion
+
+        #region Dispose
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            // components is only disposed when disposing is true and it has been created; the base
+            // class disposes the rest.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion
+
+        #region Windows Generated Layout
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.connectorTypeLO = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.connectorTypeLOSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.portXPosition1Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPositon1FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.portXPosition2Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition2FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.portXPosition3Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition3FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.portXPosition4Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition4FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.portXPosition5Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition5FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.portXPosition6FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.portXPosition6Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portUse = new SolriFen.MenuComponents.Menus.MenuLabel();
+            this.portUseSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.rMenuStrip.SuspendLayout();
+            this.scrollablePanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // deviceConnectionNoteGrpBox
+            // 
+            this.deviceConnectionNoteGrpBox.Location = new System.Drawing.Point(0, 499);
+            this.deviceConnectionNoteGrpBox.Size = new System.Drawing.Size(182, 112);
+            // 
+            // menuTitleStrip
+            // 
+            this.menuTitleStrip.MenuTitle = "Sliding Loads";
+            this.menuTitleStrip.Size = new System.Drawing.Size(198, 41);
+            // 
+            // rMenuStrip
+            // 
+            this.rMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.portUse,
+            this.portUseSeparator,
+            this.connectorTypeLO,
+            this.connectorTypeLOSeparator,
+            this.portXPosition1Func,
+            this.portXPositon1FuncSeparator,
+            this.portXPosition2Func,
+            this.portXPosition2FuncSeparator,
+            this.portXPosition3Func,
+            this.portXPosition3FuncSeparator,
+            this.portXPosition4Func,
+            this.portXPosition4FuncSeparator,
+            this.portXPosition5Func,
+            this.portXPosition5FuncSeparator,
+            this.portXPosition6Func,
+            this.portXPosition6FuncSeparator});
+            this.rMenuStrip.Size = new System.Drawing.Size(182, 499);
+            // 
+            // menuReturnStrip1
+            // 
+            this.menuReturnStrip1.Size = new System.Drawing.Size(198, 32);
+            // 
+            // scrollablePanel1
+            // 
+            this.scrollablePanel1.Size = new System.Drawing.Size(198, 574);
+            // 
+            // connectorTypeLO
+            // 
+            this.connectorTypeLO.ActiveItem = false;
+            this.connectorTypeLO.AutoSize = false;
+            this.connectorTypeLO.Enabled = false;
+            this.connectorTypeLO.HasAssociatedTable = false;
+            this.connectorTypeLO.Name = "connectorTypeLO";
+            this.connectorTypeLO.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.connectorTypeLO.ParamLabel = "Connector Type";
+            this.connectorTypeLO.RadioGroupName = null;
+            this.connectorTypeLO.RadioSelected = false;
+            this.connectorTypeLO.Rollover = false;
+            this.connectorTypeLO.Selection = "SMA (F)";
+            this.connectorTypeLO.ShowChecked = false;
+            this.connectorTypeLO.ShowHasSubMenu = false;
+            this.connectorTypeLO.ShowRadio = true;
+            this.connectorTypeLO.Size = new System.Drawing.Size(198, 58);
+            this.connectorTypeLO.SubMenuName = null;
+            this.connectorTypeLO.TableName = null;
+            this.connectorTypeLO.Text = "Connector Type";
+            this.connectorTypeLO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // connectorTypeLOSeparator
+            // 
+            this.connectorTypeLOSeparator.Name = "connectorTypeLOSeparator";
+            this.connectorTypeLOSeparator.Size = new System.Drawing.Size(180, 6);
+            // 
+            // portXPosition1Func
+            // 
+            this.portXPosition1Func.ActiveItem = false;
+            this.portXPosition1Func.AutoSize = false;
+            this.portXPosition1Func.HasAssociatedTable = false;
+            this.portXPosition1Func.Name = "portXPosition1Func";
+            this.portXPosition1Func.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.portXPosition1Func.ParamLabel = "Sliding Load";
+            this.portXPosition1Func.RadioGroupName = null;
+            this.portXPosition1Func.RadioSelected = false;
+            this.portXPosition1Func.Rollover = false;
+            this.portXPosition1Func.Selection = "Position 1";
+            this.portXPosition1Func.ShowChecked = false;
+            this.portXPosition1Func.ShowHasSubMenu = false;
+            this.portXPosition1Func.ShowRadio = true;
+            this.portXPosition1Func.Size = new System.Drawing.Size(198, 58);
+            this.portXPosition1Func.SubMenuName = null;
+            this.portXPosition1Func.TableName = null;
+            this.portXPosition1Func.Text = "Sliding Load";
+            this.portXPosition1Func.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // portXPositon1FuncSeparator
+            // 
+            this.portXPositon1FuncSeparator.Name = "portXPositon1FuncSeparator";
+            this.portXPositon1FuncSeparator.Size = new System.Drawing.Size(180, 6);
+            // 
+            // portXPosition2Func
+            // 
+            this.portXPosition2Func.ActiveItem = false;
+            this.portXPosition2Func.AutoSize = false;
+            this.portXPosition2Func.HasAssociatedTable = false;
+            this.portXPosition2Func.Name = "portXPosition2Func";
+            this.portXPosition2Func.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.portXPosition2Func.ParamLabel = "Sliding Load";
+            this.portXPosition2Func.RadioGroupName = null;
+            this.portXPosition2Func.RadioSelected = false;
+            this.portXPosition2Func.Rollover = false;
+            this.portXPosition2Func.Selection = "Position2";
+            this.portXPosition2Func.ShowChecked = false;
+            this.portXPosition2Func.ShowHasSubMenu = false;
+            this.portXPosition2Func.ShowRadio = true;
+            this.portXPosition2Func.Size = new System.Drawing.Size(198, 58);
+            this.portXPosition2Func.SubMenuName = null;
+            this.portXPosition2Func.TableName = null;
+            this.portXPosition2Func.Text = "Sliding Load";
+            this.portXPosition2Func.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // portXPosition2FuncSeparator
+            // 
+            this.portXPosition2FuncSeparator.Name = "portXPosition2FuncSeparator";
+            this.portXPosition2FuncSeparator.Size = new System.Drawing.Size(180, 6);
+            // 
+            // portXPosition3Func
+            // 
+            this.portXPosition3Func.ActiveItem = false;
+            this.portXPosition3Func.AutoSize = false;
+            this.portXPosition3Func.HasAssociatedTable = false;
+            this.portXPosition3Func.Name = "portXPosition3Func";
+            this.portXPosition3Func.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.portXPosition3Func.ParamLabel = "Sliding Load";
+            this.portXPosition3Func.RadioGroupName = null;
+            this.portXPosition3Func.RadioSelected = false;
+            this.portXPosition3Func.Rollover = false;
+            this.portXPosition3Func.Selection = "Position 3";
+            this.portXPosition3Func.ShowChecked = false;
+            this.portXPosition3Func.ShowHasSubMenu = false;
+            this.portXPosition3Func.ShowRadio = true;
+            this.portXPosition3Func.Size = new System.Drawing.Size(198, 58);
+            this.portXPosition3Func.SubMenuName = null;
+            this.portXPosition3Func.TableName = null;
+            this.portXPosition3Func.Text = "Sliding Load";
+            this.portXPosition3Func.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // portXPosition3FuncSeparator
+            // 
+            this.portXPosition3FuncSeparator.Name = "portXPosition3FuncSeparator";
+            this.portXPosition3FuncSeparator.Size = new System.Drawing.Size(180, 6);
+            // 
+            // portXPosition4Func
+            // 
+            this.portXPosition4Func.ActiveItem = false;
+            this.portXPosition4Func.AutoSize = false;
+            this.portXPosition4Func.HasAssociatedTable = false;
+            this.portXPosition4Func.Name = "portXPosition4Func";
+            this.portXPosition4Func.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.portXPosition4Func.ParamLabel = "Sliding Load";
+            this.portXPosition4Func.RadioGroupName = null;
+            this.portXPosition4Func.RadioSelected = false;
+            this.portXPosition4Func.Rollover = false;
+            this.portXPosition4Func.Selection = "Position 4";
+            this.portXPosition4Func.ShowChecked = false;
+            this.portXPosition4Func.ShowHasSubMenu = false;
+            this.portXPosition4Func.ShowRadio = true;
+            this.portXPosition4Func.Size = new System.Drawing.Size(198, 58);
+            this.portXPosition4Func.SubMenuName = null;
+            this.portXPosition4Func.TableName = null;
+            this.portXPosition4Func.Text = "Sliding Load";
+            this.portXPosition4Func.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // portXPosition4FuncSeparator
+            // 
+            this.portXPosition4FuncSeparator.Name = "portXPosition4FuncSeparator";
+            this.portXPosition4FuncSeparator.Size = new System.Drawing.Size(180, 6);
+            // 
+            // portXPosition5Func
+            // 
+            this.portXPosition5Func.ActiveItem = false;
+            this.portXPosition5Func.AutoSize = false;
+            this.portXPosition5Func.HasAssociatedTable = false;
+            this.portXPosition5Func.Name = "portXPosition5Func";
+            this.portXPosition5Func.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.portXPosition5Func.ParamLabel = "Sliding Load";
+            this.portXPosition5Func.RadioGroupName = null;
+            this.portXPosition5Func.RadioSelected = false;
+            this.portXPosition5Func.Rollover = false;
+            this.portXPosition5Func.Selection = "Position 5";
+            this.portXPosition5Func.ShowChecked = false;
+            this.portXPosition5Func.ShowHasSubMenu = false;
+            this.portXPosition5Func.ShowRadio = true;
+            this.portXPosition5Func.Size = new System.Drawing.Size(198, 58);
+            this.portXPosition5Func.SubMenuName = null;
+            this.portXPosition5Func.TableName = null;
+            this.portXPosition5Func.Text = "Sliding Load";
+            this.portXPosition5Func.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // portXPosition5FuncSeparator
+            // 
+            this.portXPosition5FuncSeparator.Name = "portXPosition5FuncSeparator";
+            this.portXPosition5FuncSeparator.Size = new System.Drawing.Size(180, 6);
+            // 
+            // portXPosition6FuncSeparator
+            // 
+            this.portXPosition6FuncSeparator.Name = "portXPosition6FuncSeparator";
+            this.portXPosition6FuncSeparator.Size = new System.Drawing.Size(180, 6);
+            // 
+            // portXPosition6Func
+            // 
+            this.portXPosition6Func.ActiveItem = false;
+            this.portXPosition6Func.AutoSize = false;
+            this.portXPosition6Func.HasAssociatedTable = false;
+            this.portXPosition6Func.Name = "portXPosition6Func";
+            this.portXPosition6Func.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.portXPosition6Func.ParamLabel = "Sliding Load";
+            this.portXPosition6Func.RadioGroupName = null;
+            this.portXPosition6Func.RadioSelected = false;
+            this.portXPosition6Func.Rollover = false;
+            this.portXPosition6Func.Selection = "Position 6";
+            this.portXPosition6Func.ShowChecked = false;
+            this.portXPosition6Func.ShowHasSubMenu = false;
+            this.portXPosition6Func.ShowRadio = true;
+            this.portXPosition6Func.Size = new System.Drawing.Size(198, 58);
+            this.portXPosition6Func.SubMenuName = null;
+            this.portXPosition6Func.TableName = null;
+            this.portXPosition6Func.Text = "Sliding Load";
+            this.portXPosition6Func.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // portUse
+            // 
+            this.portUse.AutoSize = false;
+            this.portUse.Font = new System.Drawing.Font("Tahoma", 12F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.portUse.ForeColor = System.Drawing.Color.Blue;
+            this.portUse.Name = "portUse";
+            this.portUse.ParamLabel = "----Port 1----";
+            this.portUse.Size = new System.Drawing.Size(196, 19);
+            this.portUse.Text = "----Port 1----";
+            // 
+            // portUseSeparator
+            // 
+            this.portUseSeparator.Name = "portUseSeparator";
+            this.portUseSeparator.Size = new System.Drawing.Size(180, 6);
+            // 
+            // RFCalPerformSlidingLoadMenu
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.MenuName = "RFCalPerformSlidingLoadMenu";
+            this.Name = "RFCalPerformSlidingLoadMenu";
+            this.Size = new System.Drawing.Size(200, 650);
+            this.Title = "Sliding Loads";
+            this.rMenuStrip.ResumeLayout(false);
+            this.scrollablePanel1.ResumeLayout(false);
+            this.scrollablePanel1.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+
+
+    }
+}

@@ -1,0 +1,361 @@
+using System;
+
+namespace SolriFen.MenuComponents.Menus
+{
+    partial class RippleLimitMenu
+    {
+        private System.ComponentModel.IContainer components = null;
+
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RippleLimitMenu));
+            this.formatSubSelSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.formatSubSel = new SolriFen.MenuComponents.MenuItems.SelectionRMenuItem();
+            this.limitTestTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.limitTestTOSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.limitFailSignTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.limitFailSignTOSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.perSystemGroupSeparator = new SolriFen.MenuComponents.MenuItems.GroupSeparator();
+            this.limitLineTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.limitLineTOSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.editLimitLineSub = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.editLimitLineSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.perTraceGroupSeparator = new SolriFen.MenuComponents.MenuItems.GroupSeparator();
+            this.limitFailExternalOutputTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.limitFailExternalOutputTOSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.extOutputLimitFailTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.extOutputLimitFailTOSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.limitFailSignSizeTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.limitSignFailSizeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.rMenuStrip.SuspendLayout();
+            this.scrollablePanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuTitleStrip
+            // 
+            this.menuTitleStrip.MenuTitle = "Ripple Line";
+            this.menuTitleStrip.Size = new System.Drawing.Size(263, 41);
+            // 
+            // rMenuStrip
+            // 
+            this.rMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.formatSubSel,
+            this.formatSubSelSeparator,
+            this.limitTestTO,
+            this.limitTestTOSeparator,
+            this.limitFailSignTO,
+            this.limitFailSignTOSeparator,
+            this.limitFailSignSizeTO,
+            this.limitSignFailSizeTOSeparator,
+            this.perSystemGroupSeparator,
+            this.limitLineTO,
+            this.limitLineTOSeparator,
+            this.editLimitLineSub,
+            this.editLimitLineSeparator,
+            this.perTraceGroupSeparator,
+            this.limitFailExternalOutputTO,
+            this.limitFailExternalOutputTOSeparator,
+            this.extOutputLimitFailTO,
+            this.extOutputLimitFailTOSeparator});
+            this.rMenuStrip.Size = new System.Drawing.Size(263, 483);
+            // 
+            // menuReturnStrip1
+            // 
+            this.menuReturnStrip1.Size = new System.Drawing.Size(263, 32);
+            // 
+            // scrollablePanel1
+            // 
+            this.scrollablePanel1.Size = new System.Drawing.Size(263, 758);
+            // 
+            // limitTestTO
+            // 
+            this.limitTestTO.ActiveItem = false;
+            this.limitTestTO.AutoSize = false;
+            this.limitTestTO.HasAssociatedTable = false;
+            this.limitTestTO.Name = "limitTestTO";
+            this.limitTestTO.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.limitTestTO.ParamLabel = "Ripple Test";
+            this.limitTestTO.RadioGroupName = null;
+            this.limitTestTO.RadioSelected = false;
+            this.limitTestTO.Rollover = false;
+            this.limitTestTO.ShowChecked = false;
+            this.limitTestTO.ShowHasSubMenu = false;
+            this.limitTestTO.ShowRadio = true;
+            this.limitTestTO.Size = new System.Drawing.Size(198, 58);
+            this.limitTestTO.SubMenuName = null;
+            this.limitTestTO.TableName = null;
+            this.limitTestTO.Text = "Limit Test";
+            this.limitTestTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            this.limitTestTO.ToggleSel1 = "OFF";
+            this.limitTestTO.ToggleSel2 = "ON";
+            this.limitTestTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.limitTestTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
+            this.limitTestTO.ToolTipText = "Turn ripple limit testing on/off -- this is per system";
+            this.limitTestTO.Click += new System.EventHandler(this.limitTestTO_Click);
+            // 
+            // limitTestTOSeparator
+            // 
+            this.limitTestTOSeparator.Name = "limitTestTOSeparator";
+            this.limitTestTOSeparator.Size = new System.Drawing.Size(261, 6);
+            // 
+            // limitFailSignTO
+            // 
+            this.limitFailSignTO.ActiveItem = false;
+            this.limitFailSignTO.AutoSize = false;
+            this.limitFailSignTO.HasAssociatedTable = false;
+            this.limitFailSignTO.Name = "limitFailSignTO";
+            this.limitFailSignTO.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.limitFailSignTO.ParamLabel = "Test Result Sign";
+            this.limitFailSignTO.RadioGroupName = null;
+            this.limitFailSignTO.RadioSelected = false;
+            this.limitFailSignTO.Rollover = false;
+            this.limitFailSignTO.ShowChecked = false;
+            this.limitFailSignTO.ShowHasSubMenu = false;
+            this.limitFailSignTO.ShowRadio = true;
+            this.limitFailSignTO.Size = new System.Drawing.Size(198, 58);
+            this.limitFailSignTO.SubMenuName = null;
+            this.limitFailSignTO.TableName = null;
+            this.limitFailSignTO.Text = "Test Result Sign";
+            this.limitFailSignTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            this.limitFailSignTO.ToggleSel1 = "OFF";
+            this.limitFailSignTO.ToggleSel2 = "ON";
+            this.limitFailSignTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.limitFailSignTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
+            this.limitFailSignTO.ToolTipText = "Turn ripple limit fail sign on/off -- this is per system.";
+            this.limitFailSignTO.Click += new System.EventHandler(this.limitFailSignTO_Click);
+            // 
+            // limitFailSignTOSeparator
+            // 
+            this.limitFailSignTOSeparator.Name = "limitFailSignTOSeparator";
+            this.limitFailSignTOSeparator.Size = new System.Drawing.Size(261, 6);
+            // 
+            // perSystemGroupSeparator
+            // 
+            this.perSystemGroupSeparator.LineColor = System.Drawing.Color.DarkBlue;
+            this.perSystemGroupSeparator.Name = "perSystemGroupSeparator";
+            this.perSystemGroupSeparator.Size = new System.Drawing.Size(261, 6);
+            // 
+            // limitLineTO
+            // 
+            this.limitLineTO.ActiveItem = false;
+            this.limitLineTO.AutoSize = false;
+            this.limitLineTO.HasAssociatedTable = false;
+            this.limitLineTO.Name = "limitLineTO";
+            this.limitLineTO.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.limitLineTO.ParamLabel = "Ripple Limit Line";
+            this.limitLineTO.RadioGroupName = null;
+            this.limitLineTO.RadioSelected = false;
+            this.limitLineTO.Rollover = false;
+            this.limitLineTO.ShowChecked = false;
+            this.limitLineTO.ShowHasSubMenu = false;
+            this.limitLineTO.ShowRadio = true;
+            this.limitLineTO.Size = new System.Drawing.Size(198, 58);
+            this.limitLineTO.SubMenuName = null;
+            this.limitLineTO.TableName = null;
+            this.limitLineTO.Text = "Ripple Limit Line";
+            this.limitLineTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            this.limitLineTO.ToggleSel1 = "OFF";
+            this.limitLineTO.ToggleSel2 = "ON";
+            this.limitLineTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.limitLineTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
+            this.limitLineTO.ToolTipText = "Turn ripple limit line on/off for active trace.";
+            this.limitLineTO.Click += new System.EventHandler(this.limitLineTO_Click);
+            // 
+            // limitLineTOSeparator
+            // 
+            this.limitLineTOSeparator.Name = "limitLineTOSeparator";
+            this.limitLineTOSeparator.Size = new System.Drawing.Size(261, 6);
+            // 
+            // editLimitLineSub
+            // 
+            this.editLimitLineSub.ActiveItem = false;
+            this.editLimitLineSub.AutoSize = false;
+            this.editLimitLineSub.HasAssociatedTable = false;
+            this.editLimitLineSub.Name = "editRippleLimitSub";
+            this.editLimitLineSub.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.editLimitLineSub.ParamLabel = "Edit Ripple Limit";
+            this.editLimitLineSub.RadioGroupName = null;
+            this.editLimitLineSub.RadioSelected = false;
+            this.editLimitLineSub.Rollover = false;
+            this.editLimitLineSub.ShowChecked = false;
+            this.editLimitLineSub.ShowHasSubMenu = true;
+            this.editLimitLineSub.ShowRadio = true;
+            this.editLimitLineSub.Size = new System.Drawing.Size(198, 58);
+            this.editLimitLineSub.SubMenuName = "EditRippleLimitMenu";
+            this.editLimitLineSub.TableName = null;
+            this.editLimitLineSub.Text = "Edit Ripple Limit";
+            this.editLimitLineSub.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // editLimitLineSeparator
+            // 
+            this.editLimitLineSeparator.Name = "editLimitLineSeparator";
+            this.editLimitLineSeparator.Size = new System.Drawing.Size(261, 6);
+            // 
+            // perTraceGroupSeparator
+            // 
+            this.perTraceGroupSeparator.LineColor = System.Drawing.Color.DarkBlue;
+            this.perTraceGroupSeparator.Name = "perTraceGroupSeparator";
+            this.perTraceGroupSeparator.Size = new System.Drawing.Size(261, 6);
+            // 
+            // limitFailExternalOutputTO
+            // 
+            this.limitFailExternalOutputTO.ActiveItem = false;
+            this.limitFailExternalOutputTO.AutoSize = false;
+            this.limitFailExternalOutputTO.HasAssociatedTable = false;
+            this.limitFailExternalOutputTO.Name = "limitFailExternalOutputTO";
+            this.limitFailExternalOutputTO.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.limitFailExternalOutputTO.ParamLabel = "Limit Fail Signal";
+            this.limitFailExternalOutputTO.RadioGroupName = null;
+            this.limitFailExternalOutputTO.RadioSelected = false;
+            this.limitFailExternalOutputTO.Rollover = false;
+            this.limitFailExternalOutputTO.ShowChecked = false;
+            this.limitFailExternalOutputTO.ShowHasSubMenu = false;
+            this.limitFailExternalOutputTO.ShowRadio = true;
+            this.limitFailExternalOutputTO.Size = new System.Drawing.Size(198, 58);
+            this.limitFailExternalOutputTO.SubMenuName = null;
+            this.limitFailExternalOutputTO.TableName = null;
+            this.limitFailExternalOutputTO.Text = "Limit Fail Signal";
+            this.limitFailExternalOutputTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            this.limitFailExternalOutputTO.ToggleSel1 = "Low";
+            this.limitFailExternalOutputTO.ToggleSel2 = "High";
+            this.limitFailExternalOutputTO.ToggleType = SolriFen.GUIEnum.ToggleType.HighLow;
+            this.limitFailExternalOutputTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
+            this.limitFailExternalOutputTO.Click += new System.EventHandler(this.limitFailExternalOutputTO_Click);
+            // 
+            // limitFailExternalOutputTOSeparator
+            // 
+            this.limitFailExternalOutputTOSeparator.Name = "limitFailExternalOutputTOSeparator";
+            this.limitFailExternalOutputTOSeparator.Size = new System.Drawing.Size(261, 6);
+            // 
+            // extOutputLimitFailTO
+            // 
+            this.extOutputLimitFailTO.ActiveItem = false;
+            this.extOutputLimitFailTO.AutoSize = false;
+            this.extOutputLimitFailTO.HasAssociatedTable = false;
+            this.extOutputLimitFailTO.Name = "extOutputLimitFailTO";
+            this.extOutputLimitFailTO.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.extOutputLimitFailTO.ParamLabel = "Limit Ext. Output";
+            this.extOutputLimitFailTO.RadioGroupName = null;
+            this.extOutputLimitFailTO.RadioSelected = false;
+            this.extOutputLimitFailTO.Rollover = false;
+            this.extOutputLimitFailTO.ShowChecked = false;
+            this.extOutputLimitFailTO.ShowHasSubMenu = false;
+            this.extOutputLimitFailTO.ShowRadio = true;
+            this.extOutputLimitFailTO.Size = new System.Drawing.Size(198, 58);
+            this.extOutputLimitFailTO.SubMenuName = null;
+            this.extOutputLimitFailTO.TableName = null;
+            this.extOutputLimitFailTO.Text = "Limit Ext. Output";
+            this.extOutputLimitFailTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            this.extOutputLimitFailTO.ToggleSel1 = "OFF";
+            this.extOutputLimitFailTO.ToggleSel2 = "ON";
+            this.extOutputLimitFailTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.extOutputLimitFailTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
+            this.extOutputLimitFailTO.Click += new System.EventHandler(this.extOutputLimitFailTO_Click);
+            // 
+            // extOutputLimitFailTOSeparator
+            // 
+            this.extOutputLimitFailTOSeparator.Name = "extOutputLimitFailTOSeparator";
+            this.extOutputLimitFailTOSeparator.Size = new System.Drawing.Size(261, 6);
+            // 
+            // limitFailSignSizeTO
+            // 
+            this.limitFailSignSizeTO.ActiveItem = false;
+            this.limitFailSignSizeTO.AutoSize = false;
+            this.limitFailSignSizeTO.HasAssociatedTable = false;
+            this.limitFailSignSizeTO.Name = "limitFailSignSizeTO";
+            this.limitFailSignSizeTO.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.limitFailSignSizeTO.ParamLabel = "Fail Sign Size";
+            this.limitFailSignSizeTO.RadioGroupName = null;
+            this.limitFailSignSizeTO.RadioSelected = false;
+            this.limitFailSignSizeTO.Rollover = false;
+            this.limitFailSignSizeTO.ShowChecked = false;
+            this.limitFailSignSizeTO.ShowHasSubMenu = false;
+            this.limitFailSignSizeTO.ShowRadio = true;
+            this.limitFailSignSizeTO.Size = new System.Drawing.Size(198, 58);
+            this.limitFailSignSizeTO.SubMenuName = null;
+            this.limitFailSignSizeTO.TableName = null;
+            this.limitFailSignSizeTO.Text = "Fail Sign Size";
+            this.limitFailSignSizeTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            this.limitFailSignSizeTO.ToggleSel1 = "Normal";
+            this.limitFailSignSizeTO.ToggleSel2 = "Large";
+            this.limitFailSignSizeTO.ToggleType = SolriFen.GUIEnum.ToggleType.HighLow;
+            this.limitFailSignSizeTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
+            this.limitFailSignSizeTO.Visible = false;
+            // 
+            // limitSignFailSizeTOSeparator
+            // 
+            this.limitSignFailSizeTOSeparator.Name = "limitSignFailSizeTOSeparator";
+            this.limitSignFailSizeTOSeparator.Size = new System.Drawing.Size(261, 6);
+            this.limitSignFailSizeTOSeparator.Visible = false;
+            // 
+            // formatSubSel
+            // 
+            this.formatSubSel.ActiveItem = true;
+            resources.ApplyResources(this.formatSubSel, "formatSubSel");
+            this.formatSubSel.HasAssociatedTable = false;
+            this.formatSubSel.Name = "formatSubSel";
+            this.formatSubSel.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.formatSubSel.ParamLabel = "Ripple Value";
+            this.formatSubSel.RadioGroupName = null;
+            this.formatSubSel.RadioSelected = false;
+            this.formatSubSel.Rollover = false;
+            this.formatSubSel.Selection = "Off";
+            this.formatSubSel.ShowChecked = false;
+            this.formatSubSel.ShowHasSubMenu = true;
+            this.formatSubSel.ShowRadio = true;
+            this.formatSubSel.SubMenuName = "RippleValueMenu";
+            this.formatSubSel.TableName = null;
+            this.formatSubSel.ToolTipText = "Turn ripple limit value on/off for active trace.";
+            this.formatSubSel.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // formatSubSelSeparator
+            // 
+            this.formatSubSelSeparator.Name = "formatSubSelSeparator";
+            resources.ApplyResources(this.formatSubSelSeparator, "formatSubSelSeparator");
+            // 
+            // RippleLimitMenu
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
+            this.Margin = new System.Windows.Forms.Padding(5, 5, 5, 5);
+            this.MenuName = "LimitMenu";
+            this.Name = "RippleLimitMenu";
+            this.Padding = new System.Windows.Forms.Padding(0, 0, 4, 0);
+            this.Size = new System.Drawing.Size(267, 834);
+            this.Title = "Ripple Line";
+            this.rMenuStrip.ResumeLayout(false);
+            this.scrollablePanel1.ResumeLayout(false);
+            this.scrollablePanel1.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        private SolriFen.MenuComponents.MenuItems.SelectionRMenuItem formatSubSel;
+        private System.Windows.Forms.ToolStripSeparator formatSubSelSeparator;
+        private SolriFen.MenuComponents.MenuItems.ToggleRMenuItem limitTestTO;
+        private System.Windows.Forms.ToolStripSeparator limitTestTOSeparator;
+        private SolriFen.MenuComponents.MenuItems.ToggleRMenuItem limitFailSignTO;
+        private System.Windows.Forms.ToolStripSeparator limitFailSignTOSeparator;
+        private SolriFen.MenuComponents.MenuItems.GroupSeparator perSystemGroupSeparator;
+        private SolriFen.MenuComponents.MenuItems.ToggleRMenuItem limitLineTO;
+        private System.Windows.Forms.ToolStripSeparator limitLineTOSeparator;
+        private SolriFen.MenuComponents.MenuItems.SubRMenuItem editLimitLineSub;
+        private System.Windows.Forms.ToolStripSeparator editLimitLineSeparator;
+        private SolriFen.MenuComponents.MenuItems.GroupSeparator perTraceGroupSeparator;
+        private SolriFen.MenuComponents.MenuItems.ToggleRMenuItem limitFailExternalOutputTO;
+        private System.Windows.Forms.ToolStripSeparator limitFailExternalOutputTOSeparator;
+        private SolriFen.MenuComponents.MenuItems.ToggleRMenuItem extOutputLimitFailTO;
+        private System.Windows.Forms.ToolStripSeparator extOutputLimitFailTOSeparator;
+        private SolriFen.MenuComponents.MenuItems.ToggleRMenuItem limitFailSignSizeTO;
+        private System.Windows.Forms.ToolStripSeparator limitSignFailSizeTOSeparator;
+    }
+}

@@ -1,0 +1,516 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.ComponentModel;
+using AC_MiddleTierPublic;
+
+namespace SolriFen.MenuComponents.VectorStarMenus
+{
+    /// <summary>
+    /// Touch menu for the hold mode. The first three items form the "HoldSelection" radio group for
+    /// the active channel. The others are one-shot actions, and on the compact model only the radio
+    /// items and the hold-conditions submenu stay visible.
+    /// </summary>
+    public class HoldFunctionsMenuVectorStar : BaseMenuControl
+    {
+        private System.Windows.Forms.ToolStripSeparator holdConditionsSubSeparator;
+        private SolriFen.SubRMenuItem holdConditionsSub;
+        private SolriFen.GroupSeparator allChannelGrpSeparator;
+        private System.Windows.Forms.ToolStripSeparator restartAllChanFuncSeparator;
+        private System.Windows.Forms.ToolStripSeparator singleSweepHoldAllChanFuncSeparator;
+        private System.Windows.Forms.ToolStripSeparator continuousAllChanFuncSeparator;
+        private System.Windows.Forms.ToolStripSeparator holdAllChanFuncSeparator;
+        private SolriFen.GroupSeparator singleChannelGrpSeparator;
+        private System.Windows.Forms.ToolStripSeparator restartSweepFuncSeparator;
+        private SolriFen.GroupSeparator holdSelectionGrpSeparator;
+        private System.Windows.Forms.ToolStripSeparator singleSweepHoldSelSeparator;
+        private System.Windows.Forms.ToolStripSeparator continueSelSeparator;
+        private System.Windows.Forms.ToolStripSeparator holdSelSeparator;
+        private SolriFen.SubRMenuItem restartAllChanFunc;
+        private SolriFen.SubRMenuItem singleSweepHoldAllChanFunc;
+        private SolriFen.SubRMenuItem continuousAllChanFunc;
+        private SolriFen.SubRMenuItem holdAllChanFunc;
+        private SolriFen.SubRMenuItem restartSweepFunc;
+        private SolriFen.SubRMenuItem singleSweepHoldSel;
+        private SolriFen.SubRMenuItem continueSel;
+        private SolriFen.SubRMenuItem holdSel;
+        private System.ComponentModel.IContainer components = null;
+
+        private MTEnum.HoldFunctionEnum holdFunctions;
+
+        public HoldFunctionsMenuVectorStar()
+        {
+            InitializeComponent();
+
+            //Updating the variables to make the string appear on two lines
+            singleSweepHoldSel.ParamLabel = "Single Sweep" + Environment.NewLine + "&& Hold";
+            holdAllChanFunc.ParamLabel = "Hold" + Environment.NewLine + "All Channels";
+            continuousAllChanFunc.ParamLabel = "Continuous" + Environment.NewLine + "All Channels";
+            singleSweepHoldAllChanFunc.ParamLabel = "Single Sweep && Hold" + Environment.NewLine + "All Channels";
+            restartAllChanFunc.ParamLabel = "Restart" + Environment.NewLine + "All Channels";
+
+
+            if(IsVesuvius)
+            {
+                holdAllChanFunc.Visible = false;
+                holdAllChanFuncSeparator.Visible = false;
+                continuousAllChanFunc.Visible = false;
+                continuousAllChanFuncSeparator.Visible = false;
+                singleSweepHoldAllChanFunc.Visible = false;
+                singleSweepHoldAllChanFuncSeparator.Visible = false;
+                restartAllChanFunc.Visible = false;
+                restartAllChanFuncSeparator.Visible = false;
+
+                // The label matches what the click does on this model.
+                continueSel.ParamLabel = "Sweep";
+
+                holdConditionsSub.Visible = true;
+                holdConditionsSubSeparator.Visible = true;
+
+                //groups
+                holdSelectionGrpSeparator.Visible = false;
+                singleChannelGrpSeparator.Visible = false;
+                allChannelGrpSeparator.Visible = false;
+
+                restartSweepFunc.Visible = false;
+                restartSweepFuncSeparator.Visible = false;
+            }
+        }
+
+        private MTEnum.HoldFunctionEnum HoldFunctions
+        {
+            get { return holdFunctions; }
+            set
+            {
+                holdFunctions = value;
+                // Every assignment re-applies the highlight, even when the value has not changed.
+                SetHoldFunctions(value);
+            }
+        }
+
+        private void SetHoldFunctions(MTEnum.HoldFunctionEnum func)
+        {
+            // Values other than these three leave the current highlight unchanged.
+            switch (func)
+            {
+                case MTEnum.HoldFunctionEnum.HoldChannel:
+                    holdSel.ActiveItem = true;
+                    break;
+                case MTEnum.HoldFunctionEnum.ContinueChannel:
+                    continueSel.ActiveItem = true;
+                    break;
+                case MTEnum.HoldFunctionEnum.SingleSweepHoldChannel:
+                    singleSweepHoldSel.ActiveItem = true;
+                    break;
+            }
+        }
+
+        protected override void HandleSubClick(BaseRMenuItem item)
+        {
+            string itemName = item.Name;
+            try
+            {
+                // Cases match the Name strings assigned in InitializeComponent. Renaming an item
+                // there without updating its case makes the click do nothing.
+                switch (itemName)
+                {
+                    case "holdSel":
+                        holdSel.ActiveItem = true;
+                        ActiveChannel.Hold.HoldChannel();
+                        break;
+                    case "continueSel":
+                        continueSel.ActiveItem = true;
+                        // On the compact model this item is labelled "Sweep" and restarts the
+                        // sweep instead of continuing, because the separate restart item is hidden
+                        // there.
+                        if(IsVesuvius)
+                            ActiveChannel.Hold.RestartSweep();
+                        else
+                            ActiveChannel.Hold.ContinueChannel();
+                        break;
+
+                    case "singleSweepHoldSel":
+                        singleSweepHoldSel.ActiveItem = true;
+                        ActiveChannel.Hold.SingleSweepHoldChannel();
+                        break;
+                    // Restart and the all-channel actions are not radio items, so they leave the
+                    // highlight alone. It changes only when the channel raises HoldFunctionEvent.
+                    case "restartSweepFunc":
+                        ActiveChannel.Hold.RestartSweep();
+                        break;
+                    case "holdAllChanFunc":
+                        SystemControl.HoldSetup.HoldAllChannels();
+                        break;
+                    case "continuousAllChanFunc":
+                        SystemControl.HoldSetup.ContinuosAllChannels();
+                        break;
+                    case "singleSweepHoldAllChanFunc":
+                        SystemControl.HoldSetup.SingleSweepHoldAllChannels();
+                        break;
+                    case "restartAllChanFunc":
+                        SystemControl.HoldSetup.RestartAllChannels();
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+            finally
+            {
+                // The commit flag is set even when the call throws, because the exception is only
+                // written to the console.
+                SendCommit = true;
+            }
+        }
+
+        protected override void updateLocalVariables()
+        {
+            HoldFunctions = ActiveChannel.Hold.Function;
+            base.updateLocalVariables();
+        }
+
+        protected override void SubscribeEvents(bool subscribe)
+        {
+            base.SubscribeEvents(subscribe);
+            if (subscribe)
+            {
+                ActiveChannel.Hold.HoldFunctionEvent += Hold_HoldFunctionEvent;
+                // The panel is refreshed right after attaching, so it shows the channel's current
+                // mode without waiting for the next event.
+                updateLocalVariables();
+            }
+            else
+            {
+                ActiveChannel.Hold.HoldFunctionEvent -= Hold_HoldFunctionEvent;
+            }
+        }
+
+        void Hold_HoldFunctionEvent(object sender, EventArgs e)
+        {
+            // The cast assumes the event always carries ThreeParamEventArgs of HoldFunctionEnum.
+            // Any other argument type throws InvalidCastException here.
+            var eventArgs =
+                (ThreeParamEventArgs<MTEnum.HoldFunctionEnum>) e;
+         HoldFunctions = eventArgs.ParamValue;
+
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.holdSel = new SolriFen.SubRMenuItem();
+            this.holdSelSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.continueSel = new SolriFen.SubRMenuItem();
+            this.continueSelSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.singleSweepHoldSel = new SolriFen.SubRMenuItem();
+            this.singleSweepHoldSelSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.holdSelectionGrpSeparator = new SolriFen.GroupSeparator();
+            this.restartSweepFunc = new SolriFen.SubRMenuItem();
+            this.restartSweepFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.singleChannelGrpSeparator = new SolriFen.GroupSeparator();
+            this.holdAllChanFunc = new SolriFen.SubRMenuItem();
+            this.holdAllChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.continuousAllChanFunc = new SolriFen.SubRMenuItem();
+            this.continuousAllChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.singleSweepHoldAllChanFunc = new SolriFen.SubRMenuItem();
+            this.singleSweepHoldAllChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.restartAllChanFunc = new SolriFen.SubRMenuItem();
+            this.restartAllChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.allChannelGrpSeparator = new SolriFen.GroupSeparator();
+            this.holdConditionsSub = new SolriFen.SubRMenuItem();
+            this.holdConditionsSubSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.rMenuStrip.SuspendLayout();
+            this.scrollablePanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuTitleStrip
+            // 
+            this.menuTitleStrip.MenuTitle = "Hold Functions";
+            this.menuTitleStrip.Size = new System.Drawing.Size(198, 41);
+            // 
+            // rMenuStrip
+            // 
+            this.rMenuStrip.ActiveItem = this.continueSel;
+            this.rMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.holdSel,
+            this.holdSelSeparator,
+            this.continueSel,
+            this.continueSelSeparator,
+            this.singleSweepHoldSel,
+            this.singleSweepHoldSelSeparator,
+            this.holdSelectionGrpSeparator,
+            this.restartSweepFunc,
+            this.restartSweepFuncSeparator,
+            this.singleChannelGrpSeparator,
+            this.holdAllChanFunc,
+            this.holdAllChanFuncSeparator,
+            this.continuousAllChanFunc,
+            this.continuousAllChanFuncSeparator,
+            this.singleSweepHoldAllChanFunc,
+            this.singleSweepHoldAllChanFuncSeparator,
+            this.restartAllChanFunc,
+            this.restartAllChanFuncSeparator,
+            this.allChannelGrpSeparator,
+            this.holdConditionsSub,
+            this.holdConditionsSubSeparator});
+            this.rMenuStrip.Size = new System.Drawing.Size(181, 623);
+            // 
+            // menuReturnStrip1
+            // 
+            this.menuReturnStrip1.Size = new System.Drawing.Size(198, 32);
+            // 
+            // scrollablePanel1
+            // 
+            this.scrollablePanel1.Size = new System.Drawing.Size(198, 562);
+            // 
+            // holdSel
+            // 
+            this.holdSel.ActiveItem = false;
+            this.holdSel.AutoSize = false;
+            this.holdSel.HasAssociatedTable = false;
+            this.holdSel.IsRadio = true;
+            this.holdSel.Name = "holdSel";
+            this.holdSel.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.holdSel.ParamLabel = "Hold";
+            this.holdSel.RadioGroupName = "HoldSelection";
+            this.holdSel.RadioSelected = false;
+            this.holdSel.ShowChecked = false;
+            this.holdSel.ShowHasSubMenu = false;
+            this.holdSel.Size = new System.Drawing.Size(198, 58);
+            this.holdSel.SubMenuName = null;
+            this.holdSel.TableName = null;
+            this.holdSel.Text = "Hold";
+            this.holdSel.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // holdSelSeparator
+            // 
+            this.holdSelSeparator.Name = "holdSelSeparator";
+            this.holdSelSeparator.Size = new System.Drawing.Size(179, 6);
+            // 
+            // continueSel
+            // 
+            this.continueSel.ActiveItem = true;
+            this.continueSel.AutoSize = false;
+            this.continueSel.HasAssociatedTable = false;
+            this.continueSel.IsRadio = true;
+            this.continueSel.Name = "continueSel";
+            this.continueSel.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.continueSel.ParamLabel = "Continue";
+            this.continueSel.RadioGroupName = "HoldSelection";
+            this.continueSel.RadioSelected = true;
+            this.continueSel.ShowChecked = false;
+            this.continueSel.ShowHasSubMenu = false;
+            this.continueSel.Size = new System.Drawing.Size(198, 58);
+            this.continueSel.SubMenuName = null;
+            this.continueSel.TableName = null;
+            this.continueSel.Text = "Continue";
+            this.continueSel.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // continueSelSeparator
+            // 
+            this.continueSelSeparator.Name = "continueSelSeparator";
+            this.continueSelSeparator.Size = new System.Drawing.Size(179, 6);
+            // 
+            // singleSweepHoldSel
+            // 
+            this.singleSweepHoldSel.ActiveItem = false;
+            this.singleSweepHoldSel.AutoSize = false;
+            this.singleSweepHoldSel.HasAssociatedTable = false;
+            this.singleSweepHoldSel.IsRadio = true;
+            this.singleSweepHoldSel.Name = "singleSweepHoldSel";
+            this.singleSweepHoldSel.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.singleSweepHoldSel.ParamLabel = "Single Sweep And Hold";
+            this.singleSweepHoldSel.RadioGroupName = "HoldSelection";
+            this.singleSweepHoldSel.RadioSelected = false;
+            this.singleSweepHoldSel.ShowChecked = false;
+            this.singleSweepHoldSel.ShowHasSubMenu = false;
+            this.singleSweepHoldSel.Size = new System.Drawing.Size(198, 58);
+            this.singleSweepHoldSel.SubMenuName = null;
+            this.singleSweepHoldSel.TableName = null;
+            this.singleSweepHoldSel.Text = "Single Sweep And Hold";
+            this.singleSweepHoldSel.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // singleSweepHoldSelSeparator
+            // 
+            this.singleSweepHoldSelSeparator.Name = "singleSweepHoldSelSeparator";
+            this.singleSweepHoldSelSeparator.Size = new System.Drawing.Size(179, 6);
+            // 
+            // holdSelectionGrpSeparator
+            // 
+            this.holdSelectionGrpSeparator.LineColor = System.Drawing.Color.MediumPurple;
+            this.holdSelectionGrpSeparator.Name = "holdSelectionGrpSeparator";
+            this.holdSelectionGrpSeparator.Size = new System.Drawing.Size(179, 6);
+            // 
+            // restartSweepFunc
+            // 
+            this.restartSweepFunc.ActiveItem = false;
+            this.restartSweepFunc.AutoSize = false;
+            this.restartSweepFunc.HasAssociatedTable = false;
+            this.restartSweepFunc.Name = "restartSweepFunc";
+            this.restartSweepFunc.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.restartSweepFunc.ParamLabel = "Restart Sweep";
+            this.restartSweepFunc.RadioGroupName = null;
+            this.restartSweepFunc.RadioSelected = false;
+            this.restartSweepFunc.ShowChecked = false;
+            this.restartSweepFunc.ShowHasSubMenu = false;
+            this.restartSweepFunc.Size = new System.Drawing.Size(198, 58);
+            this.restartSweepFunc.SubMenuName = null;
+            this.restartSweepFunc.TableName = null;
+            this.restartSweepFunc.Text = "Restart Sweep";
+            this.restartSweepFunc.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // restartSweepFuncSeparator
+            // 
+            this.restartSweepFuncSeparator.Name = "restartSweepFuncSeparator";
+            this.restartSweepFuncSeparator.Size = new System.Drawing.Size(179, 6);
+            // 
+            // singleChannelGrpSeparator
+            // 
+            this.singleChannelGrpSeparator.LineColor = System.Drawing.Color.MediumPurple;
+            this.singleChannelGrpSeparator.Name = "singleChannelGrpSeparator";
+            this.singleChannelGrpSeparator.Size = new System.Drawing.Size(179, 6);
+            // 
+            // holdAllChanFunc
+            // 
+            this.holdAllChanFunc.ActiveItem = false;
+            this.holdAllChanFunc.AutoSize = false;
+            this.holdAllChanFunc.HasAssociatedTable = false;
+            this.holdAllChanFunc.Name = "holdAllChanFunc";
+            this.holdAllChanFunc.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.holdAllChanFunc.ParamLabel = "Hold All Channels";
+            this.holdAllChanFunc.RadioGroupName = null;
+            this.holdAllChanFunc.RadioSelected = false;
+            this.holdAllChanFunc.ShowChecked = false;
+            this.holdAllChanFunc.ShowHasSubMenu = false;
+            this.holdAllChanFunc.Size = new System.Drawing.Size(198, 58);
+            this.holdAllChanFunc.SubMenuName = null;
+            this.holdAllChanFunc.TableName = null;
+            this.holdAllChanFunc.Text = "Hold All Channels";
+            this.holdAllChanFunc.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // holdAllChanFuncSeparator
+            // 
+            this.holdAllChanFuncSeparator.Name = "holdAllChanFuncSeparator";
+            this.holdAllChanFuncSeparator.Size = new System.Drawing.Size(179, 6);
+            // 
+            // continuousAllChanFunc
+            // 
+            this.continuousAllChanFunc.ActiveItem = false;
+            this.continuousAllChanFunc.AutoSize = false;
+            this.continuousAllChanFunc.HasAssociatedTable = false;
+            this.continuousAllChanFunc.Name = "continuousAllChanFunc";
+            this.continuousAllChanFunc.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.continuousAllChanFunc.ParamLabel = "Continuous All Channels";
+            this.continuousAllChanFunc.RadioGroupName = null;
+            this.continuousAllChanFunc.RadioSelected = false;
+            this.continuousAllChanFunc.ShowChecked = false;
+            this.continuousAllChanFunc.ShowHasSubMenu = false;
+            this.continuousAllChanFunc.Size = new System.Drawing.Size(198, 58);
+            this.continuousAllChanFunc.SubMenuName = null;
+            this.continuousAllChanFunc.TableName = null;
+            this.continuousAllChanFunc.Text = "Continuous All Channels";
+            this.continuousAllChanFunc.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // continuousAllChanFuncSeparator
+            // 
+            this.continuousAllChanFuncSeparator.Name = "continuousAllChanFuncSeparator";
+            this.continuousAllChanFuncSeparator.Size = new System.Drawing.Size(179, 6);
+            // 
+            // singleSweepHoldAllChanFunc
+            // 
+            this.singleSweepHoldAllChanFunc.ActiveItem = false;
+            this.singleSweepHoldAllChanFunc.AutoSize = false;
+            this.singleSweepHoldAllChanFunc.HasAssociatedTable = false;
+            this.singleSweepHoldAllChanFunc.Name = "singleSweepHoldAllChanFunc";
+            this.singleSweepHoldAllChanFunc.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.singleSweepHoldAllChanFunc.ParamLabel = "Single Sweep, Hold All Channels";
+            this.singleSweepHoldAllChanFunc.RadioGroupName = null;
+            this.singleSweepHoldAllChanFunc.RadioSelected = false;
+            this.singleSweepHoldAllChanFunc.ShowChecked = false;
+            this.singleSweepHoldAllChanFunc.ShowHasSubMenu = false;
+            this.singleSweepHoldAllChanFunc.Size = new System.Drawing.Size(198, 58);
+            this.singleSweepHoldAllChanFunc.SubMenuName = null;
+            this.singleSweepHoldAllChanFunc.TableName = null;
+            this.singleSweepHoldAllChanFunc.Text = "Single Sweep, Hold All Channels";
+            this.singleSweepHoldAllChanFunc.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // singleSweepHoldAllChanFuncSeparator
+            // 
+            this.singleSweepHoldAllChanFuncSeparator.Name = "singleSweepHoldAllChanFuncSeparator";
+            this.singleSweepHoldAllChanFuncSeparator.Size = new System.Drawing.Size(179, 6);
+            // 
+            // restartAllChanFunc
+            // 
+            this.restartAllChanFunc.ActiveItem = false;
+            this.restartAllChanFunc.AutoSize = false;
+            this.restartAllChanFunc.HasAssociatedTable = false;
+            this.restartAllChanFunc.Name = "restartAllChanFunc";
+            this.restartAllChanFunc.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.restartAllChanFunc.ParamLabel = "Restart All Channels";
+            this.restartAllChanFunc.RadioGroupName = null;
+            this.restartAllChanFunc.RadioSelected = false;
+            this.restartAllChanFunc.ShowChecked = false;
+            this.restartAllChanFunc.ShowHasSubMenu = false;
+            this.restartAllChanFunc.Size = new System.Drawing.Size(198, 58);
+            this.restartAllChanFunc.SubMenuName = null;
+            this.restartAllChanFunc.TableName = null;
+            this.restartAllChanFunc.Text = "Restart All Channels";
+            this.restartAllChanFunc.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // restartAllChanFuncSeparator
+            // 
+            this.restartAllChanFuncSeparator.Name = "restartAllChanFuncSeparator";
+            this.restartAllChanFuncSeparator.Size = new System.Drawing.Size(179, 6);
+            // 
+            // allChannelGrpSeparator
+            // 
+            this.allChannelGrpSeparator.LineColor = System.Drawing.Color.MediumPurple;
+            this.allChannelGrpSeparator.Name = "allChannelGrpSeparator";
+            this.allChannelGrpSeparator.Size = new System.Drawing.Size(179, 6);
+            // 
+            // holdConditionsSub
+            // 
+            this.holdConditionsSub.ActiveItem = false;
+            this.holdConditionsSub.AutoSize = false;
+            this.holdConditionsSub.HasAssociatedTable = false;
+            this.holdConditionsSub.Name = "holdConditionsSub";
+            this.holdConditionsSub.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
+            this.holdConditionsSub.ParamLabel = "Hold Conditions";
+            this.holdConditionsSub.RadioGroupName = null;
+            this.holdConditionsSub.RadioSelected = false;
+            this.holdConditionsSub.ShowChecked = false;
+            this.holdConditionsSub.ShowHasSubMenu = true;
+            this.holdConditionsSub.Size = new System.Drawing.Size(198, 58);
+            this.holdConditionsSub.SubMenuName = "HoldConditionsMenu";
+            this.holdConditionsSub.TableName = null;
+            this.holdConditionsSub.Text = "Hold Conditions";
+            this.holdConditionsSub.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            // 
+            // holdConditionsSubSeparator
+            // 
+            this.holdConditionsSubSeparator.Name = "holdConditionsSubSeparator";
+            this.holdConditionsSubSeparator.Size = new System.Drawing.Size(179, 6);
+            // 
+            // HoldFunctionsMenuVectorStar
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.MenuName = "HoldFunctionsMenuVectorStar";
+            this.Name = "HoldFunctionsMenuVectorStar";
+            this.Size = new System.Drawing.Size(200, 638);
+            this.Title = "Hold Functions";
+            this.rMenuStrip.ResumeLayout(false);
+            this.scrollablePanel1.ResumeLayout(false);
+            this.scrollablePanel1.PerformLayout();
+            this.ResumeLayout(false);
+        }
+    }
+}

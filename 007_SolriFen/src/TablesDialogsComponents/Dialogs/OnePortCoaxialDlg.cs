@@ -1,0 +1,211 @@
+using System.Windows.Forms;
+
+namespace SolriFen.TablesDialogsComponents.Dialogs {
+    /// <summary>
+    /// Holds one IOnePortCalObj per test port, from TestPort1 through maxPort in port order, each
+    /// created without controls attached.
+    /// </summary>
+    internal class OnePortCalObjCollection : IOnePortCalObjCollection {
+        public OnePortCalObjCollection( AC_MiddleTierPublic.MTEnum.PortNumberEnum maxPort ) {
+            coll = null;
+            coll = new System.Collections.Generic.List <IOnePortCalObj>();
+            for ( AC_MiddleTierPublic.MTEnum.PortNumberEnum p = AC_MiddleTierPublic.MTEnum.PortNumberEnum.TestPort1; p <= maxPort; p++ ) {
+                IOnePortCalObj obj = new OnePortCalObj( p );
+                coll.Add( obj );
+            }
+        }
+
+        private System.Collections.Generic.List <IOnePortCalObj> coll;
+
+        public int Count {
+            get {
+                return coll.Count;
+            }
+        }
+
+        public IOnePortCalObj this [ AC_MiddleTierPublic.MTEnum.PortNumberEnum key ] {
+            get {
+                // The list is indexed by the enum's integer value, so a key finds its own port
+                // only when TestPort1 casts to 0 and the ports are consecutive. A key past maxPort
+                // throws ArgumentOutOfRangeException.
+                return coll [ (int) key ];
+            }
+            set {
+                // The new entry keeps whatever PortSelection it already carries. Nothing here
+                // checks that it matches key.
+                coll [ (int) key ] = value;
+            }
+        }
+
+        public System.Collections.Generic.IEnumerator <IOnePortCalObj> GetEnumerator() {
+            return coll.GetEnumerator();
+        }
+    }
+
+    /// <summary>
+    /// Per-port calibration choices: a connector id for each method family (SOLX, SSLT, SSST), the
+    /// connector sex and the load settings, plus the controls that show them. The defaults are SMA,
+    /// Neutral and Broadband.
+    /// </summary>
+    internal class OnePortCalObj : IOnePortCalObj, IRFCalObj {
+        protected AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSSTConnectorId sSSTId;
+        protected AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXConnectorId sOLXId = AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXConnectorId.SMA;
+        protected AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTConnectorId sSLTId;
+        protected AC_MiddleTierPublic.MTEnum.ConnectorSex connectorSex = AC_MiddleTierPublic.MTEnum.ConnectorSex.Neutral;
+        protected AC_MiddleTierPublic.MTEnum.PortNumberEnum portSelection;
+        private ComboBox stdSel = null;
+        private CheckBox testPortCheckBox = null;
+        private AC_MiddleTierPublic.MTEnum.LoadSelection loadSelection = AC_MiddleTierPublic.MTEnum.LoadSelection.Broadband;
+        private AC_MiddleTierPublic.MTEnum.LoadType loadType;
+        private GroupBox gr = null;
+
+        public OnePortCalObj( AC_MiddleTierPublic.MTEnum.PortNumberEnum p, ComboBox stdSelection ) {
+            PortSelection = p;
+            StandardSel = stdSelection;
+        }
+
+        /// <summary>
+        /// StandardSel, TestPortCheckBox and TestPortGroupBox stay null until a SetComboBoxObj
+        /// overload attaches them. Code that walks the collection and touches these controls needs
+        /// them attached first.
+        /// </summary>
+        public OnePortCalObj( AC_MiddleTierPublic.MTEnum.PortNumberEnum p ) {
+            PortSelection = p;
+        }
+
+        public AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXConnectorId SOLXId {
+            get {
+                return sOLXId;
+            }
+            set {
+                sOLXId = value;
+            }
+        }
+
+        public AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTConnectorId SSLTId {
+            get {
+                return sSLTId;
+            }
+            set {
+                sSLTId = value;
+            }
+        }
+
+        public AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSSTConnectorId SSSTId {
+            get {
+                return sSSTId;
+            }
+            set {
+                sSSTId = value;
+            }
+        }
+
+        public AC_MiddleTierPublic.MTEnum.ConnectorSex ConnectorSex {
+            get {
+                return connectorSex;
+            }
+            set {
+                connectorSex = value;
+            }
+        }
+
+        public AC_MiddleTierPublic.MTEnum.PortNumberEnum PortSelection {
+            get {
+                return portSelection;
+            }
+            set {
+                portSelection = value;
+            }
+        }
+
+        public ComboBox StandardSel {
+            get {
+                return stdSel;
+            }
+            set {
+                stdSel = value;
+            }
+        }
+
+        public CheckBox TestPortCheckBox {
+            get {
+                return testPortCheckBox;
+            }
+            set {
+                testPortCheckBox = value;
+            }
+        }
+
+        /// <summary>
+        /// Ports after TestPort4 fall back to "Test Port 1 ". The trailing space is part of every
+        /// label.
+        /// </summary>
+        public string Label {
+            get {
+                string label = "Test Port 1 ";
+                switch ( PortSelection ) {
+                    case AC_MiddleTierPublic.MTEnum.PortNumberEnum.TestPort1:
+                        label = "Test Port 1 ";
+                        break;
+                    case AC_MiddleTierPublic.MTEnum.PortNumberEnum.TestPort2:
+                        label = "Test Port 2 ";
+                        break;
+                    case AC_MiddleTierPublic.MTEnum.PortNumberEnum.TestPort3:
+                        label = "Test Port 3 ";
+                        break;
+                    case AC_MiddleTierPublic.MTEnum.PortNumberEnum.TestPort4:
+                        label = "Test Port 4 ";
+                        break;
+                }
+                return label;
+            }
+        }
+
+        public AC_MiddleTierPublic.MTEnum.LoadType LoadType {
+            get {
+                return loadType;
+            }
+            set {
+                loadType = value;
+            }
+        }
+
+        public AC_MiddleTierPublic.MTEnum.LoadSelection LoadSelection {
+            get {
+                return loadSelection;
+            }
+            set {
+                loadSelection = value;
+            }
+        }
+
+        public GroupBox TestPortGroupBox {
+            get {
+                return gr;
+            }
+            set {
+                gr = value;
+            }
+        }
+
+        public void SetComboBoxObj( ComboBox stdSelection, CheckBox ch ) {
+            StandardSel = stdSelection;
+            TestPortCheckBox = ch;
+        }
+
+        /// <summary>
+        /// This overload leaves TestPortCheckBox as it was, so label updates that write to the
+        /// check box still need one of the other overloads.
+        /// </summary>
+        public void SetComboBoxObj( ComboBox stdSelection, GroupBox gr ) {
+            stdSel = stdSelection;
+            TestPortGroupBox = gr;
+        }
+
+        public void SetComboBoxObj( ComboBox stdSelection, CheckBox ch, GroupBox gr ) {
+            StandardSel = stdSelection;
+            TestPortCheckBox = ch;
+            TestPortGroupBox = gr;
+        }
+    }
+}

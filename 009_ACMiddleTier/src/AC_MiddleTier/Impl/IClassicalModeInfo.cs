@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using AC_MiddleTierPublic.MTEnum;
+
+namespace AC_MiddleTier.Impl
+{
+    /// <summary>
+    /// Frequency list and sub-sweeps for classical mode; CreateFreqListAndSubsweeps builds both.
+    /// </summary>
+    internal interface IClassicalModeInfo
+    {
+        List<ISPASweepInfo> SubSweeps
+        {
+            get;
+        }
+
+        List<double> FreqList
+        {
+            get;
+        }
+
+        int TotalFreqPointsForClassical
+        {
+            get;
+            set;
+        }
+
+        void CreateFreqListAndSubsweeps();
+
+    }
+
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using AC_MiddleTierPublic;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
+
+namespace AC_MiddleTier.Impl.Validation
+{
+    /// <summary>
+    /// Validator class ofr stop power for above 54G
+    /// </summary>
+    [Serializable]
+    class StopPowerValidatorAbove54G : PowerValidator
+    {
+        #region Constructors
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="validationSpec"></param>
+        public StopPowerValidatorAbove54G(ValidationSpec<float> validationSpec, MTEnum.PortNumberEnum num) 
+            : base(validationSpec, num)
+        {
+        }
+        #endregion Constructors
+
+        /// <summary>
+        /// Implementation of the DependencyCheck for Stop Power for >54G bands
+        /// </summary>
+        /// <param name="newValue"></param>
+        /// <param name="result"></param>
+        public override void DependencyCheck(float newValue, ref float result)
+        {
+            // Clamps the stop power for bands above 54 GHz into [Min, Max] and keeps it above the
+            // start power. At the top the value is clamped to Max with no check against start.
+            result = newValue;
+
+            if (newValue > valSpec.Max)
+            {
+                result = valSpec.Max;
+            }
+            else if (newValue < valSpec.Min)
+            {
+                // If start already sits at Min, stop is set to Min + 1, for example Min -30 gives
+                // -29, so stop stays above start.
+                if (iPortPower.StartPowerAbove54G == valSpec.Min)
+                    result = valSpec.Min + 1.0f;
+                else
+                    result = valSpec.Min;
+            }
+            else if (newValue < iPortPower.StartPowerAbove54G)
+            {
+                result = iPortPower.StartPowerAbove54G + 1.0f;
+            }
+
+            valSpec.Val = result;
+
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using VallaLioPublic;
+using VallaLioPublic.PostProcessing.Calibration;
+
+namespace VallaLio.Impl.PostProcessing.Calibration
+{
+    /// <summary>
+    /// Groups the multiline calibration devices that belong to one channel.
+    /// </summary>
+    interface IIMTRLDeviceCollection
+    {
+        /// <summary>
+        /// A list of MTRL devices
+        /// </summary>
+        List<IMTRLDevice> MtrlDevices
+        {
+            // The list itself can be replaced through the setter, so callers should not keep a
+            // reference to an earlier list.
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// The channel number
+        /// </summary>
+        VallaLioPublic.MTEnum.ChannelEnum ChanNum { get;  }
+    }
+}

@@ -1,0 +1,12 @@
+namespace VallaLio.Impl.PostProcessing.TMS
+{
+    /// <summary>
+    /// Holds no state or behavior.
+    /// </summary>
+    internal class MeasureSourceRefPlaneState
+    {
+        public MeasureSourceRefPlaneState()
+        {
+        }
+    }
+}

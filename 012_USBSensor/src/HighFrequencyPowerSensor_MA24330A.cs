@@ -1,0 +1,22 @@
+using System.Management;
+
+using AC_MiddleTierPublic.MTEnum;
+
+namespace USBSensor
+{
+    /// <summary>
+    /// Frequency range 10 to 30000 MHz. Same VID and PID as the MA24208A.
+    /// </summary>
+    class HighFrequencyPowerSensor_MA24330A : HighFrequencyUSBPowerSensor
+    {
+        public HighFrequencyPowerSensor_MA24330A(string deviceId) : base()
+        {
+            this._Model = "MA24330A";
+            this._VID = "VID_0B5B";
+            this._PID = "PID_FF82";
+            this._MinFreqMHz = 10;
+            this._MaxFreqMHz = 30000;
+            this.DeviceId = deviceId;
+        }
+    }
+}

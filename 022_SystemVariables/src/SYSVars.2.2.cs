@@ -1,0 +1,16 @@
+using System.IO.Ports;
+using AC_CommonInterfaces;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Diagnostics;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+
+
+namespace SystemVariables
+{
+    public partial class SYSVars
+    {
+
+    }
+}
