@@ -6,6 +6,7 @@ using System.Text;
 using System.Net.Sockets;
 using System.Diagnostics;
 using System.Globalization;
+using CydaVex;
 #endregion
 
 namespace USBSensor
