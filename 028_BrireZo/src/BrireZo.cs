@@ -22,7 +22,18 @@ namespace BrireZo
         protected string Source = "";
         private static EventLog Log = null;
         protected static string path = "";
-        private static ManagedEventLog Instance = null;
+        private static ManagedEventLog instance = null;
+
+        /// <summary>
+        /// The shared instance, as GetInstance hands it out.
+        /// </summary>
+        public static ManagedEventLog Instance
+        {
+            get
+            {
+                return GetInstance();
+            }
+        }
 
         /// <summary>
         /// A new array is built on every read. The LogSources values 0 to 5 are used directly as
@@ -62,11 +73,11 @@ namespace BrireZo
             }
             // Lazy creation on first call. The instance is then shared by all callers, and so are
             // the suspend flag and the static Log it holds.
-            if (Instance == null)
+            if (instance == null)
             {
-                Instance = new ManagedEventLog();
+                instance = new ManagedEventLog();
             }
-            return Instance;
+            return instance;
         }
 
         private ManagedEventLog()
@@ -255,14 +266,68 @@ namespace BrireZo
 
         public void WriteInfoFromSource(LogSources src, string message)
         {
+            if (!this.cnblockflag)
+            {
+                object obj2 = new object();
+                object obj3;
+                Monitor.Enter(obj3 = obj2);
+                try
+                {
+                    this.WriteMsgFromSource(src, message, EventLogEntryType.Information);
+                }
+                catch (Exception exception1)
+                {
+                    this.ex = exception1;
+                }
+                finally
+                {
+                    Monitor.Exit(obj3);
+                }
+            }
         }
 
         public void WriteInfoToCajaNueva(string message)
         {
+            if (!this.cnblockflag)
+            {
+                object obj2 = new object();
+                object obj3;
+                Monitor.Enter(obj3 = obj2);
+                try
+                {
+                    this.WriteToCajaNueva(message, EventLogEntryType.Information);
+                }
+                catch (Exception exception1)
+                {
+                    this.ex = exception1;
+                }
+                finally
+                {
+                    Monitor.Exit(obj3);
+                }
+            }
         }
 
         public void WriteInfoToDebug(string message)
         {
+            if (!this.cnblockflag)
+            {
+                object obj2 = new object();
+                object obj3;
+                Monitor.Enter(obj3 = obj2);
+                try
+                {
+                    this.WriteToDebug(message, EventLogEntryType.Information);
+                }
+                catch (Exception exception1)
+                {
+                    this.ex = exception1;
+                }
+                finally
+                {
+                    Monitor.Exit(obj3);
+                }
+            }
         }
 
         private void WriteMsgFromSource(LogSources src, string message, EventLogEntryType elet)
@@ -393,7 +458,49 @@ namespace BrireZo
             SOURCE_GUIMAIN = 4,
             SOURCE_HAM = 3,
             SOURCE_MIDDLETIER = 2,
-            SOURCE_VECTORSTAR = 1
+            SOURCE_VECTORSTAR = 1,
+
+            // The names the callers use, each on the source of its layer.
+            // Applications and their files: the Log source.
+            SolriFenApp = SOURCE_VECTORSTAR,
+            Operatinghours = SOURCE_VECTORSTAR,
+            LOG_FILE = SOURCE_VECTORSTAR,
+            // Middle tier (009) and the layers that report through it.
+            MiddleTier = SOURCE_MIDDLETIER,
+            Middletier = SOURCE_MIDDLETIER,
+            MidTier = SOURCE_MIDDLETIER,
+            LOG_MIDDLE_TIER = SOURCE_MIDDLETIER,
+            LOG_MT = SOURCE_MIDDLETIER,
+            LogSrcMT = SOURCE_MIDDLETIER,
+            LogSourceMiddleTier = SOURCE_MIDDLETIER,
+            MessageToScreenLog = SOURCE_MIDDLETIER,
+            SoftwareSource = SOURCE_MIDDLETIER,
+            CAL = SOURCE_MIDDLETIER,
+            IndepTM = SOURCE_MIDDLETIER,
+            // DSP and hardware interface (008, 010).
+            RT = SOURCE_HAM,
+            Mobius = SOURCE_HAM,
+            MobiusDrivers = SOURCE_HAM,
+            MOBIUS_DRIVER = SOURCE_HAM,
+            MobiusDataFilter = SOURCE_HAM,
+            krakatoaMobius = SOURCE_HAM,
+            Device = SOURCE_HAM,
+            System = SOURCE_HAM,
+            VNA = SOURCE_HAM,
+            AmalfiCom = SOURCE_HAM,
+            // GUI (007).
+            GUIMain = SOURCE_GUIMAIN,
+            GUImain = SOURCE_GUIMAIN,
+            APP_GUI_MAIN = SOURCE_GUIMAIN,
+            AC_ApplicationGUI = SOURCE_GUIMAIN,
+            ToolBar = SOURCE_GUIMAIN,
+            ANDEG = SOURCE_GUIMAIN,
+            OPTIONS = SOURCE_GUIMAIN,
+            SPECTRUM_EXPLORER_APPLICATION = SOURCE_GUIMAIN,
+            LogSource4 = SOURCE_GUIMAIN,
+            Common = SOURCE_GUIMAIN,
+            // Display controls (019).
+            D3DControls = SOURCE_DISPLAY
         }
     }
 
@@ -412,7 +519,18 @@ namespace BrireZo
         protected string Source = "";
         private static EventLog Log = null;
         protected static string path = "";
-        private static ManagedServiceLog Instance = null;
+        private static ManagedServiceLog instance = null;
+
+        /// <summary>
+        /// The shared instance, as GetInstance hands it out.
+        /// </summary>
+        public static ManagedServiceLog Instance
+        {
+            get
+            {
+                return GetInstance();
+            }
+        }
 
         public event EventHandler NewServiceLogEntryEvent
         {
@@ -461,11 +579,11 @@ namespace BrireZo
             {
                 throw new Exception("The required eventLogs are not found on the system. Please try re-installing the application to correct the problem");
             }
-            if (Instance == null)
+            if (instance == null)
             {
-                Instance = new ManagedServiceLog();
+                instance = new ManagedServiceLog();
             }
-            return Instance;
+            return instance;
         }
 
         private ManagedServiceLog()
@@ -637,14 +755,68 @@ namespace BrireZo
 
         public void WriteInfoFromSource(LogSources src, string message)
         {
+            if (!this.vsblockflag)
+            {
+                object obj2 = new object();
+                object obj3;
+                Monitor.Enter(obj3 = obj2);
+                try
+                {
+                    this.WriteMsgFromSource(src, message, EventLogEntryType.Information);
+                }
+                catch (Exception exception1)
+                {
+                    this.ex = exception1;
+                }
+                finally
+                {
+                    Monitor.Exit(obj3);
+                }
+            }
         }
 
         public void WriteInfoToCajaNueva(string message)
         {
+            if (!this.vsblockflag)
+            {
+                object obj2 = new object();
+                object obj3;
+                Monitor.Enter(obj3 = obj2);
+                try
+                {
+                    this.WriteToCajaNueva(message, EventLogEntryType.Information);
+                }
+                catch (Exception exception1)
+                {
+                    this.ex = exception1;
+                }
+                finally
+                {
+                    Monitor.Exit(obj3);
+                }
+            }
         }
 
         public void WriteInfoToDebug(string message)
         {
+            if (!this.vsblockflag)
+            {
+                object obj2 = new object();
+                object obj3;
+                Monitor.Enter(obj3 = obj2);
+                try
+                {
+                    this.WriteToDebug(message, EventLogEntryType.Information);
+                }
+                catch (Exception exception1)
+                {
+                    this.ex = exception1;
+                }
+                finally
+                {
+                    Monitor.Exit(obj3);
+                }
+            }
         }
 
         private void WriteMsgFromSource(LogSources src, string message, EventLogEntryType elet)
@@ -784,7 +956,16 @@ namespace BrireZo
             SOURCE_GUIMAIN = 4,
             SOURCE_HAM = 3,
             SOURCE_MIDDLETIER = 2,
-            SOURCE_VECTORSTAR = 1
+            SOURCE_VECTORSTAR = 1,
+
+            // The names the callers use, each on the source of its layer.
+            ApplicationLogSource = SOURCE_VECTORSTAR,
+            Instrument = SOURCE_VECTORSTAR,
+            RUNTIME_INFO = SOURCE_VECTORSTAR,
+            Middletier = SOURCE_MIDDLETIER,
+            IndepTM = SOURCE_MIDDLETIER,
+            LibraryInterface = SOURCE_HAM,
+            GUIMain = SOURCE_GUIMAIN
         }
     }
 
