@@ -175,12 +175,20 @@ namespace BrireZo
                     {
                         if (t.Log == LogName)
                         {
+                            // Mono's event logs (MONO_EVENTLOG_TYPE) keep no size or overflow
+                            // policy and refuse both settings; the log is then used as it is.
+                            try
+                            {
                             // MaximumKilobytes is in kilobytes, so 2048 gives a 2 MB log. Windows
                             // wants the size to be a multiple of 64 KB, and 2048 is 32 × 64.
                             t.MaximumKilobytes = m_iEventLogSize;
                             // With OverwriteAsNeeded the retention-days argument has no effect.
                             // The number only matters with OverwriteOlder.
                             t.ModifyOverflowPolicy(OverflowAction.OverwriteAsNeeded, m_iEventLogSize);
+                            }
+                            catch (NotSupportedException)
+                            {
+                            }
                         }
                     }
                 }
@@ -389,9 +397,17 @@ namespace BrireZo
                     {
                         if (t.Log == LogName)
                         {
+                            // Mono's event logs (MONO_EVENTLOG_TYPE) keep no size or overflow
+                            // policy and refuse both settings; the log is then used as it is.
+                            try
+                            {
                             // 2048 KB is 2 MB, which is a multiple of 64 KB as Windows requires.
                             t.MaximumKilobytes = m_iEventLogSize;
                             t.ModifyOverflowPolicy(OverflowAction.OverwriteAsNeeded, m_iEventLogSize);
+                            }
+                            catch (NotSupportedException)
+                            {
+                            }
                         }
                     }
                 }
