@@ -427,7 +427,9 @@ namespace operatinghours
                 try
                 {
                     info.AddValue("OperatingSeconds", this.OperatingSeconds);
-                    info.AddValue("TurnonTime", this.InitialTurnonTime);
+                    // Written as round-trip text: Mono's SoapFormatter cannot read back a typed
+                    // dateTime member of an ISerializable object; GetDateTime reads either form.
+                    info.AddValue("TurnonTime", this.InitialTurnonTime.ToString("o"));
                 }
                 catch (Exception)
                 {
