@@ -370,22 +370,22 @@ namespace KrakatoaMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.port1ALCCalFunc = new SolriFen.SubRMenuItem();
+            this.port1ALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port1ALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.port2ALCCalFunc = new SolriFen.SubRMenuItem();
+            this.port2ALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port2ALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.bothPortsALCCalFunc = new SolriFen.SubRMenuItem();
+            this.bothPortsALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.bothPortsALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ALCPortsGroupSeparator = new SolriFen.Utility_Components.GroupSeparator();
-            this.calFreqSub = new SolriFen.SelectionRMenuItem();
+            this.ALCPortsGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.calFreqSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.calFreqSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.alcOffsetCalFunc = new SolriFen.SubRMenuItem();
+            this.alcOffsetCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.alcOffsetCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.PowerMeterAddressSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.PowerMeterAddresGroupSeparator = new SolriFen.Utility_Components.GroupSeparator();
+            this.PowerMeterAddresGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.PowerMeterAddressSel = new SolriFen.NumericRMenuItem();
-            this.port3ALCCalFunc = new SolriFen.SubRMenuItem();
-            this.port4ALCCalFunc = new SolriFen.SubRMenuItem();
+            this.port3ALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
+            this.port4ALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port3ALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.port4ALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();

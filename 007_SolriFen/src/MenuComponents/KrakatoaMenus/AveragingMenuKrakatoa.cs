@@ -487,26 +487,26 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AveragingMenuKrakatoa));
-            this.averagingTO = new SolriFen.ToggleRMenuItem();
+            this.averagingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.averagingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.averageFactorPE = new SolriFen.NumericRMenuItem();
             this.averageFactorPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.averagingTypeTO = new SolriFen.ToggleRMenuItem();
+            this.averagingTypeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.averagingTypeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.resetAvgCntFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.averagingSeparator = new Controls.GroupSeparator();
-            this.traceSmoothingTO = new SolriFen.ToggleRMenuItem();
+            this.averagingSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.traceSmoothingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.traceSmoothingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.smoothingPercentagePE = new SolriFen.NumericRMenuItem();
             this.smoothingPercentagePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smoothingSeparator = new Controls.GroupSeparator();
-            this.resetAvgCntFunc = new SolriFen.SelectionRMenuItem();
+            this.smoothingSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.resetAvgCntFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.ifbwPE = new SolriFen.NumericRMenuItem();
             this.ifbwPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ifbwGrpSeparator = new Controls.GroupSeparator();
+            this.ifbwGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.AvgNoteGrpBox = new System.Windows.Forms.GroupBox();
             this.referToNewMenuNote = new System.Windows.Forms.TextBox();
-            this.smoothingPointsLO = new SolriFen.MenuLabel();
+            this.smoothingPointsLO = new SolriFen.MenuComponents.MenuLabel();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.AvgNoteGrpBox.SuspendLayout();

@@ -85,9 +85,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            this.EOSelection = new SolriFen.Events.SubRMenuItem();
+            this.EOSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.EOSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.OESelection = new SolriFen.Events.SubRMenuItem();
+            this.OESelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.OESelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -308,21 +308,21 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.addLimitFunc = new SolriFen.MenuComponents.KrakatoaMenus.SubRMenuItem();
+            this.addLimitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.addLimitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.deleteLimitFunc = new SolriFen.MenuComponents.KrakatoaMenus.SubRMenuItem();
+            this.deleteLimitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.deleteLimitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.clearAllLimitFunc = new SolriFen.MenuComponents.KrakatoaMenus.SubRMenuItem();
+            this.clearAllLimitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.clearAllLimitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.limitFuncGroupSeparator = new VNAIcons.GroupSeparator();
-            this.saveLimitFunc = new SolriFen.MenuComponents.KrakatoaMenus.SubRMenuItem();
+            this.limitFuncGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.saveLimitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.saveLimitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.recallLimitFunc = new SolriFen.MenuComponents.KrakatoaMenus.SubRMenuItem();
+            this.recallLimitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.recallLimitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.saveRecallGroupSeparator = new VNAIcons.GroupSeparator();
+            this.saveRecallGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            this.insertLimitFunc = new SolriFen.MenuComponents.KrakatoaMenus.SubRMenuItem();
+            this.insertLimitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.insertLimitSeperator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -232,16 +232,16 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.port1LOCalFunc = new SolriFen.Events.SubRMenuItem();
+            this.port1LOCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port1LOCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.port2LOCalFunc = new SolriFen.Events.SubRMenuItem();
+            this.port2LOCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port2LOCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.LOPortsGroupSeparator = new SolriFen.Events.GroupSeparator();
+            this.LOPortsGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.PowerMeterAddressSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.PowerMeterAddresGroupSeparator = new SolriFen.Events.GroupSeparator();
+            this.PowerMeterAddresGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.PowerMeterAddressSel = new SolriFen.Events.NumericRMenuItem();
-            this.port3LOCalFunc = new SolriFen.Events.SubRMenuItem();
-            this.port4LOCalFunc = new SolriFen.Events.SubRMenuItem();
+            this.port3LOCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
+            this.port4LOCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port3LOCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.port4LOCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();

@@ -28,21 +28,21 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.limitTestTO = new SolriFen.MenuComponents.KrakatoaMenus.ToggleRMenuItem();
+            this.limitTestTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitTestTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.limitFailSignTO = new SolriFen.MenuComponents.KrakatoaMenus.ToggleRMenuItem();
+            this.limitFailSignTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitFailSignTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.limitFailSignSizeTO = new SolriFen.MenuComponents.KrakatoaMenus.ToggleRMenuItem();
+            this.limitFailSignSizeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitSignFailSizeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.perSystemGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.limitLineTO = new SolriFen.MenuComponents.KrakatoaMenus.ToggleRMenuItem();
+            this.limitLineTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitLineTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.editLimitLineSub = new SolriFen.MenuComponents.KrakatoaMenus.SubRMenuItem();
+            this.editLimitLineSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.editLimitLineSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.perTraceGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.limitFailExternalOutputTO = new SolriFen.MenuComponents.KrakatoaMenus.ToggleRMenuItem();
+            this.limitFailExternalOutputTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitFailExternalOutputTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.extOutputLimitFailTO = new SolriFen.MenuComponents.KrakatoaMenus.ToggleRMenuItem();
+            this.extOutputLimitFailTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.extOutputLimitFailTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

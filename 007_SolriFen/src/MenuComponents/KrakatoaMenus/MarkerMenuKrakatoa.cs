@@ -1064,9 +1064,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.mrkr1PESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mrkr2PESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mrkr3PESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.moreMarkerSub = new SolriFen.MenuComponents.KrakatoaMenus.SubRMenuItem();
+            this.moreMarkerSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.mrkr4PESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mrkrSetupSub = new SolriFen.MenuComponents.KrakatoaMenus.SubRMenuItem();
+            this.mrkrSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.mrkrSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mrkr1PE = new SolriFen.MenuComponents.KrakatoaMenus.MarkerRMenuItem();
             this.mrkr2PE = new SolriFen.MenuComponents.KrakatoaMenus.MarkerRMenuItem();
@@ -1078,9 +1078,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.refMrkr2PE = new SolriFen.MenuComponents.KrakatoaMenus.MarkerRMenuItem();
             this.refMrkr3PE = new SolriFen.MenuComponents.KrakatoaMenus.MarkerRMenuItem();
             this.refMrkr4PE = new SolriFen.MenuComponents.KrakatoaMenus.MarkerRMenuItem();
-            this.mrkrsGrpSeparator = new SolriFen.MenuComponents.KrakatoaMenus.GroupSeparator();
-            this.mrkrSearchSub = new SolriFen.MenuComponents.KrakatoaMenus.SubRMenuItem();
-            this.markerFuncSub = new SolriFen.MenuComponents.KrakatoaMenus.SubRMenuItem();
+            this.mrkrsGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.mrkrSearchSub = new SolriFen.MenuComponents.SubRMenuItem();
+            this.markerFuncSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.markerFuncSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mrkrSearchSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();

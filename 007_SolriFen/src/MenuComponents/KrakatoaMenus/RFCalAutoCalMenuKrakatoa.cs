@@ -1617,31 +1617,31 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.calGroupSeparator = new SolriFen.GroupSeparator();
-            this.calTypeSel = new SolriFen.SelectionRMenuItem();
+            this.calGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.calTypeSel = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.calTypeSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.adaptorPositionSel = new SolriFen.SelectionRMenuItem();
+            this.adaptorPositionSel = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.adaptorPositionSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.moduleOrientSel = new SolriFen.SelectionRMenuItem();
+            this.moduleOrientSel = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.moduleOrientSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.thruTypeSel = new SolriFen.SelectionRMenuItem();
+            this.thruTypeSel = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.thruTypeSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.modifyCalSetupFunc = new SolriFen.SubRMenuItem();
+            this.modifyCalSetupFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.modifyCalSetupFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.modifyCalSetupGroupSeparator = new SolriFen.GroupSeparator();
-            this.beginCalFunc = new SolriFen.SubRMenuItem();
+            this.modifyCalSetupGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.beginCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.beginCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.calPortSelection = new SolriFen.SelectionRMenuItem();
+            this.calPortSelection = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.calPortSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.thruTypeSelB = new SolriFen.SelectionRMenuItem();
+            this.thruTypeSelB = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.thruTypeSelBSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.port1Orientation = new SolriFen.SelectionRMenuItem();
+            this.port1Orientation = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.port1OrientationSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.port2Orientation = new SolriFen.SelectionRMenuItem();
+            this.port2Orientation = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.port2OrientationSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.port3Orientation = new SolriFen.SelectionRMenuItem();
+            this.port3Orientation = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.port3OrientationSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.port4Orientation = new SolriFen.SelectionRMenuItem();
+            this.port4Orientation = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.port4OrientationSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
@@ -2038,31 +2038,31 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         }
 
-        private SolriFen.GroupSeparator calGroupSeparator;
-        private SolriFen.SelectionRMenuItem calTypeSel;
+        private SolriFen.MenuComponents.GroupSeparator calGroupSeparator;
+        private SolriFen.MenuComponents.SelectionRMenuItem calTypeSel;
         private System.Windows.Forms.ToolStripSeparator calTypeSelSeparator;
-        private SolriFen.SelectionRMenuItem adaptorPositionSel;
+        private SolriFen.MenuComponents.SelectionRMenuItem adaptorPositionSel;
         private System.Windows.Forms.ToolStripSeparator adaptorPositionSelSeparator;
-        private SolriFen.SelectionRMenuItem moduleOrientSel;
+        private SolriFen.MenuComponents.SelectionRMenuItem moduleOrientSel;
         private System.Windows.Forms.ToolStripSeparator moduleOrientSelSeparator;
-        private SolriFen.SelectionRMenuItem thruTypeSel;
+        private SolriFen.MenuComponents.SelectionRMenuItem thruTypeSel;
         private System.Windows.Forms.ToolStripSeparator thruTypeSelSeparator;
-        private SolriFen.SubRMenuItem modifyCalSetupFunc;
+        private SolriFen.MenuComponents.SubRMenuItem modifyCalSetupFunc;
         private System.Windows.Forms.ToolStripSeparator modifyCalSetupFuncSeparator;
-        private SolriFen.GroupSeparator modifyCalSetupGroupSeparator;
-        private SolriFen.SubRMenuItem beginCalFunc;
+        private SolriFen.MenuComponents.GroupSeparator modifyCalSetupGroupSeparator;
+        private SolriFen.MenuComponents.SubRMenuItem beginCalFunc;
         private System.Windows.Forms.ToolStripSeparator beginCalFuncSeparator;
-        private SolriFen.SelectionRMenuItem calPortSelection;
+        private SolriFen.MenuComponents.SelectionRMenuItem calPortSelection;
         private System.Windows.Forms.ToolStripSeparator calPortSelectionSeparator;
-        private SolriFen.SelectionRMenuItem thruTypeSelB;
+        private SolriFen.MenuComponents.SelectionRMenuItem thruTypeSelB;
         private System.Windows.Forms.ToolStripSeparator thruTypeSelBSeparator;
-        private SolriFen.SelectionRMenuItem port1Orientation;
+        private SolriFen.MenuComponents.SelectionRMenuItem port1Orientation;
         private System.Windows.Forms.ToolStripSeparator port1OrientationSeparator;
-        private SolriFen.SelectionRMenuItem port2Orientation;
+        private SolriFen.MenuComponents.SelectionRMenuItem port2Orientation;
         private System.Windows.Forms.ToolStripSeparator port2OrientationSeparator;
-        private SolriFen.SelectionRMenuItem port3Orientation;
+        private SolriFen.MenuComponents.SelectionRMenuItem port3Orientation;
         private System.Windows.Forms.ToolStripSeparator port3OrientationSeparator;
-        private SolriFen.SelectionRMenuItem port4Orientation;
+        private SolriFen.MenuComponents.SelectionRMenuItem port4Orientation;
         private System.Windows.Forms.ToolStripSeparator port4OrientationSeparator;
 
         #endregion

@@ -700,11 +700,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.manualCalSelectSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.calWizardFunc = new SubRMenuItem();
             this.calWizardFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.strtPerformCalGrpSeparator = new NETControlsLibrary.GroupSeparator();
+            this.strtPerformCalGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.existingCalSetupFunc = new SubRMenuItem();
             this.existingCalSetupFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.performIFCalFunc = new SubRMenuItem();
-            this.ifCalLabel = new NETControlsLibrary.MenuLabel();
+            this.ifCalLabel = new SolriFen.MenuComponents.MenuLabel();
             this.ifCalLabelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.performIFCalSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.automaticIFCalTo = new ToggleRMenuItem();

@@ -28,20 +28,20 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
     /// </summary>
     private void InitializeComponent()
     {
-      this.thruFunc = new SolriFen.SubRMenuItem();
+      this.thruFunc = new SolriFen.MenuComponents.SubRMenuItem();
       this.thruFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.performGroupSeparator = new SolriFen.GroupSeparator();
-      this.thru1Func = new SolriFen.SelectionRMenuItem();
+      this.performGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+      this.thru1Func = new SolriFen.MenuComponents.SelectionRMenuItem();
       this.thru1Separator = new System.Windows.Forms.ToolStripSeparator();
-      this.thru2Func = new SolriFen.SelectionRMenuItem();
+      this.thru2Func = new SolriFen.MenuComponents.SelectionRMenuItem();
       this.thru2FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.thru3Func = new SolriFen.SelectionRMenuItem();
+      this.thru3Func = new SolriFen.MenuComponents.SelectionRMenuItem();
       this.thru3FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.thru4Func = new SolriFen.SelectionRMenuItem();
+      this.thru4Func = new SolriFen.MenuComponents.SelectionRMenuItem();
       this.thru4FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.thru5Func = new SolriFen.SelectionRMenuItem();
+      this.thru5Func = new SolriFen.MenuComponents.SelectionRMenuItem();
       this.thru5FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.thru6Func = new SolriFen.SelectionRMenuItem();
+      this.thru6Func = new SolriFen.MenuComponents.SelectionRMenuItem();
       this.thru6FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
       this.rMenuStrip.SuspendLayout();
       this.scrollablePanel1.SuspendLayout();

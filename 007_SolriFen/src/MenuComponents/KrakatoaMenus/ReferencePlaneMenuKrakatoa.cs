@@ -432,24 +432,24 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.portSelectionTO = new SolriFen.MenuComponents.NewMenuComponents.ToggleRMenuItem();
+            this.portSelectionTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.portSelectionTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.autoRefFunc = new SolriFen.MenuComponents.NewMenuComponents.SubRMenuItem();
+            this.autoRefFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.autoRefFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.distancePE = new SolriFen.MenuComponents.NewMenuComponents.NumericRMenuItem();
             this.distancePESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.timePE = new SolriFen.MenuComponents.NewMenuComponents.NumericRMenuItem();
             this.timePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.dielectricSub = new SolriFen.MenuComponents.NewMenuComponents.SelectionRMenuItem();
+            this.dielectricSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.dielectricSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.lossPE = new SolriFen.MenuComponents.NewMenuComponents.NumericRMenuItem();
             this.lossPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.phaseOffsetPE = new SolriFen.MenuComponents.NewMenuComponents.NumericRMenuItem();
             this.phaseOffsetPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.lineTypeSelection = new SolriFen.MenuComponents.NewMenuComponents.SelectionRMenuItem();
+            this.lineTypeSelection = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.lineTypeSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.systemRelatedGrpSeparator = new SolriFen.MenuComponents.NewMenuComponents.GroupSeparator();
-            this.portSelectionSub = new SolriFen.MenuComponents.NewMenuComponents.SelectionRMenuItem();
+            this.systemRelatedGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.portSelectionSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -124,11 +124,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new
             System.ComponentModel.ComponentResourceManager(typeof(ScaleMenuKrakatoa));
-            this.autoscaleActiveTraceFunc = new SolriFen.SubRMenuItem();
+            this.autoscaleActiveTraceFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.autoscaleActiveTraceFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.autoscaleActiveChanFunc = new SolriFen.SubRMenuItem();
+            this.autoscaleActiveChanFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.autoscaleActiveChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.autoscaleAllChans = new SolriFen.SubRMenuItem();
+            this.autoscaleAllChans = new SolriFen.MenuComponents.SubRMenuItem();
             this.autoscaleAllChansSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.resolutionPE = new SolriFen.NumericRMenuItem();
             this.resolutionPESeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -138,12 +138,12 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             this.referenceLinePESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.phaseOffsetPE = new SolriFen.NumericRMenuItem();
             this.phaseOffsetPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceScaleUpperGroupSeparator = new SolriFen.GroupSeparator();
-            this.referencePlaneSub = new SolriFen.SubRMenuItem();
+            this.traceScaleUpperGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.referencePlaneSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.referencePlaneSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.divisionPE = new SolriFen.NumericRMenuItem();
             this.divisionPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.autoScaleGrpSeparator = new SolriFen.GroupSeparator();
+            this.autoScaleGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.upperLabelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.upperLabel = new System.Windows.Forms.ToolStripLabel();
             this.lowerLabel = new System.Windows.Forms.ToolStripLabel();
@@ -154,19 +154,19 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             this.lowerReferenceValuePESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.lowerReferenceLinePE = new SolriFen.NumericRMenuItem();
             this.lowerReferenceLinePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.lowerScaleGrpSeparator = new SolriFen.GroupSeparator();
+            this.lowerScaleGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.lowerPhaseOffsetPE = new SolriFen.NumericRMenuItem();
             this.lowerPhaseOffsetPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.numberOfDivisionFunc = new SolriFen.SubRMenuItem();
+            this.numberOfDivisionFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.numberOfDivisionFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.aperturePE = new SolriFen.NumericRMenuItem();
-            this.aperturePointsLO = new SolriFen.MenuLabel();
+            this.aperturePointsLO = new SolriFen.MenuComponents.MenuLabel();
             this.apertureSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.wrapSetupSub = new SolriFen.SubRMenuItem();
+            this.wrapSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.wrapSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.lowerWrapSetupSub = new SolriFen.SubRMenuItem();
+            this.lowerWrapSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.lowerWrapSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithChartSelection = new SolriFen.SelectionRMenuItem();
+            this.smithChartSelection = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.smithChartSelectionSepator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

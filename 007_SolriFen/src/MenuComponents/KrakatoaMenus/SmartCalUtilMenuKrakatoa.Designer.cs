@@ -28,22 +28,22 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.beginCharacterizationFunc = new SolriFen.MenuComponents.MenuSub.SubRMenuItem();
+            this.beginCharacterizationFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.beginCharacterizationFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.autoSenseTO = new SolriFen.MenuComponents.MenuSub.ToggleRMenuItem();
+            this.autoSenseTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.autoSenseTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.loadFileFunc = new SolriFen.MenuComponents.MenuSub.SubRMenuItem();
+            this.loadFileFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.loadFileFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.saveFileFunc = new SolriFen.MenuComponents.MenuSub.SubRMenuItem();
+            this.saveFileFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.saveFileFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smartCalUtilFunc = new SolriFen.MenuComponents.MenuSub.SubRMenuItem();
+            this.smartCalUtilFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.smartCalUtilFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.moduleOrientationSub = new SolriFen.MenuComponents.MenuSub.SelectionRMenuItem();
+            this.moduleOrientationSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.moduleOrientationSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.selfTestFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            this.selfTestFunc = new SolriFen.MenuComponents.MenuSub.SubRMenuItem();
+            this.selfTestFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

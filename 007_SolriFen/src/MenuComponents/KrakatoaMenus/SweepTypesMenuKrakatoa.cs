@@ -232,18 +232,18 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.linearFreqSweepSel = new SolriFen.MenuComponents.HelperClasses.SubRMenuItem();
+            this.linearFreqSweepSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.linearFreqSweepSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.linearFreqBasedSegmentedSweepSel = new SolriFen.MenuComponents.HelperClasses.SubRMenuItem();
+            this.linearFreqBasedSegmentedSweepSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.linearFreqBasedSegmentedSweepSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.linearPowerSweepSel = new SolriFen.MenuComponents.HelperClasses.SubRMenuItem();
+            this.linearPowerSweepSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.linearPowerSweepSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.logFreqSweepSel = new SolriFen.MenuComponents.HelperClasses.SubRMenuItem();
+            this.logFreqSweepSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.logFreqSweepSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.freqSweepTypeGroupSeparator = new SolriFen.MenuComponents.HelperClasses.GroupSeparator();
-            this.linearIndexBasedSegmentedSweepSel = new SolriFen.MenuComponents.HelperClasses.SubRMenuItem();
+            this.freqSweepTypeGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.linearIndexBasedSegmentedSweepSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.linearIndexBasedSegmentedSweepSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.sfPowerSweepSel = new SolriFen.MenuComponents.HelperClasses.SubRMenuItem();
+            this.sfPowerSweepSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.sfPowerSweepSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

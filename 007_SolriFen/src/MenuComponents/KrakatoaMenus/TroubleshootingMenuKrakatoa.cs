@@ -133,7 +133,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         private void fixedGainTO_Click(object sender, EventArgs e)
         {
-            GUIEnum.ToggleSel toggleSel = ((RMenuComponents.ToggleRMenuItem)sender).ToggleValue;
+            GUIEnum.ToggleSel toggleSel = ((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
             // Selection2 is the "Off" side of the toggle. Off locks the DAC editor and clears
             // fixed-gain mode.
             if (toggleSel == GUIEnum.ToggleSel.Selection2)
@@ -154,7 +154,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         private void AutoTO_Click(object sender, EventArgs e)
         {
-            GUIEnum.ToggleSel toggleSel = ((RMenuComponents.ToggleRMenuItem)sender).ToggleValue;
+            GUIEnum.ToggleSel toggleSel = ((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
             DefaultGainRanging.RadioSelected = false;
             CurrentApp.GainRanging.DefaultGainRangingEnabled = false;
             if (toggleSel == GUIEnum.ToggleSel.Selection1)
@@ -946,29 +946,29 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         #region Generated Code
 
-        private RMenuComponents.SubRMenuItem exitFunc;
+        private SolriFen.MenuComponents.SubRMenuItem exitFunc;
         private System.Windows.Forms.ToolStripSeparator exitFuncSeparator;
-        private RMenuComponents.SubRMenuItem programHardwareFunc;
+        private SolriFen.MenuComponents.SubRMenuItem programHardwareFunc;
         private System.Windows.Forms.ToolStripSeparator programHardwareFuncSeparator;
-        private RMenuComponents.MenuLabel tsModeLabel;
+        private SolriFen.MenuComponents.MenuLabel tsModeLabel;
         private System.Windows.Forms.ToolStripSeparator tsModeSeparator;
-        private RMenuComponents.SubRMenuItem DefaultMode;
+        private SolriFen.MenuComponents.SubRMenuItem DefaultMode;
         private System.Windows.Forms.ToolStripSeparator defaultSeparator;
-        private RMenuComponents.SubRMenuItem Port1;
+        private SolriFen.MenuComponents.SubRMenuItem Port1;
         private System.Windows.Forms.ToolStripSeparator Port1Separator;
-        private RMenuComponents.SubRMenuItem LOIF;
+        private SolriFen.MenuComponents.SubRMenuItem LOIF;
         private System.Windows.Forms.ToolStripSeparator LOIFSeparator;
-        private RMenuComponents.SubRMenuItem Port2;
-        private RMenuComponents.MenuLabel GaingRangingLabel;
+        private SolriFen.MenuComponents.SubRMenuItem Port2;
+        private SolriFen.MenuComponents.MenuLabel GaingRangingLabel;
         private System.Windows.Forms.ToolStripSeparator GaingRangingSeparator;
-        private RMenuComponents.GroupSeparator ReferenceVCOTunningModeSeparator;
-        private RMenuComponents.SubRMenuItem Auto;
+        private SolriFen.MenuComponents.GroupSeparator ReferenceVCOTunningModeSeparator;
+        private SolriFen.MenuComponents.SubRMenuItem Auto;
         private System.Windows.Forms.ToolStripSeparator AutoSeparator;
-        private RMenuComponents.SubRMenuItem Normal;
+        private SolriFen.MenuComponents.SubRMenuItem Normal;
         private System.Windows.Forms.ToolStripSeparator NormalSeparator;
-        private RMenuComponents.SubRMenuItem Sensitive;
-        private RMenuComponents.GroupSeparator SensitiveSeparator;
-        private RMenuComponents.ToggleRMenuItem AutoTO;
+        private SolriFen.MenuComponents.SubRMenuItem Sensitive;
+        private SolriFen.MenuComponents.GroupSeparator SensitiveSeparator;
+        private SolriFen.MenuComponents.ToggleRMenuItem AutoTO;
         private System.Windows.Forms.ToolStripSeparator AutoTOSeparator;
         private RMenuComponents.NumericRMenuItem A1PE;
         private System.Windows.Forms.ToolStripSeparator A1Separator;
@@ -978,57 +978,57 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         private System.Windows.Forms.ToolStripSeparator B1Separator;
         private RMenuComponents.NumericRMenuItem B2PE;
         private System.Windows.Forms.ToolStripSeparator B2Separator;
-        private RMenuComponents.ToggleRMenuItem fixedGainTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem fixedGainTO;
         private System.Windows.Forms.ToolStripSeparator fixedGainSeparator;
         private RMenuComponents.NumericRMenuItem dacValuePE;
         private System.Windows.Forms.ToolStripSeparator dacValueSeparator;
-        private RMenuComponents.SubRMenuItem DefaultGainRanging;
+        private SolriFen.MenuComponents.SubRMenuItem DefaultGainRanging;
         private System.Windows.Forms.ToolStripSeparator DefaultGRSeparator;
         private System.Windows.Forms.ToolStripSeparator AutoGRSeparator;
         private System.Windows.Forms.ToolStripSeparator ManualGRSeparator;
-        private RMenuComponents.SubRMenuItem AutoGainRangingK;
-        private RMenuComponents.SubRMenuItem ManualGainRangingK;
-        private RMenuComponents.MenuLabel AnalogMonitorLinesLabel;
+        private SolriFen.MenuComponents.SubRMenuItem AutoGainRangingK;
+        private SolriFen.MenuComponents.SubRMenuItem ManualGainRangingK;
+        private SolriFen.MenuComponents.MenuLabel AnalogMonitorLinesLabel;
         private System.Windows.Forms.ToolStripSeparator AnalogMonitorSeparator;
 
         private void InitializeComponent()
         {
 
-            this.exitFunc = new RMenuComponents.SubRMenuItem();
+            this.exitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.exitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
 
-            this.programHardwareFunc = new RMenuComponents.SubRMenuItem();
+            this.programHardwareFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.programHardwareFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
 
-            this.tsModeLabel = new RMenuComponents.MenuLabel();
+            this.tsModeLabel = new SolriFen.MenuComponents.MenuLabel();
             this.tsModeSeparator = new System.Windows.Forms.ToolStripSeparator();
 
-            this.DefaultMode = new RMenuComponents.SubRMenuItem();
+            this.DefaultMode = new SolriFen.MenuComponents.SubRMenuItem();
             this.defaultSeparator = new System.Windows.Forms.ToolStripSeparator();
 
-            this.Port1 = new RMenuComponents.SubRMenuItem();
+            this.Port1 = new SolriFen.MenuComponents.SubRMenuItem();
             this.Port1Separator = new System.Windows.Forms.ToolStripSeparator();
 
-            this.LOIF = new RMenuComponents.SubRMenuItem();
+            this.LOIF = new SolriFen.MenuComponents.SubRMenuItem();
             this.LOIFSeparator = new System.Windows.Forms.ToolStripSeparator();
 
-            this.Port2 = new RMenuComponents.SubRMenuItem();
+            this.Port2 = new SolriFen.MenuComponents.SubRMenuItem();
 
             this.GaingRangingSeparator = new System.Windows.Forms.ToolStripSeparator();
 
-            this.GaingRangingLabel = new RMenuComponents.MenuLabel();
-            this.ReferenceVCOTunningModeSeparator = new RMenuComponents.GroupSeparator();
+            this.GaingRangingLabel = new SolriFen.MenuComponents.MenuLabel();
+            this.ReferenceVCOTunningModeSeparator = new SolriFen.MenuComponents.GroupSeparator();
 
-            this.Auto = new RMenuComponents.SubRMenuItem();
+            this.Auto = new SolriFen.MenuComponents.SubRMenuItem();
             this.AutoSeparator = new System.Windows.Forms.ToolStripSeparator();
 
             this.NormalSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.Normal = new RMenuComponents.SubRMenuItem();
+            this.Normal = new SolriFen.MenuComponents.SubRMenuItem();
 
-            this.Sensitive = new RMenuComponents.SubRMenuItem();
-            this.SensitiveSeparator = new RMenuComponents.GroupSeparator();
+            this.Sensitive = new SolriFen.MenuComponents.SubRMenuItem();
+            this.SensitiveSeparator = new SolriFen.MenuComponents.GroupSeparator();
 
-            this.AutoTO = new RMenuComponents.ToggleRMenuItem();
+            this.AutoTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.AutoTOSeparator = new System.Windows.Forms.ToolStripSeparator();
 
             this.A1PE = new RMenuComponents.NumericRMenuItem();
@@ -1043,24 +1043,24 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.B1Separator = new System.Windows.Forms.ToolStripSeparator();
             this.B2Separator = new System.Windows.Forms.ToolStripSeparator();
 
-            this.fixedGainTO = new RMenuComponents.ToggleRMenuItem();
+            this.fixedGainTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.fixedGainSeparator = new System.Windows.Forms.ToolStripSeparator();
 
             this.dacValuePE = new RMenuComponents.NumericRMenuItem();
             this.dacValueSeparator = new System.Windows.Forms.ToolStripSeparator();
 
-            this.DefaultGainRanging = new RMenuComponents.SubRMenuItem();
+            this.DefaultGainRanging = new SolriFen.MenuComponents.SubRMenuItem();
             this.DefaultGRSeparator = new System.Windows.Forms.ToolStripSeparator();
 
             this.AutoGRSeparator = new System.Windows.Forms.ToolStripSeparator();
 
             this.ManualGRSeparator = new System.Windows.Forms.ToolStripSeparator();
 
-            this.AutoGainRangingK = new RMenuComponents.SubRMenuItem();
+            this.AutoGainRangingK = new SolriFen.MenuComponents.SubRMenuItem();
 
-            this.ManualGainRangingK = new RMenuComponents.SubRMenuItem();
+            this.ManualGainRangingK = new SolriFen.MenuComponents.SubRMenuItem();
 
-            this.AnalogMonitorLinesLabel = new RMenuComponents.MenuLabel();
+            this.AnalogMonitorLinesLabel = new SolriFen.MenuComponents.MenuLabel();
             this.AnalogMonitorSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -597,25 +597,25 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.viewTraceDataSel = new SolriFen.MenuComponents.MenuCustomControls.SubRMenuItem();
+            this.viewTraceDataSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceDataSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.viewTraceMemorySel = new SolriFen.MenuComponents.MenuCustomControls.SubRMenuItem();
+            this.viewTraceMemorySel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceMemorySelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.viewTraceDataAndMemSel = new SolriFen.MenuComponents.MenuCustomControls.SubRMenuItem();
+            this.viewTraceDataAndMemSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceDataAndMemorySelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.viewTraceOffSel = new SolriFen.MenuComponents.MenuCustomControls.SubRMenuItem();
+            this.viewTraceOffSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceOffSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.storeDataToMemoryFunc = new SolriFen.MenuComponents.MenuCustomControls.SubRMenuItem();
+            this.storeDataToMemoryFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.storeDataToMemoryFuncSepartor = new System.Windows.Forms.ToolStripSeparator();
-            this.viewTraceSelectionGroupSeparator = new SolriFen.MenuComponents.MenuCustomControls.GroupSeparator();
-            this.viewTraceMemMathSel = new SolriFen.MenuComponents.MenuCustomControls.SubRMenuItem();
+            this.viewTraceSelectionGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.viewTraceMemMathSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceMemMathSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceOperationSub = new SolriFen.MenuComponents.MenuCustomControls.SubRMenuItem();
+            this.traceOperationSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.traceOperationSubSeparato = new System.Windows.Forms.ToolStripSeparator();
-            this.dataMemMathSub = new SolriFen.MenuComponents.MenuCustomControls.SelectionRMenuItem();
+            this.dataMemMathSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.dataMemMathSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.operationGrpSeparator = new SolriFen.MenuComponents.MenuCustomControls.GroupSeparator();
-            this.storeDataMemMathToMemoryFunc = new SolriFen.MenuComponents.MenuCustomControls.SubRMenuItem();
+            this.operationGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.storeDataMemMathToMemoryFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.storeDataMemMathToMemoryFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

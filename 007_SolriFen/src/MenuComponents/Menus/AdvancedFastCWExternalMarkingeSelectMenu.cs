@@ -54,9 +54,9 @@ namespace SolriFen.MenuComponents.Menus
         {
 			this.offSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.externalRisingSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.offSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-			this.externalRisingSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-			this.externalFallingSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+			this.offSelection = new SolriFen.MenuComponents.SubRMenuItem();
+			this.externalRisingSelection = new SolriFen.MenuComponents.SubRMenuItem();
+			this.externalFallingSelection = new SolriFen.MenuComponents.SubRMenuItem();
 			this.externalFallingSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.rMenuStrip.SuspendLayout();
 			this.scrollablePanel1.SuspendLayout();

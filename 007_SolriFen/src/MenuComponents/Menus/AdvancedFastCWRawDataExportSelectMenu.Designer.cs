@@ -35,15 +35,15 @@ namespace SolriFen.MenuComponents.Menus
         {
             this.offSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.binarySelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.offSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.binarySelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.HDF5Selection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.offSelection = new SolriFen.MenuComponents.SubRMenuItem();
+            this.binarySelection = new SolriFen.MenuComponents.SubRMenuItem();
+            this.HDF5Selection = new SolriFen.MenuComponents.SubRMenuItem();
             this.matlabSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.binaryFilePath = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.binaryFilePath = new SolriFen.MenuComponents.SubRMenuItem();
             this.binaryFilePathSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.hdf5FormatFile = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.hdf5FormatFile = new SolriFen.MenuComponents.SubRMenuItem();
             this.matlabFileSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.selectionGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.selectionGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();
@@ -231,14 +231,14 @@ namespace SolriFen.MenuComponents.Menus
 
         private System.Windows.Forms.ToolStripSeparator offSelectionSeparator;
         private System.Windows.Forms.ToolStripSeparator binarySelectionSeparator;
-        private SolriFen.MenuComponents.Menus.SubRMenuItem offSelection;
-        private SolriFen.MenuComponents.Menus.SubRMenuItem binarySelection;
-        private SolriFen.MenuComponents.Menus.SubRMenuItem HDF5Selection;
+        private SolriFen.MenuComponents.SubRMenuItem offSelection;
+        private SolriFen.MenuComponents.SubRMenuItem binarySelection;
+        private SolriFen.MenuComponents.SubRMenuItem HDF5Selection;
         private System.Windows.Forms.ToolStripSeparator matlabSelectionSeparator;
-        private SolriFen.MenuComponents.Menus.GroupSeparator selectionGroupSeparator;
-        private SolriFen.MenuComponents.Menus.SubRMenuItem binaryFilePath;
+        private SolriFen.MenuComponents.GroupSeparator selectionGroupSeparator;
+        private SolriFen.MenuComponents.SubRMenuItem binaryFilePath;
         private System.Windows.Forms.ToolStripSeparator binaryFilePathSeparator;
-        private SolriFen.MenuComponents.Menus.SubRMenuItem hdf5FormatFile;
+        private SolriFen.MenuComponents.SubRMenuItem hdf5FormatFile;
         private System.Windows.Forms.ToolStripSeparator matlabFileSeparator;
     }
 }

@@ -123,15 +123,15 @@ namespace SolriFen.MenuComponents.Menus
 
         private void InitializeComponent()
         {
-            this.shaperDACCalFunc = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.shaperDACCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.shaperDACCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.powerLevelCalFunc = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.powerLevelCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.powerLevelCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.levelPowerCalFunc = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.levelPowerCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.levelPowerCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allPhasesFunc = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.allPhasesFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.allPhasesFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.alcOffsetCalFunc = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.alcOffsetCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.alcOffsetCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

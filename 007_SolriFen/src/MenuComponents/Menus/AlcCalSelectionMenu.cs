@@ -96,9 +96,9 @@ namespace SolriFen.MenuComponents.Menus
 
         private void InitializeComponent()
         {
-            this.alcCalSelection = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.alcCalSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.alcCalSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.modularBBAlcCalSel = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.modularBBAlcCalSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.modularBBAlcCalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -241,14 +241,14 @@ namespace SolriFen.MenuComponents.Menus
 
         private void InitializeComponent()
         {
-            this.port1ALCCalFunc = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.port1ALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port1ALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.port2ALCCalFunc = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.port2ALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port2ALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.bothPortsALCCalFunc = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.bothPortsALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.bothPortsALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ALCPortsGroupSeparator = new SolriFen.MenuComponents.MenuItems.GroupSeparator();
-            this.calFreqSub = new SolriFen.MenuComponents.MenuItems.SelectionRMenuItem();
+            this.ALCPortsGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.calFreqSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.calFreqSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -25,7 +25,7 @@ namespace SolriFen.MenuComponents.Menus
         private ToolStripSeparator port2ALCCalFuncSeparator;
         private SubRMenuItem bothPortsALCCalFunc;
         private ToolStripSeparator bothPortsALCCalFuncSeparator;
-        private SolriFen.GroupSeparator ALCPortsGroupSeparator;
+        private SolriFen.MenuComponents.GroupSeparator ALCPortsGroupSeparator;
         private SelectionRMenuItem calFreqSub;
         private ToolStripSeparator calFreqSubSeparator;
         private SubRMenuItem alcOffsetCalFunc;
@@ -263,16 +263,16 @@ namespace SolriFen.MenuComponents.Menus
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.port1ALCCalFunc = new SolriFen.SubRMenuItem();
+			this.port1ALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
 			this.port1ALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.port2ALCCalFunc = new SolriFen.SubRMenuItem();
+			this.port2ALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
 			this.port2ALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.bothPortsALCCalFunc = new SolriFen.SubRMenuItem();
+			this.bothPortsALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
 			this.bothPortsALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.ALCPortsGroupSeparator = new SolriFen.GroupSeparator();
-            this.calFreqSub = new SolriFen.SelectionRMenuItem();
+			this.ALCPortsGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.calFreqSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.calFreqSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.alcOffsetCalFunc = new SolriFen.SubRMenuItem();
+			this.alcOffsetCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
 			this.alcOffsetCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.rMenuStrip.SuspendLayout();
 			this.scrollablePanel1.SuspendLayout();

@@ -146,9 +146,9 @@ namespace SolriFen.MenuComponents.Menus
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.allXAxisLabelOffFunc = new SolriFen.Events.SubRMenuItem();
+            this.allXAxisLabelOffFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.allXAxisLabelOffFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allXAxisLabelOnFunc = new SolriFen.Events.SubRMenuItem();
+            this.allXAxisLabelOnFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -463,33 +463,33 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.transmissionReflectionSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.transmissionReflectionSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.transmissionReflectionSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.harmonicSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.harmonicSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.harmonicSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.imdSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.applicationSelectionGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.appTypeStdardSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.imdSelection = new SolriFen.MenuComponents.SubRMenuItem();
+            this.applicationSelectionGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.appTypeStdardSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.appTypeStdardSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.appTypeMSSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.appTypeMSSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.appTypeMSSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.appTypeMixerSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.applicationTypeGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.multipleSrcSetupSub = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.appTypeMixerSelection = new SolriFen.MenuComponents.SubRMenuItem();
+            this.applicationTypeGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.multipleSrcSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.multipleSrcSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mixerSetupSub = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.mixerSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.mixerSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rcvrConfigLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.imdSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.appTypeMixerSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rcvrConfigLabel = new System.Windows.Forms.ToolStripLabel();
-            this.appTypeBBorMMWaveSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.appTypeBBorMMWaveSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.appTypeBBorMMWaveSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.BBorMMWaveSetupSub = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.BBorMMWaveSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.BBorMMWaveSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.nbyNFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.nbyNFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.nbyNFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.appTypeModularBB = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.appTypeModularBB = new SolriFen.MenuComponents.SubRMenuItem();
             this.appTypeModularBBSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -456,26 +456,26 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private SolriFen.MenuComponents.Menus.ToggleRMenuItem averagingTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem averagingTO;
         private System.Windows.Forms.ToolStripSeparator averagingTOSeparator;
         private SolriFen.MenuComponents.Menus.NumericRMenuItem averageFactorPE;
         private System.Windows.Forms.ToolStripSeparator averageFactorPESeparator;
-        private SolriFen.MenuComponents.Menus.ToggleRMenuItem averagingTypeTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem averagingTypeTO;
         private System.Windows.Forms.ToolStripSeparator averagingTypeTOSeparator;
         private System.Windows.Forms.ToolStripSeparator resetAvgCntFuncSeparator;
-        private SolriFen.MenuComponents.Menus.GroupSeparator averagingSeparator;
-        private SolriFen.MenuComponents.Menus.ToggleRMenuItem traceSmoothingTO;
+        private SolriFen.MenuComponents.GroupSeparator averagingSeparator;
+        private SolriFen.MenuComponents.ToggleRMenuItem traceSmoothingTO;
         private System.Windows.Forms.ToolStripSeparator traceSmoothingTOSeparator;
         private SolriFen.MenuComponents.Menus.NumericRMenuItem smoothingPercentagePE;
         private System.Windows.Forms.ToolStripSeparator smoothingPercentagePESeparator;
-        private SolriFen.MenuComponents.Menus.GroupSeparator smoothingSeparator;
-        private SolriFen.MenuComponents.Menus.SelectionRMenuItem resetAvgCntFunc;
+        private SolriFen.MenuComponents.GroupSeparator smoothingSeparator;
+        private SolriFen.MenuComponents.SelectionRMenuItem resetAvgCntFunc;
         private SolriFen.MenuComponents.Menus.NumericRMenuItem ifbwPE;
         private System.Windows.Forms.ToolStripSeparator ifbwPESeparator;
-        private SolriFen.MenuComponents.Menus.GroupSeparator ifbwGrpSeparator;
+        private SolriFen.MenuComponents.GroupSeparator ifbwGrpSeparator;
         private System.Windows.Forms.GroupBox AvgNoteGrpBox;
         private System.Windows.Forms.TextBox referToNewMenuNote;
-        private SolriFen.MenuComponents.Menus.MenuLabel smoothingPointsLO;
+        private SolriFen.MenuComponents.MenuLabel smoothingPointsLO;
 
         public AveragingMenu()
         {
@@ -485,26 +485,26 @@ namespace SolriFen.MenuComponents.Menus
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AveragingMenu));
-            this.averagingTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.averagingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.averagingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.averageFactorPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
             this.averageFactorPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.averagingTypeTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.averagingTypeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.averagingTypeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.resetAvgCntFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.averagingSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.traceSmoothingTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.averagingSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.traceSmoothingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.traceSmoothingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.smoothingPercentagePE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
             this.smoothingPercentagePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smoothingSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.resetAvgCntFunc = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.smoothingSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.resetAvgCntFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.ifbwPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
             this.ifbwPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ifbwGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.ifbwGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.AvgNoteGrpBox = new System.Windows.Forms.GroupBox();
             this.referToNewMenuNote = new System.Windows.Forms.TextBox();
-            this.smoothingPointsLO = new SolriFen.MenuComponents.Menus.MenuLabel();
+            this.smoothingPointsLO = new SolriFen.MenuComponents.MenuLabel();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.AvgNoteGrpBox.SuspendLayout();

@@ -159,7 +159,7 @@ namespace SolriFen.MenuComponents.Menus
             this.displayCalKitInfoFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.saveCalKitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.saveCalKitSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.groupSeparator1 = new AC_PropMenuComponents.GroupSeparator();
+            this.groupSeparator1 = new SolriFen.MenuComponents.GroupSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();
@@ -277,7 +277,7 @@ namespace SolriFen.MenuComponents.Menus
         private ToolStripSeparator displayCalKitInfoFuncSeparator;
         private SubRMenuItem saveCalKitFunc;
         private ToolStripSeparator saveCalKitSeparator;
-        private AC_PropMenuComponents.GroupSeparator groupSeparator1;
+        private SolriFen.MenuComponents.GroupSeparator groupSeparator1;
         #endregion
     }
 }

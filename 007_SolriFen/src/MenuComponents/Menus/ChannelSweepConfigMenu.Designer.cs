@@ -20,9 +20,9 @@ namespace SolriFen.MenuComponents.Menus {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.SweepActiveChannelSelectionTO = new SolriFen.ToggleRMenuItem();
+            this.SweepActiveChannelSelectionTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.SweepActiveChannelSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ChannelConfigSelection = new SolriFen.SubRMenuItem();
+            this.ChannelConfigSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.ChannelConfigSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

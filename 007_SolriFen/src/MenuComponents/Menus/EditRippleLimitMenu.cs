@@ -281,21 +281,21 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.addLimitFunc = new SolriFen.SubRMenuItem();
+            this.addLimitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.addLimitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.deleteLimitFunc = new SolriFen.SubRMenuItem();
+            this.deleteLimitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.deleteLimitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.clearAllLimitFunc = new SolriFen.SubRMenuItem();
+            this.clearAllLimitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.clearAllLimitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.limitFuncGroupSeparator = new SolriFen.GroupSeparator();
-            this.saveLimitFunc = new SolriFen.SubRMenuItem();
+            this.limitFuncGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.saveLimitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.saveLimitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.recallLimitFunc = new SolriFen.SubRMenuItem();
+            this.recallLimitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.recallLimitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.saveRecallGroupSeparator = new SolriFen.GroupSeparator();
+            this.saveRecallGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            this.insertLimitFunc = new SolriFen.SubRMenuItem();
+            this.insertLimitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.insertLimitSeperator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

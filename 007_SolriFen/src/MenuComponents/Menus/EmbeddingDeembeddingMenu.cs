@@ -224,20 +224,20 @@ namespace SolriFen.MenuComponents.Menus
 
         private void InitializeComponent()
         {
-            this.embeddingDeeembingTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.embeddingDeeembingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.embeddingDeembeddingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.embeddingDeembeddingGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.dutTypeSel = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.embeddingDeembeddingGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.dutTypeSel = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.dutTypeSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.editNetworkFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.editNetworkFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.editNetworkFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.saveSettingFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.saveSettingFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.saveSettingFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.recallSettingFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.recallSettingFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.recallSettingFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            this.blankDUTType = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.blankDUTType = new SolriFen.MenuComponents.SubRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -28,12 +28,12 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.mmWavePort1Func = new SolriFen.SubRMenuItem();
+            this.mmWavePort1Func = new SolriFen.MenuComponents.SubRMenuItem();
             this.mmWavePort1lFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mmWavePort2Func = new SolriFen.SubRMenuItem();
+            this.mmWavePort2Func = new SolriFen.MenuComponents.SubRMenuItem();
             this.mmWavePort2lFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mmWavePort3Func = new SolriFen.SubRMenuItem();
-            this.mmWavePort4Func = new SolriFen.SubRMenuItem();
+            this.mmWavePort3Func = new SolriFen.MenuComponents.SubRMenuItem();
+            this.mmWavePort4Func = new SolriFen.MenuComponents.SubRMenuItem();
             this.mmWavePort3lFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mmWavePort4lFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();

@@ -38,9 +38,9 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.stateTO = new SolriFen.ToggleRMenuItem();
+            this.stateTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.stateTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.testSetConfig = new SolriFen.SubRMenuItem();
+            this.testSetConfig = new SolriFen.MenuComponents.SubRMenuItem();
             this.testSetConfigSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -134,7 +134,7 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.drivingPortTO = new SolriFen.MenuComponents.BaseRComponents.ToggleRMenuItem();
+            this.drivingPortTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.drivingPortTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

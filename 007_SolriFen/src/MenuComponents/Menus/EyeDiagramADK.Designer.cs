@@ -28,9 +28,9 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.eyeDiagMenuItem = new SolriFen.SubRMenuItem();
+            this.eyeDiagMenuItem = new SolriFen.MenuComponents.SubRMenuItem();
             this.eyeDiagSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.siAnalysisMenuItem = new SolriFen.SubRMenuItem();
+            this.siAnalysisMenuItem = new SolriFen.MenuComponents.SubRMenuItem();
             this.siAnalysisSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

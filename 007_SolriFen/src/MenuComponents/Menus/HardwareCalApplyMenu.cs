@@ -205,9 +205,9 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.applyAlcCalTO = new SolriFen.ToggleRMenuItem();
+            this.applyAlcCalTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.applyAlcCalToSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.levelStausTO = new SolriFen.ToggleRMenuItem();
+            this.levelStausTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -279,7 +279,7 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.saveRecallGrpSeparator = new SolriFen.Menu.GroupSeparator();
+            this.saveRecallGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.saveCalSub = new SubRMenuItem();
             this.saveCalSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.recallCalSub = new SubRMenuItem();

@@ -171,26 +171,26 @@ namespace SolriFen.MenuComponents.Menus {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.holdSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.holdSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.holdSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.continueSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.continueSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.continueSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.singleSweepHoldSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.singleSweepHoldSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.singleSweepHoldSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.holdSelectionGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.restartSweepFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.holdSelectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.restartSweepFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.restartSweepFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.singleChannelGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.holdAllChanFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.singleChannelGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.holdAllChanFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.holdAllChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.continuousAllChanFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.continuousAllChanFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.continuousAllChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.singleSweepHoldAllChanFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.singleSweepHoldAllChanFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.singleSweepHoldAllChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.restartAllChanFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.restartAllChanFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.restartAllChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allChannelGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.holdConditionsSub = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.allChannelGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.holdConditionsSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.holdConditionsSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

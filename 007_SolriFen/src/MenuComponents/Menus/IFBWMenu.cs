@@ -364,7 +364,7 @@ namespace SolriFen.MenuComponents.Menus
             this.oneMegaHertzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.threeHundredKiloHertzSel = new SubRMenuItem();
             this.threeHundredKiloHertzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.megaHertzGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.megaHertzGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.oneHundredKiloHertzSel = new SubRMenuItem();
             this.oneHundredKiloHertzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.thirtyKiloHertzSel = new SubRMenuItem();
@@ -375,7 +375,7 @@ namespace SolriFen.MenuComponents.Menus
             this.threeKiloHertzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.oneKiloHertzSel = new SubRMenuItem();
             this.oneKiloHertzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.kiloHertzGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.kiloHertzGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.threeHundredHertzSel = new SubRMenuItem();
             this.threeHundredHertzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.thirtyHertzSel = new SubRMenuItem();
@@ -386,7 +386,7 @@ namespace SolriFen.MenuComponents.Menus
             this.threeHertzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.oneHertzSel = new SubRMenuItem();
             this.oneHertzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.hertzGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.hertzGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.oneHundredHertzSel = new SubRMenuItem();
             this.oneHundredHertzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.pointOneHertzSel = new SubRMenuItem();

@@ -948,14 +948,14 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.IMDViewConfigSub = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.IMDViewConfigSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.IMDViewConfigSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.IMDViewTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.IMDViewTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.IMDViewTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.sweepControlTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.sweepControlTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.currentModeImage = new SolriFen.MenuComponents.MenuItems.ImageRMenuItem();
             this.currentModeImageSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.currentModeSel = new SolriFen.MenuComponents.MenuItems.SelectionRMenuItem();
+            this.currentModeSel = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.currentModeSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.ModeGrpSeparator = new GroupSeparator();
             this.sweptFreqCenterStart = new SolriFen.MenuComponents.MenuItems.NumericRMenuItem();

@@ -359,13 +359,13 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.realSelection = new SolriFen.MenuComponents.RMenuItems.SubRMenuItem();
+            this.realSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.realSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.imagSelection = new SolriFen.MenuComponents.RMenuItems.SubRMenuItem();
+            this.imagSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.imagSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.magnitudeSelection = new SolriFen.MenuComponents.RMenuItems.SubRMenuItem();
+            this.magnitudeSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.magnitudeSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.realImagSelection = new SolriFen.MenuComponents.RMenuItems.SubRMenuItem();
+            this.realImagSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.realImagSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.typeSelectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.traceImpedancePE = new SolriFen.MenuComponents.RMenuItems.NumericRMenuItem();
@@ -373,8 +373,8 @@ namespace SolriFen.MenuComponents.Menus
             this.traceImpedanceLO = new SolriFen.MenuComponents.MenuLabel();
             this.traceImpedanceSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.traceImpedanceReactivePE = new SolriFen.MenuComponents.RMenuItems.NumericRMenuItem();
-            this.inductanceSelection = new SolriFen.MenuComponents.RMenuItems.SubRMenuItem();
-            this.capacitanceSelection = new SolriFen.MenuComponents.RMenuItems.SubRMenuItem();
+            this.inductanceSelection = new SolriFen.MenuComponents.SubRMenuItem();
+            this.capacitanceSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.inductanceSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.capacitanceSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();

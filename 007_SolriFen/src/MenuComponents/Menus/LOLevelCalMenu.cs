@@ -198,13 +198,13 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.bothBandLoCalFunc = new SolriFen.SubRMenuItem();
+            this.bothBandLoCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.bothBandLoCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.highBandLoCalFunc = new SolriFen.SubRMenuItem();
+            this.highBandLoCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.highBandLoCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.lowBandLoCalFunc = new SolriFen.SubRMenuItem();
+            this.lowBandLoCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.lowBandLoCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.modularBBLOCalFunc = new SolriFen.SubRMenuItem();
+            this.modularBBLOCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.modularBBLOCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.modularBBGrpSeparator = new GroupSeparator();
             this.rMenuStrip.SuspendLayout();

@@ -16,12 +16,12 @@ namespace SolriFen.MenuComponents.Menus
         private System.Windows.Forms.ToolStripSeparator limitTestTOSeparator;
         private ToggleRMenuItem limitFailSignTO;
         private System.Windows.Forms.ToolStripSeparator limitFailSignTOSeparator;
-        private SolriFen.MenuComponents.Menus.GroupSeparator perSystemGroupSeparator;
+        private SolriFen.MenuComponents.GroupSeparator perSystemGroupSeparator;
         private ToggleRMenuItem limitLineTO;
         private System.Windows.Forms.ToolStripSeparator limitLineTOSeparator;
         private SubRMenuItem editLimitLineSub;
         private System.Windows.Forms.ToolStripSeparator editLimitLineSeparator;
-        private SolriFen.MenuComponents.Menus.GroupSeparator perTraceGroupSeparator;
+        private SolriFen.MenuComponents.GroupSeparator perTraceGroupSeparator;
         private ToggleRMenuItem limitFailExternalOutputTO;
         private System.Windows.Forms.ToolStripSeparator limitFailExternalOutputTOSeparator;
         private ToggleRMenuItem extOutputLimitFailTO;
@@ -352,21 +352,21 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.limitTestTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.limitTestTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitTestTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.limitFailSignTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.limitFailSignTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitFailSignTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.perSystemGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.limitLineTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.perSystemGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.limitLineTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitLineTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.editLimitLineSub = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.editLimitLineSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.editLimitLineSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.perTraceGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.limitFailExternalOutputTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.perTraceGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.limitFailExternalOutputTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitFailExternalOutputTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.extOutputLimitFailTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.extOutputLimitFailTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.extOutputLimitFailTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.limitFailSignSizeTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.limitFailSignSizeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitSignFailSizeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

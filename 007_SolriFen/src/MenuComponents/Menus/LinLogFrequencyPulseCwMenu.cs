@@ -559,11 +559,11 @@ namespace SolriFen.MenuComponents.Menus{
     {
       this.dataPointPE = new SolriFen.NumericRMenuItem();
       this.dataPointPESeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.cwModeTO = new SolriFen.ToggleRMenuItem();
+      this.cwModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
       this.cwModeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
       this.pulseCwFreqPE = new SolriFen.NumericRMenuItem();
       this.cwFreqPESeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.cwRelatedGroupSeparator = new SolriFen.GroupSeparator();
+      this.cwRelatedGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
       this.PhaseOffsetPE = new SolriFen.NumericRMenuItem();
       this.PhaseOffsetSeparator = new System.Windows.Forms.ToolStripSeparator();
       this.rMenuStrip.SuspendLayout();

@@ -36,9 +36,9 @@ namespace SolriFen.MenuComponents.Menus
             this.mrkr10PESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mrkr11PESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mrkr12PESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allMrkrOffFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.allMrkrOffFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.allMrkrOffFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allMrkrOnFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.allMrkrOnFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.allMrkrOnFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mrkr5PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
             this.mrkr6PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
@@ -56,7 +56,7 @@ namespace SolriFen.MenuComponents.Menus
             this.refMrkr10PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
             this.refMrkr11PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
             this.refMrkr12PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
-            this.mrkrSelectionStartGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.mrkrSelectionStartGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

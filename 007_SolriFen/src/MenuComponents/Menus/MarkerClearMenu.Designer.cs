@@ -19,25 +19,25 @@ namespace SolriFen.MenuComponents.Menus {
         #region Component Designer generated code
 
         private void InitializeComponent() {
-            this.mrkr1TO = new SolriFen.ToggleRMenuItem();
+            this.mrkr1TO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.mrkr1TOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mrkr2TO = new SolriFen.ToggleRMenuItem();
+            this.mrkr2TO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.mrkr2TOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mrkr4TO = new SolriFen.ToggleRMenuItem();
-            this.mrkr3TO = new SolriFen.ToggleRMenuItem();
+            this.mrkr4TO = new SolriFen.MenuComponents.ToggleRMenuItem();
+            this.mrkr3TO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.mrkr3TOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mrkr4TOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mrkr5TO = new SolriFen.ToggleRMenuItem();
+            this.mrkr5TO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.mrkr5TOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allOffFunc = new SolriFen.SubRMenuItem();
+            this.allOffFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.allOffFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allOnFunc = new SolriFen.SubRMenuItem();
+            this.allOnFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.allOnFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mrkr6TO = new SolriFen.ToggleRMenuItem();
+            this.mrkr6TO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.mrkr6TOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mrkr7TO = new SolriFen.ToggleRMenuItem();
+            this.mrkr7TO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.mrkr7TOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mrkr8TO = new SolriFen.ToggleRMenuItem();
+            this.mrkr8TO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.mrkr8TOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -941,11 +941,11 @@ namespace SolriFen.MenuComponents.Menus
             this.mrkr1PESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mrkr2PESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mrkr3PESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.moreMarkerSub = new SolriFen.SubRMenuItem();
+            this.moreMarkerSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.mrkr4PESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.moreMarkerSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mrkrGrpSeparator = new SolriFen.GroupSeparator();
-            this.mrkrSetupSub = new SolriFen.SubRMenuItem();
+            this.mrkrGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.mrkrSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.mrkrSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.mrkr1PE = new SolriFen.MarkerRMenuItem();
             this.mrkr2PE = new SolriFen.MarkerRMenuItem();
@@ -957,10 +957,10 @@ namespace SolriFen.MenuComponents.Menus
             this.refMrkr2PE = new SolriFen.MarkerRMenuItem();
             this.refMrkr3PE = new SolriFen.MarkerRMenuItem();
             this.refMrkr4PE = new SolriFen.MarkerRMenuItem();
-            this.mrkrsGrpSeparator = new SolriFen.GroupSeparator();
-            this.mrkrSearchSub = new SolriFen.SubRMenuItem();
+            this.mrkrsGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.mrkrSearchSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.mrkrSearchSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.markerFuncSub = new SolriFen.SubRMenuItem();
+            this.markerFuncSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.markerFuncSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -28,18 +28,18 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.bandwidthTO = new SolriFen.MenuComponents.MenuControls.ToggleRMenuItem();
+            this.bandwidthTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.bandwidthTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.bandwidthValuePE = new SolriFen.MenuComponents.MenuControls.NumericRMenuItem();
             this.bandwidthValuePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.bwParamGrpSeparator = new SolriFen.MenuComponents.MenuControls.GroupSeparator();
-            this.shapeFactorLO = new SolriFen.MenuComponents.MenuControls.MenuLabel();
+            this.bwParamGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.shapeFactorLO = new SolriFen.MenuComponents.MenuLabel();
             this.shapeFactorSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.shapeFactorHighPE = new SolriFen.MenuComponents.MenuControls.NumericRMenuItem();
             this.shapeFactorHighSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.shapeFactorLowPE = new SolriFen.MenuComponents.MenuControls.NumericRMenuItem();
             this.shapeFactorLowPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.includeShapeFactorTO = new SolriFen.MenuComponents.MenuControls.ToggleRMenuItem();
+            this.includeShapeFactorTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.includeShapeFactorSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -28,21 +28,21 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.searchMultiPeakFunc = new SolriFen.SubRMenuItem();
+            this.searchMultiPeakFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.searchMultiPeakFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.peakExcursionPE = new SolriFen.NumericRMenuItem();
             this.peakExcursionPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.peakPolarityLO = new SolriFen.MenuLabel();
+            this.peakPolarityLO = new SolriFen.MenuComponents.MenuLabel();
             this.peakPolarityLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.positiveSelection = new SolriFen.SubRMenuItem();
+            this.positiveSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.positiveSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.negativeSelection = new SolriFen.SubRMenuItem();
+            this.negativeSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.negativeSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.bothSelection = new SolriFen.SubRMenuItem();
+            this.bothSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.bothSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.thresholdPE = new SolriFen.NumericRMenuItem();
             this.thresholdPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allMrksOff = new SolriFen.SubRMenuItem();
+            this.allMrksOff = new SolriFen.MenuComponents.SubRMenuItem();
             this.allMrksOffSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

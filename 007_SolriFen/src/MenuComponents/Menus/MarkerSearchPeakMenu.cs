@@ -725,24 +725,24 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.searchPeakFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.searchPeakFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.searchPeakFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.searchLeftFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.searchLeftFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.searchLeftFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.searchRightFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.searchRightFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.searchRightSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.searchFuncGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.searchFuncGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.peakExcursionPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
             this.peakExcursionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.peakPolarityLO = new SolriFen.MenuComponents.Menus.MenuLabel();
+            this.peakPolarityLO = new SolriFen.MenuComponents.MenuLabel();
             this.peakPolarityLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.positivePeakPolaritySel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.positivePeakPolaritySel = new SolriFen.MenuComponents.SubRMenuItem();
             this.positivePeakPolaritySelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.negativePeakPolaritySel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.negativePeakPolaritySel = new SolriFen.MenuComponents.SubRMenuItem();
             this.negativePeakPolaritySelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.bothPeakPolaritySel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.bothPeakPolaritySel = new SolriFen.MenuComponents.SubRMenuItem();
             this.bothPeakPolaritySelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.peakRelatedGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.peakRelatedGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.thresholdPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
             this.thresholdPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();

@@ -605,24 +605,24 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.searchTargetFunc = new SolriFen.SubRMenuItem();
+            this.searchTargetFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.searchTargetFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.searchLeftFunc = new SolriFen.SubRMenuItem();
+            this.searchLeftFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.searchLeftFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.searchRightFunc = new SolriFen.SubRMenuItem();
-            this.searchFuncGrpSeparator = new SolriFen.GroupSeparator();
+            this.searchRightFunc = new SolriFen.MenuComponents.SubRMenuItem();
+            this.searchFuncGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.searchRightFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.targetValuePE = new SolriFen.NumericRMenuItem();
             this.targetValuePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.targetTransitionLO = new SolriFen.MenuLabel();
+            this.targetTransitionLO = new SolriFen.MenuComponents.MenuLabel();
             this.targetTransitionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.positiveTransitionSel = new SolriFen.SubRMenuItem();
+            this.positiveTransitionSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.positiveTransitionSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.negativeTransitionSel = new SolriFen.SubRMenuItem();
+            this.negativeTransitionSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.negativeTransitionSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.bothTransitionSel = new SolriFen.SubRMenuItem();
+            this.bothTransitionSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.bothTransitionSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.targetRelatedGrpSeparator = new SolriFen.GroupSeparator();
+            this.targetRelatedGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

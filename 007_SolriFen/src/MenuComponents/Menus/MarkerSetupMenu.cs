@@ -415,28 +415,28 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.markerTableTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.markerTableTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.markerTableTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.displayMarkersTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.displayMarkersTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.displayMarkersTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.coupleMarkersTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.coupleMarkersTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.coupleMarkersTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.chanGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.perTraceLabel = new SolriFen.MenuComponents.Menus.MenuLabel();
+            this.chanGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.perTraceLabel = new SolriFen.MenuComponents.MenuLabel();
             this.perTraceLabelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.markerModeTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.markerModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.markerModeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.statisticsTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.statisticsTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.statisticsTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.statisticsModeTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.statisticsModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.statisticsModeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.perTraceGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.mkTableGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.perChanLabel = new SolriFen.MenuComponents.Menus.MenuLabel();
+            this.perTraceGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.mkTableGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.perChanLabel = new SolriFen.MenuComponents.MenuLabel();
             this.perChanLabelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allMarkerOffFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.allMarkerOffFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.allMarkerOffFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allMarkerOnFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.allMarkerOnFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.allMarkersOnFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -28,17 +28,17 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.p12Sel = new SolriFen.SubRMenuItem();
+            this.p12Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.p12SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.p13Sel = new SolriFen.SubRMenuItem();
+            this.p13Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.p13SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.p23Sel = new SolriFen.SubRMenuItem();
+            this.p23Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.p23SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.p14Sel = new SolriFen.SubRMenuItem();
+            this.p14Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.p14SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.p24Sel = new SolriFen.SubRMenuItem();
+            this.p24Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.p24SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.p34Sel = new SolriFen.SubRMenuItem();
+            this.p34Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.p34SelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

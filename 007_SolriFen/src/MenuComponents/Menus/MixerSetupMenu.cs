@@ -61,19 +61,19 @@ namespace SolriFen.MenuComponents.Menus
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.lOPortTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.lOPortTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.lOPortTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.lOCwModeTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.lOCwModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.lOCwModeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.lOOffsetPE = new SolriFen.MenuComponents.MenuItems.NumericRMenuItem();
             this.LOOffsetPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.lORelatedGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.rcvrConversionLO = new SolriFen.MenuComponents.MenuLabel();
-            this.rcvrConvUpSel = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.rcvrConvUpSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.rcvrConvUpSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.rcvrConvDownSel = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.rcvrConvDownSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.rcvrConvDownSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.rcvrConvNoneSel = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.rcvrConvNoneSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.rcvrConvNoneSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rcvrConversionLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();

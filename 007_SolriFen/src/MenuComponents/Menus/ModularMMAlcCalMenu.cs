@@ -106,29 +106,29 @@ namespace SolriFen.MenuComponents.Menus
 		// Do not modify it using the code editor.
 		private void InitializeComponent()
 		{
-            this.performFunc = new SolriFen.SubRMenuItem();
+            this.performFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.performFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.saveFunc = new SolriFen.SubRMenuItem();
+            this.saveFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.saveFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.recallFunc = new SolriFen.SubRMenuItem();
+            this.recallFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.recallFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.saveRFLevelingCal = new SolriFen.SubRMenuItem();
+            this.saveRFLevelingCal = new SolriFen.MenuComponents.SubRMenuItem();
             this.saveRFLevelingCalSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.recallRFLeveling = new SolriFen.SubRMenuItem();
+            this.recallRFLeveling = new SolriFen.MenuComponents.SubRMenuItem();
             this.recallRFLevelingSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.levelingTypeLO = new SolriFen.MenuLabel();
+            this.levelingTypeLO = new SolriFen.MenuComponents.MenuLabel();
             this.levelingTypeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ifLevelingSel = new SolriFen.SubRMenuItem();
+            this.ifLevelingSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.ifLevelingSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.rfLevelingSel = new SolriFen.SubRMenuItem();
+            this.rfLevelingSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.rfLevelingSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.vnaLevelingSel = new SolriFen.SubRMenuItem();
+            this.vnaLevelingSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.vnaLevelingSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.groupSeparator1 = new SolriFen.GroupSeparator();
-            this.eraseIFCalSub = new SolriFen.SubRMenuItem();
+            this.groupSeparator1 = new SolriFen.MenuComponents.GroupSeparator();
+            this.eraseIFCalSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.eraseIFCalSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.eraseRFCalSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.eraseRFCalSub = new SolriFen.SubRMenuItem();
+            this.eraseRFCalSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

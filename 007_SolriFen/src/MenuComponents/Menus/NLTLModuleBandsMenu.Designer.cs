@@ -28,14 +28,14 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.eBandSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.eBandSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.eBandSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.wBandSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.broadBandExtBandedSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.wBandSel = new SolriFen.MenuComponents.SubRMenuItem();
+            this.broadBandExtBandedSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.broadBandExtBandedSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.broadBand220ExtBandedSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.broadBand220ExtBandedSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.broadBand220ExtBandedSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.broadBand175ExtBandedSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.broadBand175ExtBandedSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.broadBand175ExtBandedSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -28,12 +28,12 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.portSelectionTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.portSelectionTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.portSelectionTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.beginCalFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.beginCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.beginCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.LinearCalGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.saveCalFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.LinearCalGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.saveCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.saveCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.targetPowerPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();

@@ -243,14 +243,14 @@ namespace SolriFen.MenuComponents.Menus
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PostProcessingOrderMenu));
-            this.impedanceRefPlane = new SolriFen.SubRMenuItem();
+            this.impedanceRefPlane = new SolriFen.MenuComponents.SubRMenuItem();
             this.impedanceRefPlaneSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.refPlaneImpedance = new SolriFen.SubRMenuItem();
+            this.refPlaneImpedance = new SolriFen.MenuComponents.SubRMenuItem();
             this.refPlaneImpedanceSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceGrpSeparator = new SolriFen.GroupSeparator();
-            this.traceMathBeforeGrpDelay = new SolriFen.SubRMenuItem();
+            this.traceGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.traceMathBeforeGrpDelay = new SolriFen.MenuComponents.SubRMenuItem();
             this.traceMathBeforeGrpDelaySeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.groupDelayBeforeTraceMath = new SolriFen.SubRMenuItem();
+            this.groupDelayBeforeTraceMath = new SolriFen.MenuComponents.SubRMenuItem();
             this.groupDelayBeforeTraceMathSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.refPlaneOrderLbl = new SolriFen.MenuComponents.MenuLabel();
             this.refPlaneOrderLblSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -430,14 +430,14 @@ namespace SolriFen.MenuComponents.Menus
 
         #endregion
 
-        private SolriFen.SubRMenuItem impedanceRefPlane;
+        private SolriFen.MenuComponents.SubRMenuItem impedanceRefPlane;
         private System.Windows.Forms.ToolStripSeparator impedanceRefPlaneSeparator;
-        private SolriFen.SubRMenuItem refPlaneImpedance;
+        private SolriFen.MenuComponents.SubRMenuItem refPlaneImpedance;
         private System.Windows.Forms.ToolStripSeparator refPlaneImpedanceSeparator;
-        private SolriFen.GroupSeparator traceGrpSeparator;
-        private SolriFen.SubRMenuItem traceMathBeforeGrpDelay;
+        private SolriFen.MenuComponents.GroupSeparator traceGrpSeparator;
+        private SolriFen.MenuComponents.SubRMenuItem traceMathBeforeGrpDelay;
         private System.Windows.Forms.ToolStripSeparator traceMathBeforeGrpDelaySeparator;
-        private SolriFen.SubRMenuItem groupDelayBeforeTraceMath;
+        private SolriFen.MenuComponents.SubRMenuItem groupDelayBeforeTraceMath;
         private System.Windows.Forms.ToolStripSeparator groupDelayBeforeTraceMathSeparator;
         private SolriFen.MenuComponents.MenuLabel refPlaneOrderLbl;
         private System.Windows.Forms.ToolStripSeparator refPlaneOrderLblSeparator;

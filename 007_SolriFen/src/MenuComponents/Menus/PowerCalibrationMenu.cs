@@ -683,31 +683,31 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.portSelectionTO = new SolriFen.TreeComponent.ToggleRMenuItem();
+            this.portSelectionTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.portSelectionTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.flatnessCalTO = new SolriFen.TreeComponent.ToggleRMenuItem();
-            this.linearCalTO = new SolriFen.TreeComponent.ToggleRMenuItem();
+            this.flatnessCalTO = new SolriFen.MenuComponents.ToggleRMenuItem();
+            this.linearCalTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.flatnessLinearCalTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.performFlatnessCalSub = new SolriFen.TreeComponent.SubRMenuItem();
-            this.performLinearCalSub = new SolriFen.TreeComponent.SubRMenuItem();
+            this.performFlatnessCalSub = new SolriFen.MenuComponents.SubRMenuItem();
+            this.performLinearCalSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.performFlatLinCalSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.flatLinearCalGrpSeparator = new SolriFen.TreeComponent.GroupSeparator();
-            this.rcvrCalGrpSeparator = new SolriFen.TreeComponent.GroupSeparator();
-            this.testRcvrCalTO = new SolriFen.TreeComponent.ToggleRMenuItem();
+            this.flatLinearCalGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.rcvrCalGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.testRcvrCalTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.testRcvrCalTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.refRcvrCalTO = new SolriFen.TreeComponent.ToggleRMenuItem();
+            this.refRcvrCalTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.refRcvrCalTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.performRcvrCalSub = new SolriFen.TreeComponent.SubRMenuItem();
+            this.performRcvrCalSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.performRcvrCalSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.loadPowerCalFunc = new SolriFen.TreeComponent.SubRMenuItem();
+            this.loadPowerCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.loadPowerCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            this.rcvrCalLbl = new SolriFen.TreeComponent.MenuLabel();
+            this.rcvrCalLbl = new SolriFen.MenuComponents.MenuLabel();
             this.rcvrCalLblSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.rcvrCalUtilitiesSub = new SolriFen.TreeComponent.SubRMenuItem();
+            this.rcvrCalUtilitiesSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.rcvrCalUtilitiesSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.flatnessCalLO = new SolriFen.TreeComponent.MenuLabel();
-            this.linearCalLO = new SolriFen.TreeComponent.MenuLabel();
+            this.flatnessCalLO = new SolriFen.MenuComponents.MenuLabel();
+            this.linearCalLO = new SolriFen.MenuComponents.MenuLabel();
             this.flatnessLinearCalLO = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

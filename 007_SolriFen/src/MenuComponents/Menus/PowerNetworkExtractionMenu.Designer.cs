@@ -38,13 +38,13 @@ namespace SolriFen.MenuComponents.Menus
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PowerNetworkExtractionMenu));
-            this.LoadNWExtractionDeembed = new SolriFen.SubRMenuItem();
+            this.LoadNWExtractionDeembed = new SolriFen.MenuComponents.SubRMenuItem();
             this.LoadNWExtractionDeembedSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.NWExtractionDeembedTO = new SolriFen.ToggleRMenuItem();
+            this.NWExtractionDeembedTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.NWExtractionDeembedTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.LoadNWExtractionEmbed = new SolriFen.SubRMenuItem();
+            this.LoadNWExtractionEmbed = new SolriFen.MenuComponents.SubRMenuItem();
             this.LoadNWExtractionEmbedSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.NWExtractionEmbedTO = new SolriFen.ToggleRMenuItem();
+            this.NWExtractionEmbedTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.NWExtractionEmbedTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -274,14 +274,14 @@ namespace SolriFen.MenuComponents.Menus
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.defaultSel = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.defaultSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.defaultSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.lastSetupSel = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.lastSetupSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.lastSetupSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.savedSetupSel = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.savedSetupSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.savedSetupSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.groupSeparator1 = new SolriFen.MenuComponents.GroupSeparator();
-            this.setSavedSetupFunc = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.setSavedSetupFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.setSavedSetupFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -219,7 +219,7 @@ namespace SolriFen.MenuComponents.Menus
             this.freqUsedPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.PwrSwpNoteGrpBox = new System.Windows.Forms.GroupBox();
             this.pwrSweepMenuNote = new System.Windows.Forms.TextBox();
-            this.cwModeTO = new SolriFen.ToggleRMenuItem();
+            this.cwModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.cwModeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
@@ -373,7 +373,7 @@ namespace SolriFen.MenuComponents.Menus
         private System.Windows.Forms.ToolStripSeparator freqUsedPESeparator;
         private System.Windows.Forms.GroupBox PwrSwpNoteGrpBox;
         private System.Windows.Forms.TextBox pwrSweepMenuNote;
-        private SolriFen.ToggleRMenuItem cwModeTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem cwModeTO;
         private System.Windows.Forms.ToolStripSeparator cwModeTOSeparator;
     }
 }

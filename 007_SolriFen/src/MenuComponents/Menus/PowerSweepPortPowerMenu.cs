@@ -550,8 +550,8 @@ namespace SolriFen.MenuComponents.Menus
 
         #region Components Designer File Generated Code
 
-        private SolriFen.MenuComponents.MenuItems.RadioButton.GroupSeparator extSourceGroupSeparator;
-        private SolriFen.MenuComponents.MenuItems.RadioButton.GroupSeparator portRelatedGrpSeparator;
+        private SolriFen.MenuComponents.GroupSeparator extSourceGroupSeparator;
+        private SolriFen.MenuComponents.GroupSeparator portRelatedGrpSeparator;
         private ToggleRMenuItem portSelectionTO;
         /// <summary>
         /// This is a read-only display (Enabled false) ranging from -1000 to 1000. It is filled
@@ -592,21 +592,21 @@ namespace SolriFen.MenuComponents.Menus
 
         private void InitializeComponent()
         {
-            this.extSourceGroupSeparator = new SolriFen.MenuComponents.MenuItems.RadioButton.GroupSeparator();
-            this.extSrcSetup = new SolriFen.MenuComponents.MenuItems.RadioButton.SubRMenuItem();
+            this.extSourceGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.extSrcSetup = new SolriFen.MenuComponents.SubRMenuItem();
             this.extSrcSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.attenuatorsSub = new SolriFen.MenuComponents.MenuItems.RadioButton.SubRMenuItem();
+            this.attenuatorsSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.attenuatorsSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.couplePwrTO = new SolriFen.MenuComponents.MenuItems.RadioButton.ToggleRMenuItem();
+            this.couplePwrTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.couplePwrTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portSelectionTO = new SolriFen.MenuComponents.MenuItems.RadioButton.ToggleRMenuItem();
+            this.portSelectionTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.portSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.singlePowerTO = new SolriFen.MenuComponents.MenuItems.RadioButton.ToggleRMenuItem();
+            this.singlePowerTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.singlePowerPE = new SolriFen.MenuComponents.MenuItems.RadioButton.NumericRMenuItem();
             this.singlePowerSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portRelatedGrpSeparator = new SolriFen.MenuComponents.MenuItems.RadioButton.GroupSeparator();
+            this.portRelatedGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.effSinglePwrValLO = new SolriFen.MenuComponents.MenuItems.RadioButton.NumericRMenuItem();
-            this.portSelectionSub = new SolriFen.MenuComponents.MenuItems.RadioButton.SelectionRMenuItem();
+            this.portSelectionSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -214,7 +214,7 @@ namespace SolriFen.MenuComponents.Menus
 		#region Window Form
 		private void InitializeComponent()
 		{
-			this.captureDurationOverrideTO = new SolriFen.ToggleRMenuItem();
+			this.captureDurationOverrideTO = new SolriFen.MenuComponents.ToggleRMenuItem();
 			this.captureDurationOverrideTOSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.captureDurationCalculatedPE = new SolriFen.NumericRMenuItem();
 			this.calculatedCaptureDurationPESeparator = new System.Windows.Forms.ToolStripSeparator();

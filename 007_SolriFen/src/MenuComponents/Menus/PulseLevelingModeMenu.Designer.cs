@@ -29,11 +29,11 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.RealTimeCWModeSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.RealTimeCWModeSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.RealTimeCWModeSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.PerSweepModeSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.PerSweepModeSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.PerSweepModeSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.PerPointModeSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.PerPointModeSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.PerPointModeSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -36,12 +36,12 @@ namespace SolriFen.MenuComponents.Menus
         {
             this.lineTypeSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.calMethodSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.editCalParamsFunc = new SolriFen.SubRMenuItem();
+            this.editCalParamsFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.editCalParamsFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.lineTypeSub = new SolriFen.SelectionRMenuItem();
-            this.calMethodSub = new SolriFen.SelectionRMenuItem();
-            this.calMethodNoSelection = new SolriFen.SelectionRMenuItem();
-            this.lineTypeNoSelection = new SolriFen.SelectionRMenuItem();
+            this.lineTypeSub = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.calMethodSub = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.calMethodNoSelection = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.lineTypeNoSelection = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -103,24 +103,24 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.flexibleCalTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.flexibleCalTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.flexibleCalTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.flexibleCalSetup = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.flexibleCalGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.calInterpolationTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.flexibleCalSetup = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.flexibleCalGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.calInterpolationTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.calInterpolationTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.displayCalStatusTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.displayCalStatusTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.displayCalStatusTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.applyIsolTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.applyIsolTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.applyIsolTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.manualAdapterRemovalSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.manualAdapterRemovalSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.manualAdapterRemovalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.calMergeSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.calMergeSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.calMergeSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ntwkExtractionSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.ntwkExtractionSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.ntwkExtractionSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.displayCalStatusBlank = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.hybridCalSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.displayCalStatusBlank = new SolriFen.MenuComponents.SubRMenuItem();
+            this.hybridCalSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.hybridCalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

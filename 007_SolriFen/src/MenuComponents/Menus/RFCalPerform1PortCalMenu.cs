@@ -532,7 +532,7 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.modifyCalSetupSub = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.modifyCalSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.modifyCalSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.selectedPortSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.openFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -541,22 +541,22 @@ namespace SolriFen.MenuComponents.Menus
             this.short1FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.short2Separator = new System.Windows.Forms.ToolStripSeparator();
             this.short3FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.cancelFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.cancelFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.cancelFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.doneFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.doneFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.doneFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.openFunc = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.shortFunc = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.loadFunc = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.short1Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.short2Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.short3Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.measureGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.modifySetupGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.selectedPortLO = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.slidingLoadSub = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.openFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.shortFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.loadFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.short1Func = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.short2Func = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.short3Func = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.measureGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.modifySetupGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.selectedPortLO = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.slidingLoadSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.slidingLoadSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.connectorTypeLO = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.connectorTypeLO = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.connectorTypeLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

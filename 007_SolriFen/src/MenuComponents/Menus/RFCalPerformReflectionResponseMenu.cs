@@ -448,27 +448,27 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.modifyCalSetupSub = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.modifyCalSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.modifyCalSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.modifySetupGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.selectedPortLO = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.modifySetupGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.selectedPortLO = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.selectedPortSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.responseTypeLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.measureShort = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.measureOpen = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.measureShort = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.measureOpen = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.measureStdSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.measureLoad = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.measureLoad = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.measureLoadSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.measureGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.doneFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.measureGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.doneFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.doneSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.cancelSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.cancelSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.cancelSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.responseTypeLO = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.measureOffsetShort1 = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.measureOffsetShort2 = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.measureOffsetShort3 = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.connectorTypeLO = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.responseTypeLO = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.measureOffsetShort1 = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.measureOffsetShort2 = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.measureOffsetShort3 = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.connectorTypeLO = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.connectorTypeLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

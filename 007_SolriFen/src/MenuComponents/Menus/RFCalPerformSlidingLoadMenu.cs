@@ -326,21 +326,21 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.connectorTypeLO = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.connectorTypeLO = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.connectorTypeLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXPosition1Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition1Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXPositon1FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXPosition2Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition2Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXPosition2FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXPosition3Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition3Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXPosition3FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXPosition4Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition4Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXPosition4FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXPosition5Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition5Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXPosition5FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.portXPosition6FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXPosition6Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.portUse = new SolriFen.MenuComponents.Menus.MenuLabel();
+            this.portXPosition6Func = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.portUse = new SolriFen.MenuComponents.MenuLabel();
             this.portUseSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -28,22 +28,22 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.selectedPortLO = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.selectedPortLO = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.selectedPortLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.connectorTypeLO = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.connectorTypeLO = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.connectorTypeLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXPosition1Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition1Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXPositon1FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXPosition2Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition2Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXPosition2FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXPosition3Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition3Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXPosition3FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXPosition4Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition4Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXPosition4FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXPosition5Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition5Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXPosition5FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.portXPosition6FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXPosition6Func = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.portXPosition6Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -95,17 +95,17 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.p1p2Select = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.p1p2Select = new SolriFen.MenuComponents.SubRMenuItem();
             this.p1p2SelectSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.p1p3Select = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.p1p3Select = new SolriFen.MenuComponents.SubRMenuItem();
             this.p1p3SelectSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.p1p4Select = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.p1p4Select = new SolriFen.MenuComponents.SubRMenuItem();
             this.p1p4SelectSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.p2p3Select = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.p2p3Select = new SolriFen.MenuComponents.SubRMenuItem();
             this.p2p3SelectSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.p2p4Select = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.p2p4Select = new SolriFen.MenuComponents.SubRMenuItem();
             this.p2p4SelectSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.p3p4Select = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.p3p4Select = new SolriFen.MenuComponents.SubRMenuItem();
             this.p3p4SelectSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

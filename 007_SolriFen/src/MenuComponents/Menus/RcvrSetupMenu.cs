@@ -32,11 +32,11 @@ namespace SolriFen.MenuComponents.Menus
 
         private void InitializeComponent()
         {
-            this.multipleSourceSetup = new SolriFen.SubRMenuItem();
+            this.multipleSourceSetup = new SolriFen.MenuComponents.SubRMenuItem();
             this.multipleSourceSetupSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.testSet3738Setup = new SolriFen.SubRMenuItem();
+            this.testSet3738Setup = new SolriFen.MenuComponents.SubRMenuItem();
             this.testSet3738SetupSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.testSet3739Setup = new SolriFen.SubRMenuItem();
+            this.testSet3739Setup = new SolriFen.MenuComponents.SubRMenuItem();
             this.testSet3739SetupSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -513,7 +513,7 @@ namespace SolriFen.MenuComponents.Menus {
       this.sqmPowerCalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
       this.modularBBLOLevelCalSel = new SolriFen.MenuComponents.SubRMenuItem();
       this.modularBBLOLevelCalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.modularBBLO = new SolriFen.MenuLabel();
+      this.modularBBLO = new SolriFen.MenuComponents.MenuLabel();
       this.modularBBLOSeparator = new System.Windows.Forms.ToolStripSeparator();
       this.modularBBGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
       this.modularBBAlcCalSel = new SolriFen.MenuComponents.SubRMenuItem();

@@ -339,11 +339,11 @@ namespace SolriFen.MenuComponents.Menus
             this.teflonSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.microporousSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.otherSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.airSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.polyEthyleneSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.teflonSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.microporousSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.otherSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.airSelection = new SolriFen.MenuComponents.SubRMenuItem();
+            this.polyEthyleneSelection = new SolriFen.MenuComponents.SubRMenuItem();
+            this.teflonSelection = new SolriFen.MenuComponents.SubRMenuItem();
+            this.microporousSelection = new SolriFen.MenuComponents.SubRMenuItem();
+            this.otherSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.otherValPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
             this.otherValPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();

@@ -28,9 +28,9 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.unitControlResetFunc = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.unitControlResetFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.unitControlResetSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.instructionResetFunc = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.instructionResetFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.instructionResetSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -418,29 +418,29 @@ namespace SolriFen.MenuComponents.Menus
       /// </summary>
       private void InitializeComponent ()
          {
-            this.s13Sel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.s13Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.s13SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.s23Sel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.s23Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.s23SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.s31Sel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.s31Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.s31SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.s32Sel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.s32Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.s32SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.s33Sel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.s33Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.s33SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.s14Sel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.s14Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.s14SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.s24Sel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.s24Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.s24SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.s34Sel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.s34Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.s34SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.s41Sel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.s41Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.s41SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.s42Sel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.s42Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.s42SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.s43Sel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.s43Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.s43SelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.s44Sel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.s44Sel = new SolriFen.MenuComponents.SubRMenuItem();
             this.s44SelSeparator = new System.Windows.Forms.ToolStripSeparator();
             // Layout is suspended on the strip, the panel and the control before the items are
             // added, and it is resumed in the same group at the end.

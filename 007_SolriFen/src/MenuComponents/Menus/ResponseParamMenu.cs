@@ -476,23 +476,23 @@ namespace SolriFen.MenuComponents.Menus
         }
         private void InitializeComponent()
         {            
-            this.numeratorSub = new SolriFen.ScreenComponents.SelectionRMenuItem();
+            this.numeratorSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.numeratorSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.denominatorSub = new SolriFen.ScreenComponents.SelectionRMenuItem();
+            this.denominatorSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.denominatorSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.drivingPortTO = new SolriFen.ScreenComponents.ToggleRMenuItem();
+            this.drivingPortTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.drivingPortTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.changeLabelFunc = new SolriFen.ScreenComponents.SubRMenuItem();
+            this.changeLabelFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.changeLabelFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.userDefinedParamGroupSeparator = new SolriFen.ScreenComponents.GroupSeparator();
-            this.driverPortLO = new SolriFen.ScreenComponents.MenuLabel();
-            this.port1DrivingSel = new SolriFen.ScreenComponents.SubRMenuItem();
+            this.userDefinedParamGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.driverPortLO = new SolriFen.MenuComponents.MenuLabel();
+            this.port1DrivingSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.port1DrivingSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.port2DrivingSel = new SolriFen.ScreenComponents.SubRMenuItem();
+            this.port2DrivingSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.port2DrivingSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.port3DrivingSel = new SolriFen.ScreenComponents.SubRMenuItem();
+            this.port3DrivingSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.port3DrivingSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.port4DrivingSel = new SolriFen.ScreenComponents.SubRMenuItem();
+            this.port4DrivingSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.port4DrivingSelSeparator = new System.Windows.Forms.ToolStripSeparator();
 
             this.rMenuStrip.SuspendLayout();
@@ -782,23 +782,23 @@ namespace SolriFen.MenuComponents.Menus
 
         }
 
-        private SolriFen.ScreenComponents.SelectionRMenuItem numeratorSub;
+        private SolriFen.MenuComponents.SelectionRMenuItem numeratorSub;
         private System.Windows.Forms.ToolStripSeparator numeratorSubSeparator;
-        private SolriFen.ScreenComponents.SelectionRMenuItem denominatorSub;
+        private SolriFen.MenuComponents.SelectionRMenuItem denominatorSub;
         private System.Windows.Forms.ToolStripSeparator denominatorSubSeparator;
-        private SolriFen.ScreenComponents.ToggleRMenuItem drivingPortTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem drivingPortTO;
         private System.Windows.Forms.ToolStripSeparator drivingPortTOSeparator;
-        private SolriFen.ScreenComponents.SubRMenuItem changeLabelFunc;
+        private SolriFen.MenuComponents.SubRMenuItem changeLabelFunc;
         private System.Windows.Forms.ToolStripSeparator changeLabelFuncSeparator;
-        private SolriFen.ScreenComponents.GroupSeparator userDefinedParamGroupSeparator;
-        private SolriFen.ScreenComponents.MenuLabel driverPortLO;
-        private SolriFen.ScreenComponents.SubRMenuItem port1DrivingSel;
+        private SolriFen.MenuComponents.GroupSeparator userDefinedParamGroupSeparator;
+        private SolriFen.MenuComponents.MenuLabel driverPortLO;
+        private SolriFen.MenuComponents.SubRMenuItem port1DrivingSel;
         private System.Windows.Forms.ToolStripSeparator port1DrivingSelSeparator;
-        private SolriFen.ScreenComponents.SubRMenuItem port2DrivingSel;
+        private SolriFen.MenuComponents.SubRMenuItem port2DrivingSel;
         private System.Windows.Forms.ToolStripSeparator port2DrivingSelSeparator;
-        private SolriFen.ScreenComponents.SubRMenuItem port3DrivingSel;
+        private SolriFen.MenuComponents.SubRMenuItem port3DrivingSel;
         private System.Windows.Forms.ToolStripSeparator port3DrivingSelSeparator;
-        private SolriFen.ScreenComponents.SubRMenuItem port4DrivingSel;
+        private SolriFen.MenuComponents.SubRMenuItem port4DrivingSel;
         private System.Windows.Forms.ToolStripSeparator port4DrivingSelSeparator;
         #endregion
     }

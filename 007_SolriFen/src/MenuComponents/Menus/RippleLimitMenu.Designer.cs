@@ -20,22 +20,22 @@ namespace SolriFen.MenuComponents.Menus
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RippleLimitMenu));
             this.formatSubSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.formatSubSel = new SolriFen.MenuComponents.MenuItems.SelectionRMenuItem();
-            this.limitTestTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.formatSubSel = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.limitTestTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitTestTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.limitFailSignTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.limitFailSignTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitFailSignTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.perSystemGroupSeparator = new SolriFen.MenuComponents.MenuItems.GroupSeparator();
-            this.limitLineTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.perSystemGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.limitLineTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitLineTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.editLimitLineSub = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.editLimitLineSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.editLimitLineSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.perTraceGroupSeparator = new SolriFen.MenuComponents.MenuItems.GroupSeparator();
-            this.limitFailExternalOutputTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.perTraceGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.limitFailExternalOutputTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitFailExternalOutputTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.extOutputLimitFailTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.extOutputLimitFailTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.extOutputLimitFailTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.limitFailSignSizeTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.limitFailSignSizeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.limitSignFailSizeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
@@ -339,23 +339,23 @@ namespace SolriFen.MenuComponents.Menus
 
         }
 
-        private SolriFen.MenuComponents.MenuItems.SelectionRMenuItem formatSubSel;
+        private SolriFen.MenuComponents.SelectionRMenuItem formatSubSel;
         private System.Windows.Forms.ToolStripSeparator formatSubSelSeparator;
-        private SolriFen.MenuComponents.MenuItems.ToggleRMenuItem limitTestTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem limitTestTO;
         private System.Windows.Forms.ToolStripSeparator limitTestTOSeparator;
-        private SolriFen.MenuComponents.MenuItems.ToggleRMenuItem limitFailSignTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem limitFailSignTO;
         private System.Windows.Forms.ToolStripSeparator limitFailSignTOSeparator;
-        private SolriFen.MenuComponents.MenuItems.GroupSeparator perSystemGroupSeparator;
-        private SolriFen.MenuComponents.MenuItems.ToggleRMenuItem limitLineTO;
+        private SolriFen.MenuComponents.GroupSeparator perSystemGroupSeparator;
+        private SolriFen.MenuComponents.ToggleRMenuItem limitLineTO;
         private System.Windows.Forms.ToolStripSeparator limitLineTOSeparator;
-        private SolriFen.MenuComponents.MenuItems.SubRMenuItem editLimitLineSub;
+        private SolriFen.MenuComponents.SubRMenuItem editLimitLineSub;
         private System.Windows.Forms.ToolStripSeparator editLimitLineSeparator;
-        private SolriFen.MenuComponents.MenuItems.GroupSeparator perTraceGroupSeparator;
-        private SolriFen.MenuComponents.MenuItems.ToggleRMenuItem limitFailExternalOutputTO;
+        private SolriFen.MenuComponents.GroupSeparator perTraceGroupSeparator;
+        private SolriFen.MenuComponents.ToggleRMenuItem limitFailExternalOutputTO;
         private System.Windows.Forms.ToolStripSeparator limitFailExternalOutputTOSeparator;
-        private SolriFen.MenuComponents.MenuItems.ToggleRMenuItem extOutputLimitFailTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem extOutputLimitFailTO;
         private System.Windows.Forms.ToolStripSeparator extOutputLimitFailTOSeparator;
-        private SolriFen.MenuComponents.MenuItems.ToggleRMenuItem limitFailSignSizeTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem limitFailSignSizeTO;
         private System.Windows.Forms.ToolStripSeparator limitSignFailSizeTOSeparator;
     }
 }

@@ -214,11 +214,11 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.offSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.offSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.offSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.absolutValueSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.absolutValueSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.absolutValueSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.marginSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.marginSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.marginSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -28,11 +28,11 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.NormalSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.NormalSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.NormalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ElectricallyLongSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.ElectricallyLongSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.ElectricallyLongSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.DirectTestPortSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.DirectTestPortSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.DirectTestPortSelSeparator = new System.Windows.Forms.ToolStripSeparator();
 
             this.rMenuStrip.SuspendLayout();

@@ -233,7 +233,7 @@ namespace SolriFen.MenuComponents.Menus
         /// <param name="item">The item which has been clicked</param>
         /// <seealso cref="SolriFen.MenuComponents.Menus.BaseMenuControl"/>
         /// <seealso cref="SolriFen.MenuComponents.MenuItems.BaseRMenuItem"/>
-        /// <seealso cref="SolriFen.MenuComponents.MenuItems.SubRMenuItem"/>
+        /// <seealso cref="SolriFen.MenuComponents.SubRMenuItem"/>
         protected override void HandleSubClick(BaseRMenuItem item)
         {
             // If the reference passed is a reference to a radio item, we'll want to go ahead

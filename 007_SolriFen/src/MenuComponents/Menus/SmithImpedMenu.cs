@@ -312,20 +312,20 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.smithLinPhaseSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.smithLinPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithLinPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithLogPhaseSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.smithLogPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithLogPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithRealImagSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.smithRealImagSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithRealImagSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.selectionGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.selectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.traceImpedancePE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
             this.traceImpedancePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithImpedanceSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.smithImpedanceSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithImpedanceSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.readoutLO = new SolriFen.MenuComponents.Menus.MenuLabel();
+            this.readoutLO = new SolriFen.MenuComponents.MenuLabel();
             this.readoutLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceImpedanceLO = new SolriFen.MenuComponents.Menus.MenuLabel();
+            this.traceImpedanceLO = new SolriFen.MenuComponents.MenuLabel();
             this.traceImpedanceLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.traceImpedanceReactivePE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
             this.rMenuStrip.SuspendLayout();

@@ -27,24 +27,24 @@ namespace SolriFen.MenuComponents.Menus
 
         private void InitializeComponent()
         {
-            this.freqUnitLO = new SolriFen.MenuComponents.Menus.MenuLabel();
+            this.freqUnitLO = new SolriFen.MenuComponents.MenuLabel();
             this.freqUnitLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.gHzSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.gHzSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.gHzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mHzSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.mHzSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.mHzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.kHzSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.kHzSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.kHzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.hzSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.hzSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.hzSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.outputFmtGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.outputFormatLO = new SolriFen.MenuComponents.Menus.MenuLabel();
+            this.outputFmtGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.outputFormatLO = new SolriFen.MenuComponents.MenuLabel();
             this.outputFormatLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.linMagPhaseSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.linMagPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.linMagPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.logMagPhaseSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.logMagPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.logMagPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.realImagSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.realImagSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.realImagSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -33,7 +33,7 @@ namespace SolriFen.MenuComponents.Menus
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SweepSetupMenu));
             this.sweepTypesSubSel = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.sweepTypesSubSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.sweepSetupMiscGroupSeparator = new SolriFen.GUIComponents.GroupSeparator();
+            this.sweepSetupMiscGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.triggerSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.triggerSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.freqBaseSegmentedSweepSub = new SolriFen.MenuComponents.SubRMenuItem();
@@ -42,7 +42,7 @@ namespace SolriFen.MenuComponents.Menus
             this.holdFunctionsSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.sweepTimeSetupSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.sweepTimeSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.sweepTypeSetupGrpSeparator = new SolriFen.GUIComponents.GroupSeparator();
+            this.sweepTypeSetupGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.indexBaseSegmentedSweepSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.indexBaseSegmentedSweepSubStripSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.enableSwpTimeTO = new SolriFen.MenuComponents.ToggleRMenuItem();

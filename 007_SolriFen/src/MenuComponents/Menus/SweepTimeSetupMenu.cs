@@ -338,16 +338,16 @@ namespace SolriFen.MenuComponents.Menus
 
     private void InitializeComponent()
     {
-      this.sweepTimeModeTO = new SolriFen.MenuComponents.RMenu.ToggleRMenuItem();
+      this.sweepTimeModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
       this.sweepTimeModeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
       this.sweepTimePE = new SolriFen.MenuComponents.RMenu.NumericRMenuItem();
       this.sweepTimePESeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.sweepTimeGrpSeparator = new SolriFen.MenuComponents.RMenu.GroupSeparator();
-      this.sweepDelayTypeSub = new SolriFen.MenuComponents.RMenu.SelectionRMenuItem();
+      this.sweepTimeGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+      this.sweepDelayTypeSub = new SolriFen.MenuComponents.SelectionRMenuItem();
       this.sweepDelayTypeSubSeparator = new System.Windows.Forms.ToolStripSeparator();
       this.sweepDelayPE = new SolriFen.MenuComponents.RMenu.NumericRMenuItem();
       this.sweepDelayPESeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.displaySweepTimeTO = new SolriFen.MenuComponents.RMenu.ToggleRMenuItem();
+      this.displaySweepTimeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
       this.displaySweepTimeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
       this.rMenuStrip.SuspendLayout();
       this.scrollablePanel1.SuspendLayout();

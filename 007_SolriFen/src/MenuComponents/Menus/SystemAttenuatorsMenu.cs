@@ -419,14 +419,14 @@ namespace SolriFen.MenuComponents.Menus
             this.p1SourceAttenuatorPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.p1TestAttenuatorPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.p1TestAttenuatorPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.port1GrpSeparator = new SolriFen.GroupSeparator();
+            this.port1GrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.p2SourceAttenuatorPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.port2MenuLO = new SolriFen.MenuComponents.MenuLabel();
             this.port2MenuLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.p2SourceAttenuatorPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.p2TestAttenuatorPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.p2TestAttenuatorPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.port2GrpSeparator = new SolriFen.GroupSeparator();
+            this.port2GrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -231,21 +231,21 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.setupSub = new SolriFen.MenuComponents.RMenus.SubRMenuItem();
+            this.setupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.setupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.utilitySub = new SolriFen.MenuComponents.RMenus.SubRMenuItem();
+            this.utilitySub = new SolriFen.MenuComponents.SubRMenuItem();
             this.utilitySubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.remoteInterfaceSub = new SolriFen.MenuComponents.RMenus.SubRMenuItem();
+            this.remoteInterfaceSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.remoteInterfaceSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.networkInterfaceSub = new SolriFen.MenuComponents.RMenus.SubRMenuItem();
+            this.networkInterfaceSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.networkInterfaceSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.diagnosticsSub = new SolriFen.MenuComponents.RMenus.SubRMenuItem();
-            this.rearPanelSub = new SolriFen.MenuComponents.RMenus.SubRMenuItem();
+            this.diagnosticsSub = new SolriFen.MenuComponents.SubRMenuItem();
+            this.rearPanelSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.diagnosticsSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rearPanelSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.selfTestFunc = new SolriFen.MenuComponents.RMenus.SubRMenuItem();
+            this.selfTestFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.selfTestFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.eventLogFunc = new SolriFen.MenuComponents.RMenus.SubRMenuItem();
+            this.eventLogFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.eventLogFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -12,9 +12,9 @@ namespace SolriFen.MenuComponents.Menus
     public class SystemRearPanelMenu : SolriFen.MenuComponents.Menus.BaseMenuControl
     {
         private AC_MiddleTierPublic.IExtAnalogOut extAnalogOut;
-        private SolriFen.ToggleRMenuItem outputVoltageTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem outputVoltageTO;
         private System.Windows.Forms.ToolStripSeparator outputVoltageTOSeparator;
-        private SolriFen.GroupSeparator outputVoltageGroupSeparator;
+        private SolriFen.MenuComponents.GroupSeparator outputVoltageGroupSeparator;
         private SubRMenuItem horizonalSel;
         private System.Windows.Forms.ToolStripSeparator horizontalSelSeparator;
         private SubRMenuItem drivenPortSel;
@@ -195,19 +195,19 @@ namespace SolriFen.MenuComponents.Menus
         ///</summary>
         private void InitializeComponent()
         {
-            this.outputVoltageTO = new SolriFen.ToggleRMenuItem();
+            this.outputVoltageTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.outputVoltageTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.outputVoltageGroupSeparator = new SolriFen.GroupSeparator();
-            this.horizonalSel = new SolriFen.SubRMenuItem();
+            this.outputVoltageGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.horizonalSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.horizontalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.drivenPortSel = new SolriFen.SubRMenuItem();
+            this.drivenPortSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.drivenPortSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.TTLoutputSel = new SolriFen.SubRMenuItem();
+            this.TTLoutputSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.TTLoutputSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.outputModeGroupSeparator = new SolriFen.GroupSeparator();
+            this.outputModeGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.outputModeLabel = new System.Windows.Forms.ToolStripLabel();
             this.outputModeSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.editOutputModeFunc = new SolriFen.SubRMenuItem();
+            this.editOutputModeFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.editOutputModeSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

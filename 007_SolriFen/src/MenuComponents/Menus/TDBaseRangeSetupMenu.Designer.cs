@@ -38,7 +38,7 @@ namespace SolriFen.MenuComponents.Menus
             this.spanRangePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.spanPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rangeGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.displayUnitTO = new GUIComponents.ToggleRMenuItem();
+            this.displayUnitTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.displayUnitTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rangeGroupSeparatorStart = new SolriFen.MenuComponents.GroupSeparator();
             this.rMenuStrip.SuspendLayout();

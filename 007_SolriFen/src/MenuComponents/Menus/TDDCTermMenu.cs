@@ -359,13 +359,13 @@ namespace SolriFen.MenuComponents.Menus
                 this.removeBiaseTOSeparator = new System.Windows.Forms.ToolStripSeparator();
                 this.biasToRemovePESepartor = new System.Windows.Forms.ToolStripSeparator();
                 this.otherSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-                this.autoExtrapolateSelection = new SolriFen.MenuComponents.Components.SubRMenuItem();
-                this.otherSelection = new SolriFen.MenuComponents.Components.SubRMenuItem();
+                this.autoExtrapolateSelection = new SolriFen.MenuComponents.SubRMenuItem();
+                this.otherSelection = new SolriFen.MenuComponents.SubRMenuItem();
                 this.otherValPE = new SolriFen.MenuComponents.Components.NumericRMenuItem();
                 this.refCoefficientPE = new SolriFen.MenuComponents.Components.NumericRMenuItem();
-                this.methodSelectionGrpSeparator = new SolriFen.MenuComponents.Components.GroupSeparator();
-                this.extrapMethodSub = new SolriFen.MenuComponents.Components.SelectionRMenuItem();
-                this.removeBiaseTO = new SolriFen.MenuComponents.Components.ToggleRMenuItem();
+                this.methodSelectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+                this.extrapMethodSub = new SolriFen.MenuComponents.SelectionRMenuItem();
+                this.removeBiaseTO = new SolriFen.MenuComponents.ToggleRMenuItem();
                 this.biasToRemovePE = new SolriFen.MenuComponents.Components.NumericRMenuItem();
                 this.rMenuStrip.SuspendLayout();
                 this.scrollablePanel1.SuspendLayout();

@@ -426,29 +426,29 @@ namespace SolriFen.MenuComponents.Menus
 
         private void InitializeComponent()
         {
-            this.offSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.offSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.offSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.displaySelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.displaySelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.displaySelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.onSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.onSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.onSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.gateFunctionGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.gateFunctionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.gateShapeLabel = new System.Windows.Forms.ToolStripLabel();
             this.gateShapeLabelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.minimumSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.minimumSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.minimumSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.nominalSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.wideSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.nominalSelection = new SolriFen.MenuComponents.SubRMenuItem();
+            this.wideSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.nominalSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.wideSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.maximumSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.maximumSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.maximumSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.gateFunctionLabel = new System.Windows.Forms.ToolStripLabel();
             this.gateFunctionLabelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.gateShapeGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.notchTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.gateShapeGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.notchTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.notchTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.advancedSelection = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.advancedSelection = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.advancedSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -28,18 +28,18 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.phaseImpulseTO = new SolriFen.MenuComponents.RMenu.ToggleRMenuItem();
-            this.responseTO = new SolriFen.MenuComponents.RMenu.ToggleRMenuItem();
+            this.phaseImpulseTO = new SolriFen.MenuComponents.ToggleRMenuItem();
+            this.responseTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.impulseResponseTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.dcTermSub = new SolriFen.MenuComponents.RMenu.SelectionRMenuItem();
+            this.dcTermSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.dcTermSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.windowShapeSub = new SolriFen.MenuComponents.RMenu.SelectionRMenuItem();
+            this.windowShapeSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.windowShapeSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.timeZoomSub = new SolriFen.MenuComponents.RMenu.SelectionRMenuItem();
+            this.timeZoomSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.timeZoomSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.aliasRangePELO = new SolriFen.MenuComponents.RMenu.NumericRMenuItem();
             this.aliasFreeRangePELOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.blankTimeZoomSub = new SolriFen.MenuComponents.RMenu.SubRMenuItem();
+            this.blankTimeZoomSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();
@@ -299,17 +299,17 @@ namespace SolriFen.MenuComponents.Menus
 
         #endregion
 
-        private SolriFen.MenuComponents.RMenu.ToggleRMenuItem phaseImpulseTO;
-        private SolriFen.MenuComponents.RMenu.ToggleRMenuItem responseTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem phaseImpulseTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem responseTO;
         private System.Windows.Forms.ToolStripSeparator impulseResponseTOSeparator;
-        private SolriFen.MenuComponents.RMenu.SelectionRMenuItem dcTermSub;
+        private SolriFen.MenuComponents.SelectionRMenuItem dcTermSub;
         private System.Windows.Forms.ToolStripSeparator dcTermSubSeparator;
-        private SolriFen.MenuComponents.RMenu.SelectionRMenuItem windowShapeSub;
+        private SolriFen.MenuComponents.SelectionRMenuItem windowShapeSub;
         private System.Windows.Forms.ToolStripSeparator windowShapeSubSeparator;
-        private SolriFen.MenuComponents.RMenu.SelectionRMenuItem timeZoomSub;
+        private SolriFen.MenuComponents.SelectionRMenuItem timeZoomSub;
         private System.Windows.Forms.ToolStripSeparator timeZoomSubSeparator;
         private SolriFen.MenuComponents.RMenu.NumericRMenuItem aliasRangePELO;
         private System.Windows.Forms.ToolStripSeparator aliasFreeRangePELOSeparator;
-        private SolriFen.MenuComponents.RMenu.SubRMenuItem blankTimeZoomSub;
+        private SolriFen.MenuComponents.SubRMenuItem blankTimeZoomSub;
     }
 }

@@ -178,11 +178,11 @@ namespace SolriFen.MenuComponents.Menus
 
         private void InitializeComponent()
         {
-            this.autoSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.autoSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.autoSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.oneWaySelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.oneWaySelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.oneWaySelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.twoWaySelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.twoWaySelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.twoWaySelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

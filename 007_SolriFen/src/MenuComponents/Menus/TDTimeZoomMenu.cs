@@ -179,7 +179,7 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.timeZoomModeTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.timeZoomModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.timeZoomSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.impulseNumberPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
             this.impulseNumberPESeparator = new System.Windows.Forms.ToolStripSeparator();

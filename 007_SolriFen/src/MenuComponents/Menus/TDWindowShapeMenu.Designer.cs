@@ -380,19 +380,19 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.rectangularSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.rectangularSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.rectangularSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.nominalSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.nominalSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.nominalSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.lowSideLobeSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.lowSideLobeSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.lowSideLobeSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.minimumSideLobeSelection = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.minimumSideLobeSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.minimumSideLobeSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.windowShapeGrpSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.windowShapeGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.advancedSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.impulseWidthLOPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
             this.impulseWidthLOPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.advancedSelection = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.advancedSelection = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

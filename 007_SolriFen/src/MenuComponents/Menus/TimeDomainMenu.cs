@@ -544,30 +544,30 @@ namespace SolriFen.MenuComponents.Menus
 
         private void InitializeComponent()
         {
-            this.displayTypeTO = new SolriFen.MenuComponents.MenuItems.ToggleRMenuItem();
+            this.displayTypeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.displayTypeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.startTimeDomainSelGroup = new SolriFen.MenuComponents.GroupSeparator();
-            this.freqWTimeGateSel = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.freqWTimeGateSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.freqWTimeGateSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.timeLowPassSel = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.timeLowPassSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.timeLowPassSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.timeBandPassSel = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.timeBandPassSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.timeBandPassSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.endTimeDomainSelGroup = new SolriFen.MenuComponents.GroupSeparator();
-            this.rangeSetupSub = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.rangeSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.rangeSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.gateSetupSub = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.gateSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.gateSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.impulseWidthLO = new SolriFen.MenuComponents.MenuItems.NumericRMenuItem();
             this.impulseWidthLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.impulseWidthGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.timeZoomMode = new SolriFen.MenuComponents.MenuItems.SelectionRMenuItem();
+            this.timeZoomMode = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.timeZoomModeSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.aliasFreeLOPE = new SolriFen.MenuComponents.MenuItems.NumericRMenuItem();
             this.aliasFreeLOPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.tripDefinitionSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.tripDefinitionSub = new SolriFen.MenuComponents.MenuItems.SelectionRMenuItem();
-            this.freqNTimeGateSel = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.tripDefinitionSub = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.freqNTimeGateSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.freqNTimeGateSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -24,17 +24,17 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.logMagSel = new SolriFen.SubRMenuItem();
+            this.logMagSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.logMagSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.linearMagSel = new SolriFen.SubRMenuItem();
+            this.linearMagSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.linearMagSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.phaseSel = new SolriFen.SubRMenuItem();
+            this.phaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.phaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.realSel = new SolriFen.SubRMenuItem();
+            this.realSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.realSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.imaginarySel = new SolriFen.SubRMenuItem();
+            this.imaginarySel = new SolriFen.MenuComponents.SubRMenuItem();
             this.imaginarySelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.swrSel = new SolriFen.SubRMenuItem();
+            this.swrSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.swrSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.singleRectangularGroupSeparator = new GroupSeparator();
             this.smithImpedSel = new SelectionRMenuItem();
@@ -42,23 +42,23 @@ namespace SolriFen.MenuComponents.Menus
             this.linearPolarSel = new SelectionRMenuItem();
             this.linearPolarSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.circularGraphtypeGroupSeparator = new GroupSeparator();
-            this.logMagAndPhaseSel = new SolriFen.SubRMenuItem();
+            this.logMagAndPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.logMagAndPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.linearMagAndPhaseSel = new SolriFen.SubRMenuItem();
+            this.linearMagAndPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.linearMagAndPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.realAndImagSel = new SolriFen.SubRMenuItem();
+            this.realAndImagSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.realAndImagSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.dualRectangularGraphtypeGroupSeparator = new GroupSeparator();
-            this.groupDelaySel = new SolriFen.SubRMenuItem();
+            this.groupDelaySel = new SolriFen.MenuComponents.SubRMenuItem();
             this.groupDelaySelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.powerOutSel = new SolriFen.SubRMenuItem();
+            this.powerOutSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.powerOutSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.amPmSel = new SolriFen.SubRMenuItem();
+            this.amPmSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.amPmSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.otherGraphtypeGroupSeparator = new GroupSeparator();
-            this.powerInSel = new SolriFen.SubRMenuItem();
+            this.powerInSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.powerInSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.amAmSel = new SolriFen.SubRMenuItem();
+            this.amAmSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.amAmSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.smithAdmittanceSel = new SelectionRMenuItem();
             this.smithAdmittanceSelSeparator = new System.Windows.Forms.ToolStripSeparator();

@@ -353,10 +353,10 @@ namespace SolriFen.MenuComponents.Menus
         private void InitializeComponent()
         {
             this.R1C1Separator = new System.Windows.Forms.ToolStripSeparator();
-            this.OneChannelGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.OneChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.R1C2Separator = new System.Windows.Forms.ToolStripSeparator();
             this.R2C1Separator = new System.Windows.Forms.ToolStripSeparator();
-            this.TwoChannelsGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.TwoChannelsGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.R1C3Separator = new System.Windows.Forms.ToolStripSeparator();
             this.R3C1Separator = new System.Windows.Forms.ToolStripSeparator();
             this.R2C2C1Separator = new System.Windows.Forms.ToolStripSeparator();
@@ -376,14 +376,14 @@ namespace SolriFen.MenuComponents.Menus
             this.R4C3Separator = new System.Windows.Forms.ToolStripSeparator();
             this.R3C4Separator = new System.Windows.Forms.ToolStripSeparator();
             this.R4C4Separator = new System.Windows.Forms.ToolStripSeparator();
-            this.threeChannelGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.fourChannelGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.sixChannelGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.eightChannelGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.nineChannelGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.tenChannelGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.twelveChannelGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.sixteenChannelGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.threeChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.fourChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.sixChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.eightChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.nineChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.tenChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.twelveChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.sixteenChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.R1C1Selection = new SolriFen.ImageRMenuItem();
             this.R1C2Selection = new SolriFen.ImageRMenuItem();
             this.R2C1Selection = new SolriFen.ImageRMenuItem();

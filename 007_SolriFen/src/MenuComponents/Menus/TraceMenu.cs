@@ -57,9 +57,9 @@ namespace SolriFen.MenuComponents.Menus
         private System.Windows.Forms.ToolStripSeparator numTracesPESeparator;
         private SubRMenuItem traceOperationSub;
         private System.Windows.Forms.ToolStripSeparator traceOperationSubSeparator;
-        private SolriFen.MenuComponents.Menus.SelectionRMenuItem traceFormatSub;
+        private SolriFen.MenuComponents.SelectionRMenuItem traceFormatSub;
 
-        private SolriFen.MenuComponents.Menus.SelectionRMenuItem viewTraceSub;
+        private SolriFen.MenuComponents.SelectionRMenuItem viewTraceSub;
 
         
         private MTEnum.ViewTraceEnum viewTraceMode = MTEnum.ViewTraceEnum.Data;
@@ -732,8 +732,8 @@ namespace SolriFen.MenuComponents.Menus
             this.numTracesPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.traceOperationSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.traceOperationSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceFormatSub = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.viewTraceSub = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
+            this.traceFormatSub = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.viewTraceSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -354,20 +354,20 @@ namespace SolriFen.MenuComponents.Menus
         private IContainer components = null;
 
         private void InitializeComponent() {
-            this.triggerAllChannelsSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.triggerAllChannelsSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.triggerAllChannelsSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.triggerOneChannelSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.triggerOneChannelSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.triggerOneChannelSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.triggerOnePortSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.triggerOnePortSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.triggerOnePortSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.triggerOnePointSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.triggerOnePointSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.triggerOnePointSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.triggerEdgeTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.triggerEdgeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.triggerEdgeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.triggerTypeGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.triggerTypeGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.triggerDelayPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
             this.triggerDelayPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.triggerHandshakeTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.triggerHandshakeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.triggerHandshakeSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -334,20 +334,20 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-			this.triggerPerMeasurementSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+			this.triggerPerMeasurementSel = new SolriFen.MenuComponents.SubRMenuItem();
 			this.triggerPerMeasurementSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.triggerPerChannelSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+			this.triggerPerChannelSel = new SolriFen.MenuComponents.SubRMenuItem();
 			this.triggerPerChannelSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.triggerPerSweepSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+			this.triggerPerSweepSel = new SolriFen.MenuComponents.SubRMenuItem();
 			this.triggerPerSweepSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.triggerPerPointSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+			this.triggerPerPointSel = new SolriFen.MenuComponents.SubRMenuItem();
 			this.triggerPerPointSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.triggerPolarityTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+			this.triggerPolarityTO = new SolriFen.MenuComponents.ToggleRMenuItem();
 			this.triggerPolarityTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.triggerTypeGroupSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+			this.triggerTypeGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
 			this.triggerDelayPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
 			this.triggerDelayPESeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.triggerOutStateTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+			this.triggerOutStateTO = new SolriFen.MenuComponents.ToggleRMenuItem();
 			this.triggerOutStateSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.rMenuStrip.SuspendLayout();
 			this.scrollablePanel1.SuspendLayout();

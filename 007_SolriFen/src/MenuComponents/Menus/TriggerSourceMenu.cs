@@ -369,20 +369,20 @@ namespace SolriFen.MenuComponents.Menus
         #region Component Designer generated code /// Required method for Designer support - do not modify
         private void InitializeComponent()
         {
-            this.automaticInternalSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.automaticInternalSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.automaticInternalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.manualInternalSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.manualInternalSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.manualInternalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.externalTriggerSourceSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.externalTriggerSourceSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.externalTriggerSourceSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.gpibTriggerSourceSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.gpibTriggerSourceSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.gpibTriggerSourceSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.backPlaneSel = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.backPlaneSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.backPlaneSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.backPlaneTriggerLineSub = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.backPlaneTriggerLineSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.backPlaneTriggerLineSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.backPlaneSelection = new SolriFen.MenuComponents.Menus.SelectionRMenuItem();
-            this.triggerEdgeTO = new SolriFen.MenuComponents.Menus.ToggleRMenuItem();
+            this.backPlaneSelection = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.triggerEdgeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.triggerEdgeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -603,28 +603,28 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.exitFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.exitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.exitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.programHardwareFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.programHardwareFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.programHardwareFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.tsModeLabel = new SolriFen.MenuComponents.Menus.MenuLabel();
+            this.tsModeLabel = new SolriFen.MenuComponents.MenuLabel();
             this.tsModeSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.DefaultMode = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.DefaultMode = new SolriFen.MenuComponents.SubRMenuItem();
             this.defaultSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.SrcVCOTunningMode = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.SrcVCOTunningMode = new SolriFen.MenuComponents.SubRMenuItem();
             this.SrcVCOTunningModeSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.LOVCOTunningMode = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.LOVCOTunningMode = new SolriFen.MenuComponents.SubRMenuItem();
             this.LOVCOTunningModeSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ReferenceVCOTunningMode = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.ReferenceVCOTunningMode = new SolriFen.MenuComponents.SubRMenuItem();
             this.GaingRangingSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.GaingRangingLabel = new SolriFen.MenuComponents.Menus.MenuLabel();
-            this.ReferenceVCOTunningModeSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
-            this.Auto = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.GaingRangingLabel = new SolriFen.MenuComponents.MenuLabel();
+            this.ReferenceVCOTunningModeSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.Auto = new SolriFen.MenuComponents.SubRMenuItem();
             this.AutoSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.NormalSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.Normal = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.Sensitive = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.SensitiveSeparator = new SolriFen.MenuComponents.Menus.GroupSeparator();
+            this.Normal = new SolriFen.MenuComponents.SubRMenuItem();
+            this.Sensitive = new SolriFen.MenuComponents.SubRMenuItem();
+            this.SensitiveSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

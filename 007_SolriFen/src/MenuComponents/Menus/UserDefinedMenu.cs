@@ -237,15 +237,15 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.numeratorSub = new SolriFen.SelectionRMenuItem();
+            this.numeratorSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.numeratorSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.denominatorSub = new SolriFen.SelectionRMenuItem();
+            this.denominatorSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.denominatorSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.drivingPortTO = new SolriFen.ToggleRMenuItem();
+            this.drivingPortTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.drivingPortTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.changeLabelFunc = new SolriFen.SubRMenuItem();
+            this.changeLabelFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.changeLabelFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.userDefinedParamGroupSeparator = new SolriFen.GroupSeparator();
+            this.userDefinedParamGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -395,18 +395,18 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.beginCharacterizationFunc = new SolriFen.SubRMenuItem();
+            this.beginCharacterizationFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.beginCharacterizationFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.loadFileFunc = new SolriFen.SubRMenuItem();
-            this.characterizationSeparator = new SolriFen.GroupSeparator();
+            this.loadFileFunc = new SolriFen.MenuComponents.SubRMenuItem();
+            this.characterizationSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.loadFileFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.saveFileFunc = new SolriFen.SubRMenuItem();
+            this.saveFileFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.saveFileFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            this.autoSenseTO = new SolriFen.ToggleRMenuItem();
+            this.autoSenseTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.autoSenseTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.moduleOrientationTO = new SolriFen.ToggleRMenuItem();
+            this.moduleOrientationTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.moduleOrientationSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

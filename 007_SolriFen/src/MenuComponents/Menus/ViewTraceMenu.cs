@@ -585,25 +585,25 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.viewTraceDataSel = new SolriFen.MenuComponents.Controls.SubRMenuItem();
+            this.viewTraceDataSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceDataSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.viewTraceMemorySel = new SolriFen.MenuComponents.Controls.SubRMenuItem();
+            this.viewTraceMemorySel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceMemorySelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.viewTraceDataAndMemSel = new SolriFen.MenuComponents.Controls.SubRMenuItem();
+            this.viewTraceDataAndMemSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceDataAndMemorySelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.viewTraceOffSel = new SolriFen.MenuComponents.Controls.SubRMenuItem();
+            this.viewTraceOffSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceOffSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.storeDataToMemoryFunc = new SolriFen.MenuComponents.Controls.SubRMenuItem();
+            this.storeDataToMemoryFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.storeDataToMemoryFuncSepartor = new System.Windows.Forms.ToolStripSeparator();
-            this.viewTraceSelectionGroupSeparator = new SolriFen.MenuComponents.Controls.GroupSeparator();
-            this.viewTraceMemMathSel = new SolriFen.MenuComponents.Controls.SubRMenuItem();
+            this.viewTraceSelectionGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.viewTraceMemMathSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceMemMathSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceOperationSub = new SolriFen.MenuComponents.Controls.SubRMenuItem();
+            this.traceOperationSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.traceOperationSubSeparato = new System.Windows.Forms.ToolStripSeparator();
-            this.dataMemMathSub = new SolriFen.MenuComponents.Controls.SelectionRMenuItem();
+            this.dataMemMathSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.dataMemMathSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.operationGrpSeparator = new SolriFen.MenuComponents.Controls.GroupSeparator();
-            this.storeDataMemMathToMemoryFunc = new SolriFen.MenuComponents.Controls.SubRMenuItem();
+            this.operationGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.storeDataMemMathToMemoryFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.storeDataMemMathToMemoryFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
@@ -950,25 +950,25 @@ namespace SolriFen.MenuComponents.Menus
         /// Each item's Name string set in InitializeComponent is also the key HandleSubClick
         /// switches on.
         /// </summary>
-        private SolriFen.MenuComponents.Controls.SubRMenuItem viewTraceDataSel;
+        private SolriFen.MenuComponents.SubRMenuItem viewTraceDataSel;
         private System.Windows.Forms.ToolStripSeparator viewTraceDataSelSeparator;
-        private SolriFen.MenuComponents.Controls.SubRMenuItem viewTraceMemorySel;
+        private SolriFen.MenuComponents.SubRMenuItem viewTraceMemorySel;
         private System.Windows.Forms.ToolStripSeparator viewTraceMemorySelSeparator;
-        private SolriFen.MenuComponents.Controls.SubRMenuItem viewTraceDataAndMemSel;
+        private SolriFen.MenuComponents.SubRMenuItem viewTraceDataAndMemSel;
         private System.Windows.Forms.ToolStripSeparator viewTraceDataAndMemorySelSeparator;
-        private SolriFen.MenuComponents.Controls.SubRMenuItem viewTraceOffSel;
+        private SolriFen.MenuComponents.SubRMenuItem viewTraceOffSel;
         private System.Windows.Forms.ToolStripSeparator viewTraceOffSelSeparator;
-        private SolriFen.MenuComponents.Controls.SubRMenuItem storeDataToMemoryFunc;
+        private SolriFen.MenuComponents.SubRMenuItem storeDataToMemoryFunc;
         private System.Windows.Forms.ToolStripSeparator storeDataToMemoryFuncSepartor;
-        private SolriFen.MenuComponents.Controls.GroupSeparator viewTraceSelectionGroupSeparator;
-        private SolriFen.MenuComponents.Controls.SubRMenuItem viewTraceMemMathSel;
+        private SolriFen.MenuComponents.GroupSeparator viewTraceSelectionGroupSeparator;
+        private SolriFen.MenuComponents.SubRMenuItem viewTraceMemMathSel;
         private System.Windows.Forms.ToolStripSeparator viewTraceMemMathSelSeparator;
-        private SolriFen.MenuComponents.Controls.SubRMenuItem traceOperationSub;
+        private SolriFen.MenuComponents.SubRMenuItem traceOperationSub;
         private System.Windows.Forms.ToolStripSeparator traceOperationSubSeparato;
-        private SolriFen.MenuComponents.Controls.SelectionRMenuItem dataMemMathSub;
+        private SolriFen.MenuComponents.SelectionRMenuItem dataMemMathSub;
         private System.Windows.Forms.ToolStripSeparator dataMemMathSubSeparator;
-        private SolriFen.MenuComponents.Controls.GroupSeparator operationGrpSeparator;
-        private SolriFen.MenuComponents.Controls.SubRMenuItem storeDataMemMathToMemoryFunc;
+        private SolriFen.MenuComponents.GroupSeparator operationGrpSeparator;
+        private SolriFen.MenuComponents.SubRMenuItem storeDataMemMathToMemoryFunc;
         private System.Windows.Forms.ToolStripSeparator storeDataMemMathToMemoryFuncSeparator;
         #endregion
     }

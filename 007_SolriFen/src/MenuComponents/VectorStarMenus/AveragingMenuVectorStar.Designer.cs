@@ -35,26 +35,26 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AveragingMenuVectorStar));
-            this.averagingTO = new SolriFen.MenuComponents.VectorStarMenus.ToggleRMenuItem();
+            this.averagingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.averagingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.averageFactorPE = new SolriFen.MenuComponents.VectorStarMenus.NumericRMenuItem();
             this.averageFactorPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.averagingTypeTO = new SolriFen.MenuComponents.VectorStarMenus.ToggleRMenuItem();
+            this.averagingTypeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.averagingTypeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.resetAvgCntFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.averagingSeparator = new SolriFen.GroupSeparator();
-            this.traceSmoothingTO = new SolriFen.MenuComponents.VectorStarMenus.ToggleRMenuItem();
+            this.averagingSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.traceSmoothingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.traceSmoothingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.smoothingPercentagePE = new SolriFen.MenuComponents.VectorStarMenus.NumericRMenuItem();
             this.smoothingPercentagePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smoothingSeparator = new SolriFen.GroupSeparator();
-            this.resetAvgCntFunc = new SolriFen.MenuComponents.VectorStarMenus.SelectionRMenuItem();
+            this.smoothingSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.resetAvgCntFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.ifbwPE = new SolriFen.MenuComponents.VectorStarMenus.NumericRMenuItem();
             this.ifbwPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ifbwGrpSeparator = new SolriFen.GroupSeparator();
+            this.ifbwGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.AvgNoteGrpBox = new System.Windows.Forms.GroupBox();
             this.referToNewMenuNote = new System.Windows.Forms.TextBox();
-            this.smoothingPointsLO = new SolriFen.MenuComponents.VectorStarMenus.MenuLabel();
+            this.smoothingPointsLO = new SolriFen.MenuComponents.MenuLabel();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.AvgNoteGrpBox.SuspendLayout();

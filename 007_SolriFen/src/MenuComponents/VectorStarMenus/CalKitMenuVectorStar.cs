@@ -133,15 +133,15 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.installCalKitFunc = new SolriFen.SubRMenuItem();
+            this.installCalKitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.installCalKitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.restoreFactCalKitFunc = new SolriFen.SubRMenuItem();
+            this.restoreFactCalKitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.restoreFactCalKitFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.displayCalKitInfoFunc = new SolriFen.SubRMenuItem();
+            this.displayCalKitInfoFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.displayCalKitInfoFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.saveCalKitFunc = new SolriFen.SubRMenuItem();
+            this.saveCalKitFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.saveCalKitSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.groupSeparator1 = new SolriFen.GroupSeparator();
+            this.groupSeparator1 = new SolriFen.MenuComponents.GroupSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -642,30 +642,30 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.addSegFunc = new SolriFen.SubRMenuItem();
+            this.addSegFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.addSegFunSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.deleteSegFunc = new SolriFen.SubRMenuItem();
+            this.deleteSegFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.deleteSegFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.clearAllSegFunc = new SolriFen.SubRMenuItem();
+            this.clearAllSegFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.clearAllSegFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.funcGroupSeparator = new SolriFen.GroupSeparator();
-            this.displaySegIFBWTO = new SolriFen.ToggleRMenuItem();
+            this.funcGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.displaySegIFBWTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.displaySegIFBWTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.displaySegPowerTO = new SolriFen.ToggleRMenuItem();
+            this.displaySegPowerTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.displaySegPowerTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.displayAveragingTO = new SolriFen.ToggleRMenuItem();
+            this.displayAveragingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.displayAveragingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.displayTimeTO = new SolriFen.ToggleRMenuItem();
+            this.displayTimeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.displayTimeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.displayTypeGroupSeparator = new SolriFen.GroupSeparator();
-            this.displayOptionGroupSeparator = new SolriFen.GroupSeparator();
-            this.saveTableFunc = new SolriFen.SubRMenuItem();
+            this.displayTypeGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.displayOptionGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.saveTableFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.saveTableFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.recallTableFunc = new SolriFen.SubRMenuItem();
+            this.recallTableFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.recallTableFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            this.displayTypeTO = new SolriFen.ToggleRMenuItem();
+            this.displayTypeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.displayTypeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -14,26 +14,26 @@ namespace SolriFen.MenuComponents.VectorStarMenus
     public class HoldFunctionsMenuVectorStar : BaseMenuControl
     {
         private System.Windows.Forms.ToolStripSeparator holdConditionsSubSeparator;
-        private SolriFen.SubRMenuItem holdConditionsSub;
-        private SolriFen.GroupSeparator allChannelGrpSeparator;
+        private SolriFen.MenuComponents.SubRMenuItem holdConditionsSub;
+        private SolriFen.MenuComponents.GroupSeparator allChannelGrpSeparator;
         private System.Windows.Forms.ToolStripSeparator restartAllChanFuncSeparator;
         private System.Windows.Forms.ToolStripSeparator singleSweepHoldAllChanFuncSeparator;
         private System.Windows.Forms.ToolStripSeparator continuousAllChanFuncSeparator;
         private System.Windows.Forms.ToolStripSeparator holdAllChanFuncSeparator;
-        private SolriFen.GroupSeparator singleChannelGrpSeparator;
+        private SolriFen.MenuComponents.GroupSeparator singleChannelGrpSeparator;
         private System.Windows.Forms.ToolStripSeparator restartSweepFuncSeparator;
-        private SolriFen.GroupSeparator holdSelectionGrpSeparator;
+        private SolriFen.MenuComponents.GroupSeparator holdSelectionGrpSeparator;
         private System.Windows.Forms.ToolStripSeparator singleSweepHoldSelSeparator;
         private System.Windows.Forms.ToolStripSeparator continueSelSeparator;
         private System.Windows.Forms.ToolStripSeparator holdSelSeparator;
-        private SolriFen.SubRMenuItem restartAllChanFunc;
-        private SolriFen.SubRMenuItem singleSweepHoldAllChanFunc;
-        private SolriFen.SubRMenuItem continuousAllChanFunc;
-        private SolriFen.SubRMenuItem holdAllChanFunc;
-        private SolriFen.SubRMenuItem restartSweepFunc;
-        private SolriFen.SubRMenuItem singleSweepHoldSel;
-        private SolriFen.SubRMenuItem continueSel;
-        private SolriFen.SubRMenuItem holdSel;
+        private SolriFen.MenuComponents.SubRMenuItem restartAllChanFunc;
+        private SolriFen.MenuComponents.SubRMenuItem singleSweepHoldAllChanFunc;
+        private SolriFen.MenuComponents.SubRMenuItem continuousAllChanFunc;
+        private SolriFen.MenuComponents.SubRMenuItem holdAllChanFunc;
+        private SolriFen.MenuComponents.SubRMenuItem restartSweepFunc;
+        private SolriFen.MenuComponents.SubRMenuItem singleSweepHoldSel;
+        private SolriFen.MenuComponents.SubRMenuItem continueSel;
+        private SolriFen.MenuComponents.SubRMenuItem holdSel;
         private System.ComponentModel.IContainer components = null;
 
         private MTEnum.HoldFunctionEnum holdFunctions;
@@ -207,26 +207,26 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
         private void InitializeComponent()
         {
-            this.holdSel = new SolriFen.SubRMenuItem();
+            this.holdSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.holdSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.continueSel = new SolriFen.SubRMenuItem();
+            this.continueSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.continueSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.singleSweepHoldSel = new SolriFen.SubRMenuItem();
+            this.singleSweepHoldSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.singleSweepHoldSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.holdSelectionGrpSeparator = new SolriFen.GroupSeparator();
-            this.restartSweepFunc = new SolriFen.SubRMenuItem();
+            this.holdSelectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.restartSweepFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.restartSweepFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.singleChannelGrpSeparator = new SolriFen.GroupSeparator();
-            this.holdAllChanFunc = new SolriFen.SubRMenuItem();
+            this.singleChannelGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.holdAllChanFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.holdAllChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.continuousAllChanFunc = new SolriFen.SubRMenuItem();
+            this.continuousAllChanFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.continuousAllChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.singleSweepHoldAllChanFunc = new SolriFen.SubRMenuItem();
+            this.singleSweepHoldAllChanFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.singleSweepHoldAllChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.restartAllChanFunc = new SolriFen.SubRMenuItem();
+            this.restartAllChanFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.restartAllChanFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allChannelGrpSeparator = new SolriFen.GroupSeparator();
-            this.holdConditionsSub = new SolriFen.SubRMenuItem();
+            this.allChannelGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.holdConditionsSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.holdConditionsSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

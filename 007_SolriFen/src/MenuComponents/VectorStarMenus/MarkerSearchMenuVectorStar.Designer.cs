@@ -36,19 +36,19 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.maxSearchSelection = new SolriFen.SubRMenuItem();
+            this.maxSearchSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.maxSearchSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.minSearchSelection = new SolriFen.SubRMenuItem();
+            this.minSearchSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.minSearchSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.peakSearchSelection = new SolriFen.SubRMenuItem();
+            this.peakSearchSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.peakSearchSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.targetSearchSelection = new SolriFen.SubRMenuItem();
+            this.targetSearchSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.targetSearchSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.searchSelectionGrpSeparator = new SolriFen.GroupSeparator();
-            this.trackingTO = new SolriFen.ToggleRMenuItem();
+            this.searchSelectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.trackingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.trackingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.startPerTraceGrpSeparator = new SolriFen.GroupSeparator();
-            this.advancedSearchSub = new SolriFen.SubRMenuItem();
+            this.startPerTraceGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.advancedSearchSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.advancedSearchSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -431,28 +431,28 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.markerTableTO = new SolriFen.ToggleRMenuItem();
+            this.markerTableTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.markerTableTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.displayMarkersTO = new SolriFen.ToggleRMenuItem();
+            this.displayMarkersTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.displayMarkersTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.coupleMarkersTO = new SolriFen.ToggleRMenuItem();
+            this.coupleMarkersTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.coupleMarkersTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.chanGrpSeparator = new SolriFen.GroupSeparator();
-            this.perTraceLabel = new SolriFen.MenuLabel();
+            this.chanGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.perTraceLabel = new SolriFen.MenuComponents.MenuLabel();
             this.perTraceLabelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.markerModeTO = new SolriFen.ToggleRMenuItem();
+            this.markerModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.markerModeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.statisticsTO = new SolriFen.ToggleRMenuItem();
+            this.statisticsTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.statisticsTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.statisticsModeTO = new SolriFen.ToggleRMenuItem();
+            this.statisticsModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.statisticsModeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.perTraceGrpSeparator = new SolriFen.GroupSeparator();
-            this.mkTableGrpSeparator = new SolriFen.GroupSeparator();
-            this.perChanLabel = new SolriFen.MenuLabel();
+            this.perTraceGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.mkTableGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.perChanLabel = new SolriFen.MenuComponents.MenuLabel();
             this.perChanLabelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allMarkerOffFunc = new SolriFen.SubRMenuItem();
+            this.allMarkerOffFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.allMarkerOffFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.allMarkerOnFunc = new SolriFen.SubRMenuItem();
+            this.allMarkerOnFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.allMarkersOnFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -232,24 +232,24 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.flexibleCalTO = new GUIMain.SelectionMenuItems.ToggleRMenuItem();
+            this.flexibleCalTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.flexibleCalTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.flexibleCalSetup = new GUIMain.SelectionMenuItems.SelectionRMenuItem();
-            this.flexibleCalGrpSeparator = new GUIMain.GroupSeparator();
-            this.calInterpolationTO = new GUIMain.SelectionMenuItems.ToggleRMenuItem();
+            this.flexibleCalSetup = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.flexibleCalGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.calInterpolationTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.calInterpolationTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.displayCalStatusTO = new GUIMain.SelectionMenuItems.ToggleRMenuItem();
+            this.displayCalStatusTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.displayCalStatusTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.applyIsolTO = new GUIMain.SelectionMenuItems.ToggleRMenuItem();
+            this.applyIsolTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.applyIsolTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.manualAdapterRemovalSel = new GUIMain.SubMenuItems.SubRMenuItem();
+            this.manualAdapterRemovalSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.manualAdapterRemovalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.calMergeSel = new GUIMain.SubMenuItems.SubRMenuItem();
+            this.calMergeSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.calMergeSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ntwkExtractionSel = new GUIMain.SubMenuItems.SubRMenuItem();
+            this.ntwkExtractionSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.ntwkExtractionSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.displayCalStatusBlank = new GUIMain.SubMenuItems.SubRMenuItem();
-            this.hybridCalSel = new GUIMain.SubMenuItems.SubRMenuItem();
+            this.displayCalStatusBlank = new SolriFen.MenuComponents.SubRMenuItem();
+            this.hybridCalSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.hybridCalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
@@ -581,24 +581,24 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
 
         #endregion
 
-        private GUIMain.SelectionMenuItems.ToggleRMenuItem flexibleCalTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem flexibleCalTO;
         private System.Windows.Forms.ToolStripSeparator flexibleCalTOSeparator;
-        private GUIMain.SelectionMenuItems.SelectionRMenuItem flexibleCalSetup;
-        private GUIMain.GroupSeparator flexibleCalGrpSeparator;
-        private GUIMain.SelectionMenuItems.ToggleRMenuItem calInterpolationTO;
+        private SolriFen.MenuComponents.SelectionRMenuItem flexibleCalSetup;
+        private SolriFen.MenuComponents.GroupSeparator flexibleCalGrpSeparator;
+        private SolriFen.MenuComponents.ToggleRMenuItem calInterpolationTO;
         private System.Windows.Forms.ToolStripSeparator calInterpolationTOSeparator;
-        private GUIMain.SelectionMenuItems.ToggleRMenuItem displayCalStatusTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem displayCalStatusTO;
         private System.Windows.Forms.ToolStripSeparator displayCalStatusTOSeparator;
-        private GUIMain.SelectionMenuItems.ToggleRMenuItem applyIsolTO;
+        private SolriFen.MenuComponents.ToggleRMenuItem applyIsolTO;
         private System.Windows.Forms.ToolStripSeparator applyIsolTOSeparator;
-        private GUIMain.SubMenuItems.SubRMenuItem manualAdapterRemovalSel;
+        private SolriFen.MenuComponents.SubRMenuItem manualAdapterRemovalSel;
         private System.Windows.Forms.ToolStripSeparator manualAdapterRemovalSelSeparator;
-        private GUIMain.SubMenuItems.SubRMenuItem calMergeSel;
+        private SolriFen.MenuComponents.SubRMenuItem calMergeSel;
         private System.Windows.Forms.ToolStripSeparator calMergeSelSeparator;
-        private GUIMain.SubMenuItems.SubRMenuItem ntwkExtractionSel;
+        private SolriFen.MenuComponents.SubRMenuItem ntwkExtractionSel;
         private System.Windows.Forms.ToolStripSeparator ntwkExtractionSelSeparator;
-        private GUIMain.SubMenuItems.SubRMenuItem displayCalStatusBlank;
-        private GUIMain.SubMenuItems.SubRMenuItem hybridCalSel;
+        private SolriFen.MenuComponents.SubRMenuItem displayCalStatusBlank;
+        private SolriFen.MenuComponents.SubRMenuItem hybridCalSel;
         private System.Windows.Forms.ToolStripSeparator hybridCalSelSeparator;
     }
 }

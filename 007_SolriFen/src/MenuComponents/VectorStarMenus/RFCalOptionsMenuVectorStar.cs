@@ -30,7 +30,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
         private void hybridCalSel_Click(object sender, EventArgs e) { }
         private void calInterpolationTO_Click(object sender, EventArgs e) {
             try {
-                GUIEnum.ToggleSel selection = ((SelectionMenuItems.ToggleRMenuItem)sender).ToggleValue;
+                GUIEnum.ToggleSel selection = ((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
                 // Selection1 is the "OFF" side of the toggle; any other value turns interpolation
                 // on.
                 if (selection == GUIEnum.ToggleSel.Selection1)
@@ -50,7 +50,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
 
         private void flexibleCalTO_Click(object sender, EventArgs e) {
             try {
-                GUIEnum.ToggleSel selection = ((SelectionMenuItems.ToggleRMenuItem)sender).ToggleValue;
+                GUIEnum.ToggleSel selection = ((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
 
                 // Only the calibrator is written here; the toggle's displayed value is refreshed
                 // by IsOnChangedEvent, which is subscribed only when IsVesuvius is false.
@@ -69,7 +69,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
 
         private void applyIsolTO_Click(object sender, EventArgs e) {
             try {
-                GUIEnum.ToggleSel selection = ((SelectionMenuItems.ToggleRMenuItem)sender).ToggleValue;
+                GUIEnum.ToggleSel selection = ((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
 
                 // The toggle is enabled only while IsolationMeasured is true.
                 if (selection == GUIEnum.ToggleSel.Selection1)

@@ -286,29 +286,29 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.fullOnePortCalSub = new SolriFen.MenuComponents.VectorStarMenus.SubRMenuItem();
+            this.fullOnePortCalSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.fullOnePortCalSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.fullTwoPortCalSub = new SolriFen.MenuComponents.VectorStarMenus.SubRMenuItem();
+            this.fullTwoPortCalSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.fullTwoPortCalSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.fullThreePortCalSub = new SolriFen.MenuComponents.VectorStarMenus.SubRMenuItem();
+            this.fullThreePortCalSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.fullThreePortCalSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.fullFourPortCalSub = new SolriFen.MenuComponents.VectorStarMenus.SubRMenuItem();
+            this.fullFourPortCalSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.fullFourPortCalSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.responseGrpSeparator = new AC_DisplayControl.GroupSeparator();
-            this.onePortResponseSub = new SolriFen.MenuComponents.VectorStarMenus.SubRMenuItem();
+            this.responseGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.onePortResponseSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.onePortResponseSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.onePathTwoPortSub = new SolriFen.MenuComponents.VectorStarMenus.SubRMenuItem();
+            this.onePathTwoPortSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.onePathTwoPortSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.transmissionResponseSub = new SolriFen.MenuComponents.VectorStarMenus.SubRMenuItem();
+            this.transmissionResponseSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.transmissionResponseSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.reflectionBothPortsSub = new SolriFen.MenuComponents.VectorStarMenus.SubRMenuItem();
+            this.reflectionBothPortsSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.reflectionBothPortsSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.twoPortResponseSub = new SolriFen.MenuComponents.VectorStarMenus.SubRMenuItem();
+            this.twoPortResponseSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.twoPortResponseSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.fullPortCalGrpSeparator = new AC_DisplayControl.GroupSeparator();
-            this.reflectionGrpSeparator = new AC_DisplayControl.GroupSeparator();
-            this.onePathTwoPortGrpSeparator = new AC_DisplayControl.GroupSeparator();
-            this.reflectionResponseSel = new SolriFen.MenuComponents.VectorStarMenus.SubRMenuItem();
+            this.fullPortCalGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.reflectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.onePathTwoPortGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.reflectionResponseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.reflectionResponseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

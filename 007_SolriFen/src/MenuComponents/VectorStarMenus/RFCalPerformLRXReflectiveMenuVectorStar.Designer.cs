@@ -28,16 +28,16 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.portXOpenLikeFunc = new SolriFen.BaseRMenuItem.SelectionRMenuItem();
+            this.portXOpenLikeFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXOpenLikeFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXShortLikeFunc = new SolriFen.BaseRMenuItem.SelectionRMenuItem();
+            this.portXShortLikeFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXShortLikeFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXGrpSeparator = new BaseRMenuItem.GroupSeparator();
-            this.portYOpenLikeFunc = new SolriFen.BaseRMenuItem.SelectionRMenuItem();
+            this.portXGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.portYOpenLikeFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portYOpenLikeFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portYShortLikeFunc = new SolriFen.BaseRMenuItem.SelectionRMenuItem();
+            this.portYShortLikeFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portYShortLikeFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.lineMatchesSub = new SolriFen.BaseRMenuItem.SubRMenuItem();
+            this.lineMatchesSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.lineMatchesSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
@@ -214,16 +214,16 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
         #endregion
 
-        private BaseRMenuItem.SelectionRMenuItem portXOpenLikeFunc;
+        private SolriFen.MenuComponents.SelectionRMenuItem portXOpenLikeFunc;
         private System.Windows.Forms.ToolStripSeparator portXOpenLikeFuncSeparator;
-        private BaseRMenuItem.SelectionRMenuItem portXShortLikeFunc;
+        private SolriFen.MenuComponents.SelectionRMenuItem portXShortLikeFunc;
         private System.Windows.Forms.ToolStripSeparator portXShortLikeFuncSeparator;
-        private BaseRMenuItem.GroupSeparator portXGrpSeparator;
-        private BaseRMenuItem.SelectionRMenuItem portYOpenLikeFunc;
+        private SolriFen.MenuComponents.GroupSeparator portXGrpSeparator;
+        private SolriFen.MenuComponents.SelectionRMenuItem portYOpenLikeFunc;
         private System.Windows.Forms.ToolStripSeparator portYOpenLikeFuncSeparator;
-        private BaseRMenuItem.SelectionRMenuItem portYShortLikeFunc;
+        private SolriFen.MenuComponents.SelectionRMenuItem portYShortLikeFunc;
         private System.Windows.Forms.ToolStripSeparator portYShortLikeFuncSeparator;
-        private BaseRMenuItem.SubRMenuItem lineMatchesSub;
+        private SolriFen.MenuComponents.SubRMenuItem lineMatchesSub;
         private System.Windows.Forms.ToolStripSeparator lineMatchesSubSeparator;
     }
 }

@@ -673,27 +673,27 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.modifyCalSetUpFunc = new SolriFen.SubRMenuItem();
+            this.modifyCalSetUpFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.modifyCalSetupFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.modifyCalSetupGroupSeparator = new SolriFen.GroupSeparator();
-            this.thruFunc = new SolriFen.SubRMenuItem();
+            this.modifyCalSetupGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.thruFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.thruFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.doneFunc = new SolriFen.SubRMenuItem();
+            this.doneFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.doneFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.cancelFunc = new SolriFen.SubRMenuItem();
+            this.cancelFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.cancelFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.performGroupSeparator = new SolriFen.GroupSeparator();
-            this.thru1Func = new SolriFen.SelectionRMenuItem();
+            this.performGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.thru1Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.thru1Separator = new System.Windows.Forms.ToolStripSeparator();
-            this.thru2Func = new SolriFen.SelectionRMenuItem();
+            this.thru2Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.thru2FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.thru3Func = new SolriFen.SelectionRMenuItem();
+            this.thru3Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.thru3FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.thru4Func = new SolriFen.SelectionRMenuItem();
+            this.thru4Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.thru4FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.thru5Func = new SolriFen.SelectionRMenuItem();
+            this.thru5Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.thru5FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.thru6Func = new SolriFen.SelectionRMenuItem();
+            this.thru6Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.thru6FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

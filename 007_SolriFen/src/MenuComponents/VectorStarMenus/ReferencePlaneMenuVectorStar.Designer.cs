@@ -43,24 +43,24 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.portSelectionTO = new SolriFen.ToggleRMenuItem();
+            this.portSelectionTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.portSelectionTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.autoRefFunc = new SolriFen.SubRMenuItem();
+            this.autoRefFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.autoRefFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.distancePE = new SolriFen.NumericRMenuItem();
             this.distancePESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.timePE = new SolriFen.NumericRMenuItem();
             this.timePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.dielectricSub = new SolriFen.SelectionRMenuItem();
+            this.dielectricSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.dielectricSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.lossPE = new SolriFen.NumericRMenuItem();
             this.lossPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.phaseOffsetPE = new SolriFen.NumericRMenuItem();
             this.phaseOffsetPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.lineTypeSelection = new SolriFen.SelectionRMenuItem();
+            this.lineTypeSelection = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.lineTypeSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.systemRelatedGrpSeparator = new SolriFen.GroupSeparator();
-            this.portSelectionSub = new SolriFen.SelectionRMenuItem();
+            this.systemRelatedGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.portSelectionSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

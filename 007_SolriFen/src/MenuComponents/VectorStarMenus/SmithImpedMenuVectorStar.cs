@@ -320,20 +320,20 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         [System.Diagnostics.DebuggerStepThrough()]
         private void InitializeComponent()
         {
-            this.smithLinPhaseSel = new SolriFen.SubRMenuItem();
+            this.smithLinPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithLinPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithLogPhaseSel = new SolriFen.SubRMenuItem();
+            this.smithLogPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithLogPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithRealImagSel = new SolriFen.SubRMenuItem();
+            this.smithRealImagSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithRealImagSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.selectionGrpSeparator = new SolriFen.GroupSeparator();
+            this.selectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.traceImpedancePE = new SolriFen.NumericRMenuItem();
             this.traceImpedancePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithImpedanceSel = new SolriFen.SubRMenuItem();
+            this.smithImpedanceSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithImpedanceSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.readoutLO = new SolriFen.MenuLabel();
+            this.readoutLO = new SolriFen.MenuComponents.MenuLabel();
             this.readoutLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceImpedanceLO = new SolriFen.MenuLabel();
+            this.traceImpedanceLO = new SolriFen.MenuComponents.MenuLabel();
             this.traceImpedanceLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.traceImpedanceReactivePE = new SolriFen.NumericRMenuItem();
             this.rMenuStrip.SuspendLayout();

@@ -578,25 +578,25 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SweepSetupMenuVectorStar));
-            this.sweepTypesSubSel = new SolriFen.SelectionRMenuItem();
+            this.sweepTypesSubSel = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.sweepTypesSubSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.sweepSetupMiscGroupSeparator = new SolriFen.GroupSeparator();
-            this.triggerSub = new SolriFen.SubRMenuItem();
+            this.sweepSetupMiscGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.triggerSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.triggerSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.freqBaseSegmentedSweepSub = new SolriFen.SubRMenuItem();
+            this.freqBaseSegmentedSweepSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.freqBaseSegmentedSweepSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.holdFunctionsSub = new SolriFen.SubRMenuItem();
+            this.holdFunctionsSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.holdFunctionsSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.sweepTimeSetupSub = new SolriFen.SelectionRMenuItem();
+            this.sweepTimeSetupSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.sweepTimeSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.sweepTypeSetupGrpSeparator = new SolriFen.GroupSeparator();
-            this.indexBaseSegmentedSweepSub = new SolriFen.SubRMenuItem();
+            this.sweepTypeSetupGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.indexBaseSegmentedSweepSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.indexBaseSegmentedSweepSubStripSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.enableSwpTimeTO = new SolriFen.ToggleRMenuItem();
-            this.delayPerPointTO = new SolriFen.ToggleRMenuItem();
+            this.enableSwpTimeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
+            this.delayPerPointTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.delayPerPointPE = new SolriFen.NumericRMenuItem();
             this.delayPerPointSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.rfRetraceTO = new SolriFen.ToggleRMenuItem();
+            this.rfRetraceTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.rfRetraceTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -366,10 +366,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         private void InitializeComponent()
         {
             this.R1C1Separator = new System.Windows.Forms.ToolStripSeparator();
-            this.OneChannelGroupSeparator = new SolriFen.GroupSeparator();
+            this.OneChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.R1C2Separator = new System.Windows.Forms.ToolStripSeparator();
             this.R2C1Separator = new System.Windows.Forms.ToolStripSeparator();
-            this.TwoChannelsGroupSeparator = new SolriFen.GroupSeparator();
+            this.TwoChannelsGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.R1C3Separator = new System.Windows.Forms.ToolStripSeparator();
             this.R3C1Separator = new System.Windows.Forms.ToolStripSeparator();
             this.R2C2C1Separator = new System.Windows.Forms.ToolStripSeparator();
@@ -389,14 +389,14 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             this.R4C3Separator = new System.Windows.Forms.ToolStripSeparator();
             this.R3C4Separator = new System.Windows.Forms.ToolStripSeparator();
             this.R4C4Separator = new System.Windows.Forms.ToolStripSeparator();
-            this.threeChannelGroupSeparator = new SolriFen.GroupSeparator();
-            this.fourChannelGroupSeparator = new SolriFen.GroupSeparator();
-            this.sixChannelGroupSeparator = new SolriFen.GroupSeparator();
-            this.eightChannelGroupSeparator = new SolriFen.GroupSeparator();
-            this.nineChannelGroupSeparator = new SolriFen.GroupSeparator();
-            this.tenChannelGroupSeparator = new SolriFen.GroupSeparator();
-            this.twelveChannelGroupSeparator = new SolriFen.GroupSeparator();
-            this.sixteenChannelGroupSeparator = new SolriFen.GroupSeparator();
+            this.threeChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.fourChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.sixChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.eightChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.nineChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.tenChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.twelveChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.sixteenChannelGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.R1C1Selection = new SolriFen.ImageRMenuItem();
             this.R1C2Selection = new SolriFen.ImageRMenuItem();
             this.R2C1Selection = new SolriFen.ImageRMenuItem();

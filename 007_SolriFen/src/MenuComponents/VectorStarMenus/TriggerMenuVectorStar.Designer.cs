@@ -29,22 +29,22 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         private void InitializeComponent()
         {
             this.triggerSourceSubSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.triggerSourceSubSel = new SolriFen.SelectionRMenuItem();
-            this.automaticIFCalTO = new SolriFen.ToggleRMenuItem();
+            this.triggerSourceSubSel = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.automaticIFCalTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.automaticIFCalTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.triggerIFCalFunc = new SolriFen.SubRMenuItem();
+            this.triggerIFCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.triggerIFCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.triggerRelatedGroupSeparator = new SolriFen.GroupSeparator();
-            this.ifCalGroupSeparator = new SolriFen.GroupSeparator();
-            this.ifCalLabel = new SolriFen.MenuLabel();
+            this.triggerRelatedGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.ifCalGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.ifCalLabel = new SolriFen.MenuComponents.MenuLabel();
             this.ifCalLabelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.triggerFunc = new SolriFen.SubRMenuItem();
+            this.triggerFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.triggerFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.manualTriggerSetupSub = new SolriFen.SubRMenuItem();
+            this.manualTriggerSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.maualTriggerSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.externalTriggerSetupSub = new SolriFen.SubRMenuItem();
+            this.externalTriggerSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.externalTriggerSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.GPIBTriggerSetupSub = new SolriFen.SubRMenuItem();
+            this.GPIBTriggerSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.GPIBTriggerSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

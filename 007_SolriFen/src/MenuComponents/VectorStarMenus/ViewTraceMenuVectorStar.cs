@@ -521,25 +521,25 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.viewTraceDataSel = new SolriFen.SubRMenuItem();
+            this.viewTraceDataSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceDataSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.viewTraceMemorySel = new SolriFen.SubRMenuItem();
+            this.viewTraceMemorySel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceMemorySelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.viewTraceDataAndMemSel = new SolriFen.SubRMenuItem();
+            this.viewTraceDataAndMemSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceDataAndMemorySelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.viewTraceOffSel = new SolriFen.SubRMenuItem();
+            this.viewTraceOffSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceOffSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.storeDataToMemoryFunc = new SolriFen.SubRMenuItem();
+            this.storeDataToMemoryFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.storeDataToMemoryFuncSepartor = new System.Windows.Forms.ToolStripSeparator();
-            this.viewTraceSelectionGroupSeparator = new SolriFen.GroupSeparator();
-            this.viewTraceMemMathSel = new SolriFen.SubRMenuItem();
+            this.viewTraceSelectionGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.viewTraceMemMathSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.viewTraceMemMathSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceOperationSub = new SolriFen.SubRMenuItem();
+            this.traceOperationSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.traceOperationSubSeparato = new System.Windows.Forms.ToolStripSeparator();
-            this.dataMemMathSub = new SolriFen.SelectionRMenuItem();
+            this.dataMemMathSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.dataMemMathSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.operationGrpSeparator = new SolriFen.GroupSeparator();
-            this.storeDataMemMathToMemoryFunc = new SolriFen.SubRMenuItem();
+            this.operationGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.storeDataMemMathToMemoryFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.storeDataMemMathToMemoryFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
@@ -837,29 +837,29 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         }
         #endregion
 
-        private SolriFen.SubRMenuItem viewTraceDataSel;
+        private SolriFen.MenuComponents.SubRMenuItem viewTraceDataSel;
         private System.Windows.Forms.ToolStripSeparator viewTraceDataSelSeparator;
-        private SolriFen.SubRMenuItem viewTraceMemorySel;
+        private SolriFen.MenuComponents.SubRMenuItem viewTraceMemorySel;
         private System.Windows.Forms.ToolStripSeparator viewTraceMemorySelSeparator;
-        private SolriFen.SubRMenuItem viewTraceDataAndMemSel;
+        private SolriFen.MenuComponents.SubRMenuItem viewTraceDataAndMemSel;
         private System.Windows.Forms.ToolStripSeparator viewTraceDataAndMemorySelSeparator;
-        private SolriFen.SubRMenuItem viewTraceOffSel;
+        private SolriFen.MenuComponents.SubRMenuItem viewTraceOffSel;
         private System.Windows.Forms.ToolStripSeparator viewTraceOffSelSeparator;
-        private SolriFen.SubRMenuItem storeDataToMemoryFunc;
+        private SolriFen.MenuComponents.SubRMenuItem storeDataToMemoryFunc;
         private System.Windows.Forms.ToolStripSeparator storeDataToMemoryFuncSepartor;
-        private SolriFen.GroupSeparator viewTraceSelectionGroupSeparator;
-        private SolriFen.SubRMenuItem viewTraceMemMathSel;
+        private SolriFen.MenuComponents.GroupSeparator viewTraceSelectionGroupSeparator;
+        private SolriFen.MenuComponents.SubRMenuItem viewTraceMemMathSel;
         private System.Windows.Forms.ToolStripSeparator viewTraceMemMathSelSeparator;
-        private SolriFen.SubRMenuItem traceOperationSub;
+        private SolriFen.MenuComponents.SubRMenuItem traceOperationSub;
         private System.Windows.Forms.ToolStripSeparator traceOperationSubSeparato;
         /// <summary>
         /// The menu shows "None" from the designer until updateDataMemSelection first writes the
         /// operation label.
         /// </summary>
-        private SolriFen.SelectionRMenuItem dataMemMathSub;
+        private SolriFen.MenuComponents.SelectionRMenuItem dataMemMathSub;
         private System.Windows.Forms.ToolStripSeparator dataMemMathSubSeparator;
-        private SolriFen.GroupSeparator operationGrpSeparator;
-        private SolriFen.SubRMenuItem storeDataMemMathToMemoryFunc;
+        private SolriFen.MenuComponents.GroupSeparator operationGrpSeparator;
+        private SolriFen.MenuComponents.SubRMenuItem storeDataMemMathToMemoryFunc;
         private System.Windows.Forms.ToolStripSeparator storeDataMemMathToMemoryFuncSeparator;
         #endregion
     }

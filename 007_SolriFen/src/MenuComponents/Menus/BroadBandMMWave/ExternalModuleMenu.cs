@@ -323,27 +323,27 @@ namespace SolriFen.MenuComponents.Menus.BroadBandMMWave
         /// </summary>
         private void InitializeComponent()
         {
-            this.WR15Func = new SolriFen.MenuComponents.Menus.BroadBandMMWave.SubRMenuItem();
+            this.WR15Func = new SolriFen.MenuComponents.SubRMenuItem();
             this.WR15FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.WR12Func = new SolriFen.MenuComponents.Menus.BroadBandMMWave.SubRMenuItem();
+            this.WR12Func = new SolriFen.MenuComponents.SubRMenuItem();
             this.WR12FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.WR12ExtFunc = new SolriFen.MenuComponents.Menus.BroadBandMMWave.SubRMenuItem();
+            this.WR12ExtFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.WR12ExtFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.WR10Func = new SolriFen.MenuComponents.Menus.BroadBandMMWave.SubRMenuItem();
+            this.WR10Func = new SolriFen.MenuComponents.SubRMenuItem();
             this.WR10FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.WR10ExtFunc = new SolriFen.MenuComponents.Menus.BroadBandMMWave.SubRMenuItem();
+            this.WR10ExtFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.WR10ExtFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.WR8Func = new SolriFen.MenuComponents.Menus.BroadBandMMWave.SubRMenuItem();
+            this.WR8Func = new SolriFen.MenuComponents.SubRMenuItem();
             this.WR8FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.WR6Func = new SolriFen.MenuComponents.Menus.BroadBandMMWave.SubRMenuItem();
+            this.WR6Func = new SolriFen.MenuComponents.SubRMenuItem();
             this.WR6FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.WR5Func = new SolriFen.MenuComponents.Menus.BroadBandMMWave.SubRMenuItem();
+            this.WR5Func = new SolriFen.MenuComponents.SubRMenuItem();
             this.WR5FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.WR3Func = new SolriFen.MenuComponents.Menus.BroadBandMMWave.SubRMenuItem();
+            this.WR3Func = new SolriFen.MenuComponents.SubRMenuItem();
             this.WR3FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.WR2pt2Func = new SolriFen.MenuComponents.Menus.BroadBandMMWave.SubRMenuItem();
+            this.WR2pt2Func = new SolriFen.MenuComponents.SubRMenuItem();
             this.WR2pt2FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.WR1pt5Func = new SolriFen.MenuComponents.Menus.BroadBandMMWave.SubRMenuItem();
+            this.WR1pt5Func = new SolriFen.MenuComponents.SubRMenuItem();
             this.WR1pt5FuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -26,8 +26,8 @@ namespace SolriFen.MenuComponents.Menus.Display
 
         private void InitializeComponent()
         {
-            this.allXAxisLabelOffFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
-            this.allXAxisLabelOnFunc = new SolriFen.MenuComponents.Menus.SubRMenuItem();
+            this.allXAxisLabelOffFunc = new SolriFen.MenuComponents.SubRMenuItem();
+            this.allXAxisLabelOnFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.allXAxisLabelOffFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -23,23 +23,23 @@ namespace SolriFen.MenuComponents.Menus.NoiseFigure {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.reassignPortsBtn = new SolriFen.SubRMenuItem();
+            this.reassignPortsBtn = new SolriFen.MenuComponents.SubRMenuItem();
             this.reassignPortsSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.loadSnpFileBtn = new SolriFen.SubRMenuItem();
+            this.loadSnpFileBtn = new SolriFen.MenuComponents.SubRMenuItem();
             this.loadSnpFileSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.loadVNAB1FileBtn = new SolriFen.SubRMenuItem();
-            this.loadVNAB2FileBtn = new SolriFen.SubRMenuItem();
+            this.loadVNAB1FileBtn = new SolriFen.MenuComponents.SubRMenuItem();
+            this.loadVNAB2FileBtn = new SolriFen.MenuComponents.SubRMenuItem();
             this.loadVNAB2FileSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.loadVNAB1FileSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.fileTypeLbl = new System.Windows.Forms.ToolStripLabel();
             this.fileTypeSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.s3pRadioBtn = new SolriFen.SubRMenuItem();
-            this.s4pRadioBtn = new SolriFen.SubRMenuItem();
-            this.txtRadioBtn = new SolriFen.SubRMenuItem();
+            this.s3pRadioBtn = new SolriFen.MenuComponents.SubRMenuItem();
+            this.s4pRadioBtn = new SolriFen.MenuComponents.SubRMenuItem();
+            this.txtRadioBtn = new SolriFen.MenuComponents.SubRMenuItem();
             this.s3pSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.s4pSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.txtSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.fileTypeGrpSeparator = new SolriFen.GroupSeparator();
+            this.fileTypeGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

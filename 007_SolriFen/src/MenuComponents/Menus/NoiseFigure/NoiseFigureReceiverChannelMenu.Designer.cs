@@ -2,11 +2,11 @@ namespace SolriFen.MenuComponents.Menus.NoiseFigure
 {
     public partial class NoiseFigureReceiverChannelMenu
     {
-        private SolriFen.MenuComponents.Rnd.SubRMenuItem B1Selection;
+        private SolriFen.MenuComponents.SubRMenuItem B1Selection;
         private System.Windows.Forms.ToolStripSeparator B1Separator;
-        private SolriFen.MenuComponents.Rnd.SubRMenuItem B2Selection;
+        private SolriFen.MenuComponents.SubRMenuItem B2Selection;
         private System.Windows.Forms.ToolStripSeparator B2Separator;
-        private SolriFen.MenuComponents.Rnd.SubRMenuItem B1AndB2Selection;
+        private SolriFen.MenuComponents.SubRMenuItem B1AndB2Selection;
         private System.Windows.Forms.ToolStripSeparator B1AndB2Separator;
 
         private System.ComponentModel.IContainer components = null;
@@ -32,11 +32,11 @@ namespace SolriFen.MenuComponents.Menus.NoiseFigure
         /// </summary>
         private void InitializeComponent()
         {
-            this.B1Selection = new SolriFen.MenuComponents.Rnd.SubRMenuItem();
+            this.B1Selection = new SolriFen.MenuComponents.SubRMenuItem();
             this.B1Separator = new System.Windows.Forms.ToolStripSeparator();
-            this.B2Selection = new SolriFen.MenuComponents.Rnd.SubRMenuItem();
+            this.B2Selection = new SolriFen.MenuComponents.SubRMenuItem();
             this.B2Separator = new System.Windows.Forms.ToolStripSeparator();
-            this.B1AndB2Selection = new SolriFen.MenuComponents.Rnd.SubRMenuItem();
+            this.B1AndB2Selection = new SolriFen.MenuComponents.SubRMenuItem();
             this.B1AndB2Separator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

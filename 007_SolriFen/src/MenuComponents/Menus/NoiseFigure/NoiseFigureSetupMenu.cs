@@ -883,26 +883,26 @@ namespace SolriFen.MenuComponents.Menus.NoiseFigure
 
 		private void InitializeComponent()
 		{
-            this.NonFreqConverting = new SolriFen.SubRMenuItem();
-            this.FreqConverting = new SolriFen.SubRMenuItem();
+            this.NonFreqConverting = new SolriFen.MenuComponents.SubRMenuItem();
+            this.FreqConverting = new SolriFen.MenuComponents.SubRMenuItem();
             this.NonFreqConvSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.NoiseFigureConfigSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.Advanced = new SolriFen.SubRMenuItem();
+            this.Advanced = new SolriFen.MenuComponents.SubRMenuItem();
             this.AdvancedSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.ReceiverCalibration = new SolriFen.SubRMenuItem();
+            this.ReceiverCalibration = new SolriFen.MenuComponents.SubRMenuItem();
             this.ReceiverCalSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.FreqConvertingSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.DeviceTypeGroupSeparator = new SolriFen.GroupSeparator();
-            this.GetDutGainDataSelect = new SolriFen.SubRMenuItem();
+            this.DeviceTypeGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.GetDutGainDataSelect = new SolriFen.MenuComponents.SubRMenuItem();
             this.GetGainDataSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.DUTConfigurationSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.DUTConfigurationTO = new SolriFen.ToggleRMenuItem();
-            this.NoiseFigureConfiguration = new SolriFen.SubRMenuItem();
-            this.DiffNFMethodSel = new SolriFen.SelectionRMenuItem();
+            this.DUTConfigurationTO = new SolriFen.MenuComponents.ToggleRMenuItem();
+            this.NoiseFigureConfiguration = new SolriFen.MenuComponents.SubRMenuItem();
+            this.DiffNFMethodSel = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.DiffNFMethodSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.NoiseCalibration = new SolriFen.SubRMenuItem();
+            this.NoiseCalibration = new SolriFen.MenuComponents.SubRMenuItem();
             this.NoiseCalSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.MainDUTmodeTO = new SolriFen.ToggleRMenuItem();
+            this.MainDUTmodeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.MainDUTmodeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

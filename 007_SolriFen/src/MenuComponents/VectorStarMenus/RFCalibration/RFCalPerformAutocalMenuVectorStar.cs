@@ -199,14 +199,14 @@ namespace SolriFen.MenuComponents.VectorStarMenus.RFCalibration
         /// </summary>
         private void InitializeComponent()
         {
-            this.fourPortCalSel = new SolriFen.Components.SubRMenuItem();
+            this.fourPortCalSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.fourPortCalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.twoPortCalSel = new SolriFen.Components.SubRMenuItem();
+            this.twoPortCalSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.twoPortCalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.onePortCalSel = new SolriFen.Components.SubRMenuItem();
+            this.onePortCalSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.onePortCalSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.comPortPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.commPortSelection = new SolriFen.Components.SelectionRMenuItem();
+            this.commPortSelection = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();
