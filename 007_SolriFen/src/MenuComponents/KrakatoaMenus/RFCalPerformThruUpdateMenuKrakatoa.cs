@@ -19,7 +19,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
     /// Thru update step of an RF calibration. It lists the port pairs the existing calibration
     /// uses, labels each as thru or reciprocal, ticks finished ones, and leaves via Done or Abort.
     /// </summary>
-    public class RFCalPerformThruUpdateMenuKrakatoa : SolriFen.MenuComponents.KrakatoaMenus.BaseRFCalPerform
+    public class RFCalPerformThruUpdateMenuKrakatoa : SolriFen.MenuComponents.BaseRFCalPerform
     {
         private SolriFen.MenuComponents.SubRMenuItem modifyCalSetUpFunc;
         private System.Windows.Forms.ToolStripSeparator modifyCalSetupFuncSeparator;

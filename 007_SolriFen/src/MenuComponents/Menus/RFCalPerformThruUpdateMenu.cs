@@ -11,7 +11,7 @@ using SolriFen.TablesDialogsComponents.Dialogs;
 
 namespace SolriFen.MenuComponents.Menus
 {
-    public class RFCalPerformThruUpdateMenu : SolriFen.MenuComponents.Menus.BaseRFCalPerform
+    public class RFCalPerformThruUpdateMenu : SolriFen.MenuComponents.BaseRFCalPerform
     {
         private SubRMenuItem modifyCalSetUpFunc;
         private ToolStripSeparator modifyCalSetupFuncSeparator;

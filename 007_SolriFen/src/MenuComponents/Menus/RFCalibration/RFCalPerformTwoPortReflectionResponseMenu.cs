@@ -15,7 +15,7 @@ using MiddleTierDB;
 
 namespace SolriFen.MenuComponents.Menus.RFCalibration
 {
-    public partial class RFCalPerformTwoPortReflectionResponseMenu : SolriFen.MenuComponents.Menus.RFCalibration.BaseRFCalPerform
+    public partial class RFCalPerformTwoPortReflectionResponseMenu : SolriFen.MenuComponents.BaseRFCalPerform
     {
         #region DATA
 
