@@ -15,7 +15,7 @@ using MiddleTierDB;
 
 namespace SolriFen.MenuComponents.Menus.RFCalibration
 {
-    public partial class RFCalPerformTwoPortReflectionResponseMenu : SolriFen.MenuComponents.Menus.RFCalibration.BaseRFCalPerform
+    public partial class RFCalPerformTwoPortReflectionResponseMenu : SolriFen.MenuComponents.BaseRFCalPerform
     {
         #region DATA
 
@@ -858,34 +858,34 @@ namespace SolriFen.MenuComponents.Menus.RFCalibration
         /// </summary>
         private void InitializeComponent()
         {
-            this.modifyCalSetupSub = new SolriFen.SubRMenuItem();
+            this.modifyCalSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.modifyCalSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.modifyCalSetupGrpSeparator = new SolriFen.GroupSeparator();
-            this.portXConnectorLO = new SolriFen.SelectionRMenuItem();
+            this.modifyCalSetupGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.portXConnectorLO = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXConnectorLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXOpenFunc = new SolriFen.SelectionRMenuItem();
-            this.portXShortFunc = new SolriFen.SelectionRMenuItem();
-            this.portXShort1Func = new SolriFen.SelectionRMenuItem();
-            this.portXShort2Func = new SolriFen.SelectionRMenuItem();
-            this.portXShort3Func = new SolriFen.SelectionRMenuItem();
+            this.portXOpenFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.portXShortFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.portXShort1Func = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.portXShort2Func = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.portXShort3Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXMeasureStdSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXLoadFunc = new SolriFen.SelectionRMenuItem();
+            this.portXLoadFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portXLoadFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portXGrpSeparator = new SolriFen.GroupSeparator();
-            this.portYConnectorLO = new SolriFen.SelectionRMenuItem();
+            this.portXGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.portYConnectorLO = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portYConnectorLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portYOpenFunc = new SolriFen.SelectionRMenuItem();
-            this.portYShortFunc = new SolriFen.SelectionRMenuItem();
-            this.portYShort1Func = new SolriFen.SelectionRMenuItem();
-            this.portYShort2Func = new SolriFen.SelectionRMenuItem();
-            this.portYShort3Func = new SolriFen.SelectionRMenuItem();
+            this.portYOpenFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.portYShortFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.portYShort1Func = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.portYShort2Func = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.portYShort3Func = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portYMeasureStdSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portYLoadFunc = new SolriFen.SelectionRMenuItem();
+            this.portYLoadFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.portYLoadFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.doneFunc = new SolriFen.SubRMenuItem();
+            this.doneFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.doneFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portYGrpSeparator = new SolriFen.GroupSeparator();
-            this.cancelFunc = new SolriFen.SubRMenuItem();
+            this.portYGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.cancelFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();
