@@ -1,5 +1,4 @@
 using System;
-using CyUSB;
 using System.Collections.Generic;
 namespace KittyHawkHWLib
 {
@@ -489,23 +488,23 @@ namespace KittyHawkHWLib
             (*thisSettingsInfo).D3F = (UInt16)260;
             (*thisSettingsInfo).D2PS1 = (UInt16)DxMult;
             (*thisSettingsInfo).Frequency = (UInt64)(Frequency * 1E+06);
-            (*thisSettingsInfo).G1 = (UInt16)7;
-            (*thisSettingsInfo).G2 = (UInt16)7;
-            (*thisSettingsInfo).G3 = (UInt16)7;
+            (*thisSettingsInfo).G1 = (byte)7;
+            (*thisSettingsInfo).G2 = (byte)7;
+            (*thisSettingsInfo).G3 = (byte)7;
             (*thisSettingsInfo).N1F = (UInt16)R_1;
             (*thisSettingsInfo).N1W = (UInt16)HNr;
             (*thisSettingsInfo).N2F = (UInt16)DV2;
             (*thisSettingsInfo).N2W = (UInt16)LDr;
             (*thisSettingsInfo).N3F = 0;
             (*thisSettingsInfo).N3W = 100;
-            (*thisSettingsInfo).R1 = (UInt16)R1;
-            (*thisSettingsInfo).R2 = (UInt16)R2;
-            (*thisSettingsInfo).R3 = (UInt16)R3;
+            (*thisSettingsInfo).R1 = (byte)R1;
+            (*thisSettingsInfo).R2 = (byte)R2;
+            (*thisSettingsInfo).R3 = (byte)R3;
             (*thisSettingsInfo).DRF = (UInt32)DRN;
-            (*thisSettingsInfo).GR = (UInt32)GR;
+            (*thisSettingsInfo).GR = (byte)GR;
             (*thisSettingsInfo).NRF = (UInt32)dFR1D;
             (*thisSettingsInfo).NRW = (UInt16)FRT;
-            (*thisSettingsInfo).RR = (UInt32)RR;
+            (*thisSettingsInfo).RR = (byte)RR;
             //Stuff for the VTDACs - not needed to be sent for each frequency
             (*thisSettingsInfo).VT1DAC_FOS = 0;
             (*thisSettingsInfo).VT2DAC_FREF = _refDacValue;
