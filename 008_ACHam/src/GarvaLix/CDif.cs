@@ -12,7 +12,7 @@ using data.realtimedata;
 using VesuviusCalibration;
 using Mobius_USB_Interface;
 
-namespace GarvaLix
+namespace AC_Ham
 {
 	#region Packet Controller
 	class PacketInfo

@@ -1,4 +1,4 @@
-namespace GarvaLix
+namespace AC_Ham
 {
 	using System;
 	using System.Runtime.InteropServices;

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using RalleRa;
 
 
-namespace GarvaLix
+namespace AC_Ham
 {
     public abstract partial class CHamClassFactory : IDisposable
     {

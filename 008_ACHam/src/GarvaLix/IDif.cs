@@ -2,7 +2,7 @@ using System;
 
 
 
-namespace GarvaLix
+namespace AC_Ham
 {
     public interface IDif
     {

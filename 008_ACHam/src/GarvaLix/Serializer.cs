@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 
-namespace GarvaLix
+namespace AC_Ham
 {
 	class Serializer<T>
 	{

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace GarvaLix
+namespace AC_Ham
 {
     class StateInfo
     {

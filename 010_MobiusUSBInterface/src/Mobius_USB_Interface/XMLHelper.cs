@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Xml;
-using RalleRa.DspConst;
+using static RalleRa.DspConst;
 using BrireZo;
 
 namespace Mobius_USB_Interface

@@ -5,8 +5,8 @@ namespace Mobius_USB_Interface_Krakatoa {
     using System.IO;
     using System.Linq;
 
-    using RalleRa.DspConst;
-    using AC_MiddleTierPublic.MTEnum;
+    using static RalleRa.DspConst;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.Utilities;
     using GenericUtilsCLR.GenericUtilismNET;
 

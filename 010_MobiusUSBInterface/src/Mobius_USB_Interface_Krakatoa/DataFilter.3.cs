@@ -6,7 +6,7 @@ using DriverWrapper_Krakatoa;
 using RalleRa;
 using Mobius_USB_Interface;
 using AC_MiddleTierPublic;
-using RalleRa.DspConst;
+using static RalleRa.DspConst;
 using TIME_STAMP_STRUCT = Mobius_USB_Interface.TIME_STAMP_STRUCT;
 
 

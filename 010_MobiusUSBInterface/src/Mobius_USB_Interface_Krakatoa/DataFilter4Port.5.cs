@@ -9,8 +9,8 @@ using Utility;
 using System.Linq;
 using System.Security.Cryptography;
 
-using RalleRa.DspConst;
-using AC_MiddleTierPublic.MTEnum;
+using static RalleRa.DspConst;
+using static AC_MiddleTierPublic.MTEnum;
 using DspCalibration;
 using System.Diagnostics.CodeAnalysis;
 using DriverWrapper_Krakatoa;

@@ -1,6 +1,6 @@
 using System;
 using RalleRa;
-using RalleRa.DspConst;
+using static RalleRa.DspConst;
 using AC_IntCommonInterfaces;
 using Mobius_USB_Interface;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using AC_IntCommonInterfaces;
-using RalleRa.DspConst;
+using static RalleRa.DspConst;
 using BrireZo;
 using Mobius_USB_Interface;
 

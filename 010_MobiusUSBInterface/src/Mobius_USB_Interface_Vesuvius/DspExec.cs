@@ -1,6 +1,6 @@
 using System;
 using AC_IntCommonInterfaces;
-using RalleRa.DspConst;
+using static RalleRa.DspConst;
 using BrireZo;
 using Mobius_USB_Interface;
 
