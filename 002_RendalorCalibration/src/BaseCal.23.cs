@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Matrix;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTierPublic;
 namespace Rendalor.Calibration

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace Rendalor.Calibration
 {

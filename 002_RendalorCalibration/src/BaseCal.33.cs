@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using NMathFunctions = CenterSpace.NMath.Core.NMathFunctions;
 using FloatComplexMatrix = CenterSpace.NMath.Core.FloatComplexMatrix;

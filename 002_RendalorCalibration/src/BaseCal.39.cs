@@ -7,7 +7,7 @@ using Rendalor.Utility.DataBuffer;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 

@@ -4,7 +4,7 @@ namespace Rendalor.Calibration
 	using CenterSpace.NMath.Core;
 	using CenterSpace.NMath.Analysis;
 	using AC_MiddleTierPublic;
-	using AC_MiddleTierPublic.MTEnum;
+	using static AC_MiddleTierPublic.MTEnum;
 	using AC_MiddleTierPublic.Cal;
 	using AC_MiddleTierPublic.PostProcessing.Calibration;
 	using AC_MiddleTierPublic.Utilities;

@@ -1,6 +1,6 @@
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 namespace Rendalor.Calibration
 {
 	public partial class BaseCal

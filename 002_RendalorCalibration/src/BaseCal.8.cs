@@ -1,6 +1,6 @@
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace Rendalor.Calibration

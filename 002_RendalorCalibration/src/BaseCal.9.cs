@@ -1,7 +1,7 @@
 using System;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using CenterSpace.NMath.Core;
 
 namespace Rendalor.Calibration

@@ -6,7 +6,7 @@ using CenterSpace.NMath.Matrix;
 using CenterSpace.NMath.Analysis;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 
 namespace Rendalor.Calibration

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using ACHwDriversPublic;
 using CenterSpace.NMath.Core;
 

@@ -8,7 +8,7 @@ using AC_MiddleTierPublic.V2Objects.S400Objects;
 
 using CenterSpace.NMath;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 namespace Rendalor.Calibration

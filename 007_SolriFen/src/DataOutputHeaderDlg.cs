@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_CommonExtensions;
 
 

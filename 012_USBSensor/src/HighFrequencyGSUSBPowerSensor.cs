@@ -4,7 +4,7 @@ using System.Management;
 using System.Threading;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Valid.Map;
 using AC_MiddleTierPublic.MTGlobal;
 using AC_MiddleTierPublic.Globals;

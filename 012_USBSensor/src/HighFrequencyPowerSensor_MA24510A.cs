@@ -1,6 +1,6 @@
 using System.Management;
 
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace USBSensor
 {

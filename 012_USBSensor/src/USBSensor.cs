@@ -3,7 +3,7 @@ using AC_MiddleTierPublic;
 using System.Collections.Generic;
 using System.Threading;
 using USBSensor;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using VNAException = AC_MiddleTierPublic.VNAException;
 namespace USBSensor
 {

@@ -2,7 +2,7 @@ using System;
 using AC_CommonInterfaces.Query;
 using RemoteFunctionInterfaces;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Transmission.RelayControl;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.RFDatabase;

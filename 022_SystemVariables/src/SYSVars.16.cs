@@ -5,7 +5,7 @@ using BrireZo;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEntity;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.MTEx;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

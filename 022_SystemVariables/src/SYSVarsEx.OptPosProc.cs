@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 
 namespace SystemVariables

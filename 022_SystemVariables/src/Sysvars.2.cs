@@ -10,7 +10,7 @@ using AC_CommonInterfaces;
 using NMath;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Enum;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Sweep;
 using AC_CommonLib;

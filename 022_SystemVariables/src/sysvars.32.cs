@@ -3,7 +3,7 @@ using AC.EventLog;
 using AC.AcquirySystem;
 using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Instrument.Receiver;
 using AC_MiddleTierPublic.Instrument.Source;
 using AC_MiddleTierPublic.Instrument.Digitizer.IO;

@@ -1,7 +1,7 @@
 using System;
 using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using BrireZo;

@@ -6,7 +6,7 @@ namespace SystemVariables
     using System.Collections;
     using System.Collections.Generic;
     using System.IO.Ports;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using SCPI_Serial_IO;
     using AC_MiddleTierPublic.VNAException;
     using System.CodeDom;

@@ -4,7 +4,7 @@ using System.Linq;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Cal;
 using AC_MiddleTierPublic.Equation;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Sweep;

@@ -5,7 +5,7 @@ using AMethod;
 using NMath;
 using AC_MiddleTierExceptions;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.UserCal;
 using AC_RFCalibratorAccess;

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 
 // Import the middle tier
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.MTEnum.RSGEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.PostProcessing;

@@ -10,7 +10,7 @@ using VisaNS;
 using NationalInstruments.VNA;
 using NationalInstruments.VNA.Models;
 using NationalInstruments.VNA.Calibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using NationalInstruments.Restricted;
 using NationalInstruments.VNA.Configuration;
 using NationalInstruments.Tools;

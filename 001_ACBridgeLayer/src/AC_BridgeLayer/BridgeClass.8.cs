@@ -9,7 +9,7 @@ using AC_StandKitBldr;
 using AC_USB;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Devices;
 using AC_MiddleTierPublic.TR;

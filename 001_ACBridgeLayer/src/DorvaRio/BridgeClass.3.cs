@@ -4,7 +4,7 @@ using AC_CommonInterfaces;
 using AC_MiddleTier;
 using AClf;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.SettingProperties;
 
 using AC_MiddleTierPublic.Inf;

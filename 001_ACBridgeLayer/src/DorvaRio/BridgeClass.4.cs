@@ -1,7 +1,7 @@
 namespace DorvaRio
 {
 	#region using
-	using DorvaRioPublic;
+	using AC_MiddleTierPublic;
 	using AC_CommonInterfacesPublic.GPIB;
 	using AC_MiddleTierPublic;
 	using AC_MiddleTierPublic.Cal;

@@ -1,7 +1,7 @@
 using System;
 using NMathFunctions;
 
-using DorvaRioPublic;
+using AC_MiddleTierPublic;
 using AC_DatabasePublic;
 using AC_SParametersPublic;
 using AC_MemoryPublic;

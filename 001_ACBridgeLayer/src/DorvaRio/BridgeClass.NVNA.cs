@@ -9,7 +9,7 @@ using AC_CommonInterfaces;
 using AC_VesuviusDriverWrapper;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace DorvaRio
 {

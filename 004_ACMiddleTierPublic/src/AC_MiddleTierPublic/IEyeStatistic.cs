@@ -1,7 +1,6 @@
 namespace AC_MiddleTierPublic
 {
     using System;
-    using MTEnum = MiddletierEnums;
     using System.Collections.Generic;
 
     /// <summary>

@@ -1,6 +1,5 @@
 namespace AC_MiddleTierPublic
 {
-    using MTEnum = MiddletierEnums;
 
     /// <summary>
     /// This interface is for Gain Ranging settings in FCA which are NOT recorded in CAl

@@ -1,7 +1,6 @@
 namespace AC_MiddleTierPublic
 {
     using System;
-    using MTEnum = MiddletierEnums;
 
     /// <summary>
     /// The IFDigitizer Controller interface. This is the main IFDigitizer class.

@@ -1,6 +1,5 @@
 namespace AC_MiddleTierPublic
 {
-    using MTEnum = MiddletierEnums;
 
     /// <summary>
     /// Provide unified interface to Standard IMD Of all Modes.

@@ -1,7 +1,6 @@
 namespace AC_MiddleTierPublic
 {
     using System.Collections.Generic;
-    using MTEnum = MiddletierEnums;
 
     /// <Remark>This interface should only be implemented by IMDView, and IMDUtilities
     /// should ask IMDView for IIMDStatus</Remark>

@@ -4,7 +4,6 @@ namespace AC_MiddleTierPublic
     using System.Collections.Generic;
     using System.Diagnostics.CodeAnalysis;
     using CenterSpace.NMath.Core;
-    using MTEnum = MiddletierEnums;
 
     /// <summary>
     /// This IMD View interface provide the middle tier consumers with access to

@@ -2,7 +2,6 @@ namespace AC_MiddleTierPublic
 {
     using System.Diagnostics.CodeAnalysis;
     using CenterSpace.NMath.Core;
-    using MTEnum = MiddletierEnums;
 
     /// <summary>
     /// Holds channel settings that IMD changes. SaveSetupWhenIMDisOn stores them when IMD is

@@ -3,7 +3,6 @@ namespace AC_MiddleTierPublic
     using System;
     using System.Collections.Generic;
     using CenterSpace.NMath.Core;
-    using MTEnum = MiddletierEnums;
 
     public interface IIMDViewController
     {

@@ -1,6 +1,5 @@
 namespace AC_MiddleTierPublic
 {
-    using MTEnum = MiddletierEnums;
 
     public interface IIMDViewDataCollection
     {

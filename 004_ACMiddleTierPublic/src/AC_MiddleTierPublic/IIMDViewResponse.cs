@@ -1,7 +1,6 @@
 namespace AC_MiddleTierPublic
 {
     using System.Diagnostics.CodeAnalysis;
-    using MTEnum = MiddletierEnums;
 
     public interface IIMDViewResponse
     {    

@@ -4,7 +4,6 @@ namespace AC_MiddleTierPublic
     using System.Collections.Generic;
     using System.IO;
     using CenterSpace.NMath.Core;
-    using MTEnum = MiddletierEnums;
 
     // This interface is to collect data from internal digitizer buffer;
     // The interface carries a list of FloatComplex. Whenever the Cwchannel

@@ -1,7 +1,6 @@
 namespace AC_MiddleTierPublic
 {
     using System.Collections.Generic;
-    using MTEnum = MiddletierEnums;
 
     /// <summary>
     /// Snapshot of linear sweep settings. SaveSetup captures them and RecallSetup restores them.

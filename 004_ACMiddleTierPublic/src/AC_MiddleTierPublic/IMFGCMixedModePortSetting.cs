@@ -1,7 +1,6 @@
 namespace AC_MiddleTierPublic
 {
     using System;
-    using MTEnum = MiddletierEnums;
 
     /// <summary>
     /// provides a public interface to provide mixed mode port settings - for factory setup.

@@ -2,7 +2,6 @@ namespace AC_MiddleTierPublic
 {
     using System;
     using System.Threading;
-    using MTEnum = MiddletierEnums;
 
     /// <summary>
     /// interface provides to support new z_manual 10 mhz calibration.

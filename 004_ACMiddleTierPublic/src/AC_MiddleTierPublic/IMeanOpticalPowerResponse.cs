@@ -1,7 +1,6 @@
 namespace AC_MiddleTierPublic
 {
     using System;
-    using MTEnum = MiddletierEnums;
 
     public interface IMeanOpticalPowerResponse : IResponse, IResponseSetting
     {

@@ -1,7 +1,6 @@
 namespace AC_MiddleTierPublic
 {
     using System.Collections.Generic;
-    using MTEnum = MiddletierEnums;
 
     public interface IMemoryCollection
     {

@@ -1,7 +1,6 @@
 namespace AC_MiddleTierPublic
 {
     using CenterSpace.NMath.Core;
-    using MTEnum = MiddletierEnums;
 
     public interface IMixer : IMixerConfig
     {

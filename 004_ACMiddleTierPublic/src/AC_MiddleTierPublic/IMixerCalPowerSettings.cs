@@ -2,7 +2,6 @@ namespace AC_MiddleTierPublic
 {
     using System;
     using CenterSpace.NMath.Core;
-    using MTEnum = MiddletierEnums;
 
     public interface IMixerCalPowerSettings
     {

@@ -1,7 +1,6 @@
 namespace AC_MiddleTierPublic
 {
     using CenterSpace.NMath.Core;
-    using MTEnum = MiddletierEnums;
 
     /// <summary>
     /// Like IMixerConfig but with receiver, source and external-source signals; ConversionSel and

@@ -1,9 +1,9 @@
 using System;
 using System.Threading;
 using System.Collections.Generic;
-using ObneTec.Utilities;
+using AC_MiddleTierPublic.Utilities;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /*---------------------------------------------------------------------
          Interface Name      : IAlcCal

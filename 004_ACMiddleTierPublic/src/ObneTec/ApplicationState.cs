@@ -1,8 +1,8 @@
 using System;
-using ObneTec.Sweep;
-using ObneTec.PostProcessing;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.PostProcessing;
  
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /*---------------------------------------------------------------------
     Interface Name      : IApplication

@@ -1,6 +1,6 @@
-using ObneTec.AlcPortCal.FullTwoPort;
+using AC_MiddleTierPublic.AlcPortCal.FullTwoPort;
  
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /*---------------------------------------------------------------------
          Class Name          : IAvailableOptions

@@ -1,6 +1,6 @@
 using System;
  
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /*---------------------------------------------------------------------
          Class Name          : IAveraging

@@ -1,9 +1,9 @@
 using System;
-using ObneTec.Sweep;
-using ObneTec.PostProcessing;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.PostProcessing;
 using System.Collections.Generic;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /*---------------------------------------------------------------------
      Interface Name      : IChannel

@@ -8,7 +8,7 @@ using AC_DspTypes;
 using AC_DspTypes.DSP;
 
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	// component interfaces
 	// this interface is used for power cal data collection

@@ -1,7 +1,7 @@
 using System;
-using ObneTec.Utilities;
+using AC_MiddleTierPublic.Utilities;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Fixed label tables for the self-test and troubleshooting screens, one set per hardware

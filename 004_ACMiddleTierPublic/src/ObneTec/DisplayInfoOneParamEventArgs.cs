@@ -1,4 +1,4 @@
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Adds display status, info type and message text to a single value.

@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Describes external source display information for a channel.

@@ -1,9 +1,9 @@
 using System;
 using System.Threading;
-using ObneTec.Sweep;
-using ObneTec.PostProcessing;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.PostProcessing;
  
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /*---------------------------------------------------------------------
      Class Name          : IAnalogInCal

@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {    /*---------------------------------------------------------------------
      Interface Name      : IAutoSystemReferenceCal
      Description         : <summary>This interface configures the Auto System Reference Cal (Freq Counter Cal)

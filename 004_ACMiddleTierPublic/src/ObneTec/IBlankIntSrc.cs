@@ -1,4 +1,4 @@
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /*--------------------------------------------------------------------- 
          Class Name          : IBlankIntSrc (internal source)

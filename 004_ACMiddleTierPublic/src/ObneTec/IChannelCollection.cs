@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using AC_DspTypes;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	
 	/// <summary>

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	#region IChannelLimitControllerCollection interface
 	/// <summary>
@@ -12,7 +12,7 @@ namespace ObneTec
 		/// <summary>
 		/// Returns the limit controller for of particular trace
 		/// </summary>
-		ILimitController this[ObneTec.MTEnum.TraceEnum key] { get; }
+		ILimitController this[AC_MiddleTierPublic.MTEnum.TraceEnum key] { get; }
 
 		/// <summary>
 		/// Gets/Release the enumerator for the collection of LimitController trace

@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Voltage driven on one port, with an event raised when it changes.

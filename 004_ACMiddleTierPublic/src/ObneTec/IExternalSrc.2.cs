@@ -1,4 +1,4 @@
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Read-only description of one external source, filled in by QueryExtSrcInfo.

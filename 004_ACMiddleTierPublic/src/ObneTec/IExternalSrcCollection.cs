@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	/// <summary>
 	/// Collections of external source

@@ -1,7 +1,7 @@
 using AC_DspTypes;
 using CenterSpace.NMath.Core;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Wrapper for factory related calibrations

@@ -1,4 +1,4 @@
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Wrapper class for factory cal coefficients

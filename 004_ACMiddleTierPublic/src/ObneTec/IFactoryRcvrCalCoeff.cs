@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Cal coefficients taken at one attenuator step.

@@ -1,4 +1,4 @@
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// A port object that describes the series of factory cal

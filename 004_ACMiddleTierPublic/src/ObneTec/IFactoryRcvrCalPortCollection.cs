@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	/// <summary>
 	/// Receiver cal results for each port, sharing one frequency grid.

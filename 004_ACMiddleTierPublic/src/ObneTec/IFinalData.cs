@@ -1,7 +1,7 @@
 using AC_DspTypes;
 using System.Collections.Generic;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	/// <summary>
 	/// Summary description for IFinalData.

@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	/// <summary>
 	/// IFlatTestPortCalControl is used for controling the calculation portion of performing flatness cal

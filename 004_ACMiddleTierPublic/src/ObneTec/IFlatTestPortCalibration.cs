@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	/// <summary>
 	/// Calibration module for Flat Test Port.  This calibration module has calculation

@@ -1,7 +1,7 @@
 using System;
 
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Describes and maintains GC Indicators

@@ -1,9 +1,9 @@
 using System;
-using ObneTec;
+using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 using System.Collections.Generic;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// GPIB data

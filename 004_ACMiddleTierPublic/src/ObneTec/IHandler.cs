@@ -1,7 +1,7 @@
 using System;
 
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Wrapper for the IO Handler

@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Record of the last cal run: whether it exists, when and with what result it ran, and at what

@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	/// <summary>
 	/// Calibration for IF and IF filter

@@ -1,4 +1,4 @@
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Read-only description of one internal source, filled in by QueryIntSrcInfo.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	/// <summary>
 	/// Per-channel configuration of the internal sources.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	/// <summary>
 	/// Collection of internal sources

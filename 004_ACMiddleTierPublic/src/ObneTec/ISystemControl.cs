@@ -1,13 +1,13 @@
 using System;
 
-using ObneTec.PostProcessing.Calibration;
-using ObneTec.Sweep;
-using ObneTec.Utilities;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.Utilities;
 using System.Collections.Generic;
 using RalleRa;
 
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     public interface ISystemControl
     {
@@ -49,7 +49,7 @@ namespace ObneTec
         event EventHandler FirmwareUpdateComplete;
         event EventHandler<OneParamEventArg<MTEnum.PortNumberEnum>> PortChangedEvent;
         // Properties
-        ObneTec.MTEnum.ValleNor ValleNor { get; }
+        AC_MiddleTierPublic.MTEnum.ValleNor ValleNor { get; }
 
         bool RfRetrace { get; set; }
         bool IsPresetPending { get; set; }
@@ -76,7 +76,7 @@ namespace ObneTec
         bool IsBlankFrequency { get; set; }
         bool IsDisplayFrequencyLabel { get; set; }
         bool IsIFBWEnhancer { get; set; }
-        ObneTec.MTEnum.PortNumberEnum SweepingPort { get; set; }
+        AC_MiddleTierPublic.MTEnum.PortNumberEnum SweepingPort { get; set; }
         ISystemPortCollection SystemPortCollection { get; set; }
         ICalKitAccessPoint CalKitAccess { get; }
         ICharacterization Characterization { get; }
@@ -98,7 +98,7 @@ namespace ObneTec
         IExternalSrcCollection ExternalSrcs { get; }
         IInternalSrcCollection InternalSrcs { get; }
         IDiagnostics Diagnostics { get; }
-        ObneTec.MTEnum.SystemStateEnum SystemState { get; }
+        AC_MiddleTierPublic.MTEnum.SystemStateEnum SystemState { get; }
 
 
         IMarkerController MarkerController { get; }
@@ -116,8 +116,8 @@ namespace ObneTec
         IPowerOnSetup PowerOnSetting { get; }
 
 
-        ObneTec.MTEnum.FreqMode FreqDispMode { get; set; }
-        ObneTec.MTEnum.ConvMode SparamConvMode { get; set; }
+        AC_MiddleTierPublic.MTEnum.FreqMode FreqDispMode { get; set; }
+        AC_MiddleTierPublic.MTEnum.ConvMode SparamConvMode { get; set; }
         bool IncludeOptionalHeaderForDataFile { get; set; }
         DateTime InitialTurnonTime { get; }
         DateTime LastTurnonTime { get; }
@@ -249,11 +249,11 @@ namespace ObneTec
         /// This returns a mutable List, so a caller can change the controller's contents. Copy the
         /// list before you alter it or keep it past an update.
         /// </summary>
-        List<ObneTec.MTEnum.ChannelEnum> FailedChannels { get; }
+        List<AC_MiddleTierPublic.MTEnum.ChannelEnum> FailedChannels { get; }
         /// <summary>
         /// This is also a mutable List. UpdateActiveLimitChannels may change what it holds.
         /// </summary>
-        List<ObneTec.MTEnum.ChannelEnum> ActiveLimitChannels { get; }
+        List<AC_MiddleTierPublic.MTEnum.ChannelEnum> ActiveLimitChannels { get; }
 
         bool OverallLimitTestResult { get; }
         void GatherFailedChannels(IChannelCollection channels);
@@ -341,8 +341,8 @@ namespace ObneTec
         void AbortCal();
         bool CalInProcess { get; }
         bool EnableFixedGain { get;}
-        ObneTec.MTEnum.PortNumberEnum PortUse { get;}
-        void Perform(bool EnableFixedGain, ObneTec.MTEnum.PortNumberEnum port);
+        AC_MiddleTierPublic.MTEnum.PortNumberEnum PortUse { get;}
+        void Perform(bool EnableFixedGain, AC_MiddleTierPublic.MTEnum.PortNumberEnum port);
         void Perform(bool EnableFixedGain, MTEnum.PortNumberEnum port, MTEnum.TSALCVerifyTypeEnum type);
         MTEnum.TSALCVerifyTypeEnum AlcVerifyType { get; }
     }
@@ -662,12 +662,12 @@ namespace ObneTec
         System.Drawing.Color Color { get; set; }
         IScaling Scaling { get; }
         IMarkerCollection MarkerCollection { get; }
-        ObneTec.PostProcessing.IGainCompression GainCompression { get; }
+        AC_MiddleTierPublic.PostProcessing.IGainCompression GainCompression { get; }
         bool TimeDomainOptionsAvailable { get; }
-        ObneTec.PostProcessing.ITimeDomain TimeDomain { get; }
-        ObneTec.PostProcessing.ISmoothing Smoothing { get; }
-        ObneTec.PostProcessing.IGroupDelay GroupDelay { get; }
-        ObneTec.PostProcessing.IMFGC MFGC { get; }
+        AC_MiddleTierPublic.PostProcessing.ITimeDomain TimeDomain { get; }
+        AC_MiddleTierPublic.PostProcessing.ISmoothing Smoothing { get; }
+        AC_MiddleTierPublic.PostProcessing.IGroupDelay GroupDelay { get; }
+        AC_MiddleTierPublic.PostProcessing.IMFGC MFGC { get; }
         MTEnum.GraphTypeEnum GraphType { get; set; }
         IResponse Response { get; }
         IResponse UserDefine { get; }
@@ -678,12 +678,12 @@ namespace ObneTec
         bool IsDisplay { get; }
         void SetResponse(MTEnum.ResponseEnum responseType);
         ILimitController LimitController { get; set; }
-        ObneTec.MTEnum.ResponseEnum TraceResponseName { get; }
+        AC_MiddleTierPublic.MTEnum.ResponseEnum TraceResponseName { get; }
         string TraceName { get; set; }
         MTEnum.ViewTraceEnum ViewTraceMode { get; set; }
-        ObneTec.PostProcessing.ITraceMathOperations TraceMath { get; }
-        ObneTec.PostProcessing.IIntraTraceOp IntraTrace { get; }
-        ObneTec.PostProcessing.ITraceConversion TraceConversion { get; }
+        AC_MiddleTierPublic.PostProcessing.ITraceMathOperations TraceMath { get; }
+        AC_MiddleTierPublic.PostProcessing.IIntraTraceOp IntraTrace { get; }
+        AC_MiddleTierPublic.PostProcessing.ITraceConversion TraceConversion { get; }
         Boolean DisplayAnnotation { get; set; }
 
         Boolean MemoryTraceAvailable { get; }

@@ -1,5 +1,5 @@
  
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /*---------------------------------------------------------------------
     Interface Name      : ITestSetCalInfo

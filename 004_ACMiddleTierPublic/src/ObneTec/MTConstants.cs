@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
-using ObneTec;
-namespace ObneTec
+using AC_MiddleTierPublic;
+namespace AC_MiddleTierPublic
 {
 	/// <summary>
 	/// The class holds only constants and static readonly fields, so an instance carries no state

@@ -1,4 +1,4 @@
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Adds marker number, active state and the marker object to the three-value event.

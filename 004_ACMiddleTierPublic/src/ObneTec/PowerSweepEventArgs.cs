@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Carries power sweep settings: requested start and stop powers beside the effective ones,

@@ -1,7 +1,7 @@
-using ObneTec.Sweep;
-using ObneTec.PostProcessing;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.PostProcessing;
  
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /*---------------------------------------------------------------------
     Interface Name      : ITEAutoCalInstructions

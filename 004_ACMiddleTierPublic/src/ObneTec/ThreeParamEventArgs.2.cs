@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Wraps three values of independent types; unlike ThreeParamEventArgs&lt;T&gt; it has no

@@ -1,4 +1,4 @@
  
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 } 

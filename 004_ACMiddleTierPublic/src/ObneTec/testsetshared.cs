@@ -1,7 +1,7 @@
 using System;
-using ObneTec.Sweep;
+using AC_MiddleTierPublic.Sweep;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /*--------------------------------------------------------------------- 
 Interface Name      : ISystemCalResult

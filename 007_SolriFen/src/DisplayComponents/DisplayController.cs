@@ -8,7 +8,7 @@ namespace SolriFen.DisplayComponents
     using AC_MiddleTierPublic.OneOhFiveS;
     using AC_MiddleTierPublic.VnaInstrument;
     using AC_MiddleTierPublic;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.VNAException;
     using SolriFen.MenuComponents.Menus;
     using AC_MiddleTier;

@@ -14,7 +14,7 @@ using System.Security;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Visitors;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier;
 

@@ -16,7 +16,7 @@ using SolriFen.Utilities;
 
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using SolriFen.MenuComponents;
 using SolriFen.TablesDialogsComponents;

@@ -10,7 +10,7 @@ using SolriFen.TextBoxComponents;
 using SolriFen.DisplayComponents;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using BrireZo;
 using GUIEnum;
 

@@ -6,7 +6,7 @@ using System.Drawing.Printing;
 
 using BrireZo;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.DisplayComponents;
 using SolriFen.MenuComponents;

@@ -10,7 +10,7 @@ using AC_MiddleTierPublic.PostProcessing;
 using ACFrameworks.SystemDataModel;
 
 using NetdriverWrapper;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 using GUIWindowSupport;

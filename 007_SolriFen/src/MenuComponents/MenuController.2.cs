@@ -31,7 +31,7 @@ namespace SolriFen.MenuComponents
         {
             // The model decides which class sits behind each of the six shared marker names. Only
             // one branch runs, so each name gets exactly one menu in this call.
-            if (SystemControl.ValleNor == ObneTec.MTEnum.ValleNor.PNAX)
+            if (SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.PNAX)
             {
                 markerMenu = new Menus.MarkerMenu();
                 CreateDefaultMenuObject(markerMenu, "MarkerMenu", "Markers1Menu", GUIEnum.FrontPanelKeys.Marker);
@@ -57,9 +57,9 @@ namespace SolriFen.MenuComponents
                 CreateDefaultMenuObject(markerSetupMenu, "MarkerSetupMenu", "MarkerSetupMenu", GUIEnum.FrontPanelKeys.Marker);
                 menuCollections.Add("MarkerSetupMenu", markerSetupMenu);
             }
-            else if (SystemControl.ValleNor == ObneTec.MTEnum.ValleNor.Krakatoa
-                || SystemControl.ValleNor == ObneTec.MTEnum.ValleNor.RS4085 
-                || SystemControl.ValleNor == ObneTec.MTEnum.ValleNor.RS4086)
+            else if (SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.Krakatoa
+                || SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.RS4085 
+                || SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.RS4086)
             {
                 // Krakatoa, RS4085 and RS4086 share the Krakatoa menu classes.
                 markerMenuKrakatoa = new KrakatoaMenus.MarkerMenuKrakatoa();
@@ -184,7 +184,7 @@ namespace SolriFen.MenuComponents
 
             // The references below are cleared to null here. Anything that needs them must assign
             // them after this call, or the menu sees null.
-            m.ActiveChanNum = ObneTec.MTEnum.ChannelEnum.NoChannel;
+            m.ActiveChanNum = AC_MiddleTierPublic.MTEnum.ChannelEnum.NoChannel;
             m.Channels = null;
             m.BorderStyle = BorderStyle.Fixed3D;
             m.CurrentApp = null;
@@ -235,7 +235,7 @@ namespace SolriFen.MenuComponents
             m.TopicString = null;
             m.KeyCode = GUIEnum.FrontPanelKeys.None;
 
-            m.ActiveChanNum = ObneTec.MTEnum.ChannelEnum.NoChannel;
+            m.ActiveChanNum = AC_MiddleTierPublic.MTEnum.ChannelEnum.NoChannel;
             m.Channels = null;
             m.BorderStyle = BorderStyle.Fixed3D;
             m.CurrentApp = null;

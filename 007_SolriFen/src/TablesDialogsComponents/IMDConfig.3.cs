@@ -9,7 +9,7 @@ using AC_MiddleTierPublic.ToneAnalysis;
 using AC_UI_FrontPanel;
 using SolriFen;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 #endregion " Using directives"
 
 namespace SolriFen.TablesDialogsComponents

@@ -9,7 +9,7 @@ using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents
 {

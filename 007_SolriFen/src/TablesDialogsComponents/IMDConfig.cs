@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.MenuComponents;
 using SolriFen.Utilities;
 using AC_MiddleTierPublic.Utilities;

@@ -4,7 +4,7 @@ using System.IO;
 
 using AC_MiddleTier.Impl;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier
 {

@@ -3,7 +3,7 @@ using System.Drawing;
 using CenterSpace.NMath.Core;
 
 using VallaLio.Impl;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio
 {

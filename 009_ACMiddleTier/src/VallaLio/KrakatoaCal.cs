@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.IO; 
 using System.Xml; 
 using System.Windows.Forms;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
+using static AC_MiddleTierPublic.MTEnum;
 using Mobius_USB_Interface;
 using Mobius_USB_Interface.HardwareConfiguration; 
 using Mobius_USB_Interface_Krakatoa;
@@ -12,11 +12,11 @@ using RalleRa.DspConst;
 
 namespace VallaLio
 {
-	using VallaLioPublic;
+	using AC_MiddleTierPublic;
 
 	namespace Impl
 	{
-			internal class KrakatoaCal : BaseHardwareCal, VallaLioPublic.IMsVesuviusCal
+			internal class KrakatoaCal : BaseHardwareCal, AC_MiddleTierPublic.IMsVesuviusCal
 			{
 				List<FREQ_DAC> LOCalFreqDacList = new List<FREQ_DAC>();
 				List<POWER_DAC> ALCCalPowerDacListPort1 = new List<POWER_DAC>(), ALCCalPowerDacListPort2 = new List<POWER_DAC>();

@@ -4,11 +4,11 @@ namespace VallaLio
     using System.Collections.Generic;
     using System.Globalization;
     using System.Runtime.Serialization;
-    using VallaLioPublic;
-    using VallaLioPublic.PostProcessing;
-    using VallaLioPublic.MTEnum;
-    using VallaLioPublic.Utilities;
-    using VallaLioPublic.VNAException;
+    using AC_MiddleTierPublic;
+    using AC_MiddleTierPublic.PostProcessing;
+    using static AC_MiddleTierPublic.MTEnum;
+    using AC_MiddleTierPublic.Utilities;
+    using AC_MiddleTierPublic.VNAException;
 
 namespace Impl.PostProcessing
 {

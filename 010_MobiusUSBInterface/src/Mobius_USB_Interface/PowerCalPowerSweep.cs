@@ -31,14 +31,14 @@ namespace Mobius_USB_Interface
 
         #region Events
 
-        public override event EventHandler<ObneTec.OneParamEventArg<float>> CalPercentageChangeEvent;
-        public override event EventHandler<ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>> CalAbortEvent;
-        public override event EventHandler<ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>> PowerCalStatusEvent;
+        public override event EventHandler<AC_MiddleTierPublic.OneParamEventArg<float>> CalPercentageChangeEvent;
+        public override event EventHandler<AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>> CalAbortEvent;
+        public override event EventHandler<AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>> PowerCalStatusEvent;
         public override event EventHandler<EventArgs> ProcessCalDataEvent;
-        public override event EventHandler<ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>> CalAbortCompleteEvent;
-        public event EventHandler<ObneTec.TwoParamEventArgs<ObneTec.MTEnum.PowerMeterError, ObneTec.MTEnum.DisplayInfoType>> PowerMeterErrorEvent;
-        public event EventHandler<ObneTec.OneParamEventArg<float>> TargetStartPowerChangeEvent;
-        public event EventHandler<ObneTec.OneParamEventArg<ObneTec.MTEnum.UserNotificationMessage>> UserNotification;
+        public override event EventHandler<AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>> CalAbortCompleteEvent;
+        public event EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<AC_MiddleTierPublic.MTEnum.PowerMeterError, AC_MiddleTierPublic.MTEnum.DisplayInfoType>> PowerMeterErrorEvent;
+        public event EventHandler<AC_MiddleTierPublic.OneParamEventArg<float>> TargetStartPowerChangeEvent;
+        public event EventHandler<AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.UserNotificationMessage>> UserNotification;
         public event EventHandler UpdateEffRangeIfNeededEvent;
 
         #endregion
@@ -64,7 +64,7 @@ namespace Mobius_USB_Interface
         /// The start and stop powers and the ALC lists come from the caller. The result list starts
         /// empty and is refilled on every sweep.
         /// </summary>
-        public PowerCalPowerSweep(ObneTec.IPowerMeterControl powermeter, ObneTec.ITimeStamp timestamp, ObneTec.MTEnum.PortNumberEnum portnumber, float startpower, float stoppower, List<HardwareConfiguration.POWER_DAC> alccalpowerdaclist,
+        public PowerCalPowerSweep(AC_MiddleTierPublic.IPowerMeterControl powermeter, AC_MiddleTierPublic.ITimeStamp timestamp, AC_MiddleTierPublic.MTEnum.PortNumberEnum portnumber, float startpower, float stoppower, List<HardwareConfiguration.POWER_DAC> alccalpowerdaclist,
                                     List<HardwareConfiguration.FREQ_POWER_POWEROFFSET> alccalfreqoffsetlist, bool sweepDelayEnabled, double sweepTime)
             : base(powermeter, timestamp, portnumber)
         {
@@ -348,7 +348,7 @@ namespace Mobius_USB_Interface
             }
         }
 
-        internal void SendCalStatus(ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus> args)
+        internal void SendCalStatus(AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus> args)
         {
             // The measurement configuration is resent only when something listens for the status.
             // With no subscriber, neither the configuration nor the event is sent.
@@ -361,7 +361,7 @@ namespace Mobius_USB_Interface
             }
         }
 
-        internal void SendCalAbortCompleteEvent(ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus> args)
+        internal void SendCalAbortCompleteEvent(AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus> args)
         {
             if (this.CalAbortCompleteEvent != null)
             {
@@ -383,7 +383,7 @@ namespace Mobius_USB_Interface
             int ret = 0;
 
             // Port stored in each recorded row is zero-based: 0 for Port1, 1 for anything else.
-            int port = (this.PortNumber == ObneTec.MTEnum.PortNumberEnum.Port1) ? 0 : 1; //External Use
+            int port = (this.PortNumber == AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1) ? 0 : 1; //External Use
             HardwareConfiguration.PortNumber port_num;
             HardwareConfiguration.FREQ_POWER_POWEROFFSET data;
             data = new HardwareConfiguration.FREQ_POWER_POWEROFFSET();
@@ -402,7 +402,7 @@ namespace Mobius_USB_Interface
                     #region Set all the parameters necessary for cal
                     // Port1 is configured with direction 1 and Port2 with direction 2. Any other
                     // value leaves the previous configuration in place.
-                    port_num = (this.PortNumber == ObneTec.MTEnum.PortNumberEnum.Port1) ? HardwareConfiguration.PortNumber.Port1 : HardwareConfiguration.PortNumber.Port2;
+                    port_num = (this.PortNumber == AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1) ? HardwareConfiguration.PortNumber.Port1 : HardwareConfiguration.PortNumber.Port2;
 
                     if (port_num == HardwareConfiguration.PortNumber.Port1)
                     {
@@ -430,8 +430,8 @@ namespace Mobius_USB_Interface
                         if (m_AbortCal)
                         {
                             this.m_AbortCal = false;
-                            this.SendCalStatus(new ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>(ObneTec.MTEnum.CalStatus.Cancelled));
-                            this.SendCalAbortCompleteEvent(new ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>(ObneTec.MTEnum.CalStatus.Cancelled));
+                            this.SendCalStatus(new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(AC_MiddleTierPublic.MTEnum.CalStatus.Cancelled));
+                            this.SendCalAbortCompleteEvent(new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(AC_MiddleTierPublic.MTEnum.CalStatus.Cancelled));
                             ret = 1;
                             return ret;
                         }
@@ -456,12 +456,12 @@ namespace Mobius_USB_Interface
                             if (m_AbortCal)
                             {
                                 this.m_AbortCal = false;
-                                this.SendCalStatus(new ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>(ObneTec.MTEnum.CalStatus.Cancelled));
-                                this.SendCalAbortCompleteEvent(new ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>(ObneTec.MTEnum.CalStatus.Cancelled));
+                                this.SendCalStatus(new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(AC_MiddleTierPublic.MTEnum.CalStatus.Cancelled));
+                                this.SendCalAbortCompleteEvent(new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(AC_MiddleTierPublic.MTEnum.CalStatus.Cancelled));
                             }
                             else
                             {
-                                this.SendCalStatus(new ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>(ObneTec.MTEnum.CalStatus.BadData));
+                                this.SendCalStatus(new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(AC_MiddleTierPublic.MTEnum.CalStatus.BadData));
                             }
                             ret = 1;
                             return ret;
@@ -484,7 +484,7 @@ namespace Mobius_USB_Interface
 
                         //Send the calculation complete event
                         if (this.CalPercentageChangeEvent != null)
-                            this.CalPercentageChangeEvent(this, new ObneTec.OneParamEventArg<float>((float)(i) / ((float)this.NumberOfPowerPoints - 1) * 100));
+                            this.CalPercentageChangeEvent(this, new AC_MiddleTierPublic.OneParamEventArg<float>((float)(i) / ((float)this.NumberOfPowerPoints - 1) * 100));
 
                     }
                     #endregion
@@ -506,12 +506,12 @@ namespace Mobius_USB_Interface
                         // usable value. One such point fails the whole calibration.
                         if (m_CWFrequencyPowerOffsetList[i].powerOffset == -100f)
                         {
-                            this.SendCalStatus(new ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>(ObneTec.MTEnum.CalStatus.BadData));
+                            this.SendCalStatus(new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(AC_MiddleTierPublic.MTEnum.CalStatus.BadData));
                             return 1; //We are not doing save cal
                         }
                     }
                     //If we reached here then we should have a valid cal
-                    this.SendCalStatus(new ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>(ObneTec.MTEnum.CalStatus.Successful));
+                    this.SendCalStatus(new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(AC_MiddleTierPublic.MTEnum.CalStatus.Successful));
 
                     #endregion
                     ret = 0;
@@ -520,7 +520,7 @@ namespace Mobius_USB_Interface
                 else
                 {
                     // Reached when the power sensor handshake fails, so no point is measured.
-                    this.SendCalStatus(new ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>(ObneTec.MTEnum.CalStatus.ControllerStateError));
+                    this.SendCalStatus(new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(AC_MiddleTierPublic.MTEnum.CalStatus.ControllerStateError));
                 }
 
                 ret = 1;
@@ -529,7 +529,7 @@ namespace Mobius_USB_Interface
             catch (Exception)
             {
                 ret = 1;
-                this.SendCalStatus(new ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>(ObneTec.MTEnum.CalStatus.BadData));
+                this.SendCalStatus(new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(AC_MiddleTierPublic.MTEnum.CalStatus.BadData));
             }
             finally
             {//always disconnect
@@ -577,7 +577,7 @@ namespace Mobius_USB_Interface
             catch (Exception)
             {
                 if (this.PowerCalStatusEvent != null)
-                    this.PowerCalStatusEvent(this, new ObneTec.OneParamEventArg<ObneTec.MTEnum.CalStatus>(ObneTec.MTEnum.CalStatus.BadData));
+                    this.PowerCalStatusEvent(this, new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(AC_MiddleTierPublic.MTEnum.CalStatus.BadData));
             }
 
             return ret;
@@ -702,8 +702,8 @@ namespace Mobius_USB_Interface
                                     // A stored 1 selects Port1. Any other number, including 0,
                                     // selects Port2.
                                     PortNumber = ((c_xmlTextReader.ReadElementContentAsInt() - 1) == 0) ?
-                                                                            ObneTec.MTEnum.PortNumberEnum.Port1 : 
-                                                                            ObneTec.MTEnum.PortNumberEnum.Port2;
+                                                                            AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1 : 
+                                                                            AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2;
                                     break;
 
                                 case "TargetStartPower":

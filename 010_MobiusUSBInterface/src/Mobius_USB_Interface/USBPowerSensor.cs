@@ -2,7 +2,7 @@ using System;
 using System.IO.Ports;
 using System.Threading;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace Mobius_USB_Interface
 {

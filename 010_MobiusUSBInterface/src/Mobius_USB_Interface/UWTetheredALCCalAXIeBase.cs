@@ -6,7 +6,7 @@ using System.IO;
 using AC_DataAccess;
 using BrireZo;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace Mobius_USB_Interface
 {

@@ -6,7 +6,7 @@ namespace Mobius_USB_Interface_Krakatoa {
     using System.Linq;
 
     using RalleRa.DspConst;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.Utilities;
     using GenericUtilsCLR.GenericUtilismNET;
 

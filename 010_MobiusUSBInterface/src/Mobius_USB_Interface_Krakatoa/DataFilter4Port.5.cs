@@ -10,7 +10,7 @@ using System.Linq;
 using System.Security.Cryptography;
 
 using RalleRa.DspConst;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using DspCalibration;
 using System.Diagnostics.CodeAnalysis;
 using DriverWrapper_Krakatoa;

@@ -1,7 +1,7 @@
 using System;
-using ObneTec.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /*---------------------------------------------------------------------
      Class Name          : IAveraging
@@ -18,7 +18,7 @@ namespace ObneTec.Sweep
      Constructor         : None
      Modification History: 29Feb2004: Converted to C#.
      -----------------------------------------------------------------------*/
-    public interface IAveraging : ObneTec.IAveraging
+    public interface IAveraging : AC_MiddleTierPublic.IAveraging
     {
         
     }

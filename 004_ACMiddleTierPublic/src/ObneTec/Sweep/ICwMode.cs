@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Single-frequency mode, taking NumPoints readings at CwFrequency.

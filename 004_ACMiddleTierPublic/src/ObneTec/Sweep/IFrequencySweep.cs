@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Linear frequency sweep settings, set either as start and stop or as center and span.

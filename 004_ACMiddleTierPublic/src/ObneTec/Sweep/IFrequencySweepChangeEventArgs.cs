@@ -1,6 +1,6 @@
-using ObneTec.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /*---------------------------------------------------------------------
      Interface Name      : IFrequencySweepChangeEventArgs

@@ -1,7 +1,7 @@
-using ObneTec.Power;
-using ObneTec.Sweep;
+using AC_MiddleTierPublic.Power;
+using AC_MiddleTierPublic.Sweep;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// One segment of a segmented sweep, with its own IFBW, averaging and port powers.

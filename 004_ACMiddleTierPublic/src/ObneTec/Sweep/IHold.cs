@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Hold state of one channel; HoldFunctionEvent is raised when Function changes.

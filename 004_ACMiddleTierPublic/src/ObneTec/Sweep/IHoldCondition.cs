@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Conditions applied while holding: bias tee, RF and DUT settings and the hold power.

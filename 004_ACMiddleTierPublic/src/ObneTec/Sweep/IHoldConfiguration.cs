@@ -1,4 +1,4 @@
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Hold control across channels; the indexer gives each channel's own hold.

@@ -1,4 +1,4 @@
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /*---------------------------------------------------------------------
      Class Name          : IIFBWSweep
@@ -14,7 +14,7 @@ namespace ObneTec.Sweep
      Constructor         : None
      Modification History: 
      -----------------------------------------------------------------------*/
-    public interface IIFBWSweep : ObneTec.IIFBWSweep
+    public interface IIFBWSweep : AC_MiddleTierPublic.IIFBWSweep
     {
         int DataPointEntry { get; set;}                 //Get/Set
     }

@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Segmented sweep whose range is given by point index rather than frequency.

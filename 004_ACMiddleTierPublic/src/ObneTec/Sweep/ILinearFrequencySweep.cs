@@ -1,6 +1,6 @@
-using ObneTec.Power;
+using AC_MiddleTierPublic.Power;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Frequency sweep made of the frequency, CW and port power settings.

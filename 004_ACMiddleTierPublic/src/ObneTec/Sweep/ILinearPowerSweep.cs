@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using ObneTec.Power;
+using AC_MiddleTierPublic.Power;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Power sweep at the single frequency FrequencyUsed, with per-port power settings.

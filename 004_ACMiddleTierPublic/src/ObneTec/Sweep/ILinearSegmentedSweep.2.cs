@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Segmented sweep giving both the frequency-based and the index-based view.

@@ -1,6 +1,6 @@
-using ObneTec.Power;
+using AC_MiddleTierPublic.Power;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Per-port power for one segment; EffectivePower follows from source power and attenuation.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Port powers of one segment, keyed by port number.

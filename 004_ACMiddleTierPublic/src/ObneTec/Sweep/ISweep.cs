@@ -1,6 +1,6 @@
-using ObneTec.Power;
+using AC_MiddleTierPublic.Power;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Base of all sweep kinds; Start and Stop are in the units of SweepType.

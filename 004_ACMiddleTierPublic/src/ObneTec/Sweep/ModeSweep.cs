@@ -1,7 +1,7 @@
 using System;
-using ObneTec.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /*---------------------------------------------------------------------
      Interface Name      : ICwMode
@@ -46,7 +46,7 @@ namespace ObneTec.Sweep
     Constructor         : None
     Modification History: 
     -----------------------------------------------------------------------*/
-    public interface ILinearFrequencySweep : ObneTec.Sweep.IFrequencySweep
+    public interface ILinearFrequencySweep : AC_MiddleTierPublic.Sweep.IFrequencySweep
     {
         /// <summary>
         /// Measuring means changes wait for the current measurement. Halted may take time to

@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec.Utilities
+namespace AC_MiddleTierPublic.Utilities
 {
     /// <summary>
     /// Holds a 16-bit mask that callers set, clear and test by bit. Only GetAndClearField, SetOn

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 
-namespace ObneTec.Utilities
+namespace AC_MiddleTierPublic.Utilities
 {
     /// <summary>
     /// Characterization data of a calibration module, giving per-frequency data for each standard.

@@ -1,4 +1,4 @@
-namespace ObneTec.Utilities
+namespace AC_MiddleTierPublic.Utilities
 {
     /// <summary>
     /// Serial link to the switching module; call Open before any connect call and Close after.

@@ -1,4 +1,4 @@
-namespace ObneTec.Utilities
+namespace AC_MiddleTierPublic.Utilities
 {
     /// <summary>
     /// Encryption works on state held by the implementing class, so no result is returned.

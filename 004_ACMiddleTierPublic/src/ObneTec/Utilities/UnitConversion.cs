@@ -1,8 +1,8 @@
 using System;
-using MTEnum = ObneTec.Enumerations;
-using MTTerminator = ObneTec.Terminator;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
+using MTTerminator = AC_MiddleTierPublic.Utilities.Terminator;
 
-namespace ObneTec.Utilities
+namespace AC_MiddleTierPublic.Utilities
 {
     public   class UnitConversion
     {
@@ -18,25 +18,25 @@ namespace ObneTec.Utilities
 
             switch (prefix)
             {
-                case ObneTec.Terminator.TerminatorPrefix.Exa:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Exa:
                     multiple = 1.0e18;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Peta:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Peta:
                     multiple = 1.0e15;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Tera:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Tera:
                     multiple = 1.0e12;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Giga:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga:
                     multiple = 1.0e9;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Mega:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega:
                     multiple = 1.0e6;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.kilo:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo:
                     multiple = 1.0e3;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.none:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none:
                     break;
             }
             return value * multiple;
@@ -47,43 +47,43 @@ namespace ObneTec.Utilities
             double multiple = 1;
             switch (prefix)
             {
-                case ObneTec.Terminator.TerminatorPrefix.Exa:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Exa:
                     multiple = 1.0e18;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Peta:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Peta:
                     multiple = 1.0e15;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Tera:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Tera:
                     multiple = 1.0e12;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Giga:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga:
                     multiple = 1.0e9;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Mega:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega:
                     multiple = 1.0e6;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.kilo:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo:
                     multiple = 1.0e3;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.centi:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.centi:
                     multiple = 0.01;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.milli:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli:
                     multiple = 0.001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.micro:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro:
                     multiple = 0.000001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.nano:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano:
                     multiple = 0.000000001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.pico:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico:
                     multiple = 0.000000000001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.femto:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.femto:
                     multiple = 0.000000000000001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.atto:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.atto:
                     multiple = 0.000000000000000001;
                     break;
             }
@@ -99,43 +99,43 @@ namespace ObneTec.Utilities
             float multiple = 1;
             switch (prefix)
             {
-                case ObneTec.Terminator.TerminatorPrefix.Exa:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Exa:
                     multiple = (float)1.0e18;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Peta:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Peta:
                     multiple = (float)1.0e15;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Tera:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Tera:
                     multiple = (float)1.0e12;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Giga:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga:
                     multiple = (float)1.0e9;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Mega:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega:
                     multiple = (float)1.0e6;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.kilo:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo:
                     multiple = (float)1.0e3;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.centi:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.centi:
                     multiple = (float)0.01;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.milli:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli:
                     multiple = (float)0.001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.micro:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro:
                     multiple = (float)0.000001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.nano:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano:
                     multiple = (float)0.000000001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.pico:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico:
                     multiple = (float)0.000000000001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.femto:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.femto:
                     multiple = (float)0.000000000000001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.atto:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.atto:
                     multiple = (float)0.000000000000000001;
                     break;
             }
@@ -148,22 +148,22 @@ namespace ObneTec.Utilities
 
             switch (prefix)
             {
-                case ObneTec.Terminator.TerminatorPrefix.Exa:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Exa:
                     multiple = 1.0e18;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Peta:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Peta:
                     multiple = 1.0e15;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Tera:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Tera:
                     multiple = 1.0e12;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Giga:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga:
                     multiple = 1.0e9;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Mega:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega:
                     multiple = 1.0e6;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.kilo:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo:
                     multiple = 1.0e3;
                     break;
             }
@@ -178,43 +178,43 @@ namespace ObneTec.Utilities
             double multiple = 1;
             switch (prefix)
             {
-                case ObneTec.Terminator.TerminatorPrefix.Exa:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Exa:
                     multiple = 1.0e18;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Peta:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Peta:
                     multiple = 1.0e15;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Tera:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Tera:
                     multiple = 1.0e12;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Giga:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga:
                     multiple = 1.0e9;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Mega:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega:
                     multiple = 1.0e6;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.kilo:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo:
                     multiple = 1.0e3;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.centi:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.centi:
                     multiple = 0.01;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.milli:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli:
                     multiple = 0.001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.micro:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro:
                     multiple = 0.000001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.nano:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano:
                     multiple = 0.000000001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.pico:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico:
                     multiple = 0.000000000001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.femto:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.femto:
                     multiple = 0.000000000000001;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.atto:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.atto:
                     multiple = 0.000000000000000001;
                     break;
             }
@@ -232,40 +232,40 @@ namespace ObneTec.Utilities
 
             switch (prefix)
             {
-                case ObneTec.Terminator.TerminatorPrefix.Exa:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Exa:
                     multiple = new decimal(1000000000000000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Peta:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Peta:
                     multiple = new decimal(1000000000000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Tera:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Tera:
                     multiple = new decimal(1000000000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Giga:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga:
                     multiple = new decimal(1000000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Mega:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega:
                     multiple = new decimal(1000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.kilo:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo:
                     multiple = new decimal(1000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.milli:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli:
                     multiple = new decimal(0.001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.micro:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro:
                     multiple = new decimal(0.000001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.nano:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano:
                     multiple = new decimal(0.000000001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.pico:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico:
                     multiple = new decimal(0.000000000001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.femto:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.femto:
                     multiple = new decimal(0.000000000000001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.atto:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.atto:
                     multiple = new decimal(0.000000000000000001);
                     break;
             }
@@ -286,40 +286,40 @@ namespace ObneTec.Utilities
 
             switch (prefix)
             {
-                case ObneTec.Terminator.TerminatorPrefix.Exa:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Exa:
                     multiple = new decimal(1000000000000000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Peta:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Peta:
                     multiple = new decimal(1000000000000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Tera:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Tera:
                     multiple = new decimal(1000000000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Giga:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga:
                     multiple = new decimal(1000000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Mega:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega:
                     multiple = new decimal(1000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.kilo:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo:
                     multiple = new decimal(1000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.milli:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli:
                     multiple = new decimal(0.001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.micro:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro:
                     multiple = new decimal(0.000001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.nano:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano:
                     multiple = new decimal(0.000000001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.pico:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico:
                     multiple = new decimal(0.000000000001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.femto:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.femto:
                     multiple = new decimal(0.000000000000001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.atto:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.atto:
                     multiple = new decimal(0.000000000000000001);
                     break;
             }
@@ -337,43 +337,43 @@ namespace ObneTec.Utilities
             decimal multiple = new decimal(1);
             switch (prefix)
             {
-                case ObneTec.Terminator.TerminatorPrefix.Exa:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Exa:
                     multiple = new decimal(1000000000000000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Peta:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Peta:
                     multiple = new decimal(1000000000000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Tera:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Tera:
                     multiple = new decimal(1000000000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Giga:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga:
                     multiple = new decimal(1000000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Mega:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega:
                     multiple = new decimal(1000000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.kilo:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo:
                     multiple = new decimal(1000);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.centi:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.centi:
                     multiple = new decimal(0.01);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.milli:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli:
                     multiple = new decimal(0.001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.micro:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro:
                     multiple = new decimal(0.000001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.nano:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano:
                     multiple = new decimal(0.000000001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.pico:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico:
                     multiple = new decimal(0.000000000001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.femto:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.femto:
                     multiple = new decimal(0.000000000000001);
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.atto:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.atto:
                     multiple = new decimal(0.000000000000000001);
                     break;
             }
@@ -395,23 +395,23 @@ namespace ObneTec.Utilities
             double mks = 0;
             switch (type)
             {
-                case ObneTec.Terminator.TerminatorType.FreqUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FreqUnit:
                     mks = ConvertToMKSFreqUnit(value, prefix);
                     break;
-                case ObneTec.Terminator.TerminatorType.DistanceUnit:
-                case ObneTec.Terminator.TerminatorType.AngleUnit:    
-                case ObneTec.Terminator.TerminatorType.AbsolutePowerUnit:
-                case ObneTec.Terminator.TerminatorType.TimeUnit:
-                case ObneTec.Terminator.TerminatorType.PowerUnit:
-                case ObneTec.Terminator.TerminatorType.VoltUnit:
-                case ObneTec.Terminator.TerminatorType.OhmUnit:
-                case ObneTec.Terminator.TerminatorType.SiemensUnit:
-                case ObneTec.Terminator.TerminatorType.HenryUnit:
-                case ObneTec.Terminator.TerminatorType.FaradUnit:
-                case ObneTec.Terminator.TerminatorType.UnitLessUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.DistanceUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AngleUnit:    
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePowerUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.TimeUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.VoltUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.OhmUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.SiemensUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.HenryUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FaradUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.UnitLessUnit:
                     mks = ConvertToMKSUnit(value, prefix);
                     break;
-                case ObneTec.Terminator.TerminatorType.None:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.None:
                     mks = value;
                     break;
             }
@@ -426,25 +426,25 @@ namespace ObneTec.Utilities
             double mksUnitsVal = 0;
             switch (type)
             {
-                case ObneTec.Terminator.TerminatorType.FreqUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FreqUnit:
                     mksUnitsVal = ConvertToMKSFreqUnitRtnDouble(prefix, val);
                     break;
-                case ObneTec.Terminator.TerminatorType.DistanceUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.DistanceUnit:
                     mksUnitsVal = ConvertToMKSUnitRtnDouble(prefix, val);
                     break;
-                case ObneTec.Terminator.TerminatorType.AbsolutePowerUnit:
-                case ObneTec.Terminator.TerminatorType.TimeUnit:
-                case ObneTec.Terminator.TerminatorType.PowerUnit:
-                case ObneTec.Terminator.TerminatorType.AngleUnit:
-                case ObneTec.Terminator.TerminatorType.UnitLessUnit:
-                case ObneTec.Terminator.TerminatorType.VoltUnit:
-                case ObneTec.Terminator.TerminatorType.OhmUnit:
-                case ObneTec.Terminator.TerminatorType.SiemensUnit:
-                case ObneTec.Terminator.TerminatorType.HenryUnit:
-                case ObneTec.Terminator.TerminatorType.FaradUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePowerUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.TimeUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AngleUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.UnitLessUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.VoltUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.OhmUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.SiemensUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.HenryUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FaradUnit:
                     mksUnitsVal = ConvertToMKSUnitRtnDouble(prefix, val);
                     break;
-                case ObneTec.Terminator.TerminatorType.None:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.None:
                     mksUnitsVal = val;
                     break;
             }
@@ -458,20 +458,20 @@ namespace ObneTec.Utilities
             decimal mksUnitsVal = new decimal(0.00);
             switch (type)
             {
-                case ObneTec.Terminator.TerminatorType.FreqUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FreqUnit:
                     mksUnitsVal = ConvertToMKSFreqUnit(prefix, val);
                     break;
-                case ObneTec.Terminator.TerminatorType.AbsolutePowerUnit:
-                case ObneTec.Terminator.TerminatorType.TimeUnit:
-                case ObneTec.Terminator.TerminatorType.DistanceUnit:
-                case ObneTec.Terminator.TerminatorType.PowerUnit:
-                case ObneTec.Terminator.TerminatorType.AngleUnit:
-                case ObneTec.Terminator.TerminatorType.UnitLessUnit:
-                case ObneTec.Terminator.TerminatorType.VoltUnit:
-                case ObneTec.Terminator.TerminatorType.OhmUnit:
-                case ObneTec.Terminator.TerminatorType.SiemensUnit:
-                case ObneTec.Terminator.TerminatorType.HenryUnit:
-                case ObneTec.Terminator.TerminatorType.FaradUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePowerUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.TimeUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.DistanceUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AngleUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.UnitLessUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.VoltUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.OhmUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.SiemensUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.HenryUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FaradUnit:
                     mksUnitsVal = ConvertToMKSUnit(prefix, val);
                     break;
                 default:
@@ -493,28 +493,28 @@ namespace ObneTec.Utilities
             double newValue = 0;
             switch (type)
             {
-                case ObneTec.Terminator.TerminatorType.FreqUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FreqUnit:
                     newValue = ConvertToCurrentFreqUnit(value, out code);
                     break;
-                case ObneTec.Terminator.TerminatorType.DistanceUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.DistanceUnit:
                     newValue = ConvertToCurrentDistanceUnit(value, out code);
                     break;
-                case ObneTec.Terminator.TerminatorType.AngleUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AngleUnit:
                     newValue = ConvertToCurrentDegreeUnit(value, out code);
                     break;
-                case ObneTec.Terminator.TerminatorType.OhmUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.OhmUnit:
                     newValue = ConvertToCurrentOhmUnit(value, out code);
                     break;
-                case ObneTec.Terminator.TerminatorType.VoltUnit:
-                case ObneTec.Terminator.TerminatorType.SiemensUnit:
-                case ObneTec.Terminator.TerminatorType.HenryUnit:
-                case ObneTec.Terminator.TerminatorType.FaradUnit:
-                case ObneTec.Terminator.TerminatorType.UnitLessUnit:
-                case ObneTec.Terminator.TerminatorType.TimeUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.VoltUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.SiemensUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.HenryUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FaradUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.UnitLessUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.TimeUnit:
                     newValue = ConvertToCurrentNonFreqUnit(value, out code);
                     break;
                 default:
-                    code = ObneTec.Terminator.TerminatorPrefix.none;
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
                     newValue = value;
                     break;
             }
@@ -526,28 +526,28 @@ namespace ObneTec.Utilities
             float newValue = 0;
             switch (type)
             {
-                case ObneTec.Terminator.TerminatorType.FreqUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FreqUnit:
                     newValue = ConvertToCurrentFreqUnit(value, out code);
                     break;
-                case ObneTec.Terminator.TerminatorType.DistanceUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.DistanceUnit:
                     newValue = ConvertToCurrentDistanceUnit(value, out code);
                     break;
-                case ObneTec.Terminator.TerminatorType.AngleUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AngleUnit:
                     newValue = ConvertToCurrentDegreeUnit(value, out code);
                     break;
-                case ObneTec.Terminator.TerminatorType.OhmUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.OhmUnit:
                     newValue = ConvertToCurrentOhmUnit(value, out code);
                     break;
-                case ObneTec.Terminator.TerminatorType.VoltUnit:
-                case ObneTec.Terminator.TerminatorType.SiemensUnit:
-                case ObneTec.Terminator.TerminatorType.HenryUnit:
-                case ObneTec.Terminator.TerminatorType.FaradUnit:
-                case ObneTec.Terminator.TerminatorType.UnitLessUnit:
-                case ObneTec.Terminator.TerminatorType.TimeUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.VoltUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.SiemensUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.HenryUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FaradUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.UnitLessUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.TimeUnit:
                     newValue = ConvertToCurrentNonFreqUnit(value, out code); ;
                     break;
                 default:
-                    code = ObneTec.Terminator.TerminatorPrefix.none;
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
                     newValue = value;
                     break;
             }
@@ -559,28 +559,28 @@ namespace ObneTec.Utilities
             decimal newValue = new decimal(0.00);
             switch (type)
             {
-                case ObneTec.Terminator.TerminatorType.FreqUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FreqUnit:
                     newValue = ConvertToCurrentFreqUnit(value, out code);
                     break;
-                case ObneTec.Terminator.TerminatorType.DistanceUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.DistanceUnit:
                     newValue = ConvertToCurrentDistanceUnit(value, out code);
                     break;
-                case ObneTec.Terminator.TerminatorType.AngleUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AngleUnit:
                     newValue = ConvertToCurrentDegreeUnit(value, out code);
                     break;
-                case ObneTec.Terminator.TerminatorType.OhmUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.OhmUnit:
                     newValue = ConvertToCurrentOhmUnit(value, out code);
                     break;
-                case ObneTec.Terminator.TerminatorType.VoltUnit:
-                case ObneTec.Terminator.TerminatorType.SiemensUnit:
-                case ObneTec.Terminator.TerminatorType.HenryUnit:
-                case ObneTec.Terminator.TerminatorType.FaradUnit:
-                case ObneTec.Terminator.TerminatorType.UnitLessUnit:
-                case ObneTec.Terminator.TerminatorType.TimeUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.VoltUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.SiemensUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.HenryUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FaradUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.UnitLessUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.TimeUnit:
                     newValue = ConvertToCurrentNonFreqUnit(value, out code);
                     break;
                 default:
-                    code = ObneTec.Terminator.TerminatorPrefix.none;
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
                     newValue = value;
                     break;
             }
@@ -596,16 +596,16 @@ namespace ObneTec.Utilities
             int roundingDecimals = 0;
             switch (code)
             {
-                case ObneTec.Terminator.TerminatorPrefix.Giga:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga:
                     roundingDecimals = 9;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.Mega:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega:
                     roundingDecimals = 6;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.kilo:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo:
                     roundingDecimals = 3;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.none:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none:
                     roundingDecimals = 0;
                     break;
             }
@@ -621,16 +621,16 @@ namespace ObneTec.Utilities
             int roundingDecimals = 0;
             switch (code)
             {
-                case ObneTec.Terminator.TerminatorPrefix.kilo:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo:
                     roundingDecimals = 6;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.none:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none:
                     roundingDecimals = 3;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.milli:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli:
                     roundingDecimals = 0;
                     break;
-                case ObneTec.Terminator.TerminatorPrefix.centi:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.centi:
                     break;
             }
             return roundingDecimals;
@@ -644,7 +644,7 @@ namespace ObneTec.Utilities
             int roundingDecimals = 0;
             switch (code)
             {
-                case ObneTec.Terminator.TerminatorPrefix.none:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none:
                     roundingDecimals = 2;
                     break;
             }
@@ -659,41 +659,41 @@ namespace ObneTec.Utilities
             int decimals = 0;
             switch (type)
             {
-                case ObneTec.Terminator.TerminatorType.None:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.None:
                 {
                     decimals = 0;
                     break;
                 }
-                case ObneTec.Terminator.TerminatorType.TimeUnit:
-                case ObneTec.Terminator.TerminatorType.DistanceUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.TimeUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.DistanceUnit:
                     decimals = 4;
                     break;
-                case ObneTec.Terminator.TerminatorType.AbsolutePowerUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePowerUnit:
                 {
                     decimals = 2;
                     break;
                 }
-                case ObneTec.Terminator.TerminatorType.PowerUnit:
-                case ObneTec.Terminator.TerminatorType.dBDiv:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.dBDiv:
                     decimals = 4;
                     break;
-                case ObneTec.Terminator.TerminatorType.UnitLessUnit:
-                case ObneTec.Terminator.TerminatorType.OhmUnit:
-                case ObneTec.Terminator.TerminatorType.SiemensUnit:
-                case ObneTec.Terminator.TerminatorType.HenryUnit:
-                case ObneTec.Terminator.TerminatorType.FaradUnit:
-                case ObneTec.Terminator.TerminatorType.VoltUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.UnitLessUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.OhmUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.SiemensUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.HenryUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FaradUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.VoltUnit:
                     decimals = 3;
                     break;
-                case ObneTec.Terminator.TerminatorType.AngleUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AngleUnit:
                 {
                     decimals = 2;
                     break;
                 }
-                case ObneTec.Terminator.TerminatorType.FloatNone:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FloatNone:
                     decimals = 3;
                     break;
-                case ObneTec.Terminator.TerminatorType.FreqUnit:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FreqUnit:
                     decimals = 9;
                     break;
             }
@@ -856,18 +856,18 @@ namespace ObneTec.Utilities
             // values come back unscaled with no prefix.
             switch ((MTTerminator.FrequencyTerminator)roundingDecimals)
             {
-                case ObneTec.Terminator.FrequencyTerminator.GigaHertz:
-                    code = ObneTec.Terminator.TerminatorPrefix.Giga;
+                case AC_MiddleTierPublic.Utilities.Terminator.FrequencyTerminator.GigaHertz:
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga;
                     return value / 1000000000;
-                case ObneTec.Terminator.FrequencyTerminator.KiloHertz:
-                    code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                case AC_MiddleTierPublic.Utilities.Terminator.FrequencyTerminator.KiloHertz:
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                     return value / 1000;
-                case ObneTec.Terminator.FrequencyTerminator.MegaHertz:
-                    code = ObneTec.Terminator.TerminatorPrefix.Mega;
+                case AC_MiddleTierPublic.Utilities.Terminator.FrequencyTerminator.MegaHertz:
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega;
                     return value / 1000000;
                 default:
-                case ObneTec.Terminator.FrequencyTerminator.Hertz:
-                    code = ObneTec.Terminator.TerminatorPrefix.none;
+                case AC_MiddleTierPublic.Utilities.Terminator.FrequencyTerminator.Hertz:
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
                     return value;
             }
         }
@@ -889,18 +889,18 @@ namespace ObneTec.Utilities
             float nval = vv * 1000;
             switch ((MTTerminator.FrequencyTerminator)roundingDecimals)
             {
-                case ObneTec.Terminator.FrequencyTerminator.GigaHertz:
-                    code = ObneTec.Terminator.TerminatorPrefix.Giga;
+                case AC_MiddleTierPublic.Utilities.Terminator.FrequencyTerminator.GigaHertz:
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga;
                     break;
-                case ObneTec.Terminator.FrequencyTerminator.KiloHertz:
-                    code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                case AC_MiddleTierPublic.Utilities.Terminator.FrequencyTerminator.KiloHertz:
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                     break;
-                case ObneTec.Terminator.FrequencyTerminator.MegaHertz:
-                    code = ObneTec.Terminator.TerminatorPrefix.Mega;
+                case AC_MiddleTierPublic.Utilities.Terminator.FrequencyTerminator.MegaHertz:
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega;
                     break;
                 default:
-                case ObneTec.Terminator.FrequencyTerminator.Hertz:
-                    code = ObneTec.Terminator.TerminatorPrefix.none;
+                case AC_MiddleTierPublic.Utilities.Terminator.FrequencyTerminator.Hertz:
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
                     break;
             }
             return nval;
@@ -920,18 +920,18 @@ namespace ObneTec.Utilities
             decimal nval = vv * 1000;
             switch ((MTTerminator.FrequencyTerminator)roundingDecimals)
             {
-                case ObneTec.Terminator.FrequencyTerminator.GigaHertz:
-                    code = ObneTec.Terminator.TerminatorPrefix.Giga;
+                case AC_MiddleTierPublic.Utilities.Terminator.FrequencyTerminator.GigaHertz:
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga;
                     break;
-                case ObneTec.Terminator.FrequencyTerminator.KiloHertz:
-                    code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                case AC_MiddleTierPublic.Utilities.Terminator.FrequencyTerminator.KiloHertz:
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                     break;
-                case ObneTec.Terminator.FrequencyTerminator.MegaHertz:
-                    code = ObneTec.Terminator.TerminatorPrefix.Mega;
+                case AC_MiddleTierPublic.Utilities.Terminator.FrequencyTerminator.MegaHertz:
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega;
                     break;
                 default:
-                case ObneTec.Terminator.FrequencyTerminator.Hertz:
-                    code = ObneTec.Terminator.TerminatorPrefix.none;
+                case AC_MiddleTierPublic.Utilities.Terminator.FrequencyTerminator.Hertz:
+                    code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
                     break;
             }
             return nval;
@@ -942,7 +942,7 @@ namespace ObneTec.Utilities
             //in degree
             double sVal = value;
             double v = Math.Abs(value);
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
 
             return sVal;
         }
@@ -951,33 +951,33 @@ namespace ObneTec.Utilities
         {
             double absV = Math.Abs(value);
             double sVal = value;
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
 
             // Ohm values only step up to kilo, never to Mega. Values between 0.001 and 1000 stay
             // unprefixed, so 0.5 ohm shows as 0.5, not 500 milli.
             if (absV >= 1000)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                 sVal *= .001;
             }
             else if (absV < .000000001)
             { // less than -180 in dB
-                code = ObneTec.Terminator.TerminatorPrefix.pico;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico;
                 sVal *= 1e12;
             }
             else if (absV < .000001)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.nano;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano;
                 sVal *= 1e9;
             }
             else if (absV < .001)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.micro;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro;
                 sVal *= 1e6;
             }
             else
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
 
             return sVal;
@@ -990,41 +990,41 @@ namespace ObneTec.Utilities
             // The sign is dropped, so callers always get a non-negative magnitude back.
             double absV = Convert.ToDouble(Math.Abs(Convert.ToDecimal(value)));
             double sVal = absV;
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             if (absV >= 1000)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                 sVal *= .001;
             }
             else if (absV < .000000000001)
             { 
-                code = ObneTec.Terminator.TerminatorPrefix.pico;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico;
                 sVal *= 1e12;
             }
             else if (absV < .000000001)
             { 
-                code = ObneTec.Terminator.TerminatorPrefix.pico;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico;
                 sVal *= 1e12;
             }
             else if (absV < .000001)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.nano;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano;
                 sVal *= 1e9;
             }
             else if (absV < .001)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.micro;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro;
                 sVal *= 1e6;
             }
             else if (absV < .001)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.milli;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli;
                 sVal *= 1000;
             }
 
             else
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
 
             return sVal;
@@ -1035,47 +1035,47 @@ namespace ObneTec.Utilities
         {
             double absV = Math.Abs(value);
             double sVal = value;
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             if (absV >= 1000)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                 sVal *= .001;
             }
             else if (absV < .000000000001)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.femto;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.femto;
                 sVal *= 1e15;
             }
             else if (absV < .000000001)
             { // less than -180 in dB
-                code = ObneTec.Terminator.TerminatorPrefix.pico;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico;
                 sVal *= 1e12;
             }
             else if (absV < .000001)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.nano;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano;
                 sVal *= 1e9;
             }
             else if (absV < .001)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.micro;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro;
                 sVal *= 1e6;
             }
             else if (absV < 1)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.milli;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli;
                 sVal *= 1000;
             }
             else
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
 
             // An exact zero falls into the smallest bucket above. This resets the prefix so that 0
             // is shown with no prefix rather than as femto.
             if (sVal == 0)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
             return sVal;
         }
@@ -1084,59 +1084,59 @@ namespace ObneTec.Utilities
         {
             double absV = Math.Abs(value);
             double sVal = value;
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             // Large distances go up to Giga, and small distances go through pico, nano, micro,
             // milli and centi. Values from 0.001 up to but not including 0.01 m show in mm. Values
             // from 0.01 up to but not including 1 m show in cm, so 0.5 m appears as 50 cm.
             if (absV >= 1000000000)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.Giga;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga;
                 sVal *= 1e-9;
             }
             else if (absV >= 1000000)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.Mega;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega;
                 sVal *= 1e-6;
             }
 
             else if (absV >= 1000)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                 sVal *= .001;
             }
             else if (absV < .000000001)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.pico;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico;
                 sVal *= 1e12;
             }
             else if (absV < .000001)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.nano;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano;
                 sVal *= 1e9;
             }
             else if (absV < .001)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.micro;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro;
                 sVal *= 1e6;
             }
             else if (absV < .01)
             { //mm
-                code = ObneTec.Terminator.TerminatorPrefix.milli;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli;
                 sVal *= 1000; // milli meters
             }
             else if (absV < 1)
             { //cm
-                code = ObneTec.Terminator.TerminatorPrefix.centi;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.centi;
                 sVal *= 100; //centi meter
             }
             else
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
 
             if (sVal == 0)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
             return sVal;
         }
@@ -1145,7 +1145,7 @@ namespace ObneTec.Utilities
         {
             float sVal = value;
              Math.Abs(value);
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             return sVal;
         }
 
@@ -1153,36 +1153,36 @@ namespace ObneTec.Utilities
         {
             float absV = Math.Abs(value);
             float sVal = value;
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
 
             if (absV >= 1000)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                 sVal *= .001F;
             }
             else if (absV < .000000001f)
             { // less than -180 in dB
-                code = ObneTec.Terminator.TerminatorPrefix.pico;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico;
                 sVal *= 1e12F;
             }
             else if (absV < .000001f)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.nano;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano;
                 sVal *= 1e9F;
             }
             else if (absV < .001f)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.micro;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro;
                 sVal *= 1e6F;
             }
             else
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
 
             if (sVal == 0)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
             return sVal;
 
@@ -1192,45 +1192,45 @@ namespace ObneTec.Utilities
         {
             float absV = Math.Abs(value);
             float sVal = value;
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             if (absV >= 1000)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                 sVal *= .001F;
             }
             else if (absV < .000000000001f)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.femto;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.femto;
                 sVal *= 1e15F;
             }
             else if (absV < .000000001f)
             { // less than -180 in dB
-                code = ObneTec.Terminator.TerminatorPrefix.pico;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico;
                 sVal *= 1e12F;
             }
             else if (absV < .000001f)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.nano;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano;
                 sVal *= 1e9F;
             }
             else if (absV < .001f)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.micro;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro;
                 sVal *= 1e6F;
             }
             else if (absV < 1f)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.milli;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli;
                 sVal *= 1000F;
             }
             else
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
 
             if (sVal == 0)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
             return sVal;
         }
@@ -1239,56 +1239,56 @@ namespace ObneTec.Utilities
         {
             float absV = Math.Abs(value);
             float sVal = value;
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             if (absV >= 1e9f)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.Giga;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga;
                 sVal *= 1e-9f;
             }
             else if (absV >= 1e6f)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.Mega;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega;
                 sVal *= 1e-6f;
             }
 
             else if (absV >= 1000)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                 sVal *= .001F;
             }
             else if (absV < .000000001f)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.pico;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico;
                 sVal *= 1e12F;
             }
             else if (absV < .000001f)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.nano;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano;
                 sVal *= 1e9F;
             }
             else if (absV < .001f)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.micro;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro;
                 sVal *= 1e6F;
             }
             else if (absV < .01f)
             { //mm
-                code = ObneTec.Terminator.TerminatorPrefix.milli;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli;
                 sVal *= 1000F; // milli meters
             }
             else if (absV < 1f)
             { //cm
-                code = ObneTec.Terminator.TerminatorPrefix.centi;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.centi;
                 sVal *= 100F; //centi meter
             }
             else
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
 
             if (sVal == 0)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
             return sVal;
         }
@@ -1297,7 +1297,7 @@ namespace ObneTec.Utilities
         {
             decimal sVal = value;
              Math.Abs(value);
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             return sVal;
         }
 
@@ -1305,36 +1305,36 @@ namespace ObneTec.Utilities
         {
             decimal sVal = value;
             decimal absV = Math.Abs(value);
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
 
             if (absV >= 1000)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                 sVal *= new decimal(.001);
             }
             else if (absV < new decimal(.000000001))
             { 
-                code = ObneTec.Terminator.TerminatorPrefix.pico;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico;
                 sVal *= new decimal(1000000000000);
             }
             else if (absV < new decimal(.000001))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.nano;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano;
                 sVal *= new decimal(1000000000);
             }
             else if (absV < new decimal(.001))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.micro;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro;
                 sVal *= new decimal(1000000);
             }
             else
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
 
             if (sVal == new decimal(0.0))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
             return sVal;
 
@@ -1346,45 +1346,45 @@ namespace ObneTec.Utilities
         {
             decimal sVal = value;
             decimal absV = Math.Abs(value);
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             if (absV >= new decimal(1000))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                 sVal *= new decimal(.001);
             }
             else if (absV < new decimal(.000000000001))
             { 
-                code = ObneTec.Terminator.TerminatorPrefix.femto;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.femto;
                 sVal *= new decimal(1000000000000000);
             }
             else if (absV < new decimal(.000000001))
             { 
-                code = ObneTec.Terminator.TerminatorPrefix.pico;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico;
                 sVal *= new decimal(1000000000000);
             }
             else if (absV < new decimal(.000001))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.nano;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano;
                 sVal *= new decimal(1000000000);
             }
             else if (absV < new decimal(.001))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.micro;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro;
                 sVal *= new decimal(1000000);
             }
             else if (absV < new decimal(1))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.milli;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli;
                 sVal *= new decimal(1000);
             }
             else
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
 
             if (sVal == new decimal(0.0))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
             return sVal;
         }
@@ -1393,56 +1393,56 @@ namespace ObneTec.Utilities
         {
             decimal sVal = value;
             decimal absV = Math.Abs(value);
-            code = ObneTec.Terminator.TerminatorPrefix.none;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             if (absV >= new decimal(1000000000))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.Giga;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Giga;
                 sVal *= new decimal(.000000001);
             }
             else if (absV >= new decimal(1000000))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.Mega;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Mega;
                 sVal *= new decimal(.000001);
             }
 
             else if (absV >= new decimal(1000))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.kilo;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.kilo;
                 sVal *= new decimal(.001);
             }
             else if (absV < new decimal(.000000001))
             { 
-                code = ObneTec.Terminator.TerminatorPrefix.pico;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.pico;
                 sVal *= new decimal(1000000000000);
             }
             else if (absV < new decimal(.000001))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.nano;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.nano;
                 sVal *= new decimal(1000000000);
             }
             else if (absV < new decimal(.001))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.micro;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.micro;
                 sVal *= new decimal(1000000);
             }
             else if (absV < new decimal(.01))
             { //mm
-                code = ObneTec.Terminator.TerminatorPrefix.milli;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.milli;
                 sVal *= new decimal(1000);
             }
             else if (absV < new decimal(1))
             { //cm
-                code = ObneTec.Terminator.TerminatorPrefix.centi;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.centi;
                 sVal *= new decimal(100);
             }
             else
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
 
             if (sVal == new decimal(0.0))
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
             return sVal;
         }
@@ -1491,11 +1491,11 @@ namespace ObneTec.Utilities
             // Exact "0" only. Values such as "0.000" keep their prefix.
             if (str.CompareTo("0") == 0)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
             // Angles are shown with no space before the unit, so the padding is trimmed off again
             // for angles.
-            if (type != ObneTec.Terminator.TerminatorType.AngleUnit)
+            if (type != AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AngleUnit)
             {
                 str += " ";
             }
@@ -1505,7 +1505,7 @@ namespace ObneTec.Utilities
             }
             // Both string tables are indexed by the enum's integer value. Their entries must stay
             // in the same order as the enums.
-            str += ObneTec.Terminator.TerminatorPrefixString[(int)code] + ObneTec.Terminator.TerminatorTypeString[(int)type];
+            str += AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefixString[(int)code] + AC_MiddleTierPublic.Utilities.Terminator.TerminatorTypeString[(int)type];
             return str;
         }
 
@@ -1535,10 +1535,10 @@ namespace ObneTec.Utilities
             }
             if (str.CompareTo("0") == 0)
             {
-                code = ObneTec.Terminator.TerminatorPrefix.none;
+                code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.none;
             }
             str = str.Trim();
-            str += ObneTec.Terminator.TerminatorPrefixString[(int)code];
+            str += AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefixString[(int)code];
             return str;
         }
 

@@ -1,4 +1,4 @@
-namespace ObneTec.VNAException
+namespace AC_MiddleTierPublic.VNAException
 {
 
     /// <summary>

@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec.VNAException
+namespace AC_MiddleTierPublic.VNAException
 {
     /// <summary>
     /// Carries an ExceptionEnum code alongside the standard message and parameter name. Unlike the

@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec.VNAException
+namespace AC_MiddleTierPublic.VNAException
 {
     /// <summary>
     /// The error code is fixed at construction and is read-only.

@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec.VNAException
+namespace AC_MiddleTierPublic.VNAException
 {
     /// <summary>
     /// Derives from SystemException and passes only the message to the base.

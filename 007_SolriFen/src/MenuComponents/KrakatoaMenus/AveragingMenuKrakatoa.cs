@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.Events;
 using SolriFen.MenuComponents.OutputMenu.OutputGraph;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

@@ -12,7 +12,7 @@ using AC_CommonInterfaces.FrontPanel;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities.Terminator;
 using SolriFen.MenuComponents.LensMenus;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

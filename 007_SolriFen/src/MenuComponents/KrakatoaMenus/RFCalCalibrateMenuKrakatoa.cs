@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SolriFen;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing;
 using NETControlsLibrary;

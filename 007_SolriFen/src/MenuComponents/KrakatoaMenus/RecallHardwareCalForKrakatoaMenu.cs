@@ -8,9 +8,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     using ACMT = VallaLio;
     using ACMTI = VallaLioInterface;
-    using VallaLioPublic;
-    using VNAException = VallaLioPublic.VNAException;
-    using MTEnum = VallaLioPublic.MTEnum;
+    using AC_MiddleTierPublic;
+    using VNAException = AC_MiddleTierPublic.VNAException;
+    using MTEnum = AC_MiddleTierPublic.MTEnum;
 
     /// <summary>
     /// Menu for recalling hardware calibration files. Each visible item opens a file dialog for one

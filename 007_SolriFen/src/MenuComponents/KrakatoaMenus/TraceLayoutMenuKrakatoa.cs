@@ -10,7 +10,7 @@ using FormUserInputLib;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using SolriFen;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Diagnostics;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus

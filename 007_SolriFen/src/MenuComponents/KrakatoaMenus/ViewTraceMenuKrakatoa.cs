@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic.KrakatoaClasses;
 using SolriFen.MenuComponents.MenuCustomControls;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using System.Drawing.Drawing2D;
 using System.Diagnostics;

@@ -4,7 +4,7 @@ using AC_MiddleTier;
 using AC_UI_FrontPanel;
 using AC_MiddleTierPublic;
 using System.Windows.Forms; 
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Events;
 

@@ -16,7 +16,7 @@ using RefAppPreference;
 using DisplayComponents;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.ModelParameter;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Calibration;
 using TraceExtBurstPM;
 using RfDevices;

@@ -1,7 +1,7 @@
 using System;
 
 using System.Windows.Forms;
-using ObneTec;
+using AC_MiddleTierPublic;
 using SolriFen.Events.Interfaces;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using EventLogging;

@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Forms;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Events;
 using AC_MiddleTierPublic.Utilities;
 using AC_FrontPanel.FrontPanelKeyEnums;
 using SolriFen.Settings;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

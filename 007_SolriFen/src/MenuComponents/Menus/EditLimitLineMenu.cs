@@ -4,7 +4,7 @@ using System.Drawing;
 using System.IO;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using SolriFen.MenuComponents.BaseRComponents;
 using SolriFen.TablesDialogsComponents.Tables;

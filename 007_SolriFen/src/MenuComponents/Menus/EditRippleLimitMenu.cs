@@ -10,7 +10,7 @@ using System.IO;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.FormStat;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.TablesDialogsComponents.Enum;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.MenuComponents.BaseRComponents;
 using SolriFen.TablesDialogsComponents.Tables;
 

@@ -4,7 +4,7 @@ using System.Drawing;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.MenuComponents.BaseRComponents;
 using SolriFen.TablesDialogsComponents.Tables;
 

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SolriFen.Events;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 namespace SolriFen.MenuComponents.Menus
 {
     /// <summary>

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SolriFen.ControlComponents;
 using SolriFen.Events;
 using SolriFen.MenuComponents.MenuItems;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using GUIEnum;

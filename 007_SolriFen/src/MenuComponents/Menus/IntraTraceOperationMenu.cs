@@ -6,7 +6,7 @@ using SolriFen.Events;
 using SolriFen.MenuComponents.Tables;
 using SolriFen.MenuComponents;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using BrireZo;
 using AC_CommonInterfaces;

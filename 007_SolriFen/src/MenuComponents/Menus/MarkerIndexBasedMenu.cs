@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.AppLogicWrapper;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using SystemControl.Diagnostics;
 

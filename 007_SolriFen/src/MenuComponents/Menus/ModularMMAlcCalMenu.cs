@@ -7,7 +7,7 @@ using System.IO;
 using SolriFen.Globals;
 using SolriFen.MenuComponents;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.MTException;
 

@@ -7,7 +7,7 @@ using System.IO;
 using SolriFen.Events;
 using SolriFen;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 
 namespace SolriFen.MenuComponents.Menus

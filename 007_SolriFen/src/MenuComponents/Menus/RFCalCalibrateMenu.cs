@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AC_MiddleTier;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.GlobalConfigDataClasses.GlobalConfigNodes;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

@@ -8,7 +8,7 @@ using SolriFen.MenuComponents;
 using SolriFen.MenuComponents.Format;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.TableDialog;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.MenuComponents.Dialog;
 
 namespace SolriFen.MenuComponents.Menus

@@ -1,6 +1,6 @@
 using System;
 using SolriFen;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace SolriFen.MenuComponents.Menus

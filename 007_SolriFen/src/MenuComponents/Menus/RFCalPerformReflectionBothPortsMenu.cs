@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ObneTec;
-using ObneTec.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace SolriFen.MenuComponents.Menus
 {
@@ -827,7 +827,7 @@ namespace SolriFen.MenuComponents.Menus
 
             // Both the dictionary and the Measurement indexers throw if a measurement type or port
             // is missing. This method has no catch, so the exception reaches its caller.
-            IDictionary<MTEnum.CalMeasurementType, ObneTec.PostProcessing.Calibration.ICalMeasurementCollection>
+            IDictionary<MTEnum.CalMeasurementType, AC_MiddleTierPublic.PostProcessing.Calibration.ICalMeasurementCollection>
                         measrmtTable = MTCalibrator.MeasurementsCompletedTable;
 
             // The case layout must stay the same as in SetVisibleMeasurementSelection, so that

@@ -5,7 +5,7 @@ using System.Drawing;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using GUIEnum = SolriFen.AppContext.GUIEnum;
 

@@ -5,7 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.MenuComponents;
 
 namespace SolriFen.MenuComponents.Menus {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ObneTec;
+using AC_MiddleTierPublic;
 using SolriFen;
 
 namespace SolriFen.MenuComponents.Menus
@@ -360,7 +360,7 @@ namespace SolriFen.MenuComponents.Menus
             userDefinedSel.Selection = GetProperString(userDefNumer) + "/" + GetProperString(userDefDenom);
         }
 
-        void ActiveTrace_ResponseEvent(object sender, ObneTec.ThreeParamEventArgs<ObneTec.MTEnum.ResponseEnum> e)
+        void ActiveTrace_ResponseEvent(object sender, AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.ResponseEnum> e)
         {
             // A repeated MixedMode response still refreshes the label, because the mixed-mode
             // label and port can change while the response value stays the same.
@@ -369,7 +369,7 @@ namespace SolriFen.MenuComponents.Menus
                 responseEnum = e.ParamValue;
                 SetResponse(responseEnum);
             }
-            else if (e.ParamValue == ObneTec.MTEnum.ResponseEnum.MixedMode)
+            else if (e.ParamValue == AC_MiddleTierPublic.MTEnum.ResponseEnum.MixedMode)
             {
                 updateBalanceDiffSel();
             }

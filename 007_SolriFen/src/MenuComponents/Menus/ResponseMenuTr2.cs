@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ObneTec;
-using MTEnum = ObneTec.MTEnum;
+using AC_MiddleTierPublic;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.ScreenComponents;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using GUIEnum = SolriFen.ScreenComponents.GUIEnum;
 
 

@@ -7,7 +7,7 @@ using SolriFen.SupportClasses.MessageBox;
 using AC_LoggerInterface;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.SystemCommunication;
 using AC_MiddleTierPublic.Utilities;

@@ -1,7 +1,7 @@
 using System;
 using SolriFen.MenuComponents.RMenu;
 using SolriFen.MenuComponents.RMenu.ActiveRMenu;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Events;
 using System.Windows.Forms;
 using SolriFen.GUIEnum;

@@ -18,7 +18,7 @@ using AC_MiddleTierPublic.Interfaces.CalStatusInterface;
 using AC_MiddleTierPublic.Interfaces.SystemControlInterface;
 using AC_MiddleTierPublic.IOSystem;
 using AC_MiddleTierPublic.MeasurementObjects;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.SystemControlObjects;
 using AC_MiddleTierPublic.SystemCoordinators;
 using AC_MiddleTierPublic.TimePowerSweepObjects;

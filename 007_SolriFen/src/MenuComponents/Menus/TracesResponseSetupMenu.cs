@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using SolriFenInterfaces;
       
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

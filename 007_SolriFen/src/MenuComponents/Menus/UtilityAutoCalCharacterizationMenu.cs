@@ -7,7 +7,7 @@ using SolriFen.HelpControlComponents.Library;
 using GUIEnum = AC_CommonInterfaces.GUI.GUIEnumPublic;
 using SolriFen.DisplayControlComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using SolriFen.ExceptionHandling;
 using System.IO;

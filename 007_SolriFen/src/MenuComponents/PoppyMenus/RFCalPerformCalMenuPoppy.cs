@@ -1,5 +1,5 @@
 using System;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Windows.Forms;
 
 namespace SolriFen.MenuComponents.PoppyMenus

@@ -10,7 +10,7 @@ using SolriFen.Events;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.LogFactory;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.MenuComponents.PoppyMenus {
 	/// <summary>

@@ -7,7 +7,7 @@ using AC_CommonPublic;
 using AC_CommonPublic.EventArg;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.ChannelClasses;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.MTException;
 using AC_MiddleTierPublic.SettingClasses;
 using AC_MiddleTierPublic.VNAException;

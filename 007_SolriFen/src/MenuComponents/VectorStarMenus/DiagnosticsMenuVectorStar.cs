@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using MireMex;
-using ObneTec;
+using AC_MiddleTierPublic;
 using System.IO;
 using System.Collections.Generic;
 
@@ -163,7 +163,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 // change event fires afterwards.
                 updateLocalVariables();
                 SystemControl.Diagnostics.TroubleShooting.InTroubleShootingModeChange += new EventHandler<OneParamEventArg<bool>>(TroubleShooting_InTroubleShootingModeChange);
-                Channels[0].ChannelStateChangeEvent += new EventHandler<ThreeParamEventArgs<ObneTec.MTEnum.ChannelStateEnum>>(DiagnosticsMenuVectorStar_ChannelStateChangeEvent);
+                Channels[0].ChannelStateChangeEvent += new EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.ChannelStateEnum>>(DiagnosticsMenuVectorStar_ChannelStateChangeEvent);
 
                 CurrentApp.SweepTime.SweepDelayTypeEvent += new EventHandler<ThreeParamEventArgs<MTEnum.SweepDelayType>>(SweepTime_SweepDelayTypeEvent);
             }
@@ -172,7 +172,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 // Removing a freshly created delegate works, because delegates compare equal by
                 // target and method.
                 SystemControl.Diagnostics.TroubleShooting.InTroubleShootingModeChange -= new EventHandler<OneParamEventArg<bool>>(TroubleShooting_InTroubleShootingModeChange);
-                Channels[0].ChannelStateChangeEvent -= new EventHandler<ThreeParamEventArgs<ObneTec.MTEnum.ChannelStateEnum>>(DiagnosticsMenuVectorStar_ChannelStateChangeEvent);
+                Channels[0].ChannelStateChangeEvent -= new EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.ChannelStateEnum>>(DiagnosticsMenuVectorStar_ChannelStateChangeEvent);
 
                 CurrentApp.SweepTime.SweepDelayTypeEvent -= new EventHandler<ThreeParamEventArgs<MTEnum.SweepDelayType>>(SweepTime_SweepDelayTypeEvent);
             }
@@ -400,7 +400,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                     }
                 }
             }
-            catch (ObneTec.VNAException.VNASystemException ex)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException ex)
             {
                 // System exceptions are shown to the user and then rethrown, unlike other
                 // exceptions, which are only logged after the progress dialog is closed.
@@ -589,7 +589,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                     MessageBox.Show(this, vaex.Message, "Not Allowed", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
-            catch (ObneTec.VNAException.VNASystemException vvex)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException vvex)
             {
                 MessageBox.Show(this, vvex.Message);
             }
@@ -636,7 +636,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                     MessageBox.Show(this, vaex.Message, "Not Allowed", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
-            catch (ObneTec.VNAException.VNASystemException vvex)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException vvex)
             {
                 MessageBox.Show(this, vvex.Message);
             }

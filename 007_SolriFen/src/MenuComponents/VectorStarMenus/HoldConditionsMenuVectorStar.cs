@@ -1,6 +1,6 @@
 using System;
 using SolriFen.Events;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 
 namespace SolriFen.MenuComponents.VectorStarMenus

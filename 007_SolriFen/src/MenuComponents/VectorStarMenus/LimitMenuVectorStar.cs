@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SolriFen.MenuComponents;
-using ObneTec;
+using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.VectorStarMenus
 {

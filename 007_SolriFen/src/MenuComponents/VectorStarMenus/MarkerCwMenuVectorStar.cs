@@ -7,7 +7,7 @@ using SolriFen.Events;
 using AC_Instruments;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.Utilities.Terminator;
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using AC_VesuviusDriverWrapper;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using GUIEnum = SolriFen.GUIEnum;
 using SolriFen.Events;
 using AC_MiddleTierPublic.Utilities;

@@ -12,7 +12,7 @@ using SolriFen.TablesDialogsComponents.VectorStarDialogs;
 using SolriFen.Utilities;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ObneTec;
+using AC_MiddleTierPublic;
 
 
 namespace SolriFen.MenuComponents.VectorStarMenus
@@ -290,7 +290,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         protected override void SetMeasureComplete()
         {
             MTEnum.CalPort currentPort = SelectedPort;
-            IDictionary<MTEnum.CalMeasurementType, ObneTec.PostProcessing.Calibration.ICalMeasurementCollection> m2 = MTCalibrator.MeasurementsCompletedTable;
+            IDictionary<MTEnum.CalMeasurementType, AC_MiddleTierPublic.PostProcessing.Calibration.ICalMeasurementCollection> m2 = MTCalibrator.MeasurementsCompletedTable;
             portXPosition1Func.ShowChecked = m2[MTEnum.CalMeasurementType.SLIDELOAD1].Measurement[currentPort].IsDone;
             portXPosition2Func.ShowChecked = m2[MTEnum.CalMeasurementType.SLIDELOAD2].Measurement[currentPort].IsDone;
             portXPosition3Func.ShowChecked = m2[MTEnum.CalMeasurementType.SLIDELOAD3].Measurement[currentPort].IsDone;

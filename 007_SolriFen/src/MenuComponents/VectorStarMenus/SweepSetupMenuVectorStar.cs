@@ -11,7 +11,7 @@ using SolriFen.MenuComponents.VectorStarMenus;
 using SolriFen.Properties;
 using SolriFen.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.VNAInterfaces;

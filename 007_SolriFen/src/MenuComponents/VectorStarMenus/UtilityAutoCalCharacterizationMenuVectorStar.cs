@@ -7,8 +7,8 @@ using System.IO;
 
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.VectorStarDialogs;
-using ObneTec;
-using ObneTec.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 namespace SolriFen.MenuComponents.VectorStarMenus
@@ -18,8 +18,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
     /// </summary>
     public class UtilityAutoCalCharacterizationMenuVectorStar : BaseMenuControl
     {
-        private ObneTec.PostProcessing.IRFCalibrator calibrator;
-        private ObneTec.MTEnum.ACEnum errorMessage;
+        private AC_MiddleTierPublic.PostProcessing.IRFCalibrator calibrator;
+        private AC_MiddleTierPublic.MTEnum.ACEnum errorMessage;
     
         private SubRMenuItem beginCharacterizationFunc;
         private System.Windows.Forms.ToolStripSeparator beginCharacterizationFuncSeparator;
@@ -40,7 +40,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         private ToggleRMenuItem moduleOrientationTO;
         private System.Windows.Forms.ToolStripSeparator moduleOrientationSeparator;
         
-        public ObneTec.PostProcessing.IRFCalibrator MTCalibrator
+        public AC_MiddleTierPublic.PostProcessing.IRFCalibrator MTCalibrator
         {
             get { return calibrator; }
             set { calibrator = value; }
@@ -94,7 +94,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 // when unsubscribing.
                 MTCalibrator.ACParams.useAutoSenseEvent += new EventHandler(ACParams_useAutoSenseEvent);
                 MTCalibrator.ACParams.ACBoxBackwardsEvent += new EventHandler(ACParams_ACBoxBackwardsEvent);
-                MTCalibrator.ACParams.PercentCompleteChangeEvent += new EventHandler<TwoParamEventArgs<ObneTec.MTEnum.ACEnum, int>>(ACParams_PercentCompleteChangeEvent);
+                MTCalibrator.ACParams.PercentCompleteChangeEvent += new EventHandler<TwoParamEventArgs<AC_MiddleTierPublic.MTEnum.ACEnum, int>>(ACParams_PercentCompleteChangeEvent);
             }
             else
             {
@@ -102,7 +102,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 // target and method.
                 MTCalibrator.ACParams.useAutoSenseEvent -= new EventHandler(ACParams_useAutoSenseEvent);
                 MTCalibrator.ACParams.ACBoxBackwardsEvent -= new EventHandler(ACParams_ACBoxBackwardsEvent);
-                MTCalibrator.ACParams.PercentCompleteChangeEvent -= new EventHandler<TwoParamEventArgs<ObneTec.MTEnum.ACEnum, int>>(ACParams_PercentCompleteChangeEvent);
+                MTCalibrator.ACParams.PercentCompleteChangeEvent -= new EventHandler<TwoParamEventArgs<AC_MiddleTierPublic.MTEnum.ACEnum, int>>(ACParams_PercentCompleteChangeEvent);
             }
         }
 
@@ -116,7 +116,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             this.updateAutoSense();
         }
 
-        private void ACParams_PercentCompleteChangeEvent(object sender, TwoParamEventArgs<ObneTec.MTEnum.ACEnum, int> e)
+        private void ACParams_PercentCompleteChangeEvent(object sender, TwoParamEventArgs<AC_MiddleTierPublic.MTEnum.ACEnum, int> e)
         {
             // updateDialogs takes no arguments and reads the code from this field, so the field
             // must be set before it is called.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ObneTec;
+using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.VectorStarMenus
 {

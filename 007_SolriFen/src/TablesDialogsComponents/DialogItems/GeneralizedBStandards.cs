@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Reflection;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using SolriFen.Globals;
 using SolriFen.Events;

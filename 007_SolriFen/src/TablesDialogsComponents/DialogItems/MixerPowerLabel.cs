@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities.Terminator;
 
 namespace SolriFen.TablesDialogsComponents.DialogItems {

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 
 namespace SolriFen.TablesDialogsComponents.DialogItems

@@ -10,7 +10,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 	using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 	using AC_MiddleTierPublic;
 	using AC_MiddleTierPublic.Application;
-	using AC_MiddleTierPublic.MTEnum;
+	using static AC_MiddleTierPublic.MTEnum;
 	using AC_MiddleTierPublic.PostProcessing;
 	using AC_MiddleTierPublic.PostProcessing.Calibration;
 	using AC_MiddleTierPublic.Utilities;

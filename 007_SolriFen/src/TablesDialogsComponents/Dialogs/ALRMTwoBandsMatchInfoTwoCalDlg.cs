@@ -6,7 +6,7 @@ using SolriFen.TablesDialogsComponents.Dialogs;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.MTInternal.Calibration;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using MTCalibration = AC_MiddleTierPublic.MTInternal.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing;

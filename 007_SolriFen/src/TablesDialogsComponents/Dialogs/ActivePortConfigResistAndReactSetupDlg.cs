@@ -8,7 +8,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using SolriFen.Globals;
 using AC_DisplayControl;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -6,7 +6,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.ComponentModel;
 using AC_MiddleTierPublic.PostProcessing.RFCalibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Setup;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -1,5 +1,5 @@
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System;
 using System.Collections.Generic;

@@ -10,7 +10,7 @@ using SolriFen.Utilities;
 using System.Globalization;
 using SolriFen.Events;
 using SolriFen.MenuComponents;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

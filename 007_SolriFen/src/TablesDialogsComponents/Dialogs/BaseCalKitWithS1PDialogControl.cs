@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration;

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.TableDefinitions;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_DisplayControl.FigureControls.TimeDomainFigures.RenderControlTimeDomainComponent.Controls;

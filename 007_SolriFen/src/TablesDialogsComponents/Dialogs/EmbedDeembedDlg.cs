@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 using BrireZo;
 using AC_MiddleTier.PostProcessing;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.SpecialFunctions;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.TestSetConst;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

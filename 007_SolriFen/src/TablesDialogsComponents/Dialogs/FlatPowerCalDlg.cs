@@ -10,7 +10,7 @@ using AC_MiddleTierPublic.Stimulus;
 using AC_MiddleTierPublic.Stimulus.LinearFrequencySweep;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VectorNetwork;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Hardware.CalTypes;
 
 using BrireZo.EventLoggingUIHelpClasses;

@@ -2,7 +2,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 {
     using SolriFen.Events;
     using SolriFen.Properties;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
     using System;
     using System.Collections.Generic;

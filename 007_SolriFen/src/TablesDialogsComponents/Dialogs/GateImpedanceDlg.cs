@@ -10,7 +10,7 @@ using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Traces;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Frequency.Power;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Globals;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.Utilities.Terminator;

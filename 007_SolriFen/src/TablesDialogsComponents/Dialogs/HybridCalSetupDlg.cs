@@ -7,7 +7,7 @@ using System.Data;
 using System.Text;
 using System.Drawing;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

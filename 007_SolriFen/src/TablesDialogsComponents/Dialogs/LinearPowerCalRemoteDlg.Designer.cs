@@ -6,7 +6,7 @@ using SolriFen.GUITerminator;
 using AC_CommonInterfaceLib;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.MTObjFactory;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.BillOfMaterials;

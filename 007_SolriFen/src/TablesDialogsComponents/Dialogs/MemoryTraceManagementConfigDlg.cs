@@ -10,7 +10,7 @@ using SolriFen.GUIDataModel;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using AC_MiddleTierPublic;
 using SolriFen.TablesDialogsComponents;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -1,6 +1,6 @@
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using System.Windows.Forms;
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Events;
 using SolriFen.MenuComponents;
 using SolriFen.TextBoxComponents;

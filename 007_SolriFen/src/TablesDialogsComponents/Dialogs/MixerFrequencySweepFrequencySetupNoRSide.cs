@@ -6,7 +6,7 @@ using System.Xml.XPath;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_CommonObjectsEventsInterfaces;
 using BrireZo;
 using AC_CommonObjectsEventsInterfaces.CommonObjects.MiscellaneousIFS;

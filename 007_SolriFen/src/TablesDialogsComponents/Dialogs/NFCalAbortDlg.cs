@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs {
   /// <summary>

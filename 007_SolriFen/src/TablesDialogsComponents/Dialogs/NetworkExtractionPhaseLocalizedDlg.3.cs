@@ -17,7 +17,7 @@ using DMEasy.Core;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Settings;
 using AC_MiddleTierPublic.FileLocations;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.MiscData;
 using AC_MiddleTierPublic.CreateDir;

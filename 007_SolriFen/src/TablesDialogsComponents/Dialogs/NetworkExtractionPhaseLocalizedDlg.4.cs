@@ -11,7 +11,7 @@ using SolriFen.Utilities;
 using SolriFen.Utilities.UserControl;
 using SolriFen.Utilities.WorkerClass;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Utilities;
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using AC_CommonInterfacesPublic;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs {
   /// <summary>

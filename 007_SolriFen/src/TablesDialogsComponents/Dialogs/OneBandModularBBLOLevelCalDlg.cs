@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using AC_ClockCalibration;
 using AC_InternalSourceCalLibrary;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -4,7 +4,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System.Collections.Generic;
     using System.Windows.Forms;
     using SolriFen.TablesDialogsComponents.Interfaces;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
     using AC_MiddleTierPublic.Utilities;
 

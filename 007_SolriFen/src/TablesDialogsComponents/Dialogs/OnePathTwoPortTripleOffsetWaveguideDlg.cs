@@ -10,7 +10,7 @@ using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Diagnostics;
 using AC_MiddleTierPublic.Measurements;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 
 using SolriFen.TablesDialogsComponents;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Calibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
 

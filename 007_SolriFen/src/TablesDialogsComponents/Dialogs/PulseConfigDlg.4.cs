@@ -6,7 +6,7 @@ using SolriFen.Events;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.Utilities;
 using AC_MiddleTier;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.Exceptions;
 using AC_MiddleTierPublic;

@@ -8,7 +8,7 @@ using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.Events;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CalKitConst = AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;

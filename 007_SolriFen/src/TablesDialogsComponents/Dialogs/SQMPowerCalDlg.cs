@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -2,11 +2,11 @@ using System;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 using SolriFen.TablesDialogsComponents.GeneralResultDisplayTables_Rows;
-using ObneTec;
-using ObneTec.MTEnum;
-using ObneTec.Configuration;
-using ObneTec.PostProcessing.Calibration;
-using ObneTec.Utilities;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Configuration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.Utilities;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.TablesDialogsComponents.Dialogs.Time_Domain;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Drawing;
 
 

@@ -2,7 +2,7 @@ using System;
 using SolriFen.Globals;
 using SolriFen.GUIDataObjects.RecBrowserTreeData.CalData;
 using Rendalor.AST.Definition;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -3,7 +3,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using System.Drawing;
     using System.Windows.Forms;
     using System.Diagnostics;

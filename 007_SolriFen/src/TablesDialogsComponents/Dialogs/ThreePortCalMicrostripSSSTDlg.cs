@@ -3,7 +3,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System.ComponentModel;
     using SolriFen.TablesDialogsComponents;
     using SolriFen.Events;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using System.Windows.Forms;
     using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 

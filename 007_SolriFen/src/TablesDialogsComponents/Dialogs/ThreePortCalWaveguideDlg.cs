@@ -8,7 +8,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System.Diagnostics;
     using SolriFen.TablesDialogsComponents;
     using SolriFen.Events;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
     using CalMethod = AC_MiddleTierPublic.MTEnum.CalMethod;

@@ -4,7 +4,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System.Windows.Forms;
     using SolriFen.TablesDialogsComponents;
     using SolriFen.Events;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
 
     using CalMethod = AC_MiddleTierPublic.MTEnum.CalMethod;
     using CalType = AC_MiddleTierPublic.MTEnum.CalType;

@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Messaging;
 using SolriFen.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

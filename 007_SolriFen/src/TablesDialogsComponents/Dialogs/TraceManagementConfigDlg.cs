@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -5,7 +5,7 @@ using C = SolriFen.Globals;
 using P = SolriFen.Utilities;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Utilities;
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -12,7 +12,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Controls;
 using AC_MiddleTierPublic.Display.SelectedTraceUUT;
 using AC_MiddleTierPublic.Instrument;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration.MicrostripDefinitions;
 using AC_MiddleTierPublic.Utilities;

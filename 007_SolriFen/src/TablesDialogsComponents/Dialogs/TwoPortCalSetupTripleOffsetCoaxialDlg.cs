@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_DisplayControl;

@@ -5,7 +5,7 @@ using SolriFen.Events;
 using SolriFen.TablesDialogsComponents.Tables;
 using AC_MiddleTierPublic.Local_Resources;
 using AC_MiddleTierPublic.Main;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities.Enums;
 using AC_MiddleTierPublic.Utilities;

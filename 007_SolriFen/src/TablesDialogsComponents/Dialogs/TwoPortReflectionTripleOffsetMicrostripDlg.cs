@@ -7,7 +7,7 @@ using SolriFen.Components;
 using AC_MiddleTierPublic.PostProcessing.BaseServices;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.Enums;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

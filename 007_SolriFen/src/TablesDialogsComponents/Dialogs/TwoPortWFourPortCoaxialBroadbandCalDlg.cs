@@ -4,7 +4,7 @@ using System.Drawing;
 
 using System.Windows.Forms;
 using SolriFen.Globals;
-using MiddleTier = ObneTec;
+using MiddleTier = AC_MiddleTierPublic;
 using SolriFen.TablesDialogsComponents.Tables;
 using Switch = SolriFen.SwitchControl;
 

@@ -6,11 +6,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System.Drawing;
     using System.Windows.Forms;
     using SolriFen.Events;
-    using ObneTec;
-    using ObneTec.MTEnum;
-    using ObneTec.PostProcessing.Calibration;
-    using ObneTec.PostProcessing.Calibration.CalKitConst;
-    using ObneTec.Utilities;
+    using AC_MiddleTierPublic;
+    using static AC_MiddleTierPublic.MTEnum;
+    using AC_MiddleTierPublic.PostProcessing.Calibration;
+    using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+    using AC_MiddleTierPublic.Utilities;
 
     /// <summary>
     /// Setup dialog for a main two-port calibration (Cal A) on any two of four ports. An optional

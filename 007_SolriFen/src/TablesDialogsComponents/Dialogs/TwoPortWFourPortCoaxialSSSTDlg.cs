@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.MTPoco;
 using AC_MiddleTierPublic.MTStd;
 using AC_MiddleTierPublic.MTDisCntrl;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.DisplayControl;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.ExtraTablesComponents;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

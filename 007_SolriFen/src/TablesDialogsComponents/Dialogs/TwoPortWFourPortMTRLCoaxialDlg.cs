@@ -7,7 +7,7 @@ using AC_DisplayControl.Control.MeasurementResults;
 using SolriFen.Globals;
 using SolriFen.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

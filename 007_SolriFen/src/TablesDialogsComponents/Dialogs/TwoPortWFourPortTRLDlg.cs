@@ -3,7 +3,7 @@ using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
 using System;

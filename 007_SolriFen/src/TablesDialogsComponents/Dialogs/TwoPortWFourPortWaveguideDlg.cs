@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using SolriFen.TablesDialogsComponents.Data;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;

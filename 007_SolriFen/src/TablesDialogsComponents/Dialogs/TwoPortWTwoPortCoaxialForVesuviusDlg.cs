@@ -12,7 +12,7 @@ using SolriFen.Attributes;
 using SolriFen.Events;
 using AC_MiddleTierPublic.AC_RFC;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
 

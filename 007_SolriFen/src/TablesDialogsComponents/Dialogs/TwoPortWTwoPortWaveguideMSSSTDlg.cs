@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 
 using System.Windows.Forms;
-using MiddleTier = ObneTec;
+using MiddleTier = AC_MiddleTierPublic;
 using Switch = SolriFen.SwitchControl;
 using SolriFen.TablesDialogsComponents.Tables;
 

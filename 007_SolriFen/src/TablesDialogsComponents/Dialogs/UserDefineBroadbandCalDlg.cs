@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 using SolriFen.Events;

@@ -7,7 +7,7 @@ using System.Linq;
 using SolriFen.Events;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Properties;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using ObneFen;
 using SolriFen.Events;
-using ObneTec.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.OutputModule.Components;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using AC_MiddleTierPublic.Utilities;

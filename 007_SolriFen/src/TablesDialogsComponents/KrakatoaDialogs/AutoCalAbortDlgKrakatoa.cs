@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Channel;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.MiddleTierException;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

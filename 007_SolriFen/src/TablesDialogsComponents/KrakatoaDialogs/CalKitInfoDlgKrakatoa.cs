@@ -5,9 +5,9 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
     using SolriFen;
     using SolriFen.TablesDialogsComponents.Dialogs;
     using SolriFen.Events;
-    using VallaLioPublic;
-    using VallaLioPublic.PostProcessing.Calibration;
-    using VallaLioPublic.Utilities;
+    using AC_MiddleTierPublic;
+    using AC_MiddleTierPublic.PostProcessing.Calibration;
+    using AC_MiddleTierPublic.Utilities;
 
     /// <summary>
     /// Cal kit info page. It picks line type, cal method and standard or microstrip kit, opens the

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using System.Drawing;
 using SolriFen.Utils;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.CmdHandler;
 using AC_MiddleTierPublic.VNAException;
 namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs

@@ -23,7 +23,7 @@ using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.Utilities;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.KrakatoaTables
 {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;

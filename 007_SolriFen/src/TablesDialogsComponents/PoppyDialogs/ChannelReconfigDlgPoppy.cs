@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Drawing.Printing;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.TablesDialogsComponents.TablesComponents;
 using SolriFen.Properties;
 using SolriFen.TablesDialogsComponents.Dialogs;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.PublicDialogComponents;
 using AC_MiddleTier.Common;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 

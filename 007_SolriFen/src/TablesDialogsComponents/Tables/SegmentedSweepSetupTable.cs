@@ -14,7 +14,7 @@ using AC_MiddleTierPublic.Sweep;
 using SolriFen.MenuComponents;
 using SolriFen.TextBoxComponents;
 using System.Xml.Schema;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Tables
 {

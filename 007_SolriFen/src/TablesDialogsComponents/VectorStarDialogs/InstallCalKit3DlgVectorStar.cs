@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using MTConAcc = AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId;
 using MTCalMethodType = AC_MiddleTierPublic.MTEnum.CalMethod;

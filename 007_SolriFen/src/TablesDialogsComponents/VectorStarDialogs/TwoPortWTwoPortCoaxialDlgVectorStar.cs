@@ -5,7 +5,7 @@ using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;

@@ -7,7 +7,7 @@ using AC_CommonInterfaces;
 using AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl
 {

@@ -12,7 +12,7 @@ namespace AC_MiddleTier.Impl {
     using AC_MiddleTier.Impl.ActionClass;
     using AC_MiddleTier.Impl.Transmission_Reflection;
     using AC_MiddleTier.Impl.Validation;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTier.Impl.Sweep;
     using AC_MiddleTierPublic.Sweep;
     using AC_MiddleTier.Impl.Harmonic;

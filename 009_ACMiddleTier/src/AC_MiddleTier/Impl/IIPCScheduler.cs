@@ -1,7 +1,7 @@
 using PAL;
 using PAL.PALEnums;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using RalleRa.DspConst;
 
 namespace AC_MiddleTier.Impl

@@ -1,6 +1,6 @@
 using PAL;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using PAL.PALEnums;
 
 namespace AC_MiddleTier.Impl

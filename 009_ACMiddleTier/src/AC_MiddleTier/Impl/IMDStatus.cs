@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl
 {

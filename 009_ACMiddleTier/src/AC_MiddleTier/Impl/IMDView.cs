@@ -4,7 +4,7 @@ using System.Linq;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using System.Runtime.Serialization;
 using AC_MiddleTier.Impl.Validation;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using RalleRa;
 using System.IO;
 using System.Runtime.InteropServices;

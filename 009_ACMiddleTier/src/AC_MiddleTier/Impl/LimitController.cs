@@ -26,7 +26,7 @@ using AC_MiddleTierPublic.VectorMath;
 using AC_MiddleTierPublic.Analysis;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Measurement;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Hardware;
 using AC_MiddleTierPublic.ActionToolInterface;
 

@@ -1,7 +1,7 @@
 using System;
 using AC_CommonInterfacesPublic;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SysCtrlPublic;
 using AgCalInfoPublic;
 using System.Runtime.Serialization;

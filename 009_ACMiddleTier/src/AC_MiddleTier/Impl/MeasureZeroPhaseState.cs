@@ -5,7 +5,7 @@ using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Model;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utility;
 
 namespace AC_MiddleTier.Impl

@@ -7,7 +7,7 @@ namespace AC_MiddleTier.Impl
     using AC_MiddleTier.Impl.PortMixer;
     using AC_MiddleTier.Impl.Sweep;
     using AC_MiddleTierPublic;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.Sweep;
     using AC_MiddleTierPublic.Sweep.LinearPowerSweep;
     using AC_MiddleTierPublic.Sweep.Multipoint;

@@ -5,7 +5,7 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl

@@ -8,7 +8,7 @@ using MHamDriverWrapper;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities.Terminator;
 using AC_CommonInterfaces;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.Driver;
 namespace AC_MiddleTier.Impl
 {

@@ -9,7 +9,7 @@ using RalleRa;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using System.Threading;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTier.Impl

@@ -8,7 +8,7 @@ using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.PostProcessing.SweepMesh;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.DataAcquisition;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.HardwareManager;
 using BridgeArms;
 using AC_MiddleTier.Impl.LogData;

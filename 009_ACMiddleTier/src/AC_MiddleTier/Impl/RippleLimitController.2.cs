@@ -11,7 +11,7 @@ using AC_CommonInterfaces;
 using AC_DspTypes;
 
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 #endregion

@@ -14,7 +14,7 @@ using AC_MiddleTierPublic.PostProcessing.Leveling;
 using AC_MiddleTierPublic.PostProcessing.FixtureSimulator;
 using AC_MiddleTierPublic.PostProcessing.TimeDomain;
 using AC_MiddleTierPublic.TraceCreation;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Ripple;

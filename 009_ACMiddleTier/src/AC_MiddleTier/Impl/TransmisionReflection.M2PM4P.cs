@@ -7,7 +7,7 @@ using AC_CommonInterfaces.DiagnosisCommon;
 using AC_DSPDataStructures;
 using AC_IntCommonInterfaces;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using CenterSpace.NMath.Core;
 using MTEnum = AC_MiddleTierPublic.MTEnum;

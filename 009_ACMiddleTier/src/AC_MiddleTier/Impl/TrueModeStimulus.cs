@@ -10,7 +10,7 @@ using AC_MiddleTier.Impl.PostProcessing.TMS;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.Validation;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Sweep;

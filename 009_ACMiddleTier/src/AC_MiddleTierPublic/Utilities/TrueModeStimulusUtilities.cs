@@ -8,7 +8,7 @@ using CenterSpace.NMath.Analysis;
 using AC_CommonInterfacesPublic;
 using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.DisplayObjects;

@@ -3,7 +3,7 @@ using System.Text;
 using System.Security.Cryptography;
 using VallaLio.Impl;
 
-namespace ObneTec.Utilities
+namespace AC_MiddleTierPublic.Utilities
 {
     public class CHashAlgorithmImpl : CHashUtility
     {

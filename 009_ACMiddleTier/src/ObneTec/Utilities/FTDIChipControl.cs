@@ -4,7 +4,7 @@ using System.Threading;
 using FTD2XX_NET;
 using VallaLio.Impl;
 
-namespace ObneTec.Utilities {
+namespace AC_MiddleTierPublic.Utilities {
     /// <summary>
     /// Drives the two USB-serial bridge chips used as writer and reader. Each instance owns one
     /// device handle and opens it lazily on the first bus write or read.

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using FTD2XX_NET;
 
-namespace ObneTec.Utilities
+namespace AC_MiddleTierPublic.Utilities
 {
     /// <summary>
     /// Singleton wrapper around one FTDI handle that opens one of two USB chips on demand. Which

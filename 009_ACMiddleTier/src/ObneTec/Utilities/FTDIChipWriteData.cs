@@ -1,6 +1,6 @@
 using System;
 
-namespace ObneTec.Utilities
+namespace AC_MiddleTierPublic.Utilities
 {
     /// <summary>
     /// Builds the single control byte. Bits 0-2 hold the port or index code, bits 3-5 the fan code

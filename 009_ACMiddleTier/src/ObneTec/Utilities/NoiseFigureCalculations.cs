@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using CenterSpace.NMath.Core;
 
-namespace ObneTec.Utilities
+namespace AC_MiddleTierPublic.Utilities
 {
     public static class NoiseFigureCalculations
     {
@@ -129,7 +129,7 @@ namespace ObneTec.Utilities
             return nf;
         }
 
-        public static double EffectiveBandwidth(ObneTec.MTEnum.IFBWEnum bandwidth)
+        public static double EffectiveBandwidth(AC_MiddleTierPublic.MTEnum.IFBWEnum bandwidth)
         {
             double eff_bw = 1.0;
 
@@ -207,7 +207,7 @@ namespace ObneTec.Utilities
         /// divided by 300, but never wider than the user's choice. Example: 0.9 MHz gives 0.003, an
         /// exact match to 500 Hz; a 300 Hz user choice (0.001) is kept.
         /// </summary>
-        public static MTEnum.IFBWEnum EnhancedBandwidth(double frequency, ObneTec.MTEnum.IFBWEnum userBandwidth)
+        public static MTEnum.IFBWEnum EnhancedBandwidth(double frequency, AC_MiddleTierPublic.MTEnum.IFBWEnum userBandwidth)
         {
             MTEnum.IFBWEnum enhancedBandwidth = userBandwidth;
             double selected_bw = 1000000.0;

@@ -6,9 +6,9 @@ using System.Runtime.Serialization;
 using CenterSpace.NMath.Core;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.PostProcessing.Calibration;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.VNAException;
 
 
 namespace VallaLio.Impl
@@ -25,7 +25,7 @@ namespace VallaLio.Impl
         /// Occurs when rcvr cal offset is turned on/off.
         /// </summary>
         [NonSerialized]
-        private EventHandler<TwoParamEventArgs<bool, VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>> rcvrOffsetChangeEvent;
+        private EventHandler<TwoParamEventArgs<bool, AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>> rcvrOffsetChangeEvent;
 
         /// <summary>
         /// Occurs when is network deembed is turned on/off.
@@ -40,11 +40,11 @@ namespace VallaLio.Impl
         /// <summary>
         /// Occurs when receiver channel is changed.
         /// </summary>
-        private EventHandler<OneParamEventArg<VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>> receiverChannelEvent;
+        private EventHandler<OneParamEventArg<AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>> receiverChannelEvent;
 
-        private VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum receiverChannel = VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2;
+        private AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum receiverChannel = AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2;
 
-        private IDictionary<VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum, VallaLioPublic.INFRcvrCalOffset> rcvrCalOffsets;
+        private IDictionary<AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum, AC_MiddleTierPublic.INFRcvrCalOffset> rcvrCalOffsets;
 
         /// <summary>
         /// Channel components this instance belongs to.
@@ -79,7 +79,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// Occurs when is rcvr offset on is set using VNA app.
         /// </summary>
-        public event EventHandler<TwoParamEventArgs<bool, VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>> IsRcvrCalOffsetOnChangeEvent
+        public event EventHandler<TwoParamEventArgs<bool, AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>> IsRcvrCalOffsetOnChangeEvent
         {
             add
             {
@@ -129,7 +129,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// Instantiates a new instance of an AbstractNoiseFigureDeviceChar class.
         /// </summary>
-        public AbstractNoiseFigureDeviceChar(IDictionary<VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum, VallaLioPublic.INFRcvrCalOffset> rcvrCalOffsets)
+        public AbstractNoiseFigureDeviceChar(IDictionary<AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum, AC_MiddleTierPublic.INFRcvrCalOffset> rcvrCalOffsets)
         {
             // Losses are linear milliwatt ratios, so 1.0 means no loss.
             lossBeforeDut_mW = 1.0;
@@ -230,7 +230,7 @@ namespace VallaLio.Impl
                             IsRcvrCalOffsetOn = (bool)tempEntry.Value;
                             break;
                         case "ReceiverChannel":
-                            ReceiverChannel = (VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum)(tempEntry.Value);
+                            ReceiverChannel = (AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum)(tempEntry.Value);
                             break;
                         default:
                             break;
@@ -424,7 +424,7 @@ namespace VallaLio.Impl
             {
                 // Unlike RcvrOffsetB2, this does not check for a null dictionary. It expects a
                 // VNAB1 entry to exist, otherwise the dictionary lookup throws.
-                return (NFRcvrCalOffset)rcvrCalOffsets[VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB1];
+                return (NFRcvrCalOffset)rcvrCalOffsets[AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB1];
             }
         }
 
@@ -434,7 +434,7 @@ namespace VallaLio.Impl
             {
                 // Returns null when no offset dictionary was supplied. Callers that compare
                 // against null rely on this.
-                return rcvrCalOffsets == null ? null : (NFRcvrCalOffset)rcvrCalOffsets[VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2];
+                return rcvrCalOffsets == null ? null : (NFRcvrCalOffset)rcvrCalOffsets[AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2];
             }
         }
         #region Protected Function
@@ -446,7 +446,7 @@ namespace VallaLio.Impl
         protected bool CheckIfCurrentAppIsNoiseFigure()
         {
             if (ChannelComponents != null && SystemControl.Instance.Configuration.OptionsAvailable.NoiseFigureOptions && 
-                SystemControl.Instance.ChannelCollection[ChannelComponents.ChanNum].ApplicationMeasurementType == VallaLioPublic.MTEnum.ApplicationMeasurementEnum.NoiseFigure)
+                SystemControl.Instance.ChannelCollection[ChannelComponents.ChanNum].ApplicationMeasurementType == AC_MiddleTierPublic.MTEnum.ApplicationMeasurementEnum.NoiseFigure)
             {                
                 return true;
             }
@@ -591,7 +591,7 @@ namespace VallaLio.Impl
                 {
                     // Setting Normal on displayed S-parameter traces forces them to redraw with
                     // the new data.
-                    tr.ViewTraceMode = VallaLioPublic.MTEnum.ViewTraceEnum.Normal;  // Toggle 2D trace
+                    tr.ViewTraceMode = AC_MiddleTierPublic.MTEnum.ViewTraceEnum.Normal;  // Toggle 2D trace
                 }
             }
         }
@@ -604,7 +604,7 @@ namespace VallaLio.Impl
         #region IAbstractNoiseFigureDeviceChar Members
 
 
-        public abstract void SaveLoadedNWExtractionsNpFiles(VallaLioPublic.MTEnum.EmbedType embedType);
+        public abstract void SaveLoadedNWExtractionsNpFiles(AC_MiddleTierPublic.MTEnum.EmbedType embedType);
 
         #endregion
 
@@ -646,7 +646,7 @@ namespace VallaLio.Impl
         #endregion
 
 
-        public virtual double LookupAvailableGain(int sweepIndex, VallaLioPublic.MTEnum.NoiseFigureResponseConfigurationEnum respCfg)
+        public virtual double LookupAvailableGain(int sweepIndex, AC_MiddleTierPublic.MTEnum.NoiseFigureResponseConfigurationEnum respCfg)
         {
             double gain = 1;
             bool usingInterpolatedGainDataList = true;
@@ -695,7 +695,7 @@ namespace VallaLio.Impl
             return gain;
         }
 
-        public virtual double LookupInsertionGain(int sweepIndex, VallaLioPublic.MTEnum.NoiseFigureResponseConfigurationEnum respCfg)
+        public virtual double LookupInsertionGain(int sweepIndex, AC_MiddleTierPublic.MTEnum.NoiseFigureResponseConfigurationEnum respCfg)
         {
             double gain = 1;
             bool usingInterpolatedGainDataList = true;
@@ -742,7 +742,7 @@ namespace VallaLio.Impl
             return gain;
         }
 
-        public virtual FloatComplex LookupSParameter(int sweepIndex, VallaLioPublic.MTEnum.SparamSXPEnum sParam)
+        public virtual FloatComplex LookupSParameter(int sweepIndex, AC_MiddleTierPublic.MTEnum.SparamSXPEnum sParam)
         {
             FloatComplex s_paramValue = new FloatComplex(1, 0);
 
@@ -767,7 +767,7 @@ namespace VallaLio.Impl
         /// <param name="sweepIndex">Index for accessing array of values / Sweep Index.</param>
         /// <param name="sParam">S parameter to be found.</param>
         /// <returns>Value of S parameter at given index.</returns>
-        public FloatComplex GetSParameter(int sweepIndex, VallaLioPublic.MTEnum.SparamSXPEnum sParam)
+        public FloatComplex GetSParameter(int sweepIndex, AC_MiddleTierPublic.MTEnum.SparamSXPEnum sParam)
         {
             FloatComplex s_paramValue = new FloatComplex(1, 0);
 
@@ -782,10 +782,10 @@ namespace VallaLio.Impl
 
                 switch (sParam)
                 {
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S11:
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S22:
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S33:
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S44:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S11:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S22:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S33:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S44:
                         s_paramValue = new FloatComplex(0.0001f, 0);
                         break;
                     default:
@@ -812,52 +812,52 @@ namespace VallaLio.Impl
                 // precision. An unlisted parameter yields 1.
                 switch (sParam)
                 {
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S11:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S11:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s11.Real, InterpolatedSParameterList[index].s11.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S12:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S12:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s12.Real, InterpolatedSParameterList[index].s12.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S21:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S21:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s21.Real, InterpolatedSParameterList[index].s21.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S22:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S22:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s22.Real, InterpolatedSParameterList[index].s22.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S13:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S13:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s13.Real, InterpolatedSParameterList[index].s13.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S14:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S14:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s14.Real, InterpolatedSParameterList[index].s14.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S23:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S23:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s23.Real, InterpolatedSParameterList[index].s23.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S24:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S24:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s24.Real, InterpolatedSParameterList[index].s24.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S31:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S31:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s31.Real, InterpolatedSParameterList[index].s31.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S32:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S32:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s32.Real, InterpolatedSParameterList[index].s32.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S33:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S33:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s33.Real, InterpolatedSParameterList[index].s33.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S34:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S34:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s34.Real, InterpolatedSParameterList[index].s34.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S41:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S41:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s41.Real, InterpolatedSParameterList[index].s41.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S42:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S42:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s42.Real, InterpolatedSParameterList[index].s42.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S43:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S43:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s43.Real, InterpolatedSParameterList[index].s43.Imag);
                         break;
-                    case VallaLioPublic.MTEnum.SparamSXPEnum.S44:
+                    case AC_MiddleTierPublic.MTEnum.SparamSXPEnum.S44:
                         s_paramValue = new FloatComplex(InterpolatedSParameterList[index].s44.Real, InterpolatedSParameterList[index].s44.Imag);
                         break;
                     default:
@@ -914,7 +914,7 @@ namespace VallaLio.Impl
                 {
                     if (rcvrOffsetChangeEvent != null)
                     {
-                        rcvrOffsetChangeEvent(this, new TwoParamEventArgs<bool, VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>(isRcvrCalOffsetOn, VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2));
+                        rcvrOffsetChangeEvent(this, new TwoParamEventArgs<bool, AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>(isRcvrCalOffsetOn, AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2));
                     }
                 }
             }
@@ -942,10 +942,10 @@ namespace VallaLio.Impl
                 }
                 finally
                 {
-                    NotifyDSPAboutTheChange(VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2);
+                    NotifyDSPAboutTheChange(AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2);
                     if (rcvrOffsetChangeEvent != null)
                     {
-                        rcvrOffsetChangeEvent(this, new TwoParamEventArgs<bool, VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>(RcvrOffsetB2.IsRcvrCalOffsetOn, VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2));
+                        rcvrOffsetChangeEvent(this, new TwoParamEventArgs<bool, AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>(RcvrOffsetB2.IsRcvrCalOffsetOn, AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2));
                     }
                 }
             }
@@ -982,10 +982,10 @@ namespace VallaLio.Impl
                 }
                 finally
                 {
-                    NotifyDSPAboutTheChange(VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB1);
+                    NotifyDSPAboutTheChange(AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB1);
                     if (rcvrOffsetChangeEvent != null)
                     {
-                        rcvrOffsetChangeEvent(this, new TwoParamEventArgs<bool, VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>(RcvrOffsetB1.IsRcvrCalOffsetOn, VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB1));
+                        rcvrOffsetChangeEvent(this, new TwoParamEventArgs<bool, AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>(RcvrOffsetB1.IsRcvrCalOffsetOn, AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB1));
                     }
                 }
             }
@@ -994,7 +994,7 @@ namespace VallaLio.Impl
         {
             LoadRcvrCalOffsetData(filename, MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2);
         }
-        public void LoadRcvrCalOffsetData(string filename, VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan)
+        public void LoadRcvrCalOffsetData(string filename, AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan)
         {
 
             int numSweepPoints = 1;
@@ -1008,10 +1008,10 @@ namespace VallaLio.Impl
         /// Sets the per-channel "send coefficients" flag before raising the action bit.
         /// SettingChanges then dispatches with the channel flag already in place.
         /// </summary>
-        void NotifyDSPAboutTheChange(VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan)
+        void NotifyDSPAboutTheChange(AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan)
         {
             // set the Noise Figure Corrections flag to indicate to Middletier that it's time to send Noise Figure calibration coefficients to DSP.
-            if (rcvrChan == VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB1)
+            if (rcvrChan == AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB1)
                 ChannelComponents.NoiseFigureCollection.NeedToSendDSPRcvrCalVNAB1CalCoef = true;
             else 
                 ChannelComponents.NoiseFigureCollection.NeedToSendDSPRcvrCalVNAB2CalCoef = true;
@@ -1024,7 +1024,7 @@ namespace VallaLio.Impl
             ActionClass.SettingChanges();
         }
 
-        private void LoadRcvrCalOffsetData(string filename, int numSweepPoints, ref List<double> sweepFrequencyList, VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan)
+        private void LoadRcvrCalOffsetData(string filename, int numSweepPoints, ref List<double> sweepFrequencyList, AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan)
         {
             // The helper chooses the B1 or B2 offset store from rcvrChan. Loading replaces that
             // channel's data and turns the offset on only if the file produced points.
@@ -1047,7 +1047,7 @@ namespace VallaLio.Impl
             NotifyDSPAboutTheChange(rcvrChan);
         }
 
-        public void ReinterpolateUserRcvrCalOffsetList(VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan)
+        public void ReinterpolateUserRcvrCalOffsetList(AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan)
         {
             NFRcvrOffsetHelper offsetHelper = new NFRcvrOffsetHelper(rcvrChan, this);
             NoiseFigureRcvrCalOffset userRcvrCalOffsetData = offsetHelper.UserRcvrCalOffsetData;
@@ -1180,7 +1180,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public double LookupRcvrCalOffset(int sweepIndex, VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan)
+        public double LookupRcvrCalOffset(int sweepIndex, AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan)
         {
             // A return of 1 is the neutral offset. It is used whenever the offset is off or has
             // not been interpolated.
@@ -1224,7 +1224,7 @@ namespace VallaLio.Impl
 
         #region Internal Properties
 
-        public IDictionary<VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum, VallaLioPublic.INFRcvrCalOffset> RcvrCalOffsets
+        public IDictionary<AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum, AC_MiddleTierPublic.INFRcvrCalOffset> RcvrCalOffsets
         {
             get
             {
@@ -1241,7 +1241,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// Occurs when Receiver is changed.
         /// </summary>        
-        public event EventHandler<OneParamEventArg<VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>> ReceiverChannelEvent
+        public event EventHandler<OneParamEventArg<AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>> ReceiverChannelEvent
         {
             add
             {
@@ -1253,14 +1253,14 @@ namespace VallaLio.Impl
             }
         }
 
-		public VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum ReceiverChannel
+		public AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum ReceiverChannel
         {
             get
             {
                 // With the NoiseFigure_041 option the getter always reports VNAB2, whatever is
                 // stored. The setter still records the stored channel.
                 if (SystemControl.Instance.Configuration.OptionsAvailable.NoiseFigure_041)
-                    return VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2;
+                    return AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum.VNAB2;
                 return receiverChannel;
             }
             set
@@ -1273,7 +1273,7 @@ namespace VallaLio.Impl
 
                     if (receiverChannelEvent != null)
                     {
-                        receiverChannelEvent(this, new OneParamEventArg<VallaLioPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>(receiverChannel));
+                        receiverChannelEvent(this, new OneParamEventArg<AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum>(receiverChannel));
                     }              
 
                     if (ActionClass != null)

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using VallaLio.Impl.Utilities;
 using VallaLio.Impl.Data;
 using System.Runtime.Serialization;

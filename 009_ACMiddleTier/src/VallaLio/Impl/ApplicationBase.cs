@@ -4,15 +4,15 @@ namespace VallaLio.Impl
 	using System.Collections.Generic;
 	using System.Runtime.Serialization;
 
-	using VallaLioPublic;
+	using AC_MiddleTierPublic;
 	using VallaLio.Impl.Sweep;
 	using VallaLio.Impl.Axis;
 	using VallaLio.Impl.ActionClass;
 	using VallaLio.Impl.Validation;
 	using VallaLio.Impl.PostProcessing;
-	using VallaLioPublic.VNAException;
-	using VallaLioPublic.Sweep;
-	using VallaLioPublic.PostProcessing;
+	using AC_MiddleTierPublic.VNAException;
+	using AC_MiddleTierPublic.Sweep;
+	using AC_MiddleTierPublic.PostProcessing;
 	using RalleRa;
 
 	/// <summary>

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using VallaLio.Impl;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using CenterSpace.NMath.Core;
 using System.Xml.Serialization;
 

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.MTDataObjects;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.MTDataObjects;
 using VallaLio.Impl.ActionClass;
 
 namespace VallaLio.Impl

@@ -1,5 +1,5 @@
 using System;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using System.Collections.Generic;
 
 namespace VallaLio.Impl

@@ -1,11 +1,11 @@
 using System;
 
 using VallaLio.Impl.Validation;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic;
-using VallaLioPublic.VNAException;
-using MTEnum = VallaLioPublic.MTEnum;
-using VNAException = VallaLioPublic.VNAException;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.VNAException;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 using System.Collections.Generic;
 using System.Collections;
@@ -22,7 +22,7 @@ namespace VallaLio.Impl
 	{
 
 		#region "Data Member"
-		private List<VallaLioPublic.IChannel> channelList;
+		private List<AC_MiddleTierPublic.IChannel> channelList;
 		private MTEnum.ChannelEnum activeChannelNumber;
 		private MTEnum.ChannelSubChannelLayoutEnum channelLayout = MTEnum.ChannelSubChannelLayoutEnum.Undefined;
 		private SystemRangeValidator<MTEnum.ChannelSubChannelLayoutEnum> channelLayoutValidator;
@@ -102,7 +102,7 @@ namespace VallaLio.Impl
 		internal ChannelCollection (int numberOfChannel, ISystemControl sysCtrl) : base (sysCtrl)
 		{
 			// Create a list of channels in our collection and initialize.
-			ChannelList = new List<VallaLioPublic.IChannel>();
+			ChannelList = new List<AC_MiddleTierPublic.IChannel>();
 			for (int i = 0; i < numberOfChannel; i++)
 			{
 				ChannelList.Add(new Channel(this, sysCtrl));
@@ -115,8 +115,8 @@ namespace VallaLio.Impl
 			// Each channel is cloned into a new list so the copy does not share Channel objects
 			// with the original. The validators and event fields are still shared through
 			// MemberwiseClone.
-			cc.ChannelList = new List<VallaLioPublic.IChannel>();
-			foreach (VallaLioPublic.IChannel chnl in ChannelList)
+			cc.ChannelList = new List<AC_MiddleTierPublic.IChannel>();
+			foreach (AC_MiddleTierPublic.IChannel chnl in ChannelList)
 			{
 				cc.ChannelList.Add((Channel)((Channel)chnl).Clone());
 			}
@@ -194,7 +194,7 @@ namespace VallaLio.Impl
 		/// <summary>
 		/// private to public Interface: provide access to the collection of channel objects in our collection. 
 		/// </summary>
-		public List<VallaLioPublic.IChannel> ChannelList
+		public List<AC_MiddleTierPublic.IChannel> ChannelList
 		{
 			get { return channelList;}
 			set { channelList = value; }

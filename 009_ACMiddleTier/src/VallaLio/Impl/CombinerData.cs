@@ -1,5 +1,5 @@
 using Array = System.Array;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl.IOStructures;
 using CenterSpace.NMath.Core;
 using System;

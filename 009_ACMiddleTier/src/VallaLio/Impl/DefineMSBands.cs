@@ -1,33 +1,33 @@
 using System;
 using System.Collections.Generic;
-using MTEnum = VallaLioPublic.MTEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 namespace VallaLio.Impl
 {
     /// <summary>
     /// Per-channel list of multiple-source bands, along with the external module control mode and
     /// leveling usage.
     /// </summary>
-    class DefineMSBands : VallaLioPublic.IDefineMSBands
+    class DefineMSBands : AC_MiddleTierPublic.IDefineMSBands
     {
-        private VallaLioPublic.MTEnum.ChannelEnum chanNum;
+        private AC_MiddleTierPublic.MTEnum.ChannelEnum chanNum;
         #region public members
         [field: NonSerialized]
-        public event System.EventHandler<VallaLioPublic.ThreeParamEventArgs<bool>> EditModeChangedEvent;
+        public event System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<bool>> EditModeChangedEvent;
         #endregion
         #region Private
-        private System.Collections.Generic.List<VallaLioPublic.IMultipleSrcBand> bands = new System.Collections.Generic.List<VallaLioPublic.IMultipleSrcBand>();
+        private System.Collections.Generic.List<AC_MiddleTierPublic.IMultipleSrcBand> bands = new System.Collections.Generic.List<AC_MiddleTierPublic.IMultipleSrcBand>();
 
         private bool isInEditMode = false;
         private MTEnum.ExtModuleCtrlType extModuleCtrlType = MTEnum.ExtModuleCtrlType.NotExternalModuleCtrlled;
         private MTEnum.ExtModuleCtrlRFVNALevelingUsageMode extModRFVNALevelingUsage;
         private MTEnum.ExtModuleCtrlRFVNALevelingUsageMode currExtModRFVNALevelingUsage;
         #endregion
-        public DefineMSBands(VallaLioPublic.MTEnum.ChannelEnum chanNum)
+        public DefineMSBands(AC_MiddleTierPublic.MTEnum.ChannelEnum chanNum)
         {
             this.chanNum = chanNum;
         }
 
-        private VallaLioPublic.IExternalSrcChanConfigCollection ChanExtSrc  
+        private AC_MiddleTierPublic.IExternalSrcChanConfigCollection ChanExtSrc  
         {
             get
             {
@@ -39,7 +39,7 @@ namespace VallaLio.Impl
         /// Reading this property can change it: the General mode falls back to
         /// NotExternalModuleCtrlled if either external source 1 or 2 is inactive.
         /// </summary>
-        public VallaLioPublic.MTEnum.ExtModuleCtrlType ExtModuleCtrlType
+        public AC_MiddleTierPublic.MTEnum.ExtModuleCtrlType ExtModuleCtrlType
         {
             get
             {
@@ -61,7 +61,7 @@ namespace VallaLio.Impl
                     if (value == MTEnum.ExtModuleCtrlType.GeneralExternalModuleCtrlled ||
                         value == MTEnum.ExtModuleCtrlType.Vdi_Ni_mmW_rxrm)
                     {
-                        throw new VallaLioPublic.VNAException.VNAArgumentException(VallaLioPublic.VNAException.ExceptionEnum.IllegalArgument, "mmWave [3738] and mmWave [3739] are not valid External Module types in IMDView™", "Not allowed");
+                        throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(AC_MiddleTierPublic.VNAException.ExceptionEnum.IllegalArgument, "mmWave [3738] and mmWave [3739] are not valid External Module types in IMDView™", "Not allowed");
                     }
                 }
                 extModuleCtrlType = value;
@@ -79,13 +79,13 @@ namespace VallaLio.Impl
         /// The setter replaces the list reference, and it may be set to null. NumBands and the
         /// indexer would then throw.
         /// </summary>
-        public System.Collections.Generic.List<VallaLioPublic.IMultipleSrcBand> MSBands
+        public System.Collections.Generic.List<AC_MiddleTierPublic.IMultipleSrcBand> MSBands
         {
             get { return bands; }
             set { bands = value; }
         }
 
-        public VallaLioPublic.IMultipleSrcBand this[int key]
+        public AC_MiddleTierPublic.IMultipleSrcBand this[int key]
         {
             get
             {
@@ -97,7 +97,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public System.Collections.Generic.IEnumerator<VallaLioPublic.IMultipleSrcBand> GetEnumerator()
+        public System.Collections.Generic.IEnumerator<AC_MiddleTierPublic.IMultipleSrcBand> GetEnumerator()
         {
             return MSBands.GetEnumerator();
         }
@@ -110,11 +110,11 @@ namespace VallaLio.Impl
         /// <summary>
         /// Always leaves exactly one band, which wraps bnd in a new MultipleSrcBand.
         /// </summary>
-        internal void CreateInitialBand(VallaLioPublic.IMultipleSrcBand bnd)
+        internal void CreateInitialBand(AC_MiddleTierPublic.IMultipleSrcBand bnd)
         {
             if (null == MSBands)
             {
-                MSBands = new System.Collections.Generic.List<VallaLioPublic.IMultipleSrcBand>();
+                MSBands = new System.Collections.Generic.List<AC_MiddleTierPublic.IMultipleSrcBand>();
             }
             else
             {
@@ -137,7 +137,7 @@ namespace VallaLio.Impl
         /// The band is added only if wrapping it in MultipleSrcBand succeeds. If the constructor
         /// throws, the list is unchanged and the exception propagates.
         /// </summary>
-        public void AddBand(VallaLioPublic.IMultipleSrcBand band)
+        public void AddBand(AC_MiddleTierPublic.IMultipleSrcBand band)
         {
             bool isCreationSucess = true;
             int countBeforeAdding = NumBands;
@@ -148,7 +148,7 @@ namespace VallaLio.Impl
                 msb = new MultipleSrcBand(band);
                 
             }
-            catch (VallaLioPublic.VNAException.VNAArgumentException vaeX)
+            catch (AC_MiddleTierPublic.VNAException.VNAArgumentException vaeX)
             {
                 isCreationSucess = false;
                 throw vaeX;
@@ -184,7 +184,7 @@ namespace VallaLio.Impl
                     isInEditMode = value;
                     if (EditModeChangedEvent != null)
                     {
-                        EditModeChangedEvent(this, new VallaLioPublic.ThreeParamEventArgs<bool>(isInEditMode));
+                        EditModeChangedEvent(this, new AC_MiddleTierPublic.ThreeParamEventArgs<bool>(isInEditMode));
                     }
                 }
             }
@@ -203,7 +203,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public VallaLioPublic.MTEnum.ExtModuleCtrlRFVNALevelingUsageMode CurrExtModRFVNALevelingUsage
+        public AC_MiddleTierPublic.MTEnum.ExtModuleCtrlRFVNALevelingUsageMode CurrExtModRFVNALevelingUsage
         {
             get { return currExtModRFVNALevelingUsage; }
             internal set { currExtModRFVNALevelingUsage = value; }

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {
@@ -12,7 +12,7 @@ namespace VallaLio.Impl
     {
         #region IDigitalOutputBits Members
 
-        public VallaLioPublic.MTEnum.DigitalOutputBitStateEnum L_Fsx
+        public AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum L_Fsx
         {
             get
             {
@@ -24,7 +24,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public VallaLioPublic.MTEnum.DigitalOutputBitStateEnum L_Fsy
+        public AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum L_Fsy
         {
             get
             {
@@ -36,7 +36,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public VallaLioPublic.MTEnum.DigitalOutputBitStateEnum L_Mm
+        public AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum L_Mm
         {
             get
             {
@@ -48,7 +48,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public VallaLioPublic.MTEnum.DigitalOutputBitStateEnum L_Modular
+        public AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum L_Modular
         {
             get
             {
@@ -60,7 +60,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public VallaLioPublic.MTEnum.DigitalOutputBitStateEnum L_IFAlc
+        public AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum L_IFAlc
         {
             get
             {
@@ -89,19 +89,19 @@ namespace VallaLio.Impl
                     switch (serEntry.Name)
                     {
                         case "FSX":
-                            this.fsx = (VallaLioPublic.MTEnum.DigitalOutputBitStateEnum)serEntry.Value;
+                            this.fsx = (AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum)serEntry.Value;
                             break;
                         case "FSY":
-                            this.fsy = (VallaLioPublic.MTEnum.DigitalOutputBitStateEnum)serEntry.Value;
+                            this.fsy = (AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum)serEntry.Value;
                             break;
                         case "IFALC":
-                            this.ifAlc = (VallaLioPublic.MTEnum.DigitalOutputBitStateEnum)serEntry.Value;
+                            this.ifAlc = (AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum)serEntry.Value;
                             break;
                         case "MM":
-                            this.mm = (VallaLioPublic.MTEnum.DigitalOutputBitStateEnum)serEntry.Value;
+                            this.mm = (AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum)serEntry.Value;
                             break;
                         case "Modular":
-                            this.modular = (VallaLioPublic.MTEnum.DigitalOutputBitStateEnum)serEntry.Value;
+                            this.modular = (AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum)serEntry.Value;
                             break;
                         default:
                             break;
@@ -173,17 +173,17 @@ namespace VallaLio.Impl
 
         private void ResetDigitalOutputBits()
         {
-            this.fsx = VallaLioPublic.MTEnum.DigitalOutputBitStateEnum.LOW;
-            this.fsy = VallaLioPublic.MTEnum.DigitalOutputBitStateEnum.LOW;
-            this.mm = VallaLioPublic.MTEnum.DigitalOutputBitStateEnum.LOW;
-            this.modular = VallaLioPublic.MTEnum.DigitalOutputBitStateEnum.LOW;
-            this.ifAlc = VallaLioPublic.MTEnum.DigitalOutputBitStateEnum.LOW;
+            this.fsx = AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum.LOW;
+            this.fsy = AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum.LOW;
+            this.mm = AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum.LOW;
+            this.modular = AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum.LOW;
+            this.ifAlc = AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum.LOW;
         }
 
-        private VallaLioPublic.MTEnum.DigitalOutputBitStateEnum fsx;
-        private VallaLioPublic.MTEnum.DigitalOutputBitStateEnum fsy;
-        private VallaLioPublic.MTEnum.DigitalOutputBitStateEnum mm;
-        private VallaLioPublic.MTEnum.DigitalOutputBitStateEnum modular;
-        private VallaLioPublic.MTEnum.DigitalOutputBitStateEnum ifAlc;
+        private AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum fsx;
+        private AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum fsy;
+        private AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum mm;
+        private AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum modular;
+        private AC_MiddleTierPublic.MTEnum.DigitalOutputBitStateEnum ifAlc;
     }
 }

@@ -6,9 +6,9 @@ using System.Runtime.Serialization;
 using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 using System.Xml.Serialization;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl;
-using VallaLioPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl
 {
@@ -17,7 +17,7 @@ namespace VallaLio.Impl
     /// by name, so the entry names have to stay stable.
     /// </summary>
     [Serializable()]
-    internal class DigitizerAppCalSetup : VallaLioPublic.IDigitizerAppCalSetup, ISerializable
+    internal class DigitizerAppCalSetup : AC_MiddleTierPublic.IDigitizerAppCalSetup, ISerializable
     {
         #region Data
 

@@ -4,18 +4,18 @@ namespace VallaLio.Impl
 {
     // This class represents the sub equation for the equation that will be displayed
     // in Entry Editor
-    internal class EquationEditorSubEquation : VallaLioPublic.IEquationEditorSubEquation
+    internal class EquationEditorSubEquation : AC_MiddleTierPublic.IEquationEditorSubEquation
     {
         private string eqOperation;
-        private List<VallaLioPublic.IOperand> eqOperands;
-        private VallaLioPublic.MTEnum.EquationOperationType operationType;
+        private List<AC_MiddleTierPublic.IOperand> eqOperands;
+        private AC_MiddleTierPublic.MTEnum.EquationOperationType operationType;
 
         public EquationEditorSubEquation()
         {
             // Operation stays null for a sub-equation that holds only a single operand.
             eqOperation = null;
-            eqOperands = new List<VallaLioPublic.IOperand>();
-            operationType = VallaLioPublic.MTEnum.EquationOperationType.NONE;
+            eqOperands = new List<AC_MiddleTierPublic.IOperand>();
+            operationType = AC_MiddleTierPublic.MTEnum.EquationOperationType.NONE;
         }
         public string Operation
         {
@@ -29,7 +29,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public List<VallaLioPublic.IOperand> Operands
+        public List<AC_MiddleTierPublic.IOperand> Operands
         {
             internal set
             {
@@ -41,7 +41,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public VallaLioPublic.MTEnum.EquationOperationType OperationType
+        public AC_MiddleTierPublic.MTEnum.EquationOperationType OperationType
         {
             internal set
             {

@@ -30,7 +30,7 @@ namespace VallaLio.Impl
             commaPosition  = new List<int>();
         }
         // Pupulates the entire equation
-        public bool PopulateEquation(ref int currentPos, ref Queue eqnQueue, ref string errMsg, VallaLioPublic.MTEnum.ChannelEnum currentChannelNumber)
+        public bool PopulateEquation(ref int currentPos, ref Queue eqnQueue, ref string errMsg, AC_MiddleTierPublic.MTEnum.ChannelEnum currentChannelNumber)
         {
             // while loop for all items of equation not equal to Postion count
             while (currentPos < equationItems.Count)
@@ -133,13 +133,13 @@ namespace VallaLio.Impl
                         // This checks that the memory slot exists before any sub-equation is
                         // generated. Memory numbers are 1-based in the text and 0-based in the
                         // collection, so "mem2" maps to index 1.
-                        if (EquationEditorHelperFunctions.GetOperandType(item) == VallaLioPublic.MTEnum.EquationOperandType.MEMORY_TRACE && item.Contains("mem"))
+                        if (EquationEditorHelperFunctions.GetOperandType(item) == AC_MiddleTierPublic.MTEnum.EquationOperandType.MEMORY_TRACE && item.Contains("mem"))
                         {
                             string itemMem = item;
-                            VallaLioPublic.MTEnum.ChannelEnum itemMemChnl = EquationEditorHelperFunctions.GetChannelNum(ref itemMem, currentChannelNumber);
+                            AC_MiddleTierPublic.MTEnum.ChannelEnum itemMemChnl = EquationEditorHelperFunctions.GetChannelNum(ref itemMem, currentChannelNumber);
                             int itemMemVal = Convert.ToInt32(itemMem.TrimStart('c', 'm', 'e')) - 1;
-                            VallaLioPublic.IMemoryCollection memCollection = SystemControl.Instance.ChannelCollection[itemMemChnl].TransmisionReflection.MemoryCollection;
-                            if (!memCollection[(VallaLioPublic.MTEnum.MemoryTraceEnum)itemMemVal].MemoryTraceAvailable)
+                            AC_MiddleTierPublic.IMemoryCollection memCollection = SystemControl.Instance.ChannelCollection[itemMemChnl].TransmisionReflection.MemoryCollection;
+                            if (!memCollection[(AC_MiddleTierPublic.MTEnum.MemoryTraceEnum)itemMemVal].MemoryTraceAvailable)
                             {
                                 errMsg = "Trace '" + item + "' does not have memory.";
                                 return false;

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.Globalization;
 
 namespace VallaLio.Impl
@@ -14,14 +14,14 @@ namespace VallaLio.Impl
    {
       #region Member Variable
       private ICommonRFCalParams existingCal;
-      private readonly VallaLioPublic.ISystemControl sysCtrl;
+      private readonly AC_MiddleTierPublic.ISystemControl sysCtrl;
       private bool useOhmSymbol;
       #endregion
 
       #region Public Interface
       public ICommonRFCalParams ExistingCal { get { return existingCal; } set { existingCal = value;} }
 
-      public ExistingCalInfoDisplay(ICommonRFCalParams cal, VallaLioPublic.ISystemControl sysCtrl)
+      public ExistingCalInfoDisplay(ICommonRFCalParams cal, AC_MiddleTierPublic.ISystemControl sysCtrl)
       {
          existingCal = cal;
          this.sysCtrl = sysCtrl;
@@ -43,7 +43,7 @@ namespace VallaLio.Impl
           return HelperFunctions.ConvertCalMethodToAppropriateString(ExistingCal.CalMethod);
       }
 
-      private string GetAppropriateTwoPortCaltype(VallaLioPublic.MTEnum.TwoPortCalType type)
+      private string GetAppropriateTwoPortCaltype(AC_MiddleTierPublic.MTEnum.TwoPortCalType type)
       {
           return HelperFunctions.ConvertTwoPortCaltypeToAppropriateString(type);
       }

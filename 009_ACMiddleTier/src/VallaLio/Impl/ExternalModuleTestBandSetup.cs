@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {
@@ -19,7 +19,7 @@ namespace VallaLio.Impl
         /// the channel or raises DSPChannelMeasConfig is gated on it.
         /// </summary>
         protected bool isMMWavePanorama = false;
-        protected VallaLioPublic.MTEnum.ChannelEnum chanNum;
+        protected AC_MiddleTierPublic.MTEnum.ChannelEnum chanNum;
         protected TestSetConst.TestSetBand bandId = TestSetConst.TestSetBand.BbReceiverOnly;
         /// <summary>
         /// Used for band lookups whenever IsVDIModule is true, both when reading settings and when
@@ -72,7 +72,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// constructor for factory setting initialization  
         /// </summary>
-        public ExternalModuleTestBandSetup(VallaLioPublic.MTEnum.ChannelEnum chanNum, VallaLio.Impl.ActionClass.IIActionClass actionClass)
+        public ExternalModuleTestBandSetup(AC_MiddleTierPublic.MTEnum.ChannelEnum chanNum, VallaLio.Impl.ActionClass.IIActionClass actionClass)
         {
             // Both band tables are created before the recall below, which indexes into them.
             this.testSetAccess = new TestSetCollection();

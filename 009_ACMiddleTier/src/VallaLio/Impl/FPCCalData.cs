@@ -31,7 +31,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// Left null until a caller assigns it, unlike the two lists.
         /// </summary>
-        private VallaLioPublic.ITimeStamp timeStamp;
+        private AC_MiddleTierPublic.ITimeStamp timeStamp;
 
         /// <summary>
         /// Starts as an empty list, never null, so readers can take Count without a null check; the
@@ -162,7 +162,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// timestamp
         /// </summary>
-        public VallaLioPublic.ITimeStamp TimeStamp
+        public AC_MiddleTierPublic.ITimeStamp TimeStamp
         {
             get { return timeStamp; }
             set { timeStamp = value; }

@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using VallaLioPublic;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.PostProcessing;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.PostProcessing;
 using VallaLio.Impl.Sweep;
 using VallaLio.Impl.PostProcessing;
 using VallaLio.Impl.PostProcessing.Calibration;

@@ -1,8 +1,8 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 

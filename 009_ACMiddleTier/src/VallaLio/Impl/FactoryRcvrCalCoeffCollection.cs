@@ -2,8 +2,8 @@ using System;
 using System.Collections;
 using System.Diagnostics.CodeAnalysis;
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 

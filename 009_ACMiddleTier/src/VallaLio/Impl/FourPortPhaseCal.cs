@@ -1,6 +1,6 @@
 using AC_DspTypes;
 using AC_Ham;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 
 namespace VallaLio.Impl

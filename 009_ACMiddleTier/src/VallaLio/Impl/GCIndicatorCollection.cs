@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using System.Drawing;
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {

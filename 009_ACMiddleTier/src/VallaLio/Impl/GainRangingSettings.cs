@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl
 {

@@ -2,7 +2,7 @@ using System;
 
 namespace VallaLio.Impl
 {
-	public class HardwareIFBoardParameters : VallaLioPublic.IHardwareIFBoardParameters
+	public class HardwareIFBoardParameters : AC_MiddleTierPublic.IHardwareIFBoardParameters
 	{
 		#region Member Variables
 		//Member variables
@@ -13,7 +13,7 @@ namespace VallaLio.Impl
 		private Double pgSamplingFrequency;
 		private Double pgSamplingInterval;
 
-		public event EventHandler<VallaLioPublic.ThreeParamEventArgs<ulong>> DigitizerSamplingFreqChangeEvent;
+		public event EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<ulong>> DigitizerSamplingFreqChangeEvent;
 		#endregion
 
 		#region Number of IF channels
@@ -103,7 +103,7 @@ namespace VallaLio.Impl
 				{
 					// Subscribers get the frequency cut down to a whole number of hertz, e.g. 4E8
 					// comes through as 400000000.
-					DigitizerSamplingFreqChangeEvent(this, new VallaLioPublic.ThreeParamEventArgs<ulong>((ulong)pgSamplingFrequency));
+					DigitizerSamplingFreqChangeEvent(this, new AC_MiddleTierPublic.ThreeParamEventArgs<ulong>((ulong)pgSamplingFrequency));
 				}
 			}
 		}

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 
 using VallaLio;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {

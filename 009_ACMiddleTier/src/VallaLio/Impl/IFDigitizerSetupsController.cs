@@ -5,9 +5,9 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 using System.Xml.Serialization;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl;
-using VallaLioPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl
 {

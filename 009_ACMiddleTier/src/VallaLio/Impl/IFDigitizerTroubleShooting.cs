@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic; 
 using System.Threading;
 
-using VallaLioPublic;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.LogUl;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.VNAException;
+using AC_MiddleTierPublic.LogUl;
 using VallaLio.Impl;
 using VallaLio.Impl.Diagnostics;
 using VallaLio.Impl.HardwareAbstraction;

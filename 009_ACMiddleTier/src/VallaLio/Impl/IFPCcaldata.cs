@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;

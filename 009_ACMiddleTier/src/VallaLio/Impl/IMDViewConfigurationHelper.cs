@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ObneTec;
+using AC_MiddleTierPublic;
 using VallaLio.Impl;
 
 namespace VallaLio.Impl
@@ -54,13 +54,13 @@ namespace VallaLio.Impl
 
         IDictionary<MTEnum.ExtSrcEnum, MTEnum.ExternalSrcStateEnum> externalSrcState;
 
-        ObneTec.IIMDView imdViewSetup;
+        AC_MiddleTierPublic.IIMDView imdViewSetup;
 
         /// <summary>
         /// Private wrapper over the same field the constructor sets from the parent view;
         /// CommonOffsetEnabled reads through it.
         /// </summary>
-        private ObneTec.IIMDView ImdViewSetup
+        private AC_MiddleTierPublic.IIMDView ImdViewSetup
         {
             get
             {
@@ -93,15 +93,15 @@ namespace VallaLio.Impl
 		public IMDViewConfigurationHelper(
 			int maxIntSrc,
 			IIApplicationAccessPoint accessPoint,
-            ObneTec.IIMDView parent)
+            AC_MiddleTierPublic.IIMDView parent)
         {
             // Every internal source starts in state None so lookups by index never miss a key.
-            this.internalSrcState = new Dictionary<ObneTec.MTEnum.IntSrcEnum, ObneTec.MTEnum.IntSrcStateEnum>();
+            this.internalSrcState = new Dictionary<AC_MiddleTierPublic.MTEnum.IntSrcEnum, AC_MiddleTierPublic.MTEnum.IntSrcStateEnum>();
             for (int i = 0; i < maxIntSrc; i++)
             {
                 // The cast assumes the enum values run from 0 upward in step with the loop
                 // counter.
-                this.internalSrcState.Add((ObneTec.MTEnum.IntSrcEnum)i, ObneTec.MTEnum.IntSrcStateEnum.None);
+                this.internalSrcState.Add((AC_MiddleTierPublic.MTEnum.IntSrcEnum)i, AC_MiddleTierPublic.MTEnum.IntSrcStateEnum.None);
             }
             msBand = new List<IIMDViewMSBands>();
             // The digital filter band is an object, not a list, and is created here so
@@ -109,12 +109,12 @@ namespace VallaLio.Impl
             msBandDigFilter = new MultipleSrcBand();
 
             userMSBand = new List<IIMDViewMSBands>();
-            this.externalSrcState = new Dictionary<ObneTec.MTEnum.ExtSrcEnum, ObneTec.MTEnum.ExternalSrcStateEnum>();
+            this.externalSrcState = new Dictionary<AC_MiddleTierPublic.MTEnum.ExtSrcEnum, AC_MiddleTierPublic.MTEnum.ExternalSrcStateEnum>();
             // The loop relies on Ext1 through Ext4 being consecutive enum values; every one starts
             // as NoSync.
-            for (ObneTec.MTEnum.ExtSrcEnum i = ObneTec.MTEnum.ExtSrcEnum.Ext1; i <= ObneTec.MTEnum.ExtSrcEnum.Ext4; i++)
+            for (AC_MiddleTierPublic.MTEnum.ExtSrcEnum i = AC_MiddleTierPublic.MTEnum.ExtSrcEnum.Ext1; i <= AC_MiddleTierPublic.MTEnum.ExtSrcEnum.Ext4; i++)
             {
-                this.externalSrcState.Add(i, ObneTec.MTEnum.ExternalSrcStateEnum.NoSync);
+                this.externalSrcState.Add(i, AC_MiddleTierPublic.MTEnum.ExternalSrcStateEnum.NoSync);
             }
             // ChannelComponents must be set before PointToCollect, IsInSegmentedSweep or
             // UseAlternativeIFFreq are read, since they dereference it.
@@ -133,9 +133,9 @@ namespace VallaLio.Impl
             // given through IntSrcState would gain new entries here.
             for (int i = 0; i < this.internalSrcState.Count; i++)
             {
-                this.internalSrcState[(ObneTec.MTEnum.IntSrcEnum)i] = MTEnum.IntSrcStateEnum.None;
+                this.internalSrcState[(AC_MiddleTierPublic.MTEnum.IntSrcEnum)i] = MTEnum.IntSrcStateEnum.None;
             }
-            for (ObneTec.MTEnum.ExtSrcEnum i = ObneTec.MTEnum.ExtSrcEnum.Ext1; i <= ObneTec.MTEnum.ExtSrcEnum.Ext4; i++)
+            for (AC_MiddleTierPublic.MTEnum.ExtSrcEnum i = AC_MiddleTierPublic.MTEnum.ExtSrcEnum.Ext1; i <= AC_MiddleTierPublic.MTEnum.ExtSrcEnum.Ext4; i++)
             {
                 this.externalSrcState[i] = MTEnum.ExternalSrcStateEnum.NoSync;
             }
@@ -151,9 +151,9 @@ namespace VallaLio.Impl
         /// Multi-source band for setting up digital filtering between 2 tones.
         /// Proper pairing of sources is not checked at the time of use.
         /// </summary>
-        private ObneTec.IMultipleSrcBand msBandDigFilter = null;
+        private AC_MiddleTierPublic.IMultipleSrcBand msBandDigFilter = null;
 
-        public ObneTec.IMultipleSrcBand MSBandDigFilter
+        public AC_MiddleTierPublic.IMultipleSrcBand MSBandDigFilter
         {
             get
             {
@@ -194,7 +194,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public IDictionary<ObneTec.MTEnum.IntSrcEnum, ObneTec.MTEnum.IntSrcStateEnum> IntSrcState
+        public IDictionary<AC_MiddleTierPublic.MTEnum.IntSrcEnum, AC_MiddleTierPublic.MTEnum.IntSrcStateEnum> IntSrcState
         {
             get
             {
@@ -687,7 +687,7 @@ namespace VallaLio.Impl
         }
 
 
-        private ObneTec.MTEnum.ToneEnum toneNumUsedToSetActiveSrcWhenMeasuringDigitalFilterSamplingFreq = MTEnum.ToneEnum.Tone1;
+        private AC_MiddleTierPublic.MTEnum.ToneEnum toneNumUsedToSetActiveSrcWhenMeasuringDigitalFilterSamplingFreq = MTEnum.ToneEnum.Tone1;
         /// <summary>
         /// Tone number used to set active source when measuring sampling freq
         /// </summary>
@@ -843,7 +843,7 @@ namespace VallaLio.Impl
         {
             // Sources are reset first, then small-delta mode is turned off with standard analysis.
             InitializeInternalExternalSrcState();
-            InitializeSetupForMeasuringSmallDelta(false, ObneTec.MTEnum.DeltaDependentAnalysis.Standard);
+            InitializeSetupForMeasuringSmallDelta(false, AC_MiddleTierPublic.MTEnum.DeltaDependentAnalysis.Standard);
         }
         #endregion
     }

@@ -7,16 +7,16 @@ using System.Threading;
 using AC_Ham;
 using RalleRa;
 
-using VallaLioPublic;
-using VallaLioPublic.Channel;
-using VallaLioPublic.Source;
-using VallaLioPublic.Receiver;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.Trigger;
-using VallaLioPublic.DSPControl;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Channel;
+using AC_MiddleTierPublic.Source;
+using AC_MiddleTierPublic.Receiver;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.Trigger;
+using AC_MiddleTierPublic.DSPControl;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.VNAException;
+using static AC_MiddleTierPublic.MTEnum;
 
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.DSPSubSystem;

@@ -2,7 +2,7 @@ namespace VallaLio.Impl
 {
     using System;
     using System.Runtime.Serialization;
-    using VallaLioPublic;
+    using AC_MiddleTierPublic;
     using CenterSpace.NMath.Core;
 
     [Serializable]

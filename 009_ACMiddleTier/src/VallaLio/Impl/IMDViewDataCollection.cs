@@ -2,9 +2,9 @@ namespace VallaLio.Impl
 {
     using System;
     using System.Collections.Generic;
-    using VallaLioPublic;
+    using AC_MiddleTierPublic;
     using CenterSpace.NMath.Core;
-    using VallaLioPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
 
     [Serializable]
     class IMDViewDataCollection : IIMDViewDataCollection

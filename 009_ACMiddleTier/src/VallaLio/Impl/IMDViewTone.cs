@@ -1,8 +1,8 @@
 using System;
-using VallaLioPublic;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.MTDisplay;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.VNAException;
+using AC_MiddleTierPublic.MTDisplay;
+using static AC_MiddleTierPublic.MTEnum;
 
 using System.Runtime.Serialization;
 
@@ -18,9 +18,9 @@ namespace VallaLio.Impl
     abstract class IMDViewTone<T> : IIMDViewTone, ISerializable
     {
 
-        private VallaLioPublic.MTEnum.ToneEnum toneNum;
+        private AC_MiddleTierPublic.MTEnum.ToneEnum toneNum;
 
-        public VallaLioPublic.MTEnum.ToneEnum ToneNum
+        public AC_MiddleTierPublic.MTEnum.ToneEnum ToneNum
         {
             get { return toneNum; }
             internal set { toneNum = value; } 
@@ -28,7 +28,7 @@ namespace VallaLio.Impl
 
          protected  T parent = default(T);
         
-        public IMDViewTone(VallaLioPublic.MTEnum.ToneEnum tone, T parent)
+        public IMDViewTone(AC_MiddleTierPublic.MTEnum.ToneEnum tone, T parent)
         {
             toneNum = tone;
             this.parent = parent;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using AC_DspTypes;
 using AC_CommonInterfaces;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 namespace VallaLio.Impl
 {
     /// <summary>

@@ -41,7 +41,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// Null until assigned, unlike the lists, which are created up front.
         /// </summary>
-        private VallaLioPublic.ITimeStamp timeStamp;
+        private AC_MiddleTierPublic.ITimeStamp timeStamp;
 
         /// <summary>
         /// Starts empty, never null; per the property summary each offset pairs by index with
@@ -193,7 +193,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// TimeStamp
         /// </summary>
-        public VallaLioPublic.ITimeStamp TimeStamp
+        public AC_MiddleTierPublic.ITimeStamp TimeStamp
         {
             get { return timeStamp; }
             set { timeStamp = value; }

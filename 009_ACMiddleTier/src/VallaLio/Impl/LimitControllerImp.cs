@@ -9,9 +9,9 @@ namespace VallaLio.Impl
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     using VallaLio.Impl.ActionClass;
-    using VallaLioPublic;
-    using VallaLioPublic.MTEnum;
-    using VallaLioPublic.MtWrappers;
+    using AC_MiddleTierPublic;
+    using static AC_MiddleTierPublic.MTEnum;
+    using AC_MiddleTierPublic.MtWrappers;
     using CenterSpace.NMath.Core;
 
     /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using VallaLio.Impl;
 using System.Drawing;
-using ObneTec;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {
@@ -9,7 +9,7 @@ namespace VallaLio.Impl
     /// Limit line color class.
     /// </summary>
     [Serializable]
-    class LimitLineColor : ObneTec.ILimitLineColor, System.Runtime.Serialization.ISerializable
+    class LimitLineColor : AC_MiddleTierPublic.ILimitLineColor, System.Runtime.Serialization.ISerializable
     {
         SystemColorConfig parent;
         /// <summary>

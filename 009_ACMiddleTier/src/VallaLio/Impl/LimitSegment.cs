@@ -10,7 +10,7 @@ namespace VallaLio.Impl
     /// be set again after loading.
     /// </summary>
     [Serializable()]
-    class LimitSegment : VallaLioPublic.ILimitSegment, ISerializable
+    class LimitSegment : AC_MiddleTierPublic.ILimitSegment, ISerializable
     {
         /// <summary>
         /// Default stop index, used until SegmentIndexes or StopIndex assigns one; nothing here
@@ -20,7 +20,7 @@ namespace VallaLio.Impl
         protected object accessLock = new object();
         private LimitController hostController;
         private bool isOn;
-        private VallaLioPublic.MTEnum.LimitTestType testType;// limit can be max or min
+        private AC_MiddleTierPublic.MTEnum.LimitTestType testType;// limit can be max or min
         private double _x1;
         private double _x2;
         private float _y1;
@@ -28,13 +28,13 @@ namespace VallaLio.Impl
         private bool isActive;
         private int segmentNumber;
         private long startIndex;
-        private List<VallaLioPublic.ILimitPoint> segmentIndexes;//indicate the index of datapoint involved in a limit segment
+        private List<AC_MiddleTierPublic.ILimitPoint> segmentIndexes;//indicate the index of datapoint involved in a limit segment
         private float circleRadius = 1;
         /// <summary>
         /// Capacity 201 only avoids regrowth for small traces; TestLimit raises it to the point
         /// count before each run.
         /// </summary>
-        private List<VallaLioPublic.ILimitPoint> failedSegmentIndexes = new List<VallaLioPublic.ILimitPoint>(201);
+        private List<AC_MiddleTierPublic.ILimitPoint> failedSegmentIndexes = new List<AC_MiddleTierPublic.ILimitPoint>(201);
 
         public bool IsTestPass
         {
@@ -47,14 +47,14 @@ namespace VallaLio.Impl
         /// <summary>
         /// It records what is the indexes of failed datapoints, so that it would be easier for external applicaiton
         /// </summary>
-        public List<VallaLioPublic.ILimitPoint> FailedSegmentIndexes
+        public List<AC_MiddleTierPublic.ILimitPoint> FailedSegmentIndexes
         {
             get { return failedSegmentIndexes; }
             set { failedSegmentIndexes = value; }
         }
 
 
-        public List<VallaLioPublic.ILimitPoint> SegmentIndexes
+        public List<AC_MiddleTierPublic.ILimitPoint> SegmentIndexes
         {
             get { return segmentIndexes; }
             // Assigning also moves StartIndex and StopIndex to the first and last point's Index,
@@ -100,7 +100,7 @@ namespace VallaLio.Impl
         }
 
 
-        public VallaLioPublic.MTEnum.LimitTestType TestType
+        public AC_MiddleTierPublic.MTEnum.LimitTestType TestType
         {
             get { return testType; }
             set
@@ -130,7 +130,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public void SetTestType(VallaLioPublic.MTEnum.LimitTestType value)
+        public void SetTestType(AC_MiddleTierPublic.MTEnum.LimitTestType value)
         {
             testType = value;
         }
@@ -291,20 +291,20 @@ namespace VallaLio.Impl
         /// Reads the driving port of the host trace's response, which is cast to IResponseSetting;
         /// a response of another type throws InvalidCastException.
         /// </summary>
-        protected VallaLioPublic.MTEnum.PortNumberEnum GetParentTraceDrivingPort()
+        protected AC_MiddleTierPublic.MTEnum.PortNumberEnum GetParentTraceDrivingPort()
         {
-            VallaLioPublic.MTEnum.PortNumberEnum portNumber;
-            portNumber = ((VallaLioPublic.IResponseSetting)this.hostController.HostTrace.Response).DrivingPort;
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum portNumber;
+            portNumber = ((AC_MiddleTierPublic.IResponseSetting)this.hostController.HostTrace.Response).DrivingPort;
 
             return portNumber;
         }
 
-        protected VallaLioPublic.IPowerSweepPortPower GetAppropriatePowerSweepPort
+        protected AC_MiddleTierPublic.IPowerSweepPortPower GetAppropriatePowerSweepPort
         {
             get
             {
-                VallaLioPublic.MTEnum.PortNumberEnum portParent = this.GetParentTraceDrivingPort();
-                VallaLioPublic.IPowerSweepPortPower appropriatePowerSweepPort;
+                AC_MiddleTierPublic.MTEnum.PortNumberEnum portParent = this.GetParentTraceDrivingPort();
+                AC_MiddleTierPublic.IPowerSweepPortPower appropriatePowerSweepPort;
                 appropriatePowerSweepPort = this.hostController.ChannelComponent.PowerSweepPortPowerCollection[portParent];
                 return appropriatePowerSweepPort;
             }
@@ -324,7 +324,7 @@ namespace VallaLio.Impl
             this._x2 = 200;
             this._y1 = 9.8f;
             this._y2 = 9.8f;
-            this.testType = VallaLioPublic.MTEnum.LimitTestType.Max;
+            this.testType = AC_MiddleTierPublic.MTEnum.LimitTestType.Max;
             this.circleRadius = 1;
             this.isOn = true;
         }
@@ -359,11 +359,11 @@ namespace VallaLio.Impl
                     double maxValue = 0;
                     switch (this.hostController.ChannelComponent.ApplicationConfiguration.ActiveSweepType)
                     {
-                        case VallaLioPublic.MTEnum.SweepTypeEnum.LinearSweep:
-                        case VallaLioPublic.MTEnum.SweepTypeEnum.PowerSweep:
-                        case VallaLioPublic.MTEnum.SweepTypeEnum.CwTimeArb:
-                        case VallaLioPublic.MTEnum.SweepTypeEnum.BistaticCw:
-                        case VallaLioPublic.MTEnum.SweepTypeEnum.BistaticRaster:
+                        case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearSweep:
+                        case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.PowerSweep:
+                        case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.CwTimeArb:
+                        case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.BistaticCw:
+                        case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.BistaticRaster:
 
                             minValue = this.hostController.ChannelComponent.SysControl.Configuration.LowSrcFreqFudge;
                             maxValue = this.hostController.ChannelComponent.SysControl.Configuration.HighSrcFreqFudge;
@@ -372,7 +372,7 @@ namespace VallaLio.Impl
                             break;
                         // This sweep type clamps X with the source power limits, not the frequency
                         // limits.
-                        case VallaLioPublic.MTEnum.SweepTypeEnum.FrequencyOffsetSweep:
+                        case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.FrequencyOffsetSweep:
                             minValue = this.hostController.ChannelComponent.SysControl.Configuration.MinSrcPower;
                             maxValue = this.hostController.ChannelComponent.SysControl.Configuration.MaxSrcPower;
                             if (dValue < minValue) { dValue = minValue; }
@@ -394,7 +394,7 @@ namespace VallaLio.Impl
         /// point has ValueY overwritten with the measured value and is added to
         /// FailedSegmentIndexes.
         /// </summary>
-        public bool TestLimit(VallaLioPublic.IFinalData finalData)
+        public bool TestLimit(AC_MiddleTierPublic.IFinalData finalData)
         {
             // Only the reset runs under the lock; the adds below are made without it.
             lock (this.FailedSegmentIndexes)
@@ -416,7 +416,7 @@ namespace VallaLio.Impl
                 float measuredValue = finalData.RealValues[(int)point.Index];
                 switch (this.TestType)
                 {
-                    case VallaLioPublic.MTEnum.LimitTestType.Max:
+                    case AC_MiddleTierPublic.MTEnum.LimitTestType.Max:
                         if (measuredValue > limitValue)
                         {
                             this.IsTestPass = false;
@@ -424,7 +424,7 @@ namespace VallaLio.Impl
                             FailedSegmentIndexes.Add(point);
                         }
                         break;
-                    case VallaLioPublic.MTEnum.LimitTestType.Min:
+                    case AC_MiddleTierPublic.MTEnum.LimitTestType.Min:
                         if (measuredValue < limitValue)
                         {
                             this.IsTestPass = false;
@@ -452,7 +452,7 @@ namespace VallaLio.Impl
                 _x2 = info.GetDouble("stopX");
                 _y2 = info.GetSingle("StopY");
                 this.isActive = info.GetBoolean("IsActive");
-                this.testType = (VallaLioPublic.MTEnum.LimitTestType)info.GetValue("TestType", typeof(VallaLioPublic.MTEnum.LimitTestType));
+                this.testType = (AC_MiddleTierPublic.MTEnum.LimitTestType)info.GetValue("TestType", typeof(AC_MiddleTierPublic.MTEnum.LimitTestType));
                 this.isOn = info.GetBoolean("IsOn");
                 this.circleRadius = info.GetSingle("CircleRadius");
             }

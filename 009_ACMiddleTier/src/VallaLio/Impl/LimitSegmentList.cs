@@ -16,7 +16,7 @@ namespace VallaLio.Impl
         /// Defaults to true when the element is absent from a loaded file.
         /// </summary>
         public bool IsUpperTrace = true;
-        public VallaLioPublic.MTEnum.LimitTestType TestType;
+        public AC_MiddleTierPublic.MTEnum.LimitTestType TestType;
         public double X1;
         public double X2;
         public float Y1;
@@ -26,7 +26,7 @@ namespace VallaLio.Impl
         public LimitSegmentItem()
         { }
 
-        public LimitSegmentItem(int lineNumber, bool isUpperTrace, VallaLioPublic.MTEnum.LimitTestType testType, double x1,
+        public LimitSegmentItem(int lineNumber, bool isUpperTrace, AC_MiddleTierPublic.MTEnum.LimitTestType testType, double x1,
             float y1, double x2, float y2, float circleRadius)
         {
             LineNumber = lineNumber;

@@ -1,8 +1,8 @@
 #define VEE_PORT_STATE
 using System;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl.ActionClass;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic.Utilities;
 using System.IO;
 using AC_DspTypes.ApplicationData;
 

@@ -1,8 +1,8 @@
 using System;
 using VallaLio.Impl.ActionClass;
 using RalleRa;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
 namespace VallaLio.Impl
 {
     class LockErrorHandlerKrakatoa

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 
-using VNAException = VallaLioPublic.VNAException;
-using VallaLioPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
+using AC_MiddleTierPublic;
 using MiscTypes;
 using VallaLio;
 using System.Text;

@@ -1,7 +1,7 @@
 #region
 
 using System;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using Mobius_USB_Interface;
 
 #endregion
@@ -30,7 +30,7 @@ namespace VallaLio.Impl
         ///<summary>
         /// <see cref="IManualSystemReferenceCal.CalAbortCompleteEvent"/>
         ///</summary>
-        public event EventHandler<OneParamEventArg<VallaLioPublic.MTEnum.CalStatus>> CalAbortCompleteEvent;
+        public event EventHandler<OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>> CalAbortCompleteEvent;
 
         #endregion
 
@@ -186,7 +186,7 @@ namespace VallaLio.Impl
                 CalStatusEvent(this, arg);
             }
         }
-        internal override void SendCalStatus(OneParamEventArg<VallaLioPublic.MTEnum.CalStatus> arg)
+        internal override void SendCalStatus(OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus> arg)
         {
             if (CalStatusEvent != null)
             {

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
 
 namespace VallaLio.Impl
 {

@@ -1,7 +1,7 @@
 namespace VallaLio.Impl {
     using System;
     using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
     using VallaLio.Impl.ActionClass;
 
     /// <summary>

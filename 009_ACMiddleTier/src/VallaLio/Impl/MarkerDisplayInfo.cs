@@ -1,6 +1,6 @@
 using System;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
 
 namespace VallaLio.Impl
 {
@@ -8,7 +8,7 @@ namespace VallaLio.Impl
     /// Formats one marker's readouts for the marker table; strings are cached in fields and rebuilt
     /// only when UpdateReadoutString runs.
     /// </summary>
-    internal class MarkerDisplayInfo : VallaLioPublic.IMarkerDisplayInfo
+    internal class MarkerDisplayInfo : AC_MiddleTierPublic.IMarkerDisplayInfo
     {
         MTEnum.ValleNor m_ValleNor = MTEnum.ValleNor.NIVNAEightMarkerModel;
         /// <summary>

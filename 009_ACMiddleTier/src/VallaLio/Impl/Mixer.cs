@@ -2,10 +2,10 @@
  * Represents the setup for mixer application. It is responsible for the setup of all signals.
  */
 using System;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl
 {

@@ -3,9 +3,9 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using VallaLio.Impl.Validation;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
 
 
 namespace VallaLio.Impl

@@ -2,9 +2,9 @@ using System;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
 
 
 namespace VallaLio.Impl
@@ -70,19 +70,19 @@ namespace VallaLio.Impl
                             // LOSignal holds extSrcSignal and IFSignal holds rcvrSignal.
                             // GetObjectData uses the same pairing, so the two must change
                             // together.
-                            srcSignal = (VallaLioPublic.IMixerSignalSetup)entry.Value;
+                            srcSignal = (AC_MiddleTierPublic.IMixerSignalSetup)entry.Value;
                             break;
                         #endregion
 
                         #region case "LOSignal"
                         case "LOSignal":
-                            extSrcSignal = (VallaLioPublic.IMixerSignalSetup)entry.Value;
+                            extSrcSignal = (AC_MiddleTierPublic.IMixerSignalSetup)entry.Value;
                             break;
                         #endregion
 
                         #region case "IFSignal"
                         case "IFSignal":
-                            rcvrSignal = (VallaLioPublic.IMixerSignalSetup)entry.Value;
+                            rcvrSignal = (AC_MiddleTierPublic.IMixerSignalSetup)entry.Value;
                             break;
                         #endregion
 
@@ -244,7 +244,7 @@ namespace VallaLio.Impl
         /// <param name="clone">MixerCalSetup clone instance
         /// from which properties of this instance must be initialized
         /// </param>
-        internal void InitializeFromClone(VallaLioPublic.IMixerCalSetup clone)
+        internal void InitializeFromClone(AC_MiddleTierPublic.IMixerCalSetup clone)
         {
             // A null signal in the clone leaves the local signal as it is. This differs from the
             // IMixer overload, which sets its Port to None.

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic;
-using VallaLioPublic.VNAException;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.VNAException;
 
 namespace VallaLio.Impl
 {
@@ -2351,7 +2351,7 @@ namespace VallaLio.Impl
                     }
                 }
             }
-            catch (VallaLioPublic.VNAException.VNAArgumentException exp)
+            catch (AC_MiddleTierPublic.VNAException.VNAArgumentException exp)
             {
                 // An out-of-range argument returns at once with the power-extremes status; any
                 // other failure reports that the source could not be set up.

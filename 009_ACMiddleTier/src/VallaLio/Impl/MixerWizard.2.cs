@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using System.Xml;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using Calibrations;
 
 namespace VallaLio.Impl

@@ -2,9 +2,9 @@ using System;
 using System.Xml;
 using System.Collections.Generic;
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.MTFrequencyPlans;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.MTFrequencyPlans;
 
 
 namespace VallaLio.Impl

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {
-    using MTEnum = VallaLioPublic.MTEnum;
+    using MTEnum = AC_MiddleTierPublic.MTEnum;
 
     internal partial class MixerWizard
     {

@@ -3,26 +3,26 @@ namespace VallaLio.Impl
   using System;
   using System.Collections.Generic;
   using System.Text;
-  using VallaLioPublic;
-  using VallaLioPublic.MTEnum;
+  using AC_MiddleTierPublic;
+  using static AC_MiddleTierPublic.MTEnum;
   using System.Runtime.Serialization;
 
   [Serializable()]
-  internal partial class MixerWizard : VallaLioPublic.IMixerWizard, ISerializable
+  internal partial class MixerWizard : AC_MiddleTierPublic.IMixerWizard, ISerializable
   {
     /// <summary>
     /// Values of the wizard itself; the measurement and configuration entries live in the two
     /// dictionaries below.
     /// </summary>
-    private VallaLioPublic.MTEnum.SweepTypeEnum sweepType;
+    private AC_MiddleTierPublic.MTEnum.SweepTypeEnum sweepType;
     private Boolean enableModularBB;
     private Boolean enableUpConverter;
-    private VallaLioPublic.MTEnum.ModularBand modularBandCfg;
+    private AC_MiddleTierPublic.MTEnum.ModularBand modularBandCfg;
     private Boolean dualSourceArchitecture;
-    private VallaLioPublic.MTEnum.ChannelEnum startingChannel;
+    private AC_MiddleTierPublic.MTEnum.ChannelEnum startingChannel;
 
-    private IDictionary<VallaLioPublic.MTEnum.MixerMeasurementEnum, VallaLioPublic.IMixerWizardMeasurement> measurementSelected;
-    private IDictionary<VallaLioPublic.MTEnum.MixerConfigurationSel, VallaLioPublic.IMixerWizardConfigurationSetup> configurationSelected;
+    private IDictionary<AC_MiddleTierPublic.MTEnum.MixerMeasurementEnum, AC_MiddleTierPublic.IMixerWizardMeasurement> measurementSelected;
+    private IDictionary<AC_MiddleTierPublic.MTEnum.MixerConfigurationSel, AC_MiddleTierPublic.IMixerWizardConfigurationSetup> configurationSelected;
 
     private string calNeeded = "";
     public string CalNeeded { get { return calNeeded; } }
@@ -33,12 +33,12 @@ namespace VallaLio.Impl
     public MixerWizard(Boolean isDualSourceArchiteure)
     {
       dualSourceArchitecture = isDualSourceArchiteure;
-      measurementSelected = new Dictionary<VallaLioPublic.MTEnum.MixerMeasurementEnum,
-          VallaLioPublic.IMixerWizardMeasurement>();
+      measurementSelected = new Dictionary<AC_MiddleTierPublic.MTEnum.MixerMeasurementEnum,
+          AC_MiddleTierPublic.IMixerWizardMeasurement>();
       InitializeMeasurementSelected(isDualSourceArchiteure);
 
-      configurationSelected = new Dictionary<VallaLioPublic.MTEnum.MixerConfigurationSel,
-        VallaLioPublic.IMixerWizardConfigurationSetup>();
+      configurationSelected = new Dictionary<AC_MiddleTierPublic.MTEnum.MixerConfigurationSel,
+        AC_MiddleTierPublic.IMixerWizardConfigurationSetup>();
       // Walks the enum by incrementing, so every integer from NO_GROUPING to VECTOR_TEST_SET_SP6T
       // gets an entry. InitializeFromClone indexes this dictionary directly, so a key outside this
       // range throws there.
@@ -106,7 +106,7 @@ namespace VallaLio.Impl
     /// owned by this wizard; configuration setups are updated in place. A null clone resets to
     /// defaults instead.
     /// </summary>
-    internal void InitializeFromClone(VallaLioPublic.IMixerWizard clone)
+    internal void InitializeFromClone(AC_MiddleTierPublic.IMixerWizard clone)
     {
       try
       {
@@ -202,7 +202,7 @@ namespace VallaLio.Impl
       get { return enableModularBB; } 
       set { enableModularBB = value; } 
     }
-    public VallaLioPublic.MTEnum.ModularBand ModularBandCfg
+    public AC_MiddleTierPublic.MTEnum.ModularBand ModularBandCfg
     {
       get { return modularBandCfg; }
       set { modularBandCfg = value; }
@@ -277,10 +277,10 @@ namespace VallaLio.Impl
     /// Example: st = INPUT_CHN gives N, O, P, A, B, C. A value with no case leaves all six refs
     /// unchanged.
     /// </summary>
-    private void GetAppropriateChannel(VallaLioPublic.MTEnum.ChannelEnum st, 
-        ref VallaLioPublic.MTEnum.ChannelEnum cha, ref VallaLioPublic.MTEnum.ChannelEnum chb,
-        ref VallaLioPublic.MTEnum.ChannelEnum chc, ref VallaLioPublic.MTEnum.ChannelEnum chd,
-        ref VallaLioPublic.MTEnum.ChannelEnum che, ref VallaLioPublic.MTEnum.ChannelEnum chf)
+    private void GetAppropriateChannel(AC_MiddleTierPublic.MTEnum.ChannelEnum st, 
+        ref AC_MiddleTierPublic.MTEnum.ChannelEnum cha, ref AC_MiddleTierPublic.MTEnum.ChannelEnum chb,
+        ref AC_MiddleTierPublic.MTEnum.ChannelEnum chc, ref AC_MiddleTierPublic.MTEnum.ChannelEnum chd,
+        ref AC_MiddleTierPublic.MTEnum.ChannelEnum che, ref AC_MiddleTierPublic.MTEnum.ChannelEnum chf)
     {
       switch (st)
       {
@@ -444,7 +444,7 @@ namespace VallaLio.Impl
     /// The setter replaces the whole dictionary; StartingChannel then expects every measurement
     /// type used there as a key.
     /// </summary>
-    public IDictionary<MixerMeasurementEnum, VallaLioPublic.IMixerWizardMeasurement> MeasurementSelected 
+    public IDictionary<MixerMeasurementEnum, AC_MiddleTierPublic.IMixerWizardMeasurement> MeasurementSelected 
     { 
       get { return measurementSelected;} 
       internal set { measurementSelected = value; } 
@@ -452,7 +452,7 @@ namespace VallaLio.Impl
     /// <summary>
     /// The setter replaces the whole dictionary; InitializeFromClone only copies keys present here.
     /// </summary>
-    public IDictionary<MixerConfigurationSel, VallaLioPublic.IMixerWizardConfigurationSetup> ConfigurationSelected 
+    public IDictionary<MixerConfigurationSel, AC_MiddleTierPublic.IMixerWizardConfigurationSetup> ConfigurationSelected 
     { 
       get { return configurationSelected;} 
       internal set { configurationSelected = value; } 

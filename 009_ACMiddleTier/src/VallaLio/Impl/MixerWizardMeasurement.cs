@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {

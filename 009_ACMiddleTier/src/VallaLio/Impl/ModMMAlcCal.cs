@@ -5,7 +5,7 @@ using System.IO;
 using System.Runtime.Serialization; 
 using System.Xml;
 using RalleRa;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl.HardwareAbstraction;
 using VallaLio.Impl.ActionClass; 
 namespace VallaLio.Impl
@@ -24,11 +24,11 @@ namespace VallaLio.Impl
         private GenericStartThreeParam<DspConst.START_FUNCTION, DspConst.PORT_NUM_TYPE, DspConst.POWER_METER_CHANNEL_TYPE> genericStart;
         private IModMMAlcCalSetup calInputSetup; 
         private EventHandler<OneParamEventArg<MTEnum.mmWaveAlcSourceLevelingType>> levelingTypeChangedEvent;
-        private VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType levelingType;
-        private VallaLioPublic.MTEnum.SourceLeveling sourceLvlingType; 
+        private AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType levelingType;
+        private AC_MiddleTierPublic.MTEnum.SourceLeveling sourceLvlingType; 
         private static bool alreadyListening = false;
         private bool isSendingALCCals = false;
-        private VallaLioPublic.MTEnum.SourceLeveling saveRecallLevelingType; 
+        private AC_MiddleTierPublic.MTEnum.SourceLeveling saveRecallLevelingType; 
 
         private MTEnum.ModuleType moduleType = MTEnum.ModuleType.NONE;
 
@@ -63,7 +63,7 @@ namespace VallaLio.Impl
         }
 
 
-        public ModMMAlcCal(IIHardwareCalController ctrl, MTEnum.PortNumberEnum maxPort, VallaLioPublic.MTEnum.ModuleType type): base(ctrl) 
+        public ModMMAlcCal(IIHardwareCalController ctrl, MTEnum.PortNumberEnum maxPort, AC_MiddleTierPublic.MTEnum.ModuleType type): base(ctrl) 
         {
             this.moduleType = type;
             this.portCollections = new ModMMAlcCalPortCollection(maxPort);
@@ -87,13 +87,13 @@ namespace VallaLio.Impl
             if (listen && !alreadyListening)
             {
                 SystemControl.Instance.DisplayInfoUtil.DisplayInfoWithDoubleEvent += 
-                    new EventHandler<VallaLioPublic.DisplayInfoOneParamEventArgs<double>>(DisplayInfoUtil_DisplayInfoWithDoubleEvent); 
+                    new EventHandler<AC_MiddleTierPublic.DisplayInfoOneParamEventArgs<double>>(DisplayInfoUtil_DisplayInfoWithDoubleEvent); 
                 alreadyListening = true; 
             }
             else if (!listen && alreadyListening)
             {
                 SystemControl.Instance.DisplayInfoUtil.DisplayInfoWithDoubleEvent -= 
-                    new EventHandler<VallaLioPublic.DisplayInfoOneParamEventArgs<double>>(DisplayInfoUtil_DisplayInfoWithDoubleEvent);
+                    new EventHandler<AC_MiddleTierPublic.DisplayInfoOneParamEventArgs<double>>(DisplayInfoUtil_DisplayInfoWithDoubleEvent);
                 alreadyListening = false; 
             }
 
@@ -112,7 +112,7 @@ namespace VallaLio.Impl
             try
             {
                 this.calInputSetup = (ModMMAlcCalSetup)info.GetValue("CalInputSetup", typeof(ModMMAlcCalSetup));
-                levelingType = (VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType)info.GetValue("LevelingType", typeof(VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType)); 
+                levelingType = (AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType)info.GetValue("LevelingType", typeof(AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType)); 
             }
             catch (Exception ex)
             {
@@ -151,13 +151,13 @@ namespace VallaLio.Impl
                 if (clone != null)
                 {
                     levelingType = clone.LevelingType;
-                    if (levelingType == VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.Linear)
+                    if (levelingType == AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.Linear)
                     {
-                        sourceLvlingType = VallaLioPublic.MTEnum.SourceLeveling.LINEAR;
+                        sourceLvlingType = AC_MiddleTierPublic.MTEnum.SourceLeveling.LINEAR;
                     }
                     else
                     {
-                        sourceLvlingType = VallaLioPublic.MTEnum.SourceLeveling.GEOMETRIC;
+                        sourceLvlingType = AC_MiddleTierPublic.MTEnum.SourceLeveling.GEOMETRIC;
                     }
                     ((ModMMAlcCalSetup)calInputSetup).InitializeFromClone(clone.CalInputSetup);
                 }
@@ -175,8 +175,8 @@ namespace VallaLio.Impl
         {
             try
             {
-                levelingType = VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown;
-                sourceLvlingType = VallaLioPublic.MTEnum.SourceLeveling.LINEAR;
+                levelingType = AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown;
+                sourceLvlingType = AC_MiddleTierPublic.MTEnum.SourceLeveling.LINEAR;
                 ((ModMMAlcCalSetup)calInputSetup).SetToDefault();
             }
             catch (Exception)
@@ -188,7 +188,7 @@ namespace VallaLio.Impl
         /// Any double-valued display-info event raised while subscribed is treated as an
         /// out-of-range power reading and aborts the running cal. The event value is not inspected.
         /// </summary>
-        void DisplayInfoUtil_DisplayInfoWithDoubleEvent(object sender, VallaLioPublic.DisplayInfoOneParamEventArgs<double> e)
+        void DisplayInfoUtil_DisplayInfoWithDoubleEvent(object sender, AC_MiddleTierPublic.DisplayInfoOneParamEventArgs<double> e)
         {
             MiddleTier.MtELWrapper.WriteErrorToServiceLog("Alc Cal Msg: Power measurement out of range");
             HardwareController.AbortCurrentCal(); 
@@ -226,7 +226,7 @@ namespace VallaLio.Impl
         /// sourceLvlingType are updated before the cal starts, so ActiveAlc and LogStatus see the
         /// new collection.
         /// </summary>
-        public bool PerformCal(MTEnum.PortNumberEnum portNum, VallaLioPublic.MTEnum.SourceLeveling type)
+        public bool PerformCal(MTEnum.PortNumberEnum portNum, AC_MiddleTierPublic.MTEnum.SourceLeveling type)
         {
             bool ret = true;
           
@@ -238,15 +238,15 @@ namespace VallaLio.Impl
                 this.CurrentPortPerform = portNum;
                 sourceLvlingType = type; 
                  
-                MTEnum.HardwareCalEnum toPerform = VallaLioPublic.MTEnum.HardwareCalEnum.HARDWARE_CAL_MODULAR_MM_IF_LEVELING_ALC;
+                MTEnum.HardwareCalEnum toPerform = AC_MiddleTierPublic.MTEnum.HardwareCalEnum.HARDWARE_CAL_MODULAR_MM_IF_LEVELING_ALC;
                 if (type == MTEnum.SourceLeveling.LINEAR)
                 {
-                    this.levelingType = VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.Linear;
+                    this.levelingType = AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.Linear;
                 }
                 else
                 {
-                    this.levelingType = VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.Geometric;
-                    toPerform = VallaLioPublic.MTEnum.HardwareCalEnum.HARDWARE_CAL_MODULAR_MM_RF_LEVELING_ALC; 
+                    this.levelingType = AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.Geometric;
+                    toPerform = AC_MiddleTierPublic.MTEnum.HardwareCalEnum.HARDWARE_CAL_MODULAR_MM_RF_LEVELING_ALC; 
                 }
 
                 ((ModMMAlcCalSetup)this.CalInputSetup).PerformCal(); 
@@ -265,17 +265,17 @@ namespace VallaLio.Impl
                 ListenToEvent(true); 
                 this.HardwareController.Perform(this.StartFunction, this, toPerform);
             }
-            catch (VallaLioPublic.VNAException.VNAArgumentException)
+            catch (AC_MiddleTierPublic.VNAException.VNAArgumentException)
             {
                 // Setting the property, rather than the field, also raises
                 // LevelingTypeChangedEvent and queues the apply flag before rethrowing.
-                LevelingType = VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown;
+                LevelingType = AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown;
                 throw;
             }
-            catch (VallaLioPublic.VNAException.VNASystemException)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException)
             {
 
-                LevelingType = VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown;
+                LevelingType = AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown;
 
                 throw;
             }
@@ -320,7 +320,7 @@ namespace VallaLio.Impl
         {
             get 
             {
-                if (this.SourceLeveling == VallaLioPublic.MTEnum.SourceLeveling.LINEAR)
+                if (this.SourceLeveling == AC_MiddleTierPublic.MTEnum.SourceLeveling.LINEAR)
                     return portCollections;
 
                 return rfPortCollections;
@@ -475,7 +475,7 @@ namespace VallaLio.Impl
                 if (SystemControl.Instance.Configuration.IsExternalPortsTestSetOn == false)
                 {
                     if (value > MTEnum.PortNumberEnum.Port2)
-                        throw new VallaLioPublic.VNAException.VNAArgumentOutOfRangeException(VallaLioPublic.VNAException.ExceptionEnum.ArgumentOutOfRange, "Only port1 and port 2 is allowed.", "Not Allowed.");
+                        throw new AC_MiddleTierPublic.VNAException.VNAArgumentOutOfRangeException(AC_MiddleTierPublic.VNAException.ExceptionEnum.ArgumentOutOfRange, "Only port1 and port 2 is allowed.", "Not Allowed.");
                 }
                 currentPortPerform = value;
             }
@@ -600,7 +600,7 @@ namespace VallaLio.Impl
         /// <returns>the respective header name</returns>
         private string GetAppropriateHeaderStr()
         {
-            if (this.SourceLeveling == VallaLioPublic.MTEnum.SourceLeveling.LINEAR)
+            if (this.SourceLeveling == AC_MiddleTierPublic.MTEnum.SourceLeveling.LINEAR)
             {
                 return "mmWave IF Alc Cal[3739] for "; 
             }
@@ -643,7 +643,7 @@ namespace VallaLio.Impl
             ((HardwareCalStatus)log).LastCalPerformStatus = status;
             // UnKnown maps to GEOMETRIC here. Because of that, save and restore are skipped below
             // whenever levelingType is UnKnown.
-            MTEnum.SourceLeveling tpyes = (this.LevelingType == VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.Linear) ? MTEnum.SourceLeveling.LINEAR : MTEnum.SourceLeveling.GEOMETRIC; 
+            MTEnum.SourceLeveling tpyes = (this.LevelingType == AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.Linear) ? MTEnum.SourceLeveling.LINEAR : MTEnum.SourceLeveling.GEOMETRIC; 
             if (status == MTEnum.CalStatus.Completed)
             {
                 AssignTimeStampToDSPTimeStamp(log);
@@ -654,14 +654,14 @@ namespace VallaLio.Impl
                 SetAction(ActionBitField.Flag.DSPSendApplyHwCalConfig);
                 // After a successful cal, the backup file is rewritten from the hardware
                 // coefficients.
-                if(levelingType != VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown) 
+                if(levelingType != AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown) 
                     SaveALCCalFile(tpyes); 
             }
             else
             {
                 // A failed or aborted cal reloads the last backup for this leveling type into the
                 // hardware.
-                if (levelingType != VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown)
+                if (levelingType != AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown)
                     RestoreCal(tpyes); 
                 MiddleTier.MtELWrapper.WriteInfoToServiceLog(prefix + this.CurrentPortPerform.ToString() + " Fail, attempted on " + DateTime.Now.ToString());
             }
@@ -673,7 +673,7 @@ namespace VallaLio.Impl
         /// restore. Every file with the matching extension is loaded through the system IF-leveling
         /// cal instance. A file that fails is logged, and the loop moves on to the next file.
         /// </summary>
-        private void RestoreCal(VallaLioPublic.MTEnum.SourceLeveling levelingType)
+        private void RestoreCal(AC_MiddleTierPublic.MTEnum.SourceLeveling levelingType)
         {
             SystemPath sysPath = (SystemPath)SystemControl.Instance.SystemPath;
             string folderName = sysPath.DependenciesFolderPath + "\\ALCCalsMP";
@@ -684,7 +684,7 @@ namespace VallaLio.Impl
                 // .mmialc holds IF (LINEAR) backups and .mmralc holds RF (GEOMETRIC) backups. The
                 // extension comparison is lower-case, so upper-case extensions also match.
                 string ext = ".mmialc"; 
-                if (levelingType == VallaLioPublic.MTEnum.SourceLeveling.GEOMETRIC)
+                if (levelingType == AC_MiddleTierPublic.MTEnum.SourceLeveling.GEOMETRIC)
                 {
                      ext = ".mmralc"; 
                 }
@@ -728,7 +728,7 @@ namespace VallaLio.Impl
         private bool GenerateALCHeader(XmlTextWriter w)
         {
             bool ret = true;
-            if (saveRecallLevelingType == VallaLioPublic.MTEnum.SourceLeveling.GEOMETRIC)
+            if (saveRecallLevelingType == AC_MiddleTierPublic.MTEnum.SourceLeveling.GEOMETRIC)
                 GenerateHeader("mmWave3739RFLevelingAlcCal", w);
             else
                 GenerateHeader("mmWave3739IFLevelingAlcCal", w); 
@@ -872,7 +872,7 @@ namespace VallaLio.Impl
 
             bool isSim = SystemControl.Instance.IsSimulationMode;
             IModMMAlcCalPortCollection allcPorts = this.AlcCalPorts; 
-            if (this.saveRecallLevelingType == VallaLioPublic.MTEnum.SourceLeveling.GEOMETRIC)
+            if (this.saveRecallLevelingType == AC_MiddleTierPublic.MTEnum.SourceLeveling.GEOMETRIC)
             { 
                  allcPorts = this.AlcRFCalPorts;
             }
@@ -883,7 +883,7 @@ namespace VallaLio.Impl
                 foreach (OPort port in allcPorts)
                 {
                     if (SystemControl.Instance.Configuration.IsExternalPortsTestSetOn == false)
-                        if (port.PortNum > VallaLioPublic.MTEnum.PortNumberEnum.Port2)
+                        if (port.PortNum > AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2)
                             break;
                     w.WriteStartElement(port.PortNum.ToString() + "_AlcCal");
                     cal = ((ModMMAlcPort)port).SavedCal;
@@ -897,7 +897,7 @@ namespace VallaLio.Impl
                 foreach (OPort port in allcPorts)
                 {
                     if (SystemControl.Instance.Configuration.IsExternalPortsTestSetOn == false)
-                        if (port.PortNum > VallaLioPublic.MTEnum.PortNumberEnum.Port2)
+                        if (port.PortNum > AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2)
                             break;
                     if (port.CalInfo.CalExist)
                     {
@@ -952,7 +952,7 @@ namespace VallaLio.Impl
 
             IModMMAlcCalPortCollection allcPorts = this.AlcCalPorts;
 
-            if (this.saveRecallLevelingType == VallaLioPublic.MTEnum.SourceLeveling.GEOMETRIC)
+            if (this.saveRecallLevelingType == AC_MiddleTierPublic.MTEnum.SourceLeveling.GEOMETRIC)
             {
                 allcPorts = this.AlcRFCalPorts;
             }
@@ -962,7 +962,7 @@ namespace VallaLio.Impl
             foreach (ModMMAlcPort port in allcPorts)
             {
                 if (SystemControl.Instance.Configuration.IsExternalPortsTestSetOn == false)
-                    if (port.PortNum > VallaLioPublic.MTEnum.PortNumberEnum.Port2)
+                    if (port.PortNum > AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2)
                         break;
                 if (port.CalInfo.CalExist)
                 {
@@ -982,7 +982,7 @@ namespace VallaLio.Impl
 
             
 
-            if (this.saveRecallLevelingType == VallaLioPublic.MTEnum.SourceLeveling.GEOMETRIC)
+            if (this.saveRecallLevelingType == AC_MiddleTierPublic.MTEnum.SourceLeveling.GEOMETRIC)
             {
                 modCalModule = DspConst.ALC_CAL_MODULE_TYPE.ALC_CAL_MODULAR_MM_RF_LEVEL;
             }
@@ -1000,7 +1000,7 @@ namespace VallaLio.Impl
         /// Writes into a caller-owned writer. Unlike the file overload, it does not check that any
         /// cal exists.
         /// </summary>
-        public bool SaveCal(XmlTextWriter w, VallaLioPublic.MTEnum.SourceLeveling srcLeveling)
+        public bool SaveCal(XmlTextWriter w, AC_MiddleTierPublic.MTEnum.SourceLeveling srcLeveling)
         {
             bool ret = true;
 
@@ -1013,7 +1013,7 @@ namespace VallaLio.Impl
          
 
                 IModMMAlcCalPortCollection allcPorts = this.AlcCalPorts; 
-                if(this.saveRecallLevelingType == VallaLioPublic.MTEnum.SourceLeveling.GEOMETRIC)
+                if(this.saveRecallLevelingType == AC_MiddleTierPublic.MTEnum.SourceLeveling.GEOMETRIC)
                 {
                      allcPorts = this.AlcRFCalPorts;
                 }
@@ -1052,7 +1052,7 @@ namespace VallaLio.Impl
         /// hardware data. On hardware, it throws CalNotExist when no port of the chosen type has a
         /// cal.
         /// </summary>
-        public bool SaveCal(string fileName, VallaLioPublic.MTEnum.SourceLeveling srcLeveling)
+        public bool SaveCal(string fileName, AC_MiddleTierPublic.MTEnum.SourceLeveling srcLeveling)
         {
             bool ret = true;
                        
@@ -1064,7 +1064,7 @@ namespace VallaLio.Impl
                 this.saveRecallLevelingType = srcLeveling;
 
                 IModMMAlcCalPortCollection allcPorts = this.AlcCalPorts; 
-                if(this.saveRecallLevelingType == VallaLioPublic.MTEnum.SourceLeveling.GEOMETRIC)
+                if(this.saveRecallLevelingType == AC_MiddleTierPublic.MTEnum.SourceLeveling.GEOMETRIC)
                 {
                      allcPorts = this.AlcRFCalPorts;
                 }
@@ -1087,7 +1087,7 @@ namespace VallaLio.Impl
                 {
                    
                     bool anyExist;
-                    if (srcLeveling == VallaLioPublic.MTEnum.SourceLeveling.LINEAR)
+                    if (srcLeveling == AC_MiddleTierPublic.MTEnum.SourceLeveling.LINEAR)
                     {
                         anyExist = AnyIFAlcCalExists();
                     }
@@ -1413,7 +1413,7 @@ namespace VallaLio.Impl
 
 
                 ModMMAlcPort port = (ModMMAlcPort)this.AlcCalPorts[portNum];
-                if(this.saveRecallLevelingType == VallaLioPublic.MTEnum.SourceLeveling.GEOMETRIC)
+                if(this.saveRecallLevelingType == AC_MiddleTierPublic.MTEnum.SourceLeveling.GEOMETRIC)
                 {
                     port = (ModMMAlcPort)this.AlcRFCalPorts[portNum];
                 }
@@ -1552,7 +1552,7 @@ namespace VallaLio.Impl
                     MTEnum.CalStatus stat = MTEnum.CalStatus.Completed;
                     HardwareController.CurrentLoadCal.Status = MTEnum.CalStatus.Completed;
 
-                    VallaLioPublic.MTEnum.HardwareCalEnum calName = GetAppropriateCalName(); 
+                    AC_MiddleTierPublic.MTEnum.HardwareCalEnum calName = GetAppropriateCalName(); 
                    
                     foreach (ModMMAlcPort p in this.portCollections)
                     {
@@ -1586,7 +1586,7 @@ namespace VallaLio.Impl
 
         private MTEnum.HardwareCalEnum GetAppropriateCalName()
         {
-            if (this.saveRecallLevelingType == VallaLioPublic.MTEnum.SourceLeveling.LINEAR)
+            if (this.saveRecallLevelingType == AC_MiddleTierPublic.MTEnum.SourceLeveling.LINEAR)
             {
                 return MTEnum.HardwareCalEnum.HARDWARE_CAL_MODULAR_MM_IF_LEVELING_ALC;
             }
@@ -1610,7 +1610,7 @@ namespace VallaLio.Impl
         /// </summary>
         /// <param name="pathName">file name to load</param>
         /// <returns>true if load was successful; otherwise false</returns>
-        public bool LoadCal(string pathName, VallaLioPublic.MTEnum.SourceLeveling srcLvlingType)
+        public bool LoadCal(string pathName, AC_MiddleTierPublic.MTEnum.SourceLeveling srcLvlingType)
         {
             bool ret = true;
 
@@ -1630,13 +1630,13 @@ namespace VallaLio.Impl
                     // This is set before parsing because ReadAlcCalPortDetail picks the IF or RF
                     // collection from it.
                     this.saveRecallLevelingType = srcLvlingType;
-                    if(srcLvlingType == VallaLioPublic.MTEnum.SourceLeveling.GEOMETRIC)
+                    if(srcLvlingType == AC_MiddleTierPublic.MTEnum.SourceLeveling.GEOMETRIC)
                     {
                         expectCalStr = "mmWave3739RFLevelingAlcCal";
                     }
 
                     IModMMAlcCalPortCollection allcPorts = this.AlcCalPorts; 
-                    if(this.saveRecallLevelingType == VallaLioPublic.MTEnum.SourceLeveling.GEOMETRIC)
+                    if(this.saveRecallLevelingType == AC_MiddleTierPublic.MTEnum.SourceLeveling.GEOMETRIC)
                     {
                          allcPorts = this.AlcRFCalPorts;
                     }
@@ -1668,7 +1668,7 @@ namespace VallaLio.Impl
                         MTEnum.CalStatus stat = MTEnum.CalStatus.Completed;
                         HardwareController.CurrentLoadCal.Status = MTEnum.CalStatus.Completed;
 
-                        VallaLioPublic.MTEnum.HardwareCalEnum calName = GetAppropriateCalName(); 
+                        AC_MiddleTierPublic.MTEnum.HardwareCalEnum calName = GetAppropriateCalName(); 
                         bool noCalsFound = true;                     
 
                         foreach (ModMMAlcPort p in allcPorts)
@@ -1724,7 +1724,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// Save ALC cal file while executing a cal
         /// </summary>
-        public void SaveALCCalFile(VallaLioPublic.MTEnum.SourceLeveling leveling)
+        public void SaveALCCalFile(AC_MiddleTierPublic.MTEnum.SourceLeveling leveling)
         {
             string calFile = "";
             string folderName = ((SystemPath)SystemControl.Instance.SystemPath).DependenciesFolderPath + "\\ALCCalsMP";
@@ -1738,10 +1738,10 @@ namespace VallaLio.Impl
             {
                 switch (leveling)
                 {
-                    case VallaLioPublic.MTEnum.SourceLeveling.LINEAR:
+                    case AC_MiddleTierPublic.MTEnum.SourceLeveling.LINEAR:
                         calFile = "MMMIFAlcCal.mmialc";
                        break;
-                    case VallaLioPublic.MTEnum.SourceLeveling.GEOMETRIC:
+                    case AC_MiddleTierPublic.MTEnum.SourceLeveling.GEOMETRIC:
                         calFile = "MMMRFAlcCal.mmralc";
                         break;
                     // An unexpected leveling value leaves bCalOk false, and the file is neither
@@ -1753,7 +1753,7 @@ namespace VallaLio.Impl
 
 
                 bool anyExist;
-                if (leveling == VallaLioPublic.MTEnum.SourceLeveling.LINEAR)
+                if (leveling == AC_MiddleTierPublic.MTEnum.SourceLeveling.LINEAR)
                 {
                     anyExist = AnyIFAlcCalExists();
                 }
@@ -1808,9 +1808,9 @@ namespace VallaLio.Impl
             {
                 log.CalExist = false;
                 MiddleTier.MtELWrapper.WriteInfoToServiceLog(prefix + port.PortNum.ToString() + " Removed.");
-                SystemControl.Instance.InformClientOfDisplayMessage("ALC cal was erased.", VallaLioPublic.MTEnum.DisplayInfoType.ToStatusBar);
+                SystemControl.Instance.InformClientOfDisplayMessage("ALC cal was erased.", AC_MiddleTierPublic.MTEnum.DisplayInfoType.ToStatusBar);
                 
-                this.LevelingType = VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown; 
+                this.LevelingType = AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown; 
             }
 
             SetAction(ActionBitField.Flag.DSPSendApplyHwCalConfig);
@@ -1826,15 +1826,15 @@ namespace VallaLio.Impl
         {
             get
             {
-                if (LevelingType == VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown)
+                if (LevelingType == AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.UnKnown)
                 {
                     return false; 
                 }
-                else if (LevelingType == VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.Linear && !AnyIFAlcCalExists())
+                else if (LevelingType == AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.Linear && !AnyIFAlcCalExists())
                 {
                     return false;
                 }
-                else if (LevelingType == VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.Geometric && !AnyRFAlcCalExists())
+                else if (LevelingType == AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.Geometric && !AnyRFAlcCalExists())
                 {
                     return false;
                 }
@@ -1867,7 +1867,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public  VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType LevelingType 
+        public  AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType LevelingType 
         {
             get
             {
@@ -1880,7 +1880,7 @@ namespace VallaLio.Impl
             set
             {
                 this.levelingType = value;
-                if (value == VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.Linear)
+                if (value == AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.Linear)
                 {
                     SourceLeveling = MTEnum.SourceLeveling.LINEAR; 
 
@@ -1892,7 +1892,7 @@ namespace VallaLio.Impl
                 else 
                 {
                     SourceLeveling = MTEnum.SourceLeveling.GEOMETRIC; 
-                    if (value == VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType.Geometric && !AnyRFAlcCalExists())
+                    if (value == AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType.Geometric && !AnyRFAlcCalExists())
                     {
                         SystemControl.Instance.InformClientOfDisplayMessage("No RF Leveling ALC cal exist.", MTEnum.DisplayInfoType.ToStatusBar);
                     }
@@ -1901,7 +1901,7 @@ namespace VallaLio.Impl
                 // Directly invoke event to change Source Leveling control 
                 if (levelingTypeChangedEvent != null)
                 {
-                    levelingTypeChangedEvent(this, new OneParamEventArg<VallaLioPublic.MTEnum.mmWaveAlcSourceLevelingType>(this.levelingType));
+                    levelingTypeChangedEvent(this, new OneParamEventArg<AC_MiddleTierPublic.MTEnum.mmWaveAlcSourceLevelingType>(this.levelingType));
                 }
                 SetAction(ActionBitField.Flag.DSPSendApplyHwCalConfig);
             }

@@ -3,9 +3,9 @@
 using System;
 using System.Collections.Generic;
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
 #endregion
 
 namespace VallaLio.Impl

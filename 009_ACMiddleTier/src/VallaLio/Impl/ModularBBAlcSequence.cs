@@ -1,5 +1,5 @@
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl
 {
@@ -14,8 +14,8 @@ namespace VallaLio.Impl
         /// for a real step.
         /// </summary>
         private ModularBBAlcEnum step = ModularBBAlcEnum.Invalid;
-        private VallaLioPublic.MTEnum.LowHighCalBand band;
-        private VallaLioPublic.MTEnum.PortNumberEnum portUse;
+        private AC_MiddleTierPublic.MTEnum.LowHighCalBand band;
+        private AC_MiddleTierPublic.MTEnum.PortNumberEnum portUse;
         public ModularBBAlcSequence(ModularBBAlcEnum stepAssign, LowHighCalBand bandAssign, PortNumberEnum portAssign)
         {
             Step = stepAssign;
@@ -45,7 +45,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public VallaLioPublic.MTEnum.LowHighCalBand BandType
+        public AC_MiddleTierPublic.MTEnum.LowHighCalBand BandType
         {
             get
             {
@@ -58,7 +58,7 @@ namespace VallaLio.Impl
         }
 
 
-        public VallaLioPublic.MTEnum.PortNumberEnum PortUse
+        public AC_MiddleTierPublic.MTEnum.PortNumberEnum PortUse
         {
             get
             {

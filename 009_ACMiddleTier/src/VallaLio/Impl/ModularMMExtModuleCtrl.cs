@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using Printer = utility.Printer;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic.VNAException;
 using AC_CommonInterfacesPublic.ExceptionTypes;
 using VnaResetMode = Agilent.PNASeries.SCPI.PnaVnaExtensionBase.ResetModeEnum;
 

@@ -1,11 +1,11 @@
 #region Using Directives
 using System;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
 using VallaLio.Impl;
 using VallaLio.Impl.Sweep;
 using VallaLio.Impl.PostProcessing;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic.VNAException;
 using System.Xml.Serialization;
 using VallaLio.Impl.Utilities;
 using MtELWrapper = VallaLio.Impl.Utilities.MtELWrapper;
@@ -25,26 +25,26 @@ namespace VallaLio.Impl
 
 		#region private variables
 
-		private VallaLioPublic.MTEnum.ModularRcvrConfig rcvrConfig = VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband080;
+		private AC_MiddleTierPublic.MTEnum.ModularRcvrConfig rcvrConfig = AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband080;
 		private bool highStabilityHB3State = false;
 
 		#endregion
 
 		#region Events
 
-		private EventHandler<ThreeParamEventArgs<VallaLioPublic.MTEnum.ModularRcvrConfig>> rcvrConfigChangeEvent;
+		private EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.ModularRcvrConfig>> rcvrConfigChangeEvent;
 		/// <summary>
 		/// Public event for notifying a GUI of any Rcvr Configuration change.
 		/// </summary>
-		public event EventHandler<ThreeParamEventArgs <VallaLioPublic.MTEnum.ModularRcvrConfig>> RcvrConfigChangeEvent
+		public event EventHandler<ThreeParamEventArgs <AC_MiddleTierPublic.MTEnum.ModularRcvrConfig>> RcvrConfigChangeEvent
 		{
 			add
 			{
-				rcvrConfigChangeEvent = (EventHandler<ThreeParamEventArgs<VallaLioPublic.MTEnum.ModularRcvrConfig>>)System.Delegate.Combine(rcvrConfigChangeEvent, value);
+				rcvrConfigChangeEvent = (EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.ModularRcvrConfig>>)System.Delegate.Combine(rcvrConfigChangeEvent, value);
 			}
 			remove
 			{
-				rcvrConfigChangeEvent = (EventHandler<ThreeParamEventArgs<VallaLioPublic.MTEnum.ModularRcvrConfig>>)System.Delegate.Remove(rcvrConfigChangeEvent, value);
+				rcvrConfigChangeEvent = (EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.ModularRcvrConfig>>)System.Delegate.Remove(rcvrConfigChangeEvent, value);
 			}
 		}
 
@@ -499,9 +499,9 @@ namespace VallaLio.Impl
                 // RcvrConfigChangeEvent.
                 if (SystemControl.Instance.Configuration.OptionsAvailable.SecondSource_031)
                 {
-                    if (rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband080
-                        || rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband110
-                        || rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband220
+                    if (rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband080
+                        || rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband110
+                        || rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband220
                         )
                     {
                         // With option 31, Broadband080, 110 and 220 fall back to Broadband084 when
@@ -510,38 +510,38 @@ namespace VallaLio.Impl
                         if (SystemControl.Instance.Configuration.OptionsAvailable.ModularBB_086 == false
                             && SystemControl.Instance.Configuration.OptionsAvailable.ModularBB_084 == false
                             )
-                            rcvrConfig = VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband084;
+                            rcvrConfig = AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband084;
                         else if (SystemControl.Instance.Configuration.OptionsAvailable.ModularBB_084 == true
-                            && SystemControl.Instance.Configuration.ModelType != VallaLioPublic.MTEnum.Model.HB90_2
+                            && SystemControl.Instance.Configuration.ModelType != AC_MiddleTierPublic.MTEnum.Model.HB90_2
                             )
-                            rcvrConfig = VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband084;
+                            rcvrConfig = AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband084;
                         else if (SystemControl.Instance.Configuration.OptionsAvailable.ModularBB_086 == true
-                                && (rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband110
-                                || rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband200
-                                || rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband220
-                                || rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband330))
-                            rcvrConfig = VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband080;
+                                && (rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband110
+                                || rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband200
+                                || rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband220
+                                || rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband330))
+                            rcvrConfig = AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband080;
                     }
                 }
                 else
                 {
-                    if (rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband080
-                        || rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband110
-                        || rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband220
+                    if (rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband080
+                        || rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband110
+                        || rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband220
                         )
                     {
                         if (!IsModularBBOptionAvailableForBroadBand()) 
-                            rcvrConfig = VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband084;
+                            rcvrConfig = AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband084;
                     }
                     // Without option 31, having option 86 forces the 110, 200, 220 and 330
                     // configurations back to Broadband080.
-                    if (rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband110
-                        || rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband200
-                        || rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband220
-                        || rcvrConfig == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband330)
+                    if (rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband110
+                        || rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband200
+                        || rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband220
+                        || rcvrConfig == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband330)
                     {
                         if (SystemControl.Instance.Configuration.OptionsAvailable.ModularBB_086)
-                            rcvrConfig = VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband080;// set to 80-110 band when Option 86 available
+                            rcvrConfig = AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband080;// set to 80-110 band when Option 86 available
                     }
                 }
 
@@ -562,9 +562,9 @@ namespace VallaLio.Impl
                         // any state changes.
                         if (SystemControl.Instance.Configuration.OptionsAvailable.SecondSource_031)
                         {
-                            if (value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband080
-                            || value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband110
-                            || value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband220
+                            if (value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband080
+                            || value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband110
+                            || value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband220
                             )
                             {
                                 if (!IsModularBBOptionAvailableForBroadBand())
@@ -573,16 +573,16 @@ namespace VallaLio.Impl
                                                                              "Option 84/85 or 86/87/88/89 not installed.", "Options not installed.");
                                 }
                                 else if (SystemControl.Instance.Configuration.OptionsAvailable.ModularBB_084 == true
-                                    && SystemControl.Instance.Configuration.ModelType != VallaLioPublic.MTEnum.Model.HB90_2)
+                                    && SystemControl.Instance.Configuration.ModelType != AC_MiddleTierPublic.MTEnum.Model.HB90_2)
                                 {
                                     throw new VNASystemException(ExceptionEnum.NoOptionPurchased,
                                                                              "Option 84/85 or 86/87/88/89 not installed. Or Not Applicable for this model", "Options not installed.");
                                 }
                                 else if (SystemControl.Instance.Configuration.OptionsAvailable.ModularBB_086 == true
-                                        && (value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband110
-                                        || value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband200
-                                        || value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband220
-                                        || value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband330))
+                                        && (value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband110
+                                        || value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband200
+                                        || value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband220
+                                        || value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband330))
                                 {
                                     throw new VNASystemException(ExceptionEnum.NoOptionPurchased,
                                                                              "Option 84/85 not installed.", "Options not installed.");
@@ -591,9 +591,9 @@ namespace VallaLio.Impl
                         }
                         else
                         {
-                            if (value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband080
-                            || value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband110
-                            || value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband220
+                            if (value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband080
+                            || value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband110
+                            || value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband220
                             )
                             {
                                 if (!IsModularBBOptionAvailableForBroadBand())
@@ -603,10 +603,10 @@ namespace VallaLio.Impl
                                 }                                    
                             }
                             if (SystemControl.Instance.Configuration.OptionsAvailable.ModularBB_086 == true
-                                && (value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband110
-                                || value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband200
-                                || value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband220
-                                || value == VallaLioPublic.MTEnum.ModularRcvrConfig.Broadband330))
+                                && (value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband110
+                                || value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband200
+                                || value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband220
+                                || value == AC_MiddleTierPublic.MTEnum.ModularRcvrConfig.Broadband330))
                             {
                                 throw new VNASystemException(ExceptionEnum.NoOptionPurchased,
                                                                          "Option 80/81 not installed.", "Options not installed.");

@@ -4,10 +4,10 @@ using System.Collections.Generic;
 using VallaLio.Impl.Validation;
 using VallaLio.Impl.Sweep;
 using VallaLio.Impl.PostProcessing;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.Sweep;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
+using AC_MiddleTierPublic.Sweep;
 using System.Runtime.Serialization;
 
 namespace VallaLio.Impl

@@ -1,10 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.Collections.Generic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.MTException;
-using VallaLioPublic.MTMath;
-using VallaLioPublic.VNAException;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.MTException;
+using AC_MiddleTierPublic.MTMath;
+using AC_MiddleTierPublic.VNAException;
 using VallaLio.Cal;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.PostProcessing;
@@ -14,14 +14,14 @@ using System.Runtime.Serialization;
 namespace VallaLio.Impl
 {
     [Serializable]
-    class NFCorrelatedCal : VallaLioPublic.INFCorrelatedCal, ISerializable
+    class NFCorrelatedCal : AC_MiddleTierPublic.INFCorrelatedCal, ISerializable
     {
         private double calStrtFreq = 70000.0;
         private double calStopFreq = 70e9;
 
         private int numFreq;
         protected uint calVersionNum = 1;
-        protected VallaLioPublic.IHardwareCalStatus calInfo;
+        protected AC_MiddleTierPublic.IHardwareCalStatus calInfo;
         protected List<Double> freqList;
         protected List<FloatComplex> coefficients;
         protected List<FloatComplex> interpolatedCoefficients;
@@ -106,7 +106,7 @@ namespace VallaLio.Impl
                             this.calVersionNum = (uint)sEntry.Value;
                             break;
                         case "CalInfo":
-                            this.calInfo = (VallaLioPublic.IHardwareCalStatus)sEntry.Value;
+                            this.calInfo = (AC_MiddleTierPublic.IHardwareCalStatus)sEntry.Value;
                             break;
                         case "CWFrequency":
                             cwFrequency = (Double)sEntry.Value;
@@ -156,7 +156,7 @@ namespace VallaLio.Impl
 
         #region IRcvrFlatnessCal Members
 
-        public VallaLioPublic.IHardwareCalStatus Status
+        public AC_MiddleTierPublic.IHardwareCalStatus Status
         {
             get { return this.calInfo; }            
         }
@@ -209,7 +209,7 @@ namespace VallaLio.Impl
             }
         }
 
-        private void InitializeFromCloneCWItems(VallaLioPublic.INFCorrelatedCal clone)
+        private void InitializeFromCloneCWItems(AC_MiddleTierPublic.INFCorrelatedCal clone)
         {
             cwFrequency = clone.CWFrequency;
             cwMeasurement = clone.CWMeasurement;
@@ -217,7 +217,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// A null clone resets to defaults rather than failing.
         /// </summary>
-        internal virtual void InitializeFromClone(VallaLioPublic.INFCorrelatedCal clone)
+        internal virtual void InitializeFromClone(AC_MiddleTierPublic.INFCorrelatedCal clone)
         {
             if (clone == null)
             {
@@ -264,7 +264,7 @@ namespace VallaLio.Impl
             // Coefficients are queued for the signal processor only when this channel is in
             // noise-figure mode; otherwise only the local lists change.
             if (VallaLio.SystemControl.Instance.ChannelCollection[Parent.ActionClass.ChannelNumber].ApplicationMeasurementType ==
-                                           VallaLioPublic.MTEnum.ApplicationMeasurementEnum.Noisefigure)
+                                           AC_MiddleTierPublic.MTEnum.ApplicationMeasurementEnum.Noisefigure)
                 {
                     // The reference channel and the other receiver channel each have their own
                     // send flag, so only this channel's coefficients are flagged for sending.
@@ -345,7 +345,7 @@ namespace VallaLio.Impl
         /// Resizes this object's lists to the source's CalNumFreq and copies each coefficient into
         /// a new FloatComplex, so the two objects do not share list contents.
         /// </summary>
-        internal void CopyRcvrCal(VallaLioPublic.INFCorrelatedCal fromirf)
+        internal void CopyRcvrCal(AC_MiddleTierPublic.INFCorrelatedCal fromirf)
         {
             int size = fromirf.CalNumFreq;
             HelperFunctions.ComputeNewListSize<Double>(size, this.CalFreqList, 0.0);

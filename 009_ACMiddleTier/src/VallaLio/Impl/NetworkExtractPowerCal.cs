@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl.PostProcessing.Calibration;
 using System.Runtime.Serialization;
 
@@ -11,7 +11,7 @@ namespace VallaLio.Impl
     /// PowerCal are not, so PowerCal stays null after deserialization until something sets it.
     /// </summary>
     [Serializable]
-    internal class NetworkExtractPowerCal : VallaLioPublic.INetworkExtractPowerCal, ISerializable
+    internal class NetworkExtractPowerCal : AC_MiddleTierPublic.INetworkExtractPowerCal, ISerializable
     {
         [field: NonSerialized]
         public event EventHandler UpdateEmbedFilePathChangeEvent;
@@ -262,7 +262,7 @@ namespace VallaLio.Impl
                 }
             }
         }
-        public VallaLioPublic.PostProcessing.Calibration.IMTS2PData EmbedSParams
+        public AC_MiddleTierPublic.PostProcessing.Calibration.IMTS2PData EmbedSParams
         {
             get { return embedSParams; }
             set
@@ -270,7 +270,7 @@ namespace VallaLio.Impl
                 embedSParams = (MTS2PData)value;
             }
         }
-        public VallaLioPublic.PostProcessing.Calibration.IMTS2PData DeEmbedSParams
+        public AC_MiddleTierPublic.PostProcessing.Calibration.IMTS2PData DeEmbedSParams
         {
             get { return deEmbedSParams; }
             set
@@ -376,7 +376,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public void InitializeFromClone(VallaLioPublic.INetworkExtractPowerCal clone)
+        public void InitializeFromClone(AC_MiddleTierPublic.INetworkExtractPowerCal clone)
         {
             try
             {
@@ -519,7 +519,7 @@ namespace VallaLio.Impl
             return error;
         }
 
-        public void BasePowerMeterCal_CalStatusEvent(object sender, VallaLioPublic.OneParamEventArg<MTEnum.CalStatus> arg)
+        public void BasePowerMeterCal_CalStatusEvent(object sender, AC_MiddleTierPublic.OneParamEventArg<MTEnum.CalStatus> arg)
         {
             if (arg.Arg1 == MTEnum.CalStatus.Compute)
             {

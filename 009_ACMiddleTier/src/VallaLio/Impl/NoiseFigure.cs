@@ -3,15 +3,15 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using AC_Ham;
 using AC_Ham.Sweep;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.Timer;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.Timer;
+using AC_MiddleTierPublic.Utilities;
 
-using VNAArgumentException = VallaLioPublic.VNAException.VNAArgumentException;
-using ExceptionEnum = VallaLioPublic.VNAException.ExceptionEnum;
+using VNAArgumentException = AC_MiddleTierPublic.VNAException.VNAArgumentException;
+using ExceptionEnum = AC_MiddleTierPublic.VNAException.ExceptionEnum;
 
 using VallaLio.Impl.Sweep;
 using VallaLio.Impl.PostProcessing.Calibration;

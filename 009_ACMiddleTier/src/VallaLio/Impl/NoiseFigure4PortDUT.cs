@@ -5,10 +5,10 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using VallaLio.Impl.PostProcessing.Calibration;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.VNAException;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.Sweep;
 
@@ -393,13 +393,13 @@ namespace VallaLio.Impl
         /// Any sweep change marks user data and network files for re-interpolation; the actual work
         /// happens later on demand.
         /// </summary>
-        public override void IndexBased_SegmentUpdatedEvent(object sender, ThreeParamEventArgs<VallaLioPublic.Sweep.IFrequencySweepSegment> e)
+        public override void IndexBased_SegmentUpdatedEvent(object sender, ThreeParamEventArgs<AC_MiddleTierPublic.Sweep.IFrequencySweepSegment> e)
         {
             ReinterpolateUserData_Handler();
             ((IAbstractNoiseFigureDeviceChar)DeviceCharacterization).NeedToReInterpolateNetwork = true;
         }
 
-        public override void FreqBased_SegmentUpdatedEvent(object sender, ThreeParamEventArgs<VallaLioPublic.Sweep.IFrequencySweepSegment> e)
+        public override void FreqBased_SegmentUpdatedEvent(object sender, ThreeParamEventArgs<AC_MiddleTierPublic.Sweep.IFrequencySweepSegment> e)
         {
             ReinterpolateUserData_Handler();
             ((IAbstractNoiseFigureDeviceChar)DeviceCharacterization).NeedToReInterpolateNetwork = true;

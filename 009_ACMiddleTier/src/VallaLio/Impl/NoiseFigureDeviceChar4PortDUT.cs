@@ -5,10 +5,10 @@ using System.Linq;
 using CenterSpace.NMath.Core;
 using VallaLio.Impl;
 using VallaLio.Impl.PostProcessing.Calibration;
-using VallaLioPublic;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.VNAException;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Utilities;
 using System.Runtime.Serialization;
 
 namespace VallaLio.Impl {

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using VallaLio.Impl;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 
 namespace VallaLio.Impl

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using BrireZo;
 using VallaLio.Impl.ActionClass;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl.PostProcessing;
 using VallaLio.Impl.Validation;
 

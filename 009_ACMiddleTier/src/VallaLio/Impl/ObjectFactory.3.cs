@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Soap;
 
 using VallaLio;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.Calibration;
 using VallaLio.Impl.PostProcessing;

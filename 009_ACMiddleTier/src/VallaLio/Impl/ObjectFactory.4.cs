@@ -6,9 +6,9 @@ using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.Validation;
 using VallaLio.Impl.Sweep;
 
-using VallaLioPublic;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Sweep;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl
 {

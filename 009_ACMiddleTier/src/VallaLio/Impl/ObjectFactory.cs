@@ -18,10 +18,10 @@ using EnumCal;
 
 
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.CalibrationPublic;
-using VallaLioPublic.PostProcessing;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.CalibrationPublic;
+using AC_MiddleTierPublic.PostProcessing;
 
 using VallaLio.Impl.Calibration;
 using VallaLio.Impl.FrequencyMode;
@@ -44,7 +44,7 @@ using VallaLio.Impl.NOfSweeps;
 using VallaLio.Impl.Erf;
 using VallaLio.Impl.SMX;
 using VallaLio.Impl.PowerCorrection;
-using VallaLioPublic.HarmonicsPublic;
+using AC_MiddleTierPublic.HarmonicsPublic;
 using VallaLio.Impl.Harmonics;
 using RalleRa;
 using VallaLio.Impl.Gain;
@@ -52,8 +52,8 @@ using DspConst = RalleRa.DspConst;
 using M2 = Mobius_USB_Interface;
 using VallaLio.Impl.IMD;
 using Mobius_USB_Interface_Vesuvius;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.Enum;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.Enum;
 using VallaLio.Impl.Frequencies;
 
 namespace VallaLio.Impl
@@ -649,7 +649,7 @@ numOfChs);
         /// the actions and post-processing collections to sysCtrl, then sets the validators and
         /// defaults.
         /// </summary>
-        private VallaLioPublic.IChannelCollection CreateChannelCollection(ISystemControl sysCtrl,
+        private AC_MiddleTierPublic.IChannelCollection CreateChannelCollection(ISystemControl sysCtrl,
             Dictionary<MTEnum.ChannelEnum, ChannelData> rawChannelDataCollection)
         {
 

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using CenterSpace.NMath.Core;
 using VallaLio;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
 
 namespace VallaLio.Impl
 {

@@ -1,10 +1,10 @@
 namespace VallaLio.Impl
 {
     using System.Collections.Generic;
-    using VallaLioPublic;
-    using VallaLioPublic.Utilities;
-    using VallaLioPublic.MTEnum;
-    using VallaLioPublic.VNAException;
+    using AC_MiddleTierPublic;
+    using AC_MiddleTierPublic.Utilities;
+    using static AC_MiddleTierPublic.MTEnum;
+    using AC_MiddleTierPublic.VNAException;
     using AC_Ham;
     using AC_CommonInterfaces;
     using CenterSpace.NMath.Core;

@@ -22,9 +22,9 @@ namespace VallaLio.Impl
         /// 2...). On the first error it stops and returns what has been built so far, with errMsg
         /// set, so callers must check errMsg and not the count.
         /// </summary>
-        public Dictionary<int, VallaLioPublic.IEquationEditorSubEquation> GenerateSubEquations(Queue equationQueue, ref string errMsg, VallaLioPublic.MTEnum.ChannelEnum channelNum)
+        public Dictionary<int, AC_MiddleTierPublic.IEquationEditorSubEquation> GenerateSubEquations(Queue equationQueue, ref string errMsg, AC_MiddleTierPublic.MTEnum.ChannelEnum channelNum)
         {
-            Dictionary<int, VallaLioPublic.IEquationEditorSubEquation> subEquations = new Dictionary<int, VallaLioPublic.IEquationEditorSubEquation>();
+            Dictionary<int, AC_MiddleTierPublic.IEquationEditorSubEquation> subEquations = new Dictionary<int, AC_MiddleTierPublic.IEquationEditorSubEquation>();
             // Holds plain operand names and "resultN" placeholders. Each placeholder stands for
             // the sub-equation with key N.
             Stack operatorOrFuncStack = new Stack();
@@ -74,7 +74,7 @@ namespace VallaLio.Impl
                         // the operand is not a sub-equation result.
                         if (subEq.Operation.Equals("mrkx") || subEq.Operation.Equals("mrky") || subEq.Operation.Equals("xaxisarray"))
                         {
-                            if (operand.Index != -1 || (operand.OperandType != VallaLioPublic.MTEnum.EquationOperandType.TRACE && operand.OperandType != VallaLioPublic.MTEnum.EquationOperandType.MEMORY_TRACE))
+                            if (operand.Index != -1 || (operand.OperandType != AC_MiddleTierPublic.MTEnum.EquationOperandType.TRACE && operand.OperandType != AC_MiddleTierPublic.MTEnum.EquationOperandType.MEMORY_TRACE))
                             {
                                 errMsg = "Function '" + subEq.Operation + "' can only have 1 trace as input argument.";
                             }
@@ -147,11 +147,11 @@ namespace VallaLio.Impl
         /// operands are present. On success, numPoints is set to stop - start + 1. For example,
         /// start 2 and stop 5 give 4.
         /// </summary>
-        private void ValidateSubsetEquation(EquationEditorSubEquation equation, ref string errMsg, ref int numPoints, Dictionary<int, VallaLioPublic.IEquationEditorSubEquation> subEquations, ref List<int> subsetVectorArgSubEqnsIndexList)
+        private void ValidateSubsetEquation(EquationEditorSubEquation equation, ref string errMsg, ref int numPoints, Dictionary<int, AC_MiddleTierPublic.IEquationEditorSubEquation> subEquations, ref List<int> subsetVectorArgSubEqnsIndexList)
         {
-            VallaLioPublic.IOperand startPos = equation.Operands[0];
-            VallaLioPublic.IOperand stopPos = equation.Operands[1];
-            VallaLioPublic.IOperand vectorArg = equation.Operands[2];
+            AC_MiddleTierPublic.IOperand startPos = equation.Operands[0];
+            AC_MiddleTierPublic.IOperand stopPos = equation.Operands[1];
+            AC_MiddleTierPublic.IOperand vectorArg = equation.Operands[2];
             int intStartPos = -1;
             int intStopPos = -1;
 
@@ -162,7 +162,7 @@ namespace VallaLio.Impl
                 errMsg = "Invalid start position in the Subset function.";
                 return;
             }
-            else if (startPos.OperandType == VallaLioPublic.MTEnum.EquationOperandType.SUB_EQUATION)
+            else if (startPos.OperandType == AC_MiddleTierPublic.MTEnum.EquationOperandType.SUB_EQUATION)
             {
                 // On this path intStartPos stays -1, so the less-than-0 check below rejects it
                 // unless the sub-equation validation has already failed.
@@ -185,7 +185,7 @@ namespace VallaLio.Impl
                 errMsg = "Invalid stop position in the Subset function.";
                 return;
             }
-            else if (stopPos.OperandType == VallaLioPublic.MTEnum.EquationOperandType.SUB_EQUATION)
+            else if (stopPos.OperandType == AC_MiddleTierPublic.MTEnum.EquationOperandType.SUB_EQUATION)
             {
                 ValidateSubsetPositionArgEquation(stopPos.Index, ref errMsg, subEquations, false);
                 if (!errMsg.Equals(string.Empty))
@@ -199,12 +199,12 @@ namespace VallaLio.Impl
                 int.TryParse(stopPosVal.ToString(), out intStopPos);
             }
 
-            if (!CheckIfItemIsVector(vectorArg.OperandType) && vectorArg.OperandType != VallaLioPublic.MTEnum.EquationOperandType.SUB_EQUATION)
+            if (!CheckIfItemIsVector(vectorArg.OperandType) && vectorArg.OperandType != AC_MiddleTierPublic.MTEnum.EquationOperandType.SUB_EQUATION)
             {
                 errMsg = "Invalid vector argument in the Subset function.";
                 return;
             }
-            else if (vectorArg.OperandType == VallaLioPublic.MTEnum.EquationOperandType.SUB_EQUATION)
+            else if (vectorArg.OperandType == AC_MiddleTierPublic.MTEnum.EquationOperandType.SUB_EQUATION)
             {
                 ValidateSubsetVectorArgEquation(equation.Operands[2].Index, ref errMsg, subEquations, ref subsetVectorArgSubEqnsIndexList);
                 if (!errMsg.Equals(string.Empty))
@@ -245,15 +245,15 @@ namespace VallaLio.Impl
         /// validator inserts an implicit 0. The first operand must be the scalar 0. The second must
         /// be a scalar of any value.
         /// </summary>
-        private void ValidateSubsetPositionArgEquation(int indexOfSubEqn, ref string errMsg, Dictionary<int, VallaLioPublic.IEquationEditorSubEquation> subEquations, bool isStartPos)
+        private void ValidateSubsetPositionArgEquation(int indexOfSubEqn, ref string errMsg, Dictionary<int, AC_MiddleTierPublic.IEquationEditorSubEquation> subEquations, bool isStartPos)
         {
             int intVal1, intVal2;
-            VallaLioPublic.IEquationEditorSubEquation subEq = new EquationEditorSubEquation();
+            AC_MiddleTierPublic.IEquationEditorSubEquation subEq = new EquationEditorSubEquation();
             // If the key is missing, TryGetValue sets subEq to null, which replaces the default
             // instance created above.
             subEquations.TryGetValue(indexOfSubEqn, out subEq);
-            VallaLioPublic.IOperand firstOp = subEq.Operands[0];
-            VallaLioPublic.IOperand secondOp = subEq.Operands[1];
+            AC_MiddleTierPublic.IOperand firstOp = subEq.Operands[0];
+            AC_MiddleTierPublic.IOperand secondOp = subEq.Operands[1];
 
             float firstVal = firstOp.Scalar.Real;
             int.TryParse(firstVal.ToString(), out intVal1);
@@ -272,12 +272,12 @@ namespace VallaLio.Impl
                 errMsg = "Invalid " + argVal + " position in the Subset function.";
                 return;
             }
-            if (firstOp.OperandType != VallaLioPublic.MTEnum.EquationOperandType.COMPLEX_SCALAR || intVal1 != 0)
+            if (firstOp.OperandType != AC_MiddleTierPublic.MTEnum.EquationOperandType.COMPLEX_SCALAR || intVal1 != 0)
             {
                 errMsg = "Invalid " + argVal + " position in the Subset function.";
                 return;
             }
-            if (secondOp.OperandType != VallaLioPublic.MTEnum.EquationOperandType.COMPLEX_SCALAR)
+            if (secondOp.OperandType != AC_MiddleTierPublic.MTEnum.EquationOperandType.COMPLEX_SCALAR)
             {
                 errMsg = "Invalid " + argVal + " position in the Subset function.";
                 return;
@@ -288,10 +288,10 @@ namespace VallaLio.Impl
         /// index so that the point-count check later skips them, because their length is governed
         /// by the subset. Nested subsets are rejected.
         /// </summary>
-        private void ValidateSubsetVectorArgEquation(int indexOfSubEqn, ref string errMsg, Dictionary<int, VallaLioPublic.IEquationEditorSubEquation> subEquations, ref List<int> subsetVectorArgSubEqnsIndexList)
+        private void ValidateSubsetVectorArgEquation(int indexOfSubEqn, ref string errMsg, Dictionary<int, AC_MiddleTierPublic.IEquationEditorSubEquation> subEquations, ref List<int> subsetVectorArgSubEqnsIndexList)
         {
             bool isVector = false;
-            VallaLioPublic.IEquationEditorSubEquation subEq = new EquationEditorSubEquation();
+            AC_MiddleTierPublic.IEquationEditorSubEquation subEq = new EquationEditorSubEquation();
             subEquations.TryGetValue(indexOfSubEqn, out subEq);
 
             string operation = subEq.Operation;
@@ -307,7 +307,7 @@ namespace VallaLio.Impl
                 }
             }
 
-            if (subEq.Operands[0].OperandType == VallaLioPublic.MTEnum.EquationOperandType.SUB_EQUATION)
+            if (subEq.Operands[0].OperandType == AC_MiddleTierPublic.MTEnum.EquationOperandType.SUB_EQUATION)
             {
                 ValidateSubsetVectorArgEquation(subEq.Operands[0].Index, ref errMsg, subEquations, ref subsetVectorArgSubEqnsIndexList);
                 if (!errMsg.Equals(string.Empty))
@@ -325,7 +325,7 @@ namespace VallaLio.Impl
 
             if (subEq.Operands.Count > 1)
             {
-                if (subEq.Operands[1].OperandType == VallaLioPublic.MTEnum.EquationOperandType.SUB_EQUATION)
+                if (subEq.Operands[1].OperandType == AC_MiddleTierPublic.MTEnum.EquationOperandType.SUB_EQUATION)
                 {
                     ValidateSubsetVectorArgEquation(subEq.Operands[1].Index, ref errMsg, subEquations, ref subsetVectorArgSubEqnsIndexList);
                     if (!errMsg.Equals(string.Empty))
@@ -350,13 +350,13 @@ namespace VallaLio.Impl
         /// Vector operands are those holding one value per sweep point. Scalars and sub-equation
         /// results are excluded.
         /// </summary>
-        private bool CheckIfItemIsVector(VallaLioPublic.MTEnum.EquationOperandType operandType)
+        private bool CheckIfItemIsVector(AC_MiddleTierPublic.MTEnum.EquationOperandType operandType)
         {
-            if (operandType == VallaLioPublic.MTEnum.EquationOperandType.TRACE ||
-                operandType == VallaLioPublic.MTEnum.EquationOperandType.SPARAMETER ||
-                operandType == VallaLioPublic.MTEnum.EquationOperandType.SNP_PARAMETER ||
-                operandType == VallaLioPublic.MTEnum.EquationOperandType.MEMORY_TRACE ||
-                operandType == VallaLioPublic.MTEnum.EquationOperandType.FREQ_POINTS)
+            if (operandType == AC_MiddleTierPublic.MTEnum.EquationOperandType.TRACE ||
+                operandType == AC_MiddleTierPublic.MTEnum.EquationOperandType.SPARAMETER ||
+                operandType == AC_MiddleTierPublic.MTEnum.EquationOperandType.SNP_PARAMETER ||
+                operandType == AC_MiddleTierPublic.MTEnum.EquationOperandType.MEMORY_TRACE ||
+                operandType == AC_MiddleTierPublic.MTEnum.EquationOperandType.FREQ_POINTS)
             {
                 return true;
             }
@@ -367,11 +367,11 @@ namespace VallaLio.Impl
         /// Every subset must give the same point count as numPoints. Every vector operand outside a
         /// subset's vector argument must have a channel sweep of exactly numPoints points.
         /// </summary>
-        private void ValidateNumPointsForEntireEquation(Dictionary<int, VallaLioPublic.IEquationEditorSubEquation> subEquations, ref string errMsg, int numPoints, List<int> subsetVectorArgSubEqnsIndexList)
+        private void ValidateNumPointsForEntireEquation(Dictionary<int, AC_MiddleTierPublic.IEquationEditorSubEquation> subEquations, ref string errMsg, int numPoints, List<int> subsetVectorArgSubEqnsIndexList)
         {
-            foreach (KeyValuePair<int, VallaLioPublic.IEquationEditorSubEquation> kp in subEquations)
+            foreach (KeyValuePair<int, AC_MiddleTierPublic.IEquationEditorSubEquation> kp in subEquations)
             {
-                VallaLioPublic.IEquationEditorSubEquation subEq = kp.Value;
+                AC_MiddleTierPublic.IEquationEditorSubEquation subEq = kp.Value;
                 int index = kp.Key;
                 if (subEq.Operation.Equals("subset"))
                 {
@@ -395,9 +395,9 @@ namespace VallaLio.Impl
                 {
                     if (!subsetVectorArgSubEqnsIndexList.Contains(index))
                     {
-                        foreach (VallaLioPublic.IOperand op in subEq.Operands)
+                        foreach (AC_MiddleTierPublic.IOperand op in subEq.Operands)
                         {
-                            VallaLioPublic.MTEnum.ChannelEnum channelNum = op.ChannelNum;
+                            AC_MiddleTierPublic.MTEnum.ChannelEnum channelNum = op.ChannelNum;
 
                             if (CheckIfItemIsVector(op.OperandType))
                             {
@@ -417,22 +417,22 @@ namespace VallaLio.Impl
         /// Sets the channel first. GetChannelNum may strip a channel prefix from operandName, and
         /// the type and name parsing below rely on the stripped name.
         /// </summary>
-        private void PopulateOperand(ref Operand op, string operandName, ref string errMsg,VallaLioPublic.MTEnum.ChannelEnum channelNum)
+        private void PopulateOperand(ref Operand op, string operandName, ref string errMsg,AC_MiddleTierPublic.MTEnum.ChannelEnum channelNum)
         {
             op.ChannelNum = EquationEditorHelperFunctions.GetChannelNum(ref operandName,channelNum);
             EquationEditorHelperFunctions.ValidateChannelNumber(op.ChannelNum, ref errMsg,channelNum);
             op.OperandType = EquationEditorHelperFunctions.GetOperandType(operandName);
             switch (op.OperandType)
             {
-                case VallaLioPublic.MTEnum.EquationOperandType.TRACE:
+                case AC_MiddleTierPublic.MTEnum.EquationOperandType.TRACE:
                     op.TraceDataType = EquationEditorHelperFunctions.GetTraceDataType(ref operandName);
                     op.TraceDataUsageType = EquationEditorHelperFunctions.GetTraceDataUsageType(ref operandName);
                     op.TraceName = EquationEditorHelperFunctions.GetTraceName(operandName);
                     break;
-                case VallaLioPublic.MTEnum.EquationOperandType.SPARAMETER:
+                case AC_MiddleTierPublic.MTEnum.EquationOperandType.SPARAMETER:
                     op.Sparameter = EquationEditorHelperFunctions.GetSParameter(operandName);
                     break;
-                case VallaLioPublic.MTEnum.EquationOperandType.COMPLEX_SCALAR:
+                case AC_MiddleTierPublic.MTEnum.EquationOperandType.COMPLEX_SCALAR:
                     string range = "";
                     // Selects the wording of the overflow message. A minus sign in the text, as in
                     // an exponent like e-50, is reported as "too small".
@@ -487,18 +487,18 @@ namespace VallaLio.Impl
                         }
                     }
                     break;
-                case VallaLioPublic.MTEnum.EquationOperandType.MEMORY_TRACE:
+                case AC_MiddleTierPublic.MTEnum.EquationOperandType.MEMORY_TRACE:
                     op.TraceDataType = EquationEditorHelperFunctions.GetMemoryDataType(ref operandName);
                     op.TraceDataUsageType = EquationEditorHelperFunctions.GetTraceDataUsageType(ref operandName);
                     op.MemoryLocation = EquationEditorHelperFunctions.GetMemoryLocation(operandName);
                     break;
-                case VallaLioPublic.MTEnum.EquationOperandType.SNP_PARAMETER:
+                case AC_MiddleTierPublic.MTEnum.EquationOperandType.SNP_PARAMETER:
                     // Strips a three-character prefix and a fixed-position character from the end.
                     // This assumes the name fits the SNP pattern that was already matched.
                     string sNp = operandName.Remove(0, 3);
                     op.SnPParameter = sNp.Remove(sNp.Length - 4, 1);
                     break;
-                case VallaLioPublic.MTEnum.EquationOperandType.SUB_EQUATION:
+                case AC_MiddleTierPublic.MTEnum.EquationOperandType.SUB_EQUATION:
                     // Decodes the "resultN" placeholder into the sub-equation key N.
                     string subEqn = operandName.Remove(0, 6);
                     op.Index = Convert.ToInt32(subEqn);

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 
 namespace VallaLio.Impl

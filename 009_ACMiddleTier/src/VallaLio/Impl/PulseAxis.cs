@@ -4,10 +4,10 @@ using System.Linq;
 using System.Threading;
 using System.Xml.Serialization;
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
+using AC_MiddleTierPublic.Utilities;
 
 namespace VallaLio.Impl
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {

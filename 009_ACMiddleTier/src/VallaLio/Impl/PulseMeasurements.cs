@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl.Validation;
 using System.Runtime.Serialization;
 using MTCommandProcessor;
@@ -12,7 +12,7 @@ namespace VallaLio.Impl
     /// constructor.
     /// </summary>
     [Serializable]
-    class PulseMeasurements : VallaLioPublic.IPulseMeasurementParameters,ISerializable
+    class PulseMeasurements : AC_MiddleTierPublic.IPulseMeasurementParameters,ISerializable
     {
         private double startDelay;
 

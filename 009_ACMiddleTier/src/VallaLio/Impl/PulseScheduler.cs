@@ -10,15 +10,15 @@ using RalleRa;
 
 using VallaLio.Impl.HardwareAbstraction;
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_ToolsManagedLib;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic.Utilities;
 
 using PAL;
 using System.Runtime.CompilerServices;
-using VallaLioPublic.Utilities.ErrorHandling;
-using VallaLioPublic.DataPersistence;
+using AC_MiddleTierPublic.Utilities.ErrorHandling;
+using AC_MiddleTierPublic.DataPersistence;
 using ManagedRfSiteParams.SiteDataMgr;
 
 namespace VallaLio.Impl

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 namespace VallaLio.Impl
 {
     /// <summary>
@@ -39,24 +39,24 @@ namespace VallaLio.Impl
         {
             generatorStat =
                 new Dictionary
-                    <VallaLioPublic.MTEnum.PulseGeneratorName, IPulseGeneratorStat>();
+                    <AC_MiddleTierPublic.MTEnum.PulseGeneratorName, IPulseGeneratorStat>();
             measurementStat = new Dictionary<MTEnum.PulseReceiverType, MTEnum.PulseValidStatus>();
             otherErrors = new List<MTEnum.PulseValidStatus>();
             warnings = new List<MTEnum.PulseWarningStatus>();
         }
 
 
-        public IDictionary<VallaLioPublic.MTEnum.PulseGeneratorName, IPulseGeneratorStat> GeneratorStat
+        public IDictionary<AC_MiddleTierPublic.MTEnum.PulseGeneratorName, IPulseGeneratorStat> GeneratorStat
         {
             get { return generatorStat; }
         }
 
-        public IDictionary<VallaLioPublic.MTEnum.PulseReceiverType, VallaLioPublic.MTEnum.PulseValidStatus> MeasurementStat
+        public IDictionary<AC_MiddleTierPublic.MTEnum.PulseReceiverType, AC_MiddleTierPublic.MTEnum.PulseValidStatus> MeasurementStat
         {
             get { return measurementStat; }
         }
 
-        public VallaLioPublic.MTEnum.PulseValidStatus OveralStat
+        public AC_MiddleTierPublic.MTEnum.PulseValidStatus OveralStat
         {
             get {
                 // Any entry in the measurement, generator or other-error collections counts as an
@@ -69,12 +69,12 @@ namespace VallaLio.Impl
                     return MTEnum.PulseValidStatus.PULSE_VALID_NO_ERROR; }
         }
 
-        public IList<VallaLioPublic.MTEnum.PulseValidStatus> OtherErrors
+        public IList<AC_MiddleTierPublic.MTEnum.PulseValidStatus> OtherErrors
         {
             get { return otherErrors; }
         }
 
-        public IList<VallaLioPublic.MTEnum.PulseWarningStatus> Warnings
+        public IList<AC_MiddleTierPublic.MTEnum.PulseWarningStatus> Warnings
         {
             get { return warnings; }
         }

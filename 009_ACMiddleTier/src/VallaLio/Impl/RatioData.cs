@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CenterSpace.NMath.Core;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl;
 using System.Xml.Serialization;
 

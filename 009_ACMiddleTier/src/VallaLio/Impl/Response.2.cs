@@ -5,8 +5,8 @@ using System.Runtime.Serialization;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Measure;
 using VallaLio.Measure.Param;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_Ham;
 using CenterSpace.NMath.Core;
 

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
 using CenterSpace.NMath.Core;
 
 namespace VallaLio.Impl

@@ -1,7 +1,7 @@
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using System;
 using System.Collections.Generic;
-using Utilities = VallaLioPublic.Utilities;
+using Utilities = AC_MiddleTierPublic.Utilities;
 using System.Runtime.Serialization;
 using VallaLio.Impl.ActionClass;
 using NMathFunc = CenterSpace.NMath.Core.NMathFunctions;
@@ -64,7 +64,7 @@ namespace VallaLio.Impl
             {
                 // Failures on the bus are swallowed, so a missing or busy controller never reaches
                 // the measurement path.
-                VallaLioPublic.Utilities.FTDIChipController.Instance(VallaLioPublic.Utilities.FTDIChipIdentifier.WRITER).WriteToBus(ldata, 1, ref BytesWritten);
+                AC_MiddleTierPublic.Utilities.FTDIChipController.Instance(AC_MiddleTierPublic.Utilities.FTDIChipIdentifier.WRITER).WriteToBus(ldata, 1, ref BytesWritten);
             }
             catch (System.Exception)
             {
@@ -515,9 +515,9 @@ namespace VallaLio.Impl
                     // The finally block runs even when the bit update throws, so the hardware
                     // configuration flag, SettingChanges and the event still fire. Models outside
                     // these four raise no DSP flag but still call SettingChanges.
-                    if (SysCtrl.ValleNor == VallaLioPublic.MTEnum.ValleNor.NivnaV2 || SysCtrl.ValleNor == VallaLioPublic.MTEnum.ValleNor.NivnaV1)
+                    if (SysCtrl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.NivnaV2 || SysCtrl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.NivnaV1)
                         ActionClass.ActionFlag.SetOn(ActionBitField.Flag.DSPChannelMeasTranslationConfig);
-                    else if (SysCtrl.ValleNor == VallaLioPublic.MTEnum.ValleNor.NativeV1 || SysCtrl.ValleNor == VallaLioPublic.MTEnum.ValleNor.NativeV2)
+                    else if (SysCtrl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.NativeV1 || SysCtrl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.NativeV2)
                         ActionClass.ActionFlag.SetOn(ActionBitField.Flag.DSPSendMeasurementConfigAction);
                     ActionClass.SettingChanges();
                     if (ResponseNumerEvent != null)
@@ -540,9 +540,9 @@ namespace VallaLio.Impl
                 }
                 finally
                 {
-                    if (SysCtrl.ValleNor == VallaLioPublic.MTEnum.ValleNor.NivnaV2 || SysCtrl.ValleNor == VallaLioPublic.MTEnum.ValleNor.NivnaV1)
+                    if (SysCtrl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.NivnaV2 || SysCtrl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.NivnaV1)
                         ActionClass.ActionFlag.SetOn(ActionBitField.Flag.DSPChannelMeasTranslationConfig);
-                    else if (SysCtrl.ValleNor == VallaLioPublic.MTEnum.ValleNor.NativeV1 || SysCtrl.ValleNor == VallaLioPublic.MTEnum.ValleNor.NativeV2)
+                    else if (SysCtrl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.NativeV1 || SysCtrl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.NativeV2)
                         ActionClass.ActionFlag.SetOn(ActionBitField.Flag.DSPSendMeasurementConfigAction);
                     ActionClass.SettingChanges();
                     if (ResponseDenomEvent != null)
@@ -568,9 +568,9 @@ namespace VallaLio.Impl
                 }
                 finally
                 {
-                    if (SysCtrl.ValleNor == VallaLioPublic.MTEnum.ValleNor.NivnaV2 || SysCtrl.ValleNor == VallaLioPublic.MTEnum.ValleNor.NivnaV1)
+                    if (SysCtrl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.NivnaV2 || SysCtrl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.NivnaV1)
                         ActionClass.ActionFlag.SetOn(ActionBitField.Flag.DSPChannelMeasTranslationConfig);
-                    else if (SysCtrl.ValleNor == VallaLioPublic.MTEnum.ValleNor.NativeV1 || SysCtrl.ValleNor == VallaLioPublic.MTEnum.ValleNor.NativeV2)
+                    else if (SysCtrl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.NativeV1 || SysCtrl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.NativeV2)
                         ActionClass.ActionFlag.SetOn(ActionBitField.Flag.DSPSendMeasurementConfigAction);
                     ActionClass.SettingChanges();
                     if (ResponseDrivingPortEvent != null)

@@ -2,8 +2,8 @@ using System;
 
 using AC_ACSLockController;
 using BrireZo;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 namespace VallaLio.Impl

@@ -7,14 +7,14 @@ using System.Drawing;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using CenterSpace.NMath.Core;
-using VallaLioPublic.ChanCom;
+using AC_MiddleTierPublic.ChanCom;
 using VallaLio.Impl.ActionClass;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.MTImpl;
-using VallaLioPublic.MTScpi;
-using VallaLioPublic.Sweep;
-using MtEnum = VallaLioPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.MTImpl;
+using AC_MiddleTierPublic.MTScpi;
+using AC_MiddleTierPublic.Sweep;
+using MtEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl
 {

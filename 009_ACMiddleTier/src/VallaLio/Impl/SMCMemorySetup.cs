@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 using VallaLio.Impl.PostProcessing;
 

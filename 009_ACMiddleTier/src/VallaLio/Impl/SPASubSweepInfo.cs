@@ -1,7 +1,7 @@
 namespace VallaLio.Impl {
     #region Using Directives
 
-    using VallaLioPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using VallaLio.PALDataTypes;
 
     #endregion

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 
 using CenterSpace.NMath.Core;
 
-using VallaLioPublic;
-using MTEnum = VallaLioPublic.MTEnum;
-using VNAException = VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace VallaLio.Impl
 {
@@ -300,7 +300,7 @@ namespace VallaLio.Impl
 			try
 			{
 
-				VallaLioPublic.IPostProcessingParam pParam = this.ChannelComponents.PostProcessingParam;
+				AC_MiddleTierPublic.IPostProcessingParam pParam = this.ChannelComponents.PostProcessingParam;
 
 				if(this.DoPostProcessing(pParam))
 				{
@@ -365,7 +365,7 @@ namespace VallaLio.Impl
 			{
 
 				IAveraging avg = this.ChannelComponents.AveragingControl;
-				VallaLioPublic.IPostProcessingParam pParam = this.ChannelComponents.PostProcessingParam;
+				AC_MiddleTierPublic.IPostProcessingParam pParam = this.ChannelComponents.PostProcessingParam;
 				if(this.DoPostProcessing(pParam))
 				{
 					this.SetSweepingPort(this.DrivingPort);

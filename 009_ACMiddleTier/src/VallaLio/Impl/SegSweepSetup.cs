@@ -1,9 +1,9 @@
 using System;
 using VallaLio.Impl.HardwareAbstraction;
 using System.Collections.Generic;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.Sweep;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Sweep;
 using System.Runtime.Serialization;    
 
 namespace VallaLio.Impl

@@ -5,8 +5,8 @@ using System.Threading;
 using BrireZo;
 using VallaLio.Impl.HardwareAbstraction;
 using VallaLio.Impl.StateMachine;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Collections.Concurrent;
 using AC_HWrapperRF;
 

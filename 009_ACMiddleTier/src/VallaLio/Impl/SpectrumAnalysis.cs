@@ -13,7 +13,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using ohshared;
 
-using MTEnum = VallaLioPublic.MTEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 using CUtil = PAL.Util;
 
 namespace VallaLio.Impl
@@ -24,29 +24,29 @@ namespace VallaLio.Impl
     /// classical-mode sweep data.
     /// </summary>
     [Serializable]
-    class SpectrumAnalysis : VallaLioPublic.ISpectrumAnalysis, System.Runtime.Serialization.ISerializable
+    class SpectrumAnalysis : AC_MiddleTierPublic.ISpectrumAnalysis, System.Runtime.Serialization.ISerializable
     {
         protected readonly Channel parentChannel;                                               // The parent channel of this spectrum analysis.
         protected readonly MTEnum.CreationType creationType;                                    // Defined or Undefined.
         protected MTEnum.ChannelEnum chanNum;                                                   // Channel number which this spectrum analysis belongs to.
         protected bool isOn;                                                                    // On/Off. True = In spectrum analysis mode.
         protected bool imageRejection;                                                          // Image rejection On/Off.
-        protected VallaLioPublic.ISpectrumAnalysisFrequencyControl frequencyControl;       // Frequency control.
+        protected AC_MiddleTierPublic.ISpectrumAnalysisFrequencyControl frequencyControl;       // Frequency control.
         protected bool spurReduction;                                                           // Spur reduction on/off.
         protected bool automaticIFGain;                                                         // Automatic IF Gain On/Off.
-        protected VallaLioPublic.ISpectrumAnalysisRBWSetup SARBWSetup;                     // RBW Setup Class.
-        protected VallaLioPublic.ISpectrumAnalysisInternalSrcCollections SAInternalSrcColl;// Internal source settings.
+        protected AC_MiddleTierPublic.ISpectrumAnalysisRBWSetup SARBWSetup;                     // RBW Setup Class.
+        protected AC_MiddleTierPublic.ISpectrumAnalysisInternalSrcCollections SAInternalSrcColl;// Internal source settings.
         protected bool isModularOn;                                                             // Modular BB On/Off.        
         protected MTEnum.ModularBand modularBand;                                               // Band to use for modular BB.        
         protected MTEnum.SourceLeveling modularBandSrcLeveling;                                 // Source leveling to use for modular BB.
-        private VallaLioPublic.ISpectrumAnalysisStatus lastValidateStatus;                 // Last validate status.
+        private AC_MiddleTierPublic.ISpectrumAnalysisStatus lastValidateStatus;                 // Last validate status.
         private string lastConfigureAndValidateSetupResult = string.Empty;                      // Last configure/validate setup result.
         protected MTEnum.SAMode sweepMode;                                                      // Sweep mode.
         protected MTEnum.SADetectionMode detectionMode;                                         // Detection Mode.
         private bool inSettingChannelSettings;                                                  // True while channel settings are being applied.
         protected bool isInDefineMode;                                                          // Define (editing) mode.
         #region --- variables used for SA concurrent mode ---
-        protected VallaLioPublic.ISpectrumAnalysis counterSA;                              // Counter SA of a SA device        
+        protected AC_MiddleTierPublic.ISpectrumAnalysis counterSA;                              // Counter SA of a SA device        
         #endregion
         #region --- variables used for SA cwfreq and decimation mode ---
         protected IClassicalModeInfo classicalModeInfo;                                         
@@ -91,7 +91,7 @@ namespace VallaLio.Impl
         public List<double> ClassicalModeFreqList { get { return classicalModeInfo.FreqList; } }
         #endregion
 
-        public VallaLioPublic.ISpectrumAnalysis CounterSA { get { return counterSA; } set { counterSA = value; } }
+        public AC_MiddleTierPublic.ISpectrumAnalysis CounterSA { get { return counterSA; } set { counterSA = value; } }
         #region --- SA event handling ---
         public event EventHandler ModularBBParamChangeStatusEvent;
         public event EventHandler SweepModeChangeStatusEvent;
@@ -106,12 +106,12 @@ namespace VallaLio.Impl
         /// <summary>
         /// Gets the channel number.
         /// </summary>
-        public VallaLioPublic.MTEnum.ChannelEnum ChannelNum { get { return parentChannel.ChannelNumber; } }
+        public AC_MiddleTierPublic.MTEnum.ChannelEnum ChannelNum { get { return parentChannel.ChannelNumber; } }
 
         /// <summary>
         /// Gets the creation type.
         /// </summary>
-        public VallaLioPublic.MTEnum.CreationType CreationType { get { return creationType; } }
+        public AC_MiddleTierPublic.MTEnum.CreationType CreationType { get { return creationType; } }
 
         /// <summary>
         /// On/Off.
@@ -153,7 +153,7 @@ namespace VallaLio.Impl
             this.chanNum = chanNum;
 
             // Create classical mode objects if it is an undefined application object.
-            if (creationType == VallaLioPublic.MTEnum.CreationType.UNDEFINED)
+            if (creationType == AC_MiddleTierPublic.MTEnum.CreationType.UNDEFINED)
                 classicalModeInfo = new ClassicalModeInfo();
 
             // Set object to default.
@@ -186,13 +186,13 @@ namespace VallaLio.Impl
                             this.creationType = (MTEnum.CreationType)currEntry.Value;
                             break;
                         case "RBWSetup":
-                            this.SARBWSetup = (VallaLioPublic.ISpectrumAnalysisRBWSetup)currEntry.Value;
+                            this.SARBWSetup = (AC_MiddleTierPublic.ISpectrumAnalysisRBWSetup)currEntry.Value;
                             break;
                         case "FrequencyControl":
-                            this.frequencyControl = (VallaLioPublic.ISpectrumAnalysisFrequencyControl)currEntry.Value;
+                            this.frequencyControl = (AC_MiddleTierPublic.ISpectrumAnalysisFrequencyControl)currEntry.Value;
                             break;
                         case "InternalSourceColl":
-                            this.SAInternalSrcColl = (VallaLioPublic.ISpectrumAnalysisInternalSrcCollections)currEntry.Value;
+                            this.SAInternalSrcColl = (AC_MiddleTierPublic.ISpectrumAnalysisInternalSrcCollections)currEntry.Value;
                             break;
                         case "SweepMode":
                             this.sweepMode = (MTEnum.SAMode)currEntry.Value;
@@ -266,7 +266,7 @@ namespace VallaLio.Impl
         /// Initializes the spectrum analysis from a another spectrum analysis object.
         /// Copies all the values from the cloned (other) spectrum analysis.
         /// </summary>        
-        internal virtual void InitializeFromClone(VallaLioPublic.ISpectrumAnalysis clone)
+        internal virtual void InitializeFromClone(AC_MiddleTierPublic.ISpectrumAnalysis clone)
         {
             // The sub-objects are copied into the existing instances, not replaced. They must
             // already exist and be of the concrete types cast to here, or the copy fails and is
@@ -342,7 +342,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// Gets the SA frequency control object.
         /// </summary>
-        public VallaLioPublic.ISpectrumAnalysisFrequencyControl FrequencyControl { get { return this.frequencyControl; } }
+        public AC_MiddleTierPublic.ISpectrumAnalysisFrequencyControl FrequencyControl { get { return this.frequencyControl; } }
 
         /// <summary>
         /// Image rejection on/off.
@@ -387,12 +387,12 @@ namespace VallaLio.Impl
         /// <summary>
         /// Gets the RBW setup class.
         /// </summary>
-        public VallaLioPublic.ISpectrumAnalysisRBWSetup RBWSetup { get { return this.SARBWSetup; } }
+        public AC_MiddleTierPublic.ISpectrumAnalysisRBWSetup RBWSetup { get { return this.SARBWSetup; } }
 
         /// <summary>
         /// Gets the internal source settings.
         /// </summary>
-        public VallaLioPublic.ISpectrumAnalysisInternalSrcCollections InternalSrcSettings { get { return this.SAInternalSrcColl; } }
+        public AC_MiddleTierPublic.ISpectrumAnalysisInternalSrcCollections InternalSrcSettings { get { return this.SAInternalSrcColl; } }
 
         #endregion
 
@@ -479,7 +479,7 @@ namespace VallaLio.Impl
 
         public string LastConfigureAndValidateSetupResult { get { return this.lastConfigureAndValidateSetupResult; } set { this.lastConfigureAndValidateSetupResult = value; } }
 
-        public VallaLioPublic.ISpectrumAnalysisStatus ConfigureAndValidateSetup()
+        public AC_MiddleTierPublic.ISpectrumAnalysisStatus ConfigureAndValidateSetup()
         {
             try
             {
@@ -487,7 +487,7 @@ namespace VallaLio.Impl
                 // Only the DEFINED (editing) instance can be validated or configured. The live
                 // instance rejects the call.
                 if (this.CreationType == MTEnum.CreationType.UNDEFINED)
-                    throw new VallaLioPublic.VNAException.VNAArgumentException(VallaLioPublic.VNAException.ExceptionEnum.METHOD_NOT_SUPPORTED,
+                    throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(AC_MiddleTierPublic.VNAException.ExceptionEnum.METHOD_NOT_SUPPORTED,
                                                                                     "Function not available in non-defined mode", 
                                                                                     "Not Available.");
                 #endregion
@@ -501,13 +501,13 @@ namespace VallaLio.Impl
             }
         }
 
-        public VallaLioPublic.ISpectrumAnalysisStatus ValidateSetup()
+        public AC_MiddleTierPublic.ISpectrumAnalysisStatus ValidateSetup()
         {
             try
             {
                 #region check on invalid creation type
                 if (this.CreationType == MTEnum.CreationType.UNDEFINED)
-                    throw new VallaLioPublic.VNAException.VNAArgumentException(VallaLioPublic.VNAException.ExceptionEnum.METHOD_NOT_SUPPORTED,
+                    throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(AC_MiddleTierPublic.VNAException.ExceptionEnum.METHOD_NOT_SUPPORTED,
                                                                                     "Function not available in non-defined mode",
                                                                                     "Not Available.");
                 #endregion
@@ -562,7 +562,7 @@ namespace VallaLio.Impl
             }
         }
 
-        protected void ValidateSetup(bool configure, ref VallaLioPublic.ISpectrumAnalysisStatus lastValidateStatus)
+        protected void ValidateSetup(bool configure, ref AC_MiddleTierPublic.ISpectrumAnalysisStatus lastValidateStatus)
         {
             try
             {
@@ -690,8 +690,8 @@ namespace VallaLio.Impl
                 this.ActionClass.SettingChanges();
             }
         }
-        protected VallaLioPublic.IChannel CChannel { get { return SystemControl.Instance.ChannelCollection[this.chanNum]; } }
-        protected VallaLioPublic.IMultipleSourceControl MSControl { get { return this.CChannel.CurrentApplication.MultipleSource; } }
+        protected AC_MiddleTierPublic.IChannel CChannel { get { return SystemControl.Instance.ChannelCollection[this.chanNum]; } }
+        protected AC_MiddleTierPublic.IMultipleSourceControl MSControl { get { return this.CChannel.CurrentApplication.MultipleSource; } }
         /// <summary>
         /// This resolves the active application's action object on every access, so flags go to
         /// whichever application is current at the time.
@@ -788,15 +788,15 @@ namespace VallaLio.Impl
         /// off, the band covers the full source range. With it on, the band starts from the modular
         /// limits, which the helper may narrow for the chosen band.
         /// </summary>
-        private void SetMSModularBB(VallaLioPublic.IMultipleSrcBand msBand)
+        private void SetMSModularBB(AC_MiddleTierPublic.IMultipleSrcBand msBand)
         {
             try
             {
                 #region Setup Define Band - always delete all bands and set the app bit in define band and the whole source band
-                VallaLioPublic.IMultipleSourceControl defMS = CChannel.CurrentApplication.MultipleSource;
+                AC_MiddleTierPublic.IMultipleSourceControl defMS = CChannel.CurrentApplication.MultipleSource;
                 
-                ((VallaLioPublic.IModularExtModuleCtrl)defMS[(VallaLioPublic.MTEnum.SrcEnum)0].ModularBBExtModuleCtrl).SourceLevelingType = this.ModBBSourceLevelingType;
-                ((VallaLioPublic.IModularExtModuleCtrl)defMS[(VallaLioPublic.MTEnum.SrcEnum)0].ModularBBExtModuleCtrl).ExtModularCtrlBitEn = this.IsModularBBOn;
+                ((AC_MiddleTierPublic.IModularExtModuleCtrl)defMS[(AC_MiddleTierPublic.MTEnum.SrcEnum)0].ModularBBExtModuleCtrl).SourceLevelingType = this.ModBBSourceLevelingType;
+                ((AC_MiddleTierPublic.IModularExtModuleCtrl)defMS[(AC_MiddleTierPublic.MTEnum.SrcEnum)0].ModularBBExtModuleCtrl).ExtModularCtrlBitEn = this.IsModularBBOn;
 
                 MTEnum.ExtModuleCtrlType extModType = MTEnum.ExtModuleCtrlType.NONE;
                 double startFreq = SystemControl.Instance.Configuration.LowSrcFreq;
@@ -814,7 +814,7 @@ namespace VallaLio.Impl
                 #region Setup Blank/Multiple Source Equations band
                     // Setup the multiple source equations band
                     msBand.ExtModuleCtrlBitEn = this.IsModularBBOn;
-                    ((VallaLioPublic.IModularExtModuleCtrl)msBand.ModularBBExtModuleCtrl).ExtModularCtrlBitEn = this.IsModularBBOn;
+                    ((AC_MiddleTierPublic.IModularExtModuleCtrl)msBand.ModularBBExtModuleCtrl).ExtModularCtrlBitEn = this.IsModularBBOn;
                     msBand.StartFreq = startFreq;
                     msBand.StopFreq = stopFreq;                    
                 #endregion
@@ -823,12 +823,12 @@ namespace VallaLio.Impl
                 // setup the define band
                 defMS.DefineBands.ExtModuleCtrlType = extModType;
                 defMS.ExtModuleCtrlType = extModType;
-                defMS[(VallaLioPublic.MTEnum.SrcEnum)0].SetStartStop(startFreq, stopFreq);
+                defMS[(AC_MiddleTierPublic.MTEnum.SrcEnum)0].SetStartStop(startFreq, stopFreq);
                 // The band is applied from msBand's start and stop, which were set just above to
                 // the same range as SetStartStop.
-                defMS[(VallaLioPublic.MTEnum.SrcEnum)0].SetEntireBand(msBand.StartFreq, msBand.StopFreq, msBand.MSEquations, extModType,
-                                                                            defMS[(VallaLioPublic.MTEnum.SrcEnum)0].ModularBBExtModuleCtrl, 
-                                                                            defMS[(VallaLioPublic.MTEnum.SrcEnum)0].ModularMMExtModuleCtrl);
+                defMS[(AC_MiddleTierPublic.MTEnum.SrcEnum)0].SetEntireBand(msBand.StartFreq, msBand.StopFreq, msBand.MSEquations, extModType,
+                                                                            defMS[(AC_MiddleTierPublic.MTEnum.SrcEnum)0].ModularBBExtModuleCtrl, 
+                                                                            defMS[(AC_MiddleTierPublic.MTEnum.SrcEnum)0].ModularMMExtModuleCtrl);
                 #endregion
 
                 #endregion
@@ -838,7 +838,7 @@ namespace VallaLio.Impl
                 MtELWrapper.WriteInfoToEventLog("exception caught in SetMSModularBB of SpectrumAnalysis. ", msEx);
             }
         }
-        private void SetMSCWMode(VallaLioPublic.MTEnum.SrcEnum srcNum, VallaLioPublic.MTEnum.IntSrcEnum intSrcNum, VallaLioPublic.IMultipleSrcBand msBand)
+        private void SetMSCWMode(AC_MiddleTierPublic.MTEnum.SrcEnum srcNum, AC_MiddleTierPublic.MTEnum.IntSrcEnum intSrcNum, AC_MiddleTierPublic.IMultipleSrcBand msBand)
         {
             try
             {
@@ -864,11 +864,11 @@ namespace VallaLio.Impl
             try
             {                
                 ((MultipleSourceControl)CChannel.CurrentApplication.MultipleSource).SetEditMode(true);
-                VallaLioPublic.IMultipleSrcBand msBand = CChannel.CurrentApplication.MultipleSource.GetBlankBand();
+                AC_MiddleTierPublic.IMultipleSrcBand msBand = CChannel.CurrentApplication.MultipleSource.GetBlankBand();
 
                 // Internal Source 1
-                CChannel.InternalSrcControl[VallaLioPublic.MTEnum.IntSrcEnum.SOURCE1].IntSrcState = this.InternalSrcSettings[VallaLioPublic.MTEnum.IntSrcEnum.SOURCE1].IntSrcState;
-                SetMSCWMode(VallaLioPublic.MTEnum.SrcEnum.SOURCE1, VallaLioPublic.MTEnum.IntSrcEnum.SOURCE1, msBand);
+                CChannel.InternalSrcControl[AC_MiddleTierPublic.MTEnum.IntSrcEnum.SOURCE1].IntSrcState = this.InternalSrcSettings[AC_MiddleTierPublic.MTEnum.IntSrcEnum.SOURCE1].IntSrcState;
+                SetMSCWMode(AC_MiddleTierPublic.MTEnum.SrcEnum.SOURCE1, AC_MiddleTierPublic.MTEnum.IntSrcEnum.SOURCE1, msBand);
                 // The second source, common offset, phase sync, spur check and phase offset are
                 // applied only when the second-source option is present. Without it, those
                 // settings are left untouched on the channel.
@@ -876,7 +876,7 @@ namespace VallaLio.Impl
                 {                       
                     #region Setup Internal source 2
                     // Internal Source 2
-                    CChannel.InternalSrcControl[VallaLioPublic.MTEnum.IntSrcEnum.SOURCE2].IntSrcState = this.InternalSrcSettings[VallaLioPublic.MTEnum.IntSrcEnum.SOURCE2].IntSrcState;
+                    CChannel.InternalSrcControl[AC_MiddleTierPublic.MTEnum.IntSrcEnum.SOURCE2].IntSrcState = this.InternalSrcSettings[AC_MiddleTierPublic.MTEnum.IntSrcEnum.SOURCE2].IntSrcState;
 
                     CChannel.InternalSrcControl.CommonOffsetEnabled = this.InternalSrcSettings.IsCommonOffsetOn;
                     CChannel.InternalSrcControl.PhaseSyncEnabled = this.InternalSrcSettings.IsPhaseSynchronizationOn;
@@ -888,7 +888,7 @@ namespace VallaLio.Impl
                         // Dual driving ports are pushed only with an external-ports test set.
                         CChannel.DualDrivingPorts = this.InternalSrcSettings.DualDrivingPortIgnoringActiveSrc;
                     }
-                    SetMSCWMode(VallaLioPublic.MTEnum.SrcEnum.SOURCE2, VallaLioPublic.MTEnum.IntSrcEnum.SOURCE2, msBand);
+                    SetMSCWMode(AC_MiddleTierPublic.MTEnum.SrcEnum.SOURCE2, AC_MiddleTierPublic.MTEnum.IntSrcEnum.SOURCE2, msBand);
                     #endregion
                 }
 
@@ -1030,7 +1030,7 @@ namespace VallaLio.Impl
             }
         }
         #endregion
-        protected VallaLioPublic.IChannel WorkingChan { get { return SystemControl.Instance.ChannelCollection[ChannelNum]; } }
+        protected AC_MiddleTierPublic.IChannel WorkingChan { get { return SystemControl.Instance.ChannelCollection[ChannelNum]; } }
         public virtual void GenerateFreqList(List<double> dataFreq, double stepSize) {}
     }
 }

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.Utilities;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.Sweep;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Sweep;
 using System.Runtime.Serialization;
 
 namespace VallaLio.Impl

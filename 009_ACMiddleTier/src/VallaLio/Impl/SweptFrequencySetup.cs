@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using MTEnum = VallaLioPublic.MTEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl
 {
@@ -13,14 +13,14 @@ namespace VallaLio.Impl
     /// </summary>
     [Serializable]
     class SweptFrequencySetup
-        : IMDViewSetup<VallaLioPublic.ISweptFrequencyTone, VallaLioPublic.ISweptFrequencySetup>, VallaLioPublic.ISweptFrequencySetup
+        : IMDViewSetup<AC_MiddleTierPublic.ISweptFrequencyTone, AC_MiddleTierPublic.ISweptFrequencySetup>, AC_MiddleTierPublic.ISweptFrequencySetup
     {
         /// <summary>
         /// Handler fields are NonSerialized so saving the setup never tries to write out GUI
         /// subscribers. After deserialization they start null until views subscribe again.
         /// </summary>
         [NonSerialized]
-        private System.EventHandler<VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>> _powerChangedEvent;
+        private System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>> _powerChangedEvent;
         [NonSerialized]
         private System.EventHandler _deltaOnDisplayEvent;
         [NonSerialized]
@@ -37,33 +37,33 @@ namespace VallaLio.Impl
         {
         }
 
-        public event System.EventHandler<VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>> PowerChangedEvent
+        public event System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>> PowerChangedEvent
         {
             // Lock-free subscribe: if another thread changes the handler list between the read and
             // the CompareExchange, the combine is retried on the newer list, so no subscriber is
             // lost.
             add
             {
-                System.EventHandler<VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>> prevHandler;
-                System.EventHandler<VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>> currHandler = _powerChangedEvent;
+                System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>> prevHandler;
+                System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>> currHandler = _powerChangedEvent;
                 do
                 {
                     prevHandler = currHandler;
-                    System.EventHandler<VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>> newHandler = (System.EventHandler<VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>>)System.Delegate.Combine(prevHandler, value);
-                    currHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>>>(ref _powerChangedEvent, newHandler, prevHandler);
+                    System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>> newHandler = (System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>>)System.Delegate.Combine(prevHandler, value);
+                    currHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>>>(ref _powerChangedEvent, newHandler, prevHandler);
                 } while ((object)currHandler != (object)prevHandler);
             }
             // Same retry loop as add, but for Delegate.Remove. Removing a handler that was never
             // added leaves the list as it was.
             remove
             {
-                System.EventHandler<VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>> prevHandler;
-                System.EventHandler<VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>> currHandler = _powerChangedEvent;
+                System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>> prevHandler;
+                System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>> currHandler = _powerChangedEvent;
                 do
                 {
                     prevHandler = currHandler;
-                    System.EventHandler<VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>> newHandler = (System.EventHandler<VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>>)System.Delegate.Remove(prevHandler, value);
-                    currHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>>>(ref _powerChangedEvent, newHandler, prevHandler);
+                    System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>> newHandler = (System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>>)System.Delegate.Remove(prevHandler, value);
+                    currHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>>>(ref _powerChangedEvent, newHandler, prevHandler);
                 } while ((object)currHandler != (object)prevHandler);
             }
         }
@@ -82,7 +82,7 @@ namespace VallaLio.Impl
                 // check and the call could leave a null delegate.
                 if (null != _powerChangedEvent)
                 {
-                    _powerChangedEvent(this, new VallaLioPublic.ThreeParamEventArgs<VallaLioPublic.MTEnum.IMDSweepModeEnum, VallaLioPublic.MTEnum.ChannelEnum, float>(MTEnum.IMDSweepModeEnum.Frequency, Parent.ChannelNum, val));
+                    _powerChangedEvent(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum, AC_MiddleTierPublic.MTEnum.ChannelEnum, float>(MTEnum.IMDSweepModeEnum.Frequency, Parent.ChannelNum, val));
                 }
                 if (updateSettings && Parent.IsOn)
                 {
@@ -137,7 +137,7 @@ namespace VallaLio.Impl
                             _mainToneDeltaOnDisplay = (long)entry.Value;
                             break;
                         case "ToneSetup":
-                            toneSetup = ((System.Collections.Generic.IList<VallaLioPublic.ISweptFrequencyTone>)entry.Value);
+                            toneSetup = ((System.Collections.Generic.IList<AC_MiddleTierPublic.ISweptFrequencyTone>)entry.Value);
                             break;
                         case "NumPoints":
                             _numberOfPoints = (uint)entry.Value;
@@ -181,7 +181,7 @@ namespace VallaLio.Impl
         {
             for (int i = 0; i < 2; i++)
             {
-                toneSetup.Add(new SweptFrequencyTone(this, (VallaLioPublic.MTEnum.ToneEnum)i));
+                toneSetup.Add(new SweptFrequencyTone(this, (AC_MiddleTierPublic.MTEnum.ToneEnum)i));
             }
         }
 
@@ -222,7 +222,7 @@ namespace VallaLio.Impl
                 {
                     if (_deltaOnDisplayEvent != null)
                     { 
-                        _deltaOnDisplayEvent.Invoke(this, new VallaLioPublic.ThreeParamEventArgs<long>(_mainToneDeltaOnDisplay, Parent.ChannelNum, ActionClass.AppName));
+                        _deltaOnDisplayEvent.Invoke(this, new AC_MiddleTierPublic.ThreeParamEventArgs<long>(_mainToneDeltaOnDisplay, Parent.ChannelNum, ActionClass.AppName));
                     }
                     if (Parent.CreationType == MTEnum.CreationType.Normal)
                     {
@@ -256,7 +256,7 @@ namespace VallaLio.Impl
                 {
                     if (_centerStartFreqEvent != null)
                     { 
-                        _centerStartFreqEvent.Invoke(this, new VallaLioPublic.ThreeParamEventArgs<long>(_centerStartFreq, Parent.ChannelNum, ActionClass.AppName));   
+                        _centerStartFreqEvent.Invoke(this, new AC_MiddleTierPublic.ThreeParamEventArgs<long>(_centerStartFreq, Parent.ChannelNum, ActionClass.AppName));   
                     }
                     // Applies only when the start moves upward across CondorSrcSwitchedFreq while
                     // the view is on and in ModBB. For example, going from at-or-below the
@@ -345,7 +345,7 @@ namespace VallaLio.Impl
                 {
                     if (_centerStopFreqEvent != null)
                     {
-                        _centerStopFreqEvent.Invoke(this, new VallaLioPublic.ThreeParamEventArgs<long>(_centerStopFreq, Parent.ChannelNum, ActionClass.AppName));   
+                        _centerStopFreqEvent.Invoke(this, new AC_MiddleTierPublic.ThreeParamEventArgs<long>(_centerStopFreq, Parent.ChannelNum, ActionClass.AppName));   
                     }
                 }
             }
@@ -473,7 +473,7 @@ namespace VallaLio.Impl
             _mainToneDeltaOnDisplay = 3000000L;
             _centerStartFreq = (long)SystemControl.Instance.Configuration.LowSrcFreq;
             _centerStopFreq = (long)SystemControl.Instance.Configuration.HighSrcFreq;
-            foreach (VallaLioPublic.ISweptFrequencyTone tone in ToneSetup)
+            foreach (AC_MiddleTierPublic.ISweptFrequencyTone tone in ToneSetup)
             {
                  ((SweptFrequencyTone)tone).SetToDefault();
             }
@@ -523,7 +523,7 @@ namespace VallaLio.Impl
         /// clone. A null clone or null tone list resets to defaults instead. Any exception is
         /// swallowed, leaving the copy partly applied.
         /// </summary>
-        internal override void InitializeFromClone(VallaLioPublic.ISweptFrequencySetup clone)
+        internal override void InitializeFromClone(AC_MiddleTierPublic.ISweptFrequencySetup clone)
         {
             try
             {
@@ -585,7 +585,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// Without a Parent this falls back to AverageSweepPower.
         /// </summary>
-        internal VallaLioPublic.MTEnum.IMDPowerTypeUsed Tone1PowerTypeUsed
+        internal AC_MiddleTierPublic.MTEnum.IMDPowerTypeUsed Tone1PowerTypeUsed
         {
             get
             {
@@ -600,7 +600,7 @@ namespace VallaLio.Impl
             }
         }
 
-        internal VallaLioPublic.MTEnum.IMDPowerTypeUsed Tone2PowerTypeUsed
+        internal AC_MiddleTierPublic.MTEnum.IMDPowerTypeUsed Tone2PowerTypeUsed
         {
             get
             {

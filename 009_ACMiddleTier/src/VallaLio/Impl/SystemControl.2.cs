@@ -1,7 +1,7 @@
 using System.Security.Cryptography;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.VNAException;
 using BrireZo;
 using System;
 using System.Collections.Generic;
@@ -204,20 +204,20 @@ namespace VallaLio.Impl
             {
                 if (IsSimulationMode)
                 {
-                    m_ftdiChipWriter = new VallaLioPublic.Utilities.FTDIChipControl(VallaLioPublic.Utilities.FTDIChipIdentifier.WRITER, this);
-                    m_ftdiChipReader = new VallaLioPublic.Utilities.FTDIChipControl(VallaLioPublic.Utilities.FTDIChipIdentifier.READER, this);
+                    m_ftdiChipWriter = new AC_MiddleTierPublic.Utilities.FTDIChipControl(AC_MiddleTierPublic.Utilities.FTDIChipIdentifier.WRITER, this);
+                    m_ftdiChipReader = new AC_MiddleTierPublic.Utilities.FTDIChipControl(AC_MiddleTierPublic.Utilities.FTDIChipIdentifier.READER, this);
                 }
                 else
                 {
                     // This reader instance is only used for the existence check and is dropped;
                     // the handles that are kept are made below.
-                    VallaLioPublic.Utilities.FTDIChipControl reader = new VallaLioPublic.Utilities.FTDIChipControl(VallaLioPublic.Utilities.FTDIChipIdentifier.READER, this);
+                    AC_MiddleTierPublic.Utilities.FTDIChipControl reader = new AC_MiddleTierPublic.Utilities.FTDIChipControl(AC_MiddleTierPublic.Utilities.FTDIChipIdentifier.READER, this);
 
                     if (reader.DoSystemUSBUARTsExist())
                     {
                         // Instantiate one read and one write instance of the driver over the 120 pin.
-                        m_ftdiChipWriter = new VallaLioPublic.Utilities.FTDIChipControl(VallaLioPublic.Utilities.FTDIChipIdentifier.WRITER, this);
-                        FTDI.FT_STATUS status = m_ftdiChipWriter.OpenConnection(VallaLioPublic.Utilities.FTDIChipIdentifier.WRITER);
+                        m_ftdiChipWriter = new AC_MiddleTierPublic.Utilities.FTDIChipControl(AC_MiddleTierPublic.Utilities.FTDIChipIdentifier.WRITER, this);
+                        FTDI.FT_STATUS status = m_ftdiChipWriter.OpenConnection(AC_MiddleTierPublic.Utilities.FTDIChipIdentifier.WRITER);
                         // Only FT_DEVICE_NOT_FOUND counts as a failure here; any other status,
                         // including other errors, is treated as a device being present.
                         if (status != FTDI.FT_STATUS.FT_DEVICE_NOT_FOUND)
@@ -226,8 +226,8 @@ namespace VallaLio.Impl
                             // HandShakeTest depends on WriteToBus and ReadFromBus working on a
                             // closed handle.
                             m_ftdiChipWriter.CloseConnection();
-                            m_ftdiChipReader = new VallaLioPublic.Utilities.FTDIChipControl(VallaLioPublic.Utilities.FTDIChipIdentifier.READER, this);
-                            status = m_ftdiChipReader.OpenConnection(VallaLioPublic.Utilities.FTDIChipIdentifier.READER);
+                            m_ftdiChipReader = new AC_MiddleTierPublic.Utilities.FTDIChipControl(AC_MiddleTierPublic.Utilities.FTDIChipIdentifier.READER, this);
+                            status = m_ftdiChipReader.OpenConnection(AC_MiddleTierPublic.Utilities.FTDIChipIdentifier.READER);
                             if (status == FTDI.FT_STATUS.FT_DEVICE_NOT_FOUND)
                             {
                                 m_ftdiChipReader = null;

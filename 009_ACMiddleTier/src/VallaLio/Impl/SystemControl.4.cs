@@ -9,13 +9,13 @@ using VallaLio.Impl.PostProcessing.Calibration;
 using VallaLio.Impl.PostProcessing;
 using VallaLio.Impl.StateMachine;
 using VallaLio.Impl.Sweep;
-using VallaLioPublic;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.PostProcessing.Transformation;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.VNAException;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Transformation;
+using AC_MiddleTierPublic.Utilities;
 using AC_SerialIO;
 
 namespace VallaLio.Impl
@@ -32,7 +32,7 @@ namespace VallaLio.Impl
         /// <param name="workingPath">File path</param>
         /// <param name="fullFilePathName">Full file path name</param>
         public void SerializeAndCreateZipSetupAndCalForSingleChannel(
-            VallaLioPublic.MTEnum.ChannelEnum chanNum, string workingPath, string fullFilePathName)
+            AC_MiddleTierPublic.MTEnum.ChannelEnum chanNum, string workingPath, string fullFilePathName)
         {
             // Any VNASystemException is rethrown to the caller. Every other exception is stored in
             // m_DummyExceptionBucket and not passed on, so the caller cannot tell a partial save
@@ -382,11 +382,11 @@ namespace VallaLio.Impl
                 { 
                     if (!this.Configuration.IsExternalPortsTestSetOn)
                     {
-                        this.mobius2.LockErrorEvent -= new EventHandler<VallaLioPublic.OneParamEventArg<VallaLioPublic.IVesuviusLockedError>>(mobius2_LockErrorEvent);
+                        this.mobius2.LockErrorEvent -= new EventHandler<AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.IVesuviusLockedError>>(mobius2_LockErrorEvent);
                     }
                     else
                     {        
-                        this.mobius2.LockErrorEvent4p -= new EventHandler<VallaLioPublic.TwoParamEventArgs<VallaLioPublic.IVesuviusLockedError,UInt32>>(mobius2_LockErrorEvent4p);
+                        this.mobius2.LockErrorEvent4p -= new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<AC_MiddleTierPublic.IVesuviusLockedError,UInt32>>(mobius2_LockErrorEvent4p);
                     }
                 }
                 // Stop any IO related activity
@@ -667,7 +667,7 @@ namespace VallaLio.Impl
             iapp.ChannelData.DisplayNumPoints = 201;
             HamClass.DspChannelCollection.GetChannel( (int)ch).NumPoints = 201;
 
-            if (iapp.ApplicationConfiguration.AppName == VallaLioPublic.MTEnum.ApplicationEnum.APP_SPARAMETER)
+            if (iapp.ApplicationConfiguration.AppName == AC_MiddleTierPublic.MTEnum.ApplicationEnum.APP_SPARAMETER)
             {
                 iapp.SparamData.NumPoints = 201;
             } // else { not needed for Iap, iZero, and DTF }

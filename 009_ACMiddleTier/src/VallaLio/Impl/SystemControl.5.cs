@@ -6,14 +6,14 @@ using VallaLio.Impl.IOManager;
 using VallaLio.Impl.PostProcessing;
 using VallaLio.Impl.PostProcessing.Calibration;
 using VallaLio.Impl.Sweep;
-using VallaLioPublic;
-using VallaLioPublic.Actions;
-using VallaLioPublic.DSPTypes;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Actions;
+using AC_MiddleTierPublic.DSPTypes;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.VNAException;
 using Mobius_USB_Interface_ONEPort;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic.Utilities;
 using System.Collections.Generic;
 using BrireZo;
 namespace VallaLio.Impl
@@ -130,7 +130,7 @@ namespace VallaLio.Impl
 
             try
             {
-                ((ChanMarker)((VallaLioPublic.IMarkerTable)MarkerController)[ch]).DefaultSetup();
+                ((ChanMarker)((AC_MiddleTierPublic.IMarkerTable)MarkerController)[ch]).DefaultSetup();
             }
             catch (Exception e)
             {
@@ -240,7 +240,7 @@ namespace VallaLio.Impl
 
             try
             {
-                VallaLioPublic.IApplication transRefl = channelCollection[ch].TransmisionReflection;
+                AC_MiddleTierPublic.IApplication transRefl = channelCollection[ch].TransmisionReflection;
                 transRefl.PostProcessingPriority = PostProcessingTypeEnum.SParamFirst;
                 transRefl.GroupDelayPriority = GroupDelayOrderTypeEnum.PhaseBeforeDelay;		
             }
@@ -1068,7 +1068,7 @@ Fan state with external ports and no bit0
         /// Routine to Control fan speed automatically based on PA and VCO temperatures.
         /// </summary>
 
-        public void LEDControl(VallaLioPublic.MTEnum.PortNumberEnum port)
+        public void LEDControl(AC_MiddleTierPublic.MTEnum.PortNumberEnum port)
         {
             if (SysConfig.IsKitty1U || (ValleNor == ValleNor.NIVNA_5038)) return;
 						try

@@ -17,11 +17,11 @@ using AC_IntCommonInterfaces.DisplayInterfaces;
 using VallaLio.Properties;
 using VallaLio.Serialization;
 
-using VallaLioPublic;
-using VallaLioPublic.Exceptions;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.IO;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Exceptions;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.VNAException;
+using AC_MiddleTierPublic.IO;
 
 using AC_Mobius2;
 using AC_SerialIO;
@@ -29,10 +29,10 @@ using BrireZo;
 using NMath;
 using VallaLio.Impl.PostProcessing;
 using System.Collections;
-using VallaLioPublic.ExternalSrc;
-using VallaLioPublic.Limits;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.Sweep;
+using AC_MiddleTierPublic.ExternalSrc;
+using AC_MiddleTierPublic.Limits;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.Sweep;
 
 using SCRIPT_INFO = RalleRa.DspConst.SCRIPT_INFO;
 using SCRIPT_ID = RalleRa.DspConst.SCRIPT_ID;

@@ -4,10 +4,10 @@ using System.Runtime.Serialization;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.DSPVariableData;
 using VallaLio.Impl.HardwareAbstraction;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.VNAException;
 using RalleRa;
 using AC_IntCommonInterfaces;
 using System.Threading;
@@ -382,7 +382,7 @@ namespace VallaLio.Impl
             {
                 // Waits at most 1 second for the system lock. On timeout, no channel is autoscaled
                 // and the caller is not told.
-                using (VallaLioPublic.Utilities.TimedLock.Lock(SystemLock, TimeSpan.FromSeconds(1)))
+                using (AC_MiddleTierPublic.Utilities.TimedLock.Lock(SystemLock, TimeSpan.FromSeconds(1)))
                 {
 
                     // break so that an autoscale isn't performed while preset is in progress
@@ -664,7 +664,7 @@ namespace VallaLio.Impl
             {
                 if (mobius2 != null)
                 {
-                    mobius2.TemperatureReadStatus = VallaLioPublic.MTEnum.NIOSQueryStatus.NotRead;
+                    mobius2.TemperatureReadStatus = AC_MiddleTierPublic.MTEnum.NIOSQueryStatus.NotRead;
                 }
                         
                 //set bit and add message 
@@ -753,7 +753,7 @@ namespace VallaLio.Impl
             {
                 if (mobius2 != null)
                 {
-                    mobius2.ReadyForTriggerReadStatus = VallaLioPublic.MTEnum.NIOSQueryStatus.NotRead;
+                    mobius2.ReadyForTriggerReadStatus = AC_MiddleTierPublic.MTEnum.NIOSQueryStatus.NotRead;
                 }
                 
                 //set bit and add message 

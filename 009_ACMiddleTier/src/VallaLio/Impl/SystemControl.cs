@@ -9,19 +9,19 @@ using System.Resources;
 using System.Reflection.Emit;
 
 using VallaLio.Impl;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.Tracer;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.Tracer;
 using Mobius_USB_Interface;
 using BrireZo;
 
 using AC_SerialIO;  // refer to VallaLio\Impl\AC_SerialIO
 
-using VallaLioPublic.FiniteStateMachine;
+using AC_MiddleTierPublic.FiniteStateMachine;
 using SDS = VallaLio.Impl.SystemDataStructure;
-using MTEnum = VallaLioPublic.MTEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 using CenterSpace.NMath.Analysis;
 using CenterSpace.NMath.Core;
 
@@ -398,7 +398,7 @@ namespace VallaLio.Impl
 
         private float m_SimulatedTemperature;
 
-        VallaLioPublic.MTEnum.ChannelEnum _SweepingChannel;
+        AC_MiddleTierPublic.MTEnum.ChannelEnum _SweepingChannel;
 
         #region Type 1 Data Members
 

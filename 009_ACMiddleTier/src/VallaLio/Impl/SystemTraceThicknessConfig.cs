@@ -2,9 +2,9 @@ namespace VallaLio.Impl
 {
 	using System;
 	using System.Runtime.Serialization;
-	using VallaLioPublic;
-	using VallaLioPublic.MTEnum;
-	using VallaLioPublic.VNAException;
+	using AC_MiddleTierPublic;
+	using static AC_MiddleTierPublic.MTEnum;
+	using AC_MiddleTierPublic.VNAException;
 
 	/// <summary>
 	/// Serializable class to store the System trace thickness.

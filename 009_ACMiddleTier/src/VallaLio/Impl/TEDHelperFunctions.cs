@@ -1,6 +1,6 @@
 namespace VallaLio.Impl
 {
-	using VallaLioPublic.MTEnum;
+	using static AC_MiddleTierPublic.MTEnum;
 	using VallaLio.Impl.PostProcessing;
 
 

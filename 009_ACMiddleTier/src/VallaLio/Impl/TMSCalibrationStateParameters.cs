@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 
 namespace VallaLio.Impl

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic.Utilities;
-using VallaLioPublic;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {

@@ -1,4 +1,4 @@
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl.PostProcessing.TMS;
 
 namespace VallaLio.Impl

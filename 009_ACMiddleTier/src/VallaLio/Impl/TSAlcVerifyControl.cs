@@ -1,9 +1,9 @@
 using System;
 using RalleRa;
 using VallaLio.Impl.ActionClass;
-using VallaLioPublic;
-using VNAExceptionEnum = VallaLioPublic.VNAException.ExceptionEnum;
-using VNAException = VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using VNAExceptionEnum = AC_MiddleTierPublic.VNAException.ExceptionEnum;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 
 namespace VallaLio.Impl
@@ -76,7 +76,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public VallaLioPublic.MTEnum.TSALCVerifyTypeEnum AlcVerifyType
+        public AC_MiddleTierPublic.MTEnum.TSALCVerifyTypeEnum AlcVerifyType
         {
             get
             {
@@ -190,7 +190,7 @@ namespace VallaLio.Impl
                 // PortUse is recorded before the power meter check. A failed check therefore still
                 // leaves the requested port stored, and the trace's driving port already changed.
                 PortUse = port;
-                VallaLioPublic.ITraceCollection trColl =
+                AC_MiddleTierPublic.ITraceCollection trColl =
                     HardwareController.SysCtrl.ChannelCollection[MTEnum.ChannelEnum.Ch1].CurrentApplication.TraceCollection;
 
                 // Set the driving port of the active trace
@@ -226,7 +226,7 @@ namespace VallaLio.Impl
                 // The calibration starts only after the commit and the troubleshooting start. Its
                 // outcome comes back through LogStatus.
                 HardwareController.Perform(
-                    DspConst.START_FUNCTION.CALIBRATION, this, VallaLioPublic.MTEnum.HardwareCalEnum.ALCVerification);
+                    DspConst.START_FUNCTION.CALIBRATION, this, AC_MiddleTierPublic.MTEnum.HardwareCalEnum.ALCVerification);
                
             }
             catch (VNAException.VNAArgumentException ex)
@@ -277,7 +277,7 @@ namespace VallaLio.Impl
         /// log status to event or to service log
         /// </summary>
         /// <param name="status">cal status</param>
-        public override void LogStatus(VallaLioPublic.MTEnum.CalStatus status)
+        public override void LogStatus(AC_MiddleTierPublic.MTEnum.CalStatus status)
         {
             InternalCalInfo.LastCalPerformStatus = status;
 

@@ -1,5 +1,5 @@
 using System.Xml.Serialization;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {

@@ -1,5 +1,5 @@
 using System;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {
@@ -73,7 +73,7 @@ namespace VallaLio.Impl
                     if (controlValue == 0 && useInTS) SetToDefault();
 
                 }
-                catch (VallaLioPublic.VNAException.VNAArgumentException argException)
+                catch (AC_MiddleTierPublic.VNAException.VNAArgumentException argException)
                 {
                     // Rethrowing with "throw argException" resets the stack trace to this line; a
                     // bare "throw" would keep the handler's trace.
@@ -128,7 +128,7 @@ namespace VallaLio.Impl
                     if (FreqChangeEvent != null)
                         FreqChangeEvent(this, new OneParamEventArg<double>(freq));
                 }
-                catch (VallaLioPublic.VNAException.VNAArgumentException argException)
+                catch (AC_MiddleTierPublic.VNAException.VNAArgumentException argException)
                 {
                     throw argException;
                 }
@@ -154,7 +154,7 @@ namespace VallaLio.Impl
                     if (GainChangeEvent != null)
                         GainChangeEvent(this, new OneParamEventArg<uint>(gain));
                 }
-                catch (VallaLioPublic.VNAException.VNAArgumentException argException)
+                catch (AC_MiddleTierPublic.VNAException.VNAArgumentException argException)
                 {
                     throw argException;
                 }

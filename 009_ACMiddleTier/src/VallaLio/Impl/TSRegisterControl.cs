@@ -1,8 +1,8 @@
 using System;
 
 using VallaLio.Impl;
-using VallaLioPublic;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.VNAException;
 
 namespace VallaLio.Impl
 {

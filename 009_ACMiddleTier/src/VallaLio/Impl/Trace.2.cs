@@ -4,11 +4,11 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Runtime.Serialization;
 
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {
-    partial class Trace : VallaLioPublic.ITrace, System.Runtime.Serialization.ISerializable, IIParentTrace, IDisposable
+    partial class Trace : AC_MiddleTierPublic.ITrace, System.Runtime.Serialization.ISerializable, IIParentTrace, IDisposable
     {
         #region Configure
 
@@ -141,21 +141,21 @@ namespace VallaLio.Impl
                 }
             }
         }
-        public VallaLioPublic.IFinalData FinalData
+        public AC_MiddleTierPublic.IFinalData FinalData
         {
             get
             {
                 return GraphTypeConversion.FinalData;
             }
         }
-        public VallaLioPublic.IFinalData MemoryData
+        public AC_MiddleTierPublic.IFinalData MemoryData
         {
             get
             {
                 return GraphTypeConversion.MemoryData;
             }
         }
-        public VallaLioPublic.IFinalData GateData
+        public AC_MiddleTierPublic.IFinalData GateData
         {
             get
             {
@@ -184,7 +184,7 @@ namespace VallaLio.Impl
         {
             get
             {
-                return TraceBuffers[VallaLioPublic.MTEnum.TraceDataBuffEnum.InOut_Calibrated];
+                return TraceBuffers[AC_MiddleTierPublic.MTEnum.TraceDataBuffEnum.InOut_Calibrated];
             }
         }
 
@@ -192,15 +192,15 @@ namespace VallaLio.Impl
         {
             get
             {
-                return TraceBuffers[VallaLioPublic.MTEnum.TraceDataBuffEnum.InOut_Calibrated_after_MFGC];
+                return TraceBuffers[AC_MiddleTierPublic.MTEnum.TraceDataBuffEnum.InOut_Calibrated_after_MFGC];
             }
         }
 
-        public VallaLioPublic.MTEnum.ResponseEnum TraceResponseName
+        public AC_MiddleTierPublic.MTEnum.ResponseEnum TraceResponseName
         {
             get
             {
-                return ((VallaLioPublic.IResponseSetting)this.Response).ParamName;
+                return ((AC_MiddleTierPublic.IResponseSetting)this.Response).ParamName;
             }
         }
 
@@ -256,7 +256,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public VallaLioPublic.MTEnum.ViewTraceEnum ViewTraceMode
+        public AC_MiddleTierPublic.MTEnum.ViewTraceEnum ViewTraceMode
         {
             get
             {
@@ -274,7 +274,7 @@ namespace VallaLio.Impl
                         {
                             // The eye diagram check comes before any state changes, so a rejected
                             // DataMEMMath request leaves the mode and buffers as they were.
-                            if (value == VallaLioPublic.MTEnum.ViewTraceEnum.DataMEMMath && EyeDiagramOn)
+                            if (value == AC_MiddleTierPublic.MTEnum.ViewTraceEnum.DataMEMMath && EyeDiagramOn)
                             {
                                 throw new VNAException.VNAArgumentException(VNAException.ExceptionEnum.VNA_INVALID_COMMAND, "Data Mem Math would not be available on eye diagram traces.  ", "ViewTraceMode");
 
@@ -282,7 +282,7 @@ namespace VallaLio.Impl
                             viewTraceMode = value;
                             // DataMEMMath reads from the slot chosen for trace math. Every other
                             // mode reads from the current memory slot.
-                            if (viewTraceMode == VallaLioPublic.MTEnum.ViewTraceEnum.DataMEMMath)
+                            if (viewTraceMode == AC_MiddleTierPublic.MTEnum.ViewTraceEnum.DataMEMMath)
                             {
                                 SwitchActiveMemoryBuffers(MemoryConfiguration.MemoryUseForTraceMath);
                             }
@@ -297,7 +297,7 @@ namespace VallaLio.Impl
                             {
                                 MemoryData.NumPoints = NumPoints;
                             }
-                            if (viewTraceMode != VallaLioPublic.MTEnum.ViewTraceEnum.Normal)
+                            if (viewTraceMode != AC_MiddleTierPublic.MTEnum.ViewTraceEnum.Normal)
                             {
                                 Channel ch = (Channel)SystemControl.Instance.ChannelCollection[ActionClass.ChannelNumber];
                                 // Memory reprocessing is queued for all measurement types except
@@ -334,13 +334,13 @@ namespace VallaLio.Impl
                     // unchanged. It carries the mode that is actually in effect.
                     if (adg != null)
                     {
-                        adg(this, new ThreeParamEventArgs<VallaLioPublic.MTEnum.ViewTraceEnum>(viewTraceMode, ActionClass.ChannelNumber, ActionClass.AppName));
+                        adg(this, new ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.ViewTraceEnum>(viewTraceMode, ActionClass.ChannelNumber, ActionClass.AppName));
                     }
                 }
             }
         }
 
-        public VallaLioPublic.PostProcessing.ITraceMathOperations TraceMath
+        public AC_MiddleTierPublic.PostProcessing.ITraceMathOperations TraceMath
         {
             get
             {
@@ -348,7 +348,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public VallaLioPublic.PostProcessing.ITraceConversion TraceConversion
+        public AC_MiddleTierPublic.PostProcessing.ITraceConversion TraceConversion
         {
             get
             {
@@ -422,7 +422,7 @@ namespace VallaLio.Impl
                     // goes through the ViewTraceMode setter and raises its event as well.
                     if (!MemoryConfiguration.MemorySetup[MemoryConfiguration.CurrentMemoryLocation].Memory.MemoryTraceAvailable && RequireMemoryTrace(ViewTraceMode))
                     {
-                        ViewTraceMode = VallaLioPublic.MTEnum.ViewTraceEnum.Normal;
+                        ViewTraceMode = AC_MiddleTierPublic.MTEnum.ViewTraceEnum.Normal;
                     }
                 }
                 else
@@ -435,14 +435,14 @@ namespace VallaLio.Impl
 
                     if (!memoryTraceAvailable && HelperFunctions.RequireMemoryTrace(this.ViewTraceMode))
                     {
-                        ViewTraceMode = VallaLioPublic.MTEnum.ViewTraceEnum.Normal;
+                        ViewTraceMode = AC_MiddleTierPublic.MTEnum.ViewTraceEnum.Normal;
                     }
                 }
 
             }
         }
 
-        private bool RequireMemoryTrace(VallaLioPublic.MTEnum.ViewTraceEnum mode)
+        private bool RequireMemoryTrace(AC_MiddleTierPublic.MTEnum.ViewTraceEnum mode)
         {
             return HelperFunctions.RequireMemoryTrace(mode);
         }
@@ -454,7 +454,7 @@ namespace VallaLio.Impl
                 // A file trace can only be available in power sweep, and only when the power sweep
                 // has file data.
                 if ((SystemControl.Instance.ChannelCollection[this.ActionClass.ChannelComponents.ChanNum].CurrentApplication.SweepType ==
-                                                            VallaLioPublic.MTEnum.SweepTypeEnum.PowerSweep)
+                                                            AC_MiddleTierPublic.MTEnum.SweepTypeEnum.PowerSweep)
                     && PowerSweepEde.FileDataAvailable)
                 {
                     return true;
@@ -464,7 +464,7 @@ namespace VallaLio.Impl
             }
         }
 
-        private VallaLioPublic.IPowerSweepEde PowerSweepEde
+        private AC_MiddleTierPublic.IPowerSweepEde PowerSweepEde
         {
             get
             {
@@ -472,7 +472,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public void StoreTraceToMemory(VallaLioPublic.MTEnum.MemoryTraceEnum memLoc)
+        public void StoreTraceToMemory(AC_MiddleTierPublic.MTEnum.MemoryTraceEnum memLoc)
         {
             // The public overload leaves the selection mode set to UserSelected for later stores
             // too.
@@ -497,7 +497,7 @@ namespace VallaLio.Impl
             return retVal;
         }
 
-        private void StoreTraceToMemory(VallaLioPublic.MTEnum.StoreToMemorySelectionHandling memSelectionType, VallaLioPublic.MTEnum.MemoryTraceEnum memLocation)
+        private void StoreTraceToMemory(AC_MiddleTierPublic.MTEnum.StoreToMemorySelectionHandling memSelectionType, AC_MiddleTierPublic.MTEnum.MemoryTraceEnum memLocation)
         {
             if (memSelectionType == MTEnum.StoreToMemorySelectionHandling.UserSelected)
             {
@@ -578,7 +578,7 @@ namespace VallaLio.Impl
             SystemControl.Instance.ChannelCollection[this.ActionClass.ChannelNumber].CurrentApplication.MemoryCollection[memLocation].InformDependenciesForRawDataStored();
             ((TraceMemoryConfiguration)MemoryConfiguration).ConfigureMemoryAvailable();
         }
-        private bool CheckIfFormattedRecall(VallaLioPublic.MTEnum.MemoryTraceEnum memTraceLocation)
+        private bool CheckIfFormattedRecall(AC_MiddleTierPublic.MTEnum.MemoryTraceEnum memTraceLocation)
         {
             bool retVal = false;
             if (MemoryConfiguration != null)
@@ -611,7 +611,7 @@ namespace VallaLio.Impl
                     // The single memory data buffer is replaced, so index 0 always refers to the
                     // active slot.
                     this.MemoryDataBuffers.Clear();
-                    VallaLioPublic.IFinalData newBuffer = new PostProcessing.MemoryData(this, memTraceLocation, MTEnum.TraceBuffEnum.InOut_After_Tasks);
+                    AC_MiddleTierPublic.IFinalData newBuffer = new PostProcessing.MemoryData(this, memTraceLocation, MTEnum.TraceBuffEnum.InOut_After_Tasks);
                     if (this.EyeDiagramOn)
                     {
                         newBuffer.NumPoints = ((TraceMemory)this.MemoryConfiguration.MemorySetup[memTraceLocation]).MemoryEyeDataAfterGTC.NumPoints;
@@ -636,7 +636,7 @@ namespace VallaLio.Impl
             {
                 // In SINGLE hold a store is always allowed. Otherwise it is allowed only when no
                 // memory calculation is pending.
-                if (SystemControl.Instance.ChannelCollection[this.ActionClass.ChannelNumber].Hold.Function == VallaLioPublic.MTEnum.HoldFunctionEnum.SINGLE)
+                if (SystemControl.Instance.ChannelCollection[this.ActionClass.ChannelNumber].Hold.Function == AC_MiddleTierPublic.MTEnum.HoldFunctionEnum.SINGLE)
                 {
                     retVal = true;
                 }
@@ -659,7 +659,7 @@ namespace VallaLio.Impl
             try
             {
                 if (!ProcessStoreTraceToMemory())
-                    throw new VallaLioPublic.VNAException.VNAArgumentException(VNAException.ExceptionEnum.SystemBusy, "Not Ready, Please Try Again.", "Not Ready.");
+                    throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(VNAException.ExceptionEnum.SystemBusy, "Not Ready, Please Try Again.", "Not Ready.");
                 // The locks are taken in this order: sync object, MFGC buffer, display buffer,
                 // memory buffer. Other code that takes these locks must use the same relative
                 // order to avoid deadlock.
@@ -710,7 +710,7 @@ namespace VallaLio.Impl
                 {
                     // A memory math result that is still being calculated cannot be stored yet.
                     if (GraphTypeConversion.CalculateMemoryData)
-                    throw new VallaLioPublic.VNAException.VNAArgumentException(VNAException.ExceptionEnum.SystemBusy, "Not Ready, Please Try Again.", "Not Ready.");
+                    throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(VNAException.ExceptionEnum.SystemBusy, "Not Ready, Please Try Again.", "Not Ready.");
                     // File math results are stored through the normal store path, unlike memory
                     // math.
                     if (this.ViewTraceMode == MTEnum.ViewTraceEnum.DataFileMath)
@@ -744,10 +744,10 @@ namespace VallaLio.Impl
                 }
                 else
                 {
-                    throw new VallaLioPublic.VNAException.VNAArgumentException(VNAException.ExceptionEnum.VNA_INVALID_PARAMETER, "Cannot Store DataMemMath/DataFileMath if DataMemMath/DataFileMath is not available.", "Not Allowed.");
+                    throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(VNAException.ExceptionEnum.VNA_INVALID_PARAMETER, "Cannot Store DataMemMath/DataFileMath if DataMemMath/DataFileMath is not available.", "Not Allowed.");
                 }
             }
-            catch (VallaLioPublic.VNAException.VNAArgumentException ex)
+            catch (AC_MiddleTierPublic.VNAException.VNAArgumentException ex)
             {
                 throw ex;
             }
@@ -774,12 +774,12 @@ namespace VallaLio.Impl
             return false;
         }
 
-        private bool ValidateTraceView(VallaLioPublic.MTEnum.ViewTraceEnum mode)
+        private bool ValidateTraceView(AC_MiddleTierPublic.MTEnum.ViewTraceEnum mode)
         {
             bool retVal = true;
             if (HelperFunctions.RequireMemoryTrace(mode))
             {
-                if (mode == VallaLioPublic.MTEnum.ViewTraceEnum.DataMEMMath)
+                if (mode == AC_MiddleTierPublic.MTEnum.ViewTraceEnum.DataMEMMath)
                 {
                     retVal = this.MemoryConfiguration.MemorySetup[this.MemoryConfiguration.MemoryUseForTraceMath].Memory.MemoryTraceAvailable;
                     
@@ -948,19 +948,19 @@ namespace VallaLio.Impl
                 bool retVal = false;
                 switch (this.graphType)
                 {
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Polar_LinearMagnitude:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Polar_LogMagnitude:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Polar_Phase:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Polar_Real:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Polar_Imaginary:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Smith_Chart:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.InverseSmith_Chart:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.R_Plus_jX_OverZo:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Nyquist:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Inv_Nyquist:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Polar_LinearMagnitude:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Polar_LogMagnitude:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Polar_Phase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Polar_Real:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Polar_Imaginary:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Smith_Chart:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.InverseSmith_Chart:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.R_Plus_jX_OverZo:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Nyquist:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Inv_Nyquist:
                         retVal = true; 
                         break;
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Coordinates:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Coordinates:
                     default: retVal = false;
                         break;
                 }

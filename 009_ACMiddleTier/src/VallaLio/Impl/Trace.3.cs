@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl.Actions;
 using VallaLio.Impl.MemCtrl;
 using VallaLio.Impl.PostProcessing;

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VallaLio.Impl;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl.PostProcessing;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.VNAException;
 using System.Runtime.Serialization;
 using AC_ExtDataAccess;
 using System.Windows.Forms;
@@ -16,7 +16,7 @@ using AC_Calibration;
 using System.Net.NetworkInformation;
 using AC_FomDataAccess;
 using CenterSpace.NMath.Core;
-using VallaLioPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl
 {

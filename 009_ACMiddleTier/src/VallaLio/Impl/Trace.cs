@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Runtime.Serialization;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using System.Diagnostics;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.PostProcessing;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.VNAException;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.VNAException;
 using CenterSpace.NMath.Core;
 
 using System.Globalization;

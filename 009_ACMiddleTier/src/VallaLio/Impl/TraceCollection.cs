@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Windows.Forms;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic.VNAException;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.Validation;
 
@@ -76,7 +76,7 @@ namespace VallaLio.Impl
         /// Builds numberOfTraces traces indexed from 0 and makes only the first one active.
         /// numberOfTraces must be at least 1, or indexing Traces[0] throws.
         /// </summary>
-        public TraceCollection(int numberOfTraces, VallaLioPublic.MTEnum.ValleNor enumValleNor)
+        public TraceCollection(int numberOfTraces, AC_MiddleTierPublic.MTEnum.ValleNor enumValleNor)
         {
             this.m_ValleNor = MTEnum.ValleNor.none;
             this.m_ValleNor = enumValleNor;
@@ -93,7 +93,7 @@ namespace VallaLio.Impl
             // The 10 is only an initial capacity. The queue still grows past it.
             this.pendingActionTraces = new Queue<ITrace>(10);
         }
-        private VallaLioPublic.MTEnum.ValleNor m_ValleNor = MTEnum.ValleNor.none;
+        private AC_MiddleTierPublic.MTEnum.ValleNor m_ValleNor = MTEnum.ValleNor.none;
         #endregion
 
         #region Deserialization
@@ -555,7 +555,7 @@ namespace VallaLio.Impl
                         {
                             this.ActionClass.ActionFlag.SetOn((NumberOfTraceValidator.ValidationSpec.ActionNeeded));
                         }
-                        else if (m_ValleNor == VallaLioPublic.MTEnum.ValleNor.ANA)
+                        else if (m_ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.ANA)
                         {
                             this.ActionClass.ActionFlag.SetOn(NumberOfTraceValidator.ValidationSpec.ActionNeeded | ActionBitField.Flag.DSPSendMeasurementConfigAction);
                         }

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 
-using VallaLioPublic;
-using VallaLioPublic.PostProcessing;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing;
 
 using VallaLio.Impl.PostProcessing;
 

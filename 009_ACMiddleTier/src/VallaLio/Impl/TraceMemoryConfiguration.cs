@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 using System.Collections;
 using NMath;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using USBSensor;
 using System.Runtime.Serialization.Formatters.Soap;
 using HAMUSBLib3;
@@ -783,7 +783,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// This is the save / recall memory data that should be used for ( dominant ).
         /// </summary>
-        public VallaLioPublic.MTEnum.MemoryTraceEnum DominantSaveRecallMemory
+        public AC_MiddleTierPublic.MTEnum.MemoryTraceEnum DominantSaveRecallMemory
         {
             get
             {
@@ -801,7 +801,7 @@ namespace VallaLio.Impl
             }
         }
 
-        public VallaLioPublic.IFinalData SaveRecallMemoryData
+        public AC_MiddleTierPublic.IFinalData SaveRecallMemoryData
         {
             get 
             {

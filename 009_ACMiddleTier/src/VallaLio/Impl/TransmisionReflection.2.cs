@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using System.Resources;
 using System.IO;
 using CenterSpace.NMath.Core;

@@ -2,9 +2,9 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 
-using VallaLioPublic.VNAException;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using NMath = CenterSpace.NMath;
 
 namespace VallaLio.Impl
@@ -400,7 +400,7 @@ namespace VallaLio.Impl
                 }
 
              
-                VallaLioPublic.PostProcessing.IRFCalibrator cal = ChannelComponents.TrCalibrator;               
+                AC_MiddleTierPublic.PostProcessing.IRFCalibrator cal = ChannelComponents.TrCalibrator;               
                 bool CorData = cal.CalStatus; 
                 ISparamDataCollection sparams = ChannelComponents.SparamData;
                

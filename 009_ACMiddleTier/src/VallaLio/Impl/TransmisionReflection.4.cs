@@ -1,4 +1,4 @@
-using MtEnum = VallaLioPublic.MTEnum;
+using MtEnum = AC_MiddleTierPublic.MTEnum;
 using DspDef = AC_DspTypes.Definitions;
 using System;
 using System.Collections.Generic;
@@ -11,7 +11,7 @@ using CenterSpace.NMath.Core;
 
 namespace VallaLio.Impl
 {
-    partial class TransmisionReflection : ApplicationBase, VallaLioPublic.ITransmissionReflection, VallaLioPublic.IApplication
+    partial class TransmisionReflection : ApplicationBase, AC_MiddleTierPublic.ITransmissionReflection, AC_MiddleTierPublic.IApplication
     {
 
         #region Save S1P, S3P public methods
@@ -38,7 +38,7 @@ namespace VallaLio.Impl
                 }
                 else
                 {
-                    VallaLioPublic.IPostProcessingParam ppParam = ChannelComponents.PostProcessingParam;
+                    AC_MiddleTierPublic.IPostProcessingParam ppParam = ChannelComponents.PostProcessingParam;
                     // In a power sweep every row gets the same value, PwrSwpFreqIndex, so the
                     // frequency column stays constant and the points are told apart only by their
                     // order.
@@ -48,10 +48,10 @@ namespace VallaLio.Impl
                         frequencies.Add(ppParam.PwrSwpFreqIndex);
                     }
                 }
-                VallaLioPublic.PostProcessing.IRFCalibrator trCal = ChannelComponents.TrCalibrator;
+                AC_MiddleTierPublic.PostProcessing.IRFCalibrator trCal = ChannelComponents.TrCalibrator;
                 bool calStatus = trCal.CalStatus;
 
-                VallaLioPublic.ISparamDataCollection s2pData =ChannelComponents.SparamData;
+                AC_MiddleTierPublic.ISparamDataCollection s2pData =ChannelComponents.SparamData;
                 string unlogMag, Units;
                 string freqUnits = "", freqSpacer = "";
                 string portSel = "Port_1";
@@ -257,7 +257,7 @@ namespace VallaLio.Impl
                 }
                 else
                 {
-                    VallaLioPublic.IPostProcessingParam ppParam = ChannelComponents.PostProcessingParam;
+                    AC_MiddleTierPublic.IPostProcessingParam ppParam = ChannelComponents.PostProcessingParam;
                     // Same as the one-port case: in a power sweep every row repeats
                     // PwrSwpFreqIndex as its frequency.
                     for (int i = 0; i < numFreqPoints; i++)
@@ -266,10 +266,10 @@ namespace VallaLio.Impl
                         frequencies.Add(ppParam.PwrSwpFreqIndex);
                     }
                 }
-                VallaLioPublic.PostProcessing.IRFCalibrator trCal = ChannelComponents.TrCalibrator;
+                AC_MiddleTierPublic.PostProcessing.IRFCalibrator trCal = ChannelComponents.TrCalibrator;
                 bool calStatus = trCal.CalStatus;
 
-                VallaLioPublic.ISparamDataCollection s2pData = ChannelComponents.SparamData;
+                AC_MiddleTierPublic.ISparamDataCollection s2pData = ChannelComponents.SparamData;
                 string unlogMag, Units;
                 string freqUnits = "", freqSpacer = "";
                 IDictionary<MtEnum.SparamSXPEnum, List<FloatComplex>> data = new Dictionary<MtEnum.SparamSXPEnum, List<FloatComplex>>();

@@ -7,8 +7,8 @@ namespace VallaLio.Impl
 
     using AC_CommonInterfaces.Impl;
     using VallaLio.Mt_Globals;
-    using VallaLioPublic;
-    using VallaLioPublic.MTEnum;
+    using AC_MiddleTierPublic;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_SerialIO;
     using AC_SerialIO.Phase5;
     using AC_DspTypes.Impl;
@@ -619,7 +619,7 @@ namespace VallaLio.Impl
             return caltype;
         }
         //Gets the cal type and appends the port selection to port
-        private string GetCalTypePortSelection(VallaLioPublic.PostProcessing.IRFCalibrator rfCal, ref string port)
+        private string GetCalTypePortSelection(AC_MiddleTierPublic.PostProcessing.IRFCalibrator rfCal, ref string port)
         {
             string calType = "";
             // Cal types not listed leave the type empty and the port string unchanged.

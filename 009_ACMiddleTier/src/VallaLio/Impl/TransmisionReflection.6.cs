@@ -2,9 +2,9 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using AC_DspTypes;
-using VallaLioPublic;
-using VallaLioPublic.ApplModule;
-using VallaLioPublic.PostProcessing;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.ApplModule;
+using AC_MiddleTierPublic.PostProcessing;
 
 namespace VallaLio.Impl
 {

@@ -9,9 +9,9 @@ using System.Runtime.InteropServices;
 using AC_CommonInterfaces.ErrorHandling;
 using AC_DspTypes;
 using AC_IntCommonInterfaces;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.VNAException;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.Channel;
 using VallaLio.Impl.DataBuffer;
@@ -25,19 +25,19 @@ namespace VallaLio.Impl
 	/// TransmisionReflection
 	/// </summary>
 	[Serializable]
-	internal partial class TransmisionReflection : ApplicationBase, VallaLioPublic.ITransmissionReflection
+	internal partial class TransmisionReflection : ApplicationBase, AC_MiddleTierPublic.ITransmissionReflection
 	{
 		private bool disposed;
 		private Exception exx;
-		private VallaLioPublic.Sweep.ILinearSegmentedSweep linearSegmentedSweep;
-		private VallaLioPublic.Sweep.ILogFrequencySweep logFrequencySweep;
-		private VallaLioPublic.PostProcessing.IEmbeddingDeembedding embeddingDeembedding;
-		private VallaLioPublic.PostProcessing.IImpedanceTransformation impedanceTransformation;
-		private VallaLioPublic.PostProcessing.ITrueBalancedDifferential trueBalancedDifferential;
-		private VallaLioPublic.PostProcessing.IRFCalibrator rfCalibrator;
-		private VallaLioPublic.ISparamDataCollection sparamBuffer;
+		private AC_MiddleTierPublic.Sweep.ILinearSegmentedSweep linearSegmentedSweep;
+		private AC_MiddleTierPublic.Sweep.ILogFrequencySweep logFrequencySweep;
+		private AC_MiddleTierPublic.PostProcessing.IEmbeddingDeembedding embeddingDeembedding;
+		private AC_MiddleTierPublic.PostProcessing.IImpedanceTransformation impedanceTransformation;
+		private AC_MiddleTierPublic.PostProcessing.ITrueBalancedDifferential trueBalancedDifferential;
+		private AC_MiddleTierPublic.PostProcessing.IRFCalibrator rfCalibrator;
+		private AC_MiddleTierPublic.ISparamDataCollection sparamBuffer;
 		private bool regenerateWholeSweep;
-		private EventHandler<VallaLioPublic.ThreeParamEventArgs<bool>> boolParamChanged;
+		private EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<bool>> boolParamChanged;
 
 		/// <summary>
 		/// Native image writer taking a single boolean argument. The screen-image save methods call
@@ -72,7 +72,7 @@ namespace VallaLio.Impl
 		{
 			try
 			{
-				this.impedanceTransformation = ( VallaLioPublic.PostProcessing.IImpedanceTransformation )info.GetValue( "ImpedanceTransformation", typeof( VallaLioPublic.PostProcessing.IImpedanceTransformation ) );
+				this.impedanceTransformation = ( AC_MiddleTierPublic.PostProcessing.IImpedanceTransformation )info.GetValue( "ImpedanceTransformation", typeof( AC_MiddleTierPublic.PostProcessing.IImpedanceTransformation ) );
 				this.linearSegmentedSweep = ( LinearSegSweep )info.GetValue( "LinearSegmentedSweep", typeof( VallaLio.Impl.Sweep.LinearSegSweep ) );
 
 				// A missing or unreadable EmbeddingDeembedding entry is ignored and the field
@@ -119,8 +119,8 @@ namespace VallaLio.Impl
 		}
 		#endregion
 
-		public TransmisionReflection( VallaLio.Impl.ActionClass.IIActionClass actionClass, VallaLioPublic.MTEnum.ChannelEnum chanNum )
-			: base( VallaLioPublic.MTEnum.ApplicationEnum.TransmissionReflectionApplication, actionClass, chanNum )
+		public TransmisionReflection( VallaLio.Impl.ActionClass.IIActionClass actionClass, AC_MiddleTierPublic.MTEnum.ChannelEnum chanNum )
+			: base( AC_MiddleTierPublic.MTEnum.ApplicationEnum.TransmissionReflectionApplication, actionClass, chanNum )
 		{
 		}
 				
@@ -130,12 +130,12 @@ namespace VallaLio.Impl
 			{
 				switch ( this.SweepType )
 				{
-					case VallaLioPublic.MTEnum.SweepTypeEnum.Continuous:
-					case VallaLioPublic.MTEnum.SweepTypeEnum.HoldFrequency:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.Continuous:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.HoldFrequency:
 					{
 						return this.LinearFrequencySweep.Frequency.StartFreq;
 					}
-									case VallaLioPublic.MTEnum.SweepTypeEnum.SPGContinuous:
+									case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.SPGContinuous:
 										// In SPGContinuous the limits come from the segmented
 										// sweep's displayed range only when isSPGCA is set.
 										// Otherwise they come from the linear frequency sweep.
@@ -149,16 +149,16 @@ namespace VallaLio.Impl
 										}
 					
 					// A power sweep reports port one's power limits, not a frequency.
-					case VallaLioPublic.MTEnum.SweepTypeEnum.LinearPower:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearPower:
 					{
-						return this.LinearPowerSweep.PowerSweepPortPowerCollection[ VallaLioPublic.MTEnum.PortNumberEnum.PortOne ].StartPower;
+						return this.LinearPowerSweep.PowerSweepPortPowerCollection[ AC_MiddleTierPublic.MTEnum.PortNumberEnum.PortOne ].StartPower;
 					}
-					case VallaLioPublic.MTEnum.SweepTypeEnum.LinearSegmented:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearSegmented:
 					{
 						return this.linearSegmentedSweep.FreqBased.DisplayStartFreq;
 					}
 					// The index-based segmented sweep reports a point index, not a frequency.
-					case VallaLioPublic.MTEnum.SweepTypeEnum.LinearSegmentSweepIndexBased:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearSegmentSweepIndexBased:
 					{
 						return this.linearSegmentedSweep.IndexBased.DisplayStartIndex;
 					}
@@ -166,7 +166,7 @@ namespace VallaLio.Impl
 					// case in both StartRange and StopRange.
 					default:
 					{
-						throw new VallaLioPublic.VNAException.VNAArgumentException( ExceptionEnum.InvalidArugment, "Out of Range", "Invalid SweepType" );
+						throw new AC_MiddleTierPublic.VNAException.VNAArgumentException( ExceptionEnum.InvalidArugment, "Out of Range", "Invalid SweepType" );
 					}
 				}
 			}
@@ -178,12 +178,12 @@ namespace VallaLio.Impl
 			{
 				switch ( this.SweepType )
 				{
-					case VallaLioPublic.MTEnum.SweepTypeEnum.Continuous:
-					case VallaLioPublic.MTEnum.SweepTypeEnum.HoldFrequency:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.Continuous:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.HoldFrequency:
 					{
 						return this.LinearFrequencySweep.Frequency.StopFreq;
 					}
-									case VallaLioPublic.MTEnum.SweepTypeEnum.SPGContinuous:
+									case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.SPGContinuous:
 										if (this.SysCtrl.gpibData.isSPGCA)
 										{
 											return this.linearSegmentedSweep.FreqBased.DisplayStopFreq;
@@ -193,27 +193,27 @@ namespace VallaLio.Impl
 											return this.LinearFrequencySweep.Frequency.StopFreq;
 										}
 					
-					case VallaLioPublic.MTEnum.SweepTypeEnum.LinearPower:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearPower:
 					{
-				return this.LinearPowerSweep.PowerSweepPortPowerCollection[ VallaLioPublic.MTEnum.PortNumberEnum.PortOne ].StopPower;
+				return this.LinearPowerSweep.PowerSweepPortPowerCollection[ AC_MiddleTierPublic.MTEnum.PortNumberEnum.PortOne ].StopPower;
 					}
-					case VallaLioPublic.MTEnum.SweepTypeEnum.LinearSegmented:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearSegmented:
 					{
 						return this.linearSegmentedSweep.FreqBased.DisplayStopFreq;
 					}
-					case VallaLioPublic.MTEnum.SweepTypeEnum.LinearSegmentSweepIndexBased:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearSegmentSweepIndexBased:
 					{
 						return this.linearSegmentedSweep.IndexBased.DisplayStopIndex;
 					}
 					default:
 					{
-						throw new VallaLioPublic.VNAException.VNAArgumentException( ExceptionEnum.InvalidArugment, "Out of Range", "Invalid SweepType" );
+						throw new AC_MiddleTierPublic.VNAException.VNAArgumentException( ExceptionEnum.InvalidArugment, "Out of Range", "Invalid SweepType" );
 					}
 				}
 			}
 		}
 		
-		public override VallaLioPublic.MTEnum.SweepTypeEnum SweepType
+		public override AC_MiddleTierPublic.MTEnum.SweepTypeEnum SweepType
 		{
 			get
 			{
@@ -233,7 +233,7 @@ namespace VallaLio.Impl
 					// The segmented sweep is told its mode and the frequency list, sweep and data
 					// buffer updates are requested before the base switch, so the pending work is
 					// already queued when the new type takes effect.
-					if ( value == VallaLioPublic.MTEnum.SweepTypeEnum.LinearSegmented || value == VallaLioPublic.MTEnum.SweepTypeEnum.LinearSegmentSweepIndexBased )
+					if ( value == AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearSegmented || value == AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearSegmentSweepIndexBased )
 					{
 						( ( LinearSegSweep )this.LinearSegmentedSweep ).SweepType = value;
 						base.AppActionClass.ActionFlag.SetOn( ActionBitField.Flag.UpdateFreqList
@@ -251,13 +251,13 @@ namespace VallaLio.Impl
 					// SPGContinuous allows at most 401 points, so the point count is clamped and
 					// the user warned before the base switch. This clamp is not undone if the
 					// switch fails.
-					if(value == VallaLioPublic.MTEnum.SweepTypeEnum.SPGContinuous && AppAccessPoint.FrequencySweep.NumPoints > 401)
+					if(value == AC_MiddleTierPublic.MTEnum.SweepTypeEnum.SPGContinuous && AppAccessPoint.FrequencySweep.NumPoints > 401)
 					{
 						AppAccessPoint.FrequencySweep.NumPoints = 401;
-						this.ChannelComponents.InformClientOfDisplayMessage(this.channelNumber.ToString() + ": maximum number of points allowed in this mode is 401.", VallaLioPublic.MTEnum.DisplayInfoType.WarningMessageModelessReturnImmed);
+						this.ChannelComponents.InformClientOfDisplayMessage(this.channelNumber.ToString() + ": maximum number of points allowed in this mode is 401.", AC_MiddleTierPublic.MTEnum.DisplayInfoType.WarningMessageModelessReturnImmed);
 					}
 
-					VallaLioPublic.MTEnum.SweepTypeEnum oldVal = base.SweepType;
+					AC_MiddleTierPublic.MTEnum.SweepTypeEnum oldVal = base.SweepType;
 					try
 					{
 						base.SweepType = value;
@@ -267,7 +267,7 @@ namespace VallaLio.Impl
 						// On a failed switch the segmented sweep goes back to the old type and the
 						// same set of flags raised above is cleared, then the original exception
 						// is rethrown.
-						if ( value == VallaLioPublic.MTEnum.SweepTypeEnum.LinearSegmented || value == VallaLioPublic.MTEnum.SweepTypeEnum.LinearSegmentSweepIndexBased )
+						if ( value == AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearSegmented || value == AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearSegmentSweepIndexBased )
 						{
 							( ( LinearSegSweep )this.LinearSegmentedSweep ).SweepType = oldVal;
 							base.AppActionClass.ActionFlag.SetOff( ActionBitField.Flag.UpdateFreqList
@@ -292,7 +292,7 @@ namespace VallaLio.Impl
 					// Selecting the segmented type that is already active still re-raises the full
 					// update set, which forces the frequency list to be resent and the data buffer
 					// rebuilt.
-					if ( value == VallaLioPublic.MTEnum.SweepTypeEnum.LinearSegmented || value == VallaLioPublic.MTEnum.SweepTypeEnum.LinearSegmentSweepIndexBased )
+					if ( value == AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearSegmented || value == AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearSegmentSweepIndexBased )
 					{
 						( ( LinearSegSweep )this.LinearSegmentedSweep ).SweepType = value;
 						base.AppActionClass.ActionFlag.SetOn( ActionBitField.Flag.UpdateFreqList
@@ -310,7 +310,7 @@ namespace VallaLio.Impl
 			}
 		}
 		
-		public override VallaLioPublic.Sweep.ILinearFrequencySweep LinearFrequencySweep
+		public override AC_MiddleTierPublic.Sweep.ILinearFrequencySweep LinearFrequencySweep
 		{
 			get
 			{
@@ -322,7 +322,7 @@ namespace VallaLio.Impl
 			}
 		}
 		
-		public VallaLioPublic.Sweep.ILinearPowerSweep LinearPowerSweep
+		public AC_MiddleTierPublic.Sweep.ILinearPowerSweep LinearPowerSweep
 		{
 			get
 			{
@@ -334,7 +334,7 @@ namespace VallaLio.Impl
 			}
 		}
 		
-		public VallaLioPublic.Sweep.ILogFrequencySweep LogFrequencySweep
+		public AC_MiddleTierPublic.Sweep.ILogFrequencySweep LogFrequencySweep
 		{
 			get
 			{
@@ -346,7 +346,7 @@ namespace VallaLio.Impl
 			}
 		}
 
-		public VallaLioPublic.PostProcessing.IEmbeddingDeembedding EmbeddingDeembedding
+		public AC_MiddleTierPublic.PostProcessing.IEmbeddingDeembedding EmbeddingDeembedding
 		{
 			get
 			{
@@ -358,7 +358,7 @@ namespace VallaLio.Impl
 			}
 		}
 		
-		public VallaLioPublic.PostProcessing.ITrueBalancedDifferential TrueBalancedDifferentialMeasurement
+		public AC_MiddleTierPublic.PostProcessing.ITrueBalancedDifferential TrueBalancedDifferentialMeasurement
 		{
 			get
 			{
@@ -370,7 +370,7 @@ namespace VallaLio.Impl
 			}
 		}
 
-		public VallaLioPublic.Sweep.ILinearSegmentedSweep LinearSegmentedSweep
+		public AC_MiddleTierPublic.Sweep.ILinearSegmentedSweep LinearSegmentedSweep
 		{
 			get
 			{
@@ -382,7 +382,7 @@ namespace VallaLio.Impl
 			}
 		}
 
-		public VallaLioPublic.PostProcessing.IRFCalibrator RFCalibrator
+		public AC_MiddleTierPublic.PostProcessing.IRFCalibrator RFCalibrator
 		{
 			get
 			{
@@ -399,7 +399,7 @@ namespace VallaLio.Impl
 			throw new Exception("The method or operation is not implemented.");
 		}
 		
-		public VallaLioPublic.PostProcessing.IImpedanceTransformation	ImpedanceTransformation
+		public AC_MiddleTierPublic.PostProcessing.IImpedanceTransformation	ImpedanceTransformation
 		{
 			get
 			{
@@ -413,7 +413,7 @@ namespace VallaLio.Impl
 
 
 
-		internal override void GenerateProcessingList( VallaLioPublic.MTEnum.PostProcessingTypeEnum type )
+		internal override void GenerateProcessingList( AC_MiddleTierPublic.MTEnum.PostProcessingTypeEnum type )
 		{
 			// The list is rebuilt only when the priority changes, so calling again with the
 			// current priority leaves it untouched.
@@ -436,14 +436,14 @@ namespace VallaLio.Impl
 						// The step named by the priority is added last of the pair, so it is
 						// applied after the other one. For any other priority neither step is
 						// added.
-						case VallaLioPublic.MTEnum.PostProcessingTypeEnum.ReferencePlane:
+						case AC_MiddleTierPublic.MTEnum.PostProcessingTypeEnum.ReferencePlane:
 						{
 							this.PostProcessingController.ProcessingList.Add( ( IIPostProcessingControl )this.impedanceTransformation );
 							
 							this.PostProcessingController.ProcessingList.Add( ( IIPostProcessingControl )this.referencePlane );
 						}
 							break;
-						case VallaLioPublic.MTEnum.PostProcessingTypeEnum.ImpedanceTransformation:
+						case AC_MiddleTierPublic.MTEnum.PostProcessingTypeEnum.ImpedanceTransformation:
 						{
 							this.PostProcessingController.ProcessingList.Add( ( IIPostProcessingControl )this.referencePlane );
 
@@ -458,7 +458,7 @@ namespace VallaLio.Impl
 			}
 		}
 
-		public VallaLioPublic.ISparamDataCollection SparamBuffer
+		public AC_MiddleTierPublic.ISparamDataCollection SparamBuffer
 		{
 			get
 			{
@@ -601,24 +601,24 @@ namespace VallaLio.Impl
 			fs.Close();
 		}
 
-		public override void SaveSXPFile( string fileName, VallaLioPublic.MTEnum.SXPFileType type )
+		public override void SaveSXPFile( string fileName, AC_MiddleTierPublic.MTEnum.SXPFileType type )
 		{
 			try
 			{
 				// A file type without a case here writes nothing and returns without error.
 				switch ( type )
 				{
-					case VallaLioPublic.MTEnum.SXPFileType.TagFileOnePort:
+					case AC_MiddleTierPublic.MTEnum.SXPFileType.TagFileOnePort:
 					{
 						this.SaveS1PFile( fileName );
 						break;
 					}
-					case VallaLioPublic.MTEnum.SXPFileType.TagFileTwoPort:
+					case AC_MiddleTierPublic.MTEnum.SXPFileType.TagFileTwoPort:
 					{
 						this.SaveS2PFile( fileName );
 						break;
 					}
-					case VallaLioPublic.MTEnum.SXPFileType.TagFileThreePort:
+					case AC_MiddleTierPublic.MTEnum.SXPFileType.TagFileThreePort:
 					{
 						// Three-port and four-port files are written only when the external ports
 						// test set is on. Otherwise the call fails before any file is created.
@@ -628,12 +628,12 @@ namespace VallaLio.Impl
 						}
 						else
 						{
-							throw new VallaLioPublic.VNAException.VNAArgumentException( ExceptionEnum.InvalidMethod,
+							throw new AC_MiddleTierPublic.VNAException.VNAArgumentException( ExceptionEnum.InvalidMethod,
 								"Ext. Test Set need for this operation.", "Not Available." );
 						}
 						break;
 					}
-					case VallaLioPublic.MTEnum.SXPFileType.TagFileFourPort:
+					case AC_MiddleTierPublic.MTEnum.SXPFileType.TagFileFourPort:
 					{
 						if ( this.SysConfig.IsExternalPortsTestSetOn )
 						{
@@ -641,7 +641,7 @@ namespace VallaLio.Impl
 						}
 						else
 						{
-							throw new VallaLioPublic.VNAException.VNAArgumentException( ExceptionEnum.InvalidMethod,
+							throw new AC_MiddleTierPublic.VNAException.VNAArgumentException( ExceptionEnum.InvalidMethod,
 								"Ext. Test Set need for this operation.", "Not Available." );
 						}
 						break;
@@ -650,10 +650,10 @@ namespace VallaLio.Impl
 			}
 			catch ( System.IO.IOException )
 			{
-				throw new VallaLioPublic.VNAException.VNAArgumentException( ExceptionEnum.VNAArgumentOutOfRange,
+				throw new AC_MiddleTierPublic.VNAException.VNAArgumentException( ExceptionEnum.VNAArgumentOutOfRange,
 														"IO Exception.", "Bad Parameter." );
 			}
-			catch ( VallaLioPublic.VNAException.VNAArgumentException vnae )
+			catch ( AC_MiddleTierPublic.VNAException.VNAArgumentException vnae )
 			{
 				throw vnae;
 			}
@@ -752,32 +752,32 @@ namespace VallaLio.Impl
 			MTEnum.TransmissionPort tempPort = HelperFunctions.ConvertTwoPortToTransmissionPort( x, y );
 			switch ( tempPort )
 			{
-				case VallaLioPublic.MTEnum.TransmissionPort.TrnsfrPort12:
+				case AC_MiddleTierPublic.MTEnum.TransmissionPort.TrnsfrPort12:
 				{
 					ret = MTEnum.SparamTableEnum.S12;
 					break;
 				}
-				case VallaLioPublic.MTEnum.TransmissionPort.TrnsfrPort13:
+				case AC_MiddleTierPublic.MTEnum.TransmissionPort.TrnsfrPort13:
 				{
 					ret = MTEnum.SparamTableEnum.S32;
 					break;
 				}
-				case VallaLioPublic.MTEnum.TransmissionPort.TrnsfrPort14:
+				case AC_MiddleTierPublic.MTEnum.TransmissionPort.TrnsfrPort14:
 				{
 					ret = MTEnum.SparamTableEnum.S42;
 					break;
 				}
-				case VallaLioPublic.MTEnum.TransmissionPort.TrnsfrPort23:
+				case AC_MiddleTierPublic.MTEnum.TransmissionPort.TrnsfrPort23:
 				{
 					ret = MTEnum.SparamTableEnum.S23;
 					break;
 				}
-				case VallaLioPublic.MTEnum.TransmissionPort.TrnsfrPort24:
+				case AC_MiddleTierPublic.MTEnum.TransmissionPort.TrnsfrPort24:
 				{
 					ret = MTEnum.SparamTableEnum.S43;
 					break;
 				}
-				case VallaLioPublic.MTEnum.TransmissionPort.TrnsfrPort34:
+				case AC_MiddleTierPublic.MTEnum.TransmissionPort.TrnsfrPort34:
 				{
 					ret = MTEnum.SparamTableEnum.S34;
 					break;
@@ -809,7 +809,7 @@ namespace VallaLio.Impl
 
 		private void PerformM2PCalc( IDictionary<MTEnum.MixedModeEnum, List<CenterSpace.NMath.Core.FloatComplex>> list, int start, int end )
 		{
-			MTEnum.MixedModePortPairEnum port = ( ( VallaLioPublic.IMXPSetup )this.MXPSetups.M2PSetup ).Pair1;
+			MTEnum.MixedModePortPairEnum port = ( ( AC_MiddleTierPublic.IMXPSetup )this.MXPSetups.M2PSetup ).Pair1;
 			double temp = 1 / Math.Sqrt( 2 );
 			CenterSpace.NMath.Core.FloatComplex halfFrac = new CenterSpace.NMath.Core.FloatComplex( 0.5, 0 );
 			CenterSpace.NMath.Core.FloatComplex rootTwoFrac = new CenterSpace.NMath.Core.FloatComplex( temp, 0 );

@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
 
 namespace VallaLio.Impl
 {

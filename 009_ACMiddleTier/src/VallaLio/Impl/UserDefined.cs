@@ -1,24 +1,24 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using ThreeParamEventArg = VallaLioPublic.ThreeParamEventArg;
-using ChanEnum = VallaLioPublic.MTEnum.ChannelEnum;
+using ThreeParamEventArg = AC_MiddleTierPublic.ThreeParamEventArg;
+using ChanEnum = AC_MiddleTierPublic.MTEnum.ChannelEnum;
 using ActionFlag = VallaLio.Impl.ActionClass.ActionBitField.Flag;
-using AveragingControlUse = VallaLioPublic.Averaging.AveragingControlUse;
-using AveragingControlUseCollection = VallaLioPublic.Averaging.AveragingControlUseCollection;
-using GroupDelayAperatureUnit = VallaLioPublic.MTEnum.GroupDelayAperatureUnit;
-using GroupDelayAperatureMethod = VallaLioPublic.MTEnum.GroupDelayAperatureMethod;
-using InstrumentModel = VallaLioPublic.MTEnum.ValleNor;
-using ApplicationConfigurationType = VallaLioPublic.MTEnum.AppConfigType;
-using MeasTranEnum = VallaLioPublic.MTEnum.MeasTranslationEnum;
-using MeasType = VallaLioPublic.MTEnum.MeasTypesEnum;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using NMNAEnum = VallaLioPublic.MTEnum.NonMeasBasedStandardTypeEnum;
-using AMNAEnum = VallaLioPublic.MTEnum.AccuracyDegradingStandardTypeEnum;
-using RMNAEnum = VallaLioPublic.MTEnum.RecommendedStandardTypeEnum;
-using StdTypeEnum = VallaLioPublic.MTEnum.StandardTypeEnum;
-using ResponseEnum = VallaLioPublic.MTEnum.ResponseEnum;
+using AveragingControlUse = AC_MiddleTierPublic.Averaging.AveragingControlUse;
+using AveragingControlUseCollection = AC_MiddleTierPublic.Averaging.AveragingControlUseCollection;
+using GroupDelayAperatureUnit = AC_MiddleTierPublic.MTEnum.GroupDelayAperatureUnit;
+using GroupDelayAperatureMethod = AC_MiddleTierPublic.MTEnum.GroupDelayAperatureMethod;
+using InstrumentModel = AC_MiddleTierPublic.MTEnum.ValleNor;
+using ApplicationConfigurationType = AC_MiddleTierPublic.MTEnum.AppConfigType;
+using MeasTranEnum = AC_MiddleTierPublic.MTEnum.MeasTranslationEnum;
+using MeasType = AC_MiddleTierPublic.MTEnum.MeasTypesEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using NMNAEnum = AC_MiddleTierPublic.MTEnum.NonMeasBasedStandardTypeEnum;
+using AMNAEnum = AC_MiddleTierPublic.MTEnum.AccuracyDegradingStandardTypeEnum;
+using RMNAEnum = AC_MiddleTierPublic.MTEnum.RecommendedStandardTypeEnum;
+using StdTypeEnum = AC_MiddleTierPublic.MTEnum.StandardTypeEnum;
+using ResponseEnum = AC_MiddleTierPublic.MTEnum.ResponseEnum;
 using CenterSpace.NMath.Core;
 using CenterSpace;
 
@@ -363,7 +363,7 @@ namespace VallaLio.Impl
 		{
 			get
 			{
-				return new KeyValuePair<VallaLioPublic.MTEnum.MeasChannelEnum, uint>(this.numerParamDef.type,this.numerParamDef.port);
+				return new KeyValuePair<AC_MiddleTierPublic.MTEnum.MeasChannelEnum, uint>(this.numerParamDef.type,this.numerParamDef.port);
 			}
 			set
 			{
@@ -524,7 +524,7 @@ namespace VallaLio.Impl
 		{
 			get
 			{
-				return new KeyValuePair<VallaLioPublic.MTEnum.MeasChannelEnum, uint>(this.denomParamDef.type,this.denomParamDef.port);
+				return new KeyValuePair<AC_MiddleTierPublic.MTEnum.MeasChannelEnum, uint>(this.denomParamDef.type,this.denomParamDef.port);
 			}
 			set
 			{
@@ -751,7 +751,7 @@ namespace VallaLio.Impl
 		/// </summary>
 		public override void CalculateResponseWAveraging()
 		{
-			VallaLioPublic.IAveraging avgParam = ChannelComponents.AveragingControl;
+			AC_MiddleTierPublic.IAveraging avgParam = ChannelComponents.AveragingControl;
 			IPostProcessingParam PpParam = this.ChannelComponents.PostProcessingParam;
 			ChannelData ChanData = this.ChannelComponents.ChannelData;
 			// Do not do postprocessing: to make sure the first point is never used.

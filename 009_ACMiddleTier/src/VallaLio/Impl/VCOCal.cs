@@ -2,7 +2,7 @@ using System;
 using AC_CommonInterfaces.DataTypes;
 using RalleRa;
 using VallaLio.Impl.ActionClass;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
 using AC_CalInfo;
 using Calibrations;
 using System.IO;
-using VallaLioPublic.Spur;
+using AC_MiddleTierPublic.Spur;
 
 
 namespace VallaLio.Impl

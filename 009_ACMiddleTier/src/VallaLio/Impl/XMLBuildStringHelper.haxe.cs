@@ -4,8 +4,8 @@
 // CHANNEL.n where n is the channel number.
 
 using System;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl
 {

@@ -1,7 +1,7 @@
 using System;
 using CenterSpace.NMath.Core;
 using System.Runtime.Serialization;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl
 {
@@ -192,7 +192,7 @@ namespace VallaLio.Impl
         /// Returns one receiver reading at a point for the given port, or 1 + 0i for the constant.
         /// Any parameter not listed in the switch also yields 1 + 0i.
         /// </summary>
-        private FloatComplex GetFloatData(ChannelData channelData, int index, VallaLioPublic.MTEnum.PortNumberEnum port, VallaLioPublic.MTEnum.ParamDefEnum param)
+        private FloatComplex GetFloatData(ChannelData channelData, int index, AC_MiddleTierPublic.MTEnum.PortNumberEnum port, AC_MiddleTierPublic.MTEnum.ParamDefEnum param)
         {
             // This starting value is what an unmatched parameter returns, so dividing by it leaves
             // the numerator unchanged.

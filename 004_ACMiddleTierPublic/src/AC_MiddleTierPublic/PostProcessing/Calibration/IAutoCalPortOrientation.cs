@@ -5,7 +5,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
     /// </summary>
     public interface IAutoCalPortOrientation
     {
-        MTCoreEnum.PortOrientation PortOrientation { get; set; }
-        MTCoreEnum.PortNumberEnum Port { get; set; }
+        MTEnum.PortOrientation PortOrientation { get; set; }
+        MTEnum.PortNumberEnum Port { get; set; }
     }
 }

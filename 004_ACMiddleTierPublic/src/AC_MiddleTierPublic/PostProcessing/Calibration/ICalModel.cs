@@ -2,7 +2,7 @@ using System;
 
 using NMath = CenterSpace.NMath.Core;
 
-using MTEnum = AC_MiddleTierPublic.MTCoreEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using MTEnum = AC_MiddleTierPublic.MTCoreEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using MTEnum = AC_MiddleTierPublic.MTCoreEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using MDefs = AC_MiddleTierPublic.MTCoreEnum;
+using MDefs = AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {

@@ -1,4 +1,4 @@
-using MDefs= AC_MiddleTierPublic.MTCoreEnum;
+using MDefs= AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {

@@ -1,4 +1,4 @@
-using MTEnum = AC_MiddleTierPublic.MTCoreEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {

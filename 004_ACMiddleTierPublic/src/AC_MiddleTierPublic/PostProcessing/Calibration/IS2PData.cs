@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using NMath = CenterSpace.NMath.Core;
 
-using MDefs = AC_MiddleTierPublic.MTCoreEnum;
+using MDefs = AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {

@@ -1,6 +1,6 @@
-using ObneTec.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
-namespace ObneTec.PostProcessing.Calibration
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
     /// <summary>
     /// Coax kit holding one reference model for each connector sex.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using ObneTec.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
-namespace ObneTec.PostProcessing.Calibration
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
     /// <summary>
     /// The key is an object, so the accepted key type is set by the implementing class.

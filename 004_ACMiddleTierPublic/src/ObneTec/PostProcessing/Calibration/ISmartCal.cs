@@ -1,6 +1,6 @@
-using ObneTec.Setups;
+using AC_MiddleTierPublic.Setups;
 
-namespace ObneTec.PostProcessing.Calibration
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
     /// <summary>
     /// Automatic calibration module control; most calls return false when the step does not

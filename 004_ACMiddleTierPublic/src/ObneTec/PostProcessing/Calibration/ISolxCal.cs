@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using ObneTec.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
-namespace ObneTec.PostProcessing.Calibration
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
     /// <summary>
     /// Calibration setup that can take its thru from a two-port data file instead of a model.

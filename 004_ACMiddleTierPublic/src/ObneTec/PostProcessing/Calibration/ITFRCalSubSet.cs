@@ -1,4 +1,4 @@
-namespace ObneTec.PostProcessing.Calibration
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
     /// <summary>
     /// Per-transmission-port choice of calibration type and whether the port is used.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using ObneTec.Setups;
+using AC_MiddleTierPublic.Setups;
 
-namespace ObneTec.PostProcessing.Calibration
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
     /// <summary>
     /// Subsets keyed by transmission port, which is also the key of each ITFRCalSubSet.

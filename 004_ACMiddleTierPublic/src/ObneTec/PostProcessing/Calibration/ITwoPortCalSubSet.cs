@@ -1,4 +1,4 @@
-namespace ObneTec.PostProcessing.Calibration
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
     /// <summary>
     /// One calibration entry, keyed by calibration number, with its port selection and type.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ObneTec.PostProcessing.Calibration
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
     /// <summary>
     /// Subsets keyed by calibration number.

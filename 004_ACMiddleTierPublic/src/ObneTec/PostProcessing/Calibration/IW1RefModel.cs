@@ -1,6 +1,6 @@
-using ObneTec.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
-namespace ObneTec.PostProcessing.Calibration
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
     /// <summary>
     /// Reference model with a short, a collection of offset shorts, an open and a load.

@@ -12,7 +12,7 @@ namespace SolriFen.MenuComponents.Menus.NoiseFigure
     using SolriFen.MenuComponents.Utilities.RMenu;
 
     using AC_MiddleTierPublic;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.VNAException;
 
     /// <summary>

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using SolriFen.Events;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using SolriFen.TablesDialogsComponents.Dialogs;
 

@@ -8,7 +8,7 @@ using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 using GUIEnum = SolriFen.Globals.GUIEnum;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using System.ComponentModel;
 

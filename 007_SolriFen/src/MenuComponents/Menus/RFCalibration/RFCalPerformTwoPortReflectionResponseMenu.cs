@@ -8,7 +8,7 @@ using Rendalor.AcuteCal.Utilities;
 
 using SolriFen.Properties;
 
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Misc;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using MiddleTierDB;

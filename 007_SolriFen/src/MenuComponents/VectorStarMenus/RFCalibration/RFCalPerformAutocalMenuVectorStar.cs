@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using SolriFen.Components;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.MenuComponents.VectorStarMenus.RFCalibration
 {

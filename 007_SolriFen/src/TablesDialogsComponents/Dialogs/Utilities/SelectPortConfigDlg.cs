@@ -5,7 +5,7 @@ using SolriFen.Globals;
 using AC_MiddleTierPublic.SoftFrontPanel;
 using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs.Utilities
 {

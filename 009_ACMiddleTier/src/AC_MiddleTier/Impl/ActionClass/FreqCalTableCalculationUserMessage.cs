@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Threading;
 using System.Timers;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using Timer = System.Timers.Timer;
 
 namespace AC_MiddleTier.Impl.ActionClass

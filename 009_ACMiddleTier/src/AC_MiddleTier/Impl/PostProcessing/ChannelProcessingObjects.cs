@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 using AC_Mobius; //Messages from the controller layer.
 using System.Runtime.InteropServices; //for Marshalling.
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Trace;
 using AC_MiddleTier.Impl.PostProcessing.Trace;

@@ -4,7 +4,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 {
     using AC_MiddleTier.Impl.ActionClass;
     using AC_MiddleTierPublic;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
     using AC_MiddleTierPublic.VNAException;

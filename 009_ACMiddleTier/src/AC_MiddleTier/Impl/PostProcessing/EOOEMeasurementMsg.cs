@@ -1,6 +1,6 @@
 namespace AC_MiddleTier.Impl.PostProcessing
 {
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using Rendalor.Calibration;
 
     /// <summary>

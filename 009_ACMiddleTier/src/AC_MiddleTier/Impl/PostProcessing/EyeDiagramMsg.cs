@@ -2,7 +2,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 {
     #region using
 
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing;
 
     #endregion using

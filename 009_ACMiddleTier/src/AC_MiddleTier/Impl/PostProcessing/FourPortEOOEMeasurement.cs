@@ -9,7 +9,7 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

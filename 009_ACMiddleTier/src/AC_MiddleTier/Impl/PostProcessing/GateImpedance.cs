@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.MTStructs;
 using AC_MiddleTierPublic.VNAException;
 using System.Runtime.Serialization;

@@ -7,7 +7,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.DisplayableEnums;
 using AC_MiddleTierPublic.HelperEnums;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Licenses;
 
 using Ohio.CommonInterfaces;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.IO;
 using Rendalor.Calibration;

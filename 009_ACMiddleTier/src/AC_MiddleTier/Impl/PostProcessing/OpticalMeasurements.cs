@@ -1,7 +1,7 @@
 using System;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.Runtime.Serialization;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;

@@ -19,7 +19,7 @@ using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl;
 using AC_IntMTTerminator;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Enums;
 using AC_SysInstrumentCfgMTInterface;
 using NMath.Core;

@@ -2,7 +2,7 @@ using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using Mobius_USB_Interface;

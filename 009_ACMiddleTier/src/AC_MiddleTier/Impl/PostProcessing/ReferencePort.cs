@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

@@ -6,7 +6,7 @@ using AC_MiddleTierPublic.Interfaces;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.TraceData;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC.EventProcessing;
 using AC_MiddleTier.TraceData;
 using AC_MiddleTier.StateData;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.Equipment;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using MetH = AC_MiddleTier.MiddleTierHelper.MiddleTierHelper;
 

@@ -1,6 +1,6 @@
 namespace AC_MiddleTier.Impl.StateMachine
 {
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
 
     /// <summary>
     /// PostProcessing and InitialState share value 0, so the two names stand for one state;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace AC_MiddleTier.Impl.StateMachine
 {
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
 
     /// <summary>
     /// Drives the states, the channel and system queues, and serialisation.

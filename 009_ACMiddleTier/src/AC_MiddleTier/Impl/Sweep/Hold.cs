@@ -11,7 +11,7 @@ namespace AC_MiddleTier.Impl.Sweep
 	using AC_MiddleTier;
 	using AC_MiddleTierPublic;
 	using AC_MiddleTier.Impl.ActionClass;
-	using AC_MiddleTierPublic.MTEnum;
+	using static AC_MiddleTierPublic.MTEnum;
 	using RalleRa.DspConst;
 
 	#endregion

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Runtime.Serialization;
 using AC_MiddleTier.Impl.ActionClass;
 using RalleRa;

@@ -4,7 +4,7 @@ using System;
 
 using System.Runtime.Serialization;
 
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 #endregion
 

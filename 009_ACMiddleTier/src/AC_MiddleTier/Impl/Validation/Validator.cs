@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization.Formatters.Soap;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.System;
 using AC_MiddleTierPublic.Database;
 using AC_MiddleTierPublic.VNAException;

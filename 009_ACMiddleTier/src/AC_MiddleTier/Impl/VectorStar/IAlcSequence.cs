@@ -1,6 +1,6 @@
 namespace AC_MiddleTier.Impl.VectorStar
 {
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
 
     /// <summary>
     /// ALC state machine step together with the band and port it applies to.

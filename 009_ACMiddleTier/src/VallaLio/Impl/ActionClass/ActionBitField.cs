@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 using DspConst = RalleRa.DspConst;
 
 using ManagedDspTypes;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
-using VNAException = VallaLioPublic.VNAException;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 
 namespace VallaLio.Impl.ActionClass

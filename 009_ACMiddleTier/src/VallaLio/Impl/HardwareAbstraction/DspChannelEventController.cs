@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using VallaLio.Impl.ControlEngine.HardwareAbstraction;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl.DataAccess;
 using RalleRa;
 

@@ -3,7 +3,7 @@ namespace VallaLio.Impl.HardwareAbstraction
     using System;
     using System.Collections.Generic;
     using System.Threading;
-    using VallaLioPublic;
+    using AC_MiddleTierPublic;
     using VallaLio.Impl.ControlEngine.HardwareAbstraction;
     using VallaLio.Impl.DataAccess;
     using RalleRa;

@@ -1,6 +1,6 @@
 using System;
 using RalleRa;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl.HardwareAbstraction
 {

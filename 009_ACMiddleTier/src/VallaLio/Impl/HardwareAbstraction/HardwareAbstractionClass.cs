@@ -8,7 +8,7 @@ namespace VallaLio.Impl.HardwareAbstraction {
     using System.IO;
     using System.Runtime.Remoting.Messaging;
     using System.Diagnostics;    
-    using VallaLioPublic;
+    using AC_MiddleTierPublic;
     using VallaLio.Impl.StateMachine;
     using RalleRa;
 
@@ -22,7 +22,7 @@ namespace VallaLio.Impl.HardwareAbstraction {
         protected Action<int> action;
         protected DspInterfaceClass dspInterface;
         protected static WaitHandle ackReadyEvent = null;
-        protected VallaLioPublic.ISystemControl sysCtrl;
+        protected AC_MiddleTierPublic.ISystemControl sysCtrl;
         protected AC_Ham.CHamClassFactory hamFactory;
         protected uint deviceIdx;
         protected IStateController stateController;
@@ -64,7 +64,7 @@ namespace VallaLio.Impl.HardwareAbstraction {
             get { return deviceIdx; }
         }
 
-        protected VallaLioPublic.ISystemControl SysCtrl {
+        protected AC_MiddleTierPublic.ISystemControl SysCtrl {
             get { return sysCtrl; }
             set { sysCtrl = value; }
         }
@@ -91,10 +91,10 @@ namespace VallaLio.Impl.HardwareAbstraction {
             get { return dspCommandQueue; }
             set { dspCommandQueue = value; }
         }
-        public void SetSysControl(VallaLioPublic.ISystemControl sysControl) {
+        public void SetSysControl(AC_MiddleTierPublic.ISystemControl sysControl) {
             SysCtrl = sysControl;
         }
-        public VallaLioPublic.ISystemControl GetSysControl() {
+        public AC_MiddleTierPublic.ISystemControl GetSysControl() {
             return SysCtrl;
         }
         public ICommandQueue GetDspCommandQueue() {
@@ -685,7 +685,7 @@ namespace VallaLio.Impl.HardwareAbstraction {
                         // The mode is recomputed on every call from the current application.
                         // Mobius gives 4 blocks when the external ports test set is on and 2
                         // otherwise. Sequential gives 1.
-                        _VNAOperationMode = _currentChannel.CurrentApplication.AppConfigType == VallaLioPublic.MTEnum.AppConfigType.MobiusIsolation ? VNAOperationMode.Mobius : VNAOperationMode.Sequential;
+                        _VNAOperationMode = _currentChannel.CurrentApplication.AppConfigType == AC_MiddleTierPublic.MTEnum.AppConfigType.MobiusIsolation ? VNAOperationMode.Mobius : VNAOperationMode.Sequential;
                         if (_VNAOperationMode == VNAOperationMode.Mobius) {
                              numOfBlocks = SysCtrl.Configuration.IsExternalPortsTestSetOn ? 4 : 2;
                         }

@@ -6,8 +6,8 @@ using System.Runtime.Serialization;
 using System.Threading;
 using CenterSpace.NMath.Core;
 using VallaLio.Impl.ActionClass;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
 
 namespace VallaLio.Impl.PostProcessing
 {
@@ -175,7 +175,7 @@ namespace VallaLio.Impl.PostProcessing
 
             ushort theMask = 0;
 
-            foreach (VallaLioPublic.MTEnum.TraceEnum traceId in displayTraceList)
+            foreach (AC_MiddleTierPublic.MTEnum.TraceEnum traceId in displayTraceList)
             {
                 if (traceCollection[(int)traceId].IsDisplay)
                 {

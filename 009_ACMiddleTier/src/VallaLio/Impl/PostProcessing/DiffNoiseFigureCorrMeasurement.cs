@@ -4,9 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using VallaLio.Impl.ActionClass;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
+using static AC_MiddleTierPublic.MTEnum;
 using CenterSpace.NMath.Core;
 using Delegates;
 
@@ -20,7 +20,7 @@ namespace VallaLio.Impl.PostProcessing
         private bool timerStarted = false;
         private static bool sweepIsDone = false;
         private static bool forceIndicatorShow = false;
-        private static VallaLioPublic.MTEnum.ChannelEnum forcedChanNumber;
+        private static AC_MiddleTierPublic.MTEnum.ChannelEnum forcedChanNumber;
         private readonly bool isOption48;
         private readonly bool Write_DEBUG = false;
         #endregion
@@ -138,7 +138,7 @@ namespace VallaLio.Impl.PostProcessing
         public DiffNoiseFigureCorrMeasurement(IIActionClass action)
             : base(action, PostProcessingBlockType.DiffNoiseFigureCorr)
         {
-            isOption48 = ((VallaLioPublic.IInstrumentManager)SystemControl.Instance).Configuration.OptionsAvailable.DifferentialNoiseFigure_048;
+            isOption48 = ((AC_MiddleTierPublic.IInstrumentManager)SystemControl.Instance).Configuration.OptionsAvailable.DifferentialNoiseFigure_048;
             if (isOption48)
                 CreateProcessingIndicatorItems();
 

@@ -10,17 +10,17 @@ using VallaLio.Impl.Interfaces;
 using VallaLio.Impl.PowerSweeps;
 using VallaLio.Impl.Validation;
 
-using VallaLioPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.PostProcessing
 {
     [Serializable()]
-    internal class DifferentialAmPm : PostProcessingControlBase, VallaLioPublic.PostProcessing.IDifferentialAmPm, ISerializable
+    internal class DifferentialAmPm : PostProcessingControlBase, AC_MiddleTierPublic.PostProcessing.IDifferentialAmPm, ISerializable
     {
         [field: NonSerialized]
-        public event EventHandler<VallaLioPublic.ThreeParamEventArgs<float>> DifferentialAmPmSmoothingAperturePercentageEvent;
-        public event EventHandler<VallaLioPublic.ThreeParamEventArgs<int>> DifferentialAmPmPointsChangedEvent;
-        public event EventHandler<VallaLioPublic.ThreeParamEventArgs<bool>> DifferentialAmPmIsOnChangedEvent;
+        public event EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<float>> DifferentialAmPmSmoothingAperturePercentageEvent;
+        public event EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<int>> DifferentialAmPmPointsChangedEvent;
+        public event EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<bool>> DifferentialAmPmIsOnChangedEvent;
 
         #region Private Variables
         private float aperturePercentage = 1.0f;
@@ -96,7 +96,7 @@ namespace VallaLio.Impl.PostProcessing
         #endregion ISerializable
         //------------------------------------------------------------------------
 
-        internal void InitializeFromClone(VallaLioPublic.PostProcessing.IDifferentialAmPm clone)
+        internal void InitializeFromClone(AC_MiddleTierPublic.PostProcessing.IDifferentialAmPm clone)
         {
             try
             {
@@ -314,12 +314,12 @@ namespace VallaLio.Impl.PostProcessing
                         {
                             // With a single point the minimum is 100%, so the value is only
                             // clamped and no exception is raised.
-                            throw new VallaLioPublic.VNAException.VNAArgumentException(VallaLioPublic.VNAException.ExceptionEnum.DifferentialAmpPmStepTooBig, "Stepsize too big.", "Stepsize too big.");
+                            throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(AC_MiddleTierPublic.VNAException.ExceptionEnum.DifferentialAmpPmStepTooBig, "Stepsize too big.", "Stepsize too big.");
                         }
                     }
 
                 }
-                catch (VallaLioPublic.VNAException.VNAArgumentException ex)
+                catch (AC_MiddleTierPublic.VNAException.VNAArgumentException ex)
                 {
                     // if we are testing the parameters.  Only throw and exception if we are legit. Maybe we should
                     // break this up into two methods.  One to Test the parameters, and one to actually Set them.
@@ -343,7 +343,7 @@ namespace VallaLio.Impl.PostProcessing
                     if (DifferentialAmPmSmoothingAperturePercentageEvent != null)
                     {
                         if (DifferentialAmPmSmoothingAperturePercentageEvent != null)
-                            DifferentialAmPmSmoothingAperturePercentageEvent((object)this, new VallaLioPublic.ThreeParamEventArgs<float>(validvalue, ChanNum, AppName));
+                            DifferentialAmPmSmoothingAperturePercentageEvent((object)this, new AC_MiddleTierPublic.ThreeParamEventArgs<float>(validvalue, ChanNum, AppName));
                     }
                 }
             }
@@ -369,7 +369,7 @@ namespace VallaLio.Impl.PostProcessing
                 finally
                 {
                     if (DifferentialAmPmPointsChangedEvent != null)
-                        DifferentialAmPmPointsChangedEvent((object)this, new VallaLioPublic.ThreeParamEventArgs<int>(differentialAmPmPoints, ChanNum, AppName));
+                        DifferentialAmPmPointsChangedEvent((object)this, new AC_MiddleTierPublic.ThreeParamEventArgs<int>(differentialAmPmPoints, ChanNum, AppName));
 
                 }
             }
@@ -432,7 +432,7 @@ namespace VallaLio.Impl.PostProcessing
                     if (DifferentialAmPmIsOnChangedEvent != null)
                     {
                         if (DifferentialAmPmIsOnChangedEvent != null)
-                            DifferentialAmPmIsOnChangedEvent((object)this, new VallaLioPublic.ThreeParamEventArgs<bool>(differentialAmPmIsOn, ChanNum, AppName));
+                            DifferentialAmPmIsOnChangedEvent((object)this, new AC_MiddleTierPublic.ThreeParamEventArgs<bool>(differentialAmPmIsOn, ChanNum, AppName));
                     }
                 }
             }

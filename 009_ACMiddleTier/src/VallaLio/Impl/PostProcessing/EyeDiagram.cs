@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using VallaLio.Impl.ActionClass;
-using VallaLioPublic;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.Sweep;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.Sweep;
 using CenterSpace.NMath.Core;
 
 namespace VallaLio.Impl.PostProcessing

@@ -1,11 +1,11 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl.PostProcessing 
 {
     [Serializable]
-    internal class GateLossSetup : VallaLioPublic.PostProcessing.IGateLossSetup, ISerializable
+    internal class GateLossSetup : AC_MiddleTierPublic.PostProcessing.IGateLossSetup, ISerializable
     {
         private double loss;
         private double frequency;
@@ -79,7 +79,7 @@ namespace VallaLio.Impl.PostProcessing
         } 
         #endregion
 
-        internal void InitializeFromClone(VallaLioPublic.PostProcessing.IGateLossSetup clone)
+        internal void InitializeFromClone(AC_MiddleTierPublic.PostProcessing.IGateLossSetup clone)
         {
             try
             {
@@ -133,14 +133,14 @@ namespace VallaLio.Impl.PostProcessing
                     if (value > 1e13)
                     {
                         locLoss = 1e13;
-                        throw new VallaLioPublic.VNAException.VNAArgumentException(VallaLioPublic.VNAException.ExceptionEnum.InvalidGateLoss,
+                        throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(AC_MiddleTierPublic.VNAException.ExceptionEnum.InvalidGateLoss,
                             "Out of range, max is " + 1e13.ToString(System.Globalization.CultureInfo.InvariantCulture) + " db/s .",
                             "Out of range.");
                     }
                     else if (value < -1e13)
                     {
                         locLoss = -1e13;
-                        throw new VallaLioPublic.VNAException.VNAArgumentException(VallaLioPublic.VNAException.ExceptionEnum.InvalidGateLoss,
+                        throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(AC_MiddleTierPublic.VNAException.ExceptionEnum.InvalidGateLoss,
                             "Out of range, min. is " + (-1e13).ToString(System.Globalization.CultureInfo.InvariantCulture) + " db/s .",
                             "Out of range.");
 
@@ -151,7 +151,7 @@ namespace VallaLio.Impl.PostProcessing
 
                     }
                 }
-                catch (VallaLioPublic.VNAException.VNAArgumentException)
+                catch (AC_MiddleTierPublic.VNAException.VNAArgumentException)
                 {
                     throw;
                 }
@@ -188,7 +188,7 @@ namespace VallaLio.Impl.PostProcessing
                     if (value < 0)
                     {
                         locFreq = 0;
-                        throw new VallaLioPublic.VNAException.VNAArgumentException(VallaLioPublic.VNAException.ExceptionEnum.InvalidGateLoss,
+                        throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(AC_MiddleTierPublic.VNAException.ExceptionEnum.InvalidGateLoss,
                             "Out of range, must be positive.",
                             "Out of range.");
 
@@ -196,7 +196,7 @@ namespace VallaLio.Impl.PostProcessing
                     else if(value > 9.9e+13)
                     {
                         locFreq = 9.9e+13;
-                        throw new VallaLioPublic.VNAException.VNAArgumentException(VallaLioPublic.VNAException.ExceptionEnum.InvalidGateLoss,
+                        throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(AC_MiddleTierPublic.VNAException.ExceptionEnum.InvalidGateLoss,
                             "Out of range, must be less than 99THz.",
                             "Out of range.");
                     }
@@ -206,7 +206,7 @@ namespace VallaLio.Impl.PostProcessing
                     
                     }
                 }
-                catch (VallaLioPublic.VNAException.VNAArgumentException)
+                catch (AC_MiddleTierPublic.VNAException.VNAArgumentException)
                 {
                     throw;
                 }

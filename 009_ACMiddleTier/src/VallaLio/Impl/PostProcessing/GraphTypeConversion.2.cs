@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 
 namespace VallaLio.Impl.PostProcessing

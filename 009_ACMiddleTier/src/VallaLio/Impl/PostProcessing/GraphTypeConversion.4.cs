@@ -3,9 +3,9 @@
 using System;
 using System.Collections.Generic;
 using CenterSpace.NMath.Core;
-using VallaLioPublic;
-using VallaLioPublic.Diags;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Diags;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_CommonInterfaces;
 #endregion
 

@@ -2,7 +2,7 @@ namespace VallaLio.Impl.PostProcessing
 {
     using System;
 
-    using VallaLioPublic;
+    using AC_MiddleTierPublic;
 
     using CenterSpace.NMath.Core;
     using System.Collections.Generic;

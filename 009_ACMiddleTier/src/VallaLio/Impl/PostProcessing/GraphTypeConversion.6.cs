@@ -16,7 +16,7 @@ namespace VallaLio.Impl.PostProcessing
         /// Each pair needs sample i + 1, so the last sample can only ever be the right-hand member
         /// of a pair.
         /// </summary>
-        internal void FindMultiTargetIndexForBothTransition(List<float> data, ref IMarkerSearchItemCollection items, VallaLioPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref bool targetFound, int maxCount)
+        internal void FindMultiTargetIndexForBothTransition(List<float> data, ref IMarkerSearchItemCollection items, AC_MiddleTierPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref bool targetFound, int maxCount)
         {
             try
             {
@@ -52,7 +52,7 @@ namespace VallaLio.Impl.PostProcessing
                             item.MinVal = data[i];
                             // Both the rising and the falling tests tag their items as Both, so
                             // the caller cannot tell the direction from TransitionType.
-                            item.TransitionType = VallaLioPublic.MTEnum.TransitionEnum.Both;
+                            item.TransitionType = AC_MiddleTierPublic.MTEnum.TransitionEnum.Both;
 
                             float maxDistance = Math.Abs(item.MaxVal - searchValue);
                             float minDistance = Math.Abs(item.MinVal - searchValue);
@@ -89,7 +89,7 @@ namespace VallaLio.Impl.PostProcessing
                             item.MinIndex = i;
                             item.MaxVal = data[i + 1];
                             item.MinVal = data[i];
-                            item.TransitionType = VallaLioPublic.MTEnum.TransitionEnum.Both;
+                            item.TransitionType = AC_MiddleTierPublic.MTEnum.TransitionEnum.Both;
                             float maxDistance = Math.Abs(item.MaxVal - searchValue);
                             float minDistance = Math.Abs(item.MinVal - searchValue);
 
@@ -129,7 +129,7 @@ namespace VallaLio.Impl.PostProcessing
         /// one item per pair in one direction, but in this mode each pair can add two items, so the
         /// cap can still cut the list short.
         /// </summary>
-        void FindTargetIndexForBothTransition(List<float> data, ref IMarkerSearchItemCollection items, VallaLioPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref bool targetFound)
+        void FindTargetIndexForBothTransition(List<float> data, ref IMarkerSearchItemCollection items, AC_MiddleTierPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref bool targetFound)
         {
             try
             {
@@ -159,7 +159,7 @@ namespace VallaLio.Impl.PostProcessing
         /// one is &gt;= target, so a flat pair lying on the target also matches. Each pair adds at
         /// most one item, so the loop alone never produces more items than pairs scanned.
         /// </summary>
-        internal void FindMultiTargetIndexForPositiveTransition(List<float> data, ref IMarkerSearchItemCollection items, VallaLioPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref bool targetFound, int maxCount)
+        internal void FindMultiTargetIndexForPositiveTransition(List<float> data, ref IMarkerSearchItemCollection items, AC_MiddleTierPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref bool targetFound, int maxCount)
         {
             try
             {
@@ -184,7 +184,7 @@ namespace VallaLio.Impl.PostProcessing
                             item.MinIndex = i;
                             item.MaxVal = data[i + 1];
                             item.MinVal = data[i];
-                            item.TransitionType = VallaLioPublic.MTEnum.TransitionEnum.Positive;
+                            item.TransitionType = AC_MiddleTierPublic.MTEnum.TransitionEnum.Positive;
                             float maxDistance = Math.Abs(item.MaxVal - searchValue);
                             float minDistance = Math.Abs(item.MinVal - searchValue);
 
@@ -221,7 +221,7 @@ namespace VallaLio.Impl.PostProcessing
         /// The cap of stop - start equals the number of pairs scanned, so in practice it never
         /// limits this search.
         /// </summary>
-        void FindTargetIndexForPositiveTransition(List<float> data, ref IMarkerSearchItemCollection items, VallaLioPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref bool targetFound)
+        void FindTargetIndexForPositiveTransition(List<float> data, ref IMarkerSearchItemCollection items, AC_MiddleTierPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref bool targetFound)
         {
             try
             {
@@ -248,7 +248,7 @@ namespace VallaLio.Impl.PostProcessing
         /// Falling-only search. A pair matches when the earlier sample is &gt;= target and the
         /// later one is &lt;= target. The other rules are the same as for the rising search.
         /// </summary>
-        internal void FindMultiTargetIndexForNegativeTransition(List<float> data, ref IMarkerSearchItemCollection items, VallaLioPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref bool targetFound, int maxCount)
+        internal void FindMultiTargetIndexForNegativeTransition(List<float> data, ref IMarkerSearchItemCollection items, AC_MiddleTierPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref bool targetFound, int maxCount)
         {
             try
             {
@@ -272,7 +272,7 @@ namespace VallaLio.Impl.PostProcessing
                             item.MinIndex = i;
                             item.MaxVal = data[i + 1];
                             item.MinVal = data[i];
-                            item.TransitionType = VallaLioPublic.MTEnum.TransitionEnum.Negative;
+                            item.TransitionType = AC_MiddleTierPublic.MTEnum.TransitionEnum.Negative;
                             float maxDistance = Math.Abs(item.MaxVal - searchValue);
                             float minDistance = Math.Abs(item.MinVal - searchValue);
 
@@ -305,7 +305,7 @@ namespace VallaLio.Impl.PostProcessing
             }
         }
 
-        void FindTargetIndexForNegativeTransition(List<float> data, ref IMarkerSearchItemCollection items, VallaLioPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref bool targetFound)
+        void FindTargetIndexForNegativeTransition(List<float> data, ref IMarkerSearchItemCollection items, AC_MiddleTierPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref bool targetFound)
         {
             try
             {
@@ -333,7 +333,7 @@ namespace VallaLio.Impl.PostProcessing
         /// true here and never cleared, so a caller that reuses the flag across several calls gets
         /// an OR of all the results.
         /// </summary>
-        void FindTargetIndex(List<float> data, VallaLioPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref IMarkerSearchItemCollection items, ref bool targetFound)
+        void FindTargetIndex(List<float> data, AC_MiddleTierPublic.IMarkerTargetVariable targetMkr, int start, int stop, ref IMarkerSearchItemCollection items, ref bool targetFound)
         {
             try
             {
@@ -343,13 +343,13 @@ namespace VallaLio.Impl.PostProcessing
                 // targetFound untouched.
                 switch (targetMkr.Transition)
                 {
-                    case VallaLioPublic.MTEnum.TransitionEnum.Both:
+                    case AC_MiddleTierPublic.MTEnum.TransitionEnum.Both:
                         FindTargetIndexForBothTransition(data, ref items, targetMkr, start, stop, ref result);
                         break;
-                    case VallaLioPublic.MTEnum.TransitionEnum.Positive:
+                    case AC_MiddleTierPublic.MTEnum.TransitionEnum.Positive:
                         FindTargetIndexForPositiveTransition(data, ref items, targetMkr, start, stop, ref result);
                         break;
-                    case VallaLioPublic.MTEnum.TransitionEnum.Negative:
+                    case AC_MiddleTierPublic.MTEnum.TransitionEnum.Negative:
                         FindTargetIndexForNegativeTransition(data, ref items, targetMkr, start, stop, ref result);
                         break;
                 }
@@ -374,7 +374,7 @@ namespace VallaLio.Impl.PostProcessing
         /// marker routine, and only then blended. For any graph type other than these two, both
         /// outputs come out as 0.
         /// </summary>
-        void GetInterpolatedSmithMrkrValue(float index, VallaLioPublic.IFinalData dataBuff, ref float upperValue, ref float lowerValue, bool useMem)
+        void GetInterpolatedSmithMrkrValue(float index, AC_MiddleTierPublic.IFinalData dataBuff, ref float upperValue, ref float lowerValue, bool useMem)
         {
             // The two neighbours are always one index apart, so percent is simply index -
             // lowerIndex. For index 3.25, upperIndex is 4, lowerIndex is 3 and percent is 0.25. A
@@ -399,12 +399,12 @@ namespace VallaLio.Impl.PostProcessing
                { 
                 switch (GraphType)
                 {
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Admittance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Admittance:
                         GetSmithAdmittanceMrkr((int)lowerIndex, ref upper1, ref lower1, dataBuff, useMem);
                         GetSmithAdmittanceMrkr((int)upperIndex, ref upper2, ref lower2, dataBuff, useMem);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Impedance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Impedance:
                         GetSmithImpedanceMrkr((int)lowerIndex, ref upper1, ref lower1, dataBuff, useMem);
                         GetSmithImpedanceMrkr((int)upperIndex, ref upper2, ref lower2, dataBuff, useMem);
                         break;
@@ -421,11 +421,11 @@ namespace VallaLio.Impl.PostProcessing
               {
                 switch (GraphType)
                 {
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Admittance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Admittance:
                         GetSmithAdmittanceMrkr(0, ref upper1, ref lower1, dataBuff, useMem);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Impedance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Impedance:
                         GetSmithImpedanceMrkr(0, ref upper1, ref lower1, dataBuff, useMem);
                         break;
                 }
@@ -443,7 +443,7 @@ namespace VallaLio.Impl.PostProcessing
         /// Linear interpolation of the real and imaginary arrays as a pair. It is used for the R+jX
         /// polar displays, where the stored values are already the plotted coordinates.
         /// </summary>
-        void GetInterpolatedPolarMrkrValue(float index, VallaLioPublic.IFinalData dataBuff, ref float upperValue, ref float lowerValue, bool useMem)
+        void GetInterpolatedPolarMrkrValue(float index, AC_MiddleTierPublic.IFinalData dataBuff, ref float upperValue, ref float lowerValue, bool useMem)
         {
             double upperIndex = Math.Ceiling(index);
             double lowerIndex = upperIndex - 1;
@@ -602,9 +602,9 @@ namespace VallaLio.Impl.PostProcessing
             double interpolatedUpperValue = index;
             double returnVal = 0;
 
-            VallaLioPublic.IFinalData dataBuff = FinalData;
+            AC_MiddleTierPublic.IFinalData dataBuff = FinalData;
 
-            if (ParentTrace.ViewTraceMode == VallaLioPublic.MTEnum.ViewTraceEnum.Memory)
+            if (ParentTrace.ViewTraceMode == AC_MiddleTierPublic.MTEnum.ViewTraceEnum.Memory)
             {
                 dataBuff = MemoryData;
             }
@@ -661,11 +661,11 @@ namespace VallaLio.Impl.PostProcessing
                     index = ActionClass.DisplayDatapoints - 1;
                 }
 
-                VallaLioPublic.IFinalData dataBuff = FinalData;
+                AC_MiddleTierPublic.IFinalData dataBuff = FinalData;
 
                 // The memory trace is chosen from the trace's view mode. useMemData also tells the
                 // format helpers which buffer they were given.
-                if (ParentTrace.ViewTraceMode == VallaLioPublic.MTEnum.ViewTraceEnum.Memory)
+                if (ParentTrace.ViewTraceMode == AC_MiddleTierPublic.MTEnum.ViewTraceEnum.Memory)
                 {
                     dataBuff = MemoryData;
                     useMemData = true;
@@ -674,68 +674,68 @@ namespace VallaLio.Impl.PostProcessing
                 switch (GraphType)
                 {
                     // Formats that plot only the real array fill upperValue only.
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LinearMagnitude:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LogMagnitude:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.SWR:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.RealValue:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ContracrWaveGamma:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ExpWavePlaneGamma:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Parallel:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Series:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ReflectionZ0:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ComplexZ0:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.PowerK:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearMagnitude:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagnitude:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SWR:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealValue:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ContracrWaveGamma:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ExpWavePlaneGamma:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Parallel:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Series:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ReflectionZ0:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerK:
                         upperValue = GetInterpolatedMrkrValue(index, dataBuff.RealValues);
                         break;
 
                     // Phase-like and imaginary formats write only lowerValue and leave upperValue
                     // untouched.
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Angle:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ImagValue:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Inductance:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Capacitance:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.AngleofPowerK:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ComplexZ0Phase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Angle:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImagValue:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Inductance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Capacitance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AngleofPowerK:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0Phase:
                         lowerValue = GetInterpolatedMrkrValue(index, dataBuff.ImagValue);
                         break;
 
                     // Two-value formats interpolate the real and imaginary arrays independently.
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.RealMagnitude:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ComplexGamma:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.MetallicReflectionGamma:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.PowerKComplex:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealMagnitude:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexGamma:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.MetallicReflectionGamma:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerKComplex:
                         upperValue = GetInterpolatedMrkrValue(index, dataBuff.RealValues);
                         lowerValue = GetInterpolatedMrkrValue(index, dataBuff.ImagValue);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.R_X_IMP:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.R_X_ADM:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.R_X_IMP:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.R_X_ADM:
                         GetInterpolatedPolarMrkrValue(index, dataBuff, ref upperValue, ref lowerValue, useMemData);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LinearPhase:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
                         upperValue = GetLinMagInterpolatedValue(index, dataBuff, useMemData);
                         lowerValue = GetPhaseInterpolatedValue(index, dataBuff, useMemData);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LogPhase:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
                         upperValue = GetLogMagInterpolatedValue(index, dataBuff, useMemData);
                         lowerValue = GetPhaseInterpolatedValue(index, dataBuff, useMemData);
                         break;
 
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.DielectricConstant:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LossTangent:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.CPermittivity:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LossFactor:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.DielectricConstant:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossTangent:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.CPermittivity:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossFactor:
                         upperValue = GetRealInterpolatedValue(index, dataBuff, useMemData);
                         lowerValue = GetImagInterpolatedValue(index, dataBuff, useMemData);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Admittance:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Impedance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Admittance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Impedance:
                         GetInterpolatedSmithMrkrValue(index, dataBuff, ref upperValue, ref lowerValue, useMemData);
                         break;
                 }
@@ -770,9 +770,9 @@ namespace VallaLio.Impl.PostProcessing
                     index = ActionClass.DisplayDatapoints - 1;
                 }
 
-                VallaLioPublic.IFinalData dataBuff = FinalData;
+                AC_MiddleTierPublic.IFinalData dataBuff = FinalData;
 
-                if (ParentTrace.ViewTraceMode == VallaLioPublic.MTEnum.ViewTraceEnum.Memory)
+                if (ParentTrace.ViewTraceMode == AC_MiddleTierPublic.MTEnum.ViewTraceEnum.Memory)
                 {
                     dataBuff = MemoryData;
                     useMemData = true;
@@ -780,62 +780,62 @@ namespace VallaLio.Impl.PostProcessing
 
                 switch (GraphType)
                 {
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LinearMagnitude:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LogMagnitude:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.SWR:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.RealValue:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ContracrWaveGamma:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ExpWavePlaneGamma:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Parallel:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Series:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ReflectionZ0:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ComplexZ0:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.PowerK:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearMagnitude:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagnitude:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SWR:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealValue:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ContracrWaveGamma:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ExpWavePlaneGamma:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Parallel:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Series:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ReflectionZ0:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerK:
                         rtnVal = GetInterpolatedMrkrValue(index, dataBuff.RealValues);
                         break;
 
                     // These formats store their value in the imaginary array, yet it is still
                     // returned as the main value.
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Angle:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ImagValue:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Inductance:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Capacitance:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.AngleofPowerK:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ComplexZ0Phase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Angle:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImagValue:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Inductance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Capacitance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AngleofPowerK:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0Phase:
                         rtnVal = GetInterpolatedMrkrValue(index, dataBuff.ImagValue);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.RealMagnitude:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ComplexGamma:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.MetallicReflectionGamma:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.PowerKComplex:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealMagnitude:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexGamma:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.MetallicReflectionGamma:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerKComplex:
                         rtnVal = GetInterpolatedMrkrValue(index, dataBuff.RealValues);
                         break;
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.R_X_IMP:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.R_X_ADM:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.R_X_IMP:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.R_X_ADM:
                         GetInterpolatedPolarMrkrValue(index, dataBuff, ref rtnVal, ref lowerValue, useMemData);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LinearPhase:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
                         rtnVal = GetLinMagInterpolatedValue(index, dataBuff, useMemData);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LogPhase:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
                         rtnVal = GetLogMagInterpolatedValue(index, dataBuff, useMemData);
                         break;
 
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.DielectricConstant:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LossTangent:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.CPermittivity:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LossFactor:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.DielectricConstant:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossTangent:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.CPermittivity:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossFactor:
                         rtnVal = GetRealInterpolatedValue(index, dataBuff, useMemData);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Admittance:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Impedance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Admittance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Impedance:
                         GetInterpolatedSmithMrkrValue(index, dataBuff, ref rtnVal, ref lowerValue, useMemData);
                         break;
                 }
@@ -870,9 +870,9 @@ namespace VallaLio.Impl.PostProcessing
                     index = ActionClass.DisplayDatapoints - 1;
                 }
 
-                VallaLioPublic.IFinalData dataBuff = FinalData;
+                AC_MiddleTierPublic.IFinalData dataBuff = FinalData;
 
-                if (ParentTrace.ViewTraceMode == VallaLioPublic.MTEnum.ViewTraceEnum.Memory)
+                if (ParentTrace.ViewTraceMode == AC_MiddleTierPublic.MTEnum.ViewTraceEnum.Memory)
                 {
                     dataBuff = MemoryData;
                     useMemData = true;
@@ -880,64 +880,64 @@ namespace VallaLio.Impl.PostProcessing
 
                 switch (GraphType)
                 {
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LinearMagnitude:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LogMagnitude:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.SWR:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.RealValue:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ContracrWaveGamma:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ExpWavePlaneGamma:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Parallel:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Series:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ReflectionZ0:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ComplexZ0:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.PowerK:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearMagnitude:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagnitude:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SWR:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealValue:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ContracrWaveGamma:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ExpWavePlaneGamma:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Parallel:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Series:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ReflectionZ0:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerK:
                         upperValue = dataBuff.RealValues[(int)index];
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Angle:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ImagValue:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Inductance:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Capacitance:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.AngleofPowerK:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ComplexZ0Phase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Angle:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImagValue:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Inductance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Capacitance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AngleofPowerK:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0Phase:
                         upperValue = dataBuff.ImagValue[(int)index];
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.RealMagnitude:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.ComplexGamma:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.MetallicReflectionGamma:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.PowerKComplex:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealMagnitude:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexGamma:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.MetallicReflectionGamma:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerKComplex:
                     // For the polar formats, only the real coordinate is returned here. The
                     // interpolating version above still runs these through
                     // GetInterpolatedPolarMrkrValue.
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.R_X_IMP:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.R_X_ADM:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.R_X_IMP:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.R_X_ADM:
                         upperValue = dataBuff.RealValues[(int)index];
                         break;
 
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LinearPhase:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
                         upperValue = GetLinMagValue(index, dataBuff, useMemData);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LogPhase:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
                         upperValue = GetLogMagValue(index, dataBuff, useMemData);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.DielectricConstant:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LossTangent:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.CPermittivity:
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.LossFactor:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.DielectricConstant:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossTangent:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.CPermittivity:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossFactor:
                         upperValue = GetRealValue(index, dataBuff, useMemData);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Impedance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Impedance:
                         GetSmithImpedanceMrkr(index, ref upperValue, ref lowerValue, dataBuff, useMemData);
                         break;
 
-                    case VallaLioPublic.MTEnum.GraphTypeEnum.Admittance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Admittance:
                         GetSmithAdmittanceMrkr(index, ref upperValue, ref lowerValue, dataBuff, useMemData);
                         break;
                 }
@@ -969,7 +969,7 @@ namespace VallaLio.Impl.PostProcessing
                     if ((int)index >= ActionClass.DisplayDatapoints)
                         index = ActionClass.DisplayDatapoints - 1;
 
-                    VallaLioPublic.IFinalData dataBuff = FinalData;
+                    AC_MiddleTierPublic.IFinalData dataBuff = FinalData;
 
                     if (useMemData == true)
                     {
@@ -983,68 +983,68 @@ namespace VallaLio.Impl.PostProcessing
                     {
                         switch (GraphType)
                         {
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.LinearMagnitude:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.LogMagnitude:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.SWR:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.RealValue:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.ContracrWaveGamma:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.ExpWavePlaneGamma:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.Parallel:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.Series:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.ReflectionZ0:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.ComplexZ0:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.PowerK:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearMagnitude:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagnitude:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SWR:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealValue:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ContracrWaveGamma:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ExpWavePlaneGamma:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Parallel:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Series:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ReflectionZ0:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerK:
                                 // Single-value real formats also return the imaginary sample in
                                 // lowerValue here, unlike the interpolating readers.
                                 upperValue = dataBuff.RealValues[(int)index];
                                 lowerValue = dataBuff.ImagValue[(int)index];
                                 break;
 
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.Angle:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.ImagValue:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.Inductance:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.Capacitance:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.AngleofPowerK:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.ComplexZ0Phase:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Angle:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImagValue:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Inductance:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Capacitance:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AngleofPowerK:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0Phase:
                                 lowerValue = dataBuff.ImagValue[(int)index];
                                 break;
 
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.RealMagnitude:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.ComplexGamma:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.MetallicReflectionGamma:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.PowerKComplex:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.R_X_IMP:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.R_X_ADM:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealMagnitude:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexGamma:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.MetallicReflectionGamma:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerKComplex:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.R_X_IMP:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.R_X_ADM:
                                 upperValue = dataBuff.RealValues[(int)index];
                                 lowerValue = dataBuff.ImagValue[(int)index];
                                 break;
 
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.LinearPhase:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPhase:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
                                 upperValue = GetLinMagValue(index, dataBuff, useMemData);
                                 lowerValue = GetPhaseValue(index, dataBuff, useMemData);
 
                                 break;
 
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.LogPhase:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPhase:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
                                 upperValue = GetLogMagValue(index, dataBuff, useMemData);
                                 lowerValue = GetPhaseValue(index, dataBuff, useMemData);
                                 break;
 
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.DielectricConstant:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.LossTangent:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.CPermittivity:
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.LossFactor:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.DielectricConstant:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossTangent:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.CPermittivity:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossFactor:
                                 upperValue = GetRealValue(index, dataBuff, useMemData);
                                 lowerValue = GetImagValue(index, dataBuff, useMemData);
                                 break;
 
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.Impedance:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Impedance:
                                 GetSmithImpedanceMrkr(index, ref upperValue, ref lowerValue, dataBuff, useMemData);
                                 break;
 
-                            case VallaLioPublic.MTEnum.GraphTypeEnum.Admittance:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Admittance:
                                 GetSmithAdmittanceMrkr(index, ref upperValue, ref lowerValue, dataBuff, useMemData);
                                 break;
                         }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Matrix;
 

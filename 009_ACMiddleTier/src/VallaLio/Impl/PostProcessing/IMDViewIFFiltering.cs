@@ -8,8 +8,8 @@ using System.Threading;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.EventLog;
 using VallaLio.Impl.Utilities;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
 
 namespace VallaLio.Impl.PostProcessing
 {
@@ -249,7 +249,7 @@ namespace VallaLio.Impl.PostProcessing
                   {
                       IPostProcessingParam postProcessingParam = this.ChannelComponents.PostProcessingParam;
                       ChannelData channelData = this.ChannelComponents.ChannelData;
-                      VallaLioPublic.MTEnum.PortNumberEnum port = channelData.RefChannel;
+                      AC_MiddleTierPublic.MTEnum.PortNumberEnum port = channelData.RefChannel;
                       uint indexStop = channelData.DspParams[port].TraceStopIndex;
                       int i = 0;
                       // Filtering runs only once the trace holds every bucket point the
@@ -464,7 +464,7 @@ namespace VallaLio.Impl.PostProcessing
                   return;
               }
               ChannelData channelData = this.ChannelComponents.ChannelData;
-              VallaLioPublic.MTEnum.IMDTonesFreqIdx freqIdx = ((ApplyIMDView)this.ChannelComponents.IMDViewSetup).ToneFreqIdx[this.swpCnt];
+              AC_MiddleTierPublic.MTEnum.IMDTonesFreqIdx freqIdx = ((ApplyIMDView)this.ChannelComponents.IMDViewSetup).ToneFreqIdx[this.swpCnt];
               if (((ApplyIMDView)this.ChannelComponents.IMDViewSetup).ConfigurationHelper.WideBandAnalysis == MTEnum.DeltaDependentAnalysis.NO)
               {
                   long fc;
@@ -474,8 +474,8 @@ namespace VallaLio.Impl.PostProcessing
                       SystemControl.Instance.ChannelCollection.ActiveChannel.CurrentApplication.AppAccessPoint.CwMode.NumPoints = 25000;
                       SystemControl.Instance.ChannelCollection.ActiveChannel.CurrentApplication.AppAccessPoint.CwMode.IsCwOn = true;
 
-                      if ((this.ChannelComponents.IMDViewSetup.SweepMode == VallaLioPublic.MTEnum.IMDSweepModeEnum.CENTER_FREQ)
-                         || (this.ChannelComponents.IMDViewSetup.SweepMode == VallaLioPublic.MTEnum.IMDSweepModeEnum.UNKNOWN)
+                      if ((this.ChannelComponents.IMDViewSetup.SweepMode == AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum.CENTER_FREQ)
+                         || (this.ChannelComponents.IMDViewSetup.SweepMode == AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum.UNKNOWN)
                           )
                       {
                           deltaFreq = this.ChannelComponents.IMDViewSetup.SweptFrequency.MainToneDelta;

@@ -1,6 +1,6 @@
 using System;
-using VallaLioPublic;
-using MTEnum = VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.PostProcessing
 {

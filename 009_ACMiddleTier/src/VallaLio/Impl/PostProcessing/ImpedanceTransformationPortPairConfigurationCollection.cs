@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic;
 using System.Collections;
 using System.Runtime.Serialization;
-using VallaLioPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.PostProcessing
 {
@@ -411,7 +411,7 @@ namespace VallaLio.Impl.PostProcessing
                     {
                         // The field is left unchanged when the exception is thrown, so the
                         // previous valid pair stays active.
-                        throw new VallaLioPublic.VNAException.VNAArgumentOutOfRangeException(VallaLioPublic.VNAException.ExceptionEnum.FIRMWARE_ERR,
+                        throw new AC_MiddleTierPublic.VNAException.VNAArgumentOutOfRangeException(AC_MiddleTierPublic.VNAException.ExceptionEnum.FIRMWARE_ERR,
                             "Selected Port Pair is not valid for current Port Configuration.",
                             "ActiveImpedancePortPairSelection");
                     }

@@ -10,12 +10,12 @@ using AC_DspTypes;
 using Rendalor.Calibration;
 using VallaLio.Impl.PostProcessing;
 using VallaLio.Impl.PostProcessing.Calibration;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.Persistence;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.Persistence;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.VNAException;
 
 namespace VallaLio.Impl.PostProcessing
 {

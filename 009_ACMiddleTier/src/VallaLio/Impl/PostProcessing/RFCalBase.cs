@@ -5,12 +5,12 @@ using System.Runtime.Serialization;
 using Rendalor.Calibration;
 using CenterSpace.NMath.Core;
 
-using ACMT = VallaLioPublic;
-using ACMTEnum = VallaLioPublic.MTEnum;
-using VallaLioPublic.Calibration;
-using VallaLioPublic.Sweep;
+using ACMT = AC_MiddleTierPublic;
+using ACMTEnum = AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Calibration;
+using AC_MiddleTierPublic.Sweep;
 using VallaLio.Impl.ActionClass;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 using VallaLio.Impl.PostProcessing.Calibration;
 
 namespace VallaLio.Impl.PostProcessing
@@ -18,7 +18,7 @@ namespace VallaLio.Impl.PostProcessing
     #region Serialization
 
     [Serializable]
-    abstract internal partial class RFCalBase : VallaLioPublic.PostProcessing.Calibration.IRFCalBase, VallaLio.Impl.PostProcessing.Calibration.IIRFCalBase, IDisposable
+    abstract internal partial class RFCalBase : AC_MiddleTierPublic.PostProcessing.Calibration.IRFCalBase, VallaLio.Impl.PostProcessing.Calibration.IIRFCalBase, IDisposable
     {
         private bool disposed;
         protected ACMTEnum.SweepTypeEnum sweepType;
@@ -442,7 +442,7 @@ namespace VallaLio.Impl.PostProcessing
         {
             lock (ChannelComponents.SparamData[i])
             {
-                VallaLioPublic.IRatioData ratio = this.ChannelComponents.SparamData[i];
+                AC_MiddleTierPublic.IRatioData ratio = this.ChannelComponents.SparamData[i];
                 List<FloatComplex> buffer = ratio.DataBuffer;
                 // New entries are filled with the value built just above.
                 if (numCount > buffer.Count)

@@ -3,16 +3,16 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Diagnostics;
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 using VNA_HamMiddleTier_DLL;
 
-using VNAException = VallaLioPublic.VNAException.VNAException;
-using ExceptionEnum = VallaLioPublic.VNAException.ExceptionEnum;
-using VNAArgumentException = VallaLioPublic.VNAException.VNAArgumentException;
+using VNAException = AC_MiddleTierPublic.VNAException.VNAException;
+using ExceptionEnum = AC_MiddleTierPublic.VNAException.ExceptionEnum;
+using VNAArgumentException = AC_MiddleTierPublic.VNAException.VNAArgumentException;
 using ActionBitField = VallaLio.Impl.ActionClass.ActionBitField;
 
 using VallaLio.Impl.PostProcessing.Calibration;

@@ -5,12 +5,12 @@ using System.Runtime.Serialization;
 using VallaLio.Impl.PostProcessing.Calibration;
 using VallaLio.Impl.Sweep;
 using VallaLio.Impl.ActionClass;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.VNAException;
 
 namespace VallaLio.Impl.PostProcessing
 {

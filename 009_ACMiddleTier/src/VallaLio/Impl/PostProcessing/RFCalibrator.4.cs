@@ -2,11 +2,11 @@ using VallaLio.Impl.ActionClass;
 using CenterSpace.NMath.Core;
 using VallaLio.Impl.PostProcessing.Calibration;
 using System;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Collections.Generic;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing;
 using Rendalor.Calibration;
 using VallaLio.Impl.Vna.StimulusConfig;
 
@@ -86,7 +86,7 @@ namespace VallaLio.Impl.PostProcessing
             {
                 // Runs in finally, so listeners are notified with the requested state even when
                 // the table or bit update threw.
-                if (er != null) er.Invoke(this, new ThreeParamEventArgs<VallaLioPublic.CalMeasurementEventArgs>(new CalMeasurementEventArgs(type, calPort, done),
+                if (er != null) er.Invoke(this, new ThreeParamEventArgs<AC_MiddleTierPublic.CalMeasurementEventArgs>(new CalMeasurementEventArgs(type, calPort, done),
                                                                 this.ActionClass.ChannelNumber, this.ActionClass.AppName));
             }
         }
@@ -323,7 +323,7 @@ namespace VallaLio.Impl.PostProcessing
             finally
             {
                 // Listeners get the cleared notification even if clearing the table threw.
-                if (er != null) er.Invoke(this, new ThreeParamEventArgs<VallaLioPublic.CalMeasurementEventArgs>(new CalMeasurementEventArgs(false),
+                if (er != null) er.Invoke(this, new ThreeParamEventArgs<AC_MiddleTierPublic.CalMeasurementEventArgs>(new CalMeasurementEventArgs(false),
                                                             this.ActionClass.ChannelNumber, this.ActionClass.AppName));
             }
         }

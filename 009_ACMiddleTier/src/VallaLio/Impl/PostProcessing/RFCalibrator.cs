@@ -4,11 +4,11 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Runtime.InteropServices;
 using Rendalor.Calibration;
-using VallaLioPublic;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.SourcePower;
 using VallaLio.Impl.PostProcessing.Calibration;
@@ -30,7 +30,7 @@ namespace VallaLio.Impl.PostProcessing
         /// <summary>
         /// get or set the microstrip kit ID for IF
         /// </summary>
-        public VallaLioPublic.PostProcessing.Calibration.CalKitConst.MicrostripKitId MicrostripKitId
+        public AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.MicrostripKitId MicrostripKitId
         {
             get { return CommonRFAccess.MicrostripKitId; }
             set { CommonRFAccess.MicrostripKitId = value; }
@@ -80,7 +80,7 @@ namespace VallaLio.Impl.PostProcessing
                     // is the state actually held, not the one requested.
                     if (this.LoadTypeChanged != null)
                     {
-                        LoadTypeChanged(this, new ThreeParamEventArgs<VallaLioPublic.MTEnum.LoadType>(LoadType, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
+                        LoadTypeChanged(this, new ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.LoadType>(LoadType, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                     }
                 }
             }
@@ -168,7 +168,7 @@ namespace VallaLio.Impl.PostProcessing
         /// balance or not
         /// thru's thru info.
         /// </summary>
-        public IDictionary<VallaLioPublic.MTEnum.TransmissionPort, IThruRecipModel> TransmissionPorts 
+        public IDictionary<AC_MiddleTierPublic.MTEnum.TransmissionPort, IThruRecipModel> TransmissionPorts 
         {
             get
             {
@@ -242,7 +242,7 @@ namespace VallaLio.Impl.PostProcessing
         /// Gets or sets the existing cal.
         /// </summary>
         /// <value>The existing cal.</value>
-        public VallaLioPublic.PostProcessing.Calibration.ICommonRFCalParams ExistingCal
+        public AC_MiddleTierPublic.PostProcessing.Calibration.ICommonRFCalParams ExistingCal
         {
             get { return existingCalStructures; }
             set { existingCalStructures = value;}

@@ -2,9 +2,9 @@ using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.PostProcessing
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.IO;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 namespace VallaLio.Impl.PostProcessing
 {
@@ -24,7 +24,7 @@ namespace VallaLio.Impl.PostProcessing
         {
             // constant over all instances
             PostProcessingType = MTEnum.PostProcessingBlockType.SecondaryMatchCorrection;
-            SetupType = VallaLioPublic.MTEnum.SMCSetupType.ADVANCED;
+            SetupType = AC_MiddleTierPublic.MTEnum.SMCSetupType.ADVANCED;
         }
 
         protected SecondaryMatchCorrection(SerializationInfo info, StreamingContext context)
@@ -49,7 +49,7 @@ namespace VallaLio.Impl.PostProcessing
             try
             {
                 // First set the default back to default
-                domainType = VallaLioPublic.MTEnum.TDModeEnum.GATED_REFLECTION;
+                domainType = AC_MiddleTierPublic.MTEnum.TDModeEnum.GATED_REFLECTION;
                 SetupType = MTEnum.SMCSetupType.ADVANCED;
                 // This detaches from end-of-sweep without changing IsApply, so PerformTD is not
                 // raised again until IsApply is set true.
@@ -78,7 +78,7 @@ namespace VallaLio.Impl.PostProcessing
             get { return ParentTrace.MemoryInOutBuf; }
         }
 
-        public override VallaLioPublic.MTEnum.TDModeEnum DomainType
+        public override AC_MiddleTierPublic.MTEnum.TDModeEnum DomainType
         {
             get
             {
@@ -90,7 +90,7 @@ namespace VallaLio.Impl.PostProcessing
                 {
                     if (domainType != value) domainType = value;
                 }
-                catch (VallaLioPublic.VNAException.VNAArgumentException e)
+                catch (AC_MiddleTierPublic.VNAException.VNAArgumentException e)
                 {
                     throw e;
                 }
@@ -135,8 +135,8 @@ namespace VallaLio.Impl.PostProcessing
             PerformSMC(dataToUse, SparamType, false, AliasFreeRange, TraceId.ToString(), isMemoryTrace);
         }
 
-        internal void PerformSMC(List<FloatComplex> dataToUse, VallaLioPublic.MTEnum.TDSparamType type,
-                VallaLioPublic.MTEnum.ResponseEnum responseName, string id)
+        internal void PerformSMC(List<FloatComplex> dataToUse, AC_MiddleTierPublic.MTEnum.TDSparamType type,
+                AC_MiddleTierPublic.MTEnum.ResponseEnum responseName, string id)
         {
             PerformSMC(dataToUse, type, responseName, false, AliasFreeRange, id, false);
         }
@@ -145,7 +145,7 @@ namespace VallaLio.Impl.PostProcessing
         /// The min-span variant never takes the SFSTD path. It uses id "t" and passes spanRange in
         /// place of the alias-free range for the first pass.
         /// </summary>
-        internal void PerformSMCWithMinSpan(List<FloatComplex> dataToUse, VallaLioPublic.MTEnum.TDSparamType sparamType, double spanRange)
+        internal void PerformSMCWithMinSpan(List<FloatComplex> dataToUse, AC_MiddleTierPublic.MTEnum.TDSparamType sparamType, double spanRange)
         {
             lastPeakCenter = 0;
             PerformSMC(dataToUse, sparamType, true, spanRange, "t", false);
@@ -253,11 +253,11 @@ namespace VallaLio.Impl.PostProcessing
             // transmission, and outside the min-span path. A response already marked IsCalculated
             // returns at once. Every pass and debug dump is then skipped and dataToUse is left
             // untouched.
-            if ((SystemControl.Instance.Configuration.IsExternalPortsTestSetOn) && (sparamType == VallaLioPublic.MTEnum.TDSparamType.TRANSMISSION)
+            if ((SystemControl.Instance.Configuration.IsExternalPortsTestSetOn) && (sparamType == AC_MiddleTierPublic.MTEnum.TDSparamType.TRANSMISSION)
                 && (!WithMinSpan))
             {
                 performSFSTD = true;
-                Dictionary<VallaLioPublic.MTEnum.ResponseEnum, ISMCPeakParameter> tmpSMCPeakDictionary
+                Dictionary<AC_MiddleTierPublic.MTEnum.ResponseEnum, ISMCPeakParameter> tmpSMCPeakDictionary
                     = ((RFCalibrator)ChannelComponents.TrCalibrator).SMCPeakParameters;
                 if (tmpSMCPeakDictionary.ContainsKey(responseName))
                     if (tmpSMCPeakDictionary[responseName].IsCalculated) return;
@@ -330,7 +330,7 @@ namespace VallaLio.Impl.PostProcessing
                 // Setting IsCalculated makes later calls for the same response return early.
                 if (performSFSTD)
                 {
-                    Dictionary<VallaLioPublic.MTEnum.ResponseEnum, ISMCPeakParameter> tmpSMCPeakDictionary
+                    Dictionary<AC_MiddleTierPublic.MTEnum.ResponseEnum, ISMCPeakParameter> tmpSMCPeakDictionary
                         = ((RFCalibrator)ChannelComponents.TrCalibrator).SMCPeakParameters;
                     if (tmpSMCPeakDictionary.ContainsKey(responseName))
                     {
@@ -518,7 +518,7 @@ namespace VallaLio.Impl.PostProcessing
             double retVal = DfltRangeMultiplier;
             // The default is 0.9 of the alias-free range; FASTEST lets the first pass reach 1.5
             // times it.
-            if (this.SetupType == VallaLioPublic.MTEnum.SMCSetupType.FASTEST)
+            if (this.SetupType == AC_MiddleTierPublic.MTEnum.SMCSetupType.FASTEST)
             {
                 retVal = 1.50; // allow to 1.5 * maximum alias free range
             }
@@ -532,7 +532,7 @@ namespace VallaLio.Impl.PostProcessing
         internal void SetupForSMCFirstPass(double aliasRange, string id)
         {
             // The field is written directly, so the DomainType setter is bypassed.
-            domainType = VallaLioPublic.MTEnum.TDModeEnum.GATED_REFLECTION;
+            domainType = AC_MiddleTierPublic.MTEnum.TDModeEnum.GATED_REFLECTION;
             double span = ChannelComponents.FrequencySweep.SpanFreq;
             double stepSizeInSecs = (4.0 / span);
             double stepSmallerThanBoundary = 2.0;
@@ -548,7 +548,7 @@ namespace VallaLio.Impl.PostProcessing
                 start = 0;
             double stop = start + spanValue;
             double center = start + (spanValue / 2.0);
-            ((TimeDomainRange)RangeSetup).SetValuesWithoutActions(start, stop, spanValue, center, VallaLioPublic.MTEnum.TDWindowShapeEnum.MINIMUM, VallaLioPublic.MTEnum.TDDCTerm.DISABLED, VallaLioPublic.MTEnum.TDExtrapolationMethodType.ZERO);
+            ((TimeDomainRange)RangeSetup).SetValuesWithoutActions(start, stop, spanValue, center, AC_MiddleTierPublic.MTEnum.TDWindowShapeEnum.MINIMUM, AC_MiddleTierPublic.MTEnum.TDDCTerm.DISABLED, AC_MiddleTierPublic.MTEnum.TDExtrapolationMethodType.ZERO);
 
             WriteRangeValues("RangeSetupForSMCFirstPass" + id, start, stop, spanValue,
                 center);
@@ -594,7 +594,7 @@ namespace VallaLio.Impl.PostProcessing
         private void SetupForSMCRefinedFirstPass(double peakCenter,
             MTEnum.TDSparamType type)
         {
-            domainType = VallaLioPublic.MTEnum.TDModeEnum.GATED_REFLECTION;
+            domainType = AC_MiddleTierPublic.MTEnum.TDModeEnum.GATED_REFLECTION;
             // This must be read before RangeSetup is overwritten below. startValue is the peak's
             // offset from the first-pass range start, so a transmission window of 2 * startValue,
             // centred on the peak, reaches back exactly to that old start.
@@ -628,7 +628,7 @@ namespace VallaLio.Impl.PostProcessing
             double span2 = spanValue;
             double start = (center - (span2 / 2));
             double stop = (center + (span2 / 2));
-            ((TimeDomainRange)RangeSetup).SetValuesWithoutActions(start, stop, span2, center, VallaLioPublic.MTEnum.TDWindowShapeEnum.MINIMUM, VallaLioPublic.MTEnum.TDDCTerm.DISABLED, VallaLioPublic.MTEnum.TDExtrapolationMethodType.ZERO);
+            ((TimeDomainRange)RangeSetup).SetValuesWithoutActions(start, stop, span2, center, AC_MiddleTierPublic.MTEnum.TDWindowShapeEnum.MINIMUM, AC_MiddleTierPublic.MTEnum.TDDCTerm.DISABLED, AC_MiddleTierPublic.MTEnum.TDExtrapolationMethodType.ZERO);
         }
         #endregion
         #region SMCSecondPassWithMin
@@ -646,7 +646,7 @@ namespace VallaLio.Impl.PostProcessing
             // As in SetupForSMCSecondPass, startOffSetForRange comes from the old range, while the
             // cap further down uses this new span.
             double stop = (center + (span / 2));
-            ((TimeDomainRange)RangeSetup).SetValuesWithoutActions(start, stop, span, center, VallaLioPublic.MTEnum.TDWindowShapeEnum.MINIMUM, VallaLioPublic.MTEnum.TDDCTerm.DISABLED, VallaLioPublic.MTEnum.TDExtrapolationMethodType.ZERO);
+            ((TimeDomainRange)RangeSetup).SetValuesWithoutActions(start, stop, span, center, AC_MiddleTierPublic.MTEnum.TDWindowShapeEnum.MINIMUM, AC_MiddleTierPublic.MTEnum.TDDCTerm.DISABLED, AC_MiddleTierPublic.MTEnum.TDExtrapolationMethodType.ZERO);
             double startFixedSpan = ChannelComponents.FrequencySweep.SpanFreq;
             double fixedSpan = (10.0 / startFixedSpan);  // typically 15, but this is the reflection fixed gate
 
@@ -677,7 +677,7 @@ namespace VallaLio.Impl.PostProcessing
             double spanForGate = spanValue;
             double startForGate = (centerForGate - (spanForGate / 2));
             double stopForGate = (centerForGate + (spanForGate / 2));
-            ((TimeDomainGate)GateSetup).SetValuesWithoutActions(startForGate, stopForGate, spanForGate, centerForGate, false, VallaLioPublic.MTEnum.TDGateShapeEnum.MINIMUM);
+            ((TimeDomainGate)GateSetup).SetValuesWithoutActions(startForGate, stopForGate, spanForGate, centerForGate, false, AC_MiddleTierPublic.MTEnum.TDGateShapeEnum.MINIMUM);
             // Kept for LastPeakCenter; PerformSMCWithMinSpan resets it to 0 before each run.
             lastPeakCenter = centerForGate;
             writeGateValues("GateSetupForSMCSecondPassWithMinSpan", startForGate, stopForGate, spanForGate, centerForGate, startOffSetForRange);
@@ -687,13 +687,13 @@ namespace VallaLio.Impl.PostProcessing
         /// <summary>
         /// Only CPW and microstrip count as dispersive; every other line type keeps the full gate.
         /// </summary>
-        private bool IsDispersiveLineType(VallaLioPublic.MTEnum.LineType lType)
+        private bool IsDispersiveLineType(AC_MiddleTierPublic.MTEnum.LineType lType)
         {
             // ignore coaxial because K is always 0
             return lType == MTEnum.LineType.CPW || lType == MTEnum.LineType.MICROSTRIP;
         }
         private void SetupGateInfoForFinalPass(int peakIndex,
-            MTEnum.TDSparamType type, string id, bool isSpecialSMCHandling, VallaLioPublic.MTEnum.ResponseEnum responseName)  // used by SFSTD
+            MTEnum.TDSparamType type, string id, bool isSpecialSMCHandling, AC_MiddleTierPublic.MTEnum.ResponseEnum responseName)  // used by SFSTD
         {
             int freqPoints = ChannelComponents.FrequencySweep.NumPoints;
             // To find a peak on a pass band the threshold needed may not be real. The data needs to be corrected 
@@ -740,7 +740,7 @@ namespace VallaLio.Impl.PostProcessing
             double startForGate = (centerForGate - (spanForGate / 2));
             double stopForGate = (centerForGate + (spanForGate / 2));
             ((TimeDomainGate)GateSetup).SetValuesWithoutActions(startForGate, stopForGate, spanForGate,
-                centerForGate, false, VallaLioPublic.MTEnum.TDGateShapeEnum.MINIMUM);
+                centerForGate, false, AC_MiddleTierPublic.MTEnum.TDGateShapeEnum.MINIMUM);
 
             //Range values are updated before final smc is called :
 
@@ -751,7 +751,7 @@ namespace VallaLio.Impl.PostProcessing
             // skipped.
             if (isSpecialSMCHandling)
             {
-                Dictionary<VallaLioPublic.MTEnum.ResponseEnum, ISMCPeakParameter> tmpSMCPeakDictionary
+                Dictionary<AC_MiddleTierPublic.MTEnum.ResponseEnum, ISMCPeakParameter> tmpSMCPeakDictionary
                     = ((RFCalibrator)ChannelComponents.TrCalibrator).SMCPeakParameters;
                 if (tmpSMCPeakDictionary.ContainsKey(responseName))
                     tmpSMCPeakDictionary[responseName].SetPeakCenterInfo(centerForGate, peakIndex,
@@ -773,7 +773,7 @@ namespace VallaLio.Impl.PostProcessing
             double span = rangeMultiplier * AliasFreeRange;
             double start = (center - (span / 2));
             double stop = (center + (span / 2));
-            ((TimeDomainRange)RangeSetup).SetValuesWithoutActions(start, stop, span, center, VallaLioPublic.MTEnum.TDWindowShapeEnum.MINIMUM, VallaLioPublic.MTEnum.TDDCTerm.DISABLED, VallaLioPublic.MTEnum.TDExtrapolationMethodType.ZERO);
+            ((TimeDomainRange)RangeSetup).SetValuesWithoutActions(start, stop, span, center, AC_MiddleTierPublic.MTEnum.TDWindowShapeEnum.MINIMUM, AC_MiddleTierPublic.MTEnum.TDDCTerm.DISABLED, AC_MiddleTierPublic.MTEnum.TDExtrapolationMethodType.ZERO);
             double startFixedSpan = ChannelComponents.FrequencySweep.SpanFreq;
             // The gate base is one over the sweep span, scaled by the calibrator's K value for the
             // setup type. Example: 10 GHz and K = 5 give 0.5 ns.
@@ -802,7 +802,7 @@ namespace VallaLio.Impl.PostProcessing
             double spanForGate = gateFixedSpan;
             double startForGate = (centerForGate - (spanForGate / 2));
             double stopForGate = (centerForGate + (spanForGate / 2));
-            ((TimeDomainGate)GateSetup).SetValuesWithoutActions(startForGate, stopForGate, spanForGate, centerForGate, false, VallaLioPublic.MTEnum.TDGateShapeEnum.MINIMUM);
+            ((TimeDomainGate)GateSetup).SetValuesWithoutActions(startForGate, stopForGate, spanForGate, centerForGate, false, AC_MiddleTierPublic.MTEnum.TDGateShapeEnum.MINIMUM);
             //Range values are already updated before Final SMC called :
 
             writeGateValues("GateSetupForSMCSecondPass" + id, startForGate, stopForGate, spanForGate, centerForGate,

@@ -4,7 +4,7 @@ using System.Runtime.Serialization.Formatters.Soap;
 using BrireZo;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.Interfaces;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl.PostProcessing
 {
@@ -25,7 +25,7 @@ namespace VallaLio.Impl.PostProcessing
         // true if the hold function has been internally set to SWEEPONSWEEP in TMSMode 
         private bool TmsInternalSetHoldFunc = false;
 
-        public event EventHandler<ThreeParamEventArgs<MTEnum.TMSSweepState, VallaLioPublic.MTEnum.ChannelEnum, int>> TMSProcessingStatusEvent;
+        public event EventHandler<ThreeParamEventArgs<MTEnum.TMSSweepState, AC_MiddleTierPublic.MTEnum.ChannelEnum, int>> TMSProcessingStatusEvent;
         private object processingStatusLockObject;
         
 
@@ -36,7 +36,7 @@ namespace VallaLio.Impl.PostProcessing
             tmsProcessor = tmsprocessorObj;
             // The subscription is made once here and never removed, so the processor keeps this
             // block alive for as long as the processor lives.
-            tmsProcessor.TMSProcessingStatusEvent += new EventHandler<ThreeParamEventArgs<VallaLioPublic.MTEnum.TMSSweepState, VallaLioPublic.MTEnum.ChannelEnum, int>>(tmsProcessor_TMSProcessingStatus);
+            tmsProcessor.TMSProcessingStatusEvent += new EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.TMSSweepState, AC_MiddleTierPublic.MTEnum.ChannelEnum, int>>(tmsProcessor_TMSProcessingStatus);
             processingStatusLockObject = new Object();
         }
 
@@ -45,12 +45,12 @@ namespace VallaLio.Impl.PostProcessing
         /// Records the reported sweep state before relaying the event, so Abort sees the new state
         /// even if a listener throws.
         /// </summary>
-        void tmsProcessor_TMSProcessingStatus(object sender, ThreeParamEventArgs<MTEnum.TMSSweepState, VallaLioPublic.MTEnum.ChannelEnum, int> e)
+        void tmsProcessor_TMSProcessingStatus(object sender, ThreeParamEventArgs<MTEnum.TMSSweepState, AC_MiddleTierPublic.MTEnum.ChannelEnum, int> e)
         {
             TMSProcessingStatus = e.Arg1;
             if (TMSProcessingStatusEvent != null)
             {
-                TMSProcessingStatusEvent(this, new ThreeParamEventArgs<MTEnum.TMSSweepState, VallaLioPublic.MTEnum.ChannelEnum, int>(e.Arg1, e.Arg2, e.Arg3));
+                TMSProcessingStatusEvent(this, new ThreeParamEventArgs<MTEnum.TMSSweepState, AC_MiddleTierPublic.MTEnum.ChannelEnum, int>(e.Arg1, e.Arg2, e.Arg3));
             }
         }
 

@@ -10,14 +10,14 @@ using Rendalor.IntCommon.IVNAEvent;
 using Rendalor.ClassUtilities;
 using Rendalor.VESUVIUSDRIVERWRAPPER2;
 
-using VallaLioPublic;
-using MtEL = VallaLioPublic;
-using MtHL = VallaLioPublic;
-using MtMEnum = VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using MtEL = AC_MiddleTierPublic;
+using MtHL = AC_MiddleTierPublic;
+using MtMEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.PostProcessing
 {
-    using PostProcessing = VallaLioPublic.PostProcessing;
+    using PostProcessing = AC_MiddleTierPublic.PostProcessing;
     using Serialization = System.Runtime.Serialization;
 
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 
 namespace VallaLio.Impl.PostProcessing

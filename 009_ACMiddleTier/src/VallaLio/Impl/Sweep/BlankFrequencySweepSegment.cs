@@ -1,6 +1,6 @@
 using System;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic.Sweep;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.Sweep
 {

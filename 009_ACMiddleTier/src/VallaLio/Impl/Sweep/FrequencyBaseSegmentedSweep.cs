@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using VallaLio.Impl.ActionClass;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.Sweep;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
+using AC_MiddleTierPublic.Sweep;
 using System.Xml;
 using System.Runtime.Serialization;
 
@@ -81,7 +81,7 @@ namespace VallaLio.Impl.Sweep
             }
             catch (Exception x)
             {
-                VallaLioPublic.MtELWrapper.WriteErrorToEventLog("error in Serialization of FrequencyBaseSegmentedSweep.", x);
+                AC_MiddleTierPublic.MtELWrapper.WriteErrorToEventLog("error in Serialization of FrequencyBaseSegmentedSweep.", x);
             }
 
         }
@@ -95,7 +95,7 @@ namespace VallaLio.Impl.Sweep
             }
             catch (Exception x)
             {
-                VallaLioPublic.MtELWrapper.WriteErrorToEventLog("error in GetObjectData of FrequencyBaseSegmentedSweep.cs", x);
+                AC_MiddleTierPublic.MtELWrapper.WriteErrorToEventLog("error in GetObjectData of FrequencyBaseSegmentedSweep.cs", x);
             }
 
         }

@@ -3,10 +3,10 @@ using System.Security.Permissions;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
-using VallaLioPublic.Cal;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic.Cal;
+using AC_MiddleTierPublic.Sweep;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl;
 

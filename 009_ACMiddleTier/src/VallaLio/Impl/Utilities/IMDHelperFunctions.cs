@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic.Utilities;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.VNAException;
 using VallaLio.Properties;
 using VallaLio.Impl.ActionClass;
 using CenterSpace.NMath.Core;
 using System.Windows.Forms;
-using MTEnum = VallaLioPublic.MTEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.Utilities
 {
@@ -17,7 +17,7 @@ namespace VallaLio.Impl.Utilities
     {
         private static string GetIMTypeString(IMDResponseIMTypeEnum type, IMDResponseRefPlaneEnum? refPlane)
         {
-            return VallaLioPublic.Utilities.HelperClass.GetIMTypeString(type, refPlane);
+            return AC_MiddleTierPublic.Utilities.HelperClass.GetIMTypeString(type, refPlane);
         }
 
         private static string GetIMOrderString(IMDResponseIMOrderEnum order)
@@ -726,7 +726,7 @@ namespace VallaLio.Impl.Utilities
         /// Only displayed responses count. A hidden input-referred response does not ask for the
         /// normalization cal.
         /// </summary>
-        public static bool IsAnyResponseInputReferred(IDictionary<VallaLioPublic.MTEnum.TraceEnum, IIMDViewResponse> DictionaryResponses)
+        public static bool IsAnyResponseInputReferred(IDictionary<AC_MiddleTierPublic.MTEnum.TraceEnum, IIMDViewResponse> DictionaryResponses)
         {
             foreach (KeyValuePair<TraceEnum, IIMDViewResponse> pair in DictionaryResponses)
             {
@@ -749,10 +749,10 @@ namespace VallaLio.Impl.Utilities
             SortedSet<ReceiverSweepLocation> ret = new SortedSet<ReceiverSweepLocation>();
             switch (imdCh.SweepMode)
             {
-                case VallaLioPublic.MTEnum.IMDSweepModeEnum.FrequencySweep:
+                case AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum.FrequencySweep:
                     ret = GetReceiverLocationsForResponsesConfiguration(imdCh.ResponseSetups);
                     break;
-                case VallaLioPublic.MTEnum.IMDSweepModeEnum.PowerSweep:
+                case AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum.PowerSweep:
                     // A power sweep always measures only the upper main tone F2, whatever
                     // responses are configured.
                     var receiverSweepLocation = new ReceiverSweepLocation();
@@ -837,16 +837,16 @@ namespace VallaLio.Impl.Utilities
             returnThisBand.MSEquations[eqnSrc][src].Divisor = 1;
             returnThisBand.MSEquations[eqnSrc][src].Offset = CenterSweepFreq - (toneDelta / 2);
 
-            returnThisBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcReference][SrcEnum.Src1].Multiplier = 1;
-            returnThisBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcReference][SrcEnum.Src1].Divisor = 1;
+            returnThisBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcReference][SrcEnum.Src1].Multiplier = 1;
+            returnThisBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcReference][SrcEnum.Src1].Divisor = 1;
             // The minus of a negative gives center + 5·Delta.
-            returnThisBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcReference][SrcEnum.Src1].Offset = CenterSweepFreq - (-5.0 * toneDelta);
-            returnThisBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcReference][SrcEnum.Src1].CwFlag = true;
+            returnThisBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcReference][SrcEnum.Src1].Offset = CenterSweepFreq - (-5.0 * toneDelta);
+            returnThisBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcReference][SrcEnum.Src1].CwFlag = true;
 
-            returnThisBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcLO][SrcEnum.Src1].Multiplier = 1;
-            returnThisBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcLO][SrcEnum.Src1].Divisor = 1;
-            returnThisBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcLO][SrcEnum.Src1].Offset = CenterSweepFreq - (-5.0 * toneDelta);
-            returnThisBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcLO][SrcEnum.Src1].CwFlag = true;
+            returnThisBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcLO][SrcEnum.Src1].Multiplier = 1;
+            returnThisBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcLO][SrcEnum.Src1].Divisor = 1;
+            returnThisBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcLO][SrcEnum.Src1].Offset = CenterSweepFreq - (-5.0 * toneDelta);
+            returnThisBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcLO][SrcEnum.Src1].CwFlag = true;
 
             return returnThisBand;
         }
@@ -887,7 +887,7 @@ namespace VallaLio.Impl.Utilities
                 tempmsBand.MSEquations[eqnSrc][src].Divisor = 1;
                 tempmsBand.MSEquations[eqnSrc][src].Offset = toneDelta / 2.0;
 
-                eqnSrc = VallaLioPublic.MTEnum.MSEqnSrc.SrcReference;
+                eqnSrc = AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcReference;
                 src = MTEnum.SrcEnum.Src1;
                 tempmsBand.MSEquations[eqnSrc][src].CwFlag = false;
                 tempmsBand.MSEquations[eqnSrc][src].Multiplier = 1;
@@ -896,10 +896,10 @@ namespace VallaLio.Impl.Utilities
                 tempmsBand.MSEquations[eqnSrc][src].Offset = -5.0 * toneDelta;
 
                 // Keep ref and lo , are exactly same 
-                tempmsBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcLO][src].CwFlag = tempmsBand.MSEquations[eqnSrc][src].CwFlag;
-                tempmsBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcLO][src].Multiplier = tempmsBand.MSEquations[eqnSrc][src].Multiplier;
-                tempmsBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcLO][src].Divisor = tempmsBand.MSEquations[eqnSrc][src].Divisor;
-                tempmsBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcLO][src].Offset = tempmsBand.MSEquations[eqnSrc][src].Offset;
+                tempmsBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcLO][src].CwFlag = tempmsBand.MSEquations[eqnSrc][src].CwFlag;
+                tempmsBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcLO][src].Multiplier = tempmsBand.MSEquations[eqnSrc][src].Multiplier;
+                tempmsBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcLO][src].Divisor = tempmsBand.MSEquations[eqnSrc][src].Divisor;
+                tempmsBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcLO][src].Offset = tempmsBand.MSEquations[eqnSrc][src].Offset;
 
                 // set up the condor and modular bb
                 if (imdView.ExtModuleType != ExtModuleCtrlType.NO_EXT_MODULE)
@@ -933,7 +933,7 @@ namespace VallaLio.Impl.Utilities
 
                 // src is reset to Src1 here. The LO copy after the switch therefore also targets
                 // Src1.
-                eqnSrc = VallaLioPublic.MTEnum.MSEqnSrc.SrcReference;
+                eqnSrc = AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcReference;
                 src = MTEnum.SrcEnum.Src1;
 
                 switch (loc.ReceiverIMOrder)
@@ -1064,10 +1064,10 @@ namespace VallaLio.Impl.Utilities
                 }
 
                 // Keep ref and lo , are exactly same 
-                tempmsBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcLO][src].CwFlag = tempmsBand.MSEquations[eqnSrc][src].CwFlag;
-                tempmsBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcLO][src].Multiplier = tempmsBand.MSEquations[eqnSrc][src].Multiplier;
-                tempmsBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcLO][src].Divisor = tempmsBand.MSEquations[eqnSrc][src].Divisor;
-                tempmsBand.MSEquations[VallaLioPublic.MTEnum.MSEqnSrc.SrcLO][src].Offset = tempmsBand.MSEquations[eqnSrc][src].Offset;
+                tempmsBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcLO][src].CwFlag = tempmsBand.MSEquations[eqnSrc][src].CwFlag;
+                tempmsBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcLO][src].Multiplier = tempmsBand.MSEquations[eqnSrc][src].Multiplier;
+                tempmsBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcLO][src].Divisor = tempmsBand.MSEquations[eqnSrc][src].Divisor;
+                tempmsBand.MSEquations[AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcLO][src].Offset = tempmsBand.MSEquations[eqnSrc][src].Offset;
 
 
                 // set up the condor and modular bb
@@ -1088,17 +1088,17 @@ namespace VallaLio.Impl.Utilities
         /// </summary>
         public static void SetupCondorBand(IMultipleSrcBand msBand, ExtModuleCtrlType type, long delta)
         {
-            if (type != VallaLioPublic.MTEnum.ExtModuleCtrlType.NO_EXT_MODULE)
+            if (type != AC_MiddleTierPublic.MTEnum.ExtModuleCtrlType.NO_EXT_MODULE)
             {
                 switch (type)
                 {
-                    case VallaLioPublic.MTEnum.ExtModuleCtrlType.CN6_OR_CN4_MODULE:
+                    case AC_MiddleTierPublic.MTEnum.ExtModuleCtrlType.CN6_OR_CN4_MODULE:
                         break;
-                    case VallaLioPublic.MTEnum.ExtModuleCtrlType.C6AM_C44AM:
-                    case VallaLioPublic.MTEnum.ExtModuleCtrlType.C6GH_C44GH:
-                    case VallaLioPublic.MTEnum.ExtModuleCtrlType.C6LM_C44LM:
-                    case VallaLioPublic.MTEnum.ExtModuleCtrlType.C4LM_C44LM:
-                    case VallaLioPublic.MTEnum.ExtModuleCtrlType.C6LO_C44LO:
+                    case AC_MiddleTierPublic.MTEnum.ExtModuleCtrlType.C6AM_C44AM:
+                    case AC_MiddleTierPublic.MTEnum.ExtModuleCtrlType.C6GH_C44GH:
+                    case AC_MiddleTierPublic.MTEnum.ExtModuleCtrlType.C6LM_C44LM:
+                    case AC_MiddleTierPublic.MTEnum.ExtModuleCtrlType.C4LM_C44LM:
+                    case AC_MiddleTierPublic.MTEnum.ExtModuleCtrlType.C6LO_C44LO:
                         msBand.ModularBBExtModuleCtrl.DelayOn = false;
                         msBand.ModularBBExtModuleCtrl.ExtModularCtrlBitEn = true;
                         msBand.ModularBBExtModuleCtrl.DelayVal = 0f;
@@ -1108,14 +1108,14 @@ namespace VallaLio.Impl.Utilities
                         // wider spacing selects B_HIGH.
                         if (delta < 3000000)
                         {
-                            msBand.ModularBBExtModuleCtrl.SourceLevelingType = VallaLioPublic.MTEnum.SourceLeveling.A_LOW;
+                            msBand.ModularBBExtModuleCtrl.SourceLevelingType = AC_MiddleTierPublic.MTEnum.SourceLeveling.A_LOW;
                         }
                         else
                         {
-                            msBand.ModularBBExtModuleCtrl.SourceLevelingType = VallaLioPublic.MTEnum.SourceLeveling.B_HIGH;
+                            msBand.ModularBBExtModuleCtrl.SourceLevelingType = AC_MiddleTierPublic.MTEnum.SourceLeveling.B_HIGH;
                         }
                         break;
-                    case VallaLioPublic.MTEnum.ExtModuleCtrlType.C6016_C040I:
+                    case AC_MiddleTierPublic.MTEnum.ExtModuleCtrlType.C6016_C040I:
                         msBand.ModularMMExtModuleCtrl.ExtModularCtrlBitEn = true;
                         break;
                 }
@@ -1151,7 +1151,7 @@ namespace VallaLio.Impl.Utilities
             tempmsBand.MSEquations[eqnSrc][src].Multiplier = 1;
             tempmsBand.MSEquations[eqnSrc][src].Divisor = 1;
             tempmsBand.MSEquations[eqnSrc][src].Offset = (imdView.SpectrumView.CenterFrequency + (Delta / 2));  // primary above center
-            eqnSrc = VallaLioPublic.MTEnum.MSEqnSrc.SrcReference;
+            eqnSrc = AC_MiddleTierPublic.MTEnum.MSEqnSrc.SrcReference;
             src = MTEnum.SrcEnum.Src1;
             // Reference and LO are swept with zero offset, so they follow the sweep frequency
             // itself.
@@ -1197,10 +1197,10 @@ namespace VallaLio.Impl.Utilities
 
 
         public static IMDSweepModeWithSweepTypeEnum GetIMDSweepModeWithSweepType(
-            VallaLioPublic.MTEnum.IMDSweepModeEnum sweepMode,
+            AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum sweepMode,
             SweepTypeEnum sweepType)
         {
-            return (VallaLioPublic.Utilities.HelperClass.GetIMDSweepModeWithSweepType(sweepMode, sweepType));
+            return (AC_MiddleTierPublic.Utilities.HelperClass.GetIMDSweepModeWithSweepType(sweepMode, sweepType));
         }
 
         /// <summary>
@@ -1927,7 +1927,7 @@ namespace VallaLio.Impl.Utilities
 
         public static IMDSource GetIMDSourceOfTone(IMDToneSource toneSrc)
         {
-            return VallaLioPublic.Utilities.HelperClass.GetIMDSourceOfTone(toneSrc);
+            return AC_MiddleTierPublic.Utilities.HelperClass.GetIMDSourceOfTone(toneSrc);
         }
 
         /// <summary>
@@ -2395,7 +2395,7 @@ namespace VallaLio.Impl.Utilities
 
         public static string GetDisplayIMDSetupConflictWarningMessage(IMDDisplayWarningMessageType warningType)
         {
-            return VallaLioPublic.Utilities.HelperClass.GetIMDSetupConflictWarningMessage(warningType);
+            return AC_MiddleTierPublic.Utilities.HelperClass.GetIMDSetupConflictWarningMessage(warningType);
         }
 
         public static void RefreshExtSrcs()
@@ -2409,7 +2409,7 @@ namespace VallaLio.Impl.Utilities
                 MtELWrapper.WriteErrorToEventLog("Exception caught in querying the dsp for external sources", ex);
                 // The logged exception is turned into a VNASystemException. Callers must therefore
                 // handle that type.
-                throw new VNASystemException(VallaLioPublic.VNAException.ExceptionEnum.ParameterOutOfRangeException, "Exception caught in querying the dsp for external sources", "Invalid External Source");
+                throw new VNASystemException(AC_MiddleTierPublic.VNAException.ExceptionEnum.ParameterOutOfRangeException, "Exception caught in querying the dsp for external sources", "Invalid External Source");
             }
         }
 

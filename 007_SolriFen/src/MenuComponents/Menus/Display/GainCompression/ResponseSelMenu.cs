@@ -1,7 +1,7 @@
 using System;
 using SolriFenInterfaces;
-using Pole = VallaLioPublic.MTEnum.PoleEnum;
-using VallaLioPublic;
+using Pole = AC_MiddleTierPublic.MTEnum.PoleEnum;
+using AC_MiddleTierPublic;
 
 
 

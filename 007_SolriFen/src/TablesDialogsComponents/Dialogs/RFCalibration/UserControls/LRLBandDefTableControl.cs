@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Proxies.Hardware;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.TablesDialogsComponents.Tables;

@@ -7,10 +7,10 @@ using System.Linq;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.Utilities;
-using ObneTec;
-using ObneTec.PostProcessing;
-using ObneTec.PostProcessing.Calibration;
-using ObneTec.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.Utilities;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls
 {

@@ -5,7 +5,7 @@ using AC_MiddleTierPublic.PostProcessing;
 using System.Windows.Forms;
 using System.Globalization;
 using SolriFen.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls
 {

@@ -8,7 +8,7 @@ using SolriFen.TablesDialogsComponents.Tables;
 using AC_Hardware;
 using AC_Management;
 using AC_MetrologyIO;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.TaskStates.CorelationStates;

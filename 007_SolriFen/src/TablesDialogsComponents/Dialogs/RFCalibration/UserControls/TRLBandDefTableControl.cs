@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using BrireZo;
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.TwoPortCal;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Globals;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

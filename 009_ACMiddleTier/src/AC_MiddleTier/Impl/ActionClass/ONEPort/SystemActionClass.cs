@@ -4,7 +4,7 @@ using RalleRa;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTierPublic;
 using AC_IntCommonInterfaces;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using Mobius_USB_Interface;
 using Mobius_USB_Interface_ONEPort;

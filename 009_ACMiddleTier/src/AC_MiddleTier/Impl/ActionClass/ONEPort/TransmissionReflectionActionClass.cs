@@ -3,7 +3,7 @@ using AC_MiddleTierPublic;
 using Mobius_USB_Interface;
 using RalleRa.DspConst;
 using System.IO;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.Measurement;
 using AC_MiddleTier.Impl.PostProcessing;

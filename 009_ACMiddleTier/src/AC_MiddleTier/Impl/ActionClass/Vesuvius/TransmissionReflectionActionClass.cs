@@ -7,7 +7,7 @@ using Mobius_USB_Interface_Krakatoa;
 using RalleRa;
 using RalleRa.DspConst;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 
 using AC_MiddleTier.Impl.Sweep;

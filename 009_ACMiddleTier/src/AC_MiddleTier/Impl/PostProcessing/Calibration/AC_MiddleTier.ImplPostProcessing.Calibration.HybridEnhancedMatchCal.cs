@@ -3,7 +3,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     using System;
     using System.Collections.Generic;
     using AC_MiddleTierPublic;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing;
     using AC_MiddleTier.Impl.ActionClass;
     using AC_MiddleTier.Impl.Measurement;

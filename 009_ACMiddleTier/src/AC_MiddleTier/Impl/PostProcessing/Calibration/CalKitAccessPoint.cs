@@ -3,7 +3,7 @@ using AC_MiddleTierPublic;
 using System.Data;
 using System.IO;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Runtime.Serialization;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration

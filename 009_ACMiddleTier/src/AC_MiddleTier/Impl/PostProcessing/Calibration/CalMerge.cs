@@ -4,7 +4,7 @@ using BCAL5;
 using Rendalor.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using SampleApplication;
 

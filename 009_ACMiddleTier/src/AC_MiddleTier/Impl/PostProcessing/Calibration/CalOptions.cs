@@ -3,7 +3,7 @@ using System.Text;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Runtime.Serialization;
 using BCAL5;
 using Rendalor.Calibration;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using AC_MiddleTierInternal;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration

@@ -6,7 +6,7 @@ using AC_MiddleTier.Impl.ActionClass;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic.VNAException;
 using Rendalor.Calibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using Rendalor.Sched.Common.Controller;

@@ -5,7 +5,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     using AC_MiddleTierPublic;
     using AC_MiddleTierPublic.Impl.PostProcessing;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
     using MTEnum = AC_MiddleTierPublic.MTEnum;

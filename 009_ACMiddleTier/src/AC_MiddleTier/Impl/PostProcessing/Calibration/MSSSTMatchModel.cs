@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Validation;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;

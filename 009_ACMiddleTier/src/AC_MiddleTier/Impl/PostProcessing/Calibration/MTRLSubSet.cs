@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using AC_MiddleTier.Debugging;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;
 

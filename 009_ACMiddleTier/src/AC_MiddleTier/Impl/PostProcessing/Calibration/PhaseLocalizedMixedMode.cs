@@ -2,7 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

@@ -1,7 +1,7 @@
 using System;
 using CenterSpace.NMath.Core;
 using AC_MiddleTier.Impl.PostProcessing.Calibration.AutoCal;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_SerialIO;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

@@ -9,7 +9,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Utility;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using ICMobius = AC_CommonInterfaces.MobiusCore;
 using ICTSCalEnum = AC_IntCommonInterfaces.TSCalEnum;

@@ -6,7 +6,7 @@ using Rendalor.Calibration;
 using AC_MiddleTierPublic.EventLog;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Equipment;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using MtELWrapper = BrireZo.EventLogWrap;
 
 using Rendalor.Calibration;

@@ -7,7 +7,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     using CenterSpace.NMath.Core;
     using AC_MiddleTier.Impl.Utilities;
     using AC_MiddleTierPublic;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
     using CenterSpace.NMath.Analysis;

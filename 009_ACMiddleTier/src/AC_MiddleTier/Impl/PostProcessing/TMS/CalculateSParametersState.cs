@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {

@@ -1,6 +1,6 @@
 using RalleRa;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS

@@ -5,7 +5,7 @@ using AC_Ham;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using RalleRa;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
 using TalviZo;
 using Mobius_USB_Interface;
 using RalleRa.DspConst;

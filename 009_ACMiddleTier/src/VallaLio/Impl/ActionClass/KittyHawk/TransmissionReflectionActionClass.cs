@@ -7,8 +7,8 @@ using VallaLio.Impl;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.PostProcessing;
 using VallaLio.Impl.Sweep;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
 using Mobius_USB_Interface;
 using Mobius_USB_Interface_KittyHawk;
 

@@ -5,7 +5,7 @@ using VallaLio;
 using VallaLio.Impl;
 using VallaLio.Impl.ActionClass;
 using VallaLio.Impl.PostProcessing;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl.ActionClass.KittyHawk
 {

@@ -7,11 +7,11 @@ using VallaLio.Impl.Channel;
 using VallaLio.Impl.Sweep;
 
 //middle tier interface
-using VallaLioPublic;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.PresetException;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.VNAException;
+using AC_MiddleTierPublic.PresetException;
+using AC_MiddleTierPublic.Utilities;
 
 
 //middle tier DSP Driver

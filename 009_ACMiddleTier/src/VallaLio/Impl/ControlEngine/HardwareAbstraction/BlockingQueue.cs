@@ -7,8 +7,8 @@ using System.Collections;
 using System.Threading;
 
 using VallaLio.Impl.HardwareAbstraction;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.ControlEngine.HardwareAbstraction
 {

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
  
-using VallaLioPublic;
-using VallaLioPublic.Result;
-using VallaLioPublic.ExtendedFilter;
-using VallaLioPublic.ControlStrategy;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.MTAttribute;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Result;
+using AC_MiddleTierPublic.ExtendedFilter;
+using AC_MiddleTierPublic.ControlStrategy;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.MTAttribute;
  
  
 using AC_HamCommonInterfaces;

@@ -1,11 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.Utilities;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Utilities;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {	

@@ -1,4 +1,4 @@
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

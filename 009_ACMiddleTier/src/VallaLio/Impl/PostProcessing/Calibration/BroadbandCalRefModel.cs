@@ -1,6 +1,6 @@
 using System;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

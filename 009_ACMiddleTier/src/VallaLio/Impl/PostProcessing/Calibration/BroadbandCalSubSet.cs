@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLioPublic;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

@@ -1,6 +1,6 @@
 using System;
 
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using System.IO.Ports;
 
 

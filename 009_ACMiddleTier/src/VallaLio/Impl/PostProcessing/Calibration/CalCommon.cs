@@ -1,12 +1,12 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
 using System.Runtime.Serialization;
 
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

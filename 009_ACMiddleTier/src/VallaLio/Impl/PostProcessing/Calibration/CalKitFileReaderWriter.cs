@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 
-using VallaLioPublic;
-using VallaLioPublic.VNAException;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.PostProcessing.Calibration.CalKitConst;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.VNAException;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

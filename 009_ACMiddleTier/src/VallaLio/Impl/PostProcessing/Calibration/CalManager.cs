@@ -6,9 +6,9 @@ using System.IO;
 using System.Runtime.InteropServices;
 using ICSharpCode.SharpZipLib.Zip;
 using CenterSpace.NMath.Core;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.PostProcessing.Parsers;
-using VallaLioPublic;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Parsers;
+using AC_MiddleTierPublic;
 using AC_Mobius2;
 using Mobius2 = AC_Mobius2.API;
 

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using VallaLioPublic;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.VNAException;
 using System.Windows.Forms;
 
 namespace VallaLio.Impl.PostProcessing.Calibration

@@ -2,9 +2,9 @@ using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

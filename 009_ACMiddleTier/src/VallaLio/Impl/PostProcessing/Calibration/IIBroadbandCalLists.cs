@@ -1,4 +1,4 @@
-using MTEnum = VallaLioPublic.MTEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using VallaLioPublic;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {
@@ -23,6 +23,6 @@ namespace VallaLio.Impl.PostProcessing.Calibration
         /// <summary>
         /// The channel number
         /// </summary>
-        VallaLioPublic.MTEnum.ChannelEnum ChanNum { get;  }
+        AC_MiddleTierPublic.MTEnum.ChannelEnum ChanNum { get;  }
     }
 }

@@ -1,5 +1,5 @@
 using System;
-using MTEnum = VallaLioPublic.MTEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

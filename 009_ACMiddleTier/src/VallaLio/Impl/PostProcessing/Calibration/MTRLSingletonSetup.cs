@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

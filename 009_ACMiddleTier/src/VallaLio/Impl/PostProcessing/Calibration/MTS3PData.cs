@@ -4,10 +4,10 @@ using CenterSpace.NMath.Core;
 using System.Globalization;
 using System.IO;
 
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using VallaLioPublic;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {
 
-    internal abstract partial class MTSXPData : VallaLioPublic.PostProcessing.Calibration.IMTSXPData
+    internal abstract partial class MTSXPData : AC_MiddleTierPublic.PostProcessing.Calibration.IMTSXPData
     {
         const double KPID180 = (2 * Math.PI) / 360; //degrees to radians
         const double K180DPI = 180 / Math.PI;						  //radians to degrees

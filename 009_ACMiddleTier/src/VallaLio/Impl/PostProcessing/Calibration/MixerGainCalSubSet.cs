@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing.Calibration;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {
@@ -96,14 +96,14 @@ namespace VallaLio.Impl.PostProcessing.Calibration
 
                     // Any type other than NORMAL or RECIPROCITY falls back to the entire-config
                     // calibration type.
-                    VallaLioPublic.MTEnum.CalType ct = VallaLioPublic.MTEnum.CalType.CAL_MIXER_GAIN_ENTIRE_CONFIG;
+                    AC_MiddleTierPublic.MTEnum.CalType ct = AC_MiddleTierPublic.MTEnum.CalType.CAL_MIXER_GAIN_ENTIRE_CONFIG;
                     switch (value)
                     {
                         case MixerGainType.MIXERTYPE_NORMAL:
-                            ct = VallaLioPublic.MTEnum.CalType.CAL_MIXER_GAIN_ENTIRE_CONFIG;
+                            ct = AC_MiddleTierPublic.MTEnum.CalType.CAL_MIXER_GAIN_ENTIRE_CONFIG;
                             break;
                         case MixerGainType.MIXERTYPE_RECIPROCITY:
-                            ct = VallaLioPublic.MTEnum.CalType.CAL_MIXER_GAIN_SELECTED_ABPORTS__SET;
+                            ct = AC_MiddleTierPublic.MTEnum.CalType.CAL_MIXER_GAIN_SELECTED_ABPORTS__SET;
                             break;
                         default:
                             break;

@@ -5,8 +5,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using VallaLioPublic.PostProcessing.Calibration;
-using MTEnum = VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

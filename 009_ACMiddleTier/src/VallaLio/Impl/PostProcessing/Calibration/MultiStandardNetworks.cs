@@ -4,10 +4,10 @@ using System.IO;
 using System.Security;
 using System.Threading;
 using System.Runtime.Serialization;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.VNAException;
 using VallaLio.Impl.VNAComponents;
 
 namespace VallaLio.Impl.PostProcessing.Calibration

@@ -2,9 +2,9 @@ using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic.PostProcessing;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {
@@ -135,7 +135,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration
         /// Gets or sets the Selected Ports.
         /// </summary>
         /// <exception cref="VNAArgumentException">Input Parameters violate .NA Requirements.</exception>
-        public VallaLioPublic.MTEnum.TransmissionPort SelectedPort
+        public AC_MiddleTierPublic.MTEnum.TransmissionPort SelectedPort
         {
             get
             {

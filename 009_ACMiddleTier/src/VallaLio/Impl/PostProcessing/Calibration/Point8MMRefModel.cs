@@ -1,8 +1,8 @@
 using System;
 
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 
 namespace VallaLio.Impl.PostProcessing.Calibration

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.Runtime.Serialization;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 
 namespace VallaLio.Impl.PostProcessing.Calibration

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {
 	using System.Runtime.Serialization;
 	using System.Security.Permissions;
-	using VallaLioPublic.VNAException;
+	using AC_MiddleTierPublic.VNAException;
 
 	/// <summary>
 	/// Holds one coax kit per SSLT coaxial id, from the first coax id through BSMA_f.

@@ -1,12 +1,12 @@
 using System;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {
 	using System.Runtime.Serialization;
 	using System.Security.Permissions;
-	using VallaLioPublic.VNAException;
-	using VallaLioPublic.MTEnum;
+	using AC_MiddleTierPublic.VNAException;
+	using static AC_MiddleTierPublic.MTEnum;
 
 		/// <summary>
 		/// A microstrip kit has a single model with ConnectorSex.None, because it has no male or

@@ -1,6 +1,6 @@
 using System;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

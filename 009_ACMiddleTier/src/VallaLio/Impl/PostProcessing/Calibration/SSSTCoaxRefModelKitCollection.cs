@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {

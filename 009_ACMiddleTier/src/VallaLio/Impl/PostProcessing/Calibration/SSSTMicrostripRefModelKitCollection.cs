@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {
 	using System.Runtime.Serialization;
 	using System.Security.Permissions;
-	using VallaLioPublic.VNAException;
+	using AC_MiddleTierPublic.VNAException;
 
 	/// <summary>
 	/// Holds one reference-model kit per microstrip connector id, built eagerly in the constructor

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using CalKitConst = VallaLioPublic.PostProcessing.Calibration.CalKitConst;
-using MTEnum = VallaLioPublic.MTEnum;
-using IBroadbandCalCoaxRefModelKit = VallaLioPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit;
-using ICalKit = VallaLioPublic.PostProcessing.Calibration.ICalKit;
-using IBroadbandCalRefModel = VallaLioPublic.PostProcessing.Calibration.IBroadbandCalRefModel;
-using IPoint8mmKit = VallaLioPublic.PostProcessing.Calibration.IPoint8mmKit;
-using IPoint8mmRefModel = VallaLioPublic.PostProcessing.Calibration.IPoint8mmRefModel;
+using CalKitConst = AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
+using IBroadbandCalCoaxRefModelKit = AC_MiddleTierPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit;
+using ICalKit = AC_MiddleTierPublic.PostProcessing.Calibration.ICalKit;
+using IBroadbandCalRefModel = AC_MiddleTierPublic.PostProcessing.Calibration.IBroadbandCalRefModel;
+using IPoint8mmKit = AC_MiddleTierPublic.PostProcessing.Calibration.IPoint8mmKit;
+using IPoint8mmRefModel = AC_MiddleTierPublic.PostProcessing.Calibration.IPoint8mmRefModel;
 
 
 namespace VallaLio.Impl.PostProcessing.Calibration
@@ -217,17 +217,17 @@ namespace VallaLio.Impl.PostProcessing.Calibration
     }
 
     [Serializable]
-    class BroadbandCalCoaxRefModelKitCollection : VallaLioPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKitCollection, ISerializable
+    class BroadbandCalCoaxRefModelKitCollection : AC_MiddleTierPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKitCollection, ISerializable
     {
         /// <summary>
         /// Keyed by BroadbandCalCoaxialConnectorId, while kits are built from
         /// BroadbandCalConnectorId values cast across; the two enums must stay aligned.
         /// </summary>
-        private readonly Dictionary<CalKitConst.BroadbandCalCoaxialConnectorId, VallaLioPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit> kits;
+        private readonly Dictionary<CalKitConst.BroadbandCalCoaxialConnectorId, AC_MiddleTierPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit> kits;
 
         #region IBroadbandCalCoaxRefModelKitCollection Members
 
-        public System.Collections.Generic.IDictionary<CalKitConst.BroadbandCalCoaxialConnectorId, VallaLioPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit> Kits
+        public System.Collections.Generic.IDictionary<CalKitConst.BroadbandCalCoaxialConnectorId, AC_MiddleTierPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit> Kits
         {
             get { return kits; }
         }
@@ -244,7 +244,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration
         /// The getter throws KeyNotFoundException for an absent key; the setter adds or replaces
         /// the entry.
         /// </summary>
-        public VallaLioPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit this[CalKitConst.BroadbandCalCoaxialConnectorId key]
+        public AC_MiddleTierPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit this[CalKitConst.BroadbandCalCoaxialConnectorId key]
         {
             get
             {
@@ -256,7 +256,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration
             }
         }
 
-        public System.Collections.Generic.IEnumerator<VallaLioPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit> GetEnumerator()
+        public System.Collections.Generic.IEnumerator<AC_MiddleTierPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit> GetEnumerator()
         {
             return Kits.Values.GetEnumerator();
         }
@@ -266,7 +266,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration
         // ctor
         public BroadbandCalCoaxRefModelKitCollection()
         {
-            kits = new Dictionary<CalKitConst.BroadbandCalCoaxialConnectorId, VallaLioPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit>();
+            kits = new Dictionary<CalKitConst.BroadbandCalCoaxialConnectorId, AC_MiddleTierPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit>();
             CreateKit();
         }
 
@@ -283,7 +283,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration
                     switch (serializationEntry.Name) 
                     { 
                         case "Kits": kits = 
-                            (Dictionary<CalKitConst.BroadbandCalCoaxialConnectorId, VallaLioPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit>)serializationEntry.Value; 
+                            (Dictionary<CalKitConst.BroadbandCalCoaxialConnectorId, AC_MiddleTierPublic.PostProcessing.Calibration.IBroadbandCalCoaxRefModelKit>)serializationEntry.Value; 
                             break; 
                     } 
                 }

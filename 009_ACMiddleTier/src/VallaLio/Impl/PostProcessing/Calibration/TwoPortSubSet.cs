@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {
@@ -108,7 +108,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration
             {
                 // The result depends on the live system configuration, so the same object can
                 // report different values over time. The stored flag stays as it was.
-                if(CalNum==VallaLioPublic.MTEnum.CalNum.CalNum_2 
+                if(CalNum==AC_MiddleTierPublic.MTEnum.CalNum.CalNum_2 
                     && !SystemControl.Instance.Configuration.IsExternalPortsTestSetOn)
                     return false;
                 return isUsed; 

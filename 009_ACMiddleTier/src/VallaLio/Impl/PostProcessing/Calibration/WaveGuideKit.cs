@@ -3,8 +3,8 @@ namespace VallaLio.Impl.PostProcessing.Calibration
 	using System;
 	using System.Runtime.Serialization;
 	using System.Security.Permissions;
-	using VallaLioPublic.PostProcessing.Calibration;
-	using VallaLioPublic.VNAException;
+	using AC_MiddleTierPublic.PostProcessing.Calibration;
+	using AC_MiddleTierPublic.VNAException;
 
 	/// <summary>
 	/// A waveguide kit adds a cut-off frequency, a dielectric value and a short offset length to
@@ -36,7 +36,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration
 					if (value <= 0.0)
 					{
 						this.dielectric = 1.0;
-						throw new VNAArgumentException(VallaLioPublic.VNAException.ExceptionEnum.OutOfRange, "Out of range.", "Out of range.");
+						throw new VNAArgumentException(AC_MiddleTierPublic.VNAException.ExceptionEnum.OutOfRange, "Out of range.", "Out of range.");
 					}
 					else
 					{

@@ -1,6 +1,6 @@
 namespace VallaLio.Impl.PostProcessing.TMS
 {
-    using VallaLioPublic;
+    using AC_MiddleTierPublic;
     using System;
 
     internal class CalibrateDifferentialState : CalPhaseAndAmplitudeBase, ITMSProcessingState

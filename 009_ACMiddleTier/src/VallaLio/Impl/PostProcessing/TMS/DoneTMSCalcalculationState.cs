@@ -11,7 +11,7 @@ namespace VallaLio.Impl.PostProcessing.TMS
     internal class DoneTMSCalcalculationState : ITMSProcessingState
     {
         // Events
-        public event EventHandler<VallaLioPublic.OneParamEventArg<bool>> DoneTMSCalculationsComplete;
+        public event EventHandler<AC_MiddleTierPublic.OneParamEventArg<bool>> DoneTMSCalculationsComplete;
 
         /// <summary>
         /// The only instance. The constructor is protected, so callers share this object and its
@@ -37,17 +37,17 @@ namespace VallaLio.Impl.PostProcessing.TMS
         {
             if (bSubscribe)
             {
-                ((CalculateSParametersState)CalculateSParametersState.Instance()).CalculateSParametersComplete += new EventHandler<VallaLioPublic.OneParamEventArg<bool>>(DoneTMSCalcalculationState_CalculateSParametersComplete);
+                ((CalculateSParametersState)CalculateSParametersState.Instance()).CalculateSParametersComplete += new EventHandler<AC_MiddleTierPublic.OneParamEventArg<bool>>(DoneTMSCalcalculationState_CalculateSParametersComplete);
             }
             else
             {
-                ((CalculateSParametersState)CalculateSParametersState.Instance()).CalculateSParametersComplete -= new EventHandler<VallaLioPublic.OneParamEventArg<bool>>(DoneTMSCalcalculationState_CalculateSParametersComplete);
+                ((CalculateSParametersState)CalculateSParametersState.Instance()).CalculateSParametersComplete -= new EventHandler<AC_MiddleTierPublic.OneParamEventArg<bool>>(DoneTMSCalcalculationState_CalculateSParametersComplete);
             }
 
             return 0;
         }
 
-        private void DoneTMSCalcalculationState_CalculateSParametersComplete(object sender, VallaLioPublic.OneParamEventArg<bool> e)
+        private void DoneTMSCalcalculationState_CalculateSParametersComplete(object sender, AC_MiddleTierPublic.OneParamEventArg<bool> e)
         {
             // Execute runs on the raising thread, inside CalculateSParametersComplete.
             Execute();
@@ -92,9 +92,9 @@ namespace VallaLio.Impl.PostProcessing.TMS
 
             // With TMS on, the processor stays in this state and is flagged DONE_CALC_S_PARAM.
             // With TMS off, it returns to idle.
-            if (this.TMSProcessor.ChannelComponents.TrueModeStimulus.TMSMode != VallaLioPublic.MTEnum.TMSState.Off)
+            if (this.TMSProcessor.ChannelComponents.TrueModeStimulus.TMSMode != AC_MiddleTierPublic.MTEnum.TMSState.Off)
             {
-                this.TMSProcessor.InTmsProcessing = VallaLioPublic.MTEnum.TMSSweepState.DONE_CALC_S_PARAM;
+                this.TMSProcessor.InTmsProcessing = AC_MiddleTierPublic.MTEnum.TMSSweepState.DONE_CALC_S_PARAM;
             }
             else
             {
@@ -104,7 +104,7 @@ namespace VallaLio.Impl.PostProcessing.TMS
             // Raised only after the state change, and always with true.
             if (this.DoneTMSCalculationsComplete != null)
             {
-                this.DoneTMSCalculationsComplete(this, new VallaLioPublic.OneParamEventArg<bool>(true));
+                this.DoneTMSCalculationsComplete(this, new AC_MiddleTierPublic.OneParamEventArg<bool>(true));
             }
             return 0;
         }

@@ -1,5 +1,5 @@
 using VallaLio.Impl.ActionClass;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace VallaLio.Impl.PostProcessing.TMS
 {

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using VallaLio.Impl.ActionClass;
 using AC_Ham; // a Managed Dotmfc Interface
 using System.Collections;
 using VallaLio.Impl.Utilities;
 using VallaLio.Impl.Core;
-using MTEnum = VallaLioPublic.MTEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace VallaLio.Impl.PostProcessing.TMS
 {

@@ -1,10 +1,10 @@
 namespace VallaLio.Impl.PostProcessing.TMS
 {
 	using System;
-	using VallaLioPublic;
-	using VallaLioPublic.MTEnum;
-	using VallaLioPublic.VNAException;
-    using VallaLioPublic.Utilities;
+	using AC_MiddleTierPublic;
+	using static AC_MiddleTierPublic.MTEnum;
+	using AC_MiddleTierPublic.VNAException;
+    using AC_MiddleTierPublic.Utilities;
 
 	/// <summary>
 	/// This state is used for the case where we have 3 meas in TMS.

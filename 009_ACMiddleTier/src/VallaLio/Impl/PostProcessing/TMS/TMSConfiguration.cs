@@ -28,12 +28,12 @@ namespace VallaLio.Impl.PostProcessing.TMS
         /// <returns>
         /// Returns the current stimulus port pair for Multiport TMS depending on the sweep type, port configuration and port settings.
         /// </returns>
-        internal static VallaLioPublic.MTEnum.MixedModePortPairEnum GetCurrentPortPair(TrueModeStimulusMeasurmentType sweepType, VallaLioPublic.MTEnum.MixedModeType portConfig, VallaLioPublic.IMixedModePortSettings portSettings)
+        internal static AC_MiddleTierPublic.MTEnum.MixedModePortPairEnum GetCurrentPortPair(TrueModeStimulusMeasurmentType sweepType, AC_MiddleTierPublic.MTEnum.MixedModeType portConfig, AC_MiddleTierPublic.IMixedModePortSettings portSettings)
         {
             // PORT_1_2 is returned whenever no case below picks a pair. This covers single-ended
             // sweeps, unlisted configurations and ReverseDifferential without two differential
             // pairs.
-            VallaLioPublic.MTEnum.MixedModePortPairEnum portPair = VallaLioPublic.MTEnum.MixedModePortPairEnum.PORT_1_2;
+            AC_MiddleTierPublic.MTEnum.MixedModePortPairEnum portPair = AC_MiddleTierPublic.MTEnum.MixedModePortPairEnum.PORT_1_2;
             switch (sweepType)
             {
 
@@ -45,16 +45,16 @@ namespace VallaLio.Impl.PostProcessing.TMS
                     // the configuration.
                     switch (portConfig)
                     {
-                        case VallaLioPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_FOUR_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_FOUR_SINGLE_ENDED:
                             portPair = portSettings.OneDifferentialSetup.Pair1;
                             break;
-                        case VallaLioPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_ONE_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_ONE_SINGLE_ENDED:
                             portPair = portSettings.OneDiffOneSingletonSetup.Pair1;
                             break;
-                        case VallaLioPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_TWO_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_TWO_SINGLE_ENDED:
                             portPair = portSettings.OneDiffTwoSingletonsSetup.Pair1;
                             break;
-                        case VallaLioPublic.MTEnum.MixedModeType.TWO_DIFFERENTIAL_FOUR_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.TWO_DIFFERENTIAL_FOUR_SINGLE_ENDED:
                             portPair = portSettings.TwoDifferentialSetup.Pair1;
                             break;
                     }
@@ -66,7 +66,7 @@ namespace VallaLio.Impl.PostProcessing.TMS
                     // configuration keeps the default.
                     switch (portConfig)
                     {
-                        case VallaLioPublic.MTEnum.MixedModeType.TWO_DIFFERENTIAL_FOUR_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.TWO_DIFFERENTIAL_FOUR_SINGLE_ENDED:
                             portPair = portSettings.TwoDifferentialSetup.Pair2;
                             break;
                     }
@@ -89,9 +89,9 @@ namespace VallaLio.Impl.PostProcessing.TMS
         /// Returns the single-ended port for a reverse single-ended sweep. PORT_1 is returned for
         /// differential sweeps and for configurations with no such singleton.
         /// </summary>
-        internal static VallaLioPublic.MTEnum.MixedModeSingleEndedPortEnum GetCurrentPort(TrueModeStimulusMeasurmentType sweepType, VallaLioPublic.MTEnum.MixedModeType portConfig, VallaLioPublic.IMixedModePortSettings portSettings)
+        internal static AC_MiddleTierPublic.MTEnum.MixedModeSingleEndedPortEnum GetCurrentPort(TrueModeStimulusMeasurmentType sweepType, AC_MiddleTierPublic.MTEnum.MixedModeType portConfig, AC_MiddleTierPublic.IMixedModePortSettings portSettings)
         {
-            VallaLioPublic.MTEnum.MixedModeSingleEndedPortEnum port = VallaLioPublic.MTEnum.MixedModeSingleEndedPortEnum.PORT_1;
+            AC_MiddleTierPublic.MTEnum.MixedModeSingleEndedPortEnum port = AC_MiddleTierPublic.MTEnum.MixedModeSingleEndedPortEnum.PORT_1;
             switch (sweepType)
             {
                 case TrueModeStimulusMeasurmentType.ReverseSingleEnded1:
@@ -99,13 +99,13 @@ namespace VallaLio.Impl.PostProcessing.TMS
                     {
                         // These configurations have no singleton port setup in portSettings, so
                         // they keep PORT_1.
-                        case VallaLioPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_FOUR_SINGLE_ENDED:
-                        case VallaLioPublic.MTEnum.MixedModeType.TWO_DIFFERENTIAL_FOUR_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_FOUR_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.TWO_DIFFERENTIAL_FOUR_SINGLE_ENDED:
                             break;
-                        case VallaLioPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_ONE_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_ONE_SINGLE_ENDED:
                             port = portSettings.OneDiffOneSingletonSetup.SingleEndedPort1;
                             break;
-                        case VallaLioPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_TWO_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_TWO_SINGLE_ENDED:
                             port = portSettings.OneDiffTwoSingletonsSetup.SingleEndedPort1;
                             break;
                     }
@@ -114,11 +114,11 @@ namespace VallaLio.Impl.PostProcessing.TMS
                 case TrueModeStimulusMeasurmentType.ReverseSingleEnded2:
                     switch(portConfig)
                     {
-                        case VallaLioPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_FOUR_SINGLE_ENDED:
-                        case VallaLioPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_ONE_SINGLE_ENDED:
-                        case VallaLioPublic.MTEnum.MixedModeType.TWO_DIFFERENTIAL_FOUR_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_FOUR_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_ONE_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.TWO_DIFFERENTIAL_FOUR_SINGLE_ENDED:
                             break;
-                        case VallaLioPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_TWO_SINGLE_ENDED:
+                        case AC_MiddleTierPublic.MTEnum.MixedModeType.ONE_DIFFERENTIAL_TWO_SINGLE_ENDED:
                             port = portSettings.OneDiffTwoSingletonsSetup.SingleEndedPort2;
                             break;
                     }

@@ -3,8 +3,8 @@ namespace VallaLio.Impl.PostProcessing.TMS
 	using System;
 	using System.IO;
 	using System.Collections.Generic;
-	using VallaLioPublic;
-	using VallaLioPublic.Utilities;
+	using AC_MiddleTierPublic;
+	using AC_MiddleTierPublic.Utilities;
 	using CenterSpace.NMath.Core;
 
     /// <summary>

@@ -618,7 +618,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration.AutoCal
         /// <summary>
         /// Self test used at initialization
         /// </summary>
-        public bool SelfTest(out VallaLioPublic.PostProcessing.Calibration.AutoCal.SelfTestReport stReport)
+        public bool SelfTest(out AC_MiddleTierPublic.PostProcessing.Calibration.AutoCal.SelfTestReport stReport)
         {
             bool bOverallTest = true;
             float fTemp = 0;
@@ -638,7 +638,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration.AutoCal
 
            
             // Init Outputs
-            stReport = new VallaLioPublic.PostProcessing.Calibration.AutoCal.SelfTestReport();
+            stReport = new AC_MiddleTierPublic.PostProcessing.Calibration.AutoCal.SelfTestReport();
 
             ///////////// Start Testing /////////////
 
@@ -678,14 +678,14 @@ namespace VallaLio.Impl.PostProcessing.Calibration.AutoCal
                 bOverallTest = false;
             }
             // Append test report info
-            stReport.AddTestResults(new VallaLioPublic.PostProcessing.Calibration.AutoCal.SelfTestItem("Flash Test", bFlashTest, sBadGoodPart));
+            stReport.AddTestResults(new AC_MiddleTierPublic.PostProcessing.Calibration.AutoCal.SelfTestItem("Flash Test", bFlashTest, sBadGoodPart));
 
 
 
            // Force a detector diode test on all 4 ports
 #region Run Diode Test
 
-        VallaLioPublic.PostProcessing.Calibration.AutoCal.SelfTestItem stDiodeTest = new VallaLioPublic.PostProcessing.Calibration.AutoCal.SelfTestItem("OverallDetectorDiodeTest", bOverallPortTest, "Check subitems for details");
+        AC_MiddleTierPublic.PostProcessing.Calibration.AutoCal.SelfTestItem stDiodeTest = new AC_MiddleTierPublic.PostProcessing.Calibration.AutoCal.SelfTestItem("OverallDetectorDiodeTest", bOverallPortTest, "Check subitems for details");
             
             ///////////// Port B Check
             if (TestDetectorDiode(AUTO_CAL_PORT.ACPORTB, ref fDiodeVoltage) == true)
@@ -696,7 +696,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration.AutoCal
                 bOverallPortTest = false;
             }
             // Add to subtest
-            stDiodeTest.AddSubItem(new VallaLioPublic.PostProcessing.Calibration.AutoCal.SelfTestItem("DiodeB", bPortPass[1], fDiodeVoltage.ToString()));
+            stDiodeTest.AddSubItem(new AC_MiddleTierPublic.PostProcessing.Calibration.AutoCal.SelfTestItem("DiodeB", bPortPass[1], fDiodeVoltage.ToString()));
 
             ///////////// Port C Check
             if (TestDetectorDiode(AUTO_CAL_PORT.ACPORTC, ref fDiodeVoltage) == true)
@@ -707,7 +707,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration.AutoCal
                 bOverallPortTest = false;
             }
             // Add to subtest
-            stDiodeTest.AddSubItem(new VallaLioPublic.PostProcessing.Calibration.AutoCal.SelfTestItem("DiodeC", bPortPass[2], fDiodeVoltage.ToString()));
+            stDiodeTest.AddSubItem(new AC_MiddleTierPublic.PostProcessing.Calibration.AutoCal.SelfTestItem("DiodeC", bPortPass[2], fDiodeVoltage.ToString()));
 
             ///////////// Check for 4 port support, otherwise skip
             if ((boardID == LOW_FREQ_4_PORT) || (boardID == 0))
@@ -720,7 +720,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration.AutoCal
                     bOverallPortTest = false;
                 }
                 // Add to subtest
-                stDiodeTest.AddSubItem(new VallaLioPublic.PostProcessing.Calibration.AutoCal.SelfTestItem("DiodeA", bPortPass[0], fDiodeVoltage.ToString()));
+                stDiodeTest.AddSubItem(new AC_MiddleTierPublic.PostProcessing.Calibration.AutoCal.SelfTestItem("DiodeA", bPortPass[0], fDiodeVoltage.ToString()));
 
 
                 if (TestDetectorDiode(AUTO_CAL_PORT.ACPORTD, ref fDiodeVoltage) == true)
@@ -731,7 +731,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration.AutoCal
                     bOverallPortTest = false;
                 }
                 // Add to subtest
-                stDiodeTest.AddSubItem(new VallaLioPublic.PostProcessing.Calibration.AutoCal.SelfTestItem("DiodeD", bPortPass[3], fDiodeVoltage.ToString()));
+                stDiodeTest.AddSubItem(new AC_MiddleTierPublic.PostProcessing.Calibration.AutoCal.SelfTestItem("DiodeD", bPortPass[3], fDiodeVoltage.ToString()));
 
             }
             // Append test report info
