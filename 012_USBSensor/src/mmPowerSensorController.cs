@@ -1,5 +1,4 @@
 using AC_MiddleTierPublic.VNAException;
-using HighFrequencyGSUSBSensor;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using AC_MiddleTierPublic;
 using System.Threading;
+using HighFrequencyBBUSBSensor;
 
 #endregion
 

@@ -8,7 +8,7 @@ namespace Mobius_USB_Interface
     using System.Management;
     using System.Runtime.CompilerServices;
     using AC_MiddleTierPublic;
-    using HighFrequencyBBSensor;       //DotNet wrapper for High frequency BB sensor
+    using HighFrequencyBBUSBSensor;
     using SensorDelegateDeclarations_NS;
 
     #endregion
