@@ -20,6 +20,8 @@ namespace PAL
         //the time the gainranging coefficients are generated
         DateTime timeStamp = new DateTime();
 
+        float temperature;
+
         /// <summary>
         /// Name:   CalExistMP
         /// Description: Always false, since this is not contained in the calibration file
@@ -41,7 +43,7 @@ namespace PAL
         public bool CalExist
         {
             get { return calExist; }
-            internal set
+            set
             {
                 calExist = value;
                 // Raised on every assignment, even when the value does not change.
@@ -75,6 +77,11 @@ namespace PAL
             }
         }
 
+        public float TemperatureInCelcuis
+        {
+            get { return temperature; }
+        }
+
         public event EventHandler<OneParamEventArg<bool>> CalExistChangeEvent;
 
         /// <summary>
@@ -104,6 +111,7 @@ namespace PAL
             // Writes the fields directly, so no CalExistChangeEvent is raised while cloning.
             calExist = clone.CalExist;
             lastCalStatus = clone.LastCalPerformStatus;
+            temperature = clone.TemperatureInCelcuis;
             // Truncated to whole seconds like the constructor; for example 12:00:05.734 becomes
             // 12:00:05.
             timeStamp = new DateTime(clone.TimeStamp.Year, clone.TimeStamp.Month, clone.TimeStamp.Day, clone.TimeStamp.Hour, clone.TimeStamp.Minute, clone.TimeStamp.Second);

@@ -12,6 +12,7 @@ namespace PAL {
         private uint index;
         private uint uniqueId;
         private uint serialNumber;
+        private uint serialNumberMolly;
         private uint geographicalAddress;
         private uint vendorId;
         private uint subsystemVendorId;
@@ -159,6 +160,12 @@ namespace PAL {
         {
             get { return serialNumber; }
             set { serialNumber = value; }
+        }
+
+        public uint SerialNumberMolly
+        {
+            get { return serialNumberMolly; }
+            set { serialNumberMolly = value; }
         }
 
         public uint Slot

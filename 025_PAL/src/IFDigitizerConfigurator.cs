@@ -4,7 +4,6 @@ using AC_MiddleTierPublic.Utilities;
 
 using AC_MiddleTierPublic;
 using InnovationDriverWrapper;
-using PAL.Utilities;
 
 namespace PAL
 {

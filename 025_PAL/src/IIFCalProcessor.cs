@@ -1,7 +1,6 @@
 using System;
 using AC_MiddleTierPublic;
 using System.Threading;
-using PAL.IFCal;
 
 namespace PAL
 {

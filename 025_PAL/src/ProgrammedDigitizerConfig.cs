@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
-using RalleRa=AC_MiddleTierPublic;
+using RalleRa;
 
 namespace PAL
 {
