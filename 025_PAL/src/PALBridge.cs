@@ -1305,8 +1305,8 @@ namespace PAL
             if (revision >= 5)
             {
                 InnovationWrapper.CHIP_CLOCK chip = 0;
-                InnovationWrapper.WD_ERROR_CODES val = InnovationWrapper.WD_Inno_GetADCClockFanoutType(ref chip);
-                if (val == InnovationWrapper.WD_ERROR_CODES.WD_SUCCESS)
+                InnovationWrapper.WD_ERROR_CODES val = InnovationWrapper.WD_Inno_GetADCClockFanoutType(out chip);
+                if (val == InnovationWrapper.WD_ERROR_CODES.WD_STATUS_SUCCESS)
                 {
                     if (chip == InnovationWrapper.CHIP_CLOCK.CDCM7005)
                     {
@@ -1335,23 +1335,23 @@ namespace PAL
             double revision = InnovationWrapper.WD_Inno_GetVersion();
             if (revision >= 5)
             {
-                InnovationWrapper.WD_ERROR_CODES val = InnovationWrapper.WD_Inno_GetMemoryConfiguration(ref mem);
-                if (val == InnovationWrapper.WD_ERROR_CODES.WD_SUCCESS)
+                InnovationWrapper.WD_ERROR_CODES val = InnovationWrapper.WD_Inno_GetMemoryConfiguration(out mem);
+                if (val == InnovationWrapper.WD_ERROR_CODES.WD_STATUS_SUCCESS)
                 {
                     PalELWrapper.WriteToDebugWindowAndInfoToEventLog("Digitizer Memory Configuration is " + mem);
                 }
                 if (mem == InnovationWrapper.MEM_MODULE.MEM_32DDR2_SLSD)
                 {
                     InnovationWrapper.TIMESTAMP_DATE date = new InnovationWrapper.TIMESTAMP_DATE();
-                    val = InnovationWrapper.WD_Inno_GetTimestampDate(ref date);
-                    if (val == InnovationWrapper.WD_ERROR_CODES.WD_SUCCESS)
+                    val = InnovationWrapper.WD_Inno_GetTimestampDate(out date);
+                    if (val == InnovationWrapper.WD_ERROR_CODES.WD_STATUS_SUCCESS)
                     {
                         PalELWrapper.WriteToDebugWindowAndInfoToEventLog(
                             "Digitizer FPGA Build Date is " + date.Month + "/" + date.Day + "/" + date.Year);
                     }
                     InnovationWrapper.TIMESTAMP_TIME time = new InnovationWrapper.TIMESTAMP_TIME();
-                    val = InnovationWrapper.WD_Inno_GetTimestampTime(ref time);
-                    if (val == InnovationWrapper.WD_ERROR_CODES.WD_SUCCESS)
+                    val = InnovationWrapper.WD_Inno_GetTimestampTime(out time);
+                    if (val == InnovationWrapper.WD_ERROR_CODES.WD_STATUS_SUCCESS)
                     {
                         PalELWrapper.WriteToDebugWindowAndInfoToEventLog(
                             "Digitizer FPGA Build Time is " + time.Hour + ":" + time.Minute + ":" + time.Second);
@@ -1565,7 +1565,7 @@ namespace PAL
 
                         //Objects must be deleted in the opposite order that they are created.
                         InnovationWrapper.WD_ERROR_CODES ret = InnovationWrapper.WD_Inno_DeviceClose();
-                        if (ret != InnovationWrapper.WD_ERROR_CODES.WD_SUCCESS)
+                        if (ret != InnovationWrapper.WD_ERROR_CODES.WD_STATUS_SUCCESS)
                         {
                             returnVal = false;
                             PalELWrapper.WriteErrorToEventLog("FAILED to close device in PalClass");
@@ -1577,7 +1577,7 @@ namespace PAL
                         if (returnVal)
                         {
                             ret = InnovationWrapper.WD_Inno_LibUninit();
-                            if (ret != InnovationWrapper.WD_ERROR_CODES.WD_SUCCESS)
+                            if (ret != InnovationWrapper.WD_ERROR_CODES.WD_STATUS_SUCCESS)
                             {
                                 returnVal = false;
                                 PalELWrapper.WriteErrorToEventLog("Failed to uninit the INNODRIVER library in PalClass");

@@ -156,7 +156,7 @@ namespace PAL
                     StopTimer();
 
                 }
-                if (InnovationWrapper.WD_Inno_GetBufferNumberAndSize(&bufferIdx, &size) != InnovationWrapper.WD_ERROR_CODES.WD_SUCCESS)
+                if (InnovationWrapper.WD_Inno_GetBufferNumberAndSize(&bufferIdx, &size) != InnovationWrapper.WD_ERROR_CODES.WD_STATUS_SUCCESS)
                 {
                     PalELWrapper.WriteErrorToEventLog("Error occurred in dataCalBackHandle.");
                     return;
