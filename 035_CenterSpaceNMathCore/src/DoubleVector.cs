@@ -2157,7 +2157,7 @@ namespace CenterSpace.NMath.Core
         {
             DoubleVector u = new DoubleVector(v.numElements_);
             // The result is a new dense vector, and v is only read.
-            DotNetBlas.Negate(v.numElements_, v.block_, v.stride_, u.block_, u.stride_);
+            new DotNetBlas().Negate(v.numElements_, v.block_, v.stride_, u.block_, u.stride_);
             return u;
         }
 
