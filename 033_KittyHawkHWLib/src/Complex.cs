@@ -1,6 +1,6 @@
 using System;
 
-namespace Rendalor.AvnaUI.Graph
+namespace Mobius_USB_Interface
 {
     /// <summary>
     /// A complex number with writable real and imaginary parts, as the hardware libraries use it

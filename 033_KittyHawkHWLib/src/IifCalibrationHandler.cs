@@ -1,6 +1,6 @@
 using System;
 
-using Rendalor.AvnaUI.Graph;
+using Mobius_USB_Interface;
 
 namespace KittyHawkHWLib
 {

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Threading;
-using Rendalor.AvnaUI.Graph;
+using Mobius_USB_Interface;
 
 namespace KittyHawkHWLib
 {

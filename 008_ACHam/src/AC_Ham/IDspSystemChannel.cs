@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using AC_IntCommonInterfaces;
 
 namespace AC_Ham
 {

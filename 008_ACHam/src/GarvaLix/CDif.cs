@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO;
 
-using AC_CommonInterfaces;
 using BrireZo;
 using RalleRa;
-using data.realtimedata;
-using VesuviusCalibration;
 using Mobius_USB_Interface;
 
 namespace AC_Ham

@@ -4,7 +4,6 @@ using AC_MiddleTierPublic;
 using System.Xml;
 using BrireZo;
 using System.Threading;
-using Configuration;
 using AC_MiddleTierPublic.VNAException;
 using System.Globalization;
 

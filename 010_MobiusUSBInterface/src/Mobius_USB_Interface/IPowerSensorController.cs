@@ -4,7 +4,6 @@ namespace Mobius_USB_Interface
 
     using System.Collections.Generic;
     using AC_MiddleTierPublic;
-    using SensorDelegateDeclarations_NS;
 
     #endregion Using directives
 

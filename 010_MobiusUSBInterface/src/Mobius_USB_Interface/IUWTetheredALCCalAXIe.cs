@@ -1,7 +1,6 @@
 namespace Mobius_USB_Interface
 {
     using AC_MiddleTierPublic;
-    using Rendalor.Vector.Dsp;
 
 
     interface IUWTetheredALCCalAXIe

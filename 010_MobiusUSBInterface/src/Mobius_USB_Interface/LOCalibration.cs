@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using KittyHawk.IPortMobiusIF;
 using System.IO;
 using System.Xml;
 using System.Windows.Forms;
 using System.Threading;
-using KittyHawkControlLibrary;
 using Microsoft.Win32;
 using AC_MiddleTierPublic;
 using System.Management;

@@ -5,15 +5,12 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.Diagnostics;
-using Ivi.Visa.Interop;
 
 using RalleRa;
 using BrireZo;
 using AC_MiddleTierPublic;
-using MobiusUSBInterface.Ieee488;
 using KittyHawkHWLib;
-using DeviceControl;
-using VesuviusDriverWrapper;
+using DriverWrapper_Vesuvius;
 // For reading vendor Id in Windows
 using System.Management;
 #endregion

@@ -1,8 +1,7 @@
-using Mobius_UsbCommandHandler.Commands;
 using System;
 using System.Runtime.InteropServices;
 using RalleRa;
-using VesuviusDriverWrapper;
+using DriverWrapper_Vesuvius;
 
 namespace Mobius_USB_Interface
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Timers;
 using System.Windows.Forms;
-using NMathFunctions;
 using AC_MiddleTierPublic;
 using System.Management;
 using KittyHawkHWLib;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 
-using AC_DataAccess;
 using BrireZo;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;

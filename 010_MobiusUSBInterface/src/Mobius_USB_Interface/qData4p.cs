@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 
-using AC_DataAccess;
 using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 

@@ -6,7 +6,6 @@ namespace Mobius_USB_Interface
     using System.IO;
     using System.Windows.Forms;
     using AC_MiddleTierPublic;
-    using Rendalor.Vector.Dsp;
 
     // Output files vary so the full path is needed #167948
 

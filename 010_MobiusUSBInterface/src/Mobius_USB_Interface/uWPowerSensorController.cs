@@ -9,7 +9,6 @@ namespace Mobius_USB_Interface
     using System.Runtime.CompilerServices;
     using AC_MiddleTierPublic;
     using HighFrequencyBBUSBSensor;
-    using SensorDelegateDeclarations_NS;
 
     #endregion
 

@@ -1,5 +1,4 @@
 using System;
-using IntCommonInterfaces;
 using Mobius_USB_Interface;
 
 namespace Mobius_USB_Interface_AXIe

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Streams;
 using ManagedDspConst = RalleRa.DspConst;
 using BrireZo;
 using UnmanagedDspConst = AC_DspTypes.DspConst;

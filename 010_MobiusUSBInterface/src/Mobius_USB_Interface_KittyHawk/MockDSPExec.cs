@@ -1,6 +1,5 @@
 using System;
 using RalleRa;
-using AC_IntCommonInterfaces;
 
 namespace Mobius_USB_Interface_KittyHawk
 {

@@ -8,7 +8,6 @@ namespace Mobius_USB_Interface_Krakatoa {
     using static RalleRa.DspConst;
     using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.Utilities;
-    using GenericUtilsCLR.GenericUtilismNET;
 
     using BrireZo;
 

@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 using Mobius_USB_Interface;
 using System.Collections.Generic;
 
-using AC_VesuviusDriverWrapper;
-using DriverWrapper;
 using DriverWrapper_Krakatoa;
 using DriverConstants;
 

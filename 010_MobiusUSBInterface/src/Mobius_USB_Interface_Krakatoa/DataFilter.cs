@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.ComponentModel;
 using AC_MiddleTierPublic;
-using AC_PhysicalLayerProvider;
 using DspConst = RalleRa.DspConst;
 using AC_MiddleTierPublic.Utilities;
 using Mobius_USB_Interface;

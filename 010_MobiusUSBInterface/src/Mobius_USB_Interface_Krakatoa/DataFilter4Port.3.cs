@@ -3,9 +3,6 @@ using System.Data;
 using System.Runtime.InteropServices;      // requited for passing structure between Unmanaged to Managed code
 using AC_MiddleTierPublic;
 using RalleRa;
-using BaseDriverWrapper;
-using UsbProsLib;
-using ComputerSpecificInfo;
 using System.Windows.Forms;
 using DriverWrapper_Krakatoa;
 using BrireZo;

@@ -3,15 +3,12 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Collections.Generic;
-using DriverWrapper_Mobius;
 using System.Xml.Serialization;
-using Utility;
 using System.Linq;
 using System.Security.Cryptography;
 
 using static RalleRa.DspConst;
 using static AC_MiddleTierPublic.MTEnum;
-using DspCalibration;
 using System.Diagnostics.CodeAnalysis;
 using DriverWrapper_Krakatoa;
 using DspConst = RalleRa.DspConst;

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.IO;
-using DriverConstants = DriverWDWrapper.DriverConstants;
-using DriverWDWrapper;
 using DriverWrapper_Krakatoa;
 using AC_MiddleTierPublic.Utilities;
 using BrireZo;

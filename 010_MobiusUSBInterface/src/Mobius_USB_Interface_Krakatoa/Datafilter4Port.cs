@@ -6,7 +6,6 @@ using System.Management;
 using System.Runtime.ExceptionServices;
 using System.Security;
 using CenterSpace.NMath.Core;
-using AC.VNAHardwareLib;
 using AC_MiddleTierPublic;
 using RalleRa;
 using Mobius_USB_Interface;

@@ -1,5 +1,4 @@
 using System;
-using PrototypeHW;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using AC_IntCommonInterfaces;
 using RalleRa;
-using BrireZoBuffer;
 using BrireZo;
 using Mobius_USB_Interface;
 

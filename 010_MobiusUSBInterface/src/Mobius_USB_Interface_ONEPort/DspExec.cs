@@ -1,5 +1,4 @@
 using System;
-using AC_IntCommonInterfaces;
 using RalleRa;
 using AC_MiddleTierPublic;
 using BrireZo;

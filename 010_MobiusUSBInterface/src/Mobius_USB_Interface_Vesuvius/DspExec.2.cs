@@ -1,9 +1,7 @@
 using System;
 using RalleRa;
 using static RalleRa.DspConst;
-using AC_IntCommonInterfaces;
 using Mobius_USB_Interface;
-using SqmCal;
 
 namespace Mobius_USB_Interface_Vesuvius
 {

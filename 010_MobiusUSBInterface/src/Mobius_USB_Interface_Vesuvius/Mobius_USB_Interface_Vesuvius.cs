@@ -1,8 +1,6 @@
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Security.Cryptography.X509Certificates;
-using TALLENEX.EventLog;
-using AC_IntCommonInterfaces;
 using System.Management;
 using AC_MiddleTierPublic;
 

@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Win32;
 using System.Threading;
-using EventLogNS;
 using AC_MiddleTierPublic;
 
 namespace Mobius_USB_Interface_Vesuvius 
