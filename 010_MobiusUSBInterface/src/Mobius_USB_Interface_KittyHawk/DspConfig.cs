@@ -9,7 +9,7 @@ using RalleRa;
 
 namespace Mobius_USB_Interface_KittyHawk
 {
-  public class DspConfig : AC_Ham.IDspConfig
+  public class DspConfig : AC_IntCommonInterfaces.IDspConfig
   {
 		//*****************************************************
 		// private constants

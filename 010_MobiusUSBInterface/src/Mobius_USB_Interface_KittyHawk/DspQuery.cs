@@ -7,7 +7,7 @@ namespace Mobius_USB_Interface_KittyHawk
     /// Adapter from IDspQuery onto an IMobius device; queries the device has no answer for return
     /// zero, default status or leave the ref argument untouched.
     /// </summary>
-    public class DspQuery : AC_Ham.IDspQuery
+    public class DspQuery : AC_IntCommonInterfaces.IDspQuery
     {
         /// <summary>
         /// Held as IMobius, but several methods cast it to DataFilter, so any other IMobius

@@ -7,7 +7,7 @@ namespace Mobius_USB_Interface_KittyHawk
     /// Implements IDspConfig with no hardware behind it. Every configuration call returns without
     /// effect, and the few methods that return a result report fixed values.
     /// </summary>
-    public class MockDspConfig : AC_Ham.IDspConfig
+    public class MockDspConfig : AC_IntCommonInterfaces.IDspConfig
     {
         static MockDspConfig instance;
 

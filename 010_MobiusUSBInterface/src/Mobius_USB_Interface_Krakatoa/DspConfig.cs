@@ -4,7 +4,7 @@ using System.Xml;
 
 namespace Mobius_USB_Interface_Krakatoa
 {
-    public class DspConfig : AC_Ham.IDspConfig
+    public class DspConfig : AC_IntCommonInterfaces.IDspConfig
     {
         #region Variables
         private const double IFBW_195KHz = 195e+3;

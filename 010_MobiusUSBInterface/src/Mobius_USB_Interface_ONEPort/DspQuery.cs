@@ -7,7 +7,7 @@ namespace Mobius_USB_Interface_ONEPort
     /// Same adapter as the other variant, but it neither starts the data filter thread nor waits
     /// for the device to be idle after loading the firmware.
     /// </summary>
-    public class DspQuery : AC_Ham.IDspQuery
+    public class DspQuery : AC_IntCommonInterfaces.IDspQuery
     {
         /// <summary>
         /// Cast once in the constructor, so a filter that is not a DataFilter fails at construction
