@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using AC_IntCommonInterfaces;
 
 namespace AC_Ham
 {

@@ -1,3 +1,4 @@
+using AC_DspTypes;
 
 namespace AC_Ham
 {

@@ -1,7 +1,9 @@
 using System;
 
 
+using AC_DspTypes;
 
+using AC_IntCommonInterfaces;
 using Mobius_USB_Interface;
 using Mobius_USB_Interface_Vesuvius;
 using System.IO;

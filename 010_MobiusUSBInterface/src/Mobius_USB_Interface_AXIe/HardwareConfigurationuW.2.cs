@@ -2,6 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using AC_CommonInterfaces;
+using AC_IntCommonInterfaces;
 using AC_MiddleTierPublic;
 using RalleRa;
 using BrireZo;

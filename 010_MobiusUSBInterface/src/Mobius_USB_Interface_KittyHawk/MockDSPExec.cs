@@ -1,5 +1,6 @@
 using System;
 using RalleRa;
+using AC_IntCommonInterfaces;
 
 namespace Mobius_USB_Interface_KittyHawk
 {

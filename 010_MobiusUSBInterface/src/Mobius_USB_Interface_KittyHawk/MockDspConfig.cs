@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using RalleRa;
+using AC_IntCommonInterfaces;
 
 namespace Mobius_USB_Interface_KittyHawk
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using AC_IntCommonInterfaces;
 using RalleRa;
 using BrireZo;
 using Mobius_USB_Interface;

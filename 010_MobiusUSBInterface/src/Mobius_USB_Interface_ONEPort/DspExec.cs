@@ -1,4 +1,5 @@
 using System;
+using AC_IntCommonInterfaces;
 using RalleRa;
 using AC_MiddleTierPublic;
 using BrireZo;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 namespace Mobius_USB_Interface_ONEPort
 {

@@ -1,6 +1,7 @@
 using System;
 using RalleRa;
 using static RalleRa.DspConst;
+using AC_IntCommonInterfaces;
 using Mobius_USB_Interface;
 
 namespace Mobius_USB_Interface_Vesuvius

@@ -1,4 +1,5 @@
 using System;
+using AC_IntCommonInterfaces;
 using static RalleRa.DspConst;
 using BrireZo;
 using Mobius_USB_Interface;

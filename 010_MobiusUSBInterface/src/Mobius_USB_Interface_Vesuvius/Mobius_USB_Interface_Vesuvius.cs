@@ -1,6 +1,7 @@
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Security.Cryptography.X509Certificates;
+using AC_IntCommonInterfaces;
 using System.Management;
 using AC_MiddleTierPublic;
 
