@@ -53,3 +53,56 @@ namespace VnaTests
         }
     }
 }
+
+namespace VnaTests
+{
+    public class KittyHawkHardwareTests
+    {
+        [Fact]
+        public void FactoryCalListCoversTheModelBandsInHertz()
+        {
+            var config = new KittyHawkHWLib.VnaConfiguration(KittyHawkHWLib.ModelConfig.EightGHz);
+            double[] list = config.FactoryCalFrequencyList;
+            Assert.Equal(216, list.Length);
+            Assert.Equal(1e6, list[0]);
+            // The last point of each band is its exact stop, the next band starts 1 Hz above it.
+            Assert.Equal(10e6, list[10]);
+            Assert.Equal(10000001, list[11]);
+            Assert.Equal(8e9, list[215]);
+            Assert.Equal(8000, config.MaxFrequency);
+        }
+
+        [Fact]
+        public void SweepListStepsAndClampsAtTheStopFrequency()
+        {
+            var computation = new KittyHawkHWLib.FreqListComputation(5);
+            computation.ComputeFrequencyList(100, 200, 30, 5, 1, 0, 3, true);
+            var points = computation._FrequencyList;
+            Assert.Equal(new ulong[] { 100000000, 130000000, 160000000, 190000000, 200000000 },
+                         Array.ConvertAll(points, p => p.Frequency));
+            Assert.Equal(4, points[4].PointNumber);
+            Assert.Equal(KittyHawkHWLib.FreqListComputation.MEAS_DIR_FORWARD, points[0].Direction);
+            // The heterodyne path is on only up to 137.5 MHz.
+            Assert.Equal(1, points[0].myCtrlLines.HET_EN);
+            Assert.Equal(0, points[2].myCtrlLines.HET_EN);
+            Assert.Equal(5 * System.Runtime.InteropServices.Marshal.SizeOf(typeof(KittyHawkHWLib.ComputedSettingsStruct)),
+                         computation.NumberOfBytesInList());
+        }
+
+        [Fact]
+        public void WithoutAUnitTheWrapperReportsNoCardsAndKeepsDefaults()
+        {
+            int count;
+            Assert.Equal(DriverConstants.WD_Driver_RetType.WD_DRIVER_FOUND_NO_CARDS,
+                         DriverWrapper_KittyHawk.KittyHawkDriverWrapper.WD_Driver_EnumerateDevices(out count));
+            Assert.Equal(0, count);
+
+            DriverConstants.WD_Driver_Device_Info info;
+            Assert.Equal(DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK,
+                         DriverWrapper_KittyHawk.KittyHawkDriverWrapper.WD_Driver_GetDeviceInfo(0, out info));
+            // Firmware that did not load is marked by PCI version 0; the defaults stay.
+            Assert.Equal(0u, info.dw_PciVer);
+            Assert.Equal(12345678u, info.dwSerialNumber);
+        }
+    }
+}
