@@ -14,7 +14,7 @@ namespace SystemVariables
     using System.Linq;
     using AC_MiddleTierPublic.Diagnostics;
     using System.IO;
-    using AC_MiddleTierPublic.Utilities.Terminator;
+    using static AC_MiddleTierPublic.Utilities.Terminator;
     using AC_MiddleTierPublic.CalibrationMgmt;
     using System.Reflection;
     using AC_MiddleTierPublic.PulseLib.BackEndDataClasses;

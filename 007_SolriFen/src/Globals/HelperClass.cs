@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using GUIEnum = SolriFen.MenuComponents.GUIEnum;
 using System.IO;
 using AC_MiddleTierPublic.TestSetConst;

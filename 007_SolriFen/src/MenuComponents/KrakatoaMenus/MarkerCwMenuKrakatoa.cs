@@ -10,7 +10,7 @@ using Display;
 
 using AC_CommonInterfaces.FrontPanel;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using SolriFen.MenuComponents.LensMenus;
 using static AC_MiddleTierPublic.MTEnum;
 

@@ -5,7 +5,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MiddleTier;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using SolriFen.MenuComponents.Tables;
 using SolriFen.MenuComponents.Menus.MarkerMenus;
 using SolriFen.GUIComponents;

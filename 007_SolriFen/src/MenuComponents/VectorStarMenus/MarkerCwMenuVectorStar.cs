@@ -9,7 +9,7 @@ using AC_Instruments;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 
 namespace SolriFen.MenuComponents.VectorStarMenus
 {

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 
 namespace SolriFen.TablesDialogsComponents.DialogItems {
     public partial class MixerPowerLabel : UserControl {

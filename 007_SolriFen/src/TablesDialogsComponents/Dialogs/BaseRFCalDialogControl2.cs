@@ -16,7 +16,7 @@ using SolriFen.Utilities.MiscComponents;
 using AC_MiddleTierPublic.MyEventArgs;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.GUIMy_EventArgs;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using SolriFen.TablesDialogsComponents.KrakatoaDialogs;
 using AC_MiddleTierPublic.MyEventArgs.BasicTypedEventArgs;
 using SolriFen.BaseForGUI.DialogsFormBase;

@@ -13,7 +13,7 @@ using AC_MiddleTierPublic.Frequency.Power;
 using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Globals;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 
  
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Events;

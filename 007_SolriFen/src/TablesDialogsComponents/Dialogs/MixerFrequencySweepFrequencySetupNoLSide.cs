@@ -5,7 +5,7 @@ using SolriFen.Properties;
 using SolriFen.TextBoxComponents;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTierPublic.SettingsManagers;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.MenuComponents;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using SolriFen.MenuComponents;
 using System.Xml.XPath;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_CommonObjectsEventsInterfaces;

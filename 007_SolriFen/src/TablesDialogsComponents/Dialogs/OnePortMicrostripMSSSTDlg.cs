@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using SolriFen.Factories;
 
 using SolriFen.Events;

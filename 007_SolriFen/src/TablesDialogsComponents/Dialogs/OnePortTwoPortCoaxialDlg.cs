@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
 using SolriFen.CalibrationReader;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using SolriFen.TablesDialogsComponents.Dialogs.CalKitDialogs;
 using SolriFen.Bases.Components;
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using AC_MiddleTierPublic.PostProcessing.LineCharacterization;
 using SolriFen.Events;
 using SolriFen.Controls.SpecialControls;

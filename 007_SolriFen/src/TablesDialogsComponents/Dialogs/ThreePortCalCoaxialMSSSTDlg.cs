@@ -10,7 +10,7 @@ using AC_MiddleTierPublic.Instrument.InstrumentConst;
 using AC_MiddleTierPublic.SystemSettings;
 using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -9,7 +9,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System.Diagnostics;
     using SolriFen.TablesDialogsComponents;
     using SolriFen.Events;
-    using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+    using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
     using CalMethod = AC_MiddleTierPublic.MTEnum.CalMethod;
     using CalType = AC_MiddleTierPublic.MTEnum.CalType;

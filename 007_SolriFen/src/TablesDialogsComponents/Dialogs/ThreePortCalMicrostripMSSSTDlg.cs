@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using AC_MiddiewarePublic;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

@@ -5,7 +5,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using SolriFen.Events;
     using static AC_MiddleTierPublic.MTEnum;
     using System.Windows.Forms;
-    using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+    using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
     using CalMethod = AC_MiddleTierPublic.MTEnum.CalMethod;
     using CalType = AC_MiddleTierPublic.MTEnum.CalType;

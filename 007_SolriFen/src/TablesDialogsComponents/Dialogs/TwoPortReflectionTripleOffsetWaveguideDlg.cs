@@ -9,7 +9,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.Hardware;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

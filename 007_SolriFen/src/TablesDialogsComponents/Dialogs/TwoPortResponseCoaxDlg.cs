@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Events;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

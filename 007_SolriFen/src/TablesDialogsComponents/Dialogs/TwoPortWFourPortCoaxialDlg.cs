@@ -9,7 +9,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using AC_MiddleTierPublic;
     using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
-    using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+    using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
     using AC_MiddleTierPublic.Utilities;
 
     /// <summary>

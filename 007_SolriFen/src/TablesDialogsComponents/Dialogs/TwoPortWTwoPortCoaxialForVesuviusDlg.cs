@@ -13,7 +13,7 @@ using SolriFen.Events;
 using AC_MiddleTierPublic.AC_RFC;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using BrireZo;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using SolriFen.Events;
 using System.Xml;
 using AC_MiddleTierPublic.Utilities;

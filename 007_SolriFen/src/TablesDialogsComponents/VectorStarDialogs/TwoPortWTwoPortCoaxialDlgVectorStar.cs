@@ -8,7 +8,7 @@ using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
 
 namespace SolriFen.TablesDialogsComponents.VectorStarDialogs

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using System.Runtime.Versioning;
 using System.Diagnostics;
 using AC_CommonInterfaces;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;

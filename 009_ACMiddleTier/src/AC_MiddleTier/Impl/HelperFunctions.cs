@@ -13,7 +13,7 @@ using CenterSpace.NMath.Matrix;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTier.Impl.Sweep;
 
 namespace AC_MiddleTier.Impl

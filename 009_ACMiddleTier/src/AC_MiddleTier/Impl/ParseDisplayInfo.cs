@@ -6,7 +6,7 @@ using RalleRa;
 using AC_MiddleTierPublic.Utilities;
 using MHamDriverWrapper;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using AC_CommonInterfaces;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.Driver;

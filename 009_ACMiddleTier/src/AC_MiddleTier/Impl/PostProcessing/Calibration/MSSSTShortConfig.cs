@@ -4,7 +4,7 @@ using System.Security.Permissions;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Validation;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration

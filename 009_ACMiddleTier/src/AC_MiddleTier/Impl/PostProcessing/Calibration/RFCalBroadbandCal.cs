@@ -6,7 +6,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 
 	using AC_MiddleTierPublic;
 	using AC_MiddleTierPublic.PostProcessing.Calibration;
-	using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+	using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
 	using MTEnum = AC_MiddleTierPublic.MTEnum;
 

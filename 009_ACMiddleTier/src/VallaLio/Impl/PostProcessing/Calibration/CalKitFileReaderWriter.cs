@@ -7,7 +7,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
 namespace VallaLio.Impl.PostProcessing.Calibration
 {
