@@ -6,8 +6,8 @@ using AC_ProgressDialog;
 using AC_CVTAlgo;
 using AC_AuxDataDefs;
 using AC_AuxDataHelper;
-using NMath;
-using NMath.API;
+using CenterSpace.NMath.Core;
+using CenterSpace.NMath.Core;
 using System.Dynamic;
 using System.Security.Cryptography;
 

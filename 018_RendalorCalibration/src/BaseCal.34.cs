@@ -3,7 +3,7 @@ namespace Rendalor.Calibration
 #region using Directives
 
 using System;
-using NMath = NewMath;
+using NMath = CenterSpace.NMath.Core.NMathFunctions;
 using System.Collections.Generic;
 using AC_CommonPublic;
 using AC_CommonPublic.Structures;

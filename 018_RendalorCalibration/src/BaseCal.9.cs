@@ -2,8 +2,8 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_CommonInterfaces.Enums;
 using System;
-using Math = NMath.CMath;
-using NMath;
+using Math = System.Math;
+using CenterSpace.NMath.Core;
 using static AC_MiddleTierPublic.MTEnum;
 
 

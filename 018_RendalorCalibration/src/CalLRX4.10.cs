@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using Rendalor.AC_Utilities;
-using Rendalor.NMathUtilities;
+using CenterSpace.NMath.Core;
 using Rendalor;
 using System.Linq;
 using CalMethod = AC_MiddleTierPublic.MTEnum.CalMethod;

@@ -3,7 +3,7 @@ using CenterSpace.NMath.Core;
 using System.IO;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using Rendalor.CenterSpace;
+using CenterSpace.NMath.Core;
 
 
 namespace Rendalor.Calibration

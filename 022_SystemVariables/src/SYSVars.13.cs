@@ -6,7 +6,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Equation;
-using NMath;
+using CenterSpace.NMath.Core;
 using Microsoft.Win32.SafeHandles;
 
 namespace SystemVariables

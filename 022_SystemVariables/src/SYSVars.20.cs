@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-using NMath;
+using CenterSpace.NMath.Core;
 using AC_CommonInterfaces;
 using SCPI;
 using ManagedBitmap;

@@ -1,7 +1,7 @@
 using System;
 using AC_MiddleTierPublic;
 using System.Windows.Forms;
-using NMath;
+using CenterSpace.NMath.Core;
 using System.Drawing;
 
 namespace SystemVariables

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using AC_SerialIO;
 using BrireZo;
 using AC_MiddleTierPublic;
-using NMath;
+using CenterSpace.NMath.Core;
 
 namespace SystemVariables
 {

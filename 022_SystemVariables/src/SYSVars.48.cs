@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using Sbig;
-using NMath;
+using CenterSpace.NMath.Core;
 using BrireZo;
 using AC_MiddleTierPublic;
 using AC_StringFile;

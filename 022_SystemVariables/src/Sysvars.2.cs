@@ -7,7 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using AC_CommonInterfaces;
 
-using NMath;
+using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Enum;
 using AC_MiddleTierPublic.MTEnum;

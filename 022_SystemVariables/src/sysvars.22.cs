@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using NMath;
+using CenterSpace.NMath.Core;
 using MT = AC_MiddleTierPublic.MTEnum;
 using AC = AC_MiddleTierPublic;
 

@@ -5,7 +5,7 @@ using AC_CommonInterfaces;
 using BrireZo;
 using AC_SerialIO;
 using AC_LocalIO;
-using NMath;
+using CenterSpace.NMath.Core;
 
 namespace SystemVariables
 {

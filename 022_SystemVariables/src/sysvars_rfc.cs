@@ -2,7 +2,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using ActionHandler;
 using AC_Common;
 using AMethod;
-using NMath;
+using CenterSpace.NMath.Core;
 using AC_MiddleTierExceptions;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;

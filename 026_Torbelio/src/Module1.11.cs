@@ -1,7 +1,7 @@
 #pragma warning disable IDE1006 // Naming Styles
 
 using ManagedBitmapNS;
-using NMathFunctions;
+using CenterSpace.NMath.Core;
 using sysvars;
 using System;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-using NMath;
+using CenterSpace.NMath.Core;
 using sysvars;
 
 internal unsafe partial class Module1

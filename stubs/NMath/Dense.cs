@@ -175,3 +175,92 @@ namespace CenterSpace.NMath.Kernel
     }
   }
 }
+
+namespace CenterSpace.NMath.Kernel
+{
+  using System.Numerics;
+
+  internal static partial class DenseEig
+  {
+    /// <summary>
+    /// Eigenvalues of a general complex matrix: reduction to upper Hessenberg form by Householder
+    /// reflections, then the shifted QR iteration (Wilkinson shifts, Givens rotations) with
+    /// deflation. The values come in the order they appear on the diagonal of the Schur form.
+    /// </summary>
+    internal static Complex[] EigenValues(Complex[,] a0)
+    {
+      int n = a0.GetLength(0);
+      var a = (Complex[,])a0.Clone();
+      for (int k = 0; k < n - 2; k++)
+      {
+        double norm = 0; for (int i = k + 1; i < n; i++) norm += Sq(a[i, k]);
+        norm = Math.Sqrt(norm);
+        if (norm == 0) continue;
+        Complex alpha = a[k + 1, k];
+        Complex beta = alpha == Complex.Zero ? -norm : -alpha / Complex.Abs(alpha) * norm;
+        var v = new Complex[n];
+        v[k + 1] = alpha - beta;
+        for (int i = k + 2; i < n; i++) v[i] = a[i, k];
+        double vv = 0; for (int i = k + 1; i < n; i++) vv += Sq(v[i]);
+        if (vv == 0) continue;
+        for (int j = 0; j < n; j++)          // H A
+        {
+          Complex s = 0; for (int i = k + 1; i < n; i++) s += Complex.Conjugate(v[i]) * a[i, j];
+          s = 2.0 * s / vv; for (int i = k + 1; i < n; i++) a[i, j] -= s * v[i];
+        }
+        for (int i = 0; i < n; i++)          // (H A) H
+        {
+          Complex s = 0; for (int j = k + 1; j < n; j++) s += a[i, j] * v[j];
+          s = 2.0 * s / vv; for (int j = k + 1; j < n; j++) a[i, j] -= s * Complex.Conjugate(v[j]);
+        }
+      }
+      var ev = new Complex[n];
+      int hi = n - 1, iter = 0;
+      while (hi >= 0)
+      {
+        if (hi == 0) { ev[0] = a[0, 0]; break; }
+        int lo = hi;
+        while (lo > 0 && Complex.Abs(a[lo, lo - 1]) > 1e-15 * (Complex.Abs(a[lo, lo]) + Complex.Abs(a[lo - 1, lo - 1]))) lo--;
+        if (lo == hi) { ev[hi] = a[hi, hi]; hi--; iter = 0; continue; }
+        if (++iter > 1000 * n) throw new CenterSpace.NMath.Core.NMathException("Eigenvalue iteration did not converge.");
+        // Wilkinson shift from the trailing 2x2 block
+        Complex p = a[hi - 1, hi - 1], q = a[hi - 1, hi], r = a[hi, hi - 1], s2 = a[hi, hi];
+        Complex tr = p + s2, det = p * s2 - q * r, disc = Complex.Sqrt(tr * tr / 4 - det);
+        Complex m1 = tr / 2 + disc, m2 = tr / 2 - disc;
+        Complex mu = Complex.Abs(m1 - s2) < Complex.Abs(m2 - s2) ? m1 : m2;
+        if (iter % 11 == 10) mu = s2 + Complex.Abs(a[hi, hi - 1]);   // exceptional shift
+        for (int i = lo; i <= hi; i++) a[i, i] -= mu;
+        var cs = new double[hi - lo]; var sn = new Complex[hi - lo];
+        for (int k = lo; k < hi; k++)        // QR by Givens rotations on the active block
+        {
+          Complex x = a[k, k], y = a[k + 1, k];
+          double rr = Math.Sqrt(Sq(x) + Sq(y));
+          double c = rr == 0 ? 1 : Complex.Abs(x) / rr;
+          Complex sgn = Complex.Abs(x) == 0 ? 1 : x / Complex.Abs(x);
+          Complex s = rr == 0 ? 0 : sgn * Complex.Conjugate(y) / rr;
+          cs[k - lo] = c; sn[k - lo] = s;
+          for (int j = k; j < n; j++)
+          {
+            Complex t1 = a[k, j], t2 = a[k + 1, j];
+            a[k, j] = c * t1 + s * t2;
+            a[k + 1, j] = -Complex.Conjugate(s) * t1 + c * t2;
+          }
+        }
+        for (int k = lo; k < hi; k++)        // R Q
+        {
+          double c = cs[k - lo]; Complex s = sn[k - lo];
+          for (int i = 0; i <= Math.Min(hi, k + 2); i++)
+          {
+            Complex t1 = a[i, k], t2 = a[i, k + 1];
+            a[i, k] = c * t1 + Complex.Conjugate(s) * t2;
+            a[i, k + 1] = -s * t1 + c * t2;
+          }
+        }
+        for (int i = lo; i <= hi; i++) a[i, i] += mu;
+      }
+      return ev;
+    }
+
+    static double Sq(Complex z) { return z.Real * z.Real + z.Imaginary * z.Imaginary; }
+  }
+}

@@ -13,8 +13,8 @@ using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Instrument;
 using AC_MiddleTierPublic.MTData;
 
-using NMath;
-using NMath.Text;
+using CenterSpace.NMath.Core;
+using CenterSpace.NMath.Core;
 using AC_CommonInterfaces;
 
 using DriverWrapper_Vesuvius;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using NMathFunctions;
+using CenterSpace.NMath.Core;
 using Microsoft.VisualBasic;
 using AC_EqCal;
 using AC_EqCalLib;

@@ -1,5 +1,5 @@
 using System;
-using NMathFunctions;
+using CenterSpace.NMath.Core;
 
 using DorvaRioPublic;
 using AC_DatabasePublic;

@@ -8,12 +8,12 @@ using Ivi.VxiPnp.Interop;
 using NotificationList;
 using System.Xml.Serialization;
 using NationalInstruments.ModularInstruments.NIVNA.Calibration;
-using NMathFunctions;
-using NMathFunctions.Xml;
-using NMathStats;
-using NMathStats.Xml;
-using NMathStats.FileIO;
-using NMathStats.Data;
+using CenterSpace.NMath.Core;
+using CenterSpace.NMath.Core;
+using CenterSpace.NMath.Core;
+using CenterSpace.NMath.Core;
+using CenterSpace.NMath.Core;
+using CenterSpace.NMath.Core;
 using AC_MiddleTier;
 
 namespace DorvaRio

@@ -7,7 +7,7 @@ using BrireZo;
 using D3DControls;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
-using NMath;
+using CenterSpace.NMath.Core;
 using data;
 
 namespace BelveBex

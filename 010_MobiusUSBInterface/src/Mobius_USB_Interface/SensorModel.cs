@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Timers;
 using System.Windows.Forms;
-using NMathFunctions;
+using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using System.Management;
 using KittyHawkHWLib;

@@ -17,7 +17,7 @@ namespace AC_MiddleTier.Impl {
     using AC_MiddleTierPublic.Sweep;
     using AC_MiddleTier.Impl.Harmonic;
     using AC_MiddleTier.Impl.IMD;
-    using NMathFunc = NMath.Functions;
+    using NMathFunc = CenterSpace.NMath.Core.NMathFunctions;
     using AC_MiddleTierPublic.VNAException;
     using AC_MiddleTierPublic.ValidationHandlerNS;
     using AC_MiddleTier.Impl.MMWAVE;

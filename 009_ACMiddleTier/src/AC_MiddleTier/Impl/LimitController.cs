@@ -19,9 +19,9 @@ using AC_MiddleTier.Impl.SignalCal;
 
 using AC_ArmsAPI;
 
-using NMathStats;
+using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.Interface;
-using NMath;
+using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.VectorMath;
 using AC_MiddleTierPublic.Analysis;
 using AC_MiddleTierPublic.PostProcessing;

@@ -21,7 +21,7 @@ using AC_MiddleTierPublic.PostProcessing.Ripple;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 
-using NMathStatistics;
+using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTier.Impl

@@ -10,7 +10,7 @@ using VallaLioPublic.PhysInstDataClasses;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.VNAException;
 using VallaLio.Impl.ActionClass;
-using NMath2;
+using CenterSpace.NMath.Core;
 using System.Windows.Forms;
 using Microsoft.Win32;
 

@@ -14,8 +14,8 @@ using CenterSpace.NMath.Core;
 using VallaLio.Impl.HardwareAbstraction;
 using VallaLio.Impl.Services.FileFormat;
 using Mobius_USB_Interface;
-using NMath = CenterSpace.NMath.Core.NMath;
-using NMathStatistics = CenterSpace.NMath.Analysis.NMathStatistics;
+using NMath = CenterSpace.NMath.Core.NMathFunctions;
+using NMathStatistics = CenterSpace.NMath.Core.NMathFunctions;
 using FTD2XX_NET;
 
 namespace VallaLio.Impl

@@ -26,7 +26,7 @@ using VallaLioPublic.IO;
 using AC_Mobius2;
 using AC_SerialIO;
 using BrireZo;
-using NMath;
+using CenterSpace.NMath.Core;
 using VallaLio.Impl.PostProcessing;
 using System.Collections;
 using VallaLioPublic.ExternalSrc;

@@ -12,7 +12,7 @@ using VallaLioPublic.Utilities;
 using VallaLioPublic.VNAException;
 using VallaLio.Impl.ActionClass;
 using AC_Mobius2;
-using NMath2;
+using CenterSpace.NMath.Core;
 
 using BrireZo;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
 using System.Collections;
-using NMath;
+using CenterSpace.NMath.Core;
 using VallaLioPublic;
 using USBSensor;
 using System.Runtime.Serialization.Formatters.Soap;

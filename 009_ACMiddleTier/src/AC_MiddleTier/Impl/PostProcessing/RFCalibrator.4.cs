@@ -9,7 +9,7 @@ using AC_MiddleTierPublic.Types;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using BrireZoWrapper;
-using AC_NMath;
+using CenterSpace.NMath.Core;
 using AC_Equations;
 
 namespace AC_MiddleTier.Impl.PostProcessing

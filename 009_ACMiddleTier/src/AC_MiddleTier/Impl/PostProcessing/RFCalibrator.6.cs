@@ -22,7 +22,7 @@ using AC_IntMTTerminator;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Enums;
 using AC_SysInstrumentCfgMTInterface;
-using NMath.Core;
+using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {
