@@ -1,5 +1,5 @@
 using System;
-using NMathFunctions;
+using CenterSpace.NMath.Core;
 
 using AC_MiddleTierPublic;
 using AC_DatabasePublic;
