@@ -1,7 +1,6 @@
 using System;
 using Array1 = System.Array;
 using CenterSpace.NMath.Core;
-using CenterSpace.NMath.Analysis;
 
 
 namespace AC_MiddleTierPublic

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using AC_DspTypes;
-using AC_DspTypes.Data;
 
     namespace AC_MiddleTierPublic
     {

@@ -1,4 +1,3 @@
-using AC_DspTypes;
 
     namespace AC_MiddleTierPublic
     {

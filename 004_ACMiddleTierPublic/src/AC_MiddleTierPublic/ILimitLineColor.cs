@@ -1,7 +1,6 @@
 namespace AC_MiddleTierPublic
 {
     using System.Drawing;
-    using RecordType = RecordTypes;
 
     public interface ILimitLineColor
     {

@@ -1,5 +1,4 @@
 using MTEnum = AC_MiddleTierPublic.MTEnum;
-using NFDiffCalInterfaceFiles = AC_MiddleTierPublic.NFDiffCalInterfaceFiles;
 
 namespace AC_MiddleTierPublic
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 
 using MTEnum = AC_MiddleTierPublic.MTEnum;
-using NFDiffCalInterfaceFiles = AC_MiddleTierPublic.NFDiffCalInterfaceFiles;
 
 namespace AC_MiddleTierPublic
 {

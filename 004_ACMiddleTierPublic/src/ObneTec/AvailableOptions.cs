@@ -1,4 +1,3 @@
-using AC_MiddleTierPublic.AlcPortCal.FullTwoPort;
  
 namespace AC_MiddleTierPublic
 {

@@ -4,8 +4,6 @@ using System.Collections;
 using System.Threading;
 using System.Drawing;
 using CenterSpace.NMath.Core;
-using AC_DspTypes;
-using AC_DspTypes.DSP;
 
 
 namespace AC_MiddleTierPublic

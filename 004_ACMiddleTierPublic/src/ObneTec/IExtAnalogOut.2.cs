@@ -27,6 +27,8 @@ namespace AC_MiddleTierPublic
         float StartV { get; set; }
         float StopV { get; set; }
         float PulseWidth { get; set; }
+        float MinV { get; }
+        float MaxV { get; }
 
         /// <summary>
         /// Per-port driven voltages and TTL levels used by the analog output.

@@ -1,4 +1,3 @@
-using AC_DspTypes;
 using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTierPublic

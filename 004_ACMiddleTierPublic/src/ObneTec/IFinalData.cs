@@ -1,4 +1,3 @@
-using AC_DspTypes;
 using System.Collections.Generic;
 
 namespace AC_MiddleTierPublic

@@ -8,6 +8,12 @@ namespace AC_MiddleTierPublic
         /// after it.
         /// </summary>
         public enum TestSetBand { InitialBand = 7, WR1pt5 = 0, WR2pt2, WR3 ,WR5, WR6, WR8, WR10, WR10Ext, WR12, WR12Ext, WR15 };
+        /// <summary>
+        /// The VDI test set bands. VDI_BAND1_RADIOWAVE to VDI_WR12 are contiguous: the VDI test set
+        /// collection walks that range.
+        /// </summary>
+        public enum VDITestSetBand { VDI_BAND1_RADIOWAVE, VDI_BAND2, VDI_BAND3, VDI_BAND4, VDI_BAND5, VDI_BAND6, VDI_BAND7, VDI_BAND8, VDI_BAND9, VDI_WR15, VDI_WR12,
+            BAND_WR10_VDI, BAND_WR12_VDI, BAND_WR15_VDI, BAND_WR1_0_VDI, BAND_WR1_5_VDI, BAND_WR2_2_VDI, BAND_WR3_4_VDI, BAND_WR4_3_VDI, BAND_WR5_1_VDI, BAND_WR6_5_VDI, BAND_WR8_VDI, BB, Band220_325GHz, TS_stmw_c1, TS_stmw_c10, TS_stmw_c12, TS_stmw_c15, TS_stmw_c1p5, TS_stmw_c2p2, TS_stmw_c3p4, TS_stmw_c4p3, TS_stmw_c5p1, TS_stmw_c6p5, TS_stmw_c8, VDIA, VDIE1, VDIE2, VDIUWB1, VDIUWB2, VDIUWB3, VDIUWB4, VDIUWB5, VDIUWB6, VDIUWB7, VDIUWB8, VDITestSetBandUndefine };
         public const float RFDefaultPower = 13f;
         public const float LODefaultPower = 17f;
         /// <summary>

@@ -1,4 +1,3 @@
-using AC_MiddleTierPublic.Power;
 using AC_MiddleTierPublic.Sweep;
 
 namespace AC_MiddleTierPublic.Sweep

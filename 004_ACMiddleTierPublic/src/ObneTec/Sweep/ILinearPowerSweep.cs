@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AC_MiddleTierPublic.Power;
 
 namespace AC_MiddleTierPublic.Sweep
 {

@@ -1,4 +1,3 @@
-using AC_MiddleTierPublic.Power;
 
 namespace AC_MiddleTierPublic.Sweep
 {

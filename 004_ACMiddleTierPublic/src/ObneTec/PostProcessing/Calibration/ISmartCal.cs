@@ -1,4 +1,3 @@
-using AC_MiddleTierPublic.Setups;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {

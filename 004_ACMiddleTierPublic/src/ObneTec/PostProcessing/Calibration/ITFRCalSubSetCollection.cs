@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AC_MiddleTierPublic.Setups;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {

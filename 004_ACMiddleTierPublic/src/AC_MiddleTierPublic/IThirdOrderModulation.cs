@@ -1,0 +1,9 @@
+namespace AC_MiddleTierPublic
+{
+    /// <summary>
+    /// The channel's intermodulation distortion (IMD) application.
+    /// </summary>
+    public interface IThirdOrderModulation
+    {
+    }
+}
