@@ -10,7 +10,7 @@ using AC_MiddleTierPublic.PhysInstDataClasses;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using VallaLio.Impl.ActionClass;
-using NMath2;
+using CenterSpace.NMath.Core;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
