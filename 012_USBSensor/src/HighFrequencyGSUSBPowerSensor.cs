@@ -5,6 +5,7 @@ using System.Threading;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
+using VNAException = AC_MiddleTierPublic.VNAException;
 using CydaVex;
 
 

@@ -11,7 +11,6 @@ using RalleRa;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using CenterSpace.NMath.Core;
-using AC_CommonInterfaces;
 
 namespace PAL
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using AC_MiddleTierPublic.Utilities;
-using AC_CommonInterfaces;
 using InnovationDriverWrapper;
 using AC_MiddleTierPublic;
 

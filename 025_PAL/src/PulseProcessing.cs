@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading;
-using AC_DspTypes.BinaryLog;
 using BrireZo;
 using AC_MiddleTierPublic;
 using CenterSpace.NMath.Analysis;
