@@ -4,10 +4,10 @@ using System.Management;
 using System.Threading;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Valid.Map;
-using AC_MiddleTierPublic.MTGlobal;
-using AC_MiddleTierPublic.Globals;
+using static AC_MiddleTierPublic.MTEnum;
+using VNAException = AC_MiddleTierPublic.VNAException;
+using CydaVex;
+using HighFrequencyBBUSBSensor;
 
 namespace USBSensor
 {

@@ -4,11 +4,9 @@ using System.Collections;
 using System.Threading;
 using System.Drawing;
 using CenterSpace.NMath.Core;
-using AC_DspTypes;
-using AC_DspTypes.DSP;
 
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	// component interfaces
 	// this interface is used for power cal data collection

@@ -1,7 +1,7 @@
 using System;
 
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 
     /// <summary>
@@ -27,6 +27,8 @@ namespace ObneTec
         float StartV { get; set; }
         float StopV { get; set; }
         float PulseWidth { get; set; }
+        float MinV { get; }
+        float MaxV { get; }
 
         /// <summary>
         /// Per-port driven voltages and TTL levels used by the analog output.

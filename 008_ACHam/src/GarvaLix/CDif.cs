@@ -8,11 +8,9 @@ using System.IO;
 using AC_CommonInterfaces;
 using BrireZo;
 using RalleRa;
-using data.realtimedata;
-using VesuviusCalibration;
 using Mobius_USB_Interface;
 
-namespace GarvaLix
+namespace AC_Ham
 {
 	#region Packet Controller
 	class PacketInfo

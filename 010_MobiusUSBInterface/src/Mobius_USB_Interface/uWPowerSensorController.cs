@@ -8,8 +8,7 @@ namespace Mobius_USB_Interface
     using System.Management;
     using System.Runtime.CompilerServices;
     using AC_MiddleTierPublic;
-    using HighFrequencyBBSensor;       //DotNet wrapper for High frequency BB sensor
-    using SensorDelegateDeclarations_NS;
+    using HighFrequencyBBUSBSensor;
 
     #endregion
 

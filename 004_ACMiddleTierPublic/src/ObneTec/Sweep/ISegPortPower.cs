@@ -1,6 +1,5 @@
-using ObneTec.Power;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Per-port power for one segment; EffectivePower follows from source power and attenuation.

@@ -1,7 +1,7 @@
 using System;
-using ObneTec.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /*---------------------------------------------------------------------
      Interface Name      : ICwMode
@@ -46,7 +46,7 @@ namespace ObneTec.Sweep
     Constructor         : None
     Modification History: 
     -----------------------------------------------------------------------*/
-    public interface ILinearFrequencySweep : ObneTec.Sweep.IFrequencySweep
+    public interface ILinearFrequencySweep : AC_MiddleTierPublic.Sweep.IFrequencySweep
     {
         /// <summary>
         /// Measuring means changes wait for the current measurement. Halted may take time to
@@ -96,27 +96,5 @@ namespace ObneTec.Sweep
         /// </summary>
         int DataPointEntry { get; set;}                 //Get/Set  
         string SweepTypeFormat { get;}
-    }
-
-    /*---------------------------------------------------------------------
-    Interface Name      : ILogFrequencySweep
-    Description         : <summary>This interface is part of the support for Sweep Control in the Instruments.
-                            It provides interface ILogFrequencySweep that configures an
-                            instrument to perform a Logarithmically distributed frequency sweep.   For example, use this
-                            interface to set instrument to Logarithmic Frequency Mode, to program Logarithmic Frequency sweep
-                            parameter, to get maximum sweep parameters.  
-                        </summary>
-    Member Functions    : None
-    Public Members      : 1) StartFrequency :double - Sets/Gets the start frequency.
-                        :                          the individual points of the sweep.
-                        : 2) StopFrequency :double - Sets/Gets the stop frequency.
-    Events              : None
-    Constructor         : None
-    Modification History: 
-    -----------------------------------------------------------------------*/
-    public interface ILogFrequencySweep
-    {
-        double StartFrequency { get; set;}              //Get/Set
-        double StopFrequency { get; set;}               //Get/Set           
     }
 }

@@ -3,9 +3,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System.ComponentModel;
     using SolriFen.TablesDialogsComponents;
     using SolriFen.Events;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using System.Windows.Forms;
-    using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+    using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
     using CalMethod = AC_MiddleTierPublic.MTEnum.CalMethod;
     using CalType = AC_MiddleTierPublic.MTEnum.CalType;

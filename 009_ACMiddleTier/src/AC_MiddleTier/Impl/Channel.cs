@@ -12,12 +12,12 @@ namespace AC_MiddleTier.Impl {
     using AC_MiddleTier.Impl.ActionClass;
     using AC_MiddleTier.Impl.Transmission_Reflection;
     using AC_MiddleTier.Impl.Validation;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTier.Impl.Sweep;
     using AC_MiddleTierPublic.Sweep;
     using AC_MiddleTier.Impl.Harmonic;
     using AC_MiddleTier.Impl.IMD;
-    using NMathFunc = NMath.Functions;
+    using NMathFunc = CenterSpace.NMath.Core.NMathFunctions;
     using AC_MiddleTierPublic.VNAException;
     using AC_MiddleTierPublic.ValidationHandlerNS;
     using AC_MiddleTier.Impl.MMWAVE;
