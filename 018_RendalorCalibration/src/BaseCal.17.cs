@@ -4,7 +4,7 @@ using AC_CommonInterfaces;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace Rendalor.Calibration
 {

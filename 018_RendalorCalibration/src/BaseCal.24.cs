@@ -1,5 +1,5 @@
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using CenterSpace.NMath.Core;
 using MeasCal;

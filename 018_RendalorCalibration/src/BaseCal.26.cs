@@ -4,7 +4,7 @@ using CenterSpace.NMath.Core;
 using System.Collections.Generic;
 using System.Collections;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 

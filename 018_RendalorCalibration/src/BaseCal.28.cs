@@ -1,6 +1,6 @@
 using series = System.Collections.Specialized;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Xml.Serialization;
 
 using CenterSpace.NMath.Core;

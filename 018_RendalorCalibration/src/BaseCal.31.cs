@@ -6,7 +6,7 @@ using CenterSpace.NMath.Analysis;
 using CenterSpace.NMath.Matrix;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.MTConst;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

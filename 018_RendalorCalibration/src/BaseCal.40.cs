@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using CMPipe = AC_MiddleTierPublic.MTCommandPipe;
 using CalStandardModel = AC_MiddleTierPublic.PostProcessing.Calibration.CalStandadModel<double>;
 using AC_PostProcessing;

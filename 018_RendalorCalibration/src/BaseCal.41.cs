@@ -10,7 +10,7 @@ using Rendalor.Library.ConnectionTypes;
 using Rendalor.Library.Member;
 using Rendalor.Library.Util;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using FreqList = System.Collections.Generic.List<double>;
 using ComplexList = System.Collections.Generic.List<CenterSpace.NMath.Core.FloatComplex>;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

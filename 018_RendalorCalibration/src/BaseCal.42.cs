@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;

@@ -4,7 +4,7 @@ using AC_MiddleTierPublic;
 using AC_CommonInterfaces;
 using AC_AcquisitionInterfaces;
 using AC_AcquisitionCommon;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 using AC_CalibrationList;

@@ -3,7 +3,7 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Instr;
 using AC_MiddleTierPublic.Utilities;
 using System.Collections;

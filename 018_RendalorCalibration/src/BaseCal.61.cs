@@ -9,7 +9,7 @@ using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.BaseClasses;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.MiddleTierDataClass;
 using AC_MiddleTierPublic.CalLib;
 using CenterSpace.NMath.Matrix;

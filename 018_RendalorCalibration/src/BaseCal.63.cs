@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using CenterSpace.NMath.Core;
 
 namespace Rendalor.Calibration

@@ -5,7 +5,7 @@ using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.Common;
 using AC_MiddleTierPublic.Enums;
 using AC_MiddleTierPublic.Data.GPDataObjects;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Interfaces.Data;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AC_MiddleTierPublic.ATE_Interfaces.InternalMT;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Trace;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.SParam;

@@ -9,7 +9,6 @@ using static AC_MiddleTierPublic.MTEnum;
 
 namespace Rendalor.Calibration
 {
-    [Serializable()]
     public partial class BaseCal
     {
         #region PrivateTCalAlgorithmHelpers

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

@@ -19,53 +19,7 @@ namespace Rendalor.Calibration {
   /// Standard indices and band key prefixes are static, so every CalLRX4 instance shares them and a
   /// second calibration overwrites the values left by the first.
   /// </summary>
-  [Serializable()]
-  internal class CalLRX4 : BaseCal {
-
-    #region Private Members.
-
-    /// <summary>
-    /// Positions of the fixed thru, reflect and A/B standards in sData. R2444 must stay the last of
-    /// them, because the per-port, line and match indexing in initCommon2 starts at R2444 + 1.
-    /// </summary>
-    static private int T11, T12, T21, T22, A1B1, A2B2, T1311, T13, T31, T1333;   // standards indices
-    static private int T13A1B1, T13A3B3, T1411, T14, T41, T1444, T14A1B1, T14A4B4, T2322, T23, T32;
-    static private int T2333, T23A2B2, T23A3B3, T2422, T24, T42, T2444, T24A2B2, T24A4B4, T3433;
-    static private int T34, T43, T3444, R1311, R13, R31, R1333, R1411, R14, R41, R1444, R2322;
-    static private int R23, R32, R2333, R2422, R24, R42, R2444;
-
-    /// <summary>
-    /// Number of unordered port pairs, N(N-1)/2. For example, 4 ports give 3 + 2 + 1 = 6 paths. It
-    /// is recomputed each time setupStandardsModels runs.
-    /// </summary>
-    static private int numPaths;
-    /// <summary>
-    /// Reset to false at the start of every multiband calibration.
-    /// </summary>
-    static private bool foundFirstLRXBand = false;
-
-    static private String strBandXLine;
-    static private String strBandXReciprocal;
-    static private String strBandYLine;
-    static private String strBandMatch;
-
-    /// <summary>
-    /// Taken from the TRX reflect parameters for BasicAdVector and from the LRX reflect parameters
-    /// otherwise. It is set anew on every PerformCal.
-    /// </summary>
-    static private bool LRXEnforcedPassivity;
-
-    #endregion
-
-    #region ErrorModel
-
-    static private MTEnum.CalNum myCalNum;
-
-    public override MTEnum.CalType ErrorModel {
-      get;
-      set;
-    }
-    #endregion
+  internal partial class CalLRX4 : BaseCal {
 
     #region Standards Indexing for LRX4 Cals.
 

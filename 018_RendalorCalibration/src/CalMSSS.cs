@@ -6,7 +6,7 @@ using CenterSpace.NMath.Matrix;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.BackendModel;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using Rendalor.Data;
 using Rendalor.AppSupport;

@@ -7,7 +7,7 @@ using AC_CommonTypePublic;
 using System.IO;
 using AC_MiddleTierPublic;
 using AC_DriverPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 namespace Rendalor.Calibration

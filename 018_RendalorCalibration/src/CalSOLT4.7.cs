@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.UtilityCls;
 using AC_MiddleTierPublic.Model;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using CenterSpace.NMath.Core;
 

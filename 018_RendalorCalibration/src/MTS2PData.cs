@@ -6,7 +6,7 @@ using System.IO;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.MidTierInterfaces.SensorControl.ConnectorBoards;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.MidTierInterfaces.VNAControl;

@@ -5,7 +5,7 @@ using System.Globalization;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.MeasurementPoints.MultipleReflects;
 using AC_MiddleTierPublic.PostProcessing.Calibration.PowerSensorCalibration;

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace Acme.Calibration
