@@ -1,13 +1,5 @@
 using System.Linq;
-using Rendalor.AutoCal.MiddleTier;
-using Rendalor.Span.Calibration.MTLib;
 using AC_MiddleTierPublic;
-using AC_ProgressDialog;
-using AC_CVTAlgo;
-using AC_AuxDataDefs;
-using AC_AuxDataHelper;
-using NMath;
-using NMath.API;
 using System.Dynamic;
 using System.Security.Cryptography;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AC_CommonInterfaces;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 
 using CenterSpace.NMath.Core;
 
-using Rendalor.Utility;
 
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 
 namespace Rendalor.Calibration

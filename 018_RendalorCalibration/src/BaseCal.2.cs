@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Rendalor.AcDataPackage;
 using AC_MiddleTierPublic;
-using Rendalor.RfVnaSystem;
-using Rendalor.Math;
 
 
 // Internal postfix standard

@@ -2,8 +2,6 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using CenterSpace.NMath.Core;
-using MeasCal;
-using MeasCal.Model;
 using System;
 using System.Collections.Generic;
 

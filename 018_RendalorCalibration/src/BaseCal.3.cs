@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using Rendalor;
-using Rendalor.AcDataManagement;
-using Rendalor.AmpCal;
 using AC_MiddleTierPublic;
 
 namespace Rendalor.Calibration

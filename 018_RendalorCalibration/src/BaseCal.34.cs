@@ -3,16 +3,9 @@ namespace Rendalor.Calibration
 #region using Directives
 
 using System;
-using NMath = NewMath;
 using System.Collections.Generic;
-using AC_CommonPublic;
-using AC_CommonPublic.Structures;
-using AC_CommonPublic.Access;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Access;
-using AC_MiddleTierPublic.Access.DutSetup;
 using DutSetup = AC_MiddleTierPublic.MTEnum.DutSetup;
-using CalPair = AC_CommonPublic.KeyValueA<AC_MiddleTierPublic.MTEnum.CalType,Rendalor.Calibration.CalBase>;
 
 #endregion
 	

@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using CenterSpace.NMath.Core;
-using AC_CommonPublic;
-using Rendalor.GenericDriver.MiddleTier;
-using Rendalor.Signals;
 using AC_MiddleTierPublic;
 
 namespace Rendalor.Calibration

@@ -3,9 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using CMPipe = AC_MiddleTierPublic.MTCommandPipe;
 using CalStandardModel = AC_MiddleTierPublic.PostProcessing.Calibration.CalStandadModel<double>;
-using AC_PostProcessing;
 using CenterSpace.NMath.Core;
 
 namespace Rendalor.Calibration

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using CenterSpace.NMath.Core;
-using AC.Server;
-using AC.Server.Tools;
-using AC.Server.Instruments;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic;
 using System.Xml.Serialization;

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Matrix;
 using AC_MiddleTierPublic;
-using Common.SystemClasses.ObjectAttribute;
 
-using Common.SystemInterfaces;
 using Rendalor.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using CenterSpace.NMath.Core;
-using CalManager; //Provides error handling from calibrations
 using AC_MiddleTierPublic;
 
 #region Namespace

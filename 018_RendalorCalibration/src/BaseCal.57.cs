@@ -1,13 +1,8 @@
 using System.Collections.Generic;
-using AC_CommonPublic;
 using AC_MiddleTierPublic;
-using AC_CommonInterfaces;
-using AC_AcquisitionInterfaces;
-using AC_AcquisitionCommon;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
-using AC_CalibrationList;
 
 namespace Rendalor.Calibration
 {

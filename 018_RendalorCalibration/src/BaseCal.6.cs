@@ -4,7 +4,6 @@ using System.Linq;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using System.Security.Cryptography;
-using AC_CommonInterfaces;
 
 namespace Rendalor.Calibration
 {

@@ -4,44 +4,22 @@ using System.Linq;
 using System.Windows;
 
 using CenterSpace.NMath.Core;
-using AC_CommonInterfaces.IMTDM;
-using AC_CommonInterfaces.DB_Interface;
-using AC_CommonInterfaces.FileManagement;
-using AC_CommonInterfaces.Logger;
-using AC_CommonInterfaces.Measurement;
-using AC_CommonInterfaces.Device;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTier.PostProcessing.Calibration.uCal;
  
-using AC_CommonInterfaces.InstrumentationSupport;
-using OS2024C_Driver.Device;
-using ANPCM4Driver;
-
-using AC_MiddleTierPublic.UCalSupport;
-using AC_CommonInterfaces.PhaseLocalizedCalCommon;
 
 
-using AC_CommonInterfaces;
-using AC_CommonInterfaces.Conditions;
-using AC_ConfigurationController;
-using AC_FileManager;
-using AC_DatabaseSystem;
-using AC_Logger;
+
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.InterfaceManager;
-using AC_PluginController;
 using System.IO;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
-using PLSnPconverter;
 
 using System.Collections;
 using System.Runtime.CompilerServices;
 using System.Drawing.Drawing2D;
 
-using Rendalor.Calibration.Common;
 
 namespace Rendalor.Calibration
 {

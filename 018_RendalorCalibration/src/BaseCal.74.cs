@@ -6,7 +6,6 @@ using System.IO;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_CalFactorHandler;
 using CenterSpace.NMath.Core;
 
 namespace Rendalor.Calibration

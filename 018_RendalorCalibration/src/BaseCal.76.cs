@@ -6,7 +6,6 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Analysis;
 
-using AC_CommonInterfaces;
 
 namespace Rendalor.Calibration
 {

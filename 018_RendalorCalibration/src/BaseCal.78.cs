@@ -1,5 +1,4 @@
 using CenterSpace.NMath.Core;
-using AC_CommonInterfaces.DspTestData;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.Security.Cryptography;
 

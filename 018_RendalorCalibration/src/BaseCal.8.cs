@@ -1,7 +1,6 @@
 using System;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
-using CalibrationData;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 namespace Rendalor.Calibration
 {

@@ -1,18 +1,12 @@
 using System;
-using Rendalor.Instrument;
-using Rendalor.Instrument.VectorNetworkAnalyzer;
-using Rendalor.Instrument.VectorNetworkAnalyzer.DriverDefinitions;
-using Rendalor.Instrument.SParam;
 using CenterSpace.NMath.Core;
 using System.Collections.Generic;
 using System.Linq;
 using CenterSpace.NMath.Matrix;
 using AC_MiddleTierPublic;
-using AC_SelfConfig.Calibrations;
 using System.Text;
 using System.Resources;
 using System.Numerics;
-using ExceptionLibrary;
 using System.Runtime.Serialization.Formatters.Binary;
 using AC_MiddleTierPublic;
 

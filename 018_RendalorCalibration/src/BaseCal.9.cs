@@ -1,9 +1,6 @@
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_CommonInterfaces.Enums;
 using System;
-using Math = NMath.CMath;
-using NMath;
 using static AC_MiddleTierPublic.MTEnum;
 
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
-using Rendalor.AC_Utilities;
-using Rendalor.NMathUtilities;
 using Rendalor;
 using System.Linq;
 using CalMethod = AC_MiddleTierPublic.MTEnum.CalMethod;

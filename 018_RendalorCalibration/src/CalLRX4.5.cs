@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Common;
 using AC_MiddleTierPublic;
 using System.Linq;
 using CenterSpace.NMath.Core;

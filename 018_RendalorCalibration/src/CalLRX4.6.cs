@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AC_HWCalInterface;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
-using AC_Adv_RF_Cal.MTWrapper;
 
 namespace Rendalor.Calibration
 {

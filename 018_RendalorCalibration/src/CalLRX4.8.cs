@@ -1,7 +1,5 @@
 using System;
-using AC_CommonPublic;
 using AC_MiddleTierPublic;
-using AC_CommonExceptions;
 
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Analysis;

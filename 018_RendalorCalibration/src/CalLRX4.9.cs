@@ -6,16 +6,9 @@ using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Matrix;
 using CenterSpace.NMath.Analysis;
 using System.Net.Sockets;
-using Rendalor.VNA.DataDomain2Port;
 
-using Rendalor.AutoCal.MiddleTier.CalSupport;
-using Rendalor.AutoCal.MiddleTier;
 using System.Xml.Serialization;
 using AC_MiddleTierPublic;
-using AC_CommonInterfaces.MultiSite;
-using Rendalor.AutoCal.MiddleTier.Analyzer;
-using Rendalor.AutoCal.MiddleTier.PostProcessing2;
-using Rendalor.AutoCal.MiddleTier.PortMapping;
 
 namespace Rendalor.Calibration
 {

@@ -5,12 +5,8 @@ using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Matrix;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.BackendModel;
 using static AC_MiddleTierPublic.MTEnum;
 
-using Rendalor.Data;
-using Rendalor.AppSupport;
-using Rendalor.AppSupport.CalibratorClasses.DeviceParser;
 
 namespace Rendalor.Calibration
 {

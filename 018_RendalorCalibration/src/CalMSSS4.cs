@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Matrix;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_CommonTypePublic;
 using System.IO;
 using AC_MiddleTierPublic;
-using AC_DriverPublic;
 using static AC_MiddleTierPublic.MTEnum;
 
 

@@ -1,6 +1,5 @@
 using System;
 
-using Rendalor.Common.Save;
 
 using TraceName = System.String;
 using TraceNumber = System.Int32;

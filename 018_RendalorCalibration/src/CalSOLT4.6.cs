@@ -5,10 +5,8 @@ using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Matrix;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic;
-using Rendalor.MTCommon;
 using System.Linq.Expressions;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.PostProcessing.ResponseRecord;
 namespace Rendalor.Calibration
 {
     internal partial class CalSOLT4 : BaseCal

@@ -6,10 +6,7 @@ using System.IO;
 using System.Collections;
 using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.MidTierInterfaces.SensorControl.ConnectorBoards;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MidTierInterfaces.VNAControl;
-using AC_MiddleTierPublic.MTEnum.MTCalEnumerations;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 

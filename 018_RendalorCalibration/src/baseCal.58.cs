@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Matrix;
-using Rendalor.AMTAutoCal.Interfaces;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 

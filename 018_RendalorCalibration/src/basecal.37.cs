@@ -3,7 +3,6 @@ using CenterSpace.NMath.Core;
 using System.IO;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using Rendalor.CenterSpace;
 
 
 namespace Rendalor.Calibration
