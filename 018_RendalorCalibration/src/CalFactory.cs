@@ -11,7 +11,7 @@ namespace Rendalor.Calibration
     /// This is a Factory will produce approprite cals based on the enum passed into it.
     /// </summary>
     [Serializable]
-    public class CalFactory
+    public partial class CalFactory
     {
         // Member level variables.
         /// <summary>

@@ -7,7 +7,7 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
-namespace Acme.Calibration
+namespace Rendalor.Calibration
 {
     public class MTS8PData : MTSXPData, IS8PData, IS4PData, IS3PData, IS2PData, IMTSXPData
     {
