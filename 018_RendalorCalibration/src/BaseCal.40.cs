@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using CalStandardModel = AC_MiddleTierPublic.PostProcessing.Calibration.CalStandadModel<double>;
 using CenterSpace.NMath.Core;
 
 namespace Rendalor.Calibration

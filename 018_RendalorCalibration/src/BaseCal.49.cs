@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
+using PostProcessing = AC_MiddleTierPublic.PostProcessing;
 
 #region Namespace
 

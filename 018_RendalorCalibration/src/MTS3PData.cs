@@ -4,6 +4,7 @@ using System.IO;
 using CenterSpace.NMath.Core;
 
 using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 
 namespace Rendalor.Calibration
