@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AC_MiddleTier;
 using CenterSpace.NMath.Core;
 
 namespace Rendalor.Calibration

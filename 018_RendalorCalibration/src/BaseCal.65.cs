@@ -10,7 +10,6 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 
 
-using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using System.IO;
 using System.Xml.Serialization;
