@@ -10,6 +10,15 @@ namespace Rendalor.Calibration
     /// </summary>
     public partial class BaseCal
     {
+        private MTEnum.ValleNor m_ValleNor = MTEnum.ValleNor.MM5_C3770;
+
+        /// <summary>
+        /// use for NIVNA calibrations to know what model to use.
+        /// </summary>
+        /// 
+        public AC_MiddleTierPublic.MTEnum.ValleNor ValleNor
+        { get { return m_ValleNor; } set { m_ValleNor = value; } }
+
 		/// <summary>
 		/// Loads the raw (R) and corrected (C) four-port buffers, works out the start index and
 		/// point count for the active sweep mode, then applies the base and additional factory

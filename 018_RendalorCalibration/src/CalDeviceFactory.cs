@@ -20,6 +20,7 @@ namespace Rendalor.Calibration
             switch(myCalStandard)
             {
                 case CalStandard.Load:
+                case CalStandard.Load_Fixed:
                     newCalDevice = new LoadModel(nPoints);
                     return newCalDevice;
                 case CalStandard.Open:

@@ -11,6 +11,7 @@ namespace Rendalor.Calibration
     public enum CalStandard
     {
         Load,
+        Load_Fixed,
         Open,
         Short,
         Thru,
