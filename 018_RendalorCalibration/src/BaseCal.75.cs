@@ -1070,7 +1070,7 @@ namespace Rendalor.Calibration
                 List<NMath.Core.DoubleComplex> s_4_fixture = new List<NMath.Core.DoubleComplex>(numPoints);
 
                 double magnitude_squared;
-                NMath.Core.DoubleComplex parameter;
+                NMath.Core.DoubleComplex parameterD;
                 NMath.Core.DoubleComplex ansParameter;
 
                 // With zero match terms set, every reflection term S11 through S88 is written as
@@ -1300,13 +1300,13 @@ namespace Rendalor.Calibration
                 for (int i = 0; i < numPoints; i++)
                 {
                     magnitude_squared = NMath.Core.NMathFunctions.Pow(NMath.Core.NMathFunctions.Abs(complexGammaX[i]), 2);
-                    parameter = s_3_convolved_next[i] / magnitude_squared;
+                    parameterD = s_3_convolved_next[i] / magnitude_squared;
                     ansParameter = s_4_convolved_next[i] / magnitude_squared;
-                    s42.Add(parameter);
+                    s42.Add(parameterD);
                     s24.Add(ansParameter);
-                    myS8P_out.S42[i] = new NMath.Core.FloatComplex((float)parameter.Real, (float)parameter.Imag);
+                    myS8P_out.S42[i] = new NMath.Core.FloatComplex((float)parameterD.Real, (float)parameterD.Imag);
                     myS8P_out.S24[i] = new NMath.Core.FloatComplex((float)ansParameter.Real, (float)ansParameter.Imag);
-                    parameter = s_5_convolved_next[i] / magnitude_squared;
+                    parameterD = s_5_convolved_next[i] / magnitude_squared;
                     ansParameter = s_6_convolved_next[i] / magnitude_squared;
                     NMath.Core.DoubleComplex temp_parameter;
                     NMath.Core.DoubleComplex temp_ansParameter;
@@ -1315,7 +1315,7 @@ namespace Rendalor.Calibration
 
                     // The S31 and S13 measured paths become S62 and S26, and the S32 and S23
                     // measured paths become S64 and S46.
-                    myS8P_out.S62[i] = new NMath.Core.FloatComplex((float)parameter.Real, (float)parameter.Imag);
+                    myS8P_out.S62[i] = new NMath.Core.FloatComplex((float)parameterD.Real, (float)parameterD.Imag);
                     myS8P_out.S26[i] = new NMath.Core.FloatComplex((float)ansParameter.Real, (float)ansParameter.Imag);
                     myS8P_out.S64[i] = new NMath.Core.FloatComplex((float)temp_parameter.Real, (float)temp_parameter.Imag);
                     myS8P_out.S46[i] = new NMath.Core.FloatComplex((float)temp_ansParameter.Real, (float)temp_ansParameter.Imag);
@@ -1390,18 +1390,18 @@ namespace Rendalor.Calibration
                 for (int i = 0; i < numPoints; i++)
                 {
                     magnitude_squared = NMath.Core.NMathFunctions.Pow(NMath.Core.NMathFunctions.Abs(complexGammaX[i]), 2);
-                    parameter = s_3_convolved_next_y[i] / magnitude_squared;
+                    parameterD = s_3_convolved_next_y[i] / magnitude_squared;
                     ansParameter = s_4_convolved_next_y[i] / magnitude_squared;
                     NMath.Core.DoubleComplex temp_parameter = s_7_convolved_next_y[i] / magnitude_squared;
                     NMath.Core.DoubleComplex temp_ansParameter = s_8_convolved_next_y[i] / magnitude_squared;
                     // The S43 and S34 measured paths become S86 and S68, S41 and S14 become S82
                     // and S28, and S42 and S24 become S84 and S48.
-                    myS8P_out.S86[i] = new NMath.Core.FloatComplex((float)parameter.Real, (float)parameter.Imag);
+                    myS8P_out.S86[i] = new NMath.Core.FloatComplex((float)parameterD.Real, (float)parameterD.Imag);
                     myS8P_out.S68[i] = new NMath.Core.FloatComplex((float)ansParameter.Real, (float)ansParameter.Imag);
 
-                    parameter = s_5_convolved_next_y[i] / magnitude_squared;
+                    parameterD = s_5_convolved_next_y[i] / magnitude_squared;
                     ansParameter = s_6_convolved_next_y[i] / magnitude_squared;
-                    myS8P_out.S82[i] = new NMath.Core.FloatComplex((float)parameter.Real, (float)parameter.Imag);
+                    myS8P_out.S82[i] = new NMath.Core.FloatComplex((float)parameterD.Real, (float)parameterD.Imag);
                     myS8P_out.S28[i] = new NMath.Core.FloatComplex((float)ansParameter.Real, (float)ansParameter.Imag);
                     myS8P_out.S84[i] = new NMath.Core.FloatComplex((float)temp_parameter.Real, (float)temp_parameter.Imag);
                     myS8P_out.S48[i] = new NMath.Core.FloatComplex((float)temp_ansParameter.Real, (float)temp_ansParameter.Imag);

@@ -502,7 +502,7 @@ namespace Rendalor.Calibration
             bool notDoneThruLM = false;
             // θ = TwoPidC·length·f per point. The vectors below are e^{jθ}, e^{j2θ} and e^{-j2θ},
             // which remove the thru delay from one-way and round-trip paths.
-            doubleVector3 = this.TwoPidC * this.myThruLength[thisPort] * this.FreqAdj;
+            doubleVector3 = TwoPidC * this.myThruLength[thisPort] * this.FreqAdj;
             DoubleComplexVector doubleComplexVector4 = new DoubleComplexVector(doubleVector, doubleVector3);
             DoubleComplexVector doubleComplexVector5 = 
                 NMathFunctions.Exp(doubleComplexVector4);

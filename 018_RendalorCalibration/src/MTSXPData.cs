@@ -225,7 +225,7 @@ namespace Rendalor.Calibration
       return endpoints;
     }
 
-    public string CrunchLine(string inputline)
+    public static string CrunchLine(string inputline)
     {
       inputline = inputline.Replace('\t', ' ');
       // Carriage returns are turned into spaces too, so CRLF remnants do not stick to the last
