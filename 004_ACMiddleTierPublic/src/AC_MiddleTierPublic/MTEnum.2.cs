@@ -69,6 +69,7 @@ namespace AC_MiddleTierPublic
             OFF,
             External_Falling,
             External_Rising,
+            None,
             AnalogMarkerOut,
             HPIB,
         }
@@ -716,6 +717,7 @@ namespace AC_MiddleTierPublic
             GatedPCIStream,
             IFFrequency,
             IFFrequencyRatio,
+            None,
             PointInPulse,
             SweptCW,
             Waveform,
@@ -755,6 +757,7 @@ namespace AC_MiddleTierPublic
 
         public enum DualDrivePorts
         {
+            None,
             Off,
             P1P2,
             P1P3,
@@ -885,6 +888,7 @@ namespace AC_MiddleTierPublic
             C6LM_C44LM,
             C6LO_C44LO,
             CN6_OR_CN4_MODULE,
+            None,
             Condor_CEBand_BB_Insert_Loss_Comp,
             MMWAVE1_BBAND,
             MODULAR,
@@ -903,7 +907,6 @@ namespace AC_MiddleTierPublic
             MODBB4,
             ModularBBExt220Atten,
             ModularBBExt220AttenBanded,
-            NONE,
             NotExternalModuleCtrlled,
             OFF,
             QPhantomVH,
@@ -973,6 +976,7 @@ namespace AC_MiddleTierPublic
             VDIZVAWR853xy,
             Vdi_Ni_mmW_rxrm,
             NoExtModule = NO_EXT_MODULE,
+            NONE = None,
             Off = OFF,
             Broadband = BROADBAND,
             ModularBB = MODULAR_BB,
@@ -985,6 +989,7 @@ namespace AC_MiddleTierPublic
 
         public enum EyeDiagramSetupErrorEnum
         {
+            None,
             NoError,
             CalculationError,
             ContinueWithWarning,
@@ -1186,6 +1191,7 @@ namespace AC_MiddleTierPublic
             Cleared,
             HoldAllAndRead,
             UnHoldStart,
+            None,
         }
 
         public enum IFDigitizerAnlogMonitorMode
@@ -1195,14 +1201,15 @@ namespace AC_MiddleTierPublic
         public enum IFDigitizerDataExportType
         {
             IFDigitizer_SaveDataOff,
+            None,
             IFDigitizer_SaveDataBinary,
             IFDigitizer_SaveDataHDF5,
             Binary,
             HDF5,
             MatLabBinary,
-            NONE,
             Noff,
             RawDataIn_C_And_VNA_FormattDataInMatlabFile,
+            NONE = None,
         }
 
         public enum IMDDisplayWarningMessageType
@@ -1544,6 +1551,7 @@ namespace AC_MiddleTierPublic
             embL,
             CM_IF_Bandwidth,
             ComR,
+            None,
             PowerSplitter,
             embLCondor,
             intH,
@@ -1668,6 +1676,7 @@ namespace AC_MiddleTierPublic
             NaReqdSettingState,
             SrcOn,
             Independent,
+            None = NONE,
             On = ON,
         }
 
@@ -1886,6 +1895,7 @@ namespace AC_MiddleTierPublic
             MemoryTrace7,
             MemoryTrace8,
             MemoryTrace9,
+            None,
             kMem10,
             kMem11,
             kMem12,
@@ -2042,6 +2052,7 @@ namespace AC_MiddleTierPublic
             LO_Minus_IF,
             RFMINUSLOILOWSIDE,
             RF_Minus_LO,
+            None,
             UP,
             Upconvert,
         }
@@ -2227,6 +2238,7 @@ namespace AC_MiddleTierPublic
             MixerAuto,
             AutoTrack,
             Mixer_Fixed,
+            None,
             MixerSweep,
             LOsweptOnly,
             Mixer_Swept,
@@ -2247,6 +2259,7 @@ namespace AC_MiddleTierPublic
 
         public enum MixerPortSelection
         {
+            None,
             Port1,
             Port2,
             Port3,
@@ -2254,7 +2267,6 @@ namespace AC_MiddleTierPublic
             Source1,
             Source2,
             Unknown,
-            NONE,
             TestSetPort2,
             TestSetPort1,
             PM_CAL,
@@ -2331,6 +2343,7 @@ namespace AC_MiddleTierPublic
             SRC_ExtSrc1,
             SRC_ExtSrc4,
             TS_SRCExt,
+            NONE = None,
             EXTSRC1 = ExtSrc1,
             EXTSRC2 = ExtSrc2,
             EXTSRC3 = ExtSrc3,
@@ -2519,6 +2532,7 @@ namespace AC_MiddleTierPublic
             EBand,
             Modular_080_086_200To175_BroadBand,
             Modular_080_086_200To175_Lowband,
+            None,
             Off,
             BAND_208_MHz,
             BE_banda,
@@ -2555,6 +2569,7 @@ namespace AC_MiddleTierPublic
             Broadband086,
             Broadband_54_175,
             Broadband_54_220,
+            None,
             WBand,
             BroadbandTo125,
             BroadbandTo175,
@@ -3100,6 +3115,7 @@ namespace AC_MiddleTierPublic
 
         public enum PhaseLocalizedStandard
         {
+            None,
             Thru,
             Reflect,
             Open,
@@ -3268,6 +3284,7 @@ namespace AC_MiddleTierPublic
             PerSweepPulsed,
             PointByPoint,
             NoPtByPtLeveling,
+            None,
             PtByPtLeveling,
             Sweep,
         }
@@ -4005,11 +4022,13 @@ namespace AC_MiddleTierPublic
         {
             VersionDabfd,
             VersionThreeVerNTS,
+            None,
             VersionThreeVer,
         }
 
         public enum WarningError
         {
+            None,
             PowerSensorOffsetDataError,
             PowerSensorOvenFault,
         }

@@ -310,6 +310,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             MilKit10,
             MilKit15,
             MilKit25,
+            None,
             UNDEFINED_KIT,
             TEN_MIL = TenMil,
             Microstrip10MilKit = MICROSTRIP_10MILKIT,
