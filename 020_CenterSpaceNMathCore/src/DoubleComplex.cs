@@ -10,6 +10,7 @@ namespace CenterSpace.NMath.Core
    {
       public double Real;
       public double Imag;
+      public static readonly DoubleComplex Zero = new DoubleComplex(0.0, 0.0);
       public DoubleComplex(double real) : this(real, 0.0) { }
       public DoubleComplex(float real) : this((double)real, 0.0) { }
       public DoubleComplex(double real, double imag)

@@ -6,7 +6,7 @@ using CenterSpace.NMath.Kernel;
 
 namespace CenterSpace.NMath.Core
 {
-  internal static class Conv
+  internal static class MatrixConversion
   {
     internal static Complex[,] Of(DoubleComplexMatrix A) { var r = new Complex[A.Rows, A.Cols]; for (int i = 0; i < A.Rows; i++) for (int j = 0; j < A.Cols; j++) r[i, j] = new Complex(A[i, j].Real, A[i, j].Imag); return r; }
     internal static Complex[,] Of(FloatComplexMatrix A) { var r = new Complex[A.Rows, A.Cols]; for (int i = 0; i < A.Rows; i++) for (int j = 0; j < A.Cols; j++) r[i, j] = new Complex(A[i, j].Real, A[i, j].Imag); return r; }
@@ -44,15 +44,15 @@ namespace CenterSpace.NMath.Core
 
   public partial class NMathFunctions
   {
-    public static DoubleComplex Determinant(DoubleComplexMatrix A) { Complex d = Conv.Determinant(Conv.Of(A)); return new DoubleComplex(d.Real, d.Imaginary); }
-    public static FloatComplex Determinant(FloatComplexMatrix A) { Complex d = Conv.Determinant(Conv.Of(A)); return new FloatComplex(d.Real, d.Imaginary); }
-    public static double Determinant(DoubleMatrix A) { return Conv.Determinant(Conv.Of(A)).Real; }
-    public static DoubleComplexMatrix Inverse(DoubleComplexMatrix A) { return Conv.ToDCM(Conv.Inverse(Conv.Of(A))); }
-    public static FloatComplexMatrix Inverse(FloatComplexMatrix A) { return Conv.ToFCM(Conv.Inverse(Conv.Of(A))); }
-    public static DoubleMatrix Inverse(DoubleMatrix A) { return Conv.ToDM(Conv.Inverse(Conv.Of(A))); }
-    public static DoubleComplexMatrix PseudoInverse(DoubleComplexMatrix A) { return Conv.ToDCM(Conv.PseudoInverse(Conv.Of(A))); }
-    public static FloatComplexMatrix PseudoInverse(FloatComplexMatrix A) { return Conv.ToFCM(Conv.PseudoInverse(Conv.Of(A))); }
-    public static DoubleMatrix PseudoInverse(DoubleMatrix A) { return Conv.ToDM(Conv.PseudoInverse(Conv.Of(A))); }
+    public static DoubleComplex Determinant(DoubleComplexMatrix A) { Complex d = MatrixConversion.Determinant(MatrixConversion.Of(A)); return new DoubleComplex(d.Real, d.Imaginary); }
+    public static FloatComplex Determinant(FloatComplexMatrix A) { Complex d = MatrixConversion.Determinant(MatrixConversion.Of(A)); return new FloatComplex(d.Real, d.Imaginary); }
+    public static double Determinant(DoubleMatrix A) { return MatrixConversion.Determinant(MatrixConversion.Of(A)).Real; }
+    public static DoubleComplexMatrix Inverse(DoubleComplexMatrix A) { return MatrixConversion.ToDCM(MatrixConversion.Inverse(MatrixConversion.Of(A))); }
+    public static FloatComplexMatrix Inverse(FloatComplexMatrix A) { return MatrixConversion.ToFCM(MatrixConversion.Inverse(MatrixConversion.Of(A))); }
+    public static DoubleMatrix Inverse(DoubleMatrix A) { return MatrixConversion.ToDM(MatrixConversion.Inverse(MatrixConversion.Of(A))); }
+    public static DoubleComplexMatrix PseudoInverse(DoubleComplexMatrix A) { return MatrixConversion.ToDCM(MatrixConversion.PseudoInverse(MatrixConversion.Of(A))); }
+    public static FloatComplexMatrix PseudoInverse(FloatComplexMatrix A) { return MatrixConversion.ToFCM(MatrixConversion.PseudoInverse(MatrixConversion.Of(A))); }
+    public static DoubleMatrix PseudoInverse(DoubleMatrix A) { return MatrixConversion.ToDM(MatrixConversion.PseudoInverse(MatrixConversion.Of(A))); }
   }
 
   /// <summary>LU factorization with partial pivoting; a singular matrix gives infinities or NaN from Solve.</summary>
@@ -66,7 +66,7 @@ namespace CenterSpace.NMath.Core
     public FloatComplexLUFact(FloatComplexMatrix A)
     {
       if (A.Rows != A.Cols) throw new MismatchedSizeException("LU factorization of a non-square matrix.");
-      lu_ = Conv.Of(A); perm_ = new int[A.Rows];
+      lu_ = MatrixConversion.Of(A); perm_ = new int[A.Rows];
       regular_ = Dense.LU(lu_, perm_, out sign_);
     }
 
@@ -75,7 +75,7 @@ namespace CenterSpace.NMath.Core
     public FloatComplexVector Solve(FloatComplexVector b)
     {
       if (b.Length != perm_.Length) throw new MismatchedSizeException("LU solve: vector length differs from the matrix order.");
-      Complex[,] x = Dense.LUSolve(lu_, perm_, Conv.Col(b));
+      Complex[,] x = Dense.LUSolve(lu_, perm_, MatrixConversion.Col(b));
       var r = new FloatComplexVector(b.Length);
       for (int i = 0; i < r.Length; i++) r[i] = new FloatComplex(x[i, 0].Real, x[i, 0].Imaginary);
       return r;
@@ -84,7 +84,7 @@ namespace CenterSpace.NMath.Core
     public FloatComplexMatrix Solve(FloatComplexMatrix B)
     {
       if (B.Rows != perm_.Length) throw new MismatchedSizeException("LU solve: matrix rows differ from the matrix order.");
-      return Conv.ToFCM(Dense.LUSolve(lu_, perm_, Conv.Of(B)));
+      return MatrixConversion.ToFCM(Dense.LUSolve(lu_, perm_, MatrixConversion.Of(B)));
     }
   }
 
@@ -107,7 +107,7 @@ namespace CenterSpace.NMath.Core
       int rank;
       var B = new DoubleComplex[b.Length, 1];
       for (int i = 0; i < b.Length; i++) B[i, 0] = b[i];
-      DoubleComplex[,] x = Dense.LeastSquares(Dense.ToD(Conv.Of(A_)), B, 0, out rank, null);
+      DoubleComplex[,] x = Dense.LeastSquares(Dense.ToD(MatrixConversion.Of(A_)), B, 0, out rank, null);
       var r = new DoubleComplexVector(A_.Cols);
       for (int i = 0; i < r.Length; i++) r[i] = x[i, 0];
       return r;
@@ -128,7 +128,7 @@ namespace CenterSpace.NMath.Core
     public DoubleComplexEigDecomp(DoubleComplexMatrix A)
     {
       if (A.Rows != A.Cols) throw new MismatchedSizeException("Eigenvalues of a non-square matrix.");
-      Complex[] ev = DenseEig.EigenValues(Conv.Of(A));
+      Complex[] ev = DenseEig.EigenValues(MatrixConversion.Of(A));
       values_ = new DoubleComplex[ev.Length];
       for (int i = 0; i < ev.Length; i++) values_[i] = new DoubleComplex(ev[i].Real, ev[i].Imaginary);
     }
@@ -159,9 +159,19 @@ namespace CenterSpace.NMath.Core
       DoubleComplex[,] x = Dense.LeastSquares(a, b, 0, out rank_, null);
       x_ = new DoubleVector(A.Cols + off);
       for (int j = 0; j < x_.Length; j++) x_[j] = x[j, 0].Real;
+      residuals_ = new DoubleVector(A.Rows);
+      for (int i = 0; i < A.Rows; i++)
+      {
+        double fit = addIntercept ? x_[0] : 0;
+        for (int j = 0; j < A.Cols; j++) fit += A[i, j] * x_[j + off];
+        residuals_[i] = y[i] - fit;
+      }
     }
 
+    DoubleVector residuals_;
     public DoubleVector X { get { return x_; } }
+    /// <summary>y minus the fitted values.</summary>
+    public DoubleVector Residuals { get { return residuals_; } }
     public int Rank { get { return rank_; } }
   }
 

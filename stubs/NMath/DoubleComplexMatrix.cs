@@ -98,6 +98,8 @@ namespace CenterSpace.NMath.Core
       m.data_ = data_; m.offset_ = offset_; m.rows_ = cols_; m.cols_ = rows_; m.rowStride_ = colStride_; m.colStride_ = rowStride_;
       return m;
     }
+    /// <summary>A new matrix holding the conjugate transpose.</summary>
+    public DoubleComplexMatrix ConjTranspose() { DoubleComplexMatrix t = Transpose(), r = new DoubleComplexMatrix(t.rows_, t.cols_); for (int i = 0; i < t.rows_; i++) for (int j = 0; j < t.cols_; j++) r[i, j] = DoubleComplex.Conj(t[i, j]); return r; }
     public object Clone() { return new DoubleComplexMatrix(this); }
     public DoubleComplexMatrix DeepenThisCopy() { DoubleComplexMatrix c = new DoubleComplexMatrix(this); data_ = c.data_; offset_ = 0; rowStride_ = 1; colStride_ = rows_; return this; }
 
@@ -142,6 +144,7 @@ namespace CenterSpace.NMath.Core
     public static DoubleComplexMatrix operator *(DoubleComplex s, DoubleComplexMatrix a) { return Map(a, x => s * x); }
     public static DoubleComplexMatrix operator /(DoubleComplexMatrix a, DoubleComplex s) { return Map(a, x => x / s); }
     public static DoubleComplexMatrix operator /(DoubleComplex s, DoubleComplexMatrix a) { return Map(a, x => s / x); }
+    public static implicit operator DoubleComplexMatrix(FloatComplexMatrix A) { var r = new DoubleComplexMatrix(A.Rows, A.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < A.Cols; j++) r[i, j] = A[i, j]; return r; }
     public static DoubleComplexMatrix operator *(DoubleComplexMatrix a, double s) { return Map(a, x => x * s); }
     public static DoubleComplexMatrix operator *(double s, DoubleComplexMatrix a) { return Map(a, x => s * x); }
     public static DoubleComplexMatrix operator /(DoubleComplexMatrix a, double s) { return Map(a, x => x / s); }

@@ -165,6 +165,7 @@ namespace CenterSpace.NMath.Core
     public static DoubleComplexVector operator *(double s, DoubleComplexVector a) { return Map(a, x => s * x); }
     public static DoubleComplexVector operator /(DoubleComplexVector a, double s) { return Map(a, x => x / s); }
     public static DoubleComplexVector operator /(double s, DoubleComplexVector a) { return Map(a, x => s / x); }
+    public static implicit operator DoubleComplexVector(FloatComplexVector v) { var r = new DoubleComplexVector(v.Length); for (int i = 0; i < v.Length; i++) r[i] = v[i]; return r; }
     public static DoubleComplexVector operator ++(DoubleComplexVector a) { return Map(a, x => x + 1); }
     public static DoubleComplexVector operator --(DoubleComplexVector a) { return Map(a, x => x - 1); }
   }

@@ -98,6 +98,8 @@ namespace CenterSpace.NMath.Core
       m.data_ = data_; m.offset_ = offset_; m.rows_ = cols_; m.cols_ = rows_; m.rowStride_ = colStride_; m.colStride_ = rowStride_;
       return m;
     }
+    /// <summary>A new matrix holding the conjugate transpose.</summary>
+    public FloatComplexMatrix ConjTranspose() { FloatComplexMatrix t = Transpose(), r = new FloatComplexMatrix(t.rows_, t.cols_); for (int i = 0; i < t.rows_; i++) for (int j = 0; j < t.cols_; j++) r[i, j] = FloatComplex.Conj(t[i, j]); return r; }
     public object Clone() { return new FloatComplexMatrix(this); }
     public FloatComplexMatrix DeepenThisCopy() { FloatComplexMatrix c = new FloatComplexMatrix(this); data_ = c.data_; offset_ = 0; rowStride_ = 1; colStride_ = rows_; return this; }
 
@@ -142,6 +144,7 @@ namespace CenterSpace.NMath.Core
     public static FloatComplexMatrix operator *(FloatComplex s, FloatComplexMatrix a) { return Map(a, x => s * x); }
     public static FloatComplexMatrix operator /(FloatComplexMatrix a, FloatComplex s) { return Map(a, x => x / s); }
     public static FloatComplexMatrix operator /(FloatComplex s, FloatComplexMatrix a) { return Map(a, x => s / x); }
+
     public static FloatComplexMatrix operator *(FloatComplexMatrix a, float s) { return Map(a, x => x * s); }
     public static FloatComplexMatrix operator *(float s, FloatComplexMatrix a) { return Map(a, x => s * x); }
     public static FloatComplexMatrix operator /(FloatComplexMatrix a, float s) { return Map(a, x => x / s); }

@@ -165,6 +165,7 @@ namespace CenterSpace.NMath.Core
     public static FloatComplexVector operator *(float s, FloatComplexVector a) { return Map(a, x => s * x); }
     public static FloatComplexVector operator /(FloatComplexVector a, float s) { return Map(a, x => x / s); }
     public static FloatComplexVector operator /(float s, FloatComplexVector a) { return Map(a, x => s / x); }
+    public static explicit operator FloatComplexVector(DoubleComplexVector v) { var r = new FloatComplexVector(v.Length); for (int i = 0; i < v.Length; i++) r[i] = new FloatComplex(v[i].Real, v[i].Imag); return r; }
     public static FloatComplexVector operator ++(FloatComplexVector a) { return Map(a, x => x + 1); }
     public static FloatComplexVector operator --(FloatComplexVector a) { return Map(a, x => x - 1); }
   }

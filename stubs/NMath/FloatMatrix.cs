@@ -142,5 +142,6 @@ namespace CenterSpace.NMath.Core
     public static FloatMatrix operator *(float s, FloatMatrix a) { return Map(a, x => s * x); }
     public static FloatMatrix operator /(FloatMatrix a, float s) { return Map(a, x => x / s); }
     public static FloatMatrix operator /(float s, FloatMatrix a) { return Map(a, x => s / x); }
+
   }
 }

@@ -142,6 +142,7 @@ namespace CenterSpace.NMath.Core
     public static FloatVector operator *(float s, FloatVector a) { return Map(a, x => s * x); }
     public static FloatVector operator /(FloatVector a, float s) { return Map(a, x => x / s); }
     public static FloatVector operator /(float s, FloatVector a) { return Map(a, x => s / x); }
+    public static explicit operator FloatVector(DoubleVector v) { var r = new FloatVector(v.Length); for (int i = 0; i < v.Length; i++) r[i] = (float)v[i]; return r; }
     public static FloatVector operator ++(FloatVector a) { return Map(a, x => x + 1); }
     public static FloatVector operator --(FloatVector a) { return Map(a, x => x - 1); }
   }

@@ -24,37 +24,37 @@ namespace CenterSpace.NMath.Core
     static DoubleComplex ToDoubleComplex(Complex z) { return new DoubleComplex(z.Real, z.Imaginary); }
     static FloatComplex ToFloatComplex(Complex z) { return new FloatComplex(z.Real, z.Imaginary); }
 
-    public static DoubleComplex Exp(DoubleComplex x) { return ToDoubleComplex(Complex.Exp(Cx.Of(x))); }
+    public static DoubleComplex Exp(DoubleComplex x) { return ToDoubleComplex(Complex.Exp(ComplexConversion.Of(x))); }
     public static DoubleComplexVector Exp(DoubleComplexVector v) { return Map(v, Exp); }
     public static DoubleComplexMatrix Exp(DoubleComplexMatrix A) { return Map(A, Exp); }
-    public static DoubleComplex Sqrt(DoubleComplex x) { return ToDoubleComplex(Complex.Sqrt(Cx.Of(x))); }
+    public static DoubleComplex Sqrt(DoubleComplex x) { return ToDoubleComplex(Complex.Sqrt(ComplexConversion.Of(x))); }
     public static DoubleComplexVector Sqrt(DoubleComplexVector v) { return Map(v, Sqrt); }
     public static DoubleComplexMatrix Sqrt(DoubleComplexMatrix A) { return Map(A, Sqrt); }
-    public static DoubleComplex Log(DoubleComplex x) { return ToDoubleComplex(Complex.Log(Cx.Of(x))); }
+    public static DoubleComplex Log(DoubleComplex x) { return ToDoubleComplex(Complex.Log(ComplexConversion.Of(x))); }
     public static DoubleComplexVector Log(DoubleComplexVector v) { return Map(v, Log); }
     public static DoubleComplexMatrix Log(DoubleComplexMatrix A) { return Map(A, Log); }
-    public static DoubleComplex Log10(DoubleComplex x) { return ToDoubleComplex(Complex.Log10(Cx.Of(x))); }
+    public static DoubleComplex Log10(DoubleComplex x) { return ToDoubleComplex(Complex.Log10(ComplexConversion.Of(x))); }
     public static DoubleComplexVector Log10(DoubleComplexVector v) { return Map(v, Log10); }
     public static DoubleComplexMatrix Log10(DoubleComplexMatrix A) { return Map(A, Log10); }
-    public static DoubleComplex Cos(DoubleComplex x) { return ToDoubleComplex(Complex.Cos(Cx.Of(x))); }
+    public static DoubleComplex Cos(DoubleComplex x) { return ToDoubleComplex(Complex.Cos(ComplexConversion.Of(x))); }
     public static DoubleComplexVector Cos(DoubleComplexVector v) { return Map(v, Cos); }
     public static DoubleComplexMatrix Cos(DoubleComplexMatrix A) { return Map(A, Cos); }
-    public static DoubleComplex Sin(DoubleComplex x) { return ToDoubleComplex(Complex.Sin(Cx.Of(x))); }
+    public static DoubleComplex Sin(DoubleComplex x) { return ToDoubleComplex(Complex.Sin(ComplexConversion.Of(x))); }
     public static DoubleComplexVector Sin(DoubleComplexVector v) { return Map(v, Sin); }
     public static DoubleComplexMatrix Sin(DoubleComplexMatrix A) { return Map(A, Sin); }
-    public static DoubleComplex Tan(DoubleComplex x) { return ToDoubleComplex(Complex.Tan(Cx.Of(x))); }
+    public static DoubleComplex Tan(DoubleComplex x) { return ToDoubleComplex(Complex.Tan(ComplexConversion.Of(x))); }
     public static DoubleComplexVector Tan(DoubleComplexVector v) { return Map(v, Tan); }
     public static DoubleComplexMatrix Tan(DoubleComplexMatrix A) { return Map(A, Tan); }
-    public static DoubleComplex Sinh(DoubleComplex x) { return ToDoubleComplex(Complex.Sinh(Cx.Of(x))); }
+    public static DoubleComplex Sinh(DoubleComplex x) { return ToDoubleComplex(Complex.Sinh(ComplexConversion.Of(x))); }
     public static DoubleComplexVector Sinh(DoubleComplexVector v) { return Map(v, Sinh); }
     public static DoubleComplexMatrix Sinh(DoubleComplexMatrix A) { return Map(A, Sinh); }
-    public static DoubleComplex Cosh(DoubleComplex x) { return ToDoubleComplex(Complex.Cosh(Cx.Of(x))); }
+    public static DoubleComplex Cosh(DoubleComplex x) { return ToDoubleComplex(Complex.Cosh(ComplexConversion.Of(x))); }
     public static DoubleComplexVector Cosh(DoubleComplexVector v) { return Map(v, Cosh); }
     public static DoubleComplexMatrix Cosh(DoubleComplexMatrix A) { return Map(A, Cosh); }
-    public static DoubleComplex Tanh(DoubleComplex x) { return ToDoubleComplex(Complex.Tanh(Cx.Of(x))); }
+    public static DoubleComplex Tanh(DoubleComplex x) { return ToDoubleComplex(Complex.Tanh(ComplexConversion.Of(x))); }
     public static DoubleComplexVector Tanh(DoubleComplexVector v) { return Map(v, Tanh); }
     public static DoubleComplexMatrix Tanh(DoubleComplexMatrix A) { return Map(A, Tanh); }
-    public static DoubleComplex Asin(DoubleComplex x) { return ToDoubleComplex(Complex.Asin(Cx.Of(x))); }
+    public static DoubleComplex Asin(DoubleComplex x) { return ToDoubleComplex(Complex.Asin(ComplexConversion.Of(x))); }
     public static DoubleComplexVector Asin(DoubleComplexVector v) { return Map(v, Asin); }
     public static DoubleComplexMatrix Asin(DoubleComplexMatrix A) { return Map(A, Asin); }
     public static double Abs(DoubleComplex x) { return (double)DoubleComplex.Norm(x); }
@@ -72,8 +72,8 @@ namespace CenterSpace.NMath.Core
     public static DoubleComplex Conj(DoubleComplex x) { return DoubleComplex.Conj(x); }
     public static DoubleComplexVector Conj(DoubleComplexVector v) { return Map(v, Conj); }
     public static DoubleComplexMatrix Conj(DoubleComplexMatrix A) { return Map(A, Conj); }
-    public static DoubleComplex Pow(DoubleComplex x, DoubleComplex y) { return ToDoubleComplex(Complex.Pow(Cx.Of(x), Cx.Of(y))); }
-    public static DoubleComplex Pow(DoubleComplex x, double y) { return ToDoubleComplex(Complex.Pow(Cx.Of(x), y)); }
+    public static DoubleComplex Pow(DoubleComplex x, DoubleComplex y) { return ToDoubleComplex(Complex.Pow(ComplexConversion.Of(x), ComplexConversion.Of(y))); }
+    public static DoubleComplex Pow(DoubleComplex x, double y) { return ToDoubleComplex(Complex.Pow(ComplexConversion.Of(x), y)); }
     public static DoubleComplexVector Pow(DoubleComplexVector v, double y) { return Map(v, x => Pow(x, y)); }
     public static DoubleComplexVector Pow(DoubleComplexVector v, DoubleComplex y) { return Map(v, x => Pow(x, y)); }
     public static DoubleComplex Sum(DoubleComplexVector v) { DoubleComplex s = 0; for (int i = 0; i < v.Length; i++) s += v[i]; return s; }
@@ -92,37 +92,37 @@ namespace CenterSpace.NMath.Core
     static DoubleComplexVector Map(DoubleComplexVector v, Func<DoubleComplex, DoubleComplex> f) { var r = new DoubleComplexVector(v.Length); for (int i = 0; i < v.Length; i++) r[i] = f(v[i]); return r; }
     static DoubleComplexMatrix Map(DoubleComplexMatrix A, Func<DoubleComplex, DoubleComplex> f) { var r = new DoubleComplexMatrix(A.Rows, A.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < A.Cols; j++) r[i, j] = f(A[i, j]); return r; }
     public static DoubleComplexMatrix CopyWithNoNaN(DoubleComplexMatrix A) { return Map(A, x => (double.IsNaN(x.Real) || double.IsNaN(x.Imag)) ? (DoubleComplex)0 : x); }
-    public static FloatComplex Exp(FloatComplex x) { return ToFloatComplex(Complex.Exp(Cx.Of(x))); }
+    public static FloatComplex Exp(FloatComplex x) { return ToFloatComplex(Complex.Exp(ComplexConversion.Of(x))); }
     public static FloatComplexVector Exp(FloatComplexVector v) { return Map(v, Exp); }
     public static FloatComplexMatrix Exp(FloatComplexMatrix A) { return Map(A, Exp); }
-    public static FloatComplex Sqrt(FloatComplex x) { return ToFloatComplex(Complex.Sqrt(Cx.Of(x))); }
+    public static FloatComplex Sqrt(FloatComplex x) { return ToFloatComplex(Complex.Sqrt(ComplexConversion.Of(x))); }
     public static FloatComplexVector Sqrt(FloatComplexVector v) { return Map(v, Sqrt); }
     public static FloatComplexMatrix Sqrt(FloatComplexMatrix A) { return Map(A, Sqrt); }
-    public static FloatComplex Log(FloatComplex x) { return ToFloatComplex(Complex.Log(Cx.Of(x))); }
+    public static FloatComplex Log(FloatComplex x) { return ToFloatComplex(Complex.Log(ComplexConversion.Of(x))); }
     public static FloatComplexVector Log(FloatComplexVector v) { return Map(v, Log); }
     public static FloatComplexMatrix Log(FloatComplexMatrix A) { return Map(A, Log); }
-    public static FloatComplex Log10(FloatComplex x) { return ToFloatComplex(Complex.Log10(Cx.Of(x))); }
+    public static FloatComplex Log10(FloatComplex x) { return ToFloatComplex(Complex.Log10(ComplexConversion.Of(x))); }
     public static FloatComplexVector Log10(FloatComplexVector v) { return Map(v, Log10); }
     public static FloatComplexMatrix Log10(FloatComplexMatrix A) { return Map(A, Log10); }
-    public static FloatComplex Cos(FloatComplex x) { return ToFloatComplex(Complex.Cos(Cx.Of(x))); }
+    public static FloatComplex Cos(FloatComplex x) { return ToFloatComplex(Complex.Cos(ComplexConversion.Of(x))); }
     public static FloatComplexVector Cos(FloatComplexVector v) { return Map(v, Cos); }
     public static FloatComplexMatrix Cos(FloatComplexMatrix A) { return Map(A, Cos); }
-    public static FloatComplex Sin(FloatComplex x) { return ToFloatComplex(Complex.Sin(Cx.Of(x))); }
+    public static FloatComplex Sin(FloatComplex x) { return ToFloatComplex(Complex.Sin(ComplexConversion.Of(x))); }
     public static FloatComplexVector Sin(FloatComplexVector v) { return Map(v, Sin); }
     public static FloatComplexMatrix Sin(FloatComplexMatrix A) { return Map(A, Sin); }
-    public static FloatComplex Tan(FloatComplex x) { return ToFloatComplex(Complex.Tan(Cx.Of(x))); }
+    public static FloatComplex Tan(FloatComplex x) { return ToFloatComplex(Complex.Tan(ComplexConversion.Of(x))); }
     public static FloatComplexVector Tan(FloatComplexVector v) { return Map(v, Tan); }
     public static FloatComplexMatrix Tan(FloatComplexMatrix A) { return Map(A, Tan); }
-    public static FloatComplex Sinh(FloatComplex x) { return ToFloatComplex(Complex.Sinh(Cx.Of(x))); }
+    public static FloatComplex Sinh(FloatComplex x) { return ToFloatComplex(Complex.Sinh(ComplexConversion.Of(x))); }
     public static FloatComplexVector Sinh(FloatComplexVector v) { return Map(v, Sinh); }
     public static FloatComplexMatrix Sinh(FloatComplexMatrix A) { return Map(A, Sinh); }
-    public static FloatComplex Cosh(FloatComplex x) { return ToFloatComplex(Complex.Cosh(Cx.Of(x))); }
+    public static FloatComplex Cosh(FloatComplex x) { return ToFloatComplex(Complex.Cosh(ComplexConversion.Of(x))); }
     public static FloatComplexVector Cosh(FloatComplexVector v) { return Map(v, Cosh); }
     public static FloatComplexMatrix Cosh(FloatComplexMatrix A) { return Map(A, Cosh); }
-    public static FloatComplex Tanh(FloatComplex x) { return ToFloatComplex(Complex.Tanh(Cx.Of(x))); }
+    public static FloatComplex Tanh(FloatComplex x) { return ToFloatComplex(Complex.Tanh(ComplexConversion.Of(x))); }
     public static FloatComplexVector Tanh(FloatComplexVector v) { return Map(v, Tanh); }
     public static FloatComplexMatrix Tanh(FloatComplexMatrix A) { return Map(A, Tanh); }
-    public static FloatComplex Asin(FloatComplex x) { return ToFloatComplex(Complex.Asin(Cx.Of(x))); }
+    public static FloatComplex Asin(FloatComplex x) { return ToFloatComplex(Complex.Asin(ComplexConversion.Of(x))); }
     public static FloatComplexVector Asin(FloatComplexVector v) { return Map(v, Asin); }
     public static FloatComplexMatrix Asin(FloatComplexMatrix A) { return Map(A, Asin); }
     public static float Abs(FloatComplex x) { return (float)FloatComplex.Norm(x); }
@@ -140,8 +140,8 @@ namespace CenterSpace.NMath.Core
     public static FloatComplex Conj(FloatComplex x) { return FloatComplex.Conj(x); }
     public static FloatComplexVector Conj(FloatComplexVector v) { return Map(v, Conj); }
     public static FloatComplexMatrix Conj(FloatComplexMatrix A) { return Map(A, Conj); }
-    public static FloatComplex Pow(FloatComplex x, FloatComplex y) { return ToFloatComplex(Complex.Pow(Cx.Of(x), Cx.Of(y))); }
-    public static FloatComplex Pow(FloatComplex x, double y) { return ToFloatComplex(Complex.Pow(Cx.Of(x), y)); }
+    public static FloatComplex Pow(FloatComplex x, FloatComplex y) { return ToFloatComplex(Complex.Pow(ComplexConversion.Of(x), ComplexConversion.Of(y))); }
+    public static FloatComplex Pow(FloatComplex x, double y) { return ToFloatComplex(Complex.Pow(ComplexConversion.Of(x), y)); }
     public static FloatComplexVector Pow(FloatComplexVector v, double y) { return Map(v, x => Pow(x, y)); }
     public static FloatComplexVector Pow(FloatComplexVector v, FloatComplex y) { return Map(v, x => Pow(x, y)); }
     public static FloatComplex Sum(FloatComplexVector v) { FloatComplex s = 0; for (int i = 0; i < v.Length; i++) s += v[i]; return s; }
@@ -303,7 +303,7 @@ namespace CenterSpace.NMath.Core
     public static FloatMatrix CopyWithNoNaN(FloatMatrix A) { return Map(A, x => (float.IsNaN(x)) ? (float)0 : x); }
   }
 
-  static class Cx
+  static class ComplexConversion
   {
     internal static Complex Of(DoubleComplex z) { return new Complex(z.Real, z.Imag); }
     internal static Complex Of(FloatComplex z) { return new Complex(z.Real, z.Imag); }

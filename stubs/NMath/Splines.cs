@@ -27,6 +27,8 @@ namespace CenterSpace.NMath.Core
     }
 
     public int NumberOfTabulatedValues { get { return xs_.Length; } }
+    public double GetX(int i) { return xs_[i]; }
+    public double GetY(int i) { return ys_[i]; }
 
     /// <summary>Index i of the interval [xs_[i], xs_[i+1]] used for x; the end intervals extend outwards.</summary>
     protected int Interval(double x)
