@@ -1796,12 +1796,12 @@ namespace Rendalor.Calibration
                 for (int x = 0; x < NPoints; x++)
                 {
 
-                    mag_sr = Math.Abs(E11[x]);
-                    mag_ss = Math.Abs(E21[x]);
-                    mag_sd = Math.Abs(E22[x]);
-                    mag_st = Math.Abs(E12[x]);
-                    mag_dr = Math.Abs(E11C[x]);
-                    mag_ds = Math.Abs(E21C[x]);
+                    mag_sr = NMathFunctions.Abs(E11[x]);
+                    mag_ss = NMathFunctions.Abs(E21[x]);
+                    mag_sd = NMathFunctions.Abs(E22[x]);
+                    mag_st = NMathFunctions.Abs(E12[x]);
+                    mag_dr = NMathFunctions.Abs(E11C[x]);
+                    mag_ds = NMathFunctions.Abs(E21C[x]);
                     mag_sdr = mag_sr + ((t * mag_ss * mag_sd) / (1 - (t * mag_st)));
                     mag_sds = 1 - (paramNFA * mag_sdr);
                     mag_dds = (g / (1 - (t * mag_st)));
@@ -1864,12 +1864,12 @@ namespace Rendalor.Calibration
                 for (int x = 0; x < NPoints; x++)
                 {
 
-                    mag_sr = Math.Abs(E11[x]);
-                    mag_ss = Math.Abs(E21[x]);
-                    mag_sd = Math.Abs(E22[x]);
-                    mag_st = Math.Abs(E12[x]);
-                    mag_dr = Math.Abs(E12C[x]);
-                    mag_ds = Math.Abs(E22C[x]);
+                    mag_sr = NMathFunctions.Abs(E11[x]);
+                    mag_ss = NMathFunctions.Abs(E21[x]);
+                    mag_sd = NMathFunctions.Abs(E22[x]);
+                    mag_st = NMathFunctions.Abs(E12[x]);
+                    mag_dr = NMathFunctions.Abs(E12C[x]);
+                    mag_ds = NMathFunctions.Abs(E22C[x]);
                     mag_sdr = mag_st + ((t * mag_ss * mag_sd) / (1 - (t * mag_sr)));
                     mag_sds = 1 - (paramNFA * mag_sdr);
                     mag_dds = (g / (1 - (t * mag_sr)));
@@ -1924,8 +1924,8 @@ namespace Rendalor.Calibration
                 for (int x = 0; x < NPoints; x++)
                 {
 
-                    mag_sr = Math.Abs(standard[x]);
-                    mag_sd = Math.Abs(myVector[x]);
+                    mag_sr = NMathFunctions.Abs(standard[x]);
+                    mag_sd = NMathFunctions.Abs(myVector[x]);
 
                     mag_smax_comp = -mag_sr + Math.Abs(errorNFA + (mag_sr * beta) / (1 - paramNFA * mag_sr) + residual * mag_sr + residual2);
                     mag_smax = mag_sr + (myFactor * mag_smax_comp);
@@ -1959,8 +1959,8 @@ namespace Rendalor.Calibration
                 for (int x = 0; x < NPoints; x++)
                 {
 
-                    mag_sr = Math.Abs(standard[x]);
-                    mag_sd = Math.Abs(myVector[x]);
+                    mag_sr = NMathFunctions.Abs(standard[x]);
+                    mag_sd = NMathFunctions.Abs(myVector[x]);
 
                     mag_smax_comp = -mag_sr + Math.Abs(errorNFA + (mag_sr * beta) / (1 - paramNFA * mag_sr) + residual * mag_sr + residual2);
                     mag_smax = mag_sr + (myFactor * mag_smax_comp);
@@ -2029,14 +2029,14 @@ namespace Rendalor.Calibration
             for (int x = 0; x < NPoints; x++)
             {
 
-                mag_s11 = Math.Abs(E11s[x]);
-                mag_s12 = Math.Abs(E12s[x]);
-                mag_s21 = Math.Abs(E21s[x]);
-                mag_s22 = Math.Abs(E22s[x]);
-                mag_c11 = Math.Abs(E11c[x]);
-                mag_c12 = Math.Abs(E12c[x]);
-                mag_c21 = Math.Abs(E21c[x]);
-                mag_c22 = Math.Abs(E22c[x]);
+                mag_s11 = NMathFunctions.Abs(E11s[x]);
+                mag_s12 = NMathFunctions.Abs(E12s[x]);
+                mag_s21 = NMathFunctions.Abs(E21s[x]);
+                mag_s22 = NMathFunctions.Abs(E22s[x]);
+                mag_c11 = NMathFunctions.Abs(E11c[x]);
+                mag_c12 = NMathFunctions.Abs(E12c[x]);
+                mag_c21 = NMathFunctions.Abs(E21c[x]);
+                mag_c22 = NMathFunctions.Abs(E22c[x]);
 
                 //do S11
                 mag_sdr = mag_s11 + ((t * mag_s12 * mag_s21) / (1 - (t * mag_s22)));

@@ -76,6 +76,11 @@ namespace Rendalor.Calibration
             setFrequencies(freqList, freqList);
         }
 
+        public void DataIn(string dataReference, double[] freqList)
+        {
+            DataIn(dataReference, new List<double>(freqList));
+        }
+
         /// <summary>
         /// MODEL loads characterized data, narrowed to single precision.
         /// </summary>
