@@ -221,7 +221,7 @@ namespace Rendalor.Calibration
                 // and 2.
                 if (networks.MeasurementType == MTEnum.PhaseLocalizedMeasurementType.BothBranches)//both branches
                 {
-                    NetworkExtractionP_TypeG_Expanded_Thru(myS4P_in, myS4P_out1, myS4p_out2, networks, estimatedFixtureLen, out fixtureLen1_Actual);
+                    NetworkExtractionP_TypeG_Expanded_Thru(myS4P_in, myS4P_out1, myS4p_out2, networks, estimatedFixtureLen, ref fixtureLen1_Actual);
                 }
                 else//single branch
                 {
@@ -229,7 +229,7 @@ namespace Rendalor.Calibration
                                                                     myS4P_out1, myS4p_out2, networks, estimatedFixtureLen,
                                                                     networks.Reflect.DelayToCentralFixture[1],
                                                                     networks.Reflect.DelayToCentralFixture[2],
-                                                                    out fixtureLen1_Actual, out fixtureLen3_Actual, out fixtureLen4_Actual);
+                                                                    ref fixtureLen1_Actual, ref fixtureLen3_Actual, ref fixtureLen4_Actual);
                 }
 
                 // A zero length acts as the marker that no length was measured. Only nonzero
@@ -283,14 +283,14 @@ namespace Rendalor.Calibration
                 if (networks.Reflect.ReflectStandard != MTEnum.PhaseLocalizedReflectStandard.TwoProbe)//NOT Reflect-to-Reflect
                 {
                     NetworkExtractionP_TypeG_Expanded_Reflection(myS2P_in, myS4P_out, networks, estimatedFixtureLen,
-                                                                    refPxFixtureDelay, refPyFixtureDelay, out fixtureLen1_Actual);
+                                                                    refPxFixtureDelay, refPyFixtureDelay, ref fixtureLen1_Actual);
                 }
                 else //Reflect-to-Reflect
                 {
 
                     NetworkExtractionP_TypeG_Expanded_Refl_Refl(myS2P_in, myS2P_in2, myS4P_out, networks, estimatedFixtureLen,
                                                                     refPxFixtureDelay, refPyFixtureDelay,
-                                                                    out fixtureLen1_Actual, out fixtureLen2_Actual, out reflWarning);
+                                                                    ref fixtureLen1_Actual, ref fixtureLen2_Actual, ref reflWarning);
                     // The warning is ORed in so it stays set once raised. A later clean TwoProbe
                     // extraction does not clear a warning from an earlier call.
                     networks.TwoReflectDeviationWarning = networks.TwoReflectDeviationWarning || reflWarning;
