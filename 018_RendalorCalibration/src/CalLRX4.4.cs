@@ -27,7 +27,7 @@ namespace Rendalor.Calibration
             {
                 init_Quad(myPort);
 
-                RefPlane = (double)myRefPlane[myPort];
+                RefPlane = myRefPlane[myPort];
 
                 Int32 numLRX_Bands = ChannelAccessPoint.TrCalibrator.LRXParams.LRXSubSetCollections[myCalNum].NumBands;
 
@@ -181,7 +181,7 @@ namespace Rendalor.Calibration
             {
                 init_Quad(myPort);
 
-                RefPlane = (double)myRefPlane[myPort];
+                RefPlane = myRefPlane[myPort];
                 // The band count is read through GetLRXTRXSubSet() here, while the ALRM_1 variant
                 // reads it through LRXParams.LRXSubSetCollections.
                 Int32 numLRX_Bands = ChannelAccessPoint.TrCalibrator.GetLRXTRXSubSet().GetLRXSubSet(myCalNum).NumBands;
