@@ -1,0 +1,71 @@
+using System.Globalization;
+using System.Threading;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
+using Xunit;
+
+namespace VnaTests
+{
+    /// <summary>
+    /// Rules of the middle tier's public API that the numeric entry, the value display and the
+    /// calibration port handling rest on.
+    /// </summary>
+    public class PublicApiTests
+    {
+        public PublicApiTests()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+        }
+
+        [Fact]
+        public void FrequencyIsShownWithTheLargestPrefixAndItsUnit()
+        {
+            Assert.Equal("2.4 GHz", UnitConversion.GetAppropDisplayValueAndUnitsTrimZero(2.4e9, Terminator.TerminatorType.FreqUnit));
+            Assert.Equal("2.5 MHz", UnitConversion.GetAppropDisplayValueAndUnitsTrimZero(2.5e6, Terminator.TerminatorType.FreqUnit));
+            Assert.Equal("10 kHz", UnitConversion.GetAppropDisplayValueAndUnitsTrimZero(1.0e4, Terminator.TerminatorType.FreqUnit));
+            Assert.Equal("750 Hz", UnitConversion.GetAppropDisplayValueAndUnitsTrimZero(750.0, Terminator.TerminatorType.FreqUnit));
+        }
+
+        [Fact]
+        public void OhmsAndAnglesCarryTheirSymbols()
+        {
+            Assert.Equal("1.5 k" + Terminator.GreekOmega, UnitConversion.GetAppropDisplayValueAndUnitsTrimZero(1500.0, Terminator.TerminatorType.OhmUnit));
+            // Angles have no space before the unit.
+            Assert.Equal("45.5" + Terminator.Degree, UnitConversion.GetAppropDisplayValueAndUnitsTrimZero(45.5, Terminator.TerminatorType.AngleUnit));
+            Assert.Equal("3 ns", UnitConversion.GetAppropDisplayValueAndUnitsTrimZeroAppendWDecimal(3e-9, Terminator.TerminatorType.TimeUnit, 3));
+        }
+
+        [Fact]
+        public void EnteredValueConvertsToBaseUnits()
+        {
+            Assert.Equal(2.5e9, UnitConversion.ConvertToMKSUnit(2.5, Terminator.TerminatorType.FreqUnit, Terminator.TerminatorPrefix.Giga));
+            Assert.Equal(3e-9, UnitConversion.ConvertToMKSUnit(3.0, Terminator.TerminatorType.TimeUnit, Terminator.TerminatorPrefix.nano), 15);
+            // Frequencies only scale up: a smaller prefix leaves the value as it is.
+            Assert.Equal(5.0, UnitConversion.ConvertToMKSUnit(5.0, Terminator.TerminatorType.FreqUnit, Terminator.TerminatorPrefix.milli));
+            // The numeric entry's spellings of a unit and a prefix convert as the conversion's own.
+            Assert.Equal(2e9, UnitConversion.ConvertToMKSUnit(2.0, Terminator.TerminatorType.Frequency, Terminator.TerminatorPrefix.GIGA));
+            Assert.Equal(7e-3, UnitConversion.ConvertToMKSUnit(7.0, Terminator.TerminatorType.VoltUnit, Terminator.TerminatorPrefix.MILLI), 15);
+        }
+
+        [Fact]
+        public void CalPortBitsAndCalPortsConvertBothWays()
+        {
+            CalPortBitField fromBits = (CalPortBitField)(MTEnum.CalPortBit.Port1 | MTEnum.CalPortBit.Port3);
+            Assert.Equal(MTEnum.CalPort.Port13, (MTEnum.CalPort)fromBits);
+
+            CalPortBitField fromPort = (CalPortBitField)MTEnum.CalPort.Port24;
+            Assert.Equal(MTEnum.CalPortBit.Port2 | MTEnum.CalPortBit.Port4, (MTEnum.CalPortBit)fromPort);
+            Assert.Equal(MTEnum.CalPortBit.PORT_1_2, (MTEnum.CalPortBit)(CalPortBitField)MTEnum.CalPort.Port12);
+        }
+
+        [Fact]
+        public void TriggerCategoryFollowsTheSignal()
+        {
+            TriggerAssignment input = new TriggerAssignment { Trigger = MTEnum.Triggers.EXTTrigger };
+            TriggerAssignment output = new TriggerAssignment { Trigger = MTEnum.Triggers.EndofSweep };
+            Assert.Equal(MTEnum.TriggerCategory.Input, input.TriggerCategory);
+            Assert.Equal(MTEnum.TriggerCategory.Output, output.TriggerCategory);
+            Assert.Equal(MTEnum.TriggerCategory.Unassigned, new TriggerAssignment(true).TriggerCategory);
+        }
+    }
+}
