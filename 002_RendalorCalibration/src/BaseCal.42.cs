@@ -8,8 +8,6 @@ using CenterSpace.NMath.Analysis;
 using CenterSpace.NMath.Matrix;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.AcquisitionDomain;
-using AC_MiddleTierPublic.Errors;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Utilities;
 

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using AC_MiddleTierPublic.Instrument1;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Cal;
 using static AC_MiddleTierPublic.MTEnum;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

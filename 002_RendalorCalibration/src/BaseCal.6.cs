@@ -5,7 +5,6 @@ namespace Rendalor.Calibration
 	using CenterSpace.NMath.Analysis;
 	using AC_MiddleTierPublic;
 	using static AC_MiddleTierPublic.MTEnum;
-	using AC_MiddleTierPublic.Cal;
 	using AC_MiddleTierPublic.PostProcessing.Calibration;
 	using AC_MiddleTierPublic.Utilities;
 	using SFunc = CenterSpace.NMath.Core.NMathFunctions;

@@ -7,11 +7,6 @@ using AC_ChannelAccessPublic;
 using AC_CommonInterfaces;
 using AC_DatabaseInterface;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Calibration;
-using AC_MiddleTierPublic.CommonInterfaces;
-using AC_MiddleTierPublic.DataStructure;
-using AC_MiddleTierPublic.PhysicalDevice;
-using AC_MiddleTierPublic.PostProcessing.Measurment;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 

@@ -7,7 +7,6 @@ using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 using Rendalor.Calibration;

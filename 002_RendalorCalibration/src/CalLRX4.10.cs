@@ -1,5 +1,4 @@
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.avTypeSafeMath;
 using CenterSpace.NMath.Core;
 using System;
 using System.Collections.Generic;

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using AC_CommonInterfaces;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MiscClasses;
-using AC_MiddleTierPublic.V2Objects;
-using AC_MiddleTierPublic.V2Objects.S400Objects;
 
 using CenterSpace.NMath;
 using CenterSpace.NMath.Core;

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.InstrumentObjects.ObjectHelpers;
 using AC_MiddleTierPublic.PostProcessing;
 
 using CenterSpace.NMath.Core;
 
-using AC_MiddleTierPublic.InstrumentObjects;
-using AC_MiddleTierPublic.Utilities.Events;
 
 namespace Rendalor.Calibration
 {

@@ -4,19 +4,13 @@ using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Analysis.Transforms;
 using AC_CommonInterfaces;
 using AC_CommonInterfaces.DriverLayer;
-using AC_MiddleTierPublic.Calibrations;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.VNA_System;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.UserPreferences;
-using AC_MiddleTierPublic.Instrument;
-using AC_MiddleTierPublic.Uncertainties;
 using AC_MiddleTierPublic.Utilities;
 using System.IO;
 using Rendalor_LSR;
 using MessageBox = System.Windows.Forms.MessageBox;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Calibrations.Coefficients;
 
 namespace Rendalor.Calibration
 {

@@ -6,7 +6,6 @@ using System.Windows;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.VNA;
 using Rendalor.MMF.CalModels;
 
 namespace Rendalor.Calibration

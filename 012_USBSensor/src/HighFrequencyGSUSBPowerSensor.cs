@@ -5,9 +5,6 @@ using System.Threading;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Valid.Map;
-using AC_MiddleTierPublic.MTGlobal;
-using AC_MiddleTierPublic.Globals;
 
 
 namespace USBSensor

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 
-using AC_MiddleTierPublic.PostProcessing.RawData;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic;

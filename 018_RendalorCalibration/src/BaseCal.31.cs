@@ -7,7 +7,6 @@ using CenterSpace.NMath.Matrix;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MTConst;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace Rendalor.Calibration {

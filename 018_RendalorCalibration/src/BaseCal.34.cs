@@ -9,8 +9,6 @@ using AC_CommonPublic;
 using AC_CommonPublic.Structures;
 using AC_CommonPublic.Access;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Access;
-using AC_MiddleTierPublic.Access.DutSetup;
 using DutSetup = AC_MiddleTierPublic.MTEnum.DutSetup;
 using CalPair = AC_CommonPublic.KeyValueA<AC_MiddleTierPublic.MTEnum.CalType,Rendalor.Calibration.CalBase>;
 

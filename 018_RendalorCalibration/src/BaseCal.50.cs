@@ -4,12 +4,8 @@ using System.Collections.Generic;
 
 using AC_MiddleTierPublic; 
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.UomRelated;
-using AC_MiddleTierPublic.PostProcessing.Uom;
-using AC_MiddleTierPublic.PostProcessing.DataContainer;
 
 namespace Rendalor.Calibration
 {    

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using Rendalor.AC.CommonFunctions.Logger;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.PostProcessing.ErrorTerms;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.Properties;
 using CenterSpace.NMath.Core;
 
 namespace Rendalor.Calibration

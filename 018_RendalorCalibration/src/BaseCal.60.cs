@@ -4,7 +4,6 @@ using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Instr;
 using AC_MiddleTierPublic.Utilities;
 using System.Collections;
 

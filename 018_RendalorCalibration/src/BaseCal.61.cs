@@ -3,15 +3,11 @@ using BB_InfraStructure.BackplaneCommunication;
 using AC_CommonUtilitiesLib;
 using Bb.Cb;
 using System.Collections.Concurrent;
-using AC_MiddleTierPublic.BackplaneModuleComm;
 using AC_MiddleTierPublic.Measurement;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.BaseClasses;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MiddleTierDataClass;
-using AC_MiddleTierPublic.CalLib;
 using CenterSpace.NMath.Matrix;
 
 namespace Rendalor.Calibration

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.Common;
-using AC_MiddleTierPublic.Enums;
-using AC_MiddleTierPublic.Data.GPDataObjects;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Interfaces.Data;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace Rendalor.Calibration

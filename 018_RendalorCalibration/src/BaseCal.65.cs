@@ -18,7 +18,6 @@ using AC_CommonInterfaces.InstrumentationSupport;
 using OS2024C_Driver.Device;
 using ANPCM4Driver;
 
-using AC_MiddleTierPublic.UCalSupport;
 using AC_CommonInterfaces.PhaseLocalizedCalCommon;
 
 
@@ -30,7 +29,6 @@ using AC_DatabaseSystem;
 using AC_Logger;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.InterfaceManager;
 using AC_PluginController;
 using System.IO;
 using System.Xml.Serialization;

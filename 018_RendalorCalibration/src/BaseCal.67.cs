@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AC_MiddleTierPublic.ATE_Interfaces.InternalMT;
 using CenterSpace.NMath.Core;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Trace;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.SParam;
-using AC_MiddleTierPublic.ATE_Interfaces;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.Source;
 using AC_MiddleTierPublic.MTEnum.Reporting;
 using AC_CommonInterfaces;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.DriftProcessors;
 using AC_MiddleTierPublic.PostProcessing;
 
 namespace Rendalor.Calibration

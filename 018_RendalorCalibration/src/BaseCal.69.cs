@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.DataBuffers;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Calibration.Parameters;
 
 namespace Rendalor.Calibration
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.PostProcessing.Application;
 using NWaveShape;
 
 namespace Rendalor.Calibration

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Exceptions.LRXTRXMultiband;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 using rendalor = Rendalor.RendalorDevices;

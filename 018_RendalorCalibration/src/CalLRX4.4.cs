@@ -5,7 +5,6 @@ using Microsoft.CSharp;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.MeasProcessing;
 using AC_MiddleTierPublic.Utilities;
 
 using CenterSpace.NMath.Core;

@@ -5,7 +5,6 @@ using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Matrix;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.BackendModel;
 using static AC_MiddleTierPublic.MTEnum;
 
 using Rendalor.Data;

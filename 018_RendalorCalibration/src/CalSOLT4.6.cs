@@ -8,7 +8,6 @@ using AC_MiddleTierPublic;
 using Rendalor.MTCommon;
 using System.Linq.Expressions;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.PostProcessing.ResponseRecord;
 namespace Rendalor.Calibration
 {
     internal partial class CalSOLT4 : BaseCal

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.UtilityCls;
-using AC_MiddleTierPublic.Model;
 using static AC_MiddleTierPublic.MTEnum;
 
 using CenterSpace.NMath.Core;

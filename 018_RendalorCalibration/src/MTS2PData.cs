@@ -7,9 +7,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using CenterSpace.NMath.Core;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MidTierInterfaces.SensorControl.ConnectorBoards;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MidTierInterfaces.VNAControl;
 using AC_MiddleTierPublic.MTEnum.MTCalEnumerations;
 
 namespace Rendalor.Calibration

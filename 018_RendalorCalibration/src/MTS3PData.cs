@@ -4,7 +4,6 @@ using System.IO;
 using CenterSpace.NMath.Core;
 
 using AC_CommonPublic;
-using AC_MiddleTierPublic.PostProcessing.Analysis;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 

@@ -7,8 +7,6 @@ using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MeasurementPoints.MultipleReflects;
-using AC_MiddleTierPublic.PostProcessing.Calibration.PowerSensorCalibration;
 
 namespace Rendalor.Calibration
 {

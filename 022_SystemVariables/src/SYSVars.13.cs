@@ -5,7 +5,6 @@ using Agilent_EventLog.ClassSupport;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Equation;
 using CenterSpace.NMath.Core;
 using Microsoft.Win32.SafeHandles;
 

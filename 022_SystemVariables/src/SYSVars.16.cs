@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using BrireZo;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEntity;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MTEx;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_SerialIO;

@@ -2,29 +2,9 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Equipment;
-using AC_MiddleTierPublic.Trace;
 using AC_MiddleTierPublic.Application;
-using AC_MiddleTierPublic.Channel;
-using AC_MiddleTierPublic.ExternalSources;
-using AC_MiddleTierPublic.Power;
-using AC_MiddleTierPublic.Port;
-using AC_MiddleTierPublic.Trace.Markers;
-using AC_MiddleTierPublic.Diagnostics.Modules;
-using AC_MiddleTierPublic.IF;
-using AC_MiddleTierPublic.BalancedMeasurements;
-using AC_MiddleTierPublic.PowerLossCompensation;
-using AC_MiddleTierPublic.PostProcessing.VNormalization;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.IMD;
-using AC_MiddleTierPublic.FastCW;
-using AC_MiddleTierPublic.PowerSensorKMC;
-using AC_MiddleTierPublic.PowerSensorKMC.PowerSensorV2;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.PortMappings;
-using AC_MiddleTierPublic.Spectrum;
-using AC_MiddleTierPublic.FrequencyConverter;
-using AC_MiddleTierPublic.Solver;
 
 namespace SystemVariables
 {

@@ -3,7 +3,6 @@ using System.IO.Ports;
 using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Diagnostics;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

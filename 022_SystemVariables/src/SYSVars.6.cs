@@ -1,16 +1,8 @@
 using System;
-using AC_MiddleTierPublic.Alarms;
-using AC_MiddleTierPublic.Utilities.EventLog;
-using AC_MiddleTierPublic.DataClasses;
 using SystemVariables.CharacterizationFiles;
-using AC_MiddleTierPublic.Display;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalDeviceClass;
-using AC_MiddleTierPublic.PostProcessing.Equation;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Utilities.IF;
-using AC_MiddleTierPublic.Utilities.NI;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_SerialIO;
 using AC_MiddleTierPublic;

@@ -4,7 +4,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.Windows;
-using AC_MiddleTierPublic.MTCoupledChannelPostProcColl.ChPostProcConfig;
 
 
 namespace SystemVariables

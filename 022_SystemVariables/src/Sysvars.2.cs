@@ -9,14 +9,11 @@ using AC_CommonInterfaces;
 
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Enum;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Sweep;
 using AC_CommonLib;
 
-using AC_MiddleTierPublic.Diagnostics.Base;
-using AC_MiddleTierPublic.Diagnostics.BaseInterfaces;
 using Common.DisplayGraph2;
 using System.Windows.Forms;
 using System.Drawing.Imaging;

@@ -1,12 +1,6 @@
 using System;
 using VallaLio;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Calibrator;
-using AC_MiddleTierPublic.Data;
-using AC_MiddleTierPublic.GPIBIO_ISCE;
-using AC_MiddleTierPublic.IEEE_488;
-using AC_MiddleTierPublic.Math_Memory;
-using AC_MiddleTierPublic.Measurement_Power;
 using AC_MiddleTierPublic.Sweep;
 using nineChannel;
 

@@ -1,10 +1,7 @@
 using System.Xml.Serialization;
 using AC_CommonMessages;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.PostProcessors.Scpi;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Amplitude;
-using AC_MiddleTierPublic.PostProcessing.Phase;
 using AC_InstrumentContextsPublic;
 using AC_CommonClassesPublic;
 using AC_CommonClassesPublic.Constants;

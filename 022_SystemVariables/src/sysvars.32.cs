@@ -4,11 +4,7 @@ using AC.AcquirySystem;
 using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Instrument.Receiver;
-using AC_MiddleTierPublic.Instrument.Source;
-using AC_MiddleTierPublic.Instrument.Digitizer.IO;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Calibration.Corrections;
 
 namespace SystemVariables
 {

@@ -10,18 +10,12 @@ namespace SystemVariables
     using SCPI_Serial_IO;
     using AC_MiddleTierPublic.VNAException;
     using System.CodeDom;
-    using AC_MiddleTierPublic.Diagnostics.Performance_Verification;
     using System.Linq;
-    using AC_MiddleTierPublic.Diagnostics;
     using System.IO;
     using static AC_MiddleTierPublic.Utilities.Terminator;
-    using AC_MiddleTierPublic.CalibrationMgmt;
     using System.Reflection;
-    using AC_MiddleTierPublic.PulseLib.BackEndDataClasses;
-    using AC_MiddleTierPublic.L3HelperClasses;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
     using AC_MiddleTierPublic.Utilities;
-    using AC_MiddleTierPublic.PostProcessing.Formats;
 
     public partial class SYSVars
     {

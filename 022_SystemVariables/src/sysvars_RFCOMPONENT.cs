@@ -2,16 +2,11 @@ using System;
 using System.Linq;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Cal;
-using AC_MiddleTierPublic.Equation;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MarkerTrace;
-using AC_MiddleTierPublic.ActivityManager;
-using AC_MiddleTierPublic.PostProcessing.PushToPullVariable;
 using AC_CommonInterfaces;
 using BrireZo;
 using ManagedImage;

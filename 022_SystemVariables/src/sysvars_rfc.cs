@@ -7,7 +7,6 @@ using AC_MiddleTierExceptions;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.UserCal;
 using AC_RFCalibratorAccess;
 using AC_SerialIO;
 using APCManager;

@@ -1,4 +1,3 @@
-using AC_MiddleTierPublic.Interface;
 using AC_MiddleTierPublic;
 using System;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Documents;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 using System.Runtime.InteropServices;

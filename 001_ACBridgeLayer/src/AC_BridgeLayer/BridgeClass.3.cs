@@ -12,7 +12,6 @@ using AC_MiddleTierPublic.MTEnum.RSGEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PlugIn.Formatting;
 
 namespace AC_BridgeLayer
 {

@@ -14,7 +14,6 @@ using static AC_MiddleTierPublic.MTEnum;
 using NationalInstruments.Restricted;
 using NationalInstruments.VNA.Configuration;
 using NationalInstruments.Tools;
-using AC_MiddleTierPublic.ImportExportEnum;
 
 namespace AC_BridgeLayer
 {

@@ -4,14 +4,9 @@ using VNATestConsoleSpace;
 using System.Globalization;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTCalFile;
-using AC_MiddleTierPublic.Context;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.Driver;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.Instrument;
-using AC_MiddleTierPublic.MTData;
 
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;

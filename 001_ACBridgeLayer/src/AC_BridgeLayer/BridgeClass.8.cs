@@ -11,10 +11,6 @@ using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.Devices;
-using AC_MiddleTierPublic.TR;
-using AC_MiddleTierPublic.TR.Calibration;
-using AC_MiddleTierPublic.TR.Calibration.Modifiers;
 using AC_MiddleTierPublic.Utilities;
 using System.Timers;
 

@@ -5,17 +5,12 @@ using AC_MiddleTier;
 using AClf;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.SettingProperties;
 
-using AC_MiddleTierPublic.Inf;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.UserCalConnector;
 using AC_TraceTreeNodeFactory;
 using AC_TraceTreeNodeInterfacePublic;
-using AC_MiddleTierPublic.SNP;
 using AC_CalMgrPublic;
 using Microsoft.Win32.SafeHandles;
-using AC_MiddleTierPublic.VesuviusSystem;
 
 namespace DorvaRio
 {

@@ -6,7 +6,6 @@ using AC_MiddleTier.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.BridgeLayer;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.VNAException;

@@ -13,7 +13,6 @@ using Microsoft.DirectX.Direct3D;
 using System.Security;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Visitors;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier;

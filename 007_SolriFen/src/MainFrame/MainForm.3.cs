@@ -18,7 +18,6 @@ using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.VNAInstrumentIO.GpibStatus;
 
 using AC_CommonInterfaces;
 using SolriFen.DisplayController;

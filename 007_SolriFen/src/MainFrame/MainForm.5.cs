@@ -26,8 +26,6 @@ using AC_MicrowaveInstr.Hardware;
 using AC_MicrowaveInstr.Instr;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.LicenseManager;
-using AC_MiddleTierPublic.Utility_Classes;
 using AC_MiddleTierPublic.VNAException;
 using AC_VesuviusDriverWrapper;
 using Microsoft.DirectX.Direct3D;
@@ -37,7 +35,6 @@ using Keys=System.Windows.Forms.Keys;
 using Screen=System.Windows.Forms.Screen;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.Tables;
-using AC_MiddleTierPublic.LicenseManager.Supporting_Classes;
 using AC_MicrowaveInstr.Display.VNAModel_v2_0;
 
 namespace SolriFen.MainFrame

@@ -25,15 +25,7 @@ using SolriFen.Instrument_Trace;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities.Constants;
-using AC_MiddleTierPublic.CalibrationManager;
-using AC_MiddleTierPublic.UserManager;
-using AC_MiddleTierPublic.Command.ToInstrument;
-using AC_MiddleTierPublic.Command.FromInstrument;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.BasicMath;
-using AC_MiddleTierPublic.Command.InstrFactory;
-using AC_MiddleTierPublic.TracePublic;
-using AC_MiddleTierPublic.Factories.Commands;
 using AC_DisplayControl;
 
 

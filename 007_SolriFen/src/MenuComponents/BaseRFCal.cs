@@ -15,7 +15,6 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 using GUIWindowSupport;
 using System.Drawing;
-using AC_MiddleTierPublic.EventArguments;
 
 
 namespace SolriFen.MenuComponents

@@ -20,7 +20,6 @@ using SolriFen.MenuComponents.Menus.SourceSettings;
 using SolriFen.MenuComponents.Storage;
 using BrireZo;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Calibration;
 using AC_VesuviusDriverWrapper;
 using OutcomeEnum = BrireZo.Outcome;
 

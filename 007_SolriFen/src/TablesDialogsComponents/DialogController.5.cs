@@ -5,7 +5,6 @@ using AC_InstrumentsMT;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.Communication;
 using AC_DiskFileManager;
 using AC_Equations;
 using AC_Equations.Equ;

@@ -1,5 +1,4 @@
 using SolriFen.TablesDialogsComponents.Dialogs;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalibratorObj;
 using SolriFen.Parameters;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.Events;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using AC_MiddleTierPublic.KrakatoaClasses;
 using SolriFen.MenuComponents.MenuCustomControls;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;

@@ -15,15 +15,10 @@ using SolriFen.OptionHandlers;
 using RefAppPreference;
 using DisplayComponents;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.ModelParameter;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Calibration;
 using TraceExtBurstPM;
 using RfDevices;
-using AC_MiddleTierPublic.MeasParams;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MeasInterface;
-using AC_MiddleTierPublic.Utilities.EnumChange;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolriFen;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTModel;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Events;
 using SolriFen.MenuComponents.FireParamNumericKey;

@@ -8,7 +8,6 @@ using AC_CommonPublic;
 using SolriFen.Menu;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTParams;
 
 using AC_MiddleTier.SystemControl.Diagnostics.HardwareCal;
 

@@ -7,9 +7,7 @@ using SolriFen.UserInterface;
 using SolriFen.MenuComponents.SubMenus;
 using SolriFen.MenuComponents;
 using SolriFen.Utilities;
-using AC_MiddleTierPublic.MTLib;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Diagnostics;
 using AC_MiddleTierPublic;
 using System.Resources;
 

@@ -12,8 +12,6 @@ using SolriFen.MenuComponents.Menus;
 
 using AC_Logger;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MarkerAnalysis;
-using AC_MiddleTierPublic.DataTransferClasses;
 using AC_MiddleTierPublic.Utilities;
 
     

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AC_MiddleTierPublic.Event;
 using AC_MiddleTierPublic;
 using SolriFen.ModelessDialogs;
 using AC_FrontPanel;

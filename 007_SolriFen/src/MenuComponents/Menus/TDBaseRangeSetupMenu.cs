@@ -9,7 +9,6 @@ using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.SystemCommunication;
 using AC_MiddleTierPublic.Utilities;
 
 namespace SolriFen.MenuComponents.Menus

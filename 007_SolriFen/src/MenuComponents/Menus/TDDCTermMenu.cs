@@ -6,7 +6,6 @@ using SolriFen.MenuComponents.Components;
 using AC_MiddleTierPublic;
 using GUIUtilitiesPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Interfaces;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 

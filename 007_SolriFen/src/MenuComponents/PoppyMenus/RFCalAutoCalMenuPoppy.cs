@@ -12,7 +12,6 @@ using SolriFen.MenuComponents.QC.MenuControls;
 using SolriFen;
 using SolriFen.TablesDialogsComponents;
 
-using AC_MiddleTierPublic.MTInterfaces;
 
 using Sym = AC_MiddleTierPublic.MTEnum;
 using AC10TriplesTables = SolriFen.TablesDialogsComponents.Tables.CalTables.RFCalibration;

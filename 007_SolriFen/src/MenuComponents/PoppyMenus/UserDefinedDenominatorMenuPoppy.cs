@@ -6,12 +6,8 @@ using System.Linq;
 using AC_CommonPublic;
 using AC_CommonPublic.EventArg;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.ChannelClasses;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MTException;
-using AC_MiddleTierPublic.SettingClasses;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.EventArg;
 using BrireZoPublic;
 
 using AC_DisplayControlPublic;

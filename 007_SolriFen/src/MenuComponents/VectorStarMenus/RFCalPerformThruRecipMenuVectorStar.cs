@@ -10,7 +10,6 @@ using SolriFen.MTWrappers;
 using AC_CommonInterfaces.MiddleTier.Configuration;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.SCPI;
 using NLogBusinessLayer;
 using NLog;
 using SolriFen.MenuComponents.MainView.StatusBarGraphics;

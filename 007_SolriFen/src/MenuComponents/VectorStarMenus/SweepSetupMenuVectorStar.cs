@@ -14,7 +14,6 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.VNAInterfaces;
 using SolriFen.Events;
 
 namespace SolriFen.MenuComponents.VectorStarMenus

@@ -5,7 +5,6 @@ using SolriFen.CommonFunctions.DisplayTypes;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.IO.Ports;
-using AC_MiddleTierPublic.MTConfigurations;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

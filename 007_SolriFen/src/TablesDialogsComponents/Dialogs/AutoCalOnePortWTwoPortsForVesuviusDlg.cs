@@ -9,7 +9,6 @@ using AC_MiddleTier;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MiddleTierInterface.UserDefinedTypes;
 
 using Common.UI;
 using Common.Utility;

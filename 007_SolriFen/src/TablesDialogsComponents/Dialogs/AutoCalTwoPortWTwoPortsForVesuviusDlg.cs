@@ -8,7 +8,6 @@ using SolriFen.TablesDialogsComponents.UDT;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MiddleTierInterface.UserDefinedTypes;
 
 using Common.UI;
 using Common.Utility;

@@ -18,7 +18,6 @@ using AV2 = AC_MiddleTierPublic.MTEnum.AV2;
 using AN = AC_MiddleTierPublic.MTEnum.AN;
 using AB = AC_MiddleTierPublic.MTEnum.AB;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTException;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -5,7 +5,6 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Model.CalibrationDataSets;
-using AC_MiddleTierPublic.Models.CalibrationDataSets;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

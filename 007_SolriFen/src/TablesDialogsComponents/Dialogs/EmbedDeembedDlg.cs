@@ -11,7 +11,6 @@ using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MenuTree;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using SolriFen.Globals;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MeasurementNamespace.MeasurementClasses;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_ProcessControl;
 using AC_ProcessControlProtoType;

@@ -9,10 +9,7 @@ using SolriFen.Globals;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic;
 using AC_MiddleTier;
-using AC_MiddleTierPublic.Utilities.Instrument;
-using AC_MiddleTierPublic.Utilities.Channel;
 using AC_SystemControl;
-using AC_MiddleTierPublic.Utilities.Automation;
 using MiddleTier;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

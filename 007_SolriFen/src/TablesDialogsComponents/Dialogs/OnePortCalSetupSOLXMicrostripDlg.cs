@@ -6,12 +6,8 @@ using AC_FrontPanel;
 
 using SolriFen.Events;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Scalar;
 using SolriFen.PropertyGridTypeEditors;
-using AC_MiddleTierPublic.Sweepers;
 using SolriFen.TablesDialogsComponents;
-using AC_MiddleTierPublic.MTCal;
-using AC_MiddleTierPublic.Params;
 
 using SolriFen.PropertyGridTypeConverters;
 

@@ -5,7 +5,6 @@ using SolriFen.Configuration.Paths;
 using SolriFen.Forms;
 using SolriFen.Globals;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Configuration;
 using SolriFen.Configuration;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -8,7 +8,6 @@ using SolriFen.TablesDialogsComponents.DialogItems;
 using AC_MiddleTierPublic;
 using PulseGraphUI;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Publisher;
 using SolriFen.Events;
 using BrireZogerPublic.NanoController;
 using SolriFen.TablesDialogsComponents.TextBoxComponents;

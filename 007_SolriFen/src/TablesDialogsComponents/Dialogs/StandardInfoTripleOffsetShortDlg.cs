@@ -5,7 +5,6 @@ using SolriFen.TablesDialogsComponents;
 using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalModels;
 using AC_DisplayControl;
 using SolriFen.TablesDialogsComponents.CalKit_Items;
 

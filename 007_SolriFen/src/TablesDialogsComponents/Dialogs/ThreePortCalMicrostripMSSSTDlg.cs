@@ -5,7 +5,6 @@ using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using AC_MiddiewarePublic;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using SolriFen.Globals;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MeasurementNamespace.MeasurementClasses;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_ProcessControl;
 using AC_ProcessControlProtoType;
@@ -15,7 +14,6 @@ using AC_ProcessControlProtoType.MiddleTier.PostProcessing;
 using AC_ProcessControlProtoType.MiddleTier.PostProcessing.Calibration;
 using AC_ProcessControlProtoType.CalKits;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using AC_MiddleTierPublic.PostProcessing.UserDefinable;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

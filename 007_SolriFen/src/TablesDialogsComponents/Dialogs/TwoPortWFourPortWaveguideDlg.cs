@@ -10,8 +10,6 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
-using AC_MiddleTierPublic.PostProcessing.Calibration.Connector;
-using AC_MiddleTierPublic.NWA;
 using CalMethod_Type = AC_MiddleTierPublic.MTEnum.CalMethod;
 
 

@@ -10,7 +10,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Attributes;
 using SolriFen.Events;
-using AC_MiddleTierPublic.AC_RFC;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 using SolriFen.ToolStripComponents;
-using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
 

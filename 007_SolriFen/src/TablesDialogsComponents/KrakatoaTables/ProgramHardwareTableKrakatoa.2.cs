@@ -19,7 +19,6 @@ using SolriFen.TextBoxComponents;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Interfaces;
 
 using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.Utilities;

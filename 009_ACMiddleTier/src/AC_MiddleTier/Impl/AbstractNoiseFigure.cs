@@ -13,7 +13,6 @@ using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.Validation;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MTHidden;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.Utilities;

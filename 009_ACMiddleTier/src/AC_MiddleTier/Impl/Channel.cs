@@ -19,7 +19,6 @@ namespace AC_MiddleTier.Impl {
     using AC_MiddleTier.Impl.IMD;
     using NMathFunc = CenterSpace.NMath.Core.NMathFunctions;
     using AC_MiddleTierPublic.VNAException;
-    using AC_MiddleTierPublic.ValidationHandlerNS;
     using AC_MiddleTier.Impl.MMWAVE;
 
     [Serializable]

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using CenterSpace.NMath.Core;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Config;
 using AC_MiddleTierPublic.VNAException;
 using DSPMessages;
 using AC_MiddleTierPublic;

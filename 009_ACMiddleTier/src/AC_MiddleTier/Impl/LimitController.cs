@@ -20,15 +20,10 @@ using AC_MiddleTier.Impl.SignalCal;
 using AC_ArmsAPI;
 
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.Interface;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.VectorMath;
-using AC_MiddleTierPublic.Analysis;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Measurement;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Hardware;
-using AC_MiddleTierPublic.ActionToolInterface;
 
 using AC_LimitComparison;
 

@@ -4,9 +4,7 @@ using RalleRa;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Model;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Utility;
 
 namespace AC_MiddleTier.Impl
 {

@@ -9,8 +9,6 @@ namespace AC_MiddleTier.Impl
     using AC_MiddleTierPublic;
     using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.Sweep;
-    using AC_MiddleTierPublic.Sweep.LinearPowerSweep;
-    using AC_MiddleTierPublic.Sweep.Multipoint;
     using System;
     using System.Collections.Generic;
     using System.Runtime.Serialization;

@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.ActionClass;
-using AC_MiddleTierPublic.Configuration;
 using AC_MiddleTierPublic.PostProcessing;
 
 

@@ -12,7 +12,6 @@ using MuffinFilletImp;
 
 using AC_MiddleTier.Properties;
 using AC_MiddleTier.HAZ_Calibration;
-using AC_MiddleTierPublic.Utility;
 
 
 using CenterSpace.NMath.Core;
@@ -20,13 +19,10 @@ using CenterSpace.NMath.Analysis;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using smoothedPnledistribution;
 using smoothedPnlchannelDistribution;
-using AC_MiddleTierPublic.Model;
-using AC_MiddleTierPublic.Utility.EquationEditor;
 using CustomFunctionImplementation;
 using smithedTracedistribution;
 using AC_MiddleTier.Instrument;
 using RunningPlotConfigurationChannel;
-using AC_MiddleTierPublic.Utility.Debugging;
 using FbUtility = FilletBuilder.FilletBuilderUtility;
 
 namespace AC_MiddleTier.Impl

@@ -4,7 +4,6 @@ using System.Threading;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.LogUl;
 using VallaLio.Impl;
 using VallaLio.Impl.Diagnostics;
 using VallaLio.Impl.HardwareAbstraction;

@@ -7,7 +7,6 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Timer;
 using AC_MiddleTierPublic.Utilities;
 
 using VNAArgumentException = AC_MiddleTierPublic.VNAException.VNAArgumentException;

@@ -20,7 +20,6 @@ using EnumCal;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.CalibrationPublic;
 using AC_MiddleTierPublic.PostProcessing;
 
 using VallaLio.Impl.Calibration;
@@ -44,7 +43,6 @@ using VallaLio.Impl.NOfSweeps;
 using VallaLio.Impl.Erf;
 using VallaLio.Impl.SMX;
 using VallaLio.Impl.PowerCorrection;
-using AC_MiddleTierPublic.HarmonicsPublic;
 using VallaLio.Impl.Harmonics;
 using RalleRa;
 using VallaLio.Impl.Gain;
@@ -53,7 +51,6 @@ using M2 = Mobius_USB_Interface;
 using VallaLio.Impl.IMD;
 using Mobius_USB_Interface_Vesuvius;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Enum;
 using VallaLio.Impl.Frequencies;
 
 namespace VallaLio.Impl

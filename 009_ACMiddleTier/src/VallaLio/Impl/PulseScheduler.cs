@@ -17,8 +17,6 @@ using AC_MiddleTierPublic.Utilities;
 
 using PAL;
 using System.Runtime.CompilerServices;
-using AC_MiddleTierPublic.Utilities.ErrorHandling;
-using AC_MiddleTierPublic.DataPersistence;
 using ManagedRfSiteParams.SiteDataMgr;
 
 namespace VallaLio.Impl

@@ -15,13 +15,10 @@ using VallaLio.Impl.Sweep;
 using VallaLio.Impl.Utilities;
 using VallaLio.Impl.StateMachine;
 using VallaLio.Impl.PostProcessing;
-using AC_MiddleTierPublic.AllUtilities;
 using BrireZo;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Diag;
-using AC_MiddleTierPublic.PostProcess;
 using AC_IntCommonInterfaces;
 using RalleRa;
 

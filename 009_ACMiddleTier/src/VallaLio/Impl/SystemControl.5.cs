@@ -7,8 +7,6 @@ using VallaLio.Impl.PostProcessing;
 using VallaLio.Impl.PostProcessing.Calibration;
 using VallaLio.Impl.Sweep;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Actions;
-using AC_MiddleTierPublic.DSPTypes;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;

@@ -18,10 +18,8 @@ using VallaLio.Properties;
 using VallaLio.Serialization;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Exceptions;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.IO;
 
 using AC_Mobius2;
 using AC_SerialIO;
@@ -29,8 +27,6 @@ using BrireZo;
 using CenterSpace.NMath.Core;
 using VallaLio.Impl.PostProcessing;
 using System.Collections;
-using AC_MiddleTierPublic.ExternalSrc;
-using AC_MiddleTierPublic.Limits;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Sweep;
 

@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using AC_DspTypes;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.ApplModule;
 using AC_MiddleTierPublic.PostProcessing;
 
 namespace VallaLio.Impl

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using AC_CalInfo;
 using Calibrations;
 using System.IO;
-using AC_MiddleTierPublic.Spur;
 
 
 namespace VallaLio.Impl

@@ -13,7 +13,6 @@ using BrireZoPublic;
 using SolriFen.TablesDialogsComponents.Tables.LargeSelectionTable;
 using SolriFen.TablesDialogsComponents.Tables;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Data.Configuration;
 using AC_MiddleTierPublic.PostProcessing.Calibration; 
 
 namespace SolriFen.MenuComponents.KrakatoaMenus.RFCalibration

@@ -9,7 +9,6 @@ using Rendalor.AcuteCal.Utilities;
 using SolriFen.Properties;
 
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Misc;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using MiddleTierDB;
 

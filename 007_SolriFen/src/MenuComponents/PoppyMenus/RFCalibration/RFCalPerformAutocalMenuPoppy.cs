@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using SolriFen.MenuComponents.QC.MenuControls;
 using SolriFen.MenuComponents.KrakatoaMenus.RFCalibration;
 
-using AC_MiddleTierPublic.MTInterfaces;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
@@ -17,7 +16,6 @@ using SolriFen.SystemMessages;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 using AC_MiddleTier.FrequencyMapping;
-using AC_MiddleTierPublic.DomainSpecific;
 using System.IO.Ports;
 using AC_MiddleTier;
 using SolriFen.TablesDialogsComponents.Tables.CalTables.RFCalibration;

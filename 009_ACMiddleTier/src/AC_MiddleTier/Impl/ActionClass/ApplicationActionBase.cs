@@ -11,10 +11,7 @@ using HWInterface;
 using ExternalMessages;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.RFCal;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.TestSets;
-using AC_MiddleTierPublic.WideLo;
 
 using RalleRa;
 

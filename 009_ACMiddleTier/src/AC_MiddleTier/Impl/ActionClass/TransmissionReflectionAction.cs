@@ -7,7 +7,6 @@ using AC_MiddleTier.Impl.Display.Trace.TraceFilterUtility;
 using AC_MiddleTier.Impl.Port;
 using AC_MiddleTier.Impl.Port.Loadable;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Marker;
 using AC_MiddleTierPublic.Sweep;
 using System.Linq;
 using AC_MiddleTier.Impl.Sweep.Loadable;

@@ -5,10 +5,7 @@ using System.Security.Permissions;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.DisplayableEnums;
-using AC_MiddleTierPublic.HelperEnums;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Licenses;
 
 using Ohio.CommonInterfaces;
 

@@ -20,7 +20,6 @@ using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl;
 using AC_IntMTTerminator;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Enums;
 using AC_SysInstrumentCfgMTInterface;
 using CenterSpace.NMath.Core;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.Equipment;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using MetH = AC_MiddleTier.MiddleTierHelper.MiddleTierHelper;

@@ -13,7 +13,6 @@ using VallaLio.Impl.PostProcessing.Calibration;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.Persistence;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 

@@ -7,7 +7,6 @@ using CenterSpace.NMath.Core;
 
 using ACMT = AC_MiddleTierPublic;
 using ACMTEnum = AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic.Sweep;
 using VallaLio.Impl.ActionClass;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

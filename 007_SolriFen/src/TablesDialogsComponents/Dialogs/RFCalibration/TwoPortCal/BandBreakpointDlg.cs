@@ -3,7 +3,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.TwoPortCal
     using System;
     using System.Windows.Forms;
     using AC_MiddleTierPublic.PostProcessing;
-    using AC_MiddleTierPublic.PostProcessing.Enum;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
     using BrireZo;
     using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration;

@@ -11,8 +11,6 @@ using AC_MetrologyIO;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.TaskStates.CorelationStates;
-using AC_MiddleTierPublic.TaskStates.MeasurementStates;
 using AC_MiddleTierPublic.Utilities;
 using AC_UIPublic;
 namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls

@@ -6,7 +6,6 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.Threading;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.PostProcessing.Utility;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Sweep;
 using static AC_MiddleTierPublic.MTEnum;

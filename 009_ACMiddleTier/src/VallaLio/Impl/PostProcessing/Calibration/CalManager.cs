@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 using ICSharpCode.SharpZipLib.Zip;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Parsers;
 using AC_MiddleTierPublic;
 using AC_Mobius2;
 using Mobius2 = AC_Mobius2.API;
