@@ -1,15 +1,11 @@
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_CommonInterfaces.Enums;
 using System;
-using Math = System.Math;
-using CenterSpace.NMath.Core;
 using static AC_MiddleTierPublic.MTEnum;
 
 
 namespace Rendalor.Calibration
 {
-    [Serializable()]
     public partial class BaseCal
     {
         #region PrivateTCalAlgorithmHelpers

@@ -5,7 +5,6 @@ using Microsoft.CSharp;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.MeasProcessing;
 using AC_MiddleTierPublic.Utilities;
 
 using CenterSpace.NMath.Core;
@@ -28,7 +27,7 @@ namespace Rendalor.Calibration
             {
                 init_Quad(myPort);
 
-                RefPlane = (double)myRefPlane[myPort];
+                RefPlane = myRefPlane[myPort];
 
                 Int32 numLRX_Bands = ChannelAccessPoint.TrCalibrator.LRXParams.LRXSubSetCollections[myCalNum].NumBands;
 
@@ -182,7 +181,7 @@ namespace Rendalor.Calibration
             {
                 init_Quad(myPort);
 
-                RefPlane = (double)myRefPlane[myPort];
+                RefPlane = myRefPlane[myPort];
                 // The band count is read through GetLRXTRXSubSet() here, while the ALRM_1 variant
                 // reads it through LRXParams.LRXSubSetCollections.
                 Int32 numLRX_Bands = ChannelAccessPoint.TrCalibrator.GetLRXTRXSubSet().GetLRXSubSet(myCalNum).NumBands;

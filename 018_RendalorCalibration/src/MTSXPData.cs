@@ -6,10 +6,7 @@ using System.IO;
 using System.Collections;
 using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.MidTierInterfaces.SensorControl.ConnectorBoards;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MidTierInterfaces.VNAControl;
-using AC_MiddleTierPublic.MTEnum.MTCalEnumerations;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 
@@ -228,7 +225,7 @@ namespace Rendalor.Calibration
       return endpoints;
     }
 
-    public string CrunchLine(string inputline)
+    public static string CrunchLine(string inputline)
     {
       inputline = inputline.Replace('\t', ' ');
       // Carriage returns are turned into spaces too, so CRLF remnants do not stick to the last
