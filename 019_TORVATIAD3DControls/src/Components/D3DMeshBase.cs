@@ -4,7 +4,6 @@ using Microsoft.DirectX.Direct3D;
 using System.Drawing;
 using System.Windows.Forms;
 using TORVATIA.D3DControls;
-using TORVATIA.D3DControls.World;
 
 namespace TORVATIA.D3DControls.Components
 {
