@@ -158,7 +158,15 @@ namespace PulseGraphUI
         SignalPlot3,
         SignalPlot4,
         SignalPlot5,
-        SignalPlot6
+        SignalPlot6,
+        // The names the pulse setup dialog uses, in the order it hands the six traces to PlotData.
+        PG4 = SignalPlot1,
+        PG3 = SignalPlot2,
+        PG2 = SignalPlot3,
+        PG1 = SignalPlot4,
+        Sync = SignalPlot5,
+        Measurement = SignalPlot6,
+        Plot6 = SignalPlot6
      }
 
     /// <summary>
@@ -187,7 +195,8 @@ namespace PulseGraphUI
         DashDotDot,
         Dot,
         None,
-        Solid
+        Solid,
+        Center
     };
     
     /// <summary>
@@ -212,6 +221,7 @@ namespace PulseGraphUI
         SolidTriangleLeft,
         SolidTriangleRight,
         SolidTriangleUp, 
+        Triangle = EmptyTriangleUp,
     };
 
     /// <summary>
