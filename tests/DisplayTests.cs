@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using NationalInstruments.UI.WindowsForms;
+using PulseGraphUI;
+using Xunit;
+
+namespace VnaTests
+{
+    /// <summary>The pulse graph of the pulse setup dialog (024), drawn on the graph control stand-in.</summary>
+    public class PulseGraphTests
+    {
+        static ScatterGraph Graph(Panel panel) { return (ScatterGraph)panel.Controls[0]; }
+
+        static List<short> Samples(params short[] s) { return s.ToList(); }
+
+        [Fact]
+        public void PlotDataPutsEachTraceInItsOwnBandAndZoomOutShowsThePlottedTimes()
+        {
+            var panel = new Panel { Width = 400, Height = 200 };
+            var pulseGraph = new PulseGraph(panel);
+            var times = new List<double> { 1e-6, 2e-6, 3e-6 };
+            var pulse = Samples(0, 1, 0);
+
+            pulseGraph.PlotData(pulse, pulse, pulse, pulse, pulse, Samples(1, 1, 0), times, 3, 1.5e-6, 2.5e-6);
+
+            ScatterGraph graph = Graph(panel);
+            // Trace n is drawn at its sample plus 2n - 1, so the six traces never overlap.
+            Assert.Equal(new float[] { 3, 4, 3 }, graph.Plots[1].History.Select(p => p.Y));
+            Assert.Equal(new float[] { 12, 12, 11 }, graph.Plots[5].History.Select(p => p.Y));
+            Assert.Equal(times.Select(t => (float)t), graph.Plots[0].History.Select(p => p.X));
+            Assert.All(graph.XAxes[0].CustomDivisions, d => Assert.True(d.GridVisible));
+            Assert.Equal(2.5e-6, graph.XAxes[0].CustomDivisions[1].Value);
+
+            pulseGraph.ZoomOut();
+            Assert.Equal(1e-6, graph.XAxes[0].Range.Minimum);
+            Assert.Equal(3e-6, graph.XAxes[0].Range.Maximum);
+
+            // Plotting one trace again replaces its points and leaves the others as they were.
+            pulseGraph.PlotData(PlotName.PG1, Samples(1, 1), times, 2);
+            Assert.Equal(new float[] { 8, 8 }, graph.Plots[3].History.Select(p => p.Y));
+            Assert.Equal(3, graph.Plots[2].History.Count);
+        }
+
+        [Fact]
+        public void ZoomInMarkerSpansTheTwoMarkersOnlyWhileTheyAreShown()
+        {
+            var panel = new Panel();
+            var pulseGraph = new PulseGraph(panel);
+            var xAxis = Graph(panel).XAxes[0];
+            var before = xAxis.Range;
+
+            pulseGraph.SetMarkerXPosition(PlotName.Sync, 5e-6, 2e-6);
+            pulseGraph.ZoomInMarker();
+            double m1, m2;
+            pulseGraph.GetMarkerXPosition(out m1, out m2);
+            Assert.Same(before, xAxis.Range);
+            Assert.Equal(0, m1);
+            Assert.Equal(0, m2);
+
+            pulseGraph.MarkerVisible(true);
+            pulseGraph.ZoomInMarker();
+            Assert.Equal(2e-6, xAxis.Range.Minimum);
+            Assert.Equal(5e-6, xAxis.Range.Maximum);
+            pulseGraph.GetMarkerXPosition(out m1, out m2);
+            Assert.Equal(5e-6, m1);
+            Assert.Equal(2e-6, m2);
+        }
+
+        [Fact]
+        public void Plot6MarkersSitLowOrHighOnTheMeasurementTrace()
+        {
+            var panel = new Panel();
+            var pulseGraph = new PulseGraph(panel);
+            var markers = Graph(panel).Cursors;
+
+            pulseGraph.SetPlot6MarkersPosition(1e-6, true, 4e-6, false);
+            Assert.Equal(0, markers[2].XPosition);
+
+            pulseGraph.SetPlot6MarkersVisible(true);
+            pulseGraph.SetPlot6MarkersPosition(1e-6, true, 4e-6, false);
+            Assert.Equal(12, markers[2].YPosition);
+            Assert.Equal(11, markers[3].YPosition);
+            Assert.Equal(4e-6, markers[3].XPosition);
+            Assert.Same(Graph(panel).Plots[5], markers[2].Plot);
+        }
+    }
+}
