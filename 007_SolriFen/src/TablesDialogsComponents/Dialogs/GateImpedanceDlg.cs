@@ -10,10 +10,10 @@ using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Traces;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Frequency.Power;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Globals;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 
  
 namespace SolriFen.TablesDialogsComponents.Dialogs
