@@ -1,12 +1,12 @@
 using System;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
-using BelveBex.LimitLine;
+using AC_DisplayControl.LimitLine;
 using BrireZo;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 
-namespace BelveBex
+namespace AC_DisplayControl
 {
     /// <summary>
     /// Draws a circular graph of the current graph type. It also feeds the vertices of the trace

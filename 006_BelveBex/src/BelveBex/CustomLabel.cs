@@ -8,7 +8,7 @@ using System.Drawing;
 
 #endregion
 
-namespace BelveBex
+namespace AC_DisplayControl
 {
     /// <summary>
     /// Create a custom Label Control

@@ -1,4 +1,4 @@
-namespace BelveBex
+namespace AC_DisplayControl
 {
     /// <summary>
     /// Pixel gaps reserved beside the first and second Y axes when laying out the display region.

@@ -1,6 +1,6 @@
 using AC_MiddleTierPublic;
 
-namespace BelveBex
+namespace AC_DisplayControl
 {
     /// <summary>
     /// Gives callers a way to read and set the memory slot of a drawing without knowing its

@@ -1,13 +1,13 @@
 using System.Drawing;
 using System.Linq;
 using AC_MiddleTierPublic;
-using BelveBex;
+using AC_DisplayControl;
 
 /// <summary>
 /// This is a special interface that allows us to pass our controller to the TraceDrawingClass without
 /// having a direct reference to that controller.
 /// </summary>
-namespace BelveBex
+namespace AC_DisplayControl
 {
     /// <summary>
     /// Interface for retrieving trace object for VNA product controller

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using AC_MiddleTierPublic;
 
-namespace BelveBex
+namespace AC_DisplayControl
 {
     /// <summary>
     /// Supporting class for maintaining the memory traces and instantiating the correct memory trace class type based on template type

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 
-namespace BelveBex
+namespace AC_DisplayControl
 {
     /// <summary>
     /// Hosts a trace annotation strip docked at the top and the data display docked at the bottom.
@@ -243,8 +243,8 @@ namespace BelveBex
 
         private void InitializeComponent()
         {
-            this.dataDisplayControl = new BelveBex.DataDisplayControl();
-            this.traceInfoController = new BelveBex.TraceInfoController();
+            this.dataDisplayControl = new AC_DisplayControl.DataDisplayControl();
+            this.traceInfoController = new AC_DisplayControl.TraceInfoController();
             this.SuspendLayout();
             // 
             // dataDisplayControl

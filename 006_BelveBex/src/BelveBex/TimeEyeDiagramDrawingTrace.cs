@@ -4,13 +4,11 @@ using System.Drawing;
 using System.Linq;
 using AC_MiddleTierPublic;
 using BrireZo;
-using D3DControls;
+using TORVATIA.D3DControls;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
-using NMath;
-using data;
 
-namespace BelveBex
+namespace AC_DisplayControl
 {
     /// <summary>
     /// Eye-diagram trace: every segment of NumEyePlottingPoints samples is drawn over the same X

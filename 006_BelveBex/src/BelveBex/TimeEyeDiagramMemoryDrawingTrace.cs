@@ -1,10 +1,10 @@
 using System.Drawing;
 using AC_MiddleTierPublic;
 using BrireZo;
-using D3DControls;
+using TORVATIA.D3DControls;
 using Microsoft.DirectX;
 
-namespace BelveBex
+namespace AC_DisplayControl
 {
     /// <summary>
     /// Class for memory traces in the Eye Diagram frequency format
