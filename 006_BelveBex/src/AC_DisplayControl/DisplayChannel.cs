@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Sweep;
+
+namespace AC_DisplayControl
+{
+    /// <summary>
+    /// The texts of a channel's status line, set by the GUI's display control.
+    /// </summary>
+    public class ChannelInfo
+    {
+        public string StartCenter { get; set; } = "";
+        public string StopSpan { get; set; } = "";
+        public string IfBw { get; set; } = "";
+        public string AdditionalProcessing { get; set; } = "";
+        public string OperationMode { get; set; } = "";
+        public string CalOnOff { get; set; } = "";
+        public Color CalOnOffBkgColor { get; set; } = Color.White;
+
+        public override string ToString()
+        {
+            return string.Join("   ", new[] { StartCenter, IfBw, AdditionalProcessing, StopSpan, OperationMode, CalOnOff });
+        }
+    }
+
+    /// <summary>
+    /// The display side of one channel: its title and status line, its sweep's X axis, and its
+    /// traces laid out in panes by the channel's sub-channel layout.
+    /// </summary>
+    public interface IChannel
+    {
+        event EventHandler OnToolStrip_Click;
+        MTEnum.ChannelEnum ChannelId { get; set; }
+        ChannelInfo ChannelInfo { get; }
+        string ChannelTitle { get; set; }
+        string SwpTime { get; set; }
+        bool IsChannelTitleOn { get; set; }
+        MTEnum.ChannelSubChannelLayoutEnum ChannelLayout { get; set; }
+        ITraceCollection TraceCollection { get; }
+        MTEnum.TraceEnum LargestTraceNumber { get; set; }
+        ushort NumberOfDivisions { get; set; }
+        int NumPoint { get; set; }
+        MTEnum.SweepTypeEnum SweepType { get; set; }
+        MTEnum.SegSweepType SegSweepType { get; set; }
+        ILogFrequencySweep LogSweep { get; set; }
+        List<double> FrequencyList { get; set; }
+        List<int> FrequencyIndexes { get; set; }
+        void InitSweepParameter(IFrequencySweep sweep);
+        bool IsXAxisChanged { get; set; }
+        object ChannelSynObject { get; set; }
+        MTEnum.ApplicationEnum ApplicationType { get; set; }
+        MTEnum.ValleNor ValleNor { get; set; }
+        bool isTraceMax();
+        void TraceMax();
+        void SetTraceMax();
+        void SetTraceNormal();
+    }
+
+    public class DisplayChannel : Control, IChannel
+    {
+        private readonly DisplayTraceCollection traces = new DisplayTraceCollection(1);
+        private MTEnum.TraceEnum largestTraceNumber = MTEnum.TraceEnum.Tr1;
+        private bool traceMax;
+        private bool active;
+
+        public DisplayChannel(MTEnum.ChannelEnum channelId)
+        {
+            ChannelId = channelId;
+            ChannelInfo = new ChannelInfo();
+            ChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.R1C1;
+            DoubleBuffered = true;
+            traces.OnActive += (sender, e) => Invalidate();
+        }
+
+        /// <summary>Raised when the channel's tool strip is clicked, for the GUI's menus.</summary>
+#pragma warning disable 67
+        public event EventHandler OnToolStrip_Click;
+#pragma warning restore 67
+
+        public MTEnum.ChannelEnum ChannelId { get; set; }
+        public ChannelInfo ChannelInfo { get; private set; }
+        public string ChannelTitle { get; set; } = "";
+        public string SwpTime { get; set; } = "";
+        public bool IsChannelTitleOn { get; set; }
+        public MTEnum.ChannelSubChannelLayoutEnum ChannelLayout { get; set; }
+        public ITraceCollection TraceCollection { get { return traces; } }
+
+        /// <summary>The last trace the channel shows; the trace collection holds Trace1 up to it.</summary>
+        public MTEnum.TraceEnum LargestTraceNumber
+        {
+            get { return largestTraceNumber; }
+            set
+            {
+                largestTraceNumber = value;
+                traces.SetCount((int)value + 1);
+            }
+        }
+
+        public ushort NumberOfDivisions { get; set; } = 10;
+        public int NumPoint { get; set; }
+        public MTEnum.SweepTypeEnum SweepType { get; set; }
+        public MTEnum.SegSweepType SegSweepType { get; set; }
+        public ILogFrequencySweep LogSweep { get; set; }
+        public List<double> FrequencyList { get; set; }
+        public List<int> FrequencyIndexes { get; set; }
+
+        /// <summary>Takes the X axis (the stimulus points) from the channel's frequency sweep.</summary>
+        public void InitSweepParameter(IFrequencySweep sweep)
+        {
+            FrequencyList = new List<double>(sweep.FrequencyList);
+            NumPoint = FrequencyList.Count;
+            IsXAxisChanged = true;
+        }
+
+        public bool IsXAxisChanged { get; set; }
+        public object ChannelSynObject { get; set; }
+        public MTEnum.ApplicationEnum ApplicationType { get; set; }
+        public MTEnum.ValleNor ValleNor { get; set; }
+
+        /// <summary>Whether the active trace fills the channel instead of the sub-channel layout.</summary>
+        public bool isTraceMax() { return traceMax; }
+        /// <summary>The channel's Max button: toggles between the active trace alone and the layout.</summary>
+        public void TraceMax() { traceMax = !traceMax; Invalidate(); }
+        public void SetTraceMax() { traceMax = true; Invalidate(); }
+        public void SetTraceNormal() { traceMax = false; Invalidate(); }
+
+        internal bool Active
+        {
+            get { return active; }
+            set { active = value; Invalidate(); }
+        }
+
+        /// <summary>The trace panes inside the channel, Trace1 first.</summary>
+        public Rectangle[] TracePanes()
+        {
+            Rectangle area = ClientRectangle;
+            if (traceMax)
+                return new[] { area };
+            return VnaDisplayControl.PaneRectangles(ChannelLayout, area);
+        }
+
+        /// <summary>Set by the channel collection: a click makes this channel the active one.</summary>
+        internal Action<DisplayChannel> Clicked;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Clicked?.Invoke(this);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Graphics g = e.Graphics;
+            using (Pen border = new Pen(active ? Color.White : Color.Gray))
+            {
+                Rectangle[] panes = TracePanes();
+                for (int i = 0; i < panes.Length; i++)
+                {
+                    Rectangle r = panes[i];
+                    g.DrawRectangle(border, r.X, r.Y, r.Width - 1, r.Height - 1);
+                    int trace = traceMax ? (int)traces.ActiveTraceNum : i;
+                    if (trace < traces.Count)
+                    {
+                        ITrace t = traces[trace];
+                        using (Brush b = new SolidBrush(t.Color.IsEmpty ? Color.Yellow : t.Color))
+                            g.DrawString(t.TraceName + " " + t.TraceInfoString, Font, b, r.X + 2, r.Y + 2);
+                    }
+                }
+            }
+            string title = IsChannelTitleOn ? (ChannelTitle + " " + SwpTime).Trim() : "";
+            using (Brush b = new SolidBrush(ForeColor))
+            {
+                if (title.Length > 0)
+                    g.DrawString(title, Font, b, 2, Height / 2);
+                g.DrawString(ChannelInfo.ToString(), Font, b, 2, Height - Font.Height - 2);
+            }
+        }
+    }
+}
