@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using AC_DisplayControl;
+using AC_MiddleTierPublic;
 using NationalInstruments.UI.WindowsForms;
 using PulseGraphUI;
 using Xunit;
@@ -83,6 +86,56 @@ namespace VnaTests
             Assert.Equal(11, markers[3].YPosition);
             Assert.Equal(4e-6, markers[3].XPosition);
             Assert.Same(Graph(panel).Plots[5], markers[2].Plot);
+        }
+    }
+
+    /// <summary>The main window's display control (006): channels in panes by the channel layout.</summary>
+    public class VnaDisplayControlTests
+    {
+        static Rectangle[] Shown(VnaDisplayControl display)
+        {
+            return display.ChannelCollection.Where(c => c.Visible).OrderBy(c => c.ChannelId).Select(c => c.Bounds).ToArray();
+        }
+
+        [Fact]
+        public void ChannelLayoutPutsEachChannelInItsPane()
+        {
+            var display = new VnaDisplayControl { Size = new Size(400, 300) };
+
+            display.ChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.R2C2C1;
+            Assert.Equal(new[] { new Rectangle(0, 0, 200, 150), new Rectangle(200, 0, 200, 150), new Rectangle(0, 150, 400, 150) }, Shown(display));
+
+            display.ChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.C2R1R2;
+            Assert.Equal(new[] { new Rectangle(0, 0, 200, 300), new Rectangle(200, 0, 200, 150), new Rectangle(200, 150, 200, 150) }, Shown(display));
+
+            // R4C4 shares its value with Max: it is still the sixteen-pane grid.
+            display.ChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.R4C4;
+            Assert.Equal(16, Shown(display).Length);
+            Assert.Equal(new Rectangle(300, 225, 100, 75), Shown(display)[15]);
+        }
+
+        [Fact]
+        public void MaxShowsTheActiveChannelAloneUntilTheLayoutIsRestored()
+        {
+            var display = new VnaDisplayControl { Size = new Size(400, 300), ChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.R1C2 };
+            int restored = 0;
+            display.OnLayoutRestored += (s, e) => restored++;
+            display.ChannelCollection.SetActiveChannel(MTEnum.ChannelEnum.Ch2);
+
+            display.ChannelMax();
+            Assert.True(display.IsChannelMaxMode);
+            Assert.Equal(MTEnum.ChannelEnum.Ch2, display.LastMaxChannel);
+            Assert.Equal(new[] { new Rectangle(0, 0, 400, 300) }, Shown(display));
+
+            // While maximized, the display follows the active channel.
+            display.OnActiveChannelChanged(display.ChannelCollection[MTEnum.ChannelEnum.Ch1]);
+            Assert.Equal(MTEnum.ChannelEnum.Ch1, display.LastMaxChannel);
+            Assert.True(display.ChannelCollection[MTEnum.ChannelEnum.Ch1] is Control c1 && c1.Visible);
+
+            display.ChannelMax();
+            Assert.False(display.IsChannelMaxMode);
+            Assert.Equal(1, restored);
+            Assert.Equal(new[] { new Rectangle(0, 0, 200, 300), new Rectangle(200, 0, 200, 300) }, Shown(display));
         }
     }
 }
