@@ -4,7 +4,6 @@ using System.Threading;
 using System.ServiceProcess;
 using System.Diagnostics;
 using SolriFen;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 
 namespace ShockLineTrayDaemon
@@ -158,6 +157,16 @@ namespace ShockLineTrayDaemon
             StopIviServer,
             NoIviConnection,
             ActiveIviConnection
+        }
+        
+        public enum IconType
+        {
+            Base,
+            Close,
+            Idle,
+            Waiting,
+            Connect,
+            Connected
         }
         
         public enum State

@@ -51,7 +51,7 @@ namespace SolriFen
                 m_Queue = MessageQueue.Create(queueName);
                 m_Queue.SetPermissions("EveryOne", MessageQueueAccessRights.FullControl, AccessControlEntryType.Allow);
 
-                NTAccount account = new NTAccount("Administrators");
+                NTAccount account = new NTAccount("BUILTIN", "Administrators");
                 SecurityIdentifier sid = (SecurityIdentifier)account.Translate(typeof(SecurityIdentifier));
 
                 Byte[] owner = new Byte[sid.BinaryLength];

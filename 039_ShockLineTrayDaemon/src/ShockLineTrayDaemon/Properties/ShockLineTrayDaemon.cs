@@ -479,7 +479,7 @@ namespace ShockLineTrayDaemon
         protected void ControlIviServer_Click(object sender, EventArgs e)
         {
             // Start or Stop is decided from the live service query, not from the menu caption.
-            StateMachine.Command command = (stateMachine.IviServerRunning()) ? StateMachine.Command.Stop : StateMachine.Command.Start;
+            StateMachine.Command command = (stateMachine.IviServerRunning()) ? StateMachine.Command.StopIviServer : StateMachine.Command.StartIviServer;
             stateMachine.MoveToNextState(command);
         }
 
