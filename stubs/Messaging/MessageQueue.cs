@@ -70,7 +70,7 @@ namespace System.Messaging
 
     public class MessageQueue
     {
-        private static IConnection connection;
+        private static readonly Collections.Generic.Dictionary<string, IConnection> connections = new Collections.Generic.Dictionary<string, IConnection>();
         private readonly string host;
         private readonly string name;
         private readonly IModel channel;
@@ -90,10 +90,11 @@ namespace System.Messaging
 
         private static IConnection Connect(string host)
         {
-            lock (typeof(MessageQueue))
+            lock (connections)
             {
-                if (connection == null || !connection.IsOpen)
-                    connection = new ConnectionFactory { HostName = host }.CreateConnection();
+                IConnection connection;
+                if (!connections.TryGetValue(host, out connection) || !connection.IsOpen)
+                    connections[host] = connection = new ConnectionFactory { HostName = host }.CreateConnection();
                 return connection;
             }
         }
