@@ -4,7 +4,6 @@
 // RabbitMQ server (Debian's rabbitmq-server) through the RabbitMQ.Client package: the path
 // ".\Private$\Name" names queue "private$\name" on this machine's broker.
 using System.IO;
-using System.Text;
 using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
