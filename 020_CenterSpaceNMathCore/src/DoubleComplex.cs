@@ -6,11 +6,10 @@ namespace CenterSpace.NMath.Core
    /// through a copy never changes the original.
    /// </summary>
    [Serializable]
-   public struct DoubleComplex
+   public partial struct DoubleComplex
    {
       public double Real;
       public double Imag;
-      public static readonly DoubleComplex Zero = new DoubleComplex(0.0, 0.0);
       public DoubleComplex(double real) : this(real, 0.0) { }
       public DoubleComplex(float real) : this((double)real, 0.0) { }
       public DoubleComplex(double real, double imag)

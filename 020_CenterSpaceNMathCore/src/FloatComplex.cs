@@ -6,7 +6,7 @@ namespace CenterSpace.NMath.Core
    /// and narrow the results back to float.
    /// </summary>
    [Serializable]
-   public struct FloatComplex
+   public partial struct FloatComplex
    {
       public float Real;
       public float Imag;

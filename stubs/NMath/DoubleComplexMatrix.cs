@@ -105,6 +105,19 @@ namespace CenterSpace.NMath.Core
 
     public static DoubleComplexMatrix Identity(int n) { DoubleComplexMatrix m = new DoubleComplexMatrix(n, n); for (int i = 0; i < n; i++) m[i, i] = 1; return m; }
 
+    /// <summary>Rows on lines, elements separated by tabs.</summary>
+    public string ToTabDelimited() { return ToTabDelimited(null); }
+    public string ToTabDelimited(string format)
+    {
+      var sb = new StringBuilder();
+      for (int i = 0; i < rows_; i++)
+      {
+        for (int j = 0; j < cols_; j++) { if (j > 0) sb.Append('\t'); sb.Append(this[i, j].ToString(format)); }
+        sb.Append(Environment.NewLine);
+      }
+      return sb.ToString();
+    }
+
     public DoubleComplex[] ToArray() { DoubleComplex[] a = new DoubleComplex[rows_ * cols_]; for (int i = 0; i < rows_; i++) for (int j = 0; j < cols_; j++) a[i + j * rows_] = this[i, j]; return a; }
 
     public IEnumerator GetEnumerator() { for (int i = 0; i < rows_; i++) for (int j = 0; j < cols_; j++) yield return this[i, j]; }
@@ -145,6 +158,7 @@ namespace CenterSpace.NMath.Core
     public static DoubleComplexMatrix operator /(DoubleComplexMatrix a, DoubleComplex s) { return Map(a, x => x / s); }
     public static DoubleComplexMatrix operator /(DoubleComplex s, DoubleComplexMatrix a) { return Map(a, x => s / x); }
     public static implicit operator DoubleComplexMatrix(FloatComplexMatrix A) { var r = new DoubleComplexMatrix(A.Rows, A.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < A.Cols; j++) r[i, j] = A[i, j]; return r; }
+    public static explicit operator DoubleComplexMatrix(DoubleMatrix A) { var r = new DoubleComplexMatrix(A.Rows, A.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < A.Cols; j++) r[i, j] = A[i, j]; return r; }
     public static DoubleComplexMatrix operator *(DoubleComplexMatrix a, double s) { return Map(a, x => x * s); }
     public static DoubleComplexMatrix operator *(double s, DoubleComplexMatrix a) { return Map(a, x => s * x); }
     public static DoubleComplexMatrix operator /(DoubleComplexMatrix a, double s) { return Map(a, x => x / s); }

@@ -9,7 +9,7 @@ namespace CenterSpace.NMath.Core
 {
   /// <summary>Vector of DoubleComplex. Element i is data_[offset_ + i*stride_]; views share data_.</summary>
   [Serializable]
-  public class DoubleComplexVector : IEnumerable, ICloneable
+  public class DoubleComplexVector : IEnumerable<DoubleComplex>, ICloneable
   {
     internal DoubleComplex[] data_;
     internal int offset_, stride_ = 1, n_;
@@ -101,7 +101,8 @@ namespace CenterSpace.NMath.Core
     public DoubleComplexVector Conjugate() { for (int i = 0; i < n_; i++) this[i] = DoubleComplex.Conj(this[i]); return this; }
     public double TwoNorm() { double s = 0; for (int i = 0; i < n_; i++) s += this[i].Real * this[i].Real + this[i].Imag * this[i].Imag; return (double)Math.Sqrt(s); }
 
-    public IEnumerator GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
+    public IEnumerator<DoubleComplex> GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
+    IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
     public override string ToString()
     {

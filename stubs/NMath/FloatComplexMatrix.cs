@@ -105,6 +105,19 @@ namespace CenterSpace.NMath.Core
 
     public static FloatComplexMatrix Identity(int n) { FloatComplexMatrix m = new FloatComplexMatrix(n, n); for (int i = 0; i < n; i++) m[i, i] = 1; return m; }
 
+    /// <summary>Rows on lines, elements separated by tabs.</summary>
+    public string ToTabDelimited() { return ToTabDelimited(null); }
+    public string ToTabDelimited(string format)
+    {
+      var sb = new StringBuilder();
+      for (int i = 0; i < rows_; i++)
+      {
+        for (int j = 0; j < cols_; j++) { if (j > 0) sb.Append('\t'); sb.Append(this[i, j].ToString(format)); }
+        sb.Append(Environment.NewLine);
+      }
+      return sb.ToString();
+    }
+
     public FloatComplex[] ToArray() { FloatComplex[] a = new FloatComplex[rows_ * cols_]; for (int i = 0; i < rows_; i++) for (int j = 0; j < cols_; j++) a[i + j * rows_] = this[i, j]; return a; }
 
     public IEnumerator GetEnumerator() { for (int i = 0; i < rows_; i++) for (int j = 0; j < cols_; j++) yield return this[i, j]; }

@@ -9,7 +9,7 @@ namespace CenterSpace.NMath.Core
 {
   /// <summary>Vector of FloatComplex. Element i is data_[offset_ + i*stride_]; views share data_.</summary>
   [Serializable]
-  public class FloatComplexVector : IEnumerable, ICloneable
+  public class FloatComplexVector : IEnumerable<FloatComplex>, ICloneable
   {
     internal FloatComplex[] data_;
     internal int offset_, stride_ = 1, n_;
@@ -101,7 +101,8 @@ namespace CenterSpace.NMath.Core
     public FloatComplexVector Conjugate() { for (int i = 0; i < n_; i++) this[i] = FloatComplex.Conj(this[i]); return this; }
     public float TwoNorm() { double s = 0; for (int i = 0; i < n_; i++) s += this[i].Real * this[i].Real + this[i].Imag * this[i].Imag; return (float)Math.Sqrt(s); }
 
-    public IEnumerator GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
+    public IEnumerator<FloatComplex> GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
+    IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
     public override string ToString()
     {
@@ -166,6 +167,7 @@ namespace CenterSpace.NMath.Core
     public static FloatComplexVector operator /(FloatComplexVector a, float s) { return Map(a, x => x / s); }
     public static FloatComplexVector operator /(float s, FloatComplexVector a) { return Map(a, x => s / x); }
     public static explicit operator FloatComplexVector(DoubleComplexVector v) { var r = new FloatComplexVector(v.Length); for (int i = 0; i < v.Length; i++) r[i] = new FloatComplex(v[i].Real, v[i].Imag); return r; }
+    public static explicit operator FloatComplexVector(FloatVector v) { return new FloatComplexVector(v); }
     public static FloatComplexVector operator ++(FloatComplexVector a) { return Map(a, x => x + 1); }
     public static FloatComplexVector operator --(FloatComplexVector a) { return Map(a, x => x - 1); }
   }

@@ -9,7 +9,7 @@ namespace CenterSpace.NMath.Core
 {
   /// <summary>Vector of float. Element i is data_[offset_ + i*stride_]; views share data_.</summary>
   [Serializable]
-  public class FloatVector : IEnumerable, ICloneable
+  public class FloatVector : IEnumerable<float>, ICloneable
   {
     internal float[] data_;
     internal int offset_, stride_ = 1, n_;
@@ -94,7 +94,8 @@ namespace CenterSpace.NMath.Core
     public float Sum() { float s = 0; for (int i = 0; i < n_; i++) s += this[i]; return s; }
     public float TwoNorm() { double s = 0; for (int i = 0; i < n_; i++) s += this[i] * this[i]; return (float)Math.Sqrt(s); }
 
-    public IEnumerator GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
+    public IEnumerator<float> GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
+    IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
     public override string ToString()
     {

@@ -142,6 +142,7 @@ namespace CenterSpace.NMath.Core
     public static FloatComplexMatrix Conj(FloatComplexMatrix A) { return Map(A, Conj); }
     public static FloatComplex Pow(FloatComplex x, FloatComplex y) { return ToFloatComplex(Complex.Pow(ComplexConversion.Of(x), ComplexConversion.Of(y))); }
     public static FloatComplex Pow(FloatComplex x, double y) { return ToFloatComplex(Complex.Pow(ComplexConversion.Of(x), y)); }
+    public static FloatComplex Pow(FloatComplex x, float y) { return ToFloatComplex(Complex.Pow(ComplexConversion.Of(x), y)); }
     public static FloatComplexVector Pow(FloatComplexVector v, double y) { return Map(v, x => Pow(x, y)); }
     public static FloatComplexVector Pow(FloatComplexVector v, FloatComplex y) { return Map(v, x => Pow(x, y)); }
     public static FloatComplex Sum(FloatComplexVector v) { FloatComplex s = 0; for (int i = 0; i < v.Length; i++) s += v[i]; return s; }
