@@ -61,16 +61,13 @@ namespace CenterSpace.NMath.Core
     Complex[,] lu_;
     int[] perm_;
     int sign_;
-    bool regular_;
 
     public FloatComplexLUFact(FloatComplexMatrix A)
     {
       if (A.Rows != A.Cols) throw new MismatchedSizeException("LU factorization of a non-square matrix.");
       lu_ = MatrixConversion.Of(A); perm_ = new int[A.Rows];
-      regular_ = Dense.LU(lu_, perm_, out sign_);
+      Dense.LU(lu_, perm_, out sign_);
     }
-
-    public bool IsSingular { get { return !regular_; } }
 
     public FloatComplexVector Solve(FloatComplexVector b)
     {
@@ -134,7 +131,6 @@ namespace CenterSpace.NMath.Core
     }
 
     public DoubleComplex EigenValue(int i) { return values_[i]; }
-    public DoubleComplexVector EigenValues { get { return new DoubleComplexVector(values_); } }
   }
 
   /// <summary>Least-squares fit y ~ A x, with an optional intercept as x[0].</summary>
@@ -190,7 +186,6 @@ namespace CenterSpace.NMath.Core
     }
 
     public DoubleVector Coefficients { get { return coef_; } }
-    public int Degree { get { return coef_.Length - 1; } }
   }
 
   /// <summary>Forward discrete Fourier transform, X[k] = sum x[n] exp(-2 pi i k n / N), unscaled.</summary>
@@ -198,7 +193,6 @@ namespace CenterSpace.NMath.Core
   {
     int n_;
     public DoubleComplexForward1DFFT(int length) { n_ = length; }
-    public int Length { get { return n_; } }
     public void FFTInPlace(DoubleComplexVector v) { FourierTransform.Transform(v, n_, -1); }
   }
 
@@ -207,7 +201,6 @@ namespace CenterSpace.NMath.Core
   {
     int n_;
     public DoubleComplexBackward1DFFT(int length) { n_ = length; }
-    public int Length { get { return n_; } }
     public void FFTInPlace(DoubleComplexVector v) { FourierTransform.Transform(v, n_, +1); }
   }
 

@@ -37,8 +37,6 @@ namespace CenterSpace.NMath.Core
 
     public int Rows { get { return rows_; } }
     public int Cols { get { return cols_; } }
-    public int RowStride { get { return rowStride_; } }
-    public int ColStride { get { return colStride_; } }
     public DoubleComplexDataBlock DataBlock { get { return new DoubleComplexDataBlock(data_, offset_); } }
 
     public DoubleComplex this[int i, int j]
@@ -56,7 +54,6 @@ namespace CenterSpace.NMath.Core
 
     public DoubleComplexVector Row(int i) { Check(i, 0); return View(offset_ + i * rowStride_, cols_, colStride_); }
     public DoubleComplexVector Col(int j) { Check(0, j); return View(offset_ + j * colStride_, rows_, rowStride_); }
-    public DoubleComplexVector Diagonal() { return View(offset_, Math.Min(rows_, cols_), rowStride_ + colStride_); }
 
     public DoubleComplexMatrix this[Slice rows, Slice cols]
     {
@@ -101,7 +98,6 @@ namespace CenterSpace.NMath.Core
     /// <summary>A new matrix holding the conjugate transpose.</summary>
     public DoubleComplexMatrix ConjTranspose() { DoubleComplexMatrix t = Transpose(), r = new DoubleComplexMatrix(t.rows_, t.cols_); for (int i = 0; i < t.rows_; i++) for (int j = 0; j < t.cols_; j++) r[i, j] = DoubleComplex.Conj(t[i, j]); return r; }
     public object Clone() { return new DoubleComplexMatrix(this); }
-    public DoubleComplexMatrix DeepenThisCopy() { DoubleComplexMatrix c = new DoubleComplexMatrix(this); data_ = c.data_; offset_ = 0; rowStride_ = 1; colStride_ = rows_; return this; }
 
     public static DoubleComplexMatrix Identity(int n) { DoubleComplexMatrix m = new DoubleComplexMatrix(n, n); for (int i = 0; i < n; i++) m[i, i] = 1; return m; }
 

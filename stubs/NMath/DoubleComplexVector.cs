@@ -40,7 +40,6 @@ namespace CenterSpace.NMath.Core
     }
 
     public int Length { get { return n_; } }
-    public int Stride { get { return stride_; } }
     public DoubleComplexDataBlock DataBlock { get { return new DoubleComplexDataBlock(data_, offset_); } }
 
     public DoubleComplex this[int i]
@@ -84,7 +83,6 @@ namespace CenterSpace.NMath.Core
 
     public DoubleComplex[] ToArray() { DoubleComplex[] a = new DoubleComplex[n_]; for (int i = 0; i < n_; i++) a[i] = this[i]; return a; }
     public object Clone() { return new DoubleComplexVector(this); }
-    public DoubleComplexVector DeepenThisCopy() { DoubleComplex[] a = ToArray(); data_ = a; offset_ = 0; stride_ = 1; return this; }
 
     /// <summary>Changes the length; kept elements stay, new ones are zero.</summary>
     public DoubleComplexVector Resize(int n)
@@ -97,8 +95,6 @@ namespace CenterSpace.NMath.Core
 
     public DoubleComplexVector Append(DoubleComplex value) { Resize(n_ + 1); this[n_ - 1] = value; return this; }
     public DoubleComplexVector Reverse() { return this[new Range(Position.End, Position.Start, -1)]; }
-    public DoubleComplex Sum() { DoubleComplex s = 0; for (int i = 0; i < n_; i++) s += this[i]; return s; }
-    public DoubleComplexVector Conjugate() { for (int i = 0; i < n_; i++) this[i] = DoubleComplex.Conj(this[i]); return this; }
     public double TwoNorm() { double s = 0; for (int i = 0; i < n_; i++) s += this[i].Real * this[i].Real + this[i].Imag * this[i].Imag; return (double)Math.Sqrt(s); }
 
     public IEnumerator<DoubleComplex> GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }

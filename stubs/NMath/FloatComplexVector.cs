@@ -40,7 +40,6 @@ namespace CenterSpace.NMath.Core
     }
 
     public int Length { get { return n_; } }
-    public int Stride { get { return stride_; } }
     public FloatComplexDataBlock DataBlock { get { return new FloatComplexDataBlock(data_, offset_); } }
 
     public FloatComplex this[int i]
@@ -84,7 +83,6 @@ namespace CenterSpace.NMath.Core
 
     public FloatComplex[] ToArray() { FloatComplex[] a = new FloatComplex[n_]; for (int i = 0; i < n_; i++) a[i] = this[i]; return a; }
     public object Clone() { return new FloatComplexVector(this); }
-    public FloatComplexVector DeepenThisCopy() { FloatComplex[] a = ToArray(); data_ = a; offset_ = 0; stride_ = 1; return this; }
 
     /// <summary>Changes the length; kept elements stay, new ones are zero.</summary>
     public FloatComplexVector Resize(int n)
@@ -97,8 +95,6 @@ namespace CenterSpace.NMath.Core
 
     public FloatComplexVector Append(FloatComplex value) { Resize(n_ + 1); this[n_ - 1] = value; return this; }
     public FloatComplexVector Reverse() { return this[new Range(Position.End, Position.Start, -1)]; }
-    public FloatComplex Sum() { FloatComplex s = 0; for (int i = 0; i < n_; i++) s += this[i]; return s; }
-    public FloatComplexVector Conjugate() { for (int i = 0; i < n_; i++) this[i] = FloatComplex.Conj(this[i]); return this; }
     public float TwoNorm() { double s = 0; for (int i = 0; i < n_; i++) s += this[i].Real * this[i].Real + this[i].Imag * this[i].Imag; return (float)Math.Sqrt(s); }
 
     public IEnumerator<FloatComplex> GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }

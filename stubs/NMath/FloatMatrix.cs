@@ -37,8 +37,6 @@ namespace CenterSpace.NMath.Core
 
     public int Rows { get { return rows_; } }
     public int Cols { get { return cols_; } }
-    public int RowStride { get { return rowStride_; } }
-    public int ColStride { get { return colStride_; } }
     public FloatDataBlock DataBlock { get { return new FloatDataBlock(data_, offset_); } }
 
     public float this[int i, int j]
@@ -56,7 +54,6 @@ namespace CenterSpace.NMath.Core
 
     public FloatVector Row(int i) { Check(i, 0); return View(offset_ + i * rowStride_, cols_, colStride_); }
     public FloatVector Col(int j) { Check(0, j); return View(offset_ + j * colStride_, rows_, rowStride_); }
-    public FloatVector Diagonal() { return View(offset_, Math.Min(rows_, cols_), rowStride_ + colStride_); }
 
     public FloatMatrix this[Slice rows, Slice cols]
     {
@@ -99,7 +96,6 @@ namespace CenterSpace.NMath.Core
       return m;
     }
     public object Clone() { return new FloatMatrix(this); }
-    public FloatMatrix DeepenThisCopy() { FloatMatrix c = new FloatMatrix(this); data_ = c.data_; offset_ = 0; rowStride_ = 1; colStride_ = rows_; return this; }
 
     public static FloatMatrix Identity(int n) { FloatMatrix m = new FloatMatrix(n, n); for (int i = 0; i < n; i++) m[i, i] = 1; return m; }
 

@@ -34,7 +34,6 @@ namespace CenterSpace.NMath.Core
     }
 
     public int Length { get { return n_; } }
-    public int Stride { get { return stride_; } }
     public FloatDataBlock DataBlock { get { return new FloatDataBlock(data_, offset_); } }
 
     public float this[int i]
@@ -78,7 +77,6 @@ namespace CenterSpace.NMath.Core
 
     public float[] ToArray() { float[] a = new float[n_]; for (int i = 0; i < n_; i++) a[i] = this[i]; return a; }
     public object Clone() { return new FloatVector(this); }
-    public FloatVector DeepenThisCopy() { float[] a = ToArray(); data_ = a; offset_ = 0; stride_ = 1; return this; }
 
     /// <summary>Changes the length; kept elements stay, new ones are zero.</summary>
     public FloatVector Resize(int n)
@@ -91,7 +89,6 @@ namespace CenterSpace.NMath.Core
 
     public FloatVector Append(float value) { Resize(n_ + 1); this[n_ - 1] = value; return this; }
     public FloatVector Reverse() { return this[new Range(Position.End, Position.Start, -1)]; }
-    public float Sum() { float s = 0; for (int i = 0; i < n_; i++) s += this[i]; return s; }
     public float TwoNorm() { double s = 0; for (int i = 0; i < n_; i++) s += this[i] * this[i]; return (float)Math.Sqrt(s); }
 
     public IEnumerator<float> GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }

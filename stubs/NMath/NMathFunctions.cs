@@ -43,20 +43,10 @@ namespace CenterSpace.NMath.Core
     public static DoubleComplexVector Sin(DoubleComplexVector v) { return Map(v, Sin); }
     public static DoubleComplexMatrix Sin(DoubleComplexMatrix A) { return Map(A, Sin); }
     public static DoubleComplex Tan(DoubleComplex x) { return ToDoubleComplex(Complex.Tan(ComplexConversion.Of(x))); }
-    public static DoubleComplexVector Tan(DoubleComplexVector v) { return Map(v, Tan); }
-    public static DoubleComplexMatrix Tan(DoubleComplexMatrix A) { return Map(A, Tan); }
     public static DoubleComplex Sinh(DoubleComplex x) { return ToDoubleComplex(Complex.Sinh(ComplexConversion.Of(x))); }
-    public static DoubleComplexVector Sinh(DoubleComplexVector v) { return Map(v, Sinh); }
-    public static DoubleComplexMatrix Sinh(DoubleComplexMatrix A) { return Map(A, Sinh); }
     public static DoubleComplex Cosh(DoubleComplex x) { return ToDoubleComplex(Complex.Cosh(ComplexConversion.Of(x))); }
-    public static DoubleComplexVector Cosh(DoubleComplexVector v) { return Map(v, Cosh); }
-    public static DoubleComplexMatrix Cosh(DoubleComplexMatrix A) { return Map(A, Cosh); }
     public static DoubleComplex Tanh(DoubleComplex x) { return ToDoubleComplex(Complex.Tanh(ComplexConversion.Of(x))); }
-    public static DoubleComplexVector Tanh(DoubleComplexVector v) { return Map(v, Tanh); }
-    public static DoubleComplexMatrix Tanh(DoubleComplexMatrix A) { return Map(A, Tanh); }
     public static DoubleComplex Asin(DoubleComplex x) { return ToDoubleComplex(Complex.Asin(ComplexConversion.Of(x))); }
-    public static DoubleComplexVector Asin(DoubleComplexVector v) { return Map(v, Asin); }
-    public static DoubleComplexMatrix Asin(DoubleComplexMatrix A) { return Map(A, Asin); }
     public static double Abs(DoubleComplex x) { return (double)DoubleComplex.Norm(x); }
     public static DoubleVector Abs(DoubleComplexVector v) { var r = new DoubleVector(v.Length); for (int i = 0; i < v.Length; i++) r[i] = Abs(v[i]); return r; }
     public static DoubleMatrix Abs(DoubleComplexMatrix A) { var r = new DoubleMatrix(A.Rows, A.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < A.Cols; j++) r[i, j] = Abs(A[i, j]); return r; }
@@ -80,15 +70,10 @@ namespace CenterSpace.NMath.Core
     public static DoubleComplexVector Sum(DoubleComplexMatrix A) { var r = new DoubleComplexVector(A.Cols); for (int j = 0; j < A.Cols; j++) r[j] = Sum(A.Col(j)); return r; }
     public static DoubleComplex Mean(DoubleComplexVector v) { return Sum(v) / (double)v.Length; }
     public static DoubleComplexVector Mean(DoubleComplexMatrix A) { var r = new DoubleComplexVector(A.Cols); for (int j = 0; j < A.Cols; j++) r[j] = Mean(A.Col(j)); return r; }
-    public static DoubleComplex Dot(DoubleComplexVector u, DoubleComplexVector v) { if (u.Length != v.Length) throw new MismatchedSizeException("Dot product of vectors of different lengths."); DoubleComplex s = 0; for (int i = 0; i < u.Length; i++) s += u[i] * v[i]; return s; }
-    public static double AbsSum(DoubleComplexVector v) { double s = 0; for (int i = 0; i < v.Length; i++) s += (double)Abs(v[i]); return s; }
-    public static int MaxAbsIndex(DoubleComplexVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (Abs(v[i]) > Abs(v[k])) k = i; return k; }
     public static int MinAbsIndex(DoubleComplexVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (Abs(v[i]) < Abs(v[k])) k = i; return k; }
-    public static double MaxAbsValue(DoubleComplexVector v) { return v.Length == 0 ? 0 : (double)Abs(v[MaxAbsIndex(v)]); }
-    public static double MinAbsValue(DoubleComplexVector v) { return v.Length == 0 ? 0 : (double)Abs(v[MinAbsIndex(v)]); }
+    public static double MaxAbsValue(DoubleComplexVector v) { double m = 0; for (int i = 0; i < v.Length; i++) m = Math.Max(m, (double)Abs(v[i])); return m; }
     public static DoubleComplexMatrix Product(DoubleComplexMatrix A, DoubleComplexMatrix B) { if (A.Cols != B.Rows) throw new MismatchedSizeException("Matrix product of mismatched sizes."); var C = new DoubleComplexMatrix(A.Rows, B.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < B.Cols; j++) { DoubleComplex s = 0; for (int k = 0; k < A.Cols; k++) s += A[i, k] * B[k, j]; C[i, j] = s; } return C; }
     public static DoubleComplexVector Product(DoubleComplexMatrix A, DoubleComplexVector x) { if (A.Cols != x.Length) throw new MismatchedSizeException("Matrix-vector product of mismatched sizes."); var y = new DoubleComplexVector(A.Rows); for (int i = 0; i < A.Rows; i++) { DoubleComplex s = 0; for (int k = 0; k < A.Cols; k++) s += A[i, k] * x[k]; y[i] = s; } return y; }
-    public static DoubleComplexMatrix Transpose(DoubleComplexMatrix A) { return (DoubleComplexMatrix)A.Transpose().Clone(); }
     static DoubleComplexVector Map(DoubleComplexVector v, Func<DoubleComplex, DoubleComplex> f) { var r = new DoubleComplexVector(v.Length); for (int i = 0; i < v.Length; i++) r[i] = f(v[i]); return r; }
     static DoubleComplexMatrix Map(DoubleComplexMatrix A, Func<DoubleComplex, DoubleComplex> f) { var r = new DoubleComplexMatrix(A.Rows, A.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < A.Cols; j++) r[i, j] = f(A[i, j]); return r; }
     public static DoubleComplexMatrix CopyWithNoNaN(DoubleComplexMatrix A) { return Map(A, x => (double.IsNaN(x.Real) || double.IsNaN(x.Imag)) ? (DoubleComplex)0 : x); }
@@ -111,20 +96,10 @@ namespace CenterSpace.NMath.Core
     public static FloatComplexVector Sin(FloatComplexVector v) { return Map(v, Sin); }
     public static FloatComplexMatrix Sin(FloatComplexMatrix A) { return Map(A, Sin); }
     public static FloatComplex Tan(FloatComplex x) { return ToFloatComplex(Complex.Tan(ComplexConversion.Of(x))); }
-    public static FloatComplexVector Tan(FloatComplexVector v) { return Map(v, Tan); }
-    public static FloatComplexMatrix Tan(FloatComplexMatrix A) { return Map(A, Tan); }
     public static FloatComplex Sinh(FloatComplex x) { return ToFloatComplex(Complex.Sinh(ComplexConversion.Of(x))); }
-    public static FloatComplexVector Sinh(FloatComplexVector v) { return Map(v, Sinh); }
-    public static FloatComplexMatrix Sinh(FloatComplexMatrix A) { return Map(A, Sinh); }
     public static FloatComplex Cosh(FloatComplex x) { return ToFloatComplex(Complex.Cosh(ComplexConversion.Of(x))); }
-    public static FloatComplexVector Cosh(FloatComplexVector v) { return Map(v, Cosh); }
-    public static FloatComplexMatrix Cosh(FloatComplexMatrix A) { return Map(A, Cosh); }
     public static FloatComplex Tanh(FloatComplex x) { return ToFloatComplex(Complex.Tanh(ComplexConversion.Of(x))); }
-    public static FloatComplexVector Tanh(FloatComplexVector v) { return Map(v, Tanh); }
-    public static FloatComplexMatrix Tanh(FloatComplexMatrix A) { return Map(A, Tanh); }
     public static FloatComplex Asin(FloatComplex x) { return ToFloatComplex(Complex.Asin(ComplexConversion.Of(x))); }
-    public static FloatComplexVector Asin(FloatComplexVector v) { return Map(v, Asin); }
-    public static FloatComplexMatrix Asin(FloatComplexMatrix A) { return Map(A, Asin); }
     public static float Abs(FloatComplex x) { return (float)FloatComplex.Norm(x); }
     public static FloatVector Abs(FloatComplexVector v) { var r = new FloatVector(v.Length); for (int i = 0; i < v.Length; i++) r[i] = Abs(v[i]); return r; }
     public static FloatMatrix Abs(FloatComplexMatrix A) { var r = new FloatMatrix(A.Rows, A.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < A.Cols; j++) r[i, j] = Abs(A[i, j]); return r; }
@@ -149,15 +124,10 @@ namespace CenterSpace.NMath.Core
     public static FloatComplexVector Sum(FloatComplexMatrix A) { var r = new FloatComplexVector(A.Cols); for (int j = 0; j < A.Cols; j++) r[j] = Sum(A.Col(j)); return r; }
     public static FloatComplex Mean(FloatComplexVector v) { return Sum(v) / (float)v.Length; }
     public static FloatComplexVector Mean(FloatComplexMatrix A) { var r = new FloatComplexVector(A.Cols); for (int j = 0; j < A.Cols; j++) r[j] = Mean(A.Col(j)); return r; }
-    public static FloatComplex Dot(FloatComplexVector u, FloatComplexVector v) { if (u.Length != v.Length) throw new MismatchedSizeException("Dot product of vectors of different lengths."); FloatComplex s = 0; for (int i = 0; i < u.Length; i++) s += u[i] * v[i]; return s; }
-    public static float AbsSum(FloatComplexVector v) { float s = 0; for (int i = 0; i < v.Length; i++) s += (float)Abs(v[i]); return s; }
-    public static int MaxAbsIndex(FloatComplexVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (Abs(v[i]) > Abs(v[k])) k = i; return k; }
     public static int MinAbsIndex(FloatComplexVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (Abs(v[i]) < Abs(v[k])) k = i; return k; }
-    public static float MaxAbsValue(FloatComplexVector v) { return v.Length == 0 ? 0 : (float)Abs(v[MaxAbsIndex(v)]); }
-    public static float MinAbsValue(FloatComplexVector v) { return v.Length == 0 ? 0 : (float)Abs(v[MinAbsIndex(v)]); }
+    public static float MaxAbsValue(FloatComplexVector v) { float m = 0; for (int i = 0; i < v.Length; i++) m = Math.Max(m, (float)Abs(v[i])); return m; }
     public static FloatComplexMatrix Product(FloatComplexMatrix A, FloatComplexMatrix B) { if (A.Cols != B.Rows) throw new MismatchedSizeException("Matrix product of mismatched sizes."); var C = new FloatComplexMatrix(A.Rows, B.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < B.Cols; j++) { FloatComplex s = 0; for (int k = 0; k < A.Cols; k++) s += A[i, k] * B[k, j]; C[i, j] = s; } return C; }
     public static FloatComplexVector Product(FloatComplexMatrix A, FloatComplexVector x) { if (A.Cols != x.Length) throw new MismatchedSizeException("Matrix-vector product of mismatched sizes."); var y = new FloatComplexVector(A.Rows); for (int i = 0; i < A.Rows; i++) { FloatComplex s = 0; for (int k = 0; k < A.Cols; k++) s += A[i, k] * x[k]; y[i] = s; } return y; }
-    public static FloatComplexMatrix Transpose(FloatComplexMatrix A) { return (FloatComplexMatrix)A.Transpose().Clone(); }
     static FloatComplexVector Map(FloatComplexVector v, Func<FloatComplex, FloatComplex> f) { var r = new FloatComplexVector(v.Length); for (int i = 0; i < v.Length; i++) r[i] = f(v[i]); return r; }
     static FloatComplexMatrix Map(FloatComplexMatrix A, Func<FloatComplex, FloatComplex> f) { var r = new FloatComplexMatrix(A.Rows, A.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < A.Cols; j++) r[i, j] = f(A[i, j]); return r; }
     public static FloatComplexMatrix CopyWithNoNaN(FloatComplexMatrix A) { return Map(A, x => (float.IsNaN(x.Real) || float.IsNaN(x.Imag)) ? (FloatComplex)0 : x); }
@@ -180,32 +150,17 @@ namespace CenterSpace.NMath.Core
     public static DoubleVector Sin(DoubleVector v) { return Map(v, Sin); }
     public static DoubleMatrix Sin(DoubleMatrix A) { return Map(A, Sin); }
     public static double Tan(double x) { return (double)Math.Tan(x); }
-    public static DoubleVector Tan(DoubleVector v) { return Map(v, Tan); }
-    public static DoubleMatrix Tan(DoubleMatrix A) { return Map(A, Tan); }
     public static double Sinh(double x) { return (double)Math.Sinh(x); }
-    public static DoubleVector Sinh(DoubleVector v) { return Map(v, Sinh); }
-    public static DoubleMatrix Sinh(DoubleMatrix A) { return Map(A, Sinh); }
     public static double Cosh(double x) { return (double)Math.Cosh(x); }
-    public static DoubleVector Cosh(DoubleVector v) { return Map(v, Cosh); }
-    public static DoubleMatrix Cosh(DoubleMatrix A) { return Map(A, Cosh); }
     public static double Tanh(double x) { return (double)Math.Tanh(x); }
-    public static DoubleVector Tanh(DoubleVector v) { return Map(v, Tanh); }
-    public static DoubleMatrix Tanh(DoubleMatrix A) { return Map(A, Tanh); }
     public static double Asin(double x) { return (double)Math.Asin(x); }
-    public static DoubleVector Asin(DoubleVector v) { return Map(v, Asin); }
-    public static DoubleMatrix Asin(DoubleMatrix A) { return Map(A, Asin); }
     public static double Abs(double x) { return (double)Math.Abs(x); }
     public static DoubleVector Abs(DoubleVector v) { return Map(v, Abs); }
     public static DoubleMatrix Abs(DoubleMatrix A) { return Map(A, Abs); }
     public static double Floor(double x) { return (double)Math.Floor(x); }
-    public static DoubleVector Floor(DoubleVector v) { return Map(v, Floor); }
-    public static DoubleMatrix Floor(DoubleMatrix A) { return Map(A, Floor); }
     public static double Round(double x) { return (double)Math.Round(x); }
     public static DoubleVector Round(DoubleVector v) { return Map(v, Round); }
     public static DoubleMatrix Round(DoubleMatrix A) { return Map(A, Round); }
-    public static double Ceil(double x) { return (double)Math.Ceiling(x); }
-    public static DoubleVector Ceil(DoubleVector v) { return Map(v, Ceil); }
-    public static DoubleMatrix Ceil(DoubleMatrix A) { return Map(A, Ceil); }
     public static double Pow(double x, double y) { return (double)Math.Pow(x, y); }
     public static DoubleVector Pow(DoubleVector v, double y) { return Map(v, x => Pow(x, y)); }
     public static double Atan2(double y, double x) { return (double)Math.Atan2(y, x); }
@@ -216,10 +171,8 @@ namespace CenterSpace.NMath.Core
     public static DoubleVector Mean(DoubleMatrix A) { var r = new DoubleVector(A.Cols); for (int j = 0; j < A.Cols; j++) r[j] = Mean(A.Col(j)); return r; }
     public static double Dot(DoubleVector u, DoubleVector v) { if (u.Length != v.Length) throw new MismatchedSizeException("Dot product of vectors of different lengths."); double s = 0; for (int i = 0; i < u.Length; i++) s += u[i] * v[i]; return s; }
     public static double AbsSum(DoubleVector v) { double s = 0; for (int i = 0; i < v.Length; i++) s += (double)Math.Abs(v[i]); return s; }
-    public static int MaxAbsIndex(DoubleVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (Math.Abs(v[i]) > Math.Abs(v[k])) k = i; return k; }
     public static int MinAbsIndex(DoubleVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (Math.Abs(v[i]) < Math.Abs(v[k])) k = i; return k; }
-    public static double MaxAbsValue(DoubleVector v) { return v.Length == 0 ? 0 : (double)Math.Abs(v[MaxAbsIndex(v)]); }
-    public static double MinAbsValue(DoubleVector v) { return v.Length == 0 ? 0 : (double)Math.Abs(v[MinAbsIndex(v)]); }
+    public static double MaxAbsValue(DoubleVector v) { double m = 0; for (int i = 0; i < v.Length; i++) m = Math.Max(m, (double)Math.Abs(v[i])); return m; }
     public static int MaxIndex(DoubleVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (v[i] > v[k]) k = i; return k; }
     public static int MinIndex(DoubleVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (v[i] < v[k]) k = i; return k; }
     public static double MaxValue(DoubleVector v) { return v[MaxIndex(v)]; }
@@ -250,32 +203,17 @@ namespace CenterSpace.NMath.Core
     public static FloatVector Sin(FloatVector v) { return Map(v, Sin); }
     public static FloatMatrix Sin(FloatMatrix A) { return Map(A, Sin); }
     public static float Tan(float x) { return (float)Math.Tan(x); }
-    public static FloatVector Tan(FloatVector v) { return Map(v, Tan); }
-    public static FloatMatrix Tan(FloatMatrix A) { return Map(A, Tan); }
     public static float Sinh(float x) { return (float)Math.Sinh(x); }
-    public static FloatVector Sinh(FloatVector v) { return Map(v, Sinh); }
-    public static FloatMatrix Sinh(FloatMatrix A) { return Map(A, Sinh); }
     public static float Cosh(float x) { return (float)Math.Cosh(x); }
-    public static FloatVector Cosh(FloatVector v) { return Map(v, Cosh); }
-    public static FloatMatrix Cosh(FloatMatrix A) { return Map(A, Cosh); }
     public static float Tanh(float x) { return (float)Math.Tanh(x); }
-    public static FloatVector Tanh(FloatVector v) { return Map(v, Tanh); }
-    public static FloatMatrix Tanh(FloatMatrix A) { return Map(A, Tanh); }
     public static float Asin(float x) { return (float)Math.Asin(x); }
-    public static FloatVector Asin(FloatVector v) { return Map(v, Asin); }
-    public static FloatMatrix Asin(FloatMatrix A) { return Map(A, Asin); }
     public static float Abs(float x) { return (float)Math.Abs(x); }
     public static FloatVector Abs(FloatVector v) { return Map(v, Abs); }
     public static FloatMatrix Abs(FloatMatrix A) { return Map(A, Abs); }
     public static float Floor(float x) { return (float)Math.Floor(x); }
-    public static FloatVector Floor(FloatVector v) { return Map(v, Floor); }
-    public static FloatMatrix Floor(FloatMatrix A) { return Map(A, Floor); }
     public static float Round(float x) { return (float)Math.Round(x); }
     public static FloatVector Round(FloatVector v) { return Map(v, Round); }
     public static FloatMatrix Round(FloatMatrix A) { return Map(A, Round); }
-    public static float Ceil(float x) { return (float)Math.Ceiling(x); }
-    public static FloatVector Ceil(FloatVector v) { return Map(v, Ceil); }
-    public static FloatMatrix Ceil(FloatMatrix A) { return Map(A, Ceil); }
     public static float Pow(float x, float y) { return (float)Math.Pow(x, y); }
     public static FloatVector Pow(FloatVector v, float y) { return Map(v, x => Pow(x, y)); }
     public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
@@ -284,12 +222,8 @@ namespace CenterSpace.NMath.Core
     public static FloatVector Sum(FloatMatrix A) { var r = new FloatVector(A.Cols); for (int j = 0; j < A.Cols; j++) r[j] = Sum(A.Col(j)); return r; }
     public static float Mean(FloatVector v) { return Sum(v) / (float)v.Length; }
     public static FloatVector Mean(FloatMatrix A) { var r = new FloatVector(A.Cols); for (int j = 0; j < A.Cols; j++) r[j] = Mean(A.Col(j)); return r; }
-    public static float Dot(FloatVector u, FloatVector v) { if (u.Length != v.Length) throw new MismatchedSizeException("Dot product of vectors of different lengths."); float s = 0; for (int i = 0; i < u.Length; i++) s += u[i] * v[i]; return s; }
-    public static float AbsSum(FloatVector v) { float s = 0; for (int i = 0; i < v.Length; i++) s += (float)Math.Abs(v[i]); return s; }
-    public static int MaxAbsIndex(FloatVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (Math.Abs(v[i]) > Math.Abs(v[k])) k = i; return k; }
     public static int MinAbsIndex(FloatVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (Math.Abs(v[i]) < Math.Abs(v[k])) k = i; return k; }
-    public static float MaxAbsValue(FloatVector v) { return v.Length == 0 ? 0 : (float)Math.Abs(v[MaxAbsIndex(v)]); }
-    public static float MinAbsValue(FloatVector v) { return v.Length == 0 ? 0 : (float)Math.Abs(v[MinAbsIndex(v)]); }
+    public static float MaxAbsValue(FloatVector v) { float m = 0; for (int i = 0; i < v.Length; i++) m = Math.Max(m, (float)Math.Abs(v[i])); return m; }
     public static int MaxIndex(FloatVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (v[i] > v[k]) k = i; return k; }
     public static int MinIndex(FloatVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (v[i] < v[k]) k = i; return k; }
     public static float MaxValue(FloatVector v) { return v[MaxIndex(v)]; }
@@ -298,7 +232,6 @@ namespace CenterSpace.NMath.Core
     public static FloatVector Sort(FloatVector v) { float[] a = v.ToArray(); Array.Sort(a); var r = new FloatVector(a.Length); for (int i = 0; i < a.Length; i++) r[i] = a[i]; return r; }
     public static FloatMatrix Product(FloatMatrix A, FloatMatrix B) { if (A.Cols != B.Rows) throw new MismatchedSizeException("Matrix product of mismatched sizes."); var C = new FloatMatrix(A.Rows, B.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < B.Cols; j++) { float s = 0; for (int k = 0; k < A.Cols; k++) s += A[i, k] * B[k, j]; C[i, j] = s; } return C; }
     public static FloatVector Product(FloatMatrix A, FloatVector x) { if (A.Cols != x.Length) throw new MismatchedSizeException("Matrix-vector product of mismatched sizes."); var y = new FloatVector(A.Rows); for (int i = 0; i < A.Rows; i++) { float s = 0; for (int k = 0; k < A.Cols; k++) s += A[i, k] * x[k]; y[i] = s; } return y; }
-    public static FloatMatrix Transpose(FloatMatrix A) { return (FloatMatrix)A.Transpose().Clone(); }
     static FloatVector Map(FloatVector v, Func<float, float> f) { var r = new FloatVector(v.Length); for (int i = 0; i < v.Length; i++) r[i] = f(v[i]); return r; }
     static FloatMatrix Map(FloatMatrix A, Func<float, float> f) { var r = new FloatMatrix(A.Rows, A.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < A.Cols; j++) r[i, j] = f(A[i, j]); return r; }
     public static FloatMatrix CopyWithNoNaN(FloatMatrix A) { return Map(A, x => (float.IsNaN(x)) ? (float)0 : x); }
