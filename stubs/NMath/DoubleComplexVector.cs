@@ -34,8 +34,9 @@ namespace CenterSpace.NMath.Core
     static DoubleComplex[] Parse(string s)
     {
       var parts = new List<DoubleComplex>();
-      foreach (string p in s.Trim().TrimStart('[').TrimEnd(']').Split(new[] { ' ', ',', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
-        parts.Add(DoubleComplex.Parse(p));
+      // elements are separated by whitespace or commas; a complex element is "(re,im)"
+      foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(s, @"\([^)]*\)|[^\s,\[\]]+"))
+        parts.Add(DoubleComplex.Parse(m.Value));
       return parts.ToArray();
     }
 
@@ -100,16 +101,13 @@ namespace CenterSpace.NMath.Core
     public IEnumerator<DoubleComplex> GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
     IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
-    public override string ToString()
-    {
-      var sb = new StringBuilder("[");
-      for (int i = 0; i < n_; i++) { if (i > 0) sb.Append(' '); sb.Append(this[i].ToString()); }
-      return sb.Append(']').ToString();
-    }
+    /// <summary>"[ 1 2 3 ]", as the library's other vectors print; an empty vector prints "[]".</summary>
+    public override string ToString() { return ToString(null); }
     public string ToString(string format)
     {
       var sb = new StringBuilder("[");
-      for (int i = 0; i < n_; i++) { if (i > 0) sb.Append(' '); sb.Append(this[i].ToString(format)); }
+      for (int i = 0; i < n_; i++) sb.Append(' ').Append(this[i].ToString(format));
+      if (n_ > 0) sb.Append(' ');
       return sb.Append(']').ToString();
     }
 

@@ -118,16 +118,17 @@ namespace CenterSpace.NMath.Core
 
     public IEnumerator GetEnumerator() { for (int i = 0; i < rows_; i++) for (int j = 0; j < cols_; j++) yield return this[i, j]; }
 
+    /// <summary>"2x2 [ 1 2  3 4 ]", as the library's other matrices print: rows in order, an extra space between rows.</summary>
     public override string ToString()
     {
       var sb = new StringBuilder();
-      sb.Append(rows_).Append('x').Append(cols_).Append(" [");
+      sb.Append(rows_).Append('x').Append(cols_).Append(" [ ");
       for (int i = 0; i < rows_; i++)
-      {
-        if (i > 0) sb.Append("  ");
-        for (int j = 0; j < cols_; j++) { if (j > 0) sb.Append(' '); sb.Append(this[i, j].ToString()); }
-        if (i < rows_ - 1) sb.Append(Environment.NewLine);
-      }
+        for (int j = 0; j < cols_; j++)
+        {
+          sb.Append(this[i, j].ToString()).Append(' ');
+          if (j == cols_ - 1 && i < rows_ - 1) sb.Append(' ');
+        }
       return sb.Append(']').ToString();
     }
 

@@ -28,8 +28,9 @@ namespace CenterSpace.NMath.Core
     static float[] Parse(string s)
     {
       var parts = new List<float>();
-      foreach (string p in s.Trim().TrimStart('[').TrimEnd(']').Split(new[] { ' ', ',', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
-        parts.Add(float.Parse(p));
+      // elements are separated by whitespace or commas; a complex element is "(re,im)"
+      foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(s, @"\([^)]*\)|[^\s,\[\]]+"))
+        parts.Add(float.Parse(m.Value));
       return parts.ToArray();
     }
 
@@ -94,16 +95,13 @@ namespace CenterSpace.NMath.Core
     public IEnumerator<float> GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
     IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
-    public override string ToString()
-    {
-      var sb = new StringBuilder("[");
-      for (int i = 0; i < n_; i++) { if (i > 0) sb.Append(' '); sb.Append(this[i].ToString()); }
-      return sb.Append(']').ToString();
-    }
+    /// <summary>"[ 1 2 3 ]", as the library's other vectors print; an empty vector prints "[]".</summary>
+    public override string ToString() { return ToString(null); }
     public string ToString(string format)
     {
       var sb = new StringBuilder("[");
-      for (int i = 0; i < n_; i++) { if (i > 0) sb.Append(' '); sb.Append(this[i].ToString(format)); }
+      for (int i = 0; i < n_; i++) sb.Append(' ').Append(this[i].ToString(format));
+      if (n_ > 0) sb.Append(' ');
       return sb.Append(']').ToString();
     }
 
