@@ -1,157 +1,31 @@
 // Stand-in for outside code: part of the CenterSpace NMath library, which no registry serves.
 // A small working replacement with only the members this project calls, written from its callers.
 using System;
-using System.Collections;
-using System.Text;
 
 namespace CenterSpace.NMath.Core
 {
-  /// <summary>Matrix of float. Element (i,j) is data_[offset_ + i*rowStride_ + j*colStride_];
-  /// a new matrix is dense column-major, and views share data_.</summary>
+  /// <summary>Matrix of floats, stored column-major.</summary>
   [Serializable]
-  public class FloatMatrix : IEnumerable, ICloneable
+  public class FloatMatrix
   {
-    internal float[] data_;
-    internal int offset_, rows_, cols_, rowStride_ = 1, colStride_;
+    float[] data_;
+    int rows_, cols_;
 
-    public FloatMatrix(int rows, int cols) { data_ = new float[rows * cols]; rows_ = rows; cols_ = cols; colStride_ = rows; }
-    public FloatMatrix(int rows, int cols, float value) : this(rows, cols) { for (int i = 0; i < data_.Length; i++) data_[i] = value; }
-    /// <summary>data is column-major.</summary>
-    public FloatMatrix(int rows, int cols, float[] data) : this(rows, cols, data, StorageType.ColumnMajor) { }
-    public FloatMatrix(int rows, int cols, float[] data, StorageType storage) : this(rows, cols)
-    {
-      for (int i = 0; i < rows; i++)
-        for (int j = 0; j < cols; j++)
-          this[i, j] = storage == StorageType.ColumnMajor ? data[i + j * rows] : data[i * cols + j];
-    }
-    public FloatMatrix(float[,] data) : this(data.GetLength(0), data.GetLength(1))
-    {
-      for (int i = 0; i < rows_; i++) for (int j = 0; j < cols_; j++) this[i, j] = data[i, j];
-    }
-    public FloatMatrix(FloatMatrix A) : this(A.rows_, A.cols_)
-    {
-      for (int i = 0; i < rows_; i++) for (int j = 0; j < cols_; j++) this[i, j] = A[i, j];
-    }
-    /// <summary>A one-column view of the vector.</summary>
-    public FloatMatrix(FloatVector v) { data_ = v.data_; offset_ = v.offset_; rows_ = v.n_; cols_ = 1; rowStride_ = v.stride_; colStride_ = v.n_ * v.stride_; }
+    public FloatMatrix(int rows, int cols) { data_ = new float[rows * cols]; rows_ = rows; cols_ = cols; }
 
     public int Rows { get { return rows_; } }
     public int Cols { get { return cols_; } }
-    public FloatDataBlock DataBlock { get { return new FloatDataBlock(data_, offset_); } }
 
     public float this[int i, int j]
     {
-      get { Check(i, j); return data_[offset_ + i * rowStride_ + j * colStride_]; }
-      set { Check(i, j); data_[offset_ + i * rowStride_ + j * colStride_] = value; }
+      get { Check(i, j); return data_[i + j * rows_]; }
+      set { Check(i, j); data_[i + j * rows_] = value; }
     }
+
     void Check(int i, int j)
     {
       if (i < 0 || i >= rows_ || j < 0 || j >= cols_)
         throw new IndexOutOfRangeException(String.Format("({0},{1}) is out of bounds of a {2}x{3} matrix.", i, j, rows_, cols_));
     }
-
-    FloatVector View(int start, int n, int stride) { FloatVector v = new FloatVector(0); v.data_ = data_; v.offset_ = start; v.n_ = n; v.stride_ = stride; return v; }
-
-    public FloatVector Row(int i) { Check(i, 0); return View(offset_ + i * rowStride_, cols_, colStride_); }
-    public FloatVector Col(int j) { Check(0, j); return View(offset_ + j * colStride_, rows_, rowStride_); }
-
-    public FloatMatrix this[Slice rows, Slice cols]
-    {
-      get
-      {
-        int rb = rows.Begin(rows_), rn = rows.Length(rows_), cb = cols.Begin(cols_), cn = cols.Length(cols_);
-        if (rn > 0 && cn > 0) { Check(rb, cb); Check(rb + (rn - 1) * rows.Stride, cb + (cn - 1) * cols.Stride); }
-        FloatMatrix m = new FloatMatrix(0, 0);
-        m.data_ = data_; m.offset_ = offset_ + rb * rowStride_ + cb * colStride_;
-        m.rows_ = rn; m.cols_ = cn; m.rowStride_ = rowStride_ * rows.Stride; m.colStride_ = colStride_ * cols.Stride;
-        return m;
-      }
-      set
-      {
-        FloatMatrix m = this[rows, cols];
-        if (value.rows_ != m.rows_ || value.cols_ != m.cols_) throw new MismatchedSizeException("Matrix does not fit the slices.");
-        for (int i = 0; i < m.rows_; i++) for (int j = 0; j < m.cols_; j++) m[i, j] = value[i, j];
-      }
-    }
-    public FloatVector this[Slice rows, int col]
-    {
-      get { return this[rows, new Slice(col, 1)].Col(0); }
-      set { this[rows, new Slice(col, 1)] = new FloatMatrix(value); }
-    }
-    public FloatVector this[int row, Slice cols]
-    {
-      get { return this[new Slice(row, 1), cols].Row(0); }
-      set { FloatVector v = this[row, cols]; for (int j = 0; j < v.n_; j++) v[j] = value[j]; }
-    }
-    public FloatMatrix this[Range rows, Range cols] { get { return this[(Slice)rows, (Slice)cols]; } set { this[(Slice)rows, (Slice)cols] = value; } }
-
-    public FloatMatrix Set(float value) { for (int i = 0; i < rows_; i++) for (int j = 0; j < cols_; j++) this[i, j] = value; return this; }
-    public FloatMatrix Set(Slice rows, Slice cols, float value) { this[rows, cols].Set(value); return this; }
-
-    /// <summary>A transposed view of this matrix.</summary>
-    public FloatMatrix Transpose()
-    {
-      FloatMatrix m = new FloatMatrix(0, 0);
-      m.data_ = data_; m.offset_ = offset_; m.rows_ = cols_; m.cols_ = rows_; m.rowStride_ = colStride_; m.colStride_ = rowStride_;
-      return m;
-    }
-    public object Clone() { return new FloatMatrix(this); }
-
-    public static FloatMatrix Identity(int n) { FloatMatrix m = new FloatMatrix(n, n); for (int i = 0; i < n; i++) m[i, i] = 1; return m; }
-
-    /// <summary>Rows on lines, elements separated by tabs.</summary>
-    public string ToTabDelimited() { return ToTabDelimited(null); }
-    public string ToTabDelimited(string format)
-    {
-      var sb = new StringBuilder();
-      for (int i = 0; i < rows_; i++)
-      {
-        for (int j = 0; j < cols_; j++) { if (j > 0) sb.Append('\t'); sb.Append(this[i, j].ToString(format)); }
-        sb.Append(Environment.NewLine);
-      }
-      return sb.ToString();
-    }
-
-    public float[] ToArray() { float[] a = new float[rows_ * cols_]; for (int i = 0; i < rows_; i++) for (int j = 0; j < cols_; j++) a[i + j * rows_] = this[i, j]; return a; }
-
-    public IEnumerator GetEnumerator() { for (int i = 0; i < rows_; i++) for (int j = 0; j < cols_; j++) yield return this[i, j]; }
-
-    /// <summary>"2x2 [ 1 2  3 4 ]", as the library's other matrices print: rows in order, an extra space between rows.</summary>
-    public override string ToString()
-    {
-      var sb = new StringBuilder();
-      sb.Append(rows_).Append('x').Append(cols_).Append(" [ ");
-      for (int i = 0; i < rows_; i++)
-        for (int j = 0; j < cols_; j++)
-        {
-          sb.Append(this[i, j].ToString()).Append(' ');
-          if (j == cols_ - 1 && i < rows_ - 1) sb.Append(' ');
-        }
-      return sb.Append(']').ToString();
-    }
-
-    internal static FloatMatrix Map(FloatMatrix a, Func<float, float> f) { FloatMatrix r = new FloatMatrix(a.rows_, a.cols_); for (int i = 0; i < a.rows_; i++) for (int j = 0; j < a.cols_; j++) r[i, j] = f(a[i, j]); return r; }
-    internal static FloatMatrix Zip(FloatMatrix a, FloatMatrix b, Func<float, float, float> f)
-    {
-      if (a.rows_ != b.rows_ || a.cols_ != b.cols_)
-        throw new MismatchedSizeException(String.Format("Matrix sizes {0}x{1} and {2}x{3} differ.", a.rows_, a.cols_, b.rows_, b.cols_));
-      FloatMatrix r = new FloatMatrix(a.rows_, a.cols_); for (int i = 0; i < a.rows_; i++) for (int j = 0; j < a.cols_; j++) r[i, j] = f(a[i, j], b[i, j]); return r;
-    }
-
-    public static FloatMatrix operator +(FloatMatrix a, FloatMatrix b) { return Zip(a, b, (x, y) => x + y); }
-    public static FloatMatrix operator -(FloatMatrix a, FloatMatrix b) { return Zip(a, b, (x, y) => x - y); }
-    /// <summary>Element-wise product; the matrix product is NMathFunctions.Product.</summary>
-    public static FloatMatrix operator *(FloatMatrix a, FloatMatrix b) { return Zip(a, b, (x, y) => x * y); }
-    public static FloatMatrix operator /(FloatMatrix a, FloatMatrix b) { return Zip(a, b, (x, y) => x / y); }
-    public static FloatMatrix operator -(FloatMatrix a) { return Map(a, x => -x); }
-    public static FloatMatrix operator +(FloatMatrix a, float s) { return Map(a, x => x + s); }
-    public static FloatMatrix operator +(float s, FloatMatrix a) { return Map(a, x => s + x); }
-    public static FloatMatrix operator -(FloatMatrix a, float s) { return Map(a, x => x - s); }
-    public static FloatMatrix operator -(float s, FloatMatrix a) { return Map(a, x => s - x); }
-    public static FloatMatrix operator *(FloatMatrix a, float s) { return Map(a, x => x * s); }
-    public static FloatMatrix operator *(float s, FloatMatrix a) { return Map(a, x => s * x); }
-    public static FloatMatrix operator /(FloatMatrix a, float s) { return Map(a, x => x / s); }
-    public static FloatMatrix operator /(float s, FloatMatrix a) { return Map(a, x => s / x); }
-
   }
 }

@@ -186,22 +186,16 @@ namespace CenterSpace.NMath.Core
     public static DoubleMatrix CopyWithNoNaN(DoubleMatrix A) { return Map(A, x => (double.IsNaN(x)) ? (double)0 : x); }
     public static float Exp(float x) { return (float)Math.Exp(x); }
     public static FloatVector Exp(FloatVector v) { return Map(v, Exp); }
-    public static FloatMatrix Exp(FloatMatrix A) { return Map(A, Exp); }
     public static float Sqrt(float x) { return (float)Math.Sqrt(x); }
     public static FloatVector Sqrt(FloatVector v) { return Map(v, Sqrt); }
-    public static FloatMatrix Sqrt(FloatMatrix A) { return Map(A, Sqrt); }
     public static float Log(float x) { return (float)Math.Log(x); }
     public static FloatVector Log(FloatVector v) { return Map(v, Log); }
-    public static FloatMatrix Log(FloatMatrix A) { return Map(A, Log); }
     public static float Log10(float x) { return (float)Math.Log10(x); }
     public static FloatVector Log10(FloatVector v) { return Map(v, Log10); }
-    public static FloatMatrix Log10(FloatMatrix A) { return Map(A, Log10); }
     public static float Cos(float x) { return (float)Math.Cos(x); }
     public static FloatVector Cos(FloatVector v) { return Map(v, Cos); }
-    public static FloatMatrix Cos(FloatMatrix A) { return Map(A, Cos); }
     public static float Sin(float x) { return (float)Math.Sin(x); }
     public static FloatVector Sin(FloatVector v) { return Map(v, Sin); }
-    public static FloatMatrix Sin(FloatMatrix A) { return Map(A, Sin); }
     public static float Tan(float x) { return (float)Math.Tan(x); }
     public static float Sinh(float x) { return (float)Math.Sinh(x); }
     public static float Cosh(float x) { return (float)Math.Cosh(x); }
@@ -209,19 +203,15 @@ namespace CenterSpace.NMath.Core
     public static float Asin(float x) { return (float)Math.Asin(x); }
     public static float Abs(float x) { return (float)Math.Abs(x); }
     public static FloatVector Abs(FloatVector v) { return Map(v, Abs); }
-    public static FloatMatrix Abs(FloatMatrix A) { return Map(A, Abs); }
     public static float Floor(float x) { return (float)Math.Floor(x); }
     public static float Round(float x) { return (float)Math.Round(x); }
     public static FloatVector Round(FloatVector v) { return Map(v, Round); }
-    public static FloatMatrix Round(FloatMatrix A) { return Map(A, Round); }
     public static float Pow(float x, float y) { return (float)Math.Pow(x, y); }
     public static FloatVector Pow(FloatVector v, float y) { return Map(v, x => Pow(x, y)); }
     public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
     public static FloatVector Atan2(FloatVector y, FloatVector x) { if (y.Length != x.Length) throw new MismatchedSizeException("Atan2 of vectors of different lengths."); var r = new FloatVector(y.Length); for (int i = 0; i < y.Length; i++) r[i] = Atan2(y[i], x[i]); return r; }
     public static float Sum(FloatVector v) { float s = 0; for (int i = 0; i < v.Length; i++) s += v[i]; return s; }
-    public static FloatVector Sum(FloatMatrix A) { var r = new FloatVector(A.Cols); for (int j = 0; j < A.Cols; j++) r[j] = Sum(A.Col(j)); return r; }
     public static float Mean(FloatVector v) { return Sum(v) / (float)v.Length; }
-    public static FloatVector Mean(FloatMatrix A) { var r = new FloatVector(A.Cols); for (int j = 0; j < A.Cols; j++) r[j] = Mean(A.Col(j)); return r; }
     public static int MinAbsIndex(FloatVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (Math.Abs(v[i]) < Math.Abs(v[k])) k = i; return k; }
     public static float MaxAbsValue(FloatVector v) { float m = 0; for (int i = 0; i < v.Length; i++) m = Math.Max(m, (float)Math.Abs(v[i])); return m; }
     public static int MaxIndex(FloatVector v) { int k = 0; for (int i = 1; i < v.Length; i++) if (v[i] > v[k]) k = i; return k; }
@@ -230,11 +220,7 @@ namespace CenterSpace.NMath.Core
     public static float MinValue(FloatVector v) { return v[MinIndex(v)]; }
     public static float Median(FloatVector v) { float[] a = v.ToArray(); Array.Sort(a); int n = a.Length; return n % 2 == 1 ? a[n / 2] : (a[n / 2 - 1] + a[n / 2]) / 2; }
     public static FloatVector Sort(FloatVector v) { float[] a = v.ToArray(); Array.Sort(a); var r = new FloatVector(a.Length); for (int i = 0; i < a.Length; i++) r[i] = a[i]; return r; }
-    public static FloatMatrix Product(FloatMatrix A, FloatMatrix B) { if (A.Cols != B.Rows) throw new MismatchedSizeException("Matrix product of mismatched sizes."); var C = new FloatMatrix(A.Rows, B.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < B.Cols; j++) { float s = 0; for (int k = 0; k < A.Cols; k++) s += A[i, k] * B[k, j]; C[i, j] = s; } return C; }
-    public static FloatVector Product(FloatMatrix A, FloatVector x) { if (A.Cols != x.Length) throw new MismatchedSizeException("Matrix-vector product of mismatched sizes."); var y = new FloatVector(A.Rows); for (int i = 0; i < A.Rows; i++) { float s = 0; for (int k = 0; k < A.Cols; k++) s += A[i, k] * x[k]; y[i] = s; } return y; }
     static FloatVector Map(FloatVector v, Func<float, float> f) { var r = new FloatVector(v.Length); for (int i = 0; i < v.Length; i++) r[i] = f(v[i]); return r; }
-    static FloatMatrix Map(FloatMatrix A, Func<float, float> f) { var r = new FloatMatrix(A.Rows, A.Cols); for (int i = 0; i < A.Rows; i++) for (int j = 0; j < A.Cols; j++) r[i, j] = f(A[i, j]); return r; }
-    public static FloatMatrix CopyWithNoNaN(FloatMatrix A) { return Map(A, x => (float.IsNaN(x)) ? (float)0 : x); }
   }
 
   static class ComplexConversion
