@@ -9,7 +9,7 @@ namespace CenterSpace.NMath.Core
 {
   /// <summary>Vector of DoubleComplex. Element i is data_[offset_ + i*stride_]; views share data_.</summary>
   [Serializable]
-  public class DoubleComplexVector : IEnumerable, ICloneable
+  public class DoubleComplexVector : IEnumerable<DoubleComplex>, ICloneable
   {
     internal DoubleComplex[] data_;
     internal int offset_, stride_ = 1, n_;
@@ -34,13 +34,13 @@ namespace CenterSpace.NMath.Core
     static DoubleComplex[] Parse(string s)
     {
       var parts = new List<DoubleComplex>();
-      foreach (string p in s.Trim().TrimStart('[').TrimEnd(']').Split(new[] { ' ', ',', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
-        parts.Add(DoubleComplex.Parse(p));
+      // elements are separated by whitespace or commas; a complex element is "(re,im)"
+      foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(s, @"\([^)]*\)|[^\s,\[\]]+"))
+        parts.Add(DoubleComplex.Parse(m.Value));
       return parts.ToArray();
     }
 
     public int Length { get { return n_; } }
-    public int Stride { get { return stride_; } }
     public DoubleComplexDataBlock DataBlock { get { return new DoubleComplexDataBlock(data_, offset_); } }
 
     public DoubleComplex this[int i]
@@ -84,7 +84,6 @@ namespace CenterSpace.NMath.Core
 
     public DoubleComplex[] ToArray() { DoubleComplex[] a = new DoubleComplex[n_]; for (int i = 0; i < n_; i++) a[i] = this[i]; return a; }
     public object Clone() { return new DoubleComplexVector(this); }
-    public DoubleComplexVector DeepenThisCopy() { DoubleComplex[] a = ToArray(); data_ = a; offset_ = 0; stride_ = 1; return this; }
 
     /// <summary>Changes the length; kept elements stay, new ones are zero.</summary>
     public DoubleComplexVector Resize(int n)
@@ -97,22 +96,18 @@ namespace CenterSpace.NMath.Core
 
     public DoubleComplexVector Append(DoubleComplex value) { Resize(n_ + 1); this[n_ - 1] = value; return this; }
     public DoubleComplexVector Reverse() { return this[new Range(Position.End, Position.Start, -1)]; }
-    public DoubleComplex Sum() { DoubleComplex s = 0; for (int i = 0; i < n_; i++) s += this[i]; return s; }
-    public DoubleComplexVector Conjugate() { for (int i = 0; i < n_; i++) this[i] = DoubleComplex.Conj(this[i]); return this; }
     public double TwoNorm() { double s = 0; for (int i = 0; i < n_; i++) s += this[i].Real * this[i].Real + this[i].Imag * this[i].Imag; return (double)Math.Sqrt(s); }
 
-    public IEnumerator GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
+    public IEnumerator<DoubleComplex> GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
+    IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
-    public override string ToString()
-    {
-      var sb = new StringBuilder("[");
-      for (int i = 0; i < n_; i++) { if (i > 0) sb.Append(' '); sb.Append(this[i].ToString()); }
-      return sb.Append(']').ToString();
-    }
+    /// <summary>"[ 1 2 3 ]", as the library's other vectors print; an empty vector prints "[]".</summary>
+    public override string ToString() { return ToString(null); }
     public string ToString(string format)
     {
       var sb = new StringBuilder("[");
-      for (int i = 0; i < n_; i++) { if (i > 0) sb.Append(' '); sb.Append(this[i].ToString(format)); }
+      for (int i = 0; i < n_; i++) sb.Append(' ').Append(this[i].ToString(format));
+      if (n_ > 0) sb.Append(' ');
       return sb.Append(']').ToString();
     }
 
