@@ -218,5 +218,32 @@ namespace AC_MiddleTierPublic
 																		  Color.FromArgb( 79, 79,223),				//Memory Trace 14
 																		  Color.FromArgb( 55, 11,199),				//Memory Trace 15
 																		  Color.FromArgb(122,103,145)};				//Memory Trace 16
+
+		//Waveguide kit defaults (the values a new waveguide kit starts with)
+		public const double DfltWGCutOffFreq = 0;
+		public const double DfltWGDielectric = 1.0;
+		//Electrical line delta of a match/line standard, in degrees
+		public const double ElectricalLineMinDelta = 0;
+		public const double ElectricalLineMaxDelta = 180;
+		public const double ElectricalLineDefaultDelta = 90;
+		public const double ElectricalLineDefaultDeltaFormSSS = 90;
+		//Number of shorts of a multiple-short (MSSST) calibration port
+		public const uint MinNumMSSSTShorts = 3;
+		public const uint MaxNumMSSSTShorts = 10;
+		//Time domain extrapolation: points of the least-squares fit, as a fraction of the points and its cap
+		public const double EXTRAP_LSQ_PERCENT_MULT = 0.1;
+		public const int EXTRAP_LSQ_CAP = 3;
+		//Equation editor: longest equation, and number of SnP file slots (one per trace)
+		public const int EquationEditorCharacterLimit = 2048;
+		public const int EquationEditorMaxSnPFiles = MaxTrace;
+		public const int MaxNumberOfChannels = MaxChannel;
+		public const int MaxPortsAvailableWithExtTestSetIntVal = MaxMultiPort;
+		public const int MaxPortsAvailableWithExtTestSetTrueAcctoSpec = MaxMultiPort;
+		//Unused list capacity above which a list is trimmed
+		public const int MaxGenericListLength = 1024;
+		public const double MinUnitLessValueStepSize = 0.001;
+		public const string SnPCorruptedMessage = " is corrupted.";
+		public const string GetS3PDataError = "Error reading the S3P data.";
+		public const string GetS4PDataError = "Error reading the S4P data.";
 	}
 }
