@@ -5,7 +5,6 @@ using CenterSpace.NMath.Core;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTEnum.Reporting;
 using AC_CommonInterfaces;
 
 namespace Rendalor.Calibration

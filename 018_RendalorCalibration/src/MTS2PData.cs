@@ -8,7 +8,6 @@ using AC_MiddleTierPublic.Utilities;
 using CenterSpace.NMath.Core;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTEnum.MTCalEnumerations;
 
 namespace Rendalor.Calibration
 {
