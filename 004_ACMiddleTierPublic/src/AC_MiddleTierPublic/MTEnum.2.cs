@@ -59,6 +59,11 @@ namespace AC_MiddleTierPublic
             Autocal,
         }
 
+        public enum ActionNeededEnum
+        {
+            RFCalCalTypeChanged,
+        }
+
         public enum ActionsNeeded
         {
             InitializegFactoryCal,
@@ -229,6 +234,14 @@ namespace AC_MiddleTierPublic
             Both,
             SOLT,
             SSST,
+        }
+
+        public enum BroadbandShortType
+        {
+            offsetShort1,
+            offsetShort2,
+            offsetShort3,
+            zeroLength,
         }
 
         public enum Cal12Term
@@ -1026,6 +1039,12 @@ namespace AC_MiddleTierPublic
             Level2HigherThanLevel3,
         }
 
+        public enum FPCTableType
+        {
+            Amplitude,
+            Frequency,
+        }
+
         public enum FinalDataAllocBufEnum
         {
             AdHoc,
@@ -1194,6 +1213,11 @@ namespace AC_MiddleTierPublic
             None,
         }
 
+        public enum IFCalPerformType
+        {
+            System,
+        }
+
         public enum IFDigitizerAnlogMonitorMode
         {
         }
@@ -1232,6 +1256,14 @@ namespace AC_MiddleTierPublic
             ABOVE54GHZ,
             AverageSweepPower,
             Nominal,
+        }
+
+        public enum IMDProductType
+        {
+            Lower,
+            Higher,
+            Upper,
+            LowerProduct,
         }
 
         public enum IMDResponseConfig
@@ -1713,6 +1745,12 @@ namespace AC_MiddleTierPublic
             Kraken_TG_A,
         }
 
+        public enum LPCTableType
+        {
+            Amplitude,
+            Frequency,
+        }
+
         public enum LRXBandDeviceType
         {
             LINEAR,
@@ -2086,6 +2124,14 @@ namespace AC_MiddleTierPublic
             Rfin,
             DUT_AMPLIFIER,
             Unknown,
+        }
+
+        public enum MixerGainType
+        {
+            MIXERTYPE_NORMAL,
+            LO,
+            UP,
+            MIXERTYPE_RECIPROCITY,
         }
 
         public enum MixerMatchCalType
@@ -2491,6 +2537,17 @@ namespace AC_MiddleTierPublic
             Custom,
         }
 
+        public enum ModelEnum
+        {
+            SSShort1,
+            SSShort2,
+            Short,
+            Open,
+            SSShort3,
+            Waveguide,
+            Model_2a,
+        }
+
         public enum ModularBBAlcEnum
         {
             Base,
@@ -2737,6 +2794,12 @@ namespace AC_MiddleTierPublic
             FirstFile,
             PortAssignmentABCD,
             Default,
+        }
+
+        public enum NIVNA_DataType
+        {
+            FORMATTED,
+            UNFORMATTED,
         }
 
         public enum NetworkExtractionPortAssignment
@@ -3851,8 +3914,21 @@ namespace AC_MiddleTierPublic
             kReplaceableRollingMemory,
         }
 
+        public enum SweepConversionType
+        {
+            NONE,
+        }
+
         public enum SystemCalStatus
         {
+        }
+
+        public enum TDResponseCalcType
+        {
+            BP_COMPLEX,
+            BP_MAG,
+            LP_COMPLEX,
+            LP_MAG,
         }
 
         public enum TMSState
