@@ -6,7 +6,7 @@ namespace CenterSpace.NMath.Core
    /// through a copy never changes the original.
    /// </summary>
    [Serializable]
-   public struct DoubleComplex
+   public partial struct DoubleComplex
    {
       public double Real;
       public double Imag;

@@ -9,7 +9,7 @@ namespace CenterSpace.NMath.Core
 {
   /// <summary>Vector of DoubleComplex. Element i is data_[offset_ + i*stride_]; views share data_.</summary>
   [Serializable]
-  public class DoubleComplexVector : IEnumerable, ICloneable
+  public class DoubleComplexVector : IEnumerable<DoubleComplex>, ICloneable
   {
     internal DoubleComplex[] data_;
     internal int offset_, stride_ = 1, n_;
@@ -101,7 +101,8 @@ namespace CenterSpace.NMath.Core
     public DoubleComplexVector Conjugate() { for (int i = 0; i < n_; i++) this[i] = DoubleComplex.Conj(this[i]); return this; }
     public double TwoNorm() { double s = 0; for (int i = 0; i < n_; i++) s += this[i].Real * this[i].Real + this[i].Imag * this[i].Imag; return (double)Math.Sqrt(s); }
 
-    public IEnumerator GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
+    public IEnumerator<DoubleComplex> GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
+    IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
     public override string ToString()
     {
@@ -165,6 +166,7 @@ namespace CenterSpace.NMath.Core
     public static DoubleComplexVector operator *(double s, DoubleComplexVector a) { return Map(a, x => s * x); }
     public static DoubleComplexVector operator /(DoubleComplexVector a, double s) { return Map(a, x => x / s); }
     public static DoubleComplexVector operator /(double s, DoubleComplexVector a) { return Map(a, x => s / x); }
+    public static implicit operator DoubleComplexVector(FloatComplexVector v) { var r = new DoubleComplexVector(v.Length); for (int i = 0; i < v.Length; i++) r[i] = v[i]; return r; }
     public static DoubleComplexVector operator ++(DoubleComplexVector a) { return Map(a, x => x + 1); }
     public static DoubleComplexVector operator --(DoubleComplexVector a) { return Map(a, x => x - 1); }
   }

@@ -98,10 +98,25 @@ namespace CenterSpace.NMath.Core
       m.data_ = data_; m.offset_ = offset_; m.rows_ = cols_; m.cols_ = rows_; m.rowStride_ = colStride_; m.colStride_ = rowStride_;
       return m;
     }
+    /// <summary>A new matrix holding the conjugate transpose.</summary>
+    public FloatComplexMatrix ConjTranspose() { FloatComplexMatrix t = Transpose(), r = new FloatComplexMatrix(t.rows_, t.cols_); for (int i = 0; i < t.rows_; i++) for (int j = 0; j < t.cols_; j++) r[i, j] = FloatComplex.Conj(t[i, j]); return r; }
     public object Clone() { return new FloatComplexMatrix(this); }
     public FloatComplexMatrix DeepenThisCopy() { FloatComplexMatrix c = new FloatComplexMatrix(this); data_ = c.data_; offset_ = 0; rowStride_ = 1; colStride_ = rows_; return this; }
 
     public static FloatComplexMatrix Identity(int n) { FloatComplexMatrix m = new FloatComplexMatrix(n, n); for (int i = 0; i < n; i++) m[i, i] = 1; return m; }
+
+    /// <summary>Rows on lines, elements separated by tabs.</summary>
+    public string ToTabDelimited() { return ToTabDelimited(null); }
+    public string ToTabDelimited(string format)
+    {
+      var sb = new StringBuilder();
+      for (int i = 0; i < rows_; i++)
+      {
+        for (int j = 0; j < cols_; j++) { if (j > 0) sb.Append('\t'); sb.Append(this[i, j].ToString(format)); }
+        sb.Append(Environment.NewLine);
+      }
+      return sb.ToString();
+    }
 
     public FloatComplex[] ToArray() { FloatComplex[] a = new FloatComplex[rows_ * cols_]; for (int i = 0; i < rows_; i++) for (int j = 0; j < cols_; j++) a[i + j * rows_] = this[i, j]; return a; }
 
@@ -142,6 +157,7 @@ namespace CenterSpace.NMath.Core
     public static FloatComplexMatrix operator *(FloatComplex s, FloatComplexMatrix a) { return Map(a, x => s * x); }
     public static FloatComplexMatrix operator /(FloatComplexMatrix a, FloatComplex s) { return Map(a, x => x / s); }
     public static FloatComplexMatrix operator /(FloatComplex s, FloatComplexMatrix a) { return Map(a, x => s / x); }
+
     public static FloatComplexMatrix operator *(FloatComplexMatrix a, float s) { return Map(a, x => x * s); }
     public static FloatComplexMatrix operator *(float s, FloatComplexMatrix a) { return Map(a, x => s * x); }
     public static FloatComplexMatrix operator /(FloatComplexMatrix a, float s) { return Map(a, x => x / s); }
