@@ -11,7 +11,8 @@ namespace AC_MiddleTierPublic
     public enum ChannelReconfigRequestor
     {
         Display,
-        Remote
+        Remote,
+        eGuiNetworkConnectionPoppyDLg = Display
     }
 
     /// <summary>

@@ -6,7 +6,19 @@ namespace AC_MiddleTierPublic
     public enum OutputPolarityEnum
     {
         Positive = 1,
-        Negative = 0
+        Negative = 0,
+        Normal = Positive,
+        ActiveHigh = Positive,
+        High = Positive,
+        busHigh = Positive,
+        high = Positive,
+        Invert = Negative,
+        Inverted = Negative,
+        Low = Negative,
+        PolarityActiveHigh = Positive,
+        PolarityActiveLow = Negative,
+        busLow = Negative,
+        low = Negative
     }
 
     /// <summary>

@@ -6,7 +6,7 @@ namespace AC_MiddleTierPublic
     /// <summary>
     /// Tells whether a self-test was asked for from the display or remotely.
     /// </summary>
-    public enum SelfTestRequestor { Display, Remote };
+    public enum SelfTestRequestor { Display, Remote, Analyzer, AgileCal, User = Display, MainGui = Display, fromFrontPanel = Display };
     /// <summary>
     /// Unassigned comes last, so it is the only value that does not report the outcome of a run.
     /// </summary>

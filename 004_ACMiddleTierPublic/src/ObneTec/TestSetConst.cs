@@ -7,7 +7,8 @@ namespace AC_MiddleTierPublic
         /// WR1pt5 = 0 in declaration order, so reordering or inserting a member shifts every value
         /// after it.
         /// </summary>
-        public enum TestSetBand { InitialBand = 7, WR1pt5 = 0, WR2pt2, WR3 ,WR5, WR6, WR8, WR10, WR10Ext, WR12, WR12Ext, WR15 };
+        public enum TestSetBand { InitialBand = 7, WR1pt5 = 0, WR2pt2, WR3 ,WR5, WR6, WR8, WR10, WR10Ext, WR12, WR12Ext, WR15,
+            BbReceiverOnly, BB, Band110GHz, Band170GHz, TS_10E_GHz = WR10Ext, WR10_Ext = WR10Ext, TS_10_GHz = WR10, TS_12E_GHz = WR12Ext, TS_12_GHz = WR12, TS_15_GHz = WR15, TS_3_GHz = WR3, TS_5_GHz = WR5, TS_6_GHz = WR6, TS_8_GHz = WR8, WR01pt5 = WR1pt5, WR02pt2 = WR2pt2, WR03 = WR3, WR05 = WR5, WR06 = WR6, WR08 = WR8, WR12_Ext = WR12Ext, BANDID_WR10 = WR10, BANDID_WR10E = WR10Ext, BANDID_WR12 = WR12, BANDID_WR12E = WR12Ext, BANDID_WR15 = WR15, BANDID_WR3 = WR3, BANDID_WR5 = WR5, BANDID_WR6 = WR6, BANDID_WR8 = WR8, WR10E = WR10Ext, WR12E = WR12Ext, WR1p5 = WR1pt5, WR2p2 = WR2pt2 };
         /// <summary>
         /// The VDI test set bands. VDI_BAND1_RADIOWAVE to VDI_WR12 are contiguous: the VDI test set
         /// collection walks that range.

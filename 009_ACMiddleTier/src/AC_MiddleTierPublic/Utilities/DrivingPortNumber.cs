@@ -15,5 +15,9 @@ namespace AC_MiddleTierPublic.Utilities
         AllPorts2p = 6,
         AllPorts4p = 7,
         Unassigned = 8,
+        SystemPort1,
+        SystemPort2,
+        Port1p = Port14p,
+        Port2p = Port24p,
     }
 }
