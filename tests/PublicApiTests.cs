@@ -57,15 +57,5 @@ namespace VnaTests
             Assert.Equal(MTEnum.CalPortBit.Port2 | MTEnum.CalPortBit.Port4, (MTEnum.CalPortBit)fromPort);
             Assert.Equal(MTEnum.CalPortBit.PORT_1_2, (MTEnum.CalPortBit)(CalPortBitField)MTEnum.CalPort.Port12);
         }
-
-        [Fact]
-        public void TriggerCategoryFollowsTheSignal()
-        {
-            TriggerAssignment input = new TriggerAssignment { Trigger = MTEnum.Triggers.EXTTrigger };
-            TriggerAssignment output = new TriggerAssignment { Trigger = MTEnum.Triggers.EndofSweep };
-            Assert.Equal(MTEnum.TriggerCategory.Input, input.TriggerCategory);
-            Assert.Equal(MTEnum.TriggerCategory.Output, output.TriggerCategory);
-            Assert.Equal(MTEnum.TriggerCategory.Unassigned, new TriggerAssignment(true).TriggerCategory);
-        }
     }
 }

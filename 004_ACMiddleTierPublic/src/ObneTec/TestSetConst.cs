@@ -96,5 +96,16 @@ namespace AC_MiddleTierPublic
         public const double WR15_BandStop = 0.75e11;
         public const int WR15_RFDiv = 4;
         public const int WR15_LODiv = 5;
+
+        /// <summary>
+        /// The VDI WR12 test set band (the WR12 band) and its multipliers for the -24 and -20
+        /// modules; its neighbours VDI_WR15 and VDI_BAND9 use the same scheme.
+        /// </summary>
+        public const double VDIWR12BandStart = WR12_BandStart;
+        public const double VDIWR12BandStop = WR12_BandStop;
+        public const int VDIWR12RFDivNeg24 = 6;
+        public const int VDIWR12LODivNeg24 = 6;
+        public const int VDIWR12RFDivNeg20 = 6;
+        public const int VDIWR12LODivNeg20 = 6;
     }
 }

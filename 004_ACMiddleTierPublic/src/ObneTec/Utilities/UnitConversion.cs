@@ -1803,5 +1803,109 @@ namespace AC_MiddleTierPublic.Utilities
                 return val;
             }
     #endregion
+
+        #region Entry helpers
+        /// <summary>
+        /// Pulse timing: the step that delays and widths are set in, and the smallest widths and
+        /// burst period a pulse setup takes (seconds).
+        /// </summary>
+        public const double StepSize = 2.5e-9;
+        public const double MinWidth = StepSize;
+        public const double MinBurstWidth = StepSize;
+        public const double MinBurstPeriod = 2 * StepSize;
+
+        /// <summary>
+        /// A frequency in hertz shown in its largest prefix, rounded to the places that keep 1 Hz
+        /// (GetCorrectFreqDecimals). Example: 2.5e9 gives 2.5 with prefix Giga.
+        /// </summary>
+        public static decimal ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces(decimal value, MTTerminator.TerminatorType type, out MTTerminator.TerminatorPrefix prefix)
+        {
+            decimal val = ConvertToCurrentUnit(value, type, out prefix);
+            return Math.Round(val, GetCorrectFreqDecimals(prefix));
+        }
+
+        /// <summary>
+        /// As above, with the value first held within min to max (hertz).
+        /// </summary>
+        public static decimal ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces(decimal value, MTTerminator.TerminatorType type, ref MTTerminator.TerminatorPrefix prefix, double min, double max)
+        {
+            return ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces(Clamp(value, min, max), type, out prefix);
+        }
+
+        /// <summary>
+        /// A time in seconds shown in its largest prefix, rounded to the time unit's places
+        /// (GetMaxDecimalPerTerminatorType). Example: 2.5e-6 gives 2.5 with prefix micro.
+        /// </summary>
+        public static decimal ConvertToCurrentTimeUnitWithAppropriateDecimalPlaces(decimal value, MTTerminator.TerminatorType type, out MTTerminator.TerminatorPrefix prefix)
+        {
+            decimal val = ConvertToCurrentUnit(value, type, out prefix);
+            return Math.Round(val, GetMaxDecimalPerTerminatorType(type));
+        }
+
+        /// <summary>
+        /// A pulse time in seconds shown in its largest prefix; the time unit's places keep the
+        /// pulse step (2.5 ns is 0.0025 us).
+        /// </summary>
+        public static decimal ConvertToCurrentTimeUnitWithAppropriateDecimalPlacesForPulse(decimal value, MTTerminator.TerminatorType type, out MTTerminator.TerminatorPrefix prefix)
+        {
+            return ConvertToCurrentTimeUnitWithAppropriateDecimalPlaces(value, type, out prefix);
+        }
+
+        /// <summary>
+        /// As above, with the value first held within min to max (seconds).
+        /// </summary>
+        public static decimal ConvertToCurrentTimeUnitWithAppropriateDecimalPlacesForPulse(decimal value, MTTerminator.TerminatorType type, out MTTerminator.TerminatorPrefix prefix, double min, double max)
+        {
+            return ConvertToCurrentTimeUnitWithAppropriateDecimalPlacesForPulse(Clamp(value, min, max), type, out prefix);
+        }
+
+        /// <summary>
+        /// The value set on the nearest whole number of steps. Example: 7e-9 with a 2.5e-9 step
+        /// gives 7.5e-9.
+        /// </summary>
+        public static double GetAppropriateValEnsuringStepSize(decimal value, double stepSize)
+        {
+            decimal step = Convert.ToDecimal(stepSize);
+            return Convert.ToDouble(Math.Round(value / step) * step);
+        }
+
+        /// <summary>
+        /// The value rounded to the given number of decimal places.
+        /// </summary>
+        public static float RoundFloatToDigit(float value, int digits)
+        {
+            return (float)Math.Round((double)value, digits);
+        }
+
+        /// <summary>
+        /// True for the limit test types that are polygons (a limit area rather than a line).
+        /// </summary>
+        public static bool IsPolygonLimitTestType(MTEnum.LimitTestType type)
+        {
+            return type == MTEnum.LimitTestType.Polygon || type == MTEnum.LimitTestType.SlopePolygon ||
+                type == MTEnum.LimitTestType.PolygonHotspot || type == MTEnum.LimitTestType.SlopePolygonHotspot;
+        }
+
+        /// <summary>
+        /// A loss per second of travel as a loss per metre in a medium of the given dielectric
+        /// (the inverse of the speed in ConvertTimeToDistanceMKS), and back.
+        /// </summary>
+        public static double ConvertLossTimeToDistanceMKS(double lossPerSecond, double dielectric)
+        {
+            return lossPerSecond / ConvertTimeToDistanceMKS(1.0, dielectric);
+        }
+
+        public static double ConvertLossDistanceToTimeMKS(double lossPerMetre, double dielectric)
+        {
+            return lossPerMetre * ConvertTimeToDistanceMKS(1.0, dielectric);
+        }
+
+        private static decimal Clamp(decimal value, double min, double max)
+        {
+            if (value < Convert.ToDecimal(min)) return Convert.ToDecimal(min);
+            if (value > Convert.ToDecimal(max)) return Convert.ToDecimal(max);
+            return value;
+        }
+        #endregion
     }
 }
