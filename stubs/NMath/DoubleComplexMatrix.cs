@@ -37,8 +37,6 @@ namespace CenterSpace.NMath.Core
 
     public int Rows { get { return rows_; } }
     public int Cols { get { return cols_; } }
-    public int RowStride { get { return rowStride_; } }
-    public int ColStride { get { return colStride_; } }
     public DoubleComplexDataBlock DataBlock { get { return new DoubleComplexDataBlock(data_, offset_); } }
 
     public DoubleComplex this[int i, int j]
@@ -56,7 +54,6 @@ namespace CenterSpace.NMath.Core
 
     public DoubleComplexVector Row(int i) { Check(i, 0); return View(offset_ + i * rowStride_, cols_, colStride_); }
     public DoubleComplexVector Col(int j) { Check(0, j); return View(offset_ + j * colStride_, rows_, rowStride_); }
-    public DoubleComplexVector Diagonal() { return View(offset_, Math.Min(rows_, cols_), rowStride_ + colStride_); }
 
     public DoubleComplexMatrix this[Slice rows, Slice cols]
     {
@@ -101,7 +98,6 @@ namespace CenterSpace.NMath.Core
     /// <summary>A new matrix holding the conjugate transpose.</summary>
     public DoubleComplexMatrix ConjTranspose() { DoubleComplexMatrix t = Transpose(), r = new DoubleComplexMatrix(t.rows_, t.cols_); for (int i = 0; i < t.rows_; i++) for (int j = 0; j < t.cols_; j++) r[i, j] = DoubleComplex.Conj(t[i, j]); return r; }
     public object Clone() { return new DoubleComplexMatrix(this); }
-    public DoubleComplexMatrix DeepenThisCopy() { DoubleComplexMatrix c = new DoubleComplexMatrix(this); data_ = c.data_; offset_ = 0; rowStride_ = 1; colStride_ = rows_; return this; }
 
     public static DoubleComplexMatrix Identity(int n) { DoubleComplexMatrix m = new DoubleComplexMatrix(n, n); for (int i = 0; i < n; i++) m[i, i] = 1; return m; }
 
@@ -122,16 +118,17 @@ namespace CenterSpace.NMath.Core
 
     public IEnumerator GetEnumerator() { for (int i = 0; i < rows_; i++) for (int j = 0; j < cols_; j++) yield return this[i, j]; }
 
+    /// <summary>"2x2 [ 1 2  3 4 ]", as the library's other matrices print: rows in order, an extra space between rows.</summary>
     public override string ToString()
     {
       var sb = new StringBuilder();
-      sb.Append(rows_).Append('x').Append(cols_).Append(" [");
+      sb.Append(rows_).Append('x').Append(cols_).Append(" [ ");
       for (int i = 0; i < rows_; i++)
-      {
-        if (i > 0) sb.Append("  ");
-        for (int j = 0; j < cols_; j++) { if (j > 0) sb.Append(' '); sb.Append(this[i, j].ToString()); }
-        if (i < rows_ - 1) sb.Append(Environment.NewLine);
-      }
+        for (int j = 0; j < cols_; j++)
+        {
+          sb.Append(this[i, j].ToString()).Append(' ');
+          if (j == cols_ - 1 && i < rows_ - 1) sb.Append(' ');
+        }
       return sb.Append(']').ToString();
     }
 
