@@ -304,6 +304,12 @@ namespace CydaVex
             }
         }//end Find()
 
+        public string ReadSystemError()
+        {
+            writeLineToSocket(cmd_systErr);
+            return readLineFromSocket();
+        }
+
         public void Close()
         {
             debugPrint("Close()");

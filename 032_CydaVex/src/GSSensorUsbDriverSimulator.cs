@@ -387,6 +387,12 @@ namespace CydaVex
 			return true;
 		}
 
+		public string ReadSystemError()
+		{
+			WriteLine( "SYST:ERR?");
+			return ReadLine();
+		}
+
 		public void Close()
 		{
 			debugPrint( "Close()");

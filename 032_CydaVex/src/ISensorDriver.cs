@@ -74,6 +74,11 @@ namespace CydaVex
         /// <param name="devicePathName"></param>
         bool Find(ref List<string> devicePathName);
 
+        /// <summary>
+        /// Queries the next entry of the sensor's error queue.
+        /// </summary>
+        string ReadSystemError();
+
         #endregion
     }
 }
