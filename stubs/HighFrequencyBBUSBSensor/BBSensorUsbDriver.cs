@@ -20,6 +20,7 @@ namespace HighFrequencyBBUSBSensor
         public void Close() { }
         public string ReadLine() { return string.Empty; }
         public string ReadString() { return string.Empty; }
+        public string ReadSystemError() { return string.Empty; }
         public bool ReadOnePacket(uint maxTransferBytes, ref byte[] data, ref uint bytesRead) { bytesRead = 0; return false; }
         public uint ReadPacket(ref string data) { data = string.Empty; return 0; }
         public bool Write(byte[] dataToSend) { return false; }
