@@ -4,9 +4,7 @@ using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using System.Collections;
 using RalleRa;
-using AC_MiddleTierPublic.MTConstants;
-using AC_MiddleTierPublic.Enums;
-using AC_MiddleTierPublic.Instrumentation;
+using static AC_MiddleTierPublic.MTConstants;
 
 namespace AC_MiddleTier.Impl
 {
