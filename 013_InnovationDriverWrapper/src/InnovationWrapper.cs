@@ -53,7 +53,8 @@ namespace InnovationDriverWrapper
             WD_OPERATION_FAILED = 0x20000020,
             WD_INVALID_32BIT_APP = 0x20000021,
             WD_TOO_MANY_HANDLES = 0x20000022,
-            WD_NO_DEVICE_OBJECT =  0x20000023
+            WD_NO_DEVICE_OBJECT =  0x20000023,
+            WD_INNOVATION_DMA_RD_MISMATCH
         }
 
         public enum WD_INTERRUPT_WAIT_RESULT : uint
@@ -107,7 +108,7 @@ namespace InnovationDriverWrapper
             public UInt32 dwOldestCompatibleCalRev;
         }
 
-        public enum MEM_MODULE : byte { MEM_2_GB = 2, MEM_8_GB = 8 };
+        public enum MEM_MODULE : byte { MEM_2_GB = 2, MEM_8_GB = 8, MEM_MODULE_1024MB = 1, MEM_MODULE_2048MB = MEM_2_GB, MEM_32DDR2 = 9, MEM_32DDR2_SLSD, MEM_Module_4x2x052 };
 
         // <summary>  
         // Interrupt result info structure.  

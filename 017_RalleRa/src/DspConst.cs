@@ -430,7 +430,8 @@ namespace RalleRa
     /// and Unassigned = 1000. PORT_3 and MAX_PORTS share 2, so a switch cannot have cases for both.
     /// A test like "port &lt; MAX_PORTS" excludes PORT_3 and PORT_4.
     /// </summary>
-    public enum PORT_NUM_TYPE { PORT_1, PORT_2, MAX_PORTS, PORT_3 = 2, PORT_4, MP_MAX_PORTS, Unassigned = 1000 }
+    public enum PORT_NUM_TYPE { PORT_1, PORT_2, MAX_PORTS, PORT_3 = 2, PORT_4, MP_MAX_PORTS, Unassigned = 1000,
+                                PORT0 = PORT_1, PORT1 = PORT_2, PORT2 = PORT_3, PORT3 = PORT_4 }
 
     public enum SWEEP_TYPE    { LINEAR_FREQ_SWEEP, LOG_FREQ_SWEEP, POWER_SWEEP,
                                 MULTI_FREQ_GAIN_CMP,LINEAR_SEGMENT_SWEEP_FREQ_BASED,
@@ -758,7 +759,12 @@ public enum MeasurementDirection : uint
     MEAS_DIR_FORWARD = 0x01, MEAS_DIR_REVERSE = 0x02, MEAS_DIR_BOTH = 0x03, None = 4, Unassigned = 5 
 } 
 
-public enum RCVR_CONFIG { STANDARD, MULT_SRC, MIXER }
+public enum RCVR_CONFIG { STANDARD, MULT_SRC, MIXER,
+                         RCVR_CONFIG_STD, RCVR_CONFIG_BB_PSEUDO, RCVR_CONFIG_CO_ADDREMOVE, RCVR_CONFIG_HYBRID,
+                         RCVR_CONFIG_BB_PSEUDO_HYBRID, RCVR_CONFIG_HYBRID_ISHARADETECT, RCVR_CONFIG_BB_ONLY_HYBRIDI,
+                         RCVR_CONFIG_BB_ONLY_HYBRIDQ, RCVR_CONFIG_BB_ONLY_MM_HYBRID, RCVR_CONFIG_BB_DPAE,
+                         RCVR_CONFIG_HYBRID_3PORT, RCVR_CONFIG_BB_ONLY_FOURIER, RCVR_CONFIG_BB_ONLY_CWPD,
+                         RCVR_CONFIG_SELECT_SINGLE_RCVR }
     
 /// <summary>
 /// Each option is one independent bit. The numeric suffix is not the bit value; for example,
@@ -2163,6 +2169,14 @@ public struct TRACE_HEAD
     /// </summary>
     private int spare2;
     private int spare3;
+
+    /// <summary>
+    /// The pulse family's names for the three spare words: the mate of the reference port, then
+    /// two spares.
+    /// </summary>
+    public PORT_NUM_TYPE PortMate { get { return (PORT_NUM_TYPE)spare1; } set { spare1 = (int)value; } }
+    public int Spare1 { get { return spare2; } set { spare2 = value; } }
+    public int Spare2 { get { return spare3; } set { spare3 = value; } }
 }
 
 /// <summary>

@@ -8,6 +8,8 @@ namespace PAL
     /// </summary>
     public static class HelperClass
     {        
+        public const long OneGB = 1L << 30;
+
         /// <summary>
         /// Reverses byte order, e.g. 0x11223344 becomes 0x44332211.
         /// </summary>

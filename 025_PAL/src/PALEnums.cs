@@ -10,6 +10,16 @@ namespace PAL
     public class PALEnums
     {
         /// <summary>
+        /// Bar 0 address of the pulse and gate section (PALConstants.Bar0PGOffset).
+        /// </summary>
+        public const uint BAR0_PULSE_SECTION_START = PALConstants.Bar0PGOffset;
+
+        /// <summary>
+        /// ADP RC control register (start PLL reconfig), read as 0x020050 in the ADP section.
+        /// </summary>
+        public const uint BAR0_ADPRCCTRL_START_PLLRECONFIG = 0x020050;
+
+        /// <summary>
         /// IFDigiitizer sampling frequency states.
         /// </summary>
         public enum ADCFreqEnum

@@ -1252,7 +1252,7 @@ namespace PAL
         private void Setup_VGA(PALEnums.IFDigitizerSection vga_type, uint IsInternal_control, uint DataImage, uint IsDefaultVal, PALEnums.HighLowBand band)
         {
             uint Val;
-            if ((IsInternal_control == 0) || (band == PALEnums.HighLowBand.Low))
+            if ((IsInternal_control == 0) || (band == PALEnums.HighLowBand.LowBand))
             {
                 if (IsDefaultVal == 1)
                 {
@@ -1477,7 +1477,7 @@ namespace PAL
             }
             else
             {
-                if (band == PALEnums.HighLowBand.Low)
+                if (band == PALEnums.HighLowBand.LowBand)
                 {
                     MuxControlBits = 0x01;
                     if (IsPulseApp == 0)

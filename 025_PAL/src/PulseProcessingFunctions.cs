@@ -152,6 +152,12 @@ namespace PAL
     {
         public const uint DMA_TX_SIZE = 0x5000;
         /// <summary>
+        /// Pattern generator patterns: 0 is 0x0/0xf, 1 is 0x5/0xa, 3 is the counter.
+        /// </summary>
+        public const uint FIXED_PATTERN_1 = 0;
+        public const uint FIXED_PATTERN_2 = 1;
+        public const uint COUNTER_PATTERN = 3;
+        /// <summary>
         /// 0xA00000 is 10 MiB, which holds 1310720 samples of 8 bytes each.
         /// </summary>
         public const uint DMA_BUFF_SIZE = 0xA00000;
