@@ -20,6 +20,11 @@ namespace PAL
         public const uint BAR0_ADPRCCTRL_START_PLLRECONFIG = 0x020050;
 
         /// <summary>
+        /// Bar 0 address of the ADP control register (ADP base plus ADP_CTRL).
+        /// </summary>
+        public const uint BAR0_ADP_CTRL_ADDR = PALConstants.Bar0ADPOffset + PALConstants.ADP_CTRL;
+
+        /// <summary>
         /// IFDigiitizer sampling frequency states.
         /// </summary>
         public enum ADCFreqEnum
