@@ -31,6 +31,30 @@ namespace AC_Ham
 			pController = hostController;
 		}
 
+		/// <summary>
+		/// First segment of a message, with the multi-packet header layout. A message in one
+		/// segment goes up at once; otherwise the segment is kept and the rest are received in the
+		/// multi-packet state.
+		/// </summary>
+		public virtual unsafe void Receive(byte* rawData)
+		{
+			int dataByteCount = *(Int32 *)(rawData+32);
+			dataByteCount <<= 2;
+
+			if (*(Int32 *)(rawData+40) != 0)
+			{
+				pController.StreamBytes(rawData + 48, dataByteCount);
+				pController.CurrentState = pController.ReceiveMorePacketState;
+			}
+			else
+			{
+				byte[] data = new byte[dataByteCount];
+				Marshal.Copy((IntPtr)(rawData + 48), data, 0, dataByteCount);
+				if (pController.OnReceiveCompletePacket != null)
+					pController.OnReceiveCompletePacket(data);
+			}
+		}
+
 		#region IDisposable Members
 		protected virtual void Dispose(bool e)
 		{
@@ -160,6 +184,10 @@ namespace AC_Ham
 	// when acquire more than one data packet
 	class DataTraceMultiPacketClass : ReceiveMultiPacketClass
 	{
+		public DataTraceMultiPacketClass(PacketController hostController) : base(hostController)
+		{
+		}
+
 		#region IDisposable Members
 		protected override void Dispose(bool e)
 		{
