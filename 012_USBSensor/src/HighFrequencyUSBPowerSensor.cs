@@ -575,9 +575,9 @@ namespace USBSensor
         }
 
         /// <summary>
-        /// Averages in linear power, not in dB. Each dBm reading p becomes 10*10^(p/10), the mean
-        /// is taken, and the result is converted back with 10*log10. For example, readings of 0 and
-        /// 10 dBm give 10 and 100, a mean of 55, and a result of about 17.4 dB.
+        /// Averages in linear power, not in dB. Each dBm reading p becomes 10*10^(p/10), the factor
+        /// 10 is divided out with the count, and the result is converted back with 10*log10. For
+        /// example, readings of 0 and 10 dBm give 1 and 10 mW, a mean of 5.5 mW, about 7.4 dBm.
         /// </summary>
         public string GetAveragedPower(uint numOfAverages)
         {
@@ -603,7 +603,7 @@ namespace USBSensor
                     sumPower += 10 * Math.Pow(10, (double.Parse(power) / 10));
 
                 }
-                sumPower = sumPower / numOfAverages;
+                sumPower = sumPower / (10.0 * numOfAverages);
               
                   // Get an average
                 averagedPower = 10 * Math.Log10(sumPower );

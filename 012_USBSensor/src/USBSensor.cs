@@ -574,13 +574,13 @@ namespace USBSensor
                         // Each reply is read as dBm and converted to linear power before summing,
                         // because averaging dBm values directly would give a geometric rather than
                         // an arithmetic mean. For example, readings of 0 dBm and 10 dBm become 10
-                        // and 100, which average to 55, and 10·log10(55) gives about 17.4. The
-                        // factor of 10 and the one-tenth exponent are applied together.
+                        // and 100; the factor of 10 is divided out below, so the mean is 5.5 mW
+                        // and 10·log10(5.5) gives about 7.4 dBm.
                         avgRdng += 10.0 * Math.Pow(10.0, double.Parse(strRdng) / 10.0);
                     }
 
                     //Averaging power in mw
-                    avgRdng = avgRdng / numOfAverages;
+                    avgRdng = avgRdng / (10.0 * numOfAverages);
                     //Averaging the power in dBm
                     finalRdng = 10.0 * Math.Log10(avgRdng);
 
