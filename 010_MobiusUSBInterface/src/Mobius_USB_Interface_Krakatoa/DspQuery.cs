@@ -1,6 +1,7 @@
 using System;
 using RalleRa;
 using static RalleRa.DspConst;
+using TIME_STAMP_STRUCT = RalleRa.DspConst.TIME_STAMP_STRUCT;
 using AC_IntCommonInterfaces;
 using Mobius_USB_Interface;
 

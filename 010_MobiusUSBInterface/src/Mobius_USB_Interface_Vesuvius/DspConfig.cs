@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using AC_IntCommonInterfaces;
 using static RalleRa.DspConst;
+using SEGMENT_SWEEP_CONFIG = RalleRa.DspConst.SEGMENT_SWEEP_CONFIG;
 using BrireZo;
 using Mobius_USB_Interface;
 

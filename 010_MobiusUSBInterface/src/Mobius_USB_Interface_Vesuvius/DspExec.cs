@@ -1,6 +1,7 @@
 using System;
 using AC_IntCommonInterfaces;
 using static RalleRa.DspConst;
+using TIME_STAMP_STRUCT = RalleRa.DspConst.TIME_STAMP_STRUCT;
 using BrireZo;
 using Mobius_USB_Interface;
 
