@@ -28,13 +28,13 @@ namespace CenterSpace.NMath.Core
     static float[] Parse(string s)
     {
       var parts = new List<float>();
-      foreach (string p in s.Trim().TrimStart('[').TrimEnd(']').Split(new[] { ' ', ',', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
-        parts.Add(float.Parse(p));
+      // elements are separated by whitespace or commas; a complex element is "(re,im)"
+      foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(s, @"\([^)]*\)|[^\s,\[\]]+"))
+        parts.Add(float.Parse(m.Value));
       return parts.ToArray();
     }
 
     public int Length { get { return n_; } }
-    public int Stride { get { return stride_; } }
     public FloatDataBlock DataBlock { get { return new FloatDataBlock(data_, offset_); } }
 
     public float this[int i]
@@ -78,7 +78,6 @@ namespace CenterSpace.NMath.Core
 
     public float[] ToArray() { float[] a = new float[n_]; for (int i = 0; i < n_; i++) a[i] = this[i]; return a; }
     public object Clone() { return new FloatVector(this); }
-    public FloatVector DeepenThisCopy() { float[] a = ToArray(); data_ = a; offset_ = 0; stride_ = 1; return this; }
 
     /// <summary>Changes the length; kept elements stay, new ones are zero.</summary>
     public FloatVector Resize(int n)
@@ -91,22 +90,18 @@ namespace CenterSpace.NMath.Core
 
     public FloatVector Append(float value) { Resize(n_ + 1); this[n_ - 1] = value; return this; }
     public FloatVector Reverse() { return this[new Range(Position.End, Position.Start, -1)]; }
-    public float Sum() { float s = 0; for (int i = 0; i < n_; i++) s += this[i]; return s; }
     public float TwoNorm() { double s = 0; for (int i = 0; i < n_; i++) s += this[i] * this[i]; return (float)Math.Sqrt(s); }
 
     public IEnumerator<float> GetEnumerator() { for (int i = 0; i < n_; i++) yield return this[i]; }
     IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
-    public override string ToString()
-    {
-      var sb = new StringBuilder("[");
-      for (int i = 0; i < n_; i++) { if (i > 0) sb.Append(' '); sb.Append(this[i].ToString()); }
-      return sb.Append(']').ToString();
-    }
+    /// <summary>"[ 1 2 3 ]", as the library's other vectors print; an empty vector prints "[]".</summary>
+    public override string ToString() { return ToString(null); }
     public string ToString(string format)
     {
       var sb = new StringBuilder("[");
-      for (int i = 0; i < n_; i++) { if (i > 0) sb.Append(' '); sb.Append(this[i].ToString(format)); }
+      for (int i = 0; i < n_; i++) sb.Append(' ').Append(this[i].ToString(format));
+      if (n_ > 0) sb.Append(' ');
       return sb.Append(']').ToString();
     }
 
