@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using CenterSpace.NMath.Core;
-using CalManager; //Provides error handling from calibrations
 using AC_MiddleTierPublic;
+using PostProcessing = AC_MiddleTierPublic.PostProcessing;
 
 #region Namespace
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Rendalor.AC.CommonFunctions.Logger;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;

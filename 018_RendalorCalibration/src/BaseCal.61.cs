@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using BB_InfraStructure.BackplaneCommunication;
-using AC_CommonUtilitiesLib;
-using Bb.Cb;
 using System.Collections.Concurrent;
-using AC_MiddleTierPublic.Measurement;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

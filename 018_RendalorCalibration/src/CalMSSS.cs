@@ -7,9 +7,6 @@ using CenterSpace.NMath.Matrix;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 
-using Rendalor.Data;
-using Rendalor.AppSupport;
-using Rendalor.AppSupport.CalibratorClasses.DeviceParser;
 
 namespace Rendalor.Calibration
 {

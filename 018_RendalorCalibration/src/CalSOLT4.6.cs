@@ -5,7 +5,6 @@ using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Matrix;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic;
-using Rendalor.MTCommon;
 using System.Linq.Expressions;
 using AC_MiddleTierPublic.PostProcessing;
 namespace Rendalor.Calibration

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using CenterSpace.NMath.Core;
-using AC_CommonPublic;
 using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 
 namespace Rendalor.Calibration
