@@ -106,3 +106,20 @@ namespace VnaTests
         }
     }
 }
+
+namespace VnaTests
+{
+    public class PowerSensorTests
+    {
+        [Fact]
+        public void WithoutADetectedSensorNoCalibrationMeterIsHandedOut()
+        {
+            var manager = new USBSensor.USBPowerSensorManager();
+            var ex = Assert.Throws<AC_MiddleTierPublic.VNAException.VNASystemException>(
+                () => manager.GetPowerMeterForCalibration());
+            Assert.Equal(AC_MiddleTierPublic.VNAException.ExceptionEnum.INVALID_PARAMETER, ex.ErrorCode);
+            Assert.Throws<AC_MiddleTierPublic.VNAException.VNASystemException>(
+                () => manager.SetPowerMeterUsingMeterID(0));
+        }
+    }
+}
