@@ -50,7 +50,7 @@ namespace Mobius_USB_Interface
         List<HardwareConfiguration.FREQ_BANDS> m_AlcBandList;
 
         private InternalSourceStatus internalSrcStatus = InternalSourceStatus.Unassigned;
-        private PowerCalMultipleSources.MultipleSourceEquationData multipleSourceEquationData = new PowerCalMultipleSources.MultipleSourceEquationData();  //Used for both Internal and External. 
+        private MultipleSourceEquationData multipleSourceEquationData = new MultipleSourceEquationData();  //Used for both Internal and External. 
 
         #endregion
 
@@ -248,7 +248,7 @@ namespace Mobius_USB_Interface
             set { this.internalSrcStatus = value; }
         }
 
-        public PowerCalMultipleSources.MultipleSourceEquationData MultipleSourceEquationData
+        public MultipleSourceEquationData MultipleSourceEquationData
         {
             get { return multipleSourceEquationData; }
             set { multipleSourceEquationData = value; }
