@@ -7,7 +7,7 @@ using VesuviusDriverWrapper;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.VNAException;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     public partial class BridgeClass : IBridgeClass
     {

@@ -12,7 +12,7 @@ using AC_TraceTreeNodeInterfacePublic;
 using AC_CalMgrPublic;
 using Microsoft.Win32.SafeHandles;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     public partial class BridgeClass: IBridgeClass
     {

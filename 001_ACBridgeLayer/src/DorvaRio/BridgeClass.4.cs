@@ -1,4 +1,4 @@
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
 	#region using
 	using AC_MiddleTierPublic;

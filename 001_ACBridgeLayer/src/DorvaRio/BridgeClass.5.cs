@@ -12,7 +12,7 @@ using AC_MiddleTierPublic;
 using AC_TRLCalibrationDataPublic;
 using AC_TRLCalibrationDataInternals;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     public partial class BridgeClass : IBridgeClass
     {
@@ -1636,4 +1636,4 @@ namespace DorvaRio
         #endregion
 
     } // public partial class BridgeClass : IBridgeClass
-} // namespace DorvaRio
+} // namespace AC_BridgeLayer

@@ -16,7 +16,7 @@ using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
 using AC_MiddleTier;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     public partial class BridgeClass : IBridgeClass
     {

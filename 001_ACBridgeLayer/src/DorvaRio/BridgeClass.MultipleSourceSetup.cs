@@ -6,7 +6,7 @@ using NationalInstruments.Measurements.VNA.Standalone.Interop;
 using AC_MiddleTierPublic;
 using NationalInstruments.Measurements.VNA.Vesuvius.Interop;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     //-------------------------------------------------------------------------------------------------
     // MultiSrc setup commands

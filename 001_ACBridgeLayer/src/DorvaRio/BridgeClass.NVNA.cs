@@ -11,7 +11,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     public partial class BridgeClass : IBridgeClass
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     public partial class BridgeClass : IBridgeClass
     {

@@ -3,7 +3,7 @@ using AC_MiddleTierPublic.PostProcessing;
 using System;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     /// <summary>
     /// This class contains functions to get and set CW Frequency Gain Compression 

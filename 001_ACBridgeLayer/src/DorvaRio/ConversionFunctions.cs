@@ -1,7 +1,7 @@
 using System;
 using AC_MiddleTierPublic;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     /// <summary>
     /// Brief Description: Contains methods that allow parameter values to be converted between the native bridge

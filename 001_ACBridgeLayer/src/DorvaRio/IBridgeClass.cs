@@ -2,7 +2,7 @@ using System;
 using AC_CommonInterfaces;
 
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     /// <summary>
     /// Contract for driving one analyzer. Every member returns a uint status code, and results come

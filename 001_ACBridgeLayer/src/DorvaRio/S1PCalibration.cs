@@ -6,7 +6,7 @@ using AC_MiddleTierInt.Sessions;
 using AC_MiddleTierInt.LineTypes;
 
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     #region Enums
 

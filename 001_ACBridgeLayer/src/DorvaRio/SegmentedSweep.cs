@@ -18,7 +18,7 @@ using PortNumberEnum = AC_MiddleTierPublic.MTEnum.PortNumberEnum;
 using VNAArgumentException = AC_MiddleTierPublic.VNAException.VNAArgumentException;
 using ExceptionEnum = AC_MiddleTierPublic.VNAException.ExceptionEnum;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     /// <summary>
     /// Bridge between the session handle API and the middle-tier segmented sweep model. Every call

@@ -1,6 +1,6 @@
 using System;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     /// <summary>
     /// Singleton SegmentedSweepPowerCalibration Class
