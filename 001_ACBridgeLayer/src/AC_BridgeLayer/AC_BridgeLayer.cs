@@ -3,8 +3,7 @@
 using System;
 using System.Numerics;
 
-using AC_CommonInterfaces;
-using AC_VesuviusDriverWrapper;
+using DriverWrapper_Vesuvius;
 
 namespace AC_BridgeLayer
 {

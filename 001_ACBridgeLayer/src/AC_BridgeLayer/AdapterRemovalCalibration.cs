@@ -1,5 +1,4 @@
 using System;
-using Vesu = AC_VesuviusDriverWrapper;
 
 //NOTE: CALLERS SHOULD NEVER CONSTRUCT THIS CLASS DIRECTLY BUT
 //  RATHER SHOULD DO AdapterRemovalCalibration.Instance() TO CALL ITS METHODS

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using AC_VesuviusDriverWrapper;
+using DriverWrapper_Vesuvius;
 using System.Diagnostics.Eventing.Reader;
 
 namespace AC_BridgeLayer

@@ -5,8 +5,6 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 using System.Runtime.InteropServices;
-using AC_BridgeLayerLib;
-using VesuviusWrapper;
 
 
 namespace AC_BridgeLayer

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.IO;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_GUICommon;
 
 namespace AC_BridgeLayer
 {

@@ -1,8 +1,6 @@
 using System;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_CommonInterfaces;
-using AC_VesuviusDriverLib;
 
 namespace AC_BridgeLayer
 {

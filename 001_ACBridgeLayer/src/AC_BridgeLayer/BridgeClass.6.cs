@@ -2,18 +2,11 @@ using System;
 using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Analysis;
-using AC_VesuviusDriverWrapper;
+using DriverWrapper_Vesuvius;
 using System.Xml.Serialization;
 using System.Resources;
 using AC_MiddleTierPublic;
-using VisaNS;
-using NationalInstruments.VNA;
-using NationalInstruments.VNA.Models;
-using NationalInstruments.VNA.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
-using NationalInstruments.Restricted;
-using NationalInstruments.VNA.Configuration;
-using NationalInstruments.Tools;
 
 namespace AC_BridgeLayer
 {

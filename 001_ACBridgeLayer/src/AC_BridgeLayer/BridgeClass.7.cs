@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using VNATestConsoleSpace;
 using System.Globalization;
 
 using AC_MiddleTierPublic;
@@ -10,12 +9,9 @@ using AC_MiddleTierPublic.VNAException;
 
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
-using AC_CommonInterfaces;
 
 using DriverWrapper_Vesuvius;
 using DriverWrapper_Krakatoa;
-using BridgeLayerColorMapFormat;
-using ErrorInfo = VNATestSKU.ErrorInfo;
 
 namespace AC_BridgeLayer
 { 

@@ -4,7 +4,6 @@ using System.IO;
 using System.Reflection;
 using System.Xml;
 using AC_MiddleTierPublic;
-using DriverWrapper_PCIe;
 using DriverWrapper_Vesuvius;
 using DriverWrapper_Krakatoa;
 using DriverWrapper_KittyHawk;

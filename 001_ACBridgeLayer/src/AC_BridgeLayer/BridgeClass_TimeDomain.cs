@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using AC_MiddleTierPublic;
-using AC_VesuviusDriverPublic;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

@@ -1,8 +1,5 @@
 using AC_MiddleTier;
-using AC_MiddleTierInterfaces;
-using AC_MiddleTierSecure;
 using AC_MiddleTierPublic;
-using AC_MiddleTierImplementation;
 using System;
 using System.Threading;
 

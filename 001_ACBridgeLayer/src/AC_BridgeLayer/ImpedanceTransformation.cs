@@ -1,8 +1,5 @@
 using System;
-using AC_MiddleTierSecure;
 using AC_MiddleTierPublic;
-using AC_MiddleTierImplementation;
-using AC_MiddleTierInterfaces;
 using AC_MiddleTier;
 
 namespace AC_BridgeLayer

@@ -1,7 +1,5 @@
-using AC_CommonInterfaces;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_VesuviusDriver;
 using System;
 using System.Xml.XPath;
 

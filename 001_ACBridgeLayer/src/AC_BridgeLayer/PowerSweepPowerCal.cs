@@ -1,5 +1,5 @@
 using AC_MiddleTierPublic;
-using AC_VesuviusDriverWrapper;
+using DriverWrapper_Vesuvius;
 using System;
 using System.Collections.Generic;
 

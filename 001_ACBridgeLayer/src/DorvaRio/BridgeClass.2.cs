@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using VesuviusDriverWrapper;
+using DriverWrapper_Vesuvius;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.VNAException;
 

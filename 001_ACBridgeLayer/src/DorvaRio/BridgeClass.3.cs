@@ -1,15 +1,10 @@
 using System;
 using System.Security;
-using AC_CommonInterfaces;
 using AC_MiddleTier;
-using AClf;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTierPublic.VNAException;
-using AC_TraceTreeNodeFactory;
-using AC_TraceTreeNodeInterfacePublic;
-using AC_CalMgrPublic;
 using Microsoft.Win32.SafeHandles;
 
 namespace AC_BridgeLayer

@@ -2,7 +2,6 @@ namespace AC_BridgeLayer
 {
 	#region using
 	using AC_MiddleTierPublic;
-	using AC_CommonInterfacesPublic.GPIB;
 	using AC_MiddleTierPublic;
 	using AC_MiddleTierPublic.PostProcessing.Calibration;
 	using AC_MiddleTierPublic.VNAException;
@@ -19,11 +18,7 @@ namespace AC_BridgeLayer
 	using System.Security.Principal;
 	using System.Xml.Schema;
 	using System.Xml.Serialization;
-	using VesuviusDriverWrapper;
-	using WR_BridgeLayerWrapper;
-	using Wrapper = VesuviusDriverWrapper.VesuviusWrapper;
-	using PowerMeterChannelToFrequencyPairHW = AC_MiddleTierPublic.PowerMeterChannelToFrequencyPair;
-	using PowerMeterChannelToFrequencyPairSW = AC_CommonInterfacesPublic.PowerMeterContainer.PowerMeterChannelToFrequencyPair;
+	using DriverWrapper_Vesuvius;
 	#endregion
 	
 	public partial class BridgeClass : IBridgeClass

@@ -2,15 +2,7 @@ using System;
 using CenterSpace.NMath.Core;
 
 using AC_MiddleTierPublic;
-using AC_DatabasePublic;
-using AC_SParametersPublic;
-using AC_MemoryPublic;
-using AC_DataFilePublic;
-using AC_ReferencesPublic;
-using AC_VNAConfigurationPublic;
 using AC_MiddleTierPublic;
-using AC_TRLCalibrationDataPublic;
-using AC_TRLCalibrationDataInternals;
 
 namespace AC_BridgeLayer
 {

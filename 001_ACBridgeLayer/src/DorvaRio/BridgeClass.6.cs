@@ -1,13 +1,6 @@
 using System;
-using Agilent.CommandExpert.ScpiNet.AgN5245A_2_12;
-using AgM98610006;
-using NationalInstruments.ModularInstruments.NIVNA;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublicV2;
-using Ivi.VxiPnp.Interop;
-using NotificationList;
 using System.Xml.Serialization;
-using NationalInstruments.ModularInstruments.NIVNA.Calibration;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;

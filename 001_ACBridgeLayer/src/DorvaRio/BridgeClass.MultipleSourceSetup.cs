@@ -2,9 +2,7 @@ using System;
 
 using System.IO.Ports;
 
-using NationalInstruments.Measurements.VNA.Standalone.Interop;
 using AC_MiddleTierPublic;
-using NationalInstruments.Measurements.VNA.Vesuvius.Interop;
 
 namespace AC_BridgeLayer
 {

@@ -1,12 +1,9 @@
 using System;
 using System.Diagnostics;
 
-using AC_VesuviusTypedef;
-using AC_VesuviusCommonCode;
 
 using AC_MiddleTier;
-using AC_CommonInterfaces;
-using AC_VesuviusDriverWrapper;
+using DriverWrapper_Vesuvius;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;

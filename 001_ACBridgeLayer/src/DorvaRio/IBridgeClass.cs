@@ -1,5 +1,4 @@
 using System;
-using AC_CommonInterfaces;
 
 
 namespace AC_BridgeLayer

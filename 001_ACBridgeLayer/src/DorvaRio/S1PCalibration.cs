@@ -1,9 +1,6 @@
 using System;
 using AC_MiddleTier;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierInt.EvqVesuvius.SoftwareMode;
-using AC_MiddleTierInt.Sessions;
-using AC_MiddleTierInt.LineTypes;
 
 
 namespace AC_BridgeLayer

@@ -1,15 +1,11 @@
 using System;
-using AC_MiddleTier.BridgeLayer;
-using AC_MiddleTier.Sweep;
-using AC_Common;
-using AC_MiddleTier.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.VNAException;
-using AC_VesuviusDriverWrapper;
+using DriverWrapper_Vesuvius;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
 using ISegmentedSweep = AC_MiddleTierPublic.Sweep.ISegmentedSweep;
