@@ -16,7 +16,10 @@ namespace AC_BridgeLayer
         Krakatoa = 1,
         KittyHawk = 2,
         ONEPort = 3,
-        Unassigned = 4
+        Unassigned = 4,
+        PNAL = 5,
+        Picasso = 6,
+        Concord = 7
     }
 
     /// <summary>

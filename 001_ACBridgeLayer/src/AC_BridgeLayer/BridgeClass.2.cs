@@ -137,7 +137,7 @@ namespace AC_BridgeLayer
         {
             UInt32 errorCode = 0;
 
-            RENROTIXProduct productName = RENROTIXProduct.Unassigned;
+            NIVNAProduct productName = NIVNAProduct.Unassigned;
 
             PortNumberEnum pnum = PortNumberEnum.Unassigned;
 
@@ -182,7 +182,7 @@ namespace AC_BridgeLayer
         public UInt32 GetInternalSrcPwr(UInt32 sessionId, short portNumber, ref float pwrLevel)
         {
             UInt32 errorCode = 0;
-            RENROTIXProduct productName = RENROTIXProduct.Unassigned;
+            NIVNAProduct productName = NIVNAProduct.Unassigned;
             PortNumberEnum pnum = PortNumberEnum.Unassigned;
 
             //Check to make sure session is valid
@@ -689,7 +689,7 @@ namespace AC_BridgeLayer
         {
             UInt32 errorCode = 0;
             
-            RENROTIXProduct productName = RENROTIXProduct.Unassigned;
+            NIVNAProduct productName = NIVNAProduct.Unassigned;
 
             try
             {
@@ -817,7 +817,7 @@ namespace AC_BridgeLayer
         public UInt32 GetExistingRFCalHighSensistivity(UInt32 sessionId, ref bool highSensitivity)
         {
             UInt32 errorCode = 0;
-            RENROTIXProduct productName = RENROTIXProduct.Unassigned;
+            NIVNAProduct productName = NIVNAProduct.Unassigned;
 
             try
             {
@@ -826,9 +826,9 @@ namespace AC_BridgeLayer
                 // These three models reject the high-sensitivity query with NOT_SUPPORTED. This
                 // happens before the session error is checked, so for them a session failure is
                 // not reported.
-                if (productName == RENROTIXProduct.Krakatoa ||
-                   productName == RENROTIXProduct.KittyHawk ||
-                   productName == RENROTIXProduct.ONEPort)
+                if (productName == NIVNAProduct.Krakatoa ||
+                   productName == NIVNAProduct.KittyHawk ||
+                   productName == NIVNAProduct.ONEPort)
                 {
                     return (UInt32)RENROTIXStatusErrors.VI_RENROTIX_ERROR_NOT_SUPPORTED;
                 }
@@ -899,7 +899,7 @@ namespace AC_BridgeLayer
         /// becomes A134. A number that passes validation but is not in this table leaves calPort
         /// Unassigned while still returning zero.
         /// </summary>
-        private UInt32 ValidatePortNumberInput(RENROTIXProduct productName, Int16 portNumber, out CalPort calPort)
+        private UInt32 ValidatePortNumberInput(NIVNAProduct productName, Int16 portNumber, out CalPort calPort)
         {
             UInt32 errorCode = 0;
             calPort = CalPort.Unassigned;
@@ -967,7 +967,7 @@ namespace AC_BridgeLayer
         /// A port is accepted as 1, as 12, or as any other value on models other than ONEPort.
         /// ONEPort accepts only 1 and 12 and returns NOT_SUPPORTED for the rest.
         /// </summary>
-        private UInt32 ValidatePortNumberInput(RENROTIXProduct productName, Int16 portNumber)
+        private UInt32 ValidatePortNumberInput(NIVNAProduct productName, Int16 portNumber)
         {
             UInt32 errorCode = 0;
 
@@ -985,7 +985,7 @@ namespace AC_BridgeLayer
                 case 12:
                     break;
                 default:
-                    if (productName == RENROTIXProduct.ONEPort)
+                    if (productName == NIVNAProduct.ONEPort)
                     {
                         errorCode = (UInt32)RENROTIXStatusErrors.VI_RENROTIX_ERROR_NOT_SUPPORTED;
                     }
@@ -998,7 +998,7 @@ namespace AC_BridgeLayer
         public UInt32 RequestanIFCal(UInt32 sessionId)
         {
             UInt32 errorCode = 0;
-            RENROTIXProduct productName = RENROTIXProduct.Unassigned;
+            NIVNAProduct productName = NIVNAProduct.Unassigned;
 
             try
             {
@@ -1008,9 +1008,9 @@ namespace AC_BridgeLayer
                 {
                     // Only these models run an IF calibration. Any other product returns success
                     // without doing anything.
-                    if (productName == RENROTIXProduct.ONEPort ||
-                        productName == RENROTIXProduct.KittyHawk ||
-                        productName == RENROTIXProduct.Krakatoa)
+                    if (productName == NIVNAProduct.ONEPort ||
+                        productName == NIVNAProduct.KittyHawk ||
+                        productName == NIVNAProduct.Krakatoa)
                     {
                         SessionList[sessionId].PerformIFCalibration();
                     }
@@ -1026,14 +1026,14 @@ namespace AC_BridgeLayer
         public UInt32 IsIFCalibrationSuccessful(UInt32 sessionId, ref bool status)
         {
             UInt32 errorCode = 0;
-            RENROTIXProduct productName = RENROTIXProduct.Unassigned;
+            NIVNAProduct productName = NIVNAProduct.Unassigned;
             try
             {
                 errorCode = ValidateSession(sessionId, out productName);
 
                 // The IF cal result is read only for Krakatoa. Other products leave status as the
                 // caller passed it, and still return success.
-                if (errorCode == 0 && productName == RENROTIXProduct.Krakatoa)
+                if (errorCode == 0 && productName == NIVNAProduct.Krakatoa)
                 {
                     try
                     {
@@ -1092,7 +1092,7 @@ namespace AC_BridgeLayer
       /// </summary>
       private void ConfigureTwoPortCal(UInt32 sessionId, Int16 portNumber, CalType calAType, CalType calBType, bool useCalB)
       {
-          RENROTIXProduct productName = RENROTIXProduct.Krakatoa;
+          NIVNAProduct productName = NIVNAProduct.Krakatoa;
 
           CalPort calPort = (CalPort)AC_MiddleTierPublic.MTEnum.CalPort.Unassigned;
 
@@ -1153,7 +1153,7 @@ namespace AC_BridgeLayer
         {
             UInt32 errorCode = 0;
 
-            RENROTIXProduct productName = RENROTIXProduct.Unassigned;
+            NIVNAProduct productName = NIVNAProduct.Unassigned;
 
             CalPort calPort = (CalPort)AC_MiddleTierPublic.MTEnum.CalPort.Unassigned;
            
@@ -1180,7 +1180,7 @@ namespace AC_BridgeLayer
                     // earlier zero.
                     if (!isSimulation)
                     {                        
-                        if (productName == RENROTIXProduct.Krakatoa)
+                        if (productName == NIVNAProduct.Krakatoa)
                         {
                             errorCode = RequestanIFCal(sessionId);
                         }

@@ -6,6 +6,7 @@ using DriverWrapper_Vesuvius;
 using System.Xml.Serialization;
 using System.Resources;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_BridgeLayer

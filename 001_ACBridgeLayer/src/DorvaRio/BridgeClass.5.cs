@@ -2,6 +2,7 @@ using System;
 using CenterSpace.NMath.Core;
 
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic;
 
 namespace AC_BridgeLayer

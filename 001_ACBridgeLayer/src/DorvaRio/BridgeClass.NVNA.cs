@@ -473,7 +473,7 @@ namespace AC_BridgeLayer
         public UInt32 PerformAutoReferencePlane(UInt32 sessionId, Int16 portNumber)
         {
             UInt32 retVal = ClassConstants.ErrorNone;
-            RENROTIXProduct product = RENROTIXProduct.Unassigned;
+            NIVNAProduct product = NIVNAProduct.Unassigned;
             PortNumberEnum portNumLocal = PortNumberEnum.AllPort;
 
             try
@@ -521,7 +521,7 @@ namespace AC_BridgeLayer
         public UInt32 SetReferencePlaneDistance(UInt32 sessionId, Int16 portNumber, Double distance)
         {
             UInt32 retVal = ClassConstants.ErrorNone;
-            RENROTIXProduct product = RENROTIXProduct.Unassigned;
+            NIVNAProduct product = NIVNAProduct.Unassigned;
             PortNumberEnum portNumLocal = PortNumberEnum.AllPort;
 
             try
@@ -563,7 +563,7 @@ namespace AC_BridgeLayer
         public UInt32 GetReferencePlaneDistance(UInt32 sessionId, Int16 portNumber, ref Double distance)
         {
             UInt32 retVal = ClassConstants.ErrorNone;
-            RENROTIXProduct product = RENROTIXProduct.Unassigned;
+            NIVNAProduct product = NIVNAProduct.Unassigned;
             PortNumberEnum portNumLocal = PortNumberEnum.AllPort;
 
             try
@@ -595,7 +595,7 @@ namespace AC_BridgeLayer
         public UInt32 SetReferencePlaneTime(UInt32 sessionId, Int16 portNumber, Double time)
         {
             UInt32 retVal = ClassConstants.ErrorNone;
-            RENROTIXProduct product = RENROTIXProduct.Unassigned;
+            NIVNAProduct product = NIVNAProduct.Unassigned;
             PortNumberEnum portNumLocal = PortNumberEnum.AllPort;
 
             try
@@ -637,7 +637,7 @@ namespace AC_BridgeLayer
         public UInt32 GetReferencePlaneTime(UInt32 sessionId, Int16 portNumber, ref Double time)
         {
             UInt32 retVal = ClassConstants.ErrorNone;
-            RENROTIXProduct product = RENROTIXProduct.Unassigned;
+            NIVNAProduct product = NIVNAProduct.Unassigned;
             PortNumberEnum portNumLocal = PortNumberEnum.AllPort;
 
             try
@@ -790,7 +790,7 @@ namespace AC_BridgeLayer
         public UInt32 SetReferencePlanePhaseOffset(UInt32 sessionId, Int16 portNumber, Single val)
         {
             UInt32 retVal = ClassConstants.ErrorNone;
-            RENROTIXProduct product = RENROTIXProduct.Unassigned;
+            NIVNAProduct product = NIVNAProduct.Unassigned;
             PortNumberEnum portNumLocal = PortNumberEnum.AllPort;
 
             try
@@ -832,7 +832,7 @@ namespace AC_BridgeLayer
         public UInt32 GetReferencePlanePhaseOffset(UInt32 sessionId, Int16 portNumber, ref Single val)
         {
             UInt32 retVal = ClassConstants.ErrorNone;
-            RENROTIXProduct product = RENROTIXProduct.Unassigned;
+            NIVNAProduct product = NIVNAProduct.Unassigned;
             PortNumberEnum portNumLocal = PortNumberEnum.AllPort;
 
             try
@@ -863,7 +863,7 @@ namespace AC_BridgeLayer
         public UInt32 SetReferencePlaneLossValue(UInt32 sessionId, Int16 portNumber, Double val)
         {
             UInt32 retVal = ClassConstants.ErrorNone;
-            RENROTIXProduct product = RENROTIXProduct.Unassigned;
+            NIVNAProduct product = NIVNAProduct.Unassigned;
             PortNumberEnum portNumLocal = PortNumberEnum.AllPort;
 
             try
@@ -905,7 +905,7 @@ namespace AC_BridgeLayer
         public UInt32 GetReferencePlaneLossValue(UInt32 sessionId, Int16 portNumber, ref Double val)
         {
             UInt32 retVal = ClassConstants.ErrorNone;
-            RENROTIXProduct product = RENROTIXProduct.Unassigned;
+            NIVNAProduct product = NIVNAProduct.Unassigned;
             PortNumberEnum portNumLocal = PortNumberEnum.AllPort;
 
             try
@@ -939,7 +939,7 @@ namespace AC_BridgeLayer
         public UInt32 SetSystemReference(UInt32 sessionId, UInt32 type)
         {
             UInt32 retVal = 0;
-            RENROTIXProduct currProduct = RENROTIXProduct.Unassigned;
+            NIVNAProduct currProduct = NIVNAProduct.Unassigned;
 
             try
             {
@@ -950,7 +950,7 @@ namespace AC_BridgeLayer
                     // Each branch converts the code with its own product's converter. The same
                     // numeric type can therefore be valid for one product and rejected as out of
                     // range for another.
-                    if (currProduct == RENROTIXProduct.Concord)
+                    if (currProduct == NIVNAProduct.Concord)
                     {
                         TenMHzReference refIn = TenMHzReference.External;
                         if (ConversionFunctions.GetAppropriateTenMHzReference(type, ref refIn))
@@ -973,7 +973,7 @@ namespace AC_BridgeLayer
                             throw new VNAArgumentException(ExceptionEnum.InvalidFunctionCall, "Invalid range.", "Invalid");
                         }
                     }
-                    else if (currProduct == RENROTIXProduct.Krakatoa)
+                    else if (currProduct == NIVNAProduct.Krakatoa)
                     {
                         HundredMHzReference refIn = HundredMHzReference.External;
                         if (ConversionFunctions.GetAppropriateHundredMHzReference(type, ref refIn))
@@ -996,7 +996,7 @@ namespace AC_BridgeLayer
                             throw new VNAArgumentException(ExceptionEnum.InvalidFunctionCall, "Invalid range.", "Invalid");
                         }
                     }
-                    else if (currProduct == RENROTIXProduct.KittyHawk)
+                    else if (currProduct == NIVNAProduct.KittyHawk)
                     {
                         TenMHzReference refIn = TenMHzReference.External;
                         if (ConversionFunctions.GetAppropriateTenMHzReference(type, ref refIn))
@@ -1019,7 +1019,7 @@ namespace AC_BridgeLayer
                             throw new VNAArgumentException(ExceptionEnum.InvalidFunctionCall, "Invalid range.", "Invalid");
                         }
                     }
-                    else if (currProduct == RENROTIXProduct.ONEPort)
+                    else if (currProduct == NIVNAProduct.ONEPort)
                     {
                         TenMHzReference refIn = TenMHzReference.External;
                         if (ConversionFunctions.GetAppropriateTenMHzReference(type, ref refIn))
@@ -1059,32 +1059,32 @@ namespace AC_BridgeLayer
         public UInt32 GetSystemReference(UInt32 sessionId, ref UInt32 type)
         {
             UInt32 retVal = 0;
-            RENROTIXProduct currProduct = RENROTIXProduct.Unassigned;
+            NIVNAProduct currProduct = NIVNAProduct.Unassigned;
 
             try
             {
                 retVal = ValidateSession(sessionId, out currProduct);
                 if (retVal == ClassConstants.ErrorNone)
                 {
-                    if (currProduct == RENROTIXProduct.Concord)
+                    if (currProduct == NIVNAProduct.Concord)
                     {
                         TenMHzReference refIn = TenMHzReference.External;
                         refIn = this.SessionList[sessionId].SystemControl.TenMHzRefConnection;
                         type = ConversionFunctions.ConvertMTTenMhzReferenceToInt(refIn);
                     }
-                    else if (currProduct == RENROTIXProduct.Krakatoa)
+                    else if (currProduct == NIVNAProduct.Krakatoa)
                     {
                         HundredMHzReference refIn = HundredMHzReference.External;
                         refIn = this.SessionList[sessionId].SystemControl.HundredMHzRefConnection;
                         type = ConversionFunctions.ConvertMTHundredMHzReferenceToInt(refIn);
                     }
-                    else if (currProduct == RENROTIXProduct.KittyHawk)
+                    else if (currProduct == NIVNAProduct.KittyHawk)
                     {
                         TenMHzReference refIn = TenMHzReference.External;
                         refIn = this.SessionList[sessionId].SystemControl.TenMHzRefConnection;
                         type = ConversionFunctions.ConvertMTTenMhzReferenceToInt(refIn);
                     }
-                    else if (currProduct == RENROTIXProduct.ONEPort)
+                    else if (currProduct == NIVNAProduct.ONEPort)
                     {
                         TenMHzReference refIn = TenMHzReference.External;
                         refIn = this.SessionList[sessionId].SystemControl.TenMHzRefConnection;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.VNAException;
 
 namespace AC_BridgeLayer
