@@ -272,16 +272,4 @@ namespace AC_BridgeLayer
                                             global::AC_MiddleTierPublic.MTEnum.MeasChannelEnum testReference,
                                             ref global::AC_MiddleTierPublic.MTEnum.CalStatus bStatus);
     }
-
-    /// <summary>
-    /// PCI location and identity of one device. Every field is unsigned and settable, so these
-    /// values can be filled in after enumeration.
-    /// </summary>
-    internal interface IDeviceInfo
-    {
-        uint PciVer { get; set; }
-        uint UniqueId { get; set; }
-        uint Index { get; set; }
-        uint BusNum { get; set; }
-    }
 }

@@ -23,7 +23,7 @@ namespace AC_BridgeLayer
                     // This default is only an initializer. The out argument always overwrites it,
                     // and the branch runs only when the conversion succeeds.
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum))
                     {
                         val = SessionList[sessionId].TraceCollection[validTraceNum].MarkerCollection.SearchRange.StartPosition;
                     }
@@ -58,7 +58,7 @@ namespace AC_BridgeLayer
                 if (status == VesuviusStatus.VNA_NO_ERROR)
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum))
                     {
                         try
                         {
@@ -101,7 +101,7 @@ namespace AC_BridgeLayer
                 if (status == VesuviusStatus.VNA_NO_ERROR)
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum))
                     {
                      
                         val = SessionList[sessionId].TraceCollection[validTraceNum].MarkerCollection.SearchRange.StopPosition;
@@ -138,9 +138,9 @@ namespace AC_BridgeLayer
                     // The three checks short-circuit left to right. If the trace number fails, the
                     // marker and type codes are never converted, and all three failures give the
                     // same status.
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum) &&
-                        ConversionFunctions.GetAppropriateMarkerPolarityType(type, out validTransition))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum) &&
+                        ConversionFunctions.GetAppropriateMarkerPolarityType(type, ref validTransition))
                     {
                         try
                         {
@@ -184,8 +184,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
                      
                         type = ConversionFunctions.ConvertMarkerPolarityToUint32(SessionList[sessionId].TraceCollection[validTraceNum].MarkerCollection[validMarkerNum].MarkerPeak.Polarity);
@@ -217,8 +217,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
 
                         IMarkerPeak markerPeak = SessionList[sessionId].TraceCollection[validTraceNum].MarkerCollection[validMarkerNum].MarkerPeak;
@@ -257,8 +257,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
                         IMarkerPeak markerPeak = SessionList[sessionId].TraceCollection[validTraceNum].MarkerCollection[validMarkerNum].MarkerPeak;
                         markerPeak.Search(MTEnum.MarkerPeakSearchType.PeakLeft);
@@ -291,8 +291,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
                         IMarkerPeak markerPeak = SessionList[sessionId].TraceCollection[validTraceNum].MarkerCollection[validMarkerNum].MarkerPeak;
                         markerPeak.Search(MTEnum.MarkerPeakSearchType.PeakRight);
@@ -326,8 +326,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
                         try
                         {
@@ -371,8 +371,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
                         IMarkerPeak markerPeak = SessionList[sessionId].TraceCollection[validTraceNum].MarkerCollection[validMarkerNum].MarkerPeak;
                         excursion = markerPeak.Excursion;
@@ -403,8 +403,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
                         try
                         {
@@ -446,8 +446,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
 
                         IMarkerPeak markerPeak = SessionList[sessionId].TraceCollection[validTraceNum].MarkerCollection[validMarkerNum].MarkerPeak;
@@ -479,8 +479,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) &&
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) &&
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
                         try
                         {
@@ -522,8 +522,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
                     
                         IMarkerTarget markerTarget = SessionList[sessionId].TraceCollection[validTraceNum].MarkerCollection[validMarkerNum].MarkerTarget;
@@ -557,13 +557,13 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
                       
                         // Only an initializer. The out argument replaces it before it is used.
                         MTEnum.TransitionEnum validTransition = MTEnum.TransitionEnum.PosSenseTargetLeftEdge;
-                        if (ConversionFunctions.GetAppropriateMarkerPolarityType(type, out validTransition))
+                        if (ConversionFunctions.GetAppropriateMarkerPolarityType(type, ref validTransition))
                         {
                             try
                             {
@@ -614,8 +614,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
                         // This initial value is overwritten by the next read and never reaches the
                         // caller.
@@ -652,8 +652,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
 
                         IMarkerTarget markerTarget = SessionList[sessionId].TraceCollection[validTraceNum].MarkerCollection[validMarkerNum].MarkerTarget;
@@ -687,8 +687,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
                         IMarkerTarget markerTarget = SessionList[sessionId].TraceCollection[validTraceNum].MarkerCollection[validMarkerNum].MarkerTarget;
                         markerTarget.Search(MTEnum.MarkerTargetSearchType.TargetLeft);
@@ -721,8 +721,8 @@ namespace AC_BridgeLayer
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
                     MTEnum.MarkerEnum validMarkerNum = MTEnum.MarkerEnum.Marker1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum) && 
-                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, out validMarkerNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum) && 
+                        ConversionFunctions.GetAppropriateMarkerNum(markerNum, ref validMarkerNum))
                     {
                         IMarkerTarget markerTarget = SessionList[sessionId].TraceCollection[validTraceNum].MarkerCollection[validMarkerNum].MarkerTarget;
                         markerTarget.Search(MTEnum.MarkerTargetSearchType.TargetRight);
@@ -819,7 +819,7 @@ namespace AC_BridgeLayer
                 if (status == VesuviusStatus.VNA_NO_ERROR)
                 {
                     MTEnum.TraceEnum properTraceNum = MTEnum.TraceEnum.Trace1;
-                    if (HelperFunctions.ValidateProperTraceNum((int)traceNum, out properTraceNum))
+                    if (HelperFunctions.ValidateProperTraceNum((int)traceNum, ref properTraceNum))
                     {
                         try
                         {
@@ -869,7 +869,7 @@ namespace AC_BridgeLayer
                 if (status == VesuviusStatus.VNA_NO_ERROR)
                 {
                     MTEnum.TraceEnum properTraceNum = MTEnum.TraceEnum.Trace1;
-                    if (HelperFunctions.ValidateProperTraceNum(traceNum, out properTraceNum))
+                    if (HelperFunctions.ValidateProperTraceNum(traceNum, ref properTraceNum))
                     {
                         onOff = sessionList[sessionId].TraceCollection[properTraceNum].LimitController.IsTesting;
                     }
@@ -959,7 +959,7 @@ namespace AC_BridgeLayer
                 if (status == VesuviusStatus.VNA_NO_ERROR)
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum))
                     {
                         try
                         {
@@ -1001,7 +1001,7 @@ namespace AC_BridgeLayer
                 if (status == VesuviusStatus.VNA_NO_ERROR)
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum))
                     {
                         // No commit follows the save, unlike the limit edits around it.
                         SessionList[sessionId].TraceCollection[validTraceNum].LimitController.SaveLimit(PathName);
@@ -1031,7 +1031,7 @@ namespace AC_BridgeLayer
                 if (status == VesuviusStatus.VNA_NO_ERROR)
                 {
                     MTEnum.TraceEnum validTraceNum = MTEnum.TraceEnum.Trace1;
-                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, out validTraceNum))
+                    if (ConversionFunctions.GetAppropriateTraceNumEnum(traceNum, ref validTraceNum))
                     {
                         try
                         {

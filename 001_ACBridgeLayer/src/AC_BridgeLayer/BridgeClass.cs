@@ -239,7 +239,7 @@ namespace AC_BridgeLayer
             {                 
                 // The info struct is passed by ref and reused across iterations. Arrays assigned
                 // to it on one pass are still present on the next.
-                rtnVal = KittyHawkDriverWrapper.WD_Driver_GetDeviceInfo(i, ref KittyHawkDeviceInfo);
+                rtnVal = KittyHawkDriverWrapper.WD_Driver_GetDeviceInfo(i, out KittyHawkDeviceInfo);
 
                 // A board is accepted only when the driver reports dw_PciVer as 1. Any other value
                 // skips it without an entry, even when the call succeeds.

@@ -402,7 +402,7 @@ namespace AC_BridgeLayer
                 {
                     // Power meter calls all go through PORT1's flat test port, so the meter list
                     // and the selection are shared across ports and need no port number.
-                    sessionObject.TRApp.LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.PORT1].FlatTestPort.EnumeratedPowerMeters(ref numPowerMeters);
+                    sessionObject.TRApp.LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.PORT1].FlatTestPort.EnumeratedPowerMeters(out numPowerMeters);
                 }
             }
             catch (System.Exception e)
@@ -423,7 +423,7 @@ namespace AC_BridgeLayer
                 if (niVNAProduct == NIVNAProduct.Unassigned) return BridgeConstants.BadParameter;
                 if (retVal == BridgeConstants.Success)
                 {
-                    sessionObject.TRApp.LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.PORT1].FlatTestPort.GetPowerMeterDisplayString(powerMeterDeviceId, ref powerMeterIdentifierString);
+                    sessionObject.TRApp.LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.PORT1].FlatTestPort.GetPowerMeterDisplayString(powerMeterDeviceId, out powerMeterIdentifierString);
                 }
             }
             catch (System.Exception e)
@@ -446,7 +446,7 @@ namespace AC_BridgeLayer
                 {
                     // The device id is passed through unchecked; an out-of-range id is handled, or
                     // thrown on, by the middle tier.
-                    sessionObject.TRApp.LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.PORT1].FlatTestPort.GetPowerMeterComPort(powerMeterDeviceId, ref comPortNumber);
+                    sessionObject.TRApp.LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.PORT1].FlatTestPort.GetPowerMeterComPort(powerMeterDeviceId, out comPortNumber);
                 }
             }
             catch (System.Exception e)
@@ -467,7 +467,7 @@ namespace AC_BridgeLayer
                 if (niVNAProduct == NIVNAProduct.Unassigned) return BridgeConstants.BadParameter;
                 if (retVal == BridgeConstants.Success)
                 {
-                    sessionObject.TRApp.LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.PORT1].FlatTestPort.GetPowerMeterIDAndComPort(ref powerMeterDeviceId, ref comPortNumber);
+                    sessionObject.TRApp.LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.PORT1].FlatTestPort.GetPowerMeterIDAndComPort(out powerMeterDeviceId, out comPortNumber);
                 }
             }
             catch (System.Exception e)
