@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 // Import the middle tier
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MTEnum.RSGEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

@@ -93,10 +93,10 @@ namespace AC_BridgeLayer
                     }
                     else if (m_NIVNAProduct == NIVNAProduct.Krakatoa)
                     {
-                        // For Krakatoa, only NoAccessories and FourPort register anything. Any
+                        // For Krakatoa, only TwoPort and FourPort register anything. Any
                         // other mode registers nothing here and then throws "Unknown mode" in
                         // CreateMT.
-                        if (OperatingMode.NoAccessories == operatingMode)
+                        if (OperatingMode.TwoPort == operatingMode)
                         {
                             DriverConstants.WD_Driver_RetType regstatus = KrakatoaDriverWrapper.WD_Driver_RegisterDevice(0);
                             if (regstatus != DriverConstants.WD_Driver_RetType.RC_OK)
@@ -183,7 +183,7 @@ namespace AC_BridgeLayer
                         {
                             objectFactory.ValleNor = MTEnum.ValleNor.Krakatoa4Port1IF;
                         }
-                        else if (OperatingMode.NoAccessories == operatingMode)
+                        else if (OperatingMode.TwoPort == operatingMode)
                         {
                             objectFactory.ValleNor = MTEnum.ValleNor.Krakatoa2Port;
                         }

@@ -41,7 +41,7 @@ namespace AC_BridgeLayer
                 // staged before a failure are still pushed to the session. Its result is discarded
                 // so that it cannot overwrite the status being returned. If the session id is
                 // unknown, this lookup throws again from the finally block.
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -71,7 +71,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -89,7 +89,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -125,7 +125,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -143,7 +143,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -161,7 +161,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -179,7 +179,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -197,7 +197,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -220,7 +220,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -238,7 +238,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -256,7 +256,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -274,7 +274,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -292,7 +292,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -310,7 +310,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -328,7 +328,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -346,7 +346,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -364,7 +364,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -382,7 +382,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -400,7 +400,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -418,7 +418,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -447,7 +447,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -465,7 +465,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -494,7 +494,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -512,7 +512,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -530,7 +530,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -548,7 +548,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -566,7 +566,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -842,7 +842,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -862,7 +862,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -882,7 +882,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -902,7 +902,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -922,7 +922,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -942,7 +942,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }

@@ -5,24 +5,6 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace AC_BridgeLayer
 {
-    #region Enums
-
-    /// <summary>
-    /// Values 1 to 8 are matched by name, not by number, in the Get*ConnectorId helpers, so their
-    /// numeric values need not match the CalKitConst enums.
-    /// </summary>
-    enum S1PConnectorId
-    {
-        UserDefined1 = 1,
-        UserDefined2 = 2,
-        UserDefined3 = 3,
-        UserDefined4 = 4,
-        UserDefined5 = 5,
-        UserDefined6 = 6,
-        UserDefined7 = 7,
-        UserDefined8 = 8
-    };
-    #endregion
 
     /// <summary>
     /// Bridge entry points for the S1P settings of a calibration kit standard. Each public method
