@@ -188,6 +188,16 @@ namespace AC_BridgeLayer
         uint GetTrueThruReferenceFrequency(uint sessionId, ref double dTrueThruRefFrequency);
         uint SetTrueThruReferenceFrequency(uint sessionId, double dTrueThruRefFrequency);
 
+        /// <summary>
+        /// The thru settings of one port pair, given as destination and source port in either order.
+        /// </summary>
+        uint SetTrueThruLength(uint sessionId, uint destPort, uint srcPort, double dTrueThruLength);
+        uint SetTrueThruImpedance(uint sessionId, uint destPort, uint srcPort, double dTrueThruImpedance);
+        uint SetTrueThruLineLoss(uint sessionId, uint destPort, uint srcPort, double dTrueThruLineLoss);
+        uint SetTrueThruReferenceFrequency(uint sessionId, uint destPort, uint srcPort, double dTrueThruRefFrequency);
+        uint GetIsThruReciprocal(uint sessionId, uint destPort, uint srcPort, ref bool isThruReciprocal);
+        uint SetIsThruReciprocal(uint sessionId, uint destPort, uint srcPort, bool isThruReciprocal);
+
         uint SetHoldState(uint sessionId, uint holdState);
         /// <summary>
         /// Overload that also chooses whether the hold state applies to all channels. The
@@ -289,6 +299,12 @@ namespace AC_BridgeLayer
         /// </summary>
         uint SetLimitValues(uint sessionId, uint traceNum, uint segmentNum,
                             double x1, double x2, float y1, float y2, uint testType);
+        uint SetLimitValues(uint sessionId, uint traceNum, uint segmentNum,
+                            double x1, double x2, float y1, float y2, uint testType, float radius);
+
+        uint SetLimitLinesOnOff(uint sessionId, uint traceNum, bool onOff);
+        uint GetLimitLinesOnOff(uint sessionId, uint traceNum, ref bool onOff);
+        uint IsLimitTestPass(uint sessionId, uint traceNum, ref bool pass);
 
         uint SetLimitX1Val(uint sessionId, uint traceNum, uint segmentNum, double x1);
 

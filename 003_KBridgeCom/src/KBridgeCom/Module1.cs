@@ -1267,6 +1267,17 @@ namespace KBridgeCom
 			return result;
 		}
 
+		/// <summary>
+		/// Opens the session that every other entry point takes; the new id is written to sessionId.
+		/// </summary>
+		internal static unsafe int Initialize(uint deviceId, ushort idQuery, ushort reset, uint* sessionId)
+		{
+			uint num = 0;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().Initialize(deviceId, ConvertViBooleanToBool(idQuery), ConvertViBooleanToBool(reset), ref num);
+			*sessionId = num;
+			return result;
+		}
+
 		internal static int FinishEnumerateDevices()
 		{
 			return (int)KBridgeCom.Module1.GetBridgeClass().FinishEnumerateDevices();
