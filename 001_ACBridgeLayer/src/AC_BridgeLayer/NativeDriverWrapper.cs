@@ -3,9 +3,10 @@ using System;
 namespace AC_BridgeLayer
 {
     /// <summary>
-    /// The native driver's enumerated values, as the driver hands them to KBridgeCom and ConversionFunctions
-    /// turns them into middle-tier enums. Written from those callers: each set is numbered from 0 in the order
-    /// the conversions list it; a KittyHawk set goes on from the end of its standard set, because the
+    /// The native driver's enumerated values, as the driver hands them to KBridgeCom and
+    /// ConversionFunctions turns them into middle-tier enums. Written from those callers: each set
+    /// is numbered from 0 in the order the conversions list it, parameter defines from 1 (0 stands
+    /// for none there). A KittyHawk set goes on from the end of its standard set, because the
     /// conversions consult it only after the standard codes miss, so the two must not share a number.
     /// </summary>
     public static class NativeDriverWrapper
@@ -191,11 +192,11 @@ namespace AC_BridgeLayer
 
         public enum enumParameterDefines : uint
         {
-            aeNumberTraces = 0,
-            aeCurrentTrace = 1,
-            aeActiveMarker = 2,
-            aeDataToDisplay = 3,
-            aeDataToOutput = 4
+            aeNumberTraces = 1,
+            aeCurrentTrace = 2,
+            aeActiveMarker = 3,
+            aeDataToDisplay = 4,
+            aeDataToOutput = 5
         }
 
         public enum enumResponseType : uint

@@ -1503,6 +1503,37 @@ namespace AC_BridgeLayer
 
             return returnVal;
         }
+
+        /// <summary>
+        /// The reverse of ConvertParamDefineToUint32: the driver's parameter define code to the middle
+        /// tier enum. An unknown code returns false and leaves rtn as it was.
+        /// </summary>
+        public static bool GetAppropriateParamDefine(UInt32 inVal, ref AC_MiddleTierPublic.MTEnum.ParamDefEnum rtn)
+        {
+            bool retVal = true;
+            switch (inVal)
+            {
+                case (uint)NativeDriverWrapper.enumParameterDefines.aeNumberTraces:
+                    rtn = AC_MiddleTierPublic.MTEnum.ParamDefEnum.NumberTraces;
+                    break;
+                case (uint)NativeDriverWrapper.enumParameterDefines.aeCurrentTrace:
+                    rtn = AC_MiddleTierPublic.MTEnum.ParamDefEnum.CurrentTrace;
+                    break;
+                case (uint)NativeDriverWrapper.enumParameterDefines.aeActiveMarker:
+                    rtn = AC_MiddleTierPublic.MTEnum.ParamDefEnum.ActiveMarker;
+                    break;
+                case (uint)NativeDriverWrapper.enumParameterDefines.aeDataToDisplay:
+                    rtn = AC_MiddleTierPublic.MTEnum.ParamDefEnum.DataToDisplay;
+                    break;
+                case (uint)NativeDriverWrapper.enumParameterDefines.aeDataToOutput:
+                    rtn = AC_MiddleTierPublic.MTEnum.ParamDefEnum.DataToOutput;
+                    break;
+                default:
+                    retVal = false;
+                    break;
+            }
+            return retVal;
+        }
         #endregion
 
         #region ResponseEnum
