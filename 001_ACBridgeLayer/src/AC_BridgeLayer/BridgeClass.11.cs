@@ -180,5 +180,59 @@ namespace AC_BridgeLayer
             }
             return status;
         }
+
+        /// <summary>
+        /// Saves the setup (and, with the calibration, SaveAllChannelSetupAndCal) of every channel.
+        /// Like SaveSetup, only the path's form is checked, since the file is being written.
+        /// </summary>
+        public uint SaveAllChannelSetup(uint sessionId, string filePath)
+        {
+            return AllChannelSetupFile(sessionId, filePath, false, s => s.SaveAllChannelSetup(filePath));
+        }
+
+        public uint SaveAllChannelSetupAndCal(uint sessionId, string filePath)
+        {
+            return AllChannelSetupFile(sessionId, filePath, false, s => s.SaveAllChannelSetupAndCal(filePath));
+        }
+
+        /// <summary>
+        /// Recalls every channel's setup (and calibration) from a file that must exist, then
+        /// commits, as RecallSetup does for one channel.
+        /// </summary>
+        public uint RecallAllChannelSetup(uint sessionId, string filePath)
+        {
+            return AllChannelSetupFile(sessionId, filePath, true, s => s.RecallAllChannelSetup(filePath));
+        }
+
+        public uint RecallAllChannelSetupAndCal(uint sessionId, string filePath)
+        {
+            return AllChannelSetupFile(sessionId, filePath, true, s => s.RecallAllChannelSetupAndCal(filePath));
+        }
+
+        private uint AllChannelSetupFile(uint sessionId, string filePath, bool recall, Action<ISystemControl> fileAction)
+        {
+            uint errorCode = 0;
+            try
+            {
+                errorCode = recall ? isValidFile(filePath, sessionId) : isValidString(filePath, sessionId);
+                if (errorCode == 0x00)
+                {
+                    try
+                    {
+                        fileAction(SessionList[sessionId].SystemControl);
+                    }
+                    finally
+                    {
+                        if (recall)
+                            SessionList[sessionId].SendCommit();
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                errorCode = this.HandleException(e);
+            }
+            return errorCode;
+        }
     }
 }

@@ -306,6 +306,14 @@ namespace AC_BridgeLayer
         uint GetLimitLinesOnOff(uint sessionId, uint traceNum, ref bool onOff);
         uint IsLimitTestPass(uint sessionId, uint traceNum, ref bool pass);
 
+        /// <summary>
+        /// Save and recall the setup, or setup and calibration, of all channels at once.
+        /// </summary>
+        uint SaveAllChannelSetup(uint sessionId, string filePath);
+        uint RecallAllChannelSetup(uint sessionId, string filePath);
+        uint SaveAllChannelSetupAndCal(uint sessionId, string filePath);
+        uint RecallAllChannelSetupAndCal(uint sessionId, string filePath);
+
         uint SetLimitX1Val(uint sessionId, uint traceNum, uint segmentNum, double x1);
 
         uint SetLimitX2Val(uint sessionId, uint traceNum, uint segmentNum, double x2);
