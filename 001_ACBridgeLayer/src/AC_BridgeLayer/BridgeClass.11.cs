@@ -9,9 +9,10 @@ namespace AC_BridgeLayer
 {
     /// <summary>
     /// Bridge calls that KBridgeCom's entry points make in the forms it calls them: the thru
-    /// settings for one port pair (destination and source port), the limit lines and the limit
-    /// pass flag of a trace, and limit values with a circle radius. They follow the single-thru
-    /// and limit calls of the other parts.
+    /// settings of one port pair (destination and source port, additional thru included), the
+    /// limit lines and limit pass flag of a trace, limit values with a circle radius, and saving
+    /// and recalling all channels. They follow the single-thru, limit and setup calls of the
+    /// other parts.
     /// </summary>
     public partial class BridgeClass
     {
@@ -82,6 +83,22 @@ namespace AC_BridgeLayer
             bool value = isThruReciprocal;
             uint errorCode = SetThruValue(sessionId, destPort, srcPort, p => value = p.UseReciprocal);
             isThruReciprocal = value;
+            return errorCode;
+        }
+
+        /// <summary>
+        /// Whether the thru of this port pair is included as an additional thru in the calibration.
+        /// </summary>
+        public uint SetAdditionalThru(uint sessionId, uint destPort, uint srcPort, bool isIncluded)
+        {
+            return SetThruValue(sessionId, destPort, srcPort, p => p.IsIncluded = isIncluded);
+        }
+
+        public uint GetAdditionalThru(uint sessionId, uint destPort, uint srcPort, ref bool isIncluded)
+        {
+            bool value = isIncluded;
+            uint errorCode = SetThruValue(sessionId, destPort, srcPort, p => value = p.IsIncluded);
+            isIncluded = value;
             return errorCode;
         }
 

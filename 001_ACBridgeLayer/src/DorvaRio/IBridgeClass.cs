@@ -197,6 +197,8 @@ namespace AC_BridgeLayer
         uint SetTrueThruReferenceFrequency(uint sessionId, uint destPort, uint srcPort, double dTrueThruRefFrequency);
         uint GetIsThruReciprocal(uint sessionId, uint destPort, uint srcPort, ref bool isThruReciprocal);
         uint SetIsThruReciprocal(uint sessionId, uint destPort, uint srcPort, bool isThruReciprocal);
+        uint GetAdditionalThru(uint sessionId, uint destPort, uint srcPort, ref bool isIncluded);
+        uint SetAdditionalThru(uint sessionId, uint destPort, uint srcPort, bool isIncluded);
 
         uint SetHoldState(uint sessionId, uint holdState);
         /// <summary>
