@@ -645,7 +645,7 @@ namespace AC_BridgeLayer
                 if (numVesuviusDevices > 0)
                 {
                     WD_Vesuvius_RetType ret = VesuviusDriverWrapper.WD_Vesuvius_FinishEnumerateDevices();
-                    if (ret == WD_Vesuvius_RetType.WD_Vesuvius_RetOk)
+                    if (ret == WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK)
                         status = RETURN_SUCCESS;
                     else
                         status = 1101;
@@ -655,7 +655,7 @@ namespace AC_BridgeLayer
                 if (numKrakatoaDevices > 0)
                 {
                     DriverConstants.WD_Driver_RetType ret = KrakatoaDriverWrapper.WD_Driver_FinishEnumerateDevices();
-                    if (ret == DriverConstants.WD_Driver_RetType.WD_Driver_RetOk)
+                    if (ret == DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         status = RETURN_SUCCESS;
                     else
                         status = 1101;

@@ -59,7 +59,7 @@ namespace AC_BridgeLayer
         /// </summary>
         private WD_Vesuvius_RetType PopulateVesuviusDeviceInfoList()
         {
-            WD_Vesuvius_RetType rtnVal = WD_Vesuvius_RetType.WD_STATUS_SUCCESS;
+            WD_Vesuvius_RetType rtnVal = WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK;
             VesuviusDriverWrapper.WD_Vesuvius_Device_Info VesuviusDeviceInfo = new VesuviusDriverWrapper.WD_Vesuvius_Device_Info();
 
             // numVesuviusDevices is read here, so EnumerateVesuviusDevices must set it before
@@ -70,7 +70,7 @@ namespace AC_BridgeLayer
 
                 // A board whose query fails is skipped without a list entry. Its key is left
                 // unused, and the loop moves on to the next index.
-                if (rtnVal == WD_Vesuvius_RetType.WD_STATUS_SUCCESS)
+                if (rtnVal == WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK)
                 {
                     IDeviceInfo devInfo = new DeviceInfo();
 
@@ -150,7 +150,7 @@ namespace AC_BridgeLayer
         /// </summary>
         private DriverConstants.WD_Driver_RetType PopulateKrakatoaDeviceInfoList()
         {
-            DriverConstants.WD_Driver_RetType rtnVal = DriverConstants.WD_Driver_RetType.WD_STATUS_SUCCESS;
+            DriverConstants.WD_Driver_RetType rtnVal = DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK;
             DriverConstants.WD_Driver_Device_Info KrakatoaDeviceInfo = new DriverConstants.WD_Driver_Device_Info();
             // Spot for the new devices discovered, no need to populate the structure for the existing ones.
             // This routine is called by the EnumerateDevices routine.
@@ -172,7 +172,7 @@ namespace AC_BridgeLayer
                     rtnVal = KrakatoaDriverWrapper.WD_Driver_GetDeviceInfo(0, out KrakatoaDeviceInfo);
                 }
 
-                if (rtnVal == DriverConstants.WD_Driver_RetType.WD_STATUS_SUCCESS)
+                if (rtnVal == DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
 
                     IDeviceInfo devInfo = new DeviceInfo();
@@ -228,7 +228,7 @@ namespace AC_BridgeLayer
         /// </summary>
         private DriverConstants.WD_Driver_RetType PopulateKittyHawkDeviceInfoList()
         {
-            DriverConstants.WD_Driver_RetType rtnVal = DriverConstants.WD_Driver_RetType.WD_STATUS_SUCCESS;
+            DriverConstants.WD_Driver_RetType rtnVal = DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK;
             DriverConstants.WD_Driver_Device_Info KittyHawkDeviceInfo = new DriverConstants.WD_Driver_Device_Info();
             // Spot for the new devices discovered, no need to populate the structure for the existing ones.
             // This routine is called by the EnumerateDevices routine.
@@ -243,7 +243,7 @@ namespace AC_BridgeLayer
 
                 // A board is accepted only when the driver reports dw_PciVer as 1. Any other value
                 // skips it without an entry, even when the call succeeds.
-                if ((rtnVal == DriverConstants.WD_Driver_RetType.WD_STATUS_SUCCESS) && (KittyHawkDeviceInfo.dw_PciVer == 1))
+                if ((rtnVal == DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK) && (KittyHawkDeviceInfo.dw_PciVer == 1))
                 {
 
                     IDeviceInfo devInfo = new DeviceInfo();
@@ -332,7 +332,7 @@ namespace AC_BridgeLayer
         /// </summary>
         private DriverConstants.WD_Driver_RetType PopulateONEPortDeviceInfoList()
         {
-            DriverConstants.WD_Driver_RetType rtnVal = DriverConstants.WD_Driver_RetType.WD_STATUS_SUCCESS;
+            DriverConstants.WD_Driver_RetType rtnVal = DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK;
             DriverConstants.WD_Driver_Device_Info oneportDeviceInfo = new DriverConstants.WD_Driver_Device_Info();
             // Spot for the new devices discovered, no need to populate the structure for the existing ones.
             // This routine is called by the EnumerateDevices routine.
@@ -345,7 +345,7 @@ namespace AC_BridgeLayer
                 // each time. The null check on the BAR arrays below still applies.
                 rtnVal = ONEPortDriverWrapper.WD_Driver_GetDeviceInfo(i, out oneportDeviceInfo);
 
-                if ((rtnVal == DriverConstants.WD_Driver_RetType.WD_STATUS_SUCCESS) && (oneportDeviceInfo.dw_PciVer == 1))
+                if ((rtnVal == DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK) && (oneportDeviceInfo.dw_PciVer == 1))
                 {
 
                     IDeviceInfo devInfo = new DeviceInfo();
@@ -475,7 +475,7 @@ namespace AC_BridgeLayer
                 // PopulateVesuviusDeviceInfoList reads it.
                 WD_Vesuvius_RetType rtnVal = VesuviusDriverWrapper.WD_Vesuvius_EnumerateDevices(out numVesuviusDevices);
 
-                if (rtnVal == WD_Vesuvius_RetType.WD_STATUS_SUCCESS && numVesuviusDevices > 0)
+                if (rtnVal == WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK && numVesuviusDevices > 0)
                 {
                     numPCIDevices = numVesuviusDevices;
                     numDevices = (uint)numPCIDevices;
@@ -484,7 +484,7 @@ namespace AC_BridgeLayer
                     //  Vesuvius PCIe device
                     rtnVal = PopulateVesuviusDeviceInfoList();
 
-                    if (rtnVal != WD_Vesuvius_RetType.WD_STATUS_SUCCESS)
+                    if (rtnVal != WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK)
                     {
                         numVesuviusDevices = 0;
                         numPCIDevices = numVesuviusDevices;
@@ -551,7 +551,7 @@ namespace AC_BridgeLayer
 
                 // Here both a success code and a positive count are required. The ONEPort and
                 // KittyHawk methods test only the count.
-                if (rtnVal == DriverConstants.WD_Driver_RetType.WD_STATUS_SUCCESS && numKrakatoaDevices > 0)
+                if (rtnVal == DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK && numKrakatoaDevices > 0)
                 {
                     numPCIDevices = numVesuviusDevices + numKrakatoaDevices;
                     numDevices = (uint)numPCIDevices;
@@ -562,7 +562,7 @@ namespace AC_BridgeLayer
 
                     // Boards already added to deviceInfoList stay there when the count is reset to
                     // zero. The dictionary and the counters can then disagree.
-                    if (rtnVal != DriverConstants.WD_Driver_RetType.WD_STATUS_SUCCESS)
+                    if (rtnVal != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         numKrakatoaDevices = 0;
                         numPCIDevices = numVesuviusDevices + numKrakatoaDevices;
@@ -621,7 +621,7 @@ namespace AC_BridgeLayer
 
                     rtnVal = PopulateKittyHawkDeviceInfoList();
 
-                    if (rtnVal != DriverConstants.WD_Driver_RetType.WD_STATUS_SUCCESS)
+                    if (rtnVal != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         numKittyHawkDevices = 0;
                         // The total is rebuilt without KittyHawk, so a failed population removes
@@ -681,7 +681,7 @@ namespace AC_BridgeLayer
 
                     rtnVal = PopulateONEPortDeviceInfoList();
 
-                    if (rtnVal != DriverConstants.WD_Driver_RetType.WD_STATUS_SUCCESS)
+                    if (rtnVal != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         numONEPortDevices = 0;
                         numPCIDevices = numVesuviusDevices + numKrakatoaDevices;

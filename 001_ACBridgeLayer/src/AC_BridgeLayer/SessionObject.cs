@@ -84,7 +84,7 @@ namespace AC_BridgeLayer
                     {
                         DriverWrapper_Vesuvius.WD_Vesuvius_RetType regstatus =
                                             DriverWrapper_Vesuvius.VesuviusDriverWrapper.WD_Vesuvius_RegisterDevice(deviceId);
-                        if (regstatus != DriverWrapper_Vesuvius.WD_Vesuvius_RetType.RC_OK)
+                        if (regstatus != DriverWrapper_Vesuvius.WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK)
                         {
                             throw (new VNASystemException(ExceptionEnum.VNA_SYSTEM_EXCEPTION_ResourceAlreadyInUse,
                                         "Cannot register Vesuvius device, possibly key already in use.",
@@ -99,7 +99,7 @@ namespace AC_BridgeLayer
                         if (OperatingMode.TwoPort == operatingMode)
                         {
                             DriverConstants.WD_Driver_RetType regstatus = KrakatoaDriverWrapper.WD_Driver_RegisterDevice(0);
-                            if (regstatus != DriverConstants.WD_Driver_RetType.RC_OK)
+                            if (regstatus != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 throw (new VNASystemException(ExceptionEnum.VNA_SYSTEM_EXCEPTION_ResourceAlreadyInUse,
                                             "Cannot register device, possibly key already in use.",
@@ -112,7 +112,7 @@ namespace AC_BridgeLayer
                             // second registration fails, device 1 stays registered when the
                             // exception leaves the constructor.
                             DriverConstants.WD_Driver_RetType regstatus = KrakatoaDriverWrapper.WD_Driver_RegisterDevice(1);
-                            if (regstatus != DriverConstants.WD_Driver_RetType.RC_OK)
+                            if (regstatus != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 throw (new VNASystemException(ExceptionEnum.VNA_SYSTEM_EXCEPTION_ResourceAlreadyInUse,
                                             "Cannot register device, possibly key already in use.",
@@ -120,7 +120,7 @@ namespace AC_BridgeLayer
                             }
 
                             regstatus = KrakatoaDriverWrapper.WD_Driver_RegisterDevice(0);
-                            if (regstatus != DriverConstants.WD_Driver_RetType.RC_OK)
+                            if (regstatus != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 throw (new VNASystemException(ExceptionEnum.VNA_SYSTEM_EXCEPTION_ResourceAlreadyInUse,
                                             "Cannot register second device, possibly key already in use.",
@@ -136,7 +136,7 @@ namespace AC_BridgeLayer
                     else if (m_NIVNAProduct == NIVNAProduct.KittyHawk)
                     {
                         DriverConstants.WD_Driver_RetType regstatus = DriverWrapper_KittyHawk.KittyHawkDriverWrapper.WD_Driver_RegisterDevice(deviceId);
-                        if (regstatus != DriverConstants.WD_Driver_RetType.RC_OK)
+                        if (regstatus != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             throw (new VNASystemException(ExceptionEnum.VNA_SYSTEM_EXCEPTION_ResourceAlreadyInUse,
                                         "Cannot register device, possibly key already in use.",
@@ -146,7 +146,7 @@ namespace AC_BridgeLayer
                     else if (m_NIVNAProduct == NIVNAProduct.ONEPort)
                     {
                         DriverConstants.WD_Driver_RetType regstatus = DriverWrapper_ONEPort.ONEPortDriverWrapper.WD_Driver_RegisterDevice(deviceId);
-                        if (regstatus != DriverConstants.WD_Driver_RetType.RC_OK)
+                        if (regstatus != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             throw (new VNASystemException(ExceptionEnum.VNA_SYSTEM_EXCEPTION_ResourceAlreadyInUse,
                                         "Cannot register device, possibly key already in use.",
@@ -1482,7 +1482,7 @@ namespace AC_BridgeLayer
                         {
                             DriverWrapper_Vesuvius.WD_Vesuvius_RetType retStatus =
                             DriverWrapper_Vesuvius.VesuviusDriverWrapper.WD_Vesuvius_UnRegisterDevice(this.deviceId);
-                            if (retStatus != DriverWrapper_Vesuvius.WD_Vesuvius_RetType.RC_OK)
+                            if (retStatus != DriverWrapper_Vesuvius.WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK)
                             {
                                 throw (new VNASystemException(ExceptionEnum.VNA_SYSTEM_EXCEPTION_ResourceAlreadyInUse,
                                     "Cannot Unregister Vesuvius device",
@@ -1493,7 +1493,7 @@ namespace AC_BridgeLayer
                         {
                             DriverConstants.WD_Driver_RetType retStatus =
                             KrakatoaDriverWrapper.WD_Driver_UnRegisterDevice(this.deviceId);
-                            if (retStatus != DriverConstants.WD_Driver_RetType.RC_OK)
+                            if (retStatus != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 throw (new VNASystemException(ExceptionEnum.VNA_SYSTEM_EXCEPTION_ResourceAlreadyInUse,
                                     "Cannot Unregister Krakatoa device",
@@ -1504,7 +1504,7 @@ namespace AC_BridgeLayer
                         {
                             DriverConstants.WD_Driver_RetType retStatus =
                             DriverWrapper_KittyHawk.KittyHawkDriverWrapper.WD_Driver_UnRegisterDevice(this.deviceId);
-                            if (retStatus != DriverConstants.WD_Driver_RetType.RC_OK)
+                            if (retStatus != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 throw (new VNASystemException(ExceptionEnum.VNA_SYSTEM_EXCEPTION_ResourceAlreadyInUse,
                                     "Cannot Unregister KittyHawk device",
@@ -1515,7 +1515,7 @@ namespace AC_BridgeLayer
                         {
                             DriverConstants.WD_Driver_RetType retStatus =
                             DriverWrapper_ONEPort.ONEPortDriverWrapper.WD_Driver_UnRegisterDevice(this.deviceId);
-                            if (retStatus != DriverConstants.WD_Driver_RetType.RC_OK)
+                            if (retStatus != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 throw (new VNASystemException(ExceptionEnum.VNA_SYSTEM_EXCEPTION_ResourceAlreadyInUse,
                                     "Cannot Unregister ONEPort device",
