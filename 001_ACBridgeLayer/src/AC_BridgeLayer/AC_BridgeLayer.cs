@@ -3,8 +3,7 @@
 using System;
 using System.Numerics;
 
-using AC_CommonInterfaces;
-using AC_VesuviusDriverWrapper;
+using DriverWrapper_Vesuvius;
 
 namespace AC_BridgeLayer
 {
@@ -17,7 +16,10 @@ namespace AC_BridgeLayer
         Krakatoa = 1,
         KittyHawk = 2,
         ONEPort = 3,
-        Unassigned = 4
+        Unassigned = 4,
+        PNAL = 5,
+        Picasso = 6,
+        Concord = 7
     }
 
     /// <summary>
@@ -269,17 +271,5 @@ namespace AC_BridgeLayer
         void IsReceiverCalibrationSuccessful(global::AC_MiddleTierPublic.MTEnum.PortNumberEnum receiverPort,
                                             global::AC_MiddleTierPublic.MTEnum.MeasChannelEnum testReference,
                                             ref global::AC_MiddleTierPublic.MTEnum.CalStatus bStatus);
-    }
-
-    /// <summary>
-    /// PCI location and identity of one device. Every field is unsigned and settable, so these
-    /// values can be filled in after enumeration.
-    /// </summary>
-    internal interface IDeviceInfo
-    {
-        uint PciVer { get; set; }
-        uint UniqueId { get; set; }
-        uint Index { get; set; }
-        uint BusNum { get; set; }
     }
 }

@@ -1,18 +1,13 @@
 using System;
 using System.Security;
-using AC_CommonInterfaces;
 using AC_MiddleTier;
-using AClf;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTierPublic.VNAException;
-using AC_TraceTreeNodeFactory;
-using AC_TraceTreeNodeInterfacePublic;
-using AC_CalMgrPublic;
 using Microsoft.Win32.SafeHandles;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     public partial class BridgeClass: IBridgeClass
     {

@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.VNAException;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     public partial class BridgeClass : IBridgeClass
     {
