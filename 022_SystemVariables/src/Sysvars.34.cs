@@ -1,5 +1,5 @@
 using System;
-using VallaLio;
+using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Calibrator;
 using AC_MiddleTierPublic.Data;

@@ -2,10 +2,10 @@ using System;
 using System.Drawing;
 using CenterSpace.NMath.Core;
 
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using VallaLioPublic;
 
-namespace VallaLio
+namespace AC_MiddleTier
 {
 	/// <summary>
 	/// Summary description for IntMTConstants.

@@ -10,7 +10,7 @@ using Mobius_USB_Interface.HardwareConfiguration;
 using Mobius_USB_Interface_Krakatoa;
 using RalleRa.DspConst;
 
-namespace VallaLio
+namespace AC_MiddleTier
 {
 	using VallaLioPublic;
 

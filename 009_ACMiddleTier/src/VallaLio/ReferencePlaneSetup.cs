@@ -1,4 +1,4 @@
-namespace VallaLio
+namespace AC_MiddleTier
 {
     using System;
     using System.Collections.Generic;

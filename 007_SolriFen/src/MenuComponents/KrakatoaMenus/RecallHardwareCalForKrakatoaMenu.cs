@@ -6,7 +6,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
     using System.Drawing;
     using System.Windows.Forms;
 
-    using ACMT = VallaLio;
+    using ACMT = AC_MiddleTier;
     using ACMTI = VallaLioInterface;
     using VallaLioPublic;
     using VNAException = VallaLioPublic.VNAException;

@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
-using VallaLio.Impl;
-using VallaLio.Impl.Validation;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl;
+using AC_MiddleTier.Impl.Validation;
+using AC_MiddleTier.Impl.ActionClass;
 using System.Runtime.Serialization;
 using AC_HamDspTypes;
 using System.IO;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     abstract class AbstractIFDigitizerSetup : IDigitizerProcessingSetup, ISerializable

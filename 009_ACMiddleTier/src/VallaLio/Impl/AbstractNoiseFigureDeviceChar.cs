@@ -4,14 +4,14 @@ using System.Globalization;
 using System.IO;
 using System.Runtime.Serialization;
 using CenterSpace.NMath.Core;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.VNAException;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Defines an abstract Noise Figure Device Characterization class.
@@ -1453,7 +1453,7 @@ namespace VallaLio.Impl
             rcvrCalModule.SetNoiseFigureCalStatus();
         }
 
-        protected double CalculateOffsetdBValuesBasedOnDataFormat(int index, VallaLio.Impl.NoiseFigureDUTGainOffsetData offsetData)
+        protected double CalculateOffsetdBValuesBasedOnDataFormat(int index, AC_MiddleTier.Impl.NoiseFigureDUTGainOffsetData offsetData)
         {
             double result = offsetData.OffsetList[index];
 

@@ -2,9 +2,9 @@ using System;
 using System.Runtime.Serialization;
 
 using VallaLioPublic;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable()]
     class ActiveMarkerSearchRange : IMarkerSearchRange, ISerializable

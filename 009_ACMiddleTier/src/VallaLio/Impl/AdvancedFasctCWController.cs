@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
-using VallaLio.Impl.Utilities;
-using VallaLio.Impl.Data;
+using AC_MiddleTier.Impl.Utilities;
+using AC_MiddleTier.Impl.Data;
 using System.Runtime.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     internal class AdvancedFasctCWController : IAdvancedFastCWController

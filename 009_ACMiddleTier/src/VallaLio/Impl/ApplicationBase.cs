@@ -1,15 +1,15 @@
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	using System;
 	using System.Collections.Generic;
 	using System.Runtime.Serialization;
 
 	using VallaLioPublic;
-	using VallaLio.Impl.Sweep;
-	using VallaLio.Impl.Axis;
-	using VallaLio.Impl.ActionClass;
-	using VallaLio.Impl.Validation;
-	using VallaLio.Impl.PostProcessing;
+	using AC_MiddleTier.Impl.Sweep;
+	using AC_MiddleTier.Impl.Axis;
+	using AC_MiddleTier.Impl.ActionClass;
+	using AC_MiddleTier.Impl.Validation;
+	using AC_MiddleTier.Impl.PostProcessing;
 	using VallaLioPublic.VNAException;
 	using VallaLioPublic.Sweep;
 	using VallaLioPublic.PostProcessing;

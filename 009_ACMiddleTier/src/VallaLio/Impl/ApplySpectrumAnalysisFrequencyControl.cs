@@ -2,7 +2,7 @@ using System;
 using VallaLioPublic;
 using System.Runtime.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Spectrum-analysis frequency settings that mirror the channel's linear sweep: getters read

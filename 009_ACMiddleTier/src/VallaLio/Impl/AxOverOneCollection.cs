@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using CenterSpace.NMath.Core;
 using System.Xml.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Keeps the raw, processed and corrected ratio data at fixed positions 0, 1 and 2, both in a

@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.MTDataObjects;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Keeps start below stop by at least twice the domain's minimum step and raises change events

@@ -2,7 +2,7 @@ using System;
 using VallaLioPublic;
 using System.Collections.Generic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 
     /// <summary>

@@ -1,4 +1,4 @@
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	/// <summary>
 	/// The state where correction data is finished being processed.

@@ -1,6 +1,6 @@
 using System;
 
-using VallaLio.Impl.Validation;
+using AC_MiddleTier.Impl.Validation;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic;
 using VallaLioPublic.VNAException;
@@ -12,7 +12,7 @@ using System.Collections;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	/// <summary>
 	/// The collection of channels in the VNA.

@@ -1,12 +1,12 @@
 using Array = System.Array;
 using VallaLioPublic;
-using VallaLio.Impl.IOStructures;
+using AC_MiddleTier.Impl.IOStructures;
 using CenterSpace.NMath.Core;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Class to store and perform the Combiner vector correction
@@ -33,14 +33,14 @@ namespace VallaLio.Impl
         /// <param name="actionClass">Action class</param>
         /// <param name="ctrl">Parent object</param>
         public CombinerData(MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan,
-            VallaLio.Impl.ActionClass.IIActionClass actionClass, NoiseFigureCollection ctrl,
+            AC_MiddleTier.Impl.ActionClass.IIActionClass actionClass, NoiseFigureCollection ctrl,
             MTEnum.DiffNoiseFigureCombinerData combinerDataType)
             : base(rcvrChan, actionClass, ctrl)
         {
             this.dataType = combinerDataType;
         }
         public CombinerData(MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan,
-            VallaLio.Impl.ActionClass.IIActionClass actionClass, NoiseFigureCollection ctrl,
+            AC_MiddleTier.Impl.ActionClass.IIActionClass actionClass, NoiseFigureCollection ctrl,
             MTEnum.DiffNoiseFigureCombinerData combinerDataType,
             INFCalInfo info) : base(rcvrChan, actionClass, ctrl, info)
         {
@@ -194,7 +194,7 @@ namespace VallaLio.Impl
                     // values were already filled in.
                     MtELWrapper.WriteErrorToEventLog("Exception caught in InterpolateFlatnessCalFreqSweep()", e);
                 }
-                VallaLio.Impl.ActionClass.ActionHelper.CopyList<float>(this.CurrentCoefficientsList, interpolatedCoefficients);
+                AC_MiddleTier.Impl.ActionClass.ActionHelper.CopyList<float>(this.CurrentCoefficientsList, interpolatedCoefficients);
                 // The memory key depends on dataType, so each combiner data type writes its own
                 // slot.
                 WriteCoefficient("CombinerDataInterpolated" + dataType.ToString(), CurrentCoefficientsList);
@@ -265,8 +265,8 @@ namespace VallaLio.Impl
             HelperFunctions.ComputeNewListSize(CalNumFreq + 1, this.interpolatedCoefficients, 0);
             HelperFunctions.ComputeNewListSize(this.CalNumFreq + 1, this.currentCoefficients, 0);
 
-            VallaLio.Impl.ActionClass.ActionHelper.CopyList<float>(this.InterpolatedCalCoeffList, this.CalCoeffList);
-            VallaLio.Impl.ActionClass.ActionHelper.CopyList<float>(this.CurrentCoefficientsList, this.InterpolatedCalCoeffList);
+            AC_MiddleTier.Impl.ActionClass.ActionHelper.CopyList<float>(this.InterpolatedCalCoeffList, this.CalCoeffList);
+            AC_MiddleTier.Impl.ActionClass.ActionHelper.CopyList<float>(this.CurrentCoefficientsList, this.InterpolatedCalCoeffList);
 
             WriteCoefficient("CombinerCal" + dataType.ToString(), CurrentCoefficientsList);
         }

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 
 using VallaLioPublic;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing;
 using MTEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	internal class ConversionCalHelper : IIConversionCalHelper
 	{
@@ -406,7 +406,7 @@ namespace VallaLio.Impl
 			get { return portySignal; }
 			internal set { portySignal = value; }
 		}
-		[SuppressMessage("Microsoft.Globalization", "CA1303:DoNotPassLiteralsAsLocalizedParameters", MessageId = "VallaLio.MtELWrapper.WriteErrorToEventLog(System.String,System.Exception)")]
+		[SuppressMessage("Microsoft.Globalization", "CA1303:DoNotPassLiteralsAsLocalizedParameters", MessageId = "AC_MiddleTier.MtELWrapper.WriteErrorToEventLog(System.String,System.Exception)")]
 		private void SetMSStartStop(double start, double stop, IMixerSignalSetup signal, MTEnum.PortNumberEnum p)
 		{
 			try

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MTEnum = VallaLioPublic.MTEnum;
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Per-channel list of multiple-source bands, along with the external module control mode and

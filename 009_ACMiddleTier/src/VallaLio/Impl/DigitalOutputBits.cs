@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// The five digital output lines, which all default to LOW.

@@ -7,10 +7,10 @@ using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 using System.Xml.Serialization;
 using VallaLioPublic;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Digitizer calibration setup with receiver measurements keyed by receiver type. It serializes

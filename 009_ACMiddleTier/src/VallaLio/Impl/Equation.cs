@@ -1,6 +1,6 @@
 using System.Collections;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     // This class represents an Equation
     // It contains a stack of operators and a stack of operands

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     // This class represents the sub equation for the equation that will be displayed
     // in Entry Editor

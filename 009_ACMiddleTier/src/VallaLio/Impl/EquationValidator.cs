@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     // This class parses and validates the input equation. 
     // It returns an EquationQueue containing the input equation in Postfix notation.

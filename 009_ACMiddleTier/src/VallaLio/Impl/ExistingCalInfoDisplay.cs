@@ -8,7 +8,7 @@ using VallaLioPublic.Utilities;
 using VallaLioPublic.PostProcessing.Calibration;
 using System.Globalization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
    internal class ExistingCalInfoDisplay
    {

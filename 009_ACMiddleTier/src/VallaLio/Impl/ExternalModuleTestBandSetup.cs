@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// channel specific attributes of N5291A component and its supporting modules
@@ -38,7 +38,7 @@ namespace VallaLio.Impl
         /// updates whose values are already validated.
         /// </summary>
         protected bool skipValidation = false;
-        private VallaLio.Impl.ActionClass.IIActionClass actionClass = null;
+        private AC_MiddleTier.Impl.ActionClass.IIActionClass actionClass = null;
         protected ITestSetCollection testSetAccess = null;
         protected IVDITestSetCollection vdiTestSetAccess = null;
         /// <summary>
@@ -72,7 +72,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// constructor for factory setting initialization  
         /// </summary>
-        public ExternalModuleTestBandSetup(VallaLioPublic.MTEnum.ChannelEnum chanNum, VallaLio.Impl.ActionClass.IIActionClass actionClass)
+        public ExternalModuleTestBandSetup(VallaLioPublic.MTEnum.ChannelEnum chanNum, AC_MiddleTier.Impl.ActionClass.IIActionClass actionClass)
         {
             // Both band tables are created before the recall below, which indexes into them.
             this.testSetAccess = new TestSetCollection();
@@ -231,7 +231,7 @@ namespace VallaLio.Impl
             set { this.skipValidation = value; }
         }
 
-        protected VallaLio.Impl.ActionClass.IIActionClass ActionClass
+        protected AC_MiddleTier.Impl.ActionClass.IIActionClass ActionClass
         {
             get { return this.actionClass; }
 
@@ -300,7 +300,7 @@ namespace VallaLio.Impl
             if (this.IsOn())
             {
                 SetStartStopFreq();
-                SetAction(VallaLio.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
+                SetAction(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
             }
             this.RFDiv = this.TestSetAccess[band].RFDiv;
             this.LODiv = this.TestSetAccess[band].LODiv;
@@ -323,7 +323,7 @@ namespace VallaLio.Impl
             if (this.IsOn())
             {
                 SetStartStopFreq();
-                SetAction(VallaLio.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
+                SetAction(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
             }
             this.RFDiv = this.VDITestSetAccess[band].RFDiv;
             this.LODiv = this.VDITestSetAccess[band].LODiv;
@@ -465,10 +465,10 @@ namespace VallaLio.Impl
             switch (ChannelComponents.ApplicationConfiguration.ActiveSweepType)
             {
                 case MTEnum.SweepTypeEnum.Linear:
-                    inRange = ((VallaLio.Impl.Sweep.SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.FreqBased).CheckSweepAllowWithMS(minFreq, maxFreq);
+                    inRange = ((AC_MiddleTier.Impl.Sweep.SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.FreqBased).CheckSweepAllowWithMS(minFreq, maxFreq);
                     break;
                 case MTEnum.SweepTypeEnum.Segmented:
-                    inRange = ((VallaLio.Impl.Sweep.SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).CheckSweepAllowWithMS(minFreq, maxFreq);
+                    inRange = ((AC_MiddleTier.Impl.Sweep.SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).CheckSweepAllowWithMS(minFreq, maxFreq);
                     break;
                 case MTEnum.SweepTypeEnum.Power:      //power sweep not affect here.
                     break;
@@ -572,7 +572,7 @@ namespace VallaLio.Impl
                                     // invalid.
                                     SystemControl.Instance.InformClientOfDisplayMessage(this.chanNum, "Calibration may be invalid.",
                                           MTEnum.DisplayInfoType.WarningInfo);
-                                    ((VallaLio.Impl.PostProcessing.RFCalibrator)ChannelComponents.TrCalibrator).SetCalCorrectedStatus();
+                                    ((AC_MiddleTier.Impl.PostProcessing.RFCalibrator)ChannelComponents.TrCalibrator).SetCalCorrectedStatus();
                                 }
                                 else
                                 {
@@ -673,7 +673,7 @@ namespace VallaLio.Impl
                                 {
                                     SystemControl.Instance.InformClientOfDisplayMessage(this.chanNum, "Calibration may be invalid.",
                                           MTEnum.DisplayInfoType.WarningInfo);
-                                    ((VallaLio.Impl.PostProcessing.RFCalibrator)ChannelComponents.TrCalibrator).SetCalCorrectedStatus();
+                                    ((AC_MiddleTier.Impl.PostProcessing.RFCalibrator)ChannelComponents.TrCalibrator).SetCalCorrectedStatus();
                                 }
                                 else
                                 {
@@ -805,7 +805,7 @@ namespace VallaLio.Impl
         /// <summary>
         /// Marks the channel measurement configuration for rebuild and notifies the action class.
         /// </summary>
-        protected void SetAction(VallaLio.Impl.ActionClass.ActionBitField.Flag action)
+        protected void SetAction(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag action)
         {
             this.ActionClass.ActionFlag.SetOn(action);
             this.ActionClass.SettingChanges();
@@ -829,7 +829,7 @@ namespace VallaLio.Impl
                         if ((this.inRecallTestSet == false) && (this.IsOn()))
                         {
                             SetStartStopFreq();
-                            SetAction(VallaLio.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
+                            SetAction(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
                         }
                     }
                 }
@@ -870,7 +870,7 @@ namespace VallaLio.Impl
                         if ((this.inRecallTestSet == false) && (this.IsOn()))
                         {
                             SetStartStopFreq();
-                            SetAction(VallaLio.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
+                            SetAction(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
                         }
                     }
                 }
@@ -924,7 +924,7 @@ namespace VallaLio.Impl
                         // the module is on.
                         if (this.IsOn())
                         {
-                            this.ActionClass.ActionFlag.SetOn(VallaLio.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
+                            this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
                             this.ActionClass.SettingChanges();
                         }
                     }
@@ -978,7 +978,7 @@ namespace VallaLio.Impl
                             this.loDiv = value;
                         if (this.IsOn())
                         {
-                            this.ActionClass.ActionFlag.SetOn(VallaLio.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
+                            this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
                             this.ActionClass.SettingChanges();
                         }
                     }
@@ -1024,7 +1024,7 @@ namespace VallaLio.Impl
                             this.rfMult = value;
                         if (this.IsOn())
                         {
-                            this.ActionClass.ActionFlag.SetOn(VallaLio.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
+                            this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
                             this.ActionClass.SettingChanges();
                         }
                     }
@@ -1070,7 +1070,7 @@ namespace VallaLio.Impl
                             this.loMult = value;
                         if (this.IsOn())
                         {
-                            this.ActionClass.ActionFlag.SetOn(VallaLio.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
+                            this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasConfig);
                             this.ActionClass.SettingChanges();
                         }
                     }

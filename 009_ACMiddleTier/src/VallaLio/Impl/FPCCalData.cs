@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// FPCCalData class which holds the Calibration data

@@ -4,12 +4,12 @@ using System.Security.Permissions;
 using VallaLioPublic;
 using VallaLioPublic.Sweep;
 using VallaLioPublic.PostProcessing;
-using VallaLio.Impl.Sweep;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.Sweep;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable()]
     internal class FactoryRFCal : MTObjectsWithSystemControl, IFactoryRFCal, ISerializable

@@ -2,7 +2,7 @@ using AC_DspTypes;
 using AC_Ham;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     public class FourPortPhaseCal : PhaseCal
     {

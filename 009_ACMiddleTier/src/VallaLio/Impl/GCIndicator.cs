@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using VallaLioPublic;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds the display settings for one indicator. Only code inside this assembly can change it;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     internal class GCIndicatorCollection : IGCIndicatorCollection, ISerializable

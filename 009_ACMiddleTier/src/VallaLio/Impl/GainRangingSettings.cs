@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Only the two gain settings are serialized; chanNum is not, so a restored instance has the

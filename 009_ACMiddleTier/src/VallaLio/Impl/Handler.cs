@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using VallaLioPublic;
 using System.IO;
-using VallaLio.Impl;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.Channel;
+using AC_MiddleTier.Impl;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.Channel;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	/// <summary>
 	/// Drives one I/O handler box through AIOUSB. hs points at the settings object of the active

@@ -1,6 +1,6 @@
 using System;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	public class HardwareIFBoardParameters : VallaLioPublic.IHardwareIFBoardParameters
 	{

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 
-using VallaLio;
+using AC_MiddleTier;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	/// <summary>
 	/// Equality comparer for IIHardwareSwitchFrequency

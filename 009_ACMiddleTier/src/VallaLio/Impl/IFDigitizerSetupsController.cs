@@ -6,10 +6,10 @@ using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 using System.Xml.Serialization;
 using VallaLioPublic;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Owns the per-channel pulse and advanced fast-CW controllers and forwards digitizer limit

@@ -5,9 +5,9 @@ using System.Threading;
 using VallaLioPublic;
 using VallaLioPublic.VNAException;
 using VallaLioPublic.LogUl;
-using VallaLio.Impl;
-using VallaLio.Impl.Diagnostics;
-using VallaLio.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl;
+using AC_MiddleTier.Impl.Diagnostics;
+using AC_MiddleTier.Impl.HardwareAbstraction;
 
 using AC_CommonInterfaces;
 using AC_Ham;
@@ -15,7 +15,7 @@ using AC_Ham;
 using BasicTypes;
 using PAL;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     // own point semaphore without exposing a handle on most platforms
     public sealed class AutoResetEventWithMonitor

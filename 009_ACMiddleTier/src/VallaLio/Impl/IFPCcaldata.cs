@@ -5,7 +5,7 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
 using AC_Ham;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Calibration data for internal ALC: a source power plus a per-point float offset table, on

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using VallaLioPublic;
 using System.Timers;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Drives a status-bar "IMD Processing &lt;channel&gt;" message with a dot spinner, refreshed

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using ObneTec;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// System configuration class.

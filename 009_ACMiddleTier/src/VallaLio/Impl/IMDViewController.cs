@@ -18,16 +18,16 @@ using VallaLioPublic.Sweep;
 using VallaLioPublic.VNAException;
 using VallaLioPublic.MTEnum;
 
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.DSPSubSystem;
-using VallaLio.Impl.Utilities;
-using VallaLio.Impl.HardwareAbstraction;
-using VallaLio.Impl.Atten;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.DSPSubSystem;
+using AC_MiddleTier.Impl.Utilities;
+using AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.Atten;
 
-using VallaLio.Impl.Trigger;
+using AC_MiddleTier.Impl.Trigger;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     internal class IMDViewController : IIMDViewController, ISerializable
@@ -323,7 +323,7 @@ namespace VallaLio.Impl
 
             if (((ApplyIMDView)IMDViewSetups[ch]).NormalizationCalModule.InNormalizationCALState)
             {
-                VallaLio.Impl.ActionClass.ActionsCollection.Instance[ch].ActiveAppActionObj.SettingChanges();
+                AC_MiddleTier.Impl.ActionClass.ActionsCollection.Instance[ch].ActiveAppActionObj.SettingChanges();
             }
             SendStopSweep(ch);
         }

@@ -1,4 +1,4 @@
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     using System;
     using System.Runtime.Serialization;

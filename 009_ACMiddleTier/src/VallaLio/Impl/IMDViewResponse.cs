@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.Serialization;
 using VallaLioPublic;
-using VallaLio.Impl.Utilities;
+using AC_MiddleTier.Impl.Utilities;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Per-trace IMD response settings. The serialized field names are the keys read back in the

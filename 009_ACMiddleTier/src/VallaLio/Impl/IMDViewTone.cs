@@ -8,7 +8,7 @@ using System.Runtime.Serialization;
 
 using System.Runtime.Serialization.Formatters.Binary;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// ISerializable here relies on subclasses to save and restore their own state; toneNum and

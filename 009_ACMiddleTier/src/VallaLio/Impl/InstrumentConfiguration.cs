@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using AC_DspTypes;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Starts with DSP version 0, no serials and both reference links Invalid until set.

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using AC_DspTypes;
 using AC_CommonInterfaces;
 using VallaLioPublic;
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Keyed by instrument handle; the constructor always seeds one default entry under "00000000",

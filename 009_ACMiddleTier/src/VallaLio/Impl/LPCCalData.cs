@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// LPCCalData class which holds the Calibration data

@@ -1,4 +1,4 @@
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     using System;
     using System.Collections;
@@ -8,7 +8,7 @@ namespace VallaLio.Impl
     using System.IO;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
-    using VallaLio.Impl.ActionClass;
+    using AC_MiddleTier.Impl.ActionClass;
     using VallaLioPublic;
     using VallaLioPublic.MTEnum;
     using VallaLioPublic.MtWrappers;

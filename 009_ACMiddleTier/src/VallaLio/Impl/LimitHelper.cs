@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Abstract parent class of Upper and Lower Limit Helper

@@ -1,9 +1,9 @@
 using System;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using System.Drawing;
 using ObneTec;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Limit line color class.

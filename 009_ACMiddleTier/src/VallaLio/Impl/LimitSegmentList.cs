@@ -2,7 +2,7 @@ using System.Collections;
 using System.Xml.Serialization;
 using System.Xml;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     #region class LimitSegmentItem
     /// <summary>

@@ -1,12 +1,12 @@
 #define VEE_PORT_STATE
 using System;
 using VallaLioPublic;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using VallaLioPublic.Utilities;
 using System.IO;
 using AC_DspTypes.ApplicationData;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// LinearPowerCalControl calss. This calss will load the cal data set from the cal xml,

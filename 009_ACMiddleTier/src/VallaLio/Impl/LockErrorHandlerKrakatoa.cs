@@ -1,9 +1,9 @@
 using System;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using RalleRa;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     class LockErrorHandlerKrakatoa
     {

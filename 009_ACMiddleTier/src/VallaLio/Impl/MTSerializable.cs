@@ -4,9 +4,9 @@ using System.Runtime.Serialization;
 using VNAException = VallaLioPublic.VNAException;
 using VallaLioPublic;
 using MiscTypes;
-using VallaLio;
+using AC_MiddleTier;
 using System.Text;
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	/// <summary>
 	/// Summary description for MTSerializable.

@@ -3,18 +3,18 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using System.Text;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PhysInstDataClasses;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.VNAException;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using NMath2;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Network configuration class

@@ -6,7 +6,7 @@ using Mobius_USB_Interface;
 
 #endregion
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Class for 100 MHz Cal.

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds one search range per band number, indexed by the enum value, so entry i always has

@@ -1,8 +1,8 @@
-namespace VallaLio.Impl {
+namespace AC_MiddleTier.Impl {
     using System;
     using System.Collections.Generic;
 using VallaLioPublic;
-    using VallaLio.Impl.ActionClass;
+    using AC_MiddleTier.Impl.ActionClass;
 
     /// <summary>
     /// Turns marker positions into axis values and back, using the list that matches the marker

@@ -2,7 +2,7 @@ using System;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Formats one marker's readouts for the marker table; strings are cached in fields and rebuilt

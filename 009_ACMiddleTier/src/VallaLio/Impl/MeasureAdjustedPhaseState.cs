@@ -1,7 +1,7 @@
 using System;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Calibration step that sweeps with the zero-measured phase offsets applied, then derives the

@@ -5,7 +5,7 @@ using CenterSpace.NMath.Core;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Instances are saved and restored through the ISerializable members below, so a field only

@@ -3,11 +3,11 @@
  */
 using System;
 using VallaLioPublic;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using VallaLioPublic.VNAException;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Serializable through ISerializable, so only the entries written in GetObjectData survive a

@@ -2,13 +2,13 @@ using System;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using VallaLio.Impl.Validation;
+using AC_MiddleTier.Impl.Validation;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Defines the PowerSettings in a data sample slot for a sweep

@@ -7,7 +7,7 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     class MixerCalSetup : IMixerCalSetup, ISerializable

@@ -4,7 +4,7 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic;
 using VallaLioPublic.VNAException;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     internal static class MixerHelperFunctions
     {

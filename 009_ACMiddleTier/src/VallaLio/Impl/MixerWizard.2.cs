@@ -4,7 +4,7 @@ using System.Xml;
 using VallaLioPublic;
 using Calibrations;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// MixerWizard implements the IMixerWizard interface. The MixerWizard class models

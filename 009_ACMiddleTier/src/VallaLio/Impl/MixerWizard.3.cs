@@ -7,7 +7,7 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.MTFrequencyPlans;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     partial class MixerWizard : IMixerWizard, System.Runtime.Serialization.ISerializable
     {

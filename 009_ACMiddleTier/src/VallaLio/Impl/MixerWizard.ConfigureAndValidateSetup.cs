@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     using MTEnum = VallaLioPublic.MTEnum;
 

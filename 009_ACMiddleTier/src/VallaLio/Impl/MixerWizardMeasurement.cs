@@ -3,7 +3,7 @@ using System.Text;
 
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// ISerializable takes over field storage. Any field added to the class needs matching entries

@@ -6,9 +6,9 @@ using System.Runtime.Serialization;
 using System.Xml;
 using RalleRa;
 using VallaLioPublic;
-using VallaLio.Impl.HardwareAbstraction;
-using VallaLio.Impl.ActionClass; 
-namespace VallaLio.Impl
+using AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.ActionClass; 
+namespace AC_MiddleTier.Impl
 {
     [Serializable()]
      internal class ModMMAlcCal : BaseHardwareCal, IModMMAlcCal, System.Runtime.Serialization.ISerializable

@@ -8,7 +8,7 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
 #endregion
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     internal class ModularBBAlcCals : IModularBBAlcCals
     {

@@ -1,7 +1,7 @@
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds one calibration step with its band and port; the parameterless and step-only

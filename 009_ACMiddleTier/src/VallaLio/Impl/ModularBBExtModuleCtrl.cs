@@ -8,7 +8,7 @@ using VallaLioPublic.VNAException;
 using AC_CommonInterfacesPublic.ExceptionTypes;
 using VnaResetMode = Agilent.PNASeries.SCPI.PnaVnaExtensionBase.ResetModeEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     // Adds nothing beyond the base settings. It exists as a distinct IModularBBExtModuleCtrl type.
     [Serializable]

@@ -7,7 +7,7 @@ using VallaLioPublic.VNAException;
 using AC_CommonInterfacesPublic.ExceptionTypes;
 using VnaResetMode = Agilent.PNASeries.SCPI.PnaVnaExtensionBase.ResetModeEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Settings shared by the modular extension module controllers. They are saved and restored

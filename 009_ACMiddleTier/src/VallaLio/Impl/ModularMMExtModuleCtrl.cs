@@ -7,7 +7,7 @@ using VallaLioPublic.VNAException;
 using AC_CommonInterfacesPublic.ExceptionTypes;
 using VnaResetMode = Agilent.PNASeries.SCPI.PnaVnaExtensionBase.ResetModeEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Extends the base settings with common offset, VCO over-range and digital output bits.

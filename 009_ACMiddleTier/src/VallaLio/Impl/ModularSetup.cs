@@ -2,19 +2,19 @@
 using System;
 using VallaLioPublic;
 using System.Runtime.Serialization;
-using VallaLio.Impl;
-using VallaLio.Impl.Sweep;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl;
+using AC_MiddleTier.Impl.Sweep;
+using AC_MiddleTier.Impl.PostProcessing;
 using VallaLioPublic.VNAException;
 using System.Xml.Serialization;
-using VallaLio.Impl.Utilities;
-using MtELWrapper = VallaLio.Impl.Utilities.MtELWrapper;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.Utilities;
+using MtELWrapper = AC_MiddleTier.Impl.Utilities.MtELWrapper;
+using AC_MiddleTier.Impl.ActionClass;
 using System.Windows.Forms;
-using VallaLio.Impl.Measurement.TransmissionMeasurement;
+using AC_MiddleTier.Impl.Measurement.TransmissionMeasurement;
 #endregion
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	/// <summary>
 	/// This is the class contain setup parameters related to the external extension module.
@@ -731,8 +731,8 @@ namespace VallaLio.Impl
         {
             if (value == MTEnum.ModularRcvrConfig.Broadband220 || value == MTEnum.ModularRcvrConfig.Broadband330)
             {
-                ((VallaLio.Impl.Sweep.PortPowerCollection)ChannelComponents.LinearFrequencySweep.PortPowerCollection).UpdatePortPowerWhenSwitchingToHB3(ChannelComponents.ApplicationConfiguration.ActiveSweepType);
-				((VallaLio.Impl.Sweep.LinearSegSweep)ChannelComponents.LinearSegmentedSweep).UpdatePortPowerWhenSwitchingToHB3();
+                ((AC_MiddleTier.Impl.Sweep.PortPowerCollection)ChannelComponents.LinearFrequencySweep.PortPowerCollection).UpdatePortPowerWhenSwitchingToHB3(ChannelComponents.ApplicationConfiguration.ActiveSweepType);
+				((AC_MiddleTier.Impl.Sweep.LinearSegSweep)ChannelComponents.LinearSegmentedSweep).UpdatePortPowerWhenSwitchingToHB3();
             }
         }
 

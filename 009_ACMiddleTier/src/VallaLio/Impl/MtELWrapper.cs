@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 using BrireZo;
 
-namespace VallaLio.Impl {
+namespace AC_MiddleTier.Impl {
     /// <summary>
     /// Static access point to the event and service logs. Each property access asks the log class
     /// for its instance again.

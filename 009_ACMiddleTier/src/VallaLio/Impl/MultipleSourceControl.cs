@@ -1,16 +1,16 @@
 using System;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using System.Collections.Generic;
-using VallaLio.Impl.Validation;
-using VallaLio.Impl.Sweep;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.Validation;
+using AC_MiddleTier.Impl.Sweep;
+using AC_MiddleTier.Impl.PostProcessing;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
 using VallaLioPublic.Sweep;
 using System.Runtime.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     internal class MultipleSourceControl : IIMultipleSourceControl, IMultipleSourceControl, ISerializable

@@ -5,10 +5,10 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using VallaLioPublic;
 using CenterSpace.NMath.Core;
-using VallaLio;
-using VallaLio.Impl.IOStructures;
+using AC_MiddleTier;
+using AC_MiddleTier.Impl.IOStructures;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Base class for different types of noise figure calibration data that are serielizable
@@ -25,7 +25,7 @@ namespace VallaLio.Impl
         protected List<T> currentCoefficients;
         protected bool isApply;
         protected MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan;
-        protected VallaLio.Impl.ActionClass.IIActionClass ActionClass;
+        protected AC_MiddleTier.Impl.ActionClass.IIActionClass ActionClass;
         protected NoiseFigureCollection parent;
         #endregion
 
@@ -45,7 +45,7 @@ namespace VallaLio.Impl
         /// <param name="actionClass">Action class</param>
         /// <param name="ctrl">Parent object</param>
         /// <param name="info">Calibration information</param>
-        public NFCalData(MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan, VallaLio.Impl.ActionClass.IIActionClass actionClass,
+        public NFCalData(MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan, AC_MiddleTier.Impl.ActionClass.IIActionClass actionClass,
             NoiseFigureCollection ctrl, INFCalInfo info)
         {
             // The supplied info is used as given. SetToDefault and InitializeFromClone cast it to
@@ -62,7 +62,7 @@ namespace VallaLio.Impl
         /// <param name="actionClass">Action class</param>
         /// <param name="ctrl">Parent object</param>
         public NFCalData(MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan,
-            VallaLio.Impl.ActionClass.IIActionClass actionClass, NoiseFigureCollection ctrl)
+            AC_MiddleTier.Impl.ActionClass.IIActionClass actionClass, NoiseFigureCollection ctrl)
         {
             // A fresh NFCalInfo takes its start and stop frequencies from the system configuration
             // and starts with no cal present.
@@ -77,7 +77,7 @@ namespace VallaLio.Impl
         /// <param name="actionClass">Action class</param>
         /// <param name="ctrl">Parent controller</param>
         private void CreateCoeffList(MTEnum.DiffNoiseFigureRcvrChannelEnum rcvrChan,
-            VallaLio.Impl.ActionClass.IIActionClass actionClass,
+            AC_MiddleTier.Impl.ActionClass.IIActionClass actionClass,
             NoiseFigureCollection ctrl)
         {
             // All three lists start empty and non-null, so the derived classes can resize them in

@@ -5,13 +5,13 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.MTException;
 using VallaLioPublic.MTMath;
 using VallaLioPublic.VNAException;
-using VallaLio.Cal;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Cal;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.PostProcessing;
 using CenterSpace.NMath.Core;
 using System.Runtime.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     class NFCorrelatedCal : VallaLioPublic.INFCorrelatedCal, ISerializable
@@ -263,7 +263,7 @@ namespace VallaLio.Impl
 
             // Coefficients are queued for the signal processor only when this channel is in
             // noise-figure mode; otherwise only the local lists change.
-            if (VallaLio.SystemControl.Instance.ChannelCollection[Parent.ActionClass.ChannelNumber].ApplicationMeasurementType ==
+            if (AC_MiddleTier.SystemControl.Instance.ChannelCollection[Parent.ActionClass.ChannelNumber].ApplicationMeasurementType ==
                                            VallaLioPublic.MTEnum.ApplicationMeasurementEnum.Noisefigure)
                 {
                     // The reference channel and the other receiver channel each have their own

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using VallaLioPublic;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using System.Runtime.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {    
     /// <summary>
     /// Only paths, on flags and raw S2P data are serialized; the interpolated S-parameters and

@@ -13,11 +13,11 @@ using VallaLioPublic.Utilities;
 using VNAArgumentException = VallaLioPublic.VNAException.VNAArgumentException;
 using ExceptionEnum = VallaLioPublic.VNAException.ExceptionEnum;
 
-using VallaLio.Impl.Sweep;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.Sweep;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Serializable, but it writes its own state through ISerializable. Only the entries written by
@@ -158,7 +158,7 @@ namespace VallaLio.Impl
         /// </summary>
         /// <param name="chanNum"> The channel number</param>
         /// <param name="actionClass"> The reference to channel class actionclass</param>
-        public NoiseFigure(ChannelEnum chanNum, VallaLio.Impl.ActionClass.IIActionClass actionClass, 
+        public NoiseFigure(ChannelEnum chanNum, AC_MiddleTier.Impl.ActionClass.IIActionClass actionClass, 
                                 IDictionary<DiffNoiseFigureRcvrChannelEnum, INFRcvrCalOffset> rcvrCalOffsets)
             :base(chanNum, actionClass)
         {

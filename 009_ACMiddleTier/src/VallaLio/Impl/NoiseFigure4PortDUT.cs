@@ -4,15 +4,15 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.VNAException;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.Sweep;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.Sweep;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     internal class NoiseFigure4PortDUT : AbstractNoiseFigure, INoiseFigure4PortDUT

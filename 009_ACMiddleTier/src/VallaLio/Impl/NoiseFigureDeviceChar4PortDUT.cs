@@ -3,15 +3,15 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using CenterSpace.NMath.Core;
-using VallaLio.Impl;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using VallaLioPublic;
 using VallaLioPublic.VNAException;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.Utilities;
 using System.Runtime.Serialization;
 
-namespace VallaLio.Impl {
+namespace AC_MiddleTier.Impl {
     //
     // Device characterization for a 4 port DUT
     //  user S-parameter data, gain offsets, interpolated gains, etc.

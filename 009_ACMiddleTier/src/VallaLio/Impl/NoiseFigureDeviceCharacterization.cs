@@ -3,15 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using VallaLioPublic;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl;
 using VallaLioPublic.VNAException;
 using VallaLioPublic.Utilities;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 using System.IO;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Serialized through the base class's ISerializable members; only the per-channel network

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// One insertion/available gain pair for a single sweep point.

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Insertion and available gains keyed by response configuration, for a four-port DUT.

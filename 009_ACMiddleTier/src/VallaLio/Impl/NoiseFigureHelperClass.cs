@@ -3,17 +3,17 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using VallaLio.Impl.PostProcessing.Calibration;
-using VallaLio.Impl.Sweep;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.Sweep;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.VNAException;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Analysis;
-using VallaLio.Impl.Algorithms;
+using AC_MiddleTier.Impl.Algorithms;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 
     /// <summary>

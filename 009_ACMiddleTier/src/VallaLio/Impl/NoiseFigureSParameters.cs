@@ -1,10 +1,10 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using VallaLioPublic;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds a four-port S-matrix. Two-port users read and write only s11, s12, s21 and s22.

@@ -3,7 +3,7 @@ using RalleRa;
 using VallaLioPublic;
 using System.Timers;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// One-port IF gain calibration that repeats a progress message on the display while it runs.

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using BrireZo;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using VallaLioPublic;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.Validation;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.Validation;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     // This is a concrete factory to create business objects at runtime.  To create new business objects, 
     // you need new instantiation methods in this factory.

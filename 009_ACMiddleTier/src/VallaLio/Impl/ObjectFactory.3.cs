@@ -3,15 +3,15 @@ using System.Collections.Generic;
 
 using System.Runtime.Serialization.Formatters.Soap;
 
-using VallaLio;
+using AC_MiddleTier;
 using VallaLioPublic;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.Calibration;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.Sparam;
-using VallaLio.Impl.TracePostProcessing;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.Calibration;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.Sparam;
+using AC_MiddleTier.Impl.TracePostProcessing;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     public partial class ObjectFactory : IObjectFactory
     {

@@ -2,15 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.Validation;
-using VallaLio.Impl.Sweep;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.Validation;
+using AC_MiddleTier.Impl.Sweep;
 
 using VallaLioPublic;
 using VallaLioPublic.Sweep;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     public partial class ObjectFactory : IObjectFactory
     {

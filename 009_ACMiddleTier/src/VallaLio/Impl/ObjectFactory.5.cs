@@ -7,14 +7,14 @@ using System.Threading;
 using AC_CommonInterfacesPublic;
 using AC_DspTypes;
 using BrireZo;
-using VallaLio.Impl.Calibration;
-using VallaLio.Impl.HardwareCalibration;
-using VallaLio.Impl.Measurement;
-using VallaLio.Impl.Measurement.MarkerServiceAdapter;
-using VallaLio.Impl.Sweep;
-using VallaLio.Impl.Validation;
-using VallaLio.Impl.StateMachine;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.Calibration;
+using AC_MiddleTier.Impl.HardwareCalibration;
+using AC_MiddleTier.Impl.Measurement;
+using AC_MiddleTier.Impl.Measurement.MarkerServiceAdapter;
+using AC_MiddleTier.Impl.Sweep;
+using AC_MiddleTier.Impl.Validation;
+using AC_MiddleTier.Impl.StateMachine;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using VallaLioPublic;
 using VallaLioPublic.Configuration;
 using VallaLioPublic.LimitCheck;
@@ -25,9 +25,9 @@ using VallaLioPublic.MTEnum;
 using AC_SerialIO;
 using AC_VesuviusDriverWrapper;
 using AC_HWrapperRF;
-using VallaLio.Impl.HardwareCalibration.MM;
+using AC_MiddleTier.Impl.HardwareCalibration.MM;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     public partial class ObjectFactory : IObjectFactory
     {

@@ -23,40 +23,40 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.CalibrationPublic;
 using VallaLioPublic.PostProcessing;
 
-using VallaLio.Impl.Calibration;
-using VallaLio.Impl.FrequencyMode;
-using VallaLio.Impl.HardwareAbstraction;
-using VallaLio.Impl.InstantMode;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.StateMachine;
-using VallaLio.Impl.Sweep;
-using VallaLio.Impl.Trace;
-using VallaLio.Impl.ContinuousMode;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.HSD;
+using AC_MiddleTier.Impl.Calibration;
+using AC_MiddleTier.Impl.FrequencyMode;
+using AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.InstantMode;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.StateMachine;
+using AC_MiddleTier.Impl.Sweep;
+using AC_MiddleTier.Impl.Trace;
+using AC_MiddleTier.Impl.ContinuousMode;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.HSD;
 
 using DriverConstants = DriverWrapper_Krakatoa.DriverCommandConstants;
-using VallaLio.Impl.TraceRecordExt;
-using VallaLio.Impl.PrintView;
-using VallaLio.Impl.AgentMode;
-using VallaLio.Impl.BurstMode;
-using VallaLio.Impl.NOfSweeps;
-using VallaLio.Impl.Erf;
-using VallaLio.Impl.SMX;
-using VallaLio.Impl.PowerCorrection;
+using AC_MiddleTier.Impl.TraceRecordExt;
+using AC_MiddleTier.Impl.PrintView;
+using AC_MiddleTier.Impl.AgentMode;
+using AC_MiddleTier.Impl.BurstMode;
+using AC_MiddleTier.Impl.NOfSweeps;
+using AC_MiddleTier.Impl.Erf;
+using AC_MiddleTier.Impl.SMX;
+using AC_MiddleTier.Impl.PowerCorrection;
 using VallaLioPublic.HarmonicsPublic;
-using VallaLio.Impl.Harmonics;
+using AC_MiddleTier.Impl.Harmonics;
 using RalleRa;
-using VallaLio.Impl.Gain;
+using AC_MiddleTier.Impl.Gain;
 using DspConst = RalleRa.DspConst;
 using M2 = Mobius_USB_Interface;
-using VallaLio.Impl.IMD;
+using AC_MiddleTier.Impl.IMD;
 using Mobius_USB_Interface_Vesuvius;
 using VallaLioPublic.Sweep;
 using VallaLioPublic.Enum;
-using VallaLio.Impl.Frequencies;
+using AC_MiddleTier.Impl.Frequencies;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     public partial class ObjectFactory : IObjectFactory
@@ -958,7 +958,7 @@ numOfChs);
             {
                 ILinearFrequencySweep linearFrequencySweep =
                     CreateLinearFrequencySweepObject(chanNum, appName, false, app.AppActionClass);
-                IFrequencyPublic freq = ((VallaLio.Impl.Sweep.FrequencySweep)linearFrequencySweep.Frequency);
+                IFrequencyPublic freq = ((AC_MiddleTier.Impl.Sweep.FrequencySweep)linearFrequencySweep.Frequency);
 
                 app.LinearFrequencySweep = linearFrequencySweep;
             }

@@ -2,7 +2,7 @@ using System;
 using VallaLioPublic;
 using System.Xml.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds the synch and per-port PAE flags and raises a change event on every set.

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CenterSpace.NMath.Core;
-using VallaLio;
+using AC_MiddleTier;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	/// <summary>
 	/// Base for per-port-pair phase calibration; PortPairName keys the saved data, and the base

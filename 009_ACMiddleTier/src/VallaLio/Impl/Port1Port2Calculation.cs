@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CenterSpace.NMath.Core;
-using VallaLio;
+using AC_MiddleTier;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	/// <summary>
 	/// Phase calibration for the port 1 to port 2 pair, working from the A1, A2, B1 and B2 sweep

@@ -1,4 +1,4 @@
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     using System.Collections.Generic;
     using VallaLioPublic;

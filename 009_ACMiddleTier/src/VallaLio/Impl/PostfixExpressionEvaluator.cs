@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     // This class evaluates the given queue (in Postfix notation) and 
     // generates sub-equations for the equation which will be displayed in the 

@@ -5,7 +5,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using VallaLioPublic;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Defines the PowerSettings in a data sample slot for a sweep

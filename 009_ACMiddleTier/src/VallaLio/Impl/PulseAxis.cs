@@ -9,7 +9,7 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
 using VallaLioPublic.Utilities;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     #region PulseAxis
     /// <summary>

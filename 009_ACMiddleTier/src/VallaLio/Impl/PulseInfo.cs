@@ -5,7 +5,7 @@ using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     #region PultInfo
     /// <summary>
@@ -94,19 +94,19 @@ namespace VallaLio.Impl
             get { return parent; }
             set { parent = value; }
         }
-        internal VallaLio.Impl.Validation.Validator<double> WidthValidator
+        internal AC_MiddleTier.Impl.Validation.Validator<double> WidthValidator
         {
             get { return widthValidator; }
             set { widthValidator = value; }
         }
 
-        internal VallaLio.Impl.Validation.Validator<double> DelayValidator
+        internal AC_MiddleTier.Impl.Validation.Validator<double> DelayValidator
         {
             get { return delayValidator; }
             set { delayValidator = value; }
         }
-        private VallaLio.Impl.Validation.Validator<double> widthValidator;
-        private VallaLio.Impl.Validation.Validator<double> delayValidator;
+        private AC_MiddleTier.Impl.Validation.Validator<double> widthValidator;
+        private AC_MiddleTier.Impl.Validation.Validator<double> delayValidator;
         protected int identifier;
         protected IPulseInfo prev;
         /// <summary>
@@ -118,15 +118,15 @@ namespace VallaLio.Impl
             {
                 // The first pulse may start at zero delay; later pulses need at least 2.5 ns. All
                 // ranges top out at 0.25 with 2.5e-9 passed as the second argument.
-                this.delayValidator = new VallaLio.Impl.Validation.PulseTimeValidator(
-                    new VallaLio.Impl.Validation.ValidationSpec<double>(0, 0.25),
+                this.delayValidator = new AC_MiddleTier.Impl.Validation.PulseTimeValidator(
+                    new AC_MiddleTier.Impl.Validation.ValidationSpec<double>(0, 0.25),
                     2.5e-9
                     );
             }
             else
             {
-                this.delayValidator = new VallaLio.Impl.Validation.PulseTimeValidator(
-                    new VallaLio.Impl.Validation.ValidationSpec<double>(2.5e-9, 0.25),
+                this.delayValidator = new AC_MiddleTier.Impl.Validation.PulseTimeValidator(
+                    new AC_MiddleTier.Impl.Validation.ValidationSpec<double>(2.5e-9, 0.25),
                     2.5e-9
                     );
                 if (parent != null)
@@ -136,8 +136,8 @@ namespace VallaLio.Impl
                     prev = parent.PulseInfo[identifier - 1];
                 }
             }
-            this.widthValidator = new VallaLio.Impl.Validation.PulseTimeValidator(
-                new VallaLio.Impl.Validation.ValidationSpec<double>(5.0e-9, 0.25),
+            this.widthValidator = new AC_MiddleTier.Impl.Validation.PulseTimeValidator(
+                new AC_MiddleTier.Impl.Validation.ValidationSpec<double>(5.0e-9, 0.25),
                 2.5e-9
                 );
         }

@@ -1,10 +1,10 @@
 using System;
 using System.Linq;
 using VallaLioPublic;
-using VallaLio.Impl.Validation;
+using AC_MiddleTier.Impl.Validation;
 using System.Runtime.Serialization;
 using MTCommandProcessor;
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds width, start delay and stop delay for one receiver. Only these three values are

@@ -8,7 +8,7 @@ using ManagedRfSiteParams;
 using AC_Ham;
 using RalleRa;
 
-using VallaLio.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.HardwareAbstraction;
 
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
@@ -21,7 +21,7 @@ using VallaLioPublic.Utilities.ErrorHandling;
 using VallaLioPublic.DataPersistence;
 using ManagedRfSiteParams.SiteDataMgr;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// One scheduler per channel is kept in Schedular, indexed by the integer value of ChannelEnum
@@ -439,7 +439,7 @@ namespace VallaLio.Impl
         {
             get
             {
-                return VallaLio.Impl.HardwareAbstraction.HardwareAbstractionClass.Instance().DspChannelCollection.GetChannel((ushort)RalleRa.DspConst.DSP_PLC_CHANNEL.DSP_PLC_CHANNEL_NONE);
+                return AC_MiddleTier.Impl.HardwareAbstraction.HardwareAbstractionClass.Instance().DspChannelCollection.GetChannel((ushort)RalleRa.DspConst.DSP_PLC_CHANNEL.DSP_PLC_CHANNEL_NONE);
             }
         }
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using VallaLioPublic;
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Status list for one pulse generator, pre-sized for 4 entries.

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using CenterSpace.NMath.Core;
 using VallaLioPublic;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using System.Xml.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// A complex data buffer padded or trimmed to NumPoints. Any resize resets every kept value to

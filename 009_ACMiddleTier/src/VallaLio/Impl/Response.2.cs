@@ -2,15 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.Serialization;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Measure;
-using VallaLio.Measure.Param;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Measure;
+using AC_MiddleTier.Measure.Param;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using AC_Ham;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable()]
     abstract class Response: IResponse, IResponseSetting, ISerializable

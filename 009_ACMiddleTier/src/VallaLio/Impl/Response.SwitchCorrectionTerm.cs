@@ -5,7 +5,7 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Switch-correction term for one channel: a ratio of two receiver readings taken while one

@@ -3,13 +3,13 @@ using System;
 using System.Collections.Generic;
 using Utilities = VallaLioPublic.Utilities;
 using System.Runtime.Serialization;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using NMathFunc = CenterSpace.NMath.Core.NMathFunctions;
 using FC = CenterSpace.NMath.Core.FloatComplex;
 using CenterSpace.NMath.Core;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Possible responses/measurements.

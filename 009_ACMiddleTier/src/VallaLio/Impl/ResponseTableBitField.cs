@@ -6,7 +6,7 @@ using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// This structure defines the bit fields used in the Response Table.

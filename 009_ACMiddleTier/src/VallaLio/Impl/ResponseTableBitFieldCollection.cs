@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 
 using BrireZo;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// A list of flag arrays, one array per entry, addressed by integer key.

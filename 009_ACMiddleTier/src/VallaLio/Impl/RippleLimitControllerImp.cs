@@ -8,7 +8,7 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using CenterSpace.NMath.Core;
 using VallaLioPublic.ChanCom;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.MTImpl;
@@ -16,7 +16,7 @@ using VallaLioPublic.MTScpi;
 using VallaLioPublic.Sweep;
 using MtEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     class RippleLimitControllerImp : RippleLimitController

@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 
 using VallaLioPublic;
 
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Peak settings saved with a memory trace; a fresh instance starts with both flags false and

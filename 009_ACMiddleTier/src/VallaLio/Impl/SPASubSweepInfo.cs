@@ -1,8 +1,8 @@
-namespace VallaLio.Impl {
+namespace AC_MiddleTier.Impl {
     #region Using Directives
 
     using VallaLioPublic.MTEnum;
-    using VallaLio.PALDataTypes;
+    using AC_MiddleTier.PALDataTypes;
 
     #endregion
 

@@ -8,7 +8,7 @@ using VallaLioPublic;
 using MTEnum = VallaLioPublic.MTEnum;
 using VNAException = VallaLioPublic.VNAException;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	#region SParameterXY
 	/// <summary>

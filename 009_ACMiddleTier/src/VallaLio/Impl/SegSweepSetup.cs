@@ -1,12 +1,12 @@
 using System;
-using VallaLio.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.HardwareAbstraction;
 using System.Collections.Generic;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.Sweep;
 using System.Runtime.Serialization;    
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds either an index range (Type INDEX) or a frequency range (Type FREQ) over a copied

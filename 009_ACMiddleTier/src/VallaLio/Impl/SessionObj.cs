@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Threading;
 
 using BrireZo;
-using VallaLio.Impl.HardwareAbstraction;
-using VallaLio.Impl.StateMachine;
+using AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.StateMachine;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using System.Collections.Concurrent;
 using AC_HWrapperRF;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds everything belonging to one session: its system control, hardware abstraction,

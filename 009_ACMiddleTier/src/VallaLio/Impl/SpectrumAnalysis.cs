@@ -16,7 +16,7 @@ using ohshared;
 using MTEnum = VallaLioPublic.MTEnum;
 using CUtil = PAL.Util;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds the spectrum-analysis settings for one channel. A DEFINED instance is the editable
@@ -696,7 +696,7 @@ namespace VallaLio.Impl
         /// This resolves the active application's action object on every access, so flags go to
         /// whichever application is current at the time.
         /// </summary>
-        protected ActionClass.IIActionClass ActionClass { get { return VallaLio.Impl.ActionClass.ActionsCollection.Instance[this.chanNum].ActiveAppActionObj; } }
+        protected ActionClass.IIActionClass ActionClass { get { return AC_MiddleTier.Impl.ActionClass.ActionsCollection.Instance[this.chanNum].ActiveAppActionObj; } }
 
         internal void ConfigureFrequencyControl()
         {

@@ -4,7 +4,7 @@ using VallaLioPublic;
 
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Collects spectrum-analysis errors and warnings; the lists are created once and returned

@@ -5,14 +5,14 @@ using System.Threading;
 using System.Runtime.Serialization;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
-using VallaLio.Impl.Utilities;
+using AC_MiddleTier.Impl.Utilities;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// describes IMD Spectrum View Setup
@@ -146,7 +146,7 @@ namespace VallaLio.Impl
             {
                 // Null when there is no parent; setters reach AppName through this, so they only
                 // do so inside a Parent null check.
-                return Parent != null ? VallaLio.Impl.ActionClass.ActionsCollection.Instance[Parent.ChannelNum].ActiveAppActionObj : null;
+                return Parent != null ? AC_MiddleTier.Impl.ActionClass.ActionsCollection.Instance[Parent.ChannelNum].ActiveAppActionObj : null;
             }
         }
 
@@ -352,7 +352,7 @@ namespace VallaLio.Impl
                             // flag.
                             if (Parent.IsOn && Parent.IsInModBB && prev <= SystemControl.Instance.CondorSrcSwitchedFreq && value > SystemControl.Instance.CondorSrcSwitchedFreq)
                             {
-                                ActionClass.ActionFlag.SetOn(VallaLio.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+                                ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
                                 ActionClass.SettingChanges();
                             }
                             if (Parent.CounterIMDView.SpectrumView.CenterFrequency != value)

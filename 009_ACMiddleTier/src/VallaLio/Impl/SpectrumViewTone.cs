@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.Utilities;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.Utilities;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.Sweep;
 using System.Runtime.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Power settings of one IMD test tone in the spectrum view. The fields power and

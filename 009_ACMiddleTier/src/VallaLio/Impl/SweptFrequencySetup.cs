@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 
 using MTEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Swept-frequency settings for one IMD view: center start and stop frequencies, the main tone
@@ -97,13 +97,13 @@ namespace VallaLio.Impl
         /// The NoCheck setters call ActionClass.AppName, so in practice they rely on Parent being
         /// set.
         /// </summary>
-        protected VallaLio.Impl.ActionClass.IIActionClass ActionClass
+        protected AC_MiddleTier.Impl.ActionClass.IIActionClass ActionClass
         {
             get
             {
                 if (null != Parent)
                 {
-                    return VallaLio.Impl.ActionClass.ActionsCollection.Instance[Parent.ChannelNum].ActiveAppActionObj;
+                    return AC_MiddleTier.Impl.ActionClass.ActionsCollection.Instance[Parent.ChannelNum].ActiveAppActionObj;
                 }
                 return null;
             }
@@ -265,7 +265,7 @@ namespace VallaLio.Impl
                     if (Parent.CreationType == MTEnum.CreationType.Normal && Parent.IsOn && Parent.IsInModBB &&
                          oldValue <= SystemControl.Instance.CondorSrcSwitchedFreq && value > SystemControl.Instance.CondorSrcSwitchedFreq)
                     {
-                        ActionClass.ActionFlag.SetOn(VallaLio.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+                        ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
                         ActionClass.SettingChanges();
                         //do a settings change
                     }

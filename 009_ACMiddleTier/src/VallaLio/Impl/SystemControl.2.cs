@@ -11,14 +11,14 @@ using System.Xml.Serialization;
 using RalleRa;
 using CenterSpace.NMath.Analysis;
 using CenterSpace.NMath.Core;
-using VallaLio.Impl.HardwareAbstraction;
-using VallaLio.Impl.Services.FileFormat;
+using AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.Services.FileFormat;
 using Mobius_USB_Interface;
 using NMath = CenterSpace.NMath.Core.NMath;
 using NMathStatistics = CenterSpace.NMath.Analysis.NMathStatistics;
 using FTD2XX_NET;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	#region SystemControl Class
 

@@ -8,13 +8,13 @@ using System.Threading;
 using Mobius_USB_Interface;
 using Mobius_USB_Interface_Ham;
 using Mobius_USB_Interface_KittyHawk;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.HardwareAbstraction;
-using VallaLio.Impl.collections;
-using VallaLio.Impl.Sweep;
-using VallaLio.Impl.Utilities;
-using VallaLio.Impl.StateMachine;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.collections;
+using AC_MiddleTier.Impl.Sweep;
+using AC_MiddleTier.Impl.Utilities;
+using AC_MiddleTier.Impl.StateMachine;
+using AC_MiddleTier.Impl.PostProcessing;
 using VallaLioPublic.AllUtilities;
 using BrireZo;
 using VallaLioPublic.Utilities;
@@ -25,7 +25,7 @@ using VallaLioPublic.PostProcess;
 using AC_IntCommonInterfaces;
 using RalleRa;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     internal partial class SystemControl : MTSerializable, ISystemControl, ISerializable
     {

@@ -4,11 +4,11 @@ using System.Threading;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using VallaLio.Impl.HardwareAbstraction;
-using VallaLio.Impl.PostProcessing.Calibration;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.StateMachine;
-using VallaLio.Impl.Sweep;
+using AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.StateMachine;
+using AC_MiddleTier.Impl.Sweep;
 using VallaLioPublic;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.VNAException;
@@ -18,12 +18,12 @@ using VallaLioPublic.PostProcessing.Transformation;
 using VallaLioPublic.Utilities;
 using AC_SerialIO;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Interface of SystemControl
     /// </summary>
-    internal partial class SystemControl : VallaLio.Impl.MTSerializable, ISystemControl
+    internal partial class SystemControl : AC_MiddleTier.Impl.MTSerializable, ISystemControl
     {
         /// <summary>
         /// Serialize application and calibration for a single channel as zip file in the input file path
@@ -402,11 +402,11 @@ namespace VallaLio.Impl
                     // progress is aborted. The IF auto-cal abort waits for completion.
                     if (this.SystemState == MTEnum.SystemStateEnum.STATE_IFAUTOCAL)
                     {
-                        (this.Diagnostics.HardwareCal.IFCal as VallaLio.Impl.Diagnostics.IFCal).AbortAutoIFCalAndWait();
+                        (this.Diagnostics.HardwareCal.IFCal as AC_MiddleTier.Impl.Diagnostics.IFCal).AbortAutoIFCalAndWait();
                     }
                     else if (this.Diagnostics.HardwareCal.CalInProgress)
                     {
-                        (this.Diagnostics.HardwareCal as VallaLio.Impl.Diagnostics.HardwareCal).AbortCurrentHardwareCal();
+                        (this.Diagnostics.HardwareCal as AC_MiddleTier.Impl.Diagnostics.HardwareCal).AbortCurrentHardwareCal();
                     }
                 }
 
@@ -448,7 +448,7 @@ namespace VallaLio.Impl
                     // and the default hold config are not in that archive. It is skipped in
                     // simulation mode.
                     this.ChannelCollection.ActiveChannel.CurrentApplication.SweepType = MTEnum.SweepTypeEnum.STE_CONTINUOUS_SWEEP_TYPE;
-                    ((VallaLio.Impl.Sweep.HoldConfiguration)this.HoldSetup).SetToDefault();
+                    ((AC_MiddleTier.Impl.Sweep.HoldConfiguration)this.HoldSetup).SetToDefault();
                 }
 
                 // Cleanup is called on every channel's RFCalibrator. It assumes each one is an
@@ -776,12 +776,12 @@ namespace VallaLio.Impl
                     {
                         if (this.SystemState == MTEnum.SystemStateEnum.STATE_IFAUTOCAL)
                         {
-                            (this.Diagnostics.HardwareCal.IFCal as VallaLio.Impl.Diagnostics.IFCal).AbortAutoIFCalAndWait();
+                            (this.Diagnostics.HardwareCal.IFCal as AC_MiddleTier.Impl.Diagnostics.IFCal).AbortAutoIFCalAndWait();
                         }
                         else if (this.Diagnostics.HardwareCal.CalInProgress)
                         {
                             // abort the hardware cal.
-                            (this.Diagnostics.HardwareCal as VallaLio.Impl.Diagnostics.HardwareCal).AbortCurrentHardwareCal();
+                            (this.Diagnostics.HardwareCal as AC_MiddleTier.Impl.Diagnostics.HardwareCal).AbortCurrentHardwareCal();
                         }
                     }
 
@@ -789,7 +789,7 @@ namespace VallaLio.Impl
                     // not reloaded.
                     if (this.Diagnostics.TroubleShooting.InTroubleShootingMode)
                     {
-                        (this.Diagnostics.TroubleShooting as VallaLio.Impl.Diagnostics.TroubleShooting).ExitTroubleshootingWithoutDeserialization();
+                        (this.Diagnostics.TroubleShooting as AC_MiddleTier.Impl.Diagnostics.TroubleShooting).ExitTroubleshootingWithoutDeserialization();
                     }
 
                     foreach (IChannel ch in ChannelCollection)
@@ -949,33 +949,33 @@ namespace VallaLio.Impl
                 if (this.ChannelCollection.ChannelsAllSweep)
                 {
                     IChannel currChan = this.ChannelCollection.ActiveChannel;
-                    if (((VallaLio.Impl.Sweep.Hold)currChan.Hold).Function == MTEnum.HoldFunctionEnum.HOLD)
+                    if (((AC_MiddleTier.Impl.Sweep.Hold)currChan.Hold).Function == MTEnum.HoldFunctionEnum.HOLD)
                     {
-                        ((VallaLio.Impl.Sweep.HoldCondition)((VallaLio.Impl.Sweep.HoldConfiguration)this.HoldSetup).HoldCondition).SetToDefault();
-                        ((VallaLio.Impl.Sweep.HoldConfiguration)this.HoldSetup).HoldAllChannels();
+                        ((AC_MiddleTier.Impl.Sweep.HoldCondition)((AC_MiddleTier.Impl.Sweep.HoldConfiguration)this.HoldSetup).HoldCondition).SetToDefault();
+                        ((AC_MiddleTier.Impl.Sweep.HoldConfiguration)this.HoldSetup).HoldAllChannels();
                     }
                     else
                     {
-                        ((VallaLio.Impl.Sweep.HoldConfiguration)this.HoldSetup).SetToDefault();
+                        ((AC_MiddleTier.Impl.Sweep.HoldConfiguration)this.HoldSetup).SetToDefault();
                     }
                 }
                 else
                 {
                     // Any Function value other than HOLD, SINGLE_SWEEP_HOLD or SWEEP leaves the
                     // hold state unchanged.
-                    switch (((VallaLio.Impl.Sweep.Hold)chan.Hold).Function)
+                    switch (((AC_MiddleTier.Impl.Sweep.Hold)chan.Hold).Function)
                     {
                         // Deal with channel preset when the Hold function state of the current channel is Hold or 
                         // Single Sweep Hold
                         case MTEnum.HoldFunctionEnum.HOLD:
-                            ((VallaLio.Impl.Sweep.Hold)chan.Hold).HoldChannel();
+                            ((AC_MiddleTier.Impl.Sweep.Hold)chan.Hold).HoldChannel();
                             break;
                         case MTEnum.HoldFunctionEnum.SINGLE_SWEEP_HOLD:
-                            ((VallaLio.Impl.Sweep.Hold)chan.Hold).SingleSweepHoldChannel();
+                            ((AC_MiddleTier.Impl.Sweep.Hold)chan.Hold).SingleSweepHoldChannel();
                             break;
 
                         case MTEnum.HoldFunctionEnum.SWEEP:
-                            ((VallaLio.Impl.Sweep.Hold)chan.Hold).RestartSweep();
+                            ((AC_MiddleTier.Impl.Sweep.Hold)chan.Hold).RestartSweep();
                             break;
                     }
                 }

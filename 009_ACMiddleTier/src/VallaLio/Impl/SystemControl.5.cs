@@ -1,11 +1,11 @@
 using System;
 using System.Runtime.Serialization;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.Ham;
-using VallaLio.Impl.IOManager;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.PostProcessing.Calibration;
-using VallaLio.Impl.Sweep;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.Ham;
+using AC_MiddleTier.Impl.IOManager;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.Sweep;
 using VallaLioPublic;
 using VallaLioPublic.Actions;
 using VallaLioPublic.DSPTypes;
@@ -16,7 +16,7 @@ using Mobius_USB_Interface_ONEPort;
 using VallaLioPublic.Utilities;
 using System.Collections.Generic;
 using BrireZo;
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     internal partial class SystemControl : MTSerializable, ISystemControl,
                                ISerializable
@@ -30,11 +30,11 @@ namespace VallaLio.Impl
         private void DefaultChannelSetup(ChannelEnum ch, bool ForceCommit, ref Exception exSave)
         {
             MtELWrapper.WriteInfoToEventLog("Entering ForChannel loop of DefaultSetup for ." + ch.ToString());
-			((VallaLio.Impl.Channel)this.channelCollection[ch]).SetToDefault();
+			((AC_MiddleTier.Impl.Channel)this.channelCollection[ch]).SetToDefault();
 			// Segments are cleared before SetToDefault is applied to the same sweep object.
-			VallaLio.Impl.Sweep.LinearSegSweep segSweepToClear = (VallaLio.Impl.Sweep.LinearSegSweep)this.channelCollection[ch].TransmisionReflection.LinearSegmentedSweep;
+			AC_MiddleTier.Impl.Sweep.LinearSegSweep segSweepToClear = (AC_MiddleTier.Impl.Sweep.LinearSegSweep)this.channelCollection[ch].TransmisionReflection.LinearSegmentedSweep;
 			segSweepToClear.ClearAllSegmentsForPreset();
-			VallaLio.Impl.Sweep.LinearSegSweep segSweepToDefault = (VallaLio.Impl.Sweep.LinearSegSweep)this.channelCollection[ch].TransmisionReflection.LinearSegmentedSweep;
+			AC_MiddleTier.Impl.Sweep.LinearSegSweep segSweepToDefault = (AC_MiddleTier.Impl.Sweep.LinearSegSweep)this.channelCollection[ch].TransmisionReflection.LinearSegmentedSweep;
 			segSweepToDefault.SetToDefault();
 			MtELWrapper.WriteInfoToEventLog("After Clearing for segmented Sweep DefaultSetup.");
             // The application type is set before CurrentApplication is read, so app below refers
@@ -44,12 +44,12 @@ namespace VallaLio.Impl
             IApplication app = channelCollection[ch].CurrentApplication;
             channelCollection[ch].TransmisionReflection.RFCalibrator.SetToDefault();
 						if (this.m_ValleNor == ValleNor.NIVNA_5048) {
-							VallaLio.Impl.PostProcessing.ImpedanceTransformation impedanceTransformation = (VallaLio.Impl.PostProcessing.ImpedanceTransformation)this.channelCollection[ch].TransmisionReflection.ImpedanceTransformation;
+							AC_MiddleTier.Impl.PostProcessing.ImpedanceTransformation impedanceTransformation = (AC_MiddleTier.Impl.PostProcessing.ImpedanceTransformation)this.channelCollection[ch].TransmisionReflection.ImpedanceTransformation;
 							impedanceTransformation.SetToDefault(); MtELWrapper.WriteInfoToEventLog("After SetToDefault of RFCalibrator DefaultSetup.");
 						}
-						VallaLio.Impl.PostProcessing.ReferencePlane referencePlane = (VallaLio.Impl.PostProcessing.ReferencePlane)app.ReferencePlane;
+						AC_MiddleTier.Impl.PostProcessing.ReferencePlane referencePlane = (AC_MiddleTier.Impl.PostProcessing.ReferencePlane)app.ReferencePlane;
 						referencePlane.SetToDefault();
-						VallaLio.Impl.TraceCollection traceCollection = (VallaLio.Impl.TraceCollection)app.TraceCollection;
+						AC_MiddleTier.Impl.TraceCollection traceCollection = (AC_MiddleTier.Impl.TraceCollection)app.TraceCollection;
 						traceCollection.SetToDefault();
 						MtELWrapper.WriteInfoToEventLog("After setToDefault of traceCollection DefaultSetup.");
 
@@ -94,7 +94,7 @@ namespace VallaLio.Impl
                     // option 007 installed.
                     if (Configuration.OptionsAvailable.ReceiverOffset_007)	
 					{
-							VallaLio.Impl.MultipleSourceControl multipleSource = (VallaLio.Impl.MultipleSourceControl)app.MultipleSource;
+							AC_MiddleTier.Impl.MultipleSourceControl multipleSource = (AC_MiddleTier.Impl.MultipleSourceControl)app.MultipleSource;
 							multipleSource.SetToDefault();
 					} // end if Option_007 installed
                 }
@@ -149,7 +149,7 @@ namespace VallaLio.Impl
                 // limits have been changed.
                 try
                 {
-                    VallaLio.Impl.PostProcessing.RcvrCalModule rcvrCalModule = (VallaLio.Impl.PostProcessing.RcvrCalModule)app.RcvrCalModule;
+                    AC_MiddleTier.Impl.PostProcessing.RcvrCalModule rcvrCalModule = (AC_MiddleTier.Impl.PostProcessing.RcvrCalModule)app.RcvrCalModule;
                     rcvrCalModule.SetToDefault();
                 }
                 catch (Exception e)
@@ -205,7 +205,7 @@ namespace VallaLio.Impl
 
             try
             {
-                VallaLio.Impl.PostProcessing.SParameterProcessing averaging = (VallaLio.Impl.PostProcessing.SParameterProcessing)app.Averaging;
+                AC_MiddleTier.Impl.PostProcessing.SParameterProcessing averaging = (AC_MiddleTier.Impl.PostProcessing.SParameterProcessing)app.Averaging;
                 averaging.SetToDefault();
                 // Preset IF bandwidth is 1000.
                 app.IFBWVal = 1000;
@@ -228,7 +228,7 @@ namespace VallaLio.Impl
 
             try
             {
-								VallaLio.Impl.Sweep.LinearPowerSweep linearPowerSweep = (VallaLio.Impl.Sweep.LinearPowerSweep)channelCollection[ch].TransmisionReflection.LinearPowerSweep;
+								AC_MiddleTier.Impl.Sweep.LinearPowerSweep linearPowerSweep = (AC_MiddleTier.Impl.Sweep.LinearPowerSweep)channelCollection[ch].TransmisionReflection.LinearPowerSweep;
                 linearPowerSweep.SetToDefault();
             }
             catch (Exception e)
@@ -254,7 +254,7 @@ namespace VallaLio.Impl
 						{
 							try
 							{
-								VallaLio.Impl.PostProcessing.NByN nByN = (VallaLio.Impl.PostProcessing.NByN)app.NByNApp;
+								AC_MiddleTier.Impl.PostProcessing.NByN nByN = (AC_MiddleTier.Impl.PostProcessing.NByN)app.NByNApp;
 								nByN.SetToDefault();
 							}
 							catch (Exception e)
@@ -265,7 +265,7 @@ namespace VallaLio.Impl
 						}
 						try
 						{
-							VallaLio.Impl.PostProcessing.GainRanging gainRanging = (VallaLio.Impl.PostProcessing.GainRanging)app.GainRanging;
+							AC_MiddleTier.Impl.PostProcessing.GainRanging gainRanging = (AC_MiddleTier.Impl.PostProcessing.GainRanging)app.GainRanging;
 							gainRanging.SetToDefault();
 						}
 						catch (Exception e)
@@ -279,7 +279,7 @@ namespace VallaLio.Impl
 						{
 							try
 							{
-								VallaLio.Impl.PostProcessing.EmbeddingDeembedding embedding = (VallaLio.Impl.PostProcessing.EmbeddingDeembedding)channelCollection[ch].TransmisionReflection.EmbeddingDeembedding;
+								AC_MiddleTier.Impl.PostProcessing.EmbeddingDeembedding embedding = (AC_MiddleTier.Impl.PostProcessing.EmbeddingDeembedding)channelCollection[ch].TransmisionReflection.EmbeddingDeembedding;
 								embedding.DefaultSetup();
 							}
 							catch (Exception e)
@@ -310,7 +310,7 @@ namespace VallaLio.Impl
                     // state.
                     if (Diagnostics.TroubleShooting.InTroubleShootingMode)
 						{
-							VallaLio.Impl.TroubleShooting troubleShooting = (VallaLio.Impl.TroubleShooting)Diagnostics.TroubleShooting;
+							AC_MiddleTier.Impl.TroubleShooting troubleShooting = (AC_MiddleTier.Impl.TroubleShooting)Diagnostics.TroubleShooting;
 							troubleShooting.ExitTroubleshootingWithoutDeserialization();
 						}
                 }
@@ -358,7 +358,7 @@ namespace VallaLio.Impl
                   // In NOSAVE case, offset data will be loaded from saves state only if it
                   // is found in the .htm file.  Return NO_FILE on failure.  See bug 1395.
                   // InitFromCache() will also load the cal set name (Bug 1887).
-                    if (!((VallaLio.Impl.PostProcessing.Calibration.CalKitAccessPoint) calKitAccess).InitFromCache())
+                    if (!((AC_MiddleTier.Impl.PostProcessing.Calibration.CalKitAccessPoint) calKitAccess).InitFromCache())
                     {
                         CalKitAccess.SetToDefault();
                     } // end if
@@ -407,7 +407,7 @@ namespace VallaLio.Impl
                 }
                 Diagnostics.HardwareCal.IFCal.EnableAutomaticIFCal = true;
                 MarkerController.MarkerTable = false;
-								VallaLio.Impl.Sweep.HoldConfiguration holdConfiguration = (VallaLio.Impl.Sweep.HoldConfiguration)HoldSetup;
+								AC_MiddleTier.Impl.Sweep.HoldConfiguration holdConfiguration = (AC_MiddleTier.Impl.Sweep.HoldConfiguration)HoldSetup;
 								holdConfiguration.SetToDefault();
                 if (GpibSetup != null)
                 {

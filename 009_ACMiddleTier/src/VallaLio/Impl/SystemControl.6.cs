@@ -14,8 +14,8 @@ using AC_Calibrations;
 using AC_DspTypes;
 using AC_Ham;
 using AC_IntCommonInterfaces.DisplayInterfaces;
-using VallaLio.Properties;
-using VallaLio.Serialization;
+using AC_MiddleTier.Properties;
+using AC_MiddleTier.Serialization;
 
 using VallaLioPublic;
 using VallaLioPublic.Exceptions;
@@ -27,7 +27,7 @@ using AC_Mobius2;
 using AC_SerialIO;
 using BrireZo;
 using NMath;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing;
 using System.Collections;
 using VallaLioPublic.ExternalSrc;
 using VallaLioPublic.Limits;
@@ -39,7 +39,7 @@ using SCRIPT_ID = RalleRa.DspConst.SCRIPT_ID;
 
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	internal partial class SystemControl : MTSerializable, ISystemControl
 	{
@@ -1027,7 +1027,7 @@ namespace VallaLio.Impl
 					}
 					catch (Exception e)
 					{
-						VallaLio.Impl.MtELWrapper.WriteErrorToEventLog("Exception occurs in InformClientOfDisplayMsg.", e);
+						AC_MiddleTier.Impl.MtELWrapper.WriteErrorToEventLog("Exception occurs in InformClientOfDisplayMsg.", e);
 					}
 					finally
 					{

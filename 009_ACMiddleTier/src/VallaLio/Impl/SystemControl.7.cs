@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.DSPVariableData;
-using VallaLio.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.DSPVariableData;
+using AC_MiddleTier.Impl.HardwareAbstraction;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.Utilities;
@@ -16,7 +16,7 @@ using Mobius_USB_Interface;
 using BrireZo;
 using System.Diagnostics;
 
-namespace VallaLio.Impl 
+namespace AC_MiddleTier.Impl 
 {
     internal partial class SystemControl : MTSerializable, ISystemControl, ISerializable
     {

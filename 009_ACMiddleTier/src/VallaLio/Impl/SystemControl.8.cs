@@ -4,13 +4,13 @@ using System.Collections.Generic;
 using System.Net.NetworkInformation;
 using System.Text;
 using System.Threading;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PhysInstDataClasses;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.VNAException;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using AC_Mobius2;
 using NMath2;
 
@@ -19,7 +19,7 @@ using BrireZo;
 using System.IO;
 using System.Globalization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     partial class SystemControl : MTSerializable, ISystemControl
     {

@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 using System.Resources;
 using System.Reflection.Emit;
 
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.PostProcessing.Calibration;
@@ -17,22 +17,22 @@ using VallaLioPublic.Tracer;
 using Mobius_USB_Interface;
 using BrireZo;
 
-using AC_SerialIO;  // refer to VallaLio\Impl\AC_SerialIO
+using AC_SerialIO;  // refer to AC_MiddleTier\Impl\AC_SerialIO
 
 using VallaLioPublic.FiniteStateMachine;
-using SDS = VallaLio.Impl.SystemDataStructure;
+using SDS = AC_MiddleTier.Impl.SystemDataStructure;
 using MTEnum = VallaLioPublic.MTEnum;
 using CenterSpace.NMath.Analysis;
 using CenterSpace.NMath.Core;
 
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using AC_Ham;
 using System.Windows.Forms;
 using System.Timers;
-using VallaLio.Impl.StateMachine;
-using VallaLio.Impl.HardwareAbstraction;
-using VallaLio.Impl.PostProcessing;
-namespace VallaLio.Impl
+using AC_MiddleTier.Impl.StateMachine;
+using AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.PostProcessing;
+namespace AC_MiddleTier.Impl
 {
     #region SystemControl
     [Serializable]

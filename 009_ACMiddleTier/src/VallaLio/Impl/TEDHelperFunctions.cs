@@ -1,7 +1,7 @@
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	using VallaLioPublic.MTEnum;
-	using VallaLio.Impl.PostProcessing;
+	using AC_MiddleTier.Impl.PostProcessing;
 
 
 	/// <summary>

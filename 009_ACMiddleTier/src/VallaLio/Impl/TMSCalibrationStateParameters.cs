@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using VallaLioPublic;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Calibration settings for one mixed-mode port pair: the three sweeps to run, the receiver

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using VallaLioPublic.Utilities;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Describes an extra sweep: with pairExtraSweep both ports of the pair are driven, otherwise a

@@ -1,7 +1,7 @@
 using VallaLioPublic;
-using VallaLio.Impl.PostProcessing.TMS;
+using AC_MiddleTier.Impl.PostProcessing.TMS;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds one single-ended true-mode stimulus measurement and builds its sweep parameters from

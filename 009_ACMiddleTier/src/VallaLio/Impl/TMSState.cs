@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     public class TMSStateParameters
     {

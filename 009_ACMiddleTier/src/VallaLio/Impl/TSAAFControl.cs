@@ -1,7 +1,7 @@
 using System;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds the anti-alias filter control word; bit 8 drives filter A and bit 9 drives filter B.

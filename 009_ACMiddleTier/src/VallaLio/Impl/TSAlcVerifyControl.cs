@@ -1,12 +1,12 @@
 using System;
 using RalleRa;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using VallaLioPublic;
 using VNAExceptionEnum = VallaLioPublic.VNAException.ExceptionEnum;
 using VNAException = VallaLioPublic.VNAException;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// This runs the troubleshooting ALC-verification calibration on channel 1 and reports power

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// One frequency-range entry of the test-set calibration table. Every hardware-facing setter

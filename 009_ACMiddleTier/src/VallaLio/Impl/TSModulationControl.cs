@@ -1,7 +1,7 @@
 using System;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     //---------------------------------------------------------
     // Class TSModulationControl manages run-time modulation.

@@ -1,10 +1,10 @@
 using System;
 
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using VallaLioPublic;
 using VallaLioPublic.VNAException;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds read and write register parameters for troubleshooting the IF digitizer and raises

@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     partial class Trace : VallaLioPublic.ITrace, System.Runtime.Serialization.ISerializable, IIParentTrace, IDisposable
     {

@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using VallaLioPublic;
-using VallaLio.Impl.Actions;
-using VallaLio.Impl.MemCtrl;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.Snp;
-using VallaLio.Impl.Stimulus;
-using VallaLio.Impl.TimeDomain;
-using VallaLio.NFSupport;
-using VallaLio.Impl.DataSourceCollection;
+using AC_MiddleTier.Impl.Actions;
+using AC_MiddleTier.Impl.MemCtrl;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.Snp;
+using AC_MiddleTier.Impl.Stimulus;
+using AC_MiddleTier.Impl.TimeDomain;
+using AC_MiddleTier.NFSupport;
+using AC_MiddleTier.Impl.DataSourceCollection;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Implementation of Trace. It inherits from ITrace and ISerializable. It contains all
@@ -31,7 +31,7 @@ namespace VallaLio.Impl
             {
                 // tracePPRoot and TracePostProcessingController.ProcessingList are the same list
                 // object, so the Adds below go into the list that is locked and cleared here.
-                List<VallaLio.Impl.PostProcessing.IIPostProcessingControl> tracePPRoot = TracePostProcessingController.ProcessingList;
+                List<AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl> tracePPRoot = TracePostProcessingController.ProcessingList;
                 // The chain is cleared and relinked under a lock on the processing list, so code
                 // that takes the same lock never sees a half-built chain.
                 lock (TracePostProcessingController.ProcessingList)
@@ -133,8 +133,8 @@ namespace VallaLio.Impl
                 }
                 else
                 {
-                    ((VallaLio.Impl.PostProcessing.GroupDelay)this.GroupDelay).AddToProcessQueue(false);
-                    ((VallaLio.Impl.PostProcessing.DifferentialAmPm)this.DiffAmPm).AddToProcessQueue(false);
+                    ((AC_MiddleTier.Impl.PostProcessing.GroupDelay)this.GroupDelay).AddToProcessQueue(false);
+                    ((AC_MiddleTier.Impl.PostProcessing.DifferentialAmPm)this.DiffAmPm).AddToProcessQueue(false);
                 }
             }
         }
@@ -247,7 +247,7 @@ namespace VallaLio.Impl
         {
             get
             {
-                return ((VallaLio.Impl.MixedModeResponse)this.MixedModeResponse).PortSettings;
+                return ((AC_MiddleTier.Impl.MixedModeResponse)this.MixedModeResponse).PortSettings;
             }
         }
 
@@ -540,7 +540,7 @@ namespace VallaLio.Impl
                 {
                     // If NF is changed then setup ActionFlag to recalibrate and retranslate.
                     noiseFigurePostProcessing = value;
-                    this.ActionClass.ActionFlag.SetOn(VallaLio.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+                    this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
                     this.ActionClass.SettingChanges();
                 }
                 // Run the events so that the OCXs for BOTH the active AND inactive channels updates.

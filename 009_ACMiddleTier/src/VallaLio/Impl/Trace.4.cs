@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using VallaLioPublic;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing;
 using VallaLioPublic.PostProcessing;
 using VallaLioPublic.VNAException;
 using System.Runtime.Serialization;
@@ -18,7 +18,7 @@ using AC_FomDataAccess;
 using CenterSpace.NMath.Core;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     internal partial class Trace : ITrace, ISerializable, IIParentTrace, IDisposable
     {

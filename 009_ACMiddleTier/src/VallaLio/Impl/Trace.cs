@@ -4,8 +4,8 @@ using System.Text;
 using System.Runtime.Serialization;
 using VallaLioPublic;
 using System.Diagnostics;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.PostProcessing;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing;
 using VallaLioPublic.VNAException;
@@ -16,7 +16,7 @@ using System.Globalization;
 
 using System.Drawing;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
   /// <summary>
   /// Owns one trace's response selection, display format, memory trace and data buffers. The two

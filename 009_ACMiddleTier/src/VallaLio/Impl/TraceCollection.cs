@@ -4,11 +4,11 @@ using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using System.Windows.Forms;
 using VallaLioPublic.VNAException;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.Validation;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.Validation;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Serializable state for the traces of one channel. Only the five values written in

@@ -4,9 +4,9 @@ using System.Runtime.Serialization;
 using VallaLioPublic;
 using VallaLioPublic.PostProcessing;
 
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Display state, graph type, eye diagram settings and peak setup for one memory trace; display

@@ -11,7 +11,7 @@ using HAMUSBLib3;
 using MTT;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     class TraceMemoryConfiguration : ITraceMemoryConfiguation, ISerializable

@@ -5,7 +5,7 @@ using System.Resources;
 using System.IO;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     partial class TransmisionReflection : ApplicationBase, ITransmissionReflection
     {

@@ -7,7 +7,7 @@ using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using NMath = CenterSpace.NMath;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Instrument Control Implementation

@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.IO;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     partial class TransmisionReflection : ApplicationBase, VallaLioPublic.ITransmissionReflection, VallaLioPublic.IApplication
     {

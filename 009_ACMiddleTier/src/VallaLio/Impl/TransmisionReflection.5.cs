@@ -1,4 +1,4 @@
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     using System;
     using System.Collections.Generic;
@@ -6,7 +6,7 @@ namespace VallaLio.Impl
     using System.Windows.Forms;
 
     using AC_CommonInterfaces.Impl;
-    using VallaLio.Mt_Globals;
+    using AC_MiddleTier.Mt_Globals;
     using VallaLioPublic;
     using VallaLioPublic.MTEnum;
     using AC_SerialIO;

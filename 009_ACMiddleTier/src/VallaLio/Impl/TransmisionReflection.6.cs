@@ -6,7 +6,7 @@ using VallaLioPublic;
 using VallaLioPublic.ApplModule;
 using VallaLioPublic.PostProcessing;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     internal partial class TransmisionReflection : ApplicationBase, ITransmissionReflection
     {

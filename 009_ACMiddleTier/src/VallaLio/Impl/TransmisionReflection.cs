@@ -12,14 +12,14 @@ using AC_IntCommonInterfaces;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.VNAException;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.Channel;
-using VallaLio.Impl.DataBuffer;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.Sweep;
-using VallaLio.ProcessingControl;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.Channel;
+using AC_MiddleTier.Impl.DataBuffer;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.Sweep;
+using AC_MiddleTier.ProcessingControl;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	/// <summary>
 	/// TransmisionReflection
@@ -73,13 +73,13 @@ namespace VallaLio.Impl
 			try
 			{
 				this.impedanceTransformation = ( VallaLioPublic.PostProcessing.IImpedanceTransformation )info.GetValue( "ImpedanceTransformation", typeof( VallaLioPublic.PostProcessing.IImpedanceTransformation ) );
-				this.linearSegmentedSweep = ( LinearSegSweep )info.GetValue( "LinearSegmentedSweep", typeof( VallaLio.Impl.Sweep.LinearSegSweep ) );
+				this.linearSegmentedSweep = ( LinearSegSweep )info.GetValue( "LinearSegmentedSweep", typeof( AC_MiddleTier.Impl.Sweep.LinearSegSweep ) );
 
 				// A missing or unreadable EmbeddingDeembedding entry is ignored and the field
 				// stays null, so a stream without it still deserializes.
 				try
 				{
-					this.embeddingDeembedding = ( EmbeddingDeembedding )info.GetValue( "EmbeddingDeembedding", typeof( VallaLio.Impl.PostProcessing.EmbeddingDeembedding ) );
+					this.embeddingDeembedding = ( EmbeddingDeembedding )info.GetValue( "EmbeddingDeembedding", typeof( AC_MiddleTier.Impl.PostProcessing.EmbeddingDeembedding ) );
 				}
 				catch ( Exception )
 				{
@@ -119,7 +119,7 @@ namespace VallaLio.Impl
 		}
 		#endregion
 
-		public TransmisionReflection( VallaLio.Impl.ActionClass.IIActionClass actionClass, VallaLioPublic.MTEnum.ChannelEnum chanNum )
+		public TransmisionReflection( AC_MiddleTier.Impl.ActionClass.IIActionClass actionClass, VallaLioPublic.MTEnum.ChannelEnum chanNum )
 			: base( VallaLioPublic.MTEnum.ApplicationEnum.TransmissionReflectionApplication, actionClass, chanNum )
 		{
 		}
@@ -472,12 +472,12 @@ namespace VallaLio.Impl
 
 		public void InputForwardData( float[] A1, float[] B1, float[] B2, int numPoints )
 		{
-			( ( VallaLio.Impl.SystemControl )this.SysCtrl ).HamClass.InputForwardData( A1, B1, B2, numPoints );
+			( ( AC_MiddleTier.Impl.SystemControl )this.SysCtrl ).HamClass.InputForwardData( A1, B1, B2, numPoints );
 		}
 
 		public void InputReverseData( float[] A2, float[] B1, float[] B2, int numPoints )
 		{
-			( ( VallaLio.Impl.SystemControl )this.SysCtrl ).HamClass.InputReverseData( A2, B1, B2, numPoints );
+			( ( AC_MiddleTier.Impl.SystemControl )this.SysCtrl ).HamClass.InputReverseData( A2, B1, B2, numPoints );
 		}
 
 		#region Misc SaveFile Command

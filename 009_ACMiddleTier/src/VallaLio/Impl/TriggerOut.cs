@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using VallaLioPublic;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     internal class TriggerOut : MTObjectsWithSystemControl, ITriggerOut

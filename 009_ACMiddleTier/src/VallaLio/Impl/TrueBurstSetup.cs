@@ -5,7 +5,7 @@ using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     #region TrueBurstSetup
     /// <summary>
@@ -103,31 +103,31 @@ namespace VallaLio.Impl
         public TrueBurstSetup(double w, double d, PulseGenerators parent, int id)
             : base(w, d, parent, id)
         {
-            periodValidator = new VallaLio.Impl.Validation.PulseTimeValidator(
-                    new VallaLio.Impl.Validation.ValidationSpec<double>(10E-9, 0.25),
+            periodValidator = new AC_MiddleTier.Impl.Validation.PulseTimeValidator(
+                    new AC_MiddleTier.Impl.Validation.ValidationSpec<double>(10E-9, 0.25),
                     2.5e-9
                 );
             // Add an additional range validator for the number of bursts.
-            numBurstValidator = new VallaLio.Impl.Validation.RangeValidator<uint>(
-                new VallaLio.Impl.Validation.ValidationSpec<uint>(1, 65535)
+            numBurstValidator = new AC_MiddleTier.Impl.Validation.RangeValidator<uint>(
+                new AC_MiddleTier.Impl.Validation.ValidationSpec<uint>(1, 65535)
                 );
         }
         #region Private Member Definitions.
         private uint numBurst = 1;
         private double period = 2.0e-06;
-        internal VallaLio.Impl.Validation.Validator<uint> NumBurstValidator
+        internal AC_MiddleTier.Impl.Validation.Validator<uint> NumBurstValidator
         {
             get { return numBurstValidator; }
             set { numBurstValidator = value; }
         }
-        internal VallaLio.Impl.Validation.Validator<double> PeriodValidator
+        internal AC_MiddleTier.Impl.Validation.Validator<double> PeriodValidator
         {
             get { return periodValidator; }
             set { periodValidator = value; }
         }
 
-        private VallaLio.Impl.Validation.Validator<double> periodValidator;
-        private VallaLio.Impl.Validation.Validator<uint> numBurstValidator;
+        private AC_MiddleTier.Impl.Validation.Validator<double> periodValidator;
+        private AC_MiddleTier.Impl.Validation.Validator<uint> numBurstValidator;
 
         #endregion
         #region ITrueBurstSetup Members

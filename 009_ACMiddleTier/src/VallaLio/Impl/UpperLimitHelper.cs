@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Helper for evaluating the upper limit

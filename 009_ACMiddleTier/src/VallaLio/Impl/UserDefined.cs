@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using ThreeParamEventArg = VallaLioPublic.ThreeParamEventArg;
 using ChanEnum = VallaLioPublic.MTEnum.ChannelEnum;
-using ActionFlag = VallaLio.Impl.ActionClass.ActionBitField.Flag;
+using ActionFlag = AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag;
 using AveragingControlUse = VallaLioPublic.Averaging.AveragingControlUse;
 using AveragingControlUseCollection = VallaLioPublic.Averaging.AveragingControlUseCollection;
 using GroupDelayAperatureUnit = VallaLioPublic.MTEnum.GroupDelayAperatureUnit;
@@ -22,7 +22,7 @@ using ResponseEnum = VallaLioPublic.MTEnum.ResponseEnum;
 using CenterSpace.NMath.Core;
 using CenterSpace;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	/// <summary>
 	/// Summary description for UserDefined.

@@ -1,10 +1,10 @@
 using System;
 using AC_CommonInterfaces.DataTypes;
 using RalleRa;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Hardware VCO calibration; it also tracks channel 1 sweep events to report the end of

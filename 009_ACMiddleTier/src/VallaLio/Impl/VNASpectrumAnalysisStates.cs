@@ -8,7 +8,7 @@ using System.IO;
 using VallaLioPublic.Spur;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     #region DefineSpectrumAnalysis
     [Serializable]

@@ -7,7 +7,7 @@ using System;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// All strings built here are fixed text used in error messages and printouts, so changing one

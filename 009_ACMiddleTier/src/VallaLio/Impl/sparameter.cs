@@ -3,7 +3,7 @@ using CenterSpace.NMath.Core;
 using System.Runtime.Serialization;
 using VallaLioPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Response for one port ratio or raw receiver ratio on a channel. Each sweep either overwrites

@@ -8,7 +8,7 @@ using VallaLioPublic;
 using VNAException = VallaLioPublic.VNAException;
 
 
-namespace VallaLio.Impl.ActionClass
+namespace AC_MiddleTier.Impl.ActionClass
 {
 	/// <summary>
 	/// Summary description for HwCalStartFunction.

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using VallaLio.Impl.ControlEngine.HardwareAbstraction;
+using AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction;
 using VallaLioPublic;
-using VallaLio.Impl.DataAccess;
+using AC_MiddleTier.Impl.DataAccess;
 using RalleRa;
 
 
-namespace VallaLio.Impl.HardwareAbstraction
+namespace AC_MiddleTier.Impl.HardwareAbstraction
 {
     /// <summary>
     /// Container class to hold the handle and channel index

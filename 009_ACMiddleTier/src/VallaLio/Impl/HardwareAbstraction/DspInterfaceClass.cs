@@ -1,11 +1,11 @@
-namespace VallaLio.Impl.HardwareAbstraction
+namespace AC_MiddleTier.Impl.HardwareAbstraction
 {
     using System;
     using System.Collections.Generic;
     using System.Threading;
     using VallaLioPublic;
-    using VallaLio.Impl.ControlEngine.HardwareAbstraction;
-    using VallaLio.Impl.DataAccess;
+    using AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction;
+    using AC_MiddleTier.Impl.DataAccess;
     using RalleRa;
     using AC_Ham;
     /// <summary>
@@ -355,13 +355,13 @@ namespace VallaLio.Impl.HardwareAbstraction
                     }
 
                     // force terminate dispatch action if it is command processing
-                    if (HamClass.GetStateController().State is VallaLio.Impl.StateMachine.CommandProcessingState)
+                    if (HamClass.GetStateController().State is AC_MiddleTier.Impl.StateMachine.CommandProcessingState)
                     {
                         //when dispatch action is command processing. force terminate this action.
                         return;
                     }
 
-                    if (HamClass.GetStateController().State is VallaLio.Impl.StateMachine.ConfigurationState)
+                    if (HamClass.GetStateController().State is AC_MiddleTier.Impl.StateMachine.ConfigurationState)
                     {
                         // launching a file load may get the state machine into NOT Armed state on the host machine
                         break;

@@ -2,7 +2,7 @@ using System;
 using RalleRa;
 using VallaLioPublic;
 
-namespace VallaLio.Impl.HardwareAbstraction
+namespace AC_MiddleTier.Impl.HardwareAbstraction
 {
 
     /// <summary>

@@ -1,4 +1,4 @@
-namespace VallaLio.Impl.HardwareAbstraction {
+namespace AC_MiddleTier.Impl.HardwareAbstraction {
     using System;
     using System.Collections.Generic;
     using System.Collections;
@@ -9,7 +9,7 @@ namespace VallaLio.Impl.HardwareAbstraction {
     using System.Runtime.Remoting.Messaging;
     using System.Diagnostics;    
     using VallaLioPublic;
-    using VallaLio.Impl.StateMachine;
+    using AC_MiddleTier.Impl.StateMachine;
     using RalleRa;
 
     using Microsoft.Win32.SafeHandles;
@@ -103,8 +103,8 @@ namespace VallaLio.Impl.HardwareAbstraction {
         public void SetStateController(IStateController ctrl) {
             StateController = ctrl;
         }
-        public VallaLio.Impl.StateMachine.StateController GetStateController() {
-            return (VallaLio.Impl.StateMachine.StateController)StateController;
+        public AC_MiddleTier.Impl.StateMachine.StateController GetStateController() {
+            return (AC_MiddleTier.Impl.StateMachine.StateController)StateController;
         }
         protected object dspInfoSyn = new object();
         protected object threadSynObject = new object();
@@ -218,7 +218,7 @@ namespace VallaLio.Impl.HardwareAbstraction {
             try {
                 if (SysCtrl != null) {
                     IChannel chn = SysCtrl.ChannelCollection[channel];
-                    Channel ch1 = chn as VallaLio.Impl.HardwareAbstraction.Channel;
+                    Channel ch1 = chn as AC_MiddleTier.Impl.HardwareAbstraction.Channel;
 
                     // Clearing is done under the channel lock so it cannot interleave with
                     // ParseSingleChannelData, which also holds that lock. Luna models also clear
@@ -428,7 +428,7 @@ namespace VallaLio.Impl.HardwareAbstraction {
             if (IsGotNewChannelData(channel.ChannelNumber)) {
                 lock (this) {
 
-                    VallaLio.Impl.ApplicationBase appInterface = (VallaLio.Impl.ApplicationBase)channel.CurrentApplication;
+                    AC_MiddleTier.Impl.ApplicationBase appInterface = (AC_MiddleTier.Impl.ApplicationBase)channel.CurrentApplication;
                     ChannelData chData = appInterface.ChannelComponents.ChannelData;
                     int pendingNum = rawDspDataQueue[(int)channel.ChannelNumber].Count;
                     if (rawDspDataQueue[(int)channel.ChannelNumber].Count > 0) {
@@ -511,7 +511,7 @@ namespace VallaLio.Impl.HardwareAbstraction {
                 traceHeader.Add(new DspConst.TRACE_HEAD());
                 traceHeader.Add(new DspConst.TRACE_HEAD());
 
-                VallaLio.Impl.ApplicationBase appInterface = (VallaLio.Impl.ApplicationBase)channel.CurrentApplication;
+                AC_MiddleTier.Impl.ApplicationBase appInterface = (AC_MiddleTier.Impl.ApplicationBase)channel.CurrentApplication;
 		        ChannelData chData = appInterface.ChannelComponents.ChannelData;
                 int pendingNum = rawDspDataQueue[(int)channel.ChannelNumber].Count;
                 if (rawDspDataQueue[(int)channel.ChannelNumber].Count > 0) {

@@ -1,4 +1,4 @@
-namespace VallaLio.Impl.HardwareAbstraction
+namespace AC_MiddleTier.Impl.HardwareAbstraction
 {
 	using System.Threading;
 

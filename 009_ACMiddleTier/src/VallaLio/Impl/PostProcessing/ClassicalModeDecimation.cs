@@ -5,11 +5,11 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Threading;
 using CenterSpace.NMath.Core;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     [Serializable]
     internal class ClassicalModeDecimation : PostProcessingControlBase, ISerializable

@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.MTEnum;
 using CenterSpace.NMath.Core;
 using Delegates;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     [Serializable]
     class DiffNoiseFigureCorrMeasurement : PostProcessingControlBase, ISerializable

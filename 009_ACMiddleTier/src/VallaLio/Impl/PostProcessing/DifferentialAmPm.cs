@@ -5,14 +5,14 @@ using System.Runtime.Serialization;
 
 using NM = CenterSpace.NMath.Core;
 
-using VallaLio.Impl.Controls;
-using VallaLio.Impl.Interfaces;
-using VallaLio.Impl.PowerSweeps;
-using VallaLio.Impl.Validation;
+using AC_MiddleTier.Impl.Controls;
+using AC_MiddleTier.Impl.Interfaces;
+using AC_MiddleTier.Impl.PowerSweeps;
+using AC_MiddleTier.Impl.Validation;
 
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     [Serializable()]
     internal class DifferentialAmPm : PostProcessingControlBase, VallaLioPublic.PostProcessing.IDifferentialAmPm, ISerializable
@@ -25,7 +25,7 @@ namespace VallaLio.Impl.PostProcessing
         #region Private Variables
         private float aperturePercentage = 1.0f;
         private int differentialAmPmPoints = 1;
-        VallaLio.Impl.Validation.Validator<float> percentageValidator;
+        AC_MiddleTier.Impl.Validation.Validator<float> percentageValidator;
 
         private bool differentialAmPmIsOn;
         private IIParentTrace parentTrace;
@@ -45,7 +45,7 @@ namespace VallaLio.Impl.PostProcessing
 
         #endregion Private Variables
 
-        public DifferentialAmPm(VallaLio.Impl.ActionClass.IIActionClass action, IIParentTrace parentTrace)
+        public DifferentialAmPm(AC_MiddleTier.Impl.ActionClass.IIActionClass action, IIParentTrace parentTrace)
             :base(action, PostProcessingBlockType.DifferentialAmPm)
         {
             this.parentTrace = parentTrace;
@@ -73,7 +73,7 @@ namespace VallaLio.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                VallaLio.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Error in Serialization of Differential Am Pm.", e);
+                AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Error in Serialization of Differential Am Pm.", e);
                 throw e;
             }
 
@@ -89,7 +89,7 @@ namespace VallaLio.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                VallaLio.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Error in GetObjectData of Differential Am Pm.", e);
+                AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Error in GetObjectData of Differential Am Pm.", e);
                 throw e;
             }
         }
@@ -120,7 +120,7 @@ namespace VallaLio.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                VallaLio.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in InitializeFromClone of Differential Am Pm.", e);
+                AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in InitializeFromClone of Differential Am Pm.", e);
             }
         }
 
@@ -143,7 +143,7 @@ namespace VallaLio.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                VallaLio.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in SetToDefault of Differential Am Pm.", e);
+                AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in SetToDefault of Differential Am Pm.", e);
             }
         }
 
@@ -244,7 +244,7 @@ namespace VallaLio.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                VallaLio.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception encounter when setting NumPointsChanged in DifferentialAmPm.", e);
+                AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception encounter when setting NumPointsChanged in DifferentialAmPm.", e);
             }
         }
 
@@ -284,7 +284,7 @@ namespace VallaLio.Impl.PostProcessing
             DifferentialAmPmPoints = tempDiffAmPmPoints;
         }
 
-        internal VallaLio.Impl.Validation.Validator<float> PercentageValidator
+        internal AC_MiddleTier.Impl.Validation.Validator<float> PercentageValidator
         {
             get
             {
@@ -364,7 +364,7 @@ namespace VallaLio.Impl.PostProcessing
                 }
                 catch (Exception e)
                 {
-                    VallaLio.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in setting DifferentialAmPmPoints.", e);
+                    AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in setting DifferentialAmPmPoints.", e);
                 }
                 finally
                 {
@@ -402,7 +402,7 @@ namespace VallaLio.Impl.PostProcessing
         {
             // The restart flag makes the measurement redo smoothing and the raw display values
             // after a setting change.
-            this.ActionClass.ActionFlag.SetOn(VallaLio.Impl.ActionClass.ActionBitField.Flag.RestartSweep);
+            this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.RestartSweep);
             this.ActionClass.SettingChanges();
         }
 
@@ -425,7 +425,7 @@ namespace VallaLio.Impl.PostProcessing
                 }
                 catch (Exception e)
                 {
-                    VallaLio.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in setting IsOn in smoothing.", e);
+                    AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in setting IsOn in smoothing.", e);
                 }
                 finally
                 {
@@ -514,7 +514,7 @@ namespace VallaLio.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                VallaLio.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in PerformProcessing of Differential Am Pm.", e);
+                AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in PerformProcessing of Differential Am Pm.", e);
                 throw e;
             }
         }

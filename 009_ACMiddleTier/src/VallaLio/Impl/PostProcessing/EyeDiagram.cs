@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using VallaLioPublic;
 using VallaLioPublic.PostProcessing;
 using VallaLioPublic.Sweep;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     [Serializable]
     internal class EyeDiagram : PostProcessingControlBase, IEyeDiagram, ISerializable

@@ -6,7 +6,7 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing;
 using VallaLioPublic.VNAException;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     /// <summary>
     /// Serializable version of <see cref="IEyeDiagramParams"/>

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using VallaLioPublic;
 
-namespace VallaLio.Impl.PostProcessing 
+namespace AC_MiddleTier.Impl.PostProcessing 
 {
     [Serializable]
     internal class GateLossSetup : VallaLioPublic.PostProcessing.IGateLossSetup, ISerializable

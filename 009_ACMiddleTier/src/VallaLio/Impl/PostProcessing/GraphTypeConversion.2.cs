@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using VallaLioPublic;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     partial class GraphTypeConversion : PostProcessingControlBase
     {

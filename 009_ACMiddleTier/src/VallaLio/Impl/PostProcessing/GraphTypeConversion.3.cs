@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using VallaLioPublic;
 using CenterSpace.NMath.Core;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     partial class GraphTypeConversion : PostProcessingControlBase
     {

@@ -9,7 +9,7 @@ using VallaLioPublic.MTEnum;
 using AC_CommonInterfaces;
 #endregion
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
 	internal partial class GraphTypeConversion : PostProcessingControlBase
 	{

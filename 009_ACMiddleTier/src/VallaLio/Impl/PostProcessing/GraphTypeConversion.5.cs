@@ -1,4 +1,4 @@
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     using System;
 

@@ -5,7 +5,7 @@ using System.Windows;
 using CenterSpace.NMath.Core;
 
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     partial class GraphTypeConversion : PostProcessingControlBase 
     {

@@ -5,7 +5,7 @@ using VallaLioPublic.Utilities;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Matrix;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
 	/// <summary>
 	/// GraphTypeConversion is derived from PostProcessingControlBase.

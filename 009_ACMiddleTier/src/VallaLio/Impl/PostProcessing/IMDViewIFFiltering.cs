@@ -5,13 +5,13 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.Serialization;
 using System.Security;
 using System.Threading;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.EventLog;
-using VallaLio.Impl.Utilities;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.EventLog;
+using AC_MiddleTier.Impl.Utilities;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
    [Serializable]
    internal class IMDViewIFFiltering: PostProcessingControlBase, ISerializable

@@ -2,7 +2,7 @@ using System;
 using VallaLioPublic;
 using MTEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     /// <summary>
     /// Contract for the outcome of one peak search on a trace; both SetPeakInfo and

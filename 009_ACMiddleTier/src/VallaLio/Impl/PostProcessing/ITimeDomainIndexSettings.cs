@@ -1,6 +1,6 @@
 using System;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     /// <summary>
     /// Holds the index values located on a gated time-domain response for impulse width and the two

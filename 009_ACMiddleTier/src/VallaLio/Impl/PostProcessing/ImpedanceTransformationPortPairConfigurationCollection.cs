@@ -7,7 +7,7 @@ using System.Collections;
 using System.Runtime.Serialization;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     /// <summary>
     /// Holds one entry per valid (port configuration, port pair, mode) combination plus the active

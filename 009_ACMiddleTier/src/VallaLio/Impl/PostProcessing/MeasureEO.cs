@@ -8,8 +8,8 @@ using System.Windows.Forms;
 using CenterSpace.NMath.Core;
 using AC_DspTypes;
 using Rendalor.Calibration;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing;
@@ -17,7 +17,7 @@ using VallaLioPublic.Persistence;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.VNAException;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     /// <summary>
     /// MeasureEO class is used to measure EOOE of all application.
@@ -803,12 +803,12 @@ namespace VallaLio.Impl.PostProcessing
         /// Returns the MTS3P data
         /// </summary>
         /// <returns></returns>
-        private VallaLio.Impl.PostProcessing.Calibration.MTS3PData GetS3PData()
+        private AC_MiddleTier.Impl.PostProcessing.Calibration.MTS3PData GetS3PData()
         {
-            VallaLio.Impl.PostProcessing.Calibration.MTS3PData getData = null;
+            AC_MiddleTier.Impl.PostProcessing.Calibration.MTS3PData getData = null;
             try
             {
-                getData = new VallaLio.Impl.PostProcessing.Calibration.MTS3PData(this.OECharFilePath);                
+                getData = new AC_MiddleTier.Impl.PostProcessing.Calibration.MTS3PData(this.OECharFilePath);                
             }
             catch (Exception)
             {
@@ -821,12 +821,12 @@ namespace VallaLio.Impl.PostProcessing
         /// Returns the MTS4P data
         /// </summary>
         /// <returns></returns>
-        private VallaLio.Impl.PostProcessing.Calibration.MTS4PData GetS4PData()
+        private AC_MiddleTier.Impl.PostProcessing.Calibration.MTS4PData GetS4PData()
         {
-            VallaLio.Impl.PostProcessing.Calibration.MTS4PData getData = null;
+            AC_MiddleTier.Impl.PostProcessing.Calibration.MTS4PData getData = null;
             try
             {
-                getData = new VallaLio.Impl.PostProcessing.Calibration.MTS4PData(this.OECharFilePath);
+                getData = new AC_MiddleTier.Impl.PostProcessing.Calibration.MTS4PData(this.OECharFilePath);
             }
             catch (Exception)
             {
@@ -1255,8 +1255,8 @@ namespace VallaLio.Impl.PostProcessing
                     }
                     break;
                 case SXPFileType.s3pFile:
-                    VallaLio.Impl.PostProcessing.Calibration.MTS3PData data3P = this.GetS3PData();
-                    VallaLio.Impl.PostProcessing.Calibration.MTS3PData interp3P = new VallaLio.Impl.PostProcessing.Calibration.MTS3PData(freqlist);
+                    AC_MiddleTier.Impl.PostProcessing.Calibration.MTS3PData data3P = this.GetS3PData();
+                    AC_MiddleTier.Impl.PostProcessing.Calibration.MTS3PData interp3P = new AC_MiddleTier.Impl.PostProcessing.Calibration.MTS3PData(freqlist);
                     if (null != data3P)
                     {
                         ((RFCalibrator)transref.RFCalibrator).CommonRFAccess.BaseCal.sxPInterp(data3P, interp3P);
@@ -1267,8 +1267,8 @@ namespace VallaLio.Impl.PostProcessing
                     }
                     break;
                 case SXPFileType.s4pFile:
-                    VallaLio.Impl.PostProcessing.Calibration.MTS4PData data4P = this.GetS4PData();
-                    VallaLio.Impl.PostProcessing.Calibration.MTS4PData interp4P = new VallaLio.Impl.PostProcessing.Calibration.MTS4PData(freqlist);
+                    AC_MiddleTier.Impl.PostProcessing.Calibration.MTS4PData data4P = this.GetS4PData();
+                    AC_MiddleTier.Impl.PostProcessing.Calibration.MTS4PData interp4P = new AC_MiddleTier.Impl.PostProcessing.Calibration.MTS4PData(freqlist);
                     if (null != data4P)
                     {
                         ((RFCalibrator)transref.RFCalibrator).CommonRFAccess.BaseCal.sxPInterp(data4P, interp4P);

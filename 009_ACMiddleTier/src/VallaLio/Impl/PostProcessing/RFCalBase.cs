@@ -9,16 +9,16 @@ using ACMT = VallaLioPublic;
 using ACMTEnum = VallaLioPublic.MTEnum;
 using VallaLioPublic.Calibration;
 using VallaLioPublic.Sweep;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using VallaLioPublic.PostProcessing.Calibration;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     #region Serialization
 
     [Serializable]
-    abstract internal partial class RFCalBase : VallaLioPublic.PostProcessing.Calibration.IRFCalBase, VallaLio.Impl.PostProcessing.Calibration.IIRFCalBase, IDisposable
+    abstract internal partial class RFCalBase : VallaLioPublic.PostProcessing.Calibration.IRFCalBase, AC_MiddleTier.Impl.PostProcessing.Calibration.IIRFCalBase, IDisposable
     {
         private bool disposed;
         protected ACMTEnum.SweepTypeEnum sweepType;
@@ -42,7 +42,7 @@ namespace VallaLio.Impl.PostProcessing
         /// <summary>
         /// Linear frequency is the default sweep type until SweepType is set.
         /// </summary>
-        public RFCalBase(VallaLio.Impl.PostProcessing.Calibration.IICommonRFCalParamAccess commonRFStruc)
+        public RFCalBase(AC_MiddleTier.Impl.PostProcessing.Calibration.IICommonRFCalParamAccess commonRFStruc)
         {
             sweepType = ACMTEnum.SweepTypeEnum.LinearFrequency;
             CommonRFStructures = commonRFStruc;

@@ -13,13 +13,13 @@ using VNA_HamMiddleTier_DLL;
 using VNAException = VallaLioPublic.VNAException.VNAException;
 using ExceptionEnum = VallaLioPublic.VNAException.ExceptionEnum;
 using VNAArgumentException = VallaLioPublic.VNAException.VNAArgumentException;
-using ActionBitField = VallaLio.Impl.ActionClass.ActionBitField;
+using ActionBitField = AC_MiddleTier.Impl.ActionClass.ActionBitField;
 
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using Mobius_USB_Interface;
 using DspTypes;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     /// <summary>
     /// Expose items relating to the RFCalibrator

@@ -2,9 +2,9 @@ using MtElUtilityWrapper;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using VallaLio.Impl.PostProcessing.Calibration;
-using VallaLio.Impl.Sweep;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.Sweep;
+using AC_MiddleTier.Impl.ActionClass;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing;
@@ -12,7 +12,7 @@ using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.Sweep;
 using VallaLioPublic.VNAException;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
 	internal partial class RFCalibrator : PostProcessingControlBase, IRFCalibrator, IIPostProcessingControl, IIRFCalibratorCalAction, ISerializable, IDisposable
 	{

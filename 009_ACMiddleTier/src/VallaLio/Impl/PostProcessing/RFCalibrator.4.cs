@@ -1,6 +1,6 @@
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using CenterSpace.NMath.Core;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using System;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
@@ -8,9 +8,9 @@ using System.Collections.Generic;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.PostProcessing;
 using Rendalor.Calibration;
-using VallaLio.Impl.Vna.StimulusConfig;
+using AC_MiddleTier.Impl.Vna.StimulusConfig;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     partial class RFCalibrator : PostProcessingControlBase, IRFCalibrator, IIRFCalibratorCalAction
     {

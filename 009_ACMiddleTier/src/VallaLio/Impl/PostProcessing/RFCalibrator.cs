@@ -9,12 +9,12 @@ using VallaLioPublic.PostProcessing;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.SourcePower;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.SourcePower;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using VNATypes;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     internal partial class RFCalibrator
         : PostProcessingControlBase, IRFCalibrator, IIPostProcessingControl, IIRFCalibratorCalAction, ISerializable, IDisposable

@@ -6,7 +6,7 @@ using VallaLioPublic.PostProcessing;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     /// <summary>
     /// Holds the reference traces indexed by trace number and which one is active. The list is not

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using System.IO;
 using VallaLioPublic;
 using CenterSpace.NMath.Core;
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     [Serializable()]
     class SecondaryMatchCorrection : AbstractTimeDomain, ISerializable

@@ -2,11 +2,11 @@ using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using BrireZo;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.Interfaces;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.Interfaces;
 using VallaLioPublic;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     using PostProcessing.TMS;
 

@@ -15,7 +15,7 @@ using MtEL = VallaLioPublic;
 using MtHL = VallaLioPublic;
 using MtMEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     using PostProcessing = VallaLioPublic.PostProcessing;
     using Serialization = System.Runtime.Serialization;

@@ -5,7 +5,7 @@ using System.IO;
 using VallaLioPublic;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     /// <summary>
     /// This class is used by TraceMath.

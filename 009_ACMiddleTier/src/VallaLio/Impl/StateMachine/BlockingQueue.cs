@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Threading;
 
-namespace VallaLio.Impl.StateMachine
+namespace AC_MiddleTier.Impl.StateMachine
 {
 	// Summary:
 	//     Represents a first-in, first-out collection of objects.

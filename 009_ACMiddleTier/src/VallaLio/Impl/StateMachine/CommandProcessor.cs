@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 
-namespace VallaLio.Impl.StateMachine
+namespace AC_MiddleTier.Impl.StateMachine
 {
     [Serializable]
     class CommandProcessor : ICommandProcessor

@@ -2,7 +2,7 @@ using System;
 using VallaLioPublic.Sweep;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.Sweep
+namespace AC_MiddleTier.Impl.Sweep
 {
   /// <summary>
   /// Placeholder segment holding plain values. The NumPoints setter and StepSize throw

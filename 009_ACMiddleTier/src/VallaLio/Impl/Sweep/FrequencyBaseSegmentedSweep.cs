@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
@@ -9,7 +9,7 @@ using System.Xml;
 using System.Runtime.Serialization;
 
 
-namespace VallaLio.Impl.Sweep
+namespace AC_MiddleTier.Impl.Sweep
 {
     [Serializable()]
     internal class FrequencyBaseSegmentedSweep: SegmentedSweepBase, IFreqBasedSegmentedSweep

@@ -6,11 +6,11 @@ using VallaLioPublic.Cal;
 using VallaLioPublic.Sweep;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl;
-using VallaLio.Impl.SweepMode;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl;
+using AC_MiddleTier.Impl.SweepMode;
 
-namespace VallaLio.Impl.Sweep
+namespace AC_MiddleTier.Impl.Sweep
 {
   /// <summary>
   /// base class for time based sweep-segment ( NOT index based)

@@ -7,10 +7,10 @@ using VallaLioPublic.Cal;
 using VallaLioPublic.Sweep;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl;
 
-namespace VallaLio.Impl.Sweep
+namespace AC_MiddleTier.Impl.Sweep
 {
   /// <summary>
   /// base class for index based sweep segment

@@ -1,4 +1,4 @@
-namespace VallaLio.Impl.Utilities
+namespace AC_MiddleTier.Impl.Utilities
 {
     /// <summary>
     /// Location of frequency information

@@ -5,13 +5,13 @@ using VallaLioPublic.Utilities;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic;
 using VallaLioPublic.VNAException;
-using VallaLio.Properties;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Properties;
+using AC_MiddleTier.Impl.ActionClass;
 using CenterSpace.NMath.Core;
 using System.Windows.Forms;
 using MTEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.Utilities
+namespace AC_MiddleTier.Impl.Utilities
 {
     internal static class IMDHelperFunctions
     {

@@ -1,8 +1,8 @@
-namespace VallaLio.Impl.Validation
+namespace AC_MiddleTier.Impl.Validation
 {
     using System;
     using System.Runtime.Serialization;
-    using VallaLio.Impl.ActionClass;    
+    using AC_MiddleTier.Impl.ActionClass;    
     using BrireZo;
 
     /// <summary>

@@ -6,13 +6,13 @@ using VallaLioPublic.VNAException;
 using TalviZo;
 using Mobius_USB_Interface;
 using RalleRa.DspConst;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing;
 using System.Diagnostics;
-using VallaLio.Impl.Cal;
-using VallaLio.Impl.Sweep;
+using AC_MiddleTier.Impl.Cal;
+using AC_MiddleTier.Impl.Sweep;
 using Mobius_USB_Interface_KittyHawk;
 
-namespace VallaLio.Impl.ActionClass.KittyHawk
+namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
 {
     /// <summary>
     /// This action class executes action base on action flag.
@@ -66,7 +66,7 @@ namespace VallaLio.Impl.ActionClass.KittyHawk
                 }
 
                 GenericStart<START_FUNCTION, HARDWARE_MODULE_TYPE> sltteststart =
-                    (parent.Diagnostics.SelfTest as VallaLio.Impl.Sweep.SelfTest).GenericStart;
+                    (parent.Diagnostics.SelfTest as AC_MiddleTier.Impl.Sweep.SelfTest).GenericStart;
 
                 // The self test always starts on channel index 0, not on the active channel.
                 parent.SysCtrl.HamClass.DspChannelCollection.GetChannel(0).Execute.StartGeneric<START_FUNCTION, HARDWARE_MODULE_TYPE>(sltteststart.Status, sltteststart.SubStatus);
@@ -94,7 +94,7 @@ namespace VallaLio.Impl.ActionClass.KittyHawk
             {
                 if (this.parent.SysCtrl.HoldSetup.HoldCondition.DutAut)
                 {
-                    (this.parent.SysCtrl.HoldSetup as VallaLio.Impl.Sweep.HoldConfiguration).SetAllChannelHoldFunctionOnInitialization(HoldFunctionEnum.HOLD_ON_POWER_CAL);
+                    (this.parent.SysCtrl.HoldSetup as AC_MiddleTier.Impl.Sweep.HoldConfiguration).SetAllChannelHoldFunctionOnInitialization(HoldFunctionEnum.HOLD_ON_POWER_CAL);
                     this.parent.DspChannel.Execute.PowerResetDutAut(DUT_AUT_FUNCTION.ON);
                 }
                 else

@@ -2,17 +2,17 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using RalleRa;
-using VallaLio;
-using VallaLio.Impl;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.Sweep;
+using AC_MiddleTier;
+using AC_MiddleTier.Impl;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.Sweep;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;
 using Mobius_USB_Interface;
 using Mobius_USB_Interface_KittyHawk;
 
-namespace VallaLio.Impl.ActionClass.KittyHawk
+namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
 {
 internal partial class TransmissionReflectionActionClass : IITransmissionReflectionActionClass
 {

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using RalleRa;
-using VallaLio;
-using VallaLio.Impl;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier;
+using AC_MiddleTier.Impl;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.PostProcessing;
 using VallaLioPublic;
 
-namespace VallaLio.Impl.ActionClass.KittyHawk
+namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
 {
 internal partial class TransmissionReflectionActionClass : IITransmissionReflectionActionClass
 {
@@ -52,16 +52,16 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 				IIParentTrace trace = ((StartTracePostProcessingBlock)(object)temp).ParentTrace;
 				if (trace.TimeDomain.IsApply)
 				{
-					VallaLio.Impl.PostProcessing.TimeDomain timeDomain = (VallaLio.Impl.PostProcessing.TimeDomain)(object)trace.TimeDomain;
+					AC_MiddleTier.Impl.PostProcessing.TimeDomain timeDomain = (AC_MiddleTier.Impl.PostProcessing.TimeDomain)(object)trace.TimeDomain;
 					if (!timeDomain.PerformTD)
 					{
 						timeDomain.PerformTD = true;
 					}
 				}
 			}
-			else if (((object)temp) is VallaLio.Impl.PostProcessing.TimeDomain)
+			else if (((object)temp) is AC_MiddleTier.Impl.PostProcessing.TimeDomain)
 			{
-				VallaLio.Impl.PostProcessing.TimeDomain timeDomain2 = (VallaLio.Impl.PostProcessing.TimeDomain)(object)temp;
+				AC_MiddleTier.Impl.PostProcessing.TimeDomain timeDomain2 = (AC_MiddleTier.Impl.PostProcessing.TimeDomain)(object)temp;
 				if (timeDomain2.IsApply && !timeDomain2.PerformTD)
 				{
 					timeDomain2.PerformTD = true;

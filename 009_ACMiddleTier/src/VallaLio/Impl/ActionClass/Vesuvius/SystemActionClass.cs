@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 
 //middle tier assembly
-using VallaLio.Impl.Channel;
-using VallaLio.Impl.Sweep;
+using AC_MiddleTier.Impl.Channel;
+using AC_MiddleTier.Impl.Sweep;
 
 //middle tier interface
 using VallaLioPublic;
@@ -26,7 +26,7 @@ using AC_IntCommonInterfaces;
 //Event Log
 using BrireZo;
 
-namespace VallaLio.Impl.ActionClass.Vesuvius
+namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 {
     /// <summary>
     /// Action handler for the Vesuvius and Krakatoa model family. It is called by its owning

@@ -6,11 +6,11 @@ using System;
 using System.Collections;
 using System.Threading;
 
-using VallaLio.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.HardwareAbstraction;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.ControlEngine.HardwareAbstraction
+namespace AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction
 {
 	// Summary:
 	//     Represents a first-in, first-out collection of objects.

@@ -28,7 +28,7 @@ using AC_DspTypes.SubSystems.StimulusMeas;
  
 using AC_HamCalibrations;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Holds exactly two setups, indexed by CalXConfig cast to int, so OnePortASub0 must be 0 and

@@ -26,7 +26,7 @@ using AC_DspTypes.SubSystems.StimulusMeas;
 using AC_Calibrations;
 using AC_HamCalibrations;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Settings for one automatic calibration setup, identified by its CalXConfig. Several

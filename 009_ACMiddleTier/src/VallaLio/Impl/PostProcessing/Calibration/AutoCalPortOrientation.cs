@@ -24,7 +24,7 @@ using AC_DspTypes.SubSystems.StimulusMeas;
  
 using AC_HamCalibrations;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Holds one port's orientation paired with the analyzer port it applies to. Both values are

@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.Utilities;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {	
     /// <summary>
     /// Holds one broadband calibration subset for each calibration from Cal0 up to a maximum, so

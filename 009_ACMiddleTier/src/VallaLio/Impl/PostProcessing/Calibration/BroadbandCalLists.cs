@@ -1,6 +1,6 @@
 using VallaLioPublic;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Holds one port's broadband calibration settings; all three values come from the constructor

@@ -2,7 +2,7 @@ using System;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Reference standards for a broadband-cal connector. W1 and ThreeFiveMm share the model

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using VallaLioPublic;
 using VallaLioPublic.PostProcessing.Calibration;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Breakpoint frequency for one calibration number; serialization covers the breakpoint and the

@@ -23,7 +23,7 @@ using AC_DspTypes.ExceptionHandling;
 using AC_Calibrations;
 using AC_HamCalibrations;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// A ushort flag set where every read and write of Mask takes a lock. Compound updates such as

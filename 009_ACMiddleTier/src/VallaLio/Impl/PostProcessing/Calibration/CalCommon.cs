@@ -8,7 +8,7 @@ using System.Runtime.Serialization;
 
 using VallaLioPublic;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// One mTRL line device for each device number on a channel, with the list index equal to the

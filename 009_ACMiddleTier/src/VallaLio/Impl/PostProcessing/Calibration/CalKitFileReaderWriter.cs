@@ -9,7 +9,7 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.PostProcessing.Calibration.CalKitConst;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     // Read in libraries.
     internal class CalKitFileReaderWriter : 

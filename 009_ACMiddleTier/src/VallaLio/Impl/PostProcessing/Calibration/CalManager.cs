@@ -12,7 +12,7 @@ using VallaLioPublic;
 using AC_Mobius2;
 using Mobius2 = AC_Mobius2.API;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Real at byte 0 and imaginary at byte 4, eight bytes in all, a packed pair of

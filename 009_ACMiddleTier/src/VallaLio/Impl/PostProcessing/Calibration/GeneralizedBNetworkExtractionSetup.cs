@@ -7,7 +7,7 @@ using VallaLioPublic.PostProcessing;
 using VallaLioPublic.VNAException;
 using System.Windows.Forms;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     [Serializable]
     class GeneralizedBNetworkExtractionSetup : IGeneralizedBNetworkExtractionSetup, IINetworkExtractionTypeWithMeasurement, ISerializable

@@ -1,6 +1,6 @@
 using MTEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Describes how a broadband calibration is set up for one calibration port.

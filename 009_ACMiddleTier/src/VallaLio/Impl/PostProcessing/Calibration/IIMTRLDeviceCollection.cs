@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using VallaLioPublic;
 using VallaLioPublic.PostProcessing.Calibration;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Groups the multiline calibration devices that belong to one channel.

@@ -1,7 +1,7 @@
 using System;
 using MTEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Lifecycle for a network extraction that takes its own measurements.

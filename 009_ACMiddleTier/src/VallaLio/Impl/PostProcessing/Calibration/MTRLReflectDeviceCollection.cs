@@ -5,7 +5,7 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Reflect standard settings of one calibration: the open-like and short-like devices, which of
@@ -232,7 +232,7 @@ namespace VallaLio.Impl.PostProcessing.Calibration
             }
         }
 
-        protected VallaLio.Impl.ActionClass.IIActionClass ActionClass
+        protected AC_MiddleTier.Impl.ActionClass.IIActionClass ActionClass
         {
             get { return commonStruct.ActionClass; }
             set { commonStruct.ActionClass = value; }

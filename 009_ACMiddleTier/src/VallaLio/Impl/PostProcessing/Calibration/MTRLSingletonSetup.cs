@@ -4,7 +4,7 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Single-ended setup: thru location, reflect type, port, and open and short models.

@@ -9,7 +9,7 @@ using VallaLioPublic.Utilities;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing.Calibration;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     internal class MTS3PData : MTSXPData, IS3PData
     {

@@ -6,7 +6,7 @@ using VallaLioPublic;
 using VallaLioPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
 
     internal abstract partial class MTSXPData : VallaLioPublic.PostProcessing.Calibration.IMTSXPData

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing.Calibration;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Mixer gain subset of one port: gain type plus a selected port, saved under "CalType" and

@@ -5,9 +5,9 @@ using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.DSP;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Mixer gain subsets keyed by port. Only the dictionary is serialized; the parent must be

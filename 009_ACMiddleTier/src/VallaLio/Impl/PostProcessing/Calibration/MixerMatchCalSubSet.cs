@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using VallaLioPublic.PostProcessing.Calibration;
 using MTEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// One calibration's mixer-match settings, namely cal type and port pair, layered on the shared

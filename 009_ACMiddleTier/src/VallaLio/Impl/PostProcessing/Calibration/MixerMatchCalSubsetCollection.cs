@@ -8,7 +8,7 @@ using System.Runtime.Serialization;
 using VallaLioPublic.PostProcessing.Calibration;
 using MTEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Holds the mixer-match cal subsets indexed by CalNum; the list position of each subset must

@@ -8,9 +8,9 @@ using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing;
 using VallaLioPublic.VNAException;
-using VallaLio.Impl.VNAComponents;
+using AC_MiddleTier.Impl.VNAComponents;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
 	[Serializable]
 	internal abstract class MultiStandardNetworks : IMultiStandardNetworkExtractionSetup, IINetworkExtractionTypeWithMeasurement, ISerializable

@@ -6,7 +6,7 @@ using VallaLioPublic.PostProcessing;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Stores user input for creating Calibration by using type-2 Port Networks.

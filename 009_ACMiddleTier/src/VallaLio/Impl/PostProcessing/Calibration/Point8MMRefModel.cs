@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using VallaLioPublic.PostProcessing.Calibration;
 
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// 0.8 mm reference model: reuses the base serialization and supplies its own label and per-sex

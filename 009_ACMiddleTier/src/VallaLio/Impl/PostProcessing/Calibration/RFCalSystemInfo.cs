@@ -6,7 +6,7 @@ using VallaLioPublic.PostProcessing.Calibration;
 
 using MTEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Concrete implementation of IRFCalSystemInfo to be used for RF calibration of multiport systems.

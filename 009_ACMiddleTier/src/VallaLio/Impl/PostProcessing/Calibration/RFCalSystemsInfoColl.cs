@@ -7,7 +7,7 @@ using VallaLioPublic.PostProcessing.Calibration;
 
 using MTEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Concrete implementation of IRFCalSystemCollection to be used for RF calibration of multiport systems.

@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using VallaLioPublic;
 
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Line-loss and reference-frequency pair for a reflect standard; any change of either raises

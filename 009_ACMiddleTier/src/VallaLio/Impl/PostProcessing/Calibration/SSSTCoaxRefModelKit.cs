@@ -2,7 +2,7 @@ using System;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Serializable SSST kit.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using VallaLioPublic.PostProcessing.Calibration;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Serializable kit collection.

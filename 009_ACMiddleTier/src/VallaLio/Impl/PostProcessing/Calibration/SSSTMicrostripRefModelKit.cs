@@ -3,7 +3,7 @@ using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.MTEnum;
 
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Serializable SSST Microstrip kit.

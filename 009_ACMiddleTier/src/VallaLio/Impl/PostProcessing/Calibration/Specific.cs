@@ -10,7 +10,7 @@ using IPoint8mmKit = VallaLioPublic.PostProcessing.Calibration.IPoint8mmKit;
 using IPoint8mmRefModel = VallaLioPublic.PostProcessing.Calibration.IPoint8mmRefModel;
 
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     [Serializable]
     class Point8MMRefModelKit : CalKit, IPoint8mmKit

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing.Calibration;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Base of a per-port calibration subset: the port key and whether the port takes part.

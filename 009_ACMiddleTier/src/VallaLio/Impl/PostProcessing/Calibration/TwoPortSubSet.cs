@@ -4,7 +4,7 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Base of a two-port subset keyed by CalNum. commonStruct is not serialized and must be

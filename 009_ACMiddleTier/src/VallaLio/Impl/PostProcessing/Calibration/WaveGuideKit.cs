@@ -1,4 +1,4 @@
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
 	using System;
 	using System.Runtime.Serialization;

@@ -2,7 +2,7 @@ using System;
 using Ch = Agilent.PNASeries.Channel;
 
 
-namespace VallaLio.Impl.PostProcessing.TMS
+namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {
     /// <summary>
     /// Singleton state that ends true-mode stimulus post-processing. It runs once the S-parameter

@@ -1,4 +1,4 @@
-namespace VallaLio.Impl.PostProcessing.TMS
+namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {
     /// <summary>
     /// One step that turns a span of swept points into stimulus and receive ratios in the temporary

@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using VallaLioPublic;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using AC_Ham; // a Managed Dotmfc Interface
 using System.Collections;
-using VallaLio.Impl.Utilities;
-using VallaLio.Impl.Core;
+using AC_MiddleTier.Impl.Utilities;
+using AC_MiddleTier.Impl.Core;
 using MTEnum = VallaLioPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing.TMS
+namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {
     /// <summary>
     /// The values start at zero and rise by one, so they can serve as array indexes; any new term

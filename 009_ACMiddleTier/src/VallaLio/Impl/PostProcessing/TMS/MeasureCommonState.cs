@@ -1,4 +1,4 @@
-namespace VallaLio.Impl.PostProcessing.TMS
+namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {
 	using System;
 	using VallaLioPublic;

@@ -1,4 +1,4 @@
-namespace VallaLio.Impl.PostProcessing.TMS
+namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {
     /// <summary>
     /// Holds no state or behavior.

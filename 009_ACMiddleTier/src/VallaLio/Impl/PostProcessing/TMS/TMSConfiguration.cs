@@ -1,4 +1,4 @@
-namespace VallaLio.Impl.PostProcessing.TMS
+namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {
     /// <summary>
     /// Maps a sweep type and mixed-mode port configuration to the port pair or single-ended port to

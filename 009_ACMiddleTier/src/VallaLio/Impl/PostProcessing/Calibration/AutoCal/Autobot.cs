@@ -8,7 +8,7 @@ using FTD2XX_NET;
 using FT_STATUS = FTD2XX_NET.FTDI.FT_STATUS;
 using FT_DEVICE_INFO_NODE = FTD2XX_NET.FTDI.FT_DEVICE_INFO_NODE;
 
-namespace VallaLio.Impl.PostProcessing.Calibration.AutoCal
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration.AutoCal
 {
     /// <summary>
     /// Class that provides an interface to the AutoBot hardware

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 
-namespace VallaLio.Impl.PostProcessing.Calibration.AutoCal
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration.AutoCal
 {
     /// <summary>
     /// Summary description for abPowerMeter.
