@@ -90,6 +90,8 @@ namespace AC_MiddleTier.Impl
 			}
 			set
 			{
+				if (DataBuffer == null)
+					DataBuffer = new List<FloatComplex>();
 				// Any resize resets every kept entry to DefaultVal; existing data is not
 				// preserved. Growing from 101 to 256 resets 101 entries and appends 155.
 				if(value > DataBuffer.Count)

@@ -21,7 +21,7 @@ namespace AC_MiddleTier.Impl
         /// Auto-scale for a sub-trace: picks a per-division resolution and a reference value so the
         /// trace's min-to-max span fits the grid.
         /// </summary>
-        private class SubTraceAutoScaleWorker : AutoScaleWorker
+        private partial class SubTraceAutoScaleWorker : AutoScaleWorker
         {
             public override void Invoke()
             {
@@ -148,15 +148,6 @@ namespace AC_MiddleTier.Impl
 
         #region Private Members
 
-        /// <summary>
-        /// Which end of the scale a final value applies to: upper, lower or both.
-        /// </summary>
-        internal enum FinalDataEnum
-        {
-            upper,
-            lower,
-            both
-        }
 
         #endregion
     }

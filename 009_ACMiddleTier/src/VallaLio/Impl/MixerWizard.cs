@@ -25,7 +25,6 @@ namespace AC_MiddleTier.Impl
     private IDictionary<VallaLioPublic.MTEnum.MixerConfigurationSel, VallaLioPublic.IMixerWizardConfigurationSetup> configurationSelected;
 
     private string calNeeded = "";
-    public string CalNeeded { get { return calNeeded; } }
     /// <summary>
     /// Builds a complete wizard: one measurement entry per measurement type and one configuration
     /// setup per MixerConfigurationSel value, each created with this wizard as owner.

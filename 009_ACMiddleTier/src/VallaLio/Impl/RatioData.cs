@@ -13,7 +13,7 @@ namespace AC_MiddleTier.Impl
     /// DefaultVal.
     /// </summary>
     [Serializable()]
-    internal class RatioData : IRatioData
+    internal partial class RatioData : IRatioData
     {
 
         #region Data
@@ -28,6 +28,16 @@ namespace AC_MiddleTier.Impl
         /// New and reset points are filled with one, the neutral value for a ratio.
         /// </summary>
         private FloatComplex dfltVal = IntMTConstants.OneComplex;
+
+        private List<ushort> gainSetting;
+
+        private int startIndex;
+
+        private int stopIndex;
+
+        private MTEnum.ValleNor m_ValleNor;
+
+        public event EventHandler<PortRelatedParamEventArgs<IRatioData>> RatioData_ParametersSetDSPEvent;
 
         #endregion
 
@@ -49,61 +59,6 @@ namespace AC_MiddleTier.Impl
 
         #region IData Members
 
-        public FloatComplex DefaultVal
-        {
-            get { return dfltVal; }
-            set { dfltVal = value; }
-        }
-        public List<FloatComplex> DataBuffer
-        {
-            get { return data; }
-            set { data = value; }
-        }
-        public int NumPoints
-        {
-            get { return numPoints; }
-            set
-            {
-                if (DataBuffer == null)
-                    DataBuffer = new List<FloatComplex>();
-
-                // Growing sets the existing points to the default as well as the new ones. For
-                // example, going from 3 to 5 gives five default values.
-                if (value > DataBuffer.Count)
-                {
-                    int pointsDiff = value - DataBuffer.Count;
-
-                    for (int i = 0; i < DataBuffer.Count; i++)
-                        DataBuffer[i] = DefaultVal;
-
-                    for (int i = 0; i < pointsDiff; i++)
-                        DataBuffer.Add(DefaultVal);
-                }
-
-                // Shrinking cuts the tail from index value onward, then resets the rest. For
-                // example, going from 5 to 2 removes 3 points and leaves 2 defaults.
-                if (value < DataBuffer.Count)
-                {
-                    int pointsDiff = (DataBuffer.Count) - value;
-
-                    int start = (value);
-                    DataBuffer.RemoveRange(start, pointsDiff);
-
-                    for (int i = 0; i < DataBuffer.Count; i++)
-                        DataBuffer[i] = DefaultVal;
-
-                    // The capacity is trimmed only when the helper agrees, to avoid reallocating
-                    // on every shrink.
-                    if(HelperFunctions.CallTrimExcess(DataBuffer))
-                    {
-                        DataBuffer.TrimExcess();
-                        DataBuffer.Capacity = DataBuffer.Count;
-                    }
-                }
-
-                numPoints = value;
-            }
-        }
 
         /// <summary>
         /// Sets the buffer to null. The next NumPoints set builds a new empty list.

@@ -89,7 +89,6 @@ namespace AC_MiddleTier.Impl
         }
 
 		#region FTDI
-		private MTEnum.ChannelEnum _SweepingChannel;
 
 		public MTEnum.ChannelEnum SweepingChannel
 		{
@@ -255,7 +254,6 @@ namespace AC_MiddleTier.Impl
 		}
 		#endregion
 
-		private MTEnum.PortNumberEnum sweepingPort;
 
 		public MTEnum.PortNumberEnum SweepingPort
 		{
@@ -351,7 +349,6 @@ namespace AC_MiddleTier.Impl
 
 		#region IGPIB Setup
 
-		private IGPIBConfiguration gpibSetup;
         public IGPIBConfiguration GpibSetup
 		{
             get { return gpibSetup; }
@@ -361,7 +358,6 @@ namespace AC_MiddleTier.Impl
 
 		#region INetwork Setup
 
-		private INetworkConfiguration networkSetup;
         public INetworkConfiguration NetworkSetup
 		{
             get { return networkSetup; }
@@ -370,7 +366,6 @@ namespace AC_MiddleTier.Impl
 		#endregion
 
 		#region IUSBSetup
-		private IUSBConfiguration usbSetup;
         public IUSBConfiguration USBSetup
 		{
             get { return usbSetup; }
@@ -380,7 +375,6 @@ namespace AC_MiddleTier.Impl
 
 		#region IHoldSetup
 
-		private IHoldConfiguration holdSetup;
         public IHoldConfiguration HoldSetup
 		{
             get { return holdSetup; }
@@ -392,7 +386,6 @@ namespace AC_MiddleTier.Impl
 
 
 
-		private bool initializationPhase;
 		public bool InitializationPhase
 		{
 			get { return initializationPhase; }
@@ -509,7 +502,6 @@ namespace AC_MiddleTier.Impl
 			internal set { this.frontPanelLockedOut = value; }
 		}
 
-		private bool inRemote;
         public bool InRemote
 		{
             get { return this.inRemote; }
@@ -557,7 +549,6 @@ namespace AC_MiddleTier.Impl
 			return noFPLockAndUnlockState;
 		}
 
-		private bool gpibInRemote;
 
         public bool GpibInRemote
 		{
@@ -607,7 +598,6 @@ namespace AC_MiddleTier.Impl
         }
 		#region NI Device Control
 
-		private bool isNIDeviceCtrl;
 
 		public bool IsNiDeviceCtrl
 		{
@@ -619,14 +609,12 @@ namespace AC_MiddleTier.Impl
 
 		#region Script System Members
 
-		private bool isRecording;
 		public bool IsRecording
 		{
 			get { return isRecording; }
 			set { isRecording = value; }
 		}
 
-		private bool isPlaying;
 		public bool IsPlaying
 		{
 			get { return isPlaying; }
@@ -634,7 +622,6 @@ namespace AC_MiddleTier.Impl
 		}
 
 		// Script Queue
-		private Queue<SCRIPT_INFO> scriptQueue;
 		public Queue<SCRIPT_INFO> ScriptQueue
 		{
 			get
@@ -903,7 +890,6 @@ namespace AC_MiddleTier.Impl
 
 		#endregion
 
-		private IExternalSrcCollection externalSources;
 
 		/// <summary>
 		/// Collection of external sources that have been configured.
@@ -914,7 +900,6 @@ namespace AC_MiddleTier.Impl
 			internal set { externalSources = value; }
 		}
 
-		private IInternalSrcCollection internalSources;
 		public IInternalSrcCollection InternalSrcs
 		{
 			get { return internalSources; }
@@ -954,7 +939,6 @@ namespace AC_MiddleTier.Impl
 
 
 
-		private bool doNotSendGCSystemMsg = false;
 		public bool DoNotSendGCSystemMsg
 		{
 			get { return doNotSendGCSystemMsg; }
@@ -1063,7 +1047,6 @@ namespace AC_MiddleTier.Impl
 		}
 
 
-		private bool touchScreenEnable;
 
 		public bool TouchScreenEnable
 		{
@@ -1093,7 +1076,6 @@ namespace AC_MiddleTier.Impl
 
 		#region Preset Setup
 
-		IPresetSetup presetSetting;
 		public IPresetSetup PresetSetting
 		{
 			get { return presetSetting; }
@@ -1103,7 +1085,6 @@ namespace AC_MiddleTier.Impl
 		#endregion
 
 		#region Power on Setup
-		private IPowerOnSetup powerOnSetting;
 
 		public IPowerOnSetup PowerOnSetting
 		{
@@ -1112,7 +1093,6 @@ namespace AC_MiddleTier.Impl
 		}
 		#endregion
 
-		private bool resetComplete;
 		public bool ResetCompleteFlag
 		{
 			get { return resetComplete; }

@@ -980,7 +980,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                MtELWrapper.WriteInformationToEventLog(MTConstants.GetS3PDataError, e);
+                MtELWrapper.WriteInfoToEventLog(MTConstants.GetS3PDataError, e);
             }
             return s3pData;
         }
@@ -998,7 +998,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                MtELWrapper.WriteInformationToEventLog(MTConstants.GetS4PDataError, e);
+                MtELWrapper.WriteInfoToEventLog(MTConstants.GetS4PDataError, e);
             }
             return s4pData;
         }
