@@ -10,6 +10,7 @@ using AC_DspTypes;
 using Rendalor.Calibration;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
+using MTS2PData = AC_MiddleTier.Impl.PostProcessing.Calibration.MTS2PData;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing;
