@@ -7,12 +7,7 @@ using AC_CommonInterfaces;
 using System.Xml.Serialization;
 using AC_MiddleTier.Impl.Validation;
 using System.Windows.Forms;
-using AC_MiddleTier.Calibrations;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTier.Impl.SerialIO;
-using AC_MiddleTier.Impl.FTDIIO;
-using AC_MiddleTier.Impl.USBIO;
-using USBSensorLib;
 
 namespace AC_MiddleTier.Impl
 {

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using AC_MiddleTierPublic;
 using System.Diagnostics;
 using System.Runtime.Serialization;
-using AC_MiddleTierPublic.MTUtilities;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.Utilities.Terminator;
 

@@ -10,17 +10,11 @@ namespace AC_MiddleTier.Impl {
 
     using AC_MiddleTierPublic;
     using AC_MiddleTier.Impl.ActionClass;
-    using AC_MiddleTier.Impl.Transmission_Reflection;
     using AC_MiddleTier.Impl.Validation;
     using AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTier.Impl.Sweep;
     using AC_MiddleTierPublic.Sweep;
-    using AC_MiddleTier.Impl.Harmonic;
-    using AC_MiddleTier.Impl.IMD;
-    using NMathFunc = NMath.Functions;
     using AC_MiddleTierPublic.VNAException;
-    using AC_MiddleTierPublic.ValidationHandlerNS;
-    using AC_MiddleTier.Impl.MMWAVE;
 
     [Serializable]
     internal class Channel : MTSerializable, IIChannel, IChannel, ISerializable, ICloneable {

@@ -5,7 +5,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Reflection;
 
-using Rendalor.AC.Shared.CommonUtilities;
 using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl

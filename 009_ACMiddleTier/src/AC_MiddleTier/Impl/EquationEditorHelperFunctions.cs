@@ -5,7 +5,6 @@ using AC_MiddleTierPublic;
 using System.Text.RegularExpressions;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Interfaces;
 
 namespace AC_MiddleTier.Impl
 {

@@ -2,9 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Config;
 using AC_MiddleTierPublic.VNAException;
-using DSPMessages;
 using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl

@@ -4,8 +4,6 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
-using AC_CommonData;
-using AC_IntCommonData;
 
 namespace AC_MiddleTier.Impl
 {

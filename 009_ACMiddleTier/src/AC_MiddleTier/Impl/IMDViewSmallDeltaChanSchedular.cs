@@ -2,7 +2,6 @@ using System;
 using RalleRa;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_PortableTypes;
 
 namespace AC_MiddleTier.Impl
 {

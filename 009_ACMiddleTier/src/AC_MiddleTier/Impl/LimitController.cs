@@ -8,29 +8,16 @@ using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Sweep;
-using AC_MiddleTier.Impl.DataAcquisition;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
-using AC_MiddleTier.Impl.HardwareManager;
-using AC_MiddleTier.Impl.LogData;
-using AC_MiddleTier.Impl.CalTool;
 using AC_MiddleTier.Impl.Measurement;
-using AC_MiddleTier.Impl.SignalCal;
 
-using AC_ArmsAPI;
 
-using NMathStats;
-using AC_MiddleTierPublic.Interface;
 using NMath;
-using AC_MiddleTierPublic.VectorMath;
-using AC_MiddleTierPublic.Analysis;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Measurement;
 using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Hardware;
-using AC_MiddleTierPublic.ActionToolInterface;
 
-using AC_LimitComparison;
 
 
 namespace AC_MiddleTier.Impl

@@ -3,7 +3,6 @@ using RalleRa;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTConstants;
-using AC_MiddleTierPublic.Instrumentation;
 
 namespace AC_MiddleTier.Impl
 {

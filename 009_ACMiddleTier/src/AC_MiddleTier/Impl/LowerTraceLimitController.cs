@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AC_MiddleTierPublic.MTUtilities;
 using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl

@@ -5,7 +5,6 @@ using System.Runtime.Serialization.Formatters;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.Enums;
 
 namespace AC_MiddleTier.Impl
 {

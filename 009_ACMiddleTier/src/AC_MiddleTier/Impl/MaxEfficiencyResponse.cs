@@ -2,8 +2,6 @@ using System;
 using AC_CommonInterfacesPublic;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
-using SysCtrlPublic;
-using AgCalInfoPublic;
 using System.Runtime.Serialization;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Analysis;

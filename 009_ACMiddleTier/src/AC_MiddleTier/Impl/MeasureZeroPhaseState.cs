@@ -1,12 +1,10 @@
 using AC_Ham;
-using AC_HamEnums;
 using RalleRa;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Model;
 using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Utility;
 
 namespace AC_MiddleTier.Impl
 {

@@ -4,10 +4,8 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.OhEnumsPInvoke;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Collections;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl

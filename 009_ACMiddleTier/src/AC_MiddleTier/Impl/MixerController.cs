@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.UITemplates;
 
 namespace AC_MiddleTier.Impl
 {

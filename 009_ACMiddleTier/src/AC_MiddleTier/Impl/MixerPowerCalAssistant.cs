@@ -3,14 +3,10 @@ namespace AC_MiddleTier.Impl
     using AC_CommonInterfaces;
     using AC_CommonInterfaces.DataStructures;
     using AC_MiddleTier.Impl.ActionClass;
-    using AC_MiddleTier.Impl.ExtSrc;
-    using AC_MiddleTier.Impl.PortMixer;
     using AC_MiddleTier.Impl.Sweep;
     using AC_MiddleTierPublic;
     using AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.Sweep;
-    using AC_MiddleTierPublic.Sweep.LinearPowerSweep;
-    using AC_MiddleTierPublic.Sweep.Multipoint;
     using System;
     using System.Collections.Generic;
     using System.Runtime.Serialization;

@@ -3,7 +3,6 @@ using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
 
 using System.Collections.Generic;
-using ohshared;
 
 namespace AC_MiddleTier.Impl
 {

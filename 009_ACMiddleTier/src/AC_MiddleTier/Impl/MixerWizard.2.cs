@@ -5,10 +5,6 @@ using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Soap;
-using AC_Utilities.TextUtilities;
-using AC_Utilities.GeneralUtilities;
-using AC_Utilities.ExtentionMethods;
-using BrireZoger;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Runtime.Serialization;
-using Rendalor.AWP;
 using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl

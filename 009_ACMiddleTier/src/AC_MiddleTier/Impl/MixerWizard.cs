@@ -1,16 +1,12 @@
 using System.Collections.Generic;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Numerics;
-using MathNet.Numerics;
 using System.Xml.Serialization;
 using AC_MiddleTier.Impl;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic.MixerWizard;
-using Calib = AC_MiddleTierPublic.CalibrationCore;
 using AC_CommonInterfaces;
 using AC_MiddleTierPublic.Calibration;
-using AC_MiddleTierPublic.Events;
 
 namespace AC_MiddleTier.Impl {
     internal partial class MixerWizard : IMixerWizard, ISerializable {

@@ -4,14 +4,11 @@ using System;
 using System.Collections.Generic;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.ActionClass;
-using AC_MiddleTierPublic.Configuration;
 using AC_MiddleTierPublic.PostProcessing;
 
 
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.Configuration;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.Validation;
 

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Validation;
-using AC_MiddleTier.Impl.Utils;
 using AC_MiddleTier.Impl.Memory;
 using AC_MiddleTier.Impl.PostProcessing;
-using AC_MiddleTier.Impl.RebaselineCalcs;
 using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl

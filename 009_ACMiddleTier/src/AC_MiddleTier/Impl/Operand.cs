@@ -3,31 +3,16 @@ using System;
 using AC_SerialIO;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTier.Impl.Classes;
 
-using PCReadersCommon;
 
-using MuffinFillet;
-using MuffinFilletImp;
 
 using AC_MiddleTier.Properties;
-using AC_MiddleTier.HAZ_Calibration;
-using AC_MiddleTierPublic.Utility;
 
 
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Analysis;
 using AC_MiddleTier.Impl.HardwareAbstraction;
-using smoothedPnledistribution;
-using smoothedPnlchannelDistribution;
 using AC_MiddleTierPublic.Model;
-using AC_MiddleTierPublic.Utility.EquationEditor;
-using CustomFunctionImplementation;
-using smithedTracedistribution;
-using AC_MiddleTier.Instrument;
-using RunningPlotConfigurationChannel;
-using AC_MiddleTierPublic.Utility.Debugging;
-using FbUtility = FilletBuilder.FilletBuilderUtility;
 
 namespace AC_MiddleTier.Impl
 {

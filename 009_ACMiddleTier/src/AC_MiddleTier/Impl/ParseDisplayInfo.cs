@@ -4,12 +4,10 @@ using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTier.Impl.ActionClass;
 using RalleRa;
 using AC_MiddleTierPublic.Utilities;
-using MHamDriverWrapper;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities.Terminator;
 using AC_CommonInterfaces;
 using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTier.Impl.Driver;
 namespace AC_MiddleTier.Impl
 {
     internal class ParseDisplayInfo : MTObjectsWithSystemControl

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AC_ManagedDsp;
-using ACMainInterface;
 using AC_MiddleTierPublic;
 using RalleRa;
 

@@ -1,7 +1,6 @@
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using System.Collections.Generic;
-using DspProxyPublic;
 
 namespace AC_MiddleTier.Impl
 {

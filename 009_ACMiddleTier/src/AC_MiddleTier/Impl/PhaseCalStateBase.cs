@@ -1,8 +1,6 @@
-using AC_FTDIIO;
 using AC_Ham;
 using AC_MiddleTier.Impl;
 using AC_MiddleTierPublic;
-using LogUtilities;
 using System;
 
 namespace AC_MiddleTier.Impl

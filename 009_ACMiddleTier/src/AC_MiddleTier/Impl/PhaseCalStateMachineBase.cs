@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AC_General;
 using System.Collections;
 
 namespace AC_MiddleTier.Impl

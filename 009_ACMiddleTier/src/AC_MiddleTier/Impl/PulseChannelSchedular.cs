@@ -6,7 +6,6 @@ using System.Threading;
 using RalleRa;
 using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
-using Bridavik;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTierPublic.Utilities;
 

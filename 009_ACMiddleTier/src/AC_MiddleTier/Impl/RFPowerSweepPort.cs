@@ -5,13 +5,8 @@ using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
-using AC_MiddleTier.Impl.PostProcessing.SweepMesh;
 using AC_MiddleTier.Impl.Sweep;
-using AC_MiddleTier.Impl.DataAcquisition;
 using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTier.Impl.HardwareManager;
-using BridgeArms;
-using AC_MiddleTier.Impl.LogData;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.PostProcessing;
 

@@ -1,12 +1,9 @@
 using System;
 using System.Runtime.Serialization;
 using AC_CommonInterfaces;
-using AC_CommonInterfaces.DispController;
 using AC_MiddleTierPublic;
-using AC_MtConstants;
 using CenterSpace.NMath.Core;
 using Num = CenterSpace.NMath.Core.FloatComplex;
-using AC_Diagnostics;
 
 namespace AC_MiddleTier.Impl
 {

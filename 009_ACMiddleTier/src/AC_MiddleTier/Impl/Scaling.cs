@@ -3,13 +3,10 @@
 using System;
 using AC_MiddleTierPublic;
 using AC_IntCommonInterfaces;
-using AC_Mobius2;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 using System.Collections;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.TraceFormat;
-using AC_MiddleTier.Impl.DataTransfer;
 using AC_MiddleTier.Impl.Validation;
 
 #endregion Using Directives

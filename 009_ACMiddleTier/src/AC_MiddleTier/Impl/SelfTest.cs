@@ -7,7 +7,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using RalleRa;
 using System.Runtime.CompilerServices;
-using AC_Mobius2;
 using Timer = System.Timers.Timer;
 
 namespace AC_MiddleTier.Impl

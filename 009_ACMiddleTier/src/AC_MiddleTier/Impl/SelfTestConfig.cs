@@ -5,8 +5,6 @@ using AC_MiddleTierPublic.VNAException;
 using System.Collections;
 using RalleRa;
 using AC_MiddleTierPublic.MTConstants;
-using AC_MiddleTierPublic.Enums;
-using AC_MiddleTierPublic.Instrumentation;
 
 namespace AC_MiddleTier.Impl
 {

@@ -9,27 +9,12 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.Hardware;
 using AC_MiddleTier.Impl.PostProcessing.Averaging;
-using AC_MiddleTier.Impl.PostProcessing.ReferencePlaneImpedance;
-using AC_MiddleTier.Impl.PostProcessing.RefPlaneImpedance;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Averaging;
-using AC_MiddleTierPublic.PostProcessing.CalibrationKit;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.TestSet;
-using AC_MiddleTierPublic.PostProcessing.Correction;
-using AC_MiddleTierPublic.PostProcessing.ModalPostProcessing;
-using AC_MiddleTier.Impl.PostProcessing.ModalPostProcessing;
-using AC_MiddleTierPublic.Limit;
-using AC_MiddleTierPublic.Agile;
-using AC_MiddleTierPublic.HardwareCapability;
-using AC_MiddleTierPublic.PostProcessing.CPK;
-using AC_MiddleTier.Impl.PostProcessing.Correction;
-using AC_MiddleTier.Impl.PostProcessing.CPK;
 using AC_MiddleTier.Impl.Measurement;
 using AC_MiddleTierPublic.Measurement;
-using AC_MiddleTier.Impl.VDI;
 
 namespace AC_MiddleTier.Impl
 {

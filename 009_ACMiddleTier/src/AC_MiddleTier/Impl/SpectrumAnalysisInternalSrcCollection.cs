@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
-using AC_AmpHAMIOPublic;
-using AC_AmpHAMIOPublic.HamEnum;
 
 namespace AC_MiddleTier.Impl
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using PAL;
 using ACMT_MTEnum = AC_MiddleTierPublic.MTEnum;
-using ACMT_Exceptions = AC_MiddleTierPublic.Exceptions;
 using System.Xml.Serialization;
 
 using System.Runtime.Serialization.Formatters.Soap;

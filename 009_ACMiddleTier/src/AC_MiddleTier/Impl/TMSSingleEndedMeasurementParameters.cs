@@ -1,8 +1,6 @@
 using System.Windows.Forms;
-using AC_MiddleTier.TransmissionReflectionDiscreteApplication;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using ObjectModelConvertor;
 
 namespace AC_MiddleTier.Impl
 {

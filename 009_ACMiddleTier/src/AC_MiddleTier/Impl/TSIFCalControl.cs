@@ -1,6 +1,5 @@
 using System;
 using AC_MiddleTierPublic;
-using AC_PortableTypes;
 
 namespace AC_MiddleTier.Impl
 {

@@ -5,7 +5,6 @@ using System.IO;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
-using MT_MultiChannel;
 using AC_SerialIO;
 using AC_IntCommonInterfaces;
 using Mobius_USB_Interface;

@@ -4,16 +4,12 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using CenterSpace.NMath.Core;
-using AC_CommonTypeConverter;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using System.Diagnostics;
 using System.Drawing;
-using AC_MiddleTier.Impl.AdditionalConverters;
 using BrireZo;
-using AC_Action;
-using AC_ServiceMenu;
 using AC_DspTypes;
 
 namespace AC_MiddleTier.Impl

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using AC_DspTypes;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.DspConfiguration;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Text;
 using AC_MiddleTierPublic;
-using AC_MiddleTier.Library;
 
-using AC_PALWrapper;
 using System.Diagnostics;
 using System.Globalization;
 

@@ -6,7 +6,6 @@ using AC_SerialIO;
 using AC_FTDIIO;
 using AC_Ham;
 
-using Tools;
 
 using CenterSpace.NMath.Core;
 

@@ -4,24 +4,14 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.Runtime.CompilerServices;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.PostProcessing.Ripple;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Detector;
-using AC_MiddleTierPublic.PostProcessing.Inverter;
-using AC_MiddleTierPublic.PostProcessing.Normalization;
-using AC_MiddleTierPublic.PostProcessing.Deembedded;
-using AC_MiddleTierPublic.PostProcessing.Leveling;
-using AC_MiddleTierPublic.PostProcessing.FixtureSimulator;
 using AC_MiddleTierPublic.PostProcessing.TimeDomain;
-using AC_MiddleTierPublic.TraceCreation;
 using AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Ripple;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 
-using NMathStatistics;
 using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTier.Impl

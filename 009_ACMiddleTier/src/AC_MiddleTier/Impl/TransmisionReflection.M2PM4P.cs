@@ -3,8 +3,6 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AC_CommonInterfaces.DiagnosisCommon;
-using AC_DSPDataStructures;
 using AC_IntCommonInterfaces;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;

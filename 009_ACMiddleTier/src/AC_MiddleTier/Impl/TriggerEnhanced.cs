@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
 using AC_CommonInterfaces;
 using AC_IntCommonInterfaces;
-using AC_MiddleTier.Impl.MtExceptions.MTDataExceptions;
 using System.Collections.Generic;
 using AC_MiddleTierPublic.VNAException;
 

@@ -1,5 +1,3 @@
-using AC_ManagedDsp;
-using ACMainInterface;
 using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl

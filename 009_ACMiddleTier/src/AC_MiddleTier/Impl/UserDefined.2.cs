@@ -2,7 +2,6 @@ using System;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
 using CenterSpace.NMath.Core;
-using ResponseTable = AC_MiddleTier.Impl.GlobalResponseTable.StaticResponseTable;
 using System.Runtime.Serialization;
 
 namespace AC_MiddleTier.Impl

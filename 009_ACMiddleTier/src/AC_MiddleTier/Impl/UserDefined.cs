@@ -1,11 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.CFreqLimits;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.Config;
-using DSPMessages;
 using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using AC_MiddleTier.Impl.Utilities;
-using AC_MiddleTier.Impl.Data;
 using System.Runtime.Serialization;
 
 namespace AC_MiddleTier.Impl

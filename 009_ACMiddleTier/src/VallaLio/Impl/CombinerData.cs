@@ -1,6 +1,5 @@
 using Array = System.Array;
 using VallaLioPublic;
-using AC_MiddleTier.Impl.IOStructures;
 using CenterSpace.NMath.Core;
 using System;
 using System.Collections.Generic;

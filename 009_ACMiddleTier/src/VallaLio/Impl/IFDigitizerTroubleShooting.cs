@@ -12,7 +12,6 @@ using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_CommonInterfaces;
 using AC_Ham;
 
-using BasicTypes;
 using PAL;
 
 namespace AC_MiddleTier.Impl

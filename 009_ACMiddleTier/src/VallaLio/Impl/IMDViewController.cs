@@ -19,12 +19,9 @@ using VallaLioPublic.VNAException;
 using VallaLioPublic.MTEnum;
 
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.DSPSubSystem;
 using AC_MiddleTier.Impl.Utilities;
 using AC_MiddleTier.Impl.HardwareAbstraction;
-using AC_MiddleTier.Impl.Atten;
 
-using AC_MiddleTier.Impl.Trigger;
 
 
 namespace AC_MiddleTier.Impl

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AC_DspTypes;
 using VallaLioPublic;
 
 namespace AC_MiddleTier.Impl

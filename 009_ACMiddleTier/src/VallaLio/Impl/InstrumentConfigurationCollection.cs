@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AC_DspTypes;
 using AC_CommonInterfaces;
 using VallaLioPublic;
 namespace AC_MiddleTier.Impl

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 
 using VNAException = VallaLioPublic.VNAException;
 using VallaLioPublic;
-using MiscTypes;
 using AC_MiddleTier;
 using System.Text;
 namespace AC_MiddleTier.Impl

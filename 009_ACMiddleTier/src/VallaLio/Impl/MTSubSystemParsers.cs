@@ -10,7 +10,6 @@ using VallaLioPublic.PhysInstDataClasses;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
-using NMath2;
 using System.Windows.Forms;
 using Microsoft.Win32;
 

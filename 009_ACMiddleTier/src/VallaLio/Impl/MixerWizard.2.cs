@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Xml;
 using VallaLioPublic;
-using Calibrations;
 
 namespace AC_MiddleTier.Impl
 {

@@ -6,7 +6,6 @@ using VallaLioPublic.MTEnum;
 using Printer = utility.Printer;
 using VallaLioPublic.VNAException;
 using AC_CommonInterfacesPublic.ExceptionTypes;
-using VnaResetMode = Agilent.PNASeries.SCPI.PnaVnaExtensionBase.ResetModeEnum;
 
 namespace AC_MiddleTier.Impl
 {

@@ -11,7 +11,6 @@ using AC_MiddleTier.Impl.Utilities;
 using MtELWrapper = AC_MiddleTier.Impl.Utilities.MtELWrapper;
 using AC_MiddleTier.Impl.ActionClass;
 using System.Windows.Forms;
-using AC_MiddleTier.Impl.Measurement.TransmissionMeasurement;
 #endregion
 
 namespace AC_MiddleTier.Impl

@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using VallaLioPublic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTier;
-using AC_MiddleTier.Impl.IOStructures;
 
 namespace AC_MiddleTier.Impl
 {

@@ -5,7 +5,6 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.MTException;
 using VallaLioPublic.MTMath;
 using VallaLioPublic.VNAException;
-using AC_MiddleTier.Cal;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.PostProcessing;
 using CenterSpace.NMath.Core;

@@ -11,7 +11,6 @@ using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.VNAException;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Analysis;
-using AC_MiddleTier.Impl.Algorithms;
 
 namespace AC_MiddleTier.Impl
 {

@@ -8,8 +8,6 @@ using VallaLioPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Calibration;
 using AC_MiddleTier.Impl.PostProcessing;
-using AC_MiddleTier.Impl.Sparam;
-using AC_MiddleTier.Impl.TracePostProcessing;
 
 namespace AC_MiddleTier.Impl
 {

@@ -8,9 +8,7 @@ using AC_CommonInterfacesPublic;
 using AC_DspTypes;
 using BrireZo;
 using AC_MiddleTier.Impl.Calibration;
-using AC_MiddleTier.Impl.HardwareCalibration;
 using AC_MiddleTier.Impl.Measurement;
-using AC_MiddleTier.Impl.Measurement.MarkerServiceAdapter;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.Validation;
 using AC_MiddleTier.Impl.StateMachine;
@@ -24,8 +22,6 @@ using VallaLioPublic.Measurement.TriggerSetup;
 using VallaLioPublic.MTEnum;
 using AC_SerialIO;
 using AC_VesuviusDriverWrapper;
-using AC_HWrapperRF;
-using AC_MiddleTier.Impl.HardwareCalibration.MM;
 
 namespace AC_MiddleTier.Impl
 {

@@ -2,19 +2,10 @@ using System;
 using System.Collections.Generic;
 using BrireZo;
 
-using IComFactoryProperty;
-using EnumChan;
 using Mobius_USB_Interface;
 
 using Mobius_USB_Interface_KittyHawk;
 
-using AC_ManagedCalibrations;
-using AC_ManagedCalibrations.ChannelCal;
-using AC_ManagedCalibrations.FreqResponseCal;
-using AC_ManagedCalibrations.DifferentialCal;
-using IManagedCalibrations.ChannelCal;
-using IManagedCalibrations.MainFrameCal;
-using EnumCal;
 
 
 
@@ -24,37 +15,21 @@ using VallaLioPublic.CalibrationPublic;
 using VallaLioPublic.PostProcessing;
 
 using AC_MiddleTier.Impl.Calibration;
-using AC_MiddleTier.Impl.FrequencyMode;
 using AC_MiddleTier.Impl.HardwareAbstraction;
-using AC_MiddleTier.Impl.InstantMode;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.StateMachine;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.Trace;
-using AC_MiddleTier.Impl.ContinuousMode;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.HSD;
 
 using DriverConstants = DriverWrapper_Krakatoa.DriverCommandConstants;
-using AC_MiddleTier.Impl.TraceRecordExt;
-using AC_MiddleTier.Impl.PrintView;
-using AC_MiddleTier.Impl.AgentMode;
-using AC_MiddleTier.Impl.BurstMode;
-using AC_MiddleTier.Impl.NOfSweeps;
-using AC_MiddleTier.Impl.Erf;
-using AC_MiddleTier.Impl.SMX;
-using AC_MiddleTier.Impl.PowerCorrection;
 using VallaLioPublic.HarmonicsPublic;
-using AC_MiddleTier.Impl.Harmonics;
 using RalleRa;
-using AC_MiddleTier.Impl.Gain;
 using DspConst = RalleRa.DspConst;
 using M2 = Mobius_USB_Interface;
-using AC_MiddleTier.Impl.IMD;
 using Mobius_USB_Interface_Vesuvius;
 using VallaLioPublic.Sweep;
 using VallaLioPublic.Enum;
-using AC_MiddleTier.Impl.Frequencies;
 
 namespace AC_MiddleTier.Impl
 {

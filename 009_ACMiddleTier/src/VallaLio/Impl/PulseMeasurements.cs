@@ -3,7 +3,6 @@ using System.Linq;
 using VallaLioPublic;
 using AC_MiddleTier.Impl.Validation;
 using System.Runtime.Serialization;
-using MTCommandProcessor;
 namespace AC_MiddleTier.Impl
 {
     /// <summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
-using ManagedRfSiteParams;
 using AC_Ham;
 using RalleRa;
 
@@ -12,14 +11,12 @@ using AC_MiddleTier.Impl.HardwareAbstraction;
 
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
-using AC_ToolsManagedLib;
 using VallaLioPublic.Utilities;
 
 using PAL;
 using System.Runtime.CompilerServices;
 using VallaLioPublic.Utilities.ErrorHandling;
 using VallaLioPublic.DataPersistence;
-using ManagedRfSiteParams.SiteDataMgr;
 
 namespace AC_MiddleTier.Impl
 {

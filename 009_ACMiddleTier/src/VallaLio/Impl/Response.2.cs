@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.Serialization;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Measure;
-using AC_MiddleTier.Measure.Param;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using AC_Ham;

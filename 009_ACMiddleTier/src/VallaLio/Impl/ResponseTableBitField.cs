@@ -1,6 +1,5 @@
 using System;
 
-using AC_ACSLockController;
 using BrireZo;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;

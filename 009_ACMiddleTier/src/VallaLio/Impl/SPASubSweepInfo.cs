@@ -2,7 +2,6 @@ namespace AC_MiddleTier.Impl {
     #region Using Directives
 
     using VallaLioPublic.MTEnum;
-    using AC_MiddleTier.PALDataTypes;
 
     #endregion
 

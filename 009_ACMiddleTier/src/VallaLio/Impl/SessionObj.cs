@@ -8,7 +8,6 @@ using AC_MiddleTier.Impl.StateMachine;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using System.Collections.Concurrent;
-using AC_HWrapperRF;
 
 namespace AC_MiddleTier.Impl
 {

@@ -11,7 +11,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 
 using System.Runtime.Serialization.Formatters.Binary;
-using ohshared;
 
 using MTEnum = VallaLioPublic.MTEnum;
 using CUtil = PAL.Util;

@@ -12,7 +12,6 @@ using RalleRa;
 using CenterSpace.NMath.Analysis;
 using CenterSpace.NMath.Core;
 using AC_MiddleTier.Impl.HardwareAbstraction;
-using AC_MiddleTier.Impl.Services.FileFormat;
 using Mobius_USB_Interface;
 using NMath = CenterSpace.NMath.Core.NMath;
 using NMathStatistics = CenterSpace.NMath.Analysis.NMathStatistics;

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using VallaLioPublic;
 using System.Threading;
 using Mobius_USB_Interface;
-using Mobius_USB_Interface_Ham;
 using Mobius_USB_Interface_KittyHawk;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.HardwareAbstraction;

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.Ham;
-using AC_MiddleTier.Impl.IOManager;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Sweep;

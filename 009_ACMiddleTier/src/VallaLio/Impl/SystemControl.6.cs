@@ -9,13 +9,9 @@ using System.Runtime.Serialization.Formatters.Soap;
 
 using System.Windows.Forms;
 
-using AC_Calibrations;
 
-using AC_DspTypes;
 using AC_Ham;
-using AC_IntCommonInterfaces.DisplayInterfaces;
 using AC_MiddleTier.Properties;
-using AC_MiddleTier.Serialization;
 
 using VallaLioPublic;
 using VallaLioPublic.Exceptions;
@@ -23,7 +19,6 @@ using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.VNAException;
 using VallaLioPublic.IO;
 
-using AC_Mobius2;
 using AC_SerialIO;
 using BrireZo;
 using NMath;

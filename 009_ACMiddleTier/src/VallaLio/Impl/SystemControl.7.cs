@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.DSPVariableData;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;

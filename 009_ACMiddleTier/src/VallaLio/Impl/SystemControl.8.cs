@@ -11,8 +11,6 @@ using VallaLioPublic.PhysInstDataClasses;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_Mobius2;
-using NMath2;
 
 using BrireZo;
 

@@ -20,7 +20,6 @@ using BrireZo;
 using AC_SerialIO;  // refer to AC_MiddleTier\Impl\AC_SerialIO
 
 using VallaLioPublic.FiniteStateMachine;
-using SDS = AC_MiddleTier.Impl.SystemDataStructure;
 using MTEnum = VallaLioPublic.MTEnum;
 using CenterSpace.NMath.Analysis;
 using CenterSpace.NMath.Core;

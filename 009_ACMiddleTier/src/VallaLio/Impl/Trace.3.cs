@@ -2,14 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using VallaLioPublic;
-using AC_MiddleTier.Impl.Actions;
-using AC_MiddleTier.Impl.MemCtrl;
 using AC_MiddleTier.Impl.PostProcessing;
-using AC_MiddleTier.Impl.Snp;
-using AC_MiddleTier.Impl.Stimulus;
 using AC_MiddleTier.Impl.TimeDomain;
-using AC_MiddleTier.NFSupport;
-using AC_MiddleTier.Impl.DataSourceCollection;
 
 namespace AC_MiddleTier.Impl
 {

@@ -7,14 +7,11 @@ using AC_MiddleTier.Impl.PostProcessing;
 using VallaLioPublic.PostProcessing;
 using VallaLioPublic.VNAException;
 using System.Runtime.Serialization;
-using AC_ExtDataAccess;
 using System.Windows.Forms;
 using AC_CommonInterfaces;
 using System.Xml.Serialization;
 using System.Diagnostics;
-using AC_Calibration;
 using System.Net.NetworkInformation;
-using AC_FomDataAccess;
 using CenterSpace.NMath.Core;
 using VallaLioPublic.MTEnum;
 

@@ -7,8 +7,6 @@ using NMath;
 using VallaLioPublic;
 using USBSensor;
 using System.Runtime.Serialization.Formatters.Soap;
-using HAMUSBLib3;
-using MTT;
 
 
 namespace AC_MiddleTier.Impl

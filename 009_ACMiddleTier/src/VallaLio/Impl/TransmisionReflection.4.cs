@@ -1,5 +1,4 @@
 using MtEnum = VallaLioPublic.MTEnum;
-using DspDef = AC_DspTypes.Definitions;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

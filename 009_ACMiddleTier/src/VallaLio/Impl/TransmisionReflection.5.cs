@@ -5,18 +5,12 @@ namespace AC_MiddleTier.Impl
     using System.IO;
     using System.Windows.Forms;
 
-    using AC_CommonInterfaces.Impl;
-    using AC_MiddleTier.Mt_Globals;
     using VallaLioPublic;
     using VallaLioPublic.MTEnum;
     using AC_SerialIO;
-    using AC_SerialIO.Phase5;
-    using AC_DspTypes.Impl;
-    using AC_DspTypes.Dsp;
     
     using CenterSpace.NMath.Core;
 
-    using SMT.VesuviusDriver;
 
     internal partial class TransmisionReflection   : ApplicationBase,ITransmissionReflection
     {

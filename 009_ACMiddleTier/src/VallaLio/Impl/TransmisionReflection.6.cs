@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using AC_DspTypes;
 using VallaLioPublic;
 using VallaLioPublic.ApplModule;
 using VallaLioPublic.PostProcessing;

@@ -14,10 +14,8 @@ using VallaLioPublic.Utilities;
 using VallaLioPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Channel;
-using AC_MiddleTier.Impl.DataBuffer;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.Sweep;
-using AC_MiddleTier.ProcessingControl;
 
 namespace AC_MiddleTier.Impl
 {

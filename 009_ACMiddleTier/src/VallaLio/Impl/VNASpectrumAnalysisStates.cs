@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using VallaLioPublic;
 using System.Runtime.Serialization;
-using AC_CalInfo;
-using Calibrations;
 using System.IO;
 using VallaLioPublic.Spur;
 

@@ -7,14 +7,9 @@ using AC_MiddleTier.Impl.Sweep;
 
 using AC_IntCommonInterfaces;
 using AC_Ham;
-using HWInterface;
-using ExternalMessages;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.RFCal;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.TestSets;
-using AC_MiddleTierPublic.WideLo;
 
 using RalleRa;
 

@@ -6,11 +6,8 @@ using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTier.Impl.Preferences;
 using CenterSpace.NMath.Core;
 using Rendalor.Calibration;
-using AC_MiddleTier.Impl.Commands;
-using AC_MiddleTier.Impl.Commands.Impl;
 using System.Linq;
 
 namespace AC_MiddleTier.Impl.PostProcessing

@@ -4,7 +4,6 @@ using System;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.OhEnumsPInvoke;
 using AC_MiddleTier.Impl.Utilities;
 using AC_MiddleTier.Impl;
 using MTEnum = AC_MiddleTierPublic.MTEnum;

@@ -9,10 +9,7 @@ using AC_MiddleTierPublic.PostProcessing.Trace;
 using AC_MiddleTier.Impl.PostProcessing.Trace;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.PostProcessing;
-using MtELWrapper = BrireZo.EventLogWrap;
 using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
-using AC_MiddleTierPublic.Equipment;
-using AC_MiddleTier.Impl.PostProcessing.Limits;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

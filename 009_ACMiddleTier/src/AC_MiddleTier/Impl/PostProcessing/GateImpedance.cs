@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MTStructs;
 using AC_MiddleTierPublic.VNAException;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic.PostProcessing;

@@ -5,12 +5,8 @@ using System.Security.Permissions;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.DisplayableEnums;
-using AC_MiddleTierPublic.HelperEnums;
 using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Licenses;
 
-using Ohio.CommonInterfaces;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

@@ -5,7 +5,6 @@ using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
-using AC_MiddleTier.Impl.AwgOS;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

@@ -4,13 +4,8 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Calibration;
-using AC_MiddleTierPublic.Interfaces;
-using AC_MiddleTierPublic.Types;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using BrireZoWrapper;
-using AC_NMath;
-using AC_Equations;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

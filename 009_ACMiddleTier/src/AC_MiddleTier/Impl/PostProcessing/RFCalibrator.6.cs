@@ -7,9 +7,6 @@ using System.Linq;
 using System.ComponentModel.Design;
 using System.Security.Cryptography;
 
-using AC_DspMathCommon;
-using AC_MiddleTier.Impl.PostProcessing.NetworkExtraction;
-using AC_MiddleTier.Misc;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
@@ -18,10 +15,7 @@ using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl;
-using AC_IntMTTerminator;
 using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Enums;
-using AC_SysInstrumentCfgMTInterface;
 using NMath.Core;
 
 namespace AC_MiddleTier.Impl.PostProcessing

@@ -1,7 +1,6 @@
 using System;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTier.Types;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 

@@ -1,13 +1,9 @@
 using System;
 using S = System.Threading;
 using AC_MiddleTierPublic;
-using DspDef = AC_DspTypes.DspDefinitions;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.Measurement;
-using fg = AC_Framework.Generic.GenericFramework;
-using ag = AC_AcquisitionCS.Generic.GenericAcquisition;
-using Messages = AC_Framework.Generic.MessageType;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

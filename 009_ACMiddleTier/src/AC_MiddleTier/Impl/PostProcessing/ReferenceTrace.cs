@@ -2,15 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Interfaces;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.TraceData;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.MTEnum;
-using AC.EventProcessing;
-using AC_MiddleTier.TraceData;
-using AC_MiddleTier.StateData;
-using AC.TemplateEventProcessing;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

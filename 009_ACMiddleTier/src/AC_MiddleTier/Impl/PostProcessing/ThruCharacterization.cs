@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.Equipment;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using MetH = AC_MiddleTier.MiddleTierHelper.MiddleTierHelper;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

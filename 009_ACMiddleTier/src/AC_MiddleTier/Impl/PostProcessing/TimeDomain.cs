@@ -7,7 +7,6 @@ using System.Runtime.Serialization.Formatters.Soap;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 
-using VNADblDatatypes;
 
 using AC_DspTypes;
 using AC_MiddleTier.Impl.Utilities;

@@ -4,19 +4,12 @@ using System.Runtime.Serialization.Formatters.Soap;
 
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.CalKit;
-using AC_MiddleTier.Impl.DataClass;
-using AC_MiddleTier.Impl.Pna;
-using AC_MiddleTier.Impl.MiscClass;
-using AC_MiddleTier.Impl.Vesuvius;
-using AC_MiddleTier.Impl.Prob;
-using AC_MiddleTier.Impl.SerialIO;
 using AC_MiddleTier.Impl.Validation;
 using AC_MiddleTierPublic.Sweep;
 
 using AC_CommonInterfaces.AsyncCommunicationCom;
 using AC_CommonInterfaces.InstrumentEventArgs;
 
-using MTRet = AC_MiddleTierPublic.ReturnType;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 using VNAException = AC_MiddleTierPublic.VNAException;
 using Instr = AC_CommonInterfaces.MidInstrumentCommonInterfaces;

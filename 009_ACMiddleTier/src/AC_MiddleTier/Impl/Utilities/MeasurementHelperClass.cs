@@ -3,7 +3,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using System.Threading;
 using AC_MiddleTier.Impl.PostProcessing;
-using AC_MiddleTier.Impl.ParamInterfaces;
 
 namespace AC_MiddleTier.Impl.Utilities
 {

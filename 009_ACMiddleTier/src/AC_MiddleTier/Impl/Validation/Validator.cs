@@ -1,12 +1,8 @@
 using System;
 using System.Runtime.Serialization.Formatters.Soap;
 using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.System;
-using AC_MiddleTierPublic.Database;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.Builder;
 using AC_MiddleTierPublic.Sweep;
-using AC_DspTypesPublic.DataStructs;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTier.Impl.Sweep;

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using DspConst = RalleRa.DspConst;
 
-using ManagedDspTypes;
 using VallaLioPublic;
 
 using VNAException = VallaLioPublic.VNAException;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction;
 using VallaLioPublic;
-using AC_MiddleTier.Impl.DataAccess;
 using RalleRa;
 
 

@@ -5,7 +5,6 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction
     using System.Threading;
     using VallaLioPublic;
     using AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction;
-    using AC_MiddleTier.Impl.DataAccess;
     using RalleRa;
     using AC_Ham;
     /// <summary>

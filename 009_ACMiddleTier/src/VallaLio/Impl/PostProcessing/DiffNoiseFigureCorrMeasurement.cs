@@ -8,7 +8,6 @@ using VallaLioPublic;
 using VallaLioPublic.Utilities;
 using VallaLioPublic.MTEnum;
 using CenterSpace.NMath.Core;
-using Delegates;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

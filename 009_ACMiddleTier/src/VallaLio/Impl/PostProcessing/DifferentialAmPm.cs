@@ -5,9 +5,6 @@ using System.Runtime.Serialization;
 
 using NM = CenterSpace.NMath.Core;
 
-using AC_MiddleTier.Impl.Controls;
-using AC_MiddleTier.Impl.Interfaces;
-using AC_MiddleTier.Impl.PowerSweeps;
 using AC_MiddleTier.Impl.Validation;
 
 using VallaLioPublic.MTEnum;

@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using System.Security;
 using System.Threading;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.EventLog;
 using AC_MiddleTier.Impl.Utilities;
 using VallaLioPublic;
 using VallaLioPublic.Utilities;

@@ -8,7 +8,6 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing;
 using VallaLioPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
-using VNA_HamMiddleTier_DLL;
 
 using VNAException = VallaLioPublic.VNAException.VNAException;
 using ExceptionEnum = VallaLioPublic.VNAException.ExceptionEnum;

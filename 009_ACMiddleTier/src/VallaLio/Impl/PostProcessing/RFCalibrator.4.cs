@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.PostProcessing;
 using Rendalor.Calibration;
-using AC_MiddleTier.Impl.Vna.StimulusConfig;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

@@ -10,9 +10,7 @@ using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.SourcePower;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
-using VNATypes;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

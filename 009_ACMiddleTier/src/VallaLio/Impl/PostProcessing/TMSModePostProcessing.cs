@@ -3,12 +3,10 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using BrireZo;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.Interfaces;
 using VallaLioPublic;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {
-    using PostProcessing.TMS;
 
     /// <summary>
     /// Post-processing block for TMS mode that hands each sweep to an injected ITMSProcessor and

@@ -2,13 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CenterSpace.NMath.Core;
-using Rendalor.Ham;
 using Rendalor.Calibration;
 
-using Rendalor.VNA.Base;
-using Rendalor.IntCommon.IVNAEvent;
-using Rendalor.ClassUtilities;
-using Rendalor.VESUVIUSDRIVERWRAPPER2;
 
 using VallaLioPublic;
 using MtEL = VallaLioPublic;

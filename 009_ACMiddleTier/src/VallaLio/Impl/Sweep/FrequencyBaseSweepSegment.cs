@@ -8,7 +8,6 @@ using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl;
-using AC_MiddleTier.Impl.SweepMode;
 
 namespace AC_MiddleTier.Impl.Sweep
 {

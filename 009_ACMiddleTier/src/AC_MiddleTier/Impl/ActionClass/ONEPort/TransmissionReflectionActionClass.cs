@@ -7,7 +7,6 @@ using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.Measurement;
 using AC_MiddleTier.Impl.PostProcessing;
-using AC_MiddleTier.Impl.FreqConverterSweep;
 using RalleRa.LmParam;
 
 using AC_MiddleTierPublic.Utilities;

@@ -13,7 +13,6 @@ using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.PostProcessing ;
 
-using AC_MiddleTier.Impl.ActionClass.Vesuvius.Helpers;
 
 using DATA_POINT_ATTRIBUTES = RalleRa.DspConst.DATA_POINT_ATTRIBUTES;
 

@@ -8,12 +8,9 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     using AC_MiddleTier.Impl.ActionClass;
     using AC_MiddleTier.Impl.Measurement;
     using AC_MiddleTierPublic.VNAException;
-    using AC_MiddleTier.Impl.Temperature;
     using System.IO;
     using System.Runtime.Serialization;
-    using AC_MiddleTier.Impl.Measurement.AccessoryConfig.ControllerMethods;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
-    using AC_MiddleTier.Impl.PostProcessing.Calibration.CalibrationConstituents;
 
     [Serializable()]
     internal class HybridEnhancedMatchCal : ISerializable,IHybridEnhancedMatchCal

@@ -1,12 +1,10 @@
 using System;
 using System.Runtime.Serialization;
-using BCAL5;
 using Rendalor.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
-using SampleApplication;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {

@@ -5,7 +5,6 @@ using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
 using System.Runtime.Serialization;
-using BCAL5;
 using Rendalor.Calibration;
 using AC_MiddleTierPublic.VNAException;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AC_MiddleTierInternal;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

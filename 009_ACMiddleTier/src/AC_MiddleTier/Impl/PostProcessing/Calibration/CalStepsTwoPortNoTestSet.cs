@@ -1,4 +1,3 @@
-using AC_MiddleTierInternal;
 using AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration

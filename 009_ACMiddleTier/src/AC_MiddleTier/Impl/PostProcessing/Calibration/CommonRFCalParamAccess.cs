@@ -9,9 +9,7 @@ using Rendalor.Calibration;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
-using Rendalor.Sched.Common.Controller;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTier.Utils;
 
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     using AC_MiddleTierPublic;
-    using AC_MiddleTierPublic.Impl.PostProcessing;
     using AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
 

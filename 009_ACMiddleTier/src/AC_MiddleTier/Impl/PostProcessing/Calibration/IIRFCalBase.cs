@@ -3,7 +3,6 @@ using Rendalor.Calibration;
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     using AC_MiddleTierPublic;
-    using AC_MiddleTierPublic.Impl.PostProcessing;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
     using System.Collections.Generic;
     using MTEnum = AC_MiddleTierPublic.MTEnum;

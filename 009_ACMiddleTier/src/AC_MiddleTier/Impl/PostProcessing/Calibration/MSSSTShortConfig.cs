@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
 using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Validation;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using AC_MiddleTierPublic;

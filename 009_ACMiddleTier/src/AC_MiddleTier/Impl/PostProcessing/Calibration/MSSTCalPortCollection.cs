@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
 using AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Validation;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using AC_MiddleTier.Debugging;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;

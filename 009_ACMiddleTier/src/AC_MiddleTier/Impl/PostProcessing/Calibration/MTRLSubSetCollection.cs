@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AC_MiddleTierPublic.Caching;
-using AC_MiddleTierPublic.MeasSystem;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;

@@ -6,7 +6,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.Runtime.Serialization;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.ErrorBank;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {

@@ -6,16 +6,10 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.Threading;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.PostProcessing.Utility;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.MTEnum;
 
-using ICMobius = AC_CommonInterfaces.MobiusCore;
-using ICTSCalEnum = AC_IntCommonInterfaces.TSCalEnum;
-using ICTSMTCalClasses = AC_IntCommonInterfaces.TSMTCalClasses;
-using ICRFEnums = AC_CommonInterfaces.RFEnums;
-using ICProcessing = AC_CommonInterfaces.Processing;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
-using AgilentAC;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Runtime.Serialization;
 using Rendalor.Calibration;
-using AC_MiddleTierPublic.EventLog;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.MTEnum;

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.Equipment;
 using AC_MiddleTierPublic.MTEnum;
 using MtELWrapper = BrireZo.EventLogWrap;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTier.Instrumentation;
 using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS

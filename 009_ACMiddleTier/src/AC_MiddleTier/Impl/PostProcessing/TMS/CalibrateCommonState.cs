@@ -2,12 +2,8 @@ using System;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier;
-using AC_MiddleTier.GpibInstrument;
-using AC_MiddleTier.GpibInstrument.EcalModule;
-using AC_MiddleTier.GpibInstrument.RecallCalSet;
 using AC_MiddleTierPublic.Utilities;
 using CenterSpace.NMath.Core;
-using AC_MiddleTier.FileSystem;
 using AC_MiddleTier.PhaseCal;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS

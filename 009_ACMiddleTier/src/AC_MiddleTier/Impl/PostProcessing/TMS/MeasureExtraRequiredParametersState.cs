@@ -1,7 +1,6 @@
 using System;
 using AC_MiddleTierPublic;
 using Dsp_Const = RalleRa.DspConst;
-using DspProxyPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic.Utilities;
 

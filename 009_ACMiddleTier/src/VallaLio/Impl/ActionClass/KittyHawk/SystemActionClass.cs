@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.VNAException;
-using TalviZo;
 using Mobius_USB_Interface;
 using RalleRa.DspConst;
 using AC_MiddleTier.Impl.PostProcessing;
 using System.Diagnostics;
-using AC_MiddleTier.Impl.Cal;
 using AC_MiddleTier.Impl.Sweep;
 using Mobius_USB_Interface_KittyHawk;
 

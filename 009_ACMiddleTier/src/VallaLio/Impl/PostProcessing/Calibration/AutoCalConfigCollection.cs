@@ -10,23 +10,9 @@ using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.MTAttribute;
  
  
-using AC_HamCommonInterfaces;
-using AC_IntCommonInterfaces.Configuration;
-using AC_IntCommonInterfaces.RFHardware;
-using AC_IntCommonInterfaces.RFSupport;
-using AC_IntCommonInterfaces.Operation;
-using AC_IntCommonInterfaces.Sweep;
-using AC_IntCommonInterfaces.Device;
-using AC_IntCommonInterfaces.Measure;
-using AC_IntCommonInterfaces.IntermodDist;
- 
-using AC_DspTypes.ExceptionHandling;
-using AC_DspTypes.SubSystems.IfRcvr;
-using AC_DspTypes.SubSystems.Measurement;
-using AC_DspTypes.SubSystems.StimulusMeas;
  
  
-using AC_HamCalibrations;
+ 
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {

@@ -4,13 +4,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using System.Runtime.InteropServices;
-using ICSharpCode.SharpZipLib.Zip;
 using CenterSpace.NMath.Core;
 using VallaLioPublic.PostProcessing.Calibration;
 using VallaLioPublic.PostProcessing.Parsers;
 using VallaLioPublic;
-using AC_Mobius2;
-using Mobius2 = AC_Mobius2.API;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {

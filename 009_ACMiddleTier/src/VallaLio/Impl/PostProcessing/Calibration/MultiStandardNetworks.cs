@@ -8,7 +8,6 @@ using VallaLioPublic;
 using VallaLioPublic.MTEnum;
 using VallaLioPublic.PostProcessing;
 using VallaLioPublic.VNAException;
-using AC_MiddleTier.Impl.VNAComponents;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {

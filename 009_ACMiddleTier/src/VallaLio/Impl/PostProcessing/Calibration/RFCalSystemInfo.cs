@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Runtime.Serialization;
-using CalScripts;
 using VallaLioPublic.PostProcessing.Calibration;
 
 using MTEnum = VallaLioPublic.MTEnum;

@@ -1,5 +1,4 @@
 using System;
-using Ch = Agilent.PNASeries.Channel;
 
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS

@@ -5,7 +5,6 @@ using AC_MiddleTier.Impl.ActionClass;
 using AC_Ham; // a Managed Dotmfc Interface
 using System.Collections;
 using AC_MiddleTier.Impl.Utilities;
-using AC_MiddleTier.Impl.Core;
 using MTEnum = VallaLioPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS
