@@ -19,6 +19,23 @@ namespace AC_MiddleTier.Impl
 	[Serializable()]
 	internal abstract partial class Response : MiddleTierPublic.IResponse, MiddleTierPublic.IResponseSetting, ISerializable
 	{
+		private ResponseTableBitField[] bitField;
+		protected string label;
+		protected MiddleTierPublic.IRatioData dataInterface;
+		protected MiddleTierPublic.MTEnum.ResponseEnum paramName;
+		protected MiddleTierPublic.MTEnum.ParamDefEnum numerator;
+		protected MiddleTierPublic.MTEnum.ParamDefEnum denominator;
+		protected MiddleTierPublic.MTEnum.ChannelEnum chanNum;
+		protected MiddleTierPublic.MTEnum.MeasureSweep sweepAssign;
+		protected uint drivingPort;
+		protected uint receiverPort;
+		private IIApplicationAccessPoint channelComponents;
+		private ActionClass.IIActionClass actionClass;
+		private List<CenterSpace.NMath.Core.FloatComplex> _ActiveRawData;
+		private CenterSpace.NMath.Core.FloatComplex[] _RawMobiusDataBuffer;
+		private int _NumPointsPerDataCollection;
+		private Stopwatch stopwatch;
+
 		/// <summary>
 		/// Restores a response from saved settings. BitField and ReceiverPort are read in their own
 		/// try blocks, so data saved without them still loads: BitField then stays null and
@@ -1418,11 +1435,11 @@ namespace AC_MiddleTier.Impl
 		{
 			get
 			{
-				return _label;
+				return label;
 			}
 			set
 			{
-				_label = value;
+				label = value;
 			}
 		}
 		public List<CenterSpace.NMath.Core.FloatComplex> DataBuffer
