@@ -1,6 +1,5 @@
-using ObneTec.AlcPortCal.FullTwoPort;
  
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /*---------------------------------------------------------------------
          Class Name          : IAvailableOptions

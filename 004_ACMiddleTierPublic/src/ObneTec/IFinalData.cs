@@ -1,7 +1,6 @@
-using AC_DspTypes;
 using System.Collections.Generic;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
 	/// <summary>
 	/// Summary description for IFinalData.

@@ -3,7 +3,7 @@ using System.Drawing;
 using CenterSpace.NMath.Core;
 
 using AC_MiddleTier.Impl;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier
 {

@@ -3,13 +3,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using System.Drawing;
     using System.Windows.Forms;
     using System.Diagnostics;
     using SolriFen.TablesDialogsComponents;
     using SolriFen.Events;
-    using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+    using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
     using CalMethod = AC_MiddleTierPublic.MTEnum.CalMethod;
     using CalType = AC_MiddleTierPublic.MTEnum.CalType;

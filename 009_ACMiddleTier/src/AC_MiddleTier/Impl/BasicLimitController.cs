@@ -4,7 +4,7 @@ using AC_MiddleTierPublic;
 using System.Diagnostics;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 
 namespace AC_MiddleTier.Impl
 {

@@ -11,9 +11,10 @@ namespace AC_MiddleTier.Impl {
     using AC_MiddleTierPublic;
     using AC_MiddleTier.Impl.ActionClass;
     using AC_MiddleTier.Impl.Validation;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTier.Impl.Sweep;
     using AC_MiddleTierPublic.Sweep;
+    using NMathFunc = CenterSpace.NMath.Core.NMathFunctions;
     using AC_MiddleTierPublic.VNAException;
 
     [Serializable]

@@ -13,10 +13,11 @@ using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Measurement;
 
 
-using NMath;
+using CenterSpace.NMath.Core;
+using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Measurement;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 

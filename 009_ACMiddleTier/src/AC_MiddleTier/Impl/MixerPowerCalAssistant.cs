@@ -5,7 +5,7 @@ namespace AC_MiddleTier.Impl
     using AC_MiddleTier.Impl.ActionClass;
     using AC_MiddleTier.Impl.Sweep;
     using AC_MiddleTierPublic;
-    using AC_MiddleTierPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.Sweep;
     using System;
     using System.Collections.Generic;

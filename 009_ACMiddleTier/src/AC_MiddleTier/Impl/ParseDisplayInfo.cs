@@ -5,9 +5,9 @@ using AC_MiddleTier.Impl.ActionClass;
 using RalleRa;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using AC_CommonInterfaces;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 namespace AC_MiddleTier.Impl
 {
     internal class ParseDisplayInfo : MTObjectsWithSystemControl

@@ -6,12 +6,13 @@ using System.Runtime.CompilerServices;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing.TimeDomain;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 
+using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTier.Impl

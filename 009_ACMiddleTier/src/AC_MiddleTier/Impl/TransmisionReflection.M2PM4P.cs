@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using AC_IntCommonInterfaces;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using CenterSpace.NMath.Core;
 using MTEnum = AC_MiddleTierPublic.MTEnum;

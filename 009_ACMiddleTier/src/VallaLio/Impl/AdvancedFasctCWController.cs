@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.Utilities;
 using System.Runtime.Serialization;
 

@@ -4,15 +4,15 @@ namespace AC_MiddleTier.Impl
 	using System.Collections.Generic;
 	using System.Runtime.Serialization;
 
-	using VallaLioPublic;
+	using AC_MiddleTierPublic;
 	using AC_MiddleTier.Impl.Sweep;
 	using AC_MiddleTier.Impl.Axis;
 	using AC_MiddleTier.Impl.ActionClass;
 	using AC_MiddleTier.Impl.Validation;
 	using AC_MiddleTier.Impl.PostProcessing;
-	using VallaLioPublic.VNAException;
-	using VallaLioPublic.Sweep;
-	using VallaLioPublic.PostProcessing;
+	using AC_MiddleTierPublic.VNAException;
+	using AC_MiddleTierPublic.Sweep;
+	using AC_MiddleTierPublic.PostProcessing;
 	using RalleRa;
 
 	/// <summary>

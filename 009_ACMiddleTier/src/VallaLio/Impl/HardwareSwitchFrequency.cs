@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 
 using AC_MiddleTier;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl
 {

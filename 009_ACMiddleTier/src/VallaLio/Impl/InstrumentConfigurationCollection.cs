@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using AC_CommonInterfaces;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 namespace AC_MiddleTier.Impl
 {
     /// <summary>

@@ -9,9 +9,9 @@ namespace AC_MiddleTier.Impl
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     using AC_MiddleTier.Impl.ActionClass;
-    using VallaLioPublic;
-    using VallaLioPublic.MTEnum;
-    using VallaLioPublic.MtWrappers;
+    using AC_MiddleTierPublic;
+    using static AC_MiddleTierPublic.MTEnum;
+    using AC_MiddleTierPublic.MtWrappers;
     using CenterSpace.NMath.Core;
 
     /// <summary>

@@ -1,8 +1,8 @@
 using System;
 using AC_MiddleTier.Impl.ActionClass;
 using RalleRa;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
 namespace AC_MiddleTier.Impl
 {
     class LockErrorHandlerKrakatoa

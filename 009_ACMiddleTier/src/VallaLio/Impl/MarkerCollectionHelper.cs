@@ -1,7 +1,7 @@
 namespace AC_MiddleTier.Impl {
     using System;
     using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
     using AC_MiddleTier.Impl.ActionClass;
 
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using AC_MiddleTier.Impl;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl
 {

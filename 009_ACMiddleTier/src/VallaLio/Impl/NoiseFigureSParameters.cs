@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using AC_MiddleTier.Impl;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTier.Impl

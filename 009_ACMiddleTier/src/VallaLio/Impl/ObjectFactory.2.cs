@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using BrireZo;
 using AC_MiddleTier.Impl.ActionClass;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.Validation;
 

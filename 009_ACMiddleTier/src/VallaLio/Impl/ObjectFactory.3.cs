@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Soap;
 
 using AC_MiddleTier;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Calibration;
 using AC_MiddleTier.Impl.PostProcessing;

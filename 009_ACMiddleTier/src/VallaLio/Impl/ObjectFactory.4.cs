@@ -6,9 +6,9 @@ using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Validation;
 using AC_MiddleTier.Impl.Sweep;
 
-using VallaLioPublic;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Sweep;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl
 {

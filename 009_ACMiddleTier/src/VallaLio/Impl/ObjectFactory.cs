@@ -9,10 +9,10 @@ using Mobius_USB_Interface_KittyHawk;
 
 
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.CalibrationPublic;
-using VallaLioPublic.PostProcessing;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.CalibrationPublic;
+using AC_MiddleTierPublic.PostProcessing;
 
 using AC_MiddleTier.Impl.Calibration;
 using AC_MiddleTier.Impl.HardwareAbstraction;
@@ -23,13 +23,13 @@ using AC_MiddleTier.Impl.Trace;
 using AC_MiddleTier.Impl.ActionClass;
 
 using DriverConstants = DriverWrapper_Krakatoa.DriverCommandConstants;
-using VallaLioPublic.HarmonicsPublic;
+using AC_MiddleTierPublic.HarmonicsPublic;
 using RalleRa;
 using DspConst = RalleRa.DspConst;
 using M2 = Mobius_USB_Interface;
 using Mobius_USB_Interface_Vesuvius;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.Enum;
+using AC_MiddleTierPublic.Sweep;
+using AC_MiddleTierPublic.Enum;
 
 namespace AC_MiddleTier.Impl
 {
@@ -624,7 +624,7 @@ numOfChs);
         /// the actions and post-processing collections to sysCtrl, then sets the validators and
         /// defaults.
         /// </summary>
-        private VallaLioPublic.IChannelCollection CreateChannelCollection(ISystemControl sysCtrl,
+        private AC_MiddleTierPublic.IChannelCollection CreateChannelCollection(ISystemControl sysCtrl,
             Dictionary<MTEnum.ChannelEnum, ChannelData> rawChannelDataCollection)
         {
 

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.Validation;
 using System.Runtime.Serialization;
 namespace AC_MiddleTier.Impl
@@ -11,7 +11,7 @@ namespace AC_MiddleTier.Impl
     /// constructor.
     /// </summary>
     [Serializable]
-    class PulseMeasurements : VallaLioPublic.IPulseMeasurementParameters,ISerializable
+    class PulseMeasurements : AC_MiddleTierPublic.IPulseMeasurementParameters,ISerializable
     {
         private double startDelay;
 

@@ -9,14 +9,14 @@ using RalleRa;
 
 using AC_MiddleTier.Impl.HardwareAbstraction;
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Utilities;
 
 using PAL;
 using System.Runtime.CompilerServices;
-using VallaLioPublic.Utilities.ErrorHandling;
-using VallaLioPublic.DataPersistence;
+using AC_MiddleTierPublic.Utilities.ErrorHandling;
+using AC_MiddleTierPublic.DataPersistence;
 
 namespace AC_MiddleTier.Impl
 {

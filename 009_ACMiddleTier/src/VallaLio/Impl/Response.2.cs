@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.Serialization;
 using AC_MiddleTier.Impl.ActionClass;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_Ham;
 using CenterSpace.NMath.Core;
 

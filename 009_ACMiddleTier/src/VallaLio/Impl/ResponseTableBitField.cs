@@ -1,8 +1,8 @@
 using System;
 
 using BrireZo;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 namespace AC_MiddleTier.Impl

@@ -1,7 +1,7 @@
 namespace AC_MiddleTier.Impl {
     #region Using Directives
 
-    using VallaLioPublic.MTEnum;
+    using static AC_MiddleTierPublic.MTEnum;
 
     #endregion
 

@@ -1,9 +1,9 @@
 using System;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using System.Collections.Generic;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.Sweep;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Sweep;
 using System.Runtime.Serialization;    
 
 namespace AC_MiddleTier.Impl

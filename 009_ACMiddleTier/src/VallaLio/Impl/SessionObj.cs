@@ -5,8 +5,8 @@ using System.Threading;
 using BrireZo;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTier.Impl.StateMachine;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using System.Collections.Concurrent;
 
 namespace AC_MiddleTier.Impl

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Utilities;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.Sweep;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Sweep;
 using System.Runtime.Serialization;
 
 namespace AC_MiddleTier.Impl

@@ -4,14 +4,14 @@ using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Sweep;
-using VallaLioPublic;
-using VallaLioPublic.Actions;
-using VallaLioPublic.DSPTypes;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Actions;
+using AC_MiddleTierPublic.DSPTypes;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.VNAException;
 using Mobius_USB_Interface_ONEPort;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic.Utilities;
 using System.Collections.Generic;
 using BrireZo;
 namespace AC_MiddleTier.Impl
@@ -128,7 +128,7 @@ namespace AC_MiddleTier.Impl
 
             try
             {
-                ((ChanMarker)((VallaLioPublic.IMarkerTable)MarkerController)[ch]).DefaultSetup();
+                ((ChanMarker)((AC_MiddleTierPublic.IMarkerTable)MarkerController)[ch]).DefaultSetup();
             }
             catch (Exception e)
             {
@@ -238,7 +238,7 @@ namespace AC_MiddleTier.Impl
 
             try
             {
-                VallaLioPublic.IApplication transRefl = channelCollection[ch].TransmisionReflection;
+                AC_MiddleTierPublic.IApplication transRefl = channelCollection[ch].TransmisionReflection;
                 transRefl.PostProcessingPriority = PostProcessingTypeEnum.SParamFirst;
                 transRefl.GroupDelayPriority = GroupDelayOrderTypeEnum.PhaseBeforeDelay;		
             }
@@ -1066,7 +1066,7 @@ Fan state with external ports and no bit0
         /// Routine to Control fan speed automatically based on PA and VCO temperatures.
         /// </summary>
 
-        public void LEDControl(VallaLioPublic.MTEnum.PortNumberEnum port)
+        public void LEDControl(AC_MiddleTierPublic.MTEnum.PortNumberEnum port)
         {
             if (SysConfig.IsKitty1U || (ValleNor == ValleNor.NIVNA_5038)) return;
 						try

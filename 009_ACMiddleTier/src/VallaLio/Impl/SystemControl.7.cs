@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.HardwareAbstraction;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.VNAException;
 using RalleRa;
 using AC_IntCommonInterfaces;
 using System.Threading;
@@ -381,7 +381,7 @@ namespace AC_MiddleTier.Impl
             {
                 // Waits at most 1 second for the system lock. On timeout, no channel is autoscaled
                 // and the caller is not told.
-                using (VallaLioPublic.Utilities.TimedLock.Lock(SystemLock, TimeSpan.FromSeconds(1)))
+                using (AC_MiddleTierPublic.Utilities.TimedLock.Lock(SystemLock, TimeSpan.FromSeconds(1)))
                 {
 
                     // break so that an autoscale isn't performed while preset is in progress
@@ -663,7 +663,7 @@ namespace AC_MiddleTier.Impl
             {
                 if (mobius2 != null)
                 {
-                    mobius2.TemperatureReadStatus = VallaLioPublic.MTEnum.NIOSQueryStatus.NotRead;
+                    mobius2.TemperatureReadStatus = AC_MiddleTierPublic.MTEnum.NIOSQueryStatus.NotRead;
                 }
                         
                 //set bit and add message 
@@ -752,7 +752,7 @@ namespace AC_MiddleTier.Impl
             {
                 if (mobius2 != null)
                 {
-                    mobius2.ReadyForTriggerReadStatus = VallaLioPublic.MTEnum.NIOSQueryStatus.NotRead;
+                    mobius2.ReadyForTriggerReadStatus = AC_MiddleTierPublic.MTEnum.NIOSQueryStatus.NotRead;
                 }
                 
                 //set bit and add message 

@@ -5,12 +5,13 @@ using System.Net.NetworkInformation;
 using System.Text;
 using System.Threading;
 using AC_MiddleTier.Impl;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PhysInstDataClasses;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PhysInstDataClasses;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
+using CenterSpace.NMath.Core;
 
 using BrireZo;
 

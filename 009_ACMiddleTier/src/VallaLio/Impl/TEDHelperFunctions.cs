@@ -1,6 +1,6 @@
 namespace AC_MiddleTier.Impl
 {
-	using VallaLioPublic.MTEnum;
+	using static AC_MiddleTierPublic.MTEnum;
 	using AC_MiddleTier.Impl.PostProcessing;
 
 

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 
 namespace AC_MiddleTier.Impl

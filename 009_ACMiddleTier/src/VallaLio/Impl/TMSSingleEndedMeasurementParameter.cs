@@ -1,4 +1,4 @@
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing.TMS;
 
 namespace AC_MiddleTier.Impl

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.TimeDomain;
 

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AC_MiddleTier.Impl;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.VNAException;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using AC_CommonInterfaces;
@@ -13,7 +13,7 @@ using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Net.NetworkInformation;
 using CenterSpace.NMath.Core;
-using VallaLioPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl
 {

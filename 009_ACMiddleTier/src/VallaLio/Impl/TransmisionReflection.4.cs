@@ -1,4 +1,4 @@
-using MtEnum = VallaLioPublic.MTEnum;
+using MtEnum = AC_MiddleTierPublic.MTEnum;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -10,7 +10,7 @@ using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTier.Impl
 {
-    partial class TransmisionReflection : ApplicationBase, VallaLioPublic.ITransmissionReflection, VallaLioPublic.IApplication
+    partial class TransmisionReflection : ApplicationBase, AC_MiddleTierPublic.ITransmissionReflection, AC_MiddleTierPublic.IApplication
     {
 
         #region Save S1P, S3P public methods
@@ -37,7 +37,7 @@ namespace AC_MiddleTier.Impl
                 }
                 else
                 {
-                    VallaLioPublic.IPostProcessingParam ppParam = ChannelComponents.PostProcessingParam;
+                    AC_MiddleTierPublic.IPostProcessingParam ppParam = ChannelComponents.PostProcessingParam;
                     // In a power sweep every row gets the same value, PwrSwpFreqIndex, so the
                     // frequency column stays constant and the points are told apart only by their
                     // order.
@@ -47,10 +47,10 @@ namespace AC_MiddleTier.Impl
                         frequencies.Add(ppParam.PwrSwpFreqIndex);
                     }
                 }
-                VallaLioPublic.PostProcessing.IRFCalibrator trCal = ChannelComponents.TrCalibrator;
+                AC_MiddleTierPublic.PostProcessing.IRFCalibrator trCal = ChannelComponents.TrCalibrator;
                 bool calStatus = trCal.CalStatus;
 
-                VallaLioPublic.ISparamDataCollection s2pData =ChannelComponents.SparamData;
+                AC_MiddleTierPublic.ISparamDataCollection s2pData =ChannelComponents.SparamData;
                 string unlogMag, Units;
                 string freqUnits = "", freqSpacer = "";
                 string portSel = "Port_1";
@@ -256,7 +256,7 @@ namespace AC_MiddleTier.Impl
                 }
                 else
                 {
-                    VallaLioPublic.IPostProcessingParam ppParam = ChannelComponents.PostProcessingParam;
+                    AC_MiddleTierPublic.IPostProcessingParam ppParam = ChannelComponents.PostProcessingParam;
                     // Same as the one-port case: in a power sweep every row repeats
                     // PwrSwpFreqIndex as its frequency.
                     for (int i = 0; i < numFreqPoints; i++)
@@ -265,10 +265,10 @@ namespace AC_MiddleTier.Impl
                         frequencies.Add(ppParam.PwrSwpFreqIndex);
                     }
                 }
-                VallaLioPublic.PostProcessing.IRFCalibrator trCal = ChannelComponents.TrCalibrator;
+                AC_MiddleTierPublic.PostProcessing.IRFCalibrator trCal = ChannelComponents.TrCalibrator;
                 bool calStatus = trCal.CalStatus;
 
-                VallaLioPublic.ISparamDataCollection s2pData = ChannelComponents.SparamData;
+                AC_MiddleTierPublic.ISparamDataCollection s2pData = ChannelComponents.SparamData;
                 string unlogMag, Units;
                 string freqUnits = "", freqSpacer = "";
                 IDictionary<MtEnum.SparamSXPEnum, List<FloatComplex>> data = new Dictionary<MtEnum.SparamSXPEnum, List<FloatComplex>>();

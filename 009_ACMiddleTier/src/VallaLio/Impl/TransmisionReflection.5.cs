@@ -5,8 +5,8 @@ namespace AC_MiddleTier.Impl
     using System.IO;
     using System.Windows.Forms;
 
-    using VallaLioPublic;
-    using VallaLioPublic.MTEnum;
+    using AC_MiddleTierPublic;
+    using static AC_MiddleTierPublic.MTEnum;
     using AC_SerialIO;
     
     using CenterSpace.NMath.Core;
@@ -613,7 +613,7 @@ namespace AC_MiddleTier.Impl
             return caltype;
         }
         //Gets the cal type and appends the port selection to port
-        private string GetCalTypePortSelection(VallaLioPublic.PostProcessing.IRFCalibrator rfCal, ref string port)
+        private string GetCalTypePortSelection(AC_MiddleTierPublic.PostProcessing.IRFCalibrator rfCal, ref string port)
         {
             string calType = "";
             // Cal types not listed leave the type empty and the port string unchanged.

@@ -1,9 +1,9 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using VallaLioPublic;
-using VallaLioPublic.ApplModule;
-using VallaLioPublic.PostProcessing;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.ApplModule;
+using AC_MiddleTierPublic.PostProcessing;
 
 namespace AC_MiddleTier.Impl
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
 using System.IO;
-using VallaLioPublic.Spur;
+using AC_MiddleTierPublic.Spur;
 
 
 namespace AC_MiddleTier.Impl

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using ObneTec.Setups;
 
-namespace ObneTec.PostProcessing.Calibration
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
     /// <summary>
     /// Subsets keyed by transmission port, which is also the key of each ITFRCalSubSet.

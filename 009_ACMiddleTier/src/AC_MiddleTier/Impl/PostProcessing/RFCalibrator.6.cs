@@ -15,8 +15,8 @@ using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl;
-using AC_MiddleTierPublic.MTEnum;
-using NMath.Core;
+using static AC_MiddleTierPublic.MTEnum;
+using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

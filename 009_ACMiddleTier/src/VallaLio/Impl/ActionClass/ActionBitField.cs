@@ -2,9 +2,9 @@ using System;
 using System.Runtime.Serialization;
 using DspConst = RalleRa.DspConst;
 
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
-using VNAException = VallaLioPublic.VNAException;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 
 namespace AC_MiddleTier.Impl.ActionClass

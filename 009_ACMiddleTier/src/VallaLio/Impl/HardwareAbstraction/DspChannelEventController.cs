@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using RalleRa;
 
 

@@ -3,7 +3,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction
     using System;
     using System.Collections.Generic;
     using System.Threading;
-    using VallaLioPublic;
+    using AC_MiddleTierPublic;
     using AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction;
     using RalleRa;
     using AC_Ham;

@@ -2,7 +2,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 {
     using System;
 
-    using VallaLioPublic;
+    using AC_MiddleTierPublic;
 
     using CenterSpace.NMath.Core;
     using System.Collections.Generic;

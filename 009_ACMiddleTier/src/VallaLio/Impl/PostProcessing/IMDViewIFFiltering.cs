@@ -7,8 +7,8 @@ using System.Security;
 using System.Threading;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Utilities;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {
@@ -248,7 +248,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                   {
                       IPostProcessingParam postProcessingParam = this.ChannelComponents.PostProcessingParam;
                       ChannelData channelData = this.ChannelComponents.ChannelData;
-                      VallaLioPublic.MTEnum.PortNumberEnum port = channelData.RefChannel;
+                      AC_MiddleTierPublic.MTEnum.PortNumberEnum port = channelData.RefChannel;
                       uint indexStop = channelData.DspParams[port].TraceStopIndex;
                       int i = 0;
                       // Filtering runs only once the trace holds every bucket point the
@@ -463,7 +463,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                   return;
               }
               ChannelData channelData = this.ChannelComponents.ChannelData;
-              VallaLioPublic.MTEnum.IMDTonesFreqIdx freqIdx = ((ApplyIMDView)this.ChannelComponents.IMDViewSetup).ToneFreqIdx[this.swpCnt];
+              AC_MiddleTierPublic.MTEnum.IMDTonesFreqIdx freqIdx = ((ApplyIMDView)this.ChannelComponents.IMDViewSetup).ToneFreqIdx[this.swpCnt];
               if (((ApplyIMDView)this.ChannelComponents.IMDViewSetup).ConfigurationHelper.WideBandAnalysis == MTEnum.DeltaDependentAnalysis.NO)
               {
                   long fc;
@@ -473,8 +473,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
                       SystemControl.Instance.ChannelCollection.ActiveChannel.CurrentApplication.AppAccessPoint.CwMode.NumPoints = 25000;
                       SystemControl.Instance.ChannelCollection.ActiveChannel.CurrentApplication.AppAccessPoint.CwMode.IsCwOn = true;
 
-                      if ((this.ChannelComponents.IMDViewSetup.SweepMode == VallaLioPublic.MTEnum.IMDSweepModeEnum.CENTER_FREQ)
-                         || (this.ChannelComponents.IMDViewSetup.SweepMode == VallaLioPublic.MTEnum.IMDSweepModeEnum.UNKNOWN)
+                      if ((this.ChannelComponents.IMDViewSetup.SweepMode == AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum.CENTER_FREQ)
+                         || (this.ChannelComponents.IMDViewSetup.SweepMode == AC_MiddleTierPublic.MTEnum.IMDSweepModeEnum.UNKNOWN)
                           )
                       {
                           deltaFreq = this.ChannelComponents.IMDViewSetup.SweptFrequency.MainToneDelta;

@@ -11,12 +11,12 @@ using Rendalor.Calibration;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using MTS2PData = AC_MiddleTier.Impl.PostProcessing.Calibration.MTS2PData;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.Persistence;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.Persistence;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

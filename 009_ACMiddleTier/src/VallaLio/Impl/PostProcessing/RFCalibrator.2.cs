@@ -3,15 +3,15 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Diagnostics;
 
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PostProcessing;
-using VallaLioPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 
-using VNAException = VallaLioPublic.VNAException.VNAException;
-using ExceptionEnum = VallaLioPublic.VNAException.ExceptionEnum;
-using VNAArgumentException = VallaLioPublic.VNAException.VNAArgumentException;
+using VNAException = AC_MiddleTierPublic.VNAException.VNAException;
+using ExceptionEnum = AC_MiddleTierPublic.VNAException.ExceptionEnum;
+using VNAArgumentException = AC_MiddleTierPublic.VNAException.VNAArgumentException;
 using ActionBitField = AC_MiddleTier.Impl.ActionClass.ActionBitField;
 
 using AC_MiddleTier.Impl.PostProcessing.Calibration;

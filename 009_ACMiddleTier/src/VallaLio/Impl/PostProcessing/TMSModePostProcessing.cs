@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using BrireZo;
 using AC_MiddleTier.Impl.ActionClass;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {
@@ -23,7 +23,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         // true if the hold function has been internally set to SWEEPONSWEEP in TMSMode 
         private bool TmsInternalSetHoldFunc = false;
 
-        public event EventHandler<ThreeParamEventArgs<MTEnum.TMSSweepState, VallaLioPublic.MTEnum.ChannelEnum, int>> TMSProcessingStatusEvent;
+        public event EventHandler<ThreeParamEventArgs<MTEnum.TMSSweepState, AC_MiddleTierPublic.MTEnum.ChannelEnum, int>> TMSProcessingStatusEvent;
         private object processingStatusLockObject;
         
 
@@ -34,7 +34,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             tmsProcessor = tmsprocessorObj;
             // The subscription is made once here and never removed, so the processor keeps this
             // block alive for as long as the processor lives.
-            tmsProcessor.TMSProcessingStatusEvent += new EventHandler<ThreeParamEventArgs<VallaLioPublic.MTEnum.TMSSweepState, VallaLioPublic.MTEnum.ChannelEnum, int>>(tmsProcessor_TMSProcessingStatus);
+            tmsProcessor.TMSProcessingStatusEvent += new EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.TMSSweepState, AC_MiddleTierPublic.MTEnum.ChannelEnum, int>>(tmsProcessor_TMSProcessingStatus);
             processingStatusLockObject = new Object();
         }
 
@@ -43,12 +43,12 @@ namespace AC_MiddleTier.Impl.PostProcessing
         /// Records the reported sweep state before relaying the event, so Abort sees the new state
         /// even if a listener throws.
         /// </summary>
-        void tmsProcessor_TMSProcessingStatus(object sender, ThreeParamEventArgs<MTEnum.TMSSweepState, VallaLioPublic.MTEnum.ChannelEnum, int> e)
+        void tmsProcessor_TMSProcessingStatus(object sender, ThreeParamEventArgs<MTEnum.TMSSweepState, AC_MiddleTierPublic.MTEnum.ChannelEnum, int> e)
         {
             TMSProcessingStatus = e.Arg1;
             if (TMSProcessingStatusEvent != null)
             {
-                TMSProcessingStatusEvent(this, new ThreeParamEventArgs<MTEnum.TMSSweepState, VallaLioPublic.MTEnum.ChannelEnum, int>(e.Arg1, e.Arg2, e.Arg3));
+                TMSProcessingStatusEvent(this, new ThreeParamEventArgs<MTEnum.TMSSweepState, AC_MiddleTierPublic.MTEnum.ChannelEnum, int>(e.Arg1, e.Arg2, e.Arg3));
             }
         }
 

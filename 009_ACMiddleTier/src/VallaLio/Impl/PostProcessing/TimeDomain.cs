@@ -5,14 +5,14 @@ using CenterSpace.NMath.Core;
 using Rendalor.Calibration;
 
 
-using VallaLioPublic;
-using MtEL = VallaLioPublic;
-using MtHL = VallaLioPublic;
-using MtMEnum = VallaLioPublic.MTEnum;
+using AC_MiddleTierPublic;
+using MtEL = AC_MiddleTierPublic;
+using MtHL = AC_MiddleTierPublic;
+using MtMEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {
-    using PostProcessing = VallaLioPublic.PostProcessing;
+    using PostProcessing = AC_MiddleTierPublic.PostProcessing;
     using Serialization = System.Runtime.Serialization;
 
     /// <summary>

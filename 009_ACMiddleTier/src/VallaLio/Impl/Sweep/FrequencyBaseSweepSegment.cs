@@ -2,10 +2,10 @@ using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using VallaLioPublic.Cal;
-using VallaLioPublic.Sweep;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic.Cal;
+using AC_MiddleTierPublic.Sweep;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl;
 

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using Rendalor.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration

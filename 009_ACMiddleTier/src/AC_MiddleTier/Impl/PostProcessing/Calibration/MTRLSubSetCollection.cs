@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;
 using System.Runtime.Serialization;

@@ -8,7 +8,7 @@ using System.Threading;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using MtELWrapper = BrireZo.EventLogWrap;
 
 using Rendalor.Calibration;

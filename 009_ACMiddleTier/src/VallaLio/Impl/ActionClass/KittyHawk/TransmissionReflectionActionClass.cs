@@ -7,8 +7,8 @@ using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.Sweep;
-using VallaLioPublic;
-using VallaLioPublic.Utilities;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
 using Mobius_USB_Interface;
 using Mobius_USB_Interface_KittyHawk;
 

@@ -5,7 +5,7 @@ using AC_MiddleTier;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.PostProcessing;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
 {

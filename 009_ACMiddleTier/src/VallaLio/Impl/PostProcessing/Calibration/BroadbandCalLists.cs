@@ -1,4 +1,4 @@
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {

@@ -5,9 +5,9 @@ using System.Linq;
 using System.IO;
 using System.Runtime.InteropServices;
 using CenterSpace.NMath.Core;
-using VallaLioPublic.PostProcessing.Calibration;
-using VallaLioPublic.PostProcessing.Parsers;
-using VallaLioPublic;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Parsers;
+using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {

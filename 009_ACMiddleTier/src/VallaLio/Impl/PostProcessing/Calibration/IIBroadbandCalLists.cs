@@ -1,4 +1,4 @@
-using MTEnum = VallaLioPublic.MTEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {

@@ -1,5 +1,5 @@
 using AC_MiddleTier.Impl.ActionClass;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using VallaLioPublic;
+using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_Ham; // a Managed Dotmfc Interface
 using System.Collections;
 using AC_MiddleTier.Impl.Utilities;
-using MTEnum = VallaLioPublic.MTEnum;
+using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {
