@@ -2,7 +2,7 @@ using System;
 using RalleRa;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTConstants;
+using static AC_MiddleTierPublic.MTConstants;
 
 namespace AC_MiddleTier.Impl
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Validation;
-using AC_MiddleTier.Impl.Memory;
+using static AC_MiddleTier.Impl.Memory;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTierPublic;
 

@@ -4,7 +4,7 @@ using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using System.Collections;
 using RalleRa;
-using AC_MiddleTierPublic.MTConstants;
+using static AC_MiddleTierPublic.MTConstants;
 
 namespace AC_MiddleTier.Impl
 {

@@ -5,7 +5,7 @@ using AC_MiddleTierPublic;
 using System.IO;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.PostProcessing;
-using AC_MiddleTier.Impl.Channel;
+using static AC_MiddleTier.Impl.Channel;
 
 namespace AC_MiddleTier.Impl
 {

@@ -19,7 +19,7 @@ using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.StateMachine;
 using AC_MiddleTier.Impl.Sweep;
-using AC_MiddleTier.Impl.Trace;
+using static AC_MiddleTier.Impl.Trace;
 using AC_MiddleTier.Impl.ActionClass;
 
 using DriverConstants = DriverWrapper_Krakatoa.DriverCommandConstants;

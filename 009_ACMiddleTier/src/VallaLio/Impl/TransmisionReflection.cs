@@ -13,7 +13,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.Channel;
+using static AC_MiddleTier.Impl.Channel;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.Sweep;
 

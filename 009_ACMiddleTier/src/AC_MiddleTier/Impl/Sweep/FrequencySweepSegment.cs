@@ -14,7 +14,7 @@ using MTEnum = AC_MiddleTierPublic.MTEnum;
 using VNAException = AC_MiddleTierPublic.VNAException;
 using Instr = AC_CommonInterfaces.MidInstrumentCommonInterfaces;
 using InstrEnum = AC_CommonInterfaces.MidInstrumentCommonInterfaces.Enums;
-using AC_MiddleTier.Impl.ActionClass.ActionBitField;
+using static AC_MiddleTier.Impl.ActionClass.ActionBitField;
 using AC_MiddleTierPublic;
 namespace AC_MiddleTier.Impl.Sweep
 {

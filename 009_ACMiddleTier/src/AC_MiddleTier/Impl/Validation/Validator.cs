@@ -6,7 +6,7 @@ using AC_MiddleTierPublic.Sweep;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTier.Impl.Sweep;
-using AC_MiddleTier.Impl.Channel;
+using static AC_MiddleTier.Impl.Channel;
 
 namespace AC_MiddleTier.Impl.Validation
 {

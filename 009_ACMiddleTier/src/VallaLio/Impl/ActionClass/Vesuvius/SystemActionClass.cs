@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 //middle tier assembly
-using AC_MiddleTier.Impl.Channel;
+using static AC_MiddleTier.Impl.Channel;
 using AC_MiddleTier.Impl.Sweep;
 
 //middle tier interface
