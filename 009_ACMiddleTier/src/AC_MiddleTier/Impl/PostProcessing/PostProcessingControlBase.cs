@@ -1,0 +1,159 @@
+using System;
+using AC_MiddleTierPublic;
+using AC_MiddleTier.Impl.ActionClass;
+
+namespace AC_MiddleTier.Impl.PostProcessing
+{
+    /// <summary>
+    /// A post-processing block as the action class queues and runs it: Execute processes the
+    /// points from start to stop and remembers how far it got.
+    /// </summary>
+    internal interface IIPostProcessingControl
+    {
+        MTEnum.PostProcessingBlockType BlockType { get; }
+        bool IsOn { get; set; }
+        bool IsValidMeasurement { get; }
+        int StartProcessIndex { get; }
+        int StopProcessIndex { get; }
+        int LastProcessedIndex { get; }
+        bool IsAddToProcessingQueue { get; set; }
+
+        void Execute(int start, int stop);
+        void PerformProcessing();
+    }
+
+    /// <summary>
+    /// Base of the post-processing blocks of a channel: holds the channel's action class and
+    /// access point, runs PerformProcessing over the requested points and queues itself on the
+    /// action class when it has to be run again.
+    /// </summary>
+    [Serializable]
+    internal abstract class PostProcessingControlBase : IIPostProcessingControl
+    {
+        [NonSerialized]
+        private IIActionClass actionClass;
+        [NonSerialized]
+        private IIApplicationAccessPoint channelComponents;
+        private MTEnum.PostProcessingBlockType blockType;
+        private bool isOn;
+        private int startProcessIndex;
+        private int stopProcessIndex;
+        private int lastProcessedIndex;
+        [NonSerialized]
+        private bool isAddToProcessingQueue;
+
+        protected PostProcessingControlBase()
+        {
+        }
+
+        protected PostProcessingControlBase(IIActionClass action)
+        {
+            this.actionClass = action;
+        }
+
+        protected PostProcessingControlBase(IIActionClass action, MTEnum.PostProcessingBlockType blockType)
+            : this(action)
+        {
+            this.blockType = blockType;
+        }
+
+        public MTEnum.PostProcessingBlockType BlockType
+        {
+            get { return this.blockType; }
+        }
+
+        public IIActionClass ActionClass
+        {
+            get { return this.actionClass; }
+            set { this.actionClass = value; }
+        }
+
+        /// <summary>
+        /// The channel's access point; unless one is set, the action class's.
+        /// </summary>
+        public IIApplicationAccessPoint ChannelComponents
+        {
+            get
+            {
+                if (this.channelComponents == null && this.actionClass != null)
+                    return this.actionClass.ChannelComponents;
+                return this.channelComponents;
+            }
+            set { this.channelComponents = value; }
+        }
+
+        public MTEnum.ChannelEnum ChanNum
+        {
+            get { return this.ActionClass.ChannelNumber; }
+        }
+
+        public ISystemControl SysCtrl
+        {
+            get { return this.ActionClass.ISysCtrl; }
+        }
+
+        public IPostProcessingParam ProcessingParams
+        {
+            get { return this.ChannelComponents.PostProcessingParam; }
+        }
+
+        public virtual bool IsOn
+        {
+            get { return this.isOn; }
+            set { this.isOn = value; }
+        }
+
+        public virtual bool IsValidMeasurement
+        {
+            get { return true; }
+        }
+
+        public virtual int StartProcessIndex
+        {
+            get { return this.startProcessIndex; }
+            set { this.startProcessIndex = value; }
+        }
+
+        public virtual int StopProcessIndex
+        {
+            get { return this.stopProcessIndex; }
+            set { this.stopProcessIndex = value; }
+        }
+
+        public int LastProcessedIndex
+        {
+            get { return this.lastProcessedIndex; }
+        }
+
+        public bool IsAddToProcessingQueue
+        {
+            get { return this.isAddToProcessingQueue; }
+            set { this.isAddToProcessingQueue = value; }
+        }
+
+        /// <summary>
+        /// Queues this block on the action class once; the action class runs and dequeues it.
+        /// </summary>
+        public void AddToProcessQueue()
+        {
+            if (!this.isAddToProcessingQueue)
+            {
+                this.isAddToProcessingQueue = true;
+                this.ActionClass.ProcessingQueue.Enqueue(this);
+            }
+        }
+
+        /// <summary>
+        /// Processes the points start to stop (both included).
+        /// </summary>
+        public void Execute(int start, int stop)
+        {
+            this.StartProcessIndex = start;
+            this.StopProcessIndex = stop;
+            PerformProcessing();
+            this.lastProcessedIndex = stop;
+        }
+
+        public abstract void PerformProcessing();
+    }
+}
