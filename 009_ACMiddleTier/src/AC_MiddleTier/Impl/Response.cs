@@ -36,6 +36,8 @@ namespace AC_MiddleTier.Impl
 		private int _NumPointsPerDataCollection;
 		private Stopwatch stopwatch;
 
+		internal abstract bool IsSpecialCombo();
+
 		/// <summary>
 		/// Restores a response from saved settings. BitField and ReceiverPort are read in their own
 		/// try blocks, so data saved without them still loads: BitField then stays null and

@@ -118,6 +118,7 @@ namespace AC_MiddleTier.Impl
             // This must run before GetDataFilter and ListenToMobiusEvent, because the code reached
             // from those calls uses SysCtrl.
             SetSysCtrl(this);
+            instance = this;
 
             // mobius2 can be null and every later use checks it; with a null mobius2,
             // ListenToMobiusEvent only sets options in simulation mode.
