@@ -1,5 +1,4 @@
 using System;
-using AC_CommonInterfacesPublic;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using System.Runtime.Serialization;

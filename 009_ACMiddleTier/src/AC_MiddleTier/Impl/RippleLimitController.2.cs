@@ -8,7 +8,6 @@ using System.Runtime.Remoting.Lifetime;
 using System.Diagnostics;
 
 using AC_CommonInterfaces;
-using AC_DspTypes;
 
 using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.MTEnum;

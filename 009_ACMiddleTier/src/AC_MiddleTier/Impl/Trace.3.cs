@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using AC_DspTypes;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTierPublic;

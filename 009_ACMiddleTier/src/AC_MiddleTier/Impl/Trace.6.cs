@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 
 using AC_MiddleTierPublic;
 using AC_SerialIO;
-using AC_FTDIIO;
 using AC_Ham;
 
 

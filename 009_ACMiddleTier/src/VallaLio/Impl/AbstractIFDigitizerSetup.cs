@@ -7,7 +7,6 @@ using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.Validation;
 using AC_MiddleTier.Impl.ActionClass;
 using System.Runtime.Serialization;
-using AC_HamDspTypes;
 using System.IO;
 
 namespace AC_MiddleTier.Impl

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTDataObjects;
 using AC_MiddleTier.Impl.ActionClass;
 
 namespace AC_MiddleTier.Impl

@@ -4,7 +4,6 @@ using System.Threading;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.LogUl;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.Diagnostics;
 using AC_MiddleTier.Impl.HardwareAbstraction;

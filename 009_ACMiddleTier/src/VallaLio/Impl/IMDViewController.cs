@@ -9,11 +9,7 @@ using RalleRa;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Channel;
-using AC_MiddleTierPublic.Source;
-using AC_MiddleTierPublic.Receiver;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Trigger;
-using AC_MiddleTierPublic.DSPControl;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;

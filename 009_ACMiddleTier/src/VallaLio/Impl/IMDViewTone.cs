@@ -1,7 +1,6 @@
 using System;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MTDisplay;
 using static AC_MiddleTierPublic.MTEnum;
 
 using System.Runtime.Serialization;

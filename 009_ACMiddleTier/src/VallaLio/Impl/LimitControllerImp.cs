@@ -11,7 +11,6 @@ namespace AC_MiddleTier.Impl
     using AC_MiddleTier.Impl.ActionClass;
     using AC_MiddleTierPublic;
     using static AC_MiddleTierPublic.MTEnum;
-    using AC_MiddleTierPublic.MtWrappers;
     using CenterSpace.NMath.Core;
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MTFrequencyPlans;
 
 
 namespace AC_MiddleTier.Impl

@@ -4,7 +4,6 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using Printer = utility.Printer;
 using AC_MiddleTierPublic.VNAException;
-using AC_CommonInterfacesPublic.ExceptionTypes;
 
 namespace AC_MiddleTier.Impl
 {

@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Collections.Generic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MTException;
-using AC_MiddleTierPublic.MTMath;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.PostProcessing;

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using AC_Ham;
-using AC_Ham.Sweep;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Timer;
 using AC_MiddleTierPublic.Utilities;
 
 using VNAArgumentException = AC_MiddleTierPublic.VNAException.VNAArgumentException;

@@ -11,7 +11,6 @@ using Mobius_USB_Interface_KittyHawk;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.CalibrationPublic;
 using AC_MiddleTierPublic.PostProcessing;
 
 using AC_MiddleTier.Impl.Calibration;
@@ -23,13 +22,11 @@ using static AC_MiddleTier.Impl.Trace;
 using AC_MiddleTier.Impl.ActionClass;
 
 using DriverConstants = DriverWrapper_Krakatoa.DriverCommandConstants;
-using AC_MiddleTierPublic.HarmonicsPublic;
 using RalleRa;
 using DspConst = RalleRa.DspConst;
 using M2 = Mobius_USB_Interface;
 using Mobius_USB_Interface_Vesuvius;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Enum;
 
 namespace AC_MiddleTier.Impl
 {

@@ -15,8 +15,6 @@ using AC_MiddleTierPublic.Utilities;
 
 using PAL;
 using System.Runtime.CompilerServices;
-using AC_MiddleTierPublic.Utilities.ErrorHandling;
-using AC_MiddleTierPublic.DataPersistence;
 
 namespace AC_MiddleTier.Impl
 {

@@ -7,12 +7,9 @@ using System.Drawing;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierPublic.ChanCom;
 using AC_MiddleTier.Impl.ActionClass;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTImpl;
-using AC_MiddleTierPublic.MTScpi;
 using AC_MiddleTierPublic.Sweep;
 using MtEnum = AC_MiddleTierPublic.MTEnum;
 

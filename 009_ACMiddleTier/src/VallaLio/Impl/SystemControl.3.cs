@@ -14,13 +14,10 @@ using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.Utilities;
 using AC_MiddleTier.Impl.StateMachine;
 using AC_MiddleTier.Impl.PostProcessing;
-using AC_MiddleTierPublic.AllUtilities;
 using BrireZo;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Diag;
-using AC_MiddleTierPublic.PostProcess;
 using AC_IntCommonInterfaces;
 using RalleRa;
 

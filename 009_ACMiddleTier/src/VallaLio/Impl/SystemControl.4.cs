@@ -14,7 +14,6 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.PostProcessing.Transformation;
 using AC_MiddleTierPublic.Utilities;
 using AC_SerialIO;
 

@@ -14,18 +14,14 @@ using AC_Ham;
 using AC_MiddleTier.Properties;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Exceptions;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.IO;
 
 using AC_SerialIO;
 using BrireZo;
 using CenterSpace.NMath.Core;
 using AC_MiddleTier.Impl.PostProcessing;
 using System.Collections;
-using AC_MiddleTierPublic.ExternalSrc;
-using AC_MiddleTierPublic.Limits;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Sweep;
 

@@ -13,13 +13,11 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Tracer;
 using Mobius_USB_Interface;
 using BrireZo;
 
 using AC_SerialIO;  // refer to AC_MiddleTier\Impl\AC_SerialIO
 
-using AC_MiddleTierPublic.FiniteStateMachine;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 using CenterSpace.NMath.Analysis;
 using CenterSpace.NMath.Core;

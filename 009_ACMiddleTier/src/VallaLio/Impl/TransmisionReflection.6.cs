@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.ApplModule;
 using AC_MiddleTierPublic.PostProcessing;
 
 namespace AC_MiddleTier.Impl

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.InteropServices;
-using AC_CommonInterfaces.ErrorHandling;
-using AC_DspTypes;
 using AC_IntCommonInterfaces;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
 using System.IO;
-using AC_MiddleTierPublic.Spur;
 
 
 namespace AC_MiddleTier.Impl

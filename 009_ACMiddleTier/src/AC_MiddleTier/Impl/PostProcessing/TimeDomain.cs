@@ -8,7 +8,6 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 
 
-using AC_DspTypes;
 using AC_MiddleTier.Impl.Utilities;
 
 

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Diags;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_CommonInterfaces;
 #endregion

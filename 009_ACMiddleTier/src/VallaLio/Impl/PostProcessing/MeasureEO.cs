@@ -14,7 +14,6 @@ using MTS2PData = AC_MiddleTier.Impl.PostProcessing.Calibration.MTS2PData;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.Persistence;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 

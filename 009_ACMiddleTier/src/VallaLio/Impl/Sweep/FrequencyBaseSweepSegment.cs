@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using AC_MiddleTierPublic.Cal;
 using AC_MiddleTierPublic.Sweep;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;

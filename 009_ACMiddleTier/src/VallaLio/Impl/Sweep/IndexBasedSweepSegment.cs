@@ -3,7 +3,6 @@ using System.Security.Permissions;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
-using AC_MiddleTierPublic.Cal;
 using AC_MiddleTierPublic.Sweep;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;

@@ -10,7 +10,6 @@ using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.PresetException;
 using AC_MiddleTierPublic.Utilities;
 
 

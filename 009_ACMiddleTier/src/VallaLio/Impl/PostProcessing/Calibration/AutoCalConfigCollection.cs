@@ -4,10 +4,7 @@ using System.Runtime.Serialization;
  
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Result;
-using AC_MiddleTierPublic.ExtendedFilter;
-using AC_MiddleTierPublic.ControlStrategy;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTAttribute;
  
  
  

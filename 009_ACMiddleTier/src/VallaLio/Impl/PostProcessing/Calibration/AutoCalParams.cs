@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Result;
-using AC_MiddleTierPublic.ExtendedFilter;
-using AC_MiddleTierPublic.ControlStrategy;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTAttribute;
 
 
 

@@ -6,7 +6,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Parsers;
 using AC_MiddleTierPublic;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration

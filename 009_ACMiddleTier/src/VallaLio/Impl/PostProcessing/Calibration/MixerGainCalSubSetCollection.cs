@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.DSP;
 using AC_MiddleTier.Impl.ActionClass;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
