@@ -6,6 +6,11 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
     using RalleRa;
 
     /// <summary>
+    /// Runs the post-processing of a channel once its raw data is parsed.
+    /// </summary>
+    internal delegate void PostProcessingDelegate();
+
+    /// <summary>
     /// The hardware abstraction the system control works through (HardwareAbstractionClass and
     /// its per-model subclasses): the DSP channels of the hardware factory, the raw channel data
     /// queues and the DSP info events.
