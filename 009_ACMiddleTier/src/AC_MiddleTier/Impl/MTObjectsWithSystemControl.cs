@@ -28,17 +28,17 @@ namespace AC_MiddleTier.Impl
         {
         }
 
-        internal void SetSysCtrl(ISystemControl sysCtrl)
+        public void SetSysCtrl(ISystemControl sysCtrl)
         {
             this.sysCtrl = (SystemControl)sysCtrl;
         }
 
-        internal SystemControl SysCtrl
+        public SystemControl SysCtrl
         {
             get { return this.sysCtrl ?? SystemControl.Instance; }
         }
 
-        internal ISystemConfiguration SysConfig
+        public ISystemConfiguration SysConfig
         {
             get
             {
