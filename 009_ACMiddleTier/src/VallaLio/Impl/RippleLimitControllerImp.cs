@@ -8,6 +8,7 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using CenterSpace.NMath.Core;
 using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.Sweep;
