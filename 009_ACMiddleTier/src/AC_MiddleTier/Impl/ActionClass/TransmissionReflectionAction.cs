@@ -16,6 +16,7 @@ using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTierPublic.VNAException;
 using AC_IntCommonInterfaces;
 using Mobius_USB_Interface;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 namespace AC_MiddleTier.Impl.ActionClass

@@ -6,6 +6,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.Runtime.Serialization;
 using CenterSpace.NMath.Core;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {

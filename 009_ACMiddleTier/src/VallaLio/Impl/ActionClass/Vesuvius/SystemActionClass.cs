@@ -24,6 +24,7 @@ using RalleRa;
 using AC_IntCommonInterfaces;
 //Event Log
 using BrireZo;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 {
