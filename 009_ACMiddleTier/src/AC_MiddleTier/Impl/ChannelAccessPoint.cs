@@ -6,6 +6,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 
 namespace AC_MiddleTier.Impl
 {
@@ -62,6 +63,8 @@ namespace AC_MiddleTier.Impl
         INormalizationCALModule NormalizationCALModule { get; set; }
         IChanMarker ChanMarkerControl { get; set; }
         IChannelLimitController ChannelLimitController { get; set; }
+        IChannelRippleLimitController ChannelRippleLimitController { get; set; }
+        IICommonRFCalParamAccess TRCommonRFCalAccess { get; set; }
         IRcvrCalModule RcvrCalModule { get; set; }
         BaseCal BaseCalModule { get; set; }
         IPowerSweepPortPowerCollection PowerSweepPortPowerCollection { get; set; }
@@ -74,6 +77,7 @@ namespace AC_MiddleTier.Impl
         bool IsCwDigitizerApp { get; set; }
         List<double> MixerRFFreqList { get; set; }
         List<double> MixerIFFreqList { get; set; }
+        List<double> MixerLOFreqList { get; set; }
         List<double> PhaseList { get; set; }
         List<double> MobiusFrequencyListP2 { get; set; }
         List<double> ActualFreqListDisplay { get; set; }
@@ -182,6 +186,8 @@ namespace AC_MiddleTier.Impl
         public INormalizationCALModule NormalizationCALModule { get; set; }
         public IChanMarker ChanMarkerControl { get; set; }
         public IChannelLimitController ChannelLimitController { get; set; }
+        public IChannelRippleLimitController ChannelRippleLimitController { get; set; }
+        public IICommonRFCalParamAccess TRCommonRFCalAccess { get; set; }
         public IRcvrCalModule RcvrCalModule { get; set; }
         public BaseCal BaseCalModule { get; set; }
         public IPowerSweepPortPowerCollection PowerSweepPortPowerCollection { get; set; }
@@ -194,6 +200,7 @@ namespace AC_MiddleTier.Impl
         public bool IsCwDigitizerApp { get; set; }
         public List<double> MixerRFFreqList { get; set; }
         public List<double> MixerIFFreqList { get; set; }
+        public List<double> MixerLOFreqList { get; set; }
         public List<double> PhaseList { get; set; }
         public List<double> MobiusFrequencyListP2 { get; set; }
         public List<double> ActualFreqListDisplay { get; set; }
