@@ -15,6 +15,7 @@ namespace AC_MiddleTier.Impl
     internal interface IIParentTrace
     {
         MTEnum.TraceEnum TraceNum { get; }
+        ISystemControl SysCtrl { get; }
         IIActionClass ActionClass { get; set; }
         IResponse Response { get; }
         IFinalData FinalData { get; }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
-using MtELWrapper = AC_MiddleTierPublic.MtELWrapper;
+using MtELWrapper = AC_MiddleTier.Impl.MtELWrapper;
 
 namespace AC_MiddleTier.Impl
 {

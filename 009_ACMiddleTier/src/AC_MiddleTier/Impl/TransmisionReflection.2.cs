@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.TimeDomain;
 using static AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;

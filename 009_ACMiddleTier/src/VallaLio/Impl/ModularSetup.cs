@@ -8,7 +8,7 @@ using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 using System.Xml.Serialization;
 using AC_MiddleTier.Impl.Utilities;
-using MtELWrapper = AC_MiddleTier.Impl.Utilities.MtELWrapper;
+using MtELWrapper = AC_MiddleTier.Impl.MtELWrapper;
 using AC_MiddleTier.Impl.ActionClass;
 using System.Windows.Forms;
 #endregion

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing;
-using AC_MiddleTier.Impl.TimeDomain;
 
 namespace AC_MiddleTier.Impl
 {

@@ -5,8 +5,6 @@ using AC_Mobius; //Messages from the controller layer.
 using System.Runtime.InteropServices; //for Marshalling.
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.PostProcessing.Trace;
-using AC_MiddleTier.Impl.PostProcessing.Trace;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.PostProcessing;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using AC_MiddleTier.Impl.ActionClass;
 using RalleRa;
 using AC_MiddleTierPublic.Utilities;
-using MtELWrapper = AC_MiddleTier.Impl.EventLog.WriteEventLog;
+using MtELWrapper = AC_MiddleTier.Impl.MtELWrapper;
 
 namespace AC_MiddleTier.Impl.Sweep
 {

@@ -4,6 +4,7 @@ using System.Runtime.Serialization.Formatters.Soap;
 using BrireZo;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
+using AC_MiddleTier.Impl.PostProcessing.TMS;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

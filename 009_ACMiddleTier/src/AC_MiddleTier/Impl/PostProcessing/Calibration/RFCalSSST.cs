@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
-using MtELWrapper = BrireZo.EventLogWrap;
+using MtELWrapper = AC_MiddleTier.Impl.MtELWrapper;
 
 using Rendalor.Calibration;
 

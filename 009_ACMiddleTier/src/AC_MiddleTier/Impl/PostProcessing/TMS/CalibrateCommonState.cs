@@ -4,7 +4,6 @@ using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier;
 using AC_MiddleTierPublic.Utilities;
 using CenterSpace.NMath.Core;
-using AC_MiddleTier.PhaseCal;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTier.PhaseCal;
 
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS
