@@ -10,7 +10,6 @@ using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
-using AC_MiddleTier.Impl.Measurement;
 
 
 using CenterSpace.NMath.Core;

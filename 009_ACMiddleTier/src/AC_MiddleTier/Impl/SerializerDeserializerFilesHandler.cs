@@ -13,7 +13,6 @@ using AC_MiddleTier.Impl.PostProcessing.Averaging;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Averaging;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTier.Impl.Measurement;
 using AC_MiddleTierPublic.Measurement;
 
 namespace AC_MiddleTier.Impl

@@ -6,7 +6,6 @@ using System.Runtime.Serialization.Formatters.Soap;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.Calibration;
 using AC_MiddleTier.Impl.PostProcessing;
 
 namespace AC_MiddleTier.Impl

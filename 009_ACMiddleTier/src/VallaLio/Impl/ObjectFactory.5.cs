@@ -7,8 +7,6 @@ using System.Threading;
 using AC_CommonInterfacesPublic;
 using AC_DspTypes;
 using BrireZo;
-using AC_MiddleTier.Impl.Calibration;
-using AC_MiddleTier.Impl.Measurement;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.Validation;
 using AC_MiddleTier.Impl.StateMachine;

@@ -13,7 +13,6 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 
-using AC_MiddleTier.Impl.Calibration;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.StateMachine;

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
-using AC_MiddleTier.Impl.Calibration;
 using RalleRa;
 using AC_MiddleTier.Impl.ActionClass.Vesuvius;
 using AC_MiddleTierPublic;
@@ -264,8 +263,8 @@ namespace AC_MiddleTier.Impl.ActionClass
             {
                 // The casts assume the concrete calibration classes. Either the flatness cal or
                 // the linear power cal being non-abortable blocks the abort.
-                if (((AC_MiddleTier.Impl.Calibration.FlatTestPortCalibration)((AC_MiddleTierPublic.IApplication)SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection).LinearFrequencySweep.PortPowerCollection.CurrentPort.FlatTestPort).AbortNotAllowed
-                    || ((AC_MiddleTier.Impl.Calibration.LinearPowerCal)SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection.CurrentPort.LinearPowerCal).AbortNotAllowed)
+                if (((AC_MiddleTier.Impl.FlatTestPortCalibration)((AC_MiddleTierPublic.IApplication)SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection).LinearFrequencySweep.PortPowerCollection.CurrentPort.FlatTestPort).AbortNotAllowed
+                    || ((AC_MiddleTier.Impl.LinearPowerCal)SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection.CurrentPort.LinearPowerCal).AbortNotAllowed)
                 {
                     return true;
                 }
@@ -505,7 +504,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             // A pending transition into the auto IF cal is left alone so the start
                             // goes out first. Any other case aborts the IF cal and merges the bits
                             // it returns back into the local mask.
-                            if (((AC_MiddleTier.Impl.Calibration.IFCal)this.Diagnostics.HardwareCal.IFCal).CalType == MTEnum.IFCalType.AutoCalType)
+                            if (((AC_MiddleTier.Impl.IFCal)this.Diagnostics.HardwareCal.IFCal).CalType == MTEnum.IFCalType.AutoCalType)
                         {
                             if ((this.StopFunction == RalleRa.DspConst.STOP_FUNCTION.ALL_CAL_ABORT) && localAction.AnyOn(ActionBitField.Flag.SendStopFunction))
                             {
@@ -717,7 +716,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     switch (function)
                     {
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_FLATTEST_STATE:
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)this.SysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.LinearFrequencySweep.
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)this.SysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.LinearFrequencySweep.
                                         PortPowerCollection.CurrentPort.FlatTestPort.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
                             sysAction.HandleActionStartFlatnessCal(
@@ -726,7 +725,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             MtELWrapper.WriteInfoToEventLog("Send StartFlatness cal");
                             break;
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_LINEAR_STATE:
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)this.SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)this.SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.
                                         LinearPowerSweep.PowerSweepPortPowerCollection.CurrentPort.LinearPowerCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
                             sysAction.HandleActionStartLinearCal(
@@ -735,7 +734,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             MtELWrapper.WriteInfoToEventLog("Send StartLinear cal");
                             break;
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_ALC_OFFSET_STATE:
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)this.Diagnostics.HardwareCal.AlcCal.AlcOffsetCalInfo).DspTimeStamp;
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)this.Diagnostics.HardwareCal.AlcCal.AlcOffsetCalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
                             (SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute).StartHardwareCal(
                                 function,
@@ -754,7 +753,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             break;
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_AUTO_IFCAL_STATE:
                             IIFCalInterface ifCalInterface = this.Diagnostics.HardwareCal.IFCal;
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)ifCalInterface.CalInfo).DspTimeStamp;
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)ifCalInterface.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
                             SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send start Automatic IF Cal.");
@@ -762,14 +761,14 @@ namespace AC_MiddleTier.Impl.ActionClass
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_PRETUNE_CAL_STATE:
 
                             ISourceCal sourceCal = SysCtrl.Diagnostics.HardwareCal.SourceCal;
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)sourceCal.CalInfo).DspTimeStamp;
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)sourceCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
                             SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send start Pretune Cal.");
                             break;
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_USER_TRIG_IFCAL_STATE:
                             IIFCalInterface myIFCal = this.Diagnostics.HardwareCal.IFCal;
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)myIFCal.CalInfo).DspTimeStamp;
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)myIFCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
                             // On KittyHawk the progress handler is added before the start is sent.
                             // The handler removes itself when progress reaches 100. A cal that
@@ -785,7 +784,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_USER_TRIG_ADV_IFCAL_STATE:
                             IIFCalInterface ifFilterCal = this.Diagnostics.HardwareCal.IFFilterCal;
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)ifFilterCal.CalInfo).DspTimeStamp;
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)ifFilterCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
                             // The handler is removed before it is added, which keeps exactly one
                             // subscription across repeated starts.
@@ -802,7 +801,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_AUTOOLD_TENMHZ_CAL_STATE:
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_MANUAL_TENMZH_CAL_STATE:
                             TenMHzCal tenMHzCal = (TenMHzCal)this.Diagnostics.HardwareCal.TenMHzCal;
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)tenMHzCal.CalInfo).DspTimeStamp;
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)tenMHzCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
                             if (tenMHzCal.ActiveCalType == MTEnum.TenMhzCalTypeEnum.ManualCalType)
                             {
@@ -830,7 +829,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_AUTOOLD_HUNDREDMHZ_CAL_STATE:
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_MANUAL_HUNDREDMZH_CAL_STATE:
                             HundredMHzCal hundredMHzCal = (HundredMHzCal)this.Diagnostics.HardwareCal.HundredMHzCal;
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)hundredMHzCal.CalInfo).DspTimeStamp;
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)hundredMHzCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
                             if (hundredMHzCal.ActiveCalType == MTEnum.HundredMhzCalTypeEnum.ManualCalType)
                             {
@@ -857,7 +856,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             break;
                         case RalleRa.DspConst.START_FUNCTION.TEST_START_ANALOG_INPUT_CALIB:
                             IAnalogInCal analogInCal = (this.Diagnostics.HardwareCal.AnalogInCal);
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)analogInCal.CalInfo).DspTimeStamp;
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)analogInCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
                             SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send Ext Analog In Cal.");
@@ -865,7 +864,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         case RalleRa.DspConst.START_FUNCTION.POWER_UP_SELF_TEST_TRANSITION:
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_SELFTEST_STATE:
                             SelfTest selfTest = (SelfTest)(this.Diagnostics.SelfTest);
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)selfTest.CalInfo).DspTimeStamp;                        
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)selfTest.CalInfo).DspTimeStamp;                        
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);   
                             GenericStart<RalleRa.DspConst.START_FUNCTION, RalleRa.DspConst.HARDWARE_MODULE_TYPE> gStartST = selfTest.GenericStart;                     
                             // Self-test goes to the DSP channel whose number equals the active
@@ -883,7 +882,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             break;
                         case RalleRa.DspConst.START_FUNCTION.HW_CALSTATUS_SQM_DETECTOR_CAL:
                             ISQMPowerCal sqmPowerCal = this.Diagnostics.HardwareCal.SQMPowerCals[MTEnum.IntSrcEnum.INT_SRC_1];
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)sqmPowerCal.CalInfo).DspTimeStamp;
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)sqmPowerCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);     
                            SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send start sqm power Cal.");
@@ -891,7 +890,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             break;
                         case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_YTFCOMPRESSION_CAL_STATE:
                             IVCOCal vcoCal = this.Diagnostics.HardwareCal.VCOCal;
-                            timeStamp = ((AC_MiddleTier.Impl.Calibration.HardwareCalStatus)vcoCal.CalInfo).DspTimeStamp;
+                            timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)vcoCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
                             SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send start VCO Cal.");
@@ -1287,7 +1286,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     (AC_MiddleTierPublic.MTEnum.PortNumberEnum)this.StartFunction.Port].FlatTestPort;
             try
             {
-                ((AC_MiddleTier.Impl.Calibration.FlatTestPortCalibration)flatPortPwrCal).loadSingleCalDataFileToDSP(filename);
+                ((AC_MiddleTier.Impl.FlatTestPortCalibration)flatPortPwrCal).loadSingleCalDataFileToDSP(filename);
                 IFPCCalData tempfpcCalDataa = ((FlatTestPortCalControl)this.Diagnostics.HardwareCal.FlatTestPortCalCtrl).TempFPCCalData;
 
            
@@ -1328,7 +1327,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
             try
             {
-                ((AC_MiddleTier.Impl.Calibration.LinearPowerCal)linearPortPwrCal).loadSingleCalDataFileToDSP(filename);
+                ((AC_MiddleTier.Impl.LinearPowerCal)linearPortPwrCal).loadSingleCalDataFileToDSP(filename);
                 ILPCCalData tempLpcCalData = ((LinearPowerCalControl)this.Diagnostics.HardwareCal.LinearPowerCalCtrl).TempLPCCalData;
 
                 linearPwrConfig.time_stamp.Year = tempLpcCalData.TimeStamp.Year;

@@ -5,7 +5,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.Measurement;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

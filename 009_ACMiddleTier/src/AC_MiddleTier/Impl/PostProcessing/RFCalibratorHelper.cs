@@ -3,7 +3,6 @@ using S = System.Threading;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Sweep;
-using AC_MiddleTier.Impl.Measurement;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {
@@ -306,7 +305,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     BaseCal.CalPort = ExistingCal.PortSelection;
                     BaseCal.RefImpedance = ExistingCal.RefImpedance;
 
-                    foreach (AC_MiddleTier.Impl.Measurement.Trace thisTrace in TraceCollection)
+                    foreach (AC_MiddleTier.Impl.Trace thisTrace in TraceCollection)
                     {
                         // Mixed-mode initialization is only needed for displayed traces that show
                         // mixed-mode stimulus power.

@@ -5,7 +5,6 @@ using RalleRa.DspConst;
 using System.IO;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.Sweep;
-using AC_MiddleTier.Impl.Measurement;
 using AC_MiddleTier.Impl.PostProcessing;
 using RalleRa.LmParam;
 

@@ -6,7 +6,6 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing;
     using AC_MiddleTier.Impl.ActionClass;
-    using AC_MiddleTier.Impl.Measurement;
     using AC_MiddleTierPublic.VNAException;
     using System.IO;
     using System.Runtime.Serialization;

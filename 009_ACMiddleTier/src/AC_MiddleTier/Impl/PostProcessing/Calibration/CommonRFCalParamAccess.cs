@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using AC_MiddleTierPublic.VNAException;
 using Rendalor.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTier.Impl.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Sweep;
 
