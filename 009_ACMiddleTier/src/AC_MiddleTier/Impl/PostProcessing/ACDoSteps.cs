@@ -4,7 +4,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
     /// One step of an AutoCal sequence, as the cal-step builders lay them out and RFCalAC runs
     /// them: orientation, the standards per port, thrus, isolation, and the end markers.
     /// </summary>
-    internal enum ACDoSteps
+    public enum ACDoSteps
     {
         doNoStep,
         doACModConnectionChange,
