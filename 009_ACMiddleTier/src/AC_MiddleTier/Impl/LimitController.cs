@@ -8,16 +8,9 @@ using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Sweep;
-using AC_MiddleTier.Impl.DataAcquisition;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
-using AC_MiddleTier.Impl.HardwareManager;
-using AC_MiddleTier.Impl.LogData;
-using AC_MiddleTier.Impl.CalTool;
-using AC_MiddleTier.Impl.Measurement;
-using AC_MiddleTier.Impl.SignalCal;
 
-using AC_ArmsAPI;
 
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
@@ -25,7 +18,6 @@ using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Measurement;
 using static AC_MiddleTierPublic.MTEnum;
 
-using AC_LimitComparison;
 
 
 namespace AC_MiddleTier.Impl

@@ -1,5 +1,4 @@
 using AC_Ham;
-using AC_HamEnums;
 using RalleRa;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.HardwareAbstraction;

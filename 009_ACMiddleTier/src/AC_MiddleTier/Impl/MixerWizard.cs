@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 
 using AC_MiddleTierPublic;
-using MathNet.Numerics;
 using System.Xml.Serialization;
 using AC_MiddleTier.Impl;
 using System.Runtime.Serialization;
-using Calib = AC_MiddleTierPublic.CalibrationCore;
+using AC_MiddleTierPublic.MixerWizard;
 using AC_CommonInterfaces;
+using AC_MiddleTierPublic.Calibration;
 
 namespace AC_MiddleTier.Impl {
     internal partial class MixerWizard : IMixerWizard, ISerializable {

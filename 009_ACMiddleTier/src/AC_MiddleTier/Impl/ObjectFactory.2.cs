@@ -9,7 +9,6 @@ using AC_MiddleTierPublic.PostProcessing;
 
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.Configuration;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.Validation;
 

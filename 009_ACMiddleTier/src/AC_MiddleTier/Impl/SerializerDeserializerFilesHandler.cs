@@ -9,18 +9,11 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.Hardware;
 using AC_MiddleTier.Impl.PostProcessing.Averaging;
-using AC_MiddleTier.Impl.PostProcessing.ReferencePlaneImpedance;
-using AC_MiddleTier.Impl.PostProcessing.RefPlaneImpedance;
 using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Averaging;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTier.Impl.PostProcessing.ModalPostProcessing;
-using AC_MiddleTier.Impl.PostProcessing.Correction;
-using AC_MiddleTier.Impl.PostProcessing.CPK;
-using AC_MiddleTier.Impl.Measurement;
 using AC_MiddleTierPublic.Measurement;
-using AC_MiddleTier.Impl.VDI;
 
 namespace AC_MiddleTier.Impl
 {

@@ -3,10 +3,8 @@ using System.Runtime.Serialization;
 
 using AC_MiddleTierPublic;
 using AC_SerialIO;
-using AC_FTDIIO;
 using AC_Ham;
 
-using Tools;
 
 using CenterSpace.NMath.Core;
 
@@ -21,7 +19,7 @@ namespace AC_MiddleTier.Impl
         /// Auto-scale for a sub-trace: picks a per-division resolution and a reference value so the
         /// trace's min-to-max span fits the grid.
         /// </summary>
-        private class SubTraceAutoScaleWorker : AutoScaleWorker
+        private partial class SubTraceAutoScaleWorker : AutoScaleWorker
         {
             public override void Invoke()
             {
@@ -148,15 +146,6 @@ namespace AC_MiddleTier.Impl
 
         #region Private Members
 
-        /// <summary>
-        /// Which end of the scale a final value applies to: upper, lower or both.
-        /// </summary>
-        internal enum FinalDataEnum
-        {
-            upper,
-            lower,
-            both
-        }
 
         #endregion
     }

@@ -7,10 +7,10 @@ using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 using System.Xml.Serialization;
 using AC_MiddleTierPublic;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using static AC_MiddleTierPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Digitizer calibration setup with receiver measurements keyed by receiver type. It serializes

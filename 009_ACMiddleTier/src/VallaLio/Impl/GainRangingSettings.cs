@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Only the two gain settings are serialized; chanNum is not, so a restored instance has the

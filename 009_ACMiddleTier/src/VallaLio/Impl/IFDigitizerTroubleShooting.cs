@@ -4,17 +4,16 @@ using System.Threading;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using VallaLio.Impl;
-using VallaLio.Impl.Diagnostics;
-using VallaLio.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl;
+using AC_MiddleTier.Impl.Diagnostics;
+using AC_MiddleTier.Impl.HardwareAbstraction;
 
 using AC_CommonInterfaces;
 using AC_Ham;
 
-using BasicTypes;
 using PAL;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     // own point semaphore without exposing a handle on most platforms
     public sealed class AutoResetEventWithMonitor

@@ -3,10 +3,9 @@ using System.Runtime.Serialization;
 
 using VNAException = AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic;
-using MiscTypes;
-using VallaLio;
+using AC_MiddleTier;
 using System.Text;
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	/// <summary>
 	/// Summary description for MTSerializable.

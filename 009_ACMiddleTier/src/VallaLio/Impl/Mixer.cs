@@ -3,11 +3,11 @@
  */
 using System;
 using AC_MiddleTierPublic;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Serializable through ISerializable, so only the entries written in GetObjectData survive a

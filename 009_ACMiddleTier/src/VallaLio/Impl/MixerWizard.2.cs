@@ -2,9 +2,8 @@ using System;
 using System.Runtime.Serialization;
 using System.Xml;
 using AC_MiddleTierPublic;
-using Calibrations;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// MixerWizard implements the IMixerWizard interface. The MixerWizard class models

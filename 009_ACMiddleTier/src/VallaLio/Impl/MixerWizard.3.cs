@@ -6,7 +6,7 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     partial class MixerWizard : IMixerWizard, System.Runtime.Serialization.ISerializable
     {

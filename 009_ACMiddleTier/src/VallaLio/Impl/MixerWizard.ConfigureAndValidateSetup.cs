@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     using MTEnum = AC_MiddleTierPublic.MTEnum;
 

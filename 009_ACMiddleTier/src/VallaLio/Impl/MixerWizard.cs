@@ -1,4 +1,4 @@
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
   using System;
   using System.Collections.Generic;
@@ -25,7 +25,6 @@ namespace VallaLio.Impl
     private IDictionary<AC_MiddleTierPublic.MTEnum.MixerConfigurationSel, AC_MiddleTierPublic.IMixerWizardConfigurationSetup> configurationSelected;
 
     private string calNeeded = "";
-    public string CalNeeded { get { return calNeeded; } }
     /// <summary>
     /// Builds a complete wizard: one measurement entry per measurement type and one configuration
     /// setup per MixerConfigurationSel value, each created with this wizard as owner.

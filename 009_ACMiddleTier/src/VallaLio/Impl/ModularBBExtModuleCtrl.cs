@@ -6,9 +6,8 @@ using static AC_MiddleTierPublic.MTEnum;
 using Printer = utility.Printer;
 using AC_MiddleTierPublic.VNAException;
 using AC_CommonInterfacesPublic.ExceptionTypes;
-using VnaResetMode = Agilent.PNASeries.SCPI.PnaVnaExtensionBase.ResetModeEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     // Adds nothing beyond the base settings. It exists as a distinct IModularBBExtModuleCtrl type.
     [Serializable]

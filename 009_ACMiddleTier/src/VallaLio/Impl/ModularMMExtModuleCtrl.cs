@@ -4,10 +4,8 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using Printer = utility.Printer;
 using AC_MiddleTierPublic.VNAException;
-using AC_CommonInterfacesPublic.ExceptionTypes;
-using VnaResetMode = Agilent.PNASeries.SCPI.PnaVnaExtensionBase.ResetModeEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Extends the base settings with common offset, VCO over-range and digital output bits.

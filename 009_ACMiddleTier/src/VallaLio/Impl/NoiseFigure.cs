@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using AC_Ham;
-using AC_Ham.Sweep;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
@@ -12,11 +11,11 @@ using AC_MiddleTierPublic.Utilities;
 using VNAArgumentException = AC_MiddleTierPublic.VNAException.VNAArgumentException;
 using ExceptionEnum = AC_MiddleTierPublic.VNAException.ExceptionEnum;
 
-using VallaLio.Impl.Sweep;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.Sweep;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Serializable, but it writes its own state through ISerializable. Only the entries written by
@@ -157,7 +156,7 @@ namespace VallaLio.Impl
         /// </summary>
         /// <param name="chanNum"> The channel number</param>
         /// <param name="actionClass"> The reference to channel class actionclass</param>
-        public NoiseFigure(ChannelEnum chanNum, VallaLio.Impl.ActionClass.IIActionClass actionClass, 
+        public NoiseFigure(ChannelEnum chanNum, AC_MiddleTier.Impl.ActionClass.IIActionClass actionClass, 
                                 IDictionary<DiffNoiseFigureRcvrChannelEnum, INFRcvrCalOffset> rcvrCalOffsets)
             :base(chanNum, actionClass)
         {

@@ -3,17 +3,16 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using VallaLio.Impl.PostProcessing.Calibration;
-using VallaLio.Impl.Sweep;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Analysis;
-using VallaLio.Impl.Algorithms;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 
     /// <summary>

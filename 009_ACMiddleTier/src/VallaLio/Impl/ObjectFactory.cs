@@ -2,19 +2,10 @@ using System;
 using System.Collections.Generic;
 using BrireZo;
 
-using IComFactoryProperty;
-using EnumChan;
 using Mobius_USB_Interface;
 
 using Mobius_USB_Interface_KittyHawk;
 
-using AC_ManagedCalibrations;
-using AC_ManagedCalibrations.ChannelCal;
-using AC_ManagedCalibrations.FreqResponseCal;
-using AC_ManagedCalibrations.DifferentialCal;
-using IManagedCalibrations.ChannelCal;
-using IManagedCalibrations.MainFrameCal;
-using EnumCal;
 
 
 
@@ -22,38 +13,21 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 
-using VallaLio.Impl.Calibration;
-using VallaLio.Impl.FrequencyMode;
-using VallaLio.Impl.HardwareAbstraction;
-using VallaLio.Impl.InstantMode;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.StateMachine;
-using VallaLio.Impl.Sweep;
-using VallaLio.Impl.Trace;
-using VallaLio.Impl.ContinuousMode;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.HSD;
+using AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.PostProcessing;
+using AC_MiddleTier.Impl.StateMachine;
+using AC_MiddleTier.Impl.Sweep;
+using static AC_MiddleTier.Impl.Trace;
+using AC_MiddleTier.Impl.ActionClass;
 
 using DriverConstants = DriverWrapper_Krakatoa.DriverCommandConstants;
-using VallaLio.Impl.TraceRecordExt;
-using VallaLio.Impl.PrintView;
-using VallaLio.Impl.AgentMode;
-using VallaLio.Impl.BurstMode;
-using VallaLio.Impl.NOfSweeps;
-using VallaLio.Impl.Erf;
-using VallaLio.Impl.SMX;
-using VallaLio.Impl.PowerCorrection;
-using VallaLio.Impl.Harmonics;
 using RalleRa;
-using VallaLio.Impl.Gain;
 using DspConst = RalleRa.DspConst;
 using M2 = Mobius_USB_Interface;
-using VallaLio.Impl.IMD;
 using Mobius_USB_Interface_Vesuvius;
 using AC_MiddleTierPublic.Sweep;
-using VallaLio.Impl.Frequencies;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     public partial class ObjectFactory : IObjectFactory
@@ -955,7 +929,7 @@ numOfChs);
             {
                 ILinearFrequencySweep linearFrequencySweep =
                     CreateLinearFrequencySweepObject(chanNum, appName, false, app.AppActionClass);
-                IFrequencyPublic freq = ((VallaLio.Impl.Sweep.FrequencySweep)linearFrequencySweep.Frequency);
+                IFrequencyPublic freq = ((AC_MiddleTier.Impl.Sweep.FrequencySweep)linearFrequencySweep.Frequency);
 
                 app.LinearFrequencySweep = linearFrequencySweep;
             }

@@ -1,10 +1,9 @@
 using System;
 using System.Linq;
 using AC_MiddleTierPublic;
-using VallaLio.Impl.Validation;
+using AC_MiddleTier.Impl.Validation;
 using System.Runtime.Serialization;
-using MTCommandProcessor;
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds width, start delay and stop delay for one receiver. Only these three values are

@@ -4,22 +4,19 @@ using System.Collections.Generic;
 
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
-using ManagedRfSiteParams;
 using AC_Ham;
 using RalleRa;
 
-using VallaLio.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.HardwareAbstraction;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_ToolsManagedLib;
 using AC_MiddleTierPublic.Utilities;
 
 using PAL;
 using System.Runtime.CompilerServices;
-using ManagedRfSiteParams.SiteDataMgr;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// One scheduler per channel is kept in Schedular, indexed by the integer value of ChannelEnum
@@ -437,7 +434,7 @@ namespace VallaLio.Impl
         {
             get
             {
-                return VallaLio.Impl.HardwareAbstraction.HardwareAbstractionClass.Instance().DspChannelCollection.GetChannel((ushort)RalleRa.DspConst.DSP_PLC_CHANNEL.DSP_PLC_CHANNEL_NONE);
+                return AC_MiddleTier.Impl.HardwareAbstraction.HardwareAbstractionClass.Instance().DspChannelCollection.GetChannel((ushort)RalleRa.DspConst.DSP_PLC_CHANNEL.DSP_PLC_CHANNEL_NONE);
             }
         }
 

@@ -2,15 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.Serialization;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Measure;
-using VallaLio.Measure.Param;
+using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_Ham;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable()]
     abstract class Response: IResponse, IResponseSetting, ISerializable

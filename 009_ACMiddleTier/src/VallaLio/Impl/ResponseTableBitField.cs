@@ -1,12 +1,11 @@
 using System;
 
-using AC_ACSLockController;
 using BrireZo;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// This structure defines the bit fields used in the Response Table.

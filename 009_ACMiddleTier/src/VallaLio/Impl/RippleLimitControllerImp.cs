@@ -7,13 +7,14 @@ using System.Drawing;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using CenterSpace.NMath.Core;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.Sweep;
 using MtEnum = AC_MiddleTierPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     class RippleLimitControllerImp : RippleLimitController

@@ -1,8 +1,7 @@
-namespace VallaLio.Impl {
+namespace AC_MiddleTier.Impl {
     #region Using Directives
 
     using static AC_MiddleTierPublic.MTEnum;
-    using VallaLio.PALDataTypes;
 
     #endregion
 

@@ -8,7 +8,7 @@ using AC_MiddleTierPublic;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 using VNAException = AC_MiddleTierPublic.VNAException;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	#region SParameterXY
 	/// <summary>

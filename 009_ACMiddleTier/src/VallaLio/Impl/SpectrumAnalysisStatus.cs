@@ -4,7 +4,7 @@ using AC_MiddleTierPublic;
 
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Collects spectrum-analysis errors and warnings; the lists are created once and returned

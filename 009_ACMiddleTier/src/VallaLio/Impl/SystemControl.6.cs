@@ -9,23 +9,18 @@ using System.Runtime.Serialization.Formatters.Soap;
 
 using System.Windows.Forms;
 
-using AC_Calibrations;
 
-using AC_DspTypes;
 using AC_Ham;
-using AC_IntCommonInterfaces.DisplayInterfaces;
-using VallaLio.Properties;
-using VallaLio.Serialization;
+using AC_MiddleTier.Properties;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;
 
-using AC_Mobius2;
 using AC_SerialIO;
 using BrireZo;
 using CenterSpace.NMath.Core;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing;
 using System.Collections;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Sweep;
@@ -35,7 +30,7 @@ using SCRIPT_ID = RalleRa.DspConst.SCRIPT_ID;
 
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	internal partial class SystemControl : MTSerializable, ISystemControl
 	{
@@ -85,7 +80,6 @@ namespace VallaLio.Impl
         }
 
 		#region FTDI
-		private MTEnum.ChannelEnum _SweepingChannel;
 
 		public MTEnum.ChannelEnum SweepingChannel
 		{
@@ -251,7 +245,6 @@ namespace VallaLio.Impl
 		}
 		#endregion
 
-		private MTEnum.PortNumberEnum sweepingPort;
 
 		public MTEnum.PortNumberEnum SweepingPort
 		{
@@ -347,7 +340,6 @@ namespace VallaLio.Impl
 
 		#region IGPIB Setup
 
-		private IGPIBConfiguration gpibSetup;
         public IGPIBConfiguration GpibSetup
 		{
             get { return gpibSetup; }
@@ -357,7 +349,6 @@ namespace VallaLio.Impl
 
 		#region INetwork Setup
 
-		private INetworkConfiguration networkSetup;
         public INetworkConfiguration NetworkSetup
 		{
             get { return networkSetup; }
@@ -366,7 +357,6 @@ namespace VallaLio.Impl
 		#endregion
 
 		#region IUSBSetup
-		private IUSBConfiguration usbSetup;
         public IUSBConfiguration USBSetup
 		{
             get { return usbSetup; }
@@ -376,7 +366,6 @@ namespace VallaLio.Impl
 
 		#region IHoldSetup
 
-		private IHoldConfiguration holdSetup;
         public IHoldConfiguration HoldSetup
 		{
             get { return holdSetup; }
@@ -388,7 +377,6 @@ namespace VallaLio.Impl
 
 
 
-		private bool initializationPhase;
 		public bool InitializationPhase
 		{
 			get { return initializationPhase; }
@@ -505,7 +493,6 @@ namespace VallaLio.Impl
 			internal set { this.frontPanelLockedOut = value; }
 		}
 
-		private bool inRemote;
         public bool InRemote
 		{
             get { return this.inRemote; }
@@ -553,7 +540,6 @@ namespace VallaLio.Impl
 			return noFPLockAndUnlockState;
 		}
 
-		private bool gpibInRemote;
 
         public bool GpibInRemote
 		{
@@ -603,7 +589,6 @@ namespace VallaLio.Impl
         }
 		#region NI Device Control
 
-		private bool isNIDeviceCtrl;
 
 		public bool IsNiDeviceCtrl
 		{
@@ -615,14 +600,12 @@ namespace VallaLio.Impl
 
 		#region Script System Members
 
-		private bool isRecording;
 		public bool IsRecording
 		{
 			get { return isRecording; }
 			set { isRecording = value; }
 		}
 
-		private bool isPlaying;
 		public bool IsPlaying
 		{
 			get { return isPlaying; }
@@ -630,7 +613,6 @@ namespace VallaLio.Impl
 		}
 
 		// Script Queue
-		private Queue<SCRIPT_INFO> scriptQueue;
 		public Queue<SCRIPT_INFO> ScriptQueue
 		{
 			get
@@ -899,7 +881,6 @@ namespace VallaLio.Impl
 
 		#endregion
 
-		private IExternalSrcCollection externalSources;
 
 		/// <summary>
 		/// Collection of external sources that have been configured.
@@ -910,7 +891,6 @@ namespace VallaLio.Impl
 			internal set { externalSources = value; }
 		}
 
-		private IInternalSrcCollection internalSources;
 		public IInternalSrcCollection InternalSrcs
 		{
 			get { return internalSources; }
@@ -950,7 +930,6 @@ namespace VallaLio.Impl
 
 
 
-		private bool doNotSendGCSystemMsg = false;
 		public bool DoNotSendGCSystemMsg
 		{
 			get { return doNotSendGCSystemMsg; }
@@ -1023,7 +1002,7 @@ namespace VallaLio.Impl
 					}
 					catch (Exception e)
 					{
-						VallaLio.Impl.MtELWrapper.WriteErrorToEventLog("Exception occurs in InformClientOfDisplayMsg.", e);
+						AC_MiddleTier.Impl.MtELWrapper.WriteErrorToEventLog("Exception occurs in InformClientOfDisplayMsg.", e);
 					}
 					finally
 					{
@@ -1059,7 +1038,6 @@ namespace VallaLio.Impl
 		}
 
 
-		private bool touchScreenEnable;
 
 		public bool TouchScreenEnable
 		{
@@ -1089,7 +1067,6 @@ namespace VallaLio.Impl
 
 		#region Preset Setup
 
-		IPresetSetup presetSetting;
 		public IPresetSetup PresetSetting
 		{
 			get { return presetSetting; }
@@ -1099,7 +1076,6 @@ namespace VallaLio.Impl
 		#endregion
 
 		#region Power on Setup
-		private IPowerOnSetup powerOnSetting;
 
 		public IPowerOnSetup PowerOnSetting
 		{
@@ -1108,7 +1084,6 @@ namespace VallaLio.Impl
 		}
 		#endregion
 
-		private bool resetComplete;
 		public bool ResetCompleteFlag
 		{
 			get { return resetComplete; }

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.DSPVariableData;
-using VallaLio.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
@@ -16,7 +15,7 @@ using Mobius_USB_Interface;
 using BrireZo;
 using System.Diagnostics;
 
-namespace VallaLio.Impl 
+namespace AC_MiddleTier.Impl 
 {
     internal partial class SystemControl : MTSerializable, ISystemControl, ISerializable
     {

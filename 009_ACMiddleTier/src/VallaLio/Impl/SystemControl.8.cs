@@ -4,13 +4,12 @@ using System.Collections.Generic;
 using System.Net.NetworkInformation;
 using System.Text;
 using System.Threading;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using VallaLio.Impl.ActionClass;
-using AC_Mobius2;
+using AC_MiddleTier.Impl.ActionClass;
 using CenterSpace.NMath.Core;
 
 using BrireZo;
@@ -18,7 +17,7 @@ using BrireZo;
 using System.IO;
 using System.Globalization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     partial class SystemControl : MTSerializable, ISystemControl
     {

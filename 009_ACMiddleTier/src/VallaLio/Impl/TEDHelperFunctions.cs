@@ -1,7 +1,7 @@
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	using static AC_MiddleTierPublic.MTEnum;
-	using VallaLio.Impl.PostProcessing;
+	using AC_MiddleTier.Impl.PostProcessing;
 
 
 	/// <summary>

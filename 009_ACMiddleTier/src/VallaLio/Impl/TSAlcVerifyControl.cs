@@ -1,12 +1,12 @@
 using System;
 using RalleRa;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
 using VNAExceptionEnum = AC_MiddleTierPublic.VNAException.ExceptionEnum;
 using VNAException = AC_MiddleTierPublic.VNAException;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// This runs the troubleshooting ALC-verification calibration on channel 1 and reports power

@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 
 using AC_MiddleTierPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     partial class Trace : AC_MiddleTierPublic.ITrace, System.Runtime.Serialization.ISerializable, IIParentTrace, IDisposable
     {

@@ -1,22 +1,16 @@
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     using System;
     using System.Collections.Generic;
     using System.IO;
     using System.Windows.Forms;
 
-    using AC_CommonInterfaces.Impl;
-    using VallaLio.Mt_Globals;
     using AC_MiddleTierPublic;
     using static AC_MiddleTierPublic.MTEnum;
     using AC_SerialIO;
-    using AC_SerialIO.Phase5;
-    using AC_DspTypes.Impl;
-    using AC_DspTypes.Dsp;
     
     using CenterSpace.NMath.Core;
 
-    using SMT.VesuviusDriver;
 
     internal partial class TransmisionReflection   : ApplicationBase,ITransmissionReflection
     {

@@ -1,11 +1,10 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using AC_DspTypes;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     internal partial class TransmisionReflection : ApplicationBase, ITransmissionReflection
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using ThreeParamEventArg = AC_MiddleTierPublic.ThreeParamEventArg;
 using ChanEnum = AC_MiddleTierPublic.MTEnum.ChannelEnum;
-using ActionFlag = VallaLio.Impl.ActionClass.ActionBitField.Flag;
+using ActionFlag = AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag;
 using AveragingControlUse = AC_MiddleTierPublic.Averaging.AveragingControlUse;
 using AveragingControlUseCollection = AC_MiddleTierPublic.Averaging.AveragingControlUseCollection;
 using GroupDelayAperatureUnit = AC_MiddleTierPublic.MTEnum.GroupDelayAperatureUnit;
@@ -22,7 +22,7 @@ using ResponseEnum = AC_MiddleTierPublic.MTEnum.ResponseEnum;
 using CenterSpace.NMath.Core;
 using CenterSpace;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	/// <summary>
 	/// Summary description for UserDefined.

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
-using AC_CalInfo;
-using Calibrations;
 using System.IO;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     #region DefineSpectrumAnalysis
     [Serializable]

@@ -7,8 +7,6 @@ using AC_MiddleTier.Impl.Sweep;
 
 using AC_IntCommonInterfaces;
 using AC_Ham;
-using HWInterface;
-using ExternalMessages;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;

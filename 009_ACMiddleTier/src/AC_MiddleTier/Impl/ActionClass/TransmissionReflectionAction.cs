@@ -2,27 +2,20 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters.Soap;
 using RalleRa;
-using AC_MiddleTier.Impl.Display;
-using AC_MiddleTier.Impl.Display.Trace.TraceFilterUtility;
-using AC_MiddleTier.Impl.Port;
-using AC_MiddleTier.Impl.Port.Loadable;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
 using System.Linq;
-using AC_MiddleTier.Impl.Sweep.Loadable;
 using BrireZo;
 using System.Collections.Generic;
-using AC_MiddleTier.Impl.Display.Trace;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTier.Impl.Parameter;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTier.Impl.PostProcessing.Loadable;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTierPublic.VNAException;
 using AC_IntCommonInterfaces;
 using Mobius_USB_Interface;
+using static AC_MiddleTierPublic.MTEnum;
 
 
 namespace AC_MiddleTier.Impl.ActionClass

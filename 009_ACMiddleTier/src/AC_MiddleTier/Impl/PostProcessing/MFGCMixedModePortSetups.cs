@@ -7,7 +7,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 
-using Ohio.CommonInterfaces;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

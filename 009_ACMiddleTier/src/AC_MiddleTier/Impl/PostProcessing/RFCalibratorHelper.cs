@@ -1,13 +1,8 @@
 using System;
 using S = System.Threading;
 using AC_MiddleTierPublic;
-using DspDef = AC_DspTypes.DspDefinitions;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Sweep;
-using AC_MiddleTier.Impl.Measurement;
-using fg = AC_Framework.Generic.GenericFramework;
-using ag = AC_AcquisitionCS.Generic.GenericAcquisition;
-using Messages = AC_Framework.Generic.MessageType;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {
@@ -310,7 +305,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     BaseCal.CalPort = ExistingCal.PortSelection;
                     BaseCal.RefImpedance = ExistingCal.RefImpedance;
 
-                    foreach (AC_MiddleTier.Impl.Measurement.Trace thisTrace in TraceCollection)
+                    foreach (AC_MiddleTier.Impl.Trace thisTrace in TraceCollection)
                     {
                         // Mixed-mode initialization is only needed for displayed traces that show
                         // mixed-mode stimulus power.

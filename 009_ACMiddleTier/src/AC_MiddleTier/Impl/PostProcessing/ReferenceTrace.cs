@@ -5,10 +5,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.PostProcessing;
 using static AC_MiddleTierPublic.MTEnum;
-using AC.EventProcessing;
-using AC_MiddleTier.TraceData;
-using AC_MiddleTier.StateData;
-using AC.TemplateEventProcessing;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

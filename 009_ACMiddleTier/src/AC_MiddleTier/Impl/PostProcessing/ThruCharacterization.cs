@@ -4,7 +4,6 @@ using System.Text;
 using CenterSpace.NMath.Core;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using MetH = AC_MiddleTier.MiddleTierHelper.MiddleTierHelper;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

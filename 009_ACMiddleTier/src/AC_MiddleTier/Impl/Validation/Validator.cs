@@ -3,11 +3,10 @@ using System.Runtime.Serialization.Formatters.Soap;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Sweep;
-using AC_DspTypesPublic.DataStructs;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTier.Impl.Sweep;
-using AC_MiddleTier.Impl.Channel;
+using static AC_MiddleTier.Impl.Channel;
 
 namespace AC_MiddleTier.Impl.Validation
 {

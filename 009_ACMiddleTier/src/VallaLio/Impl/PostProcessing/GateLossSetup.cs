@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
 
-namespace VallaLio.Impl.PostProcessing 
+namespace AC_MiddleTier.Impl.PostProcessing 
 {
     [Serializable]
     internal class GateLossSetup : AC_MiddleTierPublic.PostProcessing.IGateLossSetup, ISerializable

@@ -8,7 +8,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_CommonInterfaces;
 #endregion
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
 	internal partial class GraphTypeConversion : PostProcessingControlBase
 	{

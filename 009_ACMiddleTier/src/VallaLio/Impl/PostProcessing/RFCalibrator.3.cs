@@ -1,10 +1,9 @@
-using MtElUtilityWrapper;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using VallaLio.Impl.PostProcessing.Calibration;
-using VallaLio.Impl.Sweep;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.Sweep;
+using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
@@ -12,7 +11,7 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.VNAException;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
 	internal partial class RFCalibrator : PostProcessingControlBase, IRFCalibrator, IIPostProcessingControl, IIRFCalibratorCalAction, ISerializable, IDisposable
 	{

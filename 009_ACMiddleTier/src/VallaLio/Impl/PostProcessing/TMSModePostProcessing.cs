@@ -2,13 +2,12 @@ using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using BrireZo;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.Interfaces;
+using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
+using AC_MiddleTier.Impl.PostProcessing.TMS;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
-    using PostProcessing.TMS;
 
     /// <summary>
     /// Post-processing block for TMS mode that hands each sweep to an injected ITMSProcessor and

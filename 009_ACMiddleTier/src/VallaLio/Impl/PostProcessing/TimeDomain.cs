@@ -2,20 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CenterSpace.NMath.Core;
-using Rendalor.Ham;
 using Rendalor.Calibration;
 
-using Rendalor.VNA.Base;
-using Rendalor.IntCommon.IVNAEvent;
-using Rendalor.ClassUtilities;
-using Rendalor.VESUVIUSDRIVERWRAPPER2;
 
 using AC_MiddleTierPublic;
 using MtEL = AC_MiddleTierPublic;
 using MtHL = AC_MiddleTierPublic;
 using MtMEnum = AC_MiddleTierPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     using PostProcessing = AC_MiddleTierPublic.PostProcessing;
     using Serialization = System.Runtime.Serialization;

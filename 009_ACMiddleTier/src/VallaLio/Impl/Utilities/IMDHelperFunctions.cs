@@ -5,13 +5,13 @@ using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using VallaLio.Properties;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Properties;
+using AC_MiddleTier.Impl.ActionClass;
 using CenterSpace.NMath.Core;
 using System.Windows.Forms;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
-namespace VallaLio.Impl.Utilities
+namespace AC_MiddleTier.Impl.Utilities
 {
     internal static class IMDHelperFunctions
     {

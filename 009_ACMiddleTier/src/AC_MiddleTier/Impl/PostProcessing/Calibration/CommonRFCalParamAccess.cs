@@ -7,11 +7,8 @@ using System.Runtime.Serialization;
 using AC_MiddleTierPublic.VNAException;
 using Rendalor.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTier.Impl.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
-using Rendalor.Sched.Common.Controller;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTier.Utils;
 
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration

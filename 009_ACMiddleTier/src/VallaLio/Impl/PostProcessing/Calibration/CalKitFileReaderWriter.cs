@@ -9,7 +9,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     // Read in libraries.
     internal class CalKitFileReaderWriter : 

@@ -9,7 +9,7 @@ using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     internal class MTS3PData : MTSXPData, IS3PData
     {
