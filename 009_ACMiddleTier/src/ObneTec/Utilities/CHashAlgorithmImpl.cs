@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Security.Cryptography;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 
 namespace AC_MiddleTierPublic.Utilities
 {

@@ -2,7 +2,7 @@ using System;
 using System.Threading;
 
 using FTD2XX_NET;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 
 namespace AC_MiddleTierPublic.Utilities {
     /// <summary>
