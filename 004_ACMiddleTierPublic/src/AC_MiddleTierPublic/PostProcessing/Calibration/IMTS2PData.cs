@@ -22,7 +22,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// <summary>
         /// convmode picks the output data format.
         /// </summary>
-        void writes2pfile(int convmode, string filename);
+        void writes2pfile(int convmode, string filename, AC_MiddleTierPublic.MTEnum.ChannelEnum chanNum);
+        void writes2pfile(int convmode, string filename, AC_MiddleTierPublic.MTEnum.ChannelEnum chanNum, bool zeroMatch);
 
         /// <summary>
         /// Exchanges port 1 and port 2 data.

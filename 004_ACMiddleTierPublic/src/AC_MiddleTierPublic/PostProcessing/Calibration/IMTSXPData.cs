@@ -17,7 +17,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// <summary>
         /// convmode picks the output data format.
         /// </summary>
-        void writesFile(int convmode, string filename);
+        void writesFile(int convmode, string filename, MTEnum.ChannelEnum chanNum);
+        void writesFile(int convmode, string filename, MTEnum.ChannelEnum chanNum, bool zeroMatch, bool zeroCoupling);
         IDictionary<MTEnum.SparamSXPEnum, List<NMath.FloatComplex>> SparamData { get; }
     }
 }

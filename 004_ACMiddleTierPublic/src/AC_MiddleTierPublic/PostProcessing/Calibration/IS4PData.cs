@@ -23,5 +23,11 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// Empties all parameter lists.
         /// </summary>
         void CleanAndClear();
+
+        /// <summary>
+        /// This data seen as its 2-port and 3-port parts (S11..S22, S11..S33).
+        /// </summary>
+        IS2PData IS2PData { get; }
+        IS3PData IS3PData { get; }
     }
 }
