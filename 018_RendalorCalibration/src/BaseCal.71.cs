@@ -586,8 +586,8 @@ namespace Rendalor.Calibration
                                                        dataFreqScalingFactor,
                                                        deltaFreq,
 
-                                                       out DoubleComplex[] Proper_filter,
-                                                       out int shiftValue);
+                                                       out double Proper_filter,
+                                                       out double shiftValue);
 
                 // The filter is sized to the padded record so it lines up sample for sample with
                 // the over-range data.
@@ -715,7 +715,7 @@ namespace Rendalor.Calibration
                                                  dataFreqScalingFactor,
                                                  deltaFreq,
 
-                                                 out DoubleComplex[] Proper_filter_N,
+                                                 out double Proper_filter_N,
                                                  out shiftValue);
 
                 // This correlator has the same length and scaling as the reflection one so that
