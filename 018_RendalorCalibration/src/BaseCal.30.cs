@@ -510,5 +510,87 @@ namespace Rendalor.Calibration
                 throw new CalException("BaseCal.PerformMixedModeCommon: Processing Error");
             }
         }
+
+        /// <summary>
+        /// This function is to perform the mixed mode transform for one differential pair with
+        /// one or two single-ended ports. setSingletonAssignments puts the single-ended ports on
+        /// a (X) and b (Y) and the differential pair on c and d. A term between a single-ended
+        /// port and the pair is 1/sqrt(2) times a signed sum of two terms; a term within the pair
+        /// is one half of a signed sum of four.
+        /// </summary>
+        /// <param name="trace">The trace.</param>
+        /// <param name="myOutBuffer">The out buffer.</param>
+        /// <param name="srtindex">Index of the Start point</param>
+        /// <param name="npoints">No of points to be considered</param>
+        private void PerformMixedModeSingletonCommon(int trace, List<FloatComplex> myOutBuffer,
+                                                        int srtindex, int npoints, MTEnum.MixedModeEnum mmode, int freqIndex)
+        {
+            try
+            {
+                int nsize = srtindex + npoints;
+                FloatComplex half = new FloatComplex(0.5f, 0.0f);
+                FloatComplex oneOverRoot2 = new FloatComplex((float)(1 / Math.Sqrt(2)), 0.0f);
+                string whichTrace = trace.ToString();
+
+                Saa = GetAppropriateBufferForMixedMode(myMM["aa" + whichTrace], trace, freqIndex);
+                Sab = GetAppropriateBufferForMixedMode(myMM["ab" + whichTrace], trace, freqIndex);
+                Sac = GetAppropriateBufferForMixedMode(myMM["ac" + whichTrace], trace, freqIndex);
+                Sad = GetAppropriateBufferForMixedMode(myMM["ad" + whichTrace], trace, freqIndex);
+                Sba = GetAppropriateBufferForMixedMode(myMM["ba" + whichTrace], trace, freqIndex);
+                Sbb = GetAppropriateBufferForMixedMode(myMM["bb" + whichTrace], trace, freqIndex);
+                Sbc = GetAppropriateBufferForMixedMode(myMM["bc" + whichTrace], trace, freqIndex);
+                Sbd = GetAppropriateBufferForMixedMode(myMM["bd" + whichTrace], trace, freqIndex);
+                Sca = GetAppropriateBufferForMixedMode(myMM["ca" + whichTrace], trace, freqIndex);
+                Scb = GetAppropriateBufferForMixedMode(myMM["cb" + whichTrace], trace, freqIndex);
+                Scc = GetAppropriateBufferForMixedMode(myMM["cc" + whichTrace], trace, freqIndex);
+                Scd = GetAppropriateBufferForMixedMode(myMM["cd" + whichTrace], trace, freqIndex);
+                Sda = GetAppropriateBufferForMixedMode(myMM["da" + whichTrace], trace, freqIndex);
+                Sdb = GetAppropriateBufferForMixedMode(myMM["db" + whichTrace], trace, freqIndex);
+                Sdc = GetAppropriateBufferForMixedMode(myMM["dc" + whichTrace], trace, freqIndex);
+                Sdd = GetAppropriateBufferForMixedMode(myMM["dd" + whichTrace], trace, freqIndex);
+
+                // An unlisted response type leaves myOutBuffer untouched.
+                Func<int, FloatComplex> term = null;
+                switch (mmode)
+                {
+                    case MTEnum.MixedModeEnum.SXXOneSingleton:
+                    case MTEnum.MixedModeEnum.SXXTwoSingleton: term = f => Saa[f]; break;
+                    case MTEnum.MixedModeEnum.SXY: term = f => Sab[f]; break;
+                    case MTEnum.MixedModeEnum.SYX: term = f => Sba[f]; break;
+                    case MTEnum.MixedModeEnum.SYY: term = f => Sbb[f]; break;
+                    case MTEnum.MixedModeEnum.SXDOneSingleton:
+                    case MTEnum.MixedModeEnum.SXDTwoSingleton: term = f => oneOverRoot2 * (Sac[f] - Sad[f]); break;
+                    case MTEnum.MixedModeEnum.SXCOneSingleton:
+                    case MTEnum.MixedModeEnum.SXCTwoSingleton: term = f => oneOverRoot2 * (Sac[f] + Sad[f]); break;
+                    case MTEnum.MixedModeEnum.SYD: term = f => oneOverRoot2 * (Sbc[f] - Sbd[f]); break;
+                    case MTEnum.MixedModeEnum.SYC: term = f => oneOverRoot2 * (Sbc[f] + Sbd[f]); break;
+                    case MTEnum.MixedModeEnum.SDXOneSingleton:
+                    case MTEnum.MixedModeEnum.SDXTwoSingleton: term = f => oneOverRoot2 * (Sca[f] - Sda[f]); break;
+                    case MTEnum.MixedModeEnum.SDY: term = f => oneOverRoot2 * (Scb[f] - Sdb[f]); break;
+                    case MTEnum.MixedModeEnum.SCXOneSingleton:
+                    case MTEnum.MixedModeEnum.SCXTwoSingleton: term = f => oneOverRoot2 * (Sca[f] + Sda[f]); break;
+                    case MTEnum.MixedModeEnum.SCY: term = f => oneOverRoot2 * (Scb[f] + Sdb[f]); break;
+                    case MTEnum.MixedModeEnum.SDD:
+                    case MTEnum.MixedModeEnum.SDDOneSingleton:
+                    case MTEnum.MixedModeEnum.SDDTwoSingleton: term = f => half * (Scc[f] - Scd[f] - Sdc[f] + Sdd[f]); break;
+                    case MTEnum.MixedModeEnum.SDC:
+                    case MTEnum.MixedModeEnum.SDCOneSingleton:
+                    case MTEnum.MixedModeEnum.SDCTwoSingleton: term = f => half * (Scc[f] + Scd[f] - Sdc[f] - Sdd[f]); break;
+                    case MTEnum.MixedModeEnum.SCD:
+                    case MTEnum.MixedModeEnum.SCDOneSingleton:
+                    case MTEnum.MixedModeEnum.SCDTwoSingleton: term = f => half * (Scc[f] - Scd[f] + Sdc[f] - Sdd[f]); break;
+                    case MTEnum.MixedModeEnum.SCC:
+                    case MTEnum.MixedModeEnum.SCCOneSingleton:
+                    case MTEnum.MixedModeEnum.SCCTwoSingleton: term = f => half * (Scc[f] + Scd[f] + Sdc[f] + Sdd[f]); break;
+                }
+                if (term != null)
+                    for (int p = srtindex; p < nsize; p++)
+                        myOutBuffer[p] = term(p);
+            }
+            catch
+            {
+                throw new CalException("BaseCal.PerformMixedModeSingletonCommon: Processing Error");
+            }
+        }
 	}
 }
