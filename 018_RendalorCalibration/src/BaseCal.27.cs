@@ -151,7 +151,7 @@ namespace Rendalor.Calibration
                 }
                 else if (NPorts == 4)
                 {
-                    ArbitraryImpedanceTransform_q(outputBuff, srtindex, npoints);
+                    ArbitraryImpedanceTransform_q4(outputBuff, srtindex, npoints);
                 }
             }
             catch
