@@ -247,5 +247,22 @@ namespace AC_MiddleTierPublic
         IReferencePlane ReferencePlane { get;}
         IEmbeddingDeembedding EmbeddingDeembedding { get;}
         MTEnum.SweepTypeEnum ActiveSweepType { get;}
+
+        IDigitizerProcessingSetup ActiveDigitzerSetup { get; }
+        bool IsCProfileDigitizerMode { get; }
+        bool IsCwDigitizerApp { get; }
+        List<double> GetCProfilingFreqList();
+        List<double> SweepingFreqList { get; }
+        List<double> RcvrFreqList { get; }
+        double CondorBreakPointFreq { get; }
+        MTEnum.ExtModuleCtrlType GetCurrentExtModulCtrType();
+        MTEnum.TMSState TMSMode { get; }
+        ISnPSetups SnPSetups { get; }
+        IMixerConfig ApplyMixerSetup { get; }
+        List<double> MixerRFFreqList { get; }
+        List<double> MixerLOFreqList { get; }
+        List<double> MixerIFFreqList { get; }
+        IAxOverOneCollection AxOverOneData { get; }
+        IDictionary<MTEnum.SparamSXPWithSwitchedTermsEnum, List<IRatioData>> MFGCSweepBuffer { get; }
     }
 }

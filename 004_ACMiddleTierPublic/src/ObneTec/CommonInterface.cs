@@ -1559,6 +1559,38 @@ namespace AC_MiddleTierPublic
              get;
              set;
          }
+
+        bool IsS2PPortSwapping { get; set; }
+        bool SaveGatedData { get; set; }
+        bool SaveSmoothingData { get; set; }
+        bool SaveTraceMathData { get; set; }
+        MTEnum.SnPInterpolationType InterpolationType { get; set; }
+
+        // Passivity and causality enforcement of written SnP data.
+        bool MakePassive { get; set; }
+        bool MakeCausal { get; set; }
+        bool PassivityFirst { get; set; }
+        double PassivityTolerance { get; set; }
+        bool IsHarmonicSweep { get; }
+        void MakePassiveFailed(bool warning);
+        void MakeCausalFailed(bool warning);
+
+        IDictionary<MTEnum.PortNumberEnum, MTEnum.PortNumberEnum> S4PPortsAssignment { get; }
+        IDictionary<MTEnum.S3PPortEnum, IDictionary<MTEnum.PortNumberPlacement, MTEnum.PortNumberEnum>> S3PPortsAssignment { get; }
+        void TriggerS4PPortEvent();
+        void TriggerS3PPortEvent(MTEnum.S3PPortEnum s3pSetup);
+        string GetCurrentS4PPortAssignment();
+        string GetCurrentS3PPortAssignment(MTEnum.S3PPortEnum s3pSetup);
+
+        event EventHandler<OneParamEventArg<bool>> IsS2PSwapPortEvent;
+        event EventHandler<OneParamEventArg<bool>> SaveGatedDataChangeEvent;
+        event EventHandler<OneParamEventArg<bool>> SaveSmoothingDataChangeEvent;
+        event EventHandler<OneParamEventArg<bool>> SaveTraceMathDataChangeEvent;
+        event EventHandler<OneParamEventArg<MTEnum.SnPInterpolationType>> SnPInterpolationTypeChangeEvent;
+        event EventHandler<TwoParamEventArgs<bool, double>> PassivityParameterChangeEvent;
+        event EventHandler<TwoParamEventArgs<bool, double>> CausalityParameterChangeEvent;
+        event EventHandler<TwoParamEventArgs<bool, double>> PassivityFirstParameterChangeEvent;
+        event EventHandler<OneParamEventArg<double>> ToleranceParameterChangeEvent;
     }
 
 	/// <summary>
