@@ -543,7 +543,7 @@ namespace Rendalor.Calibration
 			{
                 if (channelAccessPoint.EmbeddingDeembedding.IsOn)
                 {
-					var myKeys = new List<AC_MiddleTierPublic.MTEnum.EDE4PortMatrixConfig>(channelAccessPoint.EmbeddingDeembedding.FourPortDUTMatrix.Keys); 
+					var myKeys = new List<AC_MiddleTierPublic.MTEnum.TransmissionPort>(channelAccessPoint.EmbeddingDeembedding.FourPortDUTMatrix.Keys); 
 					for (int i = 0; i < myKeys.Count; i++)
 					{
 						var myData = channelAccessPoint.EmbeddingDeembedding.FourPortDUTMatrix[myKeys[i]];
@@ -551,7 +551,7 @@ namespace Rendalor.Calibration
 						{
 							// init_EDE_Quad must run before star4, which works on the fixture data
 							// it just loaded.
-							init_EDE_Quad(myData, myKeys[i]);
+							init_EDE_Quad(myData, (AC_MiddleTierPublic.MTEnum.CalPort)myKeys[i]);
 							if (myEDE4[myKeys[i]] == AC_MiddleTierPublic.MTEnum.EmbedType.EMBED)
 							{
 								star4(true, myStart, myPts);

@@ -895,7 +895,7 @@ namespace Rendalor.Calibration
             MTS4PData resultS4P = new MTS4PData(this.Freq, this.SnPSetups);
             s4PInterp(myS4P, interpS4P);
             // Compose NPV key
-            EDE4PortMatrixConfig sParamsKey = calPort;
+            TransmissionPort sParamsKey = (TransmissionPort)calPort;
             // If a matrix is already stored for this port, the new data is combined with it
             // through star4. The flags depend on whether each step embeds or de-embeds, and the
             // combined result replaces the stored matrix.

@@ -59,7 +59,7 @@ namespace Rendalor.Calibration
                             // Reset for every port, so a port is only handled with the second
                             // subset if it is the one that subset selects.
                             myCalNum = MTEnum.CalNum.myCalNum1;
-                            if (myCalPorts[ii] == myLRXSubSet[MTEnum.CalNum.myCalNum2].PortSelection)
+                            if (myCalPorts[ii] == (MTEnum.CalPort)myLRXSubSet[MTEnum.CalNum.myCalNum2].PortSelection)
                                 myCalNum = MTEnum.CalNum.myCalNum2;
 
                             CalPort = myCalPorts[ii];
@@ -270,7 +270,7 @@ namespace Rendalor.Calibration
                             myCalNum = MTEnum.CalNum.myCalNum1;
                             // The port matching the second subset's port selection uses that
                             // subset, exactly as in the first pass.
-                            if (myCalPorts[ii] == myLRXSubSet[MTEnum.CalNum.myCalNum2].PortSelection)
+                            if (myCalPorts[ii] == (MTEnum.CalPort)myLRXSubSet[MTEnum.CalNum.myCalNum2].PortSelection)
                                 myCalNum = MTEnum.CalNum.myCalNum2;
 
                             CalPort = myCalPorts[ii];

@@ -320,7 +320,7 @@ namespace Rendalor.Calibration
                 // assignments only apply if that first access succeeds.
                 if (ChannelAccessPoint != null)
                 {
-                    CalPort = myLRXSubSetCollection[myCalNum].PortSelection;
+                    CalPort = (CalPort)myLRXSubSetCollection[myCalNum].PortSelection;
                 }
                 else
                 {
@@ -347,11 +347,11 @@ namespace Rendalor.Calibration
                     // Otherwise it comes from the collection's dedicated second-port setting.
                     if (ErrorModel == CalType.TRL_THREE_PLUS_SINGLETON)
                     {
-                        CalPort = myLRXSubSetCollection[myCalNum].PortSelection;
+                        CalPort = (CalPort)myLRXSubSetCollection[myCalNum].PortSelection;
                     }
                     else
                     {
-                        CalPort = myLRXSubSetCollection.CalBPortForThreePortTwoLRL;
+                        CalPort = (CalPort)myLRXSubSetCollection.CalBPortForThreePortTwoLRL;
                     }
                 }
                 else
@@ -397,7 +397,7 @@ namespace Rendalor.Calibration
                 myCalNum = (CalNum)0;
                 if (ChannelAccessPoint != null)
                 {
-                    CalPort = myLRXSubSetCollection[(AC_MiddleTierPublic.MTEnum.CalNum)myCalNum].PortSelection;
+                    CalPort = (CalPort)myLRXSubSetCollection[(AC_MiddleTierPublic.MTEnum.CalNum)myCalNum].PortSelection;
                 }
                 else
                 {
@@ -418,11 +418,11 @@ namespace Rendalor.Calibration
                 {
                     if (ErrorModel == CalType.TRL_THREE_PLUS_SINGLETON)
                     {
-                        CalPort = myLRXSubSetCollection[myCalNum].PortSelection;
+                        CalPort = (CalPort)myLRXSubSetCollection[myCalNum].PortSelection;
                     }
                     else
                     {
-                        CalPort = myLRXSubSetCollection.CalBPortForThreePortTwoLRL;
+                        CalPort = (CalPort)myLRXSubSetCollection.CalBPortForThreePortTwoLRL;
                     }
                 }
                 else
@@ -459,7 +459,7 @@ namespace Rendalor.Calibration
                 myCalNum = (CalNum)0;
                 if (ChannelAccessPoint != null)
                 {
-                    CalPort = myLRXSubSetCollection[myCalNum].PortSelection;
+                    CalPort = (CalPort)myLRXSubSetCollection[myCalNum].PortSelection;
                 }
                 else
                 {
@@ -480,11 +480,11 @@ namespace Rendalor.Calibration
                 {
                     if (ErrorModel == CalType.TRL_THREE_PLUS_SINGLETON)
                     {
-                        CalPort = myLRXSubSetCollection[myCalNum].PortSelection;
+                        CalPort = (CalPort)myLRXSubSetCollection[myCalNum].PortSelection;
                     }
                     else
                     {
-                        CalPort = myLRXSubSetCollection.CalBPortForThreePortTwoLRL;
+                        CalPort = (CalPort)myLRXSubSetCollection.CalBPortForThreePortTwoLRL;
                     }
                 }
                 else
@@ -531,10 +531,10 @@ namespace Rendalor.Calibration
                 myCalNum = (CalNum)0;
                 if (ChannelAccessPoint != null)
                 {
-                    CalPort = myLRXSubSetCollection[myCalNum].PortSelection;
+                    CalPort = (CalPort)myLRXSubSetCollection[myCalNum].PortSelection;
 
-                    portSingleton = myLRXSubSetCollection.ThreePortSingleEndedPort;
-                    portThru = myLRXSubSetCollection.ThreePortSingletonThruPort;
+                    portSingleton = (CalPort)myLRXSubSetCollection.ThreePortSingleEndedPort;
+                    portThru = (CalPort)myLRXSubSetCollection.ThreePortSingletonThruPort;
 
                     if (myLRXSubSetCollection.SingletonSetup.ReflectType == LRXSingletonReflectType.SHORT)
                     {

@@ -33,9 +33,9 @@ namespace Rendalor.Calibration
                     // In the simultaneous two-port methods, the two subset port pairs are skipped.
                     // PerformCal measured those pairs with Perform_Quad_Cal_2port and already
                     // marked their terms done.
-                    if (this.calMethod != MTEnum.CalMethod.calTwoPortSimultExtTerms2 || (thisPort != this.ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.One].PortSelection && thisPort != this.ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.Two].PortSelection))
+                    if (this.calMethod != MTEnum.CalMethod.calTwoPortSimultExtTerms2 || (thisPort != (MTEnum.CalPort)this.ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.One].PortSelection && thisPort != (MTEnum.CalPort)this.ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.Two].PortSelection))
                     {
-                        if (this.calMethod != MTEnum.CalMethod.calTwoPortSimultExtTerms4 || (thisPort != this.ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.One].PortSelection && thisPort != this.ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.Two].PortSelection))
+                        if (this.calMethod != MTEnum.CalMethod.calTwoPortSimultExtTerms4 || (thisPort != (MTEnum.CalPort)this.ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.One].PortSelection && thisPort != (MTEnum.CalPort)this.ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.Two].PortSelection))
                         {
                             init_Quad(thisPort);
                             bool complexModel = GetCalStandardModelComplexThru(strPort);
@@ -352,7 +352,7 @@ namespace Rendalor.Calibration
                             // The pending and done lists are reset only when the port of subset
                             // One is reached. The port of subset Two must come after it in
                             // myCalTypes key order, or the thru update runs on stale lists.
-                            if (CalPort == ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.One].PortSelection)
+                            if (CalPort == (MTEnum.CalPort)ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.One].PortSelection)
                             {
                                 notDoneTermsTS = Load_Calc_Derive_Terms(MTEnum.CalPort.P1234);
                                 doneTermsTS = new List<MTEnum.ErrorTerms>();
@@ -376,7 +376,7 @@ namespace Rendalor.Calibration
                             notDoneTermsTS.Remove(enumxy);
                             doneTermsTS.Add(enumxy);
 
-                            if (CalPort == ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.Two].PortSelection)
+                            if (CalPort == (MTEnum.CalPort)ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.Two].PortSelection)
                             {
 
                                 // ThruUpdate reads CalPort to build its pending list, so CalPort
@@ -396,7 +396,7 @@ namespace Rendalor.Calibration
                             CalPort = myCalPorts[itr];
                             MTEnum.CalType calType = myCalTypes[myCalPorts[itr]];
 
-                            if (CalPort == ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.One].PortSelection)
+                            if (CalPort == (MTEnum.CalPort)ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.One].PortSelection)
                             {
                                 notDoneTermsTS = Load_Calc_Derive_Terms(MTEnum.CalPort.P1234);
                                 doneTermsTS = new List<MTEnum.ErrorTerms>();
@@ -418,7 +418,7 @@ namespace Rendalor.Calibration
                             notDoneTermsTS.Remove(enumxy);
                             doneTermsTS.Add(enumxy);
 
-                            if (CalPort == ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.Two].PortSelection)
+                            if (CalPort == (MTEnum.CalPort)ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.Two].PortSelection)
                             {
 
                                 CalPort = MTEnum.CalPort.P1234;
@@ -562,7 +562,7 @@ namespace Rendalor.Calibration
             {
                 case MTEnum.CalType.calResponse:
                     // Assurance uses the subset Two port and leaves it stored in CalPort.
-                    CalPort = ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.Two].PortSelection;
+                    CalPort = (MTEnum.CalPort)ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.Two].PortSelection;
                     stat = Perform_12TAssurance_quad(CalPort);
                     break;
                 case MTEnum.CalType.calTwoPort:

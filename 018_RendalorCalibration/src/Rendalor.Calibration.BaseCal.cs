@@ -415,8 +415,8 @@ namespace Rendalor.Calibration
 			AC_MiddleTierPublic.MTEnum.MixedModeType type = channelAccessPoint.TraceCollection[0].MixedMode.Type;
 			AC_MiddleTierPublic.MTEnum.MixedModePortPairEnum port1 = channelAccessPoint.TraceCollection[0].MixedMode.Pair1;
 			AC_MiddleTierPublic.MTEnum.MixedModePortPairEnum port2 = channelAccessPoint.TraceCollection[0].MixedMode.Pair2;
-			AC_MiddleTierPublic.MTEnum.SingleEndedPort port1too4 = channelAccessPoint.TraceCollection[0].MixedMode.SingleEndedPort1;
-			AC_MiddleTierPublic.MTEnum.SingleEndedPort port2too4 = channelAccessPoint.TraceCollection[0].MixedMode.SingleEndedPort2;
+			AC_MiddleTierPublic.MTEnum.MixedModeSingleEndedPortEnum port1too4 = channelAccessPoint.TraceCollection[0].MixedMode.SingleEndedPort1;
+			AC_MiddleTierPublic.MTEnum.MixedModeSingleEndedPortEnum port2too4 = channelAccessPoint.TraceCollection[0].MixedMode.SingleEndedPort2;
 
 			if (type == AC_MiddleTierPublic.MTEnum.MixedModeType.ND_2DIFF)
 			{

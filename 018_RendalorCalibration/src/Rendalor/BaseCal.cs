@@ -76,7 +76,7 @@ namespace Rendalor
             /// <summary>
             /// Reference to the System.Collections.Generic.Dictionary Class used in the BaseCal Class.
             /// </summary>
-            protected System.Collections.Generic.Dictionary<CalPort, CalType> myCalTypes = new System.Collections.Generic.Dictionary<CalPort, CalType>(6);
+            protected System.Collections.Generic.IDictionary<CalPort, CalType> myCalTypes = new System.Collections.Generic.Dictionary<CalPort, CalType>(6);
 
             /// <summary>
             /// Reference to the System.Collections.Generic.Dictionary Class used in the BaseCal Class.
@@ -111,7 +111,7 @@ namespace Rendalor
             /// <summary>
             /// Reference to the System.Collections.Generic.Dictionary Class used in the BaseCal Class.
             /// </summary>
-            protected System.Collections.Generic.Dictionary<EDE4PortMatrixConfig, EmbedType> myEDE4 = new System.Collections.Generic.Dictionary<EDE4PortMatrixConfig, EmbedType>(12);
+            protected System.Collections.Generic.Dictionary<TransmissionPort, EmbedType> myEDE4 = new System.Collections.Generic.Dictionary<TransmissionPort, EmbedType>(12);
 
             /// <summary>
             /// Reference to the System.Collections.Generic.List Class used in the BaseCal Class.
