@@ -2,6 +2,7 @@ using System;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using System.Threading;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

@@ -11,6 +11,7 @@ using RalleRa;
 using Mobius_USB_Interface;
 using Mobius_USB_Interface_KittyHawk;
 using Mobius_USB_Interface_Krakatoa;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 
 namespace AC_MiddleTier.Impl

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Timers;
 using System.Runtime.CompilerServices;
 using AC_MiddleTier.Impl.ActionClass;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

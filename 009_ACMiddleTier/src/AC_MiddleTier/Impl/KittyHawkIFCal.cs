@@ -2,6 +2,7 @@ using System;
 using AC_MiddleTierPublic;
 using System.Timers;
 using RalleRa;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using AC_MiddleTierPublic;
 using Mobius_USB_Interface;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

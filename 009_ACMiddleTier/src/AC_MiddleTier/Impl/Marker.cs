@@ -5,6 +5,7 @@ using System.Runtime.Serialization.Formatters;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

@@ -3,6 +3,7 @@ using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
 
 using System.Collections.Generic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

@@ -4,6 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

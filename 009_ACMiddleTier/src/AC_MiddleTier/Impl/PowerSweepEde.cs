@@ -6,6 +6,7 @@ using AC_MiddleTier.Impl.PostProcessing;
 using System.IO;
 using CenterSpace.NMath.Core;
 using System.Threading;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 
 namespace AC_MiddleTier.Impl

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.Validation;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

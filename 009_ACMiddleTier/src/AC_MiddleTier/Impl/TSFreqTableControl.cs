@@ -6,6 +6,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTier.Impl.ActionClass;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

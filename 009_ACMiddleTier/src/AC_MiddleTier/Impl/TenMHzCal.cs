@@ -10,6 +10,7 @@ using AC_IntCommonInterfaces;
 using Mobius_USB_Interface;
 
 using RalleRa;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

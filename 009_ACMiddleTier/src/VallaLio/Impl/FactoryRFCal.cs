@@ -8,6 +8,7 @@ using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

@@ -6,6 +6,7 @@ using System.IO;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.PostProcessing;
 using static AC_MiddleTier.Impl.Channel;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

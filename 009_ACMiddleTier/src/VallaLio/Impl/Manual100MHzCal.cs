@@ -3,6 +3,7 @@
 using System;
 using AC_MiddleTierPublic;
 using Mobius_USB_Interface;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 #endregion
 

@@ -1,3 +1,4 @@
+using VNAException = AC_MiddleTierPublic.VNAException;
 namespace AC_MiddleTier.Impl {
     using System;
     using System.Collections.Generic;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 
 namespace AC_MiddleTier.Impl

@@ -8,6 +8,7 @@ using RalleRa;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTier.Impl.ActionClass; 
+using VNAException = AC_MiddleTierPublic.VNAException;
 namespace AC_MiddleTier.Impl
 {
     [Serializable()]

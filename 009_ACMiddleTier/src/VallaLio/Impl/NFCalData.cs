@@ -6,6 +6,7 @@ using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTier;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using System.Runtime.Serialization;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {    

@@ -2,6 +2,7 @@ using System;
 using RalleRa;
 using AC_MiddleTierPublic;
 using System.Timers;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

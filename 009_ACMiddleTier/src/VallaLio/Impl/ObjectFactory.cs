@@ -26,6 +26,7 @@ using DspConst = RalleRa.DspConst;
 using M2 = Mobius_USB_Interface;
 using Mobius_USB_Interface_Vesuvius;
 using AC_MiddleTierPublic.Sweep;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

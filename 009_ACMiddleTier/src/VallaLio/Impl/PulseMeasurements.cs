@@ -3,6 +3,7 @@ using System.Linq;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.Validation;
 using System.Runtime.Serialization;
+using VNAException = AC_MiddleTierPublic.VNAException;
 namespace AC_MiddleTier.Impl
 {
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

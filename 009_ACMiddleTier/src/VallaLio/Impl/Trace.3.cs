@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

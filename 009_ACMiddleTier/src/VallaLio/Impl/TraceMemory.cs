@@ -5,6 +5,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 
 using AC_MiddleTier.Impl.PostProcessing;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

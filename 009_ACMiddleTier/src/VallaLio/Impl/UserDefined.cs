@@ -21,6 +21,7 @@ using StdTypeEnum = AC_MiddleTierPublic.MTEnum.StandardTypeEnum;
 using ResponseEnum = AC_MiddleTierPublic.MTEnum.ResponseEnum;
 using CenterSpace.NMath.Core;
 using CenterSpace;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

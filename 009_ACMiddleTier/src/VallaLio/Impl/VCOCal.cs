@@ -3,6 +3,7 @@ using AC_CommonInterfaces.DataTypes;
 using RalleRa;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
 using System.IO;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 
 namespace AC_MiddleTier.Impl

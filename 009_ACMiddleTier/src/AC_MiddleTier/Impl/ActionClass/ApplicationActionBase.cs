@@ -12,6 +12,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
 
 using RalleRa;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl.ActionClass
 {

@@ -3,6 +3,7 @@ using S = System.Threading;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Sweep;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

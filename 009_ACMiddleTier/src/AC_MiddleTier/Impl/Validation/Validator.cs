@@ -782,7 +782,7 @@ namespace AC_MiddleTier.Impl.Validation
             }
             else if (newValue > StopFreq)
             {
-                result = StopFreq = MinFreqStep;
+                result = StopFreq - MinFreqStep;
             }
             valSpec.Val = result;
         }
