@@ -8,6 +8,7 @@ namespace AC_MiddleTier.Impl
         public enum Flag : ushort
         {
             Clear = 0x0000,
+            ALL_CLEARED = Clear,
             BitZero = 0x0001,
             BitOne = 0x0002,
             BitTwo = 0x0004,
@@ -29,7 +30,16 @@ namespace AC_MiddleTier.Impl
             AllFourBits = 0x1F,
             AllFiveBits = 0x3F,
             AllSixBits = 0x7F,
-            AllSevenBits = 0xFF
+            AllSevenBits = 0xFF,
+            // The NIOS query bits (SystemControl.NiosQueryBit) under the names their senders use.
+            Temperature = BitOne,
+            GetTemperature = BitOne,
+            ReadyForTrigger = BitTwo,
+            GetReadyForTrigger = BitTwo,
+            bit3 = BitThree,
+            _3 = BitThree,
+            Key = BitThree,
+            SetTDKey = BitThree
         }
 
         private ushort mask;
