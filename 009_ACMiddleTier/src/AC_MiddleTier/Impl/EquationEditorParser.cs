@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using System.Runtime.Serialization;
+using XMLHelper = Mobius_USB_Interface.XMLHelper;
 
 
 namespace AC_MiddleTier.Impl

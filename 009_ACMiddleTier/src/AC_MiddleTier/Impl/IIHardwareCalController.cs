@@ -1,3 +1,6 @@
+using AC_MiddleTierPublic;
+using RalleRa;
+
 namespace AC_MiddleTier.Impl
 {
     /// <summary>
@@ -9,5 +12,10 @@ namespace AC_MiddleTier.Impl
         bool CalInProgress { get; set; }
         bool InMultipleCals { get; set; }
         bool ChangeInProgress { get; set; }
+        IIHardwareCal ActiveHardwareCal { get; set; }
+        IICurrentLoadedCal CurrentLoadCal { get; set; }
+        void Perform(DspConst.START_FUNCTION function, IIHardwareCal activeHWCal, MTEnum.HardwareCalEnum calType);
+        void LoadCalFile(IIHardwareCal activeHWCal);
+        void AbortCurrentCal();
     }
 }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
 using VNAException = AC_MiddleTierPublic.VNAException;
+using XMLHelper = Mobius_USB_Interface.XMLHelper;
 
 namespace AC_MiddleTier.Impl
 {

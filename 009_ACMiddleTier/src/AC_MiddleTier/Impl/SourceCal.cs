@@ -7,6 +7,7 @@ using AC_MiddleTierPublic.VNAException;
 using RalleRa;
 using System.Xml;
 using AC_IntCommonInterfaces;
+using XMLHelper = Mobius_USB_Interface.XMLHelper;
 
 
 namespace AC_MiddleTier.Impl

@@ -7,6 +7,7 @@ using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTier.Impl.ActionClass;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 using VNAException = AC_MiddleTierPublic.VNAException;
+using XMLHelper = Mobius_USB_Interface.XMLHelper;
 
 namespace AC_MiddleTier.Impl
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Text;
+using XMLHelper = Mobius_USB_Interface.XMLHelper;
 
 namespace AC_MiddleTier.Impl
 {

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using VNAException = AC_MiddleTierPublic.VNAException;
+using XMLHelper = Mobius_USB_Interface.XMLHelper;
 
 
 namespace AC_MiddleTier.Impl

@@ -9,6 +9,8 @@ using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTier.Impl.ActionClass; 
 using VNAException = AC_MiddleTierPublic.VNAException;
+using XMLHelper = Mobius_USB_Interface.XMLHelper;
+using MiddleTier = AC_MiddleTier.Impl;
 namespace AC_MiddleTier.Impl
 {
     [Serializable()]

@@ -12,6 +12,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Sweep;
+using XMLHelper = Mobius_USB_Interface.XMLHelper;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

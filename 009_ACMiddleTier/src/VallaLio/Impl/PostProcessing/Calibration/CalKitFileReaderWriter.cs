@@ -8,6 +8,7 @@ using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using XMLHelper = Mobius_USB_Interface.XMLHelper;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
