@@ -1,13 +1,8 @@
 using System;
-using AC_CommonInterfaces.Query;
-using RemoteFunctionInterfaces;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using CalTech;
-using SpotFreqCal;
-using OutputMode;
 using AC_SerialIO;
 
 namespace SystemVariables

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AgilentCommon;
-using Agilent_EventLog.ClassSupport;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

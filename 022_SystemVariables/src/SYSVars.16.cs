@@ -11,13 +11,9 @@ using AC_SerialIO;
 
 
 
-using MccDaq;
-using NationalInstruments.NI4882;
 using System.Drawing;
 
 
-using AC_CommonInterfaces;
-using SystemMT;
 
 
 namespace SystemVariables

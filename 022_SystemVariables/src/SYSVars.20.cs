@@ -2,9 +2,6 @@ using System;
 using System.IO;
 
 using CenterSpace.NMath.Core;
-using AC_CommonInterfaces;
-using SCPI;
-using ManagedBitmap;
 
 using System.Windows.Forms;
 using System.Timers;

@@ -9,14 +9,8 @@ namespace SystemVariables
     // BEFORE ADDING NEW METHODS ALWAYS CHECK THAT THERE IS NONE EXISTING 
     // BECAUSE WE USED HERE SLIGHTLY DIFFERENT NAMING CONVENTION ONLY TO
     // AVOID NAMING CONFLICT WITH EXISTING METHODS INSIDE OF THE CLASS.
-    public class SYSVars
+    public partial class SYSVars
     {
-        /// <summary>
-        /// Shared system-control handle. Only the ET21IMAG, HIGHFREQ, LOWFREQ, LAUNCHEDTIME and
-        /// PRESETTIME getters read it directly; every other accessor goes through the svs_ helper
-        /// methods.
-        /// </summary>
-        private AC_MiddleTierPublic.ISystemControl mts = null;
 
         /// <summary>
         /// ET21IMAG - SYSVar Imaginary Coefficient for Extended Power Range

@@ -1,4 +1,3 @@
-using ACal = AC_Cal_Layer;
 
 namespace SystemVariables
 {

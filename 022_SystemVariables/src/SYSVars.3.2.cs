@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
@@ -13,23 +12,6 @@ namespace SystemVariables
     {
 
 
-        /// <summary>
-        /// Returns an empty string, not null, when the channel has no diagnostics or no RF
-        /// calibrator. Only the channel index itself can still throw.
-        /// </summary>
-        private string svs_getautocalserial(int channel)
-        {
-            string serialnum = "";
-            if (mts.Channels[channel].Diagnostics != null)
-            {
-                if (mts.Channels[channel].Diagnostics.RfCalibrator != null)
-                {
-                    serialnum = mts.Channels[channel].Diagnostics.RfCalibrator.CalKitAccess.Label;
-                }
-            }
-
-            return serialnum;
-        }
 
 
 

@@ -1,11 +1,6 @@
 using AC_MiddleTierPublic;
 using MTEnum=AC_MiddleTierPublic.MTEnum;
-using MTC = AC_MiddleTierPublic.Configure;
-using MTEvents=AC_MiddleTierPublic.ACEvents;
-using EventAttr=AC_MiddleTierPublic.PublicACEvents.EventAttributes;
-using MTConvert=AC_MiddleTierPublic.ACConvert;
 using MTCal=AC_MiddleTierPublic.PostProcessing.Calibration;
-using MTLogger=BrireZoManager.BrireZo;
 
 namespace SystemVariables
 {

@@ -2,12 +2,6 @@ using System;
 
 
 using AC_MiddleTierPublic;
-using AC_CommonInterfaces;
-using AC_NativeCommon;
-using AC_OpticalNativeInterfaces;
-using AC_RFANativeInterfaces;
-using SystemMessaging;
-using AC_COM;
 
 namespace SystemVariables
 {

@@ -2,7 +2,6 @@
 
 using System;
 using System.Threading;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

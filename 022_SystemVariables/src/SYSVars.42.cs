@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;

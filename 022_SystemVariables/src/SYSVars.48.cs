@@ -1,19 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using Sbig;
 using CenterSpace.NMath.Core;
 using BrireZo;
 using AC_MiddleTierPublic;
-using AC_StringFile;
-using CalKitDefs;
-using CalMisc;
-using CalMath;
-using CalVObjects;
-using dbTable;
-using InstMisc;
-using Analysis;
-using Utility;
 
 
 namespace SystemVariables

@@ -4,9 +4,6 @@ namespace SystemVariables
 {
     public partial class SYSVars
     {
-        public const int LIM3 = 22;
-
-        private AC_MiddleTierPublic.ISystemControl mts;
 
         /// <summary>
         /// Routes a font size to the display element selected by which. Any other label is ignored

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using CenterSpace.NMath.Core;
 
-using AC_CommonInterfaces;
 using BrireZo;
 using AC_SerialIO;
 using managedbitmap;

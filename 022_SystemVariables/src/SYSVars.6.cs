@@ -1,5 +1,4 @@
 using System;
-using SystemVariables.CharacterizationFiles;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.Utilities;

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using System.Diagnostics;
-using AC_Ser_IO;
 using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 using Microsoft.Win32;

@@ -4,13 +4,9 @@ using System.IO;
 using System.Text;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Application;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Sweep;
-using AC_CommonInterfaces;
-using AC_CommonInterfaces.Calibration;
-using ManagedBitmapLib.IO;
 
 
 namespace SystemVariables

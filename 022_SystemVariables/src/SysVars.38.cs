@@ -1,7 +1,5 @@
 using System;
-using AC_TelnetInterface;
 using System.Windows.Forms;
-using AC_Logbook;
 using System.Net.NetworkInformation;
 
 namespace SystemVariables

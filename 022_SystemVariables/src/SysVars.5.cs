@@ -8,7 +8,6 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
 
-using BrireZoClient;
 using BrireZo;   //lint !e766 -- just a brief look at AppConstsProxy class
 
 

@@ -5,16 +5,13 @@ using System.Threading;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using AC_CommonInterfaces;
 
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Sweep;
-using AC_CommonLib;
 
-using Common.DisplayGraph2;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Runtime.Serialization.Formatters.Binary;

@@ -1,8 +1,6 @@
 using System;
-using VallaLio;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
-using nineChannel;
 
 namespace SystemVariables
 {

@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 using System.Xml;
 using System.IO;
 using AC_MiddleTierPublic;
-using EventLogEntry;
 
 namespace SystemVariables
 {

@@ -7,9 +7,6 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 
-using AC_MarkerInfo;
-using AC_Utility.Common;
-using AC_Instruments;
 using CenterSpace.NMath.Core;
 
 

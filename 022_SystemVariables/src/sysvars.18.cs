@@ -1,7 +1,6 @@
 #pragma warning disable 1591
 
 namespace SystemVariables {
-    using IO.NET;
     using System;
     using System.Collections.Concurrent;
     using System.Collections.Generic;

@@ -1,11 +1,6 @@
 using System.Xml.Serialization;
-using AC_CommonMessages;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_InstrumentContextsPublic;
-using AC_CommonClassesPublic;
-using AC_CommonClassesPublic.Constants;
-using AC_CommonUtilsPublic;
 
 
 

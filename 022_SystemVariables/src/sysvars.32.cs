@@ -1,7 +1,4 @@
 using System;
-using AC.EventLog;
-using AC.AcquirySystem;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;

@@ -1,5 +1,4 @@
 using System;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Sweep;
@@ -7,11 +6,8 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using BrireZo;
 using AC_SerialIO;
 using Microsoft.Win32;
-using Printer;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using sysvars_plot;
-using ErrorRx;
 
 
 namespace SystemVariables

@@ -7,18 +7,15 @@ using Microsoft.Win32;
 
 
 
-using AC_ADSystemEventLog;
 using AC_SerialIO;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Matrix;             // Provides support for matrices in which elements are arranged in a twodimensional ordering of rows and columns.
 
-using ManagedBitmap;
 
 using System.Windows.Forms;     // Only for mouse cursor
 
-using AC_MiddleTierEventLog;
 
 using System.Diagnostics;
 

@@ -1,13 +1,11 @@
 namespace SystemVariables
 {
     using AC_MiddleTierPublic;
-    using AC_CommonInterfaces;
     using System;
     using System.Collections;
     using System.Collections.Generic;
     using System.IO.Ports;
     using static AC_MiddleTierPublic.MTEnum;
-    using SCPI_Serial_IO;
     using AC_MiddleTierPublic.VNAException;
     using System.CodeDom;
     using System.Linq;

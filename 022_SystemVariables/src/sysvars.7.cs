@@ -1,5 +1,4 @@
 using System;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 
 namespace SystemVariables

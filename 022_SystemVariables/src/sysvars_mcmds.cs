@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_CommonInterfaces;
 using BrireZo;
 using AC_SerialIO;
-using AC_LocalIO;
 using CenterSpace.NMath.Core;
 
 namespace SystemVariables

@@ -1,24 +1,9 @@
 using System.Runtime.Serialization.Formatters.Binary;
-using ActionHandler;
-using AC_Common;
-using AMethod;
 using CenterSpace.NMath.Core;
-using AC_MiddleTierExceptions;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_RFCalibratorAccess;
 using AC_SerialIO;
-using APCManager;
-using ApplicationMeasurementControl;
-using ApplicationSettings;
-using ChannelSettingsKeeper;
-using MeasurementControlBase;
-using MeasurementControlBase.Interface;
-using MTCA;
-using ParameterMemory;
-using SweepSystem;
-using TempRomDataAccessNew;
 
 namespace SystemVariables
 {
