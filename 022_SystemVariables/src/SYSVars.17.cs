@@ -38,7 +38,7 @@ namespace SystemVariables
 				svs_channelptr(channel).TransmisionReflection.EO4PortMeasurement.ConfigSelection =
 													(AC_MiddleTierPublic.MTEnum.FourPortEOOEConfig)value;
 			else if (measType.Equals("GOM"))
-				((PostProcessing.IOpticalMeasurement)(svs_channelptr(channel).TransmisionReflection.OE4PortMeasurement)).MeasureEO.ConfigSelection =
+				((AC_MiddleTierPublic.PostProcessing.IOpticalMeasurement)(svs_channelptr(channel).TransmisionReflection.OE4PortMeasurement)).MeasureEO.ConfigSelection =
 													(AC_MiddleTierPublic.MTEnum.FourPortEOOEConfig)value;
 		}
 
@@ -275,10 +275,10 @@ namespace SystemVariables
 			svs_GetBothDeviceNumbersOfBand(trace, isDevNum, ref firstDev, ref secondDev);
 
 
-			((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+			((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 							.LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 							.LRXDevice[firstDev].LineModel.LineLoss = value;
-			((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+			((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 							.LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 							.LRXDevice[secondDev].LineModel.LineLoss = value;
 
@@ -290,7 +290,7 @@ namespace SystemVariables
 			// Only the first device is read, because the setter keeps both devices equal.
 			AC_MiddleTierPublic.MTEnum.LRXDevicesNum firstDev = svs_GetFirstDeviceNumberOfBand(trace, isDevNum);
 
-			return ((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+			return ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 							.LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 							.LRXDevice[firstDev].LineModel.LineLoss;
 		}
@@ -306,10 +306,10 @@ namespace SystemVariables
 			svs_GetBothDeviceNumbersOfBand(trace, isDevNum, ref firstDev, ref secondDev);
 
 
-			((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+			((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 							.LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 							.LRXDevice[firstDev].LineModel.RefFrequency = value;
-			((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+			((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 							.LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 							.LRXDevice[secondDev].LineModel.RefFrequency = value;
 
@@ -319,7 +319,7 @@ namespace SystemVariables
 		{
 
 			AC_MiddleTierPublic.MTEnum.LRXDevicesNum firstDev = svs_GetFirstDeviceNumberOfBand(trace, isDevNum);
-			return ((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+			return ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 							.LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 							.LRXDevice[firstDev].LineModel.RefFrequency;
 
@@ -394,11 +394,11 @@ namespace SystemVariables
 										svs_ConvertMtrlPort(channel, marker, port).ToString(),
 										((AC_MiddleTierPublic.MTEnum.LRXDevicesNum)(trace - 1)).ToString() + "Match",
 										ref errMsg);
-				((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 				.LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								.LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)(trace - 1)].MatchModel
 								.Matches[svs_convlrlport(channel, marker, port - 1)].S1PFileName = errMsg;
-				((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 				.LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								.LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)(trace - 1)].MatchModel
 								.Matches[svs_convlrlport(channel, marker, port - 1)].IsLoadS1P = true;
@@ -415,7 +415,7 @@ namespace SystemVariables
 
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match S1P File"))
 			{
-				value = ((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				value = ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								.LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 										.LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)(trace - 1)].MatchModel
 										.Matches[svs_convlrlport(channel, marker, port - 1)].S1PFileName;
@@ -433,7 +433,7 @@ namespace SystemVariables
 		{
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match S1P File State"))
 			{
-				((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 				.LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								.LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)(trace - 1)].MatchModel
 								.Matches[svs_convlrlport(channel, marker, port - 1)].UseS1PData = value;
@@ -446,7 +446,7 @@ namespace SystemVariables
 
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match S1P File State"))
 			{
-				value = ((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				value = ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								.LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 										.LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)(trace - 1)].MatchModel.
 										Matches[svs_convlrlport(channel, marker, port - 1)].UseS1PData;
@@ -478,7 +478,7 @@ namespace SystemVariables
 		public void svs_set_LRLMatchLength(int channel, int marker, int trace, int port, double value)
 		{
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match Length"))
-				((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								  .LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								  .LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)trace - 1]
 								  .MatchModel.Matches[svs_convlrlport(channel, marker, port - 1)].Length = value;
@@ -490,7 +490,7 @@ namespace SystemVariables
 			double value = 0.0;
 
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match Length"))
-				value = ((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				value = ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								  .LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								  .LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)trace - 1]
 								  .MatchModel.Matches[svs_convlrlport(channel, marker, port - 1)].Length;
@@ -505,7 +505,7 @@ namespace SystemVariables
 		public void svs_set_LRLMatchLength1(int channel, int marker, int trace, int port, double value)
 		{
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match Offset1 Coefficient"))
-				((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								  .LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								  .LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)trace - 1]
 								  .MatchModel.Matches[svs_convlrlport(channel, marker, port - 1)].Length1 = value;
@@ -517,7 +517,7 @@ namespace SystemVariables
 			double value = 0.0;
 
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match Offset1 Coefficient"))
-				value = ((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				value = ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								  .LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								  .LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)trace - 1]
 								  .MatchModel.Matches[svs_convlrlport(channel, marker, port - 1)].Length1;
@@ -528,7 +528,7 @@ namespace SystemVariables
 		public void svs_set_LRLMatchLength2(int channel, int marker, int trace, int port, double value)
 		{
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match Offset2 Coefficient"))
-				((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								  .LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								  .LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)trace - 1]
 								  .MatchModel.Matches[svs_convlrlport(channel, marker, port - 1)].Length2 = value;
@@ -540,7 +540,7 @@ namespace SystemVariables
 			double value = 0.0;
 
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match Offset2 Coefficient"))
-				value = ((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				value = ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								  .LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								  .LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)trace - 1]
 								  .MatchModel.Matches[svs_convlrlport(channel, marker, port - 1)].Length2;
@@ -551,7 +551,7 @@ namespace SystemVariables
 		public void svs_set_LRLMatchLength3(int channel, int marker, int trace, int port, double value)
 		{
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match Offset3 Coefficient"))
-				((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								  .LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								  .LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)trace - 1]
 								  .MatchModel.Matches[svs_convlrlport(channel, marker, port - 1)].Length3 = value;
@@ -563,7 +563,7 @@ namespace SystemVariables
 			double value = 0.0;
 
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match Offset3 Coefficient"))
-				value = ((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				value = ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								  .LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								  .LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)trace - 1]
 								  .MatchModel.Matches[svs_convlrlport(channel, marker, port - 1)].Length3;
@@ -578,7 +578,7 @@ namespace SystemVariables
 		public void svs_set_LRLMatchCapacitance(int channel, int marker, int trace, int port, double value)
 		{
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match Capacitance"))
-				((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								  .LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								  .LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)trace - 1]
 								  .MatchModel.Matches[svs_convlrlport(channel, marker, port - 1)].Capacitance = value;
@@ -590,7 +590,7 @@ namespace SystemVariables
 			double value = 0.0;
 
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match Capacitance"))
-				value = ((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				value = ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								  .LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								  .LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)trace - 1]
 								  .MatchModel.Matches[svs_convlrlport(channel, marker, port - 1)].Capacitance;
@@ -604,7 +604,7 @@ namespace SystemVariables
 		public void svs_set_LRLMatchCapacitance1(int channel, int marker, int trace, int port, double value)
 		{
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match C1 Coefficient"))
-				((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								  .LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								  .LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)trace - 1]
 								  .MatchModel.Matches[svs_convlrlport(channel, marker, port - 1)].Capacitance1 = value;
@@ -616,7 +616,7 @@ namespace SystemVariables
 			double value = 0.0;
 
 			if (svs_CheckValidLRLMatchDevice(trace, "LRL\\LRM Match C1 Coefficient"))
-				value = ((PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
+				value = ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)svs_rfcalibratorptr(channel).LRXParams)
 								  .LRXSubSetCollections[(AC_MiddleTierPublic.MTEnum.CalNum)marker]
 								  .LRXDevice[(AC_MiddleTierPublic.MTEnum.LRXDevicesNum)trace - 1]
 								  .MatchModel.Matches[svs_convlrlport(channel, marker, port - 1)].Capacitance1;

@@ -13,7 +13,7 @@ namespace SystemVariables
             // than by the channel's current segment, so the trace argument acts as a 1-based
             // segment number here. Trace 1 reads segment 0; a trace beyond the segment count fails
             // on the index.
-            float result = ((AC_MiddleTierPublic.Sweep.IIndexBasedSweep)
+            float result = ((AC_MiddleTierPublic.Sweep.IIndexBasedSegmentedSweep)
 	    svs_indexbasedptr(channel)).Segments[trace - 1].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPowerAbove54G;
             return result;
         }
@@ -22,7 +22,7 @@ namespace SystemVariables
         /// </summary>
         public void svs_setFSEGMPOWER(int channel, int trace, int marker, int port, int reg, float value)
         {
-            ((AC_MiddleTierPublic.Sweep.IFrequencyBasedSweep)svs_freqbasedptr(channel)).Segments[svs_currentFSegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPower = value;
+            ((AC_MiddleTierPublic.Sweep.IFreqBasedSegmentedSweep)svs_freqbasedptr(channel)).Segments[svs_currentFSegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPower = value;
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace SystemVariables
             // The segment comes from svs_currentFSegment(channel), not from the trace argument, so
             // reads and writes follow whichever segment is current for that channel. Port is
             // 1-based: port 1 maps to the first PortNumberEnum value.
-            float result = ((AC_MiddleTierPublic.Sweep.IFrequencyBasedSweep)svs_freqbasedptr(channel)).Segments[svs_currentFSegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPower;
+            float result = ((AC_MiddleTierPublic.Sweep.IFreqBasedSegmentedSweep)svs_freqbasedptr(channel)).Segments[svs_currentFSegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPower;
             return result;
         }
         /// <summary>
@@ -41,7 +41,7 @@ namespace SystemVariables
         /// </summary>
         public void svs_setFSEGMMBBPOWER(int channel, int trace, int marker, int port, int reg, float value)
         {
-            ((AC_MiddleTierPublic.Sweep.IFrequencyBasedSweep)svs_freqbasedptr(channel)).Segments[svs_currentFSegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPowerAbove54G = value;
+            ((AC_MiddleTierPublic.Sweep.IFreqBasedSegmentedSweep)svs_freqbasedptr(channel)).Segments[svs_currentFSegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPowerAbove54G = value;
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace SystemVariables
         {
             // This reads the same current segment and port as the plain power accessor, but takes
             // the separate SrcPowerAbove54G field. The two values are stored independently.
-            float result = ((AC_MiddleTierPublic.Sweep.IFrequencyBasedSweep)svs_freqbasedptr(channel)).Segments[svs_currentFSegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPowerAbove54G;
+            float result = ((AC_MiddleTierPublic.Sweep.IFreqBasedSegmentedSweep)svs_freqbasedptr(channel)).Segments[svs_currentFSegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPowerAbove54G;
             return result;
         }
         /// <summary>
@@ -59,7 +59,7 @@ namespace SystemVariables
         /// </summary>
         public void svs_setISEGMPOWER(int channel, int trace, int marker, int port, int reg, float value)
         {
-            ((AC_MiddleTierPublic.Sweep.IIndexBasedSweep)svs_indexbasedptr(channel)).Segments[svs_currentISegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPower = value;
+            ((AC_MiddleTierPublic.Sweep.IIndexBasedSegmentedSweep)svs_indexbasedptr(channel)).Segments[svs_currentISegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPower = value;
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace SystemVariables
         {
             // Same pattern for the index-based sweep. The segment is the channel's current
             // segment, and port - 1 converts the 1-based port into the enum index.
-            float result = ((AC_MiddleTierPublic.Sweep.IIndexBasedSweep)
+            float result = ((AC_MiddleTierPublic.Sweep.IIndexBasedSegmentedSweep)
 	    svs_indexbasedptr(channel)).Segments[svs_currentISegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPower;
             return result;
         }
@@ -78,7 +78,7 @@ namespace SystemVariables
         /// </summary>
         public void svs_setISEGMMBBPOWER(int channel, int trace, int marker, int port, int reg, float value)
         {
-            ((AC_MiddleTierPublic.Sweep.IIndexBasedSweep)
+            ((AC_MiddleTierPublic.Sweep.IIndexBasedSegmentedSweep)
             svs_indexbasedptr(channel)).Segments[svs_currentISegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPowerAbove54G = value;
         }
 
@@ -89,7 +89,7 @@ namespace SystemVariables
         {
             // This reads the index-based counterpart of the above-54G segment power, located by
             // the current index segment and a 1-based port.
-            float result = ((AC_MiddleTierPublic.Sweep.IIndexBasedSweep)
+            float result = ((AC_MiddleTierPublic.Sweep.IIndexBasedSegmentedSweep)
 	    svs_indexbasedptr(channel)).Segments[svs_currentISegment(channel)].PowerCollections[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].SrcPowerAbove54G;
             return result;
         }

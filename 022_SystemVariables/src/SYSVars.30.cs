@@ -16,7 +16,7 @@ namespace SystemVariables
             // PortNumberEnum value 0 and port 2 becomes 1. Port 0 would turn into -1, so callers
             // must pass 1 or more.
             double getd=
-            ((PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferencePortCollection[(MTEnum.PortNumberEnum)(port - 1)]).Distance;
+            ((AC_MiddleTierPublic.PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferencePortCollection[(MTEnum.PortNumberEnum)(port - 1)]).Distance;
 
             // The value is read live from the channel's reference-plane setup on each call, so two
             // reads can differ if the setup changes in between.
@@ -37,7 +37,7 @@ namespace SystemVariables
             // The port is shifted down by one, as in svs_getRPDIST, so it pairs with the
             // port-indexed setter above.
             double getd=
-            ((PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferencePortCollection[(MTEnum.PortNumberEnum)(port - 1)]).Time;
+            ((AC_MiddleTierPublic.PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferencePortCollection[(MTEnum.PortNumberEnum)(port - 1)]).Time;
 
             return getd;
         }
@@ -49,14 +49,14 @@ namespace SystemVariables
         public void svs_setTRRPLOSS(int  channel , int trace  ,
               int marker  ,int port , int reg  , double value  )
         {
-            ((PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferenceTraceCollection[svs_getTraceEnum(channel, trace)]).Loss = value;
+            ((AC_MiddleTierPublic.PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferenceTraceCollection[svs_getTraceEnum(channel, trace)]).Loss = value;
 
         }
         public double svs_getTRRPLOSS(int  channel , int trace  ,
               int marker  ,int port , int reg  )
         {
             double getd=
-            ((PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferenceTraceCollection[svs_getTraceEnum(channel, trace)]).Loss;
+            ((AC_MiddleTierPublic.PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferenceTraceCollection[svs_getTraceEnum(channel, trace)]).Loss;
 
             return getd;
         }
@@ -73,7 +73,7 @@ namespace SystemVariables
               int marker  ,int port , int reg  )
         {
             double getd=
-            ((PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferenceTraceCollection[svs_getTraceEnum(channel, trace)]).FreqDependentRefLoss;
+            ((AC_MiddleTierPublic.PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferenceTraceCollection[svs_getTraceEnum(channel, trace)]).FreqDependentRefLoss;
 
             return getd;
         }
@@ -89,7 +89,7 @@ namespace SystemVariables
               int marker  ,int port , int reg  )
         {
             double getd=
-            ((PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferenceTraceCollection[svs_getTraceEnum(channel, trace)]).FreqDependentRefFrequency;
+            ((AC_MiddleTierPublic.PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferenceTraceCollection[svs_getTraceEnum(channel, trace)]).FreqDependentRefFrequency;
 
             return getd;
         }
@@ -106,7 +106,7 @@ namespace SystemVariables
               int marker  ,int port , int reg  )
         {
             double getd=
-            ((PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferenceTraceCollection[svs_getTraceEnum(channel, trace)]).Distance;
+            ((AC_MiddleTierPublic.PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferenceTraceCollection[svs_getTraceEnum(channel, trace)]).Distance;
 
             return getd;
         }
@@ -122,7 +122,7 @@ namespace SystemVariables
               int marker  ,int port , int reg  )
         {
             double getd=
-            ((PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferenceTraceCollection[svs_getTraceEnum(channel, trace)]).Time;
+            ((AC_MiddleTierPublic.PostProcessing.IReferencePlaneSetup)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferenceTraceCollection[svs_getTraceEnum(channel, trace)]).Time;
 
             return getd;
         }

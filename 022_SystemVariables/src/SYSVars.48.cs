@@ -64,7 +64,7 @@ namespace SystemVariables
 				if (isXOffset) mCollection.MarkerLocationX = value / 100;
 				else mCollection.MarkerLocationY = value / 100;
 			else
-				throw new AC_MiddleTierPublic.VNAException.VNASystemException(VNAException.ExceptionEnum.apiSoftwareError, 
+				throw new AC_MiddleTierPublic.VNAException.VNASystemException(AC_MiddleTierPublic.VNAException.ExceptionEnum.apiSoftwareError, 
 					"Command only valid when marker location is set to custom and trace is set to non-Eye Diagram.  ", 
 						"Not Allowed");
 		} // svs_SetMarkerLocationOffset
@@ -95,7 +95,7 @@ namespace SystemVariables
 				if (isXOffset) eyeStatInfo.MarkerLocationX = value / 100;
 				else eyeStatInfo.MarkerLocationY = value / 100;
 			else
-				throw new AC_MiddleTierPublic.VNAException.VNASystemException(VNAException.ExceptionEnum.apiSoftwareError, 
+				throw new AC_MiddleTierPublic.VNAException.VNASystemException(AC_MiddleTierPublic.VNAException.ExceptionEnum.apiSoftwareError, 
 					"Command only valid when marker location is set to custom and trace is set to Eye Diagram  ", 
 						"Not Allowed");
 		} // svs_SetEYEMarkerLocationOffset

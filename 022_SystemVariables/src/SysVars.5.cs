@@ -39,7 +39,7 @@ namespace SystemVariables
             const int DIFF_IN_FORMULA = 1;  //1 less than range between (say) col MALE_3 to FEMALE_3 because right oper gets enum leftover for female
             Boolean is4Cable;
             PortNumberEnum pnum = svs_portnumber(channel, port);
-            PostProcessing.IRFCalibrator rf_cal = svs_rfcalibratorptr(channel);
+            AC_MiddleTierPublic.PostProcessing.IRFCalibrator rf_cal = svs_rfcalibratorptr(channel);
             CalMethod calmethod = rf_cal.CalMethod;
             int ctype = 0;
             int csex = 0;
@@ -1095,14 +1095,14 @@ namespace SystemVariables
             string parameterLabel = "ImpedanceTransformPortPairDifferentialModeResistance";
 
             //Convert the passed in 'port' to an enumeration
-            ImpedancePortPair pair = Utilities.HelperClass.ConvertLegacyCalPortToImpedancePortPair(port);
+            ImpedancePortPair pair = AC_MiddleTierPublic.Utilities.HelperClass.ConvertLegacyCalPortToImpedancePortPair(port);
 
             //Make sure the passed in port can be used with the test set configured
             if (svs_ImpedancePortPairNumberOfPortsValidation(pair, parameterLabel))
             {
                 // The pair is looked up with DIFFERENTIAL mode; the common-mode methods below use
                 // the same lookup with COMMON.
-                PostProcessing.IImpedanceTransformationPortPairConfiguration configuration = svs_appaccessptr(channel).ImpedanceTransformation.PortConfigurations.FindPortPairConfig(pair, ImpedanceMode.DIFFERENTIAL);
+                AC_MiddleTierPublic.PostProcessing.IImpedanceTransformationPortPairConfiguration configuration = svs_appaccessptr(channel).ImpedanceTransformation.PortConfigurations.FindPortPairConfig(pair, ImpedanceMode.DIFFERENTIAL);
                 configuration.Resistive = value;
             }
         }
@@ -1116,12 +1116,12 @@ namespace SystemVariables
             string parameterLabel = "ImpedanceTransformPortPairDifferentialModeResistance";
 
             //Convert the passed in 'port' to an enumeration
-            ImpedancePortPair pair = Utilities.HelperClass.ConvertLegacyCalPortToImpedancePortPair(port);
+            ImpedancePortPair pair = AC_MiddleTierPublic.Utilities.HelperClass.ConvertLegacyCalPortToImpedancePortPair(port);
 
             //Make sure the passed in port can be used with the test set configured
             if (svs_ImpedancePortPairNumberOfPortsValidation(pair, parameterLabel))
             {
-                PostProcessing.IImpedanceTransformationPortPairConfiguration configuration = svs_appaccessptr(channel).ImpedanceTransformation.PortConfigurations.FindPortPairConfig(pair, ImpedanceMode.DIFFERENTIAL);
+                AC_MiddleTierPublic.PostProcessing.IImpedanceTransformationPortPairConfiguration configuration = svs_appaccessptr(channel).ImpedanceTransformation.PortConfigurations.FindPortPairConfig(pair, ImpedanceMode.DIFFERENTIAL);
                 result = configuration.Resistive;
             }
 
@@ -1134,12 +1134,12 @@ namespace SystemVariables
             string parameterLabel = "ImpedanceTransformPortPairCommonModeResistance";
 
             //Convert the passed in 'port' to an enumeration
-            ImpedancePortPair pair = Utilities.HelperClass.ConvertLegacyCalPortToImpedancePortPair(port);
+            ImpedancePortPair pair = AC_MiddleTierPublic.Utilities.HelperClass.ConvertLegacyCalPortToImpedancePortPair(port);
 
             //Make sure the passed in port can be used with the test set configured
             if (svs_ImpedancePortPairNumberOfPortsValidation(pair, parameterLabel))
             {
-                PostProcessing.IImpedanceTransformationPortPairConfiguration configuration = svs_appaccessptr(channel).ImpedanceTransformation.PortConfigurations.FindPortPairConfig(pair, ImpedanceMode.COMMON);
+                AC_MiddleTierPublic.PostProcessing.IImpedanceTransformationPortPairConfiguration configuration = svs_appaccessptr(channel).ImpedanceTransformation.PortConfigurations.FindPortPairConfig(pair, ImpedanceMode.COMMON);
                 configuration.Resistive = value;
             }
         }
@@ -1151,12 +1151,12 @@ namespace SystemVariables
             string parameterLabel = "ImpedanceTransformPortPairCommonModeResistance";
 
             //Convert the passed in 'port' to an enumeration
-            ImpedancePortPair pair = Utilities.HelperClass.ConvertLegacyCalPortToImpedancePortPair(port);
+            ImpedancePortPair pair = AC_MiddleTierPublic.Utilities.HelperClass.ConvertLegacyCalPortToImpedancePortPair(port);
 
             //Make sure the passed in port can be used with the test set configured
             if (svs_ImpedancePortPairNumberOfPortsValidation(pair, parameterLabel))
             {
-                PostProcessing.IImpedanceTransformationPortPairConfiguration configuration = svs_appaccessptr(channel).ImpedanceTransformation.PortConfigurations.FindPortPairConfig(pair, ImpedanceMode.COMMON);
+                AC_MiddleTierPublic.PostProcessing.IImpedanceTransformationPortPairConfiguration configuration = svs_appaccessptr(channel).ImpedanceTransformation.PortConfigurations.FindPortPairConfig(pair, ImpedanceMode.COMMON);
                 result = configuration.Resistive;
             }
 

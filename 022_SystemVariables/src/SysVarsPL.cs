@@ -11,7 +11,7 @@ public partial class SYSVars
     // Set microstrip dielectric
     public void svs_setRFCMICROSUBDIEL(int channel, int trace, int marker, int port, int reg, double value)
     {
-        AC_MiddleTierPublic.PostProcessing.Calibration.IRFCalibrator rfc;
+        AC_MiddleTierPublic.PostProcessing.IRFCalibrator rfc;
         rfc = svs_rfcalibratorptr(channel);
         // Sets the microstrip substrate dielectric on the channel's RF calibrator. Each channel
         // has its own calibrator, so other channels are not affected.
@@ -21,7 +21,7 @@ public partial class SYSVars
     public double svs_getRFCMICROSUBDIEL(int channel, int trace, int marker, int port, int reg)
     {
         double ret = 0;
-        AC_MiddleTierPublic.PostProcessing.Calibration.IRFCalibrator rfc;
+        AC_MiddleTierPublic.PostProcessing.IRFCalibrator rfc;
         rfc = svs_rfcalibratorptr(channel);
         ret = rfc.MicrostripParam.SubstrateDielectric;
         return ret;
@@ -29,7 +29,7 @@ public partial class SYSVars
     // Set microstrip substrate thickness
     public void svs_setRFCMICROSUBTHICK(int channel, int trace, int marker, int port, int reg, double value)
     {
-        AC_MiddleTierPublic.PostProcessing.Calibration.IRFCalibrator rfc;
+        AC_MiddleTierPublic.PostProcessing.IRFCalibrator rfc;
         rfc = svs_rfcalibratorptr(channel);
         // Thickness is stored next to the dielectric on the same MicrostripParam object.
         rfc.MicrostripParam.SubstrateThickness = value;
@@ -38,7 +38,7 @@ public partial class SYSVars
     public double svs_getRFCMICROSUBTHICK(int channel, int trace, int marker, int port, int reg)
     {
         double ret = 0;
-        AC_MiddleTierPublic.PostProcessing.Calibration.IRFCalibrator rfc;
+        AC_MiddleTierPublic.PostProcessing.IRFCalibrator rfc;
         rfc = svs_rfcalibratorptr(channel);
         ret = rfc.MicrostripParam.SubstrateThickness;
         return ret;

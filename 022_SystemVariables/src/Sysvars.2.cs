@@ -18,6 +18,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;
 using System.Timers;
 using System.Net.NetworkInformation;
+using NetworkSetup = AC_MiddleTierPublic.INetworkConfiguration;
 
 
 namespace SystemVariables

@@ -1,6 +1,7 @@
 using System.Xml.Serialization;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
+using ChannelContext = AC_MiddleTierPublic.PostProcessing.IRFCalibrator;
 
 
 
