@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Sweep;
 using SystemVariables;
 
 namespace ManagedGpib
@@ -14,7 +15,9 @@ namespace ManagedGpib
     /// <summary>
     /// Joins the GUI (SolriFen's CSManagedGpib) to the remote-command side. It holds the GPIB
     /// address, the TCP port and the parser language, serves the instrument's TCP command port and
-    /// hands each command to the system-variable layer (SYSVars), which reaches the middle tier.
+    /// runs each command on the system control the way the system-variable functions do
+    /// (SYSVars.svs_setSTARTFREQ ...: channel n is ChannelCollection[n-1], 0 the active one),
+    /// with the system variables' error queue (svs_error_queue).
     /// The status byte, the standard event register and the SCPI event registers follow the
     /// native parser's register code (026 Torbelio: baqb/baqc, bapt, baqm, baqg, baph).
     /// The GPIB bus itself is a device and is not served here; its address is only held.
@@ -26,20 +29,20 @@ namespace ManagedGpib
         private const byte STB_ESB = 32;
         // Standard event register bits (IEEE 488.2).
         private const byte ESR_OPC = 1;
+        private const byte ESR_DEVICE_ERROR = 8;
         private const byte ESR_EXECUTION_ERROR = 16;
         private const byte ESR_COMMAND_ERROR = 32;
+        private const byte ESR_USER_REQUEST = 64;
         // Parser languages whose register handling the native routines switch on (offset 12592).
         private const int LANG_NATIVE = 1;
 
         private ISystemControl mts;
-        private SYSVars sysvars;
+        private svs_error_queue errorQueue = new svs_error_queue();
         private readonly object parserLock = new object();
 
         private int gpibAddress;
         private int tcpPort;
         private int language = LANG_NATIVE;
-        private bool remote;
-        private int lastKey;
 
         private byte statusByte;
         private byte eventRegister;
@@ -47,22 +50,14 @@ namespace ManagedGpib
         private readonly ScpiRegister questionableRegister = new ScpiRegister();
 
         private TcpListener listener;
-        private Thread acceptThread;
-
-        public int GPIBAddress { get { return gpibAddress; } }
-        public int TCPPort { get { return tcpPort; } }
-        public int Language { get { return language; } }
-        public bool IsRemote { get { return remote; } }
-        public int LastFrontPanelKey { get { return lastKey; } }
 
         /// <summary>
-        /// Takes the address, port and language from the system control, builds the
-        /// system-variable layer over it and starts serving the TCP command port.
+        /// Takes the address, port and language from the system control and starts serving the
+        /// TCP command port.
         /// </summary>
         public void InitGpib(ISystemControl MTSystem)
         {
             mts = MTSystem;
-            sysvars = new SYSVars(MTSystem);
             gpibAddress = MTSystem.GpibSetup.SystemGPIBAddress;
             language = (int)MTSystem.GpibSetup.Language;
             tcpPort = MTSystem.NetworkSetup.TcpPort;
@@ -143,25 +138,33 @@ namespace ManagedGpib
         }
 
         /// <summary>
-        /// A new service-log entry is an error event the remote side can read: it raises the
-        /// status byte's error bit, as the error queue does.
+        /// A new service-log entry: the standard event register's device-dependent error bit.
         /// </summary>
         public void ServiceLogEntryOccurred()
         {
             lock (parserLock)
             {
-                SetStatusBits(STB_ERROR);
+                LatchEvent(ESR_DEVICE_ERROR);
             }
         }
 
+        /// <summary>
+        /// A local control was used: the standard event register's user-request bit.
+        /// </summary>
         public void GoToLocalPushed()
         {
-            remote = false;
+            lock (parserLock)
+            {
+                LatchEvent(ESR_USER_REQUEST);
+            }
         }
 
         public void FrontPanelKeystroke(int key)
         {
-            lastKey = key;
+            lock (parserLock)
+            {
+                LatchEvent(ESR_USER_REQUEST);
+            }
         }
 
         #region TCP command port
@@ -175,7 +178,7 @@ namespace ManagedGpib
             listener = new TcpListener(ip, tcpPort);
             listener.Start();
             TcpListener current = listener;
-            acceptThread = new Thread(() => AcceptClients(current));
+            Thread acceptThread = new Thread(() => AcceptClients(current));
             acceptThread.IsBackground = true;
             acceptThread.Name = "GPIB TCP port " + tcpPort;
             acceptThread.Start();
@@ -255,7 +258,6 @@ namespace ManagedGpib
             StringBuilder answers = new StringBuilder();
             lock (parserLock)
             {
-                remote = true;
                 foreach (string part in message.Split(';'))
                 {
                     string command = part.Trim();
@@ -315,16 +317,17 @@ namespace ManagedGpib
         }
 
         /// <summary>
-        /// SENSe{n}:FREQuency:STARt|STOP through the system-variable layer; n is the channel
-        /// (1 when it is left out).
+        /// SENSe{n}:FREQuency:STARt|STOP (the STARTFREQ and STOPFREQ system variables): the
+        /// linear frequency sweep of channel n (1 when it is left out).
         /// </summary>
         private string Frequency(int channel, bool query, string argument, bool start)
         {
             try
             {
+                IFrequencySweep sweep = ChannelPtr(channel).CurrentApplication.LinearFrequencySweep.Frequency;
                 if (query)
                 {
-                    double value = start ? sysvars.svs_getSTARTFREQ(channel, 0, 0, 0, 0) : sysvars.svs_getSTOPFREQ(channel, 0, 0, 0, 0);
+                    double value = start ? sweep.StartFreq : sweep.StopFreq;
                     return value.ToString("E12", CultureInfo.InvariantCulture);
                 }
                 double hz;
@@ -335,11 +338,11 @@ namespace ManagedGpib
                 }
                 if (start)
                 {
-                    sysvars.svs_setSTARTFREQ(channel, 0, 0, 0, 0, hz);
+                    sweep.StartFreq = hz;
                 }
                 else
                 {
-                    sysvars.svs_setSTOPFREQ(channel, 0, 0, 0, 0, hz);
+                    sweep.StopFreq = hz;
                 }
             }
             catch (Exception e)
@@ -349,12 +352,28 @@ namespace ManagedGpib
             return null;
         }
 
+        /// <summary>
+        /// As SYSVars.svs_channelptr: channels count from 1, 0 is the active channel.
+        /// </summary>
+        private IChannel ChannelPtr(int channel)
+        {
+            if ((channel > mts.ChannelCollection.NumOfDisplayChannels) || channel < 0)
+            {
+                throw (new System.Exception("SVS:Invalid Channel"));
+            }
+            if (--channel == -1)
+            {
+                channel = (int)mts.ChannelCollection.ActiveChannelNumber;
+            }
+            return mts.ChannelCollection[channel];
+        }
+
         private string CommonCommand(string header, bool query)
         {
             switch (header)
             {
                 case "*CLS":
-                    sysvars.svserq.clear_queue();
+                    errorQueue.clear_queue();
                     eventRegister = 0;
                     ClearStatusBits(STB_ERROR | STB_ESB);
                     return null;
@@ -434,20 +453,21 @@ namespace ManagedGpib
         #region Error queue and status registers
 
         /// <summary>
-        /// The handlers' answer to a bad command: the message goes to the system-variable error
-        /// queue, the standard event bit is latched and the status byte shows a waiting error.
+        /// The handlers' answer to a bad command: the message goes to the error queue
+        /// (svs_setERRQUEUEMSG), the standard event bit is latched and the status byte shows a
+        /// waiting error.
         /// </summary>
         private void QueueError(string message, byte eventBit)
         {
-            sysvars.svs_setERRQUEUEMSG(0, 0, 0, 0, 0, message);
+            errorQueue.add_message(message);
             LatchEvent(eventBit);
             SetStatusBits(STB_ERROR);
         }
 
         private string NextError()
         {
-            string message = sysvars.svs_getERRQUEUEMSG(0, 0, 0, 0, 0);
-            if (sysvars.svs_getERRQUEUECOUNT(0, 0, 0, 0, 0) == 0)
+            string message = errorQueue.get_message();
+            if (errorQueue.error_count() == 0)
             {
                 ClearStatusBits(STB_ERROR);
             }
@@ -478,8 +498,8 @@ namespace ManagedGpib
         }
 
         /// <summary>
-        /// An SCPI register laid out as the native SCPI_REG (+0 condition, +4 and +8 transition
-        /// filters, +12 events, +16 enable); all start at 0 (bapg with initall).
+        /// An SCPI register as the native SCPI_REG (+0 condition, +4 and +8 transition filters,
+        /// +12 events; its +16 enable has no command here); all start at 0 (bapg with initall).
         /// </summary>
         private class ScpiRegister
         {
@@ -490,7 +510,6 @@ namespace ManagedGpib
             public uint FilterWhenClear;
             public uint FilterWhenSet;
             public uint Event;
-            public uint Enable;
 
             /// <summary>
             /// As baqm: set bits are ORed into the condition, then clear bits removed (a bit in
