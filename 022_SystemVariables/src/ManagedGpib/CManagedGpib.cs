@@ -253,7 +253,7 @@ namespace ManagedGpib
         /// <summary>
         /// Runs one program message and returns its query answers ("" when there are none).
         /// </summary>
-        public string Execute(string message)
+        private string Execute(string message)
         {
             StringBuilder answers = new StringBuilder();
             lock (parserLock)
@@ -284,30 +284,30 @@ namespace ManagedGpib
             int space = command.IndexOfAny(new char[] { ' ', '\t' });
             string header = (space < 0 ? command : command.Substring(0, space)).ToUpperInvariant();
             string argument = space < 0 ? "" : command.Substring(space + 1).Trim();
-            bool query = header.EndsWith("?");
+            bool query = header.EndsWith("?", StringComparison.Ordinal);
             if (query)
             {
                 header = header.Substring(0, header.Length - 1);
             }
 
-            if (header.StartsWith("*"))
+            if (header.StartsWith("*", StringComparison.Ordinal))
             {
                 return CommonCommand(header, query);
             }
             string[] nodes = header.TrimStart(':').Split(':');
-            int channel;
-            if (nodes.Length == 2 && Node(nodes[0], "SYSTem", out channel) && Node(nodes[1], "ERRor", out channel) && query)
+            int suffix;
+            if (nodes.Length == 2 && Node(nodes[0], "SYSTem", out suffix) && Node(nodes[1], "ERRor", out suffix) && query)
             {
                 return NextError();
             }
             int sense;
-            if (language == LANG_NATIVE && nodes.Length == 3 && Node(nodes[0], "SENSe", out sense) && Node(nodes[1], "FREQuency", out channel))
+            if (language == LANG_NATIVE && nodes.Length == 3 && Node(nodes[0], "SENSe", out sense) && Node(nodes[1], "FREQuency", out suffix))
             {
-                if (Node(nodes[2], "STARt", out channel))
+                if (Node(nodes[2], "STARt", out suffix))
                 {
                     return Frequency(sense, query, argument, true);
                 }
-                if (Node(nodes[2], "STOP", out channel))
+                if (Node(nodes[2], "STOP", out suffix))
                 {
                     return Frequency(sense, query, argument, false);
                 }
@@ -406,7 +406,8 @@ namespace ManagedGpib
 
         /// <summary>
         /// True when node is the mnemonic in its long or short form (the capitals), with an
-        /// optional numeric suffix (1 when absent).
+        /// optional numeric suffix (1 when absent, -1 when it is out of range, which no channel
+        /// accepts).
         /// </summary>
         private static bool Node(string node, string mnemonic, out int suffix)
         {
@@ -415,7 +416,11 @@ namespace ManagedGpib
             {
                 end--;
             }
-            suffix = end < node.Length ? int.Parse(node.Substring(end), CultureInfo.InvariantCulture) : 1;
+            suffix = 1;
+            if (end < node.Length && !int.TryParse(node.Substring(end), NumberStyles.None, CultureInfo.InvariantCulture, out suffix))
+            {
+                suffix = -1;
+            }
             string name = node.Substring(0, end);
             StringBuilder shortForm = new StringBuilder();
             foreach (char c in mnemonic)
@@ -436,7 +441,7 @@ namespace ManagedGpib
             double[] scales = { 1e9, 1e6, 1e3, 1 };
             for (int i = 0; i < units.Length; i++)
             {
-                if (text.EndsWith(units[i]))
+                if (text.EndsWith(units[i], StringComparison.Ordinal))
                 {
                     text = text.Substring(0, text.Length - units[i].Length).Trim();
                     scale = scales[i];
