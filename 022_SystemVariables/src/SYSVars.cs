@@ -723,6 +723,10 @@ namespace SystemVariables
             IRFCalibrator rfCalibrator = svs_channelptr(channel).TransmisionReflection.RFCalibrator;
             return (rfCalibrator);
         }
+        public IRFCalibrator svs_rfcalibratorptr(uint channel)
+        {
+            return svs_rfcalibratorptr((int)channel);
+        }
         public void svs_PerformDeviceLineMeasurement(int channel, int port, int caltype, int devicenum)
         {
             IRFCalibrator rfCalibrator = svs_rfcalibratorptr(channel);
