@@ -1,19 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using Sbig;
 using CenterSpace.NMath.Core;
 using BrireZo;
 using AC_MiddleTierPublic;
-using AC_StringFile;
-using CalKitDefs;
-using CalMisc;
-using CalMath;
-using CalVObjects;
-using dbTable;
-using InstMisc;
-using Analysis;
-using Utility;
 
 
 namespace SystemVariables
@@ -74,7 +64,7 @@ namespace SystemVariables
 				if (isXOffset) mCollection.MarkerLocationX = value / 100;
 				else mCollection.MarkerLocationY = value / 100;
 			else
-				throw new AC_MiddleTierPublic.VNAException.VNASystemException(VNAException.ExceptionEnum.apiSoftwareError, 
+				throw new AC_MiddleTierPublic.VNAException.VNASystemException(AC_MiddleTierPublic.VNAException.ExceptionEnum.apiSoftwareError, 
 					"Command only valid when marker location is set to custom and trace is set to non-Eye Diagram.  ", 
 						"Not Allowed");
 		} // svs_SetMarkerLocationOffset
@@ -105,7 +95,7 @@ namespace SystemVariables
 				if (isXOffset) eyeStatInfo.MarkerLocationX = value / 100;
 				else eyeStatInfo.MarkerLocationY = value / 100;
 			else
-				throw new AC_MiddleTierPublic.VNAException.VNASystemException(VNAException.ExceptionEnum.apiSoftwareError, 
+				throw new AC_MiddleTierPublic.VNAException.VNASystemException(AC_MiddleTierPublic.VNAException.ExceptionEnum.apiSoftwareError, 
 					"Command only valid when marker location is set to custom and trace is set to Eye Diagram  ", 
 						"Not Allowed");
 		} // svs_SetEYEMarkerLocationOffset
