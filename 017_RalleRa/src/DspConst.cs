@@ -431,7 +431,8 @@ namespace RalleRa
     /// A test like "port &lt; MAX_PORTS" excludes PORT_3 and PORT_4.
     /// </summary>
     public enum PORT_NUM_TYPE { PORT_1, PORT_2, MAX_PORTS, PORT_3 = 2, PORT_4, MP_MAX_PORTS, Unassigned = 1000,
-                                PORT0 = PORT_1, PORT1 = PORT_2, PORT2 = PORT_3, PORT3 = PORT_4 }
+                                PORT0 = PORT_1, PORT1 = PORT_2, PORT2 = PORT_3, PORT3 = PORT_4,
+                                CH_PORT0 = PORT_1, CH_PORT1 = PORT_2, CH_PORT2 = PORT_3, CH_PORT3 = PORT_4 }
 
     public enum SWEEP_TYPE    { LINEAR_FREQ_SWEEP, LOG_FREQ_SWEEP, POWER_SWEEP,
                                 MULTI_FREQ_GAIN_CMP,LINEAR_SEGMENT_SWEEP_FREQ_BASED,

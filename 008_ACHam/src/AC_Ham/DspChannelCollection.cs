@@ -1,28 +1,30 @@
 namespace AC_Ham
 {
+    using AC_IntCommonInterfaces;
     using RalleRa;
+    using System;
     using System.Collections.Generic;
 
     /// <summary>
-    /// Holds one channel per CHANNEL_TYPE value from RESERVED to SRC4, so the list index equals the
-    /// enum value minus RESERVED.
+    /// Holds one channel per CHANNEL_TYPE value from CHANNEL1 to MAX_CHANNEL, so the list index equals
+    /// the enum value; each family's collection says how its channels are built.
     /// </summary>
-    internal class DspChannelCollection : IDspChannelCollection
+    public class DspChannelCollection : IDspChannelCollection
     {
         private List<IDspChannel> channelCollection;
 
-        public DspChannelCollection()
+        protected DspChannelCollection(Func<RalleRa.DspConst.CHANNEL_TYPE, IDspChannel> createChannel)
         {
             // 0x11 is 17 slots, the initial capacity the loop below is expected to fill.
             this.channelCollection = new List<IDspChannel>(0x11);
-            RalleRa.DspConst.CHANNEL_TYPE reserved = RalleRa.DspConst.CHANNEL_TYPE.RESERVED;
+            RalleRa.DspConst.CHANNEL_TYPE reserved = RalleRa.DspConst.CHANNEL_TYPE.CHANNEL1;
             // do-while adds RESERVED before testing, so at least one channel always exists.
             do
             {
-                this.channelCollection.Add(new DspChannel(reserved));
+                this.channelCollection.Add(createChannel(reserved));
                 reserved += 1;
             }
-            while (reserved <= RalleRa.DspConst.CHANNEL_TYPE.SRC4);
+            while (reserved <= RalleRa.DspConst.CHANNEL_TYPE.MAX_CHANNEL);
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-namespace AC_Ham
+namespace AC_IntCommonInterfaces
 {
     using RalleRa;
 
@@ -18,7 +18,7 @@ namespace AC_Ham
         int StartIndex { get; set; }
         int StopIndex { get; set; }
         int SweepCount { get; set; }
-        RalleRa.DspConst.APP_MEASUREMENT MeasurementType { get; set; }
+        RalleRa.DspConst.APP_STATE MeasurementType { get; set; }
         RalleRa.DspConst.CHANNEL_TYPE ChannelNumber { get; }
         /// <summary>
         /// Takes the measurement configuration as a pre-serialized byte stream rather than a typed

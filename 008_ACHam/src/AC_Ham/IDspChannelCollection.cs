@@ -1,4 +1,4 @@
-namespace AC_Ham
+namespace AC_IntCommonInterfaces
 {
     /// <summary>
     /// Channels are addressed by integer index; see DspChannelCollection for the valid range.

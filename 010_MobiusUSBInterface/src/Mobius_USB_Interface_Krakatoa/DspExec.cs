@@ -7,7 +7,7 @@ using Mobius_USB_Interface;
 
 using AC_MiddleTierPublic;
 
-namespace Mobius_USB_Interface_Vesuvius
+namespace Mobius_USB_Interface_Krakatoa
 {
     /// <summary>
     /// Executes sweep control against the IMobius layer, using DspConfig for the mode, direction
