@@ -8,15 +8,6 @@ using static AC_MiddleTierPublic.MTEnum;
 
 namespace Mobius_USB_Interface
 {
-    enum PowerMeterModel
-    {
-        ML4803A = 0,     // Rendalor power meter products
-        ML2438A = 1,     // Rendalor power meter products
-        ML2488A = 2,     // Rendalor power meter products
-        HP437B = 3,      // HP power meter products
-        Undefined = 100  // Undefined or unknown power meter
-     }
-
     // This will have common methods to HP437B, ML4803A and ML2438A
     // and specialize methods for each model
     abstract partial class GPIBPowerMeter : IPowerMeterControl

@@ -7,18 +7,6 @@ namespace Mobius_USB_Interface
 {
     #region Types
 
-    enum SensorModel
-    {
-        Undefined = 0,
-        KH_MA24106A = 1,    // #2336 - was "KittyHawk KH-MA24106A"
-        KH_MA24118A = 2,    // #2336 - was "KittyHawk KH-MA24118A"
-        KH_MA24108A = 3,    // #2336 - was  "KittyHawk KH-MA24108A"
-        KH_MA24126A = 4,    // #2336 - was  "KittyHawk KH-MA24126A"
-        KH_MA24330A = 5,    // #2336 - was  "KittyHawk KH-MA24330A"
-        NI_USB_5680 = 6,    // #2336 - was  "NI USB 5680"
-        NI_USB_5681 = 7     // #2336 - was  "NI USB 5681"
-    }
-
     #endregion
 
     /// <summary>

@@ -133,26 +133,6 @@ namespace Mobius_USB_Interface
 
     #region VCO
 
-    /// VTDAC_CAL_Data; (old)
-    /// VTDAC_CAL_Data serves no use. The functionality has been replaced in VCOCalStruct, which is capable of communicating with the KittyHawk instrument.
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct VTDAC_CAL_Data
-    {
-        public UInt32 Header;
-
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
-        public UInt32[] Status;
-
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4096)]
-        public ushort[] VCO_VTDAC_CalData;
-
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4096)]
-        public ushort[] PM_VTDAC_CalData;
-        public Int32 TemperatureSensor;
-
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 28)]
-        public Int32[] Reserved; //Its 112 and should be 64. Adjust reserved sizes to fill out the rest.
-    }
     #endregion
 
     #region USB ERRORS
@@ -328,32 +308,10 @@ namespace Mobius_USB_Interface
     // error info and overload conditions.  Only the Starting nibble will have
     // set MSB high.  MSB of lower nibbles are masked off by the irq code.
     //
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct RETURN_STATUS_INFO
-    {
-        /// <summary>
-        /// 16 bytes packed. MessageIfError is declared UInt32, which keeps Error at 4 bytes.
-        /// Changing its underlying type would move Not_Used2.
-        /// </summary>
-        public UInt32 Header;
-        public UInt32 Number_Of_Error_Bits;
-        public MessageIfError Error;
-        public UInt32 Not_Used2;
-    }
-
     //
     // This struct is used by cals and sweeps to determine error actions
     // and generate the correct rainbow_status codes.
     //
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct REQUEST_STATUS_INFO
-    {
-        public UInt32 Header;
-        public MessageType Message;
-        public UInt32 Instance;
-        public PC_TRIG_ACTION alcOrUser; // an enum of PC_TRIG_ACTION. Needed especially for time domain
-        public UInt32 Not_Used2;
-    }
     #endregion
     #region TIMEBASE
     // NOTE RF_Mobius 10MHz CAL CONFIG STRUCT has not been changed. Because RF 10MHz cal config structure is compatible with 
@@ -446,51 +404,6 @@ namespace Mobius_USB_Interface
 
     #region ALC CAL
     // CAL - ALC Cal structure
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct ALCCalStruct
-    {
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
-        public Int64[] Frequency;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
-        public UInt32[] Atten;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
-        public Int32[] Power;
-
-        public TIME_STAMP_STRUCT ConfigurationTimeStamp;
-        public Int32 CalTemperature;
-
-        public byte TotalPoints; ///< The total number of points that is stored in the variables Frequency, Attenuation and Power
-        public byte isALCCalAvailable;
-        /// <summary>
-        /// Per-port point counts, 18 entries.
-        /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 18)]
-        public byte[] TotalPoints_Port; ///<This value describes the actual number of points in a given port.
-        public byte presence_of_any_alc_cal; //This value is to indicate presence of any alc cal in any band or port.
-    }
-    /// <summary>
-    /// Same tail as ALCCalStruct, but the arrays hold 160 entries each (2560 bytes). TotalPoints is
-    /// a byte, so it cannot count above 255.
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct ALCCalStruct_6Band
-    {
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 160)]
-        public Int64[] Frequency;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 160)]
-        public UInt32[] Atten;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 160)]
-        public Int32[] Power;
-
-        public TIME_STAMP_STRUCT ConfigurationTimeStamp;
-        public Int32 CalTemperature;
-
-        public byte TotalPoints; ///< The total number of points that is stored in the variables Frequency, Attenuation and Power
-        public byte isALCCalAvailable;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 18)]
-        public byte[] TotalPoints_Port; ///<This value describes the actual number of points in a given port.
-        public byte presence_of_any_alc_cal; //This value is to indicate presence of any alc cal in any band or port.
-    }
     #endregion
 
     #region VCO CAL
@@ -498,43 +411,6 @@ namespace Mobius_USB_Interface
     // VCO Cal - VCOCalStruct
     // The struct below still has char arrays as filler constructs, even though they are compatible. Keeping
     // the exact order for the spec.
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct VCOCalStruct
-    {
-        // u64 c/v, b/d, j ~ 2888, 0.5 x 2000. 0.5 was the average slope approx.
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
-        public byte[] A_RSV; // a/o, formerlly j (pads, align)
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2002)]
-        public UInt16[] VCO_CAL_DAC; // n
-
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 1902)] // ~ 2464-1000-10x8=1304*2=2608 ADC range -2140488272 to 2058793712
-        public Int64[] PLL_CAL_ADC; // b
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 28)]
-        public UInt64[] K_V; // est. ~ 1267 x 2 chans. c
-
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 24)]
-        public byte[] RSV; // h
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2002)]
-        public byte[] VCO_PLL_FCAL; // k
-       
-        /// <summary>
-        /// Eleven 16-bit fields, 22 bytes, between VCO_PLL_FCAL and RSV_ARDBEG.
-        /// </summary>
-        public UInt16 VCO_CAL_ALGO;     //j
-        public UInt16 ADC_FREQ;         //l
-        public UInt16 CHARGE_PUMP;      //m
-        public UInt16 ADV_START;        //r
-        public UInt16 ADV_STOP;         //t
-        public UInt16 CHARGE_START;     //s
-        public UInt16 CHARGE_STOP;      //u
-        public UInt16 CAL_POINTS;       //v
-        public Int16 TEMP_SENSOR;       //x
-        public UInt16 REF_RETURNED;     //y
-        public UInt16 REF_REQUESTED;    //z
-      
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2262)]
-        public byte[] RSV_ARDBEG;
-    }
     #endregion
 
     #region MEAS_CONFIG

@@ -3,6 +3,7 @@ using RalleRa;
 using static RalleRa.DspConst;
 using AC_IntCommonInterfaces;
 using Mobius_USB_Interface;
+using TIME_STAMP_STRUCT = RalleRa.DspConst.TIME_STAMP_STRUCT;
 
 namespace Mobius_USB_Interface_Vesuvius
 {
