@@ -25,6 +25,12 @@ namespace PAL
         public const uint BAR0_ADP_CTRL_ADDR = PALConstants.Bar0ADPOffset + PALConstants.ADP_CTRL;
 
         /// <summary>
+        /// Bar 2 register that reads 0 while DDR2 is not busy. The device's address is not in the
+        /// tree: this is the next 0x4000 region after the DMA registers at 0x4000.
+        /// </summary>
+        public const uint BAR2_REGION2_START = 0x8000;
+
+        /// <summary>
         /// IFDigiitizer sampling frequency states.
         /// </summary>
         public enum ADCFreqEnum

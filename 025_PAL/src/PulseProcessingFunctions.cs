@@ -390,6 +390,55 @@ namespace PAL
         public const uint PulsePllLockedReadBit = 0x00000001;
         public const uint PulsePllResetBit = 0x00000004;
         public const uint PulseAutoResetBit = 0x00000010;
+
+        /// <summary>
+        /// Pattern generator DMA chunk: 16 MiB (DMAByteSize), the chunk IFDigitizerConfiguratorSim
+        /// splits the same transfer into; 256 chunks fill one 4 GiB buffer (AB or CD).
+        /// </summary>
+        public const uint CONST_DMA_SPLIT_PATTERN_GEN_BUFFER_SIZE = DMAByteSize;
+
+        // The device's values of the constants below are not in the tree. They only matter when
+        // talking to the board; these follow their neighbours (lock timeouts of 5 and 10 s, polls
+        // of 2000 reads or 1 ms steps, free register slots of their blocks).
+
+        //Lock timeouts, seconds
+        public const int DEFAULT_MAPPERLOCK_TIMEOUT_IN_SECS = 5;
+        public const int BOOTUP_SEQUENCE_TIMEOUT_IN_SECS = 10;
+        public const int PULSE_ADP_LOCK_TIMEOUT_IN_SECS = 10;
+        public const int PULSE_LOCK_TIMEOUT_IN_SECS = 10;
+        public const int REGISTER_TIMEOUT_IN_SECS = 5;
+
+        //Repeat counts
+        public const int DDR2_BUSY_DELAY_REPEAT = 2000;   // 1 ms polls
+        public const int DDR2_RESET_REPEAT_COUNT = 100;   // 10 ms polls
+        public const uint ADP_START_CAL_DELAY_REPEAT = 2000;   // reads without delay
+        public const uint RC_START_PLL_DELAY_REPEAT = 2000;   // reads without delay
+        public const uint ADP_STARTUP_PLL_DELAY_REPEAT = 2000;   // 1 ms polls
+        public const uint PULSE_PLL_LOCK_REPEAT = 5;   // reset and relock attempts
+        public const uint PULSE_PLL_LOCK_DELAY_REPEAT = 1000;   // 1 ms polls per attempt
+
+        //Pulse module timer test registers (bar 0, free slots after PULSE_T0_INWID)
+        public const uint PULSE_CONTROL = 0x40018;
+        public const uint NB_IF_IGEN_ABIAS_LO = 0x4001C;
+        public const uint NB_IF_IGEN_ABIAS_HI = 0x40020;
+
+        //PLL config bit stepped from start to end at bootup (RegisterExt10Mhz)
+        public const uint CONFIG_BIT_START_PLL = 0x1;
+        public const uint CONFIG_BIT_END_PLL = 0x0;
      }
+
+    /// <summary>
+    /// Bar 1 registers the bootup writes the PLL config bit to (REF_CLK, MODGEN_REF_CLK) and reads
+    /// back (PLL_CTRL, MODGEN_PLL_LOCK1), for the IF cal generator and the modulation generator.
+    /// The device's addresses are not in the tree: these are free slots after the AD9912 IFC
+    /// (0x200-0x208) and MODGEN (0x300-0x308) registers of PALEnums.AnalogCfgAddr.
+    /// </summary>
+    public static class RegisterExt10Mhz
+    {
+        public const uint REF_CLK = 0x20C;
+        public const uint PLL_CTRL = 0x210;
+        public const uint MODGEN_REF_CLK = 0x30C;
+        public const uint MODGEN_PLL_LOCK1 = 0x310;
+    }
 
 }
