@@ -1759,18 +1759,18 @@ namespace AC_MiddleTierPublic
             MTSPLIT,
         }
 
+        /// <summary>
+        /// The four breakpoints between five LRX bands, in frequency order (slots 0 to 3).
+        /// </summary>
         public enum LRXBreakPointBand
         {
             LOWBREAK1,
-            BP1,
-            BP4,
-            Four,
+            LOWBREAK2,
             HIGHBREAK1,
             HIGHBREAK2,
-            LOWBREAK2,
-            One,
-            bp1_2,
-            bp4_5,
+            BP1 = LOWBREAK1, BP2 = LOWBREAK2, BP3 = HIGHBREAK1, BP4 = HIGHBREAK2,
+            One = LOWBREAK1, Two = LOWBREAK2, Three = HIGHBREAK1, Four = HIGHBREAK2,
+            bp1_2 = LOWBREAK1, bp2_3 = LOWBREAK2, bp3_4 = HIGHBREAK1, bp4_5 = HIGHBREAK2,
         }
 
         public enum LRXLineRepresentation

@@ -1,0 +1,377 @@
+using System;
+using System.Globalization;
+using System.IO;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+
+namespace AC_MiddleTierPublic.Utilities
+{
+    /// <summary>
+    /// Helpers shared by the middle tier, calibration, PAL, the remote commands and the GUI: file
+    /// path checks, port pair and LRX band conversions, line length representations and the
+    /// masked display strings of frequency and time values.
+    /// </summary>
+    public static class HelperClass
+    {
+        #region Digitizer
+
+        /// <summary>
+        /// True when the digitizer runs point-in-pulse or pulse profiling and the pulses are
+        /// synchronised from outside (external trigger or trigger marking); the pulse generators are
+        /// then driven externally and only their polarity is written.
+        /// </summary>
+        public static bool IsPIPOrProfWithExternalSynch(MTEnum.PulseSyncType syncType, MTEnum.DigitizerProcessingMode mode)
+        {
+            bool pipOrProfiling = false;
+            switch (mode)
+            {
+                case MTEnum.DigitizerProcessingMode.PIP:
+                case MTEnum.DigitizerProcessingMode.PipByPip:
+                case MTEnum.DigitizerProcessingMode.PointInPulse:
+                case MTEnum.DigitizerProcessingMode.Profiling:
+                case MTEnum.DigitizerProcessingMode.Profile:
+                case MTEnum.DigitizerProcessingMode.PulseProfile:
+                case MTEnum.DigitizerProcessingMode.CProfiling:
+                    pipOrProfiling = true;
+                    break;
+            }
+            bool external = false;
+            switch (syncType)
+            {
+                case MTEnum.PulseSyncType.EXTERNAL:
+                case MTEnum.PulseSyncType.EXT_TRIGGER:
+                case MTEnum.PulseSyncType.EXT_FALLING:
+                case MTEnum.PulseSyncType.EXT_RISING:
+                case MTEnum.PulseSyncType.TrigMark:
+                case MTEnum.PulseSyncType.Outside:
+                case MTEnum.PulseSyncType.ExternalIFDigitizerTrigger:
+                case MTEnum.PulseSyncType.ExternalModeControllerTrigger:
+                    external = true;
+                    break;
+            }
+            return pipOrProfiling && external;
+        }
+
+        #endregion
+
+        #region Frequency range
+
+        /// <summary>
+        /// The highest frequency allowed, raised by extendBy (Hz) when the system frequency is
+        /// extended.
+        /// </summary>
+        public static double UpdateCondorMaxFrequency(double maxFreq, bool extendSystemFrequency, double extendBy)
+        {
+            return extendSystemFrequency ? maxFreq + extendBy : maxFreq;
+        }
+
+        #endregion
+
+        #region Files
+
+        /// <summary>
+        /// True when no file is named: null, empty or blanks only.
+        /// </summary>
+        public static bool CheckIfFilePathIsEmpty(string filePath)
+        {
+            return string.IsNullOrEmpty(filePath) || filePath.Trim().Length == 0;
+        }
+
+        /// <summary>
+        /// True when the text is a well formed file path (a file name, no characters a path may not
+        /// hold). Whether the file exists is not checked.
+        /// </summary>
+        public static bool IsFilePathValid(string filePath)
+        {
+            if (CheckIfFilePathIsEmpty(filePath))
+                return false;
+            if (filePath.IndexOfAny(Path.GetInvalidPathChars()) >= 0)
+                return false;
+            try
+            {
+                string fileName = Path.GetFileName(filePath);
+                if (string.IsNullOrEmpty(fileName) || fileName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+                    return false;
+                Path.GetFullPath(filePath);
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
+            catch (NotSupportedException)
+            {
+                return false;
+            }
+            catch (PathTooLongException)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Deletes the file if it exists.
+        /// </summary>
+        public static void DeleteFile(string fileNameFullPath)
+        {
+            if (File.Exists(fileNameFullPath))
+            {
+                File.Delete(fileNameFullPath);
+            }
+        }
+
+        #endregion
+
+        #region Ports
+
+        /// <summary>
+        /// The two ports of a transmission path. For unlisted paths pX and pY keep what the caller
+        /// passed in.
+        /// </summary>
+        public static void GetPortEnumPairFromTransmissionPort(ref MTEnum.PortNumberEnum pX, ref MTEnum.PortNumberEnum pY, MTEnum.TransmissionPort p)
+        {
+            switch (p)
+            {
+                case MTEnum.TransmissionPort.Port12:
+                    pX = MTEnum.PortNumberEnum.Port1;
+                    pY = MTEnum.PortNumberEnum.Port2;
+                    break;
+                case MTEnum.TransmissionPort.Port13:
+                    pX = MTEnum.PortNumberEnum.Port1;
+                    pY = MTEnum.PortNumberEnum.Port3;
+                    break;
+                case MTEnum.TransmissionPort.Port14:
+                    pX = MTEnum.PortNumberEnum.Port1;
+                    pY = MTEnum.PortNumberEnum.Port4;
+                    break;
+                case MTEnum.TransmissionPort.Port23:
+                    pX = MTEnum.PortNumberEnum.Port2;
+                    pY = MTEnum.PortNumberEnum.Port3;
+                    break;
+                case MTEnum.TransmissionPort.Port24:
+                    pX = MTEnum.PortNumberEnum.Port2;
+                    pY = MTEnum.PortNumberEnum.Port4;
+                    break;
+                case MTEnum.TransmissionPort.Port34:
+                    pX = MTEnum.PortNumberEnum.Port3;
+                    pY = MTEnum.PortNumberEnum.Port4;
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The two single-ended ports that make up a mixed-mode (balanced) port pair, in the order
+        /// the pair names them. For unlisted pairs port1 and port2 keep what the caller passed in.
+        /// </summary>
+        public static void GetIndividualPortPair(ref MTEnum.PortNumberEnum port1, ref MTEnum.PortNumberEnum port2, MTEnum.MixedModePortPairEnum pair)
+        {
+            switch (pair)
+            {
+                case MTEnum.MixedModePortPairEnum.OneTwo: port1 = MTEnum.PortNumberEnum.Port1; port2 = MTEnum.PortNumberEnum.Port2; break;
+                case MTEnum.MixedModePortPairEnum.TwoOne: port1 = MTEnum.PortNumberEnum.Port2; port2 = MTEnum.PortNumberEnum.Port1; break;
+                case MTEnum.MixedModePortPairEnum.OneThree: port1 = MTEnum.PortNumberEnum.Port1; port2 = MTEnum.PortNumberEnum.Port3; break;
+                case MTEnum.MixedModePortPairEnum.ThreeOne: port1 = MTEnum.PortNumberEnum.Port3; port2 = MTEnum.PortNumberEnum.Port1; break;
+                case MTEnum.MixedModePortPairEnum.TwoThree: port1 = MTEnum.PortNumberEnum.Port2; port2 = MTEnum.PortNumberEnum.Port3; break;
+                case MTEnum.MixedModePortPairEnum.ThreeTwo: port1 = MTEnum.PortNumberEnum.Port3; port2 = MTEnum.PortNumberEnum.Port2; break;
+                case MTEnum.MixedModePortPairEnum.OneFour: port1 = MTEnum.PortNumberEnum.Port1; port2 = MTEnum.PortNumberEnum.Port4; break;
+                case MTEnum.MixedModePortPairEnum.FourOne: port1 = MTEnum.PortNumberEnum.Port4; port2 = MTEnum.PortNumberEnum.Port1; break;
+                case MTEnum.MixedModePortPairEnum.TwoFour: port1 = MTEnum.PortNumberEnum.Port2; port2 = MTEnum.PortNumberEnum.Port4; break;
+                case MTEnum.MixedModePortPairEnum.FourTwo: port1 = MTEnum.PortNumberEnum.Port4; port2 = MTEnum.PortNumberEnum.Port2; break;
+                case MTEnum.MixedModePortPairEnum.ThreeFour: port1 = MTEnum.PortNumberEnum.Port3; port2 = MTEnum.PortNumberEnum.Port4; break;
+                case MTEnum.MixedModePortPairEnum.FourThree: port1 = MTEnum.PortNumberEnum.Port4; port2 = MTEnum.PortNumberEnum.Port3; break;
+                default: break;
+            }
+        }
+
+        /// <summary>
+        /// The port of a single-ended port selection. For NotUsed and unlisted values port keeps what
+        /// the caller passed in.
+        /// </summary>
+        public static void GetSingletonPortPair(ref MTEnum.PortNumberEnum port, MTEnum.MixedModeSingleEndedPortEnum singleEndedPort)
+        {
+            switch (singleEndedPort)
+            {
+                case MTEnum.MixedModeSingleEndedPortEnum.Port1: port = MTEnum.PortNumberEnum.Port1; break;
+                case MTEnum.MixedModeSingleEndedPortEnum.Port2: port = MTEnum.PortNumberEnum.Port2; break;
+                case MTEnum.MixedModeSingleEndedPortEnum.Port3: port = MTEnum.PortNumberEnum.Port3; break;
+                case MTEnum.MixedModeSingleEndedPortEnum.Port4: port = MTEnum.PortNumberEnum.Port4; break;
+                default: break;
+            }
+        }
+
+        #endregion
+
+        #region LRX bands and lines
+
+        /// <summary>
+        /// The 1-based number of an LRX band (its spellings Band1, BAND_NUM_1, B1 ... count alike);
+        /// BAND0 is the first band of the zero-based spelling.
+        /// </summary>
+        public static int ConvertBandNumToIntVal(MTEnum.BandNum band)
+        {
+            switch (band)
+            {
+                case MTEnum.BandNum.BandNum1:
+                case MTEnum.BandNum.Band1:
+                case MTEnum.BandNum.myBandNum1:
+                case MTEnum.BandNum.one:
+                case MTEnum.BandNum.B1:
+                case MTEnum.BandNum.BAND0:
+                    return 1;
+                case MTEnum.BandNum.BandNum2:
+                case MTEnum.BandNum.Band2:
+                case MTEnum.BandNum.B2:
+                    return 2;
+                case MTEnum.BandNum.BAND3:
+                case MTEnum.BandNum.B3:
+                case MTEnum.BandNum.BAND_NUM_3:
+                    return 3;
+                case MTEnum.BandNum.BAND4:
+                case MTEnum.BandNum.B4:
+                case MTEnum.BandNum.BAND_NUM_4:
+                    return 4;
+                case MTEnum.BandNum.Band_5:
+                case MTEnum.BandNum.B5:
+                case MTEnum.BandNum.BAND_NUM_5:
+                    return 5;
+                default:
+                    throw new ArgumentException("Invalid LRX band: " + band);
+            }
+        }
+
+        /// <summary>
+        /// Each LRX band is measured with two devices: band n uses devices 2n-1 and 2n. This is the
+        /// first of them; the second is the next LRXDevicesNum.
+        /// </summary>
+        public static MTEnum.LRXDevicesNum GetFirstDeviceBasedOnBandNum(MTEnum.BandNum band)
+        {
+            return (MTEnum.LRXDevicesNum)(2 * ConvertBandNumToIntVal(band) - 2);
+        }
+
+        /// <summary>
+        /// The breakpoint at the lower edge of a band: band 2 starts at the first breakpoint (between
+        /// bands 1 and 2), band 5 at the fourth.
+        /// </summary>
+        public static MTEnum.LRXBreakPointBand GetLRXBandBreakpointKey(MTEnum.BandNum band)
+        {
+            int n = ConvertBandNumToIntVal(band);
+            if (n < 2)
+                throw new ArgumentException("The first LRX band has no lower breakpoint");
+            return (MTEnum.LRXBreakPointBand)(n - 2);
+        }
+
+        private static bool IsDelayRepresentation(MTEnum.LRXLineRepresentation rep)
+        {
+            return rep == MTEnum.LRXLineRepresentation.Delay || rep == MTEnum.LRXLineRepresentation.Equivalent_Delay
+                || rep == MTEnum.LRXLineRepresentation.RelativeDelay;
+        }
+
+        private static bool IsEffectiveRepresentation(MTEnum.LRXLineRepresentation rep)
+        {
+            return rep == MTEnum.LRXLineRepresentation.EFFECTIVE_LENGTH || rep == MTEnum.LRXLineRepresentation.Effective
+                || rep == MTEnum.LRXLineRepresentation.effLength || rep == MTEnum.LRXLineRepresentation.LineLength;
+        }
+
+        /// <summary>
+        /// A line's stored length is its effective (electrical) length in metres. Shown as a delay
+        /// it is that length over c (seconds); as a physical length it is divided by the square root
+        /// of the dielectric (metres); as an effective length it is shown as it is.
+        /// </summary>
+        public static double GetLRXLineValue(double length, MTEnum.LRXLineRepresentation rep, double dielectric)
+        {
+            if (IsDelayRepresentation(rep))
+                return UnitConversion.ConvertDistanceToTimeMKS(length, 1.0);
+            if (IsEffectiveRepresentation(rep))
+                return length;
+            return length / Math.Sqrt(dielectric);
+        }
+
+        /// <summary>
+        /// Stores a value entered in the given representation as the line's effective length; the
+        /// inverse of GetLRXLineValue.
+        /// </summary>
+        public static void SetLRXLineValue(ref double length, double value, MTEnum.LRXLineRepresentation rep, double dielectric)
+        {
+            if (IsDelayRepresentation(rep))
+                length = UnitConversion.ConvertTimeToDistanceMKS(value, 1.0);
+            else if (IsEffectiveRepresentation(rep))
+                length = value;
+            else
+                length = value * Math.Sqrt(dielectric);
+        }
+
+        /// <summary>
+        /// True when two match (load) definitions differ in any model value or in their S1P data use.
+        /// </summary>
+        public static bool CheckIfMatchInfoChanged(ILoadModel source, ILoadModel destination)
+        {
+            if (ReferenceEquals(source, destination))
+                return false;
+            if (source == null || destination == null)
+                return true;
+            return source.LineImped != destination.LineImped
+                || source.Resistance != destination.Resistance
+                || source.Capacitance != destination.Capacitance
+                || source.Capacitance1 != destination.Capacitance1
+                || source.Capacitance2 != destination.Capacitance2
+                || source.Capacitance3 != destination.Capacitance3
+                || source.Inductance0 != destination.Inductance0
+                || source.Inductance1 != destination.Inductance1
+                || source.Inductance2 != destination.Inductance2
+                || source.Inductance3 != destination.Inductance3
+                || source.Length != destination.Length
+                || source.Length1 != destination.Length1
+                || source.Length2 != destination.Length2
+                || source.Length3 != destination.Length3
+                || source.UseS1PData != destination.UseS1PData
+                || source.IsLoadS1P != destination.IsLoadS1P
+                || !string.Equals(source.S1PFilePath, destination.S1PFilePath);
+        }
+
+        #endregion
+
+        #region Display strings
+
+        /// <summary>
+        /// A frequency scaled to its unit prefix (returned through prefix), with the prefix's number
+        /// of decimals and no trailing zeros. With frequency blanking on, or frequency labels off,
+        /// the digits are masked; the prefix still reflects the real value.
+        /// </summary>
+        public static string GetFreqString(double val, Terminator.TerminatorType tmType, out Terminator.TerminatorPrefix prefix,
+            bool isDisplayFreq, bool isFrequencyBlanking)
+        {
+            double converted = UnitConversion.ConvertToCurrentUnit(val, tmType, out prefix);
+            if (isFrequencyBlanking || !isDisplayFreq)
+                return "XXXXXX";
+            string freqStr = converted.ToString(CultureInfo.InvariantCulture);
+            if (freqStr.Contains("."))
+            {
+                NumberFormatInfo nfi = new NumberFormatInfo();
+                nfi.NumberDecimalDigits = UnitConversion.GetCorrectFreqDecimals(prefix);
+                nfi.NumberGroupSeparator = "";
+                freqStr = converted.ToString("N", nfi).TrimEnd('0').TrimEnd('.');
+            }
+            return freqStr;
+        }
+
+        /// <summary>
+        /// A time (or distance) value with its prefixed unit and no trailing zeros. Frequency
+        /// blanking does not mask times.
+        /// </summary>
+        public static string GetTimeRangeString(double val, Terminator.TerminatorType tmType, bool isDisplayFreq, bool isFrequencyBlanking)
+        {
+            return UnitConversion.GetAppropDisplayValueAndUnitsTrimZero(val, tmType);
+        }
+
+        /// <summary>
+        /// A DAC setting as its plain count.
+        /// </summary>
+        public static string GetDacRangeString(uint val, bool isDisplayFreq, bool isFrequencyBlanking)
+        {
+            return val.ToString(CultureInfo.InvariantCulture);
+        }
+
+        #endregion
+    }
+}
