@@ -57,5 +57,39 @@ namespace VnaTests
             Assert.Equal(MTEnum.CalPortBit.Port2 | MTEnum.CalPortBit.Port4, (MTEnum.CalPortBit)fromPort);
             Assert.Equal(MTEnum.CalPortBit.PORT_1_2, (MTEnum.CalPortBit)(CalPortBitField)MTEnum.CalPort.Port12);
         }
+    
+
+        [Fact]
+        public void TimedLockGivesUpWhileAnotherThreadHoldsTheLockAndIsTakenOnceFree()
+        {
+            object sync = new object();
+            using (ManualResetEvent held = new ManualResetEvent(false))
+            using (ManualResetEvent release = new ManualResetEvent(false))
+            {
+                Thread holder = new Thread(() => { lock (sync) { held.Set(); release.WaitOne(); } });
+                holder.Start();
+                held.WaitOne();
+                Assert.Throws<LockTimeoutException>(() => TimedLock.Lock(sync, System.TimeSpan.FromMilliseconds(50)));
+                release.Set();
+                holder.Join();
+            }
+            using (TimedLock.Lock(sync, System.TimeSpan.FromSeconds(1)))
+            {
+                Assert.True(Monitor.IsEntered(sync));
+            }
+            Assert.False(Monitor.IsEntered(sync));
+        }
+
+        [Fact]
+        public void LrxLineLengthIsStoredAsEffectiveLengthAndShownAsDelayOrPhysicalLength()
+        {
+            double length = 0;
+            HelperClass.SetLRXLineValue(ref length, 1e-9, MTEnum.LRXLineRepresentation.Delay, 1.0);
+            Assert.Equal(0.299792458, length, 9);
+            // Physical length in a dielectric of 4 is half the effective length.
+            Assert.Equal(0.149896229, HelperClass.GetLRXLineValue(length, MTEnum.LRXLineRepresentation.Length, 4.0), 9);
+            HelperClass.SetLRXLineValue(ref length, 0.01, MTEnum.LRXLineRepresentation.Length, 4.0);
+            Assert.Equal(0.02 / 0.299792458 * 1e-9, HelperClass.GetLRXLineValue(length, MTEnum.LRXLineRepresentation.Delay, 1.0), 15);
+        }
     }
 }
