@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using AC_MiddleTierPublic;
+using CenterSpace.NMath.Core;
+using PAL;
+using RalleRa;
+using Xunit;
+
+namespace VnaTests
+{
+    public class PalTests
+    {
+        private static PALBridge SimulatedBridge()
+        {
+            var settings = new PALBridgeConfigurations { IsSimulation = true, LogInfoIntoCaja = false };
+            return new PALBridge(new List<IChannelAccessPoint>(), null, new IFDigitizerConfiguratorSim(), settings);
+        }
+
+        [Fact]
+        public void SimulatedBridgeAnswersWithoutADevice()
+        {
+            var pal = SimulatedBridge();
+
+            Assert.True(pal.DeviceInitializeAndRegisteredCorrectly);
+            Assert.Equal(PALEnums.ADPAcquisitionState.WaitingForSync, pal.GetADPAcquisitionState());
+            Assert.StartsWith("FPGA version is  612", pal.IFDigitizerStatusCheckResult);
+        }
+
+        [Fact]
+        public void BridgeOverTheDriverWithNoBoardStaysUnregistered()
+        {
+            var settings = new PALBridgeConfigurations { IsSimulation = true, LogInfoIntoCaja = false };
+            var pal = new PALBridge(new List<IChannelAccessPoint>(), null, new IFDigitizerConfigurator(), settings);
+
+            Assert.False(pal.DeviceInitializeAndRegisteredCorrectly);
+            Assert.Null(pal.GainRangingCoeff);
+        }
+
+        [Fact]
+        public void GainRangingCoefficientsReportInLogMagAndPhaseOnceTheyExist()
+        {
+            var pal = SimulatedBridge();
+            var coeffs = pal.GainRangingCoeff;
+            Assert.Equal("IF-Digitizer Gain Ranging Coeffs does not exist.", pal.GetGainRangingCoeffInLogMag());
+
+            coeffs.Coefficients[PALEnums.IFFreqEnum.Freq1][PALEnums.VGARefChannel.A1].HighBandVal = new FloatComplex(10f, 0f);
+            coeffs.Coefficients[PALEnums.IFFreqEnum.Freq3][PALEnums.VGARefChannel.B2].LowBandVal = new FloatComplex(0f, 0.1f);
+            coeffs.CalInfo.CalExist = true;
+            string report = pal.GetGainRangingCoeffInLogMag();
+
+            Assert.Contains("At If cal freq of 99 MHz " + Environment.NewLine + "   A1 High Band Gain is ( 20, 0 )", report);
+            Assert.Contains("At If cal freq of 19.8 MHz ", report);
+            Assert.Contains("   B2 Low Band Gain is ( -20, 90 )", report);
+        }
+
+        [Fact]
+        public void AdcClockIsTheLowerOfTheBandTableAndTheRequestWithTheIFAQuarterOfIt()
+        {
+            var cfg = new ProgrammedDigitizerConfig(new FreqPlanVal(), null, 0.7e8);
+
+            // 20 MHz is Band4, whose table clock is 99 MHz: a 400 MHz request keeps the table clock.
+            cfg.ConfigFreqPlan(20e6, false, false, MTEnum.AppConfigType.Standard, DspConst.RCVR_CONFIG.RCVR_CONFIG_STD, false, 0, false, 0.4e9);
+            Assert.Equal(PALEnums.FreqBand.Band4, cfg.IF);
+            Assert.Equal(99e6, cfg.ADCClockFreq);
+            Assert.Equal(24.75e6, cfg.IFFreq);
+            Assert.Equal(2u, cfg.AdcFreqSelect);
+            Assert.Equal(0x300u, cfg.AAFBits);
+
+            // A 79.2 MHz request is lower than the table clock and is used.
+            cfg.ConfigFreqPlan(20e6, false, false, MTEnum.AppConfigType.Standard, DspConst.RCVR_CONFIG.RCVR_CONFIG_STD, false, 0, false, 0.0792e9);
+            Assert.Equal(0.0792e9, cfg.ADCClockFreq);
+            Assert.Equal(19.8e6, cfg.IFFreq, 3);
+            Assert.Equal(3u, cfg.AdcFreqSelect);
+            Assert.Equal(1u, cfg.DDSFilter);
+        }
+
+        [Fact]
+        public void MuxBitsFollowPulseModeReceiverConfigurationAndBand()
+        {
+            var cfg = new ProgrammedDigitizerConfig(new FreqPlanVal(), null, 0.7e8);
+
+            cfg.ConfigFreqPlan(40e9, false, false, MTEnum.AppConfigType.Standard, DspConst.RCVR_CONFIG.RCVR_CONFIG_HYBRID, false, 0, false, 0.4e9);
+            Assert.Equal(0xE7u, cfg.MuxBits);
+
+            cfg.ConfigFreqPlan(40e9, true, false, MTEnum.AppConfigType.Standard, DspConst.RCVR_CONFIG.RCVR_CONFIG_HYBRID, false, 0, false, 0.4e9);
+            Assert.Equal(0x4u, cfg.MuxBits);
+
+            cfg.ConfigFreqPlan(3e9, true, false, MTEnum.AppConfigType.Standard, DspConst.RCVR_CONFIG.RCVR_CONFIG_HYBRID, false, 0, false, 0.4e9);
+            Assert.Equal(PALEnums.HighLowBand.HighBand, cfg.HighLowBand);
+            Assert.Equal(0x01u, cfg.MuxBits);
+
+            cfg.ConfigFreqPlan(1e9, true, false, MTEnum.AppConfigType.Standard, DspConst.RCVR_CONFIG.RCVR_CONFIG_STD, false, 0, false, 0.4e9);
+            Assert.Equal(0x02u, cfg.MuxBits);
+        }
+
+        [Fact]
+        public void DataTimerRefusesANonPositiveInterval()
+        {
+            var pal = SimulatedBridge();
+
+            Assert.Throws<ArgumentException>(() => pal.StartDataTimer(0));
+        }
+    }
+}
