@@ -1,0 +1,8 @@
+using System;
+
+namespace AC_MiddleTierPublic
+{
+    public interface IModularBBExtModuleCtrl : IModularExtModuleCtrl
+    {
+    }
+}

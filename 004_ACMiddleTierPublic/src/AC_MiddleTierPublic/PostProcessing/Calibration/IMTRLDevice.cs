@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using static AC_MiddleTierPublic.MTEnum;
+
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
+{
+    public interface IMTRLDevice
+    {
+        LRXDeviceType Type { get; set; }
+        ILRXLineModel LineModel { get; }
+    }
+}
