@@ -717,5 +717,20 @@ namespace AC_MiddleTierPublic.PostProcessing
         bool SequentialModeCalStatus { get; set; }
         #endregion
 
+        ITRXCal TRXParams { get; }
+        IMTRLCal MTRLParams { get; }
+        IMSSSTCal MSSSTParams { get; }
+        IBroadbandCal BroadbandCalParams { get; }
+        IMixerMatchCalSubSetCollection MixerMatchCalSubSet { get; }
+        ILRXSubSetCollection GetLRXTRXSubSet();
+        void GetFrequencyList(out List<double> freqList);
+        void GetNumPoints(out int numPoints);
+        FloatComplex GetMixerNormOffsetCoefficient(int freqIndex, int index);
+        MTEnum.SMCSetupType SecondaryMatchSetupType { get; set; }
+        event EventHandler<ThreeParamEventArgs<MTEnum.SMCSetupType>> SecondaryMatchSetupTypeChangeEvent;
+        bool IsSecondaryMatchCorrectionEnabled { get; set; }
+        bool UpdateOnlyOnRevSweepWithFullCal { get; set; }
+        bool DisplayCalData { get; set; }
+        bool IsMixerCalType();
     }
 }

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+using static AC_MiddleTierPublic.MTEnum;
+
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
+{
+    public interface ILineReflectCalDevice
+    {
+    }
+}
