@@ -318,7 +318,7 @@ namespace Rendalor.Calibration
         /// \return IMTS2PData, containing final Type D results in two 2p ports.
         public void NetworkExtraction_MultistandardD4Port(PostProcessing.IMultiStandardTypeDNetworks4Port multiStdSetup, PostProcessing.Calibration.IMTS2PData output1, PostProcessing.Calibration.IMTS2PData output2)
         {
-            NetworkExtractionP_MultistandardD(multiStdSetup, output1, output2, multiStdSetup.EstimatedDelay[0], (S2PPortEnum)multiStdSetup.SelectedPorts);
+            NetworkExtractionP_MultistandardD(multiStdSetup, output1, output2, multiStdSetup.EstimatedDelay[0], (MTEnum.S2PPortEnum)multiStdSetup.SelectedPorts);
         }
 
         /// <summary>

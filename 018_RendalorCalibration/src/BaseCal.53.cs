@@ -407,7 +407,7 @@ namespace Rendalor.Calibration
 
                 if (channelAccessPoint != null)
                 {
-                    selectedPort = (CalPort)channelAccessPoint.TrCalibrator.NtwkExtraction.SelectedPort;
+                    selectedPort = (MTEnum.CalPort)channelAccessPoint.TrCalibrator.NtwkExtraction.SelectedPort;
                 }
 
                 // One two-port buffer is reused for both halves. Each init_NE_TypeF must come

@@ -16,6 +16,9 @@ namespace Rendalor.Calibration
     /// </summary>
     public class MTS4PData : MTSXPData, IS4PData
     {
+        /// <summary>This data seen as its 2-port and 3-port parts.</summary>
+        public IS2PData IS2PData { get { return this; } }
+        public IS3PData IS3PData { get { return this; } }
 
         #region Constructors
 

@@ -11,6 +11,9 @@ namespace Rendalor.Calibration
 {
     public class MTS8PData : MTSXPData, IS8PData, IS4PData, IS3PData, IS2PData, IMTSXPData
     {
+        /// <summary>This data seen as its 2-port and 3-port parts.</summary>
+        public IS2PData IS2PData { get { return this; } }
+        public IS3PData IS3PData { get { return this; } }
 
         /// <summary>
         /// Class for data and file handling of 8 port data
