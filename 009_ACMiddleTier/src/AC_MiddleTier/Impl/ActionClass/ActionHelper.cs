@@ -177,6 +177,22 @@ namespace AC_MiddleTier.Impl.ActionClass
         }
 
         /// <summary>
+        /// The DSP's number of a port (both count from port 1 = 0).
+        /// </summary>
+        public static DspConst.PORT_NUM_TYPE GetDSPPort(MTEnum.PortNumberEnum port)
+        {
+            return (DspConst.PORT_NUM_TYPE)(int)port;
+        }
+
+        /// <summary>
+        /// The DSP's number of a channel (both count from channel 1 = 0).
+        /// </summary>
+        public static DspConst.CHANNEL_TYPE GetDSPChannel(MTEnum.ChannelEnum channel)
+        {
+            return (DspConst.CHANNEL_TYPE)(int)channel;
+        }
+
+        /// <summary>
         /// A cal's time stamp as the DSP takes it.
         /// </summary>
         public static DspConst.TIME_STAMP_STRUCT GetTimeStamp(ITimeStamp timeStamp)
