@@ -27,7 +27,7 @@ namespace AC_MiddleTier.Impl
         private AC_MiddleTierPublic.Utilities.UIntBitFieldClass krakatoaLockErrorBit = new AC_MiddleTierPublic.Utilities.UIntBitFieldClass(0u);
         private string identifier = "";
 
-        private AC_MiddleTierPublic.Utilities.UShortBitFieldClass niosQueryBit = new AC_MiddleTierPublic.Utilities.UShortBitFieldClass(0);
+        private UShortBitFieldClass niosQueryBit = new UShortBitFieldClass(0);
         #endregion
 
         #region Lock Error Handlers
