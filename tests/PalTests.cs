@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 using PAL;
@@ -8,12 +10,37 @@ using Xunit;
 
 namespace VnaTests
 {
-    public class PalTests
+    /// <summary>
+    /// PAL logs through BrireZo's ManagedEventLog, which needs the installed logs: each test gets
+    /// a fresh Mono local event-log store holding them, as EventLogTests does.
+    /// </summary>
+    [Collection("EventLog")]
+    public class PalTests : IDisposable
     {
+        private readonly string previous = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
+        private readonly string store = Path.Combine(Path.GetTempPath(), "vna-eventlog-" + Guid.NewGuid().ToString("N"));
+
+        public PalTests()
+        {
+            Directory.CreateDirectory(store);
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + store);
+            EventLog.CreateEventSource("InstrumentDebug", "Molly");
+            EventLog.CreateEventSource("ShockLineDebug", "ShockLine46500");
+        }
+
+        public void Dispose()
+        {
+            // ManagedEventLog is a process-wide singleton that registers its sources in the store
+            // it was first created in; drop it so the next test's store gets its own.
+            typeof(BrireZo.ManagedEventLog).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", previous);
+            try { Directory.Delete(store, true); } catch (IOException) { }
+        }
+
         private static PALBridge SimulatedBridge()
         {
             var settings = new PALBridgeConfigurations { IsSimulation = true, LogInfoIntoCaja = false };
-            return new PALBridge(new List<IChannelAccessPoint>(), null, new IFDigitizerConfiguratorSim(), settings);
+            return new PALBridge(new List<IChannelAccessPoint> { null }, null, new IFDigitizerConfiguratorSim(), settings);
         }
 
         [Fact]
