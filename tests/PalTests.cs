@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 using PAL;
@@ -61,6 +62,8 @@ namespace VnaTests
 
             Assert.False(pal.DeviceInitializeAndRegisteredCorrectly);
             Assert.Null(pal.GainRangingCoeff);
+            Assert.Contains(new EventLog("Molly").Entries.Cast<EventLogEntry>(), e => e.EntryType == EventLogEntryType.Error
+                && e.Message == "Failed to open the INNOVATION device with WD_DEVICE_NOT_FOUND");
         }
 
         [Fact]

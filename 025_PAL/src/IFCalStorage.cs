@@ -54,10 +54,9 @@ namespace PAL
         /// </summary>
         public FloatComplex A1Gain { get { return (A1y / B1y) / (A1 / B1); } }
         /// <summary>
-        /// This expression is the same as B2Gain, built from B2 and A1 readings; no A2 reading
-        /// enters it.
+        /// Gain ratio of A2 between high and low gain, normalised against A1 like B1Gain and B2Gain.
         /// </summary>
-        public FloatComplex A2Gain { get { return (B2x / A1x) / (B2 / A1); } }
+        public FloatComplex A2Gain { get { return (A2x / A1x) / (A2 / A1); } }
 
         /// <summary>
         /// A reading of exactly zero would make the gain divisions above produce non-finite values;
