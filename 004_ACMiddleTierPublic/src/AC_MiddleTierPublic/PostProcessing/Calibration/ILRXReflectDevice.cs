@@ -9,6 +9,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
     {
         MDefs.LRXReflectionType ReflectionType { get; }
         double OffsetLength { get; set; }
+        event System.EventHandler<TwoParamEventArgs<double, MTEnum.CalNum>> OffsetLengthChangedEvent;
     }
 
     /// <summary>
@@ -18,5 +19,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
     {
         ILRXReflectDevice OpenLike { get;}
         ILRXReflectDevice ShortLike { get;}
+        bool EnforcedPassivity { get; set; }
+        event System.EventHandler<TwoParamEventArgs<bool, MTEnum.CalNum>> EnforcedPassivityChangedEvent;
     }
 }

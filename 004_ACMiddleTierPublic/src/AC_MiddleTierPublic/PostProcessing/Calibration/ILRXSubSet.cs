@@ -51,5 +51,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// Number of bands that use ALRM.
         /// </summary>
         int NumALRMBands { get; }
+        double GetBreakpointFrequency(MTEnum.LRXBreakPointBand breakPoint);
+        MTEnum.CalMethod GetBandCalMethods(MTEnum.BandNum band);
     }
 }

@@ -4,7 +4,11 @@ using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
-    public interface ILineReflectCalLineModel
+    /// <summary>
+    /// A line-reflect device's line model that reports length changes.
+    /// </summary>
+    public interface ILineReflectCalLineModel : ILRXLineModel
     {
+        event EventHandler<ThreeParamEventArgs<double, LRXDevicesNum, CalNum>> LineLengthChangedEvent;
     }
 }
