@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using static AC_MiddleTierPublic.MTEnum;
+
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
+{
+    /// <summary>
+    /// A line-reflect device's line model that reports length changes.
+    /// </summary>
+    public interface ILineReflectCalLineModel : ILRXLineModel
+    {
+        event EventHandler<ThreeParamEventArgs<double, LRXDevicesNum, CalNum>> LineLengthChangedEvent;
+    }
+}
