@@ -130,7 +130,7 @@ namespace AC_Ham
                 try
                 {
 
-                    if (Application.StartupPath.LastIndexOf("\\") != -1)
+                    if (Application.StartupPath.LastIndexOf(Path.DirectorySeparatorChar) != -1)
                     {
                         appFolderName = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
                                          "\\Rendalor Company" + "\\" + "TALLENEX-VNA-Shockline";

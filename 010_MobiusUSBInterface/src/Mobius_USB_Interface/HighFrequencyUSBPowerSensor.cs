@@ -3,6 +3,7 @@
 using System;
 using System.Linq;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 using System.Threading;
 using HighFrequencyBBUSBSensor;
 

@@ -2,6 +2,7 @@ using System;
 using System.IO.Ports;
 using System.Threading;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 
 namespace Mobius_USB_Interface

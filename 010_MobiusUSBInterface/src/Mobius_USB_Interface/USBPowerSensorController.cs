@@ -5,6 +5,7 @@ using System.Linq;
 using System.Management;
 using System.IO.Ports;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 using System.Threading;
 
 namespace Mobius_USB_Interface

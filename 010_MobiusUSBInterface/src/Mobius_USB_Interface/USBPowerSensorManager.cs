@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Mobius_USB_Interface;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace Mobius_USB_Interface
 {
