@@ -166,7 +166,7 @@ namespace Mobius_USB_Interface_Krakatoa
             lock (this.AccessLock)
             {
                 
-                    if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_OK)
+                    if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         bRetVal = false;
                     else
                         bRetVal = true;
@@ -286,7 +286,7 @@ namespace Mobius_USB_Interface_Krakatoa
             /*------------------------------------------------------*/
             lock (this.AccessLock)
             {
-                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_OK)
+                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     bRetVal = false;
                 else
                     bRetVal = true;
@@ -439,7 +439,7 @@ namespace Mobius_USB_Interface_Krakatoa
             /*------------------------------------------------------*/
             lock (this.AccessLock)
             {
-                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_OK)
+                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     bRetVal = false;
                 else
                     bRetVal = true;
@@ -719,7 +719,7 @@ namespace Mobius_USB_Interface_Krakatoa
             /*------------------------------------------------------*/
             lock (this.AccessLock)
             {
-                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_OK)
+                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     retVal = false;
                 else
                     retVal = true;
@@ -870,7 +870,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 /*------------------------------------------------------*/
                 lock (this.AccessLock)
                 {
-                    if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_OK)
+                    if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         return 0;
                     }

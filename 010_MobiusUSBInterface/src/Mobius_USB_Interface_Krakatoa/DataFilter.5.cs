@@ -93,7 +93,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         {
                             // The read runs under AccessLock so no other transfer can interleave
                             // between the query and its reply.
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data((uint)device, dataReadBuf, 0, ref numBytes, 0) != WD_Driver_RetType.WD_DRIVER_OK)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data((uint)device, dataReadBuf, 0, ref numBytes, 0) != WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 success = false;
                             }
@@ -221,7 +221,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         Data = new Byte[4];
                         lock (AccessLock)
                         {
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, DataReadBuff, 0, ref numBytes, 0) != WD_Driver_RetType.WD_DRIVER_OK)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, DataReadBuff, 0, ref numBytes, 0) != WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 success2 = false;
                             }
@@ -341,7 +341,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         Data = new Byte[4];
                         lock (AccessLock)
                         {
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, DataReadBuff, 0, ref numBytes, 0) != WD_Driver_RetType.WD_DRIVER_OK)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, DataReadBuff, 0, ref numBytes, 0) != WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 success2 = false;
                             }
@@ -394,7 +394,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 for (k = 0; k < numBytes; k++)
                 {
-                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(deviceIdx, WD_Driver_Request_Mode.BYTE, (UInt32)((Int32)regRamRequest + k), ref Data[k]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_OK)
+                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(deviceIdx, WD_Driver_Request_Mode.BYTE, (UInt32)((Int32)regRamRequest + k), ref Data[k]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         success = false;
                     else
                         success = true;

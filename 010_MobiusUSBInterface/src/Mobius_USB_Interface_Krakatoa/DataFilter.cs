@@ -462,7 +462,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 {
                     // On return numberOfBytes holds the count actually read, which callers use to
                     // reset ByteCounter and TotalBytes.
-                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref numberOfBytes, 1) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref numberOfBytes, 1) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         bRet = false;
                     }
@@ -496,7 +496,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 lock (AccessLock)
                 {
-                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Send_MsgData((uint)Command, (uint)MsgId, aa, Data, 0, (uint)NumberOfBytes) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Send_MsgData((uint)Command, (uint)MsgId, aa, Data, 0, (uint)NumberOfBytes) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         bRet = false;
                     }
@@ -518,7 +518,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 lock (AccessLock)
                 {
-                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Send_MsgData((uint)Command, (uint)MsgId, deviceIdx, Data, 0, (uint)NumberOfBytes) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Send_MsgData((uint)Command, (uint)MsgId, deviceIdx, Data, 0, (uint)NumberOfBytes) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         bRet = false;
                 }
             }
@@ -531,7 +531,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 lock (AccessLock)
                 {
-                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, deviceIdx, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, deviceIdx, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         bRet = false;
                 }
             }
@@ -545,7 +545,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 lock (AccessLock)
                 {
-                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, aa, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, aa, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         bRet = false;
                     }
@@ -567,7 +567,7 @@ namespace Mobius_USB_Interface_Krakatoa
         {
             bool bRet = false;
 
-            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, aa, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, aa, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
             {
                 bRet = false;
             }
@@ -715,7 +715,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     // success still returns true.
                     for (int i = 0; i < numBytes; i++)
                     {
-                        if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Write_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REG_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                        if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Write_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REG_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             bRet = false;
                         }
@@ -740,7 +740,7 @@ namespace Mobius_USB_Interface_Krakatoa
             bool bRet = false;
             for (int i = 0; i < numBytes; i++)
             {
-                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Write_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REG_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Write_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REG_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     bRet = false;
                 }
@@ -761,7 +761,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 // status is returned, and numBytes 0 returns false.
                 for (int i = 0; i < numBytes; i++)
                 {
-                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REG_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REG_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         bRet = false;
                     }
@@ -780,7 +780,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
             for (int i = 0; i < numBytes; i++)
             {
-                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REG_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REG_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     bRet = false;
                 }

@@ -22,7 +22,7 @@ namespace Mobius_USB_Interface_Krakatoa
 			bool bRet = true;
 			lock (this.AccessLock)
 			{
-				if (KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, Device2Idx, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+				if (KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, Device2Idx, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 				{
 					bRet = false;
 				}
@@ -37,7 +37,7 @@ namespace Mobius_USB_Interface_Krakatoa
 				{
 					lock (this.AccessLock)
 					{
-						if (KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, DeviceIdx, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+						if (KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, DeviceIdx, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 						{
 							bRet = false;
 						}
@@ -60,13 +60,13 @@ namespace Mobius_USB_Interface_Krakatoa
         public override bool WriteMsgOnlyWithoutLock(Mobius_USB_Interface.CommandType Command, Mobius_USB_Interface.MessageType MsgId)
         {
             bool bRet = false;
-            if (KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, DeviceIdx, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+            if (KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, DeviceIdx, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
             {
                 bRet = false;
             }
             else if (m_Enable4Port == 1)
             {
-                if (KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, Device2Idx, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                if (KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, Device2Idx, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     bRet = false;
                 }
@@ -218,7 +218,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         Marshal.StructureToPtr(Data[n], ip, true);
 
                         Buffer = ip;
-					    if (KrakatoaDriverWrapper.WD_Driver_Write_Byte((uint)DeviceIdx, (DriverConstants.WD_Driver_Request_Mode)myRequest, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+					    if (KrakatoaDriverWrapper.WD_Driver_Write_Byte((uint)DeviceIdx, (DriverConstants.WD_Driver_Request_Mode)myRequest, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             bResult = false;
                             // The first failure stops the loop. Bytes already written to either
@@ -228,7 +228,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         }
                         else if (m_Enable4Port == 1)
                         {
-                            if (KrakatoaDriverWrapper.WD_Driver_Write_Byte(Device2Idx, (DriverConstants.WD_Driver_Request_Mode)myRequest, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                            if (KrakatoaDriverWrapper.WD_Driver_Write_Byte(Device2Idx, (DriverConstants.WD_Driver_Request_Mode)myRequest, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 bResult = false;
                                 break;
@@ -276,14 +276,14 @@ namespace Mobius_USB_Interface_Krakatoa
                 Marshal.StructureToPtr(Data[n], ip, true);
 
                 Buffer = ip;
-				if (KrakatoaDriverWrapper.WD_Driver_Write_Byte((uint)DeviceIdx, (DriverConstants.WD_Driver_Request_Mode)myRequest, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+				if (KrakatoaDriverWrapper.WD_Driver_Write_Byte((uint)DeviceIdx, (DriverConstants.WD_Driver_Request_Mode)myRequest, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     bResult = false;
                     break;
                 }
                 else if (m_Enable4Port == 1)
                 {
-                    if (KrakatoaDriverWrapper.WD_Driver_Write_Byte(Device2Idx, (DriverConstants.WD_Driver_Request_Mode)myRequest, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                    if (KrakatoaDriverWrapper.WD_Driver_Write_Byte(Device2Idx, (DriverConstants.WD_Driver_Request_Mode)myRequest, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         bResult = false;
                         break;
@@ -313,13 +313,13 @@ namespace Mobius_USB_Interface_Krakatoa
 				int n;
 				for (n = 0; n < numBytes; n++)
 				{
-					if (KrakatoaDriverWrapper.WD_Driver_Read_Byte((uint)DeviceIdx, DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+					if (KrakatoaDriverWrapper.WD_Driver_Read_Byte((uint)DeviceIdx, DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 					{
 						bResult = false;
 					}
 					else if (m_Enable4Port == 1)
 					{
-						if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(Device2Idx, DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+						if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(Device2Idx, DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 						{
 							bResult = false;
 						}
@@ -354,7 +354,7 @@ namespace Mobius_USB_Interface_Krakatoa
 					if (KrakatoaDriverWrapper.WD_Driver_Read_Byte((uint)deviceIdx,
 						DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL,
 						(uint)((uint)Address + n),
-						ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+						ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 					{
 						bResult = false;
 					}
@@ -375,13 +375,13 @@ namespace Mobius_USB_Interface_Krakatoa
             int n;
             for (n = 0; n < numBytes; n++)
             {
-                if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(DeviceIdx, DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(DeviceIdx, DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     bResult = false;
                 }
                 else if (m_Enable4Port == 1)
                 {
-                    if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(Device2Idx, DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_RET_SUCCESS)
+                    if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(Device2Idx, DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         bResult = false;
                     }

@@ -789,7 +789,7 @@ namespace Mobius_USB_Interface_Krakatoa
             lock (this.AccessLock)
             {
                 if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempSensor, 0, ref numBytes, 0)
-                != WD_Driver_RetType.WD_DRIVER_OK)
+                != WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     ret_request = false;
                 }
