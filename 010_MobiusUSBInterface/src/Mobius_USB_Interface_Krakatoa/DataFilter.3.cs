@@ -973,14 +973,14 @@ namespace Mobius_USB_Interface_Krakatoa
             public virtual uint ActiveChannel
             {
                 // For example, the enum value 0 is reported as channel 1.
-                get { return ((uint)m_ActiveChannel) + 1; }  //convert zero-based c# enum val to legacy interger
+                get { return ((uint)_ActiveChannel) + 1; }  //convert zero-based c# enum val to legacy interger
                 set
                 {
                     if (m_ChannelsSupported)
                     {
                         // Channel 1 maps to enum value 0. A value of 0 wraps in the uint
                         // subtraction before the cast.
-                        m_ActiveChannel = (MTEnum.ChannelEnum)(value - 1);  //convert legacy 1-based integer val to c#-style enum
+                        _ActiveChannel = (MTEnum.ChannelEnum)(value - 1);  //convert legacy 1-based integer val to c#-style enum
                     }
                 }
             }

@@ -45,7 +45,7 @@ namespace Mobius_USB_Interface_Krakatoa
         }
 
         /// <summary>
-        /// Sends only the low byte of m_ActiveChannel. It returns false without touching the device
+        /// Sends only the low byte of _ActiveChannel. It returns false without touching the device
         /// when channels are unsupported or not enabled.
         /// </summary>
         public virtual bool WriteChannelBeingDownload()
@@ -55,7 +55,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 int length = 1;
                 byte[] RegRamData = new byte[length];
-                RegRamData[0] = (byte)m_ActiveChannel;
+                RegRamData[0] = (byte)_ActiveChannel;
                 return_val = USBWrite(hDevice, 254, RegRamType.CHANNEL_BEING_DOWNLOADED, ref RegRamData, ref length);
             }
             return return_val;
