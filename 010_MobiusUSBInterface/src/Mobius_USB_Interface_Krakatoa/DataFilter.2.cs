@@ -460,7 +460,7 @@ namespace Mobius_USB_Interface_Krakatoa {
                     byte[] outputFileData = new byte[length];
                     lock (AccessLock) {
                         if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, outputFileData, 0, ref length, 0)
-                                != DriverConstants.WD_Driver_RetType.WD_STATUS_SUCCESS) {
+                                != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK) {
                             status = false;
                         } else {
                             status = true;
@@ -825,7 +825,7 @@ namespace Mobius_USB_Interface_Krakatoa {
             byte[] outputFileData = new byte[length];
             lock (AccessLock) {
                 if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, outputFileData, 0, ref length, 0)
-                        != DriverConstants.WD_Driver_RetType.WD_STATUS_SUCCESS) {
+                        != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK) {
                     status = false;
                 } else {
                     status = true;

@@ -147,7 +147,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
             lock (AccessLock)
             {
-                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, readBuff, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.TRANSFER_WITH_NO_ERRORS)
+                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, readBuff, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     bReturn = false;
                 }
@@ -302,7 +302,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
             lock (AccessLock)
             {
-                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, ReadData, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.TRANSFER_WITH_NO_ERRORS)
+                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, ReadData, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     ReturnStatus = false;
                 }
@@ -668,7 +668,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                     lock (AccessLock)
                     {
-                        if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempByteArray, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.TRANSFER_WITH_NO_ERRORS)
+                        if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempByteArray, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             isSuccessful = false;
                         }
@@ -721,7 +721,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     {
                         lock (AccessLock)
                         {
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempBuffer, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.TRANSFER_WITH_NO_ERRORS)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempBuffer, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 bReturn = false;
                             }
@@ -789,7 +789,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                         lock (AccessLock)
                         {
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempBuffer, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.TRANSFER_WITH_NO_ERRORS)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempBuffer, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 bRetVal = false;
                             }
@@ -833,7 +833,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                             lock (AccessLock)
                             {
-                                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempByteArray, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.TRANSFER_WITH_NO_ERRORS)
+                                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempByteArray, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                                 {
                                     bRetVal = false;
                                 }

@@ -394,7 +394,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 for (k = 0; k < numBytes; k++)
                 {
-                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(deviceIdx, WD_Driver_Request_Mode.BYTE, (UInt32)((Int32)regRamRequest + k), ref Data[k]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(deviceIdx, WD_Driver_Request_Mode.REQUEST_REGISTER_RAM, (UInt32)((Int32)regRamRequest + k), ref Data[k]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         success = false;
                     else
                         success = true;

@@ -715,7 +715,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     // success still returns true.
                     for (int i = 0; i < numBytes; i++)
                     {
-                        if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Write_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REG_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                        if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Write_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REQUEST_REGISTER_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             bRet = false;
                         }
@@ -740,7 +740,7 @@ namespace Mobius_USB_Interface_Krakatoa
             bool bRet = false;
             for (int i = 0; i < numBytes; i++)
             {
-                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Write_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REG_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Write_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REQUEST_REGISTER_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     bRet = false;
                 }
@@ -761,7 +761,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 // status is returned, and numBytes 0 returns false.
                 for (int i = 0; i < numBytes; i++)
                 {
-                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REG_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                    if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REQUEST_REGISTER_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         bRet = false;
                     }
@@ -780,7 +780,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
             for (int i = 0; i < numBytes; i++)
             {
-                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REG_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(aa, DriverConstants.WD_Driver_Request_Mode.REQUEST_REGISTER_RAM, (UInt32)((UInt32)Address + i), ref Data[i]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     bRet = false;
                 }

@@ -140,7 +140,7 @@ namespace Mobius_USB_Interface_Krakatoa
             lock (AccessLock)
             {
                 // immediately after power-up this command may fail.
-                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(DeviceIdx, packageData, 0, ref length, 0) != WD_Driver_RetType.WD_DRIVER_SUCCESS)
+                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(DeviceIdx, packageData, 0, ref length, 0) != WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     bWriteMessageOk = false;
                 else
                     bWriteMessageOk = true;
@@ -625,7 +625,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         lock (AccessLock)
                         {
                             // immediately after power-up this command may fail.
-                            if (KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, packageData, 0, ref length, 0) != WD_Driver_RetType.WD_DRIVER_SUCCESS)
+                            if (KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, packageData, 0, ref length, 0) != WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                                 bWriteMessageOk = false;
                             else
                                 bWriteMessageOk = true;
@@ -640,7 +640,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         if (bWriteMessageOk)
                         {
                             // immediately after power-up this command may fail.
-                            if (KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, packageData, 0, ref length, 0) != WD_Driver_RetType.WD_DRIVER_SUCCESS)
+                            if (KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, packageData, 0, ref length, 0) != WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                                 bWriteMessageOk = false;
                             else
                                 bWriteMessageOk = true;

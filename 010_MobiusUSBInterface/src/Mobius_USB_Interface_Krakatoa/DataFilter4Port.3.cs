@@ -120,7 +120,7 @@ namespace Mobius_USB_Interface_Krakatoa
 				// size is passed by ref, so the driver may change it. The buffer is still sized
 				// from the full structure.
 				if (KrakatoaDriverWrapper.WD_Driver_Get_Data((uint)(Mobius_USB_Interface.Device)device,
-					buffer, 0, ref size, 0) != DriverConstants.WD_Driver_RetType.DriverStatusNoError)
+					buffer, 0, ref size, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 				{
 					retVal = false;
 				}
@@ -308,7 +308,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 if (KrakatoaDriverWrapper.WD_Driver_Get_Data(DeviceIdx, 
                     buffer, 0, ref size, 0) != 
-                    DriverConstants.WD_Driver_RetType.DriverStatusNoError)
+                    DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     retVal = false; 
                 }
@@ -427,7 +427,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 if (KrakatoaDriverWrapper.WD_Driver_Get_Data(DeviceIdx, 
                     buffer, 0, ref size, 0) != 
-                    DriverConstants.WD_Driver_RetType.DriverStatusNoError)
+                    DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     retVal = false; 
                 }
@@ -555,7 +555,7 @@ namespace Mobius_USB_Interface_Krakatoa
 			{
 				if (KrakatoaDriverWrapper.WD_Driver_Get_Data(DeviceIdx, 
 					buffer, 0, ref size, 0) != 
-					DriverConstants.WD_Driver_RetType.DriverStatusNoError)
+					DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 				{
 					retVal = false; 
 				}
@@ -819,7 +819,7 @@ namespace Mobius_USB_Interface_Krakatoa
 			{
 				if (KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, 
 					buffer, 0, ref size, 0) != 
-					DriverConstants.WD_Driver_RetType.DriverStatusNoError)
+					DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 				{
 					retVal = false; 
 				}

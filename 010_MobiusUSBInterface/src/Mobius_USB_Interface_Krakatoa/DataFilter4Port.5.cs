@@ -83,7 +83,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         {
                             // The result of this read is not checked before the bytes are decoded;
                             // on failure, the zeroed buffer decodes to 0.
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data((uint)device, bytesReceived, 0, ref byteCount,0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_SUCCESS)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data((uint)device, bytesReceived, 0, ref byteCount,0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 busRes = false;
                             }
@@ -217,7 +217,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                         lock (AccessLock)
                         {
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(this.DeviceIdx, bytesReceived, 0, ref byteCount, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_SUCCESS)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(this.DeviceIdx, bytesReceived, 0, ref byteCount, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 busRes = false;
                             }

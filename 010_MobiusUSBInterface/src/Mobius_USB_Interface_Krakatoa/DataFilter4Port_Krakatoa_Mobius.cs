@@ -313,13 +313,13 @@ namespace Mobius_USB_Interface_Krakatoa
 				int n;
 				for (n = 0; n < numBytes; n++)
 				{
-					if (KrakatoaDriverWrapper.WD_Driver_Read_Byte((uint)DeviceIdx, DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+					if (KrakatoaDriverWrapper.WD_Driver_Read_Byte((uint)DeviceIdx, DriverConstants.WD_Driver_Request_Mode.REQUEST_REGISTER_RAM, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 					{
 						bResult = false;
 					}
 					else if (m_Enable4Port == 1)
 					{
-						if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(Device2Idx, DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+						if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(Device2Idx, DriverConstants.WD_Driver_Request_Mode.REQUEST_REGISTER_RAM, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 						{
 							bResult = false;
 						}
@@ -352,7 +352,7 @@ namespace Mobius_USB_Interface_Krakatoa
 				for (n = 0; n < numBytes; n++)
 				{
 					if (KrakatoaDriverWrapper.WD_Driver_Read_Byte((uint)deviceIdx,
-						DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL,
+						DriverConstants.WD_Driver_Request_Mode.REQUEST_REGISTER_RAM,
 						(uint)((uint)Address + n),
 						ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 					{
@@ -375,13 +375,13 @@ namespace Mobius_USB_Interface_Krakatoa
             int n;
             for (n = 0; n < numBytes; n++)
             {
-                if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(DeviceIdx, DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(DeviceIdx, DriverConstants.WD_Driver_Request_Mode.REQUEST_REGISTER_RAM, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     bResult = false;
                 }
                 else if (m_Enable4Port == 1)
                 {
-                    if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(Device2Idx, DriverConstants.WD_Driver_Request_Mode.WD_CODE_LOCAL, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                    if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(Device2Idx, DriverConstants.WD_Driver_Request_Mode.REQUEST_REGISTER_RAM, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         bResult = false;
                     }

@@ -197,14 +197,68 @@ namespace Mobius_USB_Interface_Krakatoa
             backgroundWorker = obj;
         }
 
+        /// <summary>
+        /// Starts the fetch thread: it builds the board's raw points into trace data and hands
+        /// each block to the subscribed worker (the DIF), keeping them in TraceDataQueue while the
+        /// worker is busy.
+        /// </summary>
         public void StartThread()
         {
+            if (isStarted)
+            {
+                return;
+            }
             isStarted = true;
+            fetchThread = new System.Threading.Thread(FetchLoop);
+            fetchThread.IsBackground = true;
+            fetchThread.Start();
         }
 
         public void AbortThread()
         {
             isStarted = false;
+            if (fetchThread != null)
+            {
+                fetchThread.Join(1000);
+                fetchThread = null;
+            }
+        }
+
+        private System.Threading.Thread fetchThread;
+
+        private void FetchLoop()
+        {
+            while (isStarted)
+            {
+                byte[][] tracePoints;
+                uint byteCount;
+                if (dataFetchHandler == null)
+                {
+                    AssignDataFetchHandler();
+                }
+                dataFetchHandler(out tracePoints, out byteCount);
+                if (byteCount > 0 && tracePoints != null)
+                {
+                    lock (traceDataQueue)
+                    {
+                        traceDataQueue.Enqueue(tracePoints);
+                    }
+                }
+                BackgroundWorker worker = backgroundWorker;
+                if (worker != null && !worker.IsBusy && traceDataQueue.Count > 0)
+                {
+                    byte[][] next;
+                    lock (traceDataQueue)
+                    {
+                        next = traceDataQueue.Dequeue();
+                    }
+                    worker.RunWorkerAsync(next);
+                }
+                else if (byteCount == 0)
+                {
+                    System.Threading.Thread.Sleep(10);
+                }
+            }
         }
 
         public void LockUSB()
@@ -332,6 +386,136 @@ namespace Mobius_USB_Interface_Krakatoa
         public bool SendMeasurementConfigurationInformation(uint deviceIdx, ref MEAS_CONFIGURATION measurementConfiguration) { return false; }
         public bool SendSegmentedSweepConfigInformation(SEGMENT_SWEEP_CONFIG segmentedSweepConfig) { return false; }
         public bool SendDataPointAttributeInformation(SweepType sweepType, ref DATA_POINT_ATTRIBUTES dataPointAttributes) { return false; }
+        #endregion
+        #region Helpers of the data filter's own logic
+        /// <summary>The vendor request that reads and writes the board's register RAM.</summary>
+        protected enum VendorRequest : byte
+        {
+            REG_RAM = 0xFE
+        }
+
+        private delegate void TraceDataFetch(out byte[][] tracePoints, out uint byteCount);
+        private TraceDataFetch dataFetchHandler;
+
+        /// <summary>
+        /// Picks how the measure channel's raw points are built into trace data: Mobius
+        /// (simultaneous ports) or the sequential bridge. The fetch thread runs the one picked.
+        /// </summary>
+        protected void AssignDataFetchHandler()
+        {
+            if (Channels[_MeasureChannel].VnaOperationMode == MTEnum.VNAOperationMode.Mobius)
+            {
+                dataFetchHandler = FetchMobiusTraceData;
+            }
+            else
+            {
+                dataFetchHandler = GetRawTraceDataBytesFromYodaBridge;
+            }
+        }
+
+        /// <summary>
+        /// A point whose lock-fail bits are set is reported as the last lock error and to the
+        /// lock error listeners (with the device, on a four-port instrument).
+        /// </summary>
+        protected void HandleLockError(uint lockFail, uint pointNumber)
+        {
+            VesuviusLock error = RecordLockError(lockFail, pointNumber);
+            if (error != null && LockErrorEvent != null)
+            {
+                LockErrorEvent(this, new OneParamEventArg<IVesuviusLockedError>(error));
+            }
+        }
+
+        protected void HandleLockError(uint deviceIdx, uint lockFail, uint pointNumber)
+        {
+            VesuviusLock error = RecordLockError(lockFail, pointNumber);
+            if (error != null && LockErrorEvent4p != null)
+            {
+                LockErrorEvent4p(this, new TwoParamEventArgs<IVesuviusLockedError, UInt32>(error, deviceIdx));
+            }
+        }
+
+        private VesuviusLock RecordLockError(uint lockFail, uint pointNumber)
+        {
+            if (lockFail == 0)
+            {
+                return null;
+            }
+            VesuviusLock error = new VesuviusLock();
+            error.LockFailStatus = lockFail;
+            error.PointNumber = (ushort)pointNumber;
+            error.Time = DateTime.Now;
+            error.IsAnyError = true;
+            lastLockErrors = error;
+            return error;
+        }
+
+        /// <summary>
+        /// The shift whose power of two is closest to the window's number of periods.
+        /// </summary>
+        protected byte findClosestNumPeriodShiftBits(int windowPeriod)
+        {
+            byte best = 0;
+            for (byte bits = 1; bits <= NUM_PERIOD_BIT24; bits++)
+            {
+                if (Math.Abs((1L << bits) - windowPeriod) < Math.Abs((1L << best) - windowPeriod))
+                {
+                    best = bits;
+                }
+            }
+            return best;
+        }
+
+        /// <summary>
+        /// Sends the per-point number of periods and their shift bits to the board.
+        /// </summary>
+        protected bool SendNumPeriod(ref List<int> periodSampleCountList, ref List<byte> periodShiftBitsList)
+        {
+            byte[] counts = new byte[periodSampleCountList.Count * 4];
+            for (int i = 0; i < periodSampleCountList.Count; i++)
+            {
+                BitConverter.GetBytes(periodSampleCountList[i]).CopyTo(counts, i * 4);
+            }
+            int countBytes = counts.Length;
+            byte[] shifts = periodShiftBitsList.ToArray();
+            int shiftBytes = shifts.Length;
+            return WriteMsgData(CommandType.CONFIG, MessageType.ISR_NIOS_GET_NUM_PERIOD, ref counts, ref countBytes)
+                && WriteMsgData(CommandType.CONFIG, MessageType.ISR_NIOS_GET_NUM_PERIOD_SHIFTBITS, ref shifts, ref shiftBytes);
+        }
+
+        /// <summary>
+        /// Sends the active channel's frequency indexes to the board.
+        /// </summary>
+        protected bool SendFrequencyIndices(ref List<int> freqIndexList)
+        {
+            byte[] data = new byte[freqIndexList.Count * 4];
+            for (int i = 0; i < freqIndexList.Count; i++)
+            {
+                BitConverter.GetBytes(freqIndexList[i]).CopyTo(data, i * 4);
+            }
+            int size = data.Length;
+            return WriteMsgData(CommandType.CONFIG, MessageType.ISR_FREQ_INDEX, ref data, ref size);
+        }
+
+        protected bool SetReadyForNext(bool ready)
+        {
+            return WriteRegister(RegRamType.READY_FOR_TRIGGER, (byte)(ready ? 1 : 0));
+        }
+
+        protected bool IsDataReady(uint deviceIdx)
+        {
+            byte ready = 0;
+            return DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Read_Byte(deviceIdx, DriverConstants.WD_Driver_Request_Mode.REQUEST_REGISTER_RAM, (UInt32)RegRamType.READY_FOR_TRIGGER, ref ready) == DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK
+                && ready != 0;
+        }
+
+        protected bool WriteSelfTestMessage(uint deviceIdx, CommandType command, MessageType msgId)
+        {
+            lock (AccessLock)
+            {
+                return DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)command, (uint)msgId, deviceIdx, 0) == DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK;
+            }
+        }
         #endregion
     }
 }
