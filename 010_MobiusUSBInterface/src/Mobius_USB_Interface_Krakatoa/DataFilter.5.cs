@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using Mobius_USB_Interface;
 using RalleRa;
+using static RalleRa.DspConst;
 using AC_MiddleTierPublic;
 using System.Threading;
 using BrireZo;
@@ -555,7 +556,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 // Fixed before dequeuing, so it still gives the number of points for the header
                 // and buffer sizes after the queue empties.
                 measPerPointCount = localQueue.Count;
-                MEASUREMENT_DIRECTION refchannel = MEASUREMENT_DIRECTION.BothForwardAndReverse;
+                MEASUREMENT_DIRECTION refchannel = MEASUREMENT_DIRECTION.BOTH;
                 Boolean flag = true;
 
                 #region HP8753 Formula
@@ -605,7 +606,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         if (TraceHeaderInfoEx.TraceStopIndex > (tmpChannel.TotalNumberOfPoints - 1))
                             TraceHeaderInfoEx.TraceStopIndex = (UInt32)(tmpChannel.TotalNumberOfPoints - 1);
 
-                        TraceHeaderInfoEx.Refchannel = PORT_NUM_TYPE.Port1;
+                        TraceHeaderInfoEx.Refchannel = PORT_NUM_TYPE.PORT_1;
                         TraceHeaderInfoEx.SweepCount = 0;
                         TraceHeaderInfoEx.SweepTime = 0.0f;
 
@@ -635,9 +636,9 @@ namespace Mobius_USB_Interface_Krakatoa
                     }
                     MesPoint = new TRACE_PER_POINT();
                     // Keeps only the direction bits.
-                    refchannel = (MEASUREMENT_DIRECTION)((uint)measPoint.Direction & (uint)MEASUREMENT_DIRECTION.BothForwardAndReverse);
+                    refchannel = (MEASUREMENT_DIRECTION)((uint)measPoint.Direction & (uint)MEASUREMENT_DIRECTION.BOTH);
 
-                    if ((uint)refchannel < (uint)MEASUREMENT_DIRECTION.Forward || (uint)refchannel > (uint)MEASUREMENT_DIRECTION.BothForwardAndReverse)
+                    if ((uint)refchannel < (uint)MEASUREMENT_DIRECTION.FORWARD || (uint)refchannel > (uint)MEASUREMENT_DIRECTION.BOTH)
                     {
                         tracePointsInByteFake = new byte[1][];
                         tracePointsInByteFake[0] = null;
@@ -761,17 +762,17 @@ namespace Mobius_USB_Interface_Krakatoa
                 // 100 words.
                 headerEx.m_Segment_Words = i_tempPoints / 4;
                 int count = 1;
-                if (refchannel == MEASUREMENT_DIRECTION.BothForwardAndReverse) count = 2;
+                if (refchannel == MEASUREMENT_DIRECTION.BOTH) count = 2;
 
                 // Both port buffers are always built, whatever the measurement direction.
                 tracePointsInByteFake = new byte[2][];
                 count = 0;
-                TraceHeaderInfoEx.Refchannel = PORT_NUM_TYPE.Port1;
+                TraceHeaderInfoEx.Refchannel = PORT_NUM_TYPE.PORT_1;
                 tracePointsInByteFake[count] = new byte[(byteCntoffset + totalBytesFortraceHDArray + totalBytesFortraceDataArray)]; //For Port 1               
                 ConstructTraceData(TraceHeaderInfoEx, headerEx, port1, tracePointsInByteFake[count], totalBytesFortraceDataArray);
 
                 count = 1;
-                TraceHeaderInfoEx.Refchannel = PORT_NUM_TYPE.Port2;
+                TraceHeaderInfoEx.Refchannel = PORT_NUM_TYPE.PORT_2;
                 tracePointsInByteFake[count] = new byte[(byteCntoffset + totalBytesFortraceHDArray + totalBytesFortraceDataArray)]; //For Port 2
                 ConstructTraceData(TraceHeaderInfoEx, headerEx, port2, tracePointsInByteFake[count], totalBytesFortraceDataArray);
             }

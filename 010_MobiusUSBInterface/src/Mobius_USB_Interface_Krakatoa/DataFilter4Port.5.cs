@@ -345,7 +345,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
 
 
-            DspConst.MEASUREMENT_DIRECTION measurementDirection = DspConst.MEASUREMENT_DIRECTION.FORWARD_REVERSE;
+            DspConst.MEASUREMENT_DIRECTION measurementDirection = DspConst.MEASUREMENT_DIRECTION.BOTH;
             bool gettingAll4Params = true;
             Mobius_USB_Interface.PackRawData[] rawDataIF1 = new Mobius_USB_Interface.PackRawData[8];
             Mobius_USB_Interface.PackRawData[] rawDataIF2 = new Mobius_USB_Interface.PackRawData[8];
@@ -622,8 +622,8 @@ namespace Mobius_USB_Interface_Krakatoa
 
                     // measurementDirection is fixed to FORWARD_REVERSE above, so this range check
                     // never fails with the current code.
-                    if (measurementDirection < DspConst.MEASUREMENT_DIRECTION.FORWARD_ONLY ||
-                                measurementDirection > DspConst.MEASUREMENT_DIRECTION.FORWARD_REVERSE)
+                    if (measurementDirection < DspConst.MEASUREMENT_DIRECTION.FORWARD ||
+                                measurementDirection > DspConst.MEASUREMENT_DIRECTION.BOTH)
                     {
                         tracePointsInByteFake = new byte[1][];
                         tracePointsInByteFake[0] = null;

@@ -7,6 +7,7 @@ using DriverConstants;
 using DriverWrapper_Krakatoa;
 
 using RalleRa;
+using static RalleRa.DspConst;
 using CenterSpace.NMath.Core;
 using BrireZo;
 
@@ -262,7 +263,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 while (srcMeasRawDataFifo.Count < traceByteCount);
 
                 int measCountByFreqCounter = srcMeasRawDataFifo.Count;
-                MEASUREMENT_DIRECTION measDirect = MEASUREMENT_DIRECTION.FORWORD_AND_REVERSE;
+                MEASUREMENT_DIRECTION measDirect = MEASUREMENT_DIRECTION.BOTH;
                 bool traceIndexPending = true;
                 PackRawData[] rawDataA = new PackRawData[4];
                 PackRawData[] rawDataB = new PackRawData[4];
@@ -304,7 +305,7 @@ namespace Mobius_USB_Interface_Krakatoa
                             traceHead.TraceStopIndex = (uint)(channel.TotalNumberOfPoints - 1);
                         }
 
-                        traceHead.Refchannel = PORT_NUM_TYPE.PORT_NUM_1;
+                        traceHead.Refchannel = PORT_NUM_TYPE.PORT_1;
                         traceHead.SweepCount = 0;
                         traceHead.SweepTime = 0.0f;
                         // Display sync is flagged only for a trace starting at point 0, so a new
@@ -339,7 +340,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     // Only the low two bits carry direction. Value 3 means both forward and
                     // reverse, and produces two traces.
                     measDirect =(MEASUREMENT_DIRECTION) ((int) rawDataFromQueue.Direction & 0x3); //FORWORD_AND_REVERSE =carry 3
-                    if (measDirect < MEASUREMENT_DIRECTION.FORWORD || measDirect > MEASUREMENT_DIRECTION.FORWORD_AND_REVERSE)
+                    if (measDirect < MEASUREMENT_DIRECTION.FORWARD || measDirect > MEASUREMENT_DIRECTION.BOTH)
                     {
                         tracePointsInByteFake = new byte[1][];
                         tracePointsInByteFake[0] = null;
@@ -348,7 +349,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                     CMPLX cmplxCompare;
                     cmplxCompare.imag = cmplxCompare.real = 0f;
-                    if (measDirect == MEASUREMENT_DIRECTION.FORWORD || measDirect == MEASUREMENT_DIRECTION.FORWORD_AND_REVERSE)
+                    if (measDirect == MEASUREMENT_DIRECTION.FORWARD || measDirect == MEASUREMENT_DIRECTION.BOTH)
                     {
                         ConvertRawMeasData(rawDataFromQueue.PointNumber, rawDataA[0], rawDataFromQueue.a1GainNeeded, ref freq_Index_TracePerPoint.a1.real, ref freq_Index_TracePerPoint.a1.imag, if_r[0], if_i[0]);
                         if (tunningMode)// is a1_r same as a1_i?
@@ -379,7 +380,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
 
                     TRACE_PER_POINT stimRec_Per_Point = new TRACE_PER_POINT();
-                    if (measDirect == MEASUREMENT_DIRECTION.REVERSE || measDirect == MEASUREMENT_DIRECTION.FORWORD_AND_REVERSE)
+                    if (measDirect == MEASUREMENT_DIRECTION.REVERSE || measDirect == MEASUREMENT_DIRECTION.BOTH)
                     {
                         ConvertRawMeasData(rawDataFromQueue.PointNumber, rawDataA[0], rawDataFromQueue.a1GainNeeded, ref stimRec_Per_Point.a1.real, ref stimRec_Per_Point.a1.imag, if_r[0], if_i[0]);
                         stimRec_Per_Point.a1.imag = -stimRec_Per_Point.a1.imag;
@@ -430,22 +431,22 @@ namespace Mobius_USB_Interface_Krakatoa
                 pcMsgHead.m_Segment_Words = byteCount / 4;
 
                 int traceCount = 1;
-                if (measDirect == MEASUREMENT_DIRECTION.FORWORD_AND_REVERSE)
+                if (measDirect == MEASUREMENT_DIRECTION.BOTH)
                     traceCount = 2;
                 tracePointsInByteFake = new Byte[traceCount][];
 
                 traceCount = 0;
-                if (measDirect == MEASUREMENT_DIRECTION.FORWORD || measDirect == MEASUREMENT_DIRECTION.FORWORD_AND_REVERSE)
+                if (measDirect == MEASUREMENT_DIRECTION.FORWARD || measDirect == MEASUREMENT_DIRECTION.BOTH)
                 {
                     tracePointsInByteFake[traceCount] = new Byte[headByteCount + traceHeadByteCount + traceDataByteCount];
                     ConstructTraceData(traceHead, pcMsgHead, rawDataPortA1, tracePointsInByteFake[traceCount], traceDataByteCount);
                     traceCount++;
                 }
-                if (measDirect == MEASUREMENT_DIRECTION.REVERSE || measDirect == MEASUREMENT_DIRECTION.FORWORD_AND_REVERSE)
+                if (measDirect == MEASUREMENT_DIRECTION.REVERSE || measDirect == MEASUREMENT_DIRECTION.BOTH)
                 {
                     // The reverse trace reuses the forward head and message header, and differs
                     // only in the reference port.
-                    traceHead.Refchannel = PORT_NUM_TYPE.PORT_NUM_2;
+                    traceHead.Refchannel = PORT_NUM_TYPE.PORT_2;
                     tracePointsInByteFake[traceCount] = new Byte[headByteCount + traceHeadByteCount + traceDataByteCount];
                     ConstructTraceData(traceHead, pcMsgHead, rawDataTraceStreamPortA2, tracePointsInByteFake[traceCount], traceDataByteCount);
                 }
@@ -467,18 +468,18 @@ namespace Mobius_USB_Interface_Krakatoa
             switch (currentSrc)
             {
                 case 1:
-                    PortNum = PORT_NUM_TYPE.PORT_NUM_1;
+                    PortNum = PORT_NUM_TYPE.PORT_1;
                     break;
 
                 case 2:
-                    PortNum = PORT_NUM_TYPE.PORT_NUM_2;
+                    PortNum = PORT_NUM_TYPE.PORT_2;
                     break;
                 case 4:
-                    PortNum = PORT_NUM_TYPE.PORT_NUM_3;
+                    PortNum = PORT_NUM_TYPE.PORT_3;
                     break;
 
                 case 8:
-                    PortNum = PORT_NUM_TYPE.PORT_NUM_4;
+                    PortNum = PORT_NUM_TYPE.PORT_4;
                     break;
                 case 3:
                 default:

@@ -349,7 +349,7 @@ namespace Mobius_USB_Interface_Krakatoa
             Queue<KrakatoaMeasurementData4PortMobius> queueData = null;
              MeasureConfigClass locMeasureConfigClass;
                KrakatoaMeasurementData4PortMobius tempData = new KrakatoaMeasurementData4PortMobius() ;
-               DspConst.MEASUREMENT_DIRECTION measDir = DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_1;
+               DspConst.MEASUREMENT_DIRECTION measDir = DspConst.MEASUREMENT_DIRECTION.FORWARD;
             PackRawData[] rawDataStruct = new PackRawData[8];
             float[]
                locCurIF_r_nom = new float[4],
@@ -486,7 +486,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                 // Default direction, used when the first CurrentSrc nibble matches none of the
                 // cases in the switch.
-                measDir = DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_1_2;
+                measDir = DspConst.MEASUREMENT_DIRECTION.BOTH;
                 bool firstData = true;
              
                 while (queueData.Count > 0 )
@@ -583,13 +583,13 @@ namespace Mobius_USB_Interface_Krakatoa
                         case 0x01:
                         case 0x04:
                             {
-                                measDir = DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_1;
+                                measDir = DspConst.MEASUREMENT_DIRECTION.FORWARD;
                             }
                             break;
                         case 0x02:
                         case 0x08:
                         {
-                            measDir = DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_2;
+                            measDir = DspConst.MEASUREMENT_DIRECTION.REVERSE;
                         }
                             break;
 
@@ -601,7 +601,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                     // Rejects a direction outside the three handled values by returning an empty
                     // result.
-                    if (measDir < DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_1 || measDir > DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_1_2)
+                    if (measDir < DspConst.MEASUREMENT_DIRECTION.FORWARD || measDir > DspConst.MEASUREMENT_DIRECTION.BOTH)
                     {
                         tracePointsInByteFake = new byte[1][];
                         tracePointsInByteFake[0] = null;
@@ -616,7 +616,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     // values are conjugates of the converted ones. Slots 0-3 use the first unit's
                     // gain flags and IF tables, and slots 4-7 the second unit's. All eight use the
                     // first unit's point number for the scale tables.
-                    if (measDir == DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_1 || measDir == DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_1_2)
+                    if (measDir == DspConst.MEASUREMENT_DIRECTION.FORWARD || measDir == DspConst.MEASUREMENT_DIRECTION.BOTH)
                     {
                         ConvertRawMeasData(pointData4Port1.PointNumber, rawDataStruct[0], pointData4Port1.a1GainNeeded, ref port1TracePoint.a1.real, ref port1TracePoint.a1.imag, locCurIF_r_nom[0], locCurIF_i_nom[0]);
                         // In tuning mode the real part is replaced by the raw a1_r_0 field, but
@@ -673,7 +673,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                     // Same conversion as the port 1 block, with tuning overrides on a2 and a4
                     // instead of a1 and a3.
-                    if (measDir == DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_2 || measDir == DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_1_2)
+                    if (measDir == DspConst.MEASUREMENT_DIRECTION.REVERSE || measDir == DspConst.MEASUREMENT_DIRECTION.BOTH)
                     {
 
                         ConvertRawMeasData(pointData4Port1.PointNumber, rawDataStruct[0], pointData4Port1.a1GainNeeded, ref port2TracePoint.a1.real, ref port2TracePoint.a1.imag, locCurIF_r_nom[0], locCurIF_i_nom[0]);
@@ -762,8 +762,8 @@ namespace Mobius_USB_Interface_Krakatoa
                 tracePointsInByteFake = new byte[1][];
 
                 //Malloc byte arrs
-                if (measDir == DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_1 ||
-                       measDir == DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_1_2)
+                if (measDir == DspConst.MEASUREMENT_DIRECTION.FORWARD ||
+                       measDir == DspConst.MEASUREMENT_DIRECTION.BOTH)
                 {
                     // Both directions write slot 0. For COUPLED_PORT_1_2 the port 2 block runs
                     // second and its buffer is the one returned.
@@ -771,8 +771,8 @@ namespace Mobius_USB_Interface_Krakatoa
                     ConstructTraceData(traceHead, pcMsgHdr, pcPtMemSteamStg1, tracePointsInByteFake[TracePntIterMax],
                         pcPtMemStreamStg2Len);
                 }
-                if (measDir == DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_2 ||
-                    measDir == DspConst.MEASUREMENT_DIRECTION.COUPLED_PORT_1_2)
+                if (measDir == DspConst.MEASUREMENT_DIRECTION.REVERSE ||
+                    measDir == DspConst.MEASUREMENT_DIRECTION.BOTH)
                 {
                     tracePointsInByteFake[TracePntIterMax] = new byte[pcMsgHeadSiz + dataPktSize];
                     
