@@ -12,6 +12,8 @@ namespace Mobius_USB_Interface_Krakatoa {
     using BrireZo;
 
     using Mobius_USB_Interface;
+    using TIME_STAMP_STRUCT = Mobius_USB_Interface.TIME_STAMP_STRUCT;
+    using CommandType = Mobius_USB_Interface.CommandType;
 
     using AC_MiddleTierPublic;
 

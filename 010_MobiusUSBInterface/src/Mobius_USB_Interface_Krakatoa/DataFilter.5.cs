@@ -5,6 +5,7 @@ using System.Text;
 using Mobius_USB_Interface;
 using RalleRa;
 using static RalleRa.DspConst;
+using SweepType = Mobius_USB_Interface.SweepType;
 using AC_MiddleTierPublic;
 using System.Threading;
 using BrireZo;

@@ -9,6 +9,7 @@ using System.Security.Cryptography;
 
 using static RalleRa.DspConst;
 using static AC_MiddleTierPublic.MTEnum;
+using ChannelEnum = AC_MiddleTierPublic.MTEnum.ChannelEnum;
 using System.Diagnostics.CodeAnalysis;
 using DriverWrapper_Krakatoa;
 using DspConst = RalleRa.DspConst;

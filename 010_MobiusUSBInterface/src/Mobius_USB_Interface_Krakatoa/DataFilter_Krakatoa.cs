@@ -12,6 +12,7 @@ using CenterSpace.NMath.Core;
 using BrireZo;
 
 using Mobius_USB_Interface;
+using TIME_STAMP_STRUCT = Mobius_USB_Interface.TIME_STAMP_STRUCT;
 
 namespace Mobius_USB_Interface_Krakatoa
 {
