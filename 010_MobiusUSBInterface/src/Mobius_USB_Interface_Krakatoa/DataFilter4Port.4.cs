@@ -113,7 +113,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 // The read runs under AccessLock so it cannot interleave with another driver call
                 // on the shared handle.
-                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, buffer, 0, ref msgSize) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, buffer, 0, ref msgSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 { status = false; }
                 else
                 { status = true; }
@@ -256,7 +256,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
             lock (AccessLock)
             {
-                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(this.DeviceIdx, pMsgData, 0, ref msgSize) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(this.DeviceIdx, pMsgData, 0, ref msgSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     status = false;
                 }
@@ -473,7 +473,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     // read back the response
                     lock (AccessLock)
                     {
-                        if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, pMsgData, 0, ref msgSize) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                        if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, pMsgData, 0, ref msgSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         { status = false; }
                         else
                         {
@@ -541,7 +541,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     // read back the response
                     lock (AccessLock)
                     {
-                        if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(1, pMsgData, 0, ref msgSize) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                        if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(1, pMsgData, 0, ref msgSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         { status = false; }
                         else
                         {
@@ -579,7 +579,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     {
                         lock (AccessLock)
                         {
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, pMsgData, 0, ref msgSize) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, pMsgData, 0, ref msgSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             { status = false; }
                             else
                             { status = true; }
@@ -640,7 +640,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     {
                         lock (AccessLock)
                         {
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(DeviceIdx, pMsgData, 0, ref msgSize) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(DeviceIdx, pMsgData, 0, ref msgSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             { status = false; }
                             else
                             { status = true; }
@@ -692,7 +692,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
             lock (AccessLock)
             {
-                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, pMsgData, 0, ref msgSize) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, pMsgData, 0, ref msgSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 { status = false; }
             }
 
@@ -778,7 +778,7 @@ namespace Mobius_USB_Interface_Krakatoa
                             // read back the response
                             lock (AccessLock)
                             {
-                                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, pMsgData, 0, ref msgSize) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+                                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, pMsgData, 0, ref msgSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                                 { status = false; }
                                 else
                                 {
