@@ -25,11 +25,12 @@ namespace AC_Ham
         private DspConst.APP_STATE measurementType;
 
         /// <summary>
-        /// The simulated channel: no board behind it, so it has no configuration, execution or
-        /// query interface of its own.
+        /// The simulated channel: no board behind it, so its configuration and execution calls go
+        /// to the project's no-hardware implementations (which accept every call without effect),
+        /// and it has no query interface.
         /// </summary>
         public DspChannel(DspConst.CHANNEL_TYPE channelNumber, IDif dif)
-            : this(channelNumber, null, null, null, dif)
+            : this(channelNumber, Mobius_USB_Interface_KittyHawk.MockDspConfig.Instance, Mobius_USB_Interface_KittyHawk.MockDSPExec.Instance, null, dif)
         {
         }
 
