@@ -166,7 +166,7 @@ namespace Mobius_USB_Interface_Krakatoa
             lock (this.AccessLock)
             {
                 
-                    if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_OK)
+                    if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         bRetVal = false;
                     else
                         bRetVal = true;
@@ -286,7 +286,7 @@ namespace Mobius_USB_Interface_Krakatoa
             /*------------------------------------------------------*/
             lock (this.AccessLock)
             {
-                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_OK)
+                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     bRetVal = false;
                 else
                     bRetVal = true;
@@ -439,7 +439,7 @@ namespace Mobius_USB_Interface_Krakatoa
             /*------------------------------------------------------*/
             lock (this.AccessLock)
             {
-                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_OK)
+                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     bRetVal = false;
                 else
                     bRetVal = true;
@@ -719,7 +719,7 @@ namespace Mobius_USB_Interface_Krakatoa
             /*------------------------------------------------------*/
             lock (this.AccessLock)
             {
-                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_OK)
+                if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     retVal = false;
                 else
                     retVal = true;
@@ -870,7 +870,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 /*------------------------------------------------------*/
                 lock (this.AccessLock)
                 {
-                    if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_OK)
+                    if (KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, Data, 0, ref RetSize, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         return 0;
                     }
@@ -973,14 +973,14 @@ namespace Mobius_USB_Interface_Krakatoa
             public virtual uint ActiveChannel
             {
                 // For example, the enum value 0 is reported as channel 1.
-                get { return ((uint)m_ActiveChannel) + 1; }  //convert zero-based c# enum val to legacy interger
+                get { return ((uint)_ActiveChannel) + 1; }  //convert zero-based c# enum val to legacy interger
                 set
                 {
                     if (m_ChannelsSupported)
                     {
                         // Channel 1 maps to enum value 0. A value of 0 wraps in the uint
                         // subtraction before the cast.
-                        m_ActiveChannel = (MTEnum.ChannelEnum)(value - 1);  //convert legacy 1-based integer val to c#-style enum
+                        _ActiveChannel = (MTEnum.ChannelEnum)(value - 1);  //convert legacy 1-based integer val to c#-style enum
                     }
                 }
             }

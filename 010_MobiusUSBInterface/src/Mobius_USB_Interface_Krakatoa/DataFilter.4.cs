@@ -45,7 +45,7 @@ namespace Mobius_USB_Interface_Krakatoa
         }
 
         /// <summary>
-        /// Sends only the low byte of m_ActiveChannel. It returns false without touching the device
+        /// Sends only the low byte of _ActiveChannel. It returns false without touching the device
         /// when channels are unsupported or not enabled.
         /// </summary>
         public virtual bool WriteChannelBeingDownload()
@@ -55,7 +55,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 int length = 1;
                 byte[] RegRamData = new byte[length];
-                RegRamData[0] = (byte)m_ActiveChannel;
+                RegRamData[0] = (byte)_ActiveChannel;
                 return_val = USBWrite(hDevice, 254, RegRamType.CHANNEL_BEING_DOWNLOADED, ref RegRamData, ref length);
             }
             return return_val;
@@ -147,7 +147,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
             lock (AccessLock)
             {
-                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, readBuff, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.TRANSFER_WITH_NO_ERRORS)
+                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, readBuff, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     bReturn = false;
                 }
@@ -302,7 +302,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
             lock (AccessLock)
             {
-                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, ReadData, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.TRANSFER_WITH_NO_ERRORS)
+                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, ReadData, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     ReturnStatus = false;
                 }
@@ -668,7 +668,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                     lock (AccessLock)
                     {
-                        if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempByteArray, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.TRANSFER_WITH_NO_ERRORS)
+                        if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempByteArray, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             isSuccessful = false;
                         }
@@ -721,7 +721,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     {
                         lock (AccessLock)
                         {
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempBuffer, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.TRANSFER_WITH_NO_ERRORS)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempBuffer, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 bReturn = false;
                             }
@@ -789,7 +789,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                         lock (AccessLock)
                         {
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempBuffer, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.TRANSFER_WITH_NO_ERRORS)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempBuffer, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 bRetVal = false;
                             }
@@ -833,7 +833,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                             lock (AccessLock)
                             {
-                                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempByteArray, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.TRANSFER_WITH_NO_ERRORS)
+                                if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(aa, tempByteArray, 0, ref length, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                                 {
                                     bRetVal = false;
                                 }

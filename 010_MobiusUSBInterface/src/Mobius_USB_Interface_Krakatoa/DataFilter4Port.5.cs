@@ -9,6 +9,7 @@ using System.Security.Cryptography;
 
 using static RalleRa.DspConst;
 using static AC_MiddleTierPublic.MTEnum;
+using ChannelEnum = AC_MiddleTierPublic.MTEnum.ChannelEnum;
 using System.Diagnostics.CodeAnalysis;
 using DriverWrapper_Krakatoa;
 using DspConst = RalleRa.DspConst;
@@ -83,7 +84,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         {
                             // The result of this read is not checked before the bytes are decoded;
                             // on failure, the zeroed buffer decodes to 0.
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data((uint)device, bytesReceived, 0, ref byteCount,0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_SUCCESS)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data((uint)device, bytesReceived, 0, ref byteCount,0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 busRes = false;
                             }
@@ -217,7 +218,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                         lock (AccessLock)
                         {
-                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(this.DeviceIdx, bytesReceived, 0, ref byteCount, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_SUCCESS)
+                            if (DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(this.DeviceIdx, bytesReceived, 0, ref byteCount, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 busRes = false;
                             }
@@ -345,7 +346,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
 
 
-            DspConst.MEASUREMENT_DIRECTION measurementDirection = DspConst.MEASUREMENT_DIRECTION.FORWARD_REVERSE;
+            DspConst.MEASUREMENT_DIRECTION measurementDirection = DspConst.MEASUREMENT_DIRECTION.BOTH;
             bool gettingAll4Params = true;
             Mobius_USB_Interface.PackRawData[] rawDataIF1 = new Mobius_USB_Interface.PackRawData[8];
             Mobius_USB_Interface.PackRawData[] rawDataIF2 = new Mobius_USB_Interface.PackRawData[8];
@@ -622,8 +623,8 @@ namespace Mobius_USB_Interface_Krakatoa
 
                     // measurementDirection is fixed to FORWARD_REVERSE above, so this range check
                     // never fails with the current code.
-                    if (measurementDirection < DspConst.MEASUREMENT_DIRECTION.FORWARD_ONLY ||
-                                measurementDirection > DspConst.MEASUREMENT_DIRECTION.FORWARD_REVERSE)
+                    if (measurementDirection < DspConst.MEASUREMENT_DIRECTION.FORWARD ||
+                                measurementDirection > DspConst.MEASUREMENT_DIRECTION.BOTH)
                     {
                         tracePointsInByteFake = new byte[1][];
                         tracePointsInByteFake[0] = null;
