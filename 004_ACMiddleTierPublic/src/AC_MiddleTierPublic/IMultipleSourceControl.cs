@@ -56,5 +56,15 @@ namespace AC_MiddleTierPublic
          void SetInDefineMode();
          bool IsInDefineMode { get; }
 
+        IDefineMSBands DefineBands { get; }
+        MTEnum.ExtModuleCtrlType ExtModuleCtrlType { get; set; }
+        bool InMixer { get; set; }
+        event EventHandler<ThreeParamEventArgs<bool>> InMixerModeChangedEvent;
+        MTEnum.ExtModuleCtrlRFVNALevelingUsageMode ExtModRFVNALevelingUsage { get; set; }
+        event EventHandler<ThreeParamEventArgs<MTEnum.ExtModuleCtrlRFVNALevelingUsageMode>> ExtModCtrlRFVNALevelingUsageChangedEvent;
+        bool[] IsExtModRFVNALevelingAllowed { get; }
+        MTEnum.ControlFormatState ControlFormat { get; set; }
+        bool AnyModularBBExtModuleBitOn();
+        bool AnyModularMMExtModuleBitOn();
     }
 }

@@ -3789,9 +3789,15 @@ namespace AC_MiddleTierPublic
             SDD24,
         }
 
+        /// <summary>
+        /// The offset shorts of a multi-short (MSSS) calibration in order; Eleventh is one past the
+        /// tenth and last.
+        /// </summary>
         public enum ShortNum
         {
-            S1,
+            First, Second, Third, Fourth, Fifth, Sixth, Seventh, Eighth, Ninth, Tenth, Eleventh,
+            S1 = First,
+            SHORT_1 = First,
         }
 
         public enum SignalingFormat

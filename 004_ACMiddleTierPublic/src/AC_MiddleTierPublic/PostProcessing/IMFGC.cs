@@ -29,5 +29,8 @@ namespace AC_MiddleTierPublic.PostProcessing
         string[] GenerateFreqStrings();
         string GetResponseString();
         void SaveToTextFile(string filename);
+        IMixedModePortSettings MixedModePortSettings { get; }
+        event EventHandler UpdateMixedModePortEvent;
+        List<IRatioData> TraceResponseData { get; }
     }
 }

@@ -161,5 +161,22 @@ namespace AC_MiddleTierPublic.PostProcessing
         /// </summary>
         MTEnum.NtwkExtractionStatus PerformInitialExtractionSetup(string innerFile, string outerFile, MTEnum.NtwkExtractionType type, ref IRFCalibrator calA, ref IRFCalibrator calB);
         #endregion
+        List<string> CurrentFileNames { get; }
+        IPhaseLocalizedType2PortNetworks PhaseLocalizedTypeD { get; }
+        IPhaseLocalizedType4PortNetworks PhaseLocalizedTypeF { get; }
+        IPhaseLocalizedType4PortNetworks PhaseLocalizedTypeG { get; }
+        IPhaseLocalizedTypeGCrossTalk PhaseLocalizedTypeGCrossTalk { get; }
+        IMultiStandardTypeDNetworks2Port MultiStandardTypeD2P { get; }
+        IMultiStandardTypeDNetworks4Port MultiStandardTypeD4P { get; }
+        IMultiStandardTypeFNetworks MultiStandardTypeF { get; }
+        IMultiStandardTypeGNetworks MultiStandardTypeG { get; }
+        IGeneralizedBNetworkExtractionSetup GeneralizedBSetup { get; }
+        ISequentialExtractionSetup SequentialExtractionSetup { get; }
+        bool ZeroCouplingTerms { get; set; }
+        bool CheckIfFilePathIsEmpty(string filePath);
+        MTEnum.NtwkExtractionStatus PerformPhaseLocalizedExtraction(MTEnum.PhaseLocalizedNtwkExtractionType extractionType);
+        MTEnum.NtwkExtractionStatus PerformMultiStandardExtraction(MTEnum.MultiStandardNtwkExtractionType extractionType);
+        MTEnum.NtwkExtractionStatus PerformSequentialExtraction();
+        MTEnum.NtwkExtractionStatus PerformTypeBGeneralizedExtraction();
     }
 }

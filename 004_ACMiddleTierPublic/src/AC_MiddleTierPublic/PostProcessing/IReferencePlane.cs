@@ -101,5 +101,8 @@ namespace AC_MiddleTierPublic.PostProcessing
         MTEnum.LineType LineType { get; set; }
 
         #endregion
+        MTEnum.RefPlaneSelectBy SelectBy { get; set; }
+        IReferenceTraceCollection ReferenceTraceCollection { get; }
+        void SetCoaxialDielectricfromValue(double dielectric);
     }
 }

@@ -28,5 +28,8 @@ namespace AC_MiddleTierPublic.PostProcessing
 
         #endregion
 
+        double FreqDependentRefLoss { get; set; }
+        double FreqDependentRefFrequency { get; set; }
+        double ExponentVal { get; set; }
     }
 }

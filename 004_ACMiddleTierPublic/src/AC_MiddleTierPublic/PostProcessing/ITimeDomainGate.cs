@@ -125,5 +125,14 @@ namespace AC_MiddleTierPublic.PostProcessing
         #region ... Methods ...
 
         #endregion
+        IGateImpedance StartGateImpedance { get; }
+        IGateImpedance StopGateImpedance { get; }
+        IGateImpedance DefineStartGateImpedance { get; }
+        IGateImpedance DefineStopGateImpedance { get; }
+        IGateLossSetup LossSetup { get; }
+        bool UpdatingMultipeGateVariables { get; set; }
+        double DefineStart { get; set; }
+        double DefineStop { get; set; }
+        void CalculateLocalImpedance(bool isDefine);
     }
 }

@@ -205,5 +205,6 @@ namespace AC_MiddleTierPublic.PostProcessing
 
 
         #endregion
+        bool StartStepAtT0 { get; set; }
     }
 }

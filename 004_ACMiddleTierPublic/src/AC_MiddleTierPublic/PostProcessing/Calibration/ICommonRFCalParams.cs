@@ -60,5 +60,13 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         MTEnum.AppConfigType RcvrConfig { get; set; }
 
         bool HighSensitivity { get; }
+        IPulseCalSetup PulseCalSetup { get; }
+        IMixerCalSetup MixerCalSetup { get; }
+        IRFCalSystemInfo RFCalSystemsInfo { get; }
+        IDictionary<MTEnum.TransmissionPort, IThruRecipModel> TransmissionPorts { get; }
+        MTEnum.OpticalCalType OpticalCalType { get; }
+        bool UseOldPortSelection { get; }
+        MTEnum.ApplicationMeasurementEnum AppMeasurementType { get; }
+        bool IsMixerCalType { get; }
     }
 }

@@ -43,5 +43,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// Combines the subsets' transmission ports into one CalPort.
         /// </summary>
         MTEnum.CalPort GetCalPort();
+        ILRXSubSet GetLRXSubSet(MTEnum.CalNum calNum);
     }
 }

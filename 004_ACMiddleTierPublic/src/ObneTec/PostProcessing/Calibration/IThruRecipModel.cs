@@ -19,5 +19,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
          /// Raised when thru parameters change so listeners can refresh.
          /// </summary>
          event EventHandler ThruParamsEvent;
+        MTEnum.LineSelection LineSelection { get; set; }
     }
 }
