@@ -34,5 +34,12 @@ namespace AC_MiddleTierPublic
         bool RegenerateWholeSweep { set; get; }
         event EventHandler<ThreeParamEventArgs<bool>> RegenerateWholeSweepChangeEvent;
 
+        INoiseFigureCollection NoiseFigureCollection { get; }
+        ITrueModeStimulus TrueModeStimulus { get; }
+        IOpticalMeasurements OpticalMeasurements { get; }
+        IIMDView IMDViewSetup { get; }
+        IPulse PulseSetup { get; }
+        bool SpectrumAnalysisIsOn { get; }
+        IEOOEMeasurement OE2PortMeasurement { get; }
     }
 }

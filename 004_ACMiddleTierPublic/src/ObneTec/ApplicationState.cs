@@ -138,6 +138,27 @@ namespace AC_MiddleTierPublic
         int ExecuteScript(RalleRa.DspConst.SCRIPT_INFO scriptItem);
 
         RalleRa.DspConst.MEASUREMENT_MODE MeasureMode { get; set; }
+        IIMDView IMDViewSetup { get; }
+        IIMDView DefineIMDViewSetup { get; }
+        bool IMDViewIsOn { get; }
+        IIMDViewBackup IMDBackup { get; }
+        IModularSetup ModularSetup { get; }
+        ISpectrumAnalysis SpectrumAnalysisSetup { get; }
+        ISpectrumAnalysis DefineSpectrumAnalysisSetup { get; }
+        IPulse PulseSetup { get; }
+        IPulse DefinePulseSetup { get; }
+        IMixer MixerSetup { get; }
+        IMixer DefineMixerSetup { get; }
+        IAdvancedFastCWSetup AdvancedFastCWSetup { get; }
+        bool IsInModBB { get; }
+        double PhaseOffset { get; set; }
+        event EventHandler<ThreeParamEventArgs<double>> PhaseOffsetChangeEvent;
+        bool PhaseOffsetCalIsApplied { get; set; }
+        void GetAppropriateStartStopFreq(ref double startFreq, ref double stopFreq);
+        bool CheckForAuxModule();
+        System.Collections.Generic.IDictionary<MTEnum.BandedSearchRangeDomainEnum, IBandedMarkerSearchRangeCollection> BandedSearchRangeCollection { get; }
+        AC_MiddleTierPublic.Sweep.ILinearPowerSweep LinearPowerSweep { get; }
+        AC_MiddleTierPublic.PostProcessing.IImpedanceTransformation ImpedanceTransformation { get; }
     }
 
     /*---------------------------------------------------------------------

@@ -39,5 +39,19 @@ namespace AC_MiddleTierPublic
         bool ExtendedPowerRange_008 { get;}
         bool RealTimeMode_009 { get;}
         bool LowEndFrequencyExtension_005 { get; }
+        bool ModularBB_084 { get; }
+        bool ModularBB_086 { get; }
+        bool Modular_082 { get; }
+        bool SecondSource_031 { get; }
+        bool DifferentialNoiseFigure_048 { get; }
+        bool UFX_021 { get; }
+        bool AnyModularOptionsAvail { get; }
+        bool ActiveMeasurementsOptionsAvailable { get; }
+        bool ActiveMeasurementWith4StepAttenuatorsAvailable { get; }
+        bool RFCombiner_032 { get; }
+        bool NoiseFigure_041 { get; }
+        bool EyeDiagram_022 { get; }
+        bool TransmissionMeasure_021 { get; }
+        bool TrueBalDiffMeas_043 { get; }
     }
 }

@@ -151,6 +151,26 @@ namespace AC_MiddleTierPublic
         void RecallChannelSetup(string pathName);
         bool SamplerBounce { get; set; }
         IHandlerSettings IOHSettings { get; set; }
+        MTEnum.ApplicationMeasurementEnum ApplicationMeasurementType { get; }
+        MTEnum.DualDrivePorts DualDrivingPorts { get; set; }
+        IDictionary<int, string> EquationEditorInvalidChannels { get; }
+        ushort SourcePortsBitField { get; }
+        ushort ReceiverPortsBitField { get; }
+        bool RFCombinerSwitchOn { get; set; }
+        int DetachedViewCount { get; set; }
+        MTEnum.XAxisDisplayEnum XAxisDisplaySelection { get; set; }
+        event EventHandler<ThreeParamEventArgs<MTEnum.XAxisDisplayEnum>> XAxisDisplayChangedEvent;
+        string UserPort1LinearPowerCalFile { get; set; }
+        string UserPort2LinearPowerCalFile { get; set; }
+        string UserPort1FlatPowerCalFile { get; set; }
+        string UserPort2FlatPowerCalFile { get; set; }
+        MTEnum.ALCInput ALCInput { get; set; }
+        bool InMixer { get; }
+        bool IsInPulseNonPIP { get; }
+        bool AnnotationXAxisIsOn { get; set; }
+        IPowerSweepEde PowerSweepEde { get; }
+        bool IsCWTimeAxisAllowedAndInUse();
+        bool IsPCControlPointByPoint { get; }
     }
 
     /*---------------------------------------------------------------------

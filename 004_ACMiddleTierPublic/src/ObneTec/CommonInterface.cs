@@ -2367,6 +2367,11 @@ namespace AC_MiddleTierPublic
             set;
         }
 
+        double CondorLowFreq { get; }
+        double CondorHighFreq { get; }
+        string AutocalUSBSerialNum { get; set; }
+        string AutocalComPort { get; set; }
+        SortedList<string, string> USBAutocals { get; }
     }
 	#endregion // System configuration
 

@@ -239,6 +239,24 @@ namespace AC_MiddleTierPublic
 
         bool IsExpandedSegSweepSupported { get; }
         float SimulatedTemperature { get; set; }
+        IMixerController MixerController { get; }
+        double CondorSrcSwitchedFreq { get; }
+        double CondorSrcSwitchedFreqInGHz { get; }
+        IIMDViewController IMDViewController { get; }
+        ISystemFontConfig FontConfig { get; }
+        IPulseController PulseController { get; }
+        ISystemTraceThicknessConfig TraceThicknessConfig { get; }
+        void DisableOption(AC_MiddleTierPublic.MTEnum.SystemOptionBitMask option);
+        string ALCBase3739CalFile { get; set; }
+        string LO3739CalFile { get; set; }
+        string LOCalFile { get; set; }
+        AC_MiddleTierPublic.MTEnum.HardCopyPrintType HardCopyPrintType { get; set; }
+        AC_MiddleTierPublic.MTEnum.RFLevelDip RFLevelDip { get; set; }
+        event EventHandler<OneParamEventArg<AC_MiddleTierPublic.MTEnum.RFLevelDip>> RFLevelDipChangedEvent;
+        bool ShowAnnotationXAxis { get; set; }
+        string TMSPortConfigError { get; set; }
+        event EventHandler EmbedDeembedRecallEvent;
+        void EraseHardwareCal(AC_MiddleTierPublic.MTEnum.HardwareCalModuleToErase moduleType, AC_MiddleTierPublic.MTEnum.ALCCalPortType port);
     }
 
     public interface ISystemLimitController
@@ -782,5 +800,22 @@ namespace AC_MiddleTierPublic
 
         string GetApppropriateTraceName();
 
+        AC_MiddleTierPublic.PostProcessing.IEyeDiagram EyeDiagram { get; }
+        bool EyeDiagramOn { get; }
+        bool EyeDiagramOptionAvailable { get; }
+        ITraceMemoryConfiguation MemoryConfiguration { get; }
+        IEquationEditorParser EquationEditorParser { get; set; }
+        AC_MiddleTierPublic.MTEnum.GraphFormatCouplingGroup TraceCouplingGroup { get; set; }
+        IMeanOpticalPowerResponse MeanOpticalPower1 { get; }
+        IMeanOpticalPowerResponse MeanOpticalPower2 { get; }
+        IMaxEfficiencyResponse MaxEfficiency { get; }
+        IRippleLimitController RippleLimitController { get; }
+        AC_MiddleTierPublic.MTEnum.NoiseFigurePostProcessingEnum NoiseFigurePostProcessing { get; set; }
+        AC_MiddleTierPublic.MTEnum.NoiseFigureResponseConfigurationEnum NoiseFigureResponseConfiguration { get; set; }
+        AC_MiddleTierPublic.MTEnum.RippleValueEnum RippleValue { get; set; }
+        event EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.RippleValueEnum>> RippleValueEvent;
+        AC_MiddleTierPublic.PostProcessing.ITimeDomainEquationEditor TimeDomainEquationEditor { get; }
+        bool InTransmissionMeasurement { get; }
+        AC_MiddleTierPublic.PostProcessing.IDifferentialAmPm DiffAmPm { get; }
     }
 }
