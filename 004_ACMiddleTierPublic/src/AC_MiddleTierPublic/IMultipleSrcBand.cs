@@ -27,5 +27,7 @@ namespace AC_MiddleTierPublic
         void SetEntireBand(double start, double stop, IDictionary<MTEnum.MSEqnSrc, IMSEqnInfoCollection> msEquations);
         void SetIndividualEqnInfo(MTEnum.MSEqnSrc eqSrc, MTEnum.SrcEnum srcNum, IMSEqnInfo eqnInfo);
         bool IsValidWhenAdd { get; }
+        IModularBBExtModuleCtrl ModularBBExtModuleCtrl { get; }
+        IModularMMExtModuleCtrl ModularMMExtModuleCtrl { get; }
     }
 }

@@ -12,5 +12,9 @@ namespace AC_MiddleTierPublic
        IAttenuation Attenuation { get; }
        IFlatTestPortCalibration FlatTestPort { get; set; }
        MTEnum.PortNumberEnum PortNum { get; }
+        bool IsFlatnessCalApplied { get; }
+        float SourcePowerAbove54G { get; set; }
+        float EffectivePowerWithoutAtten { get; }
+        void SetFlatnessCalExistFlag(bool exists);
     }
 }

@@ -45,5 +45,9 @@ namespace AC_MiddleTierPublic
         /// ICloneable.
         /// </summary>
         new object Clone();
+        void SetTraceDisplayStatus(int numberOfDisplayTraces);
+        List<MTEnum.TraceEnum> GetDisplayTraceList(int numberOfDisplayTraces);
+        void EnableTrace(MTEnum.TraceEnum traceNum, bool enable);
+        void ResetGraphSettingsBasedOnCoupling(ITrace trace);
     }
 }

@@ -117,6 +117,8 @@ namespace AC_MiddleTierPublic
         /// </summary>
         MTEnum.PowerMeterChannel LowBandPowerMeterChannel { get; set;}
         MTEnum.PowerMeterChannel HighBandPowerMeterChannel { get; set;}   
+        MTEnum.PowerMeterChannel HighBand150GPowerMeterChannel { get; set; }
+        MTEnum.PowerMeterChannel HighBand220GPowerMeterChannel { get; set; }
     }
 
     /*---------------------------------------------------------------------

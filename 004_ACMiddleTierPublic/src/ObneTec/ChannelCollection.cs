@@ -284,5 +284,9 @@ namespace AC_MiddleTierPublic
         List<double> MixerIFFreqList { get; }
         IAxOverOneCollection AxOverOneData { get; }
         IDictionary<MTEnum.SparamSXPWithSwitchedTermsEnum, List<IRatioData>> MFGCSweepBuffer { get; }
+        IPulse PulseSetup { get; }
+        IModularSetup ModularSetup { get; }
+        IIMDView IMDViewSetup { get; }
+        ISpectrumAnalysis SpectrumAnalysisSetup { get; }
     }
 }

@@ -578,6 +578,14 @@ namespace AC_MiddleTierPublic
 		{
 			get;
 		}
+	    bool IsLinearCalApplied { get; }
+	    float StartPowerAbove54G { get; set; }
+	    float StopPowerAbove54G { get; set; }
+	    float SinglePowerValueAbove54G { get; set; }
+	    float StepSizeAbove54G { get; set; }
+	    float EffStartPowerAbove54G { get; }
+	    float EffStopPowerAbove54G { get; }
+	    float EffSinglePowerAbove54G { get; }
 	}
 
 	#endregion // powersweep
@@ -872,6 +880,7 @@ namespace AC_MiddleTierPublic
 		{
 			get;
 		}
+	    IRcvrCal NoiseRcvrCal { get; }
 	}
 
 	public interface IRcvrCalPortCollection

@@ -57,5 +57,7 @@ namespace AC_MiddleTierPublic
 
         #endregion
 
+        MTEnum.ManualGainRangingEnum ManualGainRangingValue { get; set; }
+        event EventHandler<ThreeParamEventArgs<MTEnum.ManualGainRangingEnum>> ManualGainRangingChangedEvent;
     }
 }

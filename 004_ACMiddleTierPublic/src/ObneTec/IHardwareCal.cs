@@ -116,5 +116,8 @@ namespace AC_MiddleTierPublic
 		bool LoadAllHWCal(string fileName);
 
 		#endregion
+	    IModMMAlcCal ModularMMIFLevelingAlcCal { get; }
+	    IAlcCal ModularBBStdAlcCal { get; }
+	    IModularBBAlcCals ModBBAlcCals { get; }
 	}
 }

@@ -22,5 +22,6 @@ namespace AC_MiddleTierPublic
         bool IsAuto { get; set; }
 
         #endregion
+        MTEnum.IntSrcStateEnum IntSrcState { get; set; }
     }
 }

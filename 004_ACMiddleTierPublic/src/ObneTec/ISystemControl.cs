@@ -338,6 +338,7 @@ namespace AC_MiddleTierPublic
         /// a public GetEnumerator by pattern. LINQ extension methods are not available on it.
         /// </summary>
         IEnumerator<ISystemPort> GetEnumerator();
+        ISystemPort GetActualAttenuationWithNonExtTestSetPort(MTEnum.NonExtTestSetPortNumberEnum port);
     }
 
     public interface ISystemReferenceCal

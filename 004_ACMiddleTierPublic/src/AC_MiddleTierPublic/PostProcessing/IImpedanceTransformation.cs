@@ -21,5 +21,7 @@ namespace AC_MiddleTierPublic.PostProcessing
         bool AllowToBeTurnOn { get; }
 
 
+        IImpedanceTransformationPortPairConfigurationCollection PortConfigurations { get; }
+        MTEnum.ImpedanceTransformationSelectByType Type { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace AC_MiddleTierPublic.Sweep
         float SrcPower { get; set; }
         IAttenuation Attenuation { get; }
         float EffectivePower { get;}
+        float SrcPowerAbove54G { get; set; }
     }
 }

@@ -71,5 +71,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// Resets the kits to their default values.
         /// </summary>
         void SetToDefault();
+        IBroadbandCalCoaxRefModelKitCollection BroadbandCalCoaxKits { get; }
     }
 }

@@ -28,5 +28,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         string S1PFileName { get;set;}
         bool UseS1PData { get; set; }
         IS1PData S1PData { get; }
+        string S1PTempFileName { get; set; }
+        string S1PModelNumber { get; set; }
+        string S1PSerialNumber { get; set; }
     }
 }

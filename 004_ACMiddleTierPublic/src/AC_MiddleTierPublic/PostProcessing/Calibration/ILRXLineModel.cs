@@ -8,5 +8,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         double Length { get; set; }
         double LineLoss { get; set; }
         double RefFrequency { get; set; }
+        event System.EventHandler<ThreeParamEventArgs<double, MTEnum.LRXDevicesNum, MTEnum.CalNum>> LineLengthChangedEvent;
+        event System.EventHandler<ThreeParamEventArgs<double, MTEnum.LRXDevicesNum, MTEnum.CalNum>> LineLossChangedEvent;
+        event System.EventHandler<ThreeParamEventArgs<double, MTEnum.LRXDevicesNum, MTEnum.CalNum>> RefFrequencyChangedEvent;
     }
 }

@@ -5,10 +5,9 @@ using static AC_MiddleTierPublic.MTEnum;
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
     /// <summary>
-    /// A line-reflect device's line model that reports length changes.
+    /// A line-reflect device's line model.
     /// </summary>
     public interface ILineReflectCalLineModel : ILRXLineModel
     {
-        event EventHandler<ThreeParamEventArgs<double, LRXDevicesNum, CalNum>> LineLengthChangedEvent;
     }
 }

@@ -9,5 +9,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         double Capacitance1 { get; set; }
         double Capacitance2 { get; set; }
         double Capacitance3 { get; set; }
+        IReflectLossModel LossModel { get; }
     }
 }

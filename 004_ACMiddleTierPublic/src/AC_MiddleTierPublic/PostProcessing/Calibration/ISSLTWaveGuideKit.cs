@@ -18,5 +18,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         double SlidingLoadMinFreq { get; set; }
 
         void RestoreFactoryCoef();
+        System.Collections.Generic.IDictionary<MTEnum.OffsetShortType, IReflectLossModel> ShortsLossModel { get; }
     }
 }

@@ -13,5 +13,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         double Short1OffsetLength { get; set; }
         double Short2OffsetLength { get; set; }
         double Short3OffsetLength { get; set; }
+        System.Collections.Generic.IDictionary<MTEnum.OffsetShortType, IReflectLossModel> ShortsLossModel { get; }
     }
 }

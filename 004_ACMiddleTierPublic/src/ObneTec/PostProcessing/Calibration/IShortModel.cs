@@ -11,5 +11,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
          double Inductance1 { get; set; }
          double Inductance2 { get; set; }
          double Inductance3 { get; set; }
+        IReflectLossModel LossModel { get; }
     }
 }
