@@ -16,5 +16,6 @@ namespace AC_MiddleTierPublic
         float SourcePowerAbove54G { get; set; }
         float EffectivePowerWithoutAtten { get; }
         void SetFlatnessCalExistFlag(bool exists);
+        INetworkExtractPowerCal NWExtractPowerCal { get; }
     }
 }

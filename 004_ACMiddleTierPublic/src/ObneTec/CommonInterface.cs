@@ -586,6 +586,7 @@ namespace AC_MiddleTierPublic
 	    float EffStartPowerAbove54G { get; }
 	    float EffStopPowerAbove54G { get; }
 	    float EffSinglePowerAbove54G { get; }
+	    INetworkExtractPowerCal NWExtractPowerCal { get; }
 	}
 
 	#endregion // powersweep
