@@ -200,6 +200,152 @@ namespace AC_MiddleTierPublic.Utilities
             }
         }
 
+        /// <summary>
+        /// The mixed-mode (balanced) pair made of two single-ended ports, in that order; the inverse
+        /// of GetIndividualPortPair. NotUse when the ports are the same or not ports 1 to 4.
+        /// </summary>
+        public static MTEnum.MixedModePortPairEnum GetMixedPortPair(MTEnum.PortNumberEnum port1, MTEnum.PortNumberEnum port2)
+        {
+            foreach (MTEnum.MixedModePortPairEnum pair in MixedModePairs)
+            {
+                MTEnum.PortNumberEnum p1 = MTEnum.PortNumberEnum.None, p2 = MTEnum.PortNumberEnum.None;
+                GetIndividualPortPair(ref p1, ref p2, pair);
+                if (p1 == port1 && p2 == port2)
+                    return pair;
+            }
+            return MTEnum.MixedModePortPairEnum.NotUse;
+        }
+
+        private static readonly MTEnum.MixedModePortPairEnum[] MixedModePairs =
+        {
+            MTEnum.MixedModePortPairEnum.OneTwo, MTEnum.MixedModePortPairEnum.TwoOne, MTEnum.MixedModePortPairEnum.OneThree,
+            MTEnum.MixedModePortPairEnum.ThreeOne, MTEnum.MixedModePortPairEnum.TwoThree, MTEnum.MixedModePortPairEnum.ThreeTwo,
+            MTEnum.MixedModePortPairEnum.OneFour, MTEnum.MixedModePortPairEnum.FourOne, MTEnum.MixedModePortPairEnum.TwoFour,
+            MTEnum.MixedModePortPairEnum.FourTwo, MTEnum.MixedModePortPairEnum.ThreeFour, MTEnum.MixedModePortPairEnum.FourThree,
+        };
+
+        /// <summary>
+        /// The single-ended port selection of a port; the inverse of GetSingletonPortPair. NotUsed
+        /// for anything but ports 1 to 4.
+        /// </summary>
+        public static MTEnum.MixedModeSingleEndedPortEnum GetSingleEndedPort(MTEnum.PortNumberEnum port)
+        {
+            switch (port)
+            {
+                case MTEnum.PortNumberEnum.Port1: return MTEnum.MixedModeSingleEndedPortEnum.Port1;
+                case MTEnum.PortNumberEnum.Port2: return MTEnum.MixedModeSingleEndedPortEnum.Port2;
+                case MTEnum.PortNumberEnum.Port3: return MTEnum.MixedModeSingleEndedPortEnum.Port3;
+                case MTEnum.PortNumberEnum.Port4: return MTEnum.MixedModeSingleEndedPortEnum.Port4;
+                default: return MTEnum.MixedModeSingleEndedPortEnum.NotUsed;
+            }
+        }
+
+        /// <summary>
+        /// The legacy (zero-based) port number of a single cal port bit: Port1 gives 0, Port4 gives
+        /// 3. With several bits set, the lowest port counts; with none, -1.
+        /// </summary>
+        public static int ConvertCalPortToLegacyCalPort(MTEnum.CalPortBit port)
+        {
+            ushort bits = (ushort)port;
+            for (int i = 0; i < 16; i++)
+            {
+                if ((bits & (1 << i)) != 0)
+                    return i;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// The cal port bit of a legacy (zero-based) port number; the inverse of
+        /// ConvertCalPortToLegacyCalPort.
+        /// </summary>
+        public static MTEnum.CalPortBit ConvertLegacyCalPortToCalPort(int legacyPort)
+        {
+            if (legacyPort < 0 || legacyPort > 15)
+                throw new ArgumentOutOfRangeException("legacyPort");
+            return (MTEnum.CalPortBit)(1 << legacyPort);
+        }
+
+        /// <summary>
+        /// The channel an equation editor prefix names ("ch1" .. "ch16", any case); ChannelNone for
+        /// an empty or unknown prefix.
+        /// </summary>
+        public static MTEnum.ChannelEnum GetChannelNumber(string prefix)
+        {
+            int n;
+            if (prefix != null && prefix.Length > 2 && prefix.StartsWith("ch", StringComparison.OrdinalIgnoreCase)
+                && int.TryParse(prefix.Substring(2), NumberStyles.None, CultureInfo.InvariantCulture, out n) && n >= 1 && n <= 16)
+                return (MTEnum.ChannelEnum)(n - 1);
+            return MTEnum.ChannelEnum.ChannelNone;
+        }
+
+        /// <summary>
+        /// The raw S-parameter table entry of a response (S21 gives S21R). Throws for a response
+        /// that has no raw table entry.
+        /// </summary>
+        public static MTEnum.SparamTableEnum ConvertResponseEnumToSparamTableEnumR(MTEnum.ResponseEnum response)
+        {
+            MTEnum.SparamTableEnum key;
+            if (TryConvertByName(response, "R", out key))
+                return key;
+            throw new ArgumentException("No raw S-parameter for response " + response);
+        }
+
+        #endregion
+
+        #region Cal kit connectors
+
+        /// <summary>
+        /// The coaxial kit of a connector: the coaxial connector id of the same name (the user
+        /// defined and factory kits are named alike in both lists).
+        /// </summary>
+        public static CalKitConst.SSSTCoaxialConnectorId GetAppropriateConnectorId(this CalKitConst.SSSTConnectorId id)
+        {
+            return ConvertByName<CalKitConst.SSSTConnectorId, CalKitConst.SSSTCoaxialConnectorId>(id);
+        }
+
+        public static CalKitConst.SSLTCoaxialConnectorId GetAppropriateConnectorId(this CalKitConst.SSLTConnectorId id)
+        {
+            return ConvertByName<CalKitConst.SSLTConnectorId, CalKitConst.SSLTCoaxialConnectorId>(id);
+        }
+
+        public static CalKitConst.SOLXCoaxialConnectorId GetAppropriateConnectorId(this CalKitConst.SOLXConnectorId id)
+        {
+            return ConvertByName<CalKitConst.SOLXConnectorId, CalKitConst.SOLXCoaxialConnectorId>(id);
+        }
+
+        public static CalKitConst.BroadbandCalCoaxialConnectorId GetAppropriateConnectorId(this CalKitConst.BroadbandCalConnectorId id)
+        {
+            return ConvertByName<CalKitConst.BroadbandCalConnectorId, CalKitConst.BroadbandCalCoaxialConnectorId>(id);
+        }
+
+        /// <summary>
+        /// The member of TTo named as value is (any of value's names); else TTo with value's number.
+        /// </summary>
+        private static TTo ConvertByName<TFrom, TTo>(TFrom value) where TFrom : struct where TTo : struct
+        {
+            TTo result;
+            if (TryConvertByName(value, "", out result))
+                return result;
+            return (TTo)Enum.ToObject(typeof(TTo), Convert.ToInt64(value, CultureInfo.InvariantCulture));
+        }
+
+        private static bool TryConvertByName<TFrom, TTo>(TFrom value, string suffix, out TTo result) where TTo : struct
+        {
+            long number = Convert.ToInt64(value, CultureInfo.InvariantCulture);
+            foreach (string name in Enum.GetNames(typeof(TFrom)))
+            {
+                if (Convert.ToInt64(Enum.Parse(typeof(TFrom), name), CultureInfo.InvariantCulture) == number
+                    && Enum.IsDefined(typeof(TTo), name + suffix))
+                {
+                    result = (TTo)Enum.Parse(typeof(TTo), name + suffix);
+                    return true;
+                }
+            }
+            result = default(TTo);
+            return false;
+        }
+
         #endregion
 
         #region LRX bands and lines

@@ -481,7 +481,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 secondPort = PortNumberEnum.NotApplicable;
 
                 HelperFunctions.GetPortEnumPairFromCalPort(ref firstPort, ref secondPort, entry.Key);
-                if (currentCalPort == HelperClass.ConvertPortNumToCalPort(firstPort) || currentCalPort == HelperClass.ConvertPortNumToCalPort(secondPort))
+                if (currentCalPort == HelperFunctions.ConvertPortNumToCalPort(firstPort) || currentCalPort == HelperFunctions.ConvertPortNumToCalPort(secondPort))
                     return entry.Key;
             }
 
