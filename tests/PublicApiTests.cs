@@ -91,5 +91,48 @@ namespace VnaTests
             HelperClass.SetLRXLineValue(ref length, 0.01, MTEnum.LRXLineRepresentation.Length, 4.0);
             Assert.Equal(0.02 / 0.299792458 * 1e-9, HelperClass.GetLRXLineValue(length, MTEnum.LRXLineRepresentation.Delay, 1.0), 15);
         }
+    
+
+        [Fact]
+        public void SnPDataIsScaledToPassiveWithinTheTolerance()
+        {
+            var s11 = new System.Collections.Generic.List<CenterSpace.NMath.Core.FloatComplex> { new CenterSpace.NMath.Core.FloatComplex(0.1, 0) };
+            var s21 = new System.Collections.Generic.List<CenterSpace.NMath.Core.FloatComplex> { new CenterSpace.NMath.Core.FloatComplex(0, 1.2) };
+            var s12 = new System.Collections.Generic.List<CenterSpace.NMath.Core.FloatComplex> { new CenterSpace.NMath.Core.FloatComplex(0, 1.2) };
+            var s22 = new System.Collections.Generic.List<CenterSpace.NMath.Core.FloatComplex> { new CenterSpace.NMath.Core.FloatComplex(0.1, 0) };
+            bool unbounded = false, passive = true, causal = true;
+            HelperClass.ApplyPassivityCausalityIfNeeded(s11, s12, null, null, s21, s22, null, null, null, null, null, null, null, null, null, null,
+                MTEnum.PortNumberEnum.Port1, 0.01, true, false, true, 1, ref unbounded, ref passive, ref causal, false);
+            Assert.True(passive);
+            Assert.False(unbounded);
+            // [[0.1, 1.2j], [1.2j, 0.1]] has singular value |0.1 + 1.2j| on both; it is scaled to 0.99.
+            Assert.Equal(0.99 * 1.2 / System.Math.Sqrt(0.01 + 1.44), s21[0].Imag, 4);
+        }
+
+        [Fact]
+        public void CausalityRemovesTheNegativeTimeResponseOfAHarmonicSweep()
+        {
+            const int n = 64;
+            var s11 = new System.Collections.Generic.List<CenterSpace.NMath.Core.FloatComplex>();
+            for (int k = 1; k <= n; k++)
+            {
+                // A reflection 3 samples late plus an echo 5 samples early (anti-causal).
+                double late = -2 * System.Math.PI * k * 3 / (2.0 * n), early = 2 * System.Math.PI * k * 5 / (2.0 * n);
+                s11.Add(new CenterSpace.NMath.Core.FloatComplex(0.5 * System.Math.Cos(late) + 0.2 * System.Math.Cos(early),
+                    0.5 * System.Math.Sin(late) + 0.2 * System.Math.Sin(early)));
+            }
+            bool unbounded = false, passive = true, causal = true;
+            HelperClass.ApplyPassivityCausalityIfNeeded(s11, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
+                MTEnum.PortNumberEnum.Port1, 0, false, true, true, n, ref unbounded, ref passive, ref causal, true);
+            Assert.True(causal);
+            double angle = -2 * System.Math.PI * 10 * 3 / (2.0 * n);
+            Assert.Equal(0.5 * System.Math.Cos(angle), s11[9].Real, 2);
+            Assert.Equal(0.5 * System.Math.Sin(angle), s11[9].Imag, 2);
+
+            // Points that are not harmonics of the first cannot be made causal.
+            HelperClass.ApplyPassivityCausalityIfNeeded(s11, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
+                MTEnum.PortNumberEnum.Port1, 0, false, true, true, n, ref unbounded, ref passive, ref causal, false);
+            Assert.False(causal);
+        }
     }
 }

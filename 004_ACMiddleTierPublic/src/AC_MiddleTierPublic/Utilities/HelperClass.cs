@@ -10,7 +10,7 @@ namespace AC_MiddleTierPublic.Utilities
     /// path checks, port pair and LRX band conversions, line length representations and the
     /// masked display strings of frequency and time values.
     /// </summary>
-    public static class HelperClass
+    public static partial class HelperClass
     {
         #region Digitizer
 
