@@ -190,6 +190,10 @@ namespace AC_MiddleTierPublic.Utilities
             pM,
             pReal,
             simulatedcompeach,
+            /// <summary>
+            /// Voltage standing wave ratio: unitless, yet a unit of its own where units are offered.
+            /// </summary>
+            VSWR,
             Frequency = FreqUnit,
             dB = PowerUnit,
             Hz = FreqUnit,
@@ -212,7 +216,6 @@ namespace AC_MiddleTierPublic.Utilities
             Hertz = FreqUnit,
             NoTerminator = None,
             AbsolutePower = AbsolutePowerUnit,
-            VSWR = UnitLessUnit,
             DBM = AbsolutePowerUnit,
             pdB = PowerUnit,
             FREQ = FreqUnit,
@@ -327,7 +330,7 @@ namespace AC_MiddleTierPublic.Utilities
             Omega = OhmUnit,
             POINT = Point,
             POWERABS = AbsolutePowerUnit,
-            RATIO = UnitLessUnit,
+            RATIO = PowerUnit,
             SECONDS = TimeUnit,
             STerm = SiemensUnit,
             SecTime = TimeUnit,
