@@ -1266,8 +1266,31 @@ namespace AC_MiddleTierPublic
             LowerProduct,
         }
 
-        public enum IMDResponseConfig
+        /// <summary>
+        /// One IMD view response: its type, order, side, port and, where the type has them, its
+        /// reference plane and reference tone type (null where the type has none).
+        /// </summary>
+        public struct IMDResponseConfig
         {
+            public IMDResponseIMTypeEnum IMType;
+            public IMDResponseIMOrderEnum IMOrder;
+            public IMDResponseIMSideEnum IMSide;
+            public IMDResponseRefPlaneEnum? RefPlane;
+            public IMDResponseRefTypeEnum? RefType;
+            public PortNumberEnum IMDPortNumber;
+
+            /// <summary>
+            /// Whether the parameter of the given enum type applies to this response's IM type:
+            /// the reference plane and reference type do only where they are set.
+            /// </summary>
+            public bool IsParamApplicableforIMType(System.Type paramType)
+            {
+                if (paramType == typeof(IMDResponseRefPlaneEnum))
+                    return RefPlane.HasValue;
+                if (paramType == typeof(IMDResponseRefTypeEnum))
+                    return RefType.HasValue;
+                return true;
+            }
         }
 
         public enum IMDResponseIMOrderEnum
