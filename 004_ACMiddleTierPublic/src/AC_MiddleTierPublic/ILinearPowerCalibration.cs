@@ -40,5 +40,10 @@ namespace AC_MiddleTierPublic
         float TargetStopPower{get;}
         float SourceStartPower { get; set; }
         float SourceStopPower{get;}
+        bool IsUSBEricksonPowerSensorRequired { get; set; }
+        bool IsUSBPowerSensorRequired { get; set; }
+        string USBPowerSensorName { get; set; }
+        bool IsFundPowerRequired { get; set; }
+        bool IsCombinerCal { get; }
     }
 }

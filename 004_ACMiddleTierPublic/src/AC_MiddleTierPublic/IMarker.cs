@@ -49,5 +49,7 @@ namespace AC_MiddleTierPublic
         
         IBandwidthNotchParameters NotchParameters { get; }
         IBandwidthNotchParameters BandwidthParameters { get; }
+        event EventHandler<MarkerEventArgs<MTEnum.BandedSearchRangeSelectionEnum>> MarkerSearchRangeSelectionChangeEvent;
+        MTEnum.BandedSearchRangeSelectionEnum SearchRangeSelection { get; set; }
     }
 }

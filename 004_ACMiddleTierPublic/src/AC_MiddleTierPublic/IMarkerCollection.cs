@@ -69,5 +69,7 @@ namespace AC_MiddleTierPublic
         Color MarkerColor { get; set; }
 
         string DisplayReadoutPosition { get; set; }
+        float MarkerLocationX { get; set; }
+        float MarkerLocationY { get; set; }
     }
 }

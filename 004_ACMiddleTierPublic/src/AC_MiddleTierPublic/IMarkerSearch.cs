@@ -7,5 +7,8 @@ namespace AC_MiddleTierPublic
     {
         MTEnum.MarkerSearchType SearchType { get; set; }
         bool Tracking { get; set; }
+        event System.EventHandler<MarkerEventArgs<MTEnum.MarkerSearchType>> SearchTypeChangeEvent;
+        event System.EventHandler<MarkerEventArgs<bool>> TrackingChangeEvent;
+        event System.EventHandler<MarkerEventArgs<bool>> TrackAndCenterChangeEvent;
     }
 }

@@ -9,5 +9,8 @@ namespace AC_MiddleTierPublic
         IMixedModeOneDiffTwoSingletonsPortSetup OneDiffTwoSingletonsSetup { get; }
         IMixedModeTwoDiffPairPortSetup TwoDifferentialSetup { get; }
         IMixedModeOneDiffPortSetup OneDifferentialSetup { get; }
+        string ResponseLabel { get; }
+        string PortLabel { get; }
+        event System.EventHandler<OneParamEventArg<MTEnum.MixedModeType>> MixedModeTypeChangedEvent;
     }
 }

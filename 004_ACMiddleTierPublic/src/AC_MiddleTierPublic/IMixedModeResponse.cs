@@ -21,5 +21,7 @@ namespace AC_MiddleTierPublic
         /// Switches the mode; port properties beyond the type's set are unused.
         /// </summary>
         void SetType(MTEnum.MixedModeType type);
+        bool IsBitMaskEmpty();
+        void CalculateBitMask();
     }
 }

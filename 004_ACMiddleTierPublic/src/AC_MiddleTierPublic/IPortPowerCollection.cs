@@ -41,5 +41,6 @@ namespace AC_MiddleTierPublic
         /// bool: reserved parameter. OS recognize the event as a delegate, it demands 3 parameters at least.
         /// </summary>
         event EventHandler<ThreeParamEventArgs<MTEnum.PortNumberEnum>> CurrentPortChangeEvent;
+        event EventHandler<OneParamEventArg<int>> RFCombinerStateMismatchCalFileEvent;
     }
 }

@@ -24,5 +24,6 @@ namespace AC_MiddleTierPublic
         /// Carries the sweep mode, the channel and the new power.
         /// </summary>
         event EventHandler<ThreeParamEventArgs<MTEnum.IMDSweepModeEnum, MTEnum.ChannelEnum, float>> PowerChangedEvent;
+        int NumberOfPoints { get; }
     }
 }

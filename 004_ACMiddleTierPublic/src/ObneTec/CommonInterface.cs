@@ -209,6 +209,8 @@ namespace AC_MiddleTierPublic
 
         #endregion /// for nwk power calibration (NwkPwrCalWorker) from IF Proc
 
+        MTEnum.SweepConversionType SweepConversion { get; }
+        MTEnum.PortNumberEnum CurrentDrivingPortMate { get; }
     }
 
 
@@ -637,6 +639,7 @@ namespace AC_MiddleTierPublic
 		/// </summary>
 		bool LoadLinearCal(string filename);
 
+	    event EventHandler<OneParamEventArg<int>> RFCombinerStateMismatchCalFileEvent;
 	}
 
 	#endregion // powersweep
@@ -706,6 +709,7 @@ namespace AC_MiddleTierPublic
 			get;
 			set;
 		}
+	    void ClearDataBuffer();
 	}
 
 
@@ -868,6 +872,9 @@ namespace AC_MiddleTierPublic
 		{
 			get;
 		}
+	    event EventHandler CompleteNeededMeasurementEvent;
+	    void SetNoiseFigureCalStatus();
+	    void AbortCal();
 	}
 
 	public interface IRcvrCalPort
@@ -1179,6 +1186,7 @@ namespace AC_MiddleTierPublic
 			get;
 			set;
 		}
+	    uint ReceiverPort { get; }
 	}
 
 	public interface IResponseSetting
@@ -1638,6 +1646,8 @@ namespace AC_MiddleTierPublic
 		{
 			get;
 		}
+	    event EventHandler<OneParamEventArg<MTEnum.SourcePreTuneCalState>> SourcePreTuneCalStateChangeEvent;
+	    event EventHandler<TwoParamEventArgs<MTEnum.SourcePreTuneCalState, MTEnum.CalStatus>> SourcePreTuneCalStatusEvent;
 	}
 
 	#region "Sparams"
@@ -1935,6 +1945,9 @@ namespace AC_MiddleTierPublic
             get;
             set;
         }
+        double BeginSweepSweepDelay { get; set; }
+        double AfterLoadPulseSweepDelay { get; set; }
+        double AfterPhaseLockedSweepDelay { get; set; }
     }
 
     #endregion SweepTime

@@ -96,5 +96,9 @@ namespace AC_MiddleTierPublic
 		void SetActiveChannelDivToAllChan();
 
 
+	    bool SweepOnlyActChannel { get; set; }
+	    event EventHandler<OneParamEventArg<bool>> SweepOnlyActChannelValueChangeEvent;
+	    void SetAllXAxisLabelDisplay(bool show);
+	    IChannelReconfig ChannelReconfig { get; }
 	}
 }

@@ -18,5 +18,9 @@ namespace AC_MiddleTierPublic
         IExternalSrc SrcInfo { get; }
 
         #endregion
+        bool IsRFOn { get; set; }
+        float StartPwr { get; set; }
+        float StopPwr { get; set; }
+        bool UseExtPwrList { get; }
     }
 }

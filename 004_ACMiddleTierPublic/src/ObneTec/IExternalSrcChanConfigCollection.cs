@@ -52,5 +52,6 @@ namespace AC_MiddleTierPublic
 		/// <returns> The collection of available external sources</returns>
 		IEnumerator<IExternalSrcChanConfig> GetEnumerator();
 		#endregion
+	    event EventHandler<ExternalSrcEventArg<bool>> IsRFOnChangedEvent;
 	}
 }

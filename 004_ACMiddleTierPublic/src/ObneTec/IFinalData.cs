@@ -61,5 +61,6 @@ namespace AC_MiddleTierPublic
         /// </summary>
         event System.EventHandler<TraceDataventArgs> DataReady;
         #endregion
+        List<byte> ByteValues { get; }
     }
 }

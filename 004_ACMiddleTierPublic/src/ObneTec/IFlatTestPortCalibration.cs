@@ -142,5 +142,9 @@ namespace AC_MiddleTierPublic
         /// Selects the power meter through a COM port; returns whether it succeeded.
         /// </summary>
         bool SetPowerMeterUsingComPort(int sensorID);
+	    bool IsUSBEricksonPowerSensorRequired { get; set; }
+	    bool IsUSBPowerSensorRequired { get; set; }
+	    string USBPowerSensorName { get; set; }
+	    bool IsFundPowerRequired { get; set; }
 	}
 }

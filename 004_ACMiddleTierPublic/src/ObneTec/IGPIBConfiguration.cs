@@ -61,5 +61,13 @@ namespace AC_MiddleTierPublic
 		/// </summary>
 		int ExternalTestSetAddress{get; set;}
 		#endregion
+	    int HFPowerMeterAddress { get; set; }
+	    int DBandPowerMeterAddress { get; set; }
+	    int GBandPowerMeterAddress { get; set; }
+	    int BroadbandPowerMeterAddress { get; set; }
+	    event EventHandler<OneParamEventArg<int>> HFPowerMeterAddressChangeEvent;
+	    event EventHandler<OneParamEventArg<int>> DBandPowerMeterAddressChangeEvent;
+	    event EventHandler<OneParamEventArg<int>> GBandPowerMeterAddressChangeEvent;
+	    event EventHandler<OneParamEventArg<int>> BroadbandPowerMeterAddressChangeEvent;
 	}
 }

@@ -460,5 +460,10 @@ namespace AC_MiddleTierPublic
             set;
         }
         #endregion
+        bool useRendalorLogo { get; set; }
+        bool useLogoBmp { get; set; }
+        string LogoPath { get; set; }
+        bool ResizeWindow { get; set; }
+        bool enableGraphicHeader { get; set; }
     }
 }

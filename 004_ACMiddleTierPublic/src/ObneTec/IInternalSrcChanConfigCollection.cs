@@ -43,5 +43,9 @@ namespace AC_MiddleTierPublic
 		/// </summary>
 		IEnumerator<IInternalSrcChanConfig> GetEnumerator();
 		#endregion
+	    event EventHandler<InternalSrcEventArg<MTEnum.IntSrcStateEnum>> IsSrcStateChangedEvent;
+	    bool SpurCheckEnabled { get; set; }
+	    bool CommonOffsetEnabled { get; set; }
+	    bool PhaseSyncEnabled { get; set; }
 	}
 }

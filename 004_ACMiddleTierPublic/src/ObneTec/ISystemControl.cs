@@ -301,6 +301,8 @@ namespace AC_MiddleTierPublic
         /// This returns a List the caller can modify.
         /// </summary>
         List<MTEnum.ChannelEnum> GetLimitTestFailedChannels();
+        bool EnableLimitBeep { get; set; }
+        event EventHandler<TwoParamEventArgs<bool, object>> LimitBeepStateChanged;
     }
 
     public interface ISystemPath
@@ -322,6 +324,8 @@ namespace AC_MiddleTierPublic
     {
         IAttenuation Attenuation { get; set; }
         MTEnum.PortNumberEnum Port { get; }
+        int RefAttenuator { get; set; }
+        int TestAttenuator { get; set; }
     }
 
 
@@ -633,6 +637,7 @@ namespace AC_MiddleTierPublic
         event EventHandler<ThreeParamEventArgs<TestSetConst.TestSetBand>> BandIdChangeEvent;
         event EventHandler<ThreeParamEventArgs<bool>> AppTypeChangeEvent;
         event EventHandler<ThreeParamEventArgs<bool>> BBMMWaveModeChangedEvent;
+        MTEnum.BBMMWaveRcvrConfig RcvrConfig { get; set; }
     }
 
     /// <summary>

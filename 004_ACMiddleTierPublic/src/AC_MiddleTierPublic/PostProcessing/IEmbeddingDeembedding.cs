@@ -150,5 +150,6 @@ namespace AC_MiddleTierPublic.PostProcessing
         /// </summary>
         IDictionary<MTEnum.TransmissionPort, IS4PData> FourPortDUTMatrix { get; }
         UInt16 S4PTransmissionTermSetTo { get; set; }
+        void ClearListAndDefaultSetup();
     }
 }

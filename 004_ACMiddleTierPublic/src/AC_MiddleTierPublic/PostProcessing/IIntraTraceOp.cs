@@ -20,5 +20,8 @@ namespace AC_MiddleTierPublic.PostProcessing
         MTEnum.TraceEnum Operand2 { get; set; }
         MTEnum.MathOperationEnum IntraTraceOperationType { get; set; }
         bool IntraTraceIsOn { get; set; }
+        MTEnum.TraceMathSourceCalculation CalculationToUse { get; set; }
+        bool TheWholeSweepNeeded { get; set; }
+        void OperationListChanged(bool changed);
     }
 }

@@ -732,5 +732,17 @@ namespace AC_MiddleTierPublic.PostProcessing
         bool UpdateOnlyOnRevSweepWithFullCal { get; set; }
         bool DisplayCalData { get; set; }
         bool IsMixerCalType();
+        event EventHandler<OneParamEventArg<bool>> DisplayCalDataChangeEvent;
+        event EventHandler<ThreeParamEventArgs<bool>> UpdateOnlyOnRevSweepWithFullCalChangeEvent;
+        event EventHandler<ThreeParamEventArgs<bool>> IsSecondaryMatchEnabledChangeEvent;
+        event EventHandler<ThreeParamEventArgs<double>> SecondaryMatchKValueChangeEvent;
+        double SecondaryMatchKValueToUse { get; set; }
+        IMixerGainCalSubSetCollection MixerGainCalSubSet { get; }
+        ushort PortSelectionBitField { get; set; }
+        MTEnum.OpticalCalType OpticalCalStatus { get; }
+        void MeasureDeviceMatch(MTEnum.PortNumberEnum port, MTEnum.LRXDevicesNum device);
+        void MeasureDeviceLine(MTEnum.TransmissionPort port, MTEnum.LRXDevicesNum device);
+        void MeasureMSSSTMatch(MTEnum.PortNumberEnum port);
+        string GetExistingCalInformation(bool useOhmSymbol);
     }
 }

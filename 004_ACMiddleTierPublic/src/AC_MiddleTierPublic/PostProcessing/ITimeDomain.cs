@@ -185,5 +185,6 @@ namespace AC_MiddleTierPublic.PostProcessing
         /// </summary>
         void RecomputeTimeDomainData();
         #endregion
+        void InitializeFromClone(ITimeDomain clone);
     }
 }

@@ -21,5 +21,6 @@ namespace AC_MiddleTierPublic.PostProcessing
         MTEnum.MathOperationEnum DataMemOperationType { get; set; }
 
         event EventHandler DataMemOperationTypeEvent;
+        MTEnum.TraceMathDataModeEnum TraceMathDataMode { get; set; }
     }
 }

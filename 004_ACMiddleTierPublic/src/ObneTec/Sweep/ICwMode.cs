@@ -18,5 +18,7 @@ namespace AC_MiddleTierPublic.Sweep
         event EventHandler<ThreeParamEventArgs<double>> CwFrequencyEvent;
         event EventHandler<ThreeParamEventArgs<int>> CwNumPointsEvent;
         event EventHandler<ThreeParamEventArgs<bool>> CwModeEvent;
+        int NoiseFigureRMSNumPoints { get; set; }
+        event EventHandler<ThreeParamEventArgs<int>> NoiseFigureRMSNumPointsEvent;
     }
 }

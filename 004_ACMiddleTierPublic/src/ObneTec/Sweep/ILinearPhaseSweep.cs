@@ -19,5 +19,6 @@ namespace AC_MiddleTierPublic.Sweep
         event EventHandler<ThreeParamEventArgs<int>> PhaseSweepNumPointsEvent;
         event EventHandler<ThreeParamEventArgs<double>> PhaseSweepStopPhaseEvent;
         event EventHandler<ThreeParamEventArgs<double>> PhaseSweepStartPhaseEvent;
+        void SetToDefault();
     }
 }

@@ -168,5 +168,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
 
         #endregion
 
+        int useAutobotNumPorts { get; set; }
     }
 }

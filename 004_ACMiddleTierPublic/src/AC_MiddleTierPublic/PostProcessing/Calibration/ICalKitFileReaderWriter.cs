@@ -43,5 +43,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
 
         void readBinaryFileExt(string filename, CalKitConst.ConnetorId enumConnectorId);
         void loadBinaryDataToModel(string filename);
+        bool ReadLRXXMLFileIntoMT(string fileName, MTEnum.CalNum calNum);
+        bool ReadMTRLXMLFileIntoMT(string fileName, MTEnum.CalNum calNum);
     }
 }

@@ -50,5 +50,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         bool IsALRMStage();
         
         int NumALRMBands { get; }
+        void SetMatchInfoChanged();
     }
 }

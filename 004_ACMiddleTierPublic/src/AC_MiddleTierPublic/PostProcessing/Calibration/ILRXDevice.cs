@@ -14,6 +14,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
 
         ILRXLineModel LineModel { get; }
         ILRXMatchModel MatchModel { get; }
+        event System.EventHandler<ThreeParamEventArgs<MDefs.LRXDeviceType, MDefs.LRXDevicesNum, MDefs.CalNum>> DeviceTypeChangedEvent;
     }
 
     /// <summary>

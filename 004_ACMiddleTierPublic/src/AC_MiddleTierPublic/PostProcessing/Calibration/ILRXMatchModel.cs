@@ -9,5 +9,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
     {
         MTEnum.LRXMatchType MatchUseInALRM { get; set; }
         ILoadModelCollection Matches { get; set; }
+        void CreateMemberwiseClone(out ILRXMatchModel matchModel);
     }
 }

@@ -53,5 +53,12 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         int NumALRMBands { get; }
         double GetBreakpointFrequency(MTEnum.LRXBreakPointBand breakPoint);
         MTEnum.CalMethod GetBandCalMethods(MTEnum.BandNum band);
+        event System.EventHandler<TwoParamEventArgs<MTEnum.LRXLineRepresentation, MTEnum.CalNum>> LineRepresentationChangedEvent;
+        event System.EventHandler<ThreeParamEventArgs<MTEnum.LRXReflectionTypeUse, MTEnum.BandNum, MTEnum.CalNum>> ReflectionTypeToUseChangedEvent;
+        MTEnum.LRXLineRepresentation LineRepresentation { get; set; }
+        string LastLoadedCAlKitName { get; set; }
+        MTEnum.LRXReflectionTypeUse GetReflectionType(MTEnum.BandNum band);
+        void SetReflectionTypetoUse(MTEnum.BandNum band, MTEnum.LRXReflectionTypeUse reflectionType);
+        void SetBreakpointFrequency(MTEnum.LRXBreakPointBand breakPoint, double frequency);
     }
 }

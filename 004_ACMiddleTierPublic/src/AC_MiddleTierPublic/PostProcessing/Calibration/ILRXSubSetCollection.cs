@@ -44,5 +44,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// </summary>
         MTEnum.CalPort GetCalPort();
         ILRXSubSet GetLRXSubSet(MTEnum.CalNum calNum);
+        MTEnum.LRXmTRLSwapCalPorts SwapPortConfig { get; set; }
     }
 }

@@ -8,6 +8,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         CalKitConst.LRXWaveGuideKitId KitId { get; }
         double CutOffFreq { get; set; }
         double Dieletric { get; set; }
+        event System.EventHandler CutOffFrequencyEvent;
+        event System.EventHandler DielectricEvent;
     }
 
     /// <summary>

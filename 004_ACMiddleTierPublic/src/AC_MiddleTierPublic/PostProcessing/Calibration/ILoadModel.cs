@@ -21,5 +21,11 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         double Length1 { get; set; }
         double Length2 { get; set; }
         double Length3 { get; set; }
+        void CreateMemberwiseClone(out ILoadModel loadModel);
+        event System.EventHandler<ThreeParamEventArgs<double, int, int>> CapacitanceChangeEvent;
+        event System.EventHandler<ThreeParamEventArgs<double, int, int>> InductanceChangeEvent;
+        event System.EventHandler<ThreeParamEventArgs<double, int, int>> LengthChangeEvent;
+        event System.EventHandler<TwoParamEventArgs<double, int>> ImpedanceChangeEvent;
+        event System.EventHandler<TwoParamEventArgs<double, int>> ResistanceChangeEvent;
     }
 }

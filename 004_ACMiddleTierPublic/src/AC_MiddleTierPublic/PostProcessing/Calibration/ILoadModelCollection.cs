@@ -13,5 +13,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         ILoadModel this[MTEnum.PortNumberEnum key] { get; set; }
         IEnumerator<ILoadModel> GetEnumerator();
         int Count { get; }
+        void CreateMemberwiseClone(out ILoadModelCollection clone);
     }
 }

@@ -10,5 +10,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         ISOLXRefModel FemaleModel { get; }
 
         void RestoreFactoryCoef();
+        string CalKitModelNumber { get; }
+        string CalKitSerialNumber { get; }
     }
 }

@@ -13,7 +13,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         ILineRelfectCalSubSetCollection TRXSubSetCollection { get; }
         LRXLineRepresentation LineRepresentation { get; set; }
         LRXReflectionTypeUse GetReflectionType(BandNum band);
-        void SetMatchInfoChanged();
         void CreateDefaultInstance(out ITRXCal trxCal);
         bool ReadKitFromXMLFile(string filename, ref LineType lineType, CalNum calNum);
         void WriteKitToXMLFile(LineType lineType, string filename, string kitName, CalNum calNum);

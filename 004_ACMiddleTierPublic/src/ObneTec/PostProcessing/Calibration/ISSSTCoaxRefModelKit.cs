@@ -14,5 +14,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// Puts the kit coefficients back to their factory values, replacing any user edits.
         /// </summary>
         void RestoreFactoryCoef();
+        bool IsLstCalKit { get; }
     }
 }
