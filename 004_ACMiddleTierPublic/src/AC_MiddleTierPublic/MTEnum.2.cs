@@ -1266,8 +1266,31 @@ namespace AC_MiddleTierPublic
             LowerProduct,
         }
 
-        public enum IMDResponseConfig
+        /// <summary>
+        /// One IMD view response: its type, order, side, port and, where the type has them, its
+        /// reference plane and reference tone type (null where the type has none).
+        /// </summary>
+        public struct IMDResponseConfig
         {
+            public IMDResponseIMTypeEnum IMType;
+            public IMDResponseIMOrderEnum IMOrder;
+            public IMDResponseIMSideEnum IMSide;
+            public IMDResponseRefPlaneEnum? RefPlane;
+            public IMDResponseRefTypeEnum? RefType;
+            public PortNumberEnum IMDPortNumber;
+
+            /// <summary>
+            /// Whether the parameter of the given enum type applies to this response's IM type:
+            /// the reference plane and reference type do only where they are set.
+            /// </summary>
+            public bool IsParamApplicableforIMType(System.Type paramType)
+            {
+                if (paramType == typeof(IMDResponseRefPlaneEnum))
+                    return RefPlane.HasValue;
+                if (paramType == typeof(IMDResponseRefTypeEnum))
+                    return RefType.HasValue;
+                return true;
+            }
         }
 
         public enum IMDResponseIMOrderEnum
@@ -3789,9 +3812,15 @@ namespace AC_MiddleTierPublic
             SDD24,
         }
 
+        /// <summary>
+        /// The offset shorts of a multi-short (MSSS) calibration in order; Eleventh is one past the
+        /// tenth and last.
+        /// </summary>
         public enum ShortNum
         {
-            S1,
+            First, Second, Third, Fourth, Fifth, Sixth, Seventh, Eighth, Ninth, Tenth, Eleventh,
+            S1 = First,
+            SHORT_1 = First,
         }
 
         public enum SignalingFormat

@@ -239,6 +239,24 @@ namespace AC_MiddleTierPublic
 
         bool IsExpandedSegSweepSupported { get; }
         float SimulatedTemperature { get; set; }
+        IMixerController MixerController { get; }
+        double CondorSrcSwitchedFreq { get; }
+        double CondorSrcSwitchedFreqInGHz { get; }
+        IIMDViewController IMDViewController { get; }
+        ISystemFontConfig FontConfig { get; }
+        IPulseController PulseController { get; }
+        ISystemTraceThicknessConfig TraceThicknessConfig { get; }
+        void DisableOption(AC_MiddleTierPublic.MTEnum.SystemOptionBitMask option);
+        string ALCBase3739CalFile { get; set; }
+        string LO3739CalFile { get; set; }
+        string LOCalFile { get; set; }
+        AC_MiddleTierPublic.MTEnum.HardCopyPrintType HardCopyPrintType { get; set; }
+        AC_MiddleTierPublic.MTEnum.RFLevelDip RFLevelDip { get; set; }
+        event EventHandler<OneParamEventArg<AC_MiddleTierPublic.MTEnum.RFLevelDip>> RFLevelDipChangedEvent;
+        bool ShowAnnotationXAxis { get; set; }
+        string TMSPortConfigError { get; set; }
+        event EventHandler EmbedDeembedRecallEvent;
+        void EraseHardwareCal(AC_MiddleTierPublic.MTEnum.HardwareCalModuleToErase moduleType, AC_MiddleTierPublic.MTEnum.ALCCalPortType port);
     }
 
     public interface ISystemLimitController
@@ -283,6 +301,8 @@ namespace AC_MiddleTierPublic
         /// This returns a List the caller can modify.
         /// </summary>
         List<MTEnum.ChannelEnum> GetLimitTestFailedChannels();
+        bool EnableLimitBeep { get; set; }
+        event EventHandler<TwoParamEventArgs<bool, object>> LimitBeepStateChanged;
     }
 
     public interface ISystemPath
@@ -304,6 +324,8 @@ namespace AC_MiddleTierPublic
     {
         IAttenuation Attenuation { get; set; }
         MTEnum.PortNumberEnum Port { get; }
+        int RefAttenuator { get; set; }
+        int TestAttenuator { get; set; }
     }
 
 
@@ -320,6 +342,7 @@ namespace AC_MiddleTierPublic
         /// a public GetEnumerator by pattern. LINQ extension methods are not available on it.
         /// </summary>
         IEnumerator<ISystemPort> GetEnumerator();
+        ISystemPort GetActualAttenuationWithNonExtTestSetPort(MTEnum.NonExtTestSetPortNumberEnum port);
     }
 
     public interface ISystemReferenceCal
@@ -614,6 +637,7 @@ namespace AC_MiddleTierPublic
         event EventHandler<ThreeParamEventArgs<TestSetConst.TestSetBand>> BandIdChangeEvent;
         event EventHandler<ThreeParamEventArgs<bool>> AppTypeChangeEvent;
         event EventHandler<ThreeParamEventArgs<bool>> BBMMWaveModeChangedEvent;
+        MTEnum.BBMMWaveRcvrConfig RcvrConfig { get; set; }
     }
 
     /// <summary>
@@ -782,5 +806,22 @@ namespace AC_MiddleTierPublic
 
         string GetApppropriateTraceName();
 
+        AC_MiddleTierPublic.PostProcessing.IEyeDiagram EyeDiagram { get; }
+        bool EyeDiagramOn { get; }
+        bool EyeDiagramOptionAvailable { get; }
+        ITraceMemoryConfiguation MemoryConfiguration { get; }
+        IEquationEditorParser EquationEditorParser { get; set; }
+        AC_MiddleTierPublic.MTEnum.GraphFormatCouplingGroup TraceCouplingGroup { get; set; }
+        IMeanOpticalPowerResponse MeanOpticalPower1 { get; }
+        IMeanOpticalPowerResponse MeanOpticalPower2 { get; }
+        IMaxEfficiencyResponse MaxEfficiency { get; }
+        IRippleLimitController RippleLimitController { get; }
+        AC_MiddleTierPublic.MTEnum.NoiseFigurePostProcessingEnum NoiseFigurePostProcessing { get; set; }
+        AC_MiddleTierPublic.MTEnum.NoiseFigureResponseConfigurationEnum NoiseFigureResponseConfiguration { get; set; }
+        AC_MiddleTierPublic.MTEnum.RippleValueEnum RippleValue { get; set; }
+        event EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.RippleValueEnum>> RippleValueEvent;
+        AC_MiddleTierPublic.PostProcessing.ITimeDomainEquationEditor TimeDomainEquationEditor { get; }
+        bool InTransmissionMeasurement { get; }
+        AC_MiddleTierPublic.PostProcessing.IDifferentialAmPm DiffAmPm { get; }
     }
 }
