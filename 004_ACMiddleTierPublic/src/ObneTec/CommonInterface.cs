@@ -209,6 +209,8 @@ namespace AC_MiddleTierPublic
 
         #endregion /// for nwk power calibration (NwkPwrCalWorker) from IF Proc
 
+        MTEnum.SweepConversionType SweepConversion { get; }
+        MTEnum.PortNumberEnum CurrentDrivingPortMate { get; }
     }
 
 
@@ -578,6 +580,15 @@ namespace AC_MiddleTierPublic
 		{
 			get;
 		}
+	    bool IsLinearCalApplied { get; }
+	    float StartPowerAbove54G { get; set; }
+	    float StopPowerAbove54G { get; set; }
+	    float SinglePowerValueAbove54G { get; set; }
+	    float StepSizeAbove54G { get; set; }
+	    float EffStartPowerAbove54G { get; }
+	    float EffStopPowerAbove54G { get; }
+	    float EffSinglePowerAbove54G { get; }
+	    INetworkExtractPowerCal NWExtractPowerCal { get; }
 	}
 
 	#endregion // powersweep
@@ -628,6 +639,7 @@ namespace AC_MiddleTierPublic
 		/// </summary>
 		bool LoadLinearCal(string filename);
 
+	    event EventHandler<OneParamEventArg<int>> RFCombinerStateMismatchCalFileEvent;
 	}
 
 	#endregion // powersweep
@@ -697,6 +709,7 @@ namespace AC_MiddleTierPublic
 			get;
 			set;
 		}
+	    void ClearDataBuffer();
 	}
 
 
@@ -859,6 +872,9 @@ namespace AC_MiddleTierPublic
 		{
 			get;
 		}
+	    event EventHandler CompleteNeededMeasurementEvent;
+	    void SetNoiseFigureCalStatus();
+	    void AbortCal();
 	}
 
 	public interface IRcvrCalPort
@@ -872,6 +888,7 @@ namespace AC_MiddleTierPublic
 		{
 			get;
 		}
+	    IRcvrCal NoiseRcvrCal { get; }
 	}
 
 	public interface IRcvrCalPortCollection
@@ -1169,6 +1186,7 @@ namespace AC_MiddleTierPublic
 			get;
 			set;
 		}
+	    uint ReceiverPort { get; }
 	}
 
 	public interface IResponseSetting
@@ -1628,6 +1646,8 @@ namespace AC_MiddleTierPublic
 		{
 			get;
 		}
+	    event EventHandler<OneParamEventArg<MTEnum.SourcePreTuneCalState>> SourcePreTuneCalStateChangeEvent;
+	    event EventHandler<TwoParamEventArgs<MTEnum.SourcePreTuneCalState, MTEnum.CalStatus>> SourcePreTuneCalStatusEvent;
 	}
 
 	#region "Sparams"
@@ -1925,6 +1945,9 @@ namespace AC_MiddleTierPublic
             get;
             set;
         }
+        double BeginSweepSweepDelay { get; set; }
+        double AfterLoadPulseSweepDelay { get; set; }
+        double AfterPhaseLockedSweepDelay { get; set; }
     }
 
     #endregion SweepTime
@@ -2367,6 +2390,11 @@ namespace AC_MiddleTierPublic
             set;
         }
 
+        double CondorLowFreq { get; }
+        double CondorHighFreq { get; }
+        string AutocalUSBSerialNum { get; set; }
+        string AutocalComPort { get; set; }
+        SortedList<string, string> USBAutocals { get; }
     }
 	#endregion // System configuration
 

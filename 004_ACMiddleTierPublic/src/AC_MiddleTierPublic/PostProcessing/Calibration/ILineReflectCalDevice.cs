@@ -4,7 +4,10 @@ using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
-    public interface ILineReflectCalDevice
+    /// <summary>
+    /// A line-reflect device.
+    /// </summary>
+    public interface ILineReflectCalDevice : ILRXDevice
     {
     }
 }

@@ -4,7 +4,10 @@ using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
-    public interface ILineReflectCalLineModel
+    /// <summary>
+    /// A line-reflect device's line model.
+    /// </summary>
+    public interface ILineReflectCalLineModel : ILRXLineModel
     {
     }
 }
