@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO;
 
-using AC_CommonInterfaces;
 using BrireZo;
 using RalleRa;
 using Mobius_USB_Interface;

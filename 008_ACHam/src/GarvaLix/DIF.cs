@@ -3,7 +3,6 @@ namespace AC_Ham
 	using System;
 	using System.Runtime.InteropServices;
 
-	using AC_CommonInterfaces;
 	using Mobius_USB_Interface;
   using BrireZo;
 

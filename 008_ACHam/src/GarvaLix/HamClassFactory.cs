@@ -66,7 +66,7 @@ namespace AC_Ham
                 {
                     String appFolderName;
                     appFolderName = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                    "\\Rendalor Company" + "\\" + "TALLENEX-VNA-Shockline" + "\\Dependencies\\DataFiles";
+                    "\\Rendalor Company" + "\\" + "AC-VNA-Shockline" + "\\Dependencies\\DataFiles";
 
                     string testDataFile = appFolderName + "\\A1F.TXT";
                     if (File.Exists(testDataFile) == false)
@@ -516,7 +516,7 @@ namespace AC_Ham
                 {
                     String appFolderName;
                     appFolderName = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                    "\\Rendalor Company" + "\\" + "TALLENEX-VNA-Shockline" + "\\Dependencies\\DataFiles";
+                    "\\Rendalor Company" + "\\" + "AC-VNA-Shockline" + "\\Dependencies\\DataFiles";
 
                     string testDataFile = appFolderName + "\\A1F.TXT";
                     if (File.Exists(testDataFile) == false)
@@ -726,7 +726,7 @@ namespace AC_Ham
                 {
                     String appFolderName;
                     appFolderName = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                    "\\Rendalor Company" + "\\" + "TALLENEX-VNA-Shockline" + "\\Dependencies\\DataFiles";
+                    "\\Rendalor Company" + "\\" + "AC-VNA-Shockline" + "\\Dependencies\\DataFiles";
 
                     string testDataFile = appFolderName + "\\A1F.TXT";
                     if (File.Exists(testDataFile) == false)

@@ -133,7 +133,7 @@ namespace AC_Ham
                     if (Application.StartupPath.LastIndexOf(Path.DirectorySeparatorChar) != -1)
                     {
                         appFolderName = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                                         "\\Rendalor Company" + "\\" + "TALLENEX-VNA-Shockline";
+                                         "\\Rendalor Company" + "\\" + "AC-VNA-Shockline";
 
                         switch (enumPathConstants)
                         {

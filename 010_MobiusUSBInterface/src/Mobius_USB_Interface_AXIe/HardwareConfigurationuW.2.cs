@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using AC_CommonInterfaces;
 using AC_IntCommonInterfaces;
 using AC_MiddleTierPublic;
 using RalleRa;

@@ -11,7 +11,6 @@ using System.Threading;
 using BrireZo;
 using DriverConstants;
 using DriverWrapper_Krakatoa;
-using AC_CommonInterfaces;
 using System.IO;
 using System.Runtime.InteropServices;
 

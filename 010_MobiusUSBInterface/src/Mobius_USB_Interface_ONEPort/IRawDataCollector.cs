@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 namespace Mobius_USB_Interface_ONEPort
 {
