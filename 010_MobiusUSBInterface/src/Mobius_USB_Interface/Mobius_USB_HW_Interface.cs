@@ -946,6 +946,24 @@ namespace Mobius_USB_Interface
         /// </summary>
         /// <returns></returns>
         bool SwitchOffRFPower();
+
+        // Source level, attenuation, reference and trigger settings the family configurations write
+        bool IsExpandedSegSweepSupported { get; }
+        bool WriteOutputLevel(UInt32 level);
+        bool ReadOutputLevel(ref UInt32 level);
+        bool WriteOutputAttenuation(UInt32 attenuation, UInt32 port, UInt32 band);
+        UInt16 GetReferenceDACValue();
+        bool ExternalTrigger(UInt32 state);
+        bool WriteFrequencyReference(UInt32 freqRef, ref UInt32 externalRefDetected, ref UInt32 externalRefLocked);
+        bool WriteInstrumentSettings(DspConst.INSTRUMENT_SETTINGS settings);
+        /// <summary>
+        /// Per-point samples and power levels of a segmented sweep (4 bytes a point): saved for the
+        /// frequency list computation, then sent to the board.
+        /// </summary>
+        bool SaveArySamplePerPoint(byte[] samplesPerPoint);
+        bool SavePowerLevelPerPoint(byte[] powerLevelPerPoint);
+        bool SendSamplesPerPointArray(ref byte[] samplesPerPoint);
+        bool SendPowerLevelArray(ref byte[] powerLevelPerPoint);
     }
     #endregion
 }

@@ -366,6 +366,29 @@ namespace Mobius_USB_Interface_Krakatoa
         public void CollectQData() { }
         public void AssignKFactorCalCoefficient() { }
         public bool PerformKFactorCal() { return false; }
+        /// <summary>The segmented sweep's per-point samples and power levels, kept until sent.</summary>
+        protected byte[] samplesPerPointArray;
+        protected byte[] powerLevelPerPointArray;
+        protected UInt32 outputLevel;
+
+        public bool IsExpandedSegSweepSupported { get { return false; } }
+        public bool WriteOutputLevel(UInt32 level) { outputLevel = level; return false; }
+        public bool ReadOutputLevel(ref UInt32 level) { return false; }
+        public bool WriteOutputAttenuation(UInt32 attenuation, UInt32 port, UInt32 band) { return false; }
+        public UInt16 GetReferenceDACValue() { return 0; }
+        public bool ExternalTrigger(UInt32 state) { return false; }
+        public bool WriteFrequencyReference(UInt32 freqRef, ref UInt32 externalRefDetected, ref UInt32 externalRefLocked) { return false; }
+        public bool WriteInstrumentSettings(DspConst.INSTRUMENT_SETTINGS settings) { return false; }
+        public bool SaveArySamplePerPoint(byte[] samplesPerPoint) { samplesPerPointArray = samplesPerPoint; return true; }
+        public bool SavePowerLevelPerPoint(byte[] powerLevelPerPoint) { powerLevelPerPointArray = powerLevelPerPoint; return true; }
+        public bool SendSamplesPerPointArray(ref byte[] samplesPerPoint) { return false; }
+        public bool SendPowerLevelArray(ref byte[] powerLevelPerPoint) { return false; }
+        /// <summary>Which channel's operation mode (Production, Engineering …) the configuration sets.</summary>
+        public MTEnum.VNAOperationMode VNAOperationMode
+        {
+            get { return Channels[_ActiveChannel].VnaOperationMode; }
+            set { Channels[_ActiveChannel].VnaOperationMode = value; }
+        }
         #endregion
 
         #region IMobius: calibration data to and from the board
