@@ -436,7 +436,7 @@ namespace RalleRa
 
     public enum SWEEP_TYPE    { LINEAR_FREQ_SWEEP, LOG_FREQ_SWEEP, POWER_SWEEP,
                                 MULTI_FREQ_GAIN_CMP,LINEAR_SEGMENT_SWEEP_FREQ_BASED,
-                                LINEAR_SEGMENT_SWEEP_POINT_BASED
+                                LINEAR_SEGMENT_SWEEP_POINT_BASED, FREQ_UNITTEST, PWR_SEGMENTED
                                }
 
     public enum SweepType : uint { FREQSWEEP = 0, POWERSWEEP = 1, SEGMENTEDSWEEP = 2, NONE = 1000 }
@@ -462,7 +462,10 @@ namespace RalleRa
                                   START_MANUAL_100MHZ_CAL_STATE,
                                   START_SQM_CAL_STATE,
                                   START_IF_FILTER_CAL_STATE,
-                                  START_VCO_CAL_STATE
+                                  START_VCO_CAL_STATE,
+                                  // the callers' own states that have no counterpart above
+                                  START_NONE, START_VAC,
+                                  ISR_NIOS_GET_SQUARE_UP_CAL_COEFF, ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF
                                 }
      
     public enum STOP_FUNCTION   { DEFAULT_STOP, POWERUP_STOP, ABORT_CAL_STATE, 
@@ -470,18 +473,23 @@ namespace RalleRa
                                   STOP_FOR_SAVE_10MHZ_DAC_STATE, STOP_FOR_SAVE_100MHZ_DAC_STATE,
                                   STOP_FOR_ABORT_10MHZ_DAC_STATE,STOP_POWERUP_SELFTEST,
                                   STOP_TRIGGER_SELFTEST,ABORT_IF_CAL_STATE,ABORT_TRIGGER_SELFTEST,
-                                  ABORT_TS_SRC_LVL_DAC_SWEEP
+                                  ABORT_TS_SRC_LVL_DAC_SWEEP,
+                                  STOP_DISABLE_RF_AND_IF_SOURCE, STOP_RF_SOURCE, STOP_CAL_FILTER, VCO_CAL, GEN_2
                                 }  
     
     public enum HOLD_FUNCTION   { HOLD_NOW_PER_DISP_CHAN, 
                                   HOLD_NOW_ALL_CHAN, 
                                   SINGLE_AND_HOLD_PER_DISP_CHAN, 
-                                  SINGLE_AND_HOLD_ALL_DISP_CHAN }
+                                  SINGLE_AND_HOLD_ALL_DISP_CHAN,
+                                  HOLD_COMPUTATIONS, HOLD_COMPUTATIONS_SINGLE, AVERAGE_AND_HOLD,
+                                  REPEAT_SINGLE_SWEEP_AND_HOLD, FREQ_HOLD, FULL_SWEEP }
 
     public enum UNHOLD_FUNCTION { CONTINUOUS_SWEEP_PER_DISP_CHAN, 
                                   RESTART_SWEEP_PER_DISP_CHAN, 
                                   CONTINUOUS_SWEEP_ALL_DISP_CHAN, 
-                                  RESTART_SWEEP_ALL_DISP_CHAN }
+                                  RESTART_SWEEP_ALL_DISP_CHAN,
+                                  UNHOLD_COMPUTATIONS, UNHOLD_SWEEP_SINGLE, UNHOLD_COMPUTATIONS_SINGLE,
+                                  GO_FROM_CW, GO_FROM_REPEATED_SWEEP_HOLD, GEN, PTGEN, UNHOLD_FREQ }
 
     public enum POWER_METER_CHANNEL_TYPE { CHANNEL_A_LOW_FREQ,
                                            CHANNEL_A_HIGH_FREQ,
@@ -616,11 +624,20 @@ public enum PASS_THROUGH_ENUM {
 public enum DSP_DATA_TYPE { NO_TYPE,
                            INT_TYPE,
                            FLOAT_TYPE,
-                           DOUBLE_TYPE
+                           DOUBLE_TYPE,
+                           DSP_TRACE_DATA
                          }
 
+/// <summary>A data message's status, sub-status and value (m_Status, m_SubStatus, m_Value of its header).</summary>
+public enum DSP_DATA_STATUS { DSP_NEW_DATA = 3 }
+public enum DSP_NEW_DATA_SUBSTATUS { DSP_MEASUREMENT_DATA = 4 }
+public enum DSP_VNA_DATA_TYPE { DSP_S_PARAMETER = 1 }
+
+/// <summary>IF_GR_CONFIG.auto_IF_GR: automatic, minimum system distortion, fixed.</summary>
+public enum IF_GainRangingTypes { Auto, MinSystemDistortion, AutoFixed }
+
 public enum TRIGGER_MODE { INT_TRIG_AUTO, INT_TRIG_MANUAL, 
-                                EXT_TRIG, GPIB_TRIG, INTERNAL, EXTERNAL }
+                                EXT_TRIG, GPIB_TRIG, INTERNAL, EXTERNAL, EXT_FIRST_TRIGGER, USB_READ }
 
 public enum TRIGGER_TYPE    { TRIG_PER_POINT, TRIG_PER_SWEEP, TRIG_PER_CHAN, TRIG_ALL_CHAN }
 
@@ -690,7 +707,11 @@ public enum MEAS_PARAM {      MEASTRL_MEAS_NONE,
                               MEASTRL_MEAS_A2A4B3B4_mp70, 
                               MEASTRL_MEAS_A1A2_mp70, 
                               MEASTRL_MEAS_A3A4_mp70, 
-                              MEASTRL_MAX_COUNT 
+                              MEASTRL_MAX_COUNT,
+                              // one-port and KittyHawk translations (receiver REC, response ports RSP, reference RP)
+                              B_OVER_A, A_OVER_B, ANT_A, ANT_B,
+                              R_MEAS, REC_PLUS_RP, REC_MINUS_RP, REC_TO_RSP_MEAS1, RSP_MEAS1_TO_REC, RSP_MEAS1_TO_REC_PLUS_RP,
+                              REC_TO_RSP_MEAS2, RSP_MEAS2_TO_REC, RSP_MEAS2_TO_REC_PLUS_RP
                            }
 
 /// <summary>
@@ -740,7 +761,7 @@ public enum DC_TYPE { DC2_OFF_DC1_OFF, DC2_OFF_DC1_ON,
 
 public enum COLLECTION_MODE { SIMULTANEOUS, PORT1_ONLY, PORT2_ONLY }
 
-public enum MEASUREMENT_MODE { TRADITIONAL, REALTIME }
+public enum MEASUREMENT_MODE { TRADITIONAL, REALTIME, MEAS_MODE_8753_COMPATIBLE }
 
 /// <summary>
 /// FORWARD | REVERSE == BOTH (0x03). None = 4 and Unassigned = 5 are plain values, not bits, so
@@ -748,7 +769,9 @@ public enum MEASUREMENT_MODE { TRADITIONAL, REALTIME }
 /// </summary>
 public enum MEASUREMENT_DIRECTION 
 { 
-    FORWARD = 0x01, REVERSE = 0x02, BOTH = 0x03, None = 4, Unassigned = 5 
+    FORWARD = 0x01, REVERSE = 0x02, BOTH = 0x03, None = 4, Unassigned = 5,
+    // KittyHawk's response-to-receiver paths and the one-port's double forward
+    RSP_TO_REC, RSP_MEAS1_TO_REC, REC_TO_RSP_MEAS2, DOUBLE_FORWARD
 } 
 
 /// <summary>

@@ -47,7 +47,7 @@ namespace Mobius_USB_Interface_KittyHawk
 		//*****************************************************
     public DspConfig(Mobius_USB_Interface.IMobius filter)
     {
-      this.measureMode = ManagedDspConst.MEASUREMENT_MODE.THRUPUT;
+      this.measureMode = ManagedDspConst.MEASUREMENT_MODE.TRADITIONAL;
       this.measureDirection = ManagedDspConst.MEASUREMENT_DIRECTION.RSP_TO_REC;
       this._freqList = new ManagedDspConst.FREQ_LIST();
       this.isIfNormalizationNeeded = false;  //  do not calibrate at beginning of sweep
@@ -188,18 +188,18 @@ namespace Mobius_USB_Interface_KittyHawk
     /// </summary>
     private ManagedDspConst.OUTPUT_LEVEL CalcPowerLevel(Single[] powers)
     {
-      ManagedDspConst.OUTPUT_LEVEL level = ManagedDspConst.OUTPUT_LEVEL.LIN_2;
+      ManagedDspConst.OUTPUT_LEVEL level = ManagedDspConst.OUTPUT_LEVEL.HIGH;
       foreach (Single p in powers)
       {
         var pwr = (float)p;
         if (pwr < powerHighThreshold)
         {
-          level = ManagedDspConst.OUTPUT_LEVEL.LIN_3;
+          level = ManagedDspConst.OUTPUT_LEVEL.LOW;
           break;
         }
         else if (pwr >= powerMax)
         {
-          level = ManagedDspConst.OUTPUT_LEVEL.LIN_4;
+          level = ManagedDspConst.OUTPUT_LEVEL.MAX;
           break;
         }
       }
@@ -579,7 +579,7 @@ namespace Mobius_USB_Interface_KittyHawk
     public void ChannelMeasureTranslation(ManagedDspConst.MEAS_TRANSLATION_TABLE config)
     {
 			WriteInfoToEventLog("DSP::ChannelMeasureTranslation() - Begin");
-      ManagedDspConst.MEAS_PARAM measTrans = ManagedDspConst.MEAS_PARAM.NORMAL;
+      ManagedDspConst.MEAS_PARAM measTrans = ManagedDspConst.MEAS_PARAM.MEASTRL_MEAS_NONE;
       // All translation parameters are ORed together. The direction changes only in THRUPUT mode
       // and only if some parameter differs from NORMAL.
       foreach (ManagedDspConst.MEAS_PARAM param in config.Meas_trans_tbl)
@@ -587,8 +587,8 @@ namespace Mobius_USB_Interface_KittyHawk
         measTrans |= param;
       }
 
-      if (measTrans != ManagedDspConst.MEAS_PARAM.NORMAL && 
-					  measureMode == ManagedDspConst.MEASUREMENT_MODE.THRUPUT)
+      if (measTrans != ManagedDspConst.MEAS_PARAM.MEASTRL_MEAS_NONE && 
+					  measureMode == ManagedDspConst.MEASUREMENT_MODE.TRADITIONAL)
       {
         this.measureDirection = GetMeasurementDirection(measTrans);
         this.mobius2.WriteMeasurementType(this.measureDirection);

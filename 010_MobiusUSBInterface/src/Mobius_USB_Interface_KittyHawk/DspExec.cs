@@ -88,7 +88,7 @@ namespace Mobius_USB_Interface_KittyHawk
 			{
 				switch (value)
 				{
-					case DspConst.START_FUNCTION.START_SWEEP_SIGNAL_GENERATOR:
+					case DspConst.START_FUNCTION.START_MEASURE_STATE:
 						// If the card is not sweeping, start the sweep.
 						if (mobius2.HoldSweepState != Mobius_USB_Interface.HoldState.Sweep)
 						{
@@ -102,7 +102,7 @@ namespace Mobius_USB_Interface_KittyHawk
 						}
 						break;
 
-					case DspConst.START_FUNCTION.START_MEASURE_IF_BALANCE: // Starts IF BALANCE
+					case DspConst.START_FUNCTION.START_AUTO_IF_CAL_STATE: // Starts IF BALANCE
 						// The relay is subscribed before the calibration starts, so the first
 						// status is not missed. It removes itself once progress reaches 100.
 						if (this.mobius2 is DataFilter)
@@ -156,7 +156,7 @@ namespace Mobius_USB_Interface_KittyHawk
 			{
 				switch (value)
 				{
-					case DspConst.START_FUNCTION.START_SWEEP_SIGNAL_GENERATOR:
+					case DspConst.START_FUNCTION.START_MEASURE_STATE:
 						// If the card is not sweeping, start the sweep.
 						if ( mobius2.HoldSweepState != Mobius_USB_Interface.HoldState.Sweep)
 						{
@@ -170,7 +170,7 @@ namespace Mobius_USB_Interface_KittyHawk
 					// This overload does not subscribe the relay. Progress reaches
 					// IFCalStatusEvent only while a subscription made by Start(value) or
 					// StartHardwareCal is still active.
-					case DspConst.START_FUNCTION.START_MEASURE_IF_BALANCE:
+					case DspConst.START_FUNCTION.START_AUTO_IF_CAL_STATE:
 						// Kick off the IF Gain calibration.
 						if (!(this.mobius2 as DataFilter).StartIFGainCal())
 						{
@@ -190,7 +190,7 @@ namespace Mobius_USB_Interface_KittyHawk
 			{
 				switch (value)
 				{
-					case DspConst.START_FUNCTION.START_SWEEP_SIGNAL_GENERATOR:
+					case DspConst.START_FUNCTION.START_MEASURE_STATE:
 						// If the card is not sweeping, start the sweep.
 						if (mobius2.HoldSweepState != Mobius_USB_Interface.HoldState.Sweep)
 						{
@@ -201,7 +201,7 @@ namespace Mobius_USB_Interface_KittyHawk
 						}
 						break;
 
-					case DspConst.START_FUNCTION.START_MEASURE_IF_BALANCE:
+					case DspConst.START_FUNCTION.START_AUTO_IF_CAL_STATE:
 						// Kick off the IF Gain calibration.
 						if (!(this.mobius2 as DataFilter).StartIFGainCal())
 						{
@@ -286,7 +286,7 @@ namespace Mobius_USB_Interface_KittyHawk
 		{
 			switch (value)
 			{
-				case DspConst.START_FUNCTION.START_MEASURE_IF_BALANCE:
+				case DspConst.START_FUNCTION.START_AUTO_IF_CAL_STATE:
 					if (this.mobius2 is DataFilter)
 					{
 						var temp = this.mobius2 as DataFilter;
@@ -332,7 +332,7 @@ namespace Mobius_USB_Interface_KittyHawk
 				{
 					// All three stop functions stop the sweep in the same way. Any other value is
 					// ignored.
-					case DspConst.STOP_FUNCTION.STOP_SWEEP_SIGNAL_GENERATOR:
+					case DspConst.STOP_FUNCTION.DEFAULT_STOP:
 					case DspConst.STOP_FUNCTION.STOP_DISABLE_RF_AND_IF_SOURCE:
 					case DspConst.STOP_FUNCTION.STOP_RF_SOURCE:
 						if (!mobius2.StopSweep())
@@ -356,7 +356,7 @@ namespace Mobius_USB_Interface_KittyHawk
 			{
 				switch (value)
 				{
-					case DspConst.STOP_FUNCTION.STOP_SWEEP_SIGNAL_GENERATOR:
+					case DspConst.STOP_FUNCTION.DEFAULT_STOP:
 					case DspConst.STOP_FUNCTION.STOP_DISABLE_RF_AND_IF_SOURCE:
 					case DspConst.STOP_FUNCTION.STOP_RF_SOURCE:
 						if (!mobius2.StopSweep())
@@ -378,7 +378,7 @@ namespace Mobius_USB_Interface_KittyHawk
 				default:
 					break;
 
-				case DspConst.HOLD_FUNCTION.HOLD_SWEEP:
+				case DspConst.HOLD_FUNCTION.HOLD_NOW_PER_DISP_CHAN:
 				case DspConst.HOLD_FUNCTION.HOLD_COMPUTATIONS:
 
 					// The state is set before the card call. HoldPrep configures the mask pass for
@@ -389,7 +389,7 @@ namespace Mobius_USB_Interface_KittyHawk
 
 				// The single variants sweep once and then hold, unlike the plain hold variants,
 				// which hold at once.
-				case DspConst.HOLD_FUNCTION.HOLD_SWEEP_SINGLE:
+				case DspConst.HOLD_FUNCTION.SINGLE_AND_HOLD_PER_DISP_CHAN:
 				case DspConst.HOLD_FUNCTION.HOLD_COMPUTATIONS_SINGLE:
 
 					mobius2.HoldSweepState = Mobius_USB_Interface.HoldState.SingleSweepAndHold;
@@ -406,7 +406,7 @@ namespace Mobius_USB_Interface_KittyHawk
 					break;
 				// All four unhold variants return the card to continuous sweeping, whichever hold
 				// was in effect.
-				case DspConst.UNHOLD_FUNCTION.UNHOLD_SWEEP:
+				case DspConst.UNHOLD_FUNCTION.CONTINUOUS_SWEEP_PER_DISP_CHAN:
 				case DspConst.UNHOLD_FUNCTION.UNHOLD_COMPUTATIONS:
 				case DspConst.UNHOLD_FUNCTION.UNHOLD_SWEEP_SINGLE:
 				case DspConst.UNHOLD_FUNCTION.UNHOLD_COMPUTATIONS_SINGLE:

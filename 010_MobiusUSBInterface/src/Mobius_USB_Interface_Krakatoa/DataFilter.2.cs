@@ -491,7 +491,7 @@ namespace Mobius_USB_Interface_Krakatoa {
                         } else if ((type == AC_MiddleTierPublic.MTEnum.SelfTestType.TriggeredShort) ||
                             (type == AC_MiddleTierPublic.MTEnum.SelfTestType.TriggeredExtended)) {
                             //Realtime self-test mechanism
-                            sf = START_FUNCTION.START_SELFTEST;
+                            sf = START_FUNCTION.START_TRIGGER_SELFTEST;
                         }
 
                         CalStatus calStatus = CalStatus.CalPass;
@@ -723,7 +723,7 @@ namespace Mobius_USB_Interface_Krakatoa {
             if (!status) {
                 calStatus = CalStatus.CalFail;
             }
-            this.InformTimeBaseCalStatus(START_FUNCTION.START_CALIBRATE_REFERENCE_TIMEBASE_FINETUNE, NIOSQueryStatus.Done,
+            this.InformTimeBaseCalStatus(START_FUNCTION.START_MANUAL_10MHZ_CAL_STATE, NIOSQueryStatus.Done,
                 calStatus);
             return status;
         }
@@ -748,7 +748,7 @@ namespace Mobius_USB_Interface_Krakatoa {
             if (!status) {
                 calStatus = CalStatus.CalSaveFail;
             }
-            this.InformTimeBaseCalStatus(START_FUNCTION.START_CALIBRATE_REFERENCE_TIMEBASE_FINETUNE, NIOSQueryStatus.Done, calStatus);
+            this.InformTimeBaseCalStatus(START_FUNCTION.START_MANUAL_10MHZ_CAL_STATE, NIOSQueryStatus.Done, calStatus);
             return status;
         }
         public virtual bool RestoreTimeBaseDac(ref ushort Dac) {
@@ -789,7 +789,7 @@ namespace Mobius_USB_Interface_Krakatoa {
             if (!status) {
                 calStatus = CalStatus.CalFail;
             }
-            this.InformTimeBaseCalStatus(START_FUNCTION.START_CALIBRATE_REFERENCE_TIMEBASE_FINETUNE, NIOSQueryStatus.Done,
+            this.InformTimeBaseCalStatus(START_FUNCTION.START_MANUAL_10MHZ_CAL_STATE, NIOSQueryStatus.Done,
             calStatus);
             return status;
         }

@@ -755,7 +755,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 headerEx.m_Status = 3;
                 headerEx.m_SubStatus = 4;
                 headerEx.m_Value = 2;
-                headerEx.m_Value_Type = DSP_DATA_TYPE.DSP_UNKNOWN;
+                headerEx.m_Value_Type = DSP_DATA_TYPE.NO_TYPE;
                 headerEx.m_Remain_Segment_Words = 0;
                 i_tempPoints = totalBytesFortraceHDArray + totalBytesFortraceDataArray;
                 // Length in 4-byte words of header plus point data. For example, 400 bytes gives

@@ -1011,7 +1011,7 @@ namespace Mobius_USB_Interface_Krakatoa
             pcMsgHeader.m_Status = 3;
             pcMsgHeader.m_SubStatus = 4;
             pcMsgHeader.m_Value = 12.34;
-            pcMsgHeader.m_Value_Type = DspConst.DSP_DATA_TYPE.DATA_UNDEF;
+            pcMsgHeader.m_Value_Type = DspConst.DSP_DATA_TYPE.NO_TYPE;
             pcMsgHeader.m_Remain_Segment_Words = 0;
             uint pcmsg_total_bytes = pcmsg_trace_size + m_Trace_Length;
             // The segment length is counted in 32-bit words. Example: a total of 400 bytes gives

@@ -766,10 +766,10 @@ namespace Mobius_USB_Interface_Krakatoa
             MTEnum.CalStatus cStatus = MTEnum.CalStatus.PASS;
             bool bValue = true;
 
-            DspConst.START_FUNCTION functionName = DspConst.START_FUNCTION.START_FUNC_USER_SELF_TEST;
+            DspConst.START_FUNCTION functionName = DspConst.START_FUNCTION.START_TRIGGER_SELFTEST;
 
             if (type == MTEnum.SelfTestType.POWERUP)
-                functionName = DspConst.START_FUNCTION.START_FUNC_POWER_UP_SELF_TEST;
+                functionName = DspConst.START_FUNCTION.START_POWERUP_SELFTEST;
 
             if (SendSelfTestRequest(DeviceIdx, config.SelfTestsK, type, out cStatus))
             {
@@ -928,7 +928,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 calStatus = MTEnum.CalStatus.FAIL;
             }
 
-            InformTimeBaseCalStatus(DspConst.START_FUNCTION.START_FUNC_TIME_BASE_CAL, MTEnum.NIOSQueryStatus.DONE, calStatus);
+            InformTimeBaseCalStatus(DspConst.START_FUNCTION.START_MANUAL_10MHZ_CAL_STATE, MTEnum.NIOSQueryStatus.DONE, calStatus);
 
             return bWriteMessageSuccess;
         }
@@ -972,7 +972,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 calStatus = MTEnum.CalStatus.SAVE_FAIL;
             }
 
-            InformTimeBaseCalStatus(DspConst.START_FUNCTION.START_FUNC_TIME_BASE_CAL, MTEnum.NIOSQueryStatus.DONE, calStatus);
+            InformTimeBaseCalStatus(DspConst.START_FUNCTION.START_MANUAL_10MHZ_CAL_STATE, MTEnum.NIOSQueryStatus.DONE, calStatus);
 
             return bWriteMessageSuccess;
         }

@@ -81,7 +81,7 @@ namespace Mobius_USB_Interface_Krakatoa
 			if(!retVal)
 				retStatus = MTEnum.CalStatus.CalStatus_ERROR;
 				
-			InformTimeBaseCalStatus (DspConst.START_FUNCTION.IN_FUNC_RESTORE_TIMEBASE_DAC_VALUE,
+			InformTimeBaseCalStatus (DspConst.START_FUNCTION.START_MANUAL_10MHZ_CAL_STATE,
 				MTEnum.NIOSQueryStatus.NIOS_TIMEBASECAL_DONE, retStatus);
 			return retVal;
 		}
@@ -215,7 +215,7 @@ namespace Mobius_USB_Interface_Krakatoa
 			// never reaches this point.
 			MTEnum.CalStatus retStatus = MTEnum.CalStatus.CALSTATUS_DONE;
 			//Trigger an event back to the MT.
-			InformTimeBaseCalStatus(DspConst.START_FUNCTION.IN_FUNC_RESTORE_TIMEBASE_DAC_VALUE,
+			InformTimeBaseCalStatus(DspConst.START_FUNCTION.ISR_NIOS_GET_SQUARE_UP_CAL_COEFF,
 				MTEnum.NIOSQueryStatus.NIOS_TIMEBASECAL_DONE, retStatus);
 			
 			// return true to indicate that the action was successful, 
@@ -259,7 +259,7 @@ namespace Mobius_USB_Interface_Krakatoa
 			}
 			MTEnum.CalStatus retStatus = MTEnum.CalStatus.CALSTATUS_DONE;
 			//Trigger an event back to the MT.
-			InformTimeBaseCalStatus(DspConst.START_FUNCTION.IN_FUNC_LOAD_TIMEBASE_COEFF,
+			InformTimeBaseCalStatus(DspConst.START_FUNCTION.ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF,
 				MTEnum.NIOSQueryStatus.NIOS_TIMEBASECAL_DONE, retStatus);
 			
 			// return true to indicate that the action was successful, 

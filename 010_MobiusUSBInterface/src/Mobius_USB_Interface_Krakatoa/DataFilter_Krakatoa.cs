@@ -425,7 +425,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 pcMsgHead.m_Status = (ushort)3;
                 pcMsgHead.m_SubStatus = (ushort)4;
                 pcMsgHead.m_Value = 1.0f;
-                pcMsgHead.m_Value_Type = DSP_DATA_TYPE.FORWARD;
+                pcMsgHead.m_Value_Type = DSP_DATA_TYPE.DSP_TRACE_DATA;
                 pcMsgHead.m_Remain_Segment_Words = 0;
                 byteCount = traceHeadByteCount + traceDataByteCount;
                 // Segment length is in 32-bit words. For example, 400 bytes gives 100.

@@ -16,8 +16,8 @@ namespace Mobius_USB_Interface_Krakatoa
 
         private bool isFirstTime = true;
 
-        RalleRa.DspConst.MEASUREMENT_MODE measureMode = RalleRa.DspConst.MEASUREMENT_MODE.VECTOR_MEASUREMENT;
-        RalleRa.DspConst.MEASUREMENT_DIRECTION measureDirection = RalleRa.DspConst.MEASUREMENT_DIRECTION.DUAL;
+        RalleRa.DspConst.MEASUREMENT_MODE measureMode = RalleRa.DspConst.MEASUREMENT_MODE.TRADITIONAL;
+        RalleRa.DspConst.MEASUREMENT_DIRECTION measureDirection = RalleRa.DspConst.MEASUREMENT_DIRECTION.BOTH;
         uint samplesPerPoint = 195;
         uint fixedGainNormal = 0;
         RalleRa.DspConst.FREQ_LIST freqList = new RalleRa.DspConst.FREQ_LIST();
@@ -368,7 +368,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
             mobius2.WriteMobiusMode((byte)measureMode);
 
-            if (config.Measure_Mode == RalleRa.DspConst.MEASUREMENT_MODE.VECTOR_MEASUREMENT)
+            if (config.Measure_Mode == RalleRa.DspConst.MEASUREMENT_MODE.TRADITIONAL)
             {
                 mobius2.WriteMeasurementType(measureDirection);
             }
@@ -448,10 +448,10 @@ namespace Mobius_USB_Interface_Krakatoa
                                   
                  switch (config.TriggerMode)
                  {
-                     case RalleRa.DspConst.TRIGGER_MODE.NORMAL:
+                     case RalleRa.DspConst.TRIGGER_MODE.INT_TRIG_AUTO:
                          msgSysMeasConfig.TriggerType = 0;
                          break;
-                     case RalleRa.DspConst.TRIGGER_MODE.EXT_EVERY_TRIGGER:
+                     case RalleRa.DspConst.TRIGGER_MODE.EXT_TRIG:
                          msgSysMeasConfig.TriggerType = 1;
                          break;
                      case RalleRa.DspConst.TRIGGER_MODE.EXT_FIRST_TRIGGER:
@@ -482,7 +482,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                  switch (config.TriggerMode)
                  {
-                     case RalleRa.DspConst.TRIGGER_MODE.INTERNAL_10MHZ:
+                     case RalleRa.DspConst.TRIGGER_MODE.INTERNAL:
                          // CAREFUL - Based on KH clock setting (int or ext) use the correct trigger
                          if (msgSysMeasConfig.Clock_Reference > 0)
                          {
@@ -2365,15 +2365,15 @@ namespace Mobius_USB_Interface_Krakatoa
 
                  if (mobius2 != null)
                  {
-                     if ((sweepType == RalleRa.DspConst.SWEEP_TYPE.FREQ) || (sweepType == RalleRa.DspConst.SWEEP_TYPE.FREQ_UNITTEST))
+                     if ((sweepType == RalleRa.DspConst.SWEEP_TYPE.LINEAR_FREQ_SWEEP) || (sweepType == RalleRa.DspConst.SWEEP_TYPE.FREQ_UNITTEST))
                      {
                          sweepMode = Mobius_USB_Interface.SweepType.Frequency;
                      }
-                     else if (sweepType == RalleRa.DspConst.SWEEP_TYPE.PWR)
+                     else if (sweepType == RalleRa.DspConst.SWEEP_TYPE.POWER_SWEEP)
                      {
                          sweepMode = Mobius_USB_Interface.SweepType.Power;
                      }
-                     else if ((sweepType == RalleRa.DspConst.SWEEP_TYPE.FRQ_SEGMENTED) || (sweepType == RalleRa.DspConst.SWEEP_TYPE.PWR_SEGMENTED))
+                     else if ((sweepType == RalleRa.DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_FREQ_BASED) || (sweepType == RalleRa.DspConst.SWEEP_TYPE.PWR_SEGMENTED))
                      {
                          sweepMode = Mobius_USB_Interface.SweepType.Segmented;
                      }

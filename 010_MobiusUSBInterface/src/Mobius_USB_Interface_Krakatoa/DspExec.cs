@@ -55,7 +55,7 @@ namespace Mobius_USB_Interface_Krakatoa
         /// </summary>
         public void Start(START_FUNCTION value, Boolean repeatSweep)
         {
-            if (this.DspConfig.MeasureMode == MEASUREMENT_MODE.MEAS_MODE_SWEPT_COHERENT)
+            if (this.DspConfig.MeasureMode == MEASUREMENT_MODE.TRADITIONAL)
             {
                 mobius2.WriteMeasurementType(this.DspConfig.MeasureDirection);
             }
@@ -110,7 +110,7 @@ namespace Mobius_USB_Interface_Krakatoa
             // Q-data flags.
             switch (value)
             {
-                case START_FUNCTION.START_SWEEP:
+                case START_FUNCTION.START_MEASURE_STATE:
                     if (!mobius2.StartSweep(repeatSweep))
                     {
                         throw new System.Exception("Error starting sweep.");
@@ -137,7 +137,7 @@ namespace Mobius_USB_Interface_Krakatoa
         /// </summary>
         public void Start(START_FUNCTION value, CHANNEL_TYPE channel)
         {
-            if (this.DspConfig.MeasureMode == MEASUREMENT_MODE.MEAS_MODE_SWEPT_COHERENT)
+            if (this.DspConfig.MeasureMode == MEASUREMENT_MODE.TRADITIONAL)
             {
                 mobius2.WriteMeasurementType(this.DspConfig.MeasureDirection);
             }
@@ -167,7 +167,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
             switch (value)
             {
-                case START_FUNCTION.START_SWEEP:
+                case START_FUNCTION.START_MEASURE_STATE:
                     if (!mobius2.StartSweep(false))
                     {
                         throw new System.Exception("Error starting sweep.");
@@ -183,7 +183,7 @@ namespace Mobius_USB_Interface_Krakatoa
         /// </summary>
         public void Start(START_FUNCTION value, CHANNEL_TYPE channel, PORT_NUM_TYPE portNumber, float targetPower)
         {
-            if (this.DspConfig.MeasureMode == MEASUREMENT_MODE.MEAS_MODE_SWEPT_COHERENT)
+            if (this.DspConfig.MeasureMode == MEASUREMENT_MODE.TRADITIONAL)
             {
                 mobius2.WriteMeasurementType(this.DspConfig.MeasureDirection);
             }
@@ -213,7 +213,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
             switch (value)
             {
-                case START_FUNCTION.START_SWEEP:
+                case START_FUNCTION.START_MEASURE_STATE:
                     if (!mobius2.StartSweep(false))
                     {
                         throw new System.Exception("Error starting sweep.");
@@ -289,12 +289,12 @@ namespace Mobius_USB_Interface_Krakatoa
         public void StartHardwareCal(START_FUNCTION value, TIME_STAMP_STRUCT timeStamp)
         {
             IFCalMode mode = IFCalMode.Unassigned;
-            if (START_FUNCTION.START_CAL == value)
+            if (START_FUNCTION.START_AUTO_IF_CAL_STATE == value)
                 mode = IFCalMode.IFCal;
-            else if (START_FUNCTION.START_IF_FILTER_CAL == value)
+            else if (START_FUNCTION.START_IF_FILTER_CAL_STATE == value)
                 mode = IFCalMode.IFFilterCal;
 
-            if (START_FUNCTION.START_CAL == value || START_FUNCTION.START_IF_FILTER_CAL == value)
+            if (START_FUNCTION.START_AUTO_IF_CAL_STATE == value || START_FUNCTION.START_IF_FILTER_CAL_STATE == value)
             {
                 if (null != this.mobius2)
                 {
@@ -376,8 +376,8 @@ namespace Mobius_USB_Interface_Krakatoa
             switch (value)
             {
                 case STOP_FUNCTION.STOP_CAL_FILTER:
-                case STOP_FUNCTION.STOP_CAL:
-                case STOP_FUNCTION.STOP_SWEEP:
+                case STOP_FUNCTION.ABORT_IF_CAL_STATE:
+                case STOP_FUNCTION.DEFAULT_STOP:
                     if (!mobius2.StopSweep())
                     {
                         throw new System.Exception("Error stopping sweep.");
@@ -393,8 +393,8 @@ namespace Mobius_USB_Interface_Krakatoa
             switch (value)
             {
                 case STOP_FUNCTION.STOP_CAL_FILTER:
-                case STOP_FUNCTION.STOP_CAL:
-                case STOP_FUNCTION.STOP_SWEEP:
+                case STOP_FUNCTION.ABORT_IF_CAL_STATE:
+                case STOP_FUNCTION.DEFAULT_STOP:
                     if (!mobius2.StopSweep())
                     {
                         throw new System.Exception("Error stopping sweep.");
@@ -410,10 +410,10 @@ namespace Mobius_USB_Interface_Krakatoa
         {
             switch (value)
             {
-                case HOLD_FUNCTION.HOLD:
+                case HOLD_FUNCTION.HOLD_NOW_PER_DISP_CHAN:
                     mobius2.HoldSweepState = HoldState.Hold;
                     break;
-                case HOLD_FUNCTION.SINGLE_SWEEP_AND_HOLD:
+                case HOLD_FUNCTION.SINGLE_AND_HOLD_PER_DISP_CHAN:
                     mobius2.HoldSweepState = HoldState.SingleSweepAndHold;
                     break;
                 // Average-and-hold is treated as a plain hold.
@@ -437,8 +437,8 @@ namespace Mobius_USB_Interface_Krakatoa
             switch (value)
             {
                 case UNHOLD_FUNCTION.GO_FROM_CW:
-                case UNHOLD_FUNCTION.GO_FROM_HOLD:
-                case UNHOLD_FUNCTION.RESTART_AVERAGING:
+                case UNHOLD_FUNCTION.CONTINUOUS_SWEEP_PER_DISP_CHAN:
+                case UNHOLD_FUNCTION.RESTART_SWEEP_PER_DISP_CHAN:
                 case UNHOLD_FUNCTION.GO_FROM_REPEATED_SWEEP_HOLD:
                     {
                         // Clearing single sweep is attempted first. A failure is only logged, and

@@ -48,7 +48,7 @@ namespace Mobius_USB_Interface_ONEPort
             :base()
         {
             //Set default modes for Line based systems
-            measureMode = DspConst.MEASUREMENT_MODE.FWD_REV;
+            measureMode = DspConst.MEASUREMENT_MODE.TRADITIONAL;
             measureDirection = DspConst.MEASUREMENT_DIRECTION.FORWARD;
             _freqList = new DspConst.FREQ_LIST();
             isIfNormalizationNeeded = false;
@@ -172,7 +172,7 @@ namespace Mobius_USB_Interface_ONEPort
                 power = (float)power_obj;
                 if (power < POWER_HIGH_THRESHOLD)
                 {
-                    powerLevel = DspConst.OUTPUT_LEVEL.MID;
+                    powerLevel = DspConst.OUTPUT_LEVEL.LOW;
                     break;
                 }
                 else if (power >= POWER_MAX)
@@ -341,7 +341,7 @@ namespace Mobius_USB_Interface_ONEPort
             // An empty or all-zero table leaves the direction unchanged. measureMode is only
             // assigned FWD_REV, in the constructor, so the mode check here always passes.
             if (measParam > 0 &&
-                measureMode == DspConst.MEASUREMENT_MODE.FWD_REV)
+                measureMode == DspConst.MEASUREMENT_MODE.TRADITIONAL)
             {
                 measureDirection = GetMeasurementDirection(measParam);
                 mobius2.WriteMeasurementType(measureDirection);
@@ -352,17 +352,17 @@ namespace Mobius_USB_Interface_ONEPort
         {
             switch (measParam)
             {
-                case DspConst.MEAS_PARAM.S11:
+                case DspConst.MEAS_PARAM.MEASTRL_MEAS_A1B1:
                     return DspConst.MEASUREMENT_DIRECTION.FORWARD;
 
-                case DspConst.MEAS_PARAM.S21:
+                case DspConst.MEAS_PARAM.MEASTRL_MEAS_A1B2:
                 case DspConst.MEAS_PARAM.B_OVER_A:
                 case DspConst.MEAS_PARAM.A_OVER_B:
                     return DspConst.MEASUREMENT_DIRECTION.REVERSE;
 
                 case DspConst.MEAS_PARAM.ANT_A:
                 case DspConst.MEAS_PARAM.ANT_B:
-                case DspConst.MEAS_PARAM.S12:
+                case DspConst.MEAS_PARAM.MEASTRL_MEAS_A2B1:
                     return DspConst.MEASUREMENT_DIRECTION.DOUBLE_FORWARD;
             }
 

@@ -90,7 +90,7 @@ namespace Mobius_USB_Interface_ONEPort
 				{
 					// Only the sweep start is handled here. START_MEASURE_IF_BALANCE falls to
 					// default, and IF Gain calibration runs through StartHardwareCal.
-					case DspConst.START_FUNCTION.START_SWEEP_SIGNAL_GENERATOR:
+					case DspConst.START_FUNCTION.START_MEASURE_STATE:
 						// If the card is not sweeping, start the sweep.
 						if (mobius2.HoldSweepState != Mobius_USB_Interface.HoldState.Sweep)
 						{
@@ -150,7 +150,7 @@ namespace Mobius_USB_Interface_ONEPort
 			{
 				switch (value)
 				{
-					case DspConst.START_FUNCTION.START_SWEEP_SIGNAL_GENERATOR:
+					case DspConst.START_FUNCTION.START_MEASURE_STATE:
 						// If the card is not sweeping, start the sweep.
 						if (mobius2.HoldSweepState != Mobius_USB_Interface.HoldState.Sweep)
 						{
@@ -174,7 +174,7 @@ namespace Mobius_USB_Interface_ONEPort
 			{
 				switch (value)
 				{
-					case DspConst.START_FUNCTION.START_SWEEP_SIGNAL_GENERATOR:
+					case DspConst.START_FUNCTION.START_MEASURE_STATE:
 						// If the card is not sweeping, start the sweep.
 						if (mobius2.HoldSweepState != Mobius_USB_Interface.HoldState.Sweep)
 						{
@@ -273,7 +273,7 @@ namespace Mobius_USB_Interface_ONEPort
 		{
 			switch (value)
 			{
-				case DspConst.START_FUNCTION.START_MEASURE_IF_BALANCE:
+				case DspConst.START_FUNCTION.START_AUTO_IF_CAL_STATE:
 					// Kick off the IF Gain calibration.
 					if (!this.mobius2.StartIFGainCal())
 					{
@@ -319,7 +319,7 @@ namespace Mobius_USB_Interface_ONEPort
 			{
 				switch (value)
 				{
-					case DspConst.STOP_FUNCTION.STOP_SWEEP_SIGNAL_GENERATOR:
+					case DspConst.STOP_FUNCTION.DEFAULT_STOP:
 					case DspConst.STOP_FUNCTION.STOP_DISABLE_RF_AND_IF_SOURCE:
 					case DspConst.STOP_FUNCTION.STOP_RF_SOURCE:
 						if (!mobius2.StopSweep())
@@ -340,7 +340,7 @@ namespace Mobius_USB_Interface_ONEPort
 			{
 				switch (value)
 				{
-					case DspConst.STOP_FUNCTION.STOP_SWEEP_SIGNAL_GENERATOR:
+					case DspConst.STOP_FUNCTION.DEFAULT_STOP:
 					case DspConst.STOP_FUNCTION.STOP_DISABLE_RF_AND_IF_SOURCE:
 					case DspConst.STOP_FUNCTION.STOP_RF_SOURCE:
 						if (!mobius2.StopSweep())
@@ -362,14 +362,14 @@ namespace Mobius_USB_Interface_ONEPort
 				default:
 					break;
 
-				case DspConst.HOLD_FUNCTION.HOLD_SWEEP:
+				case DspConst.HOLD_FUNCTION.HOLD_NOW_PER_DISP_CHAN:
 				case DspConst.HOLD_FUNCTION.HOLD_COMPUTATIONS:
 					// Only HoldSweepState is set. Any effect on the card comes from that property
 					// on DataFilter.
 					mobius2.HoldSweepState = Mobius_USB_Interface.HoldState.Hold;
 					break;
 
-				case DspConst.HOLD_FUNCTION.HOLD_SWEEP_SINGLE:
+				case DspConst.HOLD_FUNCTION.SINGLE_AND_HOLD_PER_DISP_CHAN:
 				case DspConst.HOLD_FUNCTION.HOLD_COMPUTATIONS_SINGLE:
 					mobius2.HoldSweepState = Mobius_USB_Interface.HoldState.SingleSweepAndHold;
 					break;
@@ -382,7 +382,7 @@ namespace Mobius_USB_Interface_ONEPort
 			{
 				default:
 					break;
-				case DspConst.UNHOLD_FUNCTION.UNHOLD_SWEEP:
+				case DspConst.UNHOLD_FUNCTION.CONTINUOUS_SWEEP_PER_DISP_CHAN:
 				case DspConst.UNHOLD_FUNCTION.UNHOLD_COMPUTATIONS:
 				case DspConst.UNHOLD_FUNCTION.UNHOLD_SWEEP_SINGLE:
 				case DspConst.UNHOLD_FUNCTION.UNHOLD_COMPUTATIONS_SINGLE:

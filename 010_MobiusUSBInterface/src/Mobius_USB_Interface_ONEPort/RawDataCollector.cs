@@ -594,11 +594,11 @@ namespace Mobius_USB_Interface_ONEPort
 		    switch (dir)
 		    {
 		    case DspConst.MEASUREMENT_DIRECTION.FORWARD:
-                return DspConst.MEAS_PARAM.FORWARD;
+                return DspConst.MEAS_PARAM.MEASTRL_MEAS_A1B1B2;
 		    case DspConst.MEASUREMENT_DIRECTION.REVERSE:
-                return DspConst.MEAS_PARAM.REVERSE;
+                return DspConst.MEAS_PARAM.MEASTRL_MEAS_A2B1B2;
 		    default:
-                return DspConst.MEAS_PARAM.NO_PARAM;
+                return DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE;
 		    }
         }
 
@@ -715,7 +715,7 @@ namespace Mobius_USB_Interface_ONEPort
             myPcMsgHeader.m_Status = 3;
             myPcMsgHeader.m_SubStatus = 4;
             myPcMsgHeader.m_Value = 12.34;
-            myPcMsgHeader.m_Value_Type = DspConst.DSP_DATA_TYPE.STATUS_INT;
+            myPcMsgHeader.m_Value_Type = DspConst.DSP_DATA_TYPE.INT_TYPE;
             myPcMsgHeader.m_Remain_Segment_Words = 0;
 
             numByteTracePoints = (startByteTraceDescIndex + startByteTracePointIndex);
@@ -849,7 +849,7 @@ namespace Mobius_USB_Interface_ONEPort
                         myTraceDescriptor.TraceStopIndex = measConfig.TotalNumberOfPoints - 1;
                     }
                     
-                    myTraceDescriptor.Refchannel = DspConst.PORT_NUM_TYPE.FIRST_PORT;
+                    myTraceDescriptor.Refchannel = DspConst.PORT_NUM_TYPE.PORT_1;
                     myTraceDescriptor.SweepCount = 0;
                     myTraceDescriptor.SweepTime = 0;
                     

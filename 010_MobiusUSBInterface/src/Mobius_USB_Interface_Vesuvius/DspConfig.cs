@@ -19,8 +19,8 @@ namespace Mobius_USB_Interface_Vesuvius
         private const uint MAXSamples = 0xffff;
         private bool isFirstTime = true;
 
-        private MEASUREMENT_MODE measureMode = MEASUREMENT_MODE.MEAS_MODE_SWEPT_COHERENT;
-        private MEASUREMENT_DIRECTION measureDirection = MEASUREMENT_DIRECTION.MEAS_DIRECTION_BOTH;
+        private MEASUREMENT_MODE measureMode = MEASUREMENT_MODE.TRADITIONAL;
+        private MEASUREMENT_DIRECTION measureDirection = MEASUREMENT_DIRECTION.BOTH;
 
         UInt32 activeChannel = 1;
         private UInt32 fixedGainNormal;
@@ -112,7 +112,7 @@ namespace Mobius_USB_Interface_Vesuvius
 
             // The measurement type is written only in swept-coherent mode. Other modes keep
             // whatever type the hardware already has.
-            if (config.Measure_Mode == MEASUREMENT_MODE.MEAS_MODE_SWEPT_COHERENT)
+            if (config.Measure_Mode == MEASUREMENT_MODE.TRADITIONAL)
             {
                 mobius2.WriteMeasurementType(measureDirection);
             }
@@ -158,11 +158,11 @@ namespace Mobius_USB_Interface_Vesuvius
             Byte type = 0;
             switch (config.TriggerMode)
             {
-                case TRIGGER_MODE.MANUAL: type = 0;
+                case TRIGGER_MODE.INT_TRIG_MANUAL: type = 0;
                     break;
                 case TRIGGER_MODE.EXTERNAL: type = 1;
                     break;
-                case TRIGGER_MODE.IMMEDIATE: type = 2;
+                case TRIGGER_MODE.INT_TRIG_AUTO: type = 2;
                     break;             
             }
 
@@ -177,7 +177,7 @@ namespace Mobius_USB_Interface_Vesuvius
             }
 
             // For the edge, 0 is positive and any other value is negative.
-            if (config.Ext_Trig_Edge == EXT_TRIG_EDGE_TYPE.POSITIVE)
+            if (config.Ext_Trig_Edge == EXT_TRIG_EDGE_TYPE.EXT_TRIG_POS_EDGE)
             {
                 type = 0;
             }
@@ -226,7 +226,7 @@ namespace Mobius_USB_Interface_Vesuvius
                 }
             }
 
-            if (MeasureMode == MEASUREMENT_MODE.MEAS_MODE_SWEPT_COHERENT)
+            if (MeasureMode == MEASUREMENT_MODE.TRADITIONAL)
             {
                 mobius2.WriteMeasurementType(MeasureDirection);
             }
@@ -343,7 +343,7 @@ namespace Mobius_USB_Interface_Vesuvius
                 }
             }
 
-            if (MeasureMode == MEASUREMENT_MODE.MEAS_MODE_SWEPT_COHERENT)
+            if (MeasureMode == MEASUREMENT_MODE.TRADITIONAL)
             {
                 mobius2.WriteMeasurementType(MeasureDirection);
             }

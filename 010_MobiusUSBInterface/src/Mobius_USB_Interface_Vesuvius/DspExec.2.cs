@@ -41,7 +41,7 @@ namespace Mobius_USB_Interface_Vesuvius
         {
             // The measurement direction is written only in CHANNEL mode; in other modes the device
             // keeps whatever direction it had before.
-            if (this.DspConfig.MeasureMode == MEASUREMENT_MODE.CHANNEL)
+            if (this.DspConfig.MeasureMode == MEASUREMENT_MODE.TRADITIONAL)
             {
                 mobius2.WriteMeasurementType(dspConfig.MeasureDirection);
             }
@@ -71,7 +71,7 @@ namespace Mobius_USB_Interface_Vesuvius
 
             switch (value)
             {
-                case START_FUNCTION.SWEEP:
+                case START_FUNCTION.START_MEASURE_STATE:
                     // A false return from the device becomes an exception. The setup writes above
                     // have already been sent by then and are not undone.
                     if (!mobius2.StartSweep(repeatSweep))
@@ -82,7 +82,7 @@ namespace Mobius_USB_Interface_Vesuvius
 
                     break;
 
-                case START_FUNCTION.VCO_CAL:
+                case START_FUNCTION.START_VCO_CAL_STATE:
 
                     if (mobius2.StartVCOCal() == false)
                     {
@@ -116,7 +116,7 @@ namespace Mobius_USB_Interface_Vesuvius
         /// </summary>
         public void Start(START_FUNCTION value, CHANNEL_TYPE channel)
         {
-            if (this.DspConfig.MeasureMode == MEASUREMENT_MODE.CHANNEL)
+            if (this.DspConfig.MeasureMode == MEASUREMENT_MODE.TRADITIONAL)
             {
                 mobius2.WriteMeasurementType(this.DspConfig.MeasureDirection);
             }
@@ -132,7 +132,7 @@ namespace Mobius_USB_Interface_Vesuvius
 
             switch (value)
             {
-                case START_FUNCTION.SWEEP:
+                case START_FUNCTION.START_MEASURE_STATE:
 
                     if (!mobius2.StartSweep(false))
                     {
@@ -141,7 +141,7 @@ namespace Mobius_USB_Interface_Vesuvius
 
                     break;
 
-                case START_FUNCTION.VCO_CAL:
+                case START_FUNCTION.START_VCO_CAL_STATE:
 
                     if (!mobius2.StartVCOCal())
                     {
@@ -163,7 +163,7 @@ namespace Mobius_USB_Interface_Vesuvius
         /// </summary>
         public void Start(START_FUNCTION value, CHANNEL_TYPE channel, PORT_NUM_TYPE portNumber, float targetPower)
         {
-            if (this.DspConfig.MeasureMode == MEASUREMENT_MODE.CHANNEL)
+            if (this.DspConfig.MeasureMode == MEASUREMENT_MODE.TRADITIONAL)
             {
                 mobius2.WriteMeasurementType(this.DspConfig.MeasureDirection);
             }
@@ -179,7 +179,7 @@ namespace Mobius_USB_Interface_Vesuvius
 
             switch (value)
             {
-                case START_FUNCTION.SWEEP:
+                case START_FUNCTION.START_MEASURE_STATE:
 
                     if (!mobius2.StartSweep(false))
                     {
@@ -188,7 +188,7 @@ namespace Mobius_USB_Interface_Vesuvius
 
                     break;
 
-                case START_FUNCTION.VCO_CAL:
+                case START_FUNCTION.START_VCO_CAL_STATE:
                     if (!mobius2.StartVCOCal())
                     {
                         throw (new Exception("Error running VCO cal."));
@@ -295,8 +295,8 @@ namespace Mobius_USB_Interface_Vesuvius
             switch (value)
             {
                 case (STOP_FUNCTION.VCO_CAL):
-                case (STOP_FUNCTION.SWEEP):
-                case (STOP_FUNCTION.SPECIFC_CAL):
+                case (STOP_FUNCTION.DEFAULT_STOP):
+                case (STOP_FUNCTION.ABORT_CAL_STATE):
                     if (!mobius2.StopSweep())
                     {
                         throw (new Exception("Error stopping sweep."));
@@ -318,8 +318,8 @@ namespace Mobius_USB_Interface_Vesuvius
             switch (value)
             {
                 case (STOP_FUNCTION.VCO_CAL):
-                case (STOP_FUNCTION.SWEEP):
-                case (STOP_FUNCTION.SPECIFC_CAL):
+                case (STOP_FUNCTION.DEFAULT_STOP):
+                case (STOP_FUNCTION.ABORT_CAL_STATE):
                     if (!mobius2.StopSweep())
                     {
                         throw (new Exception("Error stopping sweep."));
@@ -340,12 +340,12 @@ namespace Mobius_USB_Interface_Vesuvius
 
             switch (value)
             {
-                case HOLD_FUNCTION.HOLD_ALL:
+                case HOLD_FUNCTION.HOLD_NOW_ALL_CHAN:
                     mobius2.HoldSweepState = Mobius_USB_Interface.HoldState.Hold;
                     break;
 
 
-                case HOLD_FUNCTION.HOLD_SWEEP:
+                case HOLD_FUNCTION.HOLD_NOW_PER_DISP_CHAN:
                     mobius2.HoldSweepState = Mobius_USB_Interface.HoldState.SingleSweepAndHold;
                     break;
 
@@ -383,7 +383,7 @@ namespace Mobius_USB_Interface_Vesuvius
 
             switch (value)
             {
-                case (UNHOLD_FUNCTION.ALL_SWEEP):
+                case (UNHOLD_FUNCTION.CONTINUOUS_SWEEP_ALL_DISP_CHAN):
                 case (UNHOLD_FUNCTION.GEN):
                 case (UNHOLD_FUNCTION.PTGEN):
                 case (UNHOLD_FUNCTION.UNHOLD_FREQ):
