@@ -31,7 +31,7 @@ namespace Mobius_USB_Interface
         private uint _powerLevel;
 
         private int _calProgressIndex = 0;
-        eStatus _calStatus = eStatus.eNotTriggered;
+        eStatus _calStatus = eStatus.Unassigned;
 
         private bool _pendingAbortRequest = false;
         private const float ReadingThreshold = -35f;
@@ -144,7 +144,7 @@ namespace Mobius_USB_Interface
             List<ushort> powerCalValues = new List<ushort>();
             PowerCalStamp currentStamp = new PowerCalStamp();
             KittyHawkHWLib.PowerCalStamp_HW temp = new KittyHawkHWLib.PowerCalStamp_HW();
-            CalStatus = eStatus.eInProgress;
+            CalStatus = eStatus.IN_PROGRESS;
             try
             {
                 if (PowerSensorHandshake())
@@ -171,18 +171,18 @@ namespace Mobius_USB_Interface
                     _USBControl.StopSweep();
                     _kittyPowerCalHWControl.SetOutputPowerLevel((int)_powerLevel);
 
-                    if (CalStatus == eStatus.eInProgress)
+                    if (CalStatus == eStatus.IN_PROGRESS)
                     {
                         // A pass needs one record per frequency at each of the two power levels.
                         // An abort, a lost sensor or an early exit leaves fewer records, so the
                         // result becomes eFailed.
                         if (powerCalRecords.Count == freqList.Length * 2)
                         {
-                            CalStatus = eStatus.ePassed;
+                            CalStatus = eStatus.PASS;
                         }
                         else
                         {
-                            CalStatus = eStatus.eFailed;
+                            CalStatus = eStatus.FAIL;
                         }
                     }
                 }
@@ -190,15 +190,15 @@ namespace Mobius_USB_Interface
             catch (InvalidOperationException)
             {
                 // No power sensors, quietly complete the power cal.
-                if (CalStatus != eStatus.eNotTriggered)
+                if (CalStatus != eStatus.Unassigned)
                 {
-                    CalStatus = eStatus.eAborted;
+                    CalStatus = eStatus.ABORTED;
                 }
             }
             catch (Exception)
             {
                 // Exception encountered and power cal could not be completed.
-                CalStatus = eStatus.eAborted;
+                CalStatus = eStatus.ABORTED;
             }
             finally
             {
@@ -207,7 +207,7 @@ namespace Mobius_USB_Interface
 
             // The stamp and values are written to the instrument only after a pass. Failed and
             // aborted runs leave the stored calibration as it was.
-            if (CalStatus == eStatus.ePassed)
+            if (CalStatus == eStatus.PASS)
             {
                 currentStamp.CalValidFlag = true;
                 currentStamp.Date = DateTime.Now;
@@ -241,7 +241,7 @@ namespace Mobius_USB_Interface
                 {
                     AC_MiddleTierPublic.MTEnum.CalStatus outputValue = AC_MiddleTierPublic.MTEnum.CalStatus.None;
 
-                    if (_calStatus == eStatus.ePassed)
+                    if (_calStatus == eStatus.PASS)
                     {
                         outputValue = AC_MiddleTierPublic.MTEnum.CalStatus.Passed;
                     }
@@ -252,7 +252,7 @@ namespace Mobius_USB_Interface
                     PowerCalStatusEvent(this, new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(outputValue));
                 }
             }
-            else if (CalStatus == eStatus.eFailed )
+            else if (CalStatus == eStatus.FAIL )
             {
                 if (this.PowerCalStatusEvent != null)
                 {
@@ -262,12 +262,12 @@ namespace Mobius_USB_Interface
                     PowerCalStatusEvent(this, new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(outputValue));
                 }
             }
-            else if (CalStatus == eStatus.eAborted)
+            else if (CalStatus == eStatus.ABORTED)
             {
                 // After an abort the abort flag is cleared and the status returns to idle, so a
                 // new run can start.
                 PendingAbortRequest = false;
-                CalStatus = eStatus.eIdle;
+                CalStatus = eStatus.Unassigned;
             }
         }
 
@@ -337,7 +337,7 @@ namespace Mobius_USB_Interface
             }
 
             // Loop through cal frequencies
-            for (int i = 0; i < freqList.Length && CalStatus == eStatus.eInProgress; i++)
+            for (int i = 0; i < freqList.Length && CalStatus == eStatus.IN_PROGRESS; i++)
             {
                 // Get current attenuation value
                 if (portNumber == 1)
@@ -423,14 +423,14 @@ namespace Mobius_USB_Interface
                     // reading too low. May have lost connection to sensors
                     if (i < maxRetryCount && ++freqLoopCounter == maxRetryCount)
                     {
-                        CalStatus = eStatus.eNotTriggered;
+                        CalStatus = eStatus.Unassigned;
                     }
                 }
 
                 // Retry reading if measurement tolerance check fails
                 while (IsMeasurementOutOFTolerance(reading, max, min))
                 {
-                    if (retryCount < maxRetryCount && CalStatus == eStatus.eInProgress)
+                    if (retryCount < maxRetryCount && CalStatus == eStatus.IN_PROGRESS)
                     {
                         // Each retry moves the attenuation by the full dB error, clamped to 0..31.
                         // For example, a reading of -1.0 against a target of -3 at 15 dB gives 17
@@ -451,7 +451,7 @@ namespace Mobius_USB_Interface
 
                         if (PendingAbortRequest)
                         {
-                            CalStatus = eStatus.eAborted;
+                            CalStatus = eStatus.ABORTED;
                             break;
                         }
 
@@ -500,7 +500,7 @@ namespace Mobius_USB_Interface
                 // interrupted frequency.
                 if (PendingAbortRequest)
                 {
-                    CalStatus = eStatus.eAborted;
+                    CalStatus = eStatus.ABORTED;
                     break;
                 }
 
@@ -530,7 +530,7 @@ namespace Mobius_USB_Interface
 
             // Padding and trace output happen only for a pass still in progress. An aborted pass
             // raises the abort events instead.
-            if (CalStatus == eStatus.eInProgress)
+            if (CalStatus == eStatus.IN_PROGRESS)
             {
                 //storing remaining attenuation values with 9999
                 int remainingCalElements;
@@ -569,7 +569,7 @@ namespace Mobius_USB_Interface
                 {
                 }
             }
-            else if(CalStatus == eStatus.eAborted)
+            else if(CalStatus == eStatus.ABORTED)
             {
                 if (this.PowerCalStatusEvent != null)
                 {
@@ -833,9 +833,9 @@ namespace Mobius_USB_Interface
         void PowerSensor_DeviceDetachedEvent(object sender, EventArgs e)
         {
             // Abort power cal if power sensor is detached.
-            if (this.CalStatus == eStatus.eInProgress)
+            if (this.CalStatus == eStatus.IN_PROGRESS)
             {
-                CalStatus = eStatus.eNotTriggered;
+                CalStatus = eStatus.Unassigned;
             }
         }
 

@@ -19,7 +19,7 @@ namespace Mobius_USB_Interface
 
         #region Members
         private IHWControl _USBControl = HWLib.Instance;
-        private readonly IVnaConfiguration _vnaConfig = VnaConfiguration.Instance;
+        private readonly IVnaConfigurationDetailed _vnaConfig = VnaConfiguration.Instance;
         #endregion
 
         #region Constructors
@@ -99,7 +99,7 @@ namespace Mobius_USB_Interface
 
             tempFreqListComp.ComputeFrequencyList(Frequency, Frequency, 0, SP, 1, 0, (ushort)Port, false);
 
-            IfCalibrations instance = KittyHawkHWLib.ifCalibrationHandler.Instance();
+            IifCalibrationHandler instance = KittyHawkHWLib.ifCalibrationHandler.Instance();
 
             instance.SendListToNios(tempFreqListComp);
 

@@ -97,6 +97,9 @@ namespace Mobius_USB_Interface
         MA24108A,
         MA24126A,
         UnAssigned,
+        MA24330A,
+        MA24340A,
+        MA24350A,
     };
 
     public enum PowerMeterModel
@@ -332,4 +335,9 @@ namespace Mobius_USB_Interface
         public ushort Edge_Trigger_Type; // edged trigger type 0= rising, 1=falling, 2=both    
         public uint PXIe_Trigger_Line_Mask;
     };
+    /// <summary>The calibration mode the KittyHawk board's cal mode register takes (0: none).</summary>
+    public enum RFMTCalibrationMode : byte { NoCal = 0 }
+
+    /// <summary>The board's IF gain setting: 1 ranges the gain automatically.</summary>
+    public enum FpgaGainMode : byte { Ranging = 1 }
 }

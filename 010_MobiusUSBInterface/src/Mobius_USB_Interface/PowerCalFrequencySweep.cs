@@ -119,6 +119,7 @@ namespace Mobius_USB_Interface
             set { this.m_SourceAttenuation = value; }
         }
 
+        private uint m_Version;
         public override uint Version
         {
             get { return this.m_Version; }
@@ -195,7 +196,7 @@ namespace Mobius_USB_Interface
             try
             {
                 RequestanIFCal();
-                if (this.SweepType == SweepType.Normal)
+                if (this.SweepType == SweepType.Frequency)
                 {
                     returnValue = Perform_PowerSearch();
                 }

@@ -132,6 +132,7 @@ namespace Mobius_USB_Interface
             }
         }
 
+        private uint c_version;
         public override uint Version
         {
             get { return this.c_version; }
@@ -319,7 +320,7 @@ namespace Mobius_USB_Interface
         void handlePowerCalMeasurementConfiguration(int iMeasurementDirection)
         {
 
-            HardwareConfiguration.MEAS_CONFIGURATION measConfig = new HardwareConfiguration.MEAS_CONFIGURATION();
+            MEAS_CONFIGURATION measConfig = new MEAS_CONFIGURATION();
 
             measConfig.TSMode = 0;                 //Set to swept
             measConfig.Application = 0;            //Full calibration
@@ -551,13 +552,13 @@ namespace Mobius_USB_Interface
 
         void RequestanIFCal()
         {
-            HardwareConfiguration.RETURN_STATUS_INFO rStatus = HardwareConfiguration.RETURN_STATUS_INFO.NIOS_RET_PC_NONE;
+            RETURN_STATUS_INFO rStatus = RETURN_STATUS_INFO.NIOS_RET_PC_NONE;
 
             // The IF calibration is skipped when the Mobius layer uses fake measurement data. Its
             // returned status is not examined.
             if (!m_Mobius.UseFakeMeasData)
             {
-                this.m_Mobius.PerformIFCal(HardwareConfiguration.IFCalMode.IFCal, out rStatus);
+                this.m_Mobius.PerformIFCal(IFCalMode.IFCal, out rStatus);
             }
         }
 

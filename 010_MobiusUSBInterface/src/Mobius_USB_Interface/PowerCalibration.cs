@@ -444,19 +444,19 @@ namespace Mobius_USB_Interface
 
             // Port0 and Port1 program the source device, and every other port programs the forward
             // device.
-            Device port = ((PortNumber == MTEnum.PortNumberEnum.Port1) || (PortNumber == MTEnum.PortNumberEnum.Port0)) ? Device.ALL_PORT_NUM_SOURCE : Device.ALL_PORT_NUM_FWD;
+            Device port = ((PortNumber == MTEnum.PortNumberEnum.Port1) || (PortNumber == MTEnum.PortNumberEnum.Port0)) ? Device.DEVICE_ONE : Device.DEVICE_TWO;
             HardwareConfiguration hardwareconfiguration = new HardwareConfiguration(port, this.NumberOfPoints, mobius.FrequencyPlanRevision, MTEnum.VNAOperationMode.ENHANCED, false);
 
 
             // Port0 and Port2 count as the source port, and any other port counts as the
             // measurement port.
-            hwportnumber = (((PortNumber == MTEnum.PortNumberEnum.Port0) || (PortNumber == MTEnum.PortNumberEnum.Port2)) ? HardwareConfiguration.PortNumber.Source : HardwareConfiguration.PortNumber.Measurement);
+            hwportnumber = (((PortNumber == MTEnum.PortNumberEnum.Port0) || (PortNumber == MTEnum.PortNumberEnum.Port2)) ? HardwareConfiguration.PortNumber.Port1 : HardwareConfiguration.PortNumber.Port2);
             
             hardwareconfiguration.AlcBandList = alcbandlist;
 
             // Selects the S or R start trigger. This must agree with hwportnumber, so both
             // expressions need changing together if the port mapping changes.
-            alccalpowercalaction = ((hwportnumber == HardwareConfiguration.PortNumber.Source) || (PortNumber == MTEnum.PortNumberEnum.Port2)) ? PC_TRIG_ACTION.PC_TRIG_EXECUTE_PC_START_S : PC_TRIG_ACTION.PC_TRIG_EXECUTE_PC_START_R;
+            alccalpowercalaction = ((hwportnumber == HardwareConfiguration.PortNumber.Port1) || (PortNumber == MTEnum.PortNumberEnum.Port2)) ? PC_TRIG_ACTION.PC_TRIG_PWR_CAL1 : PC_TRIG_ACTION.PC_TRIG_PWR_CAL2;
 
             // The meter takes frequency in GHz. For example, 2.5e9 Hz becomes 2.5.
             double tmpFreq = frequency / (1000 * 1000 * 1000);

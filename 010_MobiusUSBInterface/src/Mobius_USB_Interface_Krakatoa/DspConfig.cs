@@ -1971,7 +1971,7 @@ namespace Mobius_USB_Interface_Krakatoa
                          hardwareConfiguration.ComputeFrequencyList(config, cw_PwrData, datapointattributes.FreqTotalPoints,
                                                                            (UInt16)config.Measuremt_Direction, fls,
                                                                            this.m_UserPowerCalFrequencySweepInfo, freqPowerPowerOffsetColl,
-                                                                           powerDacColl, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.UserPowerCal, TSFixedGainMode,
+                                                                           powerDacColl, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.PowerCalFreqSweep, TSFixedGainMode,
                                                                            TSDACValue, applyUserPowerCal, internalSrcStatus, multipleSrcEquationData, isALCOff);
                      }
                  }
@@ -1986,7 +1986,7 @@ namespace Mobius_USB_Interface_Krakatoa
                              hardwareConfiguration.ComputeFrequencyList(config, cw_PwrData, datapointattributes.FreqTotalPoints,
                                                                     (UInt16)config.Measuremt_Direction, fls,
                                                                     this.m_UserPowerCalFrequencySweepInfo, freqPowerPowerOffsetColl,
-                                                                   powerDacColl, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.PretuneCoefficients, TSFixedGainMode,
+                                                                   powerDacColl, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.ALCCalFreqSweep, TSFixedGainMode,
                                                                    TSDACValue, applyUserPowerCal, internalSrcStatus, multipleSrcEquationData, isALCOff);
                          }
                          else
@@ -1994,7 +1994,7 @@ namespace Mobius_USB_Interface_Krakatoa
                              hardwareConfiguration.ComputeFrequencyList(config, cw_PwrData, datapointattributes.FreqTotalPoints,
                                                           (UInt16)config.Measuremt_Direction, fls,
                                                           (System.Collections.Generic.IDictionary<int, Mobius_USB_Interface.PowerCalFrequencySweep>)null, freqPowerPowerOffsetColl,
-                                                         powerDacColl, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.PretuneCoefficients, TSFixedGainMode,
+                                                         powerDacColl, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.ALCCalFreqSweep, TSFixedGainMode,
                                                          TSDACValue, applyUserPowerCal, internalSrcStatus, multipleSrcEquationData, isALCOff);
                          }
 
@@ -2146,7 +2146,7 @@ namespace Mobius_USB_Interface_Krakatoa
                                                                       (UInt16)config.Measuremt_Direction, config.CW_Freq,
                                                                       pwls, config.SinglePwr_Mode, config.Single_Src_Power,
                                                                       m_UserPowerCalPowerSweepInfo, this.m_ALCCalFreqAndOffsetTable,
-                                                                      this.m_ALCCalPowerAndDACTable, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.PowerSweepCalibrationCoefficients,
+                                                                      this.m_ALCCalPowerAndDACTable, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.PowerCalPowerSweep,
                                                                       TSFixedGainMode, TSDACValue, applyUserPowerCal,
                                                                       internalSrcStatus, multipleSrcEquationData);
                      }
@@ -2162,7 +2162,7 @@ namespace Mobius_USB_Interface_Krakatoa
                                                              (UInt16)config.Measuremt_Direction, config.CW_Freq,
                                                              pwls, config.SinglePwr_Mode, config.Single_Src_Power,
                                                              this.m_UserPowerCalPowerSweepInfo, this.m_ALCCalFreqAndOffsetTable,
-                                                             this.m_ALCCalPowerAndDACTable, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.AlcCalCoefficients,
+                                                             this.m_ALCCalPowerAndDACTable, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.ALCCalPowerSweep,
                                                              TSFixedGainMode, TSDACValue, applyUserPowerCal,
                                                              internalSrcStatus, multipleSrcEquationData);
                          }
@@ -2172,7 +2172,7 @@ namespace Mobius_USB_Interface_Krakatoa
                                                                           (UInt16)config.Measuremt_Direction, config.CW_Freq,
                                                                           pwls, config.SinglePwr_Mode, config.Single_Src_Power,
                                                                           (System.Collections.Generic.IDictionary<int, Mobius_USB_Interface.PowerCalPowerSweep>)null, this.m_ALCCalFreqAndOffsetTable,
-                                                                          this.m_ALCCalPowerAndDACTable, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.AlcCalCoefficients,
+                                                                          this.m_ALCCalPowerAndDACTable, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.ALCCalPowerSweep,
                                                                           TSFixedGainMode, TSDACValue, applyUserPowerCal,
                                                                           internalSrcStatus, multipleSrcEquationData);
                          }
