@@ -778,7 +778,7 @@ namespace Mobius_USB_Interface_Krakatoa
             try
             {
                 UpdateDateTimeStamp();
-                if (calMode == IFCalMode.FastIFCal)
+                if (calMode == IFCalMode.IFCal)
                 {
                     bRetVal = WriteMsgOnly(Mobius_USB_Interface.CommandType.QUERY, MessageType.ISR_RUN_AND_RET_IF_CAL_STATUS);
                     if (bRetVal)
@@ -848,7 +848,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         catch (Exception ex) { throw ex; }
                     }
                 }
-                if (calMode == IFCalMode.FastIFCal)
+                if (calMode == IFCalMode.IFCal)
                 {
                     // After a fast calibration the stored IF values are refreshed whether it
                     // passed or failed.

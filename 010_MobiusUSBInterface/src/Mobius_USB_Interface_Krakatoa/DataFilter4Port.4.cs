@@ -734,7 +734,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 // the calibration succeeds.
                 UpdateDateTimeStamp();
 
-                if (calMode == IFCalMode.IFPLLCal)                  // FW 1.7 or greater with freq-if lookup table cal
+                if (calMode == IFCalMode.IFCal)                  // FW 1.7 or greater with freq-if lookup table cal
                 {
                     status = WriteMessage(deviceIdx, CommandType.QUERY, MessageType.ISR_RUN_AND_RET_IF_CAL_STATUS);
                     // Success is assumed first. It is replaced by the per-unit results only when

@@ -632,7 +632,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         return;
                     }
 
-                    int samplesPerPoint = measConfig.SamplesPerPoint;
+                    int samplesPerPoint = (int)measConfig.SamplesPerPoint;
                     CMPLX tmpCmplx = new CMPLX();
                     tmpCmplx.imag = tmpCmplx.real = 0;
 
@@ -867,7 +867,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 uint structSize = (uint)(sizeof(TRACE_PER_POINT) * counter);
                 pcMsg.m_channel_Num = (uint)_MeasureChannel;
                 pcMsg.m_Id = 0;
-                pcMsg.m_Type = (uint)PCMSG_DEF.PCMSG_TYPE_TRC;
+                pcMsg.m_Type = (uint)DspConst.COMMAND_TYPE.DSP_DATA_COMMAND;
                 pcMsg.m_Start_Segment = 0;
                 pcMsg.m_Status =(uint) DspConst.DSP_DATA_STATUS.DSP_NEW_DATA;
                 pcMsg.m_SubStatus = (uint)DspConst.DSP_NEW_DATA_SUBSTATUS.DSP_MEASUREMENT_DATA;

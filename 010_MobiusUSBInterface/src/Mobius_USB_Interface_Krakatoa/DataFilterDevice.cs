@@ -411,6 +411,22 @@ namespace Mobius_USB_Interface_Krakatoa
         public bool SendDataPointAttributeInformation(SweepType sweepType, ref DATA_POINT_ATTRIBUTES dataPointAttributes) { return false; }
         #endregion
         #region Helpers of the data filter's own logic
+        /// <summary>The per-device forms of the measurement data read and the message-only write (four-port: two boards).</summary>
+        protected virtual bool GetMeasurementData(uint deviceIdx, ref byte[] Data, ref int numberOfBytes)
+        {
+            lock (AccessLock)
+            {
+                return DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Get_Data(deviceIdx, Data, 0, ref numberOfBytes, 1) == DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK;
+            }
+        }
+
+        public virtual bool WriteMsgOnly(uint deviceIdx, CommandType Command, MessageType MsgId)
+        {
+            lock (AccessLock)
+            {
+                return DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_Send_Msg((uint)Command, (uint)MsgId, deviceIdx, 0) == DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK;
+            }
+        }
         /// <summary>The vendor request that reads and writes the board's register RAM.</summary>
         protected enum VendorRequest : byte
         {

@@ -69,30 +69,30 @@ namespace Mobius_USB_Interface_Krakatoa
             // index 0 is A1
             int i = 0;
             RawData[i].real_1 = MeasurementToTranslate.a1_r_0_2;
-            RawData[i].real_0 = (ulong) (MeasurementToTranslate.a1_r_0_2 + 1); //manual +1
+            RawData[i].real_0 = (long) (MeasurementToTranslate.a1_r_0_2 + 1); //manual +1
             RawData[i].imag_1 = MeasurementToTranslate.a1_i_1_2;
-            RawData[i].imag_0 =(ulong) (MeasurementToTranslate.a1_i_0_2 + 1); //manual +1
+            RawData[i].imag_0 =(long) (MeasurementToTranslate.a1_i_0_2 + 1); //manual +1
 
             // index 1 is B1
             i = 1;
             RawData[i].real_1 = MeasurementToTranslate.b1_r_1_2;
-            RawData[i].real_0 = (ulong) (MeasurementToTranslate.b1_r_0_2 + 1);  //manual +1
+            RawData[i].real_0 = (long) (MeasurementToTranslate.b1_r_0_2 + 1);  //manual +1
             RawData[i].imag_1 = MeasurementToTranslate.b1_i_1_2;
-            RawData[i].imag_0 = (ulong) (MeasurementToTranslate.b1_i_0_2 + 1); //manual +1
+            RawData[i].imag_0 = (long) (MeasurementToTranslate.b1_i_0_2 + 1); //manual +1
 
             // index 2 is B2
             i = 2;
             RawData[i].real_1 = MeasurementToTranslate.b2_r_1_2;
-            RawData[i].real_0 = (ulong) (MeasurementToTranslate.b2_r_0_2 + 1); //manual +1
+            RawData[i].real_0 = (long) (MeasurementToTranslate.b2_r_0_2 + 1); //manual +1
             RawData[i].imag_1 = MeasurementToTranslate.b2_i_1_2;
-            RawData[i].imag_0 = (ulong) (MeasurementToTranslate.b2_i_0_2 + 1); //manual +1
+            RawData[i].imag_0 = (long) (MeasurementToTranslate.b2_i_0_2 + 1); //manual +1
 
             // index 3 is A2
             i = 3;
             RawData[i].real_1 = MeasurementToTranslate.a2_r_1_2;
-            RawData[i].real_0 = (ulong) (MeasurementToTranslate.a2_r_0_2 + 1);  //manual +1
+            RawData[i].real_0 = (long) (MeasurementToTranslate.a2_r_0_2 + 1);  //manual +1
             RawData[i].imag_1 = MeasurementToTranslate.a2_i_1_2;
-            RawData[i].imag_0 = (ulong) (MeasurementToTranslate.a2_i_0_2 + 1);  //manual +1
+            RawData[i].imag_0 = (long) (MeasurementToTranslate.a2_i_0_2 + 1);  //manual +1
         }
 
         /// <summary>
@@ -122,14 +122,14 @@ namespace Mobius_USB_Interface_Krakatoa
                 RawData.real_0 = ~(RawData.real_0);
                 // The low word was all ones before the inversion, so adding one would wrap it to
                 // zero. Carry into the high word instead.
-                if (~(RawData.real_0) == 0x00UL)
+                if (~(RawData.real_0) == 0x00L)
                 {
                     RawData.real_1 = RawData.real_1 + 1;
-                    RawData.real_0 = 0x00UL;
+                    RawData.real_0 = 0x00L;
                 }
                 else
                 {
-                    RawData.real_0 = (ulong) (RawData.real_0 + 1);
+                    RawData.real_0 = (long) (RawData.real_0 + 1);
                 }
                 sign = -1.0f;
             }
@@ -151,14 +151,14 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 RawData.imag_1 = ~(RawData.imag_1);
                 RawData.imag_0 = ~(RawData.imag_0);
-                if (~(RawData.imag_0) == 0x00UL)
+                if (~(RawData.imag_0) == 0x00L)
                 {
                     RawData.imag_1 = RawData.imag_1 + 1;
-                    RawData.imag_0 = 0x00UL;
+                    RawData.imag_0 = 0x00L;
                 }
                 else
                 {
-                    RawData.imag_0 = (ulong) (RawData.imag_0 + 1);
+                    RawData.imag_0 = (long) (RawData.imag_0 + 1);
                 }
                 sign = -1.0f;
             }
@@ -322,7 +322,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     }
                     // Power sweeps use a single frequency, so the IF band lookup always uses index
                     // 0. Otherwise the point number indexes freqIndexList.
-                    instanceDataCount = Channels[_MeasureChannel].SweepType == SweepType.Power ? channel.freqIndexList[0] : channel.freqIndexList[(int) rawDataFromQueue.PointNumber];
+                    instanceDataCount = Channels[_MeasureChannel].SweepType == Mobius_USB_Interface.SweepType.Power ? channel.freqIndexList[0] : channel.freqIndexList[(int) rawDataFromQueue.PointNumber];
                     if (Channels[_MeasureChannel].IFBand[instanceDataCount]==0)
                     {
                         // These assignments replace the local arrays by reference with the shared

@@ -666,7 +666,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         }
                         // Only sizeof(TRACE_PER_POINT) bytes of the serialized point are written
                         // to the stream.
-                        byte[] data = DataFilter.RawSerializeEx(port1TracePoint);
+                        byte[] data = RawSerializeEx(port1TracePoint);
                         pcPtMemSteamStg1.Write(data, 0, sizeof(DspConst.TRACE_PER_POINT));
                     }
                     DspConst.TRACE_PER_POINT port2TracePoint = new DspConst.TRACE_PER_POINT();
@@ -717,7 +717,7 @@ namespace Mobius_USB_Interface_Krakatoa
                             traceHead.Refchannel = GetRefChannelPortNumber(pointData4Port2.CurrentSrc);
                         }
         
-                        byte[] data = DataFilter.RawSerializeEx(port2TracePoint);
+                        byte[] data = RawSerializeEx(port2TracePoint);
                         pcPtMemSteamStg2.Write(data, 0, sizeof(DspConst.TRACE_PER_POINT));
                     }
                     // Stops at the channel's last point. Remaining pairs stay in the local queue

@@ -62,7 +62,7 @@ namespace Mobius_USB_Interface_Krakatoa
 		/// </summary>
 		internal VesuviusLock()
 		{
-			ErrorBits = new UIntBitFieldClass(0);
+			ErrorBits = new UIntBitFieldClass(UIntBitFieldClass.Flag.Clear);
 		}
 
 		uint lockFailBit = 0;
@@ -157,7 +157,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
 			ErrorBits.Mask = bit;
 
-			ErrorBits.SetToggle(UIntBitFieldClass.Flag.ClearAll);
+			ErrorBits.SetToggle(UIntBitFieldClass.Flag.Clear);
 
 			UIntBitFieldClass ub = new UIntBitFieldClass(ErrorBits.Mask);
 
@@ -174,7 +174,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
 				// When every bit in ClearAll is on, all eighteen letters are appended at once, in
 				// the same A to R order the single-bit checks below use.
-				if (ErrorBits.AllOn(UIntBitFieldClass.Flag.ClearAll))
+				if (ErrorBits.AllOn(UIntBitFieldClass.Flag.Clear))
 				{
 					msg += Src1PLL1Locked +
 						   Src1PLL2Locked +
@@ -202,7 +202,7 @@ namespace Mobius_USB_Interface_Krakatoa
 					// **********************************Checking first level Lock Failures***************************************
 
 					//check for Src1PLL1Lock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit0))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitZero))
 					{
 						// Letters are appended in bit order, so the Message lists failures from
 						// LockBit0 upward. For example, if only LockBit0 and LockBit9 are on, the
@@ -211,49 +211,49 @@ namespace Mobius_USB_Interface_Krakatoa
 					}
 
 					//check for Src1PLL2Lock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit1))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitOne))
 					{
 						msg += Src1PLL2Locked;
 					}
 
 					//check for Src1Level failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit2))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitTwo))
 					{
 						msg += Src1Level;
 					}
 
 					//check for Src2PLL1Lock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit3))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitThree))
 					{
 						msg += Src2PLL1Locked;
 					}
 
 					//check for Src2PLL2Lock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit4))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitFour))
 					{
 						msg += Src2PLL2Locked;
 					}
 
 					//check for Src2Level failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit5))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitFive))
 					{
 						msg += Src2Level;
 					}
 
 					//check for LoPLL1Lock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit6))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitSix))
 					{
 						msg += LoPLL1Locked;
 					}
 
 					//check for LoPLL2Lock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit7))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitSeven))
 					{
 						msg += LoPLL2Locked;
 					}
 
 					//check for ExtTenMHzLock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit8))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitEight))
 					{
 						msg += ExtTenMHzLocked;
 					}
@@ -261,55 +261,55 @@ namespace Mobius_USB_Interface_Krakatoa
 					//************************************Checking Post Meas Lock Failures********************************
 
 					//check for Src1PLL1Lock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit9))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitNine))
 					{
 						msg += Src1PLL1PostMeasLocked;
 					}
 
 					//check for Src1PLL2Lock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit10))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitTen))
 					{
 						msg += Src1PLL2PostMeasLocked;
 					}
 
 					//check for Src1Level failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit11))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitEleven))
 					{
 						msg += Src1LevelPostMeasLocked;
 					}
 
 					//check for Src2PLL1Lock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit12))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitTwelve))
 					{
 						msg += Src2PLL1PostMeasLocked;
 					}
 
 					//check for Src2PLL2Lock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit13))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitThirteen))
 					{
 						msg += Src2PLL2PostMeasLocked;
 					}
 
 					//check for Src2Level failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit14))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitFourteen))
 					{
 						msg += Src2LevelPostMeasLocked;
 					}
 
 					//check for LoPLL1Lock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit15))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitFifteen))
 					{
 						msg += LoPLL1PostMeasLocked;
 					}
 
 					//check for LoPLL2Lock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit16))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitSixteen))
 					{
 						msg += LoPLL2PostMeasLocked;
 					}
 
 					//check for ExtTenMHzLock failure
-					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.LockBit17))
+					if (ErrorBits.AnyOn(UIntBitFieldClass.Flag.BitSeventeen))
 					{
 						msg += ExtTenMHzPostMeasLocked;
 					}

@@ -745,7 +745,7 @@ namespace Mobius_USB_Interface_ONEPort
 
         // Receives the raw data array, and parses it into a better usable format, then separates out those packets into 
         // trace messages.
-        private uint GetRawTraceDataBytes(out Byte[][] tracePointsInByteFake)
+        unsafe private uint GetRawTraceDataBytes(out Byte[][] tracePointsInByteFake)
         {
 	        uint numByteTracePoints = 0;
             uint tracePointArrayLength = packetSize;
@@ -778,7 +778,7 @@ namespace Mobius_USB_Interface_ONEPort
                         // degrees; otherwise the event is sent with an empty detail string.
                         if ((pointData.PointNumber <= measConfig.TotalNumberOfPoints) && (pointData.Temperature < 70))
                         {
-                            double tempFreq = CalculateFrequencyFromPoint(pointData.PointNumber);
+                            double tempFreq = CalculateFrequencyFromPoint((UInt16)pointData.PointNumber);
                             try
                             {
                                 // The frequency list value is used when present; a missing index

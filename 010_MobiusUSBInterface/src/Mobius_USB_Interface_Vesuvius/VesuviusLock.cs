@@ -32,7 +32,7 @@ namespace Mobius_USB_Interface_Vesuvius
 		internal VesuviusLock()
 		{
 			ErrorBits = new AC_MiddleTierPublic.Utilities.UShortBitFieldClass(
-				AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.ALL_OFF);
+				AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.Clear);
 		}
 
 		public ushort LockFail
@@ -72,7 +72,7 @@ namespace Mobius_USB_Interface_Vesuvius
 			// cannot carry over.
 			ErrorBits.ClearField();
 			ErrorBits.Mask = bit;
-			ErrorBits.SetToggle(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.ALL_ON);
+			ErrorBits.SetToggle(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.AllSevenBits);
 
 			AC_MiddleTierPublic.Utilities.UShortBitFieldClass	lockBits = new AC_MiddleTierPublic.Utilities.UShortBitFieldClass(ErrorBits.Mask);
 			// The message is rebuilt on every call; after a clean point it stays empty.
@@ -87,7 +87,7 @@ namespace Mobius_USB_Interface_Vesuvius
 
 				// When every toggle is on, the full letter set is emitted at once, so the
 				// per-letter checks below are skipped.
-				if(ErrorBits.AllOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.ALL_ON)) //all locks bad
+				if(ErrorBits.AllOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.AllSevenBits)) //all locks bad
 				{
 					msg += "ABCDEFG";
 				}
@@ -95,31 +95,31 @@ namespace Mobius_USB_Interface_Vesuvius
 				{
 					// Letters are appended in a fixed order, A through G, whatever order the bits
 					// arrive in. Toggle3 adds no letter.
-					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.Toggle0))
+					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.BitZero))
 					{
 						msg += VesuviusLock.RefPhaseLock;
 					}
-					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.Toggle1))
+					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.BitOne))
 					{
 						msg += VesuviusLock.PLLSrc1Locked;
 					}
-					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.Toggle2))
+					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.BitTwo))
 					{
 						msg += VesuviusLock.PLLLoLocked;
 					}
-					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.Toggle4))
+					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.BitFour))
 					{
 						msg += VesuviusLock.IFNormalLocked;
 					}
-					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.Toggle5))
+					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.BitFive))
 					{
 						msg += VesuviusLock.PLLSrc1PostLocked;
 					}
-					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.Toggle6))
+					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.BitSix))
 					{
 						msg += VesuviusLock.PLLLOPostLocked;
 					}
-					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.Toggle7))
+					if(ErrorBits.AnyOn(AC_MiddleTierPublic.Utilities.UShortBitFieldClass.Flag.BitSeven))
 					{
 						msg += VesuviusLock.IFNormalPostLocked;
 					}
