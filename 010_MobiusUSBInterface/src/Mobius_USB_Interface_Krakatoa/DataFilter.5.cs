@@ -11,7 +11,6 @@ using System.Threading;
 using BrireZo;
 using DriverConstants;
 using DriverWrapper_Krakatoa;
-using AC_CommonInterfaces;
 using System.IO;
 using System.Runtime.InteropServices;
 
@@ -756,7 +755,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 headerEx.m_Status = 3;
                 headerEx.m_SubStatus = 4;
                 headerEx.m_Value = 2;
-                headerEx.m_Value_Type = DSP_DATA_TYPE.DSP_UNKNOWN;
+                headerEx.m_Value_Type = DSP_DATA_TYPE.NO_TYPE;
                 headerEx.m_Remain_Segment_Words = 0;
                 i_tempPoints = totalBytesFortraceHDArray + totalBytesFortraceDataArray;
                 // Length in 4-byte words of header plus point data. For example, 400 bytes gives
