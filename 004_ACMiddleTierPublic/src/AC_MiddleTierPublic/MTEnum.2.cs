@@ -185,6 +185,7 @@ namespace AC_MiddleTierPublic
             POWER,
             TIME,
             UnitLess,
+            DISTANCE = DIST,
         }
 
         public enum BandedSearchRangeEnum
@@ -998,6 +999,7 @@ namespace AC_MiddleTierPublic
         public enum ExternalSrcStateEnum
         {
             NoSync,
+            ExternalSrcStateActive = 1,
         }
 
         public enum EyeDiagramSetupErrorEnum
@@ -1183,6 +1185,8 @@ namespace AC_MiddleTierPublic
         {
             MmIfLevelingModule,
             MmRfLevelingModule,
+            MmSourceIF = 2,
+            mmSourceIF2 = 3,
         }
 
         public enum HardwareSwitchSourceListType
@@ -1256,6 +1260,9 @@ namespace AC_MiddleTierPublic
             ABOVE54GHZ,
             AverageSweepPower,
             Nominal,
+            StandardPower = 5,
+            ModifierPower = 6,
+            Source = 7,
         }
 
         public enum IMDProductType
@@ -1711,6 +1718,8 @@ namespace AC_MiddleTierPublic
             TwoPortTest,
             External = EXTERNAL,
             INTERNAL = Internal,
+            ExtSrc = EXTERNAL,
+            IntSrc = Internal,
         }
 
         public enum IntSrcStateEnum
@@ -1821,6 +1830,8 @@ namespace AC_MiddleTierPublic
             Effective_Length = EFFECTIVE_LENGTH,
             PHYSICAL_LENGTH = PhysicalLength,
             Physical_Length = PhysicalLength,
+            EffectiveLength = EFFECTIVE_LENGTH,
+            Line = 16,
         }
 
         public enum LRXmTRLSwapCalPorts
@@ -1833,6 +1844,7 @@ namespace AC_MiddleTierPublic
             CalBSwap,
             swapFirstAllPorts,
             swapSecondAllPorts,
+            STANDARD = Straight,
         }
 
         public enum LineNum
@@ -1889,6 +1901,8 @@ namespace AC_MiddleTierPublic
             DisplayOff,
             EyeStatCustom,
             TopRight,
+            Top = 12,
+            Bottom = 13,
         }
 
         public enum MeasTranslationEnum
@@ -2147,6 +2161,7 @@ namespace AC_MiddleTierPublic
             Rfin,
             DUT_AMPLIFIER,
             Unknown,
+            Normal = 14,
         }
 
         public enum MixerGainType
@@ -2996,6 +3011,9 @@ namespace AC_MiddleTierPublic
             Offset_Short_1 = OffsetShort1,
             Offset_Short_2 = OffsetShort2,
             Offset_Short_3 = OffsetShort3,
+            eOffsetShort1 = OffsetShort1,
+            eOffsetShort2 = OffsetShort2,
+            eOffsetShort3 = OffsetShort3,
         }
 
         public enum OpticalCalType
@@ -3228,6 +3246,9 @@ namespace AC_MiddleTierPublic
             Port1,
             Port2,
             Port3,
+            enPort1 = Port1,
+            enPort2 = Port2,
+            enPort3 = Port3,
         }
 
         public enum PostProcessingBlockType
@@ -3612,6 +3633,7 @@ namespace AC_MiddleTierPublic
             Off,
             OffForCwRetrace,
             TRM,
+            Enable = 4,
         }
 
         public enum RecommendedStandardTypeEnum
@@ -3882,6 +3904,7 @@ namespace AC_MiddleTierPublic
             OPEN_LOOP,
             SourceIF,
             SourceRF,
+            Auto = 16,
         }
 
         public enum SourcePreTuneCalState
@@ -4157,6 +4180,7 @@ namespace AC_MiddleTierPublic
 
         public enum logoTypeEnum
         {
+            LOGO_NORMAL_NORMAL = 0,
         }
 
         public enum mmWaveAlcSourceLevelingType
@@ -4169,6 +4193,7 @@ namespace AC_MiddleTierPublic
             RFLeveling,
             RF,
             VNALeveling,
+            Noleveling = 8,
         }
     }
 }

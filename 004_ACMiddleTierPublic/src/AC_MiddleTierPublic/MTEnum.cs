@@ -646,6 +646,8 @@ namespace AC_MiddleTierPublic
             MULT_SOURCE = MultSource,
             NONE = None,
             SEQUENTIAL = Sequential,
+            MMVNA = 10076,
+            CustomTest = 10077,
         };
 
         public enum AppDevice
@@ -3806,6 +3808,7 @@ namespace AC_MiddleTierPublic
             AuxChannel, Active, Chan0, h1A, DSP_ALL, Inactive, Num, A1, A3, B1, B2, B3,
             MaxChannel, ModuleControl, A2, DSP, Grp_2ndTier, SystemTrace, Zero, A, ActiveChannel, Both, IA, InternalGR,
             InternalUse, Intrinsic, MixerChannel, fact1, m_Gammadion,
+            ChannelK = Ch11,
         };
 
         public enum ChannelStateEnum
@@ -3993,6 +3996,7 @@ namespace AC_MiddleTierPublic
             Undefined,
             chLayoutNone,
             Single = SINGLE,
+            NoLayout = 126,
         };
 
         public enum CircuitParam
@@ -5648,6 +5652,7 @@ namespace AC_MiddleTierPublic
             Nios_FPGA,
             VESUVIUS_LCM,
             Firmware = FIRMWARE,
+            Hardware = 12,
         };
 
         public enum FlexCalMethodEnum
@@ -9101,6 +9106,8 @@ namespace AC_MiddleTierPublic
             REFERENCE = Reference,
             TEST = Test,
             Ref = REF,
+            ReceiverA = 19,
+            ReceiverB = 20,
         };
 
         public enum MeasureSweep
@@ -9137,6 +9144,11 @@ namespace AC_MiddleTierPublic
             Stage3,
             Stage4,
             SwpNumInvalid,
+            Main_Sampler = 28,
+            DSP_Crossed = 29,
+            Ext_A = 30,
+            Ext_B = 31,
+            Ext_AB = 32,
         };
 
         public enum MeasurementChannelTypeEnum
@@ -10531,6 +10543,13 @@ namespace AC_MiddleTierPublic
             FourPort = Four_Port,
             INVALID = Invalid,
             PNA2PORT = PNA_2Port,
+            X5601A = 370,
+            X5601AF = 371,
+            X5601B = 372,
+            X5601RF = 373,
+            VLA = 374,
+            MG = 375,
+            MM = 376,
         };
 
         public enum NbyNDeviceEnum
@@ -11100,6 +11119,7 @@ namespace AC_MiddleTierPublic
             ONE = One,
             _None = None,
             __1_ = _1,
+            VSWR = 1254,
         };
         
         public enum PolarChartMode
@@ -11380,6 +11400,10 @@ namespace AC_MiddleTierPublic
             PortNumber_3 = PortNumber3,
             Port_5 = Port5,
             fourPort = FourPort,
+            PP_Port1 = Port1,
+            PP_Port2 = Port2,
+            PP_Port3 = Port3,
+            PP_Port4 = Port4,
         };
 
         public enum PortOrientation
@@ -11555,6 +11579,9 @@ namespace AC_MiddleTierPublic
             NotSweeping,
             PreSweep,
             Sweeping,
+            BeginPreset = 9,
+            BeginDefaultRecall = 10,
+            AfterPreset = 11,
         }
     
         public enum PrintoutType
@@ -12318,6 +12345,9 @@ namespace AC_MiddleTierPublic
             Real = REAL,
             USER_DEFINE = UserDefine,
             USER_DEFINED = UserDefined,
+            ExtIn1 = 511,
+            ExtIn2 = 512,
+            Sij = 513,
         }
 
         public enum S1PPortEnum
@@ -14387,6 +14417,8 @@ namespace AC_MiddleTierPublic
             Stepped = stepped,
             SweptPower = Swept_Power,
             TIME = Time, 	
+            LINear = Linear,
+            SegmentedMixedMode = 255,
         }; 
 
         public enum SystemConnector{	
