@@ -1011,7 +1011,7 @@ namespace Rendalor.Calibration
                             myCalNum = MTEnum.CalNum.CAL_NUM_1;
                             // The port pair chosen for subset 2 uses the second parameter set, and
                             // every other pair uses the first.
-                            if (myCalPorts[i] == ChannelAccessPoint.TrCalibrator.MTRLParams.MTRLSubSetCollections[MTEnum.CalNum.CAL_NUM_2].PortSelection)
+                            if (myCalPorts[i] == (MTEnum.CalPort)ChannelAccessPoint.TrCalibrator.MTRLParams.MTRLSubSetCollections[MTEnum.CalNum.CAL_NUM_2].PortSelection)
                             {
                                 myCalNum = MTEnum.CalNum.CAL_NUM_2;
                             }
@@ -1025,7 +1025,7 @@ namespace Rendalor.Calibration
                         myCalNum = MTEnum.CalNum.CAL_NUM_1;
                         if (ChannelAccessPoint != null)
                         {
-                            CalPort = ChannelAccessPoint.TrCalibrator.MTRLParams.MTRLSubSetCollections[myCalNum].PortSelection;
+                            CalPort = (MTEnum.CalPort)ChannelAccessPoint.TrCalibrator.MTRLParams.MTRLSubSetCollections[myCalNum].PortSelection;
                         }
                         else
                         {
@@ -1067,7 +1067,7 @@ namespace Rendalor.Calibration
                 myCalNum = MTEnum.CalNum.CAL_NUM_1;
                 if (ChannelAccessPoint != null)
                 {
-                    CalPort = ChannelAccessPoint.TrCalibrator.MTRLParams.MTRLSubSetCollections[myCalNum].PortSelection;
+                    CalPort = (MTEnum.CalPort)ChannelAccessPoint.TrCalibrator.MTRLParams.MTRLSubSetCollections[myCalNum].PortSelection;
                 }
                 else
                 {
@@ -1086,7 +1086,7 @@ namespace Rendalor.Calibration
                 myCalNum = MTEnum.CalNum.CAL_NUM_2;
                 if (ChannelAccessPoint != null)
                 {
-                    CalPort = ChannelAccessPoint.TrCalibrator.MTRLParams.MTRLSubSetCollections[myCalNum].PortSelection;
+                    CalPort = (MTEnum.CalPort)ChannelAccessPoint.TrCalibrator.MTRLParams.MTRLSubSetCollections[myCalNum].PortSelection;
                 }
                 else
                 {
