@@ -468,7 +468,7 @@ namespace Rendalor.Calibration {
             // chosen for CalSelect_2. Otherwise it uses the first.
             for (int cPort = 0; cPort < myCalPorts.Count; cPort++) {
               myCalNum = MTEnum.CalNum.CalSelect_1;
-              if (myCalPorts[cPort] == (calSet as ILineRelfectCalSubSetCollection)[MTEnum.CalNum.CalSelect_2].PortSelection) {
+              if (myCalPorts[cPort] == (MTEnum.CalPort)(calSet as ILineRelfectCalSubSetCollection)[MTEnum.CalNum.CalSelect_2].PortSelection) {
                 myCalNum = MTEnum.CalNum.CalSelect_2;
               }
               CalPort = myCalPorts[cPort];
