@@ -123,7 +123,7 @@ namespace Rendalor.Calibration
                     // 0, the loss loops treat the ratio term as 1.
                     RpLoss1_A = RP1.FreqDependentRefLoss;
                     RpLoss1_Fref = RP1.FreqDependentRefFrequency;
-                    RpLoss1_Exponent = RP1.ExponentVal;
+                    RpLoss1_Exponent = (float)RP1.ExponentVal;
 
                     RpDistance2 = RP2.Distance;
                     RpDiel2 = myRefPlane.DielectricVal;
@@ -131,7 +131,7 @@ namespace Rendalor.Calibration
                     RpPhaseoffset2 = Math.PI * (RP2.PhaseOffset / 180);
                     RpLoss2_A = RP2.FreqDependentRefLoss;
                     RpLoss2_Fref = RP2.FreqDependentRefFrequency;
-                    RpLoss2_Exponent = RP2.ExponentVal;
+                    RpLoss2_Exponent = (float)RP2.ExponentVal;
 
                     if (NPorts == 4)
                     {
@@ -141,7 +141,7 @@ namespace Rendalor.Calibration
                         RpPhaseoffset3 = Math.PI * (RP3.PhaseOffset / 180);
                         RpLoss3_A = RP3.FreqDependentRefLoss;
                         RpLoss3_Fref = RP3.FreqDependentRefFrequency;
-                        RpLoss3_Exponent = RP3.ExponentVal;
+                        RpLoss3_Exponent = (float)RP3.ExponentVal;
 
                         RpDistance4 = RP4.Distance;
                         RpDiel4 = myRefPlane.DielectricVal;
@@ -149,7 +149,7 @@ namespace Rendalor.Calibration
                         RpPhaseoffset4 = Math.PI * (RP4.PhaseOffset / 180);
                         RpLoss4_A = RP4.FreqDependentRefLoss;
                         RpLoss4_Fref = RP4.FreqDependentRefFrequency;
-                        RpLoss4_Exponent = RP4.ExponentVal;
+                        RpLoss4_Exponent = (float)RP4.ExponentVal;
                     }
 
                     /* Microstrip line type overrides */
