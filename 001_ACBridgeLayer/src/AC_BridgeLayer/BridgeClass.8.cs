@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using NMathFunctions;
+using CenterSpace.NMath.Core;
 using Microsoft.VisualBasic;
 using AC_EqCal;
 using AC_EqCalLib;
@@ -9,7 +9,7 @@ using AC_StandKitBldr;
 using AC_USB;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Devices;
 using AC_MiddleTierPublic.TR;

@@ -1,7 +1,6 @@
-using AC_DspTypes;
 using CenterSpace.NMath.Core;
 
-namespace ObneTec
+namespace AC_MiddleTierPublic
 {
     /// <summary>
     /// Wrapper for factory related calibrations

@@ -1,6 +1,5 @@
-using ObneTec.Power;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Frequency sweep made of the frequency, CW and port power settings.

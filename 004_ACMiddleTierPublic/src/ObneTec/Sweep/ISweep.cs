@@ -1,6 +1,5 @@
-using ObneTec.Power;
 
-namespace ObneTec.Sweep
+namespace AC_MiddleTierPublic.Sweep
 {
     /// <summary>
     /// Base of all sweep kinds; Start and Stop are in the units of SweepType.

@@ -4,10 +4,10 @@ using System.Runtime.Serialization;
 using System.Runtime.Versioning;
 using System.Diagnostics;
 using AC_CommonInterfaces;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl
 {

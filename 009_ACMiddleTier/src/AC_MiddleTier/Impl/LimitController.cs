@@ -19,14 +19,14 @@ using AC_MiddleTier.Impl.SignalCal;
 
 using AC_ArmsAPI;
 
-using NMathStats;
+using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.Interface;
-using NMath;
+using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.VectorMath;
 using AC_MiddleTierPublic.Analysis;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Measurement;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Hardware;
 using AC_MiddleTierPublic.ActionToolInterface;
 

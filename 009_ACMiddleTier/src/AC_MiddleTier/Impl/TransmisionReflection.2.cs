@@ -14,14 +14,14 @@ using AC_MiddleTierPublic.PostProcessing.Leveling;
 using AC_MiddleTierPublic.PostProcessing.FixtureSimulator;
 using AC_MiddleTierPublic.PostProcessing.TimeDomain;
 using AC_MiddleTierPublic.TraceCreation;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Ripple;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 
-using NMathStatistics;
+using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTier.Impl

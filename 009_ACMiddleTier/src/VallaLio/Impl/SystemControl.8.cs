@@ -5,14 +5,14 @@ using System.Net.NetworkInformation;
 using System.Text;
 using System.Threading;
 using VallaLio.Impl;
-using VallaLioPublic;
-using VallaLioPublic.MTEnum;
-using VallaLioPublic.PhysInstDataClasses;
-using VallaLioPublic.Utilities;
-using VallaLioPublic.VNAException;
+using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PhysInstDataClasses;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.VNAException;
 using VallaLio.Impl.ActionClass;
 using AC_Mobius2;
-using NMath2;
+using CenterSpace.NMath.Core;
 
 using BrireZo;
 

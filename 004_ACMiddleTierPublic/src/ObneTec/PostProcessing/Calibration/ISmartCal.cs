@@ -1,6 +1,5 @@
-using ObneTec.Setups;
 
-namespace ObneTec.PostProcessing.Calibration
+namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
     /// <summary>
     /// Automatic calibration module control; most calls return false when the step does not

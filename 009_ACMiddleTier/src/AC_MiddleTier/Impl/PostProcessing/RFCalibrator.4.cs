@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTEnum;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic.Interfaces;
@@ -9,7 +9,7 @@ using AC_MiddleTierPublic.Types;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using BrireZoWrapper;
-using AC_NMath;
+using CenterSpace.NMath.Core;
 using AC_Equations;
 
 namespace AC_MiddleTier.Impl.PostProcessing
