@@ -1,13 +1,5 @@
 using System.Linq;
-using Rendalor.AutoCal.MiddleTier;
-using Rendalor.Span.Calibration.MTLib;
 using AC_MiddleTierPublic;
-using AC_ProgressDialog;
-using AC_CVTAlgo;
-using AC_AuxDataDefs;
-using AC_AuxDataHelper;
-using CenterSpace.NMath.Core;
-using CenterSpace.NMath.Core;
 using System.Dynamic;
 using System.Security.Cryptography;
 

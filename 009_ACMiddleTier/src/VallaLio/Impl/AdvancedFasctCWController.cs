@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using VallaLio.Impl.Utilities;
-using VallaLio.Impl.Data;
+using AC_MiddleTier.Impl.Utilities;
 using System.Runtime.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     internal class AdvancedFasctCWController : IAdvancedFastCWController

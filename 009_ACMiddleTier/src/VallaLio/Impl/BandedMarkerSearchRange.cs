@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.MTDataObjects;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Keeps start below stop by at least twice the domain's minimum step and raises change events

@@ -2,7 +2,7 @@ using System;
 using AC_MiddleTierPublic;
 using System.Collections.Generic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 
     /// <summary>

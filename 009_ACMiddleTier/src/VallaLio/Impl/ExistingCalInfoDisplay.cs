@@ -8,7 +8,7 @@ using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.Globalization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
    internal class ExistingCalInfoDisplay
    {

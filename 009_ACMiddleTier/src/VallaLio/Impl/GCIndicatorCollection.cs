@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     internal class GCIndicatorCollection : IGCIndicatorCollection, ISerializable

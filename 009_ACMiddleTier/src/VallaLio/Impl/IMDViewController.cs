@@ -18,16 +18,13 @@ using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.DSPSubSystem;
-using VallaLio.Impl.Utilities;
-using VallaLio.Impl.HardwareAbstraction;
-using VallaLio.Impl.Atten;
-
-using VallaLio.Impl.Trigger;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.Utilities;
+using AC_MiddleTier.Impl.HardwareAbstraction;
 
 
-namespace VallaLio.Impl
+
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     internal class IMDViewController : IIMDViewController, ISerializable
@@ -323,7 +320,7 @@ namespace VallaLio.Impl
 
             if (((ApplyIMDView)IMDViewSetups[ch]).NormalizationCalModule.InNormalizationCALState)
             {
-                VallaLio.Impl.ActionClass.ActionsCollection.Instance[ch].ActiveAppActionObj.SettingChanges();
+                AC_MiddleTier.Impl.ActionClass.ActionsCollection.Instance[ch].ActiveAppActionObj.SettingChanges();
             }
             SendStopSweep(ch);
         }

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using AC_DspTypes;
 using AC_MiddleTierPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Starts with DSP version 0, no serials and both reference links Invalid until set.

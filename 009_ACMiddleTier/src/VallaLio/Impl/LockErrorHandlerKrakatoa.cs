@@ -1,9 +1,9 @@
 using System;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using RalleRa;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     class LockErrorHandlerKrakatoa
     {

@@ -3,18 +3,18 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using System.Text;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PhysInstDataClasses;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using CenterSpace.NMath.Core;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Network configuration class

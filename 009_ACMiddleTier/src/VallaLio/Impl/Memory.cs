@@ -5,7 +5,7 @@ using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Instances are saved and restored through the ISerializable members below, so a field only

@@ -4,7 +4,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     internal static class MixerHelperFunctions
     {

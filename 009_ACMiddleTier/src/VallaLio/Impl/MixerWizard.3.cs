@@ -7,7 +7,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.MTFrequencyPlans;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     partial class MixerWizard : IMixerWizard, System.Runtime.Serialization.ISerializable
     {

@@ -8,7 +8,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 #endregion
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     internal class ModularBBAlcCals : IModularBBAlcCals
     {

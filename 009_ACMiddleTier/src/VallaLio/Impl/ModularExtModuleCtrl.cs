@@ -5,9 +5,8 @@ using static AC_MiddleTierPublic.MTEnum;
 using Printer = utility.Printer;
 using AC_MiddleTierPublic.VNAException;
 using AC_CommonInterfacesPublic.ExceptionTypes;
-using VnaResetMode = Agilent.PNASeries.SCPI.PnaVnaExtensionBase.ResetModeEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Settings shared by the modular extension module controllers. They are saved and restored

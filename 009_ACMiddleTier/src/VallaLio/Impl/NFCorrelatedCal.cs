@@ -5,13 +5,12 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.MTException;
 using AC_MiddleTierPublic.MTMath;
 using AC_MiddleTierPublic.VNAException;
-using VallaLio.Cal;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.PostProcessing;
 using CenterSpace.NMath.Core;
 using System.Runtime.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     class NFCorrelatedCal : AC_MiddleTierPublic.INFCorrelatedCal, ISerializable
@@ -263,7 +262,7 @@ namespace VallaLio.Impl
 
             // Coefficients are queued for the signal processor only when this channel is in
             // noise-figure mode; otherwise only the local lists change.
-            if (VallaLio.SystemControl.Instance.ChannelCollection[Parent.ActionClass.ChannelNumber].ApplicationMeasurementType ==
+            if (AC_MiddleTier.SystemControl.Instance.ChannelCollection[Parent.ActionClass.ChannelNumber].ApplicationMeasurementType ==
                                            AC_MiddleTierPublic.MTEnum.ApplicationMeasurementEnum.Noisefigure)
                 {
                     // The reference channel and the other receiver channel each have their own

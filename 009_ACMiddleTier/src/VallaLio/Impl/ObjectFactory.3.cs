@@ -3,15 +3,13 @@ using System.Collections.Generic;
 
 using System.Runtime.Serialization.Formatters.Soap;
 
-using VallaLio;
+using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.Calibration;
-using VallaLio.Impl.PostProcessing;
-using VallaLio.Impl.Sparam;
-using VallaLio.Impl.TracePostProcessing;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.Calibration;
+using AC_MiddleTier.Impl.PostProcessing;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     public partial class ObjectFactory : IObjectFactory
     {

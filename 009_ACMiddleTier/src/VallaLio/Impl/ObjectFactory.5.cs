@@ -7,14 +7,12 @@ using System.Threading;
 using AC_CommonInterfacesPublic;
 using AC_DspTypes;
 using BrireZo;
-using VallaLio.Impl.Calibration;
-using VallaLio.Impl.HardwareCalibration;
-using VallaLio.Impl.Measurement;
-using VallaLio.Impl.Measurement.MarkerServiceAdapter;
-using VallaLio.Impl.Sweep;
-using VallaLio.Impl.Validation;
-using VallaLio.Impl.StateMachine;
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.Calibration;
+using AC_MiddleTier.Impl.Measurement;
+using AC_MiddleTier.Impl.Sweep;
+using AC_MiddleTier.Impl.Validation;
+using AC_MiddleTier.Impl.StateMachine;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Configuration;
 using AC_MiddleTierPublic.LimitCheck;
@@ -24,10 +22,8 @@ using AC_MiddleTierPublic.Measurement.TriggerSetup;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_SerialIO;
 using AC_VesuviusDriverWrapper;
-using AC_HWrapperRF;
-using VallaLio.Impl.HardwareCalibration.MM;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     public partial class ObjectFactory : IObjectFactory
     {

@@ -9,7 +9,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Utilities;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     #region PulseAxis
     /// <summary>

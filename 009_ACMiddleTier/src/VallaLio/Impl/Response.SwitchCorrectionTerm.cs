@@ -5,7 +5,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Switch-correction term for one channel: a ratio of two receiver readings taken while one

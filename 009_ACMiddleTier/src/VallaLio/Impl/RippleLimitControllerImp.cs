@@ -8,7 +8,7 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.ChanCom;
-using VallaLio.Impl.ActionClass;
+using AC_MiddleTier.Impl.ActionClass;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.MTImpl;
@@ -16,7 +16,7 @@ using AC_MiddleTierPublic.MTScpi;
 using AC_MiddleTierPublic.Sweep;
 using MtEnum = AC_MiddleTierPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     class RippleLimitControllerImp : RippleLimitController

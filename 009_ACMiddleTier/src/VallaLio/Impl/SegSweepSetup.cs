@@ -1,12 +1,12 @@
 using System;
-using VallaLio.Impl.HardwareAbstraction;
+using AC_MiddleTier.Impl.HardwareAbstraction;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Sweep;
 using System.Runtime.Serialization;    
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds either an index range (Type INDEX) or a frequency range (Type FREQ) over a copied

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.Utilities;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.Utilities;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Sweep;
 using System.Runtime.Serialization;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Power settings of one IMD test tone in the spectrum view. The fields power and

@@ -11,14 +11,13 @@ using System.Xml.Serialization;
 using RalleRa;
 using CenterSpace.NMath.Analysis;
 using CenterSpace.NMath.Core;
-using VallaLio.Impl.HardwareAbstraction;
-using VallaLio.Impl.Services.FileFormat;
+using AC_MiddleTier.Impl.HardwareAbstraction;
 using Mobius_USB_Interface;
 using NMath = CenterSpace.NMath.Core.NMathFunctions;
 using NMathStatistics = CenterSpace.NMath.Core.NMathFunctions;
 using FTD2XX_NET;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	#region SystemControl Class
 

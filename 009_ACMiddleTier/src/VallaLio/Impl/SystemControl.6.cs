@@ -9,13 +9,9 @@ using System.Runtime.Serialization.Formatters.Soap;
 
 using System.Windows.Forms;
 
-using AC_Calibrations;
 
-using AC_DspTypes;
 using AC_Ham;
-using AC_IntCommonInterfaces.DisplayInterfaces;
-using VallaLio.Properties;
-using VallaLio.Serialization;
+using AC_MiddleTier.Properties;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Exceptions;
@@ -23,11 +19,10 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.IO;
 
-using AC_Mobius2;
 using AC_SerialIO;
 using BrireZo;
 using CenterSpace.NMath.Core;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing;
 using System.Collections;
 using AC_MiddleTierPublic.ExternalSrc;
 using AC_MiddleTierPublic.Limits;
@@ -39,7 +34,7 @@ using SCRIPT_ID = RalleRa.DspConst.SCRIPT_ID;
 
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
 	internal partial class SystemControl : MTSerializable, ISystemControl
 	{
@@ -89,7 +84,6 @@ namespace VallaLio.Impl
         }
 
 		#region FTDI
-		private MTEnum.ChannelEnum _SweepingChannel;
 
 		public MTEnum.ChannelEnum SweepingChannel
 		{
@@ -255,7 +249,6 @@ namespace VallaLio.Impl
 		}
 		#endregion
 
-		private MTEnum.PortNumberEnum sweepingPort;
 
 		public MTEnum.PortNumberEnum SweepingPort
 		{
@@ -351,7 +344,6 @@ namespace VallaLio.Impl
 
 		#region IGPIB Setup
 
-		private IGPIBConfiguration gpibSetup;
         public IGPIBConfiguration GpibSetup
 		{
             get { return gpibSetup; }
@@ -361,7 +353,6 @@ namespace VallaLio.Impl
 
 		#region INetwork Setup
 
-		private INetworkConfiguration networkSetup;
         public INetworkConfiguration NetworkSetup
 		{
             get { return networkSetup; }
@@ -370,7 +361,6 @@ namespace VallaLio.Impl
 		#endregion
 
 		#region IUSBSetup
-		private IUSBConfiguration usbSetup;
         public IUSBConfiguration USBSetup
 		{
             get { return usbSetup; }
@@ -380,7 +370,6 @@ namespace VallaLio.Impl
 
 		#region IHoldSetup
 
-		private IHoldConfiguration holdSetup;
         public IHoldConfiguration HoldSetup
 		{
             get { return holdSetup; }
@@ -392,7 +381,6 @@ namespace VallaLio.Impl
 
 
 
-		private bool initializationPhase;
 		public bool InitializationPhase
 		{
 			get { return initializationPhase; }
@@ -509,7 +497,6 @@ namespace VallaLio.Impl
 			internal set { this.frontPanelLockedOut = value; }
 		}
 
-		private bool inRemote;
         public bool InRemote
 		{
             get { return this.inRemote; }
@@ -557,7 +544,6 @@ namespace VallaLio.Impl
 			return noFPLockAndUnlockState;
 		}
 
-		private bool gpibInRemote;
 
         public bool GpibInRemote
 		{
@@ -607,7 +593,6 @@ namespace VallaLio.Impl
         }
 		#region NI Device Control
 
-		private bool isNIDeviceCtrl;
 
 		public bool IsNiDeviceCtrl
 		{
@@ -619,14 +604,12 @@ namespace VallaLio.Impl
 
 		#region Script System Members
 
-		private bool isRecording;
 		public bool IsRecording
 		{
 			get { return isRecording; }
 			set { isRecording = value; }
 		}
 
-		private bool isPlaying;
 		public bool IsPlaying
 		{
 			get { return isPlaying; }
@@ -634,7 +617,6 @@ namespace VallaLio.Impl
 		}
 
 		// Script Queue
-		private Queue<SCRIPT_INFO> scriptQueue;
 		public Queue<SCRIPT_INFO> ScriptQueue
 		{
 			get
@@ -903,7 +885,6 @@ namespace VallaLio.Impl
 
 		#endregion
 
-		private IExternalSrcCollection externalSources;
 
 		/// <summary>
 		/// Collection of external sources that have been configured.
@@ -914,7 +895,6 @@ namespace VallaLio.Impl
 			internal set { externalSources = value; }
 		}
 
-		private IInternalSrcCollection internalSources;
 		public IInternalSrcCollection InternalSrcs
 		{
 			get { return internalSources; }
@@ -954,7 +934,6 @@ namespace VallaLio.Impl
 
 
 
-		private bool doNotSendGCSystemMsg = false;
 		public bool DoNotSendGCSystemMsg
 		{
 			get { return doNotSendGCSystemMsg; }
@@ -1027,7 +1006,7 @@ namespace VallaLio.Impl
 					}
 					catch (Exception e)
 					{
-						VallaLio.Impl.MtELWrapper.WriteErrorToEventLog("Exception occurs in InformClientOfDisplayMsg.", e);
+						AC_MiddleTier.Impl.MtELWrapper.WriteErrorToEventLog("Exception occurs in InformClientOfDisplayMsg.", e);
 					}
 					finally
 					{
@@ -1063,7 +1042,6 @@ namespace VallaLio.Impl
 		}
 
 
-		private bool touchScreenEnable;
 
 		public bool TouchScreenEnable
 		{
@@ -1093,7 +1071,6 @@ namespace VallaLio.Impl
 
 		#region Preset Setup
 
-		IPresetSetup presetSetting;
 		public IPresetSetup PresetSetting
 		{
 			get { return presetSetting; }
@@ -1103,7 +1080,6 @@ namespace VallaLio.Impl
 		#endregion
 
 		#region Power on Setup
-		private IPowerOnSetup powerOnSetting;
 
 		public IPowerOnSetup PowerOnSetting
 		{
@@ -1112,7 +1088,6 @@ namespace VallaLio.Impl
 		}
 		#endregion
 
-		private bool resetComplete;
 		public bool ResetCompleteFlag
 		{
 			get { return resetComplete; }

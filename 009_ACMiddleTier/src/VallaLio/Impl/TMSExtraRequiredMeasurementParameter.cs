@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Describes an extra sweep: with pairExtraSweep both ports of the pair are driven, otherwise a

@@ -1,10 +1,10 @@
 using System;
 
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     /// <summary>
     /// Holds read and write register parameters for troubleshooting the IF digitizer and raises

@@ -1,24 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl;
 using AC_MiddleTierPublic;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 using System.Runtime.Serialization;
-using AC_ExtDataAccess;
 using System.Windows.Forms;
 using AC_CommonInterfaces;
 using System.Xml.Serialization;
 using System.Diagnostics;
-using AC_Calibration;
 using System.Net.NetworkInformation;
-using AC_FomDataAccess;
 using CenterSpace.NMath.Core;
 using static AC_MiddleTierPublic.MTEnum;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     internal partial class Trace : ITrace, ISerializable, IIParentTrace, IDisposable
     {

@@ -7,11 +7,9 @@ using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using USBSensor;
 using System.Runtime.Serialization.Formatters.Soap;
-using HAMUSBLib3;
-using MTT;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     [Serializable]
     class TraceMemoryConfiguration : ITraceMemoryConfiguation, ISerializable

@@ -1,15 +1,14 @@
 using MtEnum = AC_MiddleTierPublic.MTEnum;
-using DspDef = AC_DspTypes.Definitions;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.IO;
-using VallaLio.Impl.PostProcessing;
+using AC_MiddleTier.Impl.PostProcessing;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     partial class TransmisionReflection : ApplicationBase, AC_MiddleTierPublic.ITransmissionReflection, AC_MiddleTierPublic.IApplication
     {

@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using System.Runtime.Serialization;
-using AC_CalInfo;
-using Calibrations;
 using System.IO;
 using AC_MiddleTierPublic.Spur;
 
 
-namespace VallaLio.Impl
+namespace AC_MiddleTier.Impl
 {
     #region DefineSpectrumAnalysis
     [Serializable]

@@ -4,13 +4,9 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Calibration;
-using AC_MiddleTierPublic.Interfaces;
-using AC_MiddleTierPublic.Types;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using BrireZoWrapper;
 using CenterSpace.NMath.Core;
-using AC_Equations;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

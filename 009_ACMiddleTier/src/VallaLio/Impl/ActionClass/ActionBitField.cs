@@ -2,13 +2,12 @@ using System;
 using System.Runtime.Serialization;
 using DspConst = RalleRa.DspConst;
 
-using ManagedDspTypes;
 using AC_MiddleTierPublic;
 
 using VNAException = AC_MiddleTierPublic.VNAException;
 
 
-namespace VallaLio.Impl.ActionClass
+namespace AC_MiddleTier.Impl.ActionClass
 {
 	/// <summary>
 	/// Summary description for HwCalStartFunction.

@@ -2,7 +2,7 @@ using System;
 using RalleRa;
 using AC_MiddleTierPublic;
 
-namespace VallaLio.Impl.HardwareAbstraction
+namespace AC_MiddleTier.Impl.HardwareAbstraction
 {
 
     /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     partial class GraphTypeConversion : PostProcessingControlBase
     {

@@ -8,18 +8,17 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
-using VNA_HamMiddleTier_DLL;
 
 using VNAException = AC_MiddleTierPublic.VNAException.VNAException;
 using ExceptionEnum = AC_MiddleTierPublic.VNAException.ExceptionEnum;
 using VNAArgumentException = AC_MiddleTierPublic.VNAException.VNAArgumentException;
-using ActionBitField = VallaLio.Impl.ActionClass.ActionBitField;
+using ActionBitField = AC_MiddleTier.Impl.ActionClass.ActionBitField;
 
-using VallaLio.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using Mobius_USB_Interface;
 using DspTypes;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     /// <summary>
     /// Expose items relating to the RFCalibrator

@@ -9,12 +9,10 @@ using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl.SourcePower;
-using VallaLio.Impl.PostProcessing.Calibration;
-using VNATypes;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 
-namespace VallaLio.Impl.PostProcessing
+namespace AC_MiddleTier.Impl.PostProcessing
 {
     internal partial class RFCalibrator
         : PostProcessingControlBase, IRFCalibrator, IIPostProcessingControl, IIRFCalibratorCalAction, ISerializable, IDisposable

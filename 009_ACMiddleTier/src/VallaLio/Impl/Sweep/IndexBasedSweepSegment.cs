@@ -7,10 +7,10 @@ using AC_MiddleTierPublic.Cal;
 using AC_MiddleTierPublic.Sweep;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
-using VallaLio.Impl.ActionClass;
-using VallaLio.Impl;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTier.Impl;
 
-namespace VallaLio.Impl.Sweep
+namespace AC_MiddleTier.Impl.Sweep
 {
   /// <summary>
   /// base class for index based sweep segment

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AC_MiddleTierInternal;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

@@ -7,24 +7,11 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.MTAttribute;
  
  
-using AC_HamCommonInterfaces;
-using AC_IntCommonInterfaces.Configuration;
-using AC_IntCommonInterfaces.RFHardware;
-using AC_IntCommonInterfaces.RFSupport;
-using AC_IntCommonInterfaces.Operation;
-using AC_IntCommonInterfaces.Sweep;
-using AC_IntCommonInterfaces.Device;
-using AC_IntCommonInterfaces.Measure;
-using AC_IntCommonInterfaces.IntermodDist;
- 
-using AC_DspTypes.SubSystems.IfRcvr;
-using AC_DspTypes.SubSystems.Measurement;
-using AC_DspTypes.SubSystems.StimulusMeas;
  
  
-using AC_HamCalibrations;
+ 
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Holds one port's orientation paired with the analyzer port it applies to. Both values are

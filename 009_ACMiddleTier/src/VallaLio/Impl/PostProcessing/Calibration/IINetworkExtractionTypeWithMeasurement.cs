@@ -1,7 +1,7 @@
 using System;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Lifecycle for a network extraction that takes its own measurements.

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// One calibration's mixer-match settings, namely cal type and port pair, layered on the shared

@@ -8,9 +8,8 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
-using VallaLio.Impl.VNAComponents;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
 	[Serializable]
 	internal abstract class MultiStandardNetworks : IMultiStandardNetworkExtractionSetup, IINetworkExtractionTypeWithMeasurement, ISerializable

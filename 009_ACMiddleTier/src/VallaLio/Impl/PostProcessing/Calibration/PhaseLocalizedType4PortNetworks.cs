@@ -7,7 +7,7 @@ using AC_MiddleTierPublic.PostProcessing;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Stores user input for creating Calibration by using type-4 Port Networks.

@@ -1,12 +1,11 @@
 using System;
 using System.Linq;
 using System.Runtime.Serialization;
-using CalScripts;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     /// <summary>
     /// Concrete implementation of IRFCalSystemInfo to be used for RF calibration of multiport systems.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
-namespace VallaLio.Impl.PostProcessing.Calibration
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
 	using System.Runtime.Serialization;
 	using System.Security.Permissions;
