@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using SolriFen.DisplayControllers;
 using SolriFen.Events;
 using SolriFen.MenuComponents.Menus;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.KrakatoaDialogs;
-using SolriFen.UtilityControllers;
-using SolriFen.Utility_Components;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 

@@ -2,10 +2,8 @@ using SolriFen.Utilities;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_CommonExtensions;
 
 
 namespace SolriFen

@@ -2,13 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using AC_MiddleTier.Errors;
 using SolriFen.GUIEnum;
-using SolriFen.Global;
 using SolriFen.Events;
-using AC_UI_FrontPanel;
 using System.Threading;
-using AC.EventLog;
 
 namespace SolriFen
 {

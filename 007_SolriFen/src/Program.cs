@@ -7,7 +7,6 @@ using System.Threading;
 using SolriFen.Properties;
 using Microsoft.Win32;
 using AC_DisplayControl;
-using GUIEnum;
 using System.Globalization;
 
 namespace SolriFen

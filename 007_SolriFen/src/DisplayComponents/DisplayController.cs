@@ -5,8 +5,6 @@ namespace SolriFen.DisplayComponents
     using System.Collections.Generic;
     using System.Windows.Forms;
     using SolriFen.Utilities;
-    using AC_MiddleTierPublic.OneOhFiveS;
-    using AC_MiddleTierPublic.VnaInstrument;
     using AC_MiddleTierPublic;
     using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.VNAException;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ManagedGpib;
 using AC_MiddleTierPublic;
 using BrireZo;
 

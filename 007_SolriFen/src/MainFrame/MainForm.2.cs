@@ -13,12 +13,10 @@ using Microsoft.DirectX.Direct3D;
 using System.Security;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Visitors;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier;
 
-using AC_FrontPanel.Collections;
 using Direct3D = Microsoft.DirectX.Direct3D;
 using DriverConstants = AC_VesuviusDriverWrapper.Constants;
 using DriverWrapper_Krakatoa = AC_VesuviusDriverWrapper.KrakatoaDriverWrapper;
@@ -26,20 +24,11 @@ using DriverWrapper_KittyHawk = AC_VesuviusDriverWrapper.KittyHawkDriverWrapper;
 using DriverWrapper_Vesuvius = AC_VesuviusDriverWrapper.VesuviusDriverWrapper;
 using DriverWrapper_ONEPort = AC_VesuviusDriverWrapper.ONEPortDriverWrapper;
 
-using SolriFen.DataModel;
-using SolriFen.TablesDialogsComponents.PropertiesManager;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.TablesDialogsComponents.Dialogs.Base.DialogControl;
-using SolriFen.ParametricData;
-using SolriFen.VESM;
 using SolriFen.Startup;
-using SolriFen.DisplayController;
 using SolriFen.Utilities;
 using GUIEnum = SolriFen.Common.GUIEnums;
-using SolriFen.MsgQueue;
-using SolriFen.TablesDialogsComponents.Dialogs.Marker;
-using SolriFen.TablesDialogsComponents.Dialogs.Shutdown;
 
 namespace SolriFen.MainFrame
 {

@@ -18,16 +18,7 @@ using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.VNAInstrumentIO.GpibStatus;
 
-using AC_CommonInterfaces;
-using SolriFen.DisplayController;
-using SolriFen.DisplayToolBar;
-using SolriFen.Options;
-using SolriFen.Options.HelpSystem;
-using SolriFen.Options.OptionsMenu;
-using SolriFen.Menus;
-using SolriFen.Taskbar;
 using AC_DisplayControl;
 using SolriFen.HelpSystem;
 

@@ -12,12 +12,9 @@ using SolriFen.TablesDialogsComponents;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_DisplayControl;
-using AC_VesuviusDriverWrapper;
 using SolriFen.MenuComponents;
-using SolriFen.MenuComponents.IMenus;
 using SolriFen.MainFrame;
 using SolriFen.Events;
-using SolriFen.Communitory;
 using SolriFen.Utilities;
 using System.Xml.Serialization;
 

@@ -12,33 +12,21 @@ using System.Security.Permissions;
 using System.Security.Principal;
 using System.Threading;
 using System.Windows.Forms;
-using AC_Components;
 using AC_DisplayControl;
 using BrireZo;
 using SolriFen;
 using SolriFen.DisplayComponents;
-using SolriFen.FrontPanel;
-using SolriFen.GPIBACtive;
 using SolriFen.MenuComponents;
 using SolriFen.RendererStyle;
-using AC_MicrowaveInstr.Display;
-using AC_MicrowaveInstr.Hardware;
-using AC_MicrowaveInstr.Instr;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.LicenseManager;
-using AC_MiddleTierPublic.Utility_Classes;
 using AC_MiddleTierPublic.VNAException;
-using AC_VesuviusDriverWrapper;
 using Microsoft.DirectX.Direct3D;
 using Microsoft.Win32;
-using VNA_Display.Legacy;
 using Keys=System.Windows.Forms.Keys;
 using Screen=System.Windows.Forms.Screen;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.Tables;
-using AC_MiddleTierPublic.LicenseManager.Supporting_Classes;
-using AC_MicrowaveInstr.Display.VNAModel_v2_0;
 
 namespace SolriFen.MainFrame
 {

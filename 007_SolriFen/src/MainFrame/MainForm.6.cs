@@ -6,34 +6,16 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 
-using SolriFen.DisplaySystem.DisplayRenderer;
-using SolriFen.FrontPanel;
-using SolriFen.GCMain;
 using SolriFen.HelpSystem;
-using SolriFen.Instrument;
 using SolriFen.MainFrame;
-using SolriFen.Menu.Menu_595D;
 using SolriFen.MenuComponents;
 using SolriFen.Options_Framework;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.Utilities;
-using SolriFen.Utilities.Printing;
-using AC_DisplayPublic;
-using SolriFen.Config;
-using SolriFen.Instrument_Trace;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Utilities.Constants;
-using AC_MiddleTierPublic.CalibrationManager;
-using AC_MiddleTierPublic.UserManager;
-using AC_MiddleTierPublic.Command.ToInstrument;
-using AC_MiddleTierPublic.Command.FromInstrument;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.BasicMath;
-using AC_MiddleTierPublic.Command.InstrFactory;
-using AC_MiddleTierPublic.TracePublic;
-using AC_MiddleTierPublic.Factories.Commands;
 using AC_DisplayControl;
 
 

@@ -6,24 +6,14 @@ namespace SolriFen.MainFrame
     using System.Diagnostics;
     using System.Windows.Forms;
     using SolriFen.Events;
-    using SolriFen.Legacy;
     using SolriFen.Startup;
-    using SolriFen.EventLog;
     using SolriFen.Properties;
-    using SolriFen.Port1Library;
-    using SolriFen.ProgressBar;
-    using AC_CommonInterfaces.DspUtils;
     using VnaDisplayControl = AC_DisplayControl.VnaDisplayControl;
     using MiddleTierPub = AC_MiddleTierPublic;
     using SolriFen.HelpSystem;
     using SolriFen.MenuComponents.Menus;
-    using SolriFen.MenuComponents.Menus.CalibrationMenu;
-    using SolriFen.MenuComponents.Menus.FixtureSimulatorMenu;
-    using SolriFen.MenuComponents.Menus.MarkersMenu;
-    using SolriFen.MenuComponents.Menus.PowerMenu;
     using SolriFen.TablesDialogsComponents;
     using SolriFen.TextBoxComponents;
-    using VNALib.DSP.DataFormats;
     using System.Runtime.InteropServices;
     using SolriFen.Options_Framework;
 

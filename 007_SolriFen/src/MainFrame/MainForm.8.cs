@@ -2,7 +2,6 @@ using System;
 using System.Management;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using ManagedGpib;
 using AC_MiddleTierPublic;
 using System.Runtime.Serialization.Formatters.Soap;
 using BrireZo;

@@ -23,10 +23,8 @@ using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.DisplayComponents;
-using SolriFen.GraphicsObjectComponents;
 using SolriFen.HelpSystem;
 
-using SolriFen.FrontPanelKeyboardComponent;
 
 using BrireZo;
 using DriverWrapper_Vesuvius;
@@ -36,10 +34,8 @@ using DriverWrapper_ONEPort;
 using DriverConstants;
 
 
-using SolriFen.MarkerNamespace;
 using SolriFen.TextBoxComponents;
 
-using AC_DeviceServerDiscovery;
 
 namespace SolriFen.MainFrame
 {

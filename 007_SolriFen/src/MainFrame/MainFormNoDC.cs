@@ -12,7 +12,6 @@ using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using BrireZo;
-using GUIEnum;
 
 namespace SolriFen.MainFrame
 {

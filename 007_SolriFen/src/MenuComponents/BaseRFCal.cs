@@ -1,21 +1,13 @@
 using System.Windows.Forms;
 using System;
 
-using GUIFramework;
-using GUISupport;
-using GUIEnum;
-using GUITextSupport;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
-using ACFrameworks.SystemDataModel;
 
-using NetdriverWrapper;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
-using GUIWindowSupport;
 using System.Drawing;
-using AC_MiddleTierPublic.EventArguments;
 
 
 namespace SolriFen.MenuComponents

@@ -9,7 +9,6 @@ using System.Windows.Forms.VisualStyles;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 
-using AC_FrontPanel;
 
 #endregion
 

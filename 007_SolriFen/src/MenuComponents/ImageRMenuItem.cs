@@ -8,7 +8,6 @@ using System.Windows.Forms.VisualStyles;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 
-using AC_FrontPanel;
 
 
 #endregion

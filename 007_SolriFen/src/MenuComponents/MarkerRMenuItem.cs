@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Security.Permissions;
 using SolriFen.Events;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.PreferenceTabs;
 
 namespace SolriFen.MenuComponents
 {

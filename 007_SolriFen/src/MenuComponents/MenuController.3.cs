@@ -1,12 +1,9 @@
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.InstrumentModel;
 using SolriFen.MenuComponents.Menus;
 using SolriFen.MenuComponents.KrakatoaMenus;
 using SolriFen.MenuComponents.VectorStarMenus;
-using GUIEnum;
-using AC_MiddleTierPublic.Calibrations;
 
 namespace SolriFen.MenuComponents
 {

@@ -4,24 +4,10 @@ using System.Media;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using AC_CommonInterfaces;
-using AC_CommonInterfaces.GUIDataStructures;
-using AC_CommonInterfaces.GUIInterfaces;
-using AC_CommonInterfaces.GUIInterfaces.GraphsAndSmithChart;
-using AC_CommonInterfaces.GUIInterfaces.SettingsAndMenus;
-using SolriFen.Common;
-using SolriFen.HardwareManager;
-using SolriFen.HardwareManager.SpectrumAnalyzerManager;
 using SolriFen.MenuComponents.Menus;
-using SolriFen.MenuComponents.Boards;
-using SolriFen.MenuComponents.Menus.ModuleSetup;
 using SolriFen.MenuComponents.Menus.RFCalibration;
-using SolriFen.MenuComponents.Menus.SourceSettings;
-using SolriFen.MenuComponents.Storage;
 using BrireZo;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Calibration;
-using AC_VesuviusDriverWrapper;
 using OutcomeEnum = BrireZo.Outcome;
 
 namespace SolriFen.MenuComponents

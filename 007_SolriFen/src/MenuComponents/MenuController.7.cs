@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GlobalForms;
 
 using SolriFen.MenuComponents.Menus;
 using SolriFen.MenuComponents.VectorStarMenus;
@@ -11,10 +10,7 @@ using SolriFen.MenuComponents.Menus.Power.PowerCalibration.RcvrCal;
 using SolriFen.MenuComponents.Menus.Power.PowerCalibration;
 using SolriFen.MenuComponents.Menus.Power;
 
-using AC_CommonEnum;
-using AC_CommonInterface;
 using AC_DisplayControl;
-using AC_DisplayCommon;
 
 
 namespace SolriFen.MenuComponents

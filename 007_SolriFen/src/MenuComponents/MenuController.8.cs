@@ -3,21 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Reflection;
 
-using AC_CommonInterfaces;
-using AC_ApplicationInterfaces;
 using AC_MiddleTierPublic;
-using SolriFen.Delegates;
 
 using SolriFen.MenuComponents.Menus;
 using SolriFen.MenuComponents.KrakatoaMenus;
-using SolriFen.MenuComponents.ATNMenus;
 using SolriFen.MenuComponents.VectorStarMenus;
 using SolriFen.MenuComponents.Menus.Scale;
-using SolriFen.LimitLine;
-using SolriFen.Menus;
-using SolriFen.NumericTextBox;
 
-using AC_FrontPanelPublic;
 
 namespace SolriFen.MenuComponents
 {

@@ -10,14 +10,11 @@ using SolriFen.TextBoxComponents;
 using SolriFen.TablesDialogsComponents;
 
 
-using AC_FrontPanel;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_DisplayControl;
 using BrireZo;
-using ManagedGpib;
 
-using AC.ClassExtensionLibrary.AppearanceControlLibrary;
 
 namespace SolriFen.MenuComponents
 {

@@ -8,7 +8,6 @@ using System.Security.Permissions;
 using System.Globalization;
 using SolriFen.Events;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.PreferenceTabs;
 
 namespace SolriFen.MenuComponents
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BrireZo;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Tables;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Events;
 using GUIEnum = SolriFen.GUIEnumPublic;

@@ -1,5 +1,4 @@
 using System;
-using Utilities;
 using System.Collections.Generic;
 
 namespace SolriFen.Options_Framework

@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 using AC_MiddleTierPublic;
 using AC_DisplayControl;
 using SolriFen;
-using BrireZoWrapper;
 using SolriFen.Options_Framework;
 
 namespace SolriFen.Options_Framework

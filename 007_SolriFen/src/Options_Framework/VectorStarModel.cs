@@ -7,7 +7,6 @@ using SolriFen;
 using BrireZo;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
-using ManagedGpib;
 using System.CodeDom;
 using AC_MiddleTier;
 using AC_MiddleTierPublic.Utilities;

@@ -4,7 +4,6 @@ namespace SolriFen.Options_Framework
     using System.Collections;
     using System.Runtime.Serialization;
     using AC_MiddleTierPublic.Utilities;
-    using AC_MiddleTierPublic.Utilities.Constants;
     using BrireZo;
 
     /// <summary>

@@ -7,7 +7,6 @@ namespace SolriFen.Options_Framework
     using AC_MiddleTier;
     using AC_MiddleTierPublic;
     using AC_MiddleTierPublic.Utilities;
-    using AC_MiddleTierPublic.Utilities.Constants;
 
     /// <summary>
     /// This is a Concrete Factory for the VectorStar Options Object. Based on the particular Product type, different products of

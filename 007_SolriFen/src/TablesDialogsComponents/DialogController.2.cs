@@ -6,7 +6,6 @@ using SolriFen.TablesDialogsComponents.KrakatoaDialogs;
 using SolriFen.TablesDialogsComponents.VectorStarDialogs;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using AC_Common.AsyncProcessData;
 
 namespace SolriFen.TablesDialogsComponents
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AC_CommonInterfaces;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using AC_MiddleTierPublic;
 

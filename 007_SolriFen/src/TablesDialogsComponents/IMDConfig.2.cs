@@ -13,8 +13,6 @@ using SolriFen.TablesDialogsComponents.Dialogs;
 using IMD = AC_MIDDLETIER;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.GpibProtocol;
-using SolriFen.FrontPanel;
 
 using static AC_MiddleTierPublic.GpibProtocol.IMDConfig;
 using static AC_MiddleTierPublic.MTEnum;

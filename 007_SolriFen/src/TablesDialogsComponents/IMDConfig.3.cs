@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.ToneAnalysis;
-using AC_UI_FrontPanel;
 using SolriFen;
 using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.MTEnum;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Xml.Serialization;
 using System.Diagnostics;
 
-using SolriFen.TablesDialogsComponents.Controllers;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.Utilities;

@@ -1,10 +1,6 @@
 using SolriFen.TablesDialogsComponents.Dialogs;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalibratorObj;
-using SolriFen.Parameters;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.Events;
-using AC_MeasurementSysMgmtPublic.InstrumentControl;
-using AC_MeasurementSysMgmtPublic;
 using SolriFen.Utilities;
 using System.Windows.Forms;
 using System.Drawing;

@@ -1,4 +1,3 @@
-using SolriFen.FrontPanel;
 using SolriFen.MenuComponents;
 using AC_MiddleTierPublic.Utilities;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SolriFen.MenuComponents.Dialogs;
 using SolriFen.MenuComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using AC_MiddleTierPublic.Utilities;

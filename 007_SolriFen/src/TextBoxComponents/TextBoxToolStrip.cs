@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using SolriFen.MenuComponents;
-using AC_MiddleTierPublic.Config;
 using AC_MiddleTierPublic.Utilities;
 
 namespace SolriFen.TextBoxComponents

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.Events;
-using SolriFen.MenuComponents.OutputMenu.OutputGraph;
 using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus

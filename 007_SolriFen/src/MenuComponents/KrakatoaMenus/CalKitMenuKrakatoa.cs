@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Model;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_DisplayControlPublic;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

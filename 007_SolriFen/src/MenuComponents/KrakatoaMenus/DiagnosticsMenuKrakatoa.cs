@@ -6,17 +6,11 @@ using System.Windows.Forms;
 using System.IO;
 using System.Management;
 using System.Threading;
-using ManagedGpib;
-using AC_GUIEventLogPublic;
 
-using AC_FrontPanelPublic;
 using AC_MiddleTierPublic;
 
-using SolriFen.TablesDialogsComponents.Dialogs.F_Control;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.TablesDialogsComponents.Tables.F_Control;
 using SolriFen.TablesDialogsComponents.Tables;
-using SolriFen.PersistableSettingsComponents;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

@@ -5,10 +5,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using VNAIcons;
 using AC_MiddleTierPublic;
-using DesignTimeLibrary;
-using AC_GUITertiaryComponents;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Tables;
 

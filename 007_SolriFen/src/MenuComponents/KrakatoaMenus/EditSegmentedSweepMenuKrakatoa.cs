@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.NAUtil;
 using AC_MiddleTierPublic.VNAException;
 
 using SolriFen.TablesDialogsComponents;

@@ -5,15 +5,10 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using WDataGrid;
 using SolriFen.MenuComponents;
-using SolriFen.MenuComponents.LetterMenus;
 using SolriFen.Events;
-using GUIEnum;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 using SolriFen.MenuComponents.Menus;
-using TestSystemEnum;
-using SolriFen.TablesDialogsComponents.CaseSens;
 using SolriFen.TablesDialogsComponents.KrakatoaDialogs;
 using AC_MiddleTierPublic.Utilities;
 

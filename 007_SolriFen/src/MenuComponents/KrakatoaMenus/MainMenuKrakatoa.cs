@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Rendalor.AC.CommonUtilities;
-using Rendalor.AC.CommonUtilities.Dialogs;
 using SolriFen;
 using AC_MiddleTierPublic;
 

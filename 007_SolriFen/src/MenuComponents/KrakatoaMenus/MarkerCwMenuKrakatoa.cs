@@ -6,12 +6,9 @@ using System.Windows.Forms;
 
 using SolriFen.Utilities;
 
-using Display;
 
-using AC_CommonInterfaces.FrontPanel;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.Utilities.Terminator;
-using SolriFen.MenuComponents.LensMenus;
 using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AC_VesuviusDriverWrapper;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
 using MarkerPublic = AC_MiddleTierPublic.IMarker;

@@ -8,8 +8,6 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing;
-using NETControlsLibrary;
-using GUIEnum;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

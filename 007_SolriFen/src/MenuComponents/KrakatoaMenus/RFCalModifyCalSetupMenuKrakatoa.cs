@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AC_FrontPanel;
-using Controllers;
 using AC_MiddleTier;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus

@@ -3,11 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using BrireZoPublic;
-using AC_DisplayPublic;
 using AC_MiddleTierPublic;
-using AC_FrontPanelPublic;
-using SolriFen.MenuComponents.RFCalMenus;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using ACPostProcessing;
 using SolriFen.Events;
-using SolriFen.MenuComponents.NewMenuComponents;
 using AC_MiddleTierPublic.Utilities;
 using System.Management.Instrumentation;
 

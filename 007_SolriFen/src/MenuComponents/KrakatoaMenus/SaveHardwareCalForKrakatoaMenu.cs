@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.IO;
 
-using SystemControl.Diagnostics.HardwareCal;
-using SystemControl.SystemPath;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;

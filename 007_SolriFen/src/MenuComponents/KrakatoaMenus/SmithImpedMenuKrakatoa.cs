@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SolriFen.MenuComponents; 
-using SolriFen.PubStructs;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

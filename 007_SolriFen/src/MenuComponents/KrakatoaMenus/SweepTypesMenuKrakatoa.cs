@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using static AC_MiddleTierPublic.MTEnum;
-using SolriFen.MenuComponents.HelperClasses;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

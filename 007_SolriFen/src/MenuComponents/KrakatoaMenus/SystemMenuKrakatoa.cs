@@ -9,7 +9,6 @@ using System.IO.Ports;
 using System.Diagnostics;
 
 using AC_MiddleTierPublic;
-using SolriFen.NetworkInterface;
 using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.TablesDialogsComponents.Dialogs;
 

@@ -6,26 +6,12 @@ using System.Timers;
 using System.Drawing;
 using System.IO;
 using SolriFen;
-using SolriFen.Table;
 using SolriFen.MenuComponents;
-using SolriFen.MenuComponents.ModeMenus;
-using SolriFen.Table.Modes;
-using SolriFen.Table.SetupModes;
-using SolriFen.Table.SetupTables;
-using SolriFen.Keyboard;
 using SolriFen.Events;
-using AC_CommonInterface;
-using AC_CommonInterface.SystemDefinitions;
-using AC_CommonInterface.ChannelMW;
-using AC_CommonInterface.ApplicationMW;
-using AC_CommonInterface.MiddleTierDefinitions;
 using StringUtils = AC_CommonSupport.UtilClasses.StringUtils;
-using AC_CommonSupport.UtilClasses;
 using static System.Windows.Forms.LinkLabel;
-using SolriFen.MenuComponents.ButtonMenus;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using VesuviusDriverWrapper;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

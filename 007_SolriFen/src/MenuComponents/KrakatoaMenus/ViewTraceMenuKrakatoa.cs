@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using AC_MiddleTierPublic.KrakatoaClasses;
-using SolriFen.MenuComponents.MenuCustomControls;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using System.Drawing.Drawing2D;
 using System.Diagnostics;
 using System.Windows.Forms.VisualStyles;
-using SolriFen.MenuComponents.MenuCustomControls.Extentions;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

@@ -1,7 +1,5 @@
 using System;
-using SolriFen.MenuComponents.BaseClasses;
 using AC_MiddleTier;
-using AC_UI_FrontPanel;
 using AC_MiddleTierPublic;
 using System.Windows.Forms; 
 using static AC_MiddleTierPublic.MTEnum;

@@ -3,27 +3,11 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SolriFen.MenuComponents;
-using GUIEnum;
 using AC_MiddleTierPublic;
-using RefAppPreference.App.PreferenceMgr;
-using RefAppPreference.MenuProcessors;
 using SolriFen.Events;
-using SolriFen.XRefHandler;
-using RFDevice.Modules;
-using SolriFen.MenuItemSubTables;
-using SolriFen.OptionHandlers;
-using RefAppPreference;
-using DisplayComponents;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.ModelParameter;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Calibration;
-using TraceExtBurstPM;
-using RfDevices;
-using AC_MiddleTierPublic.MeasParams;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MeasInterface;
-using AC_MiddleTierPublic.Utilities.EnumChange;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -6,7 +6,6 @@ namespace SolriFen.MenuComponents.Menus
     using System.Drawing;
     using System.Windows.Forms;
 
-    using Display_MTConnector;
     using AC_MiddleTier;
     using AC_MiddleTierPublic;
 

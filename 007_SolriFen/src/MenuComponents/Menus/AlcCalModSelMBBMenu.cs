@@ -2,9 +2,7 @@ using System;
 
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using SolriFen.Events.Interfaces;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using EventLogging;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SolriFen.MenuComponents.Menus;
-using SolriFen.MenuComponents.MenuItems;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using AC_MiddleTierPublic;
 using System.ComponentModel;

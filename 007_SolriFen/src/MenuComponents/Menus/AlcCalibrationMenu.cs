@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using AC_CommonInterfaces;
 
 using AC_MiddleTier;
 using AC_DisplayControl;
@@ -9,7 +8,6 @@ using AC_MiddleTierPublic;
 
 using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.TablesDialogsComponents.ParameterComponents;
 
 
 namespace SolriFen.MenuComponents.Menus

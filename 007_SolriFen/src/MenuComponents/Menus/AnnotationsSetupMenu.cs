@@ -6,9 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using SolriFen.MenuComponents;
-using SolriFen.MenuComponents.LetterMenus;
-using SolriFen.MenuComponents.UpConverterLLPM;
-using GUIEnum;
 using SolriFen.Events;
 
 

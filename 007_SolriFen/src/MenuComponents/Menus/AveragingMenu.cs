@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.MenuComponents.Tables;
 
 namespace SolriFen.MenuComponents.Menus
 {

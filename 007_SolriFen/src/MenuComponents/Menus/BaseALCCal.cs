@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using SolriFen;
 using AC_DisplayControl;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 using SolriFen.MenuComponents;
 

@@ -6,10 +6,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTier;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.TablesDialogsComponents;
-using SolriFen.ObjProtectors;
-using AC_CommonInterfaces;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using AC_PropMenuComponents;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolriFen;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTModel;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Events;
-using SolriFen.MenuComponents.FireParamNumericKey;
 
 namespace SolriFen.MenuComponents.Menus
 {

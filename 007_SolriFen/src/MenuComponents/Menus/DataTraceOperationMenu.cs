@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTModel;
 using AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus

@@ -6,9 +6,7 @@ namespace SolriFen.MenuComponents.Menus
     using System.ComponentModel;
     using System.Windows.Forms;
     using AC_DataPublic=AC_MiddleTierPublic;
-    using SolriFen.Dialogs;
     using AC_MiddleTierPublic;
-    using AC_GUI_Support;
 
     #region Class:  DisplayAreaSetupMenu
 

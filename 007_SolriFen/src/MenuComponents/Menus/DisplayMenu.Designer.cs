@@ -1,5 +1,4 @@
 using AC_MiddleTierPublic.Utilities;
-using AC_FrontPanel.FrontPanelKeyEnums;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Events;
 using AC_MiddleTierPublic.Utilities;
-using AC_FrontPanel.FrontPanelKeyEnums;
-using SolriFen.Settings;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 

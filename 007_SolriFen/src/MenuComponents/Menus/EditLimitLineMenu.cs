@@ -6,7 +6,6 @@ using System.IO;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
-using SolriFen.MenuComponents.BaseRComponents;
 using SolriFen.TablesDialogsComponents.Tables;
 
 namespace SolriFen.MenuComponents.Menus

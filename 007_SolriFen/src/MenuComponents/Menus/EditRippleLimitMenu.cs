@@ -9,11 +9,9 @@ using System.IO;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.FormStat;
 using static AC_MiddleTierPublic.MTEnum;
 
 using SolriFen.TablesDialogsComponents.Tables;
-using SolriFen.TablesDialogsComponents.Enum;
 
 
 namespace SolriFen.MenuComponents.Menus

@@ -1,7 +1,6 @@
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.SystemComponents;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.Tables;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
-using SolriFen.MenuComponents.MenuBases;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AC_MiddleTierPublicSuper;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SolriFen.GUI_Constructs;
 using GUIEnum = AC_CommonInterfaces.GUI.GUIEnumPublic;
 using SolriFen.TablesDialogsComponents.Tables;
-using SolriFen.DisplayControlComponents;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
-using SolriFen.MenuComponents.BaseRComponents;
 using SolriFen.TablesDialogsComponents.Tables;
 
 using GUIEnum = SolriFen.MenuComponents.BaseRComponents.GUIEnum;

@@ -3,14 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using AC_CommonPublic;
 
-using SolriFen.Menu;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTParams;
 
-using AC_MiddleTier.SystemControl.Diagnostics.HardwareCal;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -1,14 +1,8 @@
 using System.Windows.Forms;
 
-using AC_CommonPublic;
-using AC_CommonPublic.DiagnosticTools;
 
-using SolriFen.Tools;
-using SolriFen.Menu;
-using SolriFen.SampleConditions;
 using SolriFen.TablesDialogsComponents.Dialogs;
 
-using AC_MiddleTier.SystemControl.Diagnostics.HardwareCal;
 
 using AC_MiddleTierPublic;
 

@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SolriFen.ControlComponents;
 using SolriFen.Events;
-using SolriFen.MenuComponents.MenuItems;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using GUIEnum;
-using SolriFen.Forms;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using SolriFen.Displays;
 using SolriFen.MenuComponents;
-using SolriFen.MenuComponents.RMenuItems;
 using SolriFen.Events;
 using AC_MiddleTierPublic.Utilities;
 

@@ -3,15 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SolriFen.Events;
-using SolriFen.MenuComponents.Tables;
 using SolriFen.MenuComponents;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using BrireZo;
-using AC_CommonInterfaces;
-using AC_CommonInterfaces.GUIInterface;
-using AC_CommonInterfaces.EventLog;
 
 namespace SolriFen.MenuComponents.Menus
 {

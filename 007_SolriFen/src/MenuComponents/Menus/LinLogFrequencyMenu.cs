@@ -10,7 +10,6 @@ using AC_MiddleTierPublic.VNAException;
 using SolriFen.MenuComponents;
 using SolriFen.Events;
 using SolriFen;
-using AC_DisplayControlPublic;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -5,17 +5,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.EventGlobal;
-using AC_MiddleTierPublic.HardwareInterface;
-using AC_MiddleTierPublic.SystemInterface;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.EventLogger;
-using AC_MiddleTierPublic.Measurement;
-using AC_MiddleTierPublic.Measurement.ApplicationConfiguration;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
-using AC_MiddleTierPublic.Measurement.Interfaces;
 using SolriFen.Globals;
 
 namespace SolriFen.MenuComponents.Menus{

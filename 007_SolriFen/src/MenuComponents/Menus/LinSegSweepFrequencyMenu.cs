@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using SolriFen.Events;
-using SolriFen.UserInterface;
-using SolriFen.MenuComponents.SubMenus;
 using SolriFen.MenuComponents;
 using SolriFen.Utilities;
-using AC_MiddleTierPublic.MTLib;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Diagnostics;
 using AC_MiddleTierPublic;
 using System.Resources;
 

@@ -5,8 +5,6 @@
 using System;
 using System.Windows.Forms;
 using SolriFen.Events;
-using SolriFen.ExternalInfo;
-using SolriFen.Resources;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;

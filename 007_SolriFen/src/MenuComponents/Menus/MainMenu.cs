@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using AC_DisplayControl;
 using AC_MiddleTier;
-using AC_CommonInterfaces;
 using SolriFen.MenuComponents;
 using SolriFen.MenuComponents.Menus;
 

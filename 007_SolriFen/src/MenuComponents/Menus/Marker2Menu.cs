@@ -3,17 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SolriFen;
 using SolriFen.Events;
-using SolriFen.ParamControls;
-using SolriFen.ParamControls.PE;
-using SolriFen.Interfaces;
-using SolriFen.AC_GlobalData;
-using SolriFen.ParamControls.FloatPointNumericUpDown;
 using SolriFen.MenuComponents.Menus;
 
-using AC_Logger;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MarkerAnalysis;
-using AC_MiddleTierPublic.DataTransferClasses;
 using AC_MiddleTierPublic.Utilities;
 
     

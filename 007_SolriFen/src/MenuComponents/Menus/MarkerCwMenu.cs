@@ -6,7 +6,6 @@ namespace SolriFen.MenuComponents.Menus
     using System.Drawing;
     using System.Windows.Forms;
     using SolriFen.Events;
-    using SolriFen.MenuComponents.Menus.EditFormatMenus;
     using AC_MiddleTierPublic;
     using AC_MiddleTierPublic.Utilities;
 

@@ -5,9 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using GUIEnum;
 using AC_MiddleTierPublic;
-using SolriFen.Control;
 #endregion
 
 namespace SolriFen.MenuComponents.Menus

@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using SolriFen.Data;
 using AC_MiddleTierPublic;
-using GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

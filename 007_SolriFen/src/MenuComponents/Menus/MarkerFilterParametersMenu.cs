@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using SolriFen.MenuComponents.MenuControls;
 using SolriFen.GUIEnum;
 using SolriFen.Events;
 

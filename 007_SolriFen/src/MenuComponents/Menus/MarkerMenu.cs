@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.Commands.MarkerCommands;
 using SolriFen.Events;
 
 namespace SolriFen.MenuComponents.Menus

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using AC_DisplayControl.Properties;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;

@@ -8,7 +8,6 @@ using AC_MiddleTierPublic.Utilities;
 using SolriFen;
 using SolriFen.Events;
 using AC_DisplayControl;
-using SolriFen.GeneralPurpose;
 using Microsoft.Win32;
 
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using SolriFen.Events;
-using SolriFen.MenuComponents.MarkerComponents;
 
 
 namespace SolriFen.MenuComponents.Menus

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using SolriFen.MenuComponents.Menus;
 using AC_MiddleTierPublic;
-using AC_CommonInterfaceBase;
-using AC_CommonInterfacePublic;
 using GUIEnum = SolriFen.GUIEnum;
 
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using SolriFen;
-using SolriFen.ExtForm;
 using AC_MiddleTier;
 
 namespace SolriFen.MenuComponents.Menus

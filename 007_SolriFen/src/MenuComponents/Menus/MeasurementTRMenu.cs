@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using SolriFen.MenuComponents.Menus;
-using AC_CommonInterfaces;
-using AC_MiddleTierPublic.ActiveData;
-using AC_MiddleTier.SaveRecallModule;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.ActiveData.PRF;
 
 namespace SolriFen.MenuComponents.Menus
 {

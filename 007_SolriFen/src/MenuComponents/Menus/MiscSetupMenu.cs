@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using SolriFen.Forms;
 using SolriFen.Options_Framework;
-using SolriFen.Calibrations_Framework;
 
 
 namespace SolriFen.MenuComponents.Menus

@@ -5,7 +5,6 @@ namespace SolriFen.MenuComponents.Menus
 	using System.Windows.Forms;
 
 	using AC_MiddleTierPublic;
-	using SolriFen.MenuComponents.MenuItems;
 
 
 	/// <summary>

@@ -9,7 +9,6 @@ using SolriFen.MenuComponents;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MTException;
 
 using SolriFen.TablesDialogsComponents.Dialogs;
 

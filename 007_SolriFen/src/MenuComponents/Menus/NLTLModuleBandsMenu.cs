@@ -1,8 +1,6 @@
 using System;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using SolriFen.SystemFunctions.InstrumentAccessFunctions;
-using AC_MiddleTierPublic.Port;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -1,5 +1,4 @@
 using System;
-using AC_Error;
 using BrireZo;
 using AC_MiddleTierPublic;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
-using SolriFen.Interface;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.TreeComponent;
-using SolriFen.MenuComponents.Tables;
 using System.IO;
 using AC_MiddleTierPublic;
 using SolriFen;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using AC_CommonInterfaces.EventLog;
 using SolriFen.Events;
 using SolriFen.TablesDialogsComponents.Dialogs;
 

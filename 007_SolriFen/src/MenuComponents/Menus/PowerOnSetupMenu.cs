@@ -8,7 +8,6 @@ namespace SolriFen.MenuComponents.Menus
 
 	using AC_MiddleTierPublic;
 	using AC_MiddleTierPublic.VNAException;
-	using SolriFen.MenuComponents.MenuItems;
 	using PowerOnSetupEnum = AC_MiddleTierPublic.MTEnum.PowerOnSetupEnum;
 
 	/// <summary>

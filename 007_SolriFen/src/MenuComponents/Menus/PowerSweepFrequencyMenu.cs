@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic.Utilities;
 
 using AC_MiddleTierPublic;
-using SolriFen.Interface;
 using AC_MiddleTierPublic.Sweep;
 using SolriFen.Events;
 

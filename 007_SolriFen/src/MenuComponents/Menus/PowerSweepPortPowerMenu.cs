@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.Utilities.Component;
-using SolriFen.TablesDialogsComponents.ListComponents;
-using SolriFen.MenuComponents.MenuItems.RadioButton;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Measurement;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.Utilities;
 

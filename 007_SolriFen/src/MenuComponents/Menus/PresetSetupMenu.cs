@@ -11,7 +11,6 @@ using System.IO;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 
-using AC_DrawingPublic;
 
 
 

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.MenuComponents.GUImenuItemInterface;
 using AC_MiddleTierPublic;
 using SolriFen.Events;
-using SolriFen.MenuComponents.GUIEnum;
 using GUIEnum = SolriFen.MenuComponents.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus

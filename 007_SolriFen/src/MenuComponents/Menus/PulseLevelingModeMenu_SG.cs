@@ -1,6 +1,4 @@
-using SolriFen.MenuComponents.UserDialogs;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Port;
 using System;
 
 namespace SolriFen.MenuComponents.Menus

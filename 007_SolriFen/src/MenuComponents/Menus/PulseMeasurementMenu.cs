@@ -4,12 +4,9 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using CommandItems = System.Collections.Generic.List<AC_UI_FrontPanel.RMenuItems>;
-using AC_UI_FrontPanel;
 using DisplayContainer = AC_DisplayControl.DisplayContainer;
 using SolriFen.Properties;
-using SolriFen.MenuComponents.Display;
 using ACMTPublic = AC_MiddleTierPublic;
-using SolriFen.MenuComponents.Menus.Utility;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 

@@ -1,7 +1,6 @@
 using System;
 
 using AC_MiddleTierPublic;
-using AC_CommonInterfaces;
 
 
 namespace SolriFen.MenuComponents.Menus

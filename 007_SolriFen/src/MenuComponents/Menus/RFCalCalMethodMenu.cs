@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
-using AC_DrawingPublic;
 
 
 namespace SolriFen.MenuComponents.Menus

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using AC_MiddleTier;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.GlobalConfigDataClasses.GlobalConfigNodes;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
-using CIBaseInstrumentProperty;
 using System.Windows.Forms;
 
 namespace SolriFen.MenuComponents.Menus

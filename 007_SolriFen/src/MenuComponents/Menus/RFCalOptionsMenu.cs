@@ -1,14 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using AC_CommonInterfaces;
 using AC_DisplayControl;
-using SolriFen.DialogComponents;
-using SolriFen.MenuComponents.TableDialogs;
-using SolriFen.TableComponents;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using SolriFen.MenuComponents.MenuHandlers;
 
 
 namespace SolriFen.MenuComponents.Menus

@@ -9,7 +9,6 @@ namespace SolriFen.MenuComponents.Menus
     using System.Windows.Forms;
     using System.Drawing;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
-    using AC_MiddleTierPublic.PostProcessing.LRXCalibration;
 
     #endregion
 

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AC_CommonLibrary;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.Collections;
-using SolriFen.BaseComponents;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 
 using SolriFen.MenuComponents.Menus;
-using SolriFen.GUIComponents;
 using SolriFen;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;

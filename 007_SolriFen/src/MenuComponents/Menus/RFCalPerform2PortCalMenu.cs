@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SolriFen.Common;
 using SolriFen.MenuComponents;
 using AC_MiddleTierPublic;
 using AC_MiddleTier;

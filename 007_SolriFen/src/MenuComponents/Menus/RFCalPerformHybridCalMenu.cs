@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using AC_CommonInterfacesPublic;
-using SolriFen.Controls.ACSoftkeyControl;
 using SolriFen.MenuComponents;
-using SolriFen.MenuComponents.Format;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using SolriFen.TableDialog;
 using static AC_MiddleTierPublic.MTEnum;
-using SolriFen.MenuComponents.Dialog;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SolriFen.UserControls;
-using SolriFen.PostProcessing.Calibration;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using GUIEnum = SolriFen.GlobalObjects.GlobalEnumerations;

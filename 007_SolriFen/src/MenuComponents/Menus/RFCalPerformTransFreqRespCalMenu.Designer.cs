@@ -1,4 +1,3 @@
-using MiscControls;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus

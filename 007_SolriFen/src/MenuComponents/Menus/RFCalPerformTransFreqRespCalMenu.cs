@@ -1,5 +1,4 @@
 using System;
-using MiscControls;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -1,4 +1,3 @@
-using MiscControls;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MiscControls;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -3,16 +3,10 @@ using System.Windows.Forms;
 using System.Resources;
 
 using SolriFen.MenuComponents.Menus;
-using SolriFen.TableComponents;
 using SolriFen.Events;
 using SolriFen.Utilities;
-using SolriFen.NavigationSystem;
 
-using FenmeNia.ApplicationGUIs;
 
-using FenmeNia.ENUMSLibrary;
-using FenmeNia.StructsLibrary;
-using FenmeNia.EventLog;
 
 namespace SolriFen.MenuComponents.Menus
 {

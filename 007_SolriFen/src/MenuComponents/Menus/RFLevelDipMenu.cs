@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using CommonErrorLogger;
 using CommandItems = System.Collections.Generic.List<AC_UI_FrontPanel.RMenuItems>;
-using SolriFen.MenuComponents.Menus.Utility;
-using ApplicationPreference;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -3,24 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GUIDefinitions;
-using DisplayDefinitions;
-using DisplayControl;
-using DisplayHardkeyControl;
-using DisplayStatus;
-using MiscServices;
-using SystemControl;
-using SystemConfiguration;
-using CommandDefs;
-using CommandDefinitions;
-using MenuDefinitions;
-using MenuMessagesControl;
 using BrireZo;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using IntegFuncControl;
-using IntegMsgControl;
-using ApplicationInterface;
 namespace SolriFen.MenuComponents.Menus
 {
 	public class RcvrCalUtilitiesMenu : BaseMenuControl

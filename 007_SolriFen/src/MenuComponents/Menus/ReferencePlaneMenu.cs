@@ -5,10 +5,8 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
-using SolriFen.TablesDialogsComponents.TableControllers;
 using SolriFen.Events;
 using System.Windows.Forms;
-using SolriFen.MenuComponents.Menus.AnalysisMenus;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.ScreenComponents;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using GUIEnum = SolriFen.ScreenComponents.GUIEnum;

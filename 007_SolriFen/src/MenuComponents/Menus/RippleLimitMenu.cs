@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
-using SolriFen.MenuComponents.MenuItems;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using VNAExceptions =AC_MiddleTierPublic.VNAException;
-using AC_FrontPanel;
 using BrireZo;
 
 namespace SolriFen.MenuComponents.Menus

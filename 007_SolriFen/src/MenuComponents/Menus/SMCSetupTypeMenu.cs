@@ -1,11 +1,5 @@
 using System;
 using AC_MiddleTierPublic;
-using AC_HardKeyEventsPublic;
-using NIcomplexControlsPublic;
-using ACDispOutputControl;
-using SolriFen.MenuComponents.Dialogs;
-using SolriFen.MenuComponents.SoftKeys.MenuSoftKeys;
-using SolriFen.MenuComponents.Softkeys;
 using System.Windows.Forms;
 
 

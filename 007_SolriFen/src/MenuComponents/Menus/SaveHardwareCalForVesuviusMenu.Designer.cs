@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using AC_CommonPublic;
 
-using SolriFen.Menu;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -1,13 +1,8 @@
 using System.Windows.Forms;
 
-using AC_CommonPublic;
-using AC_CommonPublic.DiagnosticTools;
 
-using SolriFen.Tools;
-using SolriFen.SampleConditions;
 using SolriFen.TablesDialogsComponents.Tables;
 
-using AC_MiddleTier.SystemControl;
 
 using AC_MiddleTierPublic;
 

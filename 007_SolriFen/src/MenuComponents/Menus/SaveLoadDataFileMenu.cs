@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SolriFen.Properties;
 using System.IO;
-using SolriFen.ScriptingTools;
 
 namespace SolriFen.MenuComponents.Menus
 {

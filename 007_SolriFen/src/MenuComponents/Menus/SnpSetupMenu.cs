@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using AC_MiddleTierPublic.Event;
 using AC_MiddleTierPublic;
-using SolriFen.ModelessDialogs;
-using AC_FrontPanel;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -1,4 +1,3 @@
-using SolriFen.MenuComponents.MenuControls;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using SolriFen.MenuComponents;
 using SolriFen.MenuComponents.Menus;
-using SolriFen.MenuComponents.MenuControls;
 
 using AC_MiddleTierPublic;
 

@@ -1,14 +1,9 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AC_CommonInterfaces.MiddleTier;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.DisplayComponents.AnalyticMarkers;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublicSuper;
 using AC_MiddleTier;
 using SolriFen.TablesDialogsComponents;
-using MiceFunctions;
-using User_Management;
 using PulseGraphUI;
 
 namespace SolriFen.MenuComponents.Menus

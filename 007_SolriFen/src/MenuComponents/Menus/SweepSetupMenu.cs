@@ -2,14 +2,9 @@ using System;
 using System.Windows.Forms;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MiddleTier;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.Utilities.Terminator;
-using SolriFen.MenuComponents.Tables;
-using SolriFen.MenuComponents.Menus.MarkerMenus;
-using SolriFen.GUIComponents;
-using AC_MiddleTierPublic.MiddleTier.SVAModel.Interfaces;
 using AC_DisplayControl;
 
 namespace SolriFen.MenuComponents.Menus

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SolriFen.Enums;
 using SolriFen.Events;
-using SolriFen.MenuComponents.RMenu;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 

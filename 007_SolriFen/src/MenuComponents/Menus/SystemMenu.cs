@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
-using SolriFen.MenuComponents.RMenus;
 using SolriFen.MenuComponents;
 
 namespace SolriFen.MenuComponents.Menus

@@ -1,15 +1,11 @@
 using System;
 using System.ComponentModel.Design.Serialization;
 using System.Windows.Forms;
-using AC_CommonInterfacesPublic;
 using SolriFen.MenuComponents.Menus;
-using SolriFen.SupportClasses.MessageBox;
-using AC_LoggerInterface;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.SystemCommunication;
 using AC_MiddleTierPublic.Utilities;
 
 namespace SolriFen.MenuComponents.Menus

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SolriFen.Events;
-using SolriFen.MenuComponents.Components;
 using AC_MiddleTierPublic;
-using GUIUtilitiesPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Interfaces;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 

@@ -4,10 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Data;
-using AC_MiddleTierPublic.Parameter;
 using AC_MiddleTierPublic.PostProcessing;
-using SolriFen.MenuComponents.Menus.MenuMgrs;
 
 namespace SolriFen.MenuComponents.Menus
 {

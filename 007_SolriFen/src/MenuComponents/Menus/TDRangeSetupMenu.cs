@@ -1,6 +1,4 @@
 using System;
-using SolriFen.MenuComponents.RMenu;
-using SolriFen.MenuComponents.RMenu.ActiveRMenu;
 using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Events;
 using System.Windows.Forms;

@@ -3,48 +3,19 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 
-using AC_MiddleTierPublic.CalCoordinators;
-using AC_MiddleTierPublic.CalProcessingObjects;
-using AC_MiddleTierPublic.CalManager;
-using AC_MiddleTierPublic.CalSetupCoordinators;
-using AC_MiddleTierPublic.DataStructures;
-using AC_MiddleTierPublic.EventHandlers;
-using AC_MiddleTierPublic.Exceptions;
-using AC_MiddleTierPublic.Exceptions.CalExceptions;
-using AC_MiddleTierPublic.Exceptions.GPIBExceptions;
 using AC_MiddleTierPublic.Exceptions  .SystemInitializationExceptions;
-using AC_MiddleTierPublic.Interfaces.CalInterface;
-using AC_MiddleTierPublic.Interfaces.CalStatusInterface;
-using AC_MiddleTierPublic.Interfaces.SystemControlInterface;
-using AC_MiddleTierPublic.IOSystem;
-using AC_MiddleTierPublic.MeasurementObjects;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.SystemControlObjects;
-using AC_MiddleTierPublic.SystemCoordinators;
-using AC_MiddleTierPublic.TimePowerSweepObjects;
-using AC_MiddleTierPublic.UISelections;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.VNAException.FrequencySweepExceptions;
-using AC_MiddleTierPublic.VNAException.GPIBExceptions;
-using AC_MiddleTierPublic.VNAException.GPIBExceptions.Connections;
 using AC_MiddleTierPublic.VNAException.GPIBExceptions.
     HardwareExceptions.
     DestinationAccessHardwareExceptions;
-using AC_MiddleTierPublic.VNAException.GPIBExceptions.HardwareExceptions;
 using AC_MiddleTierPublic.VNAException.GPIBExceptions.
     InterfaceExceptions.
     CommandExceptions;
-using AC_MiddleTierPublic.VNAException.GPIBExceptions.InterfaceExceptions;
-using AC_MiddleTierPublic.VNAException.GPIBExceptions.ResourceExceptions;
 using AC_MiddleTierPublic.VNAException.GPIBExceptions.
     ResourceExceptions.
     InputResourceExceptions;
-using AC_MiddleTierPublic.VNAException.IOExceptions;
-using AC_MiddleTierPublic.VNAException.RegressionExceptions;
-using AC_MiddleTierPublic.VNAException.ResponseExceptions;
-using AC_MiddleTierPublic.VNAException.SCPIMaskExceptions;
-using AC_MiddleTierPublic.VNAException.SystemInitializationExceptions;
 
 
 namespace SolriFen.MenuComponents.Menus

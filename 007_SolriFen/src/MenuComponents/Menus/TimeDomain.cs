@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using AC_CommonInterfacesPublic;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.SystemCode.MenuHandling;
-using AC_MiddleTierPublic.MTF.MTYPE_General;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus

@@ -7,8 +7,6 @@ namespace SolriFen.MenuComponents.Menus
     using Terminator = AC_MiddleTierPublic.Utilities.Terminator;
     using AC_MiddleTierPublic.VNAException;
     using System.Collections.Generic;
-    using SolriFen.MenuComponents.MenuItems;
-    using SolriFen.NonGenRMenuDialogs;
 
     using MTEnum = AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing;

@@ -1,5 +1,4 @@
 using SolriFen.MenuComponents;
-using SolriFen.Utils;
 using AC_MiddleTierPublic.VNAException;
 using System;
 using System.Windows.Forms;

@@ -7,15 +7,11 @@ using System.Windows.Forms;
 
 using SolriFen;
 using SolriFen.Events;
-using SolriFen.MenuControllerEngine;
 using SolriFen.MenuComponents;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.ScrollHelperO;
-using SolriFen.Events.MenuControlerEvent;
-using SolriFen.Interface;
 using SolriFen.MenuComponents.Menus;
 using GUIEnum = SolriFen.Utilities.Utilities.Enum;
 using AC_MiddleTier;

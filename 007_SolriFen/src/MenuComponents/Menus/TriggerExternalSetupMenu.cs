@@ -8,7 +8,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 
 using SolriFen.Events;
-using SolriFen.Types;
 
 namespace SolriFen.MenuComponents.Menus
 {

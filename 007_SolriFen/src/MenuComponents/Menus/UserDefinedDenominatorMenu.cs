@@ -4,10 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using AC_CommonPublic;
 using AC_MiddleTierPublic;
-using AC_DispCtrlPublic;
-using AC_SCPIMessagesPublic;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
-using AC_CommonInterfaces;
 
 
 namespace SolriFen.MenuComponents.Menus

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SolriFen.GUI_Constructs;
 using SolriFen.TablesDialogsComponents.Tables;
-using SolriFen.HelpControlComponents.Library;
 using GUIEnum = AC_CommonInterfaces.GUI.GUIEnumPublic;
-using SolriFen.DisplayControlComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
-using SolriFen.ExceptionHandling;
 using System.IO;
 using System.ComponentModel;
 

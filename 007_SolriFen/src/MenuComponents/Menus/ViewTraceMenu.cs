@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using AC_CommonPublic;
-using AC_ControlLib;
-using SolriFen.MenuComponents.Controls;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus

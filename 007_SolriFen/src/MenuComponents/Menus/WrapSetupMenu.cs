@@ -5,7 +5,6 @@ using SolriFen.Events;
 using System.Windows.Forms;
 
 using SolriFen.Utilities;
-using SolriFen.ApplicationController;
 
 namespace SolriFen.MenuComponents.Menus
 {

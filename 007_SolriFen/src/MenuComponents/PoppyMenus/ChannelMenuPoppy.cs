@@ -8,7 +8,6 @@ using SolriFen.MenuComponents.Menus;
 using SolriFen.Events;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.LogFactory;
 
 namespace SolriFen.MenuComponents.PoppyMenus {
     /// <summary>

@@ -6,7 +6,6 @@ using SolriFen.MenuComponents.Menus;
 using SolriFen.Events;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.LogFactory;
 
 namespace SolriFen.MenuComponents.PoppyMenus {
     public class LinLogFrequencyMenu : SolriFen.MenuComponents.Menus.LinLogFrequencyMenu {

@@ -6,7 +6,6 @@ using SolriFen.MenuComponents.KrakatoaMenus;
 using SolriFen.Events;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.LogFactory;
 
 namespace SolriFen.MenuComponents.PoppyMenus {
     /// <summary>

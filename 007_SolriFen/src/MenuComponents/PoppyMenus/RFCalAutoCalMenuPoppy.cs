@@ -8,15 +8,12 @@ using AC_MiddleTierPublic;
 
 using SolriFen.MenuComponents.KrakatoaMenus;
 using SolriFen.MenuComponents;
-using SolriFen.MenuComponents.QC.MenuControls;
 using SolriFen;
 using SolriFen.TablesDialogsComponents;
 
-using AC_MiddleTierPublic.MTInterfaces;
 
 using Sym = AC_MiddleTierPublic.MTEnum;
 using AC10TriplesTables = SolriFen.TablesDialogsComponents.Tables.CalTables.RFCalibration;
-using SolriFen.Utilities.Marshaled_Wrappers;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace SolriFen.MenuComponents.PoppyMenus

@@ -3,18 +3,13 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 
-using SolriFen.SystemMessages;
 using SolriFen.MenuComponents.KrakatoaMenus;
-using SolriFen.MenuComponents.QC.MenuControls;
-using AC_MiddleTierPublic.MTInterfaces;
 using SolriFen.MenuComponents.Menus;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.DomainSpecific;
 
 using Sym = AC_MiddleTierPublic.MTEnum;
 using AC10TriplesTables = SolriFen.TablesDialogsComponents.Tables.CalTables.RFCalibration;
 using SolriFen.Utilities;
-using SolriFen.Utilities.Marshaled_Wrappers;
 using System.ComponentModel;
 
 

@@ -8,7 +8,6 @@ using SolriFen.MenuComponents.Menus;
 using SolriFen.Events;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.LogFactory;
 using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 

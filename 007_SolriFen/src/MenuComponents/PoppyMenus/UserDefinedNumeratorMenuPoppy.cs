@@ -3,24 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 
-using AC_CommonPublic;
-using AC_CommonPublic.EventArg;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.ChannelClasses;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MTException;
-using AC_MiddleTierPublic.SettingClasses;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.EventArg;
-using BrireZoPublic;
 
-using AC_DisplayControlPublic;
-using AC_DisplayControlPublic.CommonEnum;
-using AC_DisplayControlPublic.EventArgument;
-using SolriFen.EnumerationClasses;
 using SolriFen.MenuComponents.Menus;
-using SolriFen.MenuComponents.MenuEditor;
-using  SolriFen.ControlButtons;
 
 namespace SolriFen.MenuComponents.PoppyMenus
 {

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
-using AC_FrontPanel;
 using System;
 
 namespace SolriFen.MenuComponents.VectorStarMenus

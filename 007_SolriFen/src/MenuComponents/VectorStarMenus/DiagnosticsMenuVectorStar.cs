@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MireMex;
 using AC_MiddleTierPublic;
 using System.IO;
 using System.Collections.Generic;

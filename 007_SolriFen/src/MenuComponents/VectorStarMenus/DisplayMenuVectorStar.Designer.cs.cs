@@ -1,7 +1,6 @@
 using SolriFen.Events;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using GUIEnum;
 using System;
 
 namespace SolriFen.MenuComponents.VectorStarMenus

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.VectorStarTables;
 using AC_MiddleTierPublic; 
-using AC_MiddleTierPublic.ChannelStimulus;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Equation;
 using AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.VectorStarMenus

@@ -2,7 +2,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using SolriFen.Channels_Traces;
 using SolriFen.MenuComponents.VectorStarMenus;
 
 

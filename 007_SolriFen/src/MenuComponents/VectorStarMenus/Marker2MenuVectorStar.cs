@@ -6,8 +6,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
 using GUIEnum = SolriFen.MenuComponents.GUIEnum;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.Layout;
-using AC_MiddleTierPublic.Table;
 using TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType;
 using TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using SolriFen.Events;
 
-using AC_Instruments;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
-using AC_VesuviusDriverWrapper;
 using static AC_MiddleTierPublic.MTEnum;
 using GUIEnum = SolriFen.GUIEnum;
 using SolriFen.Events;

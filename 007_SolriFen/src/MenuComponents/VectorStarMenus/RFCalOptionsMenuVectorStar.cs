@@ -1,5 +1,4 @@
 using System;
-using Rendalor.AnaCore;
 
 namespace SolriFen.MenuComponents.VectorStarMenus {
     public partial class RFCalOptionsMenuVectorStar : BaseRFCal {

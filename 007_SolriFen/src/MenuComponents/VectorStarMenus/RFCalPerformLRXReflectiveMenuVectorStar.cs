@@ -3,13 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using AC_MiddleTierPublic;
-using SolriFen.BaseRMenuItem;
-using SolriFen.Util;
 using GUIEnum = SolriFen.GUIGenEnum.GenGUIEnum;
-using SolriFen.GUILoc;
-using SolriFen.GUIGenEnum;
-using SolriFen.GM;
-using SolriFen.MenuComponents.CustomControl;
 namespace SolriFen.MenuComponents.VectorStarMenus
 {
     /// <summary>

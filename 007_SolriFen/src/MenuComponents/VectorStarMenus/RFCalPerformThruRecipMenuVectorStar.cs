@@ -4,16 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SolriFen.MenuComponents;
 using SolriFen;
-using SolriFen.Controls;
-using SolriFen.Misc;
-using SolriFen.MTWrappers;
-using AC_CommonInterfaces.MiddleTier.Configuration;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.SCPI;
-using NLogBusinessLayer;
-using NLog;
-using SolriFen.MenuComponents.MainView.StatusBarGraphics;
 
 namespace SolriFen.MenuComponents.VectorStarMenus
 {

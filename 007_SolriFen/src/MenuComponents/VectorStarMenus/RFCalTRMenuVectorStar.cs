@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.DrawingComponents;
-using SolriFen.StatusUIComponents;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.VectorStarMenus

@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BrireZogingPublic ;
 using AC_MiddleTierPublic;
-using GUIEnum;
 
 namespace SolriFen.MenuComponents.VectorStarMenus
 {

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using SolriFen;
-using SolriFen.Controls;
-using SolriFen.Data;
-using SolriFen.GuiMiddleTierDataTransfer;
 using SolriFen.MenuComponents;
 using SolriFen.MenuComponents.VectorStarMenus;
 using SolriFen.Properties;
@@ -14,7 +11,6 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.VNAInterfaces;
 using SolriFen.Events;
 
 namespace SolriFen.MenuComponents.VectorStarMenus

@@ -4,8 +4,6 @@ using System.Drawing;
 
 using SolriFen;
 using SolriFen.MenuComponents;
-using SolriFen.MenuComponents.Control;
-using SolriFen.MenuComponents.Function;
 
 namespace SolriFen.MenuComponents.VectorStarMenus
 {

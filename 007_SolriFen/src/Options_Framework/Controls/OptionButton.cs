@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.Options_Framework.Dialogs;
 using AC_MiddleTier;
 using AC_MiddleTierPublic.Utilities;
 

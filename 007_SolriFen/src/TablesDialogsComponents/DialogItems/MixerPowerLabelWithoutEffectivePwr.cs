@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using AC_CommonInterfaces.MiscInterfaces;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using AC_MiddleTierPublic.Utilities;
 

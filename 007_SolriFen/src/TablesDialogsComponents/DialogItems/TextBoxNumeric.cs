@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using AC_CommonInterfaces;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.StepExecution;
 using AC_MiddleTierPublic.Utilities;
 
 

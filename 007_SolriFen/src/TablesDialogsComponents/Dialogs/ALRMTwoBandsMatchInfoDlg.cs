@@ -3,13 +3,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 	using System;
 	using System.Globalization;
 	using System.Windows.Forms;
-	using AC_CommonInterfaces.SystemStatus;
-	using AC_CommonInterfaces.UtilLib;
 	using BrireZo;
 	using SolriFen.TablesDialogsComponents.Dialog_Items;
 	using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 	using AC_MiddleTierPublic;
-	using AC_MiddleTierPublic.Application;
 	using static AC_MiddleTierPublic.MTEnum;
 	using AC_MiddleTierPublic.PostProcessing;
 	using AC_MiddleTierPublic.PostProcessing.Calibration;

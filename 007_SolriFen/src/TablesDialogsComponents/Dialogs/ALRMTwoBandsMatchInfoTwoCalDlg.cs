@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTInternal.Calibration;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using MTCalibration = AC_MiddleTierPublic.MTInternal.Calibration;

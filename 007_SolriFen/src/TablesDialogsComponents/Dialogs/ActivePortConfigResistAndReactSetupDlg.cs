@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using SolriFen.TablesDialogsComponents.Globals.TablesDialogsEnums;
-using AC_UI_FrontPanel;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;

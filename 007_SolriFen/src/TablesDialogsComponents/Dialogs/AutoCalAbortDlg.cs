@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.PostProcessing.Assurance;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.ComponentModel;
-using AC_MiddleTierPublic.PostProcessing.RFCalibration;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Setup;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

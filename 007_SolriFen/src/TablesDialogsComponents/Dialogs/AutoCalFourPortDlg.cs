@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SolriFen.CommonFunctions.DisplayTypes;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.IO.Ports;
-using AC_MiddleTierPublic.MTConfigurations;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.FrontPanel;
-using SolriFen.TablesDialogsComponents.BaseClasses;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_GUI.GUI_Globals;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -5,7 +5,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System.Windows.Forms;
     using System.IO.Ports;
     using AC_MiddleTierPublic;
-    using AC_MiddleTierPublic.Configuration;
 
     /// <summary>
     /// Dialog to select an Autocal when Full USB support is available

@@ -3,18 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using SolriFen.TablesDialogsComponents.Dialogs.BaseDialogs;
-using SolriFen.TablesDialogsComponents.UDT;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MiddleTierInterface.UserDefinedTypes;
 
-using Common.UI;
-using Common.Utility;
 using System.IO;
 
-using Simulator;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -5,11 +5,8 @@ using System.Windows.Forms;
 
 using SolriFen.TablesDialogsComponents.Controls;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.FormatConverterProvider;
-using AC_MiddleTierPublic.FuncUtils;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.DataFileAccess;
 using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -8,7 +8,6 @@ using System.Management;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using VallaLioSystemControl;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

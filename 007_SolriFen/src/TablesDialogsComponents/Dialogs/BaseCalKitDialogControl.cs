@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Text.RegularExpressions;
 
-using AC_MiddleTierPublic.Common;
-using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using SystemControl = AC_MiddleTierPublic.Common.SystemControl;
 

@@ -5,7 +5,6 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration;
-using SystemControl;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -5,11 +5,7 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using SolriFen.Utilities;
 using SolriFen.DisplayComponents;
-using SolriFen.TablesDialogsComponents.Graphs;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
-using SolriFen.ApplicationComponents.Tables;
-using SolriFen.ApplicationComponents.Tables.TableItem;
-using CustomAutoScrollPanel;
 
 using AC_MiddleTier;
 using AF = AC_MiddleTierPublic.MTEnum.AF;
@@ -18,7 +14,6 @@ using AV2 = AC_MiddleTierPublic.MTEnum.AV2;
 using AN = AC_MiddleTierPublic.MTEnum.AN;
 using AB = AC_MiddleTierPublic.MTEnum.AB;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTException;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

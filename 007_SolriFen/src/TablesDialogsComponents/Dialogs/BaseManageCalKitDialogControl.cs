@@ -3,12 +3,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using SolriFen.TablesDialogsComponents;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Communication;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;
-using AC_whinstone;
-using AC_MiddleTierPublic.Instrument;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -3,33 +3,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.TableDefinitions;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_DisplayControl.FigureControls.TimeDomainFigures.RenderControlTimeDomainComponent.Controls;
-using SolriFen.FigureControlComponets;
-using SolriFen.FigureControlComponets.CalibrationWizardComponent;
-using SolriFen.TableControlComponents;
-using SolriFen.TablesDialogsComponents.BistWizards;
-using AC_DisplayControl.FigureControls.RunTimeSettingsControlComponent;
 using System.Windows;
-using SolriFen.Utilities.MiscComponents;
-using AC_MiddleTierPublic.MyEventArgs;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using SolriFen.GUIMy_EventArgs;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using SolriFen.TablesDialogsComponents.KrakatoaDialogs;
-using AC_MiddleTierPublic.MyEventArgs.BasicTypedEventArgs;
-using SolriFen.BaseForGUI.DialogsFormBase;
-using AC_MiddleTierPublic.Equation;
-using SolriFen.BaseForGUI.DisplayPanelsBase;
-using AC_MiddleTierPublic.Helpers;
-using AC_MiddleTierPublic.Helpers.CalHelpers.SolKitDefinitions;
-using AC_MiddleTierPublic.Instruments.Presets;
-using AC_MiddleTierPublic.OptionalType;
 using System.Messaging;
 using Microsoft.Win32;
-using SolriFen.TablesDialogsComponents.Dialogs.RECmd;
-using AC_MiddleTierPublic.SwitchMatrix;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.Model.CalibrationDataSets;
-using AC_MiddleTierPublic.Models.CalibrationDataSets;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

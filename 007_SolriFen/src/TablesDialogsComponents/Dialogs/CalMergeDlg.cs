@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using SystemControl;
 using System.IO;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -3,7 +3,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System.Drawing;
     using System.Windows.Forms;
     using AC_MiddleTierPublic;
-    using AC_MiddleTierPublic.Configuration;
 
     /// <summary>
     /// Dialog to configure the D-band power meter

@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AC_MiddleTierPublic.TypeSafeEnums;
-using SolriFen.ViewObjects;
-using SolriFen.TablesDialogsComponents.BaseClasses;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -11,7 +11,6 @@ using System.Drawing.Imaging;
 using SolriFen.MainFrame;
 using SolriFen.Properties;
 using System.Drawing.Printing;
-using AC_CommonInterfaces;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

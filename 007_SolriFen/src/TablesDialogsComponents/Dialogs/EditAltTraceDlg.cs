@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTier;
-using AC_MiddleTier.Utilities;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 
 using NetInfo = AC_DisplayControl.GPIBWrapper.NetInfo;

@@ -11,7 +11,6 @@ using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
-using SystemControl;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -4,14 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using BrireZo;
-using AC_MiddleTier.PostProcessing;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTier.SpecialFunctions;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.MenuTree;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_UI;
 using SolriFen.TablesDialogsComponents.DialogItems;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

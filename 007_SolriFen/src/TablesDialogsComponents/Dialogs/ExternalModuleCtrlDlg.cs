@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.GuiBase;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using SolriFen.TablesDialogsComponents;

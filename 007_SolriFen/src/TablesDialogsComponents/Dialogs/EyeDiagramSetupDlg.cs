@@ -9,7 +9,6 @@ using System.Linq;
 using AC_MiddleTierPublic;
 
 using BrireZo;
-using BrireZoTools;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Utilities;

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using AC_CommonClasses;
 using AC_MiddleTierPublic;
-using AC_UI_FrontPanel;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

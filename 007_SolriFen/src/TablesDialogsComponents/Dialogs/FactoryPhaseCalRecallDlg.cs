@@ -4,12 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using AC_Equipment;
-using BNSubSystemNameSpace;
-using BNSubSystemNameSpace.ComponentPanelNameSpace;
-using BNSubSystemNameSpace.Interfaces;
 using SolriFen.TablesDialogsComponents;
-using SolriFen.TablesDialogsComponents.UserControls;
 using System.IO;
 using SolriFen;
 

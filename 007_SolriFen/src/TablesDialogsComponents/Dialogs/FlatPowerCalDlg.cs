@@ -6,14 +6,9 @@ using System.Data;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.Stimulus;
-using AC_MiddleTierPublic.Stimulus.LinearFrequencySweep;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.VectorNetwork;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Hardware.CalTypes;
 
-using BrireZo.EventLoggingUIHelpClasses;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

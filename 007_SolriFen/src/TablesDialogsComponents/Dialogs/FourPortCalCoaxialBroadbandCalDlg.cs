@@ -5,13 +5,7 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using SolriFen.Globals;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MeasurementNamespace.MeasurementClasses;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_ProcessControl;
-using AC_ProcessControlProtoType;
-using AC_ProcessControlProtoType.MiddleTier;
-using AC_ProcessControlProtoType.MiddleTier.PostProcessing;
-using AC_ProcessControlProtoType.MiddleTier.PostProcessing.Calibration;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {  

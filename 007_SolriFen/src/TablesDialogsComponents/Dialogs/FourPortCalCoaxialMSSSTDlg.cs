@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration._2portCalibrations.MSST_RFPowerMeterCalibration;
-using SolriFen.TablesDialogsComponents.Events;
 using SolriFen.Events;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Agilent.NORDEVEX.Common;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen;

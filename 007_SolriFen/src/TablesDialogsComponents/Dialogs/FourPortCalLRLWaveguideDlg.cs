@@ -4,7 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 
 using AC_MiddleTier;
-using AC_CommonClassEnum;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using SolriFen.CommonClasses;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using SolriFen.Properties;
-using AC_MiddleTierPublic.UtilitiesExceptions.Exceptions.Revamp;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

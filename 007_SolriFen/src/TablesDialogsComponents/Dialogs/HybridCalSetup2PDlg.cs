@@ -1,10 +1,7 @@
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
-    using AC_AlgoUtilities;
     using AC_MiddleTierPublic;
     using AC_MiddleTierPublic.PostProcessing;
-    using Professional_Systems_Software.WindowsForms;
-    using SharedTransferObjects;
     using System;
     using System.Drawing;
     using System.IO;

@@ -3,17 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using PNAUtilities;
 using System.IO;
 using SolriFen.Globals;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic;
 using AC_MiddleTier;
-using AC_MiddleTierPublic.Utilities.Instrument;
-using AC_MiddleTierPublic.Utilities.Channel;
-using AC_SystemControl;
-using AC_MiddleTierPublic.Utilities.Automation;
-using MiddleTier;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

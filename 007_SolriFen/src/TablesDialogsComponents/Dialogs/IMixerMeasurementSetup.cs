@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using SolriFen.FrontPanel;
-using SolriFen.DataGrids;
 using AC_MiddleTierPublic;
 using SolriFen.Events;
 using AC_MiddleTierPublic.Utilities;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
-using SolriFen.DataGrids;
 using SolriFen.Events;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.MenuComponents;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.TablesDialogsComponents.PublicEvents;
 using AC_MiddleTierPublic;
 
 

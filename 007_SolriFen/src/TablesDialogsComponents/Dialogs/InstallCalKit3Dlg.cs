@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic;
-using AC_CommonDataStructs;
 using AC_DisplayControl;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -2,9 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using SolriFen.GUITerminator;
 
-using AC_CommonInterfaceLib;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -1,15 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using SolriFen.GUITerminator;
 
-using AC_CommonInterfaceLib;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MTObjFactory;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.BillOfMaterials;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -5,7 +5,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 {
     using MTEnum = AC_MiddleTierPublic.MTEnum;
     using SolriFen.Utilities;
-    using AC_MiddleTierPublic.SolutionUnits;
     using AC_MiddleTierPublic.PostProcessing;
 
     public partial class MFGCMixedModeTwoPortDlg : BaseDialogControl

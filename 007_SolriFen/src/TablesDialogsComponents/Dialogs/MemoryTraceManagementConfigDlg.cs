@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Globalization;
-using SolriFen.GUIDataModel;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using AC_MiddleTierPublic;
 using SolriFen.TablesDialogsComponents;

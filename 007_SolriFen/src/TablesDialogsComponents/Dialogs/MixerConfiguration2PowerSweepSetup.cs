@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Sweeps;
 using AC_MiddleTierPublic.Utilities;
 
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;

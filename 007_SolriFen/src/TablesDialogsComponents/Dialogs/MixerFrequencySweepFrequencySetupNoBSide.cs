@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using AC_MiddleTier;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Controllers;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.MenuComponents;
 using SolriFen.Events;

@@ -6,10 +6,8 @@ using SolriFen.TextBoxComponents;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.Utilities.Terminator;
-using AC_MiddleTierPublic.SettingsManagers;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.MenuComponents;
-using SolriFen.TablesDialogsComponents.TableCells;
 using SolriFen.Events;
 
 

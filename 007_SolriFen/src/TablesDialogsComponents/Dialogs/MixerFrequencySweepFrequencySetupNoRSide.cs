@@ -7,9 +7,7 @@ using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_CommonObjectsEventsInterfaces;
 using BrireZo;
-using AC_CommonObjectsEventsInterfaces.CommonObjects.MiscellaneousIFS;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen;
 

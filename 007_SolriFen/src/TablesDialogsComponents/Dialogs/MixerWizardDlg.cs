@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierSourcesPublic;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 using SolriFen.Utilities;
 using SolriFen.Properties;

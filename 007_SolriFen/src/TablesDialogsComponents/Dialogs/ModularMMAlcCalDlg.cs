@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using SolriFen.Events;
-using SolriFen.GraphicalClass;
 using SolriFen.MenuComponents;
 using SolriFen.TextBoxComponents;
-using SolriFen.InstrumentRelatedDlg;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AC_UI_FrontPanel;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

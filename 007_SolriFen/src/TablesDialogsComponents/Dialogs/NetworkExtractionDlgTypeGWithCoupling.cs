@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using SolriFen.Globals;
-using SolriFen.Main;
 using SolriFen.Utilities;
 
 using MTEnum = AC_MiddleTierPublic.MTEnum;

@@ -5,16 +5,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Registry;
 using SolriFen.Events;
 using SolriFen.Globals;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.Utilities;
-using AC_MiddleTierPublic.Configuration;
-using AC_CommonInterfacesPublic.Enums;
 using System.Text;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.Data;
 #endregion
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

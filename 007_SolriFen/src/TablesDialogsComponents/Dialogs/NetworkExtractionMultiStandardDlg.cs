@@ -7,7 +7,6 @@ using SolriFen.Globals;
 using SolriFen.Utilities;
 using SolriFen.Properties;
 
-using SystemControl;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -2,18 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using AC_MiddleTier;
-using AC_FrontPanel;
 using AC_MiddleTierPublic;
-using AC_FrontPanelPublic;
-using AC_MiddleTierPublic.Extraction;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.Instruments;
 using SolriFen.Utilities;
-using SolriFen.Interfaces;
-using InterfaceHelperLibrary;
 using SolriFen.Globals;
-using SolriFen.TablesDialogsComponents.UserControls;
-using PulseGraphUI.Utilities;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -6,29 +6,11 @@ using System.Windows.Forms;
 using System.Globalization;
 
 using SolriFen.Globals;
-using SolriFen.Globals.ErrorCheck;
 using SolriFen.Properties;
-using SolriFen.Dialogs;
-using SolriFen.MeasurementForms;
-using SolriFen.MeasurementForms.PhaseLocalizationTypeFormsClasses;
-using SolriFen.ACQuantityTypes;
-using AC_Test_Executive;
-using DMEasy.Core;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Settings;
-using AC_MiddleTierPublic.FileLocations;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MiscData;
-using AC_MiddleTierPublic.CreateDir;
-using AC_MiddleTierPublic.SaveRecall;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.InterfacesSettings;
-using AC_MiddleTierPublic.Interfaces;
-using AC_MiddleTierPublic.SaveRecall.SnP10TermFile;
-using AC_MiddleTierPublic.SaveRecall.CalKit4PortFile;
-using AC_MiddleTierPublic.SaveRecall.SnPFile;
-using AC_MiddleTierPublic.SaveRecall.SaveRecall2PortFile;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

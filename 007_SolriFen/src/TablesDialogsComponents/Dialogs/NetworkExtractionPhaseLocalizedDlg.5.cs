@@ -2,7 +2,6 @@ extern alias D3DControlsDLL;
 using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Frequency;
 using System.IO;
 using SolriFen.Utilities;
 using SolriFen.Globals;

@@ -3,12 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Media;
 using System.Windows.Forms;
-using AC_UI_FrontPanelPrivate;
-using AC_CommonDataPrivate;
-using AC_UI_FrontPanelPublic;
-using AC_CommonDataPublic;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPrivate;
 using BrireZo;
 
 using MTEnum = AC_MiddleTierPublic.MTEnum;

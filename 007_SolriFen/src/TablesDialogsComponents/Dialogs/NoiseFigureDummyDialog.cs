@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using AC_CommonInterfacesPublic;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
-using AC_ClockCalibration;
-using AC_InternalSourceCalLibrary;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;

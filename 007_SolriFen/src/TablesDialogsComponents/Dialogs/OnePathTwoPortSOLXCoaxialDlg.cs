@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using AC_MiddleTierPublic.TableCollections;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.Utility;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -6,10 +6,8 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
-using AC_FrontPanelInterface;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.Tables;
-using AC_InstrumentInterfaces;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

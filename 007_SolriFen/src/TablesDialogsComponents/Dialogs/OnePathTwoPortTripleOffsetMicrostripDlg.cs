@@ -3,7 +3,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using SolriFen.TablesDialogsComponents.Interfaces;
     using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
     using AC_MiddleTierPublic.Utilities;

@@ -2,18 +2,11 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using AC_FrontPanel;
 
 using SolriFen.Events;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Scalar;
-using SolriFen.PropertyGridTypeEditors;
-using AC_MiddleTierPublic.Sweepers;
 using SolriFen.TablesDialogsComponents;
-using AC_MiddleTierPublic.MTCal;
-using AC_MiddleTierPublic.Params;
 
-using SolriFen.PropertyGridTypeConverters;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -9,9 +9,6 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 
 using SolriFen;
-using SolriFen.FormComponents;
-using SolriFen.TablesDialogsComponents.TableClasses;
-using SolriFen.FormControls;
 using SolriFen.Events;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using AC_MiddleTierPublic;
-using AC_CalibrationManager;
 using SolriFen.Globals;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

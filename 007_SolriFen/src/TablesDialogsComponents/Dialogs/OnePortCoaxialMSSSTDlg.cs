@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SolriFen.DataGridTables;
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls;
 using SolriFen.Events;
 using AC_MiddleTierPublic;

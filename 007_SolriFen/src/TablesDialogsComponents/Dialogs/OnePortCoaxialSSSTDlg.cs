@@ -1,9 +1,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ConstantsLib;
-using PLTSLib;
-using LibErrorCodes;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

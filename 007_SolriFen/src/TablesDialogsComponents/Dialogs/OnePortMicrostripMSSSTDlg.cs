@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
-using SolriFen.Factories;
 
 using SolriFen.Events;
 

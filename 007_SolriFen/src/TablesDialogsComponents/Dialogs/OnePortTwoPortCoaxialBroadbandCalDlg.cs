@@ -1,12 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SolriFen.Configuration.Paths;
-using SolriFen.Forms;
 using SolriFen.Globals;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Configuration;
-using SolriFen.Configuration;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

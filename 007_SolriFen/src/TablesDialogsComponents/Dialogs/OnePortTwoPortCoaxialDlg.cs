@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
-using SolriFen.CalibrationReader;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
-using SolriFen.TablesDialogsComponents.Dialogs.CalKitDialogs;
-using SolriFen.Bases.Components;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -1,10 +1,7 @@
 using System;
 
-using AC_MeasurementSysMgmtPublic.InstrumentControl;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalibratorObj;
 using SolriFen.Events;
-using SolriFen.Parameters;
 using SolriFen.Utilities;
 
 using System.Windows.Forms;

@@ -1,7 +1,4 @@
-using AC_MeasurementSysMgmtPublic.InstrumentControl;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using SolriFen.Parameters;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalibratorObj;
 using SolriFen.Utilities;
 
 using System.Windows.Forms;

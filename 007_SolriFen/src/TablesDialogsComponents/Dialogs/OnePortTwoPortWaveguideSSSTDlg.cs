@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.RFMeas;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Events;
 

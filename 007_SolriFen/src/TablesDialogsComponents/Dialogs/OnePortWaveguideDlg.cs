@@ -5,13 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using SolriFen.DataPersist;
-using SolriFen.DataPersist.Schema;
 using SolriFen.Events;
-using SolriFen.FPControl;
-using SolriFen.FPControl.Common;
-using SolriFen.FPControl.Hand;
-using SolriFen.GUIManager;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;

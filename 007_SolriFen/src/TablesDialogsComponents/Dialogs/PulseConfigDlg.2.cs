@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Switches;
-using AC_MiddleTierPublic.AcquisitionControl;
 using AC_MiddleTierPublic.PostProcessing;
 using System.Windows.Forms;
 

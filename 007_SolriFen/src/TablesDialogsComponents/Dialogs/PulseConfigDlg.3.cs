@@ -3,18 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.TablesDialogsComponents.DataGrids;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using AC_MiddleTierPublic;
 using PulseGraphUI;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Publisher;
 using SolriFen.Events;
-using BrireZogerPublic.NanoController;
-using SolriFen.TablesDialogsComponents.TextBoxComponents;
-using AC_UI_FrontPanel.DisplayControl;
 using SolriFen.MenuComponents;
-using SolriFen.FrequencyFilter;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

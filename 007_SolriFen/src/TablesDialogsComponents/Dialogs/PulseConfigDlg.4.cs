@@ -8,7 +8,6 @@ using SolriFen.Utilities;
 using AC_MiddleTier;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Exceptions;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -16,7 +16,6 @@ using PulseGraphUI;
 
 using SolriFen.MenuComponents;
 using SolriFen.TextBoxComponents;
-using SolriFen.GraphicalComponents;
 
 #endregion Using directives
 

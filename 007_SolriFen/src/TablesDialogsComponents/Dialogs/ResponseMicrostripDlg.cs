@@ -2,18 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BrireZo;
-using SolriFen.Data.SettingsPersistence;
 using SolriFen.Events;
-using SolriFen.TablesDialogsComponents.InterfacesDefinition;
 using AC_MiddleTier;
-using AC_MiddleTierExceptions;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.ExceptionHandling;
-using AC_MiddleTierPublic.ExceptionHandling.MTRelatedException;
-using AC_MiddleTierPublic.Instruments;
-using AC_MiddleTierPublic.Instruments.Multiport;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.UI_ErrorHandling;
 using AC_DisplayControl;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

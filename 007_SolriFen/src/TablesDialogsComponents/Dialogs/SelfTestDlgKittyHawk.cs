@@ -1,10 +1,5 @@
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
-    using AC_Common;
-    using AC_CommonInterfaces.DisplayHardware;
-    using AC_CommonInterfaces.DispatchInterface;
-    using AC_CommonInterfaces.MeasureHardware;
-    using AC_CommonInterfaces.SystemHardware;
     using AC_MiddleTierPublic;
     using AC_MiddleTierPublic.Utilities;
     using SolriFen.Utilities;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_CommonException;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen;
 using System.Reflection;

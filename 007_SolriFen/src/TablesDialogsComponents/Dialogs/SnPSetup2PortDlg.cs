@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SolriFen.GlobalServices;
-using SolriFen.MTViewManager;
 using SolriFen.Globals;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -3,8 +3,6 @@
 using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_SystemSpecPublic;
-using AC_SystemSpecPublic.DataTypes;
 
 #endregion
 

@@ -5,11 +5,6 @@ using System.Windows.Forms;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 
-using AC_UI.Views;
-using AC_UI.Components;
-using AC_UI.Components.Dialogs;
-using AC_CommonInterfaces;
-using FormatConverter;
 using SolriFen.TablesDialogsComponents;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
-using SolriFen.TablesDialogsComponents.GeneralResultDisplayTables_Rows;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Configuration;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
 

@@ -6,8 +6,6 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
-using AC_MiddleTierPublic.Directories.FileReaderWriter;
-using AC_MiddleTierPublic.Application;
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
 	/// <summary>

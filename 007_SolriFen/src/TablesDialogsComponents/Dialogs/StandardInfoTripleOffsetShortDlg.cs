@@ -2,12 +2,9 @@ using System;
 using System.Windows.Forms;
 
 using SolriFen.TablesDialogsComponents;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Calibration.CalModels;
 using AC_DisplayControl;
-using SolriFen.TablesDialogsComponents.CalKit_Items;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Globals;
-using AC_UI_FrontPanel_DefaultNamespace;
-using AC_UI_FrontPanelPublic.Utilities;
 using System.Drawing.Design;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 

@@ -2,10 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents;
-using AC_CommonInterfaces.DataBaseInterfaces;
-using AC_CommonInterfaces;
-using AC_CommonInterfaces.MiddleTierInterfaces;
-using SolriFen.TablesDialogsComponents.DataTransferObjects;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -5,10 +5,7 @@ using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
-using AC_MiddleTierPublic.PostProcessing.LineCharacterization;
 using SolriFen.Events;
-using SolriFen.Controls.SpecialControls;
-using SolriFen.TablesDialogsComponents.Dialogs.CalKitControlDialogs;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -1,7 +1,5 @@
 using System;
 using SolriFen.Globals;
-using SolriFen.GUIDataObjects.RecBrowserTreeData.CalData;
-using Rendalor.AST.Definition;
 using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

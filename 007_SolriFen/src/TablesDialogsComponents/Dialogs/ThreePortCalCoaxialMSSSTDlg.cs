@@ -4,11 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls;
-using AC_MiddiewarePublic;
-using AC_MiddleTierPublic.Instrument.SourceConfiguration;
-using AC_MiddleTierPublic.Instrument.InstrumentConst;
-using AC_MiddleTierPublic.SystemSettings;
-using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 

@@ -2,11 +2,7 @@ using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using SegmentedPanel;
-using SolriFen.TablesDialogsComponents.Displays;
-using VnaDisplayInterface;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using NumericEdit;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -1,5 +1,3 @@
-using AC_MiddleTierPublic.Instruments;
-using AC_CommonPublic.Interface;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 

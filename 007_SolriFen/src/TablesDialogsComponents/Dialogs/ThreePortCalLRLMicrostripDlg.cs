@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using AC_MiddleTierPublic.Instruments;
 using SolriFen.Events;
-using AC_CommonPublic.Interface;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using AC_MiddleTierPublic.Instruments;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
-using AC_MiddiewarePublic;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -3,10 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using SolriFen.MessageManager;
-using AC_SystemRes;
-using SolriFen.SysCtrlCommands;
-using SolriFen.SysCtrlParams;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

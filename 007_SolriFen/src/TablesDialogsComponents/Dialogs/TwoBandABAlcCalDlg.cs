@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SystemControl.Diagnostics.HardwareCal;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

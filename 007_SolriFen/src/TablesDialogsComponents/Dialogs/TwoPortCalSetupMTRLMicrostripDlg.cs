@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.TablesDialogsComponents.ParamEditControls;
-using SolriFen.TablesDialogsComponents.PostProcessing.Calibrations;
 
 
 using AC_MiddleTierPublic.PostProcessing.Calibration;

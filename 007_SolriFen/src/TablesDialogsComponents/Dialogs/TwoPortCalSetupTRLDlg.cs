@@ -9,12 +9,8 @@ using SolriFen.Utilities;
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls;
 using SolriFen.TablesDialogsComponents.Tables;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Controls;
-using AC_MiddleTierPublic.Display.SelectedTraceUUT;
-using AC_MiddleTierPublic.Instrument;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Calibration.MicrostripDefinitions;
 using AC_MiddleTierPublic.Utilities;
 
 

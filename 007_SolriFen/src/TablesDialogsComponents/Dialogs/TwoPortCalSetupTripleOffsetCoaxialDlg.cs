@@ -7,9 +7,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_DisplayControl;
-using AC_FrontPanel;
 using BrireZo;
-using VesuviusDriverWrapper;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -14,7 +14,6 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Hardware;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

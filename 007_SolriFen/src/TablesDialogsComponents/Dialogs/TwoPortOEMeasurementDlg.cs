@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SolriFen.Properties;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.VNAMSpace;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

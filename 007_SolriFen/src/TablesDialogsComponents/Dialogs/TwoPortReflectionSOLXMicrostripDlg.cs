@@ -3,14 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.Events;
 using SolriFen.TablesDialogsComponents.Tables;
-using AC_MiddleTierPublic.Local_Resources;
-using AC_MiddleTierPublic.Main;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.Utilities.Enums;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.Event_Registrar;
-using AC_MiddleTierPublic.Factories;
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
 	/// <summary>

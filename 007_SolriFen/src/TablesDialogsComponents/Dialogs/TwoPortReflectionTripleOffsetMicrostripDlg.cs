@@ -3,10 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.Components;
-using AC_MiddleTierPublic.PostProcessing.BaseServices;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using SolriFen.Enums;
 using static AC_MiddleTierPublic.MTEnum;
 
 

@@ -8,7 +8,6 @@ using SolriFen.Events;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Hardware;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using static AC_MiddleTierPublic.MTEnum;
 

@@ -1,5 +1,4 @@
 using SolriFen.Events;
-using SolriFen.Events.Handlers;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using AC_MiddleTierPublic;
 using System.Windows.Forms;
-using SolriFen.Dialogs;
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration;
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls;
 using SolriFen.Events;

@@ -4,20 +4,7 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MTPoco;
-using AC_MiddleTierPublic.MTStd;
-using AC_MiddleTierPublic.MTDisCntrl;
-using AC_MiddleTierPublic.MTCore;
-using AC_MiddleTierPublic.MTCore.CalSetupTypes;
-using AC_MiddleTierPublic.MTCore.MTStdPublic;
-using AC_MiddleTierPublic.MTCore.RecipPublic;
-using AC_MiddleTierPublic.MTCore.StdPublic;
-using AC_MiddleTierPublic.MTCore.StdIntPub;
-using AC_StringTableFrontPanel;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.TablesDialogsComponents.TablesDlgCntrl;
-using AC_CommonInterfaces.StringTableIntPub;
-using AC_MTEnumStringMap.StringTableEnumMap;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using AC_CommonBaseControls.SimpleExceptionHandler;
-using SolriFen.DialogsManagement;
-using SolriFen.Utility;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
 using MTCal = AC_MiddleTierPublic.PostProcessing.Calibration;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using AC_DisplayControl.Control;
-using AC_DisplayControl.Control.MeasurementResults;
 using SolriFen.Globals;
 using SolriFen.Utilities;
 using AC_MiddleTierPublic;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using AC_MiddleTierPublic;
-using AC_CalibrationManager;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

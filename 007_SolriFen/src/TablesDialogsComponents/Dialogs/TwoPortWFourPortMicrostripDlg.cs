@@ -2,13 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.TablesDialogsComponents.NonDialog;
 using SolriFen.Events;
-using SolriFen.MiddleTierCustomization;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_FrontPanelPublic;
-using BrireZoPublic;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs {
 	/// <summary>

@@ -1,9 +1,5 @@
-using SolriFen.TablesDialogsComponents.NonDialog;
 using SolriFen.Events;
-using SolriFen.MiddleTierCustomization;
 
-using AC_FrontPanelPublic;
-using BrireZoPublic;
 using System.Drawing;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs {

@@ -8,7 +8,6 @@ using System.Drawing;
 using BrireZo;
 
 using SolriFen.Events;
-using SolriFen.Factories;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using SolriFen.Events;
-using SolriFen.VaultObjects;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.DataSources;
-using AC_MiddleTierPublic.MTLib;
-using AC_MiddleTierPublic.MTException;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.MTMath;
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
     /// <summary>

@@ -3,19 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AC_MiddleTierPublic.Configuration.Connectors;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.PostProcessing.Calibration.Setup;
 using SolriFen.Events;
 using SolriFen.Globals;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Configuration;
 using AC_MiddleTierPublic.PostProcessing;
-using SolriFen.Configuration.UserSettings;
-using SolriFen.Configuration;
-using SolriFen.Configuration.Paths;
-using AC_MiddleTierPublic.PostProcessing.Calibration.SOLT;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

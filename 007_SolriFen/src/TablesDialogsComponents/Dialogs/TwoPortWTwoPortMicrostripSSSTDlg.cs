@@ -3,12 +3,7 @@ using System.Windows.Forms;
 
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.VaultObjects;
-using AC_MiddleTierPublic.MTException;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MTMath;
-using AC_MiddleTierPublic.DataSources;
-using AC_MiddleTierPublic.MTLib;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.Events;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
-using SolriFen.ToolStripComponents;
-using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
 

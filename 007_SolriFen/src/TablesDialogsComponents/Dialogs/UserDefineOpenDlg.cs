@@ -4,7 +4,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    using AC_MiddleTierInterface;
     /// <summary>
     /// Edits the user-defined open standard of the calibration kit picked by ConnectorId and Sex.
     /// It also renames that kit's label.

@@ -6,8 +6,6 @@ using System.IO;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.TraceFormat;
-using AC_VesuviusDriverWrapper;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -7,7 +7,6 @@ using SolriFen.TablesDialogsComponents.Dialog_Items;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.CalKit;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -7,7 +7,6 @@ using System.Media;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 using SolriFen.Events;
 using SolriFen.Properties;
-using SolriFen.DataValidation;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Tables;
 

@@ -2,13 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.GuiEvents.Common;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Events;
-using SolriFen.Miscellaneous;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

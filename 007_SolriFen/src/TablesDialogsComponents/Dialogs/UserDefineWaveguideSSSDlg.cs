@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
-using ObneFen;
 using SolriFen.Events;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 using SolriFen.TablesDialogsComponents;
-using SolriFen.OutputModule.Components;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

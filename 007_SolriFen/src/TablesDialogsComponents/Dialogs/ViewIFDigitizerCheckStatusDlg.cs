@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using SolriFen.Utilities;
 
-using AC_MiddleTierPublic.Error;
-using SolriFen.ErrorHandling;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Globals;
 using AC_MiddleTierPublic;

@@ -9,7 +9,6 @@ using System.Text;
 using System.IO;
 
 using SolriFen.Utilities;
-using AC_CommonInterfacePublic;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using System.Drawing.Printing;

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Channel;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.MiddleTierException;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

@@ -10,13 +10,7 @@ using AC_MiddleTierPublic.PostProcessing;
 using GUIEnum = SolriFen.TablesDialogsComponents.GUIEnum;
 using IO = System.IO;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.Address;
-using AC_MiddleTierPublic.LogErr;
-using AC_MiddleTierPublic.PostProcessing.Characterization;
-using AC_MiddleTierPublic.Common;
-using AC_MiddleTierPublic.State;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using AC_CommonObjects;
 using AC_MiddleTierPublic;
 
 

@@ -7,8 +7,6 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using System.ComponentModel;
 using System.Resources;
-using SolriFen.MDIFormComponents;
-using SolriFen.TablesDialogsComponents.CustomComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using VNAException = AC_MiddleTierPublic.VNAException;
 using HardwareCal = AC_MiddleTierPublic.HardwareCal;

@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Drawing;
-using SolriFen.Utils;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using static AC_MiddleTierPublic.MTEnum;
-using SolriFen.CmdHandler;
 using AC_MiddleTierPublic.VNAException;
 namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 {

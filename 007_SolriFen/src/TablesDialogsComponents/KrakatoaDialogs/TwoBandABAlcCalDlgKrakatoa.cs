@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_FormTools;
 
 
 namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs

@@ -19,11 +19,9 @@ using SolriFen.TextBoxComponents;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Interfaces;
 
 using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.Utilities;
-using SolriFen.Helper;
 
 namespace SolriFen.TablesDialogsComponents.KrakatoaTables
 {

@@ -9,13 +9,10 @@ using System.Drawing.Printing;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using SolriFen.TablesDialogsComponents.TablesComponents;
 using SolriFen.Properties;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using AC_VesuviusDriverWrapper;
 using SolriFen.TablesDialogsComponents.Tables;
 using System.Threading;
-using SolriFen.CommonObjects;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using System.Collections;
 using System.Runtime.CompilerServices;

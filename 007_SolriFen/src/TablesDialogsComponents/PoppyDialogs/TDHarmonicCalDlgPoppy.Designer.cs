@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.TablesDialogsComponents.PublicDialogComponents;
-using AC_MiddleTier.Common;
 using static AC_MiddleTierPublic.MTEnum;
 
 

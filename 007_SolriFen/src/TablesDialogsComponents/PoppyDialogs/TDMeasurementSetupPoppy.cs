@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
 
-using SolriFen.ACD3DControls;
-using SolriFen.TablesDialogsComponents.TraceTableComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using System.Drawing;
-using SolriFen.TablesDialogsComponents.Dialogs.StimulusEntries;
 using SolriFen.TablesDialogsComponents.Dialogs.Time_Domain;
-using SolriFen.TablesDialogsComponents.PoppyDialogs.Time_Domain;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.TablesDialogsComponents.PoppyDialogs

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
-using AC_FrontPanel;
 using AC_MiddleTierPublic;
 using SolriFen.Events;
 using SolriFen.MenuComponents;

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.MiddleTierCalibrationAndMeasurement_SpinToSpinInterface;
-using AC_MiddleTierPublic.Channel;
-using SolriFen.FrontPanelMockBackPanel;
 using SolriFen.TablesDialogsComponents.Dialogs;
 
 namespace SolriFen.TablesDialogsComponents.VectorStarDialogs

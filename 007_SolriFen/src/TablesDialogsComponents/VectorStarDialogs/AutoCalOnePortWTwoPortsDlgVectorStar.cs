@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using GuiFramework.Dialogs;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using AC_MiddleTierPublic;
 

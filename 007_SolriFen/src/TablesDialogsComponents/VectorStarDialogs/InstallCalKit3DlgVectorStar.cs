@@ -9,10 +9,8 @@ using MTLineType = AC_MiddleTierPublic.MTEnum.LineType;
 using AC_MiddleTierPublic.VNAException;
 
 
-using AC_CommonExceptions;
 
 using SolriFen.DisplayComponents;
-using SolriFen.DisplayComponents.DragDrop;
 using SolriFen.TablesDialogsComponents.Dialogs;
 
 namespace SolriFen.TablesDialogsComponents.VectorStarDialogs

@@ -10,7 +10,6 @@ using SolriFen.TablesDialogsComponents.Tables;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.SystemControl;
 using AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.TablesDialogsComponents.VectorStarTables

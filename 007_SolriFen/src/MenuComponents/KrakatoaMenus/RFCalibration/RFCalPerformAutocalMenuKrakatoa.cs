@@ -4,16 +4,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO.Ports;
-using AC_Multitouch_Controls;
-using SolriFen.TablesDialogsComponents.Dialogs.Configuration;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using Control = AC_Multitouch_Controls.Control;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
-using BrireZoPublic;
-using SolriFen.TablesDialogsComponents.Tables.LargeSelectionTable;
 using SolriFen.TablesDialogsComponents.Tables;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Data.Configuration;
 using AC_MiddleTierPublic.PostProcessing.Calibration; 
 
 namespace SolriFen.MenuComponents.KrakatoaMenus.RFCalibration

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using SolriFen.MenuComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.ObjProtectors;
 
 
 namespace SolriFen.MenuComponents.Menus.Diagnostics

@@ -3,10 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SolriFen.Globals;
-using MiscMathLib;
-using SCPI_Commands;
-using GUIEnum;
-using ACMTPairManager;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus.NoiseFigure

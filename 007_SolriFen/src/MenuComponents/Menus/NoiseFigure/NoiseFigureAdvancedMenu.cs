@@ -4,12 +4,6 @@ namespace SolriFen.MenuComponents.Menus.NoiseFigure
     using System.Windows.Forms;
 
     using SolriFen.Globals;
-    using SolriFen.MenuComponents.Dialogs;
-    using SolriFen.MenuComponents.Dialogs.NoiseFigure;
-    using SolriFen.MenuComponents.Menus.NoiseFigure.Dialogs;
-    using SolriFen.MenuComponents.Menus.NoSParamHardware;
-    using SolriFen.MenuComponents.Utilities;
-    using SolriFen.MenuComponents.Utilities.RMenu;
 
     using AC_MiddleTierPublic;
     using static AC_MiddleTierPublic.MTEnum;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SolriFen.MenuComponents.Rnd;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus.NoiseFigure

@@ -2,14 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using SolriFen.UserMessages;
 using SolriFen.Globals;
 
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 
-using SolriFen.TablesDialogsComponents.TableDialogControllers;
 using SolriFen.TablesDialogsComponents.Dialogs;
 
 

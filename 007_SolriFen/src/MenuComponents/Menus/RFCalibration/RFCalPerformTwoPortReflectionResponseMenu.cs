@@ -4,14 +4,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Rendalor.AcuteCal.Utilities;
 
 using SolriFen.Properties;
 
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Misc;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using MiddleTierDB;
 
 namespace SolriFen.MenuComponents.Menus.RFCalibration
 {

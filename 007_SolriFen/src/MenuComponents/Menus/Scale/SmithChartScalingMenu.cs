@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
-using AC_VesuviusDriverWrapper;
 using AC_DisplayControl;
 using SolriFen;
 using SolriFen.MenuComponents.Menus;

@@ -1,4 +1,3 @@
-using SolriFen.Menus;
 
 namespace SolriFen.MenuComponents.Menus.SweepSetup
 {

@@ -1,16 +1,9 @@
 using System;
-using SolriFen.Menus;
-using SolriFen.MenuComponents.Menus.Selection;
-using SolriFen.MenuComponents.Tables;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 
 using SolriFen.Events;
-using AC_BusinessLogic.Core;
-using AC_BusinessLogic.TestBlocks;
 using AC_MiddleTierPublic;
-using AC_MiddleTier.TestBlocks;
-using AC_MiddleTier.Utilities;
 
 namespace SolriFen.MenuComponents.Menus.SweepSetup
 {

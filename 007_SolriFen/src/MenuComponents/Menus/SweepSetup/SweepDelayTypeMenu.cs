@@ -4,7 +4,6 @@ using System.ComponentModel;
 using AC_MiddleTierPublic;
 using SolriFen.Events;
 using SolriFen.Utilities;
-using SolriFen.ApplicationController;
 
 namespace SolriFen.MenuComponents.Menus.SweepSetup
 {

@@ -3,24 +3,18 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using SolriFen.MenuComponents.QC.MenuControls;
 using SolriFen.MenuComponents.KrakatoaMenus.RFCalibration;
 
-using AC_MiddleTierPublic.MTInterfaces;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 using Sym = AC_MiddleTierPublic.MTEnum;
 using SolriFen.DisplayComponents;
 using SolriFen.MenuComponents;
-using SolriFen.SystemMessages;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
-using AC_MiddleTier.FrequencyMapping;
-using AC_MiddleTierPublic.DomainSpecific;
 using System.IO.Ports;
 using AC_MiddleTier;
-using SolriFen.TablesDialogsComponents.Tables.CalTables.RFCalibration;
 
 namespace SolriFen.MenuComponents.PoppyMenus.RFCalibration
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using SolriFen.Components;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;

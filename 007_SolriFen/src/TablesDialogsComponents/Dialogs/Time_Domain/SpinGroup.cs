@@ -6,7 +6,6 @@ using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTier;
 using SolriFen.TextBoxComponents;
 using SolriFen.MenuComponents;
-using GUIEnum;
 namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
 {
     public partial class SpinGroup : UserControl

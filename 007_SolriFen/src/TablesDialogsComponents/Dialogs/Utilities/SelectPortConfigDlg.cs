@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using SolriFen.Globals;
-using AC_MiddleTierPublic.SoftFrontPanel;
-using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using static AC_MiddleTierPublic.MTEnum;
 

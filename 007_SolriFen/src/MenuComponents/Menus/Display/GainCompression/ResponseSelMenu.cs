@@ -1,5 +1,4 @@
 using System;
-using SolriFenInterfaces;
 using Pole = AC_MiddleTierPublic.MTEnum.PoleEnum;
 using AC_MiddleTierPublic;
 

@@ -3,12 +3,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.TwoPortCal
     using System;
     using System.Windows.Forms;
     using AC_MiddleTierPublic.PostProcessing;
-    using AC_MiddleTierPublic.PostProcessing.Enum;
     using AC_MiddleTierPublic.PostProcessing.Calibration;
     using BrireZo;
     using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration;
-    using AC_ProcessControl;
-    using SolriFen.Util.Optimization;
     using AC_MiddleTierPublic;
     using System.Globalization;
 

@@ -1,9 +1,7 @@
 using SolriFen.MainFrame;
-using AC_Windows;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.MenuComponents;
-using SolriFen.ParameterConnectors;
 using System.Windows.Forms;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls

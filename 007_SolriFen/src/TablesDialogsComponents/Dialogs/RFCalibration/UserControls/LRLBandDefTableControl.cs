@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.Proxies.Hardware;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.TablesDialogsComponents.Tables;
 using System.Drawing;

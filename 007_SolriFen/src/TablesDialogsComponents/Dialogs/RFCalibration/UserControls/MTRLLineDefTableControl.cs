@@ -1,20 +1,12 @@
 using System;
 using System.Windows.Forms;
-using AC_Corelation;
-using AC_CorelationPublic;
 using BrireZo;
 using SolriFen.Globals;
 using SolriFen.TablesDialogsComponents.Tables;
-using AC_Hardware;
-using AC_Management;
-using AC_MetrologyIO;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_MiddleTierPublic.TaskStates.CorelationStates;
-using AC_MiddleTierPublic.TaskStates.MeasurementStates;
 using AC_MiddleTierPublic.Utilities;
-using AC_UIPublic;
 namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls
 {
     public class MTRLLineDefTableControl : UserControl

@@ -1,4 +1,3 @@
-using Agilent.PNA.UI.ControlLib;
 using GUIEnum = Agilent.PNA.UI.ControlLib.EnumLib;
 
 namespace SolriFen.MenuComponents.Menus.Power.PowerCalibration.RcvrCal

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Soap;
 
-using Agilent.PNA.UI.ControlLib;
 using GUIEnum = Agilent.PNA.UI.ControlLib.EnumLib;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 using VNAException = AC_MiddleTierPublic.VNAException;
