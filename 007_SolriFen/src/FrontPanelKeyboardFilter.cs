@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using SolriFen.GUIEnum;
+using static SolriFen.GUIEnum;
 using SolriFen.Events;
 using System.Threading;
 

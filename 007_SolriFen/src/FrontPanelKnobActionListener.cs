@@ -1,4 +1,4 @@
-using SolriFen.GUIEnum;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen
 {

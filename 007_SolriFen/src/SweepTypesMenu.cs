@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using AC_MiddleTierPublic = AC_MiddleTier.MiddleTier_Root;
 
 namespace SolriFen
 {

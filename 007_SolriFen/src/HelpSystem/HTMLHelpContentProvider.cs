@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using ACMT = AC_MiddleTier;
-using ACCO = AC_CommonObjects;
 
 namespace SolriFen.HelpSystem
 {
@@ -152,7 +151,7 @@ namespace SolriFen.HelpSystem
             // available before the caller sets one.
             m_strTopicString = "MainMenu";
             m_webBrowser = null;
-            m_objectFactory = ACMT.RootFactory.Instance.GetFactory(ACCO.OperationStringConst.ACMTOBJECTFACTROOM);
+            m_objectFactory = ACMT.RootFactory.Instance.GetFactory("");
             m_systemControl = sysCtrl;
             m_systemPath = m_systemControl.SystemPath;
             m_elookupMode = LOOKUPMODE.NOTASSIGNED;

@@ -18,17 +18,12 @@ using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier;
 
 using Direct3D = Microsoft.DirectX.Direct3D;
-using DriverConstants = AC_VesuviusDriverWrapper.Constants;
-using DriverWrapper_Krakatoa = AC_VesuviusDriverWrapper.KrakatoaDriverWrapper;
-using DriverWrapper_KittyHawk = AC_VesuviusDriverWrapper.KittyHawkDriverWrapper;
-using DriverWrapper_Vesuvius = AC_VesuviusDriverWrapper.VesuviusDriverWrapper;
-using DriverWrapper_ONEPort = AC_VesuviusDriverWrapper.ONEPortDriverWrapper;
 
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.Startup;
 using SolriFen.Utilities;
-using GUIEnum = SolriFen.Common.GUIEnums;
+using GUIEnum = SolriFen.GUIEnum;
 
 namespace SolriFen.MainFrame
 {
@@ -698,7 +693,7 @@ namespace SolriFen.MainFrame
                     DriverWrapper_Vesuvius.WD_Vesuvius_RetType ret = DriverWrapper_Vesuvius.VesuviusDriverWrapper.WD_Vesuvius_UnRegisterDevice((uint)this._DeviceId);
                     // Each failed unregister shows a message and then throws, so unregisterEvent
                     // is not set on that path.
-                    if (ret != DriverWrapper_Vesuvius.WD_Vesuvius_RetType.RET_OK)
+                    if (ret != DriverWrapper_Vesuvius.WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK)
                     {
                         MessageBox.Show(this, "Cannot Unregister NI-5630 device. ");
                         throw new Exception("Cannot Unregister NI-5630 device.  ");
@@ -712,7 +707,7 @@ namespace SolriFen.MainFrame
                     if (0 <= this._DeviceId)
                     {
                         DriverConstants.WD_Driver_RetType ret = DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_UnRegisterDevice((uint)this._DeviceId);
-                        if (ret != DriverConstants.WD_Driver_RetType.RET_OK)
+                        if (ret != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             MessageBox.Show(this, "Cannot Unregister NI-5632 device.  ");
                             throw new Exception("Cannot Unregister NI-5632 device.");
@@ -723,7 +718,7 @@ namespace SolriFen.MainFrame
                         if (1 == this.m_Enable4Port)
                         {
                             ret = DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_UnRegisterDevice(1);
-                            if (ret != DriverConstants.WD_Driver_RetType.RET_OK)
+                            if (ret != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 MessageBox.Show(this, "Cannot Unregister secondary NI-5632 device.  ");
                                 throw new Exception("Cannot Unregister secondary NI-5632 device.");
@@ -737,7 +732,7 @@ namespace SolriFen.MainFrame
                     if (0 <= this._DeviceId)
                     {
                         DriverConstants.WD_Driver_RetType ret = DriverWrapper_KittyHawk.KittyHawkDriverWrapper.WD_Driver_UnRegisterDevice((uint)this._DeviceId);
-                        if (ret != DriverConstants.WD_Driver_RetType.RET_OK)
+                        if (ret != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             MessageBox.Show(this, "Cannot Unregister KittyHawk device. ");
                             throw new Exception("Cannot Unregister KittyHawk device.  ");
@@ -749,7 +744,7 @@ namespace SolriFen.MainFrame
                     if (0 <= this._DeviceId)
                     {
                         DriverConstants.WD_Driver_RetType ret = DriverWrapper_ONEPort.ONEPortDriverWrapper.WD_Driver_UnRegisterDevice((uint)this._DeviceId);
-                        if (ret != DriverConstants.WD_Driver_RetType.RET_OK)
+                        if (ret != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             MessageBox.Show(this, "Cannot Unregister ONEPort device. ");
                             throw new Exception("Cannot Unregister ONEPort device.  ");

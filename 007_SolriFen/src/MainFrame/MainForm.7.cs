@@ -8,7 +8,6 @@ namespace SolriFen.MainFrame
     using SolriFen.Events;
     using SolriFen.Startup;
     using SolriFen.Properties;
-    using VnaDisplayControl = AC_DisplayControl.VnaDisplayControl;
     using MiddleTierPub = AC_MiddleTierPublic;
     using SolriFen.HelpSystem;
     using SolriFen.MenuComponents.Menus;

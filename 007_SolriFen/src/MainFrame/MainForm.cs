@@ -537,22 +537,22 @@ namespace SolriFen.MainFrame
 
                     //Vesuvius
                     WD_Vesuvius_RetType vesuviusRetVal = VesuviusDriverWrapper.WD_Vesuvius_EnumerateDevices(out iVIAindex);
-                    if ((WD_Vesuvius_RetType.SUCCESS == vesuviusRetVal) && (iVIAindex > 0))
+                    if ((WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK == vesuviusRetVal) && (iVIAindex > 0))
                     {
                         numPCIDevices = iVIAindex;
                     }
 
                     //Krakatoa
                     WD_Driver_RetType krakatoaRetVal = KrakatoaDriverWrapper.WD_Driver_EnumerateDevices(out iDevindex);
-                    if ((WD_Driver_RetType.SUCCESS == krakatoaRetVal) && (iDevindex > 0))
+                    if ((WD_Driver_RetType.WD_DRIVER_STATUS_OK == krakatoaRetVal) && (iDevindex > 0))
                     {
                         // Krakatoa devices are added to the Vesuvius count. For example, with 1
                         // Vesuvius and 2 Krakatoa devices, numPCIDevices is 3.
                         numPCIDevices = iVIAindex + iDevindex;
                     }
 
-                    WD_Driver_RetType kittyRetVal = WD_Driver_RetType.GENERIC_FAIL;
-                    WD_Driver_RetType oneportRetVal = WD_Driver_RetType.GENERIC_FAIL;
+                    WD_Driver_RetType kittyRetVal = WD_Driver_RetType.WD_DRIVER_FOUND_NO_CARDS;
+                    WD_Driver_RetType oneportRetVal = WD_Driver_RetType.WD_DRIVER_FOUND_NO_CARDS;
                     // ONEPort and KittyHawk are only enumerated when no Vesuvius or Krakatoa
                     // device was found, and KittyHawk only when ONEPort found none. Their counts
                     // replace the total instead of adding to it.
@@ -560,7 +560,7 @@ namespace SolriFen.MainFrame
                     {
                         //ONEPort
                         oneportRetVal = ONEPortDriverWrapper.WD_Driver_EnumerateDevices(out iDvindex);
-                        if ((WD_Driver_RetType.SUCCESS == oneportRetVal) && (iDvindex > 0))
+                        if ((WD_Driver_RetType.WD_DRIVER_STATUS_OK == oneportRetVal) && (iDvindex > 0))
                         {
                             numPCIDevices = iDvindex;
                         }
@@ -569,7 +569,7 @@ namespace SolriFen.MainFrame
                         if (numPCIDevices == 0)
                         {
                             kittyRetVal = KittyHawkDriverWrapper.WD_Driver_EnumerateDevices(out iOnePortppex);
-                            if ((WD_Driver_RetType.SUCCESS == kittyRetVal) && (iOnePortppex > 0))
+                            if ((WD_Driver_RetType.WD_DRIVER_STATUS_OK == kittyRetVal) && (iOnePortppex > 0))
                             {
                                 numPCIDevices = iOnePortppex;
                             }
@@ -588,10 +588,10 @@ namespace SolriFen.MainFrame
                     // The simulation prompt only appears when every enumeration call failed. If a
                     // call succeeds but reports zero devices, numPCIDevices stays 0 and no device
                     // is set up, without asking the user.
-                    if ((WD_Vesuvius_RetType.SUCCESS != vesuviusRetVal) &&
-                        (WD_Driver_RetType.SUCCESS != krakatoaRetVal) &&
-                        (WD_Driver_RetType.SUCCESS != kittyRetVal) &&
-                        (WD_Driver_RetType.SUCCESS != oneportRetVal))
+                    if ((WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK != vesuviusRetVal) &&
+                        (WD_Driver_RetType.WD_DRIVER_STATUS_OK != krakatoaRetVal) &&
+                        (WD_Driver_RetType.WD_DRIVER_STATUS_OK != kittyRetVal) &&
+                        (WD_Driver_RetType.WD_DRIVER_STATUS_OK != oneportRetVal))
                     {
                         numPCIDevices = 0;
                         if (true == QueryForSimulationMode())
@@ -652,7 +652,7 @@ namespace SolriFen.MainFrame
                             objectFactory.ValleNor = MTEnum.ValleNor.MS46321A;
 
                             WD_Vesuvius_RetType retVal = VesuviusDriverWrapper.WD_Vesuvius_RegisterDevice(deviceInfo.Index);
-                            if (retVal != WD_Vesuvius_RetType.SUCCESS)
+                            if (retVal != WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK)
                             {
                                 MessageBox.Show(m_splashScreen, "Cannot register NI-5630 device.  Possibly in use. Closing application.");
                                 throw new Exception("Cannot register NI-5630 device.  Possibly in use. Closing application.");
@@ -679,7 +679,7 @@ namespace SolriFen.MainFrame
                             objectFactory.UseFakeMeasData = useFakeMeasData;
                             WD_Driver_RetType retVal = KrakatoaDriverWrapper.WD_Driver_RegisterDevice(deviceInfo.Index);
 
-                            if (retVal != WD_Driver_RetType.SUCCESS)
+                            if (retVal != WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 MessageBox.Show(m_splashScreen, "Only a single instance of the application can be run. There is already an instance of the application running");
                                 throw new Exception("Only a single instance of the application can be run. There is already an instance of the application running");
@@ -693,7 +693,7 @@ namespace SolriFen.MainFrame
                                 deviceInfo = enumDeviceDlg.GetDeviceSelected(0);
                                 serialNumK2 = deviceInfo.SerialNumber;
                                 retVal = KrakatoaDriverWrapper.WD_Driver_RegisterDevice(0);
-                                if (retVal != WD_Driver_RetType.SUCCESS)
+                                if (retVal != WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                                 {
                                     MessageBox.Show(m_splashScreen, "Cannot register MS46500 secondary device.  Possibly in use. Closing application.");
                                     throw new Exception("Cannot register MS46500 secondary device.  Possibly in use. Closing application.");
@@ -706,7 +706,7 @@ namespace SolriFen.MainFrame
                             objectFactory.BypassPhaseLckCheck = bypassPhaseLckCheck;
                             objectFactory.UseFakeMeasData = useFakeMeasData;
                             WD_Driver_RetType retVal = KittyHawkDriverWrapper.WD_Driver_RegisterDevice(deviceInfo.Index);
-                            if (retVal != WD_Driver_RetType.SUCCESS)
+                            if (retVal != WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 MessageBox.Show(m_splashScreen, "The selected device is already in use. There may already be an instance of the application running");
                                 throw new Exception("The selected device is already in use. There may already be an instance of the application running");
@@ -720,7 +720,7 @@ namespace SolriFen.MainFrame
                             objectFactory.BypassPhaseLckCheck = bypassPhaseLckCheck;
                             objectFactory.UseFakeMeasData = useFakeMeasData;
                             WD_Driver_RetType retVal = ONEPortDriverWrapper.WD_Driver_RegisterDevice(deviceInfo.Index);
-                            if (retVal != WD_Driver_RetType.SUCCESS)
+                            if (retVal != WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 MessageBox.Show(m_splashScreen, "The selected device is already in use. There may already be an instance of the application running");
                                 throw new Exception("The selected device is already in use. There may already be an instance of the application running");
@@ -828,7 +828,7 @@ namespace SolriFen.MainFrame
                     //Look for Vesuvius
                     WD_Vesuvius_RetType vesuviusRetVal = VesuviusDriverWrapper.WD_Vesuvius_EnumerateDevices(out iVIAindex);
 
-                    if ((WD_Vesuvius_RetType.SUCCESS == vesuviusRetVal) && (iVIAindex > 0))
+                    if ((WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK == vesuviusRetVal) && (iVIAindex > 0))
                     {
                         numPCIDevices = iVIAindex;
                         for (uint i = 0; i < iVIAindex; i++)
@@ -849,7 +849,7 @@ namespace SolriFen.MainFrame
                                 // failure sError is set and the exception further down stops
                                 // startup.
                                 objectFactory.ValleNor = MTEnum.ValleNor.MS46321A;
-                                if (vesuviusRetVal != WD_Vesuvius_RetType.SUCCESS)
+                                if (vesuviusRetVal != WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK)
                                 {
                                     sError = "VNA hardware already in use. Closing Application";
                                 }
@@ -870,7 +870,7 @@ namespace SolriFen.MainFrame
                     }
 
                     //If not found then look for other hardware
-                    WD_Driver_RetType krakatoaRetVal = WD_Driver_RetType.SUCCESS;
+                    WD_Driver_RetType krakatoaRetVal = WD_Driver_RetType.WD_DRIVER_STATUS_OK;
                     // Krakatoa is searched only when Vesuvius held no match, and any Krakatoa
                     // match is always taken as an MS46522. ONEPort and KittyHawk devices are not
                     // searched here.
@@ -879,7 +879,7 @@ namespace SolriFen.MainFrame
                         //Look for Krakatoa
                         krakatoaRetVal = KrakatoaDriverWrapper.WD_Driver_EnumerateDevices(out iDevindex);
 
-                        if ((WD_Driver_RetType.SUCCESS == krakatoaRetVal) && (iDevindex > 0))
+                        if ((WD_Driver_RetType.WD_DRIVER_STATUS_OK == krakatoaRetVal) && (iDevindex > 0))
                         {
                             numPCIDevices = iVIAindex + iDevindex;
                             for (uint i = 0; i < iDevindex; i++)
@@ -894,7 +894,7 @@ namespace SolriFen.MainFrame
                                     slotNum = deviceInfo.dwGeographicalAddr;
                                     objectFactory.ValleNor = MTEnum.ValleNor.MS46522;
                                     krakatoaRetVal = KrakatoaDriverWrapper.WD_Driver_RegisterDevice(uiDeviceId);
-                                    if (krakatoaRetVal != WD_Driver_RetType.SUCCESS)
+                                    if (krakatoaRetVal != WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                                     {
                                         sError = "VNA hardware already in use. Closing Application";
                                     }

@@ -8,7 +8,6 @@ using SolriFen.MenuComponents.Menus;
 using SolriFen.MenuComponents.Menus.RFCalibration;
 using BrireZo;
 using AC_MiddleTierPublic;
-using OutcomeEnum = BrireZo.Outcome;
 
 namespace SolriFen.MenuComponents
 {

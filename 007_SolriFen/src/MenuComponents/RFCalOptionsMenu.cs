@@ -9,9 +9,7 @@ using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Events;
-using GUIEnum = SolriFen.GUIEnumPublic;
-using EventLog = SolriFen.Event_Log;
-using RTSL = SolriFen.ResourceTableStringLookup;
+using GUIEnum = SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents
 {

@@ -10,7 +10,6 @@ namespace SolriFen.TablesDialogsComponents
     using SolriFen.Utilities;
 
     using SolriFen.MenuComponents.Menus;
-    using Network = NetworkLocationUtil.Network;
 
 
     /// <summary>

@@ -10,11 +10,9 @@ using System.Drawing;
 
 using SolriFen.TablesDialogsComponents.Dialogs;
 
-using IMD = AC_MIDDLETIER;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 
-using static AC_MiddleTierPublic.GpibProtocol.IMDConfig;
 using static AC_MiddleTierPublic.MTEnum;
 using System.Drawing.Imaging;
 using SolriFen.Utilities;

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GUIEnum = SolriFen.DisplayController.GUIEnum;
-using TrApp = AC_MiddleTierPublic.MTConst.TrApp;
-using CurrentApp = AC_MiddleTierPublic.MTConst.CurrentApp;
-using SystemControl = AC_MiddleTierPublic.MTConst.SystemControl;
+using GUIEnum = SolriFen.GUIEnum;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus

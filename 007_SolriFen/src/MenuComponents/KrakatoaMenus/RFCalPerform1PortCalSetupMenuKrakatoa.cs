@@ -7,7 +7,7 @@ using AC_MiddleTierPublic;
 using MTInterfaces = AC_MiddleTierPublic.PostProcessing.Calibration;
 
 using MTEnum = AC_MiddleTierPublic.MTEnum;
-using GUIEnum = SolriFen.GUIClasses.GUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 using AC_DisplayControl;
 
 

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using MTS = AC_MiddleTierPublic.MTStructs;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
-using GUIEnum = SolriFen.GUIEnums;
-using GUIStructs = SolriFen.GUIStructs;
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {
   public partial class RFCalPerformThruRecipMenuKrakatoa

@@ -5,14 +5,8 @@ using System.ComponentModel;
 using System.Drawing.Imaging;
 using System.Xml.Serialization;
 using BrireZo;
-using MTS = AC_MiddleTierPublic.MTStructs;
 using MTEnum =  AC_MiddleTierPublic.MTEnum;
-using GUIEnum = SolriFen.GUIEnums;
-using GUIStructs = SolriFen.GUIStructs;
-using GUIData = SolriFen.GUIData;
-using GUIDel = SolriFen.GUIDelegates;
-using GUIMenuItems = SolriFen.MenuComponents.MenuItems;
-using GUI_EventLog = GUIEventLogEntries;
+using GUIEnum = SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

@@ -9,8 +9,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.TablesDialogsComponents.Dialogs;
 
-using GUIEnum = SolriFen.Operation.GUIEnum;
-using GUIUtil = SolriFen.Operation.GUIUtility;
+using GUIEnum = SolriFen.GUIEnum;
 #endregion
 
 namespace SolriFen.MenuComponents.KrakatoaMenus

@@ -7,7 +7,6 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
     using System.Windows.Forms;
 
     using ACMT = AC_MiddleTier;
-    using ACMTI = VallaLioInterface;
     using AC_MiddleTierPublic;
     using VNAException = AC_MiddleTierPublic.VNAException;
     using MTEnum = AC_MiddleTierPublic.MTEnum;

@@ -8,7 +8,6 @@ using System.IO;
 using SolriFen;
 using SolriFen.MenuComponents;
 using SolriFen.Events;
-using StringUtils = AC_CommonSupport.UtilClasses.StringUtils;
 using static System.Windows.Forms.LinkLabel;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;

@@ -6,7 +6,7 @@ using AC_MiddleTier;
 using System.IO;
 using System.Messaging;
 using System.Drawing;
-using GUIEnum = AC_CommonInterfaces.GUIEnumerators;
+using GUIEnum = SolriFen.GUIEnum;
 
 using AC_MiddleTierPublic;
 

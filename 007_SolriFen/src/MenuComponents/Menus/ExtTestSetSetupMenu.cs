@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GUIEnum = AC_CommonInterfaces.GUI.GUIEnumPublic;
 using SolriFen.TablesDialogsComponents.Tables;
 
 namespace SolriFen.MenuComponents.Menus

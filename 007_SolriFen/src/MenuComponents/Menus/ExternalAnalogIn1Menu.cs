@@ -6,7 +6,7 @@ using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.TablesDialogsComponents.Tables;
 
-using GUIEnum = SolriFen.MenuComponents.BaseRComponents.GUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

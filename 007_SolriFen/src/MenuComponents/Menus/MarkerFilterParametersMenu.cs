@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using SolriFen.GUIEnum;
+using static SolriFen.GUIEnum;
 using SolriFen.Events;
 
 using AC_MiddleTierPublic;

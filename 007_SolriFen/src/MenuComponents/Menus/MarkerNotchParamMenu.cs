@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using GUIEnum = AC_MiddleTierPublic.GUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 using Terminator = AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTierPublic;

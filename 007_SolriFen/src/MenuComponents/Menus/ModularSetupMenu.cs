@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using AC_MiddleTierPublic;
 using SolriFen.Properties;
-using ActiveChannel = SolriFen.Channels.ActiveChannel;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
 

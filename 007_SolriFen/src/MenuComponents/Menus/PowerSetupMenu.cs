@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using GUIEnum = SolriFen.GUIEnumerations.GUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 
 namespace SolriFen.MenuComponents.Menus

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
-using GUIEnum = AC_MiddleTierPublic.GUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using SolriFen.Events;
-using GUIEnum = SolriFen.MenuComponents.GUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 
-using CommandItems = System.Collections.Generic.List<AC_UI_FrontPanel.RMenuItems>;
-using DisplayContainer = AC_DisplayControl.DisplayContainer;
 using SolriFen.Properties;
 using ACMTPublic = AC_MiddleTierPublic;
 using AC_MiddleTierPublic;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GUIEnum = SolriFen.GuiEnums;
+using GUIEnum = SolriFen.GUIEnum;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using GUIEnum = SolriFen.GuiEnums;
+using GUIEnum = SolriFen.GUIEnum;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus

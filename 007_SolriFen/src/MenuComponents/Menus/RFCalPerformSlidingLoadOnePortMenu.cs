@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using GUIEnum = SolriFen.GlobalObjects.GlobalEnumerations;
+using GUIEnum = SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using CommandItems = System.Collections.Generic.List<AC_UI_FrontPanel.RMenuItems>;
 
 namespace SolriFen.MenuComponents.Menus
 {

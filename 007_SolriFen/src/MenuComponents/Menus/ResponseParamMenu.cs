@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using GUIEnum = SolriFen.ScreenComponents.GUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 
 
 namespace SolriFen.MenuComponents.Menus

@@ -2,7 +2,7 @@ using System;
 using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Events;
 using System.Windows.Forms;
-using SolriFen.GUIEnum;
+using static SolriFen.GUIEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Utilities;
 

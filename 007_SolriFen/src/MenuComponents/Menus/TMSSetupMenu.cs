@@ -3,19 +3,9 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 
-using AC_MiddleTierPublic.Exceptions  .SystemInitializationExceptions;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
-using AC_MiddleTierPublic.VNAException.GPIBExceptions.
-    HardwareExceptions.
-    DestinationAccessHardwareExceptions;
-using AC_MiddleTierPublic.VNAException.GPIBExceptions.
-    InterfaceExceptions.
-    CommandExceptions;
-using AC_MiddleTierPublic.VNAException.GPIBExceptions.
-    ResourceExceptions.
-    InputResourceExceptions;
 
 
 namespace SolriFen.MenuComponents.Menus

@@ -13,7 +13,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.MenuComponents.Menus;
-using GUIEnum = SolriFen.Utilities.Utilities.Enum;
 using AC_MiddleTier;
 using AC_MiddleTier.Impl;
 #endregion //Directives

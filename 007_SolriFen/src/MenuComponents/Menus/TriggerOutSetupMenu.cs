@@ -7,7 +7,6 @@ using AC_MiddleTierPublic.Utilities;
 using GUIEvents = SolriFen.Events;
 using MTUtilities = AC_MiddleTierPublic.Utilities;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
-using MTException = AC_MiddleTierPublic.MTException;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Tables;
-using GUIEnum = AC_CommonInterfaces.GUI.GUIEnumPublic;
+using GUIEnum = SolriFen.GUIEnum;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;

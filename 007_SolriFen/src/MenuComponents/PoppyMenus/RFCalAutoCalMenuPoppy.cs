@@ -13,7 +13,6 @@ using SolriFen.TablesDialogsComponents;
 
 
 using Sym = AC_MiddleTierPublic.MTEnum;
-using AC10TriplesTables = SolriFen.TablesDialogsComponents.Tables.CalTables.RFCalibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace SolriFen.MenuComponents.PoppyMenus

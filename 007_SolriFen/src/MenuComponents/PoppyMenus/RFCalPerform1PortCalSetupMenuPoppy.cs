@@ -8,7 +8,6 @@ using SolriFen.MenuComponents.Menus;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 using Sym = AC_MiddleTierPublic.MTEnum;
-using AC10TriplesTables = SolriFen.TablesDialogsComponents.Tables.CalTables.RFCalibration;
 using SolriFen.Utilities;
 using System.ComponentModel;
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
-using GUIEnum = SolriFen.MenuComponents.GUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 using AC_MiddleTierPublic.Utilities;
 using TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType;
 using TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix;

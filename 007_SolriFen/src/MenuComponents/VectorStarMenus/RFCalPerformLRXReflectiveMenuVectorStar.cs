@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using AC_MiddleTierPublic;
-using GUIEnum = SolriFen.GUIGenEnum.GenGUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 namespace SolriFen.MenuComponents.VectorStarMenus
 {
     /// <summary>

@@ -6,7 +6,6 @@ using SolriFen.TablesDialogsComponents.Dialogs;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using MTCalibration = AC_MiddleTierPublic.MTInternal.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 

@@ -6,9 +6,7 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 
 using AC_MiddleTierPublic.PostProcessing;
-using SystemControl = AC_MiddleTierPublic.Common.SystemControl;
 
-using ConnectorList = SolriFen.TablesDialogsComponents.Dialogs.CalInfoList;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.Utilities;

@@ -8,7 +8,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 using BrireZo;
 using SolriFen.MenuComponents;
-using GUIEnum = SolriFen.GUIEnum.ToolBarEnums;
+using GUIEnum = SolriFen.GUIEnum;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -7,11 +7,9 @@ using AC_MiddleTierPublic;
 using AC_MiddleTier;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 
-using NetInfo = AC_DisplayControl.GPIBWrapper.NetInfo;
 using System.Timers;
 using SolriFen.Events;
 
-using MTIEx = AC_MiddleTierPublic.MTException.MiddleTierInternalException;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

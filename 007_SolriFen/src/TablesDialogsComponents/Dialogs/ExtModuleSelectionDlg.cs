@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.TestSetConst;
+using static AC_MiddleTierPublic.TestSetConst;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

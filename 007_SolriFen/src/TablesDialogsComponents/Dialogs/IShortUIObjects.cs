@@ -1,4 +1,4 @@
-using AC_MiddleTierPublic.PostProcessing.Calibration; using SolriFen.FrontPanel;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 

@@ -1,8 +1,4 @@
-using CommonIF = AC_CommonInterfaces;
-using FrontPType = AC_CommonInterfaces.FrontPanelControlIF;
-using DisplayType = AC_CommonInterfaces.DisplayIF;
 using MiddleTierType = AC_MiddleTierPublic;
-using CryoIF = AC_CommonInterfaces.CryoIF;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -14,9 +14,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     using CalMethod = AC_MiddleTierPublic.MTEnum.CalMethod;
     using CalType = AC_MiddleTierPublic.MTEnum.CalType;
     using EventLogEntryType = System.Diagnostics.EventLogEntryType;
-    using MenuEnums = SolriFen.Global.MenuEnums;
-    using MenuProp = SolriFen.Global.MenuProp;
-    using SolVarR = AC_MiddleTierPublic.MathTypes.SolVarR;
     using Control = System.Windows.Forms.Control;
 
     /// <summary>

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using SolriFen.Globals;
 using MiddleTier = AC_MiddleTierPublic;
 using SolriFen.TablesDialogsComponents.Tables;
-using Switch = SolriFen.SwitchControl;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

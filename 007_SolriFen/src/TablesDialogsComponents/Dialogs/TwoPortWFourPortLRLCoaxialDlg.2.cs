@@ -5,10 +5,7 @@ using SolriFen.Events;
 using AC_MiddleTierPublic;
 using MTCal = AC_MiddleTierPublic.PostProcessing.Calibration;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
-using MTException = AC_MiddleTierPublic.MTException;
 
-using MTRFA = AC_MiddleTierPublic.RFApplications;
-using ExceptionUtilty = AC_CommonBaseControls.SimpleExceptionHandler.ExceptionHandlingUtility;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 
 using System.Windows.Forms;
 using MiddleTier = AC_MiddleTierPublic;
-using Switch = SolriFen.SwitchControl;
 using SolriFen.TablesDialogsComponents.Tables;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -7,7 +7,7 @@ using SolriFen;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTier;
 using AC_MiddleTierPublic.PostProcessing;
-using GUIEnum = SolriFen.TablesDialogsComponents.GUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 using IO = System.IO;
 using AC_MiddleTierPublic.VNAException;
 using SolriFen.TablesDialogsComponents.Dialogs;

@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Resources;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using VNAException = AC_MiddleTierPublic.VNAException;
-using HardwareCal = AC_MiddleTierPublic.HardwareCal;
 
 namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 {

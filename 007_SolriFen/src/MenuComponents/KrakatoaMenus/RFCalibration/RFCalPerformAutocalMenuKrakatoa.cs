@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.IO.Ports;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using Control = AC_Multitouch_Controls.Control;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 using SolriFen.TablesDialogsComponents.Tables;
 using AC_MiddleTierPublic;

@@ -6,7 +6,7 @@ using SolriFen.MenuComponents.Menus;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
-using GUIEnum = SolriFen.Globals.GUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;

@@ -6,7 +6,6 @@ using SolriFen.TablesDialogsComponents.Dialogs.Time_Domain;
 using SolriFen.Utilities;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GUIEnum = SolriFen.Language.MetaStrings.GuiLanguageEnum;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain

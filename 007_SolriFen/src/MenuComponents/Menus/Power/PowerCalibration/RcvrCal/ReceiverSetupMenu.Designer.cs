@@ -1,4 +1,4 @@
-using GUIEnum = Agilent.PNA.UI.ControlLib.EnumLib;
+using GUIEnum = SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus.Power.PowerCalibration.RcvrCal
 {

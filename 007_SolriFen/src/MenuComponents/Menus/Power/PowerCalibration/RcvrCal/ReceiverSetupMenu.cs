@@ -3,13 +3,10 @@ using System.IO;
 using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Soap;
 
-using GUIEnum = Agilent.PNA.UI.ControlLib.EnumLib;
+using GUIEnum = SolriFen.GUIEnum;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 using VNAException = AC_MiddleTierPublic.VNAException;
 
-using SourcePwrCalRow = AC_MiddleTierPublic.DSSourcePwrCal.SourcePwrCalRow;
-using ParameterRow = AC_MiddleTierPublic.DSSourcePwrCal.ParameterRow;
-using MeasParamRow = AC_MiddleTierPublic.DSSourcePwrCal.MeasParamRow;
 
 namespace SolriFen.MenuComponents.Menus.Power.PowerCalibration.RcvrCal
 {
