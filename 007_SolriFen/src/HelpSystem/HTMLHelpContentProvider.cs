@@ -55,7 +55,24 @@ namespace SolriFen.HelpSystem
         /// Displays a single window of topic information.
         /// No navigation tools.
         /// </summary>
-        VIEWSINGLEHELP
+        VIEWSINGLEHELP,
+
+        /// <summary>
+        /// Context-sensitive help: the topic of the menu or dialog that is clicked next.
+        /// F1 is its other name.
+        /// </summary>
+        CONTEXTSENSITIVE,
+        F1 = CONTEXTSENSITIVE,
+
+        /// <summary>
+        /// Displays the topic tab, the default when no mode was chosen.
+        /// </summary>
+        TOPIC,
+
+        /// <summary>
+        /// Another name for NOTASSIGNED, set when a help mode is switched off.
+        /// </summary>
+        NONE = NOTASSIGNED
     }
 
     /// <summary>

@@ -15,64 +15,8 @@ using AC_DisplayControl;
 
 namespace SolriFen.MenuComponents
 {
-    public class MenuController : UserControl, IMenuCollections 
+    public partial class MenuController : UserControl, IMenuCollections 
     {
-        public AC_MiddleTierPublic.ISystemControl SystemControl { get; set; }
-
-        SweepSetupMenu sweepSetupMenu; //This is saved to get ready toggle box for Krakatoa Frequency Control.
-        SweepSetupMenuVectorStar sweepSetupMenuVectorStar;
-        SweepSetupMenuKrakatoa sweepSetupMenuKrakatoa;
-        TriggerSetupMenu triggerSetupMenu; //This is dynamically changed based upon Model Number.
-        TriggerSourceMenu triggerSourceMenu; //This is dynamically changed based upon Model Number.
-        TriggerSourceMenuVectorStar triggerSourceMenuVectorStar;
-        TriggerSourceMenuKrakatoa triggerSourceMenuKrakatoa;
-        HoldConditionsMenuVectorStar holdConditionsMenuVectorStar;
-        HoldConditionsMenuKrakatoa holdConditionsMenuKrakatoa;
-        TriggerMenu triggerMenu; //This is dynamically changed based upon Model Number.
-        TriggerMenuVectorStar triggerMenuVectorStar;
-        TriggerMenuKrakatoa triggerMenuKrakatoa;
-        SweepTypesMenu sweepTypesMenu; //This is dynamically changed based upon Model Number.
-        SweepTypesMenuVectorStar sweepTypesMenuVectorStar;
-        SweepTypesMenuKrakatoa sweepTypesMenuKrakatoa;
-        SweepConfigMenu sweepConfigMenu;
-        PowerSweepFrequencyMenu powerSweepFrequencyMenu;
-        LinSegSweepFrequencyMenu linSegSweepFrequencyMenu;//Needs to be saved to check Exciter Mode
-        ApplicationMenu applicationMenu; //Dynamically created during instantiation of MenuController.
-        LinLogFrequencyMenu linLogFrequencyMenu;//Needs to be saved to check Exciter Mode
-        MultipleSourceSetupMenuVectorStar multipleSourceSetupMenuVectorStar;
-        MultipleSourceSetupMenuKrakatoa multipleSourceSetupMenuKrakatoa;
-        PowerSweepPowerMenu powerSweepPowerMenu;
-        EditSegmentedSweepMenu editSegmentedSweepMenu;//Dynamically created during instantiation of MenuController.
-        EditSegmentedSweepMenuVectorStar editSegmentedSweepMenuVectorStar;
-        EditSegmentedSweepMenuKrakatoa editSegmentedSweepMenuKrakatoa;
-        TriggerExternalSetupMenu triggerExternalSetupMenu;
-        TriggerOutSetupMenu triggerOutSetupMenu;
-        TriggerGPIBSetupMenu triggerGPIBSetupMenu;
-        MixerSetupMenu mixerSetupMenu;
-        SweepDelayTypeMenu sweepDelayTypeMenu;
-        HoldFunctionsMenu holdFunctionsMenu; //Dynamically created during instantiation of MenuController.
-        HoldFunctionsMenuVectorStar holdFunctionsMenuVectorStar;
-        HoldFunctionsMenuKrakatoa holdFunctionsMenuKrakatoa;
-        SweepTimeSetupMenu sweepTimeSetupMenu;
-        IntSrcControlMenu intSrcControlMenu;
-        BBorMMWaveSetupMenu bBorMMWaveSetupMenu;
-        SingleCwFrequencyMenu singleCwFrequencyMenu;
-        LinIndexedSegSweepFrequencyMenu linIndexedSegSweepFrequencyMenu;
-        RcvrCalUtilitiesMenu rcvrCalUtilitiesMenu;
-        ReceiverSetupMenu receiverSetupMenu;
-        PowerLinearFlatnessCalibrationMenu powerLinearFlatnessCalibrationMenu;
-        TriggerManualSetupMenu triggerManualSetupMenu;
-        PowerSweepSinglePowerMenu powerSweepSinglePowerMenu;
-        TriggerBackPlaneSetupMenu triggerBackPlaneSetupMenu;
-
-        /// <summary>
-        /// Registry of menus by generic name, such as "TriggerMenu" or "SweepSetupMenu", whatever
-        /// model variant fills the entry. Dictionary.Add throws ArgumentException on a repeated
-        /// key, so each name may be added only once per run. Calling a Create method twice on the
-        /// same controller therefore throws.
-        /// </summary>
-        Dictionary<String,IMenu> menuCollections = new Dictionary<string,IMenu>();
-        
         /// <summary>
         /// Builds the sweep, trigger, frequency and power menus for the current model and registers
         /// each under a model-independent key. SystemControl must be set before this runs, because

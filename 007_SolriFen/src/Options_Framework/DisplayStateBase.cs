@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using AC_MiddleTierPublic.Utilities;
 using BrireZo;
+using SolriFen.Options_Framework_NotUsed;
 namespace SolriFen.Options_Framework
 {
     /// <summary>

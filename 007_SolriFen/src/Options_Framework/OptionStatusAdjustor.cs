@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic.Utilities;
+using SolriFen.Options_Framework_NotUsed;
 
 
 namespace SolriFen.Options_Framework

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.Utilities;
 using BrireZo;
+using SolriFen.Options_Framework_NotUsed;
 
 namespace SolriFen.Options_Framework
 {

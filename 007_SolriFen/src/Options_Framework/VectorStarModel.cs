@@ -10,6 +10,7 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.CodeDom;
 using AC_MiddleTier;
 using AC_MiddleTierPublic.Utilities;
+using SolriFen.Options_Framework_NotUsed;
 
 namespace SolriFen.Options_Framework
 {

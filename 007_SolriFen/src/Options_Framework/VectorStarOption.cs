@@ -1,3 +1,4 @@
+using SolriFen.Options_Framework_NotUsed;
 namespace SolriFen.Options_Framework
 {
     using System;

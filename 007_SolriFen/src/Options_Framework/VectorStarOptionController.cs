@@ -2,6 +2,7 @@ using System;
 using SolriFen.MainFrame;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
+using SolriFen.Options_Framework_NotUsed;
 
 namespace SolriFen.Options_Framework {
     /// <summary>

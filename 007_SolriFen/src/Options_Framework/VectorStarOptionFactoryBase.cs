@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using AC_MiddleTierPublic.Utilities;
 using System.Collections.Generic;
+using SolriFen.Options_Framework_NotUsed;
 
 namespace SolriFen.Options_Framework {
     /// <summary>

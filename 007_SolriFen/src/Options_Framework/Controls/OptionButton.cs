@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTier;
 using AC_MiddleTierPublic.Utilities;
+using SolriFen.Options_Framework_NotUsed;
 
 namespace SolriFen.Options_Framework.Controls
 {
