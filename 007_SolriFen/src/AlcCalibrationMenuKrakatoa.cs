@@ -7,6 +7,7 @@ using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.KrakatoaDialogs;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen
 {

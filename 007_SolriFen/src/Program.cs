@@ -8,6 +8,7 @@ using SolriFen.Properties;
 using Microsoft.Win32;
 using AC_DisplayControl;
 using System.Globalization;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen
 {

@@ -12,6 +12,7 @@ using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using BrireZo;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen.MainFrame
 {

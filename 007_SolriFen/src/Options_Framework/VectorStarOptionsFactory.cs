@@ -1,4 +1,5 @@
 using SolriFen.Options_Framework_NotUsed;
+using static SolriFen.Options_Framework_NotUsed.Constants;
 namespace SolriFen.Options_Framework
 {
     using System;

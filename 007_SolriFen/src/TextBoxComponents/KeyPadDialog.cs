@@ -9,6 +9,7 @@ using AC_MiddleTier.Impl;
 using AC_MiddleTierPublic.Utilities;
 using TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType;
 using TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix;
+using SolriFen.MainTextBoxComponents;
 namespace SolriFen.TextBoxComponents
 {
 	public class KeyPadDialog : System.Windows.Forms.Form

@@ -7,6 +7,7 @@ using SolriFen.TablesDialogsComponents.Dialogs;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.VectorStarMenus
 {

@@ -6,6 +6,7 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using System.Windows.Forms;
+using SolriFen.TablesDialogsComponents.DialogItems;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

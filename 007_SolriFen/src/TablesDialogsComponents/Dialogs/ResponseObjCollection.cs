@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using System.Windows.Forms;
 using System.Collections;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

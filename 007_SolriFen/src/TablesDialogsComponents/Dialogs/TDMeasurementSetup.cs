@@ -9,6 +9,7 @@ using AC_MiddleTierPublic;
 
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.TablesDialogsComponents.Dialogs.Time_Domain;
+using SolriFen.TablesDialogsComponents.DialogItems;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

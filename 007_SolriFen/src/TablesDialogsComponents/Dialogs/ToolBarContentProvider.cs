@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

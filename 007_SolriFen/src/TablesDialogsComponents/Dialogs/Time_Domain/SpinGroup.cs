@@ -6,6 +6,7 @@ using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTier;
 using SolriFen.TextBoxComponents;
 using SolriFen.MenuComponents;
+using static SolriFen.GUIEnum;
 namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
 {
     public partial class SpinGroup : UserControl
