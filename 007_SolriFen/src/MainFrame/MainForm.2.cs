@@ -789,10 +789,6 @@ namespace SolriFen.MainFrame
 
         #region Properties
 
-        public MTEnum.TriggerMode TriggerStatus
-        {
-            get { return this.triggerStatus; }
-        }
 
         #endregion Properties
 
@@ -839,6 +835,5 @@ namespace SolriFen.MainFrame
         NonMarqueProgress presetDlg = null;
         PresetStateEnum presetState = PresetStateEnum.IDLE;
         Process m_keyBoard = null;
-        System.ComponentModel.IContainer components = null;
     }
 }

@@ -1,6 +1,7 @@
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Options_Framework_NotUsed;
+using ISymmetricEncryptionCipher = AC_MiddleTierPublic.Utilities.ISymmetricEncryptionCipher;
 
 namespace SolriFen.Options_Framework
 {

@@ -7,6 +7,7 @@ using AC_MiddleTierPublic;
 using AC_DisplayControl;
 using SolriFen;
 using SolriFen.Options_Framework;
+using SolriFen.Options_Framework_NotUsed;
 
 namespace SolriFen.Options_Framework
 {

@@ -22,7 +22,6 @@ namespace SolriFen.TablesDialogsComponents
     {
         #region Private Variables
 
-        private IContainer components = null;
 
         Dictionary<string, IMDSweepModeEnum> modeList = new Dictionary<string, IMDSweepModeEnum>();
 

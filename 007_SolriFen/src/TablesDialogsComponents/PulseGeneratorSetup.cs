@@ -11,6 +11,7 @@ using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.Events;
 using SolriFen.Properties;
+using IPulseGenerator = AC_MiddleTierPublic.IPulseGenerator;
 
 namespace SolriFen.TablesDialogsComponents
 {

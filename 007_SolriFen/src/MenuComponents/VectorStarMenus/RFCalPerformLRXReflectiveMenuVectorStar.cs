@@ -248,7 +248,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// Each tick is cleared before its measurement starts, so the item stays unticked until
         /// SetLRXComplete reports it done. Item names not listed start nothing.
         /// </summary>
-        protected override void HandleSubClick(BaseRMenuItem.BaseRMenuItem item)
+        protected override void HandleSubClick(BaseRMenuItem item)
         {
             string strItemName = item.Name;
             

@@ -10,7 +10,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     {
         #region Fields
 
-        private System.ComponentModel.IContainer components = null;
         private MTEnum.ExtModuleCtrlType moduleType = MTEnum.ExtModuleCtrlType.OFF;
         private IDictionary<int, CheckBox> bbSelections = null;
         private uint availableBands = 0;

@@ -190,10 +190,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private System.Windows.Forms.RadioButton oneFourCalA;
         private System.Windows.Forms.RadioButton oneThreeCalA;
 
-		ILRXSubSetCollection LRXParamsColl {
-			get { return MTCalibrator.LRXParams.LRXSubSetCollections ; }
-		}
-
         /// <summary>
         /// Builds the caption for a thru info button. PORT13, for example, yields "Thru1-3 Info",
         /// and a value not listed yields just "Thru".

@@ -9,6 +9,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Events;
 using SolriFen.MenuComponents;
 using SolriFen.TextBoxComponents;
+using NumericUpDown = System.Windows.Forms.NumericUpDown;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -9,6 +9,7 @@ using static AC_MiddleTierPublic.Utilities.Terminator;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.MenuComponents;
 using SolriFen.Events;
+using NumericUpDown = System.Windows.Forms.NumericUpDown;
 
 
 

@@ -1,4 +1,3 @@
-extern alias D3DControlsDLL;
 using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;

@@ -247,7 +247,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// Container for designer-created components that need disposing, such as tooltips or
         /// timers; it stays null when the designer adds none, which is why Dispose checks it.
         /// </summary>
-        private IContainer components;
 
         /// <summary>
         /// See <see cref="System.Windows.Forms.Control.Dispose(bool)"/>

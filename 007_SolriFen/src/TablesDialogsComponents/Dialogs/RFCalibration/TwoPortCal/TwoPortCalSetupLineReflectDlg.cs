@@ -6,6 +6,7 @@ using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using AC_MiddleTierPublic.VNAException;
 using System;
 using System.Windows.Forms;
+using MicrostripKitId = AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.MicrostripKitId;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.TwoPortCal
 {
