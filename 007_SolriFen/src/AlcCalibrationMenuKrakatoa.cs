@@ -381,7 +381,7 @@ namespace KrakatoaMenus
             this.alcOffsetCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.PowerMeterAddressSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.PowerMeterAddresGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.PowerMeterAddressSel = new SolriFen.NumericRMenuItem();
+            this.PowerMeterAddressSel = new SolriFen.MenuComponents.NumericRMenuItem();
             this.port3ALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port4ALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port3ALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();

@@ -226,10 +226,10 @@ namespace SolriFen.Events
         /// <summary>
         /// Stays None when the parameterless constructor is used.
         /// </summary>
-        private AC_MiddleTierPublic.Utilities.Constants.Options m_OptCurrent =
-        AC_MiddleTierPublic.Utilities.Constants.Options.None;
+        private SolriFen.Options_Framework_NotUsed.Constants.Options m_OptCurrent =
+        SolriFen.Options_Framework_NotUsed.Constants.Options.None;
 
-        public OptionsEventArgs(AC_MiddleTierPublic.Utilities.Constants.Options currentOption)
+        public OptionsEventArgs(SolriFen.Options_Framework_NotUsed.Constants.Options currentOption)
         {
             m_OptCurrent = currentOption;
         }
@@ -238,7 +238,7 @@ namespace SolriFen.Events
         {
         }
 
-        public AC_MiddleTierPublic.Utilities.Constants.Options CurrentOption
+        public SolriFen.Options_Framework_NotUsed.Constants.Options CurrentOption
         {
             get { return m_OptCurrent; }
             set { m_OptCurrent = value; }

@@ -44,9 +44,9 @@ namespace SolriFen.Options_Framework
             get { return this.m_strDescription; }
         }
 
-        public AC_MiddleTierPublic.Utilities.Constants.VectorStarModelType VectorStarModelType
+        public SolriFen.Options_Framework_NotUsed.Constants.VectorStarModelType VectorStarModelType
         {
-            get { return AC_MiddleTierPublic.Utilities.Constants.VectorStarModelType.ActiveMeasurment; }
+            get { return SolriFen.Options_Framework_NotUsed.Constants.VectorStarModelType.ActiveMeasurment; }
             // Assignments are discarded, so this rule always reports ActiveMeasurment whatever a
             // caller sets.
             set { }
@@ -57,7 +57,7 @@ namespace SolriFen.Options_Framework
         /// corresponding licenses
         /// </summary>
         /// <param name="OptionsCollection"></param>
-        public void Validate(ref Dictionary<AC_MiddleTierPublic.Utilities.Constants.Options, IVectorStarOption> OptionsCollection)
+        public void Validate(ref Dictionary<SolriFen.Options_Framework_NotUsed.Constants.Options, IVectorStarOption> OptionsCollection)
         {
             // An empty collection returns at once, so no option is reset and no adjustor runs.
             if (0 == OptionsCollection.Count)
@@ -68,14 +68,14 @@ namespace SolriFen.Options_Framework
             try
             {
                 // Option_62 = 6 & Option_61 = 5
-                AC_MiddleTierPublic.Utilities.Constants.Options m_option62_20GHz = AC_MiddleTierPublic.Utilities.Constants.Options.Option_62;
-                AC_MiddleTierPublic.Utilities.Constants.Options m_option61_70kHz = AC_MiddleTierPublic.Utilities.Constants.Options.Option_61;
+                SolriFen.Options_Framework_NotUsed.Constants.Options m_option62_20GHz = SolriFen.Options_Framework_NotUsed.Constants.Options.Option_62;
+                SolriFen.Options_Framework_NotUsed.Constants.Options m_option61_70kHz = SolriFen.Options_Framework_NotUsed.Constants.Options.Option_61;
 
                 //Clean Up
                 System.Collections.IDictionaryEnumerator tempOptionsCollEnum = (System.Collections.IDictionaryEnumerator)OptionsCollection.GetEnumerator();
                 // Holds only the Option 62 and Option 61 entries found below. This is what the
                 // chosen adjustor receives.
-                Dictionary<AC_MiddleTierPublic.Utilities.Constants.Options, IVectorStarOption> m_TempcollectionChanged = new Dictionary<AC_MiddleTierPublic.Utilities.Constants.Options, IVectorStarOption>();
+                Dictionary<SolriFen.Options_Framework_NotUsed.Constants.Options, IVectorStarOption> m_TempcollectionChanged = new Dictionary<SolriFen.Options_Framework_NotUsed.Constants.Options, IVectorStarOption>();
 
                 IVectorStarOption tempOptionObj = null;
                 while (tempOptionsCollEnum.MoveNext())
@@ -105,16 +105,16 @@ namespace SolriFen.Options_Framework
                 // The decision reads Status, which the reset above does not touch. Option 62 is
                 // tested first, so when both are LicensedInstalled only Option62StatusAdjustor
                 // runs. When neither is, no adjustor runs.
-                if (m_TempcollectionChanged.ContainsKey(AC_MiddleTierPublic.Utilities.Constants.Options.Option_62)
-                    && (m_TempcollectionChanged[AC_MiddleTierPublic.Utilities.Constants.Options.Option_62] != null)
-                    && (m_TempcollectionChanged[AC_MiddleTierPublic.Utilities.Constants.Options.Option_62].Status == AC_MiddleTierPublic.Utilities.Constants.OptionStatus.LicensedInstalled))
+                if (m_TempcollectionChanged.ContainsKey(SolriFen.Options_Framework_NotUsed.Constants.Options.Option_62)
+                    && (m_TempcollectionChanged[SolriFen.Options_Framework_NotUsed.Constants.Options.Option_62] != null)
+                    && (m_TempcollectionChanged[SolriFen.Options_Framework_NotUsed.Constants.Options.Option_62].Status == SolriFen.Options_Framework_NotUsed.Constants.OptionStatus.LicensedInstalled))
                 {
                     rule = new Option62StatusAdjustor(m_TempcollectionChanged);
                     rule.Validate(ref OptionsCollection);
                 }
-                else if (m_TempcollectionChanged.ContainsKey(AC_MiddleTierPublic.Utilities.Constants.Options.Option_61)
-                     && (m_TempcollectionChanged[AC_MiddleTierPublic.Utilities.Constants.Options.Option_61] != null)
-                     && (m_TempcollectionChanged[AC_MiddleTierPublic.Utilities.Constants.Options.Option_61].Status == AC_MiddleTierPublic.Utilities.Constants.OptionStatus.LicensedInstalled))
+                else if (m_TempcollectionChanged.ContainsKey(SolriFen.Options_Framework_NotUsed.Constants.Options.Option_61)
+                     && (m_TempcollectionChanged[SolriFen.Options_Framework_NotUsed.Constants.Options.Option_61] != null)
+                     && (m_TempcollectionChanged[SolriFen.Options_Framework_NotUsed.Constants.Options.Option_61].Status == SolriFen.Options_Framework_NotUsed.Constants.OptionStatus.LicensedInstalled))
                 {
                     rule = new Option61StatusAdjustor(m_TempcollectionChanged);
                     rule.Validate(ref OptionsCollection);

@@ -45,13 +45,13 @@ namespace SolriFen.Options_Framework
             get { return this.m_strDescription; }
         }
 
-        public AC_MiddleTierPublic.Utilities.Constants.VectorStarModelType VectorStarModelType
+        public SolriFen.Options_Framework_NotUsed.Constants.VectorStarModelType VectorStarModelType
         {
-            get { return AC_MiddleTierPublic.Utilities.Constants.VectorStarModelType.ActiveMeasurment; }
+            get { return SolriFen.Options_Framework_NotUsed.Constants.VectorStarModelType.ActiveMeasurment; }
             // Assignments are discarded, so the model type is fixed.
             set { }
         }
-        public void Validate(ref Dictionary<AC_MiddleTierPublic.Utilities.Constants.Options, IVectorStarOption> OptionsCollection)
+        public void Validate(ref Dictionary<SolriFen.Options_Framework_NotUsed.Constants.Options, IVectorStarOption> OptionsCollection)
         {
             if (0 == OptionsCollection.Count)
                 return;
@@ -64,15 +64,15 @@ namespace SolriFen.Options_Framework
                 IVectorStarOption vectorStarOptionObj_2GHz = null;
                 IVectorStarOption tempOptionObj = null;
 
-                AC_MiddleTierPublic.Utilities.Constants.Options Option61DALoops = AC_MiddleTierPublic.Utilities.Constants.Options.Option_61;
-                AC_MiddleTierPublic.Utilities.Constants.Options Option62_20GHzDALoops = AC_MiddleTierPublic.Utilities.Constants.Options.Option_62;
-                AC_MiddleTierPublic.Utilities.Constants.Options Option4 = AC_MiddleTierPublic.Utilities.Constants.Options.Option_4;
+                SolriFen.Options_Framework_NotUsed.Constants.Options Option61DALoops = SolriFen.Options_Framework_NotUsed.Constants.Options.Option_61;
+                SolriFen.Options_Framework_NotUsed.Constants.Options Option62_20GHzDALoops = SolriFen.Options_Framework_NotUsed.Constants.Options.Option_62;
+                SolriFen.Options_Framework_NotUsed.Constants.Options Option4 = SolriFen.Options_Framework_NotUsed.Constants.Options.Option_4;
 
                 //Clean Up
                 System.Collections.IDictionaryEnumerator tempOptionsCollEnum = (System.Collections.IDictionaryEnumerator)OptionsCollection.GetEnumerator();
                 // Receives Option 4 after its reset, plus Options 61 and 62 unchanged. This is
                 // what Option51StatusAdjustor is given.
-                Dictionary<AC_MiddleTierPublic.Utilities.Constants.Options, IVectorStarOption> m_TempcollectionChanged = new Dictionary<AC_MiddleTierPublic.Utilities.Constants.Options, IVectorStarOption>();
+                Dictionary<SolriFen.Options_Framework_NotUsed.Constants.Options, IVectorStarOption> m_TempcollectionChanged = new Dictionary<SolriFen.Options_Framework_NotUsed.Constants.Options, IVectorStarOption>();
                 while (tempOptionsCollEnum.MoveNext())
                 {
                     tempOptionObj = (IVectorStarOption)tempOptionsCollEnum.Value;
@@ -102,8 +102,8 @@ namespace SolriFen.Options_Framework
                 // If either Option 62 or Option 61 is LicensedInstalled, the decision passes to
                 // Option51StatusAdjustor.
                 if (
-                    ((vectorStarOptionObj_20GHz != null) && (vectorStarOptionObj_20GHz.Status == AC_MiddleTierPublic.Utilities.Constants.OptionStatus.LicensedInstalled))
-                    || ((vectorStarOptionObj_2GHz != null) && (vectorStarOptionObj_2GHz.Status == AC_MiddleTierPublic.Utilities.Constants.OptionStatus.LicensedInstalled))
+                    ((vectorStarOptionObj_20GHz != null) && (vectorStarOptionObj_20GHz.Status == SolriFen.Options_Framework_NotUsed.Constants.OptionStatus.LicensedInstalled))
+                    || ((vectorStarOptionObj_2GHz != null) && (vectorStarOptionObj_2GHz.Status == SolriFen.Options_Framework_NotUsed.Constants.OptionStatus.LicensedInstalled))
                     )
                 {
                     IOptionStatusAdjustor rule = new Option51StatusAdjustor(m_TempcollectionChanged);
@@ -114,8 +114,8 @@ namespace SolriFen.Options_Framework
                     // Neither option is installed here. Option 4 shows "Installed" again only if
                     // its own licence is LicensedInstalled; otherwise it keeps "Not Installed".
                     // Included stays false from the reset in both cases.
-                    IVectorStarOption optionObj = OptionsCollection[AC_MiddleTierPublic.Utilities.Constants.Options.Option_4];
-                    if (optionObj.Status == AC_MiddleTierPublic.Utilities.Constants.OptionStatus.LicensedInstalled)
+                    IVectorStarOption optionObj = OptionsCollection[SolriFen.Options_Framework_NotUsed.Constants.Options.Option_4];
+                    if (optionObj.Status == SolriFen.Options_Framework_NotUsed.Constants.OptionStatus.LicensedInstalled)
                     {
                         optionObj.DisplayOptionStatus = "Installed";
                         OptionsChangeFacilitator.Instance().Modify(ref OptionsCollection, optionObj);

@@ -12,7 +12,7 @@ namespace SolriFen.Options_Framework
         /// </summary>
         /// <param name="enumOptionsName"></param>
         /// <returns>Returns the Option number corresponding to the Option</returns>
-        public static long GetAppropriateOptionNumber(AC_MiddleTierPublic.Utilities.Constants.Options enumOptionsName)
+        public static long GetAppropriateOptionNumber(SolriFen.Options_Framework_NotUsed.Constants.Options enumOptionsName)
         {
             // Zero is what callers get for any option not listed in the switch below, so it also
             // stands for "no option number"; no listed option uses zero.
@@ -146,7 +146,7 @@ namespace SolriFen.Options_Framework
         /// </summary>
         /// <param name="enumOptionName"></param>
         /// <param name="OptionObject"></param>
-        public static void PopulateOptionInfoWithoutSettingConnector(AC_MiddleTierPublic.Utilities.Constants.Options enumOptionName, ref IVectorStarOption OptionObject)
+        public static void PopulateOptionInfoWithoutSettingConnector(SolriFen.Options_Framework_NotUsed.Constants.Options enumOptionName, ref IVectorStarOption OptionObject)
         {
             // Only the Description, OptionNumber, Name and OptionType fields are written here. The
             // connector-related settings are left as they were on the object passed in, which is

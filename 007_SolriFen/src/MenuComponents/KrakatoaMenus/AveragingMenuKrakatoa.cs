@@ -488,7 +488,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AveragingMenuKrakatoa));
             this.averagingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.averagingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.averageFactorPE = new SolriFen.NumericRMenuItem();
+            this.averageFactorPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.averageFactorPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.averagingTypeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.averagingTypeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -496,11 +496,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.averagingSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.traceSmoothingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.traceSmoothingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smoothingPercentagePE = new SolriFen.NumericRMenuItem();
+            this.smoothingPercentagePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.smoothingPercentagePESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.smoothingSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.resetAvgCntFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
-            this.ifbwPE = new SolriFen.NumericRMenuItem();
+            this.ifbwPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.ifbwPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.ifbwGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.AvgNoteGrpBox = new System.Windows.Forms.GroupBox();

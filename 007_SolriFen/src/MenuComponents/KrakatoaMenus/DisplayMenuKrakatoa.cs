@@ -550,13 +550,13 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 			this.conversionSubSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.intraTraceOpSub = new SolriFen.MenuComponents.SelectionRMenuItem();
 			this.intraTraceOpSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.traceImpedancePE = new SolriFen.NumericRMenuItem();
+			this.traceImpedancePE = new SolriFen.MenuComponents.NumericRMenuItem();
 			this.traceImpedancePESeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.gcSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
 			this.gcSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.traceImpedanceLO = new SolriFen.MenuComponents.MenuLabel();
 			this.traceImpedanceLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.traceImpedanceReactivePE = new SolriFen.NumericRMenuItem();
+			this.traceImpedanceReactivePE = new SolriFen.MenuComponents.NumericRMenuItem();
 			this.rMenuStrip.SuspendLayout();
 			this.scrollablePanel1.SuspendLayout();
 			this.SuspendLayout();

@@ -14,7 +14,7 @@ using SolriFen.TablesDialogsComponents.KrakatoaDialogs;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {
-    public class RFCalAutoCalMenuKrakatoa : SolriFen.BaseMenuControl
+    public class RFCalAutoCalMenuKrakatoa : SolriFen.MenuComponents.BaseMenuControl
     {
         // These are common with other menus.  We need to keep a separate instance variable because we
         // don't want to work off of it directly.

@@ -609,7 +609,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.indexBaseSegmentedSweepSubStripSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.enableSwpTimeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.delayPerPointTO = new SolriFen.MenuComponents.ToggleRMenuItem();
-            this.delayPerPointPE = new SolriFen.NumericRMenuItem();
+            this.delayPerPointPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.delayPerPointSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rfRetraceTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.rfRetraceTOSeparator = new System.Windows.Forms.ToolStripSeparator();

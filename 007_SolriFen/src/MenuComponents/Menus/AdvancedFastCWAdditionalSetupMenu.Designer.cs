@@ -10,7 +10,7 @@ namespace SolriFen.MenuComponents.Menus{
         }
 
         private void InitializeComponent(){
-            this.resolutionPE = new SolriFen.NumericRMenuItem();
+            this.resolutionPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.resolutionPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.receiverSelector = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.receiverSelectorSeparator = new System.Windows.Forms.ToolStripSeparator();

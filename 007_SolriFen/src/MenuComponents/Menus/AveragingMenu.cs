@@ -457,7 +457,7 @@ namespace SolriFen.MenuComponents.Menus
 
         private SolriFen.MenuComponents.ToggleRMenuItem averagingTO;
         private System.Windows.Forms.ToolStripSeparator averagingTOSeparator;
-        private SolriFen.MenuComponents.Menus.NumericRMenuItem averageFactorPE;
+        private SolriFen.MenuComponents.NumericRMenuItem averageFactorPE;
         private System.Windows.Forms.ToolStripSeparator averageFactorPESeparator;
         private SolriFen.MenuComponents.ToggleRMenuItem averagingTypeTO;
         private System.Windows.Forms.ToolStripSeparator averagingTypeTOSeparator;
@@ -465,11 +465,11 @@ namespace SolriFen.MenuComponents.Menus
         private SolriFen.MenuComponents.GroupSeparator averagingSeparator;
         private SolriFen.MenuComponents.ToggleRMenuItem traceSmoothingTO;
         private System.Windows.Forms.ToolStripSeparator traceSmoothingTOSeparator;
-        private SolriFen.MenuComponents.Menus.NumericRMenuItem smoothingPercentagePE;
+        private SolriFen.MenuComponents.NumericRMenuItem smoothingPercentagePE;
         private System.Windows.Forms.ToolStripSeparator smoothingPercentagePESeparator;
         private SolriFen.MenuComponents.GroupSeparator smoothingSeparator;
         private SolriFen.MenuComponents.SelectionRMenuItem resetAvgCntFunc;
-        private SolriFen.MenuComponents.Menus.NumericRMenuItem ifbwPE;
+        private SolriFen.MenuComponents.NumericRMenuItem ifbwPE;
         private System.Windows.Forms.ToolStripSeparator ifbwPESeparator;
         private SolriFen.MenuComponents.GroupSeparator ifbwGrpSeparator;
         private System.Windows.Forms.GroupBox AvgNoteGrpBox;
@@ -486,7 +486,7 @@ namespace SolriFen.MenuComponents.Menus
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AveragingMenu));
             this.averagingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.averagingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.averageFactorPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.averageFactorPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.averageFactorPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.averagingTypeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.averagingTypeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -494,11 +494,11 @@ namespace SolriFen.MenuComponents.Menus
             this.averagingSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.traceSmoothingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.traceSmoothingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smoothingPercentagePE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.smoothingPercentagePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.smoothingPercentagePESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.smoothingSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.resetAvgCntFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
-            this.ifbwPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.ifbwPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.ifbwPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.ifbwGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.AvgNoteGrpBox = new System.Windows.Forms.GroupBox();

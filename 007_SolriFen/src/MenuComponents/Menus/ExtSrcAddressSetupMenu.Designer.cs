@@ -28,13 +28,13 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.extSrc1PE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.extSrc1PE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.extSrc1PESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.extSrc2PE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.extSrc2PE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.extSrc2PESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.extSrc3PE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.extSrc3PE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.extSrc3PESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.extSrc4PE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.extSrc4PE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.extSrc4PESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

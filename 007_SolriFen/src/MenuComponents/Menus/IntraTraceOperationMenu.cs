@@ -391,9 +391,9 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.operand1PE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.operand1PE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.operand1PESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.operand2PE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.operand2PE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.operand2PESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.operand2GrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.intraTraceTO = new SolriFen.MenuComponents.ToggleRMenuItem();

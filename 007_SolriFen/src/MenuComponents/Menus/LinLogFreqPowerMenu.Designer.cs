@@ -11,12 +11,12 @@ namespace SolriFen.MenuComponents.Menus
     {
 
         private AC_MiddleTierPublic.MTEnum.SweepTypeEnum sweepType;
-        private SolriFen.NumericRMenuItem port1PowerPE;
+        private SolriFen.MenuComponents.NumericRMenuItem port1PowerPE;
         private System.Windows.Forms.ToolStripSeparator port1PowerPESeparator;
         private SolriFen.MenuComponents.GroupSeparator startCalGroupSeparator;
         private SolriFen.MenuComponents.GroupSeparator stopCalGroupSeparator;
         private SolriFen.MenuComponents.GroupSeparator extSourceGroupSeparator;
-        private SolriFen.NumericRMenuItem port1EffectivePowerLO;
+        private SolriFen.MenuComponents.NumericRMenuItem port1EffectivePowerLO;
         private SolriFen.MenuComponents.GroupSeparator port4GrpSeparator;
         private SolriFen.MenuComponents.SubRMenuItem powerCalSub;
         private System.Windows.Forms.ToolStripSeparator powerCalSubSeparator;
@@ -26,9 +26,9 @@ namespace SolriFen.MenuComponents.Menus
         private System.Windows.Forms.ToolStripSeparator powerSetupSubSeparator;
         private System.Windows.Forms.ToolStripSeparator port1EffectivePowerLOSeparator;
         private SolriFen.MenuComponents.GroupSeparator port1GrpSeparator;
-        private SolriFen.NumericRMenuItem port2PowerPE;
+        private SolriFen.MenuComponents.NumericRMenuItem port2PowerPE;
         private System.Windows.Forms.ToolStripSeparator port2PowerPESeparator;
-        private SolriFen.NumericRMenuItem port2EffectivePowerLO;
+        private SolriFen.MenuComponents.NumericRMenuItem port2EffectivePowerLO;
         private System.Windows.Forms.ToolStripSeparator port2EffectivePowerLOSeparator;
         private SolriFen.MenuComponents.SubRMenuItem attenuatorsSub;
         private System.Windows.Forms.ToolStripSeparator attenuatorsSubSeparator;
@@ -36,14 +36,14 @@ namespace SolriFen.MenuComponents.Menus
         private System.Windows.Forms.TextBox referToNewMenuNote;
         private SolriFen.MenuComponents.SubRMenuItem rcvrCalSub;
         private SolriFen.MenuComponents.GroupSeparator port2GrpSeparator;
-        private SolriFen.NumericRMenuItem port3PowerPE;
-        private SolriFen.NumericRMenuItem port3EffectivePowerLO;
+        private SolriFen.MenuComponents.NumericRMenuItem port3PowerPE;
+        private SolriFen.MenuComponents.NumericRMenuItem port3EffectivePowerLO;
         private System.Windows.Forms.ToolStripSeparator port3PowerPESeparator;
         private System.Windows.Forms.ToolStripSeparator port3EffectivePowerLOSeparator;
         private SolriFen.MenuComponents.GroupSeparator port3GrpSeparator;
-        private SolriFen.NumericRMenuItem port4PowerPE;
+        private SolriFen.MenuComponents.NumericRMenuItem port4PowerPE;
         private System.Windows.Forms.ToolStripSeparator port4PowerPESeparator;
-        private SolriFen.NumericRMenuItem port4EffectivePowerLO;
+        private SolriFen.MenuComponents.NumericRMenuItem port4EffectivePowerLO;
         private System.Windows.Forms.ToolStripSeparator port4EffectivePowerLOSeparator;
 
         private float P1EffectivePower
@@ -423,12 +423,12 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            port1PowerPE = new SolriFen.NumericRMenuItem();
+            port1PowerPE = new SolriFen.MenuComponents.NumericRMenuItem();
             port1PowerPESeparator = new System.Windows.Forms.ToolStripSeparator();
             startCalGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             stopCalGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             extSourceGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            port1EffectivePowerLO = new SolriFen.NumericRMenuItem();
+            port1EffectivePowerLO = new SolriFen.MenuComponents.NumericRMenuItem();
             port4GrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             powerCalSub = new SolriFen.MenuComponents.SubRMenuItem();
             powerCalSubSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -437,10 +437,10 @@ namespace SolriFen.MenuComponents.Menus
             powerSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             powerSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             port1GrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            port2PowerPE = new SolriFen.NumericRMenuItem();
+            port2PowerPE = new SolriFen.MenuComponents.NumericRMenuItem();
             port1EffectivePowerLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             port2PowerPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            port2EffectivePowerLO = new SolriFen.NumericRMenuItem();
+            port2EffectivePowerLO = new SolriFen.MenuComponents.NumericRMenuItem();
             port2EffectivePowerLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             attenuatorsSub = new SolriFen.MenuComponents.SubRMenuItem();
             attenuatorsSubSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -448,14 +448,14 @@ namespace SolriFen.MenuComponents.Menus
             referToNewMenuNote = new System.Windows.Forms.TextBox();
             rcvrCalSub = new SolriFen.MenuComponents.SubRMenuItem();
             port2GrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            port3PowerPE = new SolriFen.NumericRMenuItem();
-            port3EffectivePowerLO = new SolriFen.NumericRMenuItem();
+            port3PowerPE = new SolriFen.MenuComponents.NumericRMenuItem();
+            port3EffectivePowerLO = new SolriFen.MenuComponents.NumericRMenuItem();
             port3PowerPESeparator = new System.Windows.Forms.ToolStripSeparator();
             port3EffectivePowerLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             port3GrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            port4PowerPE = new SolriFen.NumericRMenuItem();
+            port4PowerPE = new SolriFen.MenuComponents.NumericRMenuItem();
             port4PowerPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            port4EffectivePowerLO = new SolriFen.NumericRMenuItem();
+            port4EffectivePowerLO = new SolriFen.MenuComponents.NumericRMenuItem();
             port4EffectivePowerLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             rMenuStrip.SuspendLayout();
             scrollablePanel1.SuspendLayout();

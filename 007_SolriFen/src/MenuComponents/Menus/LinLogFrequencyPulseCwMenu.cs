@@ -550,14 +550,14 @@ namespace SolriFen.MenuComponents.Menus{
     /// </summary>
     private void InitializeComponent()
     {
-      this.dataPointPE = new SolriFen.NumericRMenuItem();
+      this.dataPointPE = new SolriFen.MenuComponents.NumericRMenuItem();
       this.dataPointPESeparator = new System.Windows.Forms.ToolStripSeparator();
       this.cwModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
       this.cwModeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.pulseCwFreqPE = new SolriFen.NumericRMenuItem();
+      this.pulseCwFreqPE = new SolriFen.MenuComponents.NumericRMenuItem();
       this.cwFreqPESeparator = new System.Windows.Forms.ToolStripSeparator();
       this.cwRelatedGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-      this.PhaseOffsetPE = new SolriFen.NumericRMenuItem();
+      this.PhaseOffsetPE = new SolriFen.MenuComponents.NumericRMenuItem();
       this.PhaseOffsetSeparator = new System.Windows.Forms.ToolStripSeparator();
       this.rMenuStrip.SuspendLayout();
       this.scrollablePanel1.SuspendLayout();

@@ -107,26 +107,26 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.powerPointsPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.powerPointsPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.powerPointsPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.startPortRelatedGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.portSelectionTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.portSelectionTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.startPowerPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.startPowerPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.startPowerPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.stopPowerPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
-            this.centerPowerPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.stopPowerPE = new SolriFen.MenuComponents.NumericRMenuItem();
+            this.centerPowerPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.stopPowerPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.centerPowerPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.spanPowerPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.spanPowerPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.spanPowerPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.powerStepSizePE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.powerStepSizePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.powerStepSizePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portAttenuationPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.portAttenuationPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.portAttenuationPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.singlePowerTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.singlePowerTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.nominalOffsetPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.nominalOffsetPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.nominalOffsetPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.endPortRelatedGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.linearCalTO = new SolriFen.MenuComponents.ToggleRMenuItem();
@@ -142,7 +142,7 @@ namespace SolriFen.MenuComponents.Menus
             this.displayPortCalsFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.displayPortCalsFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.externalSrcGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.externalSrcSelectionPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.externalSrcSelectionPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.externalSrcSelectionPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.externalSrcStateTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.externalSrcStateTOSeparator = new System.Windows.Forms.ToolStripSeparator();

@@ -15,7 +15,7 @@ namespace SolriFen.MenuComponents.Menus
     /// row of each pair is visible at a time. The reference marker keeps the single row mrkrRefPE
     /// in both modes.
     /// </summary>
-    public class MarkerIndexBasedMenu : SolriFen.MenuComponents.Menus.BaseMenuControl
+    public class MarkerIndexBasedMenu : SolriFen.MenuComponents.BaseMenuControl
     {
         private AC_MiddleTierPublic.MTEnum.MarkerEnum activeMrkNum;
         private System.Windows.Forms.ToolStripSeparator mrkr1PESeparator;
@@ -26,16 +26,16 @@ namespace SolriFen.MenuComponents.Menus
         private SolriFen.MenuComponents.GroupSeparator mrkrGrpSeparator;
         private SolriFen.MenuComponents.SubRMenuItem mrkrSetupSub;
         private System.Windows.Forms.ToolStripSeparator mrkrSetupSubSeparator;
-        private SolriFen.MenuComponents.Menus.MarkerRMenuItem mrkr1PE;
-        private SolriFen.MenuComponents.Menus.MarkerRMenuItem mrkr2PE;
-        private SolriFen.MenuComponents.Menus.MarkerRMenuItem mrkr3PE;
-        private SolriFen.MenuComponents.Menus.MarkerRMenuItem mrkr4PE;
-        private SolriFen.MenuComponents.Menus.MarkerRMenuItem mrkrRefPE;
+        private SolriFen.MenuComponents.MarkerRMenuItem mrkr1PE;
+        private SolriFen.MenuComponents.MarkerRMenuItem mrkr2PE;
+        private SolriFen.MenuComponents.MarkerRMenuItem mrkr3PE;
+        private SolriFen.MenuComponents.MarkerRMenuItem mrkr4PE;
+        private SolriFen.MenuComponents.MarkerRMenuItem mrkrRefPE;
         private System.Windows.Forms.ToolStripSeparator mrkrRefPESeparator;
-        private SolriFen.MenuComponents.Menus.MarkerRMenuItem refMrkr1PE;
-        private SolriFen.MenuComponents.Menus.MarkerRMenuItem refMrkr2PE;
-        private SolriFen.MenuComponents.Menus.MarkerRMenuItem refMrkr3PE;
-        private SolriFen.MenuComponents.Menus.MarkerRMenuItem refMrkr4PE;
+        private SolriFen.MenuComponents.MarkerRMenuItem refMrkr1PE;
+        private SolriFen.MenuComponents.MarkerRMenuItem refMrkr2PE;
+        private SolriFen.MenuComponents.MarkerRMenuItem refMrkr3PE;
+        private SolriFen.MenuComponents.MarkerRMenuItem refMrkr4PE;
         private SolriFen.MenuComponents.GroupSeparator mrkrsGrpSeparator;
         private SubRMenuItem mrkrSearchSub;
         private ToolStripSeparator mrkrSearchSubSeparator;
@@ -972,16 +972,16 @@ namespace SolriFen.MenuComponents.Menus
             this.mrkrGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.mrkrSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.mrkrSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mrkr1PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
-            this.mrkr2PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
-            this.mrkr3PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
-            this.mrkr4PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
-            this.mrkrRefPE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
+            this.mrkr1PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.mrkr2PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.mrkr3PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.mrkr4PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.mrkrRefPE = new SolriFen.MenuComponents.MarkerRMenuItem();
             this.mrkrRefPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.refMrkr1PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
-            this.refMrkr2PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
-            this.refMrkr3PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
-            this.refMrkr4PE = new SolriFen.MenuComponents.Menus.MarkerRMenuItem();
+            this.refMrkr1PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.refMrkr2PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.refMrkr3PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.refMrkr4PE = new SolriFen.MenuComponents.MarkerRMenuItem();
             this.mrkrsGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.mrkrSearchSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.mrkrSearchSubSeparator = new System.Windows.Forms.ToolStripSeparator();

@@ -30,7 +30,7 @@ namespace SolriFen.MenuComponents.Menus
         {
             this.searchMultiPeakFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.searchMultiPeakFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.peakExcursionPE = new SolriFen.NumericRMenuItem();
+            this.peakExcursionPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.peakExcursionPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.peakPolarityLO = new SolriFen.MenuComponents.MenuLabel();
             this.peakPolarityLOSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -40,7 +40,7 @@ namespace SolriFen.MenuComponents.Menus
             this.negativeSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.bothSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.bothSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.thresholdPE = new SolriFen.NumericRMenuItem();
+            this.thresholdPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.thresholdPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.allMrksOff = new SolriFen.MenuComponents.SubRMenuItem();
             this.allMrksOffSeparator = new System.Windows.Forms.ToolStripSeparator();

@@ -731,7 +731,7 @@ namespace SolriFen.MenuComponents.Menus
             this.searchRightFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.searchRightSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.searchFuncGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.peakExcursionPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.peakExcursionPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.peakExcursionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.peakPolarityLO = new SolriFen.MenuComponents.MenuLabel();
             this.peakPolarityLOSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -742,7 +742,7 @@ namespace SolriFen.MenuComponents.Menus
             this.bothPeakPolaritySel = new SolriFen.MenuComponents.SubRMenuItem();
             this.bothPeakPolaritySelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.peakRelatedGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.thresholdPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.thresholdPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.thresholdPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -611,7 +611,7 @@ namespace SolriFen.MenuComponents.Menus
             this.searchRightFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.searchFuncGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.searchRightFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.targetValuePE = new SolriFen.NumericRMenuItem();
+            this.targetValuePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.targetValuePESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.targetTransitionLO = new SolriFen.MenuComponents.MenuLabel();
             this.targetTransitionSeparator = new System.Windows.Forms.ToolStripSeparator();

@@ -112,7 +112,7 @@ namespace SolriFen.MenuComponents.Menus
             {
                 // This is the same status form as installOptions_Click, but with UserType.MSFT and
                 // a different caption.
-                OptionStatusDisplay optionStatusForm = new OptionStatusDisplay(AC_MiddleTierPublic.Utilities.Constants.UserType.MSFT,"Manage Options");
+                OptionStatusDisplay optionStatusForm = new OptionStatusDisplay(SolriFen.Options_Framework_NotUsed.Constants.UserType.MSFT,"Manage Options");
                 optionStatusForm.ShowDialog();
                
 
@@ -126,7 +126,7 @@ namespace SolriFen.MenuComponents.Menus
         {
             try
             {
-                OptionStatusDisplay optionStatusForm = new OptionStatusDisplay(AC_MiddleTierPublic.Utilities.Constants.UserType.Regular,"Installed Options");
+                OptionStatusDisplay optionStatusForm = new OptionStatusDisplay(SolriFen.Options_Framework_NotUsed.Constants.UserType.Regular,"Installed Options");
                 optionStatusForm.ShowDialog();
             }
             catch (Exception ex)

@@ -36,10 +36,10 @@ namespace SolriFen.MenuComponents.Menus
             this.saveCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.saveCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            this.targetPowerPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
-            this.targetStartPowerPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.targetPowerPE = new SolriFen.MenuComponents.NumericRMenuItem();
+            this.targetStartPowerPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.targetStartPowerPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.targetStopPowerPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.targetStopPowerPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.targetStopPowerPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

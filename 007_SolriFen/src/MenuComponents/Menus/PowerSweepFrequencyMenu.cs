@@ -214,7 +214,7 @@ namespace SolriFen.MenuComponents.Menus
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PowerSweepFrequencyMenu));
-            this.freqUsedPE = new SolriFen.NumericRMenuItem();
+            this.freqUsedPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.freqUsedPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.PwrSwpNoteGrpBox = new System.Windows.Forms.GroupBox();
             this.pwrSweepMenuNote = new System.Windows.Forms.TextBox();
@@ -368,7 +368,7 @@ namespace SolriFen.MenuComponents.Menus
         }
         #endregion
 
-        private SolriFen.NumericRMenuItem freqUsedPE;
+        private SolriFen.MenuComponents.NumericRMenuItem freqUsedPE;
         private System.Windows.Forms.ToolStripSeparator freqUsedPESeparator;
         private System.Windows.Forms.GroupBox PwrSwpNoteGrpBox;
         private System.Windows.Forms.TextBox pwrSweepMenuNote;

@@ -214,9 +214,9 @@ namespace SolriFen.MenuComponents.Menus
 		{
 			this.captureDurationOverrideTO = new SolriFen.MenuComponents.ToggleRMenuItem();
 			this.captureDurationOverrideTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.captureDurationCalculatedPE = new SolriFen.NumericRMenuItem();
+			this.captureDurationCalculatedPE = new SolriFen.MenuComponents.NumericRMenuItem();
 			this.calculatedCaptureDurationPESeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.captureDurationDesiredPE = new SolriFen.NumericRMenuItem();
+			this.captureDurationDesiredPE = new SolriFen.MenuComponents.NumericRMenuItem();
 			this.captureDurationDesiredPESeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.rMenuStrip.SuspendLayout();
 			this.scrollablePanel1.SuspendLayout();

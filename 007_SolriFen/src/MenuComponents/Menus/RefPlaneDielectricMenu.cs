@@ -344,7 +344,7 @@ namespace SolriFen.MenuComponents.Menus
             this.teflonSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.microporousSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.otherSelection = new SolriFen.MenuComponents.SubRMenuItem();
-            this.otherValPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.otherValPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.otherValPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -5,7 +5,7 @@ using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus
 {
-    public partial class RippleLimitMenu : SolriFen.MenuComponents.Menus.BaseMenuControl
+    public partial class RippleLimitMenu : SolriFen.MenuComponents.BaseMenuControl
     {
         #region Properties
 

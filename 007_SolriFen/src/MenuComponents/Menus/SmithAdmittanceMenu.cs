@@ -231,7 +231,7 @@ namespace SolriFen.MenuComponents.Menus
         /// code branches depending on which item is actually clicked.
         /// </summary>
         /// <param name="item">The item which has been clicked</param>
-        /// <seealso cref="SolriFen.MenuComponents.Menus.BaseMenuControl"/>
+        /// <seealso cref="SolriFen.MenuComponents.BaseMenuControl"/>
         /// <seealso cref="SolriFen.MenuComponents.MenuItems.BaseRMenuItem"/>
         /// <seealso cref="SolriFen.MenuComponents.SubRMenuItem"/>
         protected override void HandleSubClick(BaseRMenuItem item)

@@ -9,7 +9,7 @@ namespace SolriFen.MenuComponents.Menus
     /// Rear-panel analog output menu: an on/off toggle, three radio items for the output mode, and
     /// an item that opens the mode's edit table.
     /// </summary>
-    public class SystemRearPanelMenu : SolriFen.MenuComponents.Menus.BaseMenuControl
+    public class SystemRearPanelMenu : SolriFen.MenuComponents.BaseMenuControl
     {
         private AC_MiddleTierPublic.IExtAnalogOut extAnalogOut;
         private SolriFen.MenuComponents.ToggleRMenuItem outputVoltageTO;

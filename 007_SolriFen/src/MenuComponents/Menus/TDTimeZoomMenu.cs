@@ -181,7 +181,7 @@ namespace SolriFen.MenuComponents.Menus
         {
             this.timeZoomModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.timeZoomSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.impulseNumberPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.impulseNumberPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.impulseNumberPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

@@ -390,7 +390,7 @@ namespace SolriFen.MenuComponents.Menus
             this.minimumSideLobeSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.windowShapeGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.advancedSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.impulseWidthLOPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.impulseWidthLOPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.impulseWidthLOPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.advancedSelection = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.rMenuStrip.SuspendLayout();

@@ -364,7 +364,7 @@ namespace SolriFen.MenuComponents.Menus
             this.triggerEdgeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.triggerEdgeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.triggerTypeGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.triggerDelayPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.triggerDelayPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.triggerDelayPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.triggerHandshakeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.triggerHandshakeSeparator = new System.Windows.Forms.ToolStripSeparator();

@@ -344,7 +344,7 @@ namespace SolriFen.MenuComponents.Menus
 			this.triggerPolarityTO = new SolriFen.MenuComponents.ToggleRMenuItem();
 			this.triggerPolarityTOSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.triggerTypeGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-			this.triggerDelayPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+			this.triggerDelayPE = new SolriFen.MenuComponents.NumericRMenuItem();
 			this.triggerDelayPESeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.triggerOutStateTO = new SolriFen.MenuComponents.ToggleRMenuItem();
 			this.triggerOutStateSeparator = new System.Windows.Forms.ToolStripSeparator();

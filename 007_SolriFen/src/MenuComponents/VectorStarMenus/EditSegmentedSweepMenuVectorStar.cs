@@ -14,7 +14,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
     /// Side menu that edits the active channel's segmented sweep table, either frequency based or
     /// index based as chosen by SegSweepType.
     /// </summary>
-    public class EditSegmentedSweepMenuVectorStar : SolriFen.BaseMenuControl
+    public class EditSegmentedSweepMenuVectorStar : SolriFen.MenuComponents.BaseMenuControl
     {
         /// <summary>
         /// Decides which model (FreqBased or IndexBased) every action uses, and whether the Graph

@@ -327,7 +327,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             this.smithRealImagSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithRealImagSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.selectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.traceImpedancePE = new SolriFen.NumericRMenuItem();
+            this.traceImpedancePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.traceImpedancePESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.smithImpedanceSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithImpedanceSelSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -335,7 +335,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             this.readoutLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.traceImpedanceLO = new SolriFen.MenuComponents.MenuLabel();
             this.traceImpedanceLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceImpedanceReactivePE = new SolriFen.NumericRMenuItem();
+            this.traceImpedanceReactivePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -29,12 +29,12 @@ namespace SolriFen.MenuComponents.Menus.SweepSetup
         /// </summary>
         private void InitializeComponent()
         {
-            this.beginSweepDelayPE = new SolriFen.NumericRMenuItem();
+            this.beginSweepDelayPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.begingSweepDelayPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.afterPhaseLockSweepDelayPE = new SolriFen.NumericRMenuItem();
+            this.afterPhaseLockSweepDelayPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.afterPhaseLockedSweepDelayPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.afterLoadPulseSweepDelayPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.afterLoadPulseSweepDelayPE = new SolriFen.NumericRMenuItem();
+            this.afterLoadPulseSweepDelayPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();
