@@ -722,6 +722,14 @@ namespace SolriFen.MenuComponents
         }
 
         /// <summary>
+        /// Removes the handlers that a menu attached only under some condition. A menu that does
+        /// so overrides it and calls it when it unsubscribes.
+        /// </summary>
+        protected virtual void UnsubscribeIfNeedTo()
+        {
+        }
+
+        /// <summary>
         /// This is used by the various menu to subscribe to event.
         /// </summary>
         /// <param name="subscribe"></param>
