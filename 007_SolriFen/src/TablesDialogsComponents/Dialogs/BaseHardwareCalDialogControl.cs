@@ -60,6 +60,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             set { calStatus = value; }
         }
 
+        /// <summary>
+        /// Enables or disables the inputs of the dialog while a calibration step runs; each dialog
+        /// names its own controls.
+        /// </summary>
+        protected virtual void UpdateEnabledForm(bool val)
+        {
+        }
+
         protected IHardwareCal HardwareCal
         {
             // Resolved through SystemControl on every access, so it follows whatever object
