@@ -3,7 +3,6 @@ using RalleRa;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Model;
 using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl

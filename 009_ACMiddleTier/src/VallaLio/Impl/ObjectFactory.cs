@@ -11,7 +11,6 @@ using Mobius_USB_Interface_KittyHawk;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_MiddleTierPublic.CalibrationPublic;
 using AC_MiddleTierPublic.PostProcessing;
 
 using AC_MiddleTier.Impl.Calibration;

@@ -11,8 +11,6 @@ using AC_MiddleTierPublic.ChanCom;
 using AC_MiddleTier.Impl.ActionClass;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.MTImpl;
-using AC_MiddleTierPublic.MTScpi;
 using AC_MiddleTierPublic.Sweep;
 using MtEnum = AC_MiddleTierPublic.MTEnum;
 

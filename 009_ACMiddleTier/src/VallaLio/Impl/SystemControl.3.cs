@@ -19,8 +19,6 @@ using BrireZo;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Diag;
-using AC_MiddleTierPublic.PostProcess;
 using AC_IntCommonInterfaces;
 using RalleRa;
 

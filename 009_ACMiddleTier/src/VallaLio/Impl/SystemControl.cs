@@ -13,7 +13,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Tracer;
 using Mobius_USB_Interface;
 using BrireZo;
 

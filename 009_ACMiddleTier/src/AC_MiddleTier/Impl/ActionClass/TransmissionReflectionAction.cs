@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters.Soap;
 using RalleRa;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Marker;
 using AC_MiddleTierPublic.Sweep;
 using System.Linq;
 using BrireZo;
