@@ -8,6 +8,7 @@ using AC_Ham;
 using RalleRa;
 
 using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Channel;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.VNAException;

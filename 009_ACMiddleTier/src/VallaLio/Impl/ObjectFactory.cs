@@ -13,22 +13,19 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
 
-using AC_MiddleTier.Impl.Calibration;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.StateMachine;
 using AC_MiddleTier.Impl.Sweep;
-using AC_MiddleTier.Impl.Trace;
+using static AC_MiddleTier.Impl.Trace;
 using AC_MiddleTier.Impl.ActionClass;
 
 using DriverConstants = DriverWrapper_Krakatoa.DriverCommandConstants;
-using AC_MiddleTierPublic.HarmonicsPublic;
 using RalleRa;
 using DspConst = RalleRa.DspConst;
 using M2 = Mobius_USB_Interface;
 using Mobius_USB_Interface_Vesuvius;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Enum;
 
 namespace AC_MiddleTier.Impl
 {

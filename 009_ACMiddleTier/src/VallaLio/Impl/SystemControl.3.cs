@@ -14,7 +14,6 @@ using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.Utilities;
 using AC_MiddleTier.Impl.StateMachine;
 using AC_MiddleTier.Impl.PostProcessing;
-using AC_MiddleTierPublic.AllUtilities;
 using BrireZo;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;

@@ -18,7 +18,6 @@ using BrireZo;
 
 using AC_SerialIO;  // refer to AC_MiddleTier\Impl\AC_SerialIO
 
-using AC_MiddleTierPublic.FiniteStateMachine;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 using CenterSpace.NMath.Analysis;
 using CenterSpace.NMath.Core;

@@ -6,14 +6,12 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.InteropServices;
-using AC_CommonInterfaces.ErrorHandling;
-using AC_DspTypes;
 using AC_IntCommonInterfaces;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.Channel;
+using static AC_MiddleTier.Impl.Channel;
 using AC_MiddleTier.Impl.PostProcessing;
 using AC_MiddleTier.Impl.Sweep;
 

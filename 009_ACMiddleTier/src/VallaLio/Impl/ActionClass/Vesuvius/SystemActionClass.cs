@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 //middle tier assembly
-using AC_MiddleTier.Impl.Channel;
+using static AC_MiddleTier.Impl.Channel;
 using AC_MiddleTier.Impl.Sweep;
 
 //middle tier interface
@@ -24,6 +24,7 @@ using RalleRa;
 using AC_IntCommonInterfaces;
 //Event Log
 using BrireZo;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 {

@@ -1,5 +1,6 @@
  
 using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Result;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
  
  
