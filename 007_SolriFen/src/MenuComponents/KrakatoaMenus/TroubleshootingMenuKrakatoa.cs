@@ -955,17 +955,17 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         private SolriFen.MenuComponents.GroupSeparator SensitiveSeparator;
         private SolriFen.MenuComponents.ToggleRMenuItem AutoTO;
         private System.Windows.Forms.ToolStripSeparator AutoTOSeparator;
-        private RMenuComponents.NumericRMenuItem A1PE;
+        private SolriFen.MenuComponents.NumericRMenuItem A1PE;
         private System.Windows.Forms.ToolStripSeparator A1Separator;
-        private RMenuComponents.NumericRMenuItem A2PE;
+        private SolriFen.MenuComponents.NumericRMenuItem A2PE;
         private System.Windows.Forms.ToolStripSeparator A2Separator;
-        private RMenuComponents.NumericRMenuItem B1PE;
+        private SolriFen.MenuComponents.NumericRMenuItem B1PE;
         private System.Windows.Forms.ToolStripSeparator B1Separator;
-        private RMenuComponents.NumericRMenuItem B2PE;
+        private SolriFen.MenuComponents.NumericRMenuItem B2PE;
         private System.Windows.Forms.ToolStripSeparator B2Separator;
         private SolriFen.MenuComponents.ToggleRMenuItem fixedGainTO;
         private System.Windows.Forms.ToolStripSeparator fixedGainSeparator;
-        private RMenuComponents.NumericRMenuItem dacValuePE;
+        private SolriFen.MenuComponents.NumericRMenuItem dacValuePE;
         private System.Windows.Forms.ToolStripSeparator dacValueSeparator;
         private SolriFen.MenuComponents.SubRMenuItem DefaultGainRanging;
         private System.Windows.Forms.ToolStripSeparator DefaultGRSeparator;
@@ -1016,14 +1016,14 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.AutoTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.AutoTOSeparator = new System.Windows.Forms.ToolStripSeparator();
 
-            this.A1PE = new RMenuComponents.NumericRMenuItem();
+            this.A1PE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.A1Separator = new System.Windows.Forms.ToolStripSeparator();
 
             this.A2Separator = new System.Windows.Forms.ToolStripSeparator();
-            this.A2PE = new RMenuComponents.NumericRMenuItem();
+            this.A2PE = new SolriFen.MenuComponents.NumericRMenuItem();
 
-            this.B1PE = new RMenuComponents.NumericRMenuItem();
-            this.B2PE = new RMenuComponents.NumericRMenuItem();
+            this.B1PE = new SolriFen.MenuComponents.NumericRMenuItem();
+            this.B2PE = new SolriFen.MenuComponents.NumericRMenuItem();
 
             this.B1Separator = new System.Windows.Forms.ToolStripSeparator();
             this.B2Separator = new System.Windows.Forms.ToolStripSeparator();
@@ -1031,7 +1031,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.fixedGainTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.fixedGainSeparator = new System.Windows.Forms.ToolStripSeparator();
 
-            this.dacValuePE = new RMenuComponents.NumericRMenuItem();
+            this.dacValuePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.dacValueSeparator = new System.Windows.Forms.ToolStripSeparator();
 
             this.DefaultGainRanging = new SolriFen.MenuComponents.SubRMenuItem();

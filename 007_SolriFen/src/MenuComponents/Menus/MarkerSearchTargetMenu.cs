@@ -473,9 +473,9 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        private Utilities.Terminator.TerminatorType GetAppropRealGraphtypeTerminator()
+        private AC_MiddleTierPublic.Utilities.Terminator.TerminatorType GetAppropRealGraphtypeTerminator()
         {
-            Utilities.Terminator.TerminatorType term = Utilities.Terminator.TerminatorType.compeach;
+            AC_MiddleTierPublic.Utilities.Terminator.TerminatorType term = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.compeach;
             // Real and Imag traces use simulatedcompeach only when the response is REAL driven
             // from Port1 and the system is Running in a troubleshooting mode other than NoTrouble.
             // In every other case they use compeach.
@@ -486,7 +486,7 @@ namespace SolriFen.MenuComponents.Menus
                 {
                     if ((SystemControl.SystemState == MTEnum.SystemStateEnum.Running) && (SystemControl.Diagnostics.TroubleShooting.TroubleshootingMode != MTEnum.TroubleShootingMode.NoTrouble))
                     {
-                        term = Utilities.Terminator.TerminatorType.simulatedcompeach;
+                        term = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.simulatedcompeach;
                     }
                 }
             }
@@ -500,18 +500,18 @@ namespace SolriFen.MenuComponents.Menus
         private void SetAppropriateTerminator(MTEnum.GraphTypeEnum type)
         {
             // This is computed for every call but only used by the Real and Imag cases.
-            Utilities.Terminator.TerminatorType term = GetAppropRealGraphtypeTerminator(); ;
+            AC_MiddleTierPublic.Utilities.Terminator.TerminatorType term = GetAppropRealGraphtypeTerminator(); ;
             switch (type)
             {
                 case MTEnum.GraphTypeEnum.MLOG:
                 case MTEnum.GraphTypeEnum.SW11:
                 case MTEnum.GraphTypeEnum.SW22:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.decibel;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.decibel;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.PHAS:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.angledegree;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.angledegree;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.SW21:
                 case MTEnum.GraphTypeEnum.SW12:
@@ -525,60 +525,60 @@ namespace SolriFen.MenuComponents.Menus
                 case MTEnum.GraphTypeEnum.SM32:
                 case MTEnum.GraphTypeEnum.SM33:
                 case MTEnum.GraphTypeEnum.RHO_1:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.compeach;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.compeach;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.Real:
                     this.targetValuePE.TerminatorType = term;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.SMIT:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.compeach;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.compeach;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.PPHS:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.time;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.time;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.SWR:
                 case MTEnum.GraphTypeEnum.REFL:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.unitlessnormal;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.unitlessnormal;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.SMMG:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.decibel;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.decibel;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.Imag:
                     this.targetValuePE.TerminatorType = term;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.PLMG:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.decibel;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.decibel;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.Polar:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.compeach;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.compeach;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.SMTH:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.angledegree;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.angledegree;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.ZSCH:
                 case MTEnum.GraphTypeEnum.ZSHC:
                 case MTEnum.GraphTypeEnum.ZPLR:
                 case MTEnum.GraphTypeEnum.ZPRL:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.ohm;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.ohm;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.Grp:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.GrpDelayTime;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.GrpDelayTime;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 case MTEnum.GraphTypeEnum.Del:
-                    this.targetValuePE.TerminatorType = Utilities.Terminator.TerminatorType.DistMeter;
-                    this.targetValuePE.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.UnitNone;
+                    this.targetValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.DistMeter;
+                    this.targetValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.UnitNone;
                     break;
                 // Graph types not listed keep whatever terminator was set before.
                 default:

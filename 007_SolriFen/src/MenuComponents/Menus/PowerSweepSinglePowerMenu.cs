@@ -19,7 +19,7 @@ namespace SolriFen.MenuComponents.Menus
         private NumericRMenuItem effSinglePowerPE;
         private NumericRMenuItem powerPtsPE;
         private ToolStripSeparator powerPtsPESeparator;
-        private Sweep.ILinearPowerSweep powerSweep = null;
+        private AC_MiddleTierPublic.Sweep.ILinearPowerSweep powerSweep = null;
         private bool subscribeEvent = false;
 
         private MTEnum.PortNumberEnum calPortToUse = MTEnum.PortNumberEnum.PortNone;
@@ -84,12 +84,12 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        private PostProcessing.IRFCalibrator MTCalibrator
+        private AC_MiddleTierPublic.PostProcessing.IRFCalibrator MTCalibrator
         {
             get { return TrApp.RFCalibrator; }
         }
 
-        private Sweep.ILinearPowerSweep PowerSweep
+        private AC_MiddleTierPublic.Sweep.ILinearPowerSweep PowerSweep
         {
             get { return powerSweep; }
             set { powerSweep = value; }

@@ -191,7 +191,7 @@ namespace SolriFen.MenuComponents.Menus
         /// This is null until the MTRLParams getter or updateLocalVar fills it. SetLineTypeLength
         /// and SubscribeEvents read the field directly, so one of those must have run first.
         /// </summary>
-        private PostProcessing.Calibration.IMTRLSubSet mtrlParams = null;
+        private AC_MiddleTierPublic.PostProcessing.Calibration.IMTRLSubSet mtrlParams = null;
         private AC_MiddleTierPublic.PostProcessing.Calibration.IMTRLDeviceCollection devices = null;
 
         private MTEnum.LRXDeviceType device3Type = MTEnum.LRXDeviceType.Airline;
@@ -207,7 +207,7 @@ namespace SolriFen.MenuComponents.Menus
         private MTEnum.PortNumberEnum selectedPortY = MTEnum.PortNumberEnum.Port3;
 
 
-        private PostProcessing.Calibration.IMTRLDeviceCollection Devices
+        private AC_MiddleTierPublic.PostProcessing.Calibration.IMTRLDeviceCollection Devices
         {
             get
             {
@@ -221,7 +221,7 @@ namespace SolriFen.MenuComponents.Menus
             set { devices = value; }
         }
 
-        private PostProcessing.Calibration.IMTRLSubSet MTRLParams
+        private AC_MiddleTierPublic.PostProcessing.Calibration.IMTRLSubSet MTRLParams
         {
             get
             {
@@ -247,34 +247,34 @@ namespace SolriFen.MenuComponents.Menus
             // device's LineModel is not an ILineReflectCalLineModel. These texts replace the
             // "0.000 mm" placeholders set in the designer.
             Line1Func.Selection = UnitConversion.GetAppropDisplayValueAndUnitsTrimZero
-                (((PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device0].LineModel).Length, Terminator.TerminatorType.LONG);
+                (((AC_MiddleTierPublic.PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device0].LineModel).Length, Terminator.TerminatorType.LONG);
 
             Line2Func.Selection = UnitConversion.GetAppropDisplayValueAndUnitsTrimZero
-               (((PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device1].LineModel).Length, Terminator.TerminatorType.LONG);
+               (((AC_MiddleTierPublic.PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device1].LineModel).Length, Terminator.TerminatorType.LONG);
 
             Line3Func.Selection = UnitConversion.GetAppropDisplayValueAndUnitsTrimZero
-               (((PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device2].LineModel).Length, Terminator.TerminatorType.LONG);
+               (((AC_MiddleTierPublic.PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device2].LineModel).Length, Terminator.TerminatorType.LONG);
 
             Line4Func.Selection = UnitConversion.GetAppropDisplayValueAndUnitsTrimZero
-               (((PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device3].LineModel).Length, Terminator.TerminatorType.LONG);
+               (((AC_MiddleTierPublic.PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device3].LineModel).Length, Terminator.TerminatorType.LONG);
 
             Line5Func.Selection = UnitConversion.GetAppropDisplayValueAndUnitsTrimZero
-               (((PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device4].LineModel).Length, Terminator.TerminatorType.LONG);
+               (((AC_MiddleTierPublic.PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device4].LineModel).Length, Terminator.TerminatorType.LONG);
 
             Line6Func.Selection = UnitConversion.GetAppropDisplayValueAndUnitsTrimZero
-               (((PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device5].LineModel).Length, Terminator.TerminatorType.LONG);
+               (((AC_MiddleTierPublic.PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device5].LineModel).Length, Terminator.TerminatorType.LONG);
 
             Line7Func.Selection = UnitConversion.GetAppropDisplayValueAndUnitsTrimZero
-               (((PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device6].LineModel).Length, Terminator.TerminatorType.LONG);
+               (((AC_MiddleTierPublic.PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device6].LineModel).Length, Terminator.TerminatorType.LONG);
 
             Line8Func.Selection = UnitConversion.GetAppropDisplayValueAndUnitsTrimZero
-               (((PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device7].LineModel).Length, Terminator.TerminatorType.LONG);
+               (((AC_MiddleTierPublic.PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device7].LineModel).Length, Terminator.TerminatorType.LONG);
 
             Line9Func.Selection = UnitConversion.GetAppropDisplayValueAndUnitsTrimZero
-               (((PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device8].LineModel).Length, Terminator.TerminatorType.LONG);
+               (((AC_MiddleTierPublic.PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device8].LineModel).Length, Terminator.TerminatorType.LONG);
 
             Line10Func.Selection = UnitConversion.GetAppropDisplayValueAndUnitsTrimZero
-               (((PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device9].LineModel).Length, Terminator.TerminatorType.LONG);
+               (((AC_MiddleTierPublic.PostProcessing.Calibration.ILineReflectCalLineModel)mtrlParams.MTRLDevice[MTEnum.LRXDevicesNum.Device9].LineModel).Length, Terminator.TerminatorType.LONG);
         }
 
         // Update all the local vraiables
@@ -282,7 +282,7 @@ namespace SolriFen.MenuComponents.Menus
         {
             // This reloads every cached value from the model for the current CalNum. It is the
             // point where a CalNum change takes effect.
-            PostProcessing.Calibration.IMTRLSubSetCollection mtrlSubSetColl = MTCalibrator.MTRLParams.MTRLSubSetCollections;
+            AC_MiddleTierPublic.PostProcessing.Calibration.IMTRLSubSetCollection mtrlSubSetColl = MTCalibrator.MTRLParams.MTRLSubSetCollections;
             mtrlParams = mtrlSubSetColl[calNum];
 
             // This goes through the Devices setter, so the cache always matches the subset just
@@ -681,7 +681,7 @@ namespace SolriFen.MenuComponents.Menus
 
             // Every Line1–Line10 and Match key, and every port used below, must be present in the
             // table. A missing entry throws here, and this method does not catch it.
-            IDictionary<MTEnum.CalMeasurementType, PostProcessing.Calibration.ICalMeasurementCollection>
+            IDictionary<MTEnum.CalMeasurementType, AC_MiddleTierPublic.PostProcessing.Calibration.ICalMeasurementCollection>
                 CompletedTable = MTCalibrator.MeasurementsCompletedTable;
 
             // Lines are looked up by the port pair, while matches are looked up by the single

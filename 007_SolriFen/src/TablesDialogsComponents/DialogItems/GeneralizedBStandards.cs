@@ -434,7 +434,7 @@ namespace SolriFen.TablesDialogsComponents.DialogItems
         /// Initializes the specified model.
         /// </summary>
         /// <param name="model">The model.</param>
-        public void Init(PostProcessing.IGeneralizedBStandards model)
+        public void Init(AC_MiddleTierPublic.PostProcessing.IGeneralizedBStandards model)
         {
             // The standard type is set first so the matching group box is visible. The numeric
             // fields are then filled for every standard, not only the one selected.

@@ -18,7 +18,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		string secondFilePathName = "";
 		MTEnum.CalFilesErrorEnum errMsg;
 
-		PostProcessing.IRFCalibrator calibrator = null;
+		AC_MiddleTierPublic.PostProcessing.IRFCalibrator calibrator = null;
       private OpenFileDialog recallDialog;
 		private System.Windows.Forms.Button cancelBtn;
 		private System.Windows.Forms.Button performCalMergeBtn;
@@ -54,7 +54,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			}
 		}
 
-		private PostProcessing.ICalMerge CalMerge
+		private AC_MiddleTierPublic.PostProcessing.ICalMerge CalMerge
 		{
 			get
 			{
@@ -87,7 +87,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		}
 
 
-		private PostProcessing.IRFCalibrator MTcalibrator
+		private AC_MiddleTierPublic.PostProcessing.IRFCalibrator MTcalibrator
 		{
 			get
 			{

@@ -14,14 +14,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 	/// </summary>
 	public class InstallCalKit2Dlg : BaseDialogControl
 	{
-		public PostProcessing.Calibration.CalKitConst.ConnetorId ConnectorId = PostProcessing.Calibration.CalKitConst.ConnetorId.SMA;
-		public PostProcessing.Calibration.CalKitConst.SOLXConnectorId SOLXId;
-		public PostProcessing.Calibration.CalKitConst.SSLTWaveGuideKitId SSLTWaveguideId;
+		public AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId ConnectorId = AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.SMA;
+		public AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXConnectorId SOLXId;
+		public AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTWaveGuideKitId SSLTWaveguideId;
 		public string ConnectorIdStr = "";
 		public string SerialNum = "";
 		public bool IsCharFile = false;
 		public string filename = "";
-		private PostProcessing.IRFCalibrator calibrator;
+		private AC_MiddleTierPublic.PostProcessing.IRFCalibrator calibrator;
 
 		private System.Windows.Forms.Button cancelButton;
 		private System.Windows.Forms.TextBox serialTextBox;
@@ -37,13 +37,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			InitializeComponent();
 		}
 
-		public PostProcessing.IRFCalibrator MTCalibrator
+		public AC_MiddleTierPublic.PostProcessing.IRFCalibrator MTCalibrator
 		{
 			get { return calibrator; }
 			set { calibrator = value; }
 		}
 
-		private PostProcessing.Calibration.ICalKitFileReaderWriter CalKitManager
+		private AC_MiddleTierPublic.PostProcessing.Calibration.ICalKitFileReaderWriter CalKitManager
 		{
 			get
 			{
@@ -78,46 +78,46 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 				switch (ConnectorId)
 				{
 
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.SMA:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.SMA:
 						detectedFileTextBox.Text = "SMA kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.SLTG35F:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.SLTG35F:
 						detectedFileTextBox.Text = "GPC-3.5 kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.Pc2p4:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.Pc2p4:
 						detectedFileTextBox.Text = "2.4mm kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.Tnc50:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.Tnc50:
 						detectedFileTextBox.Text = "TNC kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.HighBand716:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.HighBand716:
 						detectedFileTextBox.Text = "7/16 kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.NConn75:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.NConn75:
 						detectedFileTextBox.Text = "N-Conn(75) kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.Gpc7:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.Gpc7:
 						detectedFileTextBox.Text = "GPC7 kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.SOLT_K:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.SOLT_K:
 						detectedFileTextBox.Text = "K kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.SOLT_N:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.SOLT_N:
 						detectedFileTextBox.Text = "N kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.SOLT_V:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.SOLT_V:
 						detectedFileTextBox.Text = "V kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.SOLT_W:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.SOLT_W:
 						detectedFileTextBox.Text = "W1 kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.WR10SSLT:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.WR10SSLT:
 						detectedFileTextBox.Text = "WR10 kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.WR12SSLT:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.WR12SSLT:
 						detectedFileTextBox.Text = "WR12 kit";
 						break;
-					case PostProcessing.Calibration.CalKitConst.ConnetorId.WR15SSLT:
+					case AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.WR15SSLT:
 						detectedFileTextBox.Text = "WR15 kit";
 						break;
 

@@ -511,7 +511,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             get { return CurrentApp.TraceCollection[(int)traceSelectedNum]; }
         }
 
-        protected PostProcessing.IMFGC MFGC
+        protected AC_MiddleTierPublic.PostProcessing.IMFGC MFGC
         {
             get { return WorkingTrace.MFGC; }
         }

@@ -68,7 +68,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
         #endregion
 
         #region Private Member Vars
-        Utilities.Terminator.TerminatorPrefix code;
+        AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix code;
         /// <summary>
         /// This refers to the row buffer in tempStringArray, not the Windows clipboard.
         /// </summary>
@@ -227,14 +227,14 @@ namespace SolriFen.TablesDialogsComponents.Tables
         void msender_NumericValueChanged(object sender, EventArgs e)
         {
             NumericItemEvent ne = (NumericItemEvent)e;
-            Utilities.Terminator.TerminatorPrefix tp = Utilities.Terminator.TerminatorPrefix.NONE;
+            AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix tp = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.NONE;
             decimal newValue = Utilities.UnitConversion.ConvertToCurrentUnit(ne.NumericVal, msender.TerminatorType, out tp);
             // A zero entry keeps the prefix the user picked, because converting zero yields no
             // meaningful prefix of its own.
             if (ne.NumericVal == 0.0M)
                 tp = ne.TerminatorPrefix;
-            string cellValue = Convert.ToDouble(newValue).ToString() + " " + Utilities.Terminator.TerminatorPrefixString[(int)tp]
-                + Utilities.Terminator.TerminatorTypeString[(int)msender.TerminatorType];
+            string cellValue = Convert.ToDouble(newValue).ToString() + " " + AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefixString[(int)tp]
+                + AC_MiddleTierPublic.Utilities.Terminator.TerminatorTypeString[(int)msender.TerminatorType];
           limitLineDataGridView.CurrentCell.Value = cellValue;
             UpdateTextBox(limitLineDataGridView.CurrentCell.Value.ToString(), "");
             if ((limitLineDataGridView.CurrentCell.ColumnIndex == XOFFSET_COLUMN_INDEX) ||
@@ -453,21 +453,21 @@ namespace SolriFen.TablesDialogsComponents.Tables
             limitLineDataGridView.Rows[Segment].Cells[X2_COLUMN_INDEX].ToolTipText = tooltipMsg;
         }
         
-        private Utilities.Terminator.TerminatorType GetTerminatorType()
+        private AC_MiddleTierPublic.Utilities.Terminator.TerminatorType GetTerminatorType()
         {
-            Utilities.Terminator.TerminatorType terminatorType = Utilities.Terminator.TerminatorType.Frequency;
+            AC_MiddleTierPublic.Utilities.Terminator.TerminatorType terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency;
             // Sweep list takes precedence over the time axis, and distance applies only within the
             // time axis.
             if (CurrentApp.SweepType == MTEnum.SweepTypeEnum.SweepList)
             {
-                terminatorType = Utilities.Terminator.TerminatorType.AbsolutePower;
+                terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower;
             }
             else
                 if (CurrentApp.TraceCollection.ActiveTrace.IsInTimeAxis)
                 {
-                    terminatorType = Utilities.Terminator.TerminatorType.Time;
+                    terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time;
                     if (limitController.IsDistanceAxis)
-                        terminatorType = Utilities.Terminator.TerminatorType.Distance;
+                        terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance;
                 }
             return terminatorType;
         }
@@ -475,14 +475,14 @@ namespace SolriFen.TablesDialogsComponents.Tables
         /// <summary>
         /// Uses the first-graph units.
         /// </summary>
-        private Utilities.Terminator.TerminatorType GetTerminatorTypeByGraphType()
+        private AC_MiddleTierPublic.Utilities.Terminator.TerminatorType GetTerminatorTypeByGraphType()
         {
             return GetTerminatorTypeByGraphType(true);
         }
 
-        private Utilities.Terminator.TerminatorType GetTerminatorTypeByGraphType(bool bIsFirstGraph)
+        private AC_MiddleTierPublic.Utilities.Terminator.TerminatorType GetTerminatorTypeByGraphType(bool bIsFirstGraph)
         {
-            Utilities.Terminator.TerminatorType terminatorType = Utilities.Terminator.TerminatorType.AbsolutePower;
+            AC_MiddleTierPublic.Utilities.Terminator.TerminatorType terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower;
             switch (CurrentApp.TraceCollection.ActiveTrace.GraphType)
             {
                 case MTEnum.GraphTypeEnum.MagAndPhase:
@@ -490,37 +490,37 @@ namespace SolriFen.TablesDialogsComponents.Tables
                     // the second graph is phase in degrees. Every other type uses the same unit
                     // for both graphs.
                     if (bIsFirstGraph)
-                        terminatorType = Utilities.Terminator.TerminatorType.RelativePower;
+                        terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.RelativePower;
                     else
-                        terminatorType = Utilities.Terminator.TerminatorType.Degrees;
+                        terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Degrees;
                     break;
                 case MTEnum.GraphTypeEnum.LinearMagAndPhase:
                     if (bIsFirstGraph)
-                        terminatorType = Utilities.Terminator.TerminatorType.Linear;
+                        terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Linear;
                     else
-                        terminatorType = Utilities.Terminator.TerminatorType.Degrees;
+                        terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Degrees;
                     break;
                 case MTEnum.GraphTypeEnum.SWR:
                 case MTEnum.GraphTypeEnum.LinearMag:
                 case MTEnum.GraphTypeEnum.Real:
                 case MTEnum.GraphTypeEnum.Imaginary:
                 case MTEnum.GraphTypeEnum.RealAndImaginary:
-                    terminatorType = Utilities.Terminator.TerminatorType.Linear;
+                    terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Linear;
                     break;
                 case MTEnum.GraphTypeEnum.dB_Magnitude:
-                    terminatorType = Utilities.Terminator.TerminatorType.RelativePower;
+                    terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.RelativePower;
                     break;
                 case MTEnum.GraphTypeEnum.GroupDelay:
-                    terminatorType = Utilities.Terminator.TerminatorType.Time;
+                    terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time;
                     break;
                 case MTEnum.GraphTypeEnum.Phase:
-                    terminatorType = Utilities.Terminator.TerminatorType.Degrees;
+                    terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Degrees;
                     break;
                 case MTEnum.GraphTypeEnum.Impedance:
                 case MTEnum.GraphTypeEnum.Resistance:
                 case MTEnum.GraphTypeEnum.Reactance:
                 case MTEnum.GraphTypeEnum.ResistanceAndReactance:
-                    terminatorType = Utilities.Terminator.TerminatorType.Ohms;
+                    terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ohms;
                     break;
                 case MTEnum.GraphTypeEnum.SmithImpedance:
                 case MTEnum.GraphTypeEnum.SmithAdmittance:
@@ -532,22 +532,22 @@ namespace SolriFen.TablesDialogsComponents.Tables
                 case MTEnum.GraphTypeEnum.SmithRealAndImaginary:
                 case MTEnum.GraphTypeEnum.SmithMagAndPhase:
                 case MTEnum.GraphTypeEnum.SmithResistanceAndReactance:
-                    terminatorType = Utilities.Terminator.TerminatorType.Linear;
+                    terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Linear;
                     break;
                 case MTEnum.GraphTypeEnum.InputPower:
                 case MTEnum.GraphTypeEnum.OutputPower:
                 case MTEnum.GraphTypeEnum.LogPolar:
                 case MTEnum.GraphTypeEnum.LogPolarPhase:
-                    terminatorType = Utilities.Terminator.TerminatorType.AbsolutePower;
+                    terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower;
                     break;
 				case MTEnum.GraphTypeEnum.Inductance:
-                    terminatorType = Utilities.Terminator.TerminatorType.Henry;
+                    terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Henry;
                     break;
 				case MTEnum.GraphTypeEnum.Capacitance:
-                    terminatorType = Utilities.Terminator.TerminatorType.Farad;
+                    terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Farad;
                     break;
                 default:
-                    terminatorType = Utilities.Terminator.TerminatorType.AbsolutePower;
+                    terminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower;
                     break;
             }
             return terminatorType;
@@ -577,39 +577,39 @@ namespace SolriFen.TablesDialogsComponents.Tables
 			return terminatorSel;
 		}
 
-        private BaseTerminatorSel GetTerminatorSelObjOnTerminatorType(Utilities.Terminator.TerminatorType terminatorType)
+        private BaseTerminatorSel GetTerminatorSelObjOnTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType terminatorType)
         {
             BaseTerminatorSel terminatorSel = null;
             switch (terminatorType)
             {
-                case Utilities.Terminator.TerminatorType.Frequency:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency:
                     terminatorSel = new FreqTerminatorSel();
                     break;
-                case Utilities.Terminator.TerminatorType.AbsolutePower:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower:
                     terminatorSel = new AbsolutePowerTerminatorSel();
                     break;
-                case Utilities.Terminator.TerminatorType.RelativePower:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.RelativePower:
                     terminatorSel = new RelativePowerTerminatorSel();
                     break;
-                case Utilities.Terminator.TerminatorType.Degrees:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Degrees:
                     terminatorSel = new AngleTerminatorSel();
                     break;
-                case Utilities.Terminator.TerminatorType.Ohms:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ohms:
                     terminatorSel = new OhmTerminatorSel();
                     break;
-                case Utilities.Terminator.TerminatorType.Linear:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Linear:
                     terminatorSel = new UnitLessTerminatorSel();
                     break;
-                case Utilities.Terminator.TerminatorType.Time:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time:
                     terminatorSel = new TimeTerminatorSel();
                     break;
-                case Utilities.Terminator.TerminatorType.Distance:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance:
                     terminatorSel = new DistanceTerminatorSel();
                     break;
-                case Utilities.Terminator.TerminatorType.Henry:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Henry:
                     terminatorSel = new HenryTerminatorSel();
                     break;
-                case Utilities.Terminator.TerminatorType.Farad:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Farad:
                     terminatorSel = new FaradTerminatorSel();
                     break;
                 default:
@@ -619,7 +619,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
             return terminatorSel;
         }
 
-        private void AssignFreqDataFromMTtoCells(int nRowIndex, int nColumnIndex, double newMTValue, Utilities.Terminator.TerminatorType terminatorType)
+        private void AssignFreqDataFromMTtoCells(int nRowIndex, int nColumnIndex, double newMTValue, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType terminatorType)
         {
             // DoubleVal and code are shared scratch fields. The conversion chooses the prefix, and
             // code carries that prefix into the unit text.
@@ -642,12 +642,12 @@ namespace SolriFen.TablesDialogsComponents.Tables
         /// Writes a Y-type value with a prefix chosen for its size.
         /// </summary>
         private void AssignPowerDataFromMTtoCells(int nRowIndex, int nColumnIndex, float newMTValue, 
-        Utilities.Terminator.TerminatorType terminatorType)
+        AC_MiddleTierPublic.Utilities.Terminator.TerminatorType terminatorType)
 		{
             decimal DecimalVal = Convert.ToDecimal(newMTValue);
 
             // Reset first so that a zero in a cell with no unit text gets no prefix.
-            code = Utilities.Terminator.TerminatorPrefix.NONE;
+            code = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.NONE;
             // A zero value has no natural prefix, so the prefix already shown in the cell is kept
             // instead of being recomputed. A cell that last showed a kilo prefix therefore shows 0
             // with kilo.
@@ -1381,30 +1381,30 @@ namespace SolriFen.TablesDialogsComponents.Tables
             }
             if (CurrentApp.SweepType == MTEnum.SweepTypeEnum.SweepList)
             {
-                msender.TerminatorType = Utilities.Terminator.TerminatorType.AbsolutePower;
+                msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower;
                 msender.TerminatorPrefix = absolutePowerTermSel.decodeTerminator(ValueWTerm[1]);
-                msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(Utilities.Terminator.TerminatorType.AbsolutePower);
+                msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower);
             }
             else if (CurrentApp.TraceCollection.ActiveTrace.IsInTimeAxis)
             {
                 if (LimitController.IsDistanceAxis)
                 {
-                    msender.TerminatorType = Utilities.Terminator.TerminatorType.Distance;
+                    msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance;
                     msender.TerminatorPrefix = distanceTermSel.decodeTerminator(ValueWTerm[1]);
-                    msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(Utilities.Terminator.TerminatorType.Distance);
+                    msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance);
                 }
                 else
                 {
-                    msender.TerminatorType = Utilities.Terminator.TerminatorType.Time;
+                    msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time;
                     msender.TerminatorPrefix = timeTermSel.decodeTerminator(ValueWTerm[1]);
-                    msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(Utilities.Terminator.TerminatorType.Time);
+                    msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time);
                 }
             }
 			else
 			{
-				msender.TerminatorType = Utilities.Terminator.TerminatorType.Frequency;
+				msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency;
 				msender.TerminatorPrefix = freqTermSel.decodeTerminator(ValueWTerm[1]);
-				msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(Utilities.Terminator.TerminatorType.Frequency);
+				msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency);
 
             }
             AssignCommonValuestoControl(RowIndex,  ColIndex, customDataGridViewTextBoxColumn);
@@ -1415,40 +1415,40 @@ namespace SolriFen.TablesDialogsComponents.Tables
         /// GetTerminatorSelObjOnTerminatorType falls back to absolute power and builds a new
         /// instance on each call.
         /// </summary>
-        private BaseTerminatorSel GetTerSelOnTerType(Utilities.Terminator.TerminatorType terminatorType)
+        private BaseTerminatorSel GetTerSelOnTerType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType terminatorType)
         {
             BaseTerminatorSel terSel;
             // Assigning the Terminator Type
             switch (terminatorType)
             {
-                case Utilities.Terminator.TerminatorType.Frequency:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency:
                     terSel = freqTermSel;
                     break;
-                case Utilities.Terminator.TerminatorType.Distance:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance:
                     terSel = distanceTermSel;
                     break;
-                case Utilities.Terminator.TerminatorType.Time:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time:
                     terSel = timeTermSel;
                     break;
-                case Utilities.Terminator.TerminatorType.RelativePower:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.RelativePower:
                     terSel = powerTermSel;
                     break;
-                case Utilities.Terminator.TerminatorType.AbsolutePower:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower:
                     terSel = absolutePowerTermSel;
                     break;
-                case Utilities.Terminator.TerminatorType.Linear:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Linear:
                     terSel = unitlessTermSel;
                     break;
-                case Utilities.Terminator.TerminatorType.Ohms:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ohms:
                     terSel = ohmTermSel;
                     break;
-                case Utilities.Terminator.TerminatorType.Degrees:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Degrees:
                     terSel = angleTermSel;
                     break;
-                case Utilities.Terminator.TerminatorType.Henry:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Henry:
                     terSel = henryTermSel;
                     break;
-                case Utilities.Terminator.TerminatorType.Farad:
+                case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Farad:
                     terSel = faradTermSel;
                     break;
                 default:
@@ -1464,8 +1464,8 @@ namespace SolriFen.TablesDialogsComponents.Tables
             ValueWTerm = limitLineDataGridView.Rows[RowIndex].Cells[ColIndex].Value.ToString().Split(this.splitter);
 
 			msender.NumericVal = Convert.ToDecimal(ValueWTerm[0]);
-			msender.TerminatorType = Utilities.Terminator.TerminatorType.Numeric;
-            msender.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.NONE;
+			msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Numeric;
+            msender.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.NONE;
 			msender.DecimalPlaces = 0;
             AssignCommonValuestoControl(RowIndex, ColIndex, customDataGridViewTextBoxColumn);            
         }
@@ -1491,7 +1491,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
         private void initializeTextBoxToolStripForNumeric(int RowIndex, int ColIndex, 
             CustomDataGridViewTextBoxColumn customDataGridViewTextBoxColumn)
 		{
-			msender.TerminatorType = Utilities.Terminator.TerminatorType.Numeric;
+			msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Numeric;
 			msender.DecimalPlaces = 0;
 					if (limitLineDataGridView.Rows[RowIndex].Cells[ColIndex].Value != null)
 			{
@@ -1530,33 +1530,33 @@ namespace SolriFen.TablesDialogsComponents.Tables
             CustomDataGridViewButtonColumn customDataGridViewButtonColumn)
         {
             msender.NumericVal = 0.0M;
-            msender.TerminatorPrefix = Utilities.Terminator.TerminatorPrefix.NONE;
+            msender.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.NONE;
             if (CurrentApp.SweepType == MTEnum.SweepTypeEnum.SweepList)
             {
-                msender.TerminatorType = Utilities.Terminator.TerminatorType.AbsolutePower;
+                msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower;
                 msender.DecimalPlaces = Utilities.UnitConversion.
-                    GetMaxDecimalPerTerminatorType(Utilities.Terminator.TerminatorType.AbsolutePower);
+                    GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower);
             }
             else if (CurrentApp.TraceCollection.ActiveTrace.IsInTimeAxis)
             {
                 if (LimitController.IsDistanceAxis)
                 {
-                    msender.TerminatorType = Utilities.Terminator.TerminatorType.Distance;
+                    msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance;
                     msender.DecimalPlaces =
-                        Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(Utilities.Terminator.TerminatorType.Distance);
+                        Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance);
                 }
                 else
                 {
-                    msender.TerminatorType = Utilities.Terminator.TerminatorType.Time;
+                    msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time;
                     msender.DecimalPlaces =
-                        Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(Utilities.Terminator.TerminatorType.Time);
+                        Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time);
                 }
             }
             else 
             {
-                msender.TerminatorType = Utilities.Terminator.TerminatorType.Frequency;
+                msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency;
                 msender.DecimalPlaces = 
-                    Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(Utilities.Terminator.TerminatorType.Frequency);
+                    Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency);
             }            
             AssignCommonValuestoButtonControl(RowIndex, ColIndex, customDataGridViewButtonColumn);
         }
@@ -1607,7 +1607,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
 		/// <summary>
 		/// Parses "value unit" text into base units for terminatorType.
 		/// </summary>
-		private double ConvertToBaseUnits(string strVal, Utilities.Terminator.TerminatorType terminatorType)
+		private double ConvertToBaseUnits(string strVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType terminatorType)
 		{
 			// Empty text converts to 0. Offset cells rely on this when they are cleared.
 			if (strVal == string.Empty)
@@ -1632,72 +1632,72 @@ namespace SolriFen.TablesDialogsComponents.Tables
 			{
 				switch(terminatorType)
 				{
-					case Utilities.Terminator.TerminatorType.Frequency:
+					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency:
                         DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
                             freqTermSel.decodeTerminator(ValueWTerm[1]), 
-                            DecimalVal, Utilities.Terminator.TerminatorType.Frequency);
+                            DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency);
 						break;
-					case Utilities.Terminator.TerminatorType.Distance:
+					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance:
                         DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
                             distanceTermSel.decodeTerminator(ValueWTerm[1]),
-                            DecimalVal, Utilities.Terminator.TerminatorType.Distance);
+                            DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance);
 						break;
-					case Utilities.Terminator.TerminatorType.Time:
+					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time:
                         DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
 							timeTermSel.decodeTerminator(ValueWTerm[1]), 
-							DecimalVal, Utilities.Terminator.TerminatorType.Time);
+							DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time);
 						break;
-					case Utilities.Terminator.TerminatorType.AbsolutePower:
+					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower:
                         DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
 							absolutePowerTermSel.decodeTerminator(ValueWTerm[1]), 
-							DecimalVal, Utilities.Terminator.TerminatorType.AbsolutePower);
+							DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower);
 						break;
-					case Utilities.Terminator.TerminatorType.RelativePower:
+					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.RelativePower:
                         DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
 							powerTermSel.decodeTerminator(ValueWTerm[1]), 
-							DecimalVal, Utilities.Terminator.TerminatorType.RelativePower);
+							DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.RelativePower);
 						break;
-					case Utilities.Terminator.TerminatorType.Degrees:
+					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Degrees:
                         DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
 							angleTermSel.decodeTerminator(ValueWTerm[1]), 
-							DecimalVal, Utilities.Terminator.TerminatorType.Degrees);
+							DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Degrees);
 						break;
-					case Utilities.Terminator.TerminatorType.Ohms:
+					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ohms:
                         DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
 							ohmTermSel.decodeTerminator(ValueWTerm[1]), 
-							DecimalVal, Utilities.Terminator.TerminatorType.Ohms);
+							DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ohms);
 						break;
-                    case Utilities.Terminator.TerminatorType.Henry:
+                    case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Henry:
                         DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
                             henryTermSel.decodeTerminator(ValueWTerm[1]),
-                            DecimalVal, Utilities.Terminator.TerminatorType.Henry);
+                            DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Henry);
                         break;
-                    case Utilities.Terminator.TerminatorType.Farad:
+                    case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Farad:
                         DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
                             faradTermSel.decodeTerminator(ValueWTerm[1]),
-                            DecimalVal, Utilities.Terminator.TerminatorType.Farad);
+                            DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Farad);
                         break;
-					case Utilities.Terminator.TerminatorType.Linear:
+					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Linear:
                         DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
 							unitlessTermSel.decodeTerminator(ValueWTerm[1]), 
-							DecimalVal, Utilities.Terminator.TerminatorType.Linear);
+							DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Linear);
 						break;
 				}
 			}
 			return Convert.ToDouble(DecimalVal);
 		}
 
-        private string ConvertToCurrentUnits(double dValueinBaseUnits, Utilities.Terminator.TerminatorType terminatorType)
+        private string ConvertToCurrentUnits(double dValueinBaseUnits, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType terminatorType)
         {
             decimal DecimalVal = 0;
             string newValue = dValueinBaseUnits.ToString();
-            Utilities.Terminator.TerminatorPrefix myTerPrefix = Utilities.Terminator.TerminatorPrefix.NONE;
+            AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix myTerPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.NONE;
             DecimalVal = Utilities.UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(dValueinBaseUnits), terminatorType, out myTerPrefix);
             // The unit text comes from msender's current terminator type, not from the
             // terminatorType argument. msender must therefore be set up for the same type for the
             // label to match the value.
-            newValue = Convert.ToDouble(DecimalVal).ToString() + " " + Utilities.Terminator.TerminatorPrefixString[(int)myTerPrefix] + 
-                Utilities.Terminator.TerminatorTypeString[(int)msender.TerminatorType];
+            newValue = Convert.ToDouble(DecimalVal).ToString() + " " + AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefixString[(int)myTerPrefix] + 
+                AC_MiddleTierPublic.Utilities.Terminator.TerminatorTypeString[(int)msender.TerminatorType];
             return newValue;
         }
 
@@ -1729,7 +1729,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
             {
                 // The prefix is saved first so that a zero, which carries no prefix of its own,
                 // keeps the one shown before.
-                Utilities.Terminator.TerminatorPrefix myTP = msender.TerminatorPrefix;
+                AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix myTP = msender.TerminatorPrefix;
                 try
                 {
                     msender.NumericVal = Convert.ToDecimal(ValueWTerm[0]);
