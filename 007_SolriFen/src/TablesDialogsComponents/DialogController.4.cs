@@ -356,7 +356,7 @@ namespace SolriFen.TablesDialogsComponents
         /// Read from the stored application settings and cast to the enum. There is no range check,
         /// so a stored number outside the enum passes through unchanged.
         /// </summary>
-        protected Enums.GUIEnum.InstrumentType InstrumentType
+        protected GUIEnum.InstrumentType InstrumentType
         {
             get { return (Enums.GUIEnum.InstrumentType)Properties.Settings.Default.InstrumentType; }
         }

@@ -5,7 +5,7 @@ using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus
 {
-	public partial class PulseReceiverSelMenu : MenuComponents.Menus.BaseMenuControl
+	public partial class PulseReceiverSelMenu : SolriFen.MenuComponents.BaseMenuControl
 	{
 		
 		private AC_MiddleTierPublic.MTEnum.PulseReceiverType param;

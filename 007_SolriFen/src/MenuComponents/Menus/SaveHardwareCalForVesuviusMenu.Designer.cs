@@ -59,7 +59,7 @@ namespace SolriFen.MenuComponents.Menus
             base.updateLocalVariables();
         }
 
-        protected override void HandleSubClick(BaseControls.RMenuComponents.BaseRMenuItem item)
+        protected override void HandleSubClick(BaseRMenuItem item)
         {
             try
             {

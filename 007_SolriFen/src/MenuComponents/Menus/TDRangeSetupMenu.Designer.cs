@@ -37,7 +37,7 @@ namespace SolriFen.MenuComponents.Menus
             this.windowShapeSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.timeZoomSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.timeZoomSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.aliasRangePELO = new SolriFen.MenuComponents.RMenu.NumericRMenuItem();
+            this.aliasRangePELO = new SolriFen.MenuComponents.NumericRMenuItem();
             this.aliasFreeRangePELOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.blankTimeZoomSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.rMenuStrip.SuspendLayout();
@@ -308,7 +308,7 @@ namespace SolriFen.MenuComponents.Menus
         private System.Windows.Forms.ToolStripSeparator windowShapeSubSeparator;
         private SolriFen.MenuComponents.SelectionRMenuItem timeZoomSub;
         private System.Windows.Forms.ToolStripSeparator timeZoomSubSeparator;
-        private SolriFen.MenuComponents.RMenu.NumericRMenuItem aliasRangePELO;
+        private SolriFen.MenuComponents.NumericRMenuItem aliasRangePELO;
         private System.Windows.Forms.ToolStripSeparator aliasFreeRangePELOSeparator;
         private SolriFen.MenuComponents.SubRMenuItem blankTimeZoomSub;
     }

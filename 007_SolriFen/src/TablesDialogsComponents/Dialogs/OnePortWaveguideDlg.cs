@@ -9,8 +9,6 @@ using SolriFen.Events;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
-using DialogCollection = 
-   SolriFen.TablesDialogsComponents.Dialogs.DialogCollection;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
