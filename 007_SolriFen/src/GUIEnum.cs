@@ -129,6 +129,64 @@ namespace SolriFen
             TDomain,
             EasyTest,
             Home,
+            CustomIcon1,    //Custom toolbar icons (CustomIconProvider)
+            CustomIcon2,
+            CustomIcon3,
+            CustomIcon4,
+            CustomIcon5,
+        }
+
+        /// <summary>
+        /// Instrument model family of the Model setting (Settings.ModelEnum).
+        /// </summary>
+        public enum Model
+        {
+            CMT_Series,
+            ENA_Series,
+            ENA_Series_NIVNA,
+            Fieldfox_Depricated,
+            FieldFox
+        }
+
+        /// <summary>
+        /// Entries of the modular broadband drop-down lists in their order, with the debug-only
+        /// 175 GHz entries (CondorItemsDlg) and without them (CondorItemsDlgAlt). The fourth entry
+        /// reads "to 110GHz" or "to 125GHz" depending on the module option.
+        /// </summary>
+        public enum CondorItemsDlg
+        {
+            Off,
+            BroadBandTo220GHz,
+            BroadBandTo175GHz,
+            BroadBandTo150GHz,
+            BroadBandTo125GHz,
+            LowBandTo220GHz,
+            LowBandTo175GHz,
+            LowBandTo150GHz,
+            EBand,
+            WBand
+        }
+
+        public enum CondorItemsDlgAlt
+        {
+            Off,
+            BroadBandTo220GHz,
+            BroadBandTo150GHz,
+            BroadBandTo125GHz,
+            LowBandTo220GHz,
+            LowBandTo150GHz,
+            EBand,
+            WBand
+        }
+
+        /// <summary>
+        /// Noise figure receiver cal setups the noise cal menu hands to the receiver cal dialog.
+        /// </summary>
+        public enum NFCalTypeUseInNFRcvrCalDlg
+        {
+            CombinerSwapped,
+            CombinerSEDUTVNAB1,
+            CombinerSEDUTVNAB2
         }
 
         public enum ToggleSel
@@ -157,6 +215,8 @@ namespace SolriFen
             CompletePartial,        // complete partial for kit cal selection
             AutoManual,             // manual/automatic for kit cal selection
             SequentialSimultaneous, // sequential/simultaneous for FCA cal
+            HoldMeasure,            // hold/measure of a channel
+            DisplayOff,             // display on/off of a trace
         }
 
         #region Smith Chart Style
