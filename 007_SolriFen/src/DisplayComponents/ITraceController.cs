@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using AC_DisplayControl;
 using AC_MiddleTierPublic;
+using ITraceCollection = AC_DisplayControl.ITraceCollection;
 
 namespace SolriFen.DisplayComponents
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using AC_DisplayControl;
 using AC_MiddleTierPublic;
 using System.Windows.Forms;
+using ITraceCollection = AC_DisplayControl.ITraceCollection;
 
 namespace SolriFen.DisplayComponents
 {
