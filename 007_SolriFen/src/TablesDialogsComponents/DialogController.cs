@@ -25,6 +25,9 @@ namespace SolriFen.TablesDialogsComponents
 		/// </summary>
 		private string							activeDialogName = string.Empty;
 		private bool								dialogCreated = false;
+		private Dictionary<string, IDialog>	dialogCollections;
+		private AC_MiddleTier.IObjectFactory	m_objectFactory;
+		private SolriFen.DisplayComponents.DisplayController	displayController;
 
     private MarqueProgress progressDlg = null;
     private string recallMsg = string.Empty;

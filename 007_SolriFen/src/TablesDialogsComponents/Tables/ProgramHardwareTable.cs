@@ -3167,5 +3167,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
 
         #endregion
 
+
+        private SolriFen.TextBoxComponents.TextBoxToolStrip ar;
     }
 }

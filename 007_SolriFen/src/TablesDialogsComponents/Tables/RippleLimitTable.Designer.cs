@@ -326,5 +326,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
         private CustomDataGridViewTextBoxColumn y1SubCol;
         private CustomDataGridViewTextBoxColumn y2SubCol;
         private CustomDataGridViewButtonColumn ySubOffsetCol;
+
+        private SolriFen.TextBoxComponents.TextBoxToolStrip be;
 	}
 }

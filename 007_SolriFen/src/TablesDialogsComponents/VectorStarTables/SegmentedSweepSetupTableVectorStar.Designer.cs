@@ -558,5 +558,7 @@ namespace SolriFen.TablesDialogsComponents.VectorStarTables
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Label lblStopFreq;
         private System.Windows.Forms.Label lblStartFreq;
+
+        private SolriFen.TextBoxComponents.TextBoxToolStrip ar;
     }
 }
