@@ -17,6 +17,7 @@ using SolriFen.Utilities;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using AC_DisplayControl;
+using SolriFen.Options_Framework_NotUsed;
 
 
 namespace SolriFen.MainFrame

@@ -4,6 +4,7 @@ using AC_MiddleTierPublic;
 using SolriFen.MenuComponents.Menus;
 using SolriFen.MenuComponents.KrakatoaMenus;
 using SolriFen.MenuComponents.VectorStarMenus;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents
 {

@@ -1,5 +1,6 @@
 using System;
 using AC_MiddleTierPublic.Utilities;
+using SolriFen.Options_Framework_NotUsed;
 namespace SolriFen.Options_Framework
 {
     /// <summary>

@@ -4,6 +4,7 @@ using BrireZo;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
+using SolriFen.Options_Framework_NotUsed;
 
 namespace SolriFen.Options_Framework
 {

@@ -8,6 +8,8 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing;
+using static SolriFen.GUIEnum;
+using TwoPortCalType = AC_MiddleTierPublic.MTEnum.TwoPortCalType;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

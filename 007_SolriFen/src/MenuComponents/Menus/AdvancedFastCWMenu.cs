@@ -8,6 +8,7 @@ using SolriFen.Events;
 using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

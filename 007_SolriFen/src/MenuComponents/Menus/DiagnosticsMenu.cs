@@ -1,3 +1,4 @@
+using AC_MiddleTierPublic;
 namespace SolriFen.MenuComponents.Menus
 {
     using System;

@@ -6,6 +6,7 @@ using SolriFen.Events;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

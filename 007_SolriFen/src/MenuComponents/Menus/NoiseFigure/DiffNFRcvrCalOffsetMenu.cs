@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SolriFen.Globals;
 using AC_MiddleTierPublic;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus.NoiseFigure
 {

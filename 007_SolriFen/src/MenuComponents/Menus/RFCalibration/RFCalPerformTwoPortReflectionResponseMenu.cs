@@ -9,6 +9,7 @@ using SolriFen.Properties;
 
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus.RFCalibration
 {
