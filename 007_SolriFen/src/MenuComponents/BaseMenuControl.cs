@@ -730,6 +730,34 @@ namespace SolriFen.MenuComponents
         }
 
         /// <summary>
+        /// Whether the menu belongs to the active channel's current application.
+        /// </summary>
+        protected bool IsMenuApplicable(MTEnum.ApplicationMeasurementEnum application)
+        {
+            return ActiveChannel.ApplicationMeasurementType == application;
+        }
+
+        /// <summary>
+        /// The menu does not fit the channel's current application: it lets go of its handlers
+        /// and hands over to the application menu.
+        /// </summary>
+        protected void UnsubscribeEventAndChangeToAppMenu()
+        {
+            UnsubscribeEventAndChangeToAppMenu("ApplicationMenu", null);
+        }
+
+        /// <summary>
+        /// As above, showing menuName instead, after previousMenuName so that Back leads there.
+        /// </summary>
+        protected void UnsubscribeEventAndChangeToAppMenu(string menuName, string previousMenuName)
+        {
+            SubscribeEvents(false);
+            if (previousMenuName != null)
+                changeMenu(previousMenuName, true);
+            changeMenu(menuName, false);
+        }
+
+        /// <summary>
         /// This is used by the various menu to subscribe to event.
         /// </summary>
         /// <param name="subscribe"></param>

@@ -34,11 +34,78 @@ namespace SolriFen.MenuComponents
         }
 
         /// <summary>
-        /// The first port of the calibrator's port selection.
+        /// The first port of the calibrator's port selection (Port1 of Port12).
         /// </summary>
         protected MTEnum.CalPort PortX
         {
-            get { return PortSelection; }
+            get { return SelectedPort(0); }
+        }
+
+        /// <summary>
+        /// The second port of the calibrator's port selection (Port2 of Port12); the first port
+        /// when only one is selected.
+        /// </summary>
+        protected MTEnum.CalPort PortY
+        {
+            get { return SelectedPort(1); }
+        }
+
+        private MTEnum.CalPort SelectedPort(int place)
+        {
+            string ports = PortSelection.ToString().Replace("Port", "");
+            if (place >= ports.Length)
+                place = 0;
+            if (ports.Length == 0 || !char.IsDigit(ports[place]))
+                return MTEnum.CalPort.Port1;
+            return (MTEnum.CalPort)(ports[place] - '1');
+        }
+
+        /// <summary>
+        /// The label of the connector that the calibration method uses on the port.
+        /// </summary>
+        protected string GetConnectorString(MTEnum.CalPort port, MTEnum.CalMethod method, MTEnum.LineType lineType)
+        {
+            MTEnum.PortNumberEnum portNumber = (MTEnum.PortNumberEnum)(int)port;
+            try
+            {
+                switch (method)
+                {
+                    case MTEnum.CalMethod.SSLT:
+                        return MTCalibrator.SSLTParams.PortConnectors[portNumber].Connector.ConnectorInfo.Label;
+                    case MTEnum.CalMethod.SSST:
+                        return MTCalibrator.SSSTParams.PortConnectors[portNumber].Connector.ConnectorInfo.Label;
+                    default:
+                        return MTCalibrator.SolxParams.PortConnectors[portNumber].Connector.ConnectorInfo.Label;
+                }
+            }
+            catch (Exception ex)
+            {
+                WriteErrorToEventLog("Exception in GetConnectorString in BaseRFCalPerform.", ex);
+                return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Whether the port's kit needs its fixed load beside the sliding load, from the start of
+        /// the sweep; a method without loads (SSST) needs none.
+        /// </summary>
+        protected bool CheckIfLoadReqWSlidingLoad(MTEnum.PortNumberEnum port, MTEnum.CalMethod method)
+        {
+            double startFreq = CurrentApp.LinearFrequencySweep.Frequency.StartFreq;
+            switch (method)
+            {
+                case MTEnum.CalMethod.SSST:
+                    return false;
+                case MTEnum.CalMethod.SSLT:
+                    return MTCalibrator.SSLTParams.PortConnectors[port].CheckIfLoadReqdInSlidingLoad(startFreq);
+                default:
+                    return MTCalibrator.SolxParams.PortConnectors[port].CheckIfLoadReqdInSlidingLoad(startFreq);
+            }
+        }
+
+        protected bool CheckIfLoadReqWSlidingLoad(MTEnum.CalPort port, MTEnum.CalMethod method)
+        {
+            return CheckIfLoadReqWSlidingLoad((MTEnum.PortNumberEnum)(int)port, method);
         }
 
         protected override void SubscribeEvents(bool subscribe)

@@ -10,6 +10,12 @@ namespace SolriFen.MenuComponents
     /// </summary>
     public class SubRMenuItem : BaseRMenuItem
     {
+        /// <summary>Clicks the item from code (a knob press on the active item).</summary>
+        public void OnClickEvent()
+        {
+            OnClick(System.EventArgs.Empty);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
