@@ -22,6 +22,29 @@ public class GUIConstants
         /// Lowest index stepping may reach; index 0 is the widest bandwidth.
         /// </summary>
         private const int IFBW_MIN_INDEX = 0;
+
+        /// <summary>
+        /// File dialog filter of the multiline TRL cal kit files.
+        /// </summary>
+        public const string mTRLFilter = "mTRL Cal Kit Files (*.mlcf)|*.mlcf";
+
+        /// <summary>
+        /// Names of the measurement applications as menus, tool tips and option descriptions
+        /// show them.
+        /// </summary>
+        public const string IMDView = "IMDView";
+        public const string PulseView = "PulseView";
+        public const string ModView = "ModView";
+        public const string WaveformView = "WaveformView";
+        public const string SpectrumAnalysis = "Spectrum Analysis";
+
+        /// <summary>
+        /// Tool tip of an item that is available, and the start of the tool tip of one that is
+        /// not (the name of what it needs follows).
+        /// </summary>
+        public const string NoToolTipText = "";
+        public const string NotAvailableToolTipText = "Not available with ";
+
         #endregion
 
         #region Public Member Variables

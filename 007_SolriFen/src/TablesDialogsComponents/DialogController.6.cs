@@ -9,6 +9,14 @@ namespace SolriFen.TablesDialogsComponents
     /// </summary>
     public partial class DialogController
     {
+        /// <summary>
+        /// The folder where setups, data and images are saved unless another is chosen.
+        /// </summary>
+        private string DataPath
+        {
+            get { return SystemControl.SystemPath.DefaultData + @"\Data"; }
+        }
+
         public ISystemControl SystemControl
         {
             get { return systemControl; }

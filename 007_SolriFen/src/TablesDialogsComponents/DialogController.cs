@@ -28,6 +28,8 @@ namespace SolriFen.TablesDialogsComponents
 		private Dictionary<string, IDialog>	dialogCollections;
 		private AC_MiddleTier.IObjectFactory	m_objectFactory;
 		private SolriFen.DisplayComponents.DisplayController	displayController;
+		private System.Windows.Forms.OpenFileDialog	recallDialog;
+		private System.Windows.Forms.SaveFileDialog	saveDialog;
 
     private MarqueProgress progressDlg = null;
     private string recallMsg = string.Empty;
