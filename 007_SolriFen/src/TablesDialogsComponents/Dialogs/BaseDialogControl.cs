@@ -133,6 +133,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             get { return currentApp; }
             set { currentApp = value; }
         }
+
+        /// <summary>
+        /// The transmission/reflection application of the active channel, as the dialog took it
+        /// when it subscribed.
+        /// </summary>
+        protected AC_MiddleTierPublic.ITransmissionReflection TrReflection { get; set; }
         #endregion
 
         #region "Events"
