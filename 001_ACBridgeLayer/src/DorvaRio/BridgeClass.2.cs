@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using VesuviusDriverWrapper;
+using DriverWrapper_Vesuvius;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.VNAException;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     public partial class BridgeClass : IBridgeClass
     {

@@ -2,17 +2,10 @@ using System;
 using CenterSpace.NMath.Core;
 
 using AC_MiddleTierPublic;
-using AC_DatabasePublic;
-using AC_SParametersPublic;
-using AC_MemoryPublic;
-using AC_DataFilePublic;
-using AC_ReferencesPublic;
-using AC_VNAConfigurationPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic;
-using AC_TRLCalibrationDataPublic;
-using AC_TRLCalibrationDataInternals;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     public partial class BridgeClass : IBridgeClass
     {
@@ -1636,4 +1629,4 @@ namespace DorvaRio
         #endregion
 
     } // public partial class BridgeClass : IBridgeClass
-} // namespace DorvaRio
+} // namespace AC_BridgeLayer

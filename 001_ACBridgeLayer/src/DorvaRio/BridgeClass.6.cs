@@ -1,13 +1,6 @@
 using System;
-using Agilent.CommandExpert.ScpiNet.AgN5245A_2_12;
-using AgM98610006;
-using NationalInstruments.ModularInstruments.NIVNA;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublicV2;
-using Ivi.VxiPnp.Interop;
-using NotificationList;
 using System.Xml.Serialization;
-using NationalInstruments.ModularInstruments.NIVNA.Calibration;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
@@ -16,7 +9,7 @@ using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
 using AC_MiddleTier;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     public partial class BridgeClass : IBridgeClass
     {
@@ -48,7 +41,7 @@ namespace DorvaRio
                 // staged before a failure are still pushed to the session. Its result is discarded
                 // so that it cannot overwrite the status being returned. If the session id is
                 // unknown, this lookup throws again from the finally block.
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -78,7 +71,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -96,7 +89,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -132,7 +125,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -150,7 +143,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -168,7 +161,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -186,7 +179,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -204,7 +197,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -227,7 +220,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -245,7 +238,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -263,7 +256,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -281,7 +274,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -299,7 +292,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -317,7 +310,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -335,7 +328,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -353,7 +346,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -371,7 +364,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -389,7 +382,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -407,7 +400,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -425,7 +418,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -454,7 +447,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -472,7 +465,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -501,7 +494,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -519,7 +512,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -537,7 +530,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -555,7 +548,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -573,7 +566,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -849,7 +842,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -869,7 +862,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -889,7 +882,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -909,7 +902,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -929,7 +922,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -949,7 +942,7 @@ namespace DorvaRio
             }
             finally
             {
-                var dummy = SessionList[sessionId].SendCommit();
+                SessionList[sessionId].SendCommit();
             }
             return retVal;
         }

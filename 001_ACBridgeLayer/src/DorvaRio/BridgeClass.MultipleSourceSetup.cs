@@ -2,11 +2,9 @@ using System;
 
 using System.IO.Ports;
 
-using NationalInstruments.Measurements.VNA.Standalone.Interop;
 using AC_MiddleTierPublic;
-using NationalInstruments.Measurements.VNA.Vesuvius.Interop;
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     //-------------------------------------------------------------------------------------------------
     // MultiSrc setup commands

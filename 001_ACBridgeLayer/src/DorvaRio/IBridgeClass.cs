@@ -1,8 +1,7 @@
 using System;
-using AC_CommonInterfaces;
 
 
-namespace DorvaRio
+namespace AC_BridgeLayer
 {
     /// <summary>
     /// Contract for driving one analyzer. Every member returns a uint status code, and results come
@@ -189,6 +188,18 @@ namespace DorvaRio
         uint GetTrueThruReferenceFrequency(uint sessionId, ref double dTrueThruRefFrequency);
         uint SetTrueThruReferenceFrequency(uint sessionId, double dTrueThruRefFrequency);
 
+        /// <summary>
+        /// The thru settings of one port pair, given as destination and source port in either order.
+        /// </summary>
+        uint SetTrueThruLength(uint sessionId, uint destPort, uint srcPort, double dTrueThruLength);
+        uint SetTrueThruImpedance(uint sessionId, uint destPort, uint srcPort, double dTrueThruImpedance);
+        uint SetTrueThruLineLoss(uint sessionId, uint destPort, uint srcPort, double dTrueThruLineLoss);
+        uint SetTrueThruReferenceFrequency(uint sessionId, uint destPort, uint srcPort, double dTrueThruRefFrequency);
+        uint GetIsThruReciprocal(uint sessionId, uint destPort, uint srcPort, ref bool isThruReciprocal);
+        uint SetIsThruReciprocal(uint sessionId, uint destPort, uint srcPort, bool isThruReciprocal);
+        uint GetAdditionalThru(uint sessionId, uint destPort, uint srcPort, ref bool isIncluded);
+        uint SetAdditionalThru(uint sessionId, uint destPort, uint srcPort, bool isIncluded);
+
         uint SetHoldState(uint sessionId, uint holdState);
         /// <summary>
         /// Overload that also chooses whether the hold state applies to all channels. The
@@ -290,6 +301,20 @@ namespace DorvaRio
         /// </summary>
         uint SetLimitValues(uint sessionId, uint traceNum, uint segmentNum,
                             double x1, double x2, float y1, float y2, uint testType);
+        uint SetLimitValues(uint sessionId, uint traceNum, uint segmentNum,
+                            double x1, double x2, float y1, float y2, uint testType, float radius);
+
+        uint SetLimitLinesOnOff(uint sessionId, uint traceNum, bool onOff);
+        uint GetLimitLinesOnOff(uint sessionId, uint traceNum, ref bool onOff);
+        uint IsLimitTestPass(uint sessionId, uint traceNum, ref bool pass);
+
+        /// <summary>
+        /// Save and recall the setup, or setup and calibration, of all channels at once.
+        /// </summary>
+        uint SaveAllChannelSetup(uint sessionId, string filePath);
+        uint RecallAllChannelSetup(uint sessionId, string filePath);
+        uint SaveAllChannelSetupAndCal(uint sessionId, string filePath);
+        uint RecallAllChannelSetupAndCal(uint sessionId, string filePath);
 
         uint SetLimitX1Val(uint sessionId, uint traceNum, uint segmentNum, double x1);
 

@@ -8,6 +8,9 @@ using RalleRa;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTier.Impl.ActionClass; 
+using VNAException = AC_MiddleTierPublic.VNAException;
+using XMLHelper = Mobius_USB_Interface.XMLHelper;
+using MiddleTier = AC_MiddleTier.Impl;
 namespace AC_MiddleTier.Impl
 {
     [Serializable()]
