@@ -607,7 +607,7 @@ namespace SolriFen
         /// <param name="ex" />
         private void WriteErrorToEventLog(string s, Exception ex)
         {
-            SolriFen.Utilities.ELWrapper.WriteErrorToEventLog(s, ex);
+            SolriFen.ELWrapper.WriteErrorToEventLog(s, ex);
         }
     }
 }

@@ -9,6 +9,7 @@ namespace SolriFen.HelpSystem
         HIDE,
         LOOKUP,
         HIDE_VESUVIUS,
-        NOTASSIGNED
+        NOTASSIGNED,
+        BROWSE          // help browsing on Vesuvius instruments
     }
 }

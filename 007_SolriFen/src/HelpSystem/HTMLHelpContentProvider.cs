@@ -250,7 +250,7 @@ namespace SolriFen.HelpSystem
                 {
                     // Only a security exception is logged here; any other failure in this branch
                     // reaches the outer catch and is ignored without a log entry.
-                    Utilities.ELWrapper.WriteErrorToServiceLog("Unable to access the help folder on this system");
+                    SolriFen.ELWrapper.WriteErrorToServiceLog("Unable to access the help folder on this system");
                 }
 
                 // If the variable is defined, show the compiled help file below that folder.

@@ -17,6 +17,7 @@ using SolriFen.MainFrame;
 using SolriFen.Events;
 using SolriFen.Utilities;
 using System.Xml.Serialization;
+using IChannel = AC_MiddleTierPublic.IChannel;
 
 
 

@@ -139,7 +139,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
         }
 
@@ -181,7 +181,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
         }
 

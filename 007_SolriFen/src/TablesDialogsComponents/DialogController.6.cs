@@ -1,3 +1,4 @@
+using SolriFen.Events;
 namespace SolriFen.TablesDialogsComponents
 {
     using System;

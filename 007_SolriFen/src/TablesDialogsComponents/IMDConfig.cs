@@ -143,7 +143,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
 
             return (ret);
@@ -172,7 +172,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
 
             return (ret);
@@ -201,7 +201,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
 
             return (ret);
@@ -230,7 +230,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
             return (ret);
         }
@@ -257,7 +257,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
         }
 
@@ -299,7 +299,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
         }
 
@@ -323,7 +323,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
         }
 
@@ -360,7 +360,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
         }
 

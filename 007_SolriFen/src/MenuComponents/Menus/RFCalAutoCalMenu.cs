@@ -538,7 +538,7 @@ namespace SolriFen.MenuComponents.Menus
             {
                 // Only VNASystemException is turned into a false result here. Any other exception
                 // is passed by BackgroundWorker to RunWorkerCompleted through e.Error.
-                SolriFen.Utilities.ELWrapper.WriteErrorToServiceLog("AutoCal Calibration failed due to the following reason : " + vEx.Message);
+                SolriFen.ELWrapper.WriteErrorToServiceLog("AutoCal Calibration failed due to the following reason : " + vEx.Message);
                 e.Result = false;
             }
 

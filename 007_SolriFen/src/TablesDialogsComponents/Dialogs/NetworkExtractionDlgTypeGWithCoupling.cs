@@ -2261,7 +2261,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			}
 			catch (System.Exception ex)
 			{
-                SolriFen.Utilities.ELWrapper.WriteInfoToEventLog("Exception caught in UpdateStatusLabel of NetworkExtractionDlgTypeGWithCoupling.", ex);
+                SolriFen.ELWrapper.WriteInfoToEventLog("Exception caught in UpdateStatusLabel of NetworkExtractionDlgTypeGWithCoupling.", ex);
 			}
 		}
 

@@ -2370,7 +2370,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (System.Exception e)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught in ShowHideTextStrip of SpectrumAnalysisSetupDlg", e);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught in ShowHideTextStrip of SpectrumAnalysisSetupDlg", e);
             }
         }
         private void SetNormalMActiveTextBoxColor()
@@ -3186,7 +3186,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (System.Exception ex)
             {
-                SolriFen.Utilities.ELWrapper.WriteErrorToEventLog("Exception caught in UpdateMTFrequencyItems of SpectrumAnalysisSetupDlg.", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception caught in UpdateMTFrequencyItems of SpectrumAnalysisSetupDlg.", ex);
             }
         }
         private void UpdateMTZeroSpanItems()
@@ -3215,7 +3215,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (System.Exception ex)
             {
-                SolriFen.Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught in configBtn_Click of SpectrumAnalysisSetupDlg", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught in configBtn_Click of SpectrumAnalysisSetupDlg", ex);
             }
 
         }
