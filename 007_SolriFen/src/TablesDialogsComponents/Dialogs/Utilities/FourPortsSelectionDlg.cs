@@ -30,6 +30,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Utilities
             portSelected = p;
         }
 
+        /// <summary>
+        /// Disables the button of a port (1 to 4) that cannot be chosen.
+        /// </summary>
+        public void DisablePort(int port)
+        {
+            Control[] buttons = Controls.Find("port" + port + "Btn", true);
+            foreach (Control button in buttons)
+                button.Enabled = false;
+        }
+
         private void portBtn_Click(object sender, EventArgs e)
         {
             // All four buttons share this handler, which dispatches on the control Name. A renamed
