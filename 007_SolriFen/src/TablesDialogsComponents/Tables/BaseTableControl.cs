@@ -71,7 +71,25 @@ namespace SolriFen.TablesDialogsComponents.Tables
         public ISystemControl SystemControl
         {
             get { return systemControl; }
-            set { systemControl = value; }
+            set
+            {
+                if (systemControl != null)
+                    systemControl.PresetStateChangeEvent -= SystemControl_PresetStateChangeEvent;
+                systemControl = value;
+                if (systemControl != null)
+                    systemControl.PresetStateChangeEvent += SystemControl_PresetStateChangeEvent;
+            }
+        }
+
+        /// <summary>
+        /// Set by a preset (and at start), so that the next time the table is shown it lays its
+        /// columns out afresh; the table clears it when it has.
+        /// </summary>
+        protected bool mIsPresetDone = true;
+
+        private void SystemControl_PresetStateChangeEvent(object sender, OneParamEventArg<MTEnum.PresetStateEnum> e)
+        {
+            mIsPresetDone = true;
         }
 
         public IApplication CurrentApp
