@@ -12,6 +12,7 @@ using SolriFen.MainFrame;
 using SolriFen.Utilities;
 
 using SolriFen.Properties;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen
 {

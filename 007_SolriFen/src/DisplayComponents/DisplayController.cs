@@ -1,3 +1,5 @@
+using IChannel = AC_MiddleTierPublic.IChannel;
+using ITrace = AC_MiddleTierPublic.ITrace;
 namespace SolriFen.DisplayComponents
 {
     using System;

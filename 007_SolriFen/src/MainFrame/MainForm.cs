@@ -35,6 +35,7 @@ using DriverConstants;
 
 
 using SolriFen.TextBoxComponents;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 
 namespace SolriFen.MainFrame

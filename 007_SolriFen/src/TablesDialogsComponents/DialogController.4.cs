@@ -1,4 +1,5 @@
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 namespace SolriFen.TablesDialogsComponents
 {
     using System;

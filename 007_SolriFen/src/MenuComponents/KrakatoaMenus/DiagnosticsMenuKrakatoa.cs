@@ -11,6 +11,7 @@ using AC_MiddleTierPublic;
 
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.TablesDialogsComponents.Tables;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

@@ -10,6 +10,7 @@ using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing;
 using static SolriFen.GUIEnum;
 using TwoPortCalType = AC_MiddleTierPublic.MTEnum.TwoPortCalType;
+using ValleNor = AC_MiddleTierPublic.MTEnum.ValleNor;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

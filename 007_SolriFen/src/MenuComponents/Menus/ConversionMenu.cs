@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using SolriFen.MenuComponents;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using SolriFen.MenuComponents.Menus;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

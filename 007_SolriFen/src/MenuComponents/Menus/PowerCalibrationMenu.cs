@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 using AC_MiddleTierPublic;
 using SolriFen;
+using VNAException = AC_MiddleTierPublic.VNAException;
 namespace SolriFen.MenuComponents.Menus
 {
     public class PowerCalibrationMenu : BaseMenuControl

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using System.IO;
 using System.Collections.Generic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.VectorStarMenus
 {

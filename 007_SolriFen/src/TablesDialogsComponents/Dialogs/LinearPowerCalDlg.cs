@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
