@@ -26,6 +26,7 @@ namespace SolriFen.TablesDialogsComponents
 		private string							activeDialogName = string.Empty;
 		private bool								dialogCreated = false;
 		private Dictionary<string, IDialog>	dialogCollections;
+		private IChannelCollection	channels;
 		private AC_MiddleTier.IObjectFactory	m_objectFactory;
 		private SolriFen.DisplayComponents.DisplayController	displayController;
 		private System.Windows.Forms.OpenFileDialog	recallDialog;
