@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using SolriFen.MenuComponents;
 using SolriFen.TextBoxComponents;
 using AC_MiddleTierPublic;
+using SolriFen.Events;
 
 namespace SolriFen.TablesDialogsComponents.KrakatoaTables
 {
@@ -15,6 +16,38 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaTables
     public partial class ProgramHardwareTableKrakatoa
     {
         private const string STR_GAIN_RANGING = "Gain Ranging";
+
+        // Signatures of the handlers that are marshalled to the UI thread.
+        private delegate void AntiAlisFilterPETextChangedInvoke(object sender, EventArgs e);
+        private delegate void AttenuationPort1RefAttenuatorChangeInvoke(object sender, EventArgs e);
+        private delegate void AttenuationPort1TestAttenuatorChangeInvoke(object sender, EventArgs e);
+        private delegate void AttenuationPort2RefAttenuatorChangeInvoke(object sender, EventArgs e);
+        private delegate void AttenuationPort2TestAttenuatorChangeInvoke(object sender, EventArgs e);
+        private delegate void GainRangingAutoGainRangingEnabledChangedInvoke(object sender, ThreeParamEventArgs<bool> e);
+        private delegate void GainRangingIFAttenuatorChangedInvoke(object sender, TwoParamEventArgs<UInt16, MTEnum.GainRangingChannelEnum> e);
+        private delegate void GainRangingIFGainRangingValueChangedInvoke(object sender, TwoParamEventArgs<UInt16, MTEnum.GainRangingChannelEnum> e);
+        private delegate void HoldConditionBiasTeeInvoke(object sender, EventArgs e);
+        private delegate void HoldConditionHoldRFInvoke(object sender, EventArgs e);
+        private delegate void IFAmpLowGainRadioButtonCheckedChangedInvoke(object sender, EventArgs e);
+        private delegate void IFCalPathONcheckBoxCheckedChangedInvoke(object sender, EventArgs e);
+        private delegate void IFDataGridViewCellValueChangedInvoke(object sender, DataGridViewCellEventArgs e);
+        private delegate void RFBiasTeeOnCheckBoxCheckedChangedInvoke(object sender, EventArgs e);
+        private delegate void RFHSBACheckBoxCheckedChangedInvoke(object sender, EventArgs e);
+        private delegate void RFRFONCheckBoxCheckedChangedInvoke(object sender, EventArgs e);
+        private delegate void RFSamplerBounceBitPETextChangedInvoke(object sender, EventArgs e);
+        private delegate void TroubleshootingAntiAliasFilteringEnabledChangeInvoke(object sender, OneParamEventArg<bool> e);
+        private delegate void TroubleshootingAntiAliasFilteringValueChangeInvoke(object sender, OneParamEventArg<UInt16> e);
+        private delegate void TroubleshootingIFAmpLowGainEnabledChangeInvoke(object sender, OneParamEventArg<bool> e);
+        private delegate void TroubleshootingIFAnalogDigitalFreqChangeInvoke(object sender, OneParamEventArg<MTEnum.IFAnalogDigitalFreqEnum> e);
+        private delegate void TroubleshootingIFMeasMuxInputModeChangeInvoke(object sender, OneParamEventArg<MTEnum.IFMeasBandEnum> e);
+        private delegate void TroubleshootingIFMeasPathEnabledChangeInvoke(object sender, OneParamEventArg<bool> e);
+        private delegate void autoAntiAlisFilterRadioButtonCheckedChangedInvoke(object sender, EventArgs e);
+        private delegate void autoGainRangingCheckBoxCheckedChangedInvoke(object sender, EventArgs e);
+        private delegate void decimalRadioButtonCheckedChangedInvoke(object sender, EventArgs e);
+        private delegate void latchAddressSelTextChangedInvoke(object sender, EventArgs e);
+        private delegate void srcTableCheckBoxCheckedChangedInvoke(object sender, EventArgs e);
+        private delegate void srcTablePETextChangedInvoke(object sender, EventArgs e);
+        private delegate void systemFreqIndexSelTextChangedInvoke(object sender, System.EventArgs e);
 
         private MTEnum.WriteLatchAddressEnum writeLatchAddress = MTEnum.WriteLatchAddressEnum.LoAGain;
         private MTEnum.ReadLatchAddressEnum readLatchAddress = MTEnum.ReadLatchAddressEnum.BiasTees;
