@@ -22,6 +22,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
         private static IChannelCollection channels;
         private ISystemControl systemControl;
         private IApplication currentApp;
+        private IChannel activeChannel;
         private MTEnum.ChannelEnum activeChanNum;
         private DisplayController displayController;
         private IFrontPanelKeyBoardFilter keyBoardFilter;
@@ -95,12 +96,17 @@ namespace SolriFen.TablesDialogsComponents.Tables
         public IApplication CurrentApp
         {
             get { return currentApp; }
-            protected set { currentApp = value; }
+            set { currentApp = value; }
         }
 
-        protected IChannel ActiveChannel
+        /// <summary>
+        /// The active channel as the table took it when it subscribed (the collection's active
+        /// channel until then).
+        /// </summary>
+        public IChannel ActiveChannel
         {
-            get { return Channels.ActiveChannel; }
+            get { return activeChannel ?? (Channels == null ? null : Channels.ActiveChannel); }
+            set { activeChannel = value; }
         }
 
         public void RedrawOnIdle()
@@ -128,7 +134,10 @@ namespace SolriFen.TablesDialogsComponents.Tables
         protected virtual void SubscribeEvents(bool subscribe)
         {
             if (subscribe)
-                CurrentApp = Channels.ActiveChannel.CurrentApplication;
+            {
+                ActiveChannel = Channels.ActiveChannel;
+                CurrentApp = ActiveChannel.CurrentApplication;
+            }
         }
 
         private void BaseTableControl_VisibleChanged(object sender, EventArgs e)
