@@ -572,9 +572,9 @@ namespace SolriFen.MenuComponents
 
                 //turn on if display calibration is on
                 if (displayCalStatus)
-                    displayCalStatusTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection2;
+                    displayCalStatusTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
                 else
-                    displayCalStatusTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection1;
+                    displayCalStatusTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             }
         }
 
@@ -591,11 +591,11 @@ namespace SolriFen.MenuComponents
                 //turn on if interpolation is on
                 if (interpolationFlag)
                 {
-                    calInterpolationTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection2;
+                    calInterpolationTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
                 }
                 else
                 {
-                    calInterpolationTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection1;
+                    calInterpolationTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
                 }
             }
         }
@@ -612,9 +612,9 @@ namespace SolriFen.MenuComponents
 
                 //turn on if isolation is included
                 if (includeIsolation)
-                    applyIsolTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection2;
+                    applyIsolTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
                 else
-                    applyIsolTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection1;
+                    applyIsolTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             }
         }
 
@@ -680,9 +680,9 @@ namespace SolriFen.MenuComponents
 
                 //turn on if flexible cal is on
                 if (flexCalIsOn)
-                    flexibleCalTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection2;
+                    flexibleCalTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
                 else
-                    flexibleCalTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection1;
+                    flexibleCalTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             }
         }
 
@@ -759,9 +759,9 @@ namespace SolriFen.MenuComponents
 
                 //selection one is the on button
                 if (dispCalData)
-                    displayCalDataTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection1;
+                    displayCalDataTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
                 else
-                    displayCalDataTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection2;
+                    displayCalDataTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
             }
         }
 
@@ -778,9 +778,9 @@ namespace SolriFen.MenuComponents
 
                 //turn on if update on reverse sweep is on
                 if (updateOnRevSweep)
-                    updateOnRevSweepTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection2;
+                    updateOnRevSweepTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
                 else
-                    updateOnRevSweepTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection1;
+                    updateOnRevSweepTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             }
         }
 
@@ -796,9 +796,9 @@ namespace SolriFen.MenuComponents
 
                 //selection one is the on button
                 if (isSecondaryMatchCorrectionEnabled)
-                    secondaryMatchTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection1;
+                    secondaryMatchTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
                 else
-                    secondaryMatchTO.ToggleValue = SolriFen.GUIEnumPublic.ToggleSel.Selection2;
+                    secondaryMatchTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
             }
         }
 
@@ -1074,11 +1074,11 @@ namespace SolriFen.MenuComponents
             {
                 // The toggle has already changed its value by the time Click fires, so the value
                 // read here is the new user choice.
-                SolriFen.GUIEnumPublic.ToggleSel value = ((ToggleRMenuItem)sender).ToggleValue;
+                SolriFen.GUIEnum.ToggleSel value = ((ToggleRMenuItem)sender).ToggleValue;
 
                 // For this toggle Selection1 is "OFF", so Selection1 sends false to the
                 // calibrator.
-                if (value == SolriFen.GUIEnumPublic.ToggleSel.Selection1)
+                if (value == SolriFen.GUIEnum.ToggleSel.Selection1)
                     TrApp.RFCalibrator.Interpolation = false;
                 else
                     TrApp.RFCalibrator.Interpolation = true;
@@ -1104,9 +1104,9 @@ namespace SolriFen.MenuComponents
         {
             try
             {
-                SolriFen.GUIEnumPublic.ToggleSel value = ((ToggleRMenuItem)sender).ToggleValue;
+                SolriFen.GUIEnum.ToggleSel value = ((ToggleRMenuItem)sender).ToggleValue;
 
-                if (value == SolriFen.GUIEnumPublic.ToggleSel.Selection1)
+                if (value == SolriFen.GUIEnum.ToggleSel.Selection1)
                     TrApp.RFCalibrator.FlexibleCal.FlexCalIsOn = false;
                 else
                     TrApp.RFCalibrator.FlexibleCal.FlexCalIsOn = true;
@@ -1130,9 +1130,9 @@ namespace SolriFen.MenuComponents
         {
             try
             {
-                SolriFen.GUIEnumPublic.ToggleSel value = ((ToggleRMenuItem)sender).ToggleValue;
+                SolriFen.GUIEnum.ToggleSel value = ((ToggleRMenuItem)sender).ToggleValue;
 
-                if (value == SolriFen.GUIEnumPublic.ToggleSel.Selection1)
+                if (value == SolriFen.GUIEnum.ToggleSel.Selection1)
                     TrApp.RFCalibrator.IncludeIsolation = false;
                 else
                     TrApp.RFCalibrator.IncludeIsolation = true;
@@ -1158,11 +1158,11 @@ namespace SolriFen.MenuComponents
             try
             {
                 //Selection one is the on button
-                SolriFen.GUIEnumPublic.ToggleSel value = ((ToggleRMenuItem)sender).ToggleValue;
+                SolriFen.GUIEnum.ToggleSel value = ((ToggleRMenuItem)sender).ToggleValue;
 
                 // Selection1 means ON for this toggle, so the mapping is the reverse of the other
                 // click handlers.
-                if (value == SolriFen.GUIEnumPublic.ToggleSel.Selection1)
+                if (value == SolriFen.GUIEnum.ToggleSel.Selection1)
                     TrApp.RFCalibrator.DisplayCalData = true;
                 else
                     TrApp.RFCalibrator.DisplayCalData = false;
@@ -1185,9 +1185,9 @@ namespace SolriFen.MenuComponents
             {
                 //this update on a reverse sweep with full cal requires that the cal set key be 
                 //closed when this is called
-                SolriFen.GUIEnumPublic.ToggleSel value = ((ToggleRMenuItem)sender).ToggleValue;
+                SolriFen.GUIEnum.ToggleSel value = ((ToggleRMenuItem)sender).ToggleValue;
 
-                if (value == SolriFen.GUIEnumPublic.ToggleSel.Selection1)
+                if (value == SolriFen.GUIEnum.ToggleSel.Selection1)
                     TrApp.RFCalibrator.UpdateOnlyOnRevSweepWithFullCal = false;
                 else
                     TrApp.RFCalibrator.UpdateOnlyOnRevSweepWithFullCal = true;
@@ -1211,11 +1211,11 @@ namespace SolriFen.MenuComponents
         {
             try
             {
-                SolriFen.GUIEnumPublic.ToggleSel value = ((ToggleRMenuItem)sender).ToggleValue;
+                SolriFen.GUIEnum.ToggleSel value = ((ToggleRMenuItem)sender).ToggleValue;
 
                 // Selection1 is "ON" here as well, so Selection1 enables secondary match
                 // correction.
-                if (value == SolriFen.GUIEnumPublic.ToggleSel.Selection1)
+                if (value == SolriFen.GUIEnum.ToggleSel.Selection1)
                     TrApp.RFCalibrator.IsSecondaryMatchCorrectionEnabled = true;
                 else
                     TrApp.RFCalibrator.IsSecondaryMatchCorrectionEnabled = false;

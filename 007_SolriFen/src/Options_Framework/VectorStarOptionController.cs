@@ -249,7 +249,7 @@ namespace SolriFen.Options_Framework {
             try
             {
                 AC_MiddleTierPublic.Utilities.XMLFileManipulation XMLFileObj;
-                AC_MiddleTierPublic.Utilities.RijndaelSymmetricEncryption RijndaelCipher;
+                SolriFen.Options_Framework_NotUsed.RijndaelSymmetricEncryption RijndaelCipher;
                 //This method is used in two instances:
                 //1. Create a persistant backup file for the option information
                 //2. The file created above may be called back  for decryption
@@ -262,14 +262,14 @@ namespace SolriFen.Options_Framework {
                     XMLFileObj = new XMLFileManipulation(m_systemPath.SerializationPath + Constants.BACKUP_FILE, true);
                     strPlainDoc = XMLFileObj.DOM.InnerXml;
 
-                    RijndaelCipher = m_Cipher as AC_MiddleTierPublic.Utilities.RijndaelSymmetricEncryption;
+                    RijndaelCipher = m_Cipher as SolriFen.Options_Framework_NotUsed.RijndaelSymmetricEncryption;
                     if (null != RijndaelCipher)
                         RijndaelCipher.Encrypt(m_systemPath.SerializationPath + Constants.BACKUP_FILE, strPlainDoc);
                 }
                 else
                 {
                     //Code segment to decrypt the saved backup option file
-                    RijndaelCipher = m_Cipher as AC_MiddleTierPublic.Utilities.RijndaelSymmetricEncryption;
+                    RijndaelCipher = m_Cipher as SolriFen.Options_Framework_NotUsed.RijndaelSymmetricEncryption;
                     if (null != RijndaelCipher)
                         RijndaelCipher.Decrypt(m_systemPath.SerializationPath + Constants.BACKUP_FILE, out OptionContentDecrypted);
                 }
@@ -509,7 +509,7 @@ namespace SolriFen.Options_Framework {
 
         private void CreateCipher() {
             try {
-                m_Cipher = AC_MiddleTierPublic.Utilities.RijndaelSymmetricEncryption.Instance();
+                m_Cipher = SolriFen.Options_Framework_NotUsed.RijndaelSymmetricEncryption.Instance();
             } catch (Exception Ex) {
                 m_EventLog.WriteErrorFromSource(BrireZo.ManagedEventLog.LogSources.LogSource4, "Exception in the OptionController::CreateCipher() method" +  Ex.ToString());
             }
@@ -519,7 +519,7 @@ namespace SolriFen.Options_Framework {
         {
             try
             {
-                m_Cipher = AC_MiddleTierPublic.Utilities.RijndaelSymmetricEncryption.InstanceWithSystemControl(sysCtrl);
+                m_Cipher = SolriFen.Options_Framework_NotUsed.RijndaelSymmetricEncryption.InstanceWithSystemControl(sysCtrl);
             }
             catch (Exception Ex)
             {

@@ -811,8 +811,8 @@ namespace SolriFen.TextBoxComponents
 			this.btn_pH = new System.Windows.Forms.Button();
 			this.btn_fH = new System.Windows.Forms.Button();
 			this.btn_uH = new System.Windows.Forms.Button();
-			this.repeatButton1 = new SolriFen.TextBoxComponents.RepeatButton();
-			this.repeatButton2 = new SolriFen.TextBoxComponents.RepeatButton();
+			this.repeatButton1 = new SolriFen.MainTextBoxComponents.RepeatButton();
+			this.repeatButton2 = new SolriFen.MainTextBoxComponents.RepeatButton();
 			this.tableLayoutPanel1.SuspendLayout();
 			this.SuspendLayout();
 			// 

@@ -234,7 +234,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.LOPortsGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.PowerMeterAddressSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.PowerMeterAddresGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.PowerMeterAddressSel = new SolriFen.Events.NumericRMenuItem();
+            this.PowerMeterAddressSel = new SolriFen.MenuComponents.NumericRMenuItem();
             this.port3LOCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port4LOCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port3LOCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();

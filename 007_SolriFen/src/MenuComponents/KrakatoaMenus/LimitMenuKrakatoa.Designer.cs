@@ -101,8 +101,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.limitTestTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.limitTestTO.ToggleSel1 = "OFF";
             this.limitTestTO.ToggleSel2 = "ON";
-            this.limitTestTO.ToggleType = SolriFen.MenuComponents.GUIEnum.ToggleType.OnOff;
-            this.limitTestTO.ToggleValue = SolriFen.MenuComponents.GUIEnum.ToggleSel.Selection1;
+            this.limitTestTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.limitTestTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.limitTestTO.ToolTipText = "Turn limit testing on/off -- this is per system";
             this.limitTestTO.Click += new System.EventHandler(this.limitTestTO_Click);
             // 
@@ -130,8 +130,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.limitFailSignTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.limitFailSignTO.ToggleSel1 = "OFF";
             this.limitFailSignTO.ToggleSel2 = "ON";
-            this.limitFailSignTO.ToggleType = SolriFen.MenuComponents.GUIEnum.ToggleType.OnOff;
-            this.limitFailSignTO.ToggleValue = SolriFen.MenuComponents.GUIEnum.ToggleSel.Selection1;
+            this.limitFailSignTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.limitFailSignTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.limitFailSignTO.ToolTipText = "Turn limit fail sign on/off -- this is per system.";
             this.limitFailSignTO.Click += new System.EventHandler(this.limitFailSignTO_Click);
             // 
@@ -159,8 +159,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.limitFailSignSizeTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.limitFailSignSizeTO.ToggleSel1 = "Normal";
             this.limitFailSignSizeTO.ToggleSel2 = "Large";
-            this.limitFailSignSizeTO.ToggleType = SolriFen.MenuComponents.GUIEnum.ToggleType.HighLow;
-            this.limitFailSignSizeTO.ToggleValue = SolriFen.MenuComponents.GUIEnum.ToggleSel.Selection1;
+            this.limitFailSignSizeTO.ToggleType = SolriFen.GUIEnum.ToggleType.HighLow;
+            this.limitFailSignSizeTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.limitFailSignSizeTO.Visible = false;
             // 
             // limitSignFailSizeTOSeparator
@@ -194,8 +194,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.limitLineTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.limitLineTO.ToggleSel1 = "OFF";
             this.limitLineTO.ToggleSel2 = "ON";
-            this.limitLineTO.ToggleType = SolriFen.MenuComponents.GUIEnum.ToggleType.OnOff;
-            this.limitLineTO.ToggleValue = SolriFen.MenuComponents.GUIEnum.ToggleSel.Selection1;
+            this.limitLineTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.limitLineTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.limitLineTO.ToolTipText = "Turn limit line on/off for active trace.";
             this.limitLineTO.Click += new System.EventHandler(this.limitLineTO_Click);
             // 
@@ -252,8 +252,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.limitFailExternalOutputTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.limitFailExternalOutputTO.ToggleSel1 = "Low";
             this.limitFailExternalOutputTO.ToggleSel2 = "High";
-            this.limitFailExternalOutputTO.ToggleType = SolriFen.MenuComponents.GUIEnum.ToggleType.HighLow;
-            this.limitFailExternalOutputTO.ToggleValue = SolriFen.MenuComponents.GUIEnum.ToggleSel.Selection1;
+            this.limitFailExternalOutputTO.ToggleType = SolriFen.GUIEnum.ToggleType.HighLow;
+            this.limitFailExternalOutputTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.limitFailExternalOutputTO.Click += new System.EventHandler(this.limitFailExternalOutputTO_Click);
             // 
             // limitFailExternalOutputTOSeparator
@@ -280,8 +280,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.extOutputLimitFailTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.extOutputLimitFailTO.ToggleSel1 = "OFF";
             this.extOutputLimitFailTO.ToggleSel2 = "ON";
-            this.extOutputLimitFailTO.ToggleType = SolriFen.MenuComponents.GUIEnum.ToggleType.OnOff;
-            this.extOutputLimitFailTO.ToggleValue = SolriFen.MenuComponents.GUIEnum.ToggleSel.Selection1;
+            this.extOutputLimitFailTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.extOutputLimitFailTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.extOutputLimitFailTO.Click += new System.EventHandler(this.extOutputLimitFailTO_Click);
             // 
             // extOutputLimitFailTOSeparator

@@ -33,9 +33,9 @@ namespace SolriFen.MenuComponents.Menus {
                 // Setting this only updates the toggle display. Turning optical measurements on or
                 // off goes through OpticalTO_Click.
                 if (value)
-                    OpticalTO.ToggleValue = AC_DisplayControl.GUIEnum.ToggleSel.Selection1;
+                    OpticalTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
                 else
-                    OpticalTO.ToggleValue = AC_DisplayControl.GUIEnum.ToggleSel.Selection2;
+                    OpticalTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
             }
         }
         private bool opticalFlag = false;
@@ -119,10 +119,10 @@ namespace SolriFen.MenuComponents.Menus {
         void OpticalTO_Click(object sender, EventArgs e)
         {
             // The cast assumes this handler is attached only to a ToggleRMenuItem.
-            GUIEnum.ToggleSel toggleSel = (AC_DisplayControl.GUIEnum.ToggleSel)((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
+            GUIEnum.ToggleSel toggleSel = (SolriFen.GUIEnum.ToggleSel)((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
             try
             {
-                if (toggleSel == AC_DisplayControl.GUIEnum.ToggleSel.Selection1)
+                if (toggleSel == SolriFen.GUIEnum.ToggleSel.Selection1)
                     OpticalMeasurements.IsOn = true;
                 else
                     OpticalMeasurements.IsOn = false;
@@ -165,11 +165,11 @@ namespace SolriFen.MenuComponents.Menus {
         }
 
         void OOAmplitudeTO_Click(object sender, EventArgs e) {
-            GUIEnum.ToggleSel toggleSel = (AC_DisplayControl.GUIEnum.ToggleSel)((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
+            GUIEnum.ToggleSel toggleSel = (SolriFen.GUIEnum.ToggleSel)((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
             try {
                 // Selection1 maps to Modulation. Every other value writes OpticalPower, matching
                 // the designer labels "Modulation" and "Optical Power".
-                if (toggleSel == AC_DisplayControl.GUIEnum.ToggleSel.Selection1) {
+                if (toggleSel == SolriFen.GUIEnum.ToggleSel.Selection1) {
                     OpticalMeasurements.OOAmplitudeDefinition = AC_MiddleTierPublic.MTEnum.OOAmplitudeDefinition.Modulation;
                 }
                 else {
@@ -193,10 +193,10 @@ namespace SolriFen.MenuComponents.Menus {
             set {
                 ooAmplitudeDefinition = value;
                 if (value == AC_MiddleTierPublic.MTEnum.OOAmplitudeDefinition.Modulation) {
-                    OOAmplitudeTO.ToggleValue = AC_DisplayControl.GUIEnum.ToggleSel.Selection1;
+                    OOAmplitudeTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
                 }
                 else {
-                    OOAmplitudeTO.ToggleValue = AC_DisplayControl.GUIEnum.ToggleSel.Selection2;
+                    OOAmplitudeTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
                 }
             }
         }

@@ -122,7 +122,7 @@ namespace SolriFen.MenuComponents.Menus
             get
             {
                 // The path is DefaultData followed by "\Data".
-                return AC_MiddleTierPublic.SystemControl.SystemPath.DefaultData + "\\" + "Data";
+                return SystemControl.SystemPath.DefaultData + "\\" + "Data";
             }
         }
 

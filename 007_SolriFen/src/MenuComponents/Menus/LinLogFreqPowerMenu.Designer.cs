@@ -1018,7 +1018,7 @@ namespace SolriFen.MenuComponents.Menus
             // LinLogFreqPowerMenu
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            KeyCode = AC_MiddleTierPublic.GUIEnum.FrontPanelKeys.Power;
+            KeyCode = SolriFen.GUIEnum.FrontPanelKeys.Power;
             MenuName = "LinFreqPowerMenu";
             Name = "LinLogFreqPowerMenu";
             Size = new System.Drawing.Size(200, 674);

@@ -1049,8 +1049,8 @@ namespace SolriFen.MenuComponents.Menus
             this.cwModeTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.cwModeTO.ToggleSel1 = "OFF";
             this.cwModeTO.ToggleSel2 = "ON";
-            this.cwModeTO.ToggleType = AC_MiddleTierPublic.Utilities.GUIEnum.ToggleType.OnOff;
-            this.cwModeTO.ToggleValue = AC_MiddleTierPublic.Utilities.GUIEnum.ToggleSel.Selection1;
+            this.cwModeTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.cwModeTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.cwModeTO.ToolTipText = "Turn CW mode ON/OFF";
             this.cwModeTO.Click += new System.EventHandler(this.cwModeTO_Click);
             // 
@@ -1207,7 +1207,7 @@ namespace SolriFen.MenuComponents.Menus
             // LinLogFrequencyMenu
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.KeyCode = AC_MiddleTierPublic.Utilities.GUIEnum.FrontPanelKeys.Frequency;
+            this.KeyCode = SolriFen.GUIEnum.FrontPanelKeys.Frequency;
             this.MenuName = "LinLogFrequencyMenu";
             this.Name = "LinLogFrequencyMenu";
             this.Size = new System.Drawing.Size(200, 674);

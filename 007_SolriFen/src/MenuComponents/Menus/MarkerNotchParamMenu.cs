@@ -878,8 +878,8 @@ namespace SolriFen.MenuComponents.Menus
             this.notchTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.notchTO.ToggleSel1 = "OFF";
             this.notchTO.ToggleSel2 = "ON";
-            this.notchTO.ToggleType = AC_MiddleTierPublic.GUIEnum.ToggleType.OnOff;
-            this.notchTO.ToggleValue = AC_MiddleTierPublic.GUIEnum.ToggleSel.Selection1;
+            this.notchTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.notchTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.notchTO.Click += new System.EventHandler(this.notchTO_Click);
             // 
             // notchTOSeparator
@@ -1108,8 +1108,8 @@ namespace SolriFen.MenuComponents.Menus
             this.includeShapeFactorTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.includeShapeFactorTO.ToggleSel1 = "YES";
             this.includeShapeFactorTO.ToggleSel2 = "NO";
-            this.includeShapeFactorTO.ToggleType = AC_MiddleTierPublic.GUIEnum.ToggleType.OnOff;
-            this.includeShapeFactorTO.ToggleValue = AC_MiddleTierPublic.GUIEnum.ToggleSel.Selection1;
+            this.includeShapeFactorTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.includeShapeFactorTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.includeShapeFactorTO.Click += new System.EventHandler(this.includeShapeFactorTO_Click);
             // 
             // includeShapeFactorTOSeparator

@@ -95,8 +95,8 @@ namespace SolriFen.MenuComponents.Menus
             this.portSelectionTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.portSelectionTO.ToggleSel1 = "Port 1";
             this.portSelectionTO.ToggleSel2 = "Port 2";
-            this.portSelectionTO.ToggleType = SolriFen.MenuComponents.Menus.GUIEnum.ToggleType.DrivingPort;
-            this.portSelectionTO.ToggleValue = SolriFen.MenuComponents.Menus.GUIEnum.ToggleSel.Selection1;
+            this.portSelectionTO.ToggleType = SolriFen.GUIEnum.ToggleType.DrivingPort;
+            this.portSelectionTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.portSelectionTO.Click += new System.EventHandler(this.portSelectionTO_Click);
             // 
             // portSelectionTOSeparator

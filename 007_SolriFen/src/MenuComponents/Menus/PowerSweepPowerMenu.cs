@@ -803,8 +803,8 @@ namespace SolriFen.MenuComponents.Menus
             this.portSelectionTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.portSelectionTO.ToggleSel1 = "Port 1";
             this.portSelectionTO.ToggleSel2 = "Port 2";
-            this.portSelectionTO.ToggleType = AC_MiddleTierPublic.GUIEnum.ToggleType.DrivingPort;
-            this.portSelectionTO.ToggleValue = AC_MiddleTierPublic.GUIEnum.ToggleSel.Selection1;
+            this.portSelectionTO.ToggleType = SolriFen.GUIEnum.ToggleType.DrivingPort;
+            this.portSelectionTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.portSelectionTO.Click += new System.EventHandler(this.portSelectionTO_Click);
             // 
             // portSelectionTOSeparator
@@ -1149,7 +1149,7 @@ namespace SolriFen.MenuComponents.Menus
             // PowerSweepPowerMenu
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.KeyCode = AC_MiddleTierPublic.GUIEnum.FrontPanelKeys.Power;
+            this.KeyCode = SolriFen.GUIEnum.FrontPanelKeys.Power;
             this.MenuName = "PowerSweepPowerMenu";
             this.Name = "PowerSweepPowerMenu";
             this.Size = new System.Drawing.Size(200, 674);

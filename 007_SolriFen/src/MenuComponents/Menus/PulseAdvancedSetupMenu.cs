@@ -267,8 +267,8 @@ namespace SolriFen.MenuComponents.Menus
 			this.captureDurationOverrideTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
 			this.captureDurationOverrideTO.ToggleSel1 = "NO";
 			this.captureDurationOverrideTO.ToggleSel2 = "YES";
-			this.captureDurationOverrideTO.ToggleType = SolriFen.MenuComponents.GUIEnum.ToggleType.OnOff;
-			this.captureDurationOverrideTO.ToggleValue = SolriFen.MenuComponents.GUIEnum.ToggleSel.Selection1;
+			this.captureDurationOverrideTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+			this.captureDurationOverrideTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
 			this.captureDurationOverrideTO.Click += new System.EventHandler(this.captureDurationOverrideTO_Click);
 			// 
 			// captureDurationOverrideTOSeparator

@@ -290,7 +290,7 @@ namespace SolriFen.MenuComponents.Menus
             this.Name = "RFCalTwoPortTransmissionPortSelMenu";
             this.Size = new System.Drawing.Size(200, 666);
             this.Title = "2 Port Cal";
-            this.TypeOfMenu = SolriFen.Utilities.GUIEnum.MenuType.RFCalPerform;
+            this.TypeOfMenu = SolriFen.GUIEnum.MenuType.RFCalPerform;
             this.rMenuStrip.ResumeLayout(false);
             this.scrollablePanel1.ResumeLayout(false);
             this.scrollablePanel1.PerformLayout();

@@ -366,8 +366,8 @@ namespace SolriFen.MenuComponents.Menus
             this.triggerHandshakeTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.triggerHandshakeTO.ToggleSel1 = "OFF";
             this.triggerHandshakeTO.ToggleSel2 = "ON";
-            this.triggerHandshakeTO.ToggleType = SolriFen.MenuComponents.GUIEnum.ToggleType.OnOff;
-            this.triggerHandshakeTO.ToggleValue = SolriFen.MenuComponents.GUIEnum.ToggleSel.Selection1;
+            this.triggerHandshakeTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.triggerHandshakeTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.triggerHandshakeTO.Click += new System.EventHandler(this.triggerHandshakeTO_Click);
             // 
             // triggerHandShakeTOSeparator

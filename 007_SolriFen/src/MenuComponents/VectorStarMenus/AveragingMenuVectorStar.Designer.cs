@@ -36,7 +36,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AveragingMenuVectorStar));
             this.averagingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.averagingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.averageFactorPE = new SolriFen.MenuComponents.VectorStarMenus.NumericRMenuItem();
+            this.averageFactorPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.averageFactorPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.averagingTypeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.averagingTypeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -44,11 +44,11 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             this.averagingSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.traceSmoothingTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.traceSmoothingTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smoothingPercentagePE = new SolriFen.MenuComponents.VectorStarMenus.NumericRMenuItem();
+            this.smoothingPercentagePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.smoothingPercentagePESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.smoothingSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.resetAvgCntFunc = new SolriFen.MenuComponents.SelectionRMenuItem();
-            this.ifbwPE = new SolriFen.MenuComponents.VectorStarMenus.NumericRMenuItem();
+            this.ifbwPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.ifbwPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.ifbwGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.AvgNoteGrpBox = new System.Windows.Forms.GroupBox();

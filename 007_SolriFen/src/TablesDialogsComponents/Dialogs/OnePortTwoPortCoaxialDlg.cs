@@ -201,13 +201,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 				updateThisForm();
 				// event to update sel if user def table is edited.
 
-				((UserDefineSOLLDlg)DialogCollections["UserDefineSOLLDialog"]).ValueChangedEvent+=new SolriFen.Events.ValueChangedEventHandler(OnePortTwoPortCoaxialDlg_ValueChangedEvent);
+				((UserDefineSOLLDlg)DialogCollections["UserDefineSOLLDialog"]).ValueChangedEvent+=new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(OnePortTwoPortCoaxialDlg_ValueChangedEvent);
 				((UserDefineSSLLDlg)DialogCollections["UserDefineSSLLDialog"]).ValueChangedEvent+=new ValueChangedEventHandler(OnePortTwoPortCoaxialDlg_ValueChangedEvent);
 				((UserDefineSSSDlg)DialogCollections["UserDefineSSSDialog"]).ValueChangedEvent+=new ValueChangedEventHandler(OnePortTwoPortCoaxialDlg_ValueChangedEvent);
 			
 				// Only the SSST subclass hides port 1's broadband load choice; port 2's panel is
 				// untouched.
-				if (this is SolriFen.TablesDialogsComponents.Dialogs.OnePortTwoPortCoaxialSSSTDlg)
+				if (this is SolriFen.TablesDialogsComponents.OnePortTwoPortCoaxialSSSTDlg)
 					p1SelectBBLoadPanel.Visible=false;
 				
 			}

@@ -200,17 +200,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
       {
          updateThisForm();
          ((UserDefineOpenDlg)DialogCollections["UserDefineOpenDialog"]).ValueChangedEvent += 
-             new SolriFen.Events.ValueChangedEventHandler(ResponseTwoPortCoaxDlg_ValueChangedEvent);
+             new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(ResponseTwoPortCoaxDlg_ValueChangedEvent);
          ((UserDefineShortDlg)DialogCollections["UserDefineShortDialog"]).ValueChangedEvent +=
-           new SolriFen.Events.ValueChangedEventHandler(ResponseTwoPortCoaxDlg_ValueChangedEvent);
+           new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(ResponseTwoPortCoaxDlg_ValueChangedEvent);
 
       }
       else
       {
          ((UserDefineOpenDlg)DialogCollections["UserDefineOpenDialog"]).ValueChangedEvent -=
-             new SolriFen.Events.ValueChangedEventHandler(ResponseTwoPortCoaxDlg_ValueChangedEvent);
+             new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(ResponseTwoPortCoaxDlg_ValueChangedEvent);
          ((UserDefineShortDlg)DialogCollections["UserDefineShortDialog"]).ValueChangedEvent -=
-            new SolriFen.Events.ValueChangedEventHandler(ResponseTwoPortCoaxDlg_ValueChangedEvent);
+            new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(ResponseTwoPortCoaxDlg_ValueChangedEvent);
       }
    }
 

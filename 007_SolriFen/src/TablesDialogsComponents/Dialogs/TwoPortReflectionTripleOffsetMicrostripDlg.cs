@@ -72,13 +72,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 				// Reloads every control from the calibrator each time events are subscribed, so
 				// unapplied choices from an earlier opening are discarded.
 				updateThisForm();
-				((UserDefineSSSDlg)DialogCollections["UserDefineSSSDialog"]).ValueChangedEvent += new SolriFen.Events.ValueChangedEventHandler(this.TwoPortReflectionTripleOffsetMicrostripDlg_ValueChangedEvent); //This will update setting also when connectors are changed from the sub dialog UserDefineSSSDlg
-				((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent += new SolriFen.Events.ValueChangedEventHandler(this.TwoPortReflectionMicrostripKit_ValueChangedEvent);
+				((UserDefineSSSDlg)DialogCollections["UserDefineSSSDialog"]).ValueChangedEvent += new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(this.TwoPortReflectionTripleOffsetMicrostripDlg_ValueChangedEvent); //This will update setting also when connectors are changed from the sub dialog UserDefineSSSDlg
+				((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent += new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(this.TwoPortReflectionMicrostripKit_ValueChangedEvent);
 			}
 			else
 			{
-				((UserDefineSSSDlg)DialogCollections["UserDefineSSSDialog"]).ValueChangedEvent -= new SolriFen.Events.ValueChangedEventHandler(this.TwoPortReflectionTripleOffsetMicrostripDlg_ValueChangedEvent);
-				((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent -= new SolriFen.Events.ValueChangedEventHandler(this.TwoPortReflectionMicrostripKit_ValueChangedEvent);
+				((UserDefineSSSDlg)DialogCollections["UserDefineSSSDialog"]).ValueChangedEvent -= new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(this.TwoPortReflectionTripleOffsetMicrostripDlg_ValueChangedEvent);
+				((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent -= new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(this.TwoPortReflectionMicrostripKit_ValueChangedEvent);
 			}
 		}
 		/// <summary>
