@@ -11,6 +11,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
+using SolriFen.TablesDialogsComponents.Dialogs;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls
 {
