@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 
 using AC_MiddleTierPublic;
 using System.Collections.Generic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

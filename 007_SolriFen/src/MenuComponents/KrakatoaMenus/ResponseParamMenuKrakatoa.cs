@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using AC_DisplayControl;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
 using GUIEnum = SolriFen.GUIEnum;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

@@ -6,6 +6,7 @@ using SolriFen;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Events;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

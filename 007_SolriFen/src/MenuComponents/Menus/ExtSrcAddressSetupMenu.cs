@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using SolriFen.Events;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -5,6 +5,7 @@ using AC_MiddleTierPublic;
 using SolriFen.Properties;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

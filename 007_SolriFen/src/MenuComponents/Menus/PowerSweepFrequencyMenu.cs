@@ -6,6 +6,7 @@ using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
 using SolriFen.Events;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -12,6 +12,7 @@ using SolriFen.MenuComponents.Menus;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Events;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

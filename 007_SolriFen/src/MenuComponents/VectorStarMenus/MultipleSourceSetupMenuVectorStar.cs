@@ -4,6 +4,7 @@ using System.Drawing;
 using AC_MiddleTierPublic ;
 using System.ComponentModel;
 using System.Windows.Forms;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.VectorStarMenus
 {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using SolriFen.TablesDialogsComponents.Dialogs;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 
 

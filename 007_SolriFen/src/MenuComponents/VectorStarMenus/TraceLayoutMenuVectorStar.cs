@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using AC_MiddleTierPublic;
 using System.Drawing.Text;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 
 namespace SolriFen.MenuComponents.VectorStarMenus

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using System.IO;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

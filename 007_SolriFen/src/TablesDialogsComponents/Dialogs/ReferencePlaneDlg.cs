@@ -5,6 +5,7 @@ using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
