@@ -1,15 +1,13 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using SolriFen.DisplayControllers;
 using SolriFen.Events;
 using SolriFen.MenuComponents.Menus;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.KrakatoaDialogs;
-using SolriFen.UtilityControllers;
-using SolriFen.Utility_Components;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
+using static AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen
 {
@@ -383,7 +381,7 @@ namespace KrakatoaMenus
             this.alcOffsetCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.PowerMeterAddressSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.PowerMeterAddresGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.PowerMeterAddressSel = new SolriFen.NumericRMenuItem();
+            this.PowerMeterAddressSel = new SolriFen.MenuComponents.NumericRMenuItem();
             this.port3ALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port4ALCCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port3ALCCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();

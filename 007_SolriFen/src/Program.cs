@@ -7,8 +7,8 @@ using System.Threading;
 using SolriFen.Properties;
 using Microsoft.Win32;
 using AC_DisplayControl;
-using GUIEnum;
 using System.Globalization;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen
 {

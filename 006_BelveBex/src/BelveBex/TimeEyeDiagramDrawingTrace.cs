@@ -7,7 +7,6 @@ using BrireZo;
 using TORVATIA.D3DControls;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
-using CenterSpace.NMath.Core;
 
 namespace AC_DisplayControl
 {

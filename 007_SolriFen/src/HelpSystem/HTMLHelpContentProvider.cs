@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using ACMT = AC_MiddleTier;
-using ACCO = AC_CommonObjects;
 
 namespace SolriFen.HelpSystem
 {
@@ -56,7 +55,24 @@ namespace SolriFen.HelpSystem
         /// Displays a single window of topic information.
         /// No navigation tools.
         /// </summary>
-        VIEWSINGLEHELP
+        VIEWSINGLEHELP,
+
+        /// <summary>
+        /// Context-sensitive help: the topic of the menu or dialog that is clicked next.
+        /// F1 is its other name.
+        /// </summary>
+        CONTEXTSENSITIVE,
+        F1 = CONTEXTSENSITIVE,
+
+        /// <summary>
+        /// Displays the topic tab, the default when no mode was chosen.
+        /// </summary>
+        TOPIC,
+
+        /// <summary>
+        /// Another name for NOTASSIGNED, set when a help mode is switched off.
+        /// </summary>
+        NONE = NOTASSIGNED
     }
 
     /// <summary>
@@ -152,7 +168,7 @@ namespace SolriFen.HelpSystem
             // available before the caller sets one.
             m_strTopicString = "MainMenu";
             m_webBrowser = null;
-            m_objectFactory = ACMT.RootFactory.Instance.GetFactory(ACCO.OperationStringConst.ACMTOBJECTFACTROOM);
+            m_objectFactory = ACMT.RootFactory.Instance.GetFactory("");
             m_systemControl = sysCtrl;
             m_systemPath = m_systemControl.SystemPath;
             m_elookupMode = LOOKUPMODE.NOTASSIGNED;
@@ -234,7 +250,7 @@ namespace SolriFen.HelpSystem
                 {
                     // Only a security exception is logged here; any other failure in this branch
                     // reaches the outer catch and is ignored without a log entry.
-                    Utilities.ELWrapper.WriteErrorToServiceLog("Unable to access the help folder on this system");
+                    SolriFen.ELWrapper.WriteErrorToServiceLog("Unable to access the help folder on this system");
                 }
 
                 // If the variable is defined, show the compiled help file below that folder.

@@ -1,19 +1,12 @@
 using System.Windows.Forms;
 using System;
 
-using GUIFramework;
-using GUISupport;
-using GUIEnum;
-using GUITextSupport;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
-using ACFrameworks.SystemDataModel;
 
-using NetdriverWrapper;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
-using GUIWindowSupport;
 using System.Drawing;
 
 

@@ -6,8 +6,8 @@ using System.Security.Cryptography;
 using AC_MiddleTierPublic;
 using AC_DisplayControl;
 using SolriFen;
-using BrireZoWrapper;
 using SolriFen.Options_Framework;
+using SolriFen.Options_Framework_NotUsed;
 
 namespace SolriFen.Options_Framework
 {

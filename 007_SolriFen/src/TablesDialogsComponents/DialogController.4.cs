@@ -1,3 +1,5 @@
+using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 namespace SolriFen.TablesDialogsComponents
 {
     using System;
@@ -10,8 +12,6 @@ namespace SolriFen.TablesDialogsComponents
     using SolriFen.Utilities;
 
     using SolriFen.MenuComponents.Menus;
-    using NetworkLocationUtil;
-    using Network = NetworkLocationUtil.Network;
 
 
     /// <summary>
@@ -358,7 +358,7 @@ namespace SolriFen.TablesDialogsComponents
         /// Read from the stored application settings and cast to the enum. There is no range check,
         /// so a stored number outside the enum passes through unchanged.
         /// </summary>
-        protected Enums.GUIEnum.InstrumentType InstrumentType
+        protected GUIEnum.InstrumentType InstrumentType
         {
             get { return (Enums.GUIEnum.InstrumentType)Properties.Settings.Default.InstrumentType; }
         }

@@ -25,6 +25,12 @@ namespace SolriFen.TablesDialogsComponents
 		/// </summary>
 		private string							activeDialogName = string.Empty;
 		private bool								dialogCreated = false;
+		private Dictionary<string, IDialog>	dialogCollections;
+		private IChannelCollection	channels;
+		private AC_MiddleTier.IObjectFactory	m_objectFactory;
+		private SolriFen.DisplayComponents.DisplayController	displayController;
+		private System.Windows.Forms.OpenFileDialog	recallDialog;
+		private System.Windows.Forms.SaveFileDialog	saveDialog;
 
     private MarqueProgress progressDlg = null;
     private string recallMsg = string.Empty;

@@ -10,10 +10,8 @@ using System.Drawing;
 
 using SolriFen.TablesDialogsComponents.Dialogs;
 
-using IMD = AC_MIDDLETIER;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.FrontPanel;
 
 using static AC_MiddleTierPublic.MTEnum;
 using System.Drawing.Imaging;

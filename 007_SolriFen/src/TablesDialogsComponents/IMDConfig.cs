@@ -22,7 +22,6 @@ namespace SolriFen.TablesDialogsComponents
     {
         #region Private Variables
 
-        private IContainer components = null;
 
         Dictionary<string, IMDSweepModeEnum> modeList = new Dictionary<string, IMDSweepModeEnum>();
 
@@ -144,7 +143,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
 
             return (ret);
@@ -173,7 +172,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
 
             return (ret);
@@ -202,7 +201,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
 
             return (ret);
@@ -231,7 +230,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
             return (ret);
         }
@@ -258,7 +257,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
         }
 
@@ -300,7 +299,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
         }
 
@@ -324,7 +323,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
         }
 
@@ -361,7 +360,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             catch (Exception ex)
             {
-                Utilities.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
+                SolriFen.ELWrapper.WriteErrorToEventLog("Exception Caught while configuring IMDConfig controls", ex);
             }
         }
 

@@ -9,6 +9,7 @@ using AC_MiddleTier.Impl;
 using AC_MiddleTierPublic.Utilities;
 using TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType;
 using TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix;
+using SolriFen.MainTextBoxComponents;
 namespace SolriFen.TextBoxComponents
 {
 	public class KeyPadDialog : System.Windows.Forms.Form
@@ -810,8 +811,8 @@ namespace SolriFen.TextBoxComponents
 			this.btn_pH = new System.Windows.Forms.Button();
 			this.btn_fH = new System.Windows.Forms.Button();
 			this.btn_uH = new System.Windows.Forms.Button();
-			this.repeatButton1 = new SolriFen.TextBoxComponents.RepeatButton();
-			this.repeatButton2 = new SolriFen.TextBoxComponents.RepeatButton();
+			this.repeatButton1 = new SolriFen.MainTextBoxComponents.RepeatButton();
+			this.repeatButton2 = new SolriFen.MainTextBoxComponents.RepeatButton();
 			this.tableLayoutPanel1.SuspendLayout();
 			this.SuspendLayout();
 			// 

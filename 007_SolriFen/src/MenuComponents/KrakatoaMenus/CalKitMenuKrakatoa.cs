@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using AC_DisplayControlPublic;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

@@ -11,10 +11,11 @@ using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.TablesDialogsComponents.KrakatoaDialogs;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {
-    public class RFCalAutoCalMenuKrakatoa : SolriFen.BaseMenuControl
+    public class RFCalAutoCalMenuKrakatoa : SolriFen.MenuComponents.BaseMenuControl
     {
         // These are common with other menus.  We need to keep a separate instance variable because we
         // don't want to work off of it directly.

@@ -6,7 +6,7 @@ using SolriFen;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.Events;
-using SolriFen.MenuComponents.FireParamNumericKey;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using SolriFen.Events;
-using SolriFen.UserInterface;
-using SolriFen.MenuComponents.SubMenus;
 using SolriFen.MenuComponents;
 using SolriFen.Utilities;
 using AC_MiddleTierPublic.Sweep;

@@ -5,9 +5,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using GUIEnum;
 using AC_MiddleTierPublic;
-using SolriFen.Control;
+using static SolriFen.GUIEnum;
 #endregion
 
 namespace SolriFen.MenuComponents.Menus

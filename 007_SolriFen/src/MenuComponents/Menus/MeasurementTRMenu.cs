@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using SolriFen.MenuComponents.Menus;
-using AC_CommonInterfaces;
-using AC_MiddleTier.SaveRecallModule;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

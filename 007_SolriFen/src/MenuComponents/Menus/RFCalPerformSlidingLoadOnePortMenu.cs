@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SolriFen.UserControls;
-using SolriFen.PostProcessing.Calibration;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using GUIEnum = SolriFen.GlobalObjects.GlobalEnumerations;
+using GUIEnum = SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

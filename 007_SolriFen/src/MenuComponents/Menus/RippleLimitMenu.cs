@@ -2,11 +2,10 @@ using System;
 using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
-using SolriFen.MenuComponents.MenuItems;
 
 namespace SolriFen.MenuComponents.Menus
 {
-    public partial class RippleLimitMenu : SolriFen.MenuComponents.Menus.BaseMenuControl
+    public partial class RippleLimitMenu : SolriFen.MenuComponents.BaseMenuControl
     {
         #region Properties
 

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using AC_CommonPublic;
 
-using SolriFen.Menu;
 
 namespace SolriFen.MenuComponents.Menus
 {
@@ -61,7 +59,7 @@ namespace SolriFen.MenuComponents.Menus
             base.updateLocalVariables();
         }
 
-        protected override void HandleSubClick(BaseControls.RMenuComponents.BaseRMenuItem item)
+        protected override void HandleSubClick(BaseRMenuItem item)
         {
             try
             {

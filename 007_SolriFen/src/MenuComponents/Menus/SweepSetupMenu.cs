@@ -5,9 +5,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.Utilities.Terminator;
-using SolriFen.MenuComponents.Tables;
-using SolriFen.MenuComponents.Menus.MarkerMenus;
-using SolriFen.GUIComponents;
 using AC_DisplayControl;
 
 namespace SolriFen.MenuComponents.Menus

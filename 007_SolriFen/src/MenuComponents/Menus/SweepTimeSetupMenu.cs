@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SolriFen.Enums;
 using SolriFen.Events;
-using SolriFen.MenuComponents.RMenu;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

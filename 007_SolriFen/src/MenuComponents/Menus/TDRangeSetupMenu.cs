@@ -1,10 +1,8 @@
 using System;
-using SolriFen.MenuComponents.RMenu;
-using SolriFen.MenuComponents.RMenu.ActiveRMenu;
 using static AC_MiddleTierPublic.MTEnum;
 using SolriFen.Events;
 using System.Windows.Forms;
-using SolriFen.GUIEnum;
+using static SolriFen.GUIEnum;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Utilities;
 

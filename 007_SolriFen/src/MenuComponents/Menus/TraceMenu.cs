@@ -7,17 +7,12 @@ using System.Windows.Forms;
 
 using SolriFen;
 using SolriFen.Events;
-using SolriFen.MenuControllerEngine;
 using SolriFen.MenuComponents;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.ScrollHelperO;
-using SolriFen.Events.MenuControlerEvent;
-using SolriFen.Interface;
 using SolriFen.MenuComponents.Menus;
-using GUIEnum = SolriFen.Utilities.Utilities.Enum;
 using AC_MiddleTier;
 using AC_MiddleTier.Impl;
 #endregion //Directives
@@ -1075,7 +1070,7 @@ namespace SolriFen.MenuComponents.Menus
             // TraceMenu
             // 
             resources.ApplyResources(this, "$this");
-            this.KeyCode = SolriFen.Utilities.Utilities.Enum.FrontPanelKeys.Trace;
+            this.KeyCode = SolriFen.Options_Framework.Utilities.Enum.FrontPanelKeys.Trace;
             this.MenuName = "TraceMenu";
             this.Name = "TraceMenu";
             this.Title = "Trace";

@@ -8,7 +8,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 
 using SolriFen.Events;
-using SolriFen.Types;
 
 namespace SolriFen.MenuComponents.Menus
 {
@@ -365,7 +364,7 @@ namespace SolriFen.MenuComponents.Menus
             this.triggerEdgeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.triggerEdgeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.triggerTypeGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.triggerDelayPE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.triggerDelayPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.triggerDelayPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.triggerHandshakeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.triggerHandshakeSeparator = new System.Windows.Forms.ToolStripSeparator();

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using MireMex;
 using AC_MiddleTierPublic;
 using System.IO;
 using System.Collections.Generic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.VectorStarMenus
 {

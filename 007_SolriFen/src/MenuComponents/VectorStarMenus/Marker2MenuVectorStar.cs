@@ -4,9 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
-using GUIEnum = SolriFen.MenuComponents.GUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.Layout;
 using TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType;
 using TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix;
 

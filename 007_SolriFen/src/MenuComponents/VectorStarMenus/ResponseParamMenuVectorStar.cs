@@ -2,9 +2,8 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BrireZogingPublic ;
 using AC_MiddleTierPublic;
-using GUIEnum;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.VectorStarMenus
 {

@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.Options_Framework.Dialogs;
 using AC_MiddleTier;
 using AC_MiddleTierPublic.Utilities;
+using SolriFen.Options_Framework_NotUsed;
 
 namespace SolriFen.Options_Framework.Controls
 {

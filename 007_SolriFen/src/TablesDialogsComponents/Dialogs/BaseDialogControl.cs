@@ -5,11 +5,7 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using SolriFen.Utilities;
 using SolriFen.DisplayComponents;
-using SolriFen.TablesDialogsComponents.Graphs;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
-using SolriFen.ApplicationComponents.Tables;
-using SolriFen.ApplicationComponents.Tables.TableItem;
-using CustomAutoScrollPanel;
 
 using AC_MiddleTier;
 using AF = AC_MiddleTierPublic.MTEnum.AF;
@@ -137,6 +133,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             get { return currentApp; }
             set { currentApp = value; }
         }
+
+        /// <summary>
+        /// The transmission/reflection application of the active channel, as the dialog took it
+        /// when it subscribed.
+        /// </summary>
+        protected AC_MiddleTierPublic.ITransmissionReflection TrReflection { get; set; }
         #endregion
 
         #region "Events"

@@ -4,23 +4,12 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_DisplayControl.FigureControls.TimeDomainFigures.RenderControlTimeDomainComponent.Controls;
-using SolriFen.FigureControlComponets;
-using SolriFen.FigureControlComponets.CalibrationWizardComponent;
-using SolriFen.TableControlComponents;
-using SolriFen.TablesDialogsComponents.BistWizards;
-using AC_DisplayControl.FigureControls.RunTimeSettingsControlComponent;
 using System.Windows;
-using SolriFen.Utilities.MiscComponents;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using SolriFen.GUIMy_EventArgs;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using SolriFen.TablesDialogsComponents.KrakatoaDialogs;
-using SolriFen.BaseForGUI.DialogsFormBase;
-using SolriFen.BaseForGUI.DisplayPanelsBase;
 using System.Messaging;
 using Microsoft.Win32;
-using SolriFen.TablesDialogsComponents.Dialogs.RECmd;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

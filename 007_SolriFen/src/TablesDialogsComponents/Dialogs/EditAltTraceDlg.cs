@@ -5,14 +5,11 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTier;
-using AC_MiddleTier.Utilities;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 
-using NetInfo = AC_DisplayControl.GPIBWrapper.NetInfo;
 using System.Timers;
 using SolriFen.Events;
 
-using MTIEx = AC_MiddleTierPublic.MTException.MiddleTierInternalException;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -9,7 +9,6 @@ using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.MTEnum;
 
-using BrireZo.EventLoggingUIHelpClasses;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -3,14 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using PNAUtilities;
 using System.IO;
 using SolriFen.Globals;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic;
 using AC_MiddleTier;
-using AC_SystemControl;
-using MiddleTier;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using SolriFen.GUITerminator;
 
-using AC_CommonInterfaceLib;
 
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;

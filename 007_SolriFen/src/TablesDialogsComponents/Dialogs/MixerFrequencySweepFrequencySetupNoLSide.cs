@@ -8,8 +8,8 @@ using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.Utilities.Terminator;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.MenuComponents;
-using SolriFen.TablesDialogsComponents.TableCells;
 using SolriFen.Events;
+using NumericUpDown = System.Windows.Forms.NumericUpDown;
 
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.Utility;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

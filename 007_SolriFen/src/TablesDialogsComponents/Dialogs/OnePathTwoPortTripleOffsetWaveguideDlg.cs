@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using AC_SystemUtils.Diagnostics;
 
 using AC_MiddleTier;
 using AC_MiddleTierPublic;

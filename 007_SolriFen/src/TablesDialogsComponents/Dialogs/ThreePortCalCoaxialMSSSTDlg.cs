@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls;
-using AC_MiddiewarePublic;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 

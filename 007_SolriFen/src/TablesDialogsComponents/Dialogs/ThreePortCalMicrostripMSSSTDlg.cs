@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
-using AC_MiddiewarePublic;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic;

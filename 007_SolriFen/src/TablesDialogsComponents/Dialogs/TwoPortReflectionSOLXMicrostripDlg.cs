@@ -6,7 +6,6 @@ using SolriFen.TablesDialogsComponents.Tables;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.Utilities;
-using SolriFen.Event_Registrar;
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
 	/// <summary>

@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_StringTableFrontPanel;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.TablesDialogsComponents.TablesDlgCntrl;
-using AC_CommonInterfaces.StringTableIntPub;
-using AC_MTEnumStringMap.StringTableEnumMap;
 
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

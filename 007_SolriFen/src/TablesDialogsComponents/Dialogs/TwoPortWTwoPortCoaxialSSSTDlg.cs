@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using SolriFen.TablesDialogsComponents;
 using SolriFen.Events;
-using SolriFen.VaultObjects;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -7,11 +7,8 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using System.ComponentModel;
 using System.Resources;
-using SolriFen.MDIFormComponents;
-using SolriFen.TablesDialogsComponents.CustomComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using VNAException = AC_MiddleTierPublic.VNAException;
-using HardwareCal = AC_MiddleTierPublic.HardwareCal;
 
 namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 {

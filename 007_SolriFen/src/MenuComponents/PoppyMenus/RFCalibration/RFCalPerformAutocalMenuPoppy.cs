@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using SolriFen.MenuComponents.QC.MenuControls;
 using SolriFen.MenuComponents.KrakatoaMenus.RFCalibration;
 
 using AC_MiddleTierPublic;
@@ -12,13 +11,10 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using Sym = AC_MiddleTierPublic.MTEnum;
 using SolriFen.DisplayComponents;
 using SolriFen.MenuComponents;
-using SolriFen.SystemMessages;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
-using AC_MiddleTier.FrequencyMapping;
 using System.IO.Ports;
 using AC_MiddleTier;
-using SolriFen.TablesDialogsComponents.Tables.CalTables.RFCalibration;
 
 namespace SolriFen.MenuComponents.PoppyMenus.RFCalibration
 {

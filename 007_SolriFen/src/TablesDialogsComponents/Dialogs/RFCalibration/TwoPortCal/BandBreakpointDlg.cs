@@ -6,8 +6,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.TwoPortCal
     using AC_MiddleTierPublic.PostProcessing.Calibration;
     using BrireZo;
     using SolriFen.TablesDialogsComponents.Dialogs.RFCalibration;
-    using AC_ProcessControl;
-    using SolriFen.Util.Optimization;
     using AC_MiddleTierPublic;
     using System.Globalization;
 

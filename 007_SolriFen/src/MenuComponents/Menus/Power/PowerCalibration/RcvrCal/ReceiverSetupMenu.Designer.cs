@@ -1,5 +1,4 @@
-using Agilent.PNA.UI.ControlLib;
-using GUIEnum = Agilent.PNA.UI.ControlLib.EnumLib;
+using GUIEnum = SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus.Power.PowerCalibration.RcvrCal
 {
