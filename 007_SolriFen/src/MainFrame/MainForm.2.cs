@@ -17,28 +17,13 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier;
 
-using AC_FrontPanel.Collections;
 using Direct3D = Microsoft.DirectX.Direct3D;
-using DriverConstants = AC_VesuviusDriverWrapper.Constants;
-using DriverWrapper_Krakatoa = AC_VesuviusDriverWrapper.KrakatoaDriverWrapper;
-using DriverWrapper_KittyHawk = AC_VesuviusDriverWrapper.KittyHawkDriverWrapper;
-using DriverWrapper_Vesuvius = AC_VesuviusDriverWrapper.VesuviusDriverWrapper;
-using DriverWrapper_ONEPort = AC_VesuviusDriverWrapper.ONEPortDriverWrapper;
 
-using SolriFen.DataModel;
-using SolriFen.TablesDialogsComponents.PropertiesManager;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.TablesDialogsComponents.Dialogs.Base.DialogControl;
-using SolriFen.ParametricData;
-using SolriFen.VESM;
 using SolriFen.Startup;
-using SolriFen.DisplayController;
 using SolriFen.Utilities;
-using GUIEnum = SolriFen.Common.GUIEnums;
-using SolriFen.MsgQueue;
-using SolriFen.TablesDialogsComponents.Dialogs.Marker;
-using SolriFen.TablesDialogsComponents.Dialogs.Shutdown;
+using GUIEnum = SolriFen.GUIEnum;
 
 namespace SolriFen.MainFrame
 {
@@ -708,7 +693,7 @@ namespace SolriFen.MainFrame
                     DriverWrapper_Vesuvius.WD_Vesuvius_RetType ret = DriverWrapper_Vesuvius.VesuviusDriverWrapper.WD_Vesuvius_UnRegisterDevice((uint)this._DeviceId);
                     // Each failed unregister shows a message and then throws, so unregisterEvent
                     // is not set on that path.
-                    if (ret != DriverWrapper_Vesuvius.WD_Vesuvius_RetType.RET_OK)
+                    if (ret != DriverWrapper_Vesuvius.WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK)
                     {
                         MessageBox.Show(this, "Cannot Unregister NI-5630 device. ");
                         throw new Exception("Cannot Unregister NI-5630 device.  ");
@@ -722,7 +707,7 @@ namespace SolriFen.MainFrame
                     if (0 <= this._DeviceId)
                     {
                         DriverConstants.WD_Driver_RetType ret = DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_UnRegisterDevice((uint)this._DeviceId);
-                        if (ret != DriverConstants.WD_Driver_RetType.RET_OK)
+                        if (ret != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             MessageBox.Show(this, "Cannot Unregister NI-5632 device.  ");
                             throw new Exception("Cannot Unregister NI-5632 device.");
@@ -733,7 +718,7 @@ namespace SolriFen.MainFrame
                         if (1 == this.m_Enable4Port)
                         {
                             ret = DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_UnRegisterDevice(1);
-                            if (ret != DriverConstants.WD_Driver_RetType.RET_OK)
+                            if (ret != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                             {
                                 MessageBox.Show(this, "Cannot Unregister secondary NI-5632 device.  ");
                                 throw new Exception("Cannot Unregister secondary NI-5632 device.");
@@ -747,7 +732,7 @@ namespace SolriFen.MainFrame
                     if (0 <= this._DeviceId)
                     {
                         DriverConstants.WD_Driver_RetType ret = DriverWrapper_KittyHawk.KittyHawkDriverWrapper.WD_Driver_UnRegisterDevice((uint)this._DeviceId);
-                        if (ret != DriverConstants.WD_Driver_RetType.RET_OK)
+                        if (ret != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             MessageBox.Show(this, "Cannot Unregister KittyHawk device. ");
                             throw new Exception("Cannot Unregister KittyHawk device.  ");
@@ -759,7 +744,7 @@ namespace SolriFen.MainFrame
                     if (0 <= this._DeviceId)
                     {
                         DriverConstants.WD_Driver_RetType ret = DriverWrapper_ONEPort.ONEPortDriverWrapper.WD_Driver_UnRegisterDevice((uint)this._DeviceId);
-                        if (ret != DriverConstants.WD_Driver_RetType.RET_OK)
+                        if (ret != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             MessageBox.Show(this, "Cannot Unregister ONEPort device. ");
                             throw new Exception("Cannot Unregister ONEPort device.  ");
@@ -804,10 +789,6 @@ namespace SolriFen.MainFrame
 
         #region Properties
 
-        public MTEnum.TriggerMode TriggerStatus
-        {
-            get { return this.triggerStatus; }
-        }
 
         #endregion Properties
 
@@ -854,6 +835,5 @@ namespace SolriFen.MainFrame
         NonMarqueProgress presetDlg = null;
         PresetStateEnum presetState = PresetStateEnum.IDLE;
         Process m_keyBoard = null;
-        System.ComponentModel.IContainer components = null;
     }
 }

@@ -6,27 +6,18 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 
-using SolriFen.DisplaySystem.DisplayRenderer;
-using SolriFen.FrontPanel;
-using SolriFen.GCMain;
 using SolriFen.HelpSystem;
-using SolriFen.Instrument;
 using SolriFen.MainFrame;
-using SolriFen.Menu.Menu_595D;
 using SolriFen.MenuComponents;
 using SolriFen.Options_Framework;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
 using SolriFen.Utilities;
-using SolriFen.Utilities.Printing;
-using AC_DisplayPublic;
-using SolriFen.Config;
-using SolriFen.Instrument_Trace;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Utilities.Constants;
 using AC_MiddleTierPublic.Utilities;
 using AC_DisplayControl;
+using SolriFen.Options_Framework_NotUsed;
 
 
 namespace SolriFen.MainFrame

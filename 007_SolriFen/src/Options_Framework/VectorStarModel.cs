@@ -7,10 +7,10 @@ using SolriFen;
 using BrireZo;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
-using ManagedGpib;
 using System.CodeDom;
 using AC_MiddleTier;
 using AC_MiddleTierPublic.Utilities;
+using SolriFen.Options_Framework_NotUsed;
 
 namespace SolriFen.Options_Framework
 {

@@ -1,10 +1,11 @@
+using SolriFen.Options_Framework_NotUsed;
+using static SolriFen.Options_Framework_NotUsed.Constants;
 namespace SolriFen.Options_Framework
 {
     using System;
     using System.Collections;
     using System.Runtime.Serialization;
     using AC_MiddleTierPublic.Utilities;
-    using AC_MiddleTierPublic.Utilities.Constants;
     using BrireZo;
 
     /// <summary>

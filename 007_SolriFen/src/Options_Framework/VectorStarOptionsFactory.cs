@@ -1,3 +1,5 @@
+using SolriFen.Options_Framework_NotUsed;
+using static SolriFen.Options_Framework_NotUsed.Constants;
 namespace SolriFen.Options_Framework
 {
     using System;
@@ -7,7 +9,6 @@ namespace SolriFen.Options_Framework
     using AC_MiddleTier;
     using AC_MiddleTierPublic;
     using AC_MiddleTierPublic.Utilities;
-    using AC_MiddleTierPublic.Utilities.Constants;
 
     /// <summary>
     /// This is a Concrete Factory for the VectorStar Options Object. Based on the particular Product type, different products of

@@ -5,15 +5,10 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using WDataGrid;
 using SolriFen.MenuComponents;
-using SolriFen.MenuComponents.LetterMenus;
 using SolriFen.Events;
-using GUIEnum;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 using SolriFen.MenuComponents.Menus;
-using TestSystemEnum;
-using SolriFen.TablesDialogsComponents.CaseSens;
 using SolriFen.TablesDialogsComponents.KrakatoaDialogs;
 using AC_MiddleTierPublic.Utilities;
 
@@ -239,7 +234,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.LOPortsGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.PowerMeterAddressSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.PowerMeterAddresGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.PowerMeterAddressSel = new SolriFen.Events.NumericRMenuItem();
+            this.PowerMeterAddressSel = new SolriFen.MenuComponents.NumericRMenuItem();
             this.port3LOCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port4LOCalFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.port3LOCalFuncSeparator = new System.Windows.Forms.ToolStripSeparator();

@@ -8,8 +8,9 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing;
-using NETControlsLibrary;
-using GUIEnum;
+using static SolriFen.GUIEnum;
+using TwoPortCalType = AC_MiddleTierPublic.MTEnum.TwoPortCalType;
+using ValleNor = AC_MiddleTierPublic.MTEnum.ValleNor;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

@@ -4,19 +4,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Imaging;
 using System.Xml.Serialization;
-using AC_CommonPublic;
 using BrireZo;
-using AC_Middle;
-using MTS = AC_MiddleTierPublic.MTStructs;
 using MTEnum =  AC_MiddleTierPublic.MTEnum;
-using SystemPhysicalInterface;
-using SystemPhysicalConfiguration;
-using GUIEnum = SolriFen.GUIEnums;
-using GUIStructs = SolriFen.GUIStructs;
-using GUIData = SolriFen.GUIData;
-using GUIDel = SolriFen.GUIDelegates;
-using GUIMenuItems = SolriFen.MenuComponents.MenuItems;
-using GUI_EventLog = GUIEventLogEntries;
+using GUIEnum = SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

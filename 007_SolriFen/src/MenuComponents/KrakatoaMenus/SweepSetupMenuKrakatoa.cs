@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
 using GUIEnum = SolriFen.GUIEnum;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {
@@ -609,7 +610,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.indexBaseSegmentedSweepSubStripSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.enableSwpTimeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.delayPerPointTO = new SolriFen.MenuComponents.ToggleRMenuItem();
-            this.delayPerPointPE = new SolriFen.NumericRMenuItem();
+            this.delayPerPointPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.delayPerPointSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.rfRetraceTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.rfRetraceTOSeparator = new System.Windows.Forms.ToolStripSeparator();

@@ -9,9 +9,9 @@ using System.IO.Ports;
 using System.Diagnostics;
 
 using AC_MiddleTierPublic;
-using SolriFen.NetworkInterface;
 using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.TablesDialogsComponents.Dialogs;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.KrakatoaMenus
 {

@@ -3,22 +3,12 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SolriFen.MenuComponents;
-using GUIEnum;
 using AC_MiddleTierPublic;
-using RefAppPreference.App.PreferenceMgr;
-using RefAppPreference.MenuProcessors;
 using SolriFen.Events;
-using SolriFen.XRefHandler;
-using RFDevice.Modules;
-using SolriFen.MenuItemSubTables;
-using SolriFen.OptionHandlers;
-using RefAppPreference;
-using DisplayComponents;
 using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.MTEnum;
-using TraceExtBurstPM;
-using RfDevices;
 using AC_MiddleTierPublic.VNAException;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -12,7 +12,6 @@ using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 
 using SolriFen.TablesDialogsComponents.Tables;
-using SolriFen.TablesDialogsComponents.Enum;
 
 
 namespace SolriFen.MenuComponents.Menus

@@ -6,7 +6,7 @@ using AC_MiddleTier;
 using System.IO;
 using System.Messaging;
 using System.Drawing;
-using GUIEnum = AC_CommonInterfaces.GUIEnumerators;
+using GUIEnum = SolriFen.GUIEnum;
 
 using AC_MiddleTierPublic;
 
@@ -122,7 +122,7 @@ namespace SolriFen.MenuComponents.Menus
             get
             {
                 // The path is DefaultData followed by "\Data".
-                return AC_MiddleTierPublic.SystemControl.SystemPath.DefaultData + "\\" + "Data";
+                return SystemControl.SystemPath.DefaultData + "\\" + "Data";
             }
         }
 

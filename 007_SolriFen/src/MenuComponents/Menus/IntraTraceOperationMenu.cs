@@ -3,15 +3,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SolriFen.Events;
-using SolriFen.MenuComponents.Tables;
 using SolriFen.MenuComponents;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using BrireZo;
-using AC_CommonInterfaces;
-using AC_CommonInterfaces.GUIInterface;
-using AC_CommonInterfaces.EventLog;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {
@@ -395,9 +392,9 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void InitializeComponent()
         {
-            this.operand1PE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.operand1PE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.operand1PESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.operand2PE = new SolriFen.MenuComponents.Menus.NumericRMenuItem();
+            this.operand2PE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.operand2PESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.operand2GrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.intraTraceTO = new SolriFen.MenuComponents.ToggleRMenuItem();

@@ -6,7 +6,6 @@ namespace SolriFen.MenuComponents.Menus
     using System.Drawing;
     using System.Windows.Forms;
     using SolriFen.Events;
-    using SolriFen.MenuComponents.Menus.EditFormatMenus;
     using AC_MiddleTierPublic;
     using AC_MiddleTierPublic.Utilities;
 
@@ -947,16 +946,16 @@ namespace SolriFen.MenuComponents.Menus
             this.mrkrGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.mrkrSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.mrkrSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.mrkr1PE = new SolriFen.MarkerRMenuItem();
-            this.mrkr2PE = new SolriFen.MarkerRMenuItem();
-            this.mrkr3PE = new SolriFen.MarkerRMenuItem();
-            this.mrkr4PE = new SolriFen.MarkerRMenuItem();
-            this.mrkrRefPE = new SolriFen.MarkerRMenuItem();
+            this.mrkr1PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.mrkr2PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.mrkr3PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.mrkr4PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.mrkrRefPE = new SolriFen.MenuComponents.MarkerRMenuItem();
             this.mrkrRefPESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.refMrkr1PE = new SolriFen.MarkerRMenuItem();
-            this.refMrkr2PE = new SolriFen.MarkerRMenuItem();
-            this.refMrkr3PE = new SolriFen.MarkerRMenuItem();
-            this.refMrkr4PE = new SolriFen.MarkerRMenuItem();
+            this.refMrkr1PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.refMrkr2PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.refMrkr3PE = new SolriFen.MenuComponents.MarkerRMenuItem();
+            this.refMrkr4PE = new SolriFen.MenuComponents.MarkerRMenuItem();
             this.mrkrsGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.mrkrSearchSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.mrkrSearchSubSeparator = new System.Windows.Forms.ToolStripSeparator();

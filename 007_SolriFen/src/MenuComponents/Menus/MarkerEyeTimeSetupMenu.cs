@@ -5,9 +5,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using SolriFen.Data;
 using AC_MiddleTierPublic;
-using GUIEnum;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {

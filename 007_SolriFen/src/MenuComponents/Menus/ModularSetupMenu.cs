@@ -3,9 +3,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using AC_MiddleTierPublic;
 using SolriFen.Properties;
-using ActiveChannel = SolriFen.Channels.ActiveChannel;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

@@ -1,7 +1,6 @@
 using System;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
-using SolriFen.SystemFunctions.InstrumentAccessFunctions;
 
 namespace SolriFen.MenuComponents.Menus
 {

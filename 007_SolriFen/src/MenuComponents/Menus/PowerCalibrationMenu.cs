@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.TreeComponent;
-using SolriFen.MenuComponents.Tables;
 using System.IO;
 using AC_MiddleTierPublic;
 using SolriFen;
+using VNAException = AC_MiddleTierPublic.VNAException;
 namespace SolriFen.MenuComponents.Menus
 {
     public class PowerCalibrationMenu : BaseMenuControl

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic.Utilities;
 
 using AC_MiddleTierPublic;
-using SolriFen.Interface;
 using AC_MiddleTierPublic.Sweep;
 using SolriFen.Events;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {
@@ -215,7 +215,7 @@ namespace SolriFen.MenuComponents.Menus
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PowerSweepFrequencyMenu));
-            this.freqUsedPE = new SolriFen.NumericRMenuItem();
+            this.freqUsedPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.freqUsedPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.PwrSwpNoteGrpBox = new System.Windows.Forms.GroupBox();
             this.pwrSweepMenuNote = new System.Windows.Forms.TextBox();
@@ -369,7 +369,7 @@ namespace SolriFen.MenuComponents.Menus
         }
         #endregion
 
-        private SolriFen.NumericRMenuItem freqUsedPE;
+        private SolriFen.MenuComponents.NumericRMenuItem freqUsedPE;
         private System.Windows.Forms.ToolStripSeparator freqUsedPESeparator;
         private System.Windows.Forms.GroupBox PwrSwpNoteGrpBox;
         private System.Windows.Forms.TextBox pwrSweepMenuNote;

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.MenuComponents.GUImenuItemInterface;
 using AC_MiddleTierPublic;
 using SolriFen.Events;
-using SolriFen.MenuComponents.GUIEnum;
-using GUIEnum = SolriFen.MenuComponents.GUIEnum;
+using GUIEnum = SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus
 {
@@ -216,9 +214,9 @@ namespace SolriFen.MenuComponents.Menus
 		{
 			this.captureDurationOverrideTO = new SolriFen.MenuComponents.ToggleRMenuItem();
 			this.captureDurationOverrideTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.captureDurationCalculatedPE = new SolriFen.NumericRMenuItem();
+			this.captureDurationCalculatedPE = new SolriFen.MenuComponents.NumericRMenuItem();
 			this.calculatedCaptureDurationPESeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.captureDurationDesiredPE = new SolriFen.NumericRMenuItem();
+			this.captureDurationDesiredPE = new SolriFen.MenuComponents.NumericRMenuItem();
 			this.captureDurationDesiredPESeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.rMenuStrip.SuspendLayout();
 			this.scrollablePanel1.SuspendLayout();
@@ -269,8 +267,8 @@ namespace SolriFen.MenuComponents.Menus
 			this.captureDurationOverrideTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
 			this.captureDurationOverrideTO.ToggleSel1 = "NO";
 			this.captureDurationOverrideTO.ToggleSel2 = "YES";
-			this.captureDurationOverrideTO.ToggleType = SolriFen.MenuComponents.GUIEnum.ToggleType.OnOff;
-			this.captureDurationOverrideTO.ToggleValue = SolriFen.MenuComponents.GUIEnum.ToggleSel.Selection1;
+			this.captureDurationOverrideTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+			this.captureDurationOverrideTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
 			this.captureDurationOverrideTO.Click += new System.EventHandler(this.captureDurationOverrideTO_Click);
 			// 
 			// captureDurationOverrideTOSeparator

@@ -1,4 +1,3 @@
-using SolriFen.MenuComponents.UserDialogs;
 using AC_MiddleTierPublic;
 using System;
 

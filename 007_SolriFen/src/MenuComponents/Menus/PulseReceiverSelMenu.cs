@@ -1,12 +1,11 @@
 using System;
 
 using AC_MiddleTierPublic;
-using AC_CommonInterfaces;
 
 
 namespace SolriFen.MenuComponents.Menus
 {
-	public partial class PulseReceiverSelMenu : MenuComponents.Menus.BaseMenuControl
+	public partial class PulseReceiverSelMenu : SolriFen.MenuComponents.BaseMenuControl
 	{
 		
 		private AC_MiddleTierPublic.MTEnum.PulseReceiverType param;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
-using SolriFen.MenuComponents.Menus.MenuMgrs;
 
 namespace SolriFen.MenuComponents.Menus
 {

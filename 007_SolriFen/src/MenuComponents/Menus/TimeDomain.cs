@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using AC_CommonInterfacesPublic;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.SystemCode.MenuHandling;
 using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus

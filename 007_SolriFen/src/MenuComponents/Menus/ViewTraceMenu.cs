@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using AC_CommonPublic;
-using AC_ControlLib;
-using SolriFen.MenuComponents.Controls;
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.Menus
 {

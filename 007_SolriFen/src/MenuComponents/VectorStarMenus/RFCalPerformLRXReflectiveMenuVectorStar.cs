@@ -3,13 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using AC_MiddleTierPublic;
-using SolriFen.BaseRMenuItem;
-using SolriFen.Util;
-using GUIEnum = SolriFen.GUIGenEnum.GenGUIEnum;
-using SolriFen.GUILoc;
-using SolriFen.GUIGenEnum;
-using SolriFen.GM;
-using SolriFen.MenuComponents.CustomControl;
+using GUIEnum = SolriFen.GUIEnum;
 namespace SolriFen.MenuComponents.VectorStarMenus
 {
     /// <summary>
@@ -254,7 +248,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// Each tick is cleared before its measurement starts, so the item stays unticked until
         /// SetLRXComplete reports it done. Item names not listed start nothing.
         /// </summary>
-        protected override void HandleSubClick(BaseRMenuItem.BaseRMenuItem item)
+        protected override void HandleSubClick(BaseRMenuItem item)
         {
             string strItemName = item.Name;
             

@@ -6,7 +6,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.VNAException;
-using AC_whinstone;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -3,8 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using SystemControl;
 using System.IO;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
@@ -19,7 +19,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		string secondFilePathName = "";
 		MTEnum.CalFilesErrorEnum errMsg;
 
-		PostProcessing.IRFCalibrator calibrator = null;
+		AC_MiddleTierPublic.PostProcessing.IRFCalibrator calibrator = null;
       private OpenFileDialog recallDialog;
 		private System.Windows.Forms.Button cancelBtn;
 		private System.Windows.Forms.Button performCalMergeBtn;
@@ -55,7 +55,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			}
 		}
 
-		private PostProcessing.ICalMerge CalMerge
+		private AC_MiddleTierPublic.PostProcessing.ICalMerge CalMerge
 		{
 			get
 			{
@@ -88,7 +88,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		}
 
 
-		private PostProcessing.IRFCalibrator MTcalibrator
+		private AC_MiddleTierPublic.PostProcessing.IRFCalibrator MTcalibrator
 		{
 			get
 			{

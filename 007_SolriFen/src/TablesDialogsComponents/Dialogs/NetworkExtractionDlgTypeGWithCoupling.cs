@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using SolriFen.Globals;
-using SolriFen.Main;
 using SolriFen.Utilities;
 
 using MTEnum = AC_MiddleTierPublic.MTEnum;
@@ -2262,7 +2261,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			}
 			catch (System.Exception ex)
 			{
-                SolriFen.Utilities.ELWrapper.WriteInfoToEventLog("Exception caught in UpdateStatusLabel of NetworkExtractionDlgTypeGWithCoupling.", ex);
+                SolriFen.ELWrapper.WriteInfoToEventLog("Exception caught in UpdateStatusLabel of NetworkExtractionDlgTypeGWithCoupling.", ex);
 			}
 		}
 

@@ -9,7 +9,6 @@ using SolriFen.Events;
 using SolriFen.Globals;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using SolriFen.Utilities;
-using AC_CommonInterfacesPublic.Enums;
 using System.Text;
 using AC_MiddleTierPublic.PostProcessing;
 #endregion

@@ -6,14 +6,7 @@ using System.Windows.Forms;
 using System.Globalization;
 
 using SolriFen.Globals;
-using SolriFen.Globals.ErrorCheck;
 using SolriFen.Properties;
-using SolriFen.Dialogs;
-using SolriFen.MeasurementForms;
-using SolriFen.MeasurementForms.PhaseLocalizationTypeFormsClasses;
-using SolriFen.ACQuantityTypes;
-using AC_Test_Executive;
-using DMEasy.Core;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;

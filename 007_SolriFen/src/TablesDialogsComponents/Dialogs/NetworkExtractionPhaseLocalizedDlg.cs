@@ -3,12 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Media;
 using System.Windows.Forms;
-using AC_UI_FrontPanelPrivate;
-using AC_CommonDataPrivate;
-using AC_UI_FrontPanelPublic;
-using AC_CommonDataPublic;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPrivate;
 using BrireZo;
 
 using MTEnum = AC_MiddleTierPublic.MTEnum;
@@ -252,7 +247,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// Container for designer-created components that need disposing, such as tooltips or
         /// timers; it stays null when the designer adds none, which is why Dispose checks it.
         /// </summary>
-        private IContainer components;
 
         /// <summary>
         /// See <see cref="System.Windows.Forms.Control.Dispose(bool)"/>

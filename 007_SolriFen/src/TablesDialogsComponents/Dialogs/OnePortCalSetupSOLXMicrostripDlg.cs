@@ -2,14 +2,11 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using AC_FrontPanel;
 
 using SolriFen.Events;
 using AC_MiddleTierPublic;
-using SolriFen.PropertyGridTypeEditors;
 using SolriFen.TablesDialogsComponents;
 
-using SolriFen.PropertyGridTypeConverters;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -1,6 +1,4 @@
-using AC_MeasurementSysMgmtPublic.InstrumentControl;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using SolriFen.Parameters;
 using SolriFen.Utilities;
 
 using System.Windows.Forms;

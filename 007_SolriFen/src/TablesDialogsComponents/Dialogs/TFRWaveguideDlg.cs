@@ -6,8 +6,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using SolriFen.Events;
-using SolriFen.Controls.SpecialControls;
-using SolriFen.TablesDialogsComponents.Dialogs.CalKitControlDialogs;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

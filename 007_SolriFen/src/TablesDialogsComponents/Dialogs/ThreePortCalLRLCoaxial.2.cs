@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using SegmentedPanel;
-using SolriFen.TablesDialogsComponents.Displays;
-using VnaDisplayInterface;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using NumericEdit;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

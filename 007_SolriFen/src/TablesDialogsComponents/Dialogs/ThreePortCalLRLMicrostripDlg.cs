@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using SolriFen.Events;
-using AC_CommonPublic.Interface;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SolriFen.Runtime;
-using GUIEnum;
 using AC_MiddleTierPublic;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

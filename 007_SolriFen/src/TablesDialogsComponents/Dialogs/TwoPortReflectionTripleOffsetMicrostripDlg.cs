@@ -3,9 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SolriFen.Components;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using SolriFen.Enums;
 using static AC_MiddleTierPublic.MTEnum;
 
 
@@ -74,13 +72,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 				// Reloads every control from the calibrator each time events are subscribed, so
 				// unapplied choices from an earlier opening are discarded.
 				updateThisForm();
-				((UserDefineSSSDlg)DialogCollections["UserDefineSSSDialog"]).ValueChangedEvent += new SolriFen.Events.ValueChangedEventHandler(this.TwoPortReflectionTripleOffsetMicrostripDlg_ValueChangedEvent); //This will update setting also when connectors are changed from the sub dialog UserDefineSSSDlg
-				((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent += new SolriFen.Events.ValueChangedEventHandler(this.TwoPortReflectionMicrostripKit_ValueChangedEvent);
+				((UserDefineSSSDlg)DialogCollections["UserDefineSSSDialog"]).ValueChangedEvent += new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(this.TwoPortReflectionTripleOffsetMicrostripDlg_ValueChangedEvent); //This will update setting also when connectors are changed from the sub dialog UserDefineSSSDlg
+				((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent += new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(this.TwoPortReflectionMicrostripKit_ValueChangedEvent);
 			}
 			else
 			{
-				((UserDefineSSSDlg)DialogCollections["UserDefineSSSDialog"]).ValueChangedEvent -= new SolriFen.Events.ValueChangedEventHandler(this.TwoPortReflectionTripleOffsetMicrostripDlg_ValueChangedEvent);
-				((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent -= new SolriFen.Events.ValueChangedEventHandler(this.TwoPortReflectionMicrostripKit_ValueChangedEvent);
+				((UserDefineSSSDlg)DialogCollections["UserDefineSSSDialog"]).ValueChangedEvent -= new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(this.TwoPortReflectionTripleOffsetMicrostripDlg_ValueChangedEvent);
+				((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent -= new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(this.TwoPortReflectionMicrostripKit_ValueChangedEvent);
 			}
 		}
 		/// <summary>

@@ -1,17 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using AC_CommonBaseControls.SimpleExceptionHandler;
-using SolriFen.DialogsManagement;
-using SolriFen.Utility;
 using SolriFen.Events;
 using AC_MiddleTierPublic;
 using MTCal = AC_MiddleTierPublic.PostProcessing.Calibration;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
-using MTException = AC_MiddleTierPublic.MTException;
 
-using MTRFA = AC_MiddleTierPublic.RFApplications;
-using ExceptionUtilty = AC_CommonBaseControls.SimpleExceptionHandler.ExceptionHandlingUtility;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using SolriFen.Events;
-using SolriFen.VaultObjects;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 namespace SolriFen.TablesDialogsComponents.Dialogs

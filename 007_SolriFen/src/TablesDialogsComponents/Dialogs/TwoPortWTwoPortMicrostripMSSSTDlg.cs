@@ -9,9 +9,6 @@ using SolriFen.Globals;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
-using SolriFen.Configuration.UserSettings;
-using SolriFen.Configuration;
-using SolriFen.Configuration.Paths;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
-using SolriFen.VaultObjects;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -22,7 +22,6 @@ using AC_MiddleTierPublic.Utilities;
 
 using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.Utilities;
-using SolriFen.Helper;
 
 namespace SolriFen.TablesDialogsComponents.KrakatoaTables
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using SolriFen.FrontPanelMockBackPanel;
 using SolriFen.TablesDialogsComponents.Dialogs;
 
 namespace SolriFen.TablesDialogsComponents.VectorStarDialogs

@@ -3,11 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SolriFen.Globals;
-using MiscMathLib;
-using SCPI_Commands;
-using GUIEnum;
-using ACMTPairManager;
 using AC_MiddleTierPublic;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen.MenuComponents.Menus.NoiseFigure
 {

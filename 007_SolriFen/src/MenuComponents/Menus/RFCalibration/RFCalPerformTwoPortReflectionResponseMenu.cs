@@ -4,13 +4,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Rendalor.AcuteCal.Utilities;
 
 using SolriFen.Properties;
 
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
-using MiddleTierDB;
+using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.Menus.RFCalibration
 {
