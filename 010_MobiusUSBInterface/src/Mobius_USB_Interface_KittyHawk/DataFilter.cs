@@ -28,5 +28,14 @@ namespace Mobius_USB_Interface_KittyHawk
         /// <summary>Keeps the sweep's settings for the power calibration to restore.</summary>
         public void CaptureExistingSweepConfiguration() { }
         public bool SendPowerLevelArray(ref byte[] powerLevelPerPoint, uint numPoints) { return false; }
+        public event EventHandler<SelfTestEventArgs> SelfTestInfoEvent;
+        public event EventHandler<OneParamEventArg<bool>> SelfTestFinalResultEvent;
+        public event EventHandler<OneParamEventArg<bool>> IFGainCalCompletedEvent;
+        /// <summary>Raised when the board asks the application to close.</summary>
+        public event EventHandler ExitApplicationEvent;
+        public bool WriteSerialNumber(string serialNumber) { return false; }
+        /// <summary>The instrument model the board's frequency plan follows.</summary>
+        public void SetModelConfig(MTEnum.Model model) { modelConfig = model; }
+        private MTEnum.Model modelConfig;
     }
 }

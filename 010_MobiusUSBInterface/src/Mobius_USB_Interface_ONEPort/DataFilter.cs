@@ -25,5 +25,18 @@ namespace Mobius_USB_Interface_ONEPort
         public bool SweepAllChannels { get; set; }
         public bool WriteDiscreteConfiguration(ref double[] frequencies, uint numberOfPoints) { return false; }
         public bool SaveSamplePerPoint(ref System.Collections.Generic.List<uint> samplesPerPoint) { return false; }
+        public event EventHandler<SelfTestEventArgs> SelfTestInfoEvent;
+        public event EventHandler<OneParamEventArg<bool>> SelfTestFinalResultEvent;
+        public event EventHandler<OneParamEventArg<bool>> IFGainCalCompletedEvent;
+        /// <summary>Raised when the board asks the application to close.</summary>
+        public event EventHandler ExitApplicationEvent;
+        public bool WriteSerialNumber(string serialNumber) { return false; }
+        public event EventHandler<OneParamEventArg<float>> SelfTestPercentCompleteEvent;
+        public event EventHandler<OneParamEventArg<bool>> VCOCalCompletedEvent;
+        public event EventHandler<OneParamEventArg<MTEnum.ChannelEnum>> ActiveChannelChangeEvent;
+        public event EventHandler<OneParamEventArg<System.Collections.Generic.List<string>>> ChannelTitleEvent;
+        public event EventHandler<OneParamEventArg<System.Collections.Generic.List<uint>>> ChannelFirmwareEvent;
+        /// <summary>The measurement channels the board offers: none without a board.</summary>
+        public uint ChannelsAvailable { get { return 0; } }
     }
 }
