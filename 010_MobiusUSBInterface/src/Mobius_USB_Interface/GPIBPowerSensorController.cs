@@ -19,7 +19,7 @@ namespace Mobius_USB_Interface
         /// <summary>
         /// Callback signature that carries one detected sensor's model, serial number and COM port.
         /// </summary>
-        public delegate void UpdateSensorListDelegate(SensorModel modelNo, string serialNo, string comPort);
+        public delegate void UpdateSensorListDelegate(global::USBSensor.SensorModel modelNo, string serialNo, string comPort);
 
         #endregion
 

@@ -14,7 +14,7 @@ namespace Mobius_USB_Interface
     {
         event SensorDelegateDeclarations.UpdateSensorListDelegate UpdateSensorListEvent;
 
-        STATUS GetPowerMeter(SensorModel enumSensorModel, ref IPowerMeterControl powerMeter);
+        STATUS GetPowerMeter(global::USBSensor.SensorModel enumSensorModel, ref IPowerMeterControl powerMeter);
 
         /// <summary>
         /// The list of device names that can be used to fetch information from IdQuery for each sensors seperately

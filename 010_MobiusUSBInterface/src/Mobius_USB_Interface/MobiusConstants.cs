@@ -97,9 +97,6 @@ namespace Mobius_USB_Interface
         MA24108A,
         MA24126A,
         UnAssigned,
-        MA24330A,
-        MA24340A,
-        MA24350A,
     };
 
     public enum PowerMeterModel

@@ -46,7 +46,7 @@ namespace Mobius_USB_Interface
             }
         }
 
-        public override STATUS GetPowerMeter(SensorModel enumSensorModel, ref IPowerMeterControl powerMeter)
+        public override STATUS GetPowerMeter(global::USBSensor.SensorModel enumSensorModel, ref IPowerMeterControl powerMeter)
         {
             STATUS status = STATUS.Successful;
             powerMeter = null;
@@ -55,22 +55,22 @@ namespace Mobius_USB_Interface
 
                 switch (enumSensorModel)
                 {
-                    case SensorModel.NI_USB_5680:
+                    case global::USBSensor.SensorModel.NI_USB_5680:
                         powerMeter = new USBPowerSensor_NI_USB_5680();
                         break;
-                    case SensorModel.NI_USB_5681:
+                    case global::USBSensor.SensorModel.NI_USB_5681:
                         powerMeter = new USBPowerSensor_NI_USB_5681();
                         break;
-                    case SensorModel.MA24106A:
+                    case global::USBSensor.SensorModel.MA24106A:
                         powerMeter = new USBPowerSensor_MA24106A();
                         break;
-                    case SensorModel.MA24108A:
+                    case global::USBSensor.SensorModel.MA24108A:
                         powerMeter = new USBPowerSensor_MA24108A();
                         break;
-                    case SensorModel.MA24118A:
+                    case global::USBSensor.SensorModel.MA24118A:
                         powerMeter = new USBPowerSensor_MA24118A();
                         break;
-                    case SensorModel.MA24126A:
+                    case global::USBSensor.SensorModel.MA24126A:
                         powerMeter = new USBPowerSensor_MA24126A();
                         break;
                     default:
@@ -164,7 +164,7 @@ namespace Mobius_USB_Interface
         public override STATUS DetectAvailableSensors(List<string> ports)
         {
             STATUS status = STATUS.Successful;
-            SensorModel sensorModel = SensorModel.UnAssigned;
+            global::USBSensor.SensorModel sensorModel = global::USBSensor.SensorModel.UnAssigned;
             SerialPort serialPort = new SerialPort();
             ArrayList addThesePorts = new ArrayList();
             _detectedList = new ArrayList();
@@ -218,22 +218,22 @@ namespace Mobius_USB_Interface
                         switch (fields[1])
                         {
                             case "NI USB-5680":
-                                sensorModel = SensorModel.NI_USB_5680;
+                                sensorModel = global::USBSensor.SensorModel.NI_USB_5680;
                                 break;
                             case "NI USB-5681":
-                                sensorModel = SensorModel.NI_USB_5681;
+                                sensorModel = global::USBSensor.SensorModel.NI_USB_5681;
                                 break;
                             case "MA24106A":
-                                sensorModel = SensorModel.MA24106A;
+                                sensorModel = global::USBSensor.SensorModel.MA24106A;
                                 break;
                             case "MA24108A":
-                                sensorModel = SensorModel.MA24108A;
+                                sensorModel = global::USBSensor.SensorModel.MA24108A;
                                 break;
                             case "MA24118A":
-                                sensorModel = SensorModel.MA24118A;
+                                sensorModel = global::USBSensor.SensorModel.MA24118A;
                                 break;
                             case "MA24126A":
-                                sensorModel = SensorModel.MA24126A;
+                                sensorModel = global::USBSensor.SensorModel.MA24126A;
                                 break;
                             default:
                                 break;
@@ -286,8 +286,8 @@ namespace Mobius_USB_Interface
                 {
                     String deviceID = mObject["PNPDeviceID"].ToString();
                     // Retrieve the VIDs for the available sensors.
-                    GetPowerMeter(SensorModel.MA24118A, ref pmS125A);
-                    GetPowerMeter(SensorModel.NI_USB_5681, ref pmS126B);
+                    GetPowerMeter(global::USBSensor.SensorModel.MA24118A, ref pmS125A);
+                    GetPowerMeter(global::USBSensor.SensorModel.NI_USB_5681, ref pmS126B);
                     if (deviceID.IndexOf(pmS125A.SensorVID) > 0 || deviceID.IndexOf(pmS126B.SensorVID) > 0)
                     {
                         foreach (String s in _sensorPID)

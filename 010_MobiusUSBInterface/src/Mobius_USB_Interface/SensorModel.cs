@@ -14,7 +14,7 @@ namespace Mobius_USB_Interface
         /// <summary>
         /// Raised to report a detected sensor with its model, serial number and port.
         /// </summary>
-        public delegate void UpdateSensorListDelegate(SensorModel modelNo, string serialNo, string comPort);
+        public delegate void UpdateSensorListDelegate(global::USBSensor.SensorModel modelNo, string serialNo, string comPort);
     }
 
     /// <summary>
@@ -32,7 +32,7 @@ namespace Mobius_USB_Interface
 
         public abstract event SensorDelegateDeclarations.UpdateSensorListDelegate UpdateSensorListEvent;
 
-        public abstract STATUS GetPowerMeter(SensorModel enumSensorModel, ref IPowerMeterControl powerMeter);
+        public abstract STATUS GetPowerMeter(global::USBSensor.SensorModel enumSensorModel, ref IPowerMeterControl powerMeter);
 
         public abstract STATUS FindSensors(ref List<string> sensors);
 

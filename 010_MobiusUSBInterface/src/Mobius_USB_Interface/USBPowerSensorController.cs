@@ -18,7 +18,7 @@ namespace Mobius_USB_Interface
         /// Raised once per port that answered the identify query; the model is UnAssigned when the
         /// reply named no known model.
         /// </summary>
-        public delegate void UpdateSensorListDelegate(SensorModel modelNo, string serialNo, string comPort);
+        public delegate void UpdateSensorListDelegate(global::USBSensor.SensorModel modelNo, string serialNo, string comPort);
         public event UpdateSensorListDelegate UpdateSensorListEvent;
 
         /// <summary>
@@ -52,19 +52,19 @@ namespace Mobius_USB_Interface
         /// Maps a model to its driver object; any model not listed falls back to an NI USB-5681
         /// driver.
         /// </summary>
-        public IPowerMeterControl GetPowerMeter(SensorModel enumSensorModel)
+        public IPowerMeterControl GetPowerMeter(global::USBSensor.SensorModel enumSensorModel)
         {
-            if(enumSensorModel == SensorModel.NI_USB_5680)
+            if(enumSensorModel == global::USBSensor.SensorModel.NI_USB_5680)
                 return new USBPowerSensor_NI_USB_5680();
-            else if (enumSensorModel == SensorModel.NI_USB_5681)
+            else if (enumSensorModel == global::USBSensor.SensorModel.NI_USB_5681)
                 return new USBPowerSensor_NI_USB_5681();
-            else if (enumSensorModel == SensorModel.MA24106A)
+            else if (enumSensorModel == global::USBSensor.SensorModel.MA24106A)
                 return new USBPowerSensor_MA24106A();
-            else if (enumSensorModel == SensorModel.MA24108A)
+            else if (enumSensorModel == global::USBSensor.SensorModel.MA24108A)
                 return new USBPowerSensor_MA24108A();
-            else if (enumSensorModel == SensorModel.MA24118A)
+            else if (enumSensorModel == global::USBSensor.SensorModel.MA24118A)
                 return new USBPowerSensor_MA24118A();
-			else if (enumSensorModel == SensorModel.MA24126A)
+			else if (enumSensorModel == global::USBSensor.SensorModel.MA24126A)
                 return new USBPowerSensor_MA24126A();
             else
                 return new USBPowerSensor_NI_USB_5681();
@@ -137,7 +137,7 @@ namespace Mobius_USB_Interface
         }
         private void FindAvailablePorts(ArrayList portList)
         {
-            SensorModel sensorModel = SensorModel.UnAssigned;
+            global::USBSensor.SensorModel sensorModel = global::USBSensor.SensorModel.UnAssigned;
             SerialPort s1 = new SerialPort();
             Thread.Sleep(10);
             string deviceSensorInfo;
@@ -215,17 +215,17 @@ namespace Mobius_USB_Interface
                         // sensorModel is declared outside the loop, so a port whose model is not
                         // recognized keeps the model found for the previous port.
                         if (infoString[1] == "NI USB-5680")
-                            sensorModel = SensorModel.NI_USB_5680;
+                            sensorModel = global::USBSensor.SensorModel.NI_USB_5680;
                         else if (infoString[1] == "NI USB-5681")
-                            sensorModel = SensorModel.NI_USB_5681;
+                            sensorModel = global::USBSensor.SensorModel.NI_USB_5681;
                         else if (infoString[1] == "MA24106A")
-                            sensorModel = SensorModel.MA24106A;
+                            sensorModel = global::USBSensor.SensorModel.MA24106A;
                         else if (infoString[1] == "MA24108A")
-                            sensorModel = SensorModel.MA24108A;
+                            sensorModel = global::USBSensor.SensorModel.MA24108A;
                         else if (infoString[1] == "MA24118A")
-                            sensorModel = SensorModel.MA24118A;
+                            sensorModel = global::USBSensor.SensorModel.MA24118A;
 					    else if (infoString[1] == "MA24126A")
-                            sensorModel = SensorModel.MA24126A;
+                            sensorModel = global::USBSensor.SensorModel.MA24126A;
 
                         // Throws if nothing has subscribed to the event; the manager subscribes in
                         // its constructor.
@@ -274,8 +274,8 @@ namespace Mobius_USB_Interface
                     // Two temporary driver objects are built only to read their vendor IDs. "> 0"
                     // skips a match at index 0, which the "USB\VID_" prefix of USB device IDs
                     // rules out anyway.
-                    if (pnpID.IndexOf(GetPowerMeter(SensorModel.MA24118A).SensorVID) > 0
-                        || pnpID.IndexOf(GetPowerMeter(SensorModel.NI_USB_5681).SensorVID) > 0)
+                    if (pnpID.IndexOf(GetPowerMeter(global::USBSensor.SensorModel.MA24118A).SensorVID) > 0
+                        || pnpID.IndexOf(GetPowerMeter(global::USBSensor.SensorModel.NI_USB_5681).SensorVID) > 0)
                     {
                         // A port whose ID matched more than one product ID would be added more
                         // than once.

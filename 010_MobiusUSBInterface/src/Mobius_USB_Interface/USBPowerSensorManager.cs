@@ -260,7 +260,7 @@ namespace Mobius_USB_Interface
         /// <summary>
         /// Receives each identified sensor from a scan; models not in ValidateSensor are ignored.
         /// </summary>
-        private void m_USBPowerSensorController_UpdateSensorListEvent(SensorModel modelNo, string serialNo, string comPort)
+        private void m_USBPowerSensorController_UpdateSensorListEvent(global::USBSensor.SensorModel modelNo, string serialNo, string comPort)
         {
             int tempPowerMeterCount = 0;
             IPowerMeterControl sensor = null;
@@ -328,17 +328,17 @@ namespace Mobius_USB_Interface
             }
         }
 
-        private bool ValidateSensor(SensorModel sensorModel)
+        private bool ValidateSensor(global::USBSensor.SensorModel sensorModel)
         {
             bool result = false;
             switch (sensorModel)
             {
-                case SensorModel.MA24106A:
-                case SensorModel.NI_USB_5680:
-                case SensorModel.MA24118A:
-                case SensorModel.NI_USB_5681:
-                case SensorModel.MA24108A:
-                case SensorModel.MA24126A:
+                case global::USBSensor.SensorModel.MA24106A:
+                case global::USBSensor.SensorModel.NI_USB_5680:
+                case global::USBSensor.SensorModel.MA24118A:
+                case global::USBSensor.SensorModel.NI_USB_5681:
+                case global::USBSensor.SensorModel.MA24108A:
+                case global::USBSensor.SensorModel.MA24126A:
                     result = true;
                     break;
                 default:

@@ -31,7 +31,7 @@ namespace Mobius_USB_Interface
         /// Maps each detected model to its driver device name; only one device per model can be
         /// held.
         /// </summary>
-        private IDictionary<SensorModel, string> _deviceIdColl = new Dictionary<SensorModel, string>();
+        private IDictionary<global::USBSensor.SensorModel, string> _deviceIdColl = new Dictionary<global::USBSensor.SensorModel, string>();
 
 
         public uWPowerSensorController()
@@ -68,7 +68,7 @@ namespace Mobius_USB_Interface
         /// <param name="powerMeter">Power meter control of the given model</param>
         /// <returns>Status of the method calling</returns>
 
-        public override STATUS GetPowerMeter(SensorModel enumSensorModel, ref IPowerMeterControl powerMeter)
+        public override STATUS GetPowerMeter(global::USBSensor.SensorModel enumSensorModel, ref IPowerMeterControl powerMeter)
         {
             STATUS status = STATUS.Successful;
             powerMeter = null;
@@ -77,24 +77,24 @@ namespace Mobius_USB_Interface
             // Successful; only unknown models fail.
             switch (enumSensorModel)
             {
-                case SensorModel.MA24330A:
-                    if (_deviceIdColl.ContainsKey(SensorModel.MA24330A))
+                case global::USBSensor.SensorModel.MA24330A:
+                    if (_deviceIdColl.ContainsKey(global::USBSensor.SensorModel.MA24330A))
                     {
-                        powerMeter = new HighFrequencyPowerSensor_MA24330A(_deviceIdColl[SensorModel.MA24330A]);
+                        powerMeter = new HighFrequencyPowerSensor_MA24330A(_deviceIdColl[global::USBSensor.SensorModel.MA24330A]);
                     }
                     break;
 
-                case SensorModel.MA24340A:
-                    if (_deviceIdColl.ContainsKey(SensorModel.MA24340A))
+                case global::USBSensor.SensorModel.MA24340A:
+                    if (_deviceIdColl.ContainsKey(global::USBSensor.SensorModel.MA24340A))
                     {
-                        powerMeter = new HighFrequencyPowerSensor_MA24340A(_deviceIdColl[SensorModel.MA24340A]);
+                        powerMeter = new HighFrequencyPowerSensor_MA24340A(_deviceIdColl[global::USBSensor.SensorModel.MA24340A]);
                     }
                     break;
 
-                case SensorModel.MA24350A:
-                    if (_deviceIdColl.ContainsKey(SensorModel.MA24350A))
+                case global::USBSensor.SensorModel.MA24350A:
+                    if (_deviceIdColl.ContainsKey(global::USBSensor.SensorModel.MA24350A))
                     {
-                        powerMeter = new HighFrequencyPowerSensor_MA24350A(_deviceIdColl[SensorModel.MA24350A]);
+                        powerMeter = new HighFrequencyPowerSensor_MA24350A(_deviceIdColl[global::USBSensor.SensorModel.MA24350A]);
                     }
                     break;
                 default:
@@ -234,7 +234,7 @@ namespace Mobius_USB_Interface
         {
             STATUS status = STATUS.Successful;
 
-            SensorModel sensorModel = SensorModel.UnAssigned;
+            global::USBSensor.SensorModel sensorModel = global::USBSensor.SensorModel.UnAssigned;
             // The detected list is rebuilt on each scan.
             _detectedList = new ArrayList();
             string idn;
@@ -256,13 +256,13 @@ namespace Mobius_USB_Interface
                         switch (model)
                         {
                             case "MA24330A":
-                                sensorModel = SensorModel.MA24330A;
+                                sensorModel = global::USBSensor.SensorModel.MA24330A;
                                 break;
                             case "MA24340A":
-                                sensorModel = SensorModel.MA24340A;
+                                sensorModel = global::USBSensor.SensorModel.MA24340A;
                                 break;
                             case "MA24350A":
-                                sensorModel = SensorModel.MA24350A;
+                                sensorModel = global::USBSensor.SensorModel.MA24350A;
                                 break;
                         }
                         // Add throws if the model is already present, for example a second sensor
