@@ -477,6 +477,74 @@ namespace AC_MiddleTierPublic.Utilities
 
         #endregion
 
+        #region Marker search domains
+
+        /// <summary>
+        /// The banded marker search domain of a marker type (the x axis its positions are in) and
+        /// the unit of that axis.
+        /// </summary>
+        public static MTEnum.BandedSearchRangeDomainEnum ConvertMarkerTypeToBandedSearchDomain(MTEnum.MarkerTypeEnum markerType,
+            out Terminator.TerminatorType terminator)
+        {
+            switch (markerType)
+            {
+                case MTEnum.MarkerTypeEnum.Frequency:
+                case MTEnum.MarkerTypeEnum.LinearFrequency:
+                case MTEnum.MarkerTypeEnum.MagVsFrequency:
+                case MTEnum.MarkerTypeEnum.CWFreq:
+                case MTEnum.MarkerTypeEnum.ScalarCWFrequency:
+                    terminator = Terminator.TerminatorType.FreqUnit;
+                    return MTEnum.BandedSearchRangeDomainEnum.FREQ;
+                case MTEnum.MarkerTypeEnum.SegmentedFrequency:
+                    terminator = Terminator.TerminatorType.FreqUnit;
+                    return MTEnum.BandedSearchRangeDomainEnum.SEGMENTED;
+                case MTEnum.MarkerTypeEnum.Power:
+                case MTEnum.MarkerTypeEnum.SinglePower:
+                case MTEnum.MarkerTypeEnum.MagVsPower:
+                case MTEnum.MarkerTypeEnum.Cwpow:
+                    terminator = Terminator.TerminatorType.AbsolutePowerUnit;
+                    return MTEnum.BandedSearchRangeDomainEnum.POWER;
+                case MTEnum.MarkerTypeEnum.Time:
+                case MTEnum.MarkerTypeEnum.MagVsTime:
+                case MTEnum.MarkerTypeEnum.PhaseVsTime:
+                case MTEnum.MarkerTypeEnum.mtPhaseTime:
+                    terminator = Terminator.TerminatorType.TimeUnit;
+                    return MTEnum.BandedSearchRangeDomainEnum.TIME;
+                case MTEnum.MarkerTypeEnum.Distance:
+                    terminator = Terminator.TerminatorType.DistanceUnit;
+                    return MTEnum.BandedSearchRangeDomainEnum.DIST;
+                case MTEnum.MarkerTypeEnum.Index:
+                case MTEnum.MarkerTypeEnum.IndexBase:
+                case MTEnum.MarkerTypeEnum.IndexBased:
+                case MTEnum.MarkerTypeEnum.CwMode:
+                case MTEnum.MarkerTypeEnum.Cw:
+                    terminator = Terminator.TerminatorType.None;
+                    return MTEnum.BandedSearchRangeDomainEnum.POINT;
+                default:
+                    terminator = Terminator.TerminatorType.UnitLessUnit;
+                    return MTEnum.BandedSearchRangeDomainEnum.UnitLess;
+            }
+        }
+
+        /// <summary>
+        /// The marker type whose positions lie in a banded search domain; the inverse of
+        /// ConvertMarkerTypeToBandedSearchDomain for its main marker types.
+        /// </summary>
+        public static MTEnum.MarkerTypeEnum ConvertBandedSearchDomainToMarkerType(MTEnum.BandedSearchRangeDomainEnum domain)
+        {
+            switch (domain)
+            {
+                case MTEnum.BandedSearchRangeDomainEnum.POWER: return MTEnum.MarkerTypeEnum.Power;
+                case MTEnum.BandedSearchRangeDomainEnum.TIME: return MTEnum.MarkerTypeEnum.Time;
+                case MTEnum.BandedSearchRangeDomainEnum.DIST: return MTEnum.MarkerTypeEnum.Distance;
+                case MTEnum.BandedSearchRangeDomainEnum.POINT: return MTEnum.MarkerTypeEnum.Index;
+                case MTEnum.BandedSearchRangeDomainEnum.SEGMENTED: return MTEnum.MarkerTypeEnum.SegmentedFrequency;
+                default: return MTEnum.MarkerTypeEnum.Frequency;
+            }
+        }
+
+        #endregion
+
         #region Display strings
 
         /// <summary>
