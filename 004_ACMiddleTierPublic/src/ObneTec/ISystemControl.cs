@@ -823,5 +823,6 @@ namespace AC_MiddleTierPublic
         AC_MiddleTierPublic.PostProcessing.ITimeDomainEquationEditor TimeDomainEquationEditor { get; }
         bool InTransmissionMeasurement { get; }
         AC_MiddleTierPublic.PostProcessing.IDifferentialAmPm DiffAmPm { get; }
+        ISXYResponse SXY { get; }
     }
 }
