@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
-using AC_CommonInterfaces;
 using System.Xml.Serialization;
 using AC_MiddleTier.Impl.Validation;
 using System.Windows.Forms;

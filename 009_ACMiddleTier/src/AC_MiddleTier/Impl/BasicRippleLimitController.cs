@@ -3,7 +3,6 @@ using System.Runtime;
 using System.Runtime.Serialization;
 using System.Runtime.Versioning;
 using System.Diagnostics;
-using AC_CommonInterfaces;
 using static AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;

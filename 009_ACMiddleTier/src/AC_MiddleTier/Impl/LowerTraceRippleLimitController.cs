@@ -4,7 +4,6 @@ using System.Runtime;
 using System.Runtime.Serialization;
 using System.Runtime.Versioning;
 using System.Diagnostics;
-using AC_CommonInterfaces;
 
 
 namespace AC_MiddleTier.Impl

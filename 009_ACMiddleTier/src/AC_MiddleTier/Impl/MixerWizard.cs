@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using AC_MiddleTier.Impl;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic.MixerWizard;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic.Calibration;
 
 namespace AC_MiddleTier.Impl {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
-using AC_CommonInterfaces;
 using AC_IntCommonInterfaces;
 using System.Collections.Generic;
 using AC_MiddleTierPublic.VNAException;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 namespace AC_MiddleTier.Impl
 {

@@ -1,5 +1,4 @@
 using System;
-using AC_CommonInterfaces.DataTypes;
 using RalleRa;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
