@@ -10,6 +10,7 @@ using PAL.PALEnums;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTier.Impl.Utilities;
 using System.Diagnostics;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl
 {

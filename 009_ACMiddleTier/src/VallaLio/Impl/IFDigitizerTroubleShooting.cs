@@ -12,6 +12,7 @@ using AC_CommonInterfaces;
 using AC_Ham;
 
 using PAL;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl
 {

@@ -17,6 +17,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Utilities;
 using AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_IntCommonInterfaces;
 
 
 

@@ -15,6 +15,7 @@ using AC_MiddleTierPublic.Utilities;
 
 using PAL;
 using System.Runtime.CompilerServices;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl
 {

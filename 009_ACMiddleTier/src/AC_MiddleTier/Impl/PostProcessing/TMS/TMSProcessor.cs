@@ -8,6 +8,7 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using RalleRa;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {

@@ -9,6 +9,7 @@ using AC_MiddleTier.Impl.PostProcessing;
 using System.Diagnostics;
 using AC_MiddleTier.Impl.Sweep;
 using Mobius_USB_Interface_KittyHawk;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
 {

@@ -6,6 +6,7 @@ using AC_Ham; // a Managed Dotmfc Interface
 using System.Collections;
 using AC_MiddleTier.Impl.Utilities;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {
