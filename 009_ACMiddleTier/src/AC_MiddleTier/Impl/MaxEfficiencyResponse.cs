@@ -34,7 +34,7 @@ namespace AC_MiddleTier.Impl
 							break;
 
 						case "DrivingPort":
-							drivingPort = (uint)entry.Value;
+							drivingPort = (AC_MiddleTierPublic.MTEnum.PortNumberEnum)Convert.ToUInt32(entry.Value);
 							break;
             case "Denominator":
               denominator = (ParamDefEnum)entry.Value;
@@ -177,7 +177,7 @@ namespace AC_MiddleTier.Impl
       {
         // if the driving port is port A or port B
         // then it is a transmission measurement
-        if (((uint)A == DrivingPort) || ((uint)B == DrivingPort))
+        if (((uint)A == (uint)DrivingPort) || ((uint)B == (uint)DrivingPort))
         {
           bval = true;
         }
@@ -229,7 +229,7 @@ namespace AC_MiddleTier.Impl
       set { }
     }
 
-    public override uint DrivingPort
+    public override AC_MiddleTierPublic.MTEnum.PortNumberEnum DrivingPort
     {
       get { return drivingPort; }
 
@@ -417,7 +417,7 @@ namespace AC_MiddleTier.Impl
 
       if (DoPostProcessing(ipp))
       {
-		  SetSweepingPort(DrivingPort);
+		  SetSweepingPort((uint)DrivingPort);
           for (int i = ipp.StartIndex; i <= ipp.StopIndex; i++)
           {
               if (i == 0)
@@ -558,16 +558,16 @@ namespace AC_MiddleTier.Impl
       switch (measuredPair)
       {
         case TransmissionPort.Port1Reflection:
-          drivingPort = (uint)PortNumberEnum.TSP2;
+          drivingPort = PortNumberEnum.TSP2;
           break;
         case TransmissionPort.Port1Port3:
         case TransmissionPort.Port2Port3:
-          drivingPort = (uint)PortNumberEnum.TSP3;
+          drivingPort = PortNumberEnum.TSP3;
           break;
         case TransmissionPort.Port1Port4:
         case TransmissionPort.Port2Port4:
         case TransmissionPort.Port3Port4:
-          drivingPort = (uint)PortNumberEnum.TSP4;
+          drivingPort = PortNumberEnum.TSP4;
           break;
       }
     }

@@ -27,7 +27,7 @@ namespace AC_MiddleTier.Impl
 		protected MiddleTierPublic.MTEnum.ParamDefEnum denominator;
 		protected MiddleTierPublic.MTEnum.ChannelEnum chanNum;
 		protected MiddleTierPublic.MTEnum.MeasureSweep sweepAssign;
-		protected uint drivingPort;
+		protected MiddleTierPublic.MTEnum.PortNumberEnum drivingPort;
 		protected uint receiverPort;
 		private IIApplicationAccessPoint channelComponents;
 		private ActionClass.IIActionClass actionClass;
@@ -59,7 +59,7 @@ namespace AC_MiddleTier.Impl
 				catch (Exception)
 				{
 				}
-				drivingPort = (uint)info.GetValue("DrivingPort", typeof(uint));
+				drivingPort = (MiddleTierPublic.MTEnum.PortNumberEnum)(uint)info.GetValue("DrivingPort", typeof(uint));
 				denominator = (MiddleTierPublic.MTEnum.ParamDefEnum)info.GetValue("Denominator", typeof(MiddleTierPublic.MTEnum.ParamDefEnum));
 				numerator = (MiddleTierPublic.MTEnum.ParamDefEnum)info.GetValue("Numerator", typeof(MiddleTierPublic.MTEnum.ParamDefEnum));
 				paramName = (MiddleTierPublic.MTEnum.ResponseEnum)info.GetValue("ParamName", typeof(MiddleTierPublic.MTEnum.ResponseEnum));
@@ -103,16 +103,16 @@ namespace AC_MiddleTier.Impl
 					case MiddleTierPublic.MTEnum.ResponseEnum.ExtIn1:
 						// Ports are stored zero-based and shown one-based, so driving port 0 is
 						// shown as "P1".
-						paramString = "Ext.In [DC1|" + GetDrivingPortString(DrivingPort) + "]";
+						paramString = "Ext.In [DC1|" + GetDrivingPortString((uint)DrivingPort) + "]";
 						break;
 					case MiddleTierPublic.MTEnum.ResponseEnum.ExtIn2:
-						paramString = "Ext.In [DC2|" + GetDrivingPortString(DrivingPort) + "]";
+						paramString = "Ext.In [DC2|" + GetDrivingPortString((uint)DrivingPort) + "]";
 						break;
 					case MiddleTierPublic.MTEnum.ResponseEnum.UserDefined:
 						// Built from NumeratorParamDef and DenominatorParamDef. On this base class
 						// both return ReceiverA with NotDefined, so the text depends on the cast
 						// value of NotDefined and on any override.
-						paramString = "[" + GetProperParamDefString(NumeratorParamDef) + "/" + GetProperParamDefString(DenominatorParamDef) + "|" + GetDrivingPortString(DrivingPort) + "]";
+						paramString = "[" + GetProperParamDefString(NumeratorParamDef) + "/" + GetProperParamDefString(DenominatorParamDef) + "|" + GetDrivingPortString((uint)DrivingPort) + "]";
 						break;
 					case MiddleTierPublic.MTEnum.ResponseEnum.S13:
 						paramString = "S13";
@@ -334,7 +334,7 @@ namespace AC_MiddleTier.Impl
 			{
 				ChannelData channelData = ChannelComponents.ChannelData;
 
-				uint currentDrivingPort = processingParams.CurrentDrivingPort;
+				MiddleTierPublic.MTEnum.PortNumberEnum currentDrivingPort = processingParams.CurrentDrivingPort;
 
 
 				for (int stepIndex = processingParams.StartIndex; stepIndex <= processingParams.StopIndex; stepIndex++)
@@ -630,7 +630,7 @@ namespace AC_MiddleTier.Impl
 		{
 			for (uint i = start; i <= stop; i++)
 			{
-				portData.Add(channelData.TracePoints[(uint)portNumber][(int)i]);
+				portData.Add(channelData.TracePoints[(MiddleTierPublic.MTEnum.PortNumberEnum)portNumber][(int)i]);
 			}
 		}
 		private void ExtractFrequencyList(uint start, uint stop, Channel channel, ref List<double> freqList)
@@ -1130,16 +1130,16 @@ namespace AC_MiddleTier.Impl
 			}
 			else
 			{
-				switch (param.CurrentDrivingPort)
+				switch ((uint)param.CurrentDrivingPort)
 				{
 					case 0:
-						if (drivingPort == 2)
+						if ((uint)drivingPort == 2)
 							CopyDataBuffers(param);
-						return ((drivingPort == 0) || (drivingPort == 2)) ? true : false;
+						return (((uint)drivingPort == 0) || ((uint)drivingPort == 2)) ? true : false;
 					case 1:
-						if (drivingPort == 3)
+						if ((uint)drivingPort == 3)
 							CopyDataBuffers(param);
-						return ((drivingPort == 1) || (drivingPort == 3)) ? true : false;
+						return (((uint)drivingPort == 1) || ((uint)drivingPort == 3)) ? true : false;
 				}
 				return false;
 			}
@@ -1382,7 +1382,7 @@ namespace AC_MiddleTier.Impl
 			{
 			}
 		}
-		public virtual uint DrivingPort
+		public virtual MiddleTierPublic.MTEnum.PortNumberEnum DrivingPort
 		{
 			get
 			{
@@ -1412,7 +1412,7 @@ namespace AC_MiddleTier.Impl
                     }
 					ActionClass.SettingChanges();
 					if (ResponseDrivingPortEvent != null)
-						ResponseDrivingPortEvent(this, (new MiddleTierPublic.OneParamEventArg<uint>(drivingPort)));
+						ResponseDrivingPortEvent(this, (new MiddleTierPublic.OneParamEventArg<uint>((uint)drivingPort)));
 				}
 			}
 		}
@@ -1572,7 +1572,7 @@ namespace AC_MiddleTier.Impl
 		// during the mobius interrupt
 		internal void SetSweepingPort(uint port)
 		{
-			this.SysCtrl.SweepingPort = port;
+			this.SysCtrl.SweepingPort = (MiddleTierPublic.MTEnum.PortNumberEnum)port;
 		}
 		/// <summary>
 		/// Without sampler bounce or the external test set, the sweep always uses the main sampler.
