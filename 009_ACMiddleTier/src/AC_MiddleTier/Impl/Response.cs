@@ -156,7 +156,7 @@ namespace AC_MiddleTier.Impl
 					case MiddleTierPublic.MTEnum.ResponseEnum.Sij:
 						// Both ports are zero-based, receiver first: receiver 2 with driving port
 						// 0 gives "S31".
-						paramString = "S" + (ReceiverPort + 1).ToString() + (DrivingPort + 1).ToString();
+						paramString = "S" + (ReceiverPort + 1).ToString() + ((uint)DrivingPort + 1).ToString();
 						break;
 					case MiddleTierPublic.MTEnum.ResponseEnum.MaxEfficiency:
 						paramString = "Max Efficiency";

@@ -101,7 +101,7 @@ namespace AC_MiddleTier.Impl
 		{
 			get
 			{
-				return new KeyValuePair<MTEnum.MeasChannelEnum,uint>(MTEnum.MeasChannelEnum.SourceR,this.drivingPort);
+				return new KeyValuePair<MTEnum.MeasChannelEnum,uint>(MTEnum.MeasChannelEnum.SourceR,(uint)this.drivingPort);
 			}
 			set
 			{
@@ -113,7 +113,7 @@ namespace AC_MiddleTier.Impl
 		/// <summary>
 		/// 0-based drivingport
 		/// </summary>
-		public override uint DrivingPort
+		public override MTEnum.PortNumberEnum DrivingPort
 		{
 			get
 			{
@@ -128,7 +128,7 @@ namespace AC_MiddleTier.Impl
 					this.BitField[(int)this.drivingPort].Mask = 
 						(1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort);
 
-					this.ur = "S" + (receiverPort+1).ToString() + (drivingPort+1).ToString();
+					this.ur = "S" + (receiverPort+1).ToString() + ((uint)drivingPort+1).ToString();
 				}
 				catch(VNAException.VNAArgumentException vae)
 				{
@@ -161,7 +161,7 @@ namespace AC_MiddleTier.Impl
 
 					if(this.ResponseDrivingPortEvent != null)
 					{
-						ResponseDrivingPortEvent(this,new OneParamEventArg<uint>(this.drivingPort));
+						ResponseDrivingPortEvent(this,new OneParamEventArg<uint>((uint)this.drivingPort));
 					}
 				}
 				
@@ -187,7 +187,7 @@ namespace AC_MiddleTier.Impl
 					? 10 : 10000;
 
 
-				bool skipChk = (val == this.DrivingPort);
+				bool skipChk = (val == (uint)this.DrivingPort);
 
 
 				if((chan.ReceiverPortsBitField & mask) == 0 
@@ -228,7 +228,7 @@ namespace AC_MiddleTier.Impl
 						this.BitField[(int)this.drivingPort].Mask = 
 							(1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort);
 					
-						this.ur = "S" + (receiverPort+1).ToString() + (drivingPort+1).ToString();
+						this.ur = "S" + (receiverPort+1).ToString() + ((uint)drivingPort+1).ToString();
 					}
 					else
 					{
@@ -264,7 +264,7 @@ namespace AC_MiddleTier.Impl
 
 						// A reflection trace binds the r11r11 tables whatever the port number is.
 						// A transmission trace binds the tables for its receiver and driving pair.
-						if(this.receiverPort == this.drivingPort)
+						if(this.receiverPort == (uint)this.drivingPort)
 						{
 							this.RawDataInterface = this.ChannelComponents.SparamData[MTEnum.SparamTableEnum.r11r11];
 							this.CorrectedDataInterface = this.ChannelComponents.SparamData[MTEnum.SparamTableEnum.r11r11Corrected];
@@ -295,7 +295,7 @@ namespace AC_MiddleTier.Impl
 			// On VesuviusAT89xx, transmission readings go through ConvertRIToScalarMagPhase before
 			// the ratio is taken.
 			bool flipPhase = (SysCtrl.ValleNor == MTEnum.ValleNor.VesuviusAT89xx 
-				&& this.receiverPort != this.drivingPort);
+				&& this.receiverPort != (uint)this.drivingPort);
 
 			try
 			{
@@ -304,7 +304,7 @@ namespace AC_MiddleTier.Impl
 
 				if(this.DoPostProcessing(pParam))
 				{
-					this.SetSweepingPort(this.DrivingPort);
+					this.SetSweepingPort((uint)this.DrivingPort);
 
 
 					ChannelData chData = this.ChannelComponents.ChannelData;
@@ -359,7 +359,7 @@ namespace AC_MiddleTier.Impl
 		public override void CalculateResponseWAveraging()
 		{
 			bool flipPhase = (SysCtrl.ValleNor == MTEnum.ValleNor.VesuviusAT89xx 
-				&& this.receiverPort != this.drivingPort);
+				&& this.receiverPort != (uint)this.drivingPort);
 
 			try
 			{
@@ -368,7 +368,7 @@ namespace AC_MiddleTier.Impl
 				AC_MiddleTierPublic.IPostProcessingParam pParam = this.ChannelComponents.PostProcessingParam;
 				if(this.DoPostProcessing(pParam))
 				{
-					this.SetSweepingPort(this.DrivingPort);
+					this.SetSweepingPort((uint)this.DrivingPort);
 
 
 					ChannelData chData = this.ChannelComponents.ChannelData;

@@ -43,7 +43,7 @@ namespace AC_MiddleTier.Impl
 			catch (Exception)
 			{
 			}
-			this.drivingPort = (uint)info.GetValue("DrivingPort",this.drivingPort.GetType());   
+			this.drivingPort = (PortNumberEnum)Convert.ToUInt32(info.GetValue("DrivingPort",typeof(uint)));   
 			this.denominator = (ParamDefEnum)info.GetValue("Denominator",this.denominator.GetType());
 			this.numerator = (ParamDefEnum)info.GetValue("Numerator",this.numerator.GetType());
 			this.paramName = (ResponseEnum)info.GetValue("ParamName",this.paramName.GetType());
@@ -139,7 +139,7 @@ namespace AC_MiddleTier.Impl
 				// A transmission pair needs two different assigned ports, one of which is the
 				// driving port; a pair that does not involve the driving port counts as not
 				// transmission.
-				if ((uint)portA == DrivingPort || (uint)portB == DrivingPort)// At least one port must match the driving port
+				if ((uint)portA == (uint)DrivingPort || (uint)portB == (uint)DrivingPort)// At least one port must match the driving port
 					boolResult = true;
 			}
 			return boolResult;
@@ -155,7 +155,7 @@ namespace AC_MiddleTier.Impl
 				portA != PortNumberEnum.NotAssigned &&
 				portB != PortNumberEnum.NotAssigned)
 			{
-				if ((uint)portA == DrivingPort || (uint)portB == DrivingPort)// At least one port must match the driving port
+				if ((uint)portA == (uint)DrivingPort || (uint)portB == (uint)DrivingPort)// At least one port must match the driving port
 					boolResult = true;
 			}
 			return boolResult;
@@ -601,7 +601,7 @@ namespace AC_MiddleTier.Impl
 		}
 		//Driving Port 
 		//
-		public override uint DrivingPort
+		public override PortNumberEnum DrivingPort
 		{
 			get
 			{
@@ -613,11 +613,11 @@ namespace AC_MiddleTier.Impl
 				{
 					//Validate First the Driving Port wrt to System State (Also the revised port is passed on error)
 					string errString = "";
-					uint revised = value;
+					uint revised = (uint)value;
 					ValidateDrivingPort((PortNumberEnum)value,ref errString,ref revised);
 					// Recover to avoid bad configuration  
 
-					this.drivingPort = revised;
+					this.drivingPort = (PortNumberEnum)revised;
 					//Clear the driving port bitfield and place the new driving flag
 					this.BitField[(int)this.drivingPort].Mask = 0;
 					if (this.numerParamDef.port != (uint)PortNumberEnum.NotAssigned)
@@ -671,7 +671,7 @@ namespace AC_MiddleTier.Impl
 					this.ActionClass.SettingChanges();
 					if (ResponseDrivingPortEvent != null) 
 					{ 
-						ResponseDrivingPortEvent(this,new OneParamEventArg<uint>(drivingPort)); 
+						ResponseDrivingPortEvent(this,new OneParamEventArg<uint>((uint)drivingPort)); 
 					}
 				}
 			}
@@ -687,9 +687,9 @@ namespace AC_MiddleTier.Impl
 				if (param.port != (uint)PortNumberEnum.NotAssigned) 
 				{
 					if (param.type == MeasChannelEnum.SourceChannel)
-						result = channelData.TracePoints[port][index].srcTable[(ushort)(param.port+1)];
+						result = channelData.TracePoints[(PortNumberEnum)port][index].srcTable[(ushort)(param.port+1)];
 					else if (param.type == MeasChannelEnum.ReceiverChannel)
-						result = channelData.TracePoints[port][index].rcvrTable[(ushort)(param.port+1)];
+						result = channelData.TracePoints[(PortNumberEnum)port][index].rcvrTable[(ushort)(param.port+1)];
 				}
 			}
 			catch(Exception)
@@ -710,7 +710,7 @@ namespace AC_MiddleTier.Impl
 			if (DoPostProcessing(PpParam))
 			{
 				// set the trace's port that was sweeping to be used when computing above zero quadrant
-				SetSweepingPort(DrivingPort);
+				SetSweepingPort((uint)DrivingPort);
             
 				for (int Index = PpParam.StartIndex; Index <= PpParam.StopIndex; Index++)
 				{
@@ -759,7 +759,7 @@ namespace AC_MiddleTier.Impl
 			if (this.DoPostProcessing(PpParam))
 			{
 				// set the trace's port that was sweeping to be used when computing above zero quadrant
-				SetSweepingPort(DrivingPort);
+				SetSweepingPort((uint)DrivingPort);
 
 				for (int index = PpParam.StartIndex; index <= PpParam.StopIndex; index ++)
 				{
