@@ -23,7 +23,7 @@ namespace SolriFen.Properties {
         }
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool ShowSplash {
             get {
                 return ((bool)(this["ShowSplash"]));
