@@ -1489,11 +1489,11 @@ namespace Mobius_USB_Interface
             PC_TRIG_ACTION Action;
             RETURN_STATUS_INFO l_ReturnStatus = new RETURN_STATUS_INFO();
             Int32 l_iBandNum = 0;              // The corresponding band number
-            InternalSourceStatus SourceBandInternal = InternalSourceStatus.Source1Auto_Source2Auto;
+            AC_MiddleTierPublic.MTEnum.InternalSourceStatus SourceBandInternal = AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Auto;
             Int64[] DacValue = new Int64[2];
             DacValue[0] = a_lDacValue;
             DacValue[1] = a_lDacValue;
-            SourceBandInternal = InternalSourceStatus.Unassigned;
+            SourceBandInternal = AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned;
             a_MyComputation.FindCorrespondingBand(a_dFrequency, out l_iBandNum);
 
             try
@@ -1559,11 +1559,11 @@ namespace Mobius_USB_Interface
             PC_TRIG_ACTION Action;
             RETURN_STATUS_INFO l_ReturnStatus = new RETURN_STATUS_INFO();
             Int32 l_iBandNum = 0;              // The corresponding band number
-            InternalSourceStatus SourceBandInternal = InternalSourceStatus.Source1Auto_Source2Auto;
+            AC_MiddleTierPublic.MTEnum.InternalSourceStatus SourceBandInternal = AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Auto;
             Int64[] DacValue = new Int64[2];
             DacValue[0] = a_lDacValue;
             DacValue[1] = a_lDacValue;
-            SourceBandInternal = InternalSourceStatus.Unassigned;
+            SourceBandInternal = AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned;
             a_MyComputation.FindCorrespondingBand(a_dFrequency, out l_iBandNum);
 
             try

@@ -1387,7 +1387,7 @@ namespace Mobius_USB_Interface
 
         }
 
-        internal void SetSrcConfiguration(Single[] a_fPower, long[] a_lAlcDacValue, ref COMPUTE_SETTING_STRUCT thisSettingsInfo, ushort a_usDirection, bool TSFixedGain, InternalSourceStatus internalSrcStatus, int a_iPointNum)
+        internal void SetSrcConfiguration(Single[] a_fPower, long[] a_lAlcDacValue, ref COMPUTE_SETTING_STRUCT thisSettingsInfo, ushort a_usDirection, bool TSFixedGain, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, int a_iPointNum)
         {
             UInt64 ulIFFreq = 0;
             Int16[] SPwr = new Int16[2];
@@ -1401,7 +1401,7 @@ namespace Mobius_USB_Interface
             thisSettingsInfo.Synth_Src2_Frwd.Pwr = SPwr[1];
             thisSettingsInfo.Synth_Src2_Rvrs.Pwr = SPwr[1];
 
-            if (internalSrcStatus == InternalSourceStatus.Unassigned)
+            if (internalSrcStatus == AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned)
             {
                 ulIFFreq = GetIFFreq(dataFreqSrc1.Freq[a_iPointNum], ref thisSettingsInfo.IF_Chain);
                 if (VNAOperationMode == MTEnum.VNAOperationMode.VNA6Port)
@@ -1527,7 +1527,7 @@ namespace Mobius_USB_Interface
                 switch (internalSrcStatus)
                 {
 
-                    case InternalSourceStatus.Source1Active_Source2_Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2_Auto:
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (UInt64)dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Rvrs.freq = (UInt64)dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src2_Frwd.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
@@ -1550,7 +1550,7 @@ namespace Mobius_USB_Interface
                         thisSettingsInfo.Synth_Src2_Rvrs.AlcDac = (UInt16)a_lAlcDacValue[1];
                         break;
 
-                    case InternalSourceStatus.Source1Active_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Active:
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (UInt64)dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Rvrs.freq = (UInt64)dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src2_Frwd.freq = (UInt64)dataFreqSrc2.Freq[a_iPointNum];
@@ -1573,7 +1573,7 @@ namespace Mobius_USB_Interface
                         thisSettingsInfo.Synth_Src2_Rvrs.AlcDac = (UInt16)a_lAlcDacValue[1];
                         break;
 
-                    case InternalSourceStatus.Source1Active_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Inactive:
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (UInt64)dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Rvrs.freq = (UInt64)dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src2_Frwd.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
@@ -1597,7 +1597,7 @@ namespace Mobius_USB_Interface
                         thisSettingsInfo.Synth_Src2_Rvrs.ALC_Mode = 1;
                         break;
 
-                    case InternalSourceStatus.Source1Auto_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Active:
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (UInt64)dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Rvrs.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src2_Frwd.freq = (UInt64)dataFreqSrc2.Freq[a_iPointNum];
@@ -1620,7 +1620,7 @@ namespace Mobius_USB_Interface
                         thisSettingsInfo.Synth_Src2_Rvrs.AlcDac = (UInt16)a_lAlcDacValue[1];
                         break;
 
-                    case InternalSourceStatus.Source1Auto_Source2Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Auto:
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (UInt64)dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Rvrs.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src2_Frwd.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
@@ -1644,7 +1644,7 @@ namespace Mobius_USB_Interface
                         thisSettingsInfo.Synth_Src2_Rvrs.AlcDac = (UInt16)a_lAlcDacValue[1];
                         break;
 
-                    case InternalSourceStatus.Source1Auto_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive:
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (UInt64)dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Rvrs.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src2_Frwd.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
@@ -1669,7 +1669,7 @@ namespace Mobius_USB_Interface
                         thisSettingsInfo.Synth_Src2_Rvrs.ALC_Mode = 1;
                         break;
 
-                    case InternalSourceStatus.Source1Inactive_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Active:
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Rvrs.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src2_Frwd.freq = (UInt64)dataFreqSrc2.Freq[a_iPointNum];
@@ -1693,7 +1693,7 @@ namespace Mobius_USB_Interface
                         thisSettingsInfo.Synth_Src2_Rvrs.AlcDac = (UInt16)a_lAlcDacValue[1];
                         break;
 
-                    case InternalSourceStatus.Source1InActive_Source2Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1InActive_Source2Auto:
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Rvrs.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src2_Frwd.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
@@ -1718,7 +1718,7 @@ namespace Mobius_USB_Interface
                         thisSettingsInfo.Synth_Src2_Rvrs.AlcDac = (UInt16)a_lAlcDacValue[1];
                         break;
 
-                    case InternalSourceStatus.Source1Inactive_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive:
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Rvrs.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src2_Frwd.freq = (UInt64)dataFreqLO.Freq[a_iPointNum];
@@ -1780,7 +1780,7 @@ namespace Mobius_USB_Interface
         /// <param name="SinglePwr_Mode">The single PWR_ mode.</param>
         /// <param name="Single_Src_Power">The single_ SRC_ power.</param>
         /// <param name="MeasurementDirection">The measurement direction.</param>
-        public void ComputePowerList(DspConst.MEAS_CONFIGURATION config, UInt32 a_uiNumberOfPoints, ushort MeasurementDirection, double a_dCWFreq, DspConst.POWER_LIST[] pwls, UInt32[] SinglePwr_Mode, Single[] Single_Src_Power, IDictionary<int, PowerCalPowerSweep> PowerCalFreqAndOffsetTable, List<FREQ_POWER_POWEROFFSET> ALCCalFreqAndOffsetTable, List<POWER_DAC> ALCCalPowerAndDACTable, PowerCalMode powerCalMode, bool TSFixedGain, Int64 TSDACValue, bool[] ApplyPowerCal, InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSrcEquationData)
+        public void ComputePowerList(DspConst.MEAS_CONFIGURATION config, UInt32 a_uiNumberOfPoints, ushort MeasurementDirection, double a_dCWFreq, DspConst.POWER_LIST[] pwls, UInt32[] SinglePwr_Mode, Single[] Single_Src_Power, IDictionary<int, PowerCalPowerSweep> PowerCalFreqAndOffsetTable, List<FREQ_POWER_POWEROFFSET> ALCCalFreqAndOffsetTable, List<POWER_DAC> ALCCalPowerAndDACTable, PowerCalMode powerCalMode, bool TSFixedGain, Int64 TSDACValue, bool[] ApplyPowerCal, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSrcEquationData)
         {
             Single[][] ActualPower = new Single[2][];
             Single[][] NewActualPower = new Single[2][];
@@ -1890,7 +1890,7 @@ namespace Mobius_USB_Interface
         /// <param name="SinglePwr_Mode">The single PWR_ mode.</param>
         /// <param name="Single_Src_Power">The single_ SRC_ power.</param>
         /// <param name="MeasurementDirection">The measurement direction.</param>
-        public unsafe void ComputePowerList(double a_dCWFreq, UInt32 a_uiNumberOfPoints, DspConst.POWER_LIST[] pwls, UInt32[] SinglePwr_Mode, Single[] Single_Src_Power, ushort MeasurementDirection, bool TSFixedGain, Int64 TSDACValue, InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSrcEquationData)
+        public unsafe void ComputePowerList(double a_dCWFreq, UInt32 a_uiNumberOfPoints, DspConst.POWER_LIST[] pwls, UInt32[] SinglePwr_Mode, Single[] Single_Src_Power, ushort MeasurementDirection, bool TSFixedGain, Int64 TSDACValue, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSrcEquationData)
         {
             Single[] SrcPower = new Single[2];
             DecodeFreqListAccordingToMultipleSrcEquation(new DspConst.FREQ_LIST(), a_uiNumberOfPoints, internalSrcStatus, multipleSrcEquationData, true, a_dCWFreq);
@@ -1964,14 +1964,14 @@ namespace Mobius_USB_Interface
         /// <summary>
         /// Fills the source 1, source 2 and receiver frequency lists from the sweep or CW frequency.
         /// </summary>
-        private void DecodeFreqListAccordingToMultipleSrcEquation(DspConst.FREQ_LIST dataFreq, UInt32 a_uiNumberOfPoints, InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSrcEquationData, bool isPowerSweepMode, double CWFreq)
+        private void DecodeFreqListAccordingToMultipleSrcEquation(DspConst.FREQ_LIST dataFreq, UInt32 a_uiNumberOfPoints, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSrcEquationData, bool isPowerSweepMode, double CWFreq)
         {
             ushort l_usCWFlags;
             UInt32 l_uiCtr;
 
             if (!isPowerSweepMode)
             {
-                if (internalSrcStatus == InternalSourceStatus.Unassigned)
+                if (internalSrcStatus == AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned)
                 {
                     // With no multiple-source setup, all three lists share the caller's arrays
                     // rather than copies, so a later write to one is seen by all three.
@@ -2042,7 +2042,7 @@ namespace Mobius_USB_Interface
 
             // In power sweep every point uses the same CW frequency, either directly or mapped
             // through each source's multiplier, divisor and offset.
-            if (internalSrcStatus == InternalSourceStatus.Unassigned)
+            if (internalSrcStatus == AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned)
             {
                 for (l_uiCtr = 0; l_uiCtr < a_uiNumberOfPoints; l_uiCtr++)
                 {
@@ -2076,7 +2076,7 @@ namespace Mobius_USB_Interface
         /// <param name="a_uiNumberOfPoints">The a_ui number of points.</param>
         /// <param name="MeasurementDirection">The a_ us_ direction.</param>
         /// <param name="dataFreq">The data freq.</param>
-        public void ComputeFrequencyList(DspConst.MEAS_CONFIGURATION config, Single[] SrcPower, uint a_uiNumberOfPoints, ushort MeasurementDirection, DspConst.FREQ_LIST dataFreq, IDictionary<int, PowerCalFrequencySweep> PowerCalFreqAndOffsetTable, List<FREQ_POWER_POWEROFFSET> ALCCalFreqAndOffsetTable, List<POWER_DAC> ALCCalPowerAndDACTable, PowerCalMode powerCalMode, bool TSFixedGain, Int64 TSDACValue, bool[] ApplyPowerCal, InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSrcEquationData, bool isALCOff)
+        public void ComputeFrequencyList(DspConst.MEAS_CONFIGURATION config, Single[] SrcPower, uint a_uiNumberOfPoints, ushort MeasurementDirection, DspConst.FREQ_LIST dataFreq, IDictionary<int, PowerCalFrequencySweep> PowerCalFreqAndOffsetTable, List<FREQ_POWER_POWEROFFSET> ALCCalFreqAndOffsetTable, List<POWER_DAC> ALCCalPowerAndDACTable, PowerCalMode powerCalMode, bool TSFixedGain, Int64 TSDACValue, bool[] ApplyPowerCal, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSrcEquationData, bool isALCOff)
         {
             Single[][] ActualPower = new Single[2][];
             Single[][] NewActualPower = new Single[2][];
@@ -2907,7 +2907,7 @@ namespace Mobius_USB_Interface
         /// <param name="MeasurementDirection">The a_ us_ direction.</param>
         /// <param name="dataFreq">The data freq.</param>
         public unsafe void ComputeFrequencyList(Single[] SrcPower, UInt32 a_uiNumberOfPoints,
-            ushort MeasurementDirection, DspConst.FREQ_LIST dataFreq, bool TSFixedGain, Int64 TSDACValue, InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSrcEquationData,
+            ushort MeasurementDirection, DspConst.FREQ_LIST dataFreq, bool TSFixedGain, Int64 TSDACValue, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSrcEquationData,
             bool isALCOff)
         {
             DecodeFreqListAccordingToMultipleSrcEquation(dataFreq, a_uiNumberOfPoints, internalSrcStatus, multipleSrcEquationData, false, 0);
@@ -2966,7 +2966,7 @@ namespace Mobius_USB_Interface
             a_dLOFreq = ((multipleSrcEquationData.fReceiverMultiplier / multipleSrcEquationData.fReceiverDivisor) * (a_dFrequency)) + multipleSrcEquationData.fReceiverOffset;
         }
 
-        public void ChangePower(PortNumber a_bPortNum, Single a_fPower, double a_dFrequency, List<POWER_DAC> ALCCalPowerDAC, List<FREQ_POWER_POWEROFFSET> ALCCalFreqOffset, PowerCalMode a_CalMode, InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSrcEquationData)
+        public void ChangePower(PortNumber a_bPortNum, Single a_fPower, double a_dFrequency, List<POWER_DAC> ALCCalPowerDAC, List<FREQ_POWER_POWEROFFSET> ALCCalFreqOffset, PowerCalMode a_CalMode, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSrcEquationData)
         {
             Int32 l_lBandNum;
             Int64[] lAlcDACValue = new Int64[2];
@@ -2990,7 +2990,7 @@ namespace Mobius_USB_Interface
             lAlcDACValue[0] = 0;
             lAlcDACValue[1] = 0;
            
-            if (internalSrcStatus == InternalSourceStatus.Unassigned)
+            if (internalSrcStatus == AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned)
             {
                 l_dSrc1Freq = a_dFrequency;
                 l_dSrc2Freq = a_dFrequency;
@@ -3063,7 +3063,7 @@ namespace Mobius_USB_Interface
             
         }
 
-		public unsafe void ChangePowerBasedOnDAC(Int64[] a_lAlcDacValue, double l_dSrc1Freq, double l_dSrc2Freq, double l_dLOFreq, bool isLoCal, InternalSourceStatus internalSrcStatus)
+		public unsafe void ChangePowerBasedOnDAC(Int64[] a_lAlcDacValue, double l_dSrc1Freq, double l_dSrc2Freq, double l_dLOFreq, bool isLoCal, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus)
 		{
             // A one-point list. Its fields start at zero, which the gain bits rely on because they
             // are only ORed in.
@@ -3078,7 +3078,7 @@ namespace Mobius_USB_Interface
 			#region copied from FSW's ChangePowerPerBand
 			FrequencyList[0].PointNum = 0;
 
-            if (internalSrcStatus == InternalSourceStatus.Unassigned)
+            if (internalSrcStatus == AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned)
             {
                 ulIFFreq = GetIFFreq(l_dSrc1Freq, ref FrequencyList[0].IF_Chain);
                 if (VNAOperationMode == MTEnum.VNAOperationMode.VNA6Port)
@@ -3172,7 +3172,7 @@ namespace Mobius_USB_Interface
 
                 switch (internalSrcStatus)
                 {
-                    case InternalSourceStatus.Source1Active_Source2_Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2_Auto:
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)l_dSrc1Freq;
                             FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)l_dSrc1Freq;
@@ -3198,7 +3198,7 @@ namespace Mobius_USB_Interface
                         }
                         break;
 
-                    case InternalSourceStatus.Source1Active_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Active:
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)l_dSrc1Freq;
                             FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)l_dSrc1Freq;
@@ -3223,7 +3223,7 @@ namespace Mobius_USB_Interface
                         }
                         break;
 
-                    case InternalSourceStatus.Source1Active_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Inactive:
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)l_dSrc1Freq;
                             FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)l_dSrc1Freq;
@@ -3249,7 +3249,7 @@ namespace Mobius_USB_Interface
                         }
                         break;
 
-                    case InternalSourceStatus.Source1Auto_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Active:
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)l_dSrc1Freq;
                             FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
@@ -3274,7 +3274,7 @@ namespace Mobius_USB_Interface
                         }
                         break;
 
-                    case InternalSourceStatus.Source1Auto_Source2Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Auto:
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)l_dSrc1Freq;
                             FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
@@ -3300,7 +3300,7 @@ namespace Mobius_USB_Interface
                         }
                         break;
 
-                    case InternalSourceStatus.Source1Auto_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive:
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)l_dSrc1Freq;
                             FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
@@ -3327,7 +3327,7 @@ namespace Mobius_USB_Interface
                         }
                         break;
 
-                    case InternalSourceStatus.Source1Inactive_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Active:
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
                             FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
@@ -3354,7 +3354,7 @@ namespace Mobius_USB_Interface
                         }
                         break;
 
-                    case InternalSourceStatus.Source1InActive_Source2Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1InActive_Source2Auto:
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
                             FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
@@ -3381,7 +3381,7 @@ namespace Mobius_USB_Interface
                         }
                         break;
 
-                    case InternalSourceStatus.Source1Inactive_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive:
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
                             FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;

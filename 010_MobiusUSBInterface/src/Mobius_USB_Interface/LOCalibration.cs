@@ -953,12 +953,12 @@ namespace Mobius_USB_Interface
         {
             RETURN_STATUS_INFO pStatus;
             int bandnumber = 0;
-            InternalSourceStatus internalsource = InternalSourceStatus.Source1Auto_Source2Auto;
+            AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalsource = AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Auto;
             long[] dac = new long[2];
 
             dac[0] = a_lDacValue;
             dac[1] = a_lDacValue;
-            internalsource = InternalSourceStatus.Unassigned;
+            internalsource = AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned;
             // Band numbers hold no information for this method, since the band found here is not
             // used.
             a_MyComputation.FindCorrespondingBand(a_dFrequency, out bandnumber);

@@ -16,7 +16,7 @@ namespace Mobius_USB_Interface
     public class PowerCalFrequencySweep : PowerCalibration
     {
         protected float m_TargetPower;
-        InternalSourceStatus internalSrcStatus = InternalSourceStatus.Unassigned;
+        AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus = AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned;
         double[] m_FrequencyList;
         IMobius m_Mobius;
         /// <summary>
@@ -144,7 +144,7 @@ namespace Mobius_USB_Interface
             set { m_AlcBandList = value; }
         }
 
-        public InternalSourceStatus InternalSourceStatus
+        public AC_MiddleTierPublic.MTEnum.InternalSourceStatus InternalSourceStatus
         {
             get { return internalSrcStatus; }
             set { internalSrcStatus = value; }

@@ -49,7 +49,7 @@ namespace Mobius_USB_Interface
         List<HardwareConfiguration.POWER_DAC> m_ALCCalPowerDacList;
         List<HardwareConfiguration.FREQ_BANDS> m_AlcBandList;
 
-        private InternalSourceStatus internalSrcStatus = InternalSourceStatus.Unassigned;
+        private AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus = AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned;
         private MultipleSourceEquationData multipleSourceEquationData = new MultipleSourceEquationData();  //Used for both Internal and External. 
 
         #endregion
@@ -243,7 +243,7 @@ namespace Mobius_USB_Interface
         }
 
 
-        public InternalSourceStatus InternalSourceStatus
+        public AC_MiddleTierPublic.MTEnum.InternalSourceStatus InternalSourceStatus
         {
             get { return this.internalSrcStatus; }
             set { this.internalSrcStatus = value; }

@@ -417,7 +417,7 @@ namespace Mobius_USB_Interface
         /// <summary>
         /// This routine is used for any calibration that requires a constant power at a different RF frequency.
         /// </summary>
-        protected bool SetHardwarePowerLevelandReadSensor_Newton(double frequency, float alcPower, float targetPower, out float powerLevelCalibrated, List<HardwareConfiguration.POWER_DAC> alccalpowerdaclist, List<HardwareConfiguration.FREQ_POWER_POWEROFFSET> alccalfreqoffsetlist, List<HardwareConfiguration.FREQ_BANDS> alcbandlist, IMobius mobius, HardwareConfiguration.PowerCalMode powercalmode, StreamWriter file, InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSourceEquationData, float targetPowerInitialGuess)
+        protected bool SetHardwarePowerLevelandReadSensor_Newton(double frequency, float alcPower, float targetPower, out float powerLevelCalibrated, List<HardwareConfiguration.POWER_DAC> alccalpowerdaclist, List<HardwareConfiguration.FREQ_POWER_POWEROFFSET> alccalfreqoffsetlist, List<HardwareConfiguration.FREQ_BANDS> alcbandlist, IMobius mobius, HardwareConfiguration.PowerCalMode powercalmode, StreamWriter file, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, MultipleSourceEquationData multipleSourceEquationData, float targetPowerInitialGuess)
         {
             bool conv = false;
             HardwareConfiguration.PortNumber hwportnumber = HardwareConfiguration.PortNumber.Unknown;

@@ -21,7 +21,7 @@ namespace Mobius_USB_Interface_AXIe
         /// <summary>
         /// The statements in the ComputePowerListPre should be the same in all the data redistribution classes: ie Mobius_USB_Interface.HardwareConfigurationXXX
         /// </summary>
-        public override void ComputePowerList(RalleRa.DspConst.MEAS_CONFIGURATION config, uint a_uiNumberOfPoints, ushort MeasurementDirection, double a_dCWFreq, RalleRa.DspConst.POWER_LIST[] pwls, byte[] SinglePwr_Mode, float[] Single_Src_Power, Dictionary<MTEnum.PortNumberEnum, PowerCalStore> powerCal, List<FREQ_POWER_POWEROFFSET> ALCCalFreqAndOffsetTable, List<POWER_DAC> ALCCalPowerAndDACTable, PowerCalMode powerCalMode, bool TSFixedGain, Int64 TSDACValue, Mobius_USB_Interface.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData)
+        public override void ComputePowerList(RalleRa.DspConst.MEAS_CONFIGURATION config, uint a_uiNumberOfPoints, ushort MeasurementDirection, double a_dCWFreq, RalleRa.DspConst.POWER_LIST[] pwls, byte[] SinglePwr_Mode, float[] Single_Src_Power, Dictionary<MTEnum.PortNumberEnum, PowerCalStore> powerCal, List<FREQ_POWER_POWEROFFSET> ALCCalFreqAndOffsetTable, List<POWER_DAC> ALCCalPowerAndDACTable, PowerCalMode powerCalMode, bool TSFixedGain, Int64 TSDACValue, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData)
         {
             // The Pre step must run first because it prepares the per-point ALC DAC tables that
             // the second overload reads.
@@ -30,7 +30,7 @@ namespace Mobius_USB_Interface_AXIe
         }
 
 
-        public override unsafe void ComputePowerList(double a_dCWFreq, UInt32 a_uiNumberOfPoints, RalleRa.DspConst.POWER_LIST[] pwls, byte[] SinglePwr_Mode, float[] Single_Src_Power, UInt16 MeasurementDirection, bool TSFixedGain, Int64 TSDACValue, Mobius_USB_Interface.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, RalleRa.DspConst.MEAS_CONFIGURATION config)
+        public override unsafe void ComputePowerList(double a_dCWFreq, UInt32 a_uiNumberOfPoints, RalleRa.DspConst.POWER_LIST[] pwls, byte[] SinglePwr_Mode, float[] Single_Src_Power, UInt16 MeasurementDirection, bool TSFixedGain, Int64 TSDACValue, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, RalleRa.DspConst.MEAS_CONFIGURATION config)
         {
             float[] powerVector = new float[2];
             RalleRa.DspConst.FREQ_LIST dataFreq = new RalleRa.DspConst.FREQ_LIST();
@@ -139,7 +139,7 @@ namespace Mobius_USB_Interface_AXIe
         /// <summary>
         /// The statements in the ComputeFrequencyListPre should be the same in all the data redistribution classes: ie Mobius_USB_Interface.HardwareConfigurationXXX
         /// </summary>
-        public override void ComputeFrequencyList(RalleRa.DspConst.MEAS_CONFIGURATION config, float[] SrcPower, uint a_uiNumberOfPoints, ushort MeasurementDirection, RalleRa.DspConst.FREQ_LIST dataFreq, Dictionary<MTEnum.PortNumberEnum, PowerCalStore> powerCal, List<FREQ_POWER_POWEROFFSET> ALCCalFreqAndOffsetTable, List<POWER_DAC> ALCCalPowerAndDACTable, PowerCalMode powerCalMode, bool TSFixedGain, Int64 TSDACValue, Mobius_USB_Interface.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, bool isALCOff)
+        public override void ComputeFrequencyList(RalleRa.DspConst.MEAS_CONFIGURATION config, float[] SrcPower, uint a_uiNumberOfPoints, ushort MeasurementDirection, RalleRa.DspConst.FREQ_LIST dataFreq, Dictionary<MTEnum.PortNumberEnum, PowerCalStore> powerCal, List<FREQ_POWER_POWEROFFSET> ALCCalFreqAndOffsetTable, List<POWER_DAC> ALCCalPowerAndDACTable, PowerCalMode powerCalMode, bool TSFixedGain, Int64 TSDACValue, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, bool isALCOff)
         {
             // Runs the Pre step first for the same reason as in ComputePowerList: the ALC DAC
             // tables must be ready before the per-point loop reads them.
@@ -147,7 +147,7 @@ namespace Mobius_USB_Interface_AXIe
             ComputeFrequencyList(SrcPower, a_uiNumberOfPoints, MeasurementDirection, dataFreq, TSFixedGain, TSDACValue, internalSrcStatus, multipleSrcEquationData,config, isALCOff);
         }
 
-        public override unsafe void ComputeFrequencyList(float[] SrcPower, uint a_uiNumberOfPoints, ushort MeasurementDirection, RalleRa.DspConst.FREQ_LIST dataFreq, bool TSFixedGain, Int64 TSDACValue, Mobius_USB_Interface.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, RalleRa.DspConst.MEAS_CONFIGURATION config, bool isALCOff)
+        public override unsafe void ComputeFrequencyList(float[] SrcPower, uint a_uiNumberOfPoints, ushort MeasurementDirection, RalleRa.DspConst.FREQ_LIST dataFreq, bool TSFixedGain, Int64 TSDACValue, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, RalleRa.DspConst.MEAS_CONFIGURATION config, bool isALCOff)
         {
             // UInt16 limits this sweep to 65535 points. A larger a_uiNumberOfPoints would wrap the
             // index and the loop would never end.

@@ -16,7 +16,7 @@ namespace Mobius_USB_Interface_AXIe
         /// it is called.
         /// </summary>
         public unsafe override void ChangePowerBasedOnDAC(long a_lAlcDacValue1, double l_dSrc1Freq, double l_dSrc2Freq, double l_dLOFreq,
-            bool isLoCal, InternalSourceStatus internalSrcStatus, float power)
+            bool isLoCal, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, float power)
         {
             // A fresh one-element array is made on every call, so nothing from an earlier point
             // carries over. Every field not written below keeps its default value of zero.
@@ -56,7 +56,7 @@ namespace Mobius_USB_Interface_AXIe
             // With no source assignment, the IF is chosen from the Source 1 frequency. Every other
             // status chooses it from l_dLOFreq, which is the only difference between the two IF
             // setups.
-            if (internalSrcStatus == InternalSourceStatus.Unassigned)
+            if (internalSrcStatus == AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned)
             {
                 // GetIFFreq fills the IF_Chain of the point and returns the IF in hertz. That
                 // value feeds the ADC and CAL tuning words and the LO offset below, so this call
@@ -245,7 +245,7 @@ namespace Mobius_USB_Interface_AXIe
                 {
                     // Source 1 drives both of its paths. Source 2 is automatic: the reverse path
                     // runs at l_dSrc2Freq and the forward path is parked.
-                    case InternalSourceStatus.Source1Active_Source2_Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2_Auto:
                         {
                             source_LO_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = (double)(((double)l_dSrc1Freq) / (double)(d_CurrentChannelNumber));            //Hz
                             _FrequencyListAXIe[(int)0].Synth_Src1_Frwd.freq = (ulong)(l_dSrc1Freq / d_CurrentChannelNumber);               //Hz
@@ -315,7 +315,7 @@ namespace Mobius_USB_Interface_AXIe
                         }
                     // Both sources drive both paths, so no path is parked at the LO. Source 1 uses
                     // power1[0] and Source 2 uses power1[1].
-                    case InternalSourceStatus.Source1Active_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Active:
                         {
                             source_LO_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = (double)(((double)l_dSrc1Freq) / (double)(d_CurrentChannelNumber));         //Hz
                             _FrequencyListAXIe[(int)0].Synth_Src1_Frwd.freq = (ulong)(l_dSrc1Freq / d_CurrentChannelNumber);            //Hz
@@ -364,7 +364,7 @@ namespace Mobius_USB_Interface_AXIe
                         }
                     // Source 1 drives both of its paths. Both Source 2 paths are parked at the LO
                     // with zero level.
-                    case InternalSourceStatus.Source1Active_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Inactive:
                         {
                             source_LO_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = (double)(((double)l_dSrc1Freq) / (double)(d_CurrentChannelNumber));         //Hz
                             _FrequencyListAXIe[(int)0].Synth_Src1_Frwd.freq = (ulong)(l_dSrc1Freq / d_CurrentChannelNumber);            //Hz
@@ -413,7 +413,7 @@ namespace Mobius_USB_Interface_AXIe
                         }
                     // Source 1 is automatic, so only its forward path is driven and its reverse
                     // path is parked at the LO. Source 2 drives both of its paths.
-                    case InternalSourceStatus.Source1Auto_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Active:
                         {
 
                             source_LO_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = (double)(((double)l_dSrc1Freq) / (double)(d_CurrentChannelNumber));         //Hz
@@ -467,7 +467,7 @@ namespace Mobius_USB_Interface_AXIe
                     // also automatic: only forward Source 1 and reverse Source 2 are driven. This
                     // case writes only the whole-hertz frequencies, so the double-precision values
                     // passed to SRC_DDSCalcFTW stay at 0.0.
-                    case InternalSourceStatus.Source1Auto_Source2Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Auto:
                         {
                             _FrequencyListAXIe[(int)0].Synth_Src1_Frwd.freq = (ulong)(l_dSrc1Freq / d_CurrentChannelNumber);             //Hz
 
@@ -514,7 +514,7 @@ namespace Mobius_USB_Interface_AXIe
                         }
                     // Only forward Source 1 is driven. The other three paths are parked at the LO
                     // frequency with zero level and ALC_Mode 1.
-                    case InternalSourceStatus.Source1Auto_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive:
                         {
                             source_LO_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = (double)(((double)l_dSrc1Freq) / (double)(d_CurrentChannelNumber));             //Hz
                             _FrequencyListAXIe[(int)0].Synth_Src1_Frwd.freq = (ulong)(l_dSrc1Freq / d_CurrentChannelNumber);             //Hz
@@ -565,7 +565,7 @@ namespace Mobius_USB_Interface_AXIe
                         }
                     // Both Source 1 paths are parked at the LO with zero level. Source 2 drives
                     // both of its paths at l_dSrc2Freq.
-                    case InternalSourceStatus.Source1Inactive_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Active:
                         {
                             source_LO_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = _FrequencyListAXIe[(int)0].Synth_LO.freq;            //Hz
                             _FrequencyListAXIe[(int)0].Synth_Src1_Frwd.freq = _FrequencyListAXIe[(int)0].Synth_LO.freq;                //Hz
@@ -616,7 +616,7 @@ namespace Mobius_USB_Interface_AXIe
                     // Only reverse Source 2 is driven. Its frequency is l_dSrc2Freq used directly,
                     // which is the same value because the channel number is 1. The other three
                     // paths are parked at the LO.
-                    case InternalSourceStatus.Source1InActive_Source2Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1InActive_Source2Auto:
                         {
                             source_LO_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = _FrequencyListAXIe[(int)0].Synth_LO.freq;         //Hz
                             _FrequencyListAXIe[(int)0].Synth_Src1_Frwd.freq = _FrequencyListAXIe[(int)0].Synth_LO.freq;             //Hz
@@ -667,7 +667,7 @@ namespace Mobius_USB_Interface_AXIe
                         }
                     // Nothing is driven. All four paths sit at the LO frequency with zero level
                     // and ALC_Mode 1, and only the LO and IF settings stay meaningful.
-                    case InternalSourceStatus.Source1Inactive_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive:
                         {
                             source_LO_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = _FrequencyListAXIe[(int)0].Synth_LO.freq;         //Hz
                             _FrequencyListAXIe[(int)0].Synth_Src1_Frwd.freq = _FrequencyListAXIe[(int)0].Synth_LO.freq; 

@@ -17,7 +17,7 @@ namespace Mobius_USB_Interface_AXIe
         /// takes a DAC from it, and index 1 whenever source 2 is active or auto. A shorter array
         /// throws IndexOutOfRangeException partway through, and DataBuffer is then left all zero.
         /// </summary>
-        public unsafe void ChangePowerBasedOnDACuW(Mobius_USB_Interface.HardwareConfiguration.FREQ_DAC freqDac, Int64[] a_lAlcDacValue, double l_dSrc1Freq, double l_dSrc2Freq, double l_dLOFreq, bool isLoCal, Mobius_USB_Interface.InternalSourceStatus internalSrcStatus)
+        public unsafe void ChangePowerBasedOnDACuW(Mobius_USB_Interface.HardwareConfiguration.FREQ_DAC freqDac, Int64[] a_lAlcDacValue, double l_dSrc1Freq, double l_dSrc2Freq, double l_dLOFreq, bool isLoCal, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus)
         {
             _FrequencyListAXIe = new COMPUTE_SETTING_STRUCT[1];
             UInt64 uL64_IF_Freq = 0;
@@ -49,7 +49,7 @@ namespace Mobius_USB_Interface_AXIe
             // Unassigned takes the LO from the source-1 frequency and fixes the pattern: source 1
             // forward and source 2 reverse active, and the other two parked at the LO. Every other
             // state derives the LO from l_dLOFreq and sets each source from the switch below.
-            if (internalSrcStatus == Mobius_USB_Interface.InternalSourceStatus.Unassigned)
+            if (internalSrcStatus == AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned)
             {
                 uL64_IF_Freq = GetIFFreq(l_dSrc1Freq, ref _FrequencyListAXIe[0].IF_Chain);
                 if (VNAOperationMode == AC_MiddleTierPublic.MTEnum.VNAOperationMode.Standard)
@@ -180,7 +180,7 @@ namespace Mobius_USB_Interface_AXIe
                 // and index 1 for source 2, and idle paths get zero DACs.
                 switch (internalSrcStatus)
                 {
-                    case Mobius_USB_Interface.InternalSourceStatus.Source1Active_Source2_Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2_Auto:
                         l_sRec.Synth_Src1_Frwd_DoublePrecision.Freq = (UInt64)(l_dSrc1Freq / l_iSrc1Mult);
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (UInt64)(l_dSrc1Freq / l_iSrc1Mult);
                         l_sRec.Synth_Src1_Rvrs_DoublePrecision.Freq = l_dSrc1Freq / l_iSrc1Mult;
@@ -233,7 +233,7 @@ namespace Mobius_USB_Interface_AXIe
 
                     // Both sources are driven in both directions, so a_lAlcDacValue needs two
                     // entries.
-                    case Mobius_USB_Interface.InternalSourceStatus.Source1Active_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Active:
                         l_sRec.Synth_Src1_Frwd_DoublePrecision.Freq = l_dSrc1Freq / l_iSrc1Mult;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (UInt64)(l_dSrc1Freq / l_iSrc1Mult);
                         l_sRec.Synth_Src1_Rvrs_DoublePrecision.Freq = l_dSrc1Freq / l_iSrc1Mult;
@@ -262,7 +262,7 @@ namespace Mobius_USB_Interface_AXIe
 
                     // Source 2 is fully parked at the LO with zero DACs, so only a_lAlcDacValue[0]
                     // is read.
-                    case Mobius_USB_Interface.InternalSourceStatus.Source1Active_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Inactive:
                         l_sRec.Synth_Src1_Frwd_DoublePrecision.Freq = l_dSrc1Freq / l_iSrc1Mult;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (UInt64)(l_dSrc1Freq / l_iSrc1Mult);
                         l_sRec.Synth_Src1_Rvrs_DoublePrecision.Freq = l_dSrc1Freq / l_iSrc1Mult;
@@ -293,7 +293,7 @@ namespace Mobius_USB_Interface_AXIe
 
                     // Source 1 reverse is parked at the LO and zeroed, while both source-2 paths
                     // run at l_dSrc2Freq.
-                    case Mobius_USB_Interface.InternalSourceStatus.Source1Auto_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Active:
                         l_sRec.Synth_Src1_Frwd_DoublePrecision.Freq = l_dSrc1Freq / l_iSrc1Mult;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (UInt64)(l_dSrc1Freq / l_iSrc1Mult);
                         l_sRec.Synth_Src1_Rvrs_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;
@@ -323,7 +323,7 @@ namespace Mobius_USB_Interface_AXIe
 
                     // This matches the unassigned pattern: source 1 forward and source 2 reverse
                     // are driven, and the crossed paths are parked at the LO and zeroed.
-                    case Mobius_USB_Interface.InternalSourceStatus.Source1Auto_Source2Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Auto:
                         l_sRec.Synth_Src1_Frwd_DoublePrecision.Freq = l_dSrc1Freq / l_iSrc1Mult;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (UInt64)(l_dSrc1Freq / l_iSrc1Mult);
                         l_sRec.Synth_Src1_Rvrs_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;
@@ -354,7 +354,7 @@ namespace Mobius_USB_Interface_AXIe
 
                     // Only source 1 forward is driven, and the other three paths sit at the LO
                     // with zero DACs.
-                    case Mobius_USB_Interface.InternalSourceStatus.Source1Auto_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive:
                         l_sRec.Synth_Src1_Frwd_DoublePrecision.Freq = l_dSrc1Freq / l_iSrc1Mult;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (UInt64)(l_dSrc1Freq / l_iSrc1Mult);
                         l_sRec.Synth_Src1_Rvrs_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;
@@ -386,7 +386,7 @@ namespace Mobius_USB_Interface_AXIe
 
                     // Both source-1 paths are parked at the LO and zeroed, so only
                     // a_lAlcDacValue[1] is read.
-                    case Mobius_USB_Interface.InternalSourceStatus.Source1Inactive_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Active:
                         l_sRec.Synth_Src1_Frwd_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = _FrequencyListAXIe[0].Synth_LO.freq;
                         l_sRec.Synth_Src1_Rvrs_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;
@@ -415,7 +415,7 @@ namespace Mobius_USB_Interface_AXIe
                         _FrequencyListAXIe[0].Synth_Src2_Rvrs.AlcDac = (UInt16)a_lAlcDacValue[1];
                         break;
 
-                    case Mobius_USB_Interface.InternalSourceStatus.Source1InActive_Source2Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1InActive_Source2Auto:
                         l_sRec.Synth_Src1_Frwd_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = _FrequencyListAXIe[0].Synth_LO.freq;
                         l_sRec.Synth_Src1_Rvrs_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;
@@ -449,7 +449,7 @@ namespace Mobius_USB_Interface_AXIe
 
                     // Every source path is parked at the LO with zero DACs and ALC mode 0, so
                     // a_lAlcDacValue is never read.
-                    case Mobius_USB_Interface.InternalSourceStatus.Source1Inactive_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive:
                         l_sRec.Synth_Src1_Frwd_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = _FrequencyListAXIe[0].Synth_LO.freq;
                         l_sRec.Synth_Src1_Rvrs_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;

@@ -11,7 +11,7 @@ namespace Mobius_USB_Interface_AXIe
         /// parts of it. The active/inactive pattern of the four source paths comes from
         /// internalSrcStatus.
         /// </summary>
-        public unsafe void ChangePowerBasedOnDACuW(FREQ_DAC freqDac, InternalSourceStatus internalSrcStatus, bool isLoCal)
+        public unsafe void ChangePowerBasedOnDACuW(FREQ_DAC freqDac, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, bool isLoCal)
         {
             long[] SrcLej = new long[2];
             double Src1Freq = 0;
@@ -50,7 +50,7 @@ namespace Mobius_USB_Interface_AXIe
 
             // The Unassigned case bases the IF and LO on Src1Freq. Every other status bases them
             // on LOFreq, then sets each source path per status in the switch below.
-            if (internalSrcStatus == InternalSourceStatus.Unassigned)
+            if (internalSrcStatus == AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned)
             {
                 IFFreq = GetIFFreq(Src1Freq, ref _FrequencyListAXIe[0].IF_Chain);
                 if (VNAOperationMode == AC_MiddleTierPublic.MTEnum.VNAOperationMode.ThreeTone)
@@ -193,7 +193,7 @@ namespace Mobius_USB_Interface_AXIe
                 // them.
                 switch (internalSrcStatus)
                 {
-                    case InternalSourceStatus.Source1Active_Source2_Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2_Auto:
                         DDS_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = (ulong)(Src1Freq / numHarmonicsLO);
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (ulong)(Src1Freq / numHarmonicsLO);
 
@@ -255,7 +255,7 @@ namespace Mobius_USB_Interface_AXIe
                         break;
                     // Both sources are fully active, so all four paths get their own source
                     // frequency and level: SrcLej[0] for source 1 and SrcLej[1] for source 2.
-                    case InternalSourceStatus.Source1Active_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Active:
                         DDS_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = (double)Src1Freq / numHarmonicsLO;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (ulong)(Src1Freq / numHarmonicsLO);
 
@@ -292,7 +292,7 @@ namespace Mobius_USB_Interface_AXIe
                         break;
                     // Only source 1 is active. Both source 2 paths are parked at the LO with zero
                     // DACs and ALC_Mode 0.
-                    case InternalSourceStatus.Source1Active_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Inactive:
                         DDS_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = (double)Src1Freq / numHarmonicsLO;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (ulong)(Src1Freq / numHarmonicsLO);
 
@@ -331,7 +331,7 @@ namespace Mobius_USB_Interface_AXIe
                         break;
                     // Source 1 reverse is marked inactive and parked at the LO frequency, while
                     // source 2 runs both directions.
-                    case InternalSourceStatus.Source1Auto_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Active:
                         DDS_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = (double)Src1Freq / numHarmonicsLO;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (ulong)(Src1Freq / numHarmonicsLO);
 
@@ -370,7 +370,7 @@ namespace Mobius_USB_Interface_AXIe
                         break;
                     // Only source 1 forward and source 2 reverse are active. The two cross paths
                     // are parked at the LO.
-                    case InternalSourceStatus.Source1Auto_Source2Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Auto:
 
                         DDS_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = (double)Src1Freq / numHarmonicsLO;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (ulong)(Src1Freq / numHarmonicsLO);
@@ -411,7 +411,7 @@ namespace Mobius_USB_Interface_AXIe
                         break;
                     // Only source 1 forward is active. The other three paths are parked at the LO
                     // with zero DACs.
-                    case InternalSourceStatus.Source1Auto_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive:
                         DDS_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = (double)Src1Freq / numHarmonicsLO;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (ulong)(Src1Freq / numHarmonicsLO);
 
@@ -451,7 +451,7 @@ namespace Mobius_USB_Interface_AXIe
                         break;
                     // Only source 2 is active. Both source 1 paths are parked at the LO with zero
                     // DACs.
-                    case InternalSourceStatus.Source1Inactive_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Active:
                         DDS_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = _FrequencyListAXIe[0].Synth_LO.freq;
 
@@ -490,7 +490,7 @@ namespace Mobius_USB_Interface_AXIe
                         break;
                     // Only source 2 reverse is active. It takes Src2Freq directly here, without
                     // the harmonic division used in the other cases.
-                    case InternalSourceStatus.Source1InActive_Source2Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1InActive_Source2Auto:
                         DDS_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = _FrequencyListAXIe[0].Synth_LO.freq;
 
@@ -530,7 +530,7 @@ namespace Mobius_USB_Interface_AXIe
                         break;
                     // All four paths are inactive and parked at the LO with zero DACs. Only the LO
                     // and IF settings remain in effect.
-                    case InternalSourceStatus.Source1Inactive_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive:
                         DDS_Frequency.Synth_Src1_Frwd_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = _FrequencyListAXIe[0].Synth_LO.freq;
 

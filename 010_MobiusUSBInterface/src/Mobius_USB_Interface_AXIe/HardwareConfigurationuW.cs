@@ -12,7 +12,7 @@ namespace Mobius_USB_Interface_AXIe
         /// and also into dataFreqLO and dataFreqSrc2 when internalSrcStatus is not Unassigned.
         /// </summary>
         internal void SetSrcConfiguration(float[] a_fPower, long[] a_lAlcDacValue, 
-            ref COMPUTE_SETTING_STRUCT thisSettingsInfo, ushort a_usDirection, bool TSFixedGain, InternalSourceStatus internalSrcStatus, 
+            ref COMPUTE_SETTING_STRUCT thisSettingsInfo, ushort a_usDirection, bool TSFixedGain, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, 
             int a_iPointNum, int RFMultiplier, int LOMultiplier, RalleRa.DspConst.MEAS_CONFIGURATION config, bool isALCOff)
         {
             ulong ulIFFreq = 0;
@@ -56,7 +56,7 @@ namespace Mobius_USB_Interface_AXIe
 
             // In the Unassigned state the LO is derived from the source 1 frequency divided by
             // LOMultiplier. In every other state it comes from dataFreqLO without a divisor.
-            if (internalSrcStatus == InternalSourceStatus.Unassigned) 
+            if (internalSrcStatus == AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned) 
             {
                 // GetIFFreq also fills IF_Chain, so it must run before the IF DDS words below are
                 // computed from ulIFFreq.
@@ -332,7 +332,7 @@ namespace Mobius_USB_Interface_AXIe
                 // in the struct. A status with no matching case leaves all four paths untouched.
                 switch (internalSrcStatus)
 		        {
-                    case InternalSourceStatus.Source1Active_Source2_Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2_Auto:
                         srcDoublePrecision.Synth_Src1_Frwd_DoublePrecision.Freq = (double) dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (ulong)dataFreqSrc1.Freq[a_iPointNum];
 
@@ -363,7 +363,7 @@ namespace Mobius_USB_Interface_AXIe
                         thisSettingsInfo.Synth_Src2_Rvrs.AlcDac = (ushort)a_lAlcDacValue[1];
                     break;
 
-                    case InternalSourceStatus.Source1Active_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Active:
                         srcDoublePrecision.Synth_Src1_Frwd_DoublePrecision.Freq = (double) dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (ulong)dataFreqSrc1.Freq[a_iPointNum];
 
@@ -391,7 +391,7 @@ namespace Mobius_USB_Interface_AXIe
                         thisSettingsInfo.Synth_Src2_Rvrs.AlcDac = (ushort)a_lAlcDacValue[1];
                     break;
 
-                    case InternalSourceStatus.Source1Active_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Inactive:
                         srcDoublePrecision.Synth_Src1_Frwd_DoublePrecision.Freq = (double) dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (ulong)dataFreqSrc1.Freq[a_iPointNum];
 
@@ -421,7 +421,7 @@ namespace Mobius_USB_Interface_AXIe
                         thisSettingsInfo.Synth_Src2_Rvrs.ALC_Mode = 1;
                         break;
 
-                    case InternalSourceStatus.Source1Auto_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Active:
 
                         srcDoublePrecision.Synth_Src1_Frwd_DoublePrecision.Freq = (double) dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (ulong)dataFreqSrc1.Freq[a_iPointNum];
@@ -451,7 +451,7 @@ namespace Mobius_USB_Interface_AXIe
                         thisSettingsInfo.Synth_Src2_Rvrs.AlcDac = (ushort)a_lAlcDacValue[1];
                         break;
 
-                    case InternalSourceStatus.Source1Auto_Source2Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Auto:
 
                         srcDoublePrecision.Synth_Src1_Frwd_DoublePrecision.Freq = (double) dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (ulong)dataFreqSrc1.Freq[a_iPointNum];
@@ -482,7 +482,7 @@ namespace Mobius_USB_Interface_AXIe
                         thisSettingsInfo.Synth_Src2_Rvrs.AlcDac = (ushort)a_lAlcDacValue[1];
                         break;
 
-                    case InternalSourceStatus.Source1Auto_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive:
 
                         srcDoublePrecision.Synth_Src1_Frwd_DoublePrecision.Freq = (double) dataFreqSrc1.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (ulong)dataFreqSrc1.Freq[a_iPointNum];
@@ -514,7 +514,7 @@ namespace Mobius_USB_Interface_AXIe
                         thisSettingsInfo.Synth_Src2_Rvrs.ALC_Mode = 1;
                         break;
 
-                    case InternalSourceStatus.Source1Inactive_Source2Active:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Active:
 
                         srcDoublePrecision.Synth_Src1_Frwd_DoublePrecision.Freq = (double) dataFreqLO.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (ulong)dataFreqLO.Freq[a_iPointNum];
@@ -545,7 +545,7 @@ namespace Mobius_USB_Interface_AXIe
                         thisSettingsInfo.Synth_Src2_Rvrs.AlcDac = (ushort)a_lAlcDacValue[1];
                         break;
 
-                    case InternalSourceStatus.Source1InActive_Source2Auto:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1InActive_Source2Auto:
                         srcDoublePrecision.Synth_Src1_Frwd_DoublePrecision.Freq = (double) dataFreqLO.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (ulong)dataFreqLO.Freq[a_iPointNum];
 
@@ -576,7 +576,7 @@ namespace Mobius_USB_Interface_AXIe
                         thisSettingsInfo.Synth_Src2_Rvrs.AlcDac = (ushort)a_lAlcDacValue[1];
                         break;
 
-                    case InternalSourceStatus.Source1Inactive_Source2Inactive:
+                    case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive:
 
                         srcDoublePrecision.Synth_Src1_Frwd_DoublePrecision.Freq = (double) dataFreqLO.Freq[a_iPointNum];
                         thisSettingsInfo.Synth_Src1_Frwd.freq = (ulong)dataFreqLO.Freq[a_iPointNum];

@@ -1892,7 +1892,7 @@ namespace Mobius_USB_Interface_Krakatoa
          /// disposed in the finally block.
          /// </summary>
          public void FrequencyList(Mobius_USB_Interface.Device deviceIdx, RalleRa.DspConst.FREQ_LIST fls, RalleRa.DspConst.MEAS_CONFIGURATION config, RalleRa.DspConst.DATA_POINT_ATTRIBUTES datapointattributes, bool saveFreqList, bool[] applyUserPowerCal, bool TSFixedGainMode, Int64 TSDACValue,
-                                   Mobius_USB_Interface.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, bool isALCOff, bool is4p)
+                                   AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, bool isALCOff, bool is4p)
          {
              mobius2.ResetUSBFifos();
              this.m_bIs4p = is4p;
@@ -2071,7 +2071,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
          }
          #endregion
-         private void RefreshMSStatus(Mobius_USB_Interface.Device device, Mobius_USB_Interface.InternalSourceStatus internalSrcStatus, ref RalleRa.DspConst.MEAS_CONFIGURATION measConfig)
+         private void RefreshMSStatus(Mobius_USB_Interface.Device device, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, ref RalleRa.DspConst.MEAS_CONFIGURATION measConfig)
          {
              byte fwd = 0x0;
              byte rev = 0x0;
@@ -2086,7 +2086,7 @@ namespace Mobius_USB_Interface_Krakatoa
          /// message.
          /// </summary>
          public void PowerList(Mobius_USB_Interface.Device deviceIdx, RalleRa.DspConst.POWER_LIST[] pwls, int a_NumOfPorts, RalleRa.DspConst.MEAS_CONFIGURATION config, RalleRa.DspConst.DATA_POINT_ATTRIBUTES datapointattributes, bool savePowerList, bool[] applyUserPowerCal, bool TSFixedGainMode, Int64 TSDACValue,
-                                Mobius_USB_Interface.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, bool is4p)
+                                AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, bool is4p)
          {
              mobius2.ResetUSBFifos();
 
@@ -2392,43 +2392,43 @@ namespace Mobius_USB_Interface_Krakatoa
          /// Maps the source status to fwd/rev codes. Bit 0 appears to mean source 1 and bit 1
          /// source 2. An unlisted status leaves the caller's values unchanged.
          /// </summary>
-         private void HandleMSSourceProgramming(Mobius_USB_Interface.Device deviceIdx, ref Mobius_USB_Interface.InternalSourceStatus internalSourceStatus, ref byte fwd, ref byte rev)
+         private void HandleMSSourceProgramming(Mobius_USB_Interface.Device deviceIdx, ref AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSourceStatus, ref byte fwd, ref byte rev)
          {
              switch (internalSourceStatus)
              {
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Inactive_Source2Inactive:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive:
                      fwd = (byte)0x00;
                      rev = (byte)0x00;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Active_Source2Inactive:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Inactive:
                      fwd = (byte)0x01;
                      rev = (byte)0x01;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Inactive_Source2Active:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Active:
                      fwd = (byte)0x02;
                      rev = (byte)0x02;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Active_Source2Active:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Active:
                      fwd = (byte)0x03;
                      rev = (byte)0x03;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Auto_Source2Auto:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Auto:
                      fwd = (byte)0x01;
                      rev = (byte)0x02;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Active_Source2_Auto:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2_Auto:
                      fwd = (byte)0x01;
                      rev = (byte)0x03;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1InActive_Source2Auto:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1InActive_Source2Auto:
                       fwd = (byte)0x00;
                      rev = (byte)0x02;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Auto_Source2Active:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Active:
                      fwd = (byte)0x03;
                      rev = (byte)0x02;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Auto_Source2Inactive:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive:
                      fwd = (byte)0x01;
                      rev = (byte)0x00;
                      break;
