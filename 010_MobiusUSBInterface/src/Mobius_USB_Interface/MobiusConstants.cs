@@ -332,4 +332,9 @@ namespace Mobius_USB_Interface
         public ushort Edge_Trigger_Type; // edged trigger type 0= rising, 1=falling, 2=both    
         public uint PXIe_Trigger_Line_Mask;
     };
+    /// <summary>The calibration mode the KittyHawk board's cal mode register takes (0: none).</summary>
+    public enum RFMTCalibrationMode : byte { NoCal = 0 }
+
+    /// <summary>The board's IF gain setting: 1 ranges the gain automatically.</summary>
+    public enum FpgaGainMode : byte { Ranging = 1 }
 }

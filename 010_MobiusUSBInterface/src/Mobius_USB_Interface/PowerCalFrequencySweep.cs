@@ -16,7 +16,7 @@ namespace Mobius_USB_Interface
     public class PowerCalFrequencySweep : PowerCalibration
     {
         protected float m_TargetPower;
-        InternalSourceStatus internalSrcStatus = InternalSourceStatus.Unassigned;
+        AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus = AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Unassigned;
         double[] m_FrequencyList;
         IMobius m_Mobius;
         /// <summary>
@@ -119,6 +119,7 @@ namespace Mobius_USB_Interface
             set { this.m_SourceAttenuation = value; }
         }
 
+        private uint m_Version;
         public override uint Version
         {
             get { return this.m_Version; }
@@ -143,7 +144,7 @@ namespace Mobius_USB_Interface
             set { m_AlcBandList = value; }
         }
 
-        public InternalSourceStatus InternalSourceStatus
+        public AC_MiddleTierPublic.MTEnum.InternalSourceStatus InternalSourceStatus
         {
             get { return internalSrcStatus; }
             set { internalSrcStatus = value; }
@@ -195,7 +196,7 @@ namespace Mobius_USB_Interface
             try
             {
                 RequestanIFCal();
-                if (this.SweepType == SweepType.Normal)
+                if (this.SweepType == SweepType.Frequency)
                 {
                     returnValue = Perform_PowerSearch();
                 }

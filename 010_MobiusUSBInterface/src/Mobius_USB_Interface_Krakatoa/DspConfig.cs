@@ -16,8 +16,8 @@ namespace Mobius_USB_Interface_Krakatoa
 
         private bool isFirstTime = true;
 
-        RalleRa.DspConst.MEASUREMENT_MODE measureMode = RalleRa.DspConst.MEASUREMENT_MODE.VECTOR_MEASUREMENT;
-        RalleRa.DspConst.MEASUREMENT_DIRECTION measureDirection = RalleRa.DspConst.MEASUREMENT_DIRECTION.DUAL;
+        RalleRa.DspConst.MEASUREMENT_MODE measureMode = RalleRa.DspConst.MEASUREMENT_MODE.TRADITIONAL;
+        RalleRa.DspConst.MEASUREMENT_DIRECTION measureDirection = RalleRa.DspConst.MEASUREMENT_DIRECTION.BOTH;
         uint samplesPerPoint = 195;
         uint fixedGainNormal = 0;
         RalleRa.DspConst.FREQ_LIST freqList = new RalleRa.DspConst.FREQ_LIST();
@@ -368,7 +368,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
             mobius2.WriteMobiusMode((byte)measureMode);
 
-            if (config.Measure_Mode == RalleRa.DspConst.MEASUREMENT_MODE.VECTOR_MEASUREMENT)
+            if (config.Measure_Mode == RalleRa.DspConst.MEASUREMENT_MODE.TRADITIONAL)
             {
                 mobius2.WriteMeasurementType(measureDirection);
             }
@@ -448,10 +448,10 @@ namespace Mobius_USB_Interface_Krakatoa
                                   
                  switch (config.TriggerMode)
                  {
-                     case RalleRa.DspConst.TRIGGER_MODE.NORMAL:
+                     case RalleRa.DspConst.TRIGGER_MODE.INT_TRIG_AUTO:
                          msgSysMeasConfig.TriggerType = 0;
                          break;
-                     case RalleRa.DspConst.TRIGGER_MODE.EXT_EVERY_TRIGGER:
+                     case RalleRa.DspConst.TRIGGER_MODE.EXT_TRIG:
                          msgSysMeasConfig.TriggerType = 1;
                          break;
                      case RalleRa.DspConst.TRIGGER_MODE.EXT_FIRST_TRIGGER:
@@ -482,7 +482,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                  switch (config.TriggerMode)
                  {
-                     case RalleRa.DspConst.TRIGGER_MODE.INTERNAL_10MHZ:
+                     case RalleRa.DspConst.TRIGGER_MODE.INTERNAL:
                          // CAREFUL - Based on KH clock setting (int or ext) use the correct trigger
                          if (msgSysMeasConfig.Clock_Reference > 0)
                          {
@@ -1892,7 +1892,7 @@ namespace Mobius_USB_Interface_Krakatoa
          /// disposed in the finally block.
          /// </summary>
          public void FrequencyList(Mobius_USB_Interface.Device deviceIdx, RalleRa.DspConst.FREQ_LIST fls, RalleRa.DspConst.MEAS_CONFIGURATION config, RalleRa.DspConst.DATA_POINT_ATTRIBUTES datapointattributes, bool saveFreqList, bool[] applyUserPowerCal, bool TSFixedGainMode, Int64 TSDACValue,
-                                   Mobius_USB_Interface.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, bool isALCOff, bool is4p)
+                                   AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, bool isALCOff, bool is4p)
          {
              mobius2.ResetUSBFifos();
              this.m_bIs4p = is4p;
@@ -1971,7 +1971,7 @@ namespace Mobius_USB_Interface_Krakatoa
                          hardwareConfiguration.ComputeFrequencyList(config, cw_PwrData, datapointattributes.FreqTotalPoints,
                                                                            (UInt16)config.Measuremt_Direction, fls,
                                                                            this.m_UserPowerCalFrequencySweepInfo, freqPowerPowerOffsetColl,
-                                                                           powerDacColl, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.UserPowerCal, TSFixedGainMode,
+                                                                           powerDacColl, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.PowerCalFreqSweep, TSFixedGainMode,
                                                                            TSDACValue, applyUserPowerCal, internalSrcStatus, multipleSrcEquationData, isALCOff);
                      }
                  }
@@ -1986,7 +1986,7 @@ namespace Mobius_USB_Interface_Krakatoa
                              hardwareConfiguration.ComputeFrequencyList(config, cw_PwrData, datapointattributes.FreqTotalPoints,
                                                                     (UInt16)config.Measuremt_Direction, fls,
                                                                     this.m_UserPowerCalFrequencySweepInfo, freqPowerPowerOffsetColl,
-                                                                   powerDacColl, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.PretuneCoefficients, TSFixedGainMode,
+                                                                   powerDacColl, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.ALCCalFreqSweep, TSFixedGainMode,
                                                                    TSDACValue, applyUserPowerCal, internalSrcStatus, multipleSrcEquationData, isALCOff);
                          }
                          else
@@ -1994,7 +1994,7 @@ namespace Mobius_USB_Interface_Krakatoa
                              hardwareConfiguration.ComputeFrequencyList(config, cw_PwrData, datapointattributes.FreqTotalPoints,
                                                           (UInt16)config.Measuremt_Direction, fls,
                                                           (System.Collections.Generic.IDictionary<int, Mobius_USB_Interface.PowerCalFrequencySweep>)null, freqPowerPowerOffsetColl,
-                                                         powerDacColl, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.PretuneCoefficients, TSFixedGainMode,
+                                                         powerDacColl, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.ALCCalFreqSweep, TSFixedGainMode,
                                                          TSDACValue, applyUserPowerCal, internalSrcStatus, multipleSrcEquationData, isALCOff);
                          }
 
@@ -2071,7 +2071,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
          }
          #endregion
-         private void RefreshMSStatus(Mobius_USB_Interface.Device device, Mobius_USB_Interface.InternalSourceStatus internalSrcStatus, ref RalleRa.DspConst.MEAS_CONFIGURATION measConfig)
+         private void RefreshMSStatus(Mobius_USB_Interface.Device device, AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, ref RalleRa.DspConst.MEAS_CONFIGURATION measConfig)
          {
              byte fwd = 0x0;
              byte rev = 0x0;
@@ -2086,7 +2086,7 @@ namespace Mobius_USB_Interface_Krakatoa
          /// message.
          /// </summary>
          public void PowerList(Mobius_USB_Interface.Device deviceIdx, RalleRa.DspConst.POWER_LIST[] pwls, int a_NumOfPorts, RalleRa.DspConst.MEAS_CONFIGURATION config, RalleRa.DspConst.DATA_POINT_ATTRIBUTES datapointattributes, bool savePowerList, bool[] applyUserPowerCal, bool TSFixedGainMode, Int64 TSDACValue,
-                                Mobius_USB_Interface.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, bool is4p)
+                                AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSrcStatus, Mobius_USB_Interface.MultipleSourceEquationData multipleSrcEquationData, bool is4p)
          {
              mobius2.ResetUSBFifos();
 
@@ -2146,7 +2146,7 @@ namespace Mobius_USB_Interface_Krakatoa
                                                                       (UInt16)config.Measuremt_Direction, config.CW_Freq,
                                                                       pwls, config.SinglePwr_Mode, config.Single_Src_Power,
                                                                       m_UserPowerCalPowerSweepInfo, this.m_ALCCalFreqAndOffsetTable,
-                                                                      this.m_ALCCalPowerAndDACTable, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.PowerSweepCalibrationCoefficients,
+                                                                      this.m_ALCCalPowerAndDACTable, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.PowerCalPowerSweep,
                                                                       TSFixedGainMode, TSDACValue, applyUserPowerCal,
                                                                       internalSrcStatus, multipleSrcEquationData);
                      }
@@ -2162,7 +2162,7 @@ namespace Mobius_USB_Interface_Krakatoa
                                                              (UInt16)config.Measuremt_Direction, config.CW_Freq,
                                                              pwls, config.SinglePwr_Mode, config.Single_Src_Power,
                                                              this.m_UserPowerCalPowerSweepInfo, this.m_ALCCalFreqAndOffsetTable,
-                                                             this.m_ALCCalPowerAndDACTable, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.AlcCalCoefficients,
+                                                             this.m_ALCCalPowerAndDACTable, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.ALCCalPowerSweep,
                                                              TSFixedGainMode, TSDACValue, applyUserPowerCal,
                                                              internalSrcStatus, multipleSrcEquationData);
                          }
@@ -2172,7 +2172,7 @@ namespace Mobius_USB_Interface_Krakatoa
                                                                           (UInt16)config.Measuremt_Direction, config.CW_Freq,
                                                                           pwls, config.SinglePwr_Mode, config.Single_Src_Power,
                                                                           (System.Collections.Generic.IDictionary<int, Mobius_USB_Interface.PowerCalPowerSweep>)null, this.m_ALCCalFreqAndOffsetTable,
-                                                                          this.m_ALCCalPowerAndDACTable, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.AlcCalCoefficients,
+                                                                          this.m_ALCCalPowerAndDACTable, Mobius_USB_Interface.HardwareConfiguration.PowerCalMode.ALCCalPowerSweep,
                                                                           TSFixedGainMode, TSDACValue, applyUserPowerCal,
                                                                           internalSrcStatus, multipleSrcEquationData);
                          }
@@ -2365,15 +2365,15 @@ namespace Mobius_USB_Interface_Krakatoa
 
                  if (mobius2 != null)
                  {
-                     if ((sweepType == RalleRa.DspConst.SWEEP_TYPE.FREQ) || (sweepType == RalleRa.DspConst.SWEEP_TYPE.FREQ_UNITTEST))
+                     if ((sweepType == RalleRa.DspConst.SWEEP_TYPE.LINEAR_FREQ_SWEEP) || (sweepType == RalleRa.DspConst.SWEEP_TYPE.FREQ_UNITTEST))
                      {
                          sweepMode = Mobius_USB_Interface.SweepType.Frequency;
                      }
-                     else if (sweepType == RalleRa.DspConst.SWEEP_TYPE.PWR)
+                     else if (sweepType == RalleRa.DspConst.SWEEP_TYPE.POWER_SWEEP)
                      {
                          sweepMode = Mobius_USB_Interface.SweepType.Power;
                      }
-                     else if ((sweepType == RalleRa.DspConst.SWEEP_TYPE.FRQ_SEGMENTED) || (sweepType == RalleRa.DspConst.SWEEP_TYPE.PWR_SEGMENTED))
+                     else if ((sweepType == RalleRa.DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_FREQ_BASED) || (sweepType == RalleRa.DspConst.SWEEP_TYPE.PWR_SEGMENTED))
                      {
                          sweepMode = Mobius_USB_Interface.SweepType.Segmented;
                      }
@@ -2392,43 +2392,43 @@ namespace Mobius_USB_Interface_Krakatoa
          /// Maps the source status to fwd/rev codes. Bit 0 appears to mean source 1 and bit 1
          /// source 2. An unlisted status leaves the caller's values unchanged.
          /// </summary>
-         private void HandleMSSourceProgramming(Mobius_USB_Interface.Device deviceIdx, ref Mobius_USB_Interface.InternalSourceStatus internalSourceStatus, ref byte fwd, ref byte rev)
+         private void HandleMSSourceProgramming(Mobius_USB_Interface.Device deviceIdx, ref AC_MiddleTierPublic.MTEnum.InternalSourceStatus internalSourceStatus, ref byte fwd, ref byte rev)
          {
              switch (internalSourceStatus)
              {
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Inactive_Source2Inactive:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive:
                      fwd = (byte)0x00;
                      rev = (byte)0x00;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Active_Source2Inactive:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Inactive:
                      fwd = (byte)0x01;
                      rev = (byte)0x01;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Inactive_Source2Active:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Active:
                      fwd = (byte)0x02;
                      rev = (byte)0x02;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Active_Source2Active:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2Active:
                      fwd = (byte)0x03;
                      rev = (byte)0x03;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Auto_Source2Auto:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Auto:
                      fwd = (byte)0x01;
                      rev = (byte)0x02;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Active_Source2_Auto:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2_Auto:
                      fwd = (byte)0x01;
                      rev = (byte)0x03;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1InActive_Source2Auto:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1InActive_Source2Auto:
                       fwd = (byte)0x00;
                      rev = (byte)0x02;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Auto_Source2Active:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Active:
                      fwd = (byte)0x03;
                      rev = (byte)0x02;
                      break;
-                 case Mobius_USB_Interface.InternalSourceStatus.Source1Auto_Source2Inactive:
+                 case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive:
                      fwd = (byte)0x01;
                      rev = (byte)0x00;
                      break;
