@@ -875,6 +875,7 @@ namespace AC_MiddleTierPublic
 	    event EventHandler CompleteNeededMeasurementEvent;
 	    void SetNoiseFigureCalStatus();
 	    void AbortCal();
+	    void PerformNoiseCal(MTEnum.MeasChannelEnum measChannel, MTEnum.PortNumberEnum port, MTEnum.PortNumberEnum targetPort);
 	}
 
 	public interface IRcvrCalPort
@@ -1431,6 +1432,9 @@ namespace AC_MiddleTierPublic
             get;
             set;
         }
+        System.Drawing.PointF GetSmithCenterforGraphType(bool isDefault);
+        void SetSmithCenterforGraphType(System.Drawing.PointF center, MTEnum.GraphTypeEnum graphType);
+        void UpdateSmithCenterforChangesinImpedance();
     }
 
     #region "Self Test"

@@ -12,5 +12,6 @@ namespace AC_MiddleTierPublic
         /// </summary>
         IFactoryRFCal RFCal{get;}
         IFactoryRcvrCalModule RcvrCalModule { get; } 
+        IFactoryPhaseCal GetPhaseCal();
     }
 }

@@ -69,5 +69,6 @@ namespace AC_MiddleTierPublic
 	    event EventHandler<OneParamEventArg<int>> DBandPowerMeterAddressChangeEvent;
 	    event EventHandler<OneParamEventArg<int>> GBandPowerMeterAddressChangeEvent;
 	    event EventHandler<OneParamEventArg<int>> BroadbandPowerMeterAddressChangeEvent;
+	    MTEnum.QueryStatus ConfigELVAPowerMeter(MTEnum.PowerMeterSel powerMeter);
 	}
 }
