@@ -1681,22 +1681,28 @@ namespace AC_MiddleTierPublic
             Normal_1234,
         }
 
+        /// <summary>
+        /// Port pairs of the impedance transformation of a 4-port instrument, in order (PAIR_1_2 ..
+        /// PAIR_3_4 are walked as one contiguous range). Pair1 .. Pair6 name them by configuration:
+        /// 12_34 has Pair1 (1-2) and Pair2 (3-4), 13_24 Pair3 (1-3) and Pair4 (2-4), 14_23 Pair5
+        /// (1-4) and Pair6 (2-3).
+        /// </summary>
         public enum ImpedancePortPair
         {
             PAIR_1_2,
-            Pair1,
-            Pair2,
-            Pair3,
-            Pair4,
-            Pair5,
-            Pair6,
+            PAIR_1_3,
             PAIR_1_4,
             PAIR_2_3,
+            PAIR_2_4,
             PAIR_3_4,
             NA,
-            PAIR_1_3,
-            PAIR_2_4,
-            PORT12,
+            PORT12 = PAIR_1_2,
+            Pair1 = PAIR_1_2,
+            Pair2 = PAIR_3_4,
+            Pair3 = PAIR_1_3,
+            Pair4 = PAIR_2_4,
+            Pair5 = PAIR_1_4,
+            Pair6 = PAIR_2_3,
         }
 
         public enum ImpedanceTransformationSelectByType

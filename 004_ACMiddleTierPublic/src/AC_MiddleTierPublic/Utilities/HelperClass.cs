@@ -291,6 +291,20 @@ namespace AC_MiddleTierPublic.Utilities
             throw new ArgumentException("No raw S-parameter for response " + response);
         }
 
+        /// <summary>
+        /// The port pair a remote command's pair number names: 1 is ports 1-2, 2 is ports 3-4; NA
+        /// for pair numbers whose ports the impedance transformation has no pair for.
+        /// </summary>
+        public static MTEnum.ImpedancePortPair ConvertLegacyCalPortToImpedancePortPair(int port)
+        {
+            switch (port)
+            {
+                case 1: return MTEnum.ImpedancePortPair.PAIR_1_2;
+                case 2: return MTEnum.ImpedancePortPair.PAIR_3_4;
+                default: return MTEnum.ImpedancePortPair.NA;
+            }
+        }
+
         #endregion
 
         #region Cal kit connectors
