@@ -293,7 +293,7 @@ namespace SolriFen.MenuComponents.Menus{
 
     private String GetCorrectFreqMenu(MTEnum.SweepTypeEnum type)
     {
-      String menuName = HelperClass.GetCorrectFreqMenu(type, ActiveChannel);
+      String menuName = Globals.HelperClass.GetCorrectFreqMenu(type, ActiveChannel);
       return menuName;
     }
 
@@ -400,7 +400,7 @@ namespace SolriFen.MenuComponents.Menus{
         {
           // Only a calibration turning on causes a switch, and then only when a different
           // frequency menu suits CW. A calibration turning off leaves this menu in place.
-          String menuName = HelperClass.GetAppropriateFreqMenuForCw(ActiveChannel);
+          String menuName = Globals.HelperClass.GetAppropriateFreqMenuForCw(ActiveChannel);
           if (menuName.CompareTo(MenuName) != 0)
           {
             // Handlers are removed before switching, so the menu being left no longer reacts to
@@ -440,7 +440,7 @@ namespace SolriFen.MenuComponents.Menus{
     {
       // The installed second source option is also passed in, so the same states can give a
       // different result on instruments without it.
-      PhaseOffsetPE.Enabled = HelperClass.ShouldPhaseOffsetBeEnabled(multipleSourceOn,
+      PhaseOffsetPE.Enabled = Globals.HelperClass.ShouldPhaseOffsetBeEnabled(multipleSourceOn,
                                                                      tmsMode,
                                                                      src1State,
                                                                      src2State,

@@ -147,7 +147,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             get 
             {
-                HelperClass.PerformNeededRounding(stopRefImpNumUpDown);
+                Globals.HelperClass.PerformNeededRounding(stopRefImpNumUpDown);
 	            return Convert.ToDouble(stopRefImpNumUpDown.Value);
             }
         }
@@ -202,7 +202,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             get 
             { 
-                HelperClass.PerformNeededRounding(stopLocalImpNumUpDown);
+                Globals.HelperClass.PerformNeededRounding(stopLocalImpNumUpDown);
                 return Convert.ToDouble(stopLocalImpNumUpDown.Value); 
             }
         }
@@ -253,7 +253,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get 
             {
-                HelperClass.PerformNeededRounding(freqNumUpDown);
+                Globals.HelperClass.PerformNeededRounding(freqNumUpDown);
                 // Rounding is applied to the control's value before it is read, so the value sent
                 // to the model matches the decimal places shown.
                 return Convert.ToDouble(freqNumUpDown.Value) * AC_DataModelConstants.Giga; 
@@ -278,7 +278,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get 
             {
-                HelperClass.PerformNeededRounding(lossNumUpDown);
+                Globals.HelperClass.PerformNeededRounding(lossNumUpDown);
                 return Convert.ToDouble(lossNumUpDown.Value); 
             }
             set
@@ -361,7 +361,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             get 
             { 
-                HelperClass.PerformNeededRounding(startRefImpNumUpDown);
+                Globals.HelperClass.PerformNeededRounding(startRefImpNumUpDown);
                 return Convert.ToDouble(startRefImpNumUpDown.Value); 
             }
         }
@@ -421,7 +421,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             get
             {
-                HelperClass.PerformNeededRounding(startLocalImpNumUpDown);
+                Globals.HelperClass.PerformNeededRounding(startLocalImpNumUpDown);
                 return Convert.ToDouble(startLocalImpNumUpDown.Value); 
             }
         }
@@ -838,7 +838,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         private void SetGateStart(bool useDefine)
         {
-            HelperClass.PerformNeededRounding(gateStartNumUpDown);
+            Globals.HelperClass.PerformNeededRounding(gateStartNumUpDown);
             double start = (double)gateStartNumUpDown.Value;
             double startData = 0;
             if (timeDomain.DisplayUnitType == TDDisplayUnitEnum.Distance)
@@ -871,7 +871,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         private void SetGateStop(bool useDefine)
         {
-            HelperClass.PerformNeededRounding(gateStopNumUpDown);
+            Globals.HelperClass.PerformNeededRounding(gateStopNumUpDown);
             double stop = (double)gateStopNumUpDown.Value;
             double stopData = 0;
             if (timeDomain.DisplayUnitType == TDDisplayUnitEnum.Distance)

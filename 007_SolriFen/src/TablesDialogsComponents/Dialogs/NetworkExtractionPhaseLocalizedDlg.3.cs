@@ -388,7 +388,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 // Rounds the control to its displayed precision first, so the value sent to the
                 // engine matches what the user sees.
-                HelperClass.PerformNeededRounding(this.NewImpedancePE);
+                Globals.HelperClass.PerformNeededRounding(this.NewImpedancePE);
                 return Convert.ToDouble(this.NewImpedancePE.Value);
             }
             set
@@ -414,7 +414,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.ThruMagnitudePE);
+                Globals.HelperClass.PerformNeededRounding(this.ThruMagnitudePE);
                 return Convert.ToDouble(this.ThruMagnitudePE.Value);
             }
             set
@@ -434,7 +434,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.ThruWeightPE);
+                Globals.HelperClass.PerformNeededRounding(this.ThruWeightPE);
                 return Convert.ToDouble(this.ThruWeightPE.Value);
             }
             set
@@ -473,7 +473,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.ThruLengthPE);
+                Globals.HelperClass.PerformNeededRounding(this.ThruLengthPE);
 
                 return GetAppropriateLength(this.ThruLengthPE);
             }
@@ -494,7 +494,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.ReflectMagnitudePE);
+                Globals.HelperClass.PerformNeededRounding(this.ReflectMagnitudePE);
                 return Convert.ToDouble(this.ReflectMagnitudePE.Value);
             }
             set
@@ -514,7 +514,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.Reflect2MagnitudePE);
+                Globals.HelperClass.PerformNeededRounding(this.Reflect2MagnitudePE);
                 return Convert.ToDouble(this.Reflect2MagnitudePE.Value);
             }
             set
@@ -534,7 +534,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.ReflectLengthPE);
+                Globals.HelperClass.PerformNeededRounding(this.ReflectLengthPE);
 
                 return GetAppropriateLength(this.ReflectLengthPE);
             }
@@ -555,7 +555,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.Reflect2LengthPE);
+                Globals.HelperClass.PerformNeededRounding(this.Reflect2LengthPE);
 
                 return GetAppropriateLength(this.Reflect2LengthPE);
             }

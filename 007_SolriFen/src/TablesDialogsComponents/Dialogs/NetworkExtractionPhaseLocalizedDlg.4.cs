@@ -656,7 +656,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     index = 1;
                 }
 
-                if (!HelperClass.IsFilePathValid(snpFilePathsLocation[index]))
+                if (!AC_MiddleTierPublic.Utilities.HelperClass.IsFilePathValid(snpFilePathsLocation[index]))
                 {
                     result = true;
                 }
@@ -665,7 +665,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 for (int i = 0; i < GetFilePathsNeeded(); i++)
                 {
-                    if (!HelperClass.IsFilePathValid(snpFilePathsLocation[i]))
+                    if (!AC_MiddleTierPublic.Utilities.HelperClass.IsFilePathValid(snpFilePathsLocation[i]))
                     {
                         result = true;
                     }

@@ -422,7 +422,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     filename = openFileDialog1.FileName.Trim();
 
                     // Get the directory path from the selected specData filename.
-                    HelperClass.SetLastDirectoryPath(openFileDialog1.FileName, ref lastDirectory);
+                    Globals.HelperClass.SetLastDirectoryPath(openFileDialog1.FileName, ref lastDirectory);
 
                     isSucess = TRXParams.ReadKitFromXMLFile(filename, ref lineType, CalNum.One);
                 }
@@ -510,7 +510,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         TRXParams.WriteKitToXMLFile(LineType, saveFileDialog1.FileName, this.kitTextBox.Text.ToString(), CalNum.One);
 
                         // Get the directory path from the selected specData filename.
-                        HelperClass.SetLastDirectoryPath(saveFileDialog1.FileName, ref lastDirectory);
+                        Globals.HelperClass.SetLastDirectoryPath(saveFileDialog1.FileName, ref lastDirectory);
                     }
                 }
             }

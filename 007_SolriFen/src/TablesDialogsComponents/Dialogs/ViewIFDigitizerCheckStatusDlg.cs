@@ -272,7 +272,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         WriteErrorToEventLog(fileEx.Message);
                     }
 
-                    HelperClass.SetLastDirectoryPath(SaveFileDialog1.FileName, ref lastDirectory);
+                    Globals.HelperClass.SetLastDirectoryPath(SaveFileDialog1.FileName, ref lastDirectory);
                 }
             }
             catch (IOException ioEx)
