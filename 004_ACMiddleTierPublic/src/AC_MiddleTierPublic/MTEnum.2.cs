@@ -2187,6 +2187,30 @@ namespace AC_MiddleTierPublic
             ConversionMatch,
         }
 
+        /// <summary>
+        /// The trace name of each mixer measurement, indexed by MixerMeasurementEnum's value: the
+        /// measurement's (first declared) name.
+        /// </summary>
+        public static readonly string[] MixerMeasurementName = NamesByValue(typeof(MixerMeasurementEnum));
+
+        private static string[] NamesByValue(System.Type enumType)
+        {
+            int count = 0;
+            foreach (object v in System.Enum.GetValues(enumType))
+                count = System.Math.Max(count, (int)v + 1);
+            string[] names = new string[count];
+            foreach (System.Reflection.FieldInfo field in enumType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            {
+                int value = (int)field.GetValue(null);
+                if (names[value] == null)
+                    names[value] = field.Name;
+            }
+            for (int i = 0; i < count; i++)
+                if (names[i] == null)
+                    names[i] = "";
+            return names;
+        }
+
         public enum MixerMeasurementEnum
         {
             CONVERSION_GAIN,
