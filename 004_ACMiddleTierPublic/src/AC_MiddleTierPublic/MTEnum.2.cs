@@ -185,6 +185,7 @@ namespace AC_MiddleTierPublic
             POWER,
             TIME,
             UnitLess,
+            DISTANCE = DIST,
         }
 
         public enum BandedSearchRangeEnum
@@ -998,6 +999,7 @@ namespace AC_MiddleTierPublic
         public enum ExternalSrcStateEnum
         {
             NoSync,
+            ExternalSrcStateActive = 1,
         }
 
         public enum EyeDiagramSetupErrorEnum
@@ -1183,6 +1185,8 @@ namespace AC_MiddleTierPublic
         {
             MmIfLevelingModule,
             MmRfLevelingModule,
+            MmSourceIF = 2,
+            mmSourceIF2 = 3,
         }
 
         public enum HardwareSwitchSourceListType
@@ -1256,6 +1260,9 @@ namespace AC_MiddleTierPublic
             ABOVE54GHZ,
             AverageSweepPower,
             Nominal,
+            StandardPower = 5,
+            ModifierPower = 6,
+            Source = 7,
         }
 
         public enum IMDProductType
@@ -1674,22 +1681,28 @@ namespace AC_MiddleTierPublic
             Normal_1234,
         }
 
+        /// <summary>
+        /// Port pairs of the impedance transformation of a 4-port instrument, in order (PAIR_1_2 ..
+        /// PAIR_3_4 are walked as one contiguous range). Pair1 .. Pair6 name them by configuration:
+        /// 12_34 has Pair1 (1-2) and Pair2 (3-4), 13_24 Pair3 (1-3) and Pair4 (2-4), 14_23 Pair5
+        /// (1-4) and Pair6 (2-3).
+        /// </summary>
         public enum ImpedancePortPair
         {
             PAIR_1_2,
-            Pair1,
-            Pair2,
-            Pair3,
-            Pair4,
-            Pair5,
-            Pair6,
+            PAIR_1_3,
             PAIR_1_4,
             PAIR_2_3,
+            PAIR_2_4,
             PAIR_3_4,
             NA,
-            PAIR_1_3,
-            PAIR_2_4,
-            PORT12,
+            PORT12 = PAIR_1_2,
+            Pair1 = PAIR_1_2,
+            Pair2 = PAIR_3_4,
+            Pair3 = PAIR_1_3,
+            Pair4 = PAIR_2_4,
+            Pair5 = PAIR_1_4,
+            Pair6 = PAIR_2_3,
         }
 
         public enum ImpedanceTransformationSelectByType
@@ -1711,6 +1724,8 @@ namespace AC_MiddleTierPublic
             TwoPortTest,
             External = EXTERNAL,
             INTERNAL = Internal,
+            ExtSrc = EXTERNAL,
+            IntSrc = Internal,
         }
 
         public enum IntSrcStateEnum
@@ -1821,6 +1836,8 @@ namespace AC_MiddleTierPublic
             Effective_Length = EFFECTIVE_LENGTH,
             PHYSICAL_LENGTH = PhysicalLength,
             Physical_Length = PhysicalLength,
+            EffectiveLength = EFFECTIVE_LENGTH,
+            Line = 16,
         }
 
         public enum LRXmTRLSwapCalPorts
@@ -1833,6 +1850,7 @@ namespace AC_MiddleTierPublic
             CalBSwap,
             swapFirstAllPorts,
             swapSecondAllPorts,
+            STANDARD = Straight,
         }
 
         public enum LineNum
@@ -1889,6 +1907,8 @@ namespace AC_MiddleTierPublic
             DisplayOff,
             EyeStatCustom,
             TopRight,
+            Top = 12,
+            Bottom = 13,
         }
 
         public enum MeasTranslationEnum
@@ -2147,6 +2167,7 @@ namespace AC_MiddleTierPublic
             Rfin,
             DUT_AMPLIFIER,
             Unknown,
+            Normal = 14,
         }
 
         public enum MixerGainType
@@ -2164,6 +2185,30 @@ namespace AC_MiddleTierPublic
             TransAndRecievePortMatch,
             ConversionLoss,
             ConversionMatch,
+        }
+
+        /// <summary>
+        /// The trace name of each mixer measurement, indexed by MixerMeasurementEnum's value: the
+        /// measurement's (first declared) name.
+        /// </summary>
+        public static readonly string[] MixerMeasurementName = NamesByValue(typeof(MixerMeasurementEnum));
+
+        private static string[] NamesByValue(System.Type enumType)
+        {
+            int count = 0;
+            foreach (object v in System.Enum.GetValues(enumType))
+                count = System.Math.Max(count, (int)v + 1);
+            string[] names = new string[count];
+            foreach (System.Reflection.FieldInfo field in enumType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            {
+                int value = (int)field.GetValue(null);
+                if (names[value] == null)
+                    names[value] = field.Name;
+            }
+            for (int i = 0; i < count; i++)
+                if (names[i] == null)
+                    names[i] = "";
+            return names;
         }
 
         public enum MixerMeasurementEnum
@@ -2996,6 +3041,9 @@ namespace AC_MiddleTierPublic
             Offset_Short_1 = OffsetShort1,
             Offset_Short_2 = OffsetShort2,
             Offset_Short_3 = OffsetShort3,
+            eOffsetShort1 = OffsetShort1,
+            eOffsetShort2 = OffsetShort2,
+            eOffsetShort3 = OffsetShort3,
         }
 
         public enum OpticalCalType
@@ -3228,6 +3276,9 @@ namespace AC_MiddleTierPublic
             Port1,
             Port2,
             Port3,
+            enPort1 = Port1,
+            enPort2 = Port2,
+            enPort3 = Port3,
         }
 
         public enum PostProcessingBlockType
@@ -3612,6 +3663,7 @@ namespace AC_MiddleTierPublic
             Off,
             OffForCwRetrace,
             TRM,
+            Enable = 4,
         }
 
         public enum RecommendedStandardTypeEnum
@@ -3882,6 +3934,7 @@ namespace AC_MiddleTierPublic
             OPEN_LOOP,
             SourceIF,
             SourceRF,
+            Auto = 16,
         }
 
         public enum SourcePreTuneCalState
@@ -4157,6 +4210,7 @@ namespace AC_MiddleTierPublic
 
         public enum logoTypeEnum
         {
+            LOGO_NORMAL_NORMAL = 0,
         }
 
         public enum mmWaveAlcSourceLevelingType
@@ -4169,6 +4223,7 @@ namespace AC_MiddleTierPublic
             RFLeveling,
             RF,
             VNALeveling,
+            Noleveling = 8,
         }
     }
 }

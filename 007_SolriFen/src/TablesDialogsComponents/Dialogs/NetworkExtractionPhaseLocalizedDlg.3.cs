@@ -381,7 +381,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 // Rounds the control to its displayed precision first, so the value sent to the
                 // engine matches what the user sees.
-                HelperClass.PerformNeededRounding(this.NewImpedancePE);
+                Globals.HelperClass.PerformNeededRounding(this.NewImpedancePE);
                 return Convert.ToDouble(this.NewImpedancePE.Value);
             }
             set
@@ -407,7 +407,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.ThruMagnitudePE);
+                Globals.HelperClass.PerformNeededRounding(this.ThruMagnitudePE);
                 return Convert.ToDouble(this.ThruMagnitudePE.Value);
             }
             set
@@ -427,7 +427,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.ThruWeightPE);
+                Globals.HelperClass.PerformNeededRounding(this.ThruWeightPE);
                 return Convert.ToDouble(this.ThruWeightPE.Value);
             }
             set
@@ -466,7 +466,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.ThruLengthPE);
+                Globals.HelperClass.PerformNeededRounding(this.ThruLengthPE);
 
                 return GetAppropriateLength(this.ThruLengthPE);
             }
@@ -487,7 +487,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.ReflectMagnitudePE);
+                Globals.HelperClass.PerformNeededRounding(this.ReflectMagnitudePE);
                 return Convert.ToDouble(this.ReflectMagnitudePE.Value);
             }
             set
@@ -507,7 +507,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.Reflect2MagnitudePE);
+                Globals.HelperClass.PerformNeededRounding(this.Reflect2MagnitudePE);
                 return Convert.ToDouble(this.Reflect2MagnitudePE.Value);
             }
             set
@@ -527,7 +527,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.ReflectLengthPE);
+                Globals.HelperClass.PerformNeededRounding(this.ReflectLengthPE);
 
                 return GetAppropriateLength(this.ReflectLengthPE);
             }
@@ -548,7 +548,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                HelperClass.PerformNeededRounding(this.Reflect2LengthPE);
+                Globals.HelperClass.PerformNeededRounding(this.Reflect2LengthPE);
 
                 return GetAppropriateLength(this.Reflect2LengthPE);
             }
