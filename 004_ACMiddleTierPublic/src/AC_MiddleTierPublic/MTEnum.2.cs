@@ -1681,22 +1681,28 @@ namespace AC_MiddleTierPublic
             Normal_1234,
         }
 
+        /// <summary>
+        /// Port pairs of the impedance transformation of a 4-port instrument, in order (PAIR_1_2 ..
+        /// PAIR_3_4 are walked as one contiguous range). Pair1 .. Pair6 name them by configuration:
+        /// 12_34 has Pair1 (1-2) and Pair2 (3-4), 13_24 Pair3 (1-3) and Pair4 (2-4), 14_23 Pair5
+        /// (1-4) and Pair6 (2-3).
+        /// </summary>
         public enum ImpedancePortPair
         {
             PAIR_1_2,
-            Pair1,
-            Pair2,
-            Pair3,
-            Pair4,
-            Pair5,
-            Pair6,
+            PAIR_1_3,
             PAIR_1_4,
             PAIR_2_3,
+            PAIR_2_4,
             PAIR_3_4,
             NA,
-            PAIR_1_3,
-            PAIR_2_4,
-            PORT12,
+            PORT12 = PAIR_1_2,
+            Pair1 = PAIR_1_2,
+            Pair2 = PAIR_3_4,
+            Pair3 = PAIR_1_3,
+            Pair4 = PAIR_2_4,
+            Pair5 = PAIR_1_4,
+            Pair6 = PAIR_2_3,
         }
 
         public enum ImpedanceTransformationSelectByType
@@ -2179,6 +2185,30 @@ namespace AC_MiddleTierPublic
             TransAndRecievePortMatch,
             ConversionLoss,
             ConversionMatch,
+        }
+
+        /// <summary>
+        /// The trace name of each mixer measurement, indexed by MixerMeasurementEnum's value: the
+        /// measurement's (first declared) name.
+        /// </summary>
+        public static readonly string[] MixerMeasurementName = NamesByValue(typeof(MixerMeasurementEnum));
+
+        private static string[] NamesByValue(System.Type enumType)
+        {
+            int count = 0;
+            foreach (object v in System.Enum.GetValues(enumType))
+                count = System.Math.Max(count, (int)v + 1);
+            string[] names = new string[count];
+            foreach (System.Reflection.FieldInfo field in enumType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            {
+                int value = (int)field.GetValue(null);
+                if (names[value] == null)
+                    names[value] = field.Name;
+            }
+            for (int i = 0; i < count; i++)
+                if (names[i] == null)
+                    names[i] = "";
+            return names;
         }
 
         public enum MixerMeasurementEnum
