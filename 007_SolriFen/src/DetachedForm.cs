@@ -506,5 +506,22 @@ namespace SolriFen
                 SetNewLayout(systemControl.ChannelCollection.ChannelLayout);
             }
         }
+
+        /// <summary>
+        /// Gives this window's display the system's font (FontConfig) for one display text, as
+        /// the font setup gives it to the main display.
+        /// </summary>
+        public void ApplyFont(GUIEnum.FontItem fontItem)
+        {
+            switch (fontItem)
+            {
+                case GUIEnum.FontItem.ChannelTitle: vnaDisplayControl.ChannelInfoFont = systemControl.FontConfig.ChannelTitle; break;
+                case GUIEnum.FontItem.TraceTitle: vnaDisplayControl.TraceInfoFont = systemControl.FontConfig.TraceTitle; break;
+                case GUIEnum.FontItem.MarkerReadout: vnaDisplayControl.MarkerReadoutFont = systemControl.FontConfig.MarkerReadout; break;
+                case GUIEnum.FontItem.MarkerTable: vnaDisplayControl.MarkerTableFont = systemControl.FontConfig.MarkerTable; break;
+                case GUIEnum.FontItem.LimitTestResult: vnaDisplayControl.LimitTestResultFont = systemControl.FontConfig.LimitTestResult; break;
+                case GUIEnum.FontItem.GraticuleMainFont: vnaDisplayControl.GraticuleMainFont = systemControl.FontConfig.GraticuleMainFont; break;
+            }
+        }
     }
 }

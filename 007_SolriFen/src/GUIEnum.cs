@@ -283,6 +283,19 @@ namespace SolriFen
             Unassigned = 0
         }
 
+        /// <summary>
+        /// The display texts whose font the font setup sets (one per font of the system's FontConfig).
+        /// </summary>
+        public enum FontItem
+        {
+            ChannelTitle,
+            TraceTitle,
+            MarkerReadout,
+            MarkerTable,
+            LimitTestResult,
+            GraticuleMainFont
+        }
+
 
 
         /// <summary>
