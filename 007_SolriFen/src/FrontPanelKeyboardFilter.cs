@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using static SolriFen.GUIEnum;
 using SolriFen.Events;
+using AC_UI_FrontPanel;
 using System.Threading;
 
 namespace SolriFen
