@@ -652,6 +652,12 @@ namespace SolriFen.MenuComponents
             }
         }
 
+        /// <summary>
+        /// Topic of the measurement guide that belongs to the menu's current setup (set by the
+        /// application menus beside TopicString).
+        /// </summary>
+        public string MGTopicString { get; set; }
+
         protected IThirdOrderModulation ImdApp
         {
             get { return imdApp; }

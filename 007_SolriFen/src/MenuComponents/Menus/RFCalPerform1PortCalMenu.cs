@@ -82,6 +82,25 @@ namespace SolriFen.MenuComponents.Menus
             this.selectedPort = p;
         }
 
+        /// <summary>
+        /// Hooks the preset reset. It is not called from the constructor, so the owner must call
+        /// it, as for the trace format menu.
+        /// </summary>
+        internal void ListenToPresetEvent()
+        {
+            SystemControl.PresetStateChangeEvent += SystemControl_PresetStateChangeEvent;
+        }
+
+        /// <summary>
+        /// On a preset the selected port goes back to port 1, its starting value, and the label
+        /// follows.
+        /// </summary>
+        void SystemControl_PresetStateChangeEvent(object sender, AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.PresetStateEnum> e)
+        {
+            SetSelectedPort(MTEnum.PortNumberEnum.PORT1);
+            updatePortXLabel();
+        }
+
         #endregion
 
         #region Protected Methods
