@@ -352,7 +352,7 @@ namespace AC_MiddleTier.Impl
             DspChannelToUse.Execute.Stop(DspConst.STOP_FUNCTION.FNC_STOP_SWEEP_NICELY);
         }
 
-        internal AC_Ham.IDspChannel DspChannelToUse
+        internal AC_IntCommonInterfaces.IDspChannel DspChannelToUse
         {
             get { return channelSchedular.DspChannelToUse; } 
         }

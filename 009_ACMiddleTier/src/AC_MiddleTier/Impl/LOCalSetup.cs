@@ -1,6 +1,7 @@
 using System;
 using AC_MiddleTierPublic;
 using AC_Ham;
+using AC_IntCommonInterfaces;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 

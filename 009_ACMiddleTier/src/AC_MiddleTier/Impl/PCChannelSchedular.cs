@@ -5,6 +5,7 @@ using AC_MiddleTierPublic;
 using System.Threading;
 using RalleRa;
 using AC_Ham;
+using AC_IntCommonInterfaces;
 using AC_MiddleTier.Impl.ActionClass;
 using PAL.PALEnums;
 using AC_MiddleTierPublic.Utilities;
@@ -1544,10 +1545,10 @@ namespace AC_MiddleTier.Impl
             if (SystemControl.Instance.IsSimulationMode)
             {
                 HardwareAbstraction.HardwareAbstractionClass.Instance().StopSweep((int)ChanNum);
-                HamClassFactory.Instance.GetDifClass().SetChannelIndex((int)ChanNum);
+                SystemControl.Instance.HamClass.HamFactory.GetDifClass().SetChannelIndex((int)ChanNum);
                 if (IsInDigitizerApp == false)
                 {
-                    HamClassFactory.Instance.GetDifClass().AllowTimerEnabled(true);
+                    SystemControl.Instance.HamClass.HamFactory.GetDifClass().AllowTimerEnabled(true);
                     HardwareAbstraction.HardwareAbstractionClass.Instance().StartSweep((int)ChanNum);
                 }
             }

@@ -656,7 +656,7 @@ namespace AC_MiddleTier.Impl
             return res;
         }
 
-        public AC_Ham.IDspChannel DspChannel
+        public AC_IntCommonInterfaces.IDspChannel DspChannel
         {
             get
             {

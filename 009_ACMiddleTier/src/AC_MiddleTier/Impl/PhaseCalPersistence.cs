@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Text;
 using AC_Ham;
+using AC_IntCommonInterfaces;
 using RalleRa;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using System.Threading;

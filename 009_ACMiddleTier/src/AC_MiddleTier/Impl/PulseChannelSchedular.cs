@@ -660,7 +660,7 @@ namespace AC_MiddleTier.Impl
             DspChannelToUse.Execute.Stop(DspConst.STOP_FUNCTION.STOP_CHANNEL);
         }
 
-        internal AC_Ham.IDspChannel DspChannelToUse
+        internal AC_IntCommonInterfaces.IDspChannel DspChannelToUse
         {
             get
             {

@@ -10,6 +10,7 @@ using AC_MiddleTier.Impl.HardwareAbstraction;
 
 using AC_CommonInterfaces;
 using AC_Ham;
+using AC_IntCommonInterfaces;
 
 using PAL;
 

@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using System.Threading;
 
 using AC_Ham;
+using AC_IntCommonInterfaces;
 using RalleRa;
 
 using AC_MiddleTierPublic;

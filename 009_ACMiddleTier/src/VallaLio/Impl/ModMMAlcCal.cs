@@ -5,6 +5,7 @@ using System.IO;
 using System.Runtime.Serialization; 
 using System.Xml;
 using RalleRa;
+using AC_IntCommonInterfaces;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTier.Impl.ActionClass; 

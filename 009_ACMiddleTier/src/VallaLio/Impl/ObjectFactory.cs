@@ -368,7 +368,7 @@ numOfChs);
                                     var dataFilter = noSource.HamFactory.GetDifClass().GetDataFilter();
                                     if (dataFilter != null)
                                     {
-                                        ((DataFilter)dataFilter).SetModelConfig(((SystemConfiguration)sysCtrl.Configuration).ModelType);
+                                        ((Mobius_USB_Interface_KittyHawk.DataFilter)dataFilter).SetModelConfig(((SystemConfiguration)sysCtrl.Configuration).ModelType);
                                     }
                                 }
                             }

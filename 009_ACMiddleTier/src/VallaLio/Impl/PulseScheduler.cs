@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
 using AC_Ham;
+using AC_IntCommonInterfaces;
 using RalleRa;
 
 using AC_MiddleTier.Impl.HardwareAbstraction;
@@ -671,8 +672,8 @@ namespace AC_MiddleTier.Impl
                 {
                     if (val == true)
                     {
-                        HamClassFactory.Instance.GetDifClass().AllowTimerEnabled(false);
-                        HamClassFactory.Instance.GetDifClass().Stop();
+                        SystemControl.Instance.HamClass.HamFactory.GetDifClass().AllowTimerEnabled(false);
+                        SystemControl.Instance.HamClass.HamFactory.GetDifClass().Stop();
                     }
                 }
                 if (ProgStep == PALEnums.PulseProgStep.HandlingOfData)

@@ -481,7 +481,7 @@ namespace AC_MiddleTier.Impl
             {
                 if (mobius2 != null)
                 {
-                    ((Mobius_USB_Interface_KittyHawk.DataFilter)mobius2).DisableTimeDomainOption();
+                    ((Mobius_USB_Interface_KittyHawk.DataFilter)mobius2).DisableTimeDomainOptions();
                 }
                 ((AvailableOptions)Configuration.OptionsAvailable).SetAvailableOptions(0);
             }

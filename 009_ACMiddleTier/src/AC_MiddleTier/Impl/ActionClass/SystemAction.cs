@@ -565,7 +565,7 @@ namespace AC_MiddleTier.Impl.ActionClass
         }
 
         /// Get the Internal Source Status
-        private void getInternalSourceStatus(ref InternalSourceStatus internalSourceStatus)
+        private void getInternalSourceStatus(ref MTEnum.InternalSourceStatus internalSourceStatus)
         {
             bool isIntsrc1Auto = false;
             bool isIntsrc2Auto = false;
@@ -579,17 +579,17 @@ namespace AC_MiddleTier.Impl.ActionClass
 
             if ((isIntsrc1Auto == true) && (isIntsrc2Auto == true))
             {
-                internalSourceStatus = InternalSourceStatus.INT_SOURCE_BOTH_IN_AUTO;
+                internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE_BOTH_IN_AUTO;
             }
             else if ((isIntsrc1Auto == true) && (isIntsrc2Auto == false))
             {
                 if (isIntsrc2Active == true)
                 {
-                    internalSourceStatus = InternalSourceStatus.INT_SOURCE1_IN_AUTO_INT_SOURCE2_MANUAL_ACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE1_IN_AUTO_INT_SOURCE2_MANUAL_ACTIVE;
                 }
                 else
                 {
-                    internalSourceStatus = InternalSourceStatus.INT_SOURCE1_IN_AUTO_INT_SOURCE2_MANUAL_INACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE1_IN_AUTO_INT_SOURCE2_MANUAL_INACTIVE;
                 }
 
             }
@@ -597,11 +597,11 @@ namespace AC_MiddleTier.Impl.ActionClass
             {
                 if (isIntsrc1Active == true)
                 {
-                    internalSourceStatus = InternalSourceStatus.INT_SOURCE1_MANUAL_INT_SOURCE2_IN_AUTO_ACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE1_MANUAL_INT_SOURCE2_IN_AUTO_ACTIVE;
                 }
                 else
                 {
-                    internalSourceStatus = InternalSourceStatus.INT_SOURCE1_MANUAL_INT_SOURCE2_IN_AUTO_INACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE1_MANUAL_INT_SOURCE2_IN_AUTO_INACTIVE;
                 }
 
             }
@@ -610,19 +610,19 @@ namespace AC_MiddleTier.Impl.ActionClass
             {
                 if ((isIntsrc1Active == true) && (isIntsrc2Active == true))
                 {
-                    internalSourceStatus = InternalSourceStatus.INT_SOURCE_1AND2_MANUAL__ACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE_1AND2_MANUAL__ACTIVE;
                 }
                 else if ((isIntsrc1Active == true) && (isIntsrc2Active == false))
                 {
-                    internalSourceStatus = InternalSourceStatus.INT_SOURCE1_MANUAL_INT_SOURCE2_MANUAL_ACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE1_MANUAL_INT_SOURCE2_MANUAL_ACTIVE;
                 }
                 else if ((isIntsrc1Active == false) && (isIntsrc2Active == true))
                 {
-                    internalSourceStatus = InternalSourceStatus.INT_SOURCE1_MANUAL_INT_SOURCE2_MANUAL_INACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE1_MANUAL_INT_SOURCE2_MANUAL_INACTIVE;
                 }
                 else
                 {
-                    internalSourceStatus = InternalSourceStatus.INT_SOURCE_BOTH_IN_MANUAL_INACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE_BOTH_IN_MANUAL_INACTIVE;
                 }
             }
         }

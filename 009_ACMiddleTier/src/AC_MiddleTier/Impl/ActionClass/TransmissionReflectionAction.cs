@@ -517,7 +517,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     // had worked.
                     if (this.DspChannel.Config is Mobius_USB_Interface_Krakatoa.DspConfig)
                     {
-                        InternalSourceStatus internalSourceStatusInDevice = InternalSourceStatus.ADC_16K;
+                        MTEnum.InternalSourceStatus internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
                         MultipleSourceEquationData multipleSourceEqnData = new MultipleSourceEquationData();
 
                         handleSendMeasurementConfigurationAction(ref measurementConfiguration, ref SendStart);
@@ -540,7 +540,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             }
                             else if (measurementConfiguration.Application == 0)
                             {
-                                internalSourceStatusInDevice = InternalSourceStatus.ADC_16K;
+                                internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
                             }
 
                             if (1 == measurementConfiguration.SweepType)
@@ -556,7 +556,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         }
                         else if (measurementConfiguration.Application == 0)
                         {
-                            internalSourceStatusInDevice = InternalSourceStatus.ADC_16K;
+                            internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
                         }
 
                         if (1 == measurementConfiguration.SweepType)
@@ -809,36 +809,36 @@ namespace AC_MiddleTier.Impl.ActionClass
         /// </summary>
         private void HandleMSSourceProgramming(Device deviceIdx, ref uint srcConfiguration, ref byte fwd, ref byte rev)
         {
-            InternalSourceStatus currentSrc = InternalSourceStatus.ADC_16K;
+            MTEnum.InternalSourceStatus currentSrc = MTEnum.InternalSourceStatus.ADC_16K;
             getInternalSourceStatus(deviceIdx, ref currentSrc);
 
             switch (currentSrc)
             {
-                case InternalSourceStatus.NOT_ACTIVE:
+                case MTEnum.InternalSourceStatus.NOT_ACTIVE:
                     fwd = 0; rev = 0;
                     break;
-                case InternalSourceStatus.FORWARD_ACTIVE_AND_NOT_ACTIVE:
+                case MTEnum.InternalSourceStatus.FORWARD_ACTIVE_AND_NOT_ACTIVE:
                     fwd = 1; rev = 1;
                     break;
-                case InternalSourceStatus.REVERSE_ACTIVE_AND_NOT_ACTIVE:
+                case MTEnum.InternalSourceStatus.REVERSE_ACTIVE_AND_NOT_ACTIVE:
                     fwd = 2; rev = 2;
                     break;
-                case InternalSourceStatus.FORWARD_ACTIVE_AND_REVERSE_ACTIVE:
+                case MTEnum.InternalSourceStatus.FORWARD_ACTIVE_AND_REVERSE_ACTIVE:
                     fwd = 3; rev = 3;
                     break;
-                case InternalSourceStatus.INTERNAL_BOTH:
+                case MTEnum.InternalSourceStatus.INTERNAL_BOTH:
                     fwd = 1; rev = 2;
                     break;
-                case InternalSourceStatus.REVERSE_ACTIVE_AND_FORWARD_AUTO:
+                case MTEnum.InternalSourceStatus.REVERSE_ACTIVE_AND_FORWARD_AUTO:
                     fwd = 1; rev = 3;
                     break;
-                case InternalSourceStatus.NOT_ACTIVE_AND_FORWARD_AUTO:
+                case MTEnum.InternalSourceStatus.NOT_ACTIVE_AND_FORWARD_AUTO:
                     fwd = 0; rev = 2;
                     break;
-                case InternalSourceStatus.FORWARD_ACTIVE_AND_REVERSE_AUTO:
+                case MTEnum.InternalSourceStatus.FORWARD_ACTIVE_AND_REVERSE_AUTO:
                     fwd = 3; rev = 2;
                     break;
-                case InternalSourceStatus.NOT_ACTIVE_AND_REVERSE_AUTO:
+                case MTEnum.InternalSourceStatus.NOT_ACTIVE_AND_REVERSE_AUTO:
                     fwd = 1; rev = 0;
                     break;
             }
@@ -1220,7 +1220,7 @@ namespace AC_MiddleTier.Impl.ActionClass
         /// </summary>
         /// <param name="deviceIdx"></param>
         /// <param name="internalSourceStatus"></param>
-        public void getInternalSourceStatus(Device deviceIdx, ref InternalSourceStatus internalSourceStatus)
+        public void getInternalSourceStatus(Device deviceIdx, ref MTEnum.InternalSourceStatus internalSourceStatus)
         {
             bool sourceAutoFwd = false;
             bool sourceAutoRvr = false;
@@ -1249,36 +1249,36 @@ namespace AC_MiddleTier.Impl.ActionClass
             sourceActiveRvr = currentChannel.InternalSrcControl[SourceRvr].IsActive;
 
             if (sourceAutoFwd && sourceAutoRvr)
-                internalSourceStatus = InternalSourceStatus.INTERNAL_BOTH;
+                internalSourceStatus = MTEnum.InternalSourceStatus.INTERNAL_BOTH;
             else if (sourceAutoFwd && !sourceAutoRvr)
             {
                 if (sourceActiveRvr)
-                    internalSourceStatus = InternalSourceStatus.FORWARD_ACTIVE_AND_REVERSE_AUTO;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.FORWARD_ACTIVE_AND_REVERSE_AUTO;
                 else
-                    internalSourceStatus = InternalSourceStatus.NOT_ACTIVE_AND_REVERSE_AUTO;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.NOT_ACTIVE_AND_REVERSE_AUTO;
             }
             else if (!sourceAutoFwd && sourceAutoRvr)
             {
                 if (sourceActiveFwd)
-                    internalSourceStatus = InternalSourceStatus.REVERSE_ACTIVE_AND_FORWARD_AUTO;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.REVERSE_ACTIVE_AND_FORWARD_AUTO;
                 else
-                    internalSourceStatus = InternalSourceStatus.NOT_ACTIVE_AND_FORWARD_AUTO;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.NOT_ACTIVE_AND_FORWARD_AUTO;
             }
             else if (!sourceAutoFwd && !sourceAutoRvr)
             {
                 if (sourceActiveFwd)
                 {
                     if (sourceActiveRvr)
-                        internalSourceStatus = InternalSourceStatus.FORWARD_ACTIVE_AND_REVERSE_ACTIVE;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.FORWARD_ACTIVE_AND_REVERSE_ACTIVE;
                     else
-                        internalSourceStatus = InternalSourceStatus.FORWARD_ACTIVE_AND_NOT_ACTIVE;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.FORWARD_ACTIVE_AND_NOT_ACTIVE;
                 }
                 else if (!sourceActiveFwd)
                 {
                     if (sourceActiveRvr)
-                        internalSourceStatus = InternalSourceStatus.REVERSE_ACTIVE_AND_NOT_ACTIVE;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.REVERSE_ACTIVE_AND_NOT_ACTIVE;
                     else
-                        internalSourceStatus = InternalSourceStatus.NOT_ACTIVE;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.NOT_ACTIVE;
                 }
             }
         }
@@ -1355,7 +1355,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             DspConst.FREQ_LIST tempFrequencyList = new DspConst.FREQ_LIST();
                             convertFrequencyListtoFREQLIST(frequencyList, out tempFrequencyList);
 
-                            InternalSourceStatus internalSourceStatusInDevice = InternalSourceStatus.ADC_16K;
+                            MTEnum.InternalSourceStatus internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
                             MultipleSourceEquationData multipleSourceEqnData = new MultipleSourceEquationData();
                             handleSendMeasurementConfigurationAction(ref measurementConfiguration, ref SendStart);
                             handleSendDataPointAttributeAction(ref dataPointAttributes, ref SendStart);
@@ -1378,7 +1378,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                                 }
                                 else if (measurementConfiguration.Application == 0)
                                 {
-                                    internalSourceStatusInDevice = InternalSourceStatus.ADC_16K;
+                                    internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
                                 }
 
                                 GetPowerConfiguration(Device.RF_Source1, ref measurementConfiguration);
@@ -1393,7 +1393,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             }
                             else if (measurementConfiguration.Application == 0)
                             {
-                                internalSourceStatusInDevice = InternalSourceStatus.ADC_16K;
+                                internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
                             }
 
                             GetPowerConfiguration(Device.RF_Source2, ref measurementConfiguration);
@@ -1633,7 +1633,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 {
                     if (this.DspChannel.Config is Mobius_USB_Interface_Krakatoa.DspConfig)
                     {
-                        InternalSourceStatus internalSourceStatusInDevice = InternalSourceStatus.ADC_16K;
+                        MTEnum.InternalSourceStatus internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
                         MultipleSourceEquationData multipleSourceEqnData = new MultipleSourceEquationData();
 
                         handleSendMeasurementConfigurationAction(ref measurementConfiguration, ref SendStart);
@@ -1651,7 +1651,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         }
                         else if (measurementConfiguration.Application == 0)
                         {
-                            internalSourceStatusInDevice = InternalSourceStatus.ADC_16K;
+                            internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
                         }
 
                         krDspConfig.PowerList(Device.RF_Source2, powerlist, size, measurementConfiguration, dataPointAttributes, true, isLinearCalArray, this.Diagnostics.TroubleShooting.TSFixedGainMode, this.Diagnostics.TroubleShooting.TSDACValue, internalSourceStatusInDevice, multipleSourceEqnData, SysCtrl.Configuration.IsExternalPortsTestSetOn);

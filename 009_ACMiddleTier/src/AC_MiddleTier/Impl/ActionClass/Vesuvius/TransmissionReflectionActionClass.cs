@@ -611,7 +611,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                 //ActionBitField.Flag.SendMeasurementConfig This data is sent as a whole! this insures that no half state configuration will be sent!
                                 //brings in the SweepType Mode1= Power sweep Mode0=FrequencySweep
 
-                                InternalSourceStatus _attenEnable = InternalSourceStatus.SentInternalSourceStatus;
+                                MTEnum.InternalSourceStatus _attenEnable = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                 MultipleSourceEquationData _multiEquation = new MultipleSourceEquationData();
 
                                 #region convert frequencyList
@@ -649,7 +649,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                             }
                                             else if (measConfig.Application == 0)
                                             {
-                                                _attenEnable = InternalSourceStatus.SentInternalSourceStatus;
+                                                _attenEnable = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                             }
 
                                             en_AlcConfig[0] =
@@ -679,7 +679,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                         }
                                         else if (measConfig.Application == 0)
                                         {
-                                            _attenEnable = InternalSourceStatus.SentInternalSourceStatus;
+                                            _attenEnable = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                         }
 
                                         en_AlcConfig[0] = parent.ISysCtrl.ChannelCollection[0].CurrentApplication.LinearFrequencySweep.PortPowerCollection[PortNumberEnum.Port1].IsFlatnessCal;
@@ -730,7 +730,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                     {
                                         bool[] ent = new bool[2];
 
-                                        InternalSourceStatus _attenEnable = InternalSourceStatus.SentInternalSourceStatus;
+                                        MTEnum.InternalSourceStatus _attenEnable = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                         MultipleSourceEquationData _multiEquation = new MultipleSourceEquationData();
 
                                         parent.handleSendMeasurementConfigurationAction(ref measConfig , ref ActionSelectTransmission);
@@ -779,7 +779,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                                 }
                                                 else if (measConfig.Application == 0)
                                                 {
-                                                    _attenEnable = InternalSourceStatus.SentInternalSourceStatus;
+                                                    _attenEnable = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                                 }
                                                 
                                                 config.PowerList(Device.OpticalBypass, powerListArray, 1, measConfig,
@@ -797,7 +797,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                             }
                                             else if (measConfig.Application == 0)
                                             {
-                                                _attenEnable = InternalSourceStatus.SentInternalSourceStatus;
+                                                _attenEnable = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                             }
 
                                             config.PowerList(Device.PnaX, powerListArray, 1, measConfig, attributes, true, ent, parent.Diagnostics.TroubleShooting.TSFixedGainMode, parent.Diagnostics.TroubleShooting.TSDACValue,
@@ -1212,7 +1212,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                 {
                     if (parent.DspChannel.Config is DspConfig)
                     { 
-                        InternalSourceStatus atten = InternalSourceStatus.SentInternalSourceStatus;
+                        MTEnum.InternalSourceStatus atten = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                         MultipleSourceEquationData multipleSourceEq = new MultipleSourceEquationData();
 
                         parent.handleSendMeasurementConfigurationAction(ref measConfig, ref SendStart);
@@ -1231,7 +1231,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                         }
                         else if (measConfig.Application == 0)
                         {
-                            atten = InternalSourceStatus.SentInternalSourceStatus;
+                            atten = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                         }
 
                         config.PowerList(Device.PnaX, powerListArray, i, measConfig, attributes, true, en_LinearConfig, parent.Diagnostics.TroubleShooting.TSFixedGainMode, parent.Diagnostics.TroubleShooting.TSDACValue,

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using AC_Ham;
+using AC_IntCommonInterfaces;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTierPublic;

@@ -5,6 +5,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using Mobius_USB_Interface;
 using RalleRa.DspConst;
+using AC_IntCommonInterfaces;
 using AC_MiddleTier.Impl.PostProcessing;
 using System.Diagnostics;
 using AC_MiddleTier.Impl.Sweep;

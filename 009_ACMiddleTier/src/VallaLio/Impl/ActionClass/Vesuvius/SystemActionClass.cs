@@ -990,7 +990,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                     // The calibration drives the hardware through the same Mobius layer as the
                     // chosen DSP channel's executor.
                     pwrCalFreqSweep.MobiusLayer = dspExec.MobiusLayer;
-                    InternalSourceStatus internalSourceStatus = InternalSourceStatus.AUTO_NONE;
+                    MTEnum.InternalSourceStatus internalSourceStatus = MTEnum.InternalSourceStatus.AUTO_NONE;
                     DspConst.SWEEP_TYPE sweepType = ActionHelper.GetDSPSweepType(this.parent.SysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.SweepType);
                     List<IFrequencySweepSegment> segments = new List<IFrequencySweepSegment>();
 
@@ -1074,11 +1074,11 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                         }
                         else
                         {
-                            pwrCalFreqSweep.InternalSourceStatus = InternalSourceStatus.AUTO_NONE;
+                            pwrCalFreqSweep.InternalSourceStatus = MTEnum.InternalSourceStatus.AUTO_NONE;
                         }
                     }
 
-                    if (pwrCalFreqSweep.Perform() == (int)Mobius_USB_Interface.ERROR_MESSAGE.NO_ERROR)
+                    if (pwrCalFreqSweep.Perform() == (int)Mobius_USB_Interface.STATUS.Successful)
                     {
                         if (this.parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((int)parent.StartFunction.DSPChannel).Config is Mobius_USB_Interface_Krakatoa.DspConfig)
                         {
@@ -1181,7 +1181,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                     PowerCalPowerSweep pwrCalPwrSweep = (PowerCalPowerSweep)this.parent.PowerCalPowerSweep;
                     DspExec dspExec = (DspExec)this.parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((int)parent.StartFunction.DSPChannel).Execute;
                     pwrCalPwrSweep.MobiusLayer = dspExec.MobiusLayer;
-                    InternalSourceStatus internalSourceStatus = InternalSourceStatus.AUTO_NONE;
+                    MTEnum.InternalSourceStatus internalSourceStatus = MTEnum.InternalSourceStatus.AUTO_NONE;
                     pwrCalPwrSweep.TargetStartPower = this.parent.SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection[parent.PowerCalPowerSweep.PortNumber].LinearPowerCal.TargetStartPower;
                     pwrCalPwrSweep.TargetStopPower = this.parent.SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection[parent.PowerCalPowerSweep.PortNumber].LinearPowerCal.TargetStopPower;
                     // With single-power mode on, start and stop are both the effective single
@@ -1231,11 +1231,11 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                         }
                         else
                         {
-                            pwrCalPwrSweep.InternalSourceStatus = InternalSourceStatus.AUTO_NONE;
+                            pwrCalPwrSweep.InternalSourceStatus = MTEnum.InternalSourceStatus.AUTO_NONE;
                         }
                     }
 
-                    if (pwrCalPwrSweep.Perform() == (int)Mobius_USB_Interface.ERROR_MESSAGE.NO_ERROR)
+                    if (pwrCalPwrSweep.Perform() == (int)Mobius_USB_Interface.STATUS.Successful)
                     {
                         if (this.parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((int)parent.StartFunction.DSPChannel).Config is Mobius_USB_Interface_Krakatoa.DspConfig)
                         {
@@ -1345,7 +1345,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                     {
                         alcCal.PowerDacListK2.Clear();
                     }
-                    if (alcCal.Perform() == (int)Mobius_USB_Interface.ERROR_MESSAGE.NO_ERROR)
+                    if (alcCal.Perform() == (int)Mobius_USB_Interface.STATUS.Successful)
                     {
                         if (this.parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((int)parent.StartFunction.DSPChannel).Config is Mobius_USB_Interface_Krakatoa.DspConfig)
                         {
@@ -1485,7 +1485,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                     parent.StartFunction.PowerMeterAddress = 13;
                     loCal.PowerMeterAddress = this.parent.StartFunction.PowerMeterAddress;
 
-                    if (loCal.Perform() == (int)Mobius_USB_Interface.ERROR_MESSAGE.NO_ERROR)
+                    if (loCal.Perform() == (int)Mobius_USB_Interface.STATUS.Successful)
                     {
                         if (this.parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((int)parent.StartFunction.DSPChannel).Config is Mobius_USB_Interface_Krakatoa.DspConfig)
                         {
@@ -1633,7 +1633,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
         }
       
         //NEW FOR NIVNA3
-        private void getInternalSourceStatus(ref InternalSourceStatus internalSourceStatus)
+        private void getInternalSourceStatus(ref MTEnum.InternalSourceStatus internalSourceStatus)
         {
             bool src1Auto = false, src2Auto = false, src1Active = false, src2Active = false;
 
@@ -1648,18 +1648,18 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
             {
                 if (src2Auto == true)
                 {
-                    internalSourceStatus = InternalSourceStatus.AUTO_INT_SRC1_INT_SRC2;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.AUTO_INT_SRC1_INT_SRC2;
                 }
             }
             if (src1Auto == true && src2Auto == false)
             {
                 if (src2Active)
                 {
-                    internalSourceStatus = InternalSourceStatus.AUTO_INT_SRC1_ON_INT_SRC2;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.AUTO_INT_SRC1_ON_INT_SRC2;
                 }
                 else
                 {
-                    internalSourceStatus = InternalSourceStatus.AUTO_INT_SRC1_OFF_INT_SRC2;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.AUTO_INT_SRC1_OFF_INT_SRC2;
                 }
             }
             if (src1Auto == false)
@@ -1668,11 +1668,11 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                 {
                     if (src1Active)
                     {
-                        internalSourceStatus = InternalSourceStatus.ON_INT_SRC1_AUTO_INT_SRC2;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.ON_INT_SRC1_AUTO_INT_SRC2;
                     }
                     else
                     {
-                        internalSourceStatus = InternalSourceStatus.OFF_INT_SRC1_AUTO_INT_SRC2;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.OFF_INT_SRC1_AUTO_INT_SRC2;
                     }
                 }
             }
@@ -1682,22 +1682,22 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                 {
                     if (src2Active)
                     {
-                        internalSourceStatus = InternalSourceStatus.ON_INT_SRC1_ON_INT_SRC2;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.ON_INT_SRC1_ON_INT_SRC2;
                     }
                     else
                     {
-                        internalSourceStatus = InternalSourceStatus.ON_INT_SRC1_OFF_INT_SRC2;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.ON_INT_SRC1_OFF_INT_SRC2;
                     }
                 }
                 else
                 {
                     if (src2Active == true)
                     {
-                        internalSourceStatus = InternalSourceStatus.OFF_INT_SRC1_ON_INT_SRC2;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.OFF_INT_SRC1_ON_INT_SRC2;
                     }
                     else
                     {
-                        internalSourceStatus = InternalSourceStatus.OFF_INT_SRC1_OFF_INT_SRC2;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.OFF_INT_SRC1_OFF_INT_SRC2;
                     }
                 }
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_Ham; // a Managed Dotmfc Interface
+using AC_IntCommonInterfaces;
 using System.Collections;
 using AC_MiddleTier.Impl.Utilities;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
