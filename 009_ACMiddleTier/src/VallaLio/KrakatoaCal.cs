@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic.VNAException;
 using static AC_MiddleTierPublic.MTEnum;
 using Mobius_USB_Interface;
-using Mobius_USB_Interface.HardwareConfiguration; 
+using static Mobius_USB_Interface.HardwareConfiguration; 
 using Mobius_USB_Interface_Krakatoa;
-using RalleRa.DspConst;
+using static RalleRa.DspConst;
 
 namespace AC_MiddleTier
 {

@@ -1,7 +1,7 @@
 using PAL;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using PAL.PALEnums;
+using static PAL.PALEnums;
 
 namespace AC_MiddleTier.Impl
 {

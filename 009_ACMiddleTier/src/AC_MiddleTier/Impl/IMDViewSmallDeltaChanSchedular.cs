@@ -2,6 +2,7 @@ using System;
 using RalleRa;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl
 {

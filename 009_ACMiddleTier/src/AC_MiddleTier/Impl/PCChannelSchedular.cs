@@ -5,12 +5,12 @@ using AC_MiddleTierPublic;
 using System.Threading;
 using RalleRa;
 using AC_Ham;
-using AC_IntCommonInterfaces;
 using AC_MiddleTier.Impl.ActionClass;
-using PAL.PALEnums;
+using static PAL.PALEnums;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTier.Impl.Utilities;
 using System.Diagnostics;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl
 {

@@ -1,3 +1,4 @@
+using AC_IntCommonInterfaces;
 namespace AC_MiddleTier.Impl
 {
     using PAL;

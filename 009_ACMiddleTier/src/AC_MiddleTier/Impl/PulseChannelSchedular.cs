@@ -8,6 +8,7 @@ using AC_MiddleTierPublic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTierPublic.Utilities;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl
 {

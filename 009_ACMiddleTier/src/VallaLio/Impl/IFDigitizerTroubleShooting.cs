@@ -10,9 +10,9 @@ using AC_MiddleTier.Impl.HardwareAbstraction;
 
 using AC_CommonInterfaces;
 using AC_Ham;
-using AC_IntCommonInterfaces;
 
 using PAL;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl
 {

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.Threading;
 
 using AC_Ham;
-using AC_IntCommonInterfaces;
 using RalleRa;
 
 using AC_MiddleTierPublic;
@@ -18,6 +17,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Utilities;
 using AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_IntCommonInterfaces;
 
 
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
 using AC_Ham;
-using AC_IntCommonInterfaces;
 using RalleRa;
 
 using AC_MiddleTier.Impl.HardwareAbstraction;
@@ -16,6 +15,7 @@ using AC_MiddleTierPublic.Utilities;
 
 using PAL;
 using System.Runtime.CompilerServices;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl
 {

@@ -16,7 +16,7 @@ using Mobius_USB_Interface;
 using Mobius_USB_Interface.USBSensorManager;
 using Mobius_USB_Interface.PowerMeters;
 using SensorMan = Mobius_USB_Interface.USBSensorManager;
-using Mobius_USB_Interface.PowerCalibration;
+using static Mobius_USB_Interface.PowerCalibration;
 using Mobius_USB_Interface_Krakatoa;
 using static AC_MiddleTierPublic.MTEnum;
 #endregion

@@ -12,7 +12,8 @@ namespace AC_MiddleTier.Impl.Sweep
 	using AC_MiddleTierPublic;
 	using AC_MiddleTier.Impl.ActionClass;
 	using static AC_MiddleTierPublic.MTEnum;
-	using RalleRa.DspConst;
+	using static RalleRa.DspConst;
+	using ChannelEnum = AC_MiddleTierPublic.MTEnum.ChannelEnum;
 
 	#endregion
 

@@ -1,12 +1,13 @@
 using System;
 using AC_MiddleTierPublic;
 using Mobius_USB_Interface;
-using RalleRa.DspConst;
+using static RalleRa.DspConst;
 using System.IO;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.PostProcessing;
 using RalleRa.LmParam;
+using SEGMENT_SWEEP_CONFIG = RalleRa.DspConst.SEGMENT_SWEEP_CONFIG;
 
 using AC_MiddleTierPublic.Utilities;
 

@@ -5,7 +5,7 @@ using Mobius_USB_Interface;
 using Mobius_USB_Interface_Krakatoa;
 
 using RalleRa;
-using RalleRa.DspConst;
+using static RalleRa.DspConst;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
@@ -15,6 +15,7 @@ using AC_MiddleTier.Impl.PostProcessing ;
 
 
 using DATA_POINT_ATTRIBUTES = RalleRa.DspConst.DATA_POINT_ATTRIBUTES;
+using MEAS_CONFIGURATION = RalleRa.DspConst.MEAS_CONFIGURATION;
 
 namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 {

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using AC_Ham;
-using AC_IntCommonInterfaces;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using RalleRa;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {

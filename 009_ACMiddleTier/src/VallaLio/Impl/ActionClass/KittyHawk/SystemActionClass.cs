@@ -4,12 +4,14 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using Mobius_USB_Interface;
-using RalleRa.DspConst;
-using AC_IntCommonInterfaces;
+using static RalleRa.DspConst;
+using TIME_STAMP_STRUCT = RalleRa.DspConst.TIME_STAMP_STRUCT;
+using ChannelEnum = AC_MiddleTierPublic.MTEnum.ChannelEnum;
 using AC_MiddleTier.Impl.PostProcessing;
 using System.Diagnostics;
 using AC_MiddleTier.Impl.Sweep;
 using Mobius_USB_Interface_KittyHawk;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
 {

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_Ham; // a Managed Dotmfc Interface
-using AC_IntCommonInterfaces;
 using System.Collections;
 using AC_MiddleTier.Impl.Utilities;
 using MTEnum = AC_MiddleTierPublic.MTEnum;
+using AC_IntCommonInterfaces;
 
 namespace AC_MiddleTier.Impl.PostProcessing.TMS
 {
