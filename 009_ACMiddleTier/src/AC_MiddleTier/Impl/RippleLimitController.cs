@@ -6,7 +6,6 @@ namespace AC_MiddleTier.Impl
     using AC_MiddleTierPublic;
 using System.Drawing;
 using System.Collections.Generic;
-using AC_Ham.Utilities;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.Utilities;
 

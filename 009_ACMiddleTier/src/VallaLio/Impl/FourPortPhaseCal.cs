@@ -6,7 +6,7 @@ namespace AC_MiddleTier.Impl
 {
     public class FourPortPhaseCal : PhaseCal
     {
-        private AC_Ham.PortPair portPair;
+        private PortPair portPair;
         public FourPortPhaseCal()
             : base()
         {
