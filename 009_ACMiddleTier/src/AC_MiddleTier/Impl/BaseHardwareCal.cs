@@ -300,6 +300,35 @@ namespace AC_MiddleTier.Impl
             return false;
         }
 
+        /// <summary>
+        /// The hardware interface's cal tables hold their own time stamp struct, with the same six
+        /// fields as the DSP's.
+        /// </summary>
+        protected void AssignTimeStampToNow(ref Mobius_USB_Interface.TIME_STAMP_STRUCT ts)
+        {
+            DspConst.TIME_STAMP_STRUCT t = new DspConst.TIME_STAMP_STRUCT();
+            AssignTimeStampToNow(ref t);
+            CopyTimeStamp(t, ref ts);
+        }
+
+        protected bool ReadTimeElement(XmlTextReader r, ref Mobius_USB_Interface.TIME_STAMP_STRUCT ts)
+        {
+            DspConst.TIME_STAMP_STRUCT t = new DspConst.TIME_STAMP_STRUCT { Year = ts.Year, Month = ts.Month, Date = ts.Date, Hour = ts.Hour, Minute = ts.Minute, Second = ts.Second };
+            bool read = ReadTimeElement(r, ref t);
+            CopyTimeStamp(t, ref ts);
+            return read;
+        }
+
+        private static void CopyTimeStamp(DspConst.TIME_STAMP_STRUCT t, ref Mobius_USB_Interface.TIME_STAMP_STRUCT ts)
+        {
+            ts.Year = t.Year;
+            ts.Month = t.Month;
+            ts.Date = t.Date;
+            ts.Hour = t.Hour;
+            ts.Minute = t.Minute;
+            ts.Second = t.Second;
+        }
+
         protected void SetFileReadOnly(string fileName)
         {
             if (File.Exists(fileName))
