@@ -1954,7 +1954,7 @@ namespace AC_MiddleTier
 					bool success = true;
 					string elementName = "";
 					bool readingComplete = false;
-					NetIFGain curIF = NetIFGain.GainDot0dB;
+					NetIFGain curIF = NetIFGain.NetIFGain0dB;
 					try
 					{
 						while (!readingComplete)
@@ -1981,24 +1981,24 @@ namespace AC_MiddleTier
 										// The Gain element only selects which gain the following
 										// Real and Imag values fill.
 										case "Gain_10dB":
-											curIF = NetIFGain.GainDot10dB;
+											curIF = NetIFGain.NetIFGain10dB;
 											break;
 										case "Gain_20dB":
-											curIF = NetIFGain.GainDot20dB;
+											curIF = NetIFGain.NetIFGain20dB;
 											break;
 										case "Gain_30dB":
-											curIF = NetIFGain.GainDot30dB;
+											curIF = NetIFGain.NetIFGain30dB;
 											break;
 										case "Real":
 											switch (curIF)
 											{
-												case NetIFGain.GainDot10dB:
+												case NetIFGain.NetIFGain10dB:
 													kfactorLoadedCal.cmplx_10dB_r = r.ReadElementContentAsFloat();
 													break;
-												case NetIFGain.GainDot20dB:
+												case NetIFGain.NetIFGain20dB:
 													kfactorLoadedCal.cmplx_20dB_r = r.ReadElementContentAsFloat();
 													break;
-												case NetIFGain.GainDot30dB:
+												case NetIFGain.NetIFGain30dB:
 													kfactorLoadedCal.cmplx_30dB_r = r.ReadElementContentAsFloat();
 													break;
 											}
@@ -2006,13 +2006,13 @@ namespace AC_MiddleTier
 										case "Imag":
 											switch (curIF)
 											{
-												case NetIFGain.GainDot10dB:
+												case NetIFGain.NetIFGain10dB:
 													kfactorLoadedCal.cmplx_10dB_i = r.ReadElementContentAsFloat();
 													break;
-												case NetIFGain.GainDot20dB:
+												case NetIFGain.NetIFGain20dB:
 													kfactorLoadedCal.cmplx_20dB_i = r.ReadElementContentAsFloat();
 													break;
-												case NetIFGain.GainDot30dB:
+												case NetIFGain.NetIFGain30dB:
 													kfactorLoadedCal.cmplx_30dB_i = r.ReadElementContentAsFloat();
 													break;
 											}
@@ -2023,7 +2023,7 @@ namespace AC_MiddleTier
 									// The KFactor block has nested Gain elements. End tags are
 									// ignored until the 30 dB gain has been entered, and the two
 									// extra reads step past the closing tags that follow.
-									if (curIF == NetIFGain.GainDot30dB)
+									if (curIF == NetIFGain.NetIFGain30dB)
 									{
 										readingComplete = true;
 										r.Read();
@@ -2685,10 +2685,10 @@ namespace AC_MiddleTier
 					}
 					w.WriteEndElement();
 					w.WriteStartElement("Coefficients"); 
-					// This loop walks the enum from Hi to Nor, so the tables come out in enum
+					// This loop walks the enum from High to Medium, so the tables come out in enum
 					// order, and WriteFlatnessCalCoeff maps each level to its own element name and
 					// table offset.
-					for (PwrLvlType lvl = PwrLvlType.Hi; lvl <= PwrLvlType.Nor; lvl++)
+					for (PwrLvlType lvl = PwrLvlType.High; lvl <= PwrLvlType.Medium; lvl++)
 						WriteFlatnessCalCoeff(w, count, lvl);
 					w.WriteEndElement();
 					w.WriteEndElement();
@@ -2701,15 +2701,15 @@ namespace AC_MiddleTier
 					int offset = 0;
 					switch(lvl)
 					{
-						case PwrLvlType.Hi:
+						case PwrLvlType.High:
 							elementName = "HighPwrLevel";
 							offset = 0;
 							break;
-						case PwrLvlType.Lo:
+						case PwrLvlType.Low:
 							elementName = "LowPwrLevel";
 							offset = 1;
 							break;
-						case PwrLvlType.Nor:
+						case PwrLvlType.Medium:
 							elementName = "MediumPwrLevel";
 							offset = 2;
 							break;

@@ -52,12 +52,12 @@ namespace AC_MiddleTier.Impl
                             mobius2.FirmwareUpgradeStatus = UpdateFirmwareStatus.UNKNOWN;
                             
                             // If device id is 1(mobius1)
-                            mobius2.DeviceForFirmwareUpdate = (deviceId == 1) ? Mobius_USB_Interface.Device.MOBIUS_ONE : Mobius_USB_Interface.Device.MOBIUS_TWO;
+                            mobius2.DeviceForFirmwareUpdate = (deviceId == 1) ? Mobius_USB_Interface.Device.DEVICE_ONE : Mobius_USB_Interface.Device.DEVICE_TWO;
                             // When the external ports test set is off, the target is always forced
-                            // to MOBIUS_TWO, whatever deviceId was passed.
+                            // to DEVICE_TWO, whatever deviceId was passed.
                             if (!Configuration.IsExternalPortsTestSetOn)
                             {
-                                mobius2.DeviceForFirmwareUpdate = Mobius_USB_Interface.Device.MOBIUS_TWO;
+                                mobius2.DeviceForFirmwareUpdate = Mobius_USB_Interface.Device.DEVICE_TWO;
                                 
                             }											               
                         }
