@@ -977,7 +977,7 @@ namespace AC_MiddleTier.Impl
 
         private PAL.PALEnums.FreqBand GetCurrentFreqRange()
         {
-            PAL.PALEnums.FreqBand result = PAL.PALEnums.FreqBand.B6First;
+            PAL.PALEnums.FreqBand result = PAL.PALEnums.FreqBand.Band6;
 
             // The band is chosen from the display frequency list, while GetAndSetCurrentFreq uses
             // the receiver frequency list. Both of them overwrite CFreq, and that also updates
@@ -987,44 +987,44 @@ namespace AC_MiddleTier.Impl
 
             // The thresholds are checked from the highest down, so each band covers the
             // frequencies from its threshold up to the next higher one. For example, 20 MHz is at
-            // least 18E6 but below 22E6, so it gets B3First. Anything below 6 MHz falls to
-            // B1First.
+            // least 18E6 but below 22E6, so it gets Band3. Anything below 6 MHz falls to
+            // Band1.
             if (cFreq >= 110E6)
             {
-                result = PAL.PALEnums.FreqBand.B6First;
+                result = PAL.PALEnums.FreqBand.Band6;
             }
             else if (cFreq >= 60E6)
             {
-                result = PAL.PALEnums.FreqBand.B5First;
+                result = PAL.PALEnums.FreqBand.Band5;
 
             }
             else if (cFreq >= 22E6)
             {
-                result = PAL.PALEnums.FreqBand.B4First;
+                result = PAL.PALEnums.FreqBand.Band4;
             }
             else if (cFreq >= 18E6)
             {
-                result = PAL.PALEnums.FreqBand.B3First;
+                result = PAL.PALEnums.FreqBand.Band3;
             }
             else if (cFreq >= 11E6)
             {
-                result = PAL.PALEnums.FreqBand.B2First;
+                result = PAL.PALEnums.FreqBand.Band2;
             }
             else if (cFreq >= (9E6))
             {
-                result = PAL.PALEnums.FreqBand.B7First;
+                result = PAL.PALEnums.FreqBand.Band7;
             }
             else if (cFreq >= (7.33E6))
             {
-                result = PAL.PALEnums.FreqBand.B8First;
+                result = PAL.PALEnums.FreqBand.Band8;
             }
             else if (cFreq >= 6E6)
             {
-                result = PAL.PALEnums.FreqBand.B9First;
+                result = PAL.PALEnums.FreqBand.Band9;
             }
             else
             {
-                result = PAL.PALEnums.FreqBand.B1First;
+                result = PAL.PALEnums.FreqBand.Band1;
             }
             return result;
         }
@@ -1870,10 +1870,10 @@ namespace AC_MiddleTier.Impl
             {
                 if ((!SystemControl.Instance.Diagnostics.IFDigitizerTroubleShooting.GainRangingControl.AutoControlEnabled))
                 {
-                    ProgramDigitizerConfig.GainRangingCtrl[PAL.PALEnums.VGARefChannel.VGA_Ref1].GainVal = SystemControl.Instance.Diagnostics.IFDigitizerTroubleShooting.GainRangingControl.A1Gain;
-                    ProgramDigitizerConfig.GainRangingCtrl[PAL.PALEnums.VGARefChannel.VGA_Ref2].GainVal = SystemControl.Instance.Diagnostics.IFDigitizerTroubleShooting.GainRangingControl.A2Gain;
-                    ProgramDigitizerConfig.GainRangingCtrl[PAL.PALEnums.VGARefChannel.VGA_Ref3].GainVal = SystemControl.Instance.Diagnostics.IFDigitizerTroubleShooting.GainRangingControl.B1Gain;
-                    ProgramDigitizerConfig.GainRangingCtrl[PAL.PALEnums.VGARefChannel.VGA_Ref4].GainVal = SystemControl.Instance.Diagnostics.IFDigitizerTroubleShooting.GainRangingControl.B2Gain;
+                    ProgramDigitizerConfig.GainRangingCtrl[PAL.PALEnums.VGARefChannel.A1].GainVal = SystemControl.Instance.Diagnostics.IFDigitizerTroubleShooting.GainRangingControl.A1Gain;
+                    ProgramDigitizerConfig.GainRangingCtrl[PAL.PALEnums.VGARefChannel.A2].GainVal = SystemControl.Instance.Diagnostics.IFDigitizerTroubleShooting.GainRangingControl.A2Gain;
+                    ProgramDigitizerConfig.GainRangingCtrl[PAL.PALEnums.VGARefChannel.B1].GainVal = SystemControl.Instance.Diagnostics.IFDigitizerTroubleShooting.GainRangingControl.B1Gain;
+                    ProgramDigitizerConfig.GainRangingCtrl[PAL.PALEnums.VGARefChannel.B2].GainVal = SystemControl.Instance.Diagnostics.IFDigitizerTroubleShooting.GainRangingControl.B2Gain;
                     return;
                 }
             }

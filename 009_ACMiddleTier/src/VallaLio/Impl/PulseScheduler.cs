@@ -58,7 +58,7 @@ namespace AC_MiddleTier.Impl
 
 
 #region IIProcessingScheduler Members
-        private PAL.PALEnums.FreqBand lastProgrammedFreqBand = PAL.PALEnums.FreqBand.FreqRangePrePlan;
+        private PAL.PALEnums.FreqBand lastProgrammedFreqBand = PAL.PALEnums.FreqBand.None;
         private PAL.PALEnums.HighLowBand lastProgrammedHighLowBand = PAL.PALEnums.HighLowBand.LowBand;
 
 
