@@ -58,7 +58,7 @@ namespace AC_MiddleTier.Impl
 
 
 #region IIProcessingScheduler Members
-        private PAL.PALEnums.FreqBand lastProgrammedFreqBand = PAL.PALEnums.FreqBand.FreqRangePrePlan;
+        private PAL.PALEnums.FreqBand lastProgrammedFreqBand = PAL.PALEnums.FreqBand.None;
         private PAL.PALEnums.HighLowBand lastProgrammedHighLowBand = PAL.PALEnums.HighLowBand.LowBand;
 
 
@@ -672,8 +672,8 @@ namespace AC_MiddleTier.Impl
                 {
                     if (val == true)
                     {
-                        HamClassFactory.Instance.GetDifClass().AllowTimerEnabled(false);
-                        HamClassFactory.Instance.GetDifClass().Stop();
+                        SystemControl.Instance.HamClass.HamFactory.GetDifClass().AllowTimerEnabled(false);
+                        SystemControl.Instance.HamClass.HamFactory.GetDifClass().Stop();
                     }
                 }
                 if (ProgStep == PALEnums.PulseProgStep.HandlingOfData)

@@ -5,7 +5,7 @@ using Mobius_USB_Interface;
 using Mobius_USB_Interface_Krakatoa;
 
 using RalleRa;
-using RalleRa.DspConst;
+using static RalleRa.DspConst;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
@@ -15,6 +15,7 @@ using AC_MiddleTier.Impl.PostProcessing ;
 
 
 using DATA_POINT_ATTRIBUTES = RalleRa.DspConst.DATA_POINT_ATTRIBUTES;
+using MEAS_CONFIGURATION = RalleRa.DspConst.MEAS_CONFIGURATION;
 
 namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 {
@@ -611,7 +612,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                 //ActionBitField.Flag.SendMeasurementConfig This data is sent as a whole! this insures that no half state configuration will be sent!
                                 //brings in the SweepType Mode1= Power sweep Mode0=FrequencySweep
 
-                                InternalSourceStatus _attenEnable = InternalSourceStatus.SentInternalSourceStatus;
+                                MTEnum.InternalSourceStatus _attenEnable = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                 MultipleSourceEquationData _multiEquation = new MultipleSourceEquationData();
 
                                 #region convert frequencyList
@@ -649,7 +650,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                             }
                                             else if (measConfig.Application == 0)
                                             {
-                                                _attenEnable = InternalSourceStatus.SentInternalSourceStatus;
+                                                _attenEnable = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                             }
 
                                             en_AlcConfig[0] =
@@ -679,7 +680,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                         }
                                         else if (measConfig.Application == 0)
                                         {
-                                            _attenEnable = InternalSourceStatus.SentInternalSourceStatus;
+                                            _attenEnable = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                         }
 
                                         en_AlcConfig[0] = parent.ISysCtrl.ChannelCollection[0].CurrentApplication.LinearFrequencySweep.PortPowerCollection[PortNumberEnum.Port1].IsFlatnessCal;
@@ -730,7 +731,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                     {
                                         bool[] ent = new bool[2];
 
-                                        InternalSourceStatus _attenEnable = InternalSourceStatus.SentInternalSourceStatus;
+                                        MTEnum.InternalSourceStatus _attenEnable = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                         MultipleSourceEquationData _multiEquation = new MultipleSourceEquationData();
 
                                         parent.handleSendMeasurementConfigurationAction(ref measConfig , ref ActionSelectTransmission);
@@ -779,7 +780,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                                 }
                                                 else if (measConfig.Application == 0)
                                                 {
-                                                    _attenEnable = InternalSourceStatus.SentInternalSourceStatus;
+                                                    _attenEnable = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                                 }
                                                 
                                                 config.PowerList(Device.OpticalBypass, powerListArray, 1, measConfig,
@@ -797,7 +798,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                             }
                                             else if (measConfig.Application == 0)
                                             {
-                                                _attenEnable = InternalSourceStatus.SentInternalSourceStatus;
+                                                _attenEnable = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                             }
 
                                             config.PowerList(Device.PnaX, powerListArray, 1, measConfig, attributes, true, ent, parent.Diagnostics.TroubleShooting.TSFixedGainMode, parent.Diagnostics.TroubleShooting.TSDACValue,
@@ -1212,7 +1213,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                 {
                     if (parent.DspChannel.Config is DspConfig)
                     { 
-                        InternalSourceStatus atten = InternalSourceStatus.SentInternalSourceStatus;
+                        MTEnum.InternalSourceStatus atten = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                         MultipleSourceEquationData multipleSourceEq = new MultipleSourceEquationData();
 
                         parent.handleSendMeasurementConfigurationAction(ref measConfig, ref SendStart);
@@ -1231,7 +1232,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                         }
                         else if (measConfig.Application == 0)
                         {
-                            atten = InternalSourceStatus.SentInternalSourceStatus;
+                            atten = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                         }
 
                         config.PowerList(Device.PnaX, powerListArray, i, measConfig, attributes, true, en_LinearConfig, parent.Diagnostics.TroubleShooting.TSFixedGainMode, parent.Diagnostics.TroubleShooting.TSDACValue,
