@@ -33,7 +33,7 @@ namespace Rendalor.Calibration
                 // When the second measurement is DualReflect, myS2P2 is never filled from
                 // myS4P_in2 and reaches the extraction as freshly constructed on the frequency
                 // list of myS4P_in.
-                var checkDual = ntwk.Measurement2ToMake != MTEnum.EnumPhaseLocalized.DualReflect;
+                var checkDual = ntwk.Measurement2ToMake != MTEnum.PhaseLocalizedStandard.DualReflect;
                 // Intermediate four-port result shared by both halves; each
                 // PerformGMapToOutputForPhaseLocalized call must read it before the next
                 // extraction overwrites it.

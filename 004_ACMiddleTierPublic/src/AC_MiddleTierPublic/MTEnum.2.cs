@@ -3259,6 +3259,10 @@ namespace AC_MiddleTierPublic
             Through,
             Unknown,
             Line,
+            /// <summary>
+            /// The second measurement of a dual-reflect extraction; the remote layer tests it as 9999.
+            /// </summary>
+            DualReflect = 9999,
         }
 
         public enum PointMultiplier
