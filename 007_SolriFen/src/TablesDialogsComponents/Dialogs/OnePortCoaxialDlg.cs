@@ -209,3 +209,90 @@ namespace SolriFen.TablesDialogsComponents.Dialogs {
         }
     }
 }
+
+namespace SolriFen.TablesDialogsComponents.Dialogs {
+    using System;
+    using AC_MiddleTierPublic;
+
+    /// <summary>
+    /// Full one-port calibration setup (coaxial), the base of the microstrip, SSST and broadband
+    /// variants: the port, standard and connector layout FourPortCalCoaxial builds for up to four
+    /// test ports, without its thru and direction part, and with a load type (sliding or broadband)
+    /// for each port, kept in that port's object.
+    /// </summary>
+    public class OnePortCoaxialDlg : FourPortCalCoaxial {
+        protected Panel p1SelectLoadTypePanel;
+        protected Panel p2SelectLoadTypePanel;
+        protected Panel p3LoadTypePanel;
+        protected Panel p4LoadTypePanel;
+        private readonly RadioButton[] slidingLoadSels = new RadioButton[4];
+        private readonly RadioButton[] bbLoadSels = new RadioButton[4];
+        private static readonly MTEnum.PortNumberEnum[] ports =
+            { MTEnum.PortNumberEnum.Port1, MTEnum.PortNumberEnum.Port2, MTEnum.PortNumberEnum.Port3, MTEnum.PortNumberEnum.Port4 };
+
+        public OnePortCoaxialDlg()
+            : base() {
+            // A one-port calibration measures no thru.
+            selectDirGrpBox.Visible = false;
+            calALoadTypeGrpBox.Visible = false;
+            GroupBox[] boxes = { port1GroupBox, port2GroupBox, port3GroupBox, port4GroupBox };
+            Panel[] panels = new Panel[4];
+            for (int i = 0; i < 4; i++) {
+                panels[i] = new Panel();
+                panels[i].Location = new System.Drawing.Point(8, boxes[i].Height - 26);
+                panels[i].Size = new System.Drawing.Size(300, 22);
+                slidingLoadSels[i] = new RadioButton();
+                slidingLoadSels[i].AutoSize = true;
+                slidingLoadSels[i].Location = new System.Drawing.Point(0, 2);
+                slidingLoadSels[i].Text = "Sliding Load";
+                bbLoadSels[i] = new RadioButton();
+                bbLoadSels[i].AutoSize = true;
+                bbLoadSels[i].Location = new System.Drawing.Point(120, 2);
+                bbLoadSels[i].Text = "Broadband Load";
+                bbLoadSels[i].Checked = true;
+                int port = i;
+                slidingLoadSels[i].CheckedChanged += delegate { loadTypeChanged(port); };
+                panels[i].Controls.Add(slidingLoadSels[i]);
+                panels[i].Controls.Add(bbLoadSels[i]);
+                boxes[i].Height += 24;
+                boxes[i].Controls.Add(panels[i]);
+            }
+            p1SelectLoadTypePanel = panels[0];
+            p2SelectLoadTypePanel = panels[1];
+            p3LoadTypePanel = panels[2];
+            p4LoadTypePanel = panels[3];
+        }
+
+        /// <summary>
+        /// The second port's group box, under the name the variants' layouts use.
+        /// </summary>
+        protected GroupBox port2GroupBox1 {
+            get { return port2GroupBox; }
+        }
+
+        /// <summary>
+        /// The broadband load panels of ports 2 and 4, under the names the variants' layouts use.
+        /// </summary>
+        protected Panel p2BBLoadPanel {
+            get { return p2SelectBBLoadPanel; }
+        }
+
+        protected Panel p4BBLoadPanel {
+            get { return p4SelectBBLoadPanel; }
+        }
+
+        protected override void updateThisForm() {
+            base.updateThisForm();
+            this.Text = "Full One Port Cal" + NameOfDialog();
+            for (int i = 0; i < 4; i++) {
+                bool sliding = CollObj[ports[i]].LoadType == MTEnum.LoadType.SlidingLoad;
+                slidingLoadSels[i].Checked = sliding;
+                bbLoadSels[i].Checked = !sliding;
+            }
+        }
+
+        private void loadTypeChanged(int port) {
+            CollObj[ports[port]].LoadType = slidingLoadSels[port].Checked ? MTEnum.LoadType.SlidingLoad : MTEnum.LoadType.Broadband;
+        }
+    }
+}
