@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace SolriFen.TablesDialogsComponents.Tables
 {
