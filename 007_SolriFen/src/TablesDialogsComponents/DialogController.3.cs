@@ -126,6 +126,8 @@ namespace SolriFen.TablesDialogsComponents
 		private UserDefineWaveguideShortDlg	userDefineWvgdShortDialog = null;
 		private WaveguideInfoSSLDlg	wvgdInfoSSLDialog = null;
 		private WaveguideInfoSSSDlg	wvgdInfoSSSDialog = null;
+		private IMDConfig	imdConfigDialog = null;
+		private IMDTraceSelectDlg	imdTraceSelectDialog = null;
 
 		/// <summary>
 		/// Creates the dialogs for the SolriFen
@@ -142,6 +144,16 @@ namespace SolriFen.TablesDialogsComponents
 			dialogCollections.Add("AboutDialog", aboutDialog);
 			aboutDialog.Name = "AboutDialog";
             aboutDialog.DisplayController = displayController;
+
+            // The IMD configuration dialog the IMD view and response menus open, and the per-trace
+            // response store it reads under "IMDTraceSelectDlg".
+            imdTraceSelectDialog = new IMDTraceSelectDlg();
+            dialogCollections.Add("IMDTraceSelectDlg", imdTraceSelectDialog);
+            imdTraceSelectDialog.Name = "IMDTraceSelectDlg";
+            imdConfigDialog = new IMDConfig();
+            dialogCollections.Add("IMDConfigDlg", imdConfigDialog);
+            imdConfigDialog.Name = "IMDConfigDlg";
+            imdConfigDialog.DisplayController = displayController;
             
             // Any model outside the four named ones takes this branch. The final else below is
             // reached only by VESUVIUSOP, because the other three named models are caught first.
