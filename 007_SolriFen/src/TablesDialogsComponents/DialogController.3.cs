@@ -128,6 +128,17 @@ namespace SolriFen.TablesDialogsComponents
 		private WaveguideInfoSSSDlg	wvgdInfoSSSDialog = null;
 		private IMDConfig	imdConfigDialog = null;
 		private IMDTraceSelectDlg	imdTraceSelectDialog = null;
+		private QuickExtractDlg	quickExtractDialog = null;
+
+		/// <summary>
+		/// Adds a dialog under its name, as CreateDialogs adds each one.
+		/// </summary>
+		private void RegisterDialog(string name, BaseDialogControl dialog)
+		{
+			dialogCollections.Add(name, dialog);
+			dialog.Name = name;
+			dialog.DisplayController = displayController;
+		}
 
 		/// <summary>
 		/// Creates the dialogs for the SolriFen
@@ -154,6 +165,27 @@ namespace SolriFen.TablesDialogsComponents
             dialogCollections.Add("IMDConfigDlg", imdConfigDialog);
             imdConfigDialog.Name = "IMDConfigDlg";
             imdConfigDialog.DisplayController = displayController;
+
+            // Application dialogs the menus and dialogs open by these names, registered under the
+            // names they use (each a dialog of the type its callers cast it to).
+            RegisterDialog("ConfigDBndPowerMeterDlg", new ConfigDBndPowerMeterDlg());
+            RegisterDialog("DiffNFNtwrkExtractionEDEDlg", new DiffNFNtwrkExtractionEDEDlg());
+            RegisterDialog("HybridCalSetup2PEnhancedMatchDlg", new HybridCalSetup2PEnhancedMatchDlg());
+            RegisterDialog("MeasureChannelConfigDlg", new MeasureChannelConfigDlg());
+            RegisterDialog("MixerSetupDlg", new MixerSetupDlg());
+            RegisterDialog("MixerWizardDlg", new MixerWizardDlg());
+            RegisterDialog("ModularMMAlcCalDlg", new ModularMMAlcCalDlg());
+            RegisterDialog("NetworkExtractionGeneralizedBDlg", new NetworkExtractionGeneralizedBDlg());
+            RegisterDialog("NetworkExtractionMultiStandardDlg", new NetworkExtractionMultiStandardDlg());
+            RegisterDialog("NetworkExtractionPhaseLocalizedDlg", new NetworkExtractionPhaseLocalizedDlg());
+            RegisterDialog("NoiseFigureDummy", new NoiseFigureDummyDialog());
+            quickExtractDialog = new QuickExtractDlg();
+            RegisterDialog("QuickExtractDlg", quickExtractDialog);
+            RegisterDialog("SpectrumAnalysisSetupDlg", new SpectrumAnalysisSetupDlg());
+            RegisterDialog("StartNoiseCalDlg", new NoiseCalDlg());
+            RegisterDialog("TRMeasChanSelDlg", new TRMeasChanSelDlg());
+            RegisterDialog("TwoPortOEMeasurementDlg", new TwoPortOEMeasurementDlg());
+            RegisterDialog("UserDefinemSSSDialog", new UserDefinemSSSDlg());
             
             // Any model outside the four named ones takes this branch. The final else below is
             // reached only by VESUVIUSOP, because the other three named models are caught first.
@@ -1112,6 +1144,8 @@ namespace SolriFen.TablesDialogsComponents
 			// Done before dialogCreated is set, so the password dialog listens to presets before
 			// the rest of the controller reports itself ready.
 			diagnosticPassword.ListenToPresetEvent();
+			quickExtractDialog.ListenToPresetEvent();
+			quickExtractDialog.ListenToRecallSetupEvent();
 			dialogCreated = true;
 			// A failure to subscribe to preset changes is logged, not rethrown. Startup continues
 			// without preset notifications, and dialogCreated is already true.
