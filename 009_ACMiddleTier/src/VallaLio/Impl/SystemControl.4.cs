@@ -401,11 +401,11 @@ namespace AC_MiddleTier.Impl
                     // progress is aborted. The IF auto-cal abort waits for completion.
                     if (this.SystemState == MTEnum.SystemStateEnum.STATE_IFAUTOCAL)
                     {
-                        (this.Diagnostics.HardwareCal.IFCal as AC_MiddleTier.Impl.Diagnostics.IFCal).AbortAutoIFCalAndWait();
+                        (this.Diagnostics.HardwareCal.IFCal as AC_MiddleTier.Impl.IFCal).AbortAutoIFCalAndWait();
                     }
                     else if (this.Diagnostics.HardwareCal.CalInProgress)
                     {
-                        (this.Diagnostics.HardwareCal as AC_MiddleTier.Impl.Diagnostics.HardwareCal).AbortCurrentHardwareCal();
+                        (this.Diagnostics.HardwareCal as AC_MiddleTier.Impl.HardwareCal).AbortCurrentHardwareCal();
                     }
                 }
 
@@ -775,12 +775,12 @@ namespace AC_MiddleTier.Impl
                     {
                         if (this.SystemState == MTEnum.SystemStateEnum.STATE_IFAUTOCAL)
                         {
-                            (this.Diagnostics.HardwareCal.IFCal as AC_MiddleTier.Impl.Diagnostics.IFCal).AbortAutoIFCalAndWait();
+                            (this.Diagnostics.HardwareCal.IFCal as AC_MiddleTier.Impl.IFCal).AbortAutoIFCalAndWait();
                         }
                         else if (this.Diagnostics.HardwareCal.CalInProgress)
                         {
                             // abort the hardware cal.
-                            (this.Diagnostics.HardwareCal as AC_MiddleTier.Impl.Diagnostics.HardwareCal).AbortCurrentHardwareCal();
+                            (this.Diagnostics.HardwareCal as AC_MiddleTier.Impl.HardwareCal).AbortCurrentHardwareCal();
                         }
                     }
 
@@ -788,7 +788,7 @@ namespace AC_MiddleTier.Impl
                     // not reloaded.
                     if (this.Diagnostics.TroubleShooting.InTroubleShootingMode)
                     {
-                        (this.Diagnostics.TroubleShooting as AC_MiddleTier.Impl.Diagnostics.TroubleShooting).ExitTroubleshootingWithoutDeserialization();
+                        (this.Diagnostics.TroubleShooting as AC_MiddleTier.Impl.TroubleShooting).ExitTroubleshootingWithoutDeserialization();
                     }
 
                     foreach (IChannel ch in ChannelCollection)

@@ -65,7 +65,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                 }
 
                 GenericStart<START_FUNCTION, HARDWARE_MODULE_TYPE> sltteststart =
-                    (parent.Diagnostics.SelfTest as AC_MiddleTier.Impl.Sweep.SelfTest).GenericStart;
+                    (parent.Diagnostics.SelfTest as AC_MiddleTier.Impl.SelfTest).GenericStart;
 
                 // The self test always starts on channel index 0, not on the active channel.
                 parent.SysCtrl.HamClass.DspChannelCollection.GetChannel(0).Execute.StartGeneric<START_FUNCTION, HARDWARE_MODULE_TYPE>(sltteststart.Status, sltteststart.SubStatus);
