@@ -730,7 +730,7 @@ namespace AC_MiddleTier.Impl
         {
             if (value == MTEnum.ModularRcvrConfig.Broadband220 || value == MTEnum.ModularRcvrConfig.Broadband330)
             {
-                ((AC_MiddleTier.Impl.Sweep.PortPowerCollection)ChannelComponents.LinearFrequencySweep.PortPowerCollection).UpdatePortPowerWhenSwitchingToHB3(ChannelComponents.ApplicationConfiguration.ActiveSweepType);
+                ((AC_MiddleTier.Impl.PortPowerCollection)ChannelComponents.LinearFrequencySweep.PortPowerCollection).UpdatePortPowerWhenSwitchingToHB3(ChannelComponents.ApplicationConfiguration.ActiveSweepType);
 				((AC_MiddleTier.Impl.Sweep.LinearSegSweep)ChannelComponents.LinearSegmentedSweep).UpdatePortPowerWhenSwitchingToHB3();
             }
         }
