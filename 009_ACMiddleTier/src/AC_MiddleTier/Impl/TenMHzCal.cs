@@ -575,7 +575,7 @@ namespace AC_MiddleTier.Impl
                 ts = loadedCal.time_stamp;
                 // Throws if the stored stamp is not a valid date, for example an all-zero stamp
                 // from a file without TimeStamp.
-                InternalCalInfo.TimeStamp = new DateTime(ts.Year, ts.Month, ts.Date, ts.Hour, ts.Minute, ts.Second);
+                InternalCalInfo.TimeStamp = new DateTime((int)ts.Year, (int)ts.Month, (int)ts.Date, (int)ts.Hour, (int)ts.Minute, (int)ts.Second);
                 InternalCalInfo.CalExist = true;
                 if ((SysCtrl.ValleNor == MTEnum.ValleNor.USB) ||(SysCtrl.ValleNor == MTEnum.ValleNor.USB_2PORT))
                 {
