@@ -110,16 +110,35 @@ namespace AC_MiddleTier.Impl
 
         #region the sweep's values
 
+        [NonSerialized]
+        private AC_MiddleTierPublic.Sweep.ILinearPowerSweep sweep;
+
+        /// <summary>
+        /// The power sweep this collection belongs to (it registers itself when given the
+        /// collection).
+        /// </summary>
+        internal AC_MiddleTierPublic.Sweep.ILinearPowerSweep Sweep
+        {
+            get { return sweep; }
+            set { sweep = value; }
+        }
+
+        private AC_MiddleTierPublic.Sweep.ILinearPowerSweep PowerSweep
+        {
+            get
+            {
+                if (sweep != null)
+                    return sweep;
+                return channelObjects != null ? channelObjects.LinearPowerSweep : null;
+            }
+        }
+
         /// <summary>
         /// The number of points of the channel's power sweep.
         /// </summary>
         internal int NumPoints
         {
-            get
-            {
-                return channelObjects != null && channelObjects.LinearPowerSweep != null
-                    ? channelObjects.LinearPowerSweep.NumPoints : 0;
-            }
+            get { return PowerSweep != null ? PowerSweep.NumPoints : 0; }
         }
 
         /// <summary>
@@ -127,11 +146,7 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         internal double FrequencyUsed
         {
-            get
-            {
-                return channelObjects != null && channelObjects.LinearPowerSweep != null
-                    ? channelObjects.LinearPowerSweep.FrequencyUsed : 0.0;
-            }
+            get { return PowerSweep != null ? PowerSweep.FrequencyUsed : 0.0; }
         }
 
         /// <summary>
@@ -187,10 +202,9 @@ namespace AC_MiddleTier.Impl
                 port.SinglePowerValue = calPort.SinglePowerValue;
                 port.IsSinglePowerOn = calPort.IsSinglePowerOn;
             }
-            if (restoreNumPoints && channelObjects != null && channelObjects.LinearPowerSweep != null &&
-                channelObjects.LinearPowerSweep.NumPoints != calSetup.NumPoints)
+            if (restoreNumPoints && PowerSweep != null && PowerSweep.NumPoints != calSetup.NumPoints)
             {
-                channelObjects.LinearPowerSweep.NumPoints = calSetup.NumPoints;
+                PowerSweep.NumPoints = calSetup.NumPoints;
             }
             GeneratePowerLists();
         }
@@ -217,9 +231,8 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         internal void OnStepSizeChanged(PowerSweepPortPower port, int numPoints)
         {
-            if (channelObjects != null && channelObjects.LinearPowerSweep != null &&
-                channelObjects.LinearPowerSweep.NumPoints != numPoints)
-                channelObjects.LinearPowerSweep.NumPoints = numPoints;
+            if (PowerSweep != null && PowerSweep.NumPoints != numPoints)
+                PowerSweep.NumPoints = numPoints;
             GeneratePowerLists();
             if (StepSizeChangedEvent != null)
                 StepSizeChangedEvent(this, new PortRelatedParamEventArgs<float>(port.StepSize, ChanNum, AppName, port.PortNum));

@@ -55,7 +55,16 @@ namespace AC_MiddleTier.Impl.Sweep
         public IPowerSweepPortPowerCollection PowerSweepPortPowerCollection
         {
             get { return powerSweepPortPowerCollection; }
-            set { powerSweepPortPowerCollection = value; }
+            set
+            {
+                powerSweepPortPowerCollection = value;
+                PowerSweepPortPowerCollection col = value as PowerSweepPortPowerCollection;
+                if (col != null)
+                {
+                    col.Sweep = this;
+                    col.GeneratePowerLists();
+                }
+            }
         }
 
         public int NumPoints
