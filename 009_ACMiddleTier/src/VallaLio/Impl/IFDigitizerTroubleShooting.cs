@@ -5,7 +5,6 @@ using System.Threading;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl;
-using AC_MiddleTier.Impl.Diagnostics;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 
 using AC_CommonInterfaces;
