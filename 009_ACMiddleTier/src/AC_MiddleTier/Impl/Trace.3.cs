@@ -385,7 +385,7 @@ namespace AC_MiddleTier.Impl
                 timeDomain = value;
             }
         }
-        public ITimeDomain TimeDomainEquationEditor
+        public ITimeDomainEquationEditor TimeDomainEquationEditor
         {
             get
             {

@@ -82,7 +82,7 @@ namespace AC_MiddleTier.Impl
         private IGroupDelay groupDelay;
         private IDifferentialAmPm diffAmPm;
         private ITimeDomain timeDomain;
-        private ITimeDomain timeDomainEquationEditor;
+        private ITimeDomainEquationEditor timeDomainEquationEditor;
         private ITimeDomain secondaryMatchCorr;
         /// <summary>
         /// Changes to the graph type are reported to the GUI through GraphTypeEvent, so the GUI

@@ -1396,5 +1396,49 @@ namespace AC_MiddleTier.Impl.PostProcessing
       get { return dophChevyIndexTable; }
     }
     #endregion
+    #region ITimeDomain cable loss, propagation velocity, recompute
+    private float cableLoss;
+
+    /// <summary>Gets and Sets CableLoos value </summary>
+    public float CableLoss
+    {
+      get { return cableLoss; }
+      set { cableLoss = value; }
+    }
+
+    /// <summary>Gets propagation velocity value </summary>
+    public float PropVelocity
+    {
+      get
+      {
+        double propVel = ChannelComponents.ReferencePlane.DielectricVal;
+        return (float)ConvertDielectricToPropVel(propVel);
+      }
+      set
+      {
+        // create the time axis since the startValueFromTimeAxis is not used for marker and calculation anymore.
+        this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.UpdateTimeList);
+        this.ActionClass.SettingChanges();
+      }
+    }
+
+    /// <summary> The inverse of ConvertPropVelToDielectric: a dielectric of 4 gives 0.5.</summary>
+    static public double ConvertDielectricToPropVel(double dielectric)
+    {
+      return 1.0 / Math.Sqrt(dielectric);
+    }
+
+    /// <summary> This method performs the TD Equation calculations that can be performed as a single operation </summary>
+    public void RecomputeTimeDomainData()
+    {
+      // With hold off, the next sweep triggers the transform through the end-of-sweep
+      // handler. Only held data needs an explicit copy and queue here.
+      if (IsApply && SysCtrl.ChannelCollection[this.ChanNum].Hold.Function == MTEnum.HoldFunctionEnum.On)
+      {
+        ((Trace)parentTrace).TraceBuffers.CopyFromTo(MTEnum.TraceDataBuffEnum.Live, MTEnum.TraceDataBuffEnum.MathResult);
+        AddToProcessQueue(true);
+      }
+    }
+    #endregion
   }
 }

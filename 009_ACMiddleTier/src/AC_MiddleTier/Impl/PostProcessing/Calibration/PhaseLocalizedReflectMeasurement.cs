@@ -15,7 +15,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     /// reflect set (settings plus its own standard).
     /// </summary>
     [Serializable]
-    internal class PhaseLocalizedReflectMeasurement : PhaseLocalizedStandard, IPhaseLocalizedReflectMeasurement
+    internal class PhaseLocalizedReflectMeasurement : PhaseLocalizedStandardParams, IPhaseLocalizedReflectMeasurement
     {
         #region Private Members
 
@@ -58,7 +58,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 this.reflectSettings = new NtwkExtractionReflectSetting();
                 this.reflect2Settings = new NtwkExtractionReflectSetting();
                 // The second reflect's parameters share this measurement's parent and type.
-                this.reflect2Params   = new PhaseLocalizedStandard(p, t);
+                this.reflect2Params   = new PhaseLocalizedStandardParams(p, t);
             }
             catch (Exception ex)
             {
@@ -140,11 +140,11 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     // parent, because the clone carries its own.
                     if (this.reflect2Params != null)
                     {
-                        ((PhaseLocalizedStandard)this.reflect2Params).InitializeFromClone(clone.Reflect2Params);
-                        ((PhaseLocalizedStandard)this.reflect2Params).AssignTypeAndParent(this.Type, this.Parent);
+                        ((PhaseLocalizedStandardParams)this.reflect2Params).InitializeFromClone(clone.Reflect2Params);
+                        ((PhaseLocalizedStandardParams)this.reflect2Params).AssignTypeAndParent(this.Type, this.Parent);
                     }
                     else
-                        this.reflect2Params = new PhaseLocalizedStandard(clone.Type);
+                        this.reflect2Params = new PhaseLocalizedStandardParams(clone.Type);
                 }
                 else
                     this.SetToDefault();
@@ -181,9 +181,9 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 else
                     this.reflect2Settings = new NtwkExtractionReflectSetting();
                 if (this.reflect2Params != null)
-                    ((PhaseLocalizedStandard)this.reflect2Params).SetToDefault();
+                    ((PhaseLocalizedStandardParams)this.reflect2Params).SetToDefault();
                 else
-                    this.reflect2Params = new PhaseLocalizedStandard(this.Parent, this.Type);
+                    this.reflect2Params = new PhaseLocalizedStandardParams(this.Parent, this.Type);
             }
             catch (Exception ex)
             {

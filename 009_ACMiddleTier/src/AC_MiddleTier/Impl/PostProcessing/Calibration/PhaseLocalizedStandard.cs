@@ -13,7 +13,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     /// and a loss model. Setters report changes to the parent network set when one is assigned.
     /// </summary>
     [Serializable]
-    internal class PhaseLocalizedStandard : IPhaseLocalizedStandard, ISerializable
+    internal class PhaseLocalizedStandardParams : IPhaseLocalizedStandard, ISerializable
     {
         #region Private Members
 
@@ -49,7 +49,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         /// Any exception here is written to the event log and swallowed, so a failure can leave the
         /// loss model null.
         /// </summary>
-        public PhaseLocalizedStandard(PhaseLocalizedNetworks p,
+        public PhaseLocalizedStandardParams(PhaseLocalizedNetworks p,
                                       PhaseLocalizedMeasurementType t)
         {
             try
@@ -68,7 +68,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         /// Builds a standard with no parent, so setter changes raise no event until
         /// AssignTypeAndParent supplies one.
         /// </summary>
-        public PhaseLocalizedStandard(PhaseLocalizedMeasurementType t)
+        public PhaseLocalizedStandardParams(PhaseLocalizedMeasurementType t)
         {
             type    = t;
             lossModel = new ReflectLossModel(0, 0);
@@ -79,7 +79,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         /// they stay at their defaults until AssignTypeAndParent is called. Entries with other
         /// names, including those of derived classes, are ignored here.
         /// </summary>
-        protected PhaseLocalizedStandard(SerializationInfo info, StreamingContext context)
+        protected PhaseLocalizedStandardParams(SerializationInfo info, StreamingContext context)
         {
             try
             {

@@ -12,7 +12,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     /// Thru standard: adds line selection settings and a weight clamped to [0, 1].
     /// </summary>
     [Serializable]
-    internal class PhaseLocalizedThruMeasurement : PhaseLocalizedStandard, IPhaseLocalizedThruMeasurement
+    internal class PhaseLocalizedThruMeasurement : PhaseLocalizedStandardParams, IPhaseLocalizedThruMeasurement
     {
         #region Private Members
 
