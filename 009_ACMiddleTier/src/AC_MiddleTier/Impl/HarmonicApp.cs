@@ -142,5 +142,15 @@ namespace AC_MiddleTier.Impl
         {
             return this.MemberwiseClone();
         }
+
+        AC_MiddleTierPublic.Sweep.ILinearPowerSweep IApplication.LinearPowerSweep
+        {
+            get { return this.ChannelComponents.LinearPowerSweep; }
+        }
+
+        AC_MiddleTierPublic.PostProcessing.IImpedanceTransformation IApplication.ImpedanceTransformation
+        {
+            get { return this.ChannelComponents.ImpedanceTransformation; }
+        }
     }
 }

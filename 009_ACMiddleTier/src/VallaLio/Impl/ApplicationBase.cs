@@ -1075,7 +1075,7 @@ namespace AC_MiddleTier.Impl
 		#endregion
 
 		/////////////////////////// Averaging ////////////////////////
-		public IAveraging Averaging 
+		public AC_MiddleTierPublic.IAveraging Averaging 
 		{
 			get { return this.appConfig.Averaging; }
 			set { this.appConfig.Averaging = value; }	
@@ -1900,6 +1900,147 @@ namespace AC_MiddleTier.Impl
 		{
 			get { return this.snpSetups; }
 			internal set { this.snpSetups = value; }
+		}
+
+		#endregion
+
+		#region IApplication setups, phase offset and banded search ranges
+
+		public IIMDView IMDViewSetup
+		{
+			get { return this.ChannelComponents.IMDViewSetup; }
+		}
+
+		public IIMDView DefineIMDViewSetup
+		{
+			get { return this.ChannelComponents.DefineIMDViewSetup; }
+		}
+
+		public bool IMDViewIsOn
+		{
+			get { return this.IMDViewSetup != null && this.IMDViewSetup.IsOn; }
+		}
+
+		private IIMDViewBackup imdBackup;
+		public IIMDViewBackup IMDBackup
+		{
+			get
+			{
+				if (this.imdBackup == null)
+				{
+					this.imdBackup = new IMDViewBackup(this.ChannelNumber);
+				}
+				return this.imdBackup;
+			}
+		}
+
+		public IModularSetup ModularSetup
+		{
+			get { return this.ChannelComponents.ModularSetup; }
+		}
+
+		public ISpectrumAnalysis SpectrumAnalysisSetup
+		{
+			get { return this.ChannelComponents.SpectrumAnalysisSetup; }
+		}
+
+		public ISpectrumAnalysis DefineSpectrumAnalysisSetup { get; internal set; }
+
+		public IPulse PulseSetup
+		{
+			get { return this.ChannelComponents.PulseSetup; }
+		}
+
+		public IPulse DefinePulseSetup
+		{
+			get { return this.ChannelComponents.DefinePulseSetup; }
+		}
+
+		public IMixer MixerSetup
+		{
+			get { return this.ChannelComponents.ApplyMixerSetup as IMixer; }
+		}
+
+		public IMixer DefineMixerSetup { get; internal set; }
+
+		public IAdvancedFastCWSetup AdvancedFastCWSetup
+		{
+			get { return this.ChannelComponents.AdvancedFastCWSetup; }
+		}
+
+		/// <summary>The application runs in modular broadband when a modular BB external module bit is on.</summary>
+		public bool IsInModBB
+		{
+			get { return this.MultipleSource != null && this.MultipleSource.AnyModularBBExtModuleBitOn(); }
+		}
+
+		private double phaseOffset;
+		public event EventHandler<ThreeParamEventArgs<double>> PhaseOffsetChangeEvent;
+		public double PhaseOffset
+		{
+			get { return this.phaseOffset; }
+			set
+			{
+				if (this.phaseOffset != value)
+				{
+					this.phaseOffset = value;
+					foreach (ITrace trace in this.TraceCollection)
+					{
+						((IIParentTrace)trace).PerformNeededActionForPhaseOffsetChange();
+					}
+					if (this.PhaseOffsetChangeEvent != null)
+					{
+						this.PhaseOffsetChangeEvent(this, new ThreeParamEventArgs<double>(value, this.ChannelNumber, this.appName));
+					}
+				}
+			}
+		}
+
+		public bool PhaseOffsetCalIsApplied { get; set; }
+
+		/// <summary>The start and stop of the range the active sweep covers; a power sweep gives its single frequency for both.</summary>
+		public void GetAppropriateStartStopFreq(ref double startFreq, ref double stopFreq)
+		{
+			switch (this.SweepType)
+			{
+				case MTEnum.SweepTypeEnum.Power:
+					startFreq = this.ChannelComponents.LinearPowerSweep.FrequencyUsed;
+					stopFreq = this.ChannelComponents.LinearPowerSweep.FrequencyUsed;
+					break;
+				case MTEnum.SweepTypeEnum.SegmentListMode:
+				case MTEnum.SweepTypeEnum.Segmented:
+					startFreq = this.ChannelComponents.LinearSegmentedSweep.Start;
+					stopFreq = this.ChannelComponents.LinearSegmentedSweep.Stop;
+					break;
+				default:
+					startFreq = this.ChannelComponents.FrequencySweep.StartFreq;
+					stopFreq = this.ChannelComponents.FrequencySweep.StopFreq;
+					break;
+			}
+		}
+
+		/// <summary>True when a modular mm-wave (aux) external module bit is on.</summary>
+		public bool CheckForAuxModule()
+		{
+			return this.MultipleSource != null && this.MultipleSource.AnyModularMMExtModuleBitOn();
+		}
+
+		private IDictionary<MTEnum.BandedSearchRangeDomainEnum, IBandedMarkerSearchRangeCollection> bandedSearchRangeCollection;
+		public IDictionary<MTEnum.BandedSearchRangeDomainEnum, IBandedMarkerSearchRangeCollection> BandedSearchRangeCollection
+		{
+			get
+			{
+				if (this.bandedSearchRangeCollection == null)
+				{
+					int maxSize = Enum.GetValues(typeof(MTEnum.BandedSearchRangeEnum)).Length;
+					this.bandedSearchRangeCollection = new Dictionary<MTEnum.BandedSearchRangeDomainEnum, IBandedMarkerSearchRangeCollection>();
+					foreach (MTEnum.BandedSearchRangeDomainEnum domain in Enum.GetValues(typeof(MTEnum.BandedSearchRangeDomainEnum)))
+					{
+						this.bandedSearchRangeCollection[domain] = new MarkerBandedSearchRangeCollection(maxSize, this.ChannelComponents, domain);
+					}
+				}
+				return this.bandedSearchRangeCollection;
+			}
 		}
 
 		#endregion
