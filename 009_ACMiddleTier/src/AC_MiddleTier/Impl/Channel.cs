@@ -1228,5 +1228,114 @@ namespace AC_MiddleTier.Impl {
             }
         }
         #endregion
+
+        #region IChannel measurement type, ports, x-axis and power cal files
+        private ApplicationMeasurementEnum applicationMeasurementType = ApplicationMeasurementEnum.TRANSMISSION_REFLECTION;
+        public ApplicationMeasurementEnum ApplicationMeasurementType {
+            get { return this.applicationMeasurementType; }
+            set { this.applicationMeasurementType = value; }
+        }
+
+        public DualDrivePorts DualDrivingPorts { get; set; }
+
+        private readonly IDictionary<int, string> equationEditorInvalidChannels = new Dictionary<int, string>();
+        public IDictionary<int, string> EquationEditorInvalidChannels {
+            get { return this.equationEditorInvalidChannels; }
+        }
+
+        /// <summary>One bit (1 &lt;&lt; port number) for each port the channel's frequency sweep drives.</summary>
+        public ushort SourcePortsBitField {
+            get {
+                ushort bits = 0;
+                foreach (IPortPower pwr in this.CurrentApplication.LinearFrequencySweep.PortPowerCollection) {
+                    bits |= (ushort)(1 << (int)pwr.PortNum);
+                }
+                return bits;
+            }
+        }
+
+        /// <summary>Each port of the channel receives as well as drives.</summary>
+        public ushort ReceiverPortsBitField {
+            get { return this.SourcePortsBitField; }
+        }
+
+        public bool RFCombinerSwitchOn { get; set; }
+
+        public int DetachedViewCount { get; set; }
+
+        private XAxisDisplayEnum xAxisDisplaySelection = XAxisDisplayEnum.RF;
+        public event EventHandler<ThreeParamEventArgs<XAxisDisplayEnum>> XAxisDisplayChangedEvent;
+        public XAxisDisplayEnum XAxisDisplaySelection {
+            get { return this.xAxisDisplaySelection; }
+            set {
+                if (this.xAxisDisplaySelection != value) {
+                    this.xAxisDisplaySelection = value;
+                    if (this.XAxisDisplayChangedEvent != null) {
+                        this.XAxisDisplayChangedEvent(this, new ThreeParamEventArgs<XAxisDisplayEnum>(value, this.channelNumber, this.applicationType));
+                    }
+                }
+            }
+        }
+
+        public string UserPort1LinearPowerCalFile { get; set; }
+        public string UserPort2LinearPowerCalFile { get; set; }
+        public string UserPort1FlatPowerCalFile { get; set; }
+        public string UserPort2FlatPowerCalFile { get; set; }
+
+        private MTEnum.ALCInput alcInput = MTEnum.ALCInput.INT;
+        public MTEnum.ALCInput ALCInput {
+            get { return this.alcInput; }
+            set { this.alcInput = value; }
+        }
+
+        public bool InMixer {
+            get { return this.CurrentApplication.MultipleSource != null && this.CurrentApplication.MultipleSource.InMixer; }
+        }
+
+        /// <summary>A pulse measurement whose digitizer setup is not in point-in-pulse mode.</summary>
+        public bool IsInPulseNonPIP {
+            get {
+                IIApplicationAccessPoint components = this.CurrentApplication == null ? null : this.CurrentApplication.AppAccessPoint as IIApplicationAccessPoint;
+                return this.IsPulseMeasurement && components != null && components.ActiveDigitzerSetup != null
+                    && components.ActiveDigitzerSetup.IsNotPIPMode;
+            }
+        }
+
+        private bool IsPulseMeasurement {
+            get {
+                return this.applicationMeasurementType == ApplicationMeasurementEnum.Pulse
+                    || this.applicationMeasurementType == ApplicationMeasurementEnum.PulseApp
+                    || this.applicationMeasurementType == ApplicationMeasurementEnum.Pulsed
+                    || this.applicationMeasurementType == ApplicationMeasurementEnum.PulseMeasure
+                    || this.applicationMeasurementType == ApplicationMeasurementEnum.PulseProfile;
+            }
+        }
+
+        public bool AnnotationXAxisIsOn { get; set; }
+
+        private IPowerSweepEde powerSweepEde;
+        public IPowerSweepEde PowerSweepEde {
+            get {
+                if (this.powerSweepEde == null) {
+                    this.powerSweepEde = new PowerSweepEde(this.channelNumber);
+                }
+                return this.powerSweepEde;
+            }
+        }
+
+        /// <summary>The x axis shows time when the linear frequency sweep is in CW mode.</summary>
+        public bool IsCWTimeAxisAllowedAndInUse() {
+            return this.CurrentApplication.LinearFrequencySweep.CwMode.IsCwOn;
+        }
+
+        /// <summary>A pulse measurement that levels point by point.</summary>
+        public bool IsPCControlPointByPoint {
+            get {
+                IIApplicationAccessPoint components = this.CurrentApplication == null ? null : this.CurrentApplication.AppAccessPoint as IIApplicationAccessPoint;
+                return this.IsPulseMeasurement && components != null && components.PulseSetup != null
+                    && components.PulseSetup.LevelingMode == MTEnum.PulseLevelingMode.PointByPoint;
+            }
+        }
+        #endregion
     }
 }
