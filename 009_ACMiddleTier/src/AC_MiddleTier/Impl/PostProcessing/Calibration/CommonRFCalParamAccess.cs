@@ -3382,5 +3382,31 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             }
         }
         #endregion
+
+        #region ICommonRFCalParams pulse, mixer, systems info, optical and measurement type
+        /// <summary>The pulse setup the cal was made with; null when the cal is not a pulse cal.</summary>
+        public IPulseCalSetup PulseCalSetup { get; internal set; }
+
+        /// <summary>The mixer setup the cal was made with; null when the cal is not a mixer cal.</summary>
+        public IMixerCalSetup MixerCalSetup { get; internal set; }
+
+        /// <summary>The systems the cal was made on; null when none was recorded.</summary>
+        public IRFCalSystemInfo RFCalSystemsInfo { get; internal set; }
+
+        public OpticalCalType OpticalCalType { get; internal set; }
+
+        public bool UseOldPortSelection { get; internal set; }
+
+        public ApplicationMeasurementEnum AppMeasurementType
+        {
+            get { return SystemControl.Instance.ChannelCollection[this.ChanNum].ApplicationMeasurementType; }
+        }
+
+        /// <summary>The mixer cal types are those whose name speaks of a mixer.</summary>
+        public bool IsMixerCalType
+        {
+            get { return this.CalType.ToString().IndexOf("mixer", StringComparison.OrdinalIgnoreCase) >= 0; }
+        }
+        #endregion
     }
 }
