@@ -941,5 +941,31 @@ namespace AC_MiddleTier.Impl
 			get{ return this.isValidWhenAdd;}
 			internal set{ this.isValidWhenAdd = value;}
 		}
+
+        private IModularBBExtModuleCtrl modularBBExtModuleCtrl;
+        public IModularBBExtModuleCtrl ModularBBExtModuleCtrl
+        {
+            get
+            {
+                if (modularBBExtModuleCtrl == null)
+                {
+                    modularBBExtModuleCtrl = new ModularBBExtModuleCtrl();
+                }
+                return modularBBExtModuleCtrl;
+            }
+        }
+
+        private IModularMMExtModuleCtrl modularMMExtModuleCtrl;
+        public IModularMMExtModuleCtrl ModularMMExtModuleCtrl
+        {
+            get
+            {
+                if (modularMMExtModuleCtrl == null)
+                {
+                    modularMMExtModuleCtrl = new ModularMMExtModuleCtrl();
+                }
+                return modularMMExtModuleCtrl;
+            }
+        }
 	}
 }

@@ -159,5 +159,31 @@ namespace AC_MiddleTier.Impl
             get { throw new Exception("The method or operation is not implemented."); }
         }
         #endregion
+
+        private IModularBBExtModuleCtrl modularBBExtModuleCtrl;
+        public IModularBBExtModuleCtrl ModularBBExtModuleCtrl
+        {
+            get
+            {
+                if (modularBBExtModuleCtrl == null)
+                {
+                    modularBBExtModuleCtrl = new ModularBBExtModuleCtrl();
+                }
+                return modularBBExtModuleCtrl;
+            }
+        }
+
+        private IModularMMExtModuleCtrl modularMMExtModuleCtrl;
+        public IModularMMExtModuleCtrl ModularMMExtModuleCtrl
+        {
+            get
+            {
+                if (modularMMExtModuleCtrl == null)
+                {
+                    modularMMExtModuleCtrl = new ModularMMExtModuleCtrl();
+                }
+                return modularMMExtModuleCtrl;
+            }
+        }
     }
 }

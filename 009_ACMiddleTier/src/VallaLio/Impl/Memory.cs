@@ -405,5 +405,67 @@ namespace AC_MiddleTier.Impl
             }
         }
         #endregion
+
+        #region IMemory raw and final data as interleaved real/imaginary floats
+        /// <summary>Writes the raw memory as real, imaginary pairs; dataOut holds two floats a point.</summary>
+        public void GetMemoryRawData(float[] dataOut)
+        {
+            int index = 0;
+            lock (MemoryRawBuf)
+            {
+                foreach (FloatComplex fc in MemoryRawBuf)
+                {
+                    dataOut[index++] = fc.Real;
+                    dataOut[index++] = fc.Imag;
+                }
+            }
+        }
+
+        /// <summary>Stores interleaved real, imaginary pairs as the raw memory of the same trace.</summary>
+        public void SetMemoryRawData(float[] dataIn)
+        {
+            int numPoints = dataIn.Length / 2;
+            List<float> realBuff = new List<float>(numPoints);
+            List<float> imagBuff = new List<float>(numPoints);
+            for (int i = 0; i < numPoints; i++)
+            {
+                realBuff.Add(dataIn[2 * i]);
+                imagBuff.Add(dataIn[2 * i + 1]);
+            }
+            SetMemoryRawData(realBuff, imagBuff, numPoints, traceNumStored, true);
+            UnformatttedMemoryDataAvailable = true;
+            HasMemoryStored = true;
+        }
+
+        /// <summary>Writes the formatted memory as real, imaginary pairs; dataOut holds two floats a point.</summary>
+        public void GetMemoryFinalData(float[] dataOut)
+        {
+            int index = 0;
+            lock (MemoryRawBuf)
+            {
+                foreach (FloatComplex fc in MemoryInOutBuff)
+                {
+                    dataOut[index++] = fc.Real;
+                    dataOut[index++] = fc.Imag;
+                }
+            }
+        }
+
+        /// <summary>Stores interleaved real, imaginary pairs as the formatted memory.</summary>
+        public void SetMemoryFinalData(float[] dataIn)
+        {
+            int numPoints = dataIn.Length / 2;
+            lock (MemoryRawBuf)
+            {
+                MemoryInOutBuff.Clear();
+                for (int i = 0; i < numPoints; i++)
+                {
+                    MemoryInOutBuff.Add(new FloatComplex(dataIn[2 * i], dataIn[2 * i + 1]));
+                }
+            }
+            FormattedMemoryDataAvailable = true;
+            HasMemoryStored = true;
+        }
+        #endregion
     }
 }

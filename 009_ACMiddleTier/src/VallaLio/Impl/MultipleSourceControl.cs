@@ -1996,5 +1996,104 @@ namespace AC_MiddleTier.Impl
         }
         #endregion
         #endregion  
+
+        #region IMultipleSourceControl define bands, external module control, mixer mode and format
+        private IDefineMSBands defineBands;
+        public IDefineMSBands DefineBands
+        {
+            get
+            {
+                if (defineBands == null)
+                {
+                    defineBands = new DefineMSBands(chanNum);
+                }
+                return defineBands;
+            }
+        }
+
+        public ExtModuleCtrlType ExtModuleCtrlType { get; set; }
+
+        private bool inMixer;
+        public event EventHandler<ThreeParamEventArgs<bool>> InMixerModeChangedEvent;
+        public bool InMixer
+        {
+            get { return inMixer; }
+            set
+            {
+                if (inMixer != value)
+                {
+                    inMixer = value;
+                    if (InMixerModeChangedEvent != null)
+                    {
+                        InMixerModeChangedEvent(this, new ThreeParamEventArgs<bool>(value, chanNum, this.ActionClass.AppName));
+                    }
+                }
+            }
+        }
+
+        private ExtModuleCtrlRFVNALevelingUsageMode extModRFVNALevelingUsage;
+        public event EventHandler<ThreeParamEventArgs<ExtModuleCtrlRFVNALevelingUsageMode>> ExtModCtrlRFVNALevelingUsageChangedEvent;
+        public ExtModuleCtrlRFVNALevelingUsageMode ExtModRFVNALevelingUsage
+        {
+            get { return extModRFVNALevelingUsage; }
+            set
+            {
+                if (extModRFVNALevelingUsage != value)
+                {
+                    extModRFVNALevelingUsage = value;
+                    if (ExtModCtrlRFVNALevelingUsageChangedEvent != null)
+                    {
+                        ExtModCtrlRFVNALevelingUsageChangedEvent(this, new ThreeParamEventArgs<ExtModuleCtrlRFVNALevelingUsageMode>(value, chanNum, this.ActionClass.AppName));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// One entry per leveling usage mode: leveling through an external module is allowed
+        /// only while a band has its external module bit on.
+        /// </summary>
+        public bool[] IsExtModRFVNALevelingAllowed
+        {
+            get
+            {
+                bool allowed = AnyExtModuleBitOn();
+                bool[] result = new bool[Enum.GetValues(typeof(ExtModuleCtrlRFVNALevelingUsageMode)).Length];
+                for (int i = 0; i < result.Length; i++)
+                {
+                    result[i] = allowed;
+                }
+                return result;
+            }
+        }
+
+        public ControlFormatState ControlFormat { get; set; }
+
+        /// <summary>Check if any band has its modular broadband external module bit on.</summary>
+        public bool AnyModularBBExtModuleBitOn()
+        {
+            for (int w = 0; w < NumBands; w++)
+            {
+                if (this[w].ModularBBExtModuleCtrl != null && this[w].ModularBBExtModuleCtrl.ExtModularCtrlBitEn)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>Check if any band has its modular mm-wave external module bit on.</summary>
+        public bool AnyModularMMExtModuleBitOn()
+        {
+            for (int w = 0; w < NumBands; w++)
+            {
+                if (this[w].ModularMMExtModuleCtrl != null && this[w].ModularMMExtModuleCtrl.ExtModularCtrlBitEn)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+        #endregion
     }
 }
