@@ -465,5 +465,86 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
 
         #endregion
+
+        #region Frequency dependent loss
+        private double freqDependentRefLoss;
+        private double freqDependentRefFrequency;
+        private double exponentVal = 0.5;
+
+        /// <summary>
+        /// Same clamp-then-throw pattern as Loss, with limits of plus or minus 1000.
+        /// </summary>
+        public double FreqDependentRefLoss
+        {
+            get { return freqDependentRefLoss; }
+            set
+            {
+                double orgValue = freqDependentRefLoss;
+                try
+                {
+                    if (value > 1000)
+                    {
+                        orgValue = 1000;
+                        throw new VNAArgumentException(ExceptionEnum.ApplicationScopeArgumentOutOrRange, "Out of range, max is 1000.", "Out of range.");
+                    }
+                    else if (value < -1000)
+                    {
+                        orgValue = -1000;
+                        throw new VNAArgumentException(ExceptionEnum.ApplicationScopeArgumentOutOrRange, "Out of range, min. is -1000.", "Out of range.");
+                    }
+                    orgValue = value;
+                }
+                finally
+                {
+                    freqDependentRefLoss = orgValue;
+                }
+            }
+        }
+
+        /// <summary>The frequency at which the frequency dependent loss applies; not negative.</summary>
+        public double FreqDependentRefFrequency
+        {
+            get { return freqDependentRefFrequency; }
+            set
+            {
+                if (value < 0)
+                {
+                    throw new VNAArgumentException(ExceptionEnum.ApplicationScopeArgumentOutOrRange, "Out of range, min. is 0.", "Out of range.");
+                }
+                freqDependentRefFrequency = value;
+            }
+        }
+
+        /// <summary>
+        /// The exponent of the frequency dependence, 0.01 to 10, with the same clamp-then-throw
+        /// pattern as Loss.
+        /// </summary>
+        public double ExponentVal
+        {
+            get { return exponentVal; }
+            set
+            {
+                double orgValue = exponentVal;
+                try
+                {
+                    if (value > 10)
+                    {
+                        orgValue = 10;
+                        throw new VNAArgumentException(ExceptionEnum.ApplicationScopeArgumentOutOrRange, "Out of range, max is 10.", "Out of range.");
+                    }
+                    else if (value < 0.01)
+                    {
+                        orgValue = 0.01;
+                        throw new VNAArgumentException(ExceptionEnum.ApplicationScopeArgumentOutOrRange, "Out of range, min. is 0.01.", "Out of range.");
+                    }
+                    orgValue = value;
+                }
+                finally
+                {
+                    exponentVal = orgValue;
+                }
+            }
+        }
+        #endregion
     }
 }

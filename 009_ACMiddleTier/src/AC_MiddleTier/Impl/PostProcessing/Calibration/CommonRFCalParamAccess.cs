@@ -3391,7 +3391,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         public IMixerCalSetup MixerCalSetup { get; internal set; }
 
         /// <summary>The systems the cal was made on; null when none was recorded.</summary>
-        public IRFCalSystemInfo RFCalSystemsInfo { get; internal set; }
+        public IRFCalSystemsInfoColl RFCalSystemsInfo { get; internal set; }
 
         public OpticalCalType OpticalCalType { get; internal set; }
 
