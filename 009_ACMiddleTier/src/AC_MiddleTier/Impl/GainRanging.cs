@@ -310,5 +310,32 @@ namespace AC_MiddleTier.Impl
                 }
             }
         }
+
+        private MTEnum.ManualGainRangingEnum manualGainRangingValue;
+        public event EventHandler<ThreeParamEventArgs<MTEnum.ManualGainRangingEnum>> ManualGainRangingChangedEvent;
+
+        /// <summary>
+        /// The fixed gain range used when auto gain ranging is off; M0 is the highest gain.
+        /// A change is sent to the DSP with the gain ranging configuration.
+        /// </summary>
+        public MTEnum.ManualGainRangingEnum ManualGainRangingValue
+        {
+            get
+            {
+                return this.manualGainRangingValue;
+            }
+            set
+            {
+                if (this.manualGainRangingValue != value)
+                {
+                    this.manualGainRangingValue = value;
+                    this.SendGainRaingingConfig();
+                }
+                if (this.ManualGainRangingChangedEvent != null)
+                {
+                    this.ManualGainRangingChangedEvent(this, new ThreeParamEventArgs<MTEnum.ManualGainRangingEnum>(this.manualGainRangingValue, this.ChanNum, this.ActionClass.AppName));
+                }
+            }
+        }
     }
 }

@@ -340,6 +340,20 @@ namespace AC_MiddleTier.Impl
         }
 
         public event EventHandler<TwoParamEventArgs<bool, object>> ShowFailSignStateChanged;
+        private bool enableLimitBeep;
+        public event EventHandler<TwoParamEventArgs<bool, object>> LimitBeepStateChanged;
+        public bool EnableLimitBeep
+        {
+            get { return enableLimitBeep; }
+            set
+            {
+                enableLimitBeep = value;
+                if (LimitBeepStateChanged != null)
+                {
+                    LimitBeepStateChanged(this, new TwoParamEventArgs<bool, object>(enableLimitBeep, new object()));
+                }
+            }
+        }
 
         public void HideFailSign()
         {

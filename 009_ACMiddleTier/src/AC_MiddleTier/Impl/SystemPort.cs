@@ -96,5 +96,19 @@ namespace AC_MiddleTier.Impl
             set { attenuation = value; }
         }
         #endregion
+
+        /// <summary>The reference attenuator of this port, held by its attenuation.</summary>
+        public int RefAttenuator
+        {
+            get { return attenuation.RefAttenuator; }
+            set { attenuation.RefAttenuator = value; }
+        }
+
+        /// <summary>The test attenuator of this port, held by its attenuation.</summary>
+        public int TestAttenuator
+        {
+            get { return attenuation.TestAttenuator; }
+            set { attenuation.TestAttenuator = value; }
+        }
     }
 }
