@@ -930,6 +930,48 @@ namespace AC_MiddleTier.Impl
 				chn.NumberOfDivision = newChanBinSt;
 			}
 		}
+
+		#region Sweep only the active channel, x-axis labels, channel reconfiguration
+		private bool sweepOnlyActChannel;
+		public event EventHandler<OneParamEventArg<bool>> SweepOnlyActChannelValueChangeEvent;
+		public bool SweepOnlyActChannel
+		{
+			get { return this.sweepOnlyActChannel; }
+			set
+			{
+				if (this.sweepOnlyActChannel != value)
+				{
+					this.sweepOnlyActChannel = value;
+					if (this.SweepOnlyActChannelValueChangeEvent != null)
+					{
+						this.SweepOnlyActChannelValueChangeEvent(this, new OneParamEventArg<bool>(value));
+					}
+				}
+			}
+		}
+
+		/// <summary>Shows or hides the x-axis annotation of every channel.</summary>
+		public void SetAllXAxisLabelDisplay(bool show)
+		{
+			foreach (Channel chan in ChannelList)
+			{
+				chan.AnnotationXAxisIsOn = show;
+			}
+		}
+
+		private IChannelReconfig channelReconfig;
+		public IChannelReconfig ChannelReconfig
+		{
+			get
+			{
+				if (this.channelReconfig == null)
+				{
+					this.channelReconfig = new ChannelReconfig((IIHardwareCalController)SysCtrl.Diagnostics.HardwareCal);
+				}
+				return this.channelReconfig;
+			}
+		}
+		#endregion
 	}
 
 }

@@ -881,5 +881,42 @@ namespace AC_MiddleTier.Impl
             return collection;
         }
         #endregion
+
+        #region Display status of the traces
+        /// <summary>Shows the first numberOfDisplayTraces traces, as NumberOfDisplayTrace does.</summary>
+        public void SetTraceDisplayStatus(int numberOfDisplayTraces)
+        {
+            this.NumberOfDisplayTrace = numberOfDisplayTraces;
+        }
+
+        /// <summary>The traces shown when numberOfDisplayTraces traces are displayed, in order.</summary>
+        public List<TraceEnum> GetDisplayTraceList(int numberOfDisplayTraces)
+        {
+            List<TraceEnum> list = new List<TraceEnum>();
+            foreach (ITrace trace in this.Traces)
+            {
+                if ((int)trace.TraceNum < numberOfDisplayTraces)
+                {
+                    list.Add(trace.TraceNum);
+                }
+            }
+            return list;
+        }
+
+        public void EnableTrace(TraceEnum traceNum, bool enable)
+        {
+            ((Trace)this.traces[(int)traceNum]).IsDisplay = enable;
+        }
+
+        /// <summary>A trace coupled to another takes over that trace's graph type.</summary>
+        public void ResetGraphSettingsBasedOnCoupling(ITrace trace)
+        {
+            if (trace.CoupledTraceNum != trace.TraceNum)
+            {
+                ITrace coupledTrace = this.traces[(int)trace.CoupledTraceNum];
+                coupledTrace.GraphType = trace.GraphType;
+            }
+        }
+        #endregion
     }
 }
