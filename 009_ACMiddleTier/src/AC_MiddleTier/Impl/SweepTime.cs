@@ -842,5 +842,66 @@ namespace AC_MiddleTier.Impl
         }
 
         #endregion // Other functions
+
+        #region Advanced sweep delays
+        private double beginSweepSweepDelay;
+        private double afterLoadPulseSweepDelay;
+        private double afterPhaseLockedSweepDelay;
+
+        /// <summary>
+        /// Rounds a delay to the sweep delay resolution and checks it against 0 and SweepDelayMax,
+        /// as SweepDelay does; an accepted value is flagged as a setting change.
+        /// </summary>
+        private double ValidateAdvancedDelay(double value)
+        {
+            double rounded = Math.Round(value, this.sweepDelayResolution);
+            if (rounded > SweepDelayMax)
+            {
+                throw new AC_MiddleTierPublic.VNAException.VNAArgumentOutOfRangeException(
+                    AC_MiddleTierPublic.VNAException.ExceptionEnum.WarningException,
+                    "Sweep delay cannot exceed " + SweepDelayMax + "s.", "Out of Range.");
+            }
+            if (rounded < 0)
+            {
+                throw new AC_MiddleTierPublic.VNAException.VNAArgumentOutOfRangeException(
+                    AC_MiddleTierPublic.VNAException.ExceptionEnum.WarningException,
+                    "Sweep delay cannot be negative.", "Out of Range.");
+            }
+            return rounded;
+        }
+
+        /// <summary>The delay before each sweep begins, in seconds.</summary>
+        public double BeginSweepSweepDelay
+        {
+            get { return this.beginSweepSweepDelay; }
+            set
+            {
+                this.beginSweepSweepDelay = ValidateAdvancedDelay(value);
+                this.ActionClass.SettingChanges();
+            }
+        }
+
+        /// <summary>The delay after the pulse setup is loaded, in seconds.</summary>
+        public double AfterLoadPulseSweepDelay
+        {
+            get { return this.afterLoadPulseSweepDelay; }
+            set
+            {
+                this.afterLoadPulseSweepDelay = ValidateAdvancedDelay(value);
+                this.ActionClass.SettingChanges();
+            }
+        }
+
+        /// <summary>The delay after the source has phase locked, in seconds.</summary>
+        public double AfterPhaseLockedSweepDelay
+        {
+            get { return this.afterPhaseLockedSweepDelay; }
+            set
+            {
+                this.afterPhaseLockedSweepDelay = ValidateAdvancedDelay(value);
+                this.ActionClass.SettingChanges();
+            }
+        }
+        #endregion
     }
 }
