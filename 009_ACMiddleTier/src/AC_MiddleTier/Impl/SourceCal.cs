@@ -469,5 +469,8 @@ namespace AC_MiddleTier.Impl
                 MtELWrapper.WriteInfoToServiceLog("Pretune Cal Fail.  Last Trigger On  "
                     + DateTime.Now.ToString());
         }
+
+        public event EventHandler<OneParamEventArg<MTEnum.SourcePreTuneCalState>> SourcePreTuneCalStateChangeEvent;
+        public event EventHandler<TwoParamEventArgs<MTEnum.SourcePreTuneCalState, MTEnum.CalStatus>> SourcePreTuneCalStatusEvent;
     }
 }

@@ -538,5 +538,33 @@ namespace AC_MiddleTier.Impl.Sweep
                 StepSizeEvent(this, new ThreeParamEventArgs<double>(StepSize));
             }
         }
+
+        private int noiseFigureRMSNumPoints = 1;
+        public event EventHandler<ThreeParamEventArgs<int>> NoiseFigureRMSNumPointsEvent;
+
+        /// <summary>
+        /// The number of CW points the noise figure measurement averages as an RMS value; it goes
+        /// to the DSP with the measurement configuration. At least one point.
+        /// </summary>
+        public int NoiseFigureRMSNumPoints
+        {
+            get { return noiseFigureRMSNumPoints; }
+            set
+            {
+                if (value < 1)
+                {
+                    throw new VNAArgumentException(ExceptionEnum.E_OUT_OF_RANGE, "Out of range, min. is 1.", "Out of range.");
+                }
+                if (noiseFigureRMSNumPoints != value)
+                {
+                    noiseFigureRMSNumPoints = value;
+                    RaiseActions(ActionBitField.Flag.DSPSendMeasurementConfigAction);
+                    if (NoiseFigureRMSNumPointsEvent != null)
+                    {
+                        NoiseFigureRMSNumPointsEvent(this, new ThreeParamEventArgs<int>(noiseFigureRMSNumPoints));
+                    }
+                }
+            }
+        }
     }
 }

@@ -17,10 +17,20 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 		private double dielectric = 1.0;
 		private double short1OffsetLength = 0;
 
+		public event EventHandler CutOffFrequencyEvent;
+		public event EventHandler DielectricEvent;
+
 		public double CutOffFreq
 		{
 			get { return this.cutOffFreq; }
-			set { this.cutOffFreq = value; }
+			set
+			{
+				this.cutOffFreq = value;
+				if (this.CutOffFrequencyEvent != null)
+				{
+					this.CutOffFrequencyEvent(this, EventArgs.Empty);
+				}
+			}
 		}
 
 		public double Dieletric
@@ -46,6 +56,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 				catch (VNAArgumentException ex)
 				{
 					throw ex;
+				}
+				finally
+				{
+					if (this.DielectricEvent != null)
+					{
+						this.DielectricEvent(this, EventArgs.Empty);
+					}
 				}
 			}
 		}
