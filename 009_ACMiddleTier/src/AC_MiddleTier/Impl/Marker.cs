@@ -2620,5 +2620,22 @@ namespace AC_MiddleTier.Impl
         }
 
           #endregion
+
+        private MTEnum.BandedSearchRangeSelectionEnum searchRangeSelection = MTEnum.BandedSearchRangeSelectionEnum.USE_TRACE;
+        public event EventHandler<MarkerEventArgs<MTEnum.BandedSearchRangeSelectionEnum>> MarkerSearchRangeSelectionChangeEvent;
+
+        /// <summary>The banded search range the marker searches in; USE_TRACE searches the whole trace.</summary>
+        public MTEnum.BandedSearchRangeSelectionEnum SearchRangeSelection
+        {
+            get { return this.searchRangeSelection; }
+            set
+            {
+                this.searchRangeSelection = value;
+                if (MarkerSearchRangeSelectionChangeEvent != null)
+                {
+                    MarkerSearchRangeSelectionChangeEvent(this, new MarkerEventArgs<MTEnum.BandedSearchRangeSelectionEnum>(value, this.markerNum, this.IsActive, this.ChanNum, this.AppName, this));
+                }
+            }
+        }
     }
 }

@@ -170,5 +170,16 @@ namespace AC_MiddleTier.Impl
         }
         #endregion
 
+
+        public event EventHandler<OneParamEventArg<MTEnum.MarkerSearchRangeEnum>> MouseDownEvent;
+
+        /// <summary>Tells the listeners which range edge the mouse is dragging.</summary>
+        public void OnMouseDown(MTEnum.MarkerSearchRangeEnum msRange)
+        {
+            if (MouseDownEvent != null)
+            {
+                MouseDownEvent(this, new OneParamEventArg<MTEnum.MarkerSearchRangeEnum>(msRange));
+            }
+        }
     }
 }
