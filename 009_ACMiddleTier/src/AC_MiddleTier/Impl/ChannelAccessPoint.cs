@@ -84,7 +84,7 @@ namespace AC_MiddleTier.Impl
         List<double> ActiveFrequencyList { get; set; }
         List<double> RcvrFreqList { get; set; }
         List<double> GetAppropriateRcvrFrequencyList { get; }
-        IDictionary<MTEnum.SparamSXPEnum, List<IRatioData>> MFGCSweepBuffer { get; set; }
+        IDictionary<MTEnum.SparamSXPWithSwitchedTermsEnum, List<IRatioData>> MFGCSweepBuffer { get; set; }
         IDictionary<MTEnum.TMSTerms, List<IRatioData>> MFGCSweepBufferWithTMS { get; set; }
 
         void ForceCommit();
@@ -206,7 +206,7 @@ namespace AC_MiddleTier.Impl
         public List<double> ActualFreqListDisplay { get; set; }
         public List<double> ActiveFrequencyList { get; set; }
         public List<double> RcvrFreqList { get; set; }
-        public IDictionary<MTEnum.SparamSXPEnum, List<IRatioData>> MFGCSweepBuffer { get; set; }
+        public IDictionary<MTEnum.SparamSXPWithSwitchedTermsEnum, List<IRatioData>> MFGCSweepBuffer { get; set; }
         public IDictionary<MTEnum.TMSTerms, List<IRatioData>> MFGCSweepBufferWithTMS { get; set; }
 
         /// <summary>
@@ -272,5 +272,61 @@ namespace AC_MiddleTier.Impl
 
             return numPts;
         }
+
+        #region Profiling, sweeping frequencies, external module and data collections
+        /// <summary>The active digitizer setup profiles a pulse (time axis at one frequency).</summary>
+        public bool IsCProfileDigitizerMode
+        {
+            get
+            {
+                return this.ActiveDigitzerSetup != null
+                    && this.ActiveDigitzerSetup.ProcessingMode == MTEnum.DigitizerProcessingMode.CProfiling;
+            }
+        }
+
+        /// <summary>In pulse profiling every display point is measured at the one CW frequency.</summary>
+        public List<double> GetCProfilingFreqList()
+        {
+            int numPoints = this.PostProcessingParam.DisplayNumPoints;
+            List<double> list = new List<double>(numPoints);
+            for (int i = 0; i < numPoints; i++)
+            {
+                list.Add(this.FrequencyList[0]);
+            }
+            return list;
+        }
+
+        /// <summary>The frequencies the channel sweeps.</summary>
+        public List<double> SweepingFreqList
+        {
+            get { return this.FrequencyList; }
+        }
+
+        /// <summary>The frequency at which the modular broadband source switches.</summary>
+        public double CondorBreakPointFreq
+        {
+            get { return this.SysControl.CondorSrcSwitchedFreq; }
+        }
+
+        public MTEnum.ExtModuleCtrlType GetCurrentExtModulCtrType()
+        {
+            return this.MultipleSourceControl.ExtModuleCtrlType;
+        }
+
+        public ISnPSetups SnPSetups { get; set; }
+
+        private IAxOverOneCollection axOverOneData;
+        public IAxOverOneCollection AxOverOneData
+        {
+            get
+            {
+                if (this.axOverOneData == null)
+                {
+                    this.axOverOneData = new AxOverOneCollection();
+                }
+                return this.axOverOneData;
+            }
+        }
+        #endregion
     }
 }

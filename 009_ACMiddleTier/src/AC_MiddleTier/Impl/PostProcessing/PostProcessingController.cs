@@ -427,6 +427,12 @@ namespace AC_MiddleTier.Impl.PostProcessing
             set { drivingPort = value; }
         }
 
+        /// <summary>The conversion (e.g. mixer) the current sweep is measured with; NONE for a plain sweep.</summary>
+        public MTEnum.SweepConversionType SweepConversion { get; internal set; }
+
+        /// <summary>The port driven together with the current driving port in a dual-drive sweep.</summary>
+        public MTEnum.PortNumberEnum CurrentDrivingPortMate { get; internal set; }
+
         public bool SynchronizeDisplay
         {
             get { return synchronizeDisplay; }
