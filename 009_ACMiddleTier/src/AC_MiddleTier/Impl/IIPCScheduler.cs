@@ -2,7 +2,8 @@ using PAL;
 using PAL.PALEnums;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using RalleRa.DspConst;
+using static RalleRa.DspConst;
+using ChannelEnum = AC_MiddleTierPublic.MTEnum.ChannelEnum;
 
 namespace AC_MiddleTier.Impl
 {
