@@ -8,7 +8,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using Mobius_USB_Interface;
 using Mobius_USB_Interface.HardwareConfiguration; 
 using Mobius_USB_Interface_Krakatoa;
-using static RalleRa.DspConst;
+using RalleRa.DspConst;
 
 namespace AC_MiddleTier
 {

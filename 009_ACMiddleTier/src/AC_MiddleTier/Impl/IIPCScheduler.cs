@@ -2,8 +2,7 @@ using PAL;
 using PAL.PALEnums;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using static RalleRa.DspConst;
-using ChannelEnum = AC_MiddleTierPublic.MTEnum.ChannelEnum;
+using RalleRa.DspConst;
 
 namespace AC_MiddleTier.Impl
 {

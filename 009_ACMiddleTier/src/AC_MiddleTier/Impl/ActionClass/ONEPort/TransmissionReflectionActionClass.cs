@@ -1,7 +1,7 @@
 using System;
 using AC_MiddleTierPublic;
 using Mobius_USB_Interface;
-using static RalleRa.DspConst;
+using RalleRa.DspConst;
 using System.IO;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.Sweep;

@@ -5,7 +5,7 @@ using Mobius_USB_Interface;
 using Mobius_USB_Interface_Krakatoa;
 
 using RalleRa;
-using static RalleRa.DspConst;
+using RalleRa.DspConst;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
