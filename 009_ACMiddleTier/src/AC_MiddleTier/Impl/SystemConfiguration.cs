@@ -2023,6 +2023,36 @@ namespace AC_MiddleTier.Impl
                 
         //--End of External Port test set fnctions---
 
+
+        #region Modular broadband range and AutoCal selection
+        /// <summary>The lowest frequency of the modular broadband (Condor) source.</summary>
+        public double CondorLowFreq { get; internal set; }
+
+        /// <summary>The highest frequency of the modular broadband (Condor) source.</summary>
+        public double CondorHighFreq { get; internal set; }
+
+        private string autocalUSBSerialNum = String.Empty;
+        /// <summary>The serial number of the AutoCal chosen for calibration; empty when none is chosen.</summary>
+        public string AutocalUSBSerialNum
+        {
+            get { return autocalUSBSerialNum; }
+            set { autocalUSBSerialNum = value; }
+        }
+
+        private string autocalComPort = String.Empty;
+        /// <summary>The COM port of the AutoCal chosen for calibration.</summary>
+        public string AutocalComPort
+        {
+            get { return autocalComPort; }
+            set { autocalComPort = value; }
+        }
+
+        /// <summary>The USB AutoCals attached now: COM port to serial number, detected on each read.</summary>
+        public SortedList<string, string> USBAutocals
+        {
+            get { return new AC_USBIO.AutoCalUSBDetection().detectUSBAutocals(); }
+        }
+        #endregion
     }
 
 }

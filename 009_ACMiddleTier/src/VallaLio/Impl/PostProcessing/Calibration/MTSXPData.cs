@@ -368,6 +368,21 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         }
 
 
+        /// <summary>The channel does not change the file; it writes as writesFile(convmode, filename).</summary>
+        public void writesFile(int convmode, string filename, MTEnum.ChannelEnum chanNum)
+        {
+            writesFile(convmode, filename);
+        }
+
+        /// <summary>
+        /// zeroMatch and zeroCoupling are only accepted; the values are written as measured, as the
+        /// base writeValues does.
+        /// </summary>
+        public void writesFile(int convmode, string filename, MTEnum.ChannelEnum chanNum, bool zeroMatch, bool zeroCoupling)
+        {
+            writesFile(convmode, filename);
+        }
+
         //write out the sparams file
         public void writesFile(Int32 convmode, string filename)
         {
