@@ -303,6 +303,21 @@ namespace AC_MiddleTier.Impl
             set { modularAlcCal = value; }
         }
         /// <summary>
+        /// Modular BB standard ALC Cal: the modular BB ALC cal under its public name
+        /// </summary>
+        public IAlcCal ModularBBStdAlcCal
+        {
+            get { return ModularBBAlcCal; }
+        }
+        /// <summary>
+        /// Modular mm-wave IF leveling ALC Cal
+        /// </summary>
+        public IModMMAlcCal ModularMMIFLevelingAlcCal { get; set; }
+        /// <summary>
+        /// Modular BB ALC Cals
+        /// </summary>
+        public IModularBBAlcCals ModBBAlcCals { get; set; }
+        /// <summary>
         /// Amalog In cal
         /// </summary>
         public IAnalogInCal AnalogInCal
