@@ -10,7 +10,7 @@ using AC_MiddleTierPublic.VNAException;
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
     [Serializable()]
-    internal class MSSSTCalPort : CalPort, IMSSSTCalPort, System.Runtime.Serialization.ISerializable
+    internal class MSSSTCalPort : CalPortBase, IMSSSTCalPort, System.Runtime.Serialization.ISerializable
     {        
         #region Fields
 

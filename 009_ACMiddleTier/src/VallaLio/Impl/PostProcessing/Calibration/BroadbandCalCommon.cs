@@ -312,7 +312,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     /// A calibration port that adds a broadband connector to the base CalPort state.
     /// </summary>
     [Serializable]
-    internal class BroadbandCalPort : CalPort, IBroadbandCalPort
+    internal class BroadbandCalPort : CalPortBase, IBroadbandCalPort
     {
         private IBroadbandCalConnector connector;
         public BroadbandCalPort(IICommonRFCalParamAccess commonStruct)

@@ -169,5 +169,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             ((SSSTRefModel)this.MaleModel).RestoreFactoryCoef(this.kitId, ConnectorSex.Male);
             ((SSSTRefModel)this.FemaleModel).RestoreFactoryCoef(this.kitId, ConnectorSex.Female);
         }
+
+        private bool isLstCalKit;
+        /// <summary>True when the kit is an LST cal kit, as for the broadband kits.</summary>
+        public bool IsLstCalKit
+        {
+            get { return isLstCalKit; }
+            set { isLstCalKit = value; }
+        }
     }
 }
