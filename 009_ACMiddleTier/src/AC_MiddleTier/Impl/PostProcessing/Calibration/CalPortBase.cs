@@ -31,9 +31,11 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             info.AddValue("IsPortUsedInCal", this.isPortUsedInCal);
         }
 
-        protected IICommonRFCalParamAccess CommonStruct
+        /// <summary>Set again after deserialization, when the port's collection is restored.</summary>
+        internal IICommonRFCalParamAccess CommonStruct
         {
             get { return this.commonStruct; }
+            set { this.commonStruct = value; }
         }
 
         public bool IsPortUsedInCal
