@@ -1012,5 +1012,19 @@ namespace AC_MiddleTier.Impl
         }
 
         #endregion
+
+        #region Power sensor selection
+        /// <summary>The cal measures with the Erickson USB power sensor.</summary>
+        public bool IsUSBEricksonPowerSensorRequired { get; set; }
+
+        /// <summary>The cal measures with a USB power sensor rather than a power meter.</summary>
+        public bool IsUSBPowerSensorRequired { get; set; }
+
+        /// <summary>The name of the USB power sensor to measure with.</summary>
+        public string USBPowerSensorName { get; set; }
+
+        /// <summary>The cal corrects the fundamental power as well.</summary>
+        public bool IsFundPowerRequired { get; set; }
+        #endregion
     }
 }
