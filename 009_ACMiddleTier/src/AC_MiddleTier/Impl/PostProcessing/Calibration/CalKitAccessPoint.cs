@@ -504,5 +504,18 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             get { return w1Kit; }
             internal set { w1Kit = value; }
         }  
+
+        private IBroadbandCalCoaxRefModelKitCollection broadbandCalCoaxKits;
+        public IBroadbandCalCoaxRefModelKitCollection BroadbandCalCoaxKits
+        {
+            get
+            {
+                if (broadbandCalCoaxKits == null)
+                {
+                    broadbandCalCoaxKits = new BroadbandCalCoaxRefModelKitCollection();
+                }
+                return broadbandCalCoaxKits;
+            }
+        }
     }
 }
