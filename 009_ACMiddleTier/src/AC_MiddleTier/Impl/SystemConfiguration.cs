@@ -2048,7 +2048,7 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>The USB AutoCals attached now: COM port to serial number, detected on each read.</summary>
-        public SortedList<string, string> USBAutocals
+        public System.Collections.Generic.SortedList<string, string> USBAutocals
         {
             get { return new AC_USBIO.AutoCalUSBDetection().detectUSBAutocals(); }
         }

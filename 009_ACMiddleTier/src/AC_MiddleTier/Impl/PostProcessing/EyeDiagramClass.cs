@@ -253,13 +253,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
     }
 
-    internal class DataStream
+    internal class DataStreamGenerator
     {
         internal IIParentTrace currentTrace;
         private long vectorSize = 0;
         private Pattern patternObj;
 
-        public DataStream(IIParentTrace parentTrace)
+        public DataStreamGenerator(IIParentTrace parentTrace)
         {
             currentTrace = parentTrace;
         }

@@ -20,7 +20,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         private IFinalData eyeDataAfterGTC;
         private IFinalData memEyeDataAfterGTC;
         private bool eyeDiagramIsOn;
-        private DataStream dataStream;
+        private DataStreamGenerator dataStream;
         private IEyeDiagramParams eyeParams;
         private IEyeDiagramParams memoryEyeParams;
         private IEyeDiagramParams currentEyeParams;
@@ -265,7 +265,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         /// <summary>
         /// Property for DataStream.
         /// </summary>
-        public DataStream DataStream
+        public DataStreamGenerator DataStream
         {
             get { return this.dataStream; }
         }
@@ -435,7 +435,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             this.EyeDataBeforeGTC = new FinalData(MTEnum.TraceBuffEnum.Ch1Trace, allocBufEnum);
             this.EyeDataAfterGTC = new FinalData(MTEnum.TraceBuffEnum.Ch1Trace, allocBufEnum);
             this.MemoryEyeDataAfterGTC = new FinalData(MTEnum.TraceBuffEnum.Ch1Trace, MTEnum.FinalDataAllocBufEnum.MemoryTraceBuffer);
-            dataStream = new DataStream(this.parentTrace);
+            dataStream = new DataStreamGenerator(this.parentTrace);
             eyeParams = new EyeDiagramParams();
             memoryEyeParams = new EyeDiagramParams();
             eyeParamsClone = new EyeDiagramParams();
