@@ -1210,5 +1210,26 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
 
         #endregion
+
+        private bool useCurrentCal;
+        public event EventHandler UseCurrentCalValueChangeEvent;
+
+        /// <summary>
+        /// When true the measurement uses the channel's current calibration instead of the one in
+        /// the CHX file.
+        /// </summary>
+        public bool UseCurrentCal
+        {
+            get { return useCurrentCal; }
+            set
+            {
+                ValidateAvailableSystemPorts();
+                useCurrentCal = value;
+                if (UseCurrentCalValueChangeEvent != null)
+                {
+                    UseCurrentCalValueChangeEvent(this, EventArgs.Empty);
+                }
+            }
+        }
     }
 }
