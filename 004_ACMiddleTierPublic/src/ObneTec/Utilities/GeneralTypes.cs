@@ -60,6 +60,17 @@ namespace AC_MiddleTierPublic.Utilities
             AllFiveBits = 0x003F, //0000000000111111
             AllSixBits = 0x007F, //0000000001111111
             AllSevenBits = 0x00FF, //0000000011111111
+
+            // Names the middle tier's callers give the same bits.
+            ALL_CLEARED = Clear,
+            Temperature = BitOne,
+            GetTemperature = BitOne,
+            ReadyForTrigger = BitTwo,
+            GetReadyForTrigger = BitTwo,
+            bit3 = BitThree,
+            _3 = BitThree,
+            Key = BitThree,
+            SetTDKey = BitThree
         }
 
         /// <summary>
