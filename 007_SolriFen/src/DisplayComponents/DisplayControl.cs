@@ -3111,7 +3111,7 @@ namespace SolriFen.DisplayComponents
                 strCwFreq = "  @ " + strCwFreq + " " + Terminator.TerminatorPrefixString[(int)prefixCode] + Terminator.TerminatorTypeString[(int)freqTmType];
 
                 //convert according to unit
-                float outValue = UnitConversion.ConvertToCurrentUnit(val, tmType, ref prefixCode);
+                float outValue = UnitConversion.ConvertToCurrentUnit(val, tmType, out prefixCode);
                 value = outValue.ToString();
                 if (value.Contains("."))
                 {
@@ -3185,7 +3185,7 @@ namespace SolriFen.DisplayComponents
                 strCwFreq = "  @ " + strCwFreq + " " + Terminator.TerminatorPrefixString[(int)prefixCode] + Terminator.TerminatorTypeString[(int)freqTmType];
 
                 //convert according to unit
-                float outValue = UnitConversion.ConvertToCurrentUnit(strtVal, tmType, ref prefixCode);
+                float outValue = UnitConversion.ConvertToCurrentUnit(strtVal, tmType, out prefixCode);
                 strtStr = outValue.ToString();
                 if (strtStr.Contains("."))
                 {
@@ -3201,7 +3201,7 @@ namespace SolriFen.DisplayComponents
 
                 // The stop conversion reuses prefixCode. The single unit suffix shown after "start
                 // to stop" therefore carries the prefix left by the stop value's conversion.
-                outValue = UnitConversion.ConvertToCurrentUnit(stpVal, tmType, ref prefixCode);
+                outValue = UnitConversion.ConvertToCurrentUnit(stpVal, tmType, out prefixCode);
                 stpStr = outValue.ToString();
                 if (stpStr.Contains("."))
                 {

@@ -670,7 +670,7 @@ namespace SolriFen.Globals
         {
             TerminatorPrefix tm = TerminatorPrefix.Undefined;
             float dValue = activeTrace.Scaling.Resolution;
-            UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(dValue), type, ref tm);
+            UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(dValue), type, out tm);
             return tm;
         }
 

@@ -568,10 +568,10 @@ namespace SolriFen.TablesDialogsComponents
 
             // The same prefix variable is reused. Each call sets it through ref before it is
             // copied to its text box.
-            IFBWToneTextBox.DecimalVal = UnitConversion.ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces((Decimal)applyIMDView.MainToneIFBW, IFBWToneTextBox.TerminatorType, ref prefix);
+            IFBWToneTextBox.DecimalVal = UnitConversion.ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces((Decimal)applyIMDView.MainToneIFBW, IFBWToneTextBox.TerminatorType, out prefix);
             IFBWToneTextBox.TerminatorPrefix = prefix;
 
-            IFBWProductTextBox.DecimalVal = UnitConversion.ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces((Decimal)applyIMDView.ProductIFBW, IFBWProductTextBox.TerminatorType, ref prefix);
+            IFBWProductTextBox.DecimalVal = UnitConversion.ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces((Decimal)applyIMDView.ProductIFBW, IFBWProductTextBox.TerminatorType, out prefix);
             IFBWProductTextBox.TerminatorPrefix = prefix;
 
 

@@ -533,7 +533,7 @@ namespace SolriFen.TablesDialogsComponents.DialogItems
 
             // The designer label reads "Ohm". It is rewritten here so the screen shows the omega
             // symbol instead.
-            LoadResistanceLabel.Text = "Resistance (" + Utilities.Terminator.GreekOmega + ")";
+            LoadResistanceLabel.Text = "Resistance (" + AC_MiddleTierPublic.Utilities.Terminator.GreekOmega + ")";
 
             // The list must be filled before UpdateStandardSelectionComboBox binds it. Binding
             // raises SelectedIndexChanged, and that handler indexes into these keys.

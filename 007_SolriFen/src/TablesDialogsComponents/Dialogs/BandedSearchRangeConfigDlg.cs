@@ -395,7 +395,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             Terminator.TerminatorPrefix tmPrefix = Terminator.TerminatorPrefix.MEGA;
             // The prefix starts at MEGA and is replaced by the one the helper picks, which is then
             // appended to the value.
-            string retStr = HelperClass.GetFreqString(val, tmType, ref tmPrefix, IsDisplayFreq, IsFrequencyBlanking);
+            string retStr = HelperClass.GetFreqString(val, tmType, out tmPrefix, IsDisplayFreq, IsFrequencyBlanking);
 
             return (retStr + " " + Terminator.TerminatorPrefixString[(int)tmPrefix] + Terminator.TerminatorTypeString[(int)tmType]);
         }

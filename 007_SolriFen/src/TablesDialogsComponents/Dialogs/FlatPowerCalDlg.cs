@@ -98,7 +98,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             Int32 num_of_sensors_found = 0;
             List<string> power_sensor_list = new List<string>();
 
-            FlatTestPort.EnumeratedPowerMeters(ref num_of_sensors_found);
+            FlatTestPort.EnumeratedPowerMeters(out num_of_sensors_found);
             selectSensorcomboBox.Items.Clear();
 
             if (num_of_sensors_found > 0)

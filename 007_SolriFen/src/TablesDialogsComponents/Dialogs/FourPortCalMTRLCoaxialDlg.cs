@@ -798,7 +798,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // either calibration.
                 if (defaultMTRLPort == null)
                 {
-                    MTRLParams.CreateDefaultInstance(ref defaultMTRLPort);
+                    MTRLParams.CreateDefaultInstance(out defaultMTRLPort);
                 }
 
                 CalNum calNum;
@@ -988,7 +988,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     // Starts from the current line type. ReadKitFromXMLFile replaces it through
                     // the ref argument with the line type stored in the kit file.
                     LineType newLineType = LineType;
-                    isValid = MTCalibrator.MTRLParams.ReadKitFromXMLFile(filename, ref newLineType, calNum);
+                    isValid = MTCalibrator.MTRLParams.ReadKitFromXMLFile(filename, out newLineType, calNum);
                     if (isValid)
                     {
                         // When the kit's line type differs from the current one, the model is

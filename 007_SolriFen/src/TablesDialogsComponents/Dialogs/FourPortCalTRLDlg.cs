@@ -1304,7 +1304,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // tab.
                 if (defaultTRXPort == null)
                 {
-                    TRXParams.CreateDefaultInstance(ref defaultTRXPort);
+                    TRXParams.CreateDefaultInstance(out defaultTRXPort);
                 }
                 UpdateNonCalSpecificParamsToDefaults();
                 if (LineType == MTEnum.LineType.Microstrip)

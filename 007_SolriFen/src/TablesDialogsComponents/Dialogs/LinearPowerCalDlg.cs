@@ -346,7 +346,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // The count is filled in by reference, and the sensor list is read only when it is
             // positive. With no sensors the dialog shows an error and closes itself while still
             // subscribing.
-            FlatTestPort.EnumeratedPowerMeters(ref noOfUnits);
+            FlatTestPort.EnumeratedPowerMeters(out noOfUnits);
             selectSensorcomboBox.Items.Clear();
             if (noOfUnits > 0)
             {

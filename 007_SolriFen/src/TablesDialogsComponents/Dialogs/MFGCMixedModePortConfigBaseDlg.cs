@@ -979,7 +979,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     MTEnum.PortNumberEnum i = MTEnum.PortNumberEnum.Port1, j = MTEnum.PortNumberEnum.Port2;
 
-                    Utilities.HelperClass.GetIndividualPortPair(
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetIndividualPortPair(
                         ref i, ref j, value);
                     PortIVal = i;
                     PortJVal = j;
@@ -1000,7 +1000,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     MTEnum.PortNumberEnum x = MTEnum.PortNumberEnum.Port1, y = MTEnum.PortNumberEnum.Port2;
 
-                    Utilities.HelperClass.GetIndividualPortPair(
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetIndividualPortPair(
                         ref x, ref y, value);
                     PortXVal = x;
                     PortYVal = y;
@@ -1019,7 +1019,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     // This is the default if GetSingletonPortPair leaves x unchanged.
                     MTEnum.PortNumberEnum x = MTEnum.PortNumberEnum.Port3;
 
-                    Utilities.HelperClass.GetSingletonPortPair(ref x, value);
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(ref x, value);
                     PortXValAlt = x;
                 } // End if
             } // End set
@@ -1035,7 +1035,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     MTEnum.PortNumberEnum i = MTEnum.PortNumberEnum.Port1, j = MTEnum.PortNumberEnum.Port2;
 
-                    Utilities.HelperClass.GetIndividualPortPair(
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetIndividualPortPair(
                         ref i, ref j, value);
                     PortIVal = i;
                     PortJVal = j;
@@ -1053,7 +1053,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     MTEnum.PortNumberEnum x = MTEnum.PortNumberEnum.Port3;
 
-                    Utilities.HelperClass.GetSingletonPortPair(ref x, value);
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(ref x, value);
                     PortXVal = x;
                 } // End if
             } // End set
@@ -1069,7 +1069,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     MTEnum.PortNumberEnum y = MTEnum.PortNumberEnum.Port3;
 
-                    Utilities.HelperClass.GetSingletonPortPair(ref y, value);
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(ref y, value);
                     PortYVal = y;
                 } // End if
             } // End set
@@ -1084,26 +1084,26 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             switch (type)
             {
                 case MTEnum.MixedModeType.DiffPairPlusOneSingleType:
-                    Utilities.HelperClass.GetIndividualPortPair(
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetIndividualPortPair(
                         ref i, ref j, Pair1For1Diff1Singleton);
-                    Utilities.HelperClass.GetSingletonPortPair(ref x,
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(ref x,
                                                                Singleton1For1Singleton);
                     this.OneSingletonSetup.AssignPorts(i, j, x,
                                                        MTEnum.PortNumberEnum.Port7);
                     break;
                 case MTEnum.MixedModeType.DiffSingletonType:
-                    Utilities.HelperClass.GetIndividualPortPair(
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetIndividualPortPair(
                         ref i, ref j, Pair1For1Diff2Singleton);
-                    Utilities.HelperClass.GetSingletonPortPair(ref x,
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(ref x,
                                                                Singleton1For2Singleton);
-                    Utilities.HelperClass.GetSingletonPortPair(ref y,
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(ref y,
                                                                Singleton2For2Singleton);
                     this.TwoSingletonSetup.AssignPorts(i, j, x, y);
                     break;
                 case MTEnum.MixedModeType.P0V2Type:
-                    Utilities.HelperClass.GetIndividualPortPair(
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetIndividualPortPair(
                         ref i, ref j, Pair1For2diff);
-                    Utilities.HelperClass.GetIndividualPortPair(
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetIndividualPortPair(
                         ref x, ref y, Pair2For2diff);
                     this.TwoDiffSetup.AssignPorts(i, j, x, y);
                     break;
@@ -1120,7 +1120,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     MTEnum.PortNumberEnum i = MTEnum.PortNumberEnum.Port1, j = MTEnum.PortNumberEnum.Port2;
 
-                    Utilities.HelperClass.GetIndividualPortPair(
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetIndividualPortPair(
                         ref i, ref j, value);
                     PortIVal = i;
                     PortJVal = j;
@@ -1265,10 +1265,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     MTEnum.MixedModeSingleEndedPortEnum singleEnd =
                         MTEnum.MixedModeSingleEndedPortEnum.Blank;
 
-                    pair = Utilities.HelperClass.GetMixedPortPair(
+                    pair = AC_MiddleTierPublic.Utilities.HelperClass.GetMixedPortPair(
                         PortIVal, PortJVal);
                     singleEnd =
-                        Utilities.HelperClass.GetSingleEndedPort(PortXValAlt);
+                        AC_MiddleTierPublic.Utilities.HelperClass.GetSingleEndedPort(PortXValAlt);
 
                     // Here PortYVal is passed as the fourth port, whereas AssignPortSetup passes
                     // Port7 for the same mode.
@@ -1304,12 +1304,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     MTEnum.MixedModeSingleEndedPortEnum singleEnd2
                         = MTEnum.MixedModeSingleEndedPortEnum.Blank;
 
-                    pair = Utilities.HelperClass.GetMixedPortPair(
+                    pair = AC_MiddleTierPublic.Utilities.HelperClass.GetMixedPortPair(
                         PortIVal, PortJVal);
                     singleEnd1 =
-                        Utilities.HelperClass.GetSingleEndedPort(PortXVal);
+                        AC_MiddleTierPublic.Utilities.HelperClass.GetSingleEndedPort(PortXVal);
                     singleEnd2 =
-                        Utilities.HelperClass.GetSingleEndedPort(PortYVal);
+                        AC_MiddleTierPublic.Utilities.HelperClass.GetSingleEndedPort(PortYVal);
 
                     TwoSingletonSetup.AssignPorts(PortIVal, PortJVal, PortXVal, PortYVal);
 
@@ -1338,10 +1338,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     MTEnum.MixedModePortPairEnum pair1 = MTEnum.MixedModePortPairEnum.FirstBlank,
                           pair2 = MTEnum.MixedModePortPairEnum.FirstBlank;
 
-                    pair1 = Utilities.HelperClass.GetMixedPortPair(
+                    pair1 = AC_MiddleTierPublic.Utilities.HelperClass.GetMixedPortPair(
                         PortIVal, PortJVal);
                     pair2 =
-                        Utilities.HelperClass.GetMixedPortPair(
+                        AC_MiddleTierPublic.Utilities.HelperClass.GetMixedPortPair(
                             PortXVal, PortYVal);
 
                     TwoDiffSetup.AssignPorts(PortIVal, PortJVal, PortXVal, PortYVal);

@@ -201,7 +201,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void updateButtonNumeric(TablesDialogsComponents.DialogItems.ButtonNumeric btn, double val)
         {
             TerminatorPrefix prefix = TerminatorPrefix.M;		// default to MHz instead of Hz
-            decimal deciVal = UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(val), AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Hz, ref prefix);
+            decimal deciVal = UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(val), AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Hz, out prefix);
             btn.DecimalVal = deciVal;
             btn.TerminatorPrefix = prefix;
         }
@@ -557,7 +557,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 TerminatorPrefix prefix = TerminatorPrefix.M;		// default to MHz instead of Hz
                 // Rescales the entered value and picks a new prefix, so the button may change
                 // unit. A value entered as 1500 MHz may come back with a different prefix.
-                decimal deciVal = UnitConversion.ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces(me.NumericVal, msender.TerminatorType, ref prefix);
+                decimal deciVal = UnitConversion.ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces(me.NumericVal, msender.TerminatorType, out prefix);
                 btn.DecimalVal = deciVal;
                 btn.TerminatorPrefix = prefix;
 

@@ -110,7 +110,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // The prefix starts at DECADE and is replaced by the prefix chosen for the value, so
             // the button shows a scaled number plus its unit. For example, 1e9 Hz is expected to
             // show as 1 with GIGA.
-            decimal unitVal = UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(val), Terminator.TerminatorType.HERTZ, ref tp);
+            decimal unitVal = UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(val), Terminator.TerminatorType.HERTZ, out tp);
 
             btn.DecimalVal = unitVal;
             btn.TerminatorPrefix = tp;
@@ -400,7 +400,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // The prefix passed in is reset to DECADE and then set by the conversion, so the
                 // button takes the unit that fits the new value rather than its old one.
                 decimal value = UnitConversion.ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces(msender.NumericVal,
-                    this.msender.TerminatorType, ref prefix);
+                    this.msender.TerminatorType, out prefix);
 
                 // rStartFreqPE is the default, so an unknown ParamLabelVal writes the value into
                 // the R start field. The case strings must match the designer Name of each button,

@@ -185,7 +185,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             TerminatorPrefix p = TerminatorPrefix.None;
             // The edited value is re-expressed in the current frequency unit. p receives the
             // prefix that goes with the returned number.
-            decimal _val = UnitConversion.ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces(ni.NumericVal, msender.TerminatorType, ref p);
+            decimal _val = UnitConversion.ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces(ni.NumericVal, msender.TerminatorType, out p);
             ButtonNumeric btn = rStartFreqPE;
             // The toolstrip controller is identified by the button Name stored in ParamLabelVal.
             // An unmatched name falls back to rStartFreqPE, so renaming a button in the designer
@@ -221,7 +221,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
           // The stored value is in MKS units. It is converted to a display number plus prefix, and
           // both must be set together for the button to show the right frequency.
           decimal _val = UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(val),
-          TerminatorType.Frequency,ref p);
+          TerminatorType.Frequency,out p);
           btn.DecimalVal = _val;
           btn.TerminatorPrefix = p;
         }

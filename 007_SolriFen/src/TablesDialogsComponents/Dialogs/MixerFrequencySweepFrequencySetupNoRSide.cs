@@ -995,7 +995,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // Values arrive in hertz and are rescaled for display; the prefix passed by ref
             // returns the unit chosen, for example 2.5e9 Hz becomes 2.5 with Giga.
             TerminatorPrefix setting = TerminatorPrefix.Giga;
-            decimal dVal = UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(val), TerminatorType.Hertz, ref setting);
+            decimal dVal = UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(val), TerminatorType.Hertz, out setting);
 
             btn.DecimalVal = dVal;
             btn.TerminatorPrefix = setting;
@@ -1219,7 +1219,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // argument, and the button takes whatever prefix comes back.
                 TerminatorPrefix setting = TerminatorPrefix.Giga;
                 decimal dVal = UnitConversion.ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces(ne.NumericVal,
-                    msender.TerminatorType, ref setting);
+                    msender.TerminatorType, out setting);
 
                 // lStartFreqPE is the default target, so a parameter name that matches no case
                 // writes the value into the lower start frequency.

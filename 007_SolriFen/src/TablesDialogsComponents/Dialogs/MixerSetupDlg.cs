@@ -308,7 +308,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
             port.Text = GetMixerPortStrIgnore4PortCheck(portSelection);
             port.BackColor = this.GetPortColor(portSelection);
-            mLabel.PowerValue = GetPwrString(signal.StartPwr, signal.StopPwr, signal.CwPower, Utilities.Terminator.TerminatorType.COMMA, cwMode);
+            mLabel.PowerValue = GetPwrString(signal.StartPwr, signal.StopPwr, signal.CwPower, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.COMMA, cwMode);
             mLabel.Visible = true;
 
             // A signal of the up-converter type gets no power label at all. Only source-driven
@@ -332,7 +332,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         GetEffectiveStartPortPower(portSelection, signal.StartPwr, CurrentApp.SweepType, CurrentApp.ChannelNumber), 
                         GetEffectivePortPowerWithoutPwrCal(portSelection, signal.StopPwr), 
                         GetEffectiveSinglePortPower(portSelection, signal.CwPower, CurrentApp.SweepType, CurrentApp.ChannelNumber), 
-                        Utilities.Terminator.TerminatorType.COMMA,
+                        AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.COMMA,
                         cwMode);
 
                     Double startFreq;
@@ -368,10 +368,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                                 GetEffectiveStartPortPowerAbove54G(portSelection, signal.StartPwrAboveCondorBreakPoint, CurrentApp.SweepType, CurrentApp.ChannelNumber),
                                 GetEffectiveStopPortPowerAbove54G(portSelection, signal.StopPwrAboveCondorBreakPoint, CurrentApp.SweepType, CurrentApp.ChannelNumber),
                                 GetEffectiveSinglePortPowerAbove54G(portSelection, signal.CwPowerAboveCondorBreakPoint, CurrentApp.SweepType, CurrentApp.ChannelNumber),
-                                Utilities.Terminator.TerminatorType.COMMA,
+                                AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.COMMA,
                                 cwMode);
                             mLabel.PowerValueWithoutAtten = GetPwrString(signal.StartPwrAboveCondorBreakPoint, signal.StopPwrAboveCondorBreakPoint,
-                                signal.CwPowerAboveCondorBreakPoint, Utilities.Terminator.TerminatorType.COMMA, cwMode);
+                                signal.CwPowerAboveCondorBreakPoint, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.COMMA, cwMode);
                         }
 
                         if (inCondorSwitchFreqRange)
@@ -393,7 +393,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 }
             }
             // The frequency text is always refreshed, even when the power label was hidden above.
-            freqRange.Text = this.GetFreqStringWithNewLine(signal.StartFreq, signal.StopFreq, signal.CWFreq, Utilities.Terminator.TerminatorType.RETURN, GetNonePowerCwMode(signal));
+            freqRange.Text = this.GetFreqStringWithNewLine(signal.StartFreq, signal.StopFreq, signal.CWFreq, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.RETURN, GetNonePowerCwMode(signal));
         }
 
         private void SetupRAnnotations(IMixerSignalSetup signal)

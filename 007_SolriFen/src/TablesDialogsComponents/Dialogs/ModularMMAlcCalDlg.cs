@@ -501,7 +501,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (tableGrid.CurrentCell.ColumnIndex == 0)
             {
                 double vVal = ValidateFreq(m.NumericVal);
-                dVal = UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(vVal), msender.TerminatorType, ref selTerminatorPrefix);
+                dVal = UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(vVal), msender.TerminatorType, out selTerminatorPrefix);
                 // The cell text is "value prefix+unit", for example "60 GHz", so that a split on
                 // the space gives the number and the terminator.
                 string strVal = GetFreqValWithFreqBlankingCheck(Convert.ToDouble(dVal)) + " " + Terminator.TerminatorPrefixString[(int)selTerminatorPrefix] + Terminator.TerminatorTypeString[(int)msender.TerminatorType];
@@ -516,7 +516,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             else
             {
-                dVal = UnitConversion.ConvertToCurrentUnit(m.NumericVal, msender.TerminatorType, ref selTerminatorPrefix);
+                dVal = UnitConversion.ConvertToCurrentUnit(m.NumericVal, msender.TerminatorType, out selTerminatorPrefix);
                 tableGrid.CurrentCell.Value = Convert.ToDouble(dVal).ToString() + " " + Terminator.TerminatorPrefixString[(int)selTerminatorPrefix] + Terminator.TerminatorTypeString[(int)msender.TerminatorType];
                 if (portSetupVal.Count > CurrentCelRowIndex)
                 {
@@ -765,7 +765,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             for (int i = 0; i < tableGrid.RowCount; i++)
             {
                 double vVal = Convert.ToDouble(UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(portSetupVal[i].Freq),
-                Terminator.TerminatorType.FREQUENCY, ref termPrefix));
+                Terminator.TerminatorType.FREQUENCY, out termPrefix));
 
                 tableGrid[0, i].Value = GetFreqValWithFreqBlankingCheck(vVal) + " " + freqTermSel.encodeTerminator(termPrefix);
                 tableGrid[1, i].Value = portSetupVal[i].Pwr;

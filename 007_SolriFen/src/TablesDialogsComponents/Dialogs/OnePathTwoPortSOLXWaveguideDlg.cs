@@ -44,7 +44,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			InitializeComponent();
 
 			// Replaces the designer text so the unit shows as the omega symbol.
-			thruImpedanceLabel.Text = "Line Impedance (" + Utilities.Terminator.GreekOmega + ")";
+			thruImpedanceLabel.Text = "Line Impedance (" + AC_MiddleTierPublic.Utilities.Terminator.GreekOmega + ")";
 		}
 
 		#region updateThisForm

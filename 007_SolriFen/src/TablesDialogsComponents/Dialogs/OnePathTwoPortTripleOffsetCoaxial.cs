@@ -46,7 +46,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             //
             InitializeComponent();
             // The designer text is replaced so the label shows the omega sign.
-            thruImpedanceLabel.Text = "Line Impedance (" + Utilities.Terminator.GreekOmega + ")";
+            thruImpedanceLabel.Text = "Line Impedance (" + AC_MiddleTierPublic.Utilities.Terminator.GreekOmega + ")";
         }
 
         // Update the content of this dialog by pulling the current settings out of the Middle Tier object.

@@ -261,7 +261,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             Terminator.TerminatorPrefix prefix = Terminator.TerminatorPrefix.None;
             decimal decimalVal = UnitConversion.ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces(
-                (decimal)(1 / PriInSec), Terminator.TerminatorType.Freq, ref prefix);
+                (decimal)(1 / PriInSec), Terminator.TerminatorType.Freq, out prefix);
             prfPE.DecimalVal = decimalVal;
             prfPE.TerminatorPrefix = prefix;
             prfPE.Invalidate();
@@ -281,7 +281,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             Terminator.TerminatorPrefix prefix = Terminator.TerminatorPrefix.None;
             decimal decimalVal = UnitConversion.ConvertToCurrentTimeUnitWithAppropriateDecimalPlaces(
-                (decimal)(1 / PrfInHz), Terminator.TerminatorType.Time, ref prefix);
+                (decimal)(1 / PrfInHz), Terminator.TerminatorType.Time, out prefix);
             priPE.DecimalVal = decimalVal;
             priPE.TerminatorPrefix = prefix;
             pri = PriInSec;
@@ -350,7 +350,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         double maxPri = CalculateMaxPRI();
                         double minPRI = CalculateMinPRI();
                         decimalVal = UnitConversion.ConvertToCurrentTimeUnitWithAppropriateDecimalPlacesForPulse
-                            (n.NumericVal, txtBoxSender.TerminatorType, ref prefix, minPRI, maxPri);
+                            (n.NumericVal, txtBoxSender.TerminatorType, out prefix, minPRI, maxPri);
                         isChangePri = true;
                         break;
                     case ("prfPE"):
@@ -368,7 +368,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         tmp = PEResolutionButton;
                         isResolutionChange = true;
                         decimalVal = UnitConversion.ConvertToCurrentTimeUnitWithAppropriateDecimalPlaces
-                            (n.NumericVal, txtBoxSender.TerminatorType, ref prefix);
+                            (n.NumericVal, txtBoxSender.TerminatorType, out prefix);
                         break;
                 }
 
@@ -420,12 +420,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (btn.TerminatorType == Terminator.TerminatorType.Time)
             {
                     decimalVal = UnitConversion.ConvertToCurrentTimeUnitWithAppropriateDecimalPlacesForPulse(Convert.ToDecimal(val),
-                    btn.TerminatorType, ref prefix, 0, max);
+                    btn.TerminatorType, out prefix, 0, max);
             }
             else
             {
                  decimalVal = UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(val),
-                 btn.TerminatorType, ref prefix);
+                 btn.TerminatorType, out prefix);
             }
 
             btn.TerminatorPrefix = prefix;
@@ -436,7 +436,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             Terminator.TerminatorPrefix prefix = Terminator.TerminatorPrefix.None;
             decimal decimalVal = UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(val),
-            btn.TerminatorType, ref prefix);
+            btn.TerminatorType, out prefix);
             btn.TerminatorPrefix = prefix;
             btn.DecimalVal = decimalVal;
         }
@@ -445,7 +445,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             Terminator.TerminatorPrefix prefix = Terminator.TerminatorPrefix.None;
             decimal decimalVal = UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(val),
-            btn.TerminatorType, ref prefix);
+            btn.TerminatorType, out prefix);
 
             btn.TerminatorPrefix = prefix;
             btn.DecimalVal  = decimalVal;
@@ -455,7 +455,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             Terminator.TerminatorPrefix prefix = Terminator.TerminatorPrefix.None;
             decimal decimalVal = UnitConversion.ConvertToCurrentFreqUnitWithAppropriateDecimalPlaces(Convert.ToDecimal(val),
-            btn.TerminatorType, ref prefix);
+            btn.TerminatorType, out prefix);
             btn.TerminatorPrefix = prefix;
             btn.DecimalVal = decimalVal;
         }
@@ -464,7 +464,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             Terminator.TerminatorPrefix prefix = Terminator.TerminatorPrefix.None;
             decimal decimalVal = UnitConversion.ConvertToCurrentTimeUnitWithAppropriateDecimalPlaces(Convert.ToDecimal(val),
-            btn.TerminatorType, ref prefix);
+            btn.TerminatorType, out prefix);
             btn.TerminatorPrefix = prefix;
             btn.DecimalVal = decimalVal;
         }

@@ -73,7 +73,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             generalNote.Visible = false;
 
             // Replaces the designer text with the omega symbol at run time.
-            refImpedanceLabel.Text = "Ref Impedance (" + Utilities.Terminator.GreekOmega + ")";
+            refImpedanceLabel.Text = "Ref Impedance (" + AC_MiddleTierPublic.Utilities.Terminator.GreekOmega + ")";
       #endregion
 
       // Binds each port entry to its own combos and check box. updateThisForm and

@@ -3467,7 +3467,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
                 if (defaultTRXPort == null)
                 {
-                    TRXParams.CreateDefaultInstance(ref defaultTRXPort);
+                    TRXParams.CreateDefaultInstance(out defaultTRXPort);
                 }
 
                 if (isSingleton)

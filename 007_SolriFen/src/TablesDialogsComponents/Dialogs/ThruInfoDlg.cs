@@ -28,7 +28,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             InitializeComponent();
             // Replaces the designer text so the unit shows as the omega symbol.
-            lineImpedanceLabel.Text = "Line Impedance (" + Utilities.Terminator.GreekOmega + ")";
+            lineImpedanceLabel.Text = "Line Impedance (" + AC_MiddleTierPublic.Utilities.Terminator.GreekOmega + ")";
         }		
 											
 		protected override void SubscribeEvents(bool subscribe)

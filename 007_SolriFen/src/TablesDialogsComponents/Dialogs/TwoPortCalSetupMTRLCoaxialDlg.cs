@@ -373,7 +373,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (res == DialogResult.OK)
             {
                 if (defaultMTRLPort == null)
-                    MTRLport.CreateDefaultInstance(ref defaultMTRLPort);
+                    MTRLport.CreateDefaultInstance(out defaultMTRLPort);
                 kitTextBox.Text = String.Empty;
                 MTRLport.MTRLSubSetCollections[CalNum.CalA].LastLoadedCAlKitName = String.Empty;
                 defaultMTRLPort.MTRLSubSetCollections[CalNum.CalA].LastLoadedCAlKitName = String.Empty;
@@ -439,7 +439,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     filename = openFileDialog1.FileName.Trim();
                     C.HelperClass.SetLastDirectoryPath(openFileDialog1.FileName, ref lastDirectory);
-                    isfileread = MTCalibrator.MTRLParams.ReadKitFromXMLFile(filename, ref ltype, CalNum.CalA);
+                    isfileread = MTCalibrator.MTRLParams.ReadKitFromXMLFile(filename, out ltype, CalNum.CalA);
                     if (isfileread)
                     {
                         if (this.MTCalibrator.LineType != ltype)

@@ -35,7 +35,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			//
 			InitializeComponent();
 			// This must run after InitializeComponent, which sets the plain "ohms" text.
-			thruImpedanceLabel.Text = "Line Impedance (" + Utilities.Terminator.GreekOmega + ")";
+			thruImpedanceLabel.Text = "Line Impedance (" + AC_MiddleTierPublic.Utilities.Terminator.GreekOmega + ")";
 
 		}
 

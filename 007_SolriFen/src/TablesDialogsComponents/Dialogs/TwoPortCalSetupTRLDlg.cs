@@ -545,7 +545,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // The default instance is created on first use and reused for later restores.
                 if (defaultTRXPort == null)
                 {
-                    TRXParams.CreateDefaultInstance(ref defaultTRXPort);
+                    TRXParams.CreateDefaultInstance(out defaultTRXPort);
                 }
                 
                 kitTextBox.Text = string.Empty;

@@ -27,7 +27,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         public TwoPortCalSetupTripleOffsetWaveguideDlg()
         {
             InitializeComponent();
-            thruImpedanceLabel.Text = "Line Impedance (" + Utilities.Terminator.GreekOmega + ")";
+            thruImpedanceLabel.Text = "Line Impedance (" + AC_MiddleTierPublic.Utilities.Terminator.GreekOmega + ")";
         }
 
         #region overriden functions

@@ -24,7 +24,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             InitializeComponent();
             Connector = m_Connector;
-            referenceImpedanceLabel.Text = "Ref Impedance (" + Utilities.Terminator.GreekOmega + ")";
+            referenceImpedanceLabel.Text = "Ref Impedance (" + AC_MiddleTierPublic.Utilities.Terminator.GreekOmega + ")";
         }
 
         private ISSSTConnector SSSTconnector1

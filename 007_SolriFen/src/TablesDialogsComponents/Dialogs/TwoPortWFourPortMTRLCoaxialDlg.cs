@@ -592,7 +592,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // in this dialog.
                 if (defaultMTRLPort == null)
                 {
-                    MTRLParams.CreateDefaultInstance(ref defaultMTRLPort);
+                    MTRLParams.CreateDefaultInstance(out defaultMTRLPort);
                 }
 
                 CalNum restoreCalNum;
@@ -774,7 +774,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
                     // lineType is passed by ref and comes back as the line type stored in the kit
                     // file. It may differ from the dialog's line type.
-                    readSuccessful = MTCalibrator.MTRLParams.ReadKitFromXMLFile(fileName, ref lineType, calNum);
+                    readSuccessful = MTCalibrator.MTRLParams.ReadKitFromXMLFile(fileName, out lineType, calNum);
                     if (readSuccessful)
                     {
                         // A different line type is set on the calibrator and the dialog closes,

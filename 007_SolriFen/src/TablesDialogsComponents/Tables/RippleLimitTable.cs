@@ -228,7 +228,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
         {
             NumericItemEvent ne = (NumericItemEvent)e;
             AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix tp = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.NONE;
-            decimal newValue = Utilities.UnitConversion.ConvertToCurrentUnit(ne.NumericVal, msender.TerminatorType, out tp);
+            decimal newValue = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToCurrentUnit(ne.NumericVal, msender.TerminatorType, out tp);
             // A zero entry keeps the prefix the user picked, because converting zero yields no
             // meaningful prefix of its own.
             if (ne.NumericVal == 0.0M)
@@ -624,7 +624,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
             // DoubleVal and code are shared scratch fields. The conversion chooses the prefix, and
             // code carries that prefix into the unit text.
             DoubleVal = Convert.ToDouble(
-                                Utilities.UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(newMTValue), terminatorType, out code));
+                                AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(newMTValue), terminatorType, out code));
             if ((RippleLimitTable.X1_COLUMN_INDEX == nColumnIndex) || (RippleLimitTable.X2_COLUMN_INDEX == nColumnIndex))
             {
                 // Start and Stop go through the blanking check so that a blanked frequency stays
@@ -659,7 +659,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
                     code = GetTerminatorSelObjOnTerminatorType(terminatorType).decodeTerminator(ValueWTerm[1]);                
             }
             else
-                DecimalVal = Utilities.UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(newMTValue), terminatorType, out code);
+                DecimalVal = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(newMTValue), terminatorType, out code);
 			// POWER_FORMAT keeps at most four decimals and drops trailing zeros: 1.23456 shows as
 			// "1.2346" and 3 shows as "3".
 			limitLineDataGridView.Rows[nRowIndex].Cells[nColumnIndex].Value = DecimalVal.ToString(POWER_FORMAT) +
@@ -1383,7 +1383,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
             {
                 msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower;
                 msender.TerminatorPrefix = absolutePowerTermSel.decodeTerminator(ValueWTerm[1]);
-                msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower);
+                msender.DecimalPlaces = AC_MiddleTierPublic.Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower);
             }
             else if (CurrentApp.TraceCollection.ActiveTrace.IsInTimeAxis)
             {
@@ -1391,20 +1391,20 @@ namespace SolriFen.TablesDialogsComponents.Tables
                 {
                     msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance;
                     msender.TerminatorPrefix = distanceTermSel.decodeTerminator(ValueWTerm[1]);
-                    msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance);
+                    msender.DecimalPlaces = AC_MiddleTierPublic.Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance);
                 }
                 else
                 {
                     msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time;
                     msender.TerminatorPrefix = timeTermSel.decodeTerminator(ValueWTerm[1]);
-                    msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time);
+                    msender.DecimalPlaces = AC_MiddleTierPublic.Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time);
                 }
             }
 			else
 			{
 				msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency;
 				msender.TerminatorPrefix = freqTermSel.decodeTerminator(ValueWTerm[1]);
-				msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency);
+				msender.DecimalPlaces = AC_MiddleTierPublic.Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency);
 
             }
             AssignCommonValuestoControl(RowIndex,  ColIndex, customDataGridViewTextBoxColumn);
@@ -1520,7 +1520,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
             msender.NumericVal = Convert.ToDecimal(ValueWTerm[0]);
 			msender.TerminatorType = GetTerminatorTypeByGraphType(isFirstpart);
             msender.TerminatorPrefix = GetTerSelOnTerType(msender.TerminatorType).decodeTerminator(ValueWTerm[1]);
-            msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(
+            msender.DecimalPlaces = AC_MiddleTierPublic.Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(
                                             this.GetTerminatorTypeByGraphType(isFirstpart));
            
 			AssignCommonValuestoControl(RowIndex, ColIndex, customDataGridViewTextBoxColumn);            
@@ -1534,7 +1534,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
             if (CurrentApp.SweepType == MTEnum.SweepTypeEnum.SweepList)
             {
                 msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower;
-                msender.DecimalPlaces = Utilities.UnitConversion.
+                msender.DecimalPlaces = AC_MiddleTierPublic.Utilities.UnitConversion.
                     GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower);
             }
             else if (CurrentApp.TraceCollection.ActiveTrace.IsInTimeAxis)
@@ -1543,20 +1543,20 @@ namespace SolriFen.TablesDialogsComponents.Tables
                 {
                     msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance;
                     msender.DecimalPlaces =
-                        Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance);
+                        AC_MiddleTierPublic.Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance);
                 }
                 else
                 {
                     msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time;
                     msender.DecimalPlaces =
-                        Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time);
+                        AC_MiddleTierPublic.Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time);
                 }
             }
             else 
             {
                 msender.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency;
                 msender.DecimalPlaces = 
-                    Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency);
+                    AC_MiddleTierPublic.Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency);
             }            
             AssignCommonValuestoButtonControl(RowIndex, ColIndex, customDataGridViewButtonColumn);
         }
@@ -1580,10 +1580,10 @@ namespace SolriFen.TablesDialogsComponents.Tables
             if (ColIndex == YOFFSET_COLUMN_INDEX)
             {
                 float res = CurrentApp.TraceCollection.ActiveTrace.Scaling.Resolution;
-                Utilities.UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(res), msender.TerminatorType, out code);
+                AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(res), msender.TerminatorType, out code);
                 msender.TerminatorPrefix = code; 
             }
-                msender.DecimalPlaces = Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(
+                msender.DecimalPlaces = AC_MiddleTierPublic.Utilities.UnitConversion.GetMaxDecimalPerTerminatorType(
                                             this.GetTerminatorTypeByGraphType(isFirstpart));
             AssignCommonValuestoButtonControl(RowIndex, ColIndex, customDataGridViewButtonColumn);
         }
@@ -1633,52 +1633,52 @@ namespace SolriFen.TablesDialogsComponents.Tables
 				switch(terminatorType)
 				{
 					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency:
-                        DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
+                        DecimalVal = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
                             freqTermSel.decodeTerminator(ValueWTerm[1]), 
                             DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Frequency);
 						break;
 					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance:
-                        DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
+                        DecimalVal = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
                             distanceTermSel.decodeTerminator(ValueWTerm[1]),
                             DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Distance);
 						break;
 					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time:
-                        DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
+                        DecimalVal = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
 							timeTermSel.decodeTerminator(ValueWTerm[1]), 
 							DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time);
 						break;
 					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower:
-                        DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
+                        DecimalVal = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
 							absolutePowerTermSel.decodeTerminator(ValueWTerm[1]), 
 							DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AbsolutePower);
 						break;
 					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.RelativePower:
-                        DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
+                        DecimalVal = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
 							powerTermSel.decodeTerminator(ValueWTerm[1]), 
 							DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.RelativePower);
 						break;
 					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Degrees:
-                        DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
+                        DecimalVal = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
 							angleTermSel.decodeTerminator(ValueWTerm[1]), 
 							DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Degrees);
 						break;
 					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ohms:
-                        DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
+                        DecimalVal = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
 							ohmTermSel.decodeTerminator(ValueWTerm[1]), 
 							DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ohms);
 						break;
                     case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Henry:
-                        DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
+                        DecimalVal = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
                             henryTermSel.decodeTerminator(ValueWTerm[1]),
                             DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Henry);
                         break;
                     case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Farad:
-                        DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
+                        DecimalVal = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
                             faradTermSel.decodeTerminator(ValueWTerm[1]),
                             DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Farad);
                         break;
 					case AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Linear:
-                        DecimalVal = Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
+                        DecimalVal = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToMKSUnitRtnDec(
 							unitlessTermSel.decodeTerminator(ValueWTerm[1]), 
 							DecimalVal, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Linear);
 						break;
@@ -1692,7 +1692,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
             decimal DecimalVal = 0;
             string newValue = dValueinBaseUnits.ToString();
             AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix myTerPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.NONE;
-            DecimalVal = Utilities.UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(dValueinBaseUnits), terminatorType, out myTerPrefix);
+            DecimalVal = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertToCurrentUnit(Convert.ToDecimal(dValueinBaseUnits), terminatorType, out myTerPrefix);
             // The unit text comes from msender's current terminator type, not from the
             // terminatorType argument. msender must therefore be set up for the same type for the
             // label to match the value.

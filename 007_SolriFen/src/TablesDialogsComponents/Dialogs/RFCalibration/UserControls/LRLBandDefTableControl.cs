@@ -237,7 +237,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls
 				else
 				{
                     //Validate Raw match values for chaanges
-                    matchDict[i].CreateMemberwiseClone(ref currentMatchModel);
+                    matchDict[i].CreateMemberwiseClone(out currentMatchModel);
 
                     // Once one band shows a change, SetMatchInfoChanged has already been raised,
                     // so later bands skip the comparison.
@@ -834,7 +834,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls
 
                         // The dialog edits a clone. Cancel leaves matchDict unchanged, and OK
                         // replaces the entry with the clone.
-                        matchDict[(BandNum)e.RowIndex].CreateMemberwiseClone(ref currentMatchModel);
+                        matchDict[(BandNum)e.RowIndex].CreateMemberwiseClone(out currentMatchModel);
 
 						UserDefineMatchDlg dlg = new UserDefineMatchDlg(currentMatchModel.Matches,
 							(bandDefGridView.Rows[e.RowIndex].Cells[this.reflectionTypeCol.Name] as DataGridViewComboBoxCell).Value.ToString() == "Both",
