@@ -1,5 +1,3 @@
-using IChannel = AC_MiddleTierPublic.IChannel;
-using ITrace = AC_MiddleTierPublic.ITrace;
 namespace SolriFen.DisplayComponents
 {
     using System;
@@ -13,6 +11,8 @@ namespace SolriFen.DisplayComponents
     using SolriFen.MenuComponents.Menus;
     using AC_MiddleTier;
     using AC_DisplayControl;
+    using IChannel = AC_MiddleTierPublic.IChannel;
+    using ITrace = AC_MiddleTierPublic.ITrace;
 
     public class DisplayController : IDisplayController, IDisposable
     {

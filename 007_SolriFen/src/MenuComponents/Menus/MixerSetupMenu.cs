@@ -64,7 +64,7 @@ namespace SolriFen.MenuComponents.Menus
             this.lOPortTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.lOCwModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.lOCwModeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.lOOffsetPE = new SolriFen.MenuComponents.MenuItems.NumericRMenuItem();
+            this.lOOffsetPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.LOOffsetPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.lORelatedGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.rcvrConversionLO = new SolriFen.MenuComponents.MenuLabel();

@@ -598,10 +598,10 @@ namespace SolriFen.MenuComponents.Menus
             this.portSelectionTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.portSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.singlePowerTO = new SolriFen.MenuComponents.ToggleRMenuItem();
-            this.singlePowerPE = new SolriFen.MenuComponents.MenuItems.RadioButton.NumericRMenuItem();
+            this.singlePowerPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.singlePowerSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.portRelatedGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.effSinglePwrValLO = new SolriFen.MenuComponents.MenuItems.RadioButton.NumericRMenuItem();
+            this.effSinglePwrValLO = new SolriFen.MenuComponents.NumericRMenuItem();
             this.portSelectionSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();

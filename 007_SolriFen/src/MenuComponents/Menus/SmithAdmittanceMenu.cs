@@ -232,7 +232,7 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         /// <param name="item">The item which has been clicked</param>
         /// <seealso cref="SolriFen.MenuComponents.BaseMenuControl"/>
-        /// <seealso cref="SolriFen.MenuComponents.MenuItems.BaseRMenuItem"/>
+        /// <seealso cref="SolriFen.MenuComponents.BaseRMenuItem"/>
         /// <seealso cref="SolriFen.MenuComponents.SubRMenuItem"/>
         protected override void HandleSubClick(BaseRMenuItem item)
         {

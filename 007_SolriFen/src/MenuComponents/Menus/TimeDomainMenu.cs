@@ -556,12 +556,12 @@ namespace SolriFen.MenuComponents.Menus
             this.rangeSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.gateSetupSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.gateSetupSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.impulseWidthLO = new SolriFen.MenuComponents.MenuItems.NumericRMenuItem();
+            this.impulseWidthLO = new SolriFen.MenuComponents.NumericRMenuItem();
             this.impulseWidthLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.impulseWidthGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.timeZoomMode = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.timeZoomModeSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.aliasFreeLOPE = new SolriFen.MenuComponents.MenuItems.NumericRMenuItem();
+            this.aliasFreeLOPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.aliasFreeLOPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.tripDefinitionSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.tripDefinitionSub = new SolriFen.MenuComponents.SelectionRMenuItem();

@@ -35,11 +35,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
             if (subscribe)
             {
-                ((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent += new SolriFen.Events.ValueChangedEventHandler(this.TFRTwoPortMicrostripDlg_ValueChangedEvent);
+                ((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent += new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(this.TFRTwoPortMicrostripDlg_ValueChangedEvent);
             }
             else
             {
-                ((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent -= new SolriFen.Events.ValueChangedEventHandler(this.TFRTwoPortMicrostripDlg_ValueChangedEvent);
+                ((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent -= new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(this.TFRTwoPortMicrostripDlg_ValueChangedEvent);
             }
         }
 

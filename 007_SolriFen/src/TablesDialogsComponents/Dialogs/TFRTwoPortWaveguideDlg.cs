@@ -43,12 +43,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (subscribe)
             {
                 ((UserDefineWaveguideParamDlg)DialogCollections["UserDefineWvgdParamDialog"]).ValueChangedEvent +=
-                    new SolriFen.Events.ValueChangedEventHandler(this.TFRTwoPortWaveguideDlg_ValueChangedEvent);
+                    new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(this.TFRTwoPortWaveguideDlg_ValueChangedEvent);
             }
             else
             {
                 ((UserDefineWaveguideParamDlg)DialogCollections["UserDefineWvgdParamDialog"]).ValueChangedEvent -=
-                    new SolriFen.Events.ValueChangedEventHandler(this.TFRTwoPortWaveguideDlg_ValueChangedEvent);
+                    new SolriFen.TablesDialogsComponents.Dialogs.ValueChangedEventHandler(this.TFRTwoPortWaveguideDlg_ValueChangedEvent);
             }
         }
 

@@ -1533,8 +1533,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 }
 
                 UpdateThisForm();
-                ((UserDefineSOLLDlg)DialogCollections["UserDefineSOLLDialog"]).ValueChangedEvent +=new Events.ValueChangedEventHandler(TwoPortWFourPortCoaxialDlg_ValueChangedEvent);
-                ((UserDefineSSLLDlg)DialogCollections["UserDefineSSLLDialog"]).ValueChangedEvent +=new Events.ValueChangedEventHandler(TwoPortWFourPortCoaxialDlg_ValueChangedEvent);
+                ((UserDefineSOLLDlg)DialogCollections["UserDefineSOLLDialog"]).ValueChangedEvent +=new ValueChangedEventHandler(TwoPortWFourPortCoaxialDlg_ValueChangedEvent);
+                ((UserDefineSSLLDlg)DialogCollections["UserDefineSSLLDialog"]).ValueChangedEvent +=new ValueChangedEventHandler(TwoPortWFourPortCoaxialDlg_ValueChangedEvent);
                 trlBandDefTableControlCalA.UpdateLineSpecificParams += new EventHandler(TrlBandDefTableControl_UpdateLineSpecificParams);
                 trlBandDefTableControlCalB.UpdateLineSpecificParams += new EventHandler(TrlBandDefTableControl_UpdateLineSpecificParams);
 
