@@ -17,7 +17,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     /// Base for the cal kit dialogs. Method and line type are static, so every open kit dialog sees
     /// the same values, and the last change from any calibrator event wins.
     /// </summary>
-    public class BaseCalKitDialogControl : BaseDialogControl
+    public class BaseCalKitDialogControl : BaseCalKitWithS1PDialogControl
     {
         #region Protected Members
 

@@ -35,7 +35,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		/// Read fresh on every access using calNum and DeviceNum, so both must be set before the
 		/// form initializes.
 		/// </summary>
-		private AC_MiddleTierPublic.PostProcessing.Calibration.ILoadModelCollection Matches
+		internal AC_MiddleTierPublic.PostProcessing.Calibration.ILoadModelCollection Matches
 		{
 			get
 			{

@@ -113,7 +113,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
 
         /// <summary>Get the offset shorts models</summary>
-        private AC_MiddleTierPublic.PostProcessing.Calibration.IShortModelCollection Shorts
+        internal AC_MiddleTierPublic.PostProcessing.Calibration.IShortModelCollection Shorts
         {
             get { return modelShorts; }
         }
