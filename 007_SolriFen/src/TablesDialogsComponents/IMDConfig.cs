@@ -38,6 +38,11 @@ namespace SolriFen.TablesDialogsComponents
 
         private SweepTypeEnum currentSweepType = SweepTypeEnum.FrequencyLinear;
         private IMDSweepModeEnum currentMode = IMDSweepModeEnum.Frequency;
+        private IMDSweepModeEnum CurrentMode
+        {
+            get { return currentMode; }
+            set { currentMode = value; }
+        }
         private bool extSrcSelected = false;
         private IMDToneSource[] selectedSources = new IMDToneSource[2];
         private bool isToneSourceChangedLocked = false;
