@@ -564,6 +564,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         private static string lastDirectory = null;
 
+        private string DataPath
+        {
+            get { return SystemControl.SystemPath.DefaultData; }
+        }
+
         #region PortExtC Event Handlers
         private void UseMatch_CheckedChanged(object sender, EventArgs e)
         {

@@ -388,6 +388,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         #region Button Event Handlers
 
+        private string DataPath
+        {
+            get { return SystemControl.SystemPath.DefaultData; }
+        }
+
         private void loadButton_Click(object sender, EventArgs e)
         {
             // This stays true when the file dialog is cancelled, so a cancel still refills the
