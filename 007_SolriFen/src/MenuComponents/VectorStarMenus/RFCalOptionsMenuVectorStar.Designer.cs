@@ -27,9 +27,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
             set {
                 flexCalIsOn = value;
                 if (flexCalIsOn)
-                    flexibleCalTO.ToggleValue = Rendalor.AnaCore.GUIEnum.ToggleSel.Selection2;
+                    flexibleCalTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
                 else
-                    flexibleCalTO.ToggleValue = Rendalor.AnaCore.GUIEnum.ToggleSel.Selection1;
+                    flexibleCalTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             }
         }
         private AC_MiddleTierPublic.MTEnum.FlexCalMethodEnum FlexCalInputMethod {
@@ -120,9 +120,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
             set { 
                 displayCalStatus = value;
                 if (displayCalStatus)
-                    displayCalStatusTO.ToggleValue = Rendalor.AnaCore.GUIEnum.ToggleSel.Selection2;
+                    displayCalStatusTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
                 else
-                    displayCalStatusTO.ToggleValue = Rendalor.AnaCore.GUIEnum.ToggleSel.Selection1;
+                    displayCalStatusTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             }
         }
 
@@ -131,9 +131,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
             set {
                 interpolationFlag = value;
                 if (interpolationFlag)
-                    calInterpolationTO.ToggleValue = Rendalor.AnaCore.GUIEnum.ToggleSel.Selection2;
+                    calInterpolationTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
                 else
-                    calInterpolationTO.ToggleValue = Rendalor.AnaCore.GUIEnum.ToggleSel.Selection1;
+                    calInterpolationTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             }
         }
 
@@ -142,9 +142,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
             set { 
                 includeIsolation = value;
                 if (includeIsolation)
-                    applyIsolTO.ToggleValue = Rendalor.AnaCore.GUIEnum.ToggleSel.Selection2;
+                    applyIsolTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
                 else
-                    applyIsolTO.ToggleValue = Rendalor.AnaCore.GUIEnum.ToggleSel.Selection1;
+                    applyIsolTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             }
         }
 
@@ -314,8 +314,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
             this.flexibleCalTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.flexibleCalTO.ToggleSel1 = "OFF";
             this.flexibleCalTO.ToggleSel2 = "ON";
-            this.flexibleCalTO.ToggleType = Rendalor.AnaCore.GUIEnum.ToggleType.OnOff;
-            this.flexibleCalTO.ToggleValue = Rendalor.AnaCore.GUIEnum.ToggleSel.Selection1;
+            this.flexibleCalTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.flexibleCalTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.flexibleCalTO.Click += new System.EventHandler(this.flexibleCalTO_Click);
             // 
             // flexibleCalTOSeparator
@@ -372,8 +372,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
             this.calInterpolationTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.calInterpolationTO.ToggleSel1 = "OFF";
             this.calInterpolationTO.ToggleSel2 = "ON";
-            this.calInterpolationTO.ToggleType = Rendalor.AnaCore.GUIEnum.ToggleType.OnOff;
-            this.calInterpolationTO.ToggleValue = Rendalor.AnaCore.GUIEnum.ToggleSel.Selection1;
+            this.calInterpolationTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.calInterpolationTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.calInterpolationTO.Click += new System.EventHandler(this.calInterpolationTO_Click);
             // 
             // calInterpolationTOSeparator
@@ -402,8 +402,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
             this.displayCalStatusTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.displayCalStatusTO.ToggleSel1 = "OFF";
             this.displayCalStatusTO.ToggleSel2 = "ON";
-            this.displayCalStatusTO.ToggleType = Rendalor.AnaCore.GUIEnum.ToggleType.OnOff;
-            this.displayCalStatusTO.ToggleValue = Rendalor.AnaCore.GUIEnum.ToggleSel.Selection1;
+            this.displayCalStatusTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.displayCalStatusTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             // 
             // displayCalStatusTOSeparator
             // 
@@ -431,8 +431,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus {
             this.applyIsolTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.applyIsolTO.ToggleSel1 = "OFF";
             this.applyIsolTO.ToggleSel2 = "ON";
-            this.applyIsolTO.ToggleType = Rendalor.AnaCore.GUIEnum.ToggleType.OnOff;
-            this.applyIsolTO.ToggleValue = Rendalor.AnaCore.GUIEnum.ToggleSel.Selection1;
+            this.applyIsolTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.applyIsolTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.applyIsolTO.Click += new System.EventHandler(this.applyIsolTO_Click);
             // 
             // applyIsolTOSeparator
