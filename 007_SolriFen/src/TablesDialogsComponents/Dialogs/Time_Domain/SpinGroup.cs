@@ -218,6 +218,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
 
         #region Public events
 
+        /// <summary>
+        /// Raised when the user is done with the value: on leaving the box, which Enter also causes.
+        /// </summary>
+        public event EventHandler ValueFinalizedEvent;
+
         public void repeatSpinButton_SpinBtnClicked(IncrementMode mtIncrementMode)
         {
             // The repeat button hands each step straight to the box's large-step logic.
@@ -235,6 +240,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
         {
            // Clicking Enter only reapplies the current prefix.
            numericUpDown.TerminatorPrefix = numericUpDown.TerminatorPrefix;
+        }
+
+        public void SetValue(double InVal)
+        {
+            SetValue(InVal, false);
         }
 
         public void SetValue(double InVal, bool MKS)
@@ -297,6 +307,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
         {
             // Leaving the box reapplies the prefix, the same as pressing Enter.
             numericUpDown.TerminatorPrefix = numericUpDown.TerminatorPrefix;
+            if (ValueFinalizedEvent != null) ValueFinalizedEvent(this, EventArgs.Empty);
         }
         
         private void numericUpDown_KeyDown(object sender, KeyEventArgs e)
