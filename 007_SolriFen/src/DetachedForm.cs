@@ -78,6 +78,20 @@ namespace SolriFen
             this.FormClosed += new FormClosedEventHandler(DetachedForm_FormClosed);
         }
 
+        /// <summary>
+        /// A detached view of one channel (all_chans for a view of every channel).
+        /// </summary>
+        public DetachedForm(MTEnum.ChannelEnum channelId)
+            : this()
+        {
+            ChannelId = channelId;
+        }
+
+        /// <summary>
+        /// The channel this view was detached for; DetachActiveChannel finds its forms by it.
+        /// </summary>
+        public MTEnum.ChannelEnum ChannelId { get; private set; }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();
