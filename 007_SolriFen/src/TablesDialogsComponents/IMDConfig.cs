@@ -37,6 +37,11 @@ namespace SolriFen.TablesDialogsComponents
         private string[] traceNames = new string[17];
 
         private SweepTypeEnum currentSweepType = SweepTypeEnum.FrequencyLinear;
+        private SweepTypeEnum CurrentSweepType
+        {
+            get { return currentSweepType; }
+            set { currentSweepType = value; }
+        }
         private IMDSweepModeEnum currentMode = IMDSweepModeEnum.Frequency;
         private IMDSweepModeEnum CurrentMode
         {

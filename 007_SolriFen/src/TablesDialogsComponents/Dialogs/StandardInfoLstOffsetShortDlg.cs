@@ -54,7 +54,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		/// own.
 		/// </summary>
 		public AC_MiddleTierPublic.PostProcessing.Calibration.ICalKitFileReaderWriter CalKitManager{
-			get{ return AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.CalKitFileReaderWriter;}
+			get{ return MTCalibrator.CalKitAccess.CalKitFileReaderWriter;}
 		}
 		/// <summary>
 		/// Fills solxModel from the SOLX coax kit for the current connector id and sex.
@@ -66,9 +66,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 					// Female selects the kit's MaleModel and any other sex selects FemaleModel. If
 					// LineType is neither Coax nor Stripline, solxModel is left unchanged, which
 					// is null on first use.
-					solxModel = AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SOLXConnectorId)].MaleModel;
+					solxModel = MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SOLXConnectorId)].MaleModel;
 				} else {
-					solxModel = AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SOLXConnectorId)].FemaleModel;
+					solxModel = MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SOLXConnectorId)].FemaleModel;
 				}
 			}
 		}
@@ -77,9 +77,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Coax || LineType == AC_MiddleTierPublic.MTEnum.LineType.Stripline) {
 				if (Sex == AC_MiddleTierPublic.MTEnum.ConnectorSex.Female) {
 					// Same sex-to-model mapping as GetSOLXModel, applied to the SSLT kit list.
-					ssltModel = AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTConnectorId)].MaleModel;
+					ssltModel = MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTConnectorId)].MaleModel;
 				} else {
-					ssltModel = AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTConnectorId)].FemaleModel;
+					ssltModel = MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTConnectorId)].FemaleModel;
 				}
 			}
 		}
@@ -88,9 +88,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Coax || LineType == AC_MiddleTierPublic.MTEnum.LineType.Stripline) {
 				if (Sex == AC_MiddleTierPublic.MTEnum.ConnectorSex.Female) {
 					// Same sex-to-model mapping as GetSOLXModel, applied to the SSST kit list.
-					ssstModel = AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSSTConnectorId)].MaleModel;
+					ssstModel = MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSSTConnectorId)].MaleModel;
 				} else {
-					ssstModel = AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSSTConnectorId)].FemaleModel;
+					ssstModel = MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSSTConnectorId)].FemaleModel;
 				}
 			}
 		}
@@ -143,8 +143,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 				// The kit label and serial are read straight from the kit list, even when the
 				// model lookup left solxModel null. The connector id must therefore index a valid
 				// kit.
-				connectorLabelPE.Text = AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SOLXConnectorId)].CalKitModelNumber;
-				KitSerialNoText.Text = AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SOLXConnectorId)].CalKitSerialNumber;
+				connectorLabelPE.Text = MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SOLXConnectorId)].CalKitModelNumber;
+				KitSerialNoText.Text = MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SOLXConnectorId)].CalKitSerialNumber;
 			}else if (CalMethod == AC_MiddleTierPublic.MTEnum.CalMethod.Ssl) {
 				DisplaySOLXItems(false);
 				DisplaySSSTItems(false);
@@ -170,8 +170,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
 				// SSLT and SSST kits expose ModelStr and SerialNumber, while SOLX kits expose
 				// CalKitModelNumber and CalKitSerialNumber.
-				connectorLabelPE.Text = AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTConnectorId)].ModelStr;
-				KitSerialNoText.Text = AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTConnectorId)].SerialNumber;
+				connectorLabelPE.Text = MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTConnectorId)].ModelStr;
+				KitSerialNoText.Text = MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTConnectorId)].SerialNumber;
 			}
 			else if (CalMethod == AC_MiddleTierPublic.MTEnum.CalMethod.Ssst)
 			{
@@ -196,8 +196,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 					ssstShort3SerialNoText.Text = ssstModel.ShortsModel[2].S1PSerialNumber;
 				}
 
-				connectorLabelPE.Text = AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSSTConnectorId)].ModelStr;
-				KitSerialNoText.Text = AC_MiddleTierPublic.Application.MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSSTConnectorId)].SerialNumber;
+				connectorLabelPE.Text = MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSSTConnectorId)].ModelStr;
+				KitSerialNoText.Text = MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSSTConnectorId)].SerialNumber;
 			}
 		}
 
