@@ -130,6 +130,15 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// Defaults to Open.
         /// </summary>
         protected MTEnum.ConnectorSex ao = AC_MiddleTierPublic.MTEnum.ConnectorSex.Open; //Open
+
+        /// <summary>
+        /// The connector sex (ao) under the name CalKitInfoDlg uses.
+        /// </summary>
+        protected MTEnum.ConnectorSex Sex
+        {
+            get { return ao; }
+            set { ao = value; }
+        }
         #endregion
 
         #endregion
