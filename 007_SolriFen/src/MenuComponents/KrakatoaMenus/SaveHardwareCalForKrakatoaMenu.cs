@@ -243,7 +243,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 			{
 				// The folder is a fixed subfolder of DefaultData; for example, "D:\Root" gives
 				// "D:\Root\Data".
-				return (SystemPath.DefaultData + "\\Data");
+				return (SystemControl.SystemPath.DefaultData + "\\Data");
 			}
 		}
 		

@@ -143,7 +143,7 @@ namespace SolriFen.MenuComponents.Menus
             {
                 // This appends a fixed subfolder. For example, a DefaultData of C:\Inst gives
                 // C:\Inst\Data.
-                return SystemPath.DefaultData + "\\Data";	// Define Directory
+                return SystemControl.SystemPath.DefaultData + "\\Data";	// Define Directory
             }
         }
 

@@ -133,7 +133,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			get
 			{
 				// If DefaultData is "D:\Inst", this gives "D:\Inst\Data".
-				return SystemPath.DefaultData + @"\Data";
+				return SystemControl.SystemPath.DefaultData + @"\Data";
 			}
 		}
 

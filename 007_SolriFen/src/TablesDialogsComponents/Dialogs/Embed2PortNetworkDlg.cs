@@ -750,7 +750,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         private string DataPath
         {
-            get { return SystemPath.DefaultData + "\\Data"; }
+            get { return SystemControl.SystemPath.DefaultData + "\\Data"; }
         }
 
         private void loadS2PButton_Click(object sender, EventArgs e)

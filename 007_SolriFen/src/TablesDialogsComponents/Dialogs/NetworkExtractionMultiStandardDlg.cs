@@ -1079,7 +1079,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         #region File check
         private string DataPath
         {
-            get { return SystemPath.DefaultData + @"\Data"; }
+            get { return SystemControl.SystemPath.DefaultData + @"\Data"; }
         }
         /// <summary>
         /// Creates the Data folder if needed and falls back to it when the remembered folder no
