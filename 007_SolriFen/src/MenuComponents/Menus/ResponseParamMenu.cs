@@ -50,11 +50,11 @@ namespace SolriFen.MenuComponents.Menus
             switch (p)
             {
                 case PortNumberEnum.Port1:
-                    drivingPortTO.ToggleValue = SolriFen.ScreenComponents.GUIEnum.ToggleSel.Selection1;
+                    drivingPortTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
                     port1DrivingSel.ActiveItem = true;   
                     break;
                 case PortNumberEnum.Port2:
-                    drivingPortTO.ToggleValue = SolriFen.ScreenComponents.GUIEnum.ToggleSel.Selection2;
+                    drivingPortTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
                     port2DrivingSel.ActiveItem = true;   
                     break;
                 case PortNumberEnum.Port3:
@@ -358,9 +358,9 @@ namespace SolriFen.MenuComponents.Menus
                 // The toggle holds only two choices, so Port1 shows as Selection1 and every other
                 // port shows as Selection2.
                 if (this.drivingPort == PortNumberEnum.Port1)
-                    drivingPortTO.ToggleValue = SolriFen.ScreenComponents.GUIEnum.ToggleSel.Selection1;
+                    drivingPortTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
                 else
-                    drivingPortTO.ToggleValue = SolriFen.ScreenComponents.GUIEnum.ToggleSel.Selection2;
+                    drivingPortTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
             }
         }
 
@@ -607,8 +607,8 @@ namespace SolriFen.MenuComponents.Menus
             this.drivingPortTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.drivingPortTO.ToggleSel1 = "Port 1";
             this.drivingPortTO.ToggleSel2 = "Port 2";
-            this.drivingPortTO.ToggleType = SolriFen.ScreenComponents.GUIEnum.ToggleType.DrivingPort;
-            this.drivingPortTO.ToggleValue = SolriFen.ScreenComponents.GUIEnum.ToggleSel.Selection1;
+            this.drivingPortTO.ToggleType = SolriFen.GUIEnum.ToggleType.DrivingPort;
+            this.drivingPortTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.drivingPortTO.Click += new System.EventHandler(this.drivingPortTO_Click);
             /// 
             /// drivingPortTOSeparator
