@@ -402,8 +402,8 @@ namespace SolriFen.MenuComponents.Menus
       this.sweepTimeModeTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
       this.sweepTimeModeTO.ToggleSel1 = "Auto";
       this.sweepTimeModeTO.ToggleSel2 = "Manual";
-      this.sweepTimeModeTO.ToggleType = SolriFen.Enums.GUIEnum.ToggleType.OnOff;
-      this.sweepTimeModeTO.ToggleValue = SolriFen.Enums.GUIEnum.ToggleSel.Selection1;
+      this.sweepTimeModeTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+      this.sweepTimeModeTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
       this.sweepTimeModeTO.Click += new System.EventHandler(this.sweepTimeModeTO_Click);
       // 
       // sweepTimeModeTOSeparator
@@ -586,8 +586,8 @@ namespace SolriFen.MenuComponents.Menus
       this.displaySweepTimeTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
       this.displaySweepTimeTO.ToggleSel1 = "OFF";
       this.displaySweepTimeTO.ToggleSel2 = "ON";
-      this.displaySweepTimeTO.ToggleType = SolriFen.Enums.GUIEnum.ToggleType.OnOff;
-      this.displaySweepTimeTO.ToggleValue = SolriFen.Enums.GUIEnum.ToggleSel.Selection2;
+      this.displaySweepTimeTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+      this.displaySweepTimeTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection2;
       this.displaySweepTimeTO.ToolTipText = "Display Sweep Time in the display area.";
       this.displaySweepTimeTO.Click += new System.EventHandler(this.displaySweepTimeTO_Click);
       // 

@@ -910,7 +910,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         saveFileDialog1.FileName = "CalAKit.mlcf";
                     else
                         saveFileDialog1.FileName = "CalBKit.mlcf";
-                    Utilities.OnScreenKeyBoardWrapper.Instance.DisplayKeyboard();
+                    SolriFen.Utilities.OnScreenKeyBoardWrapper.Instance.DisplayKeyboard();
                     if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         // Contains is case-sensitive, so a mixed-case extension such as ".Mlcf" is
@@ -953,7 +953,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 // Runs on every path, including cancel and validation failure. The keyboard opened
                 // before the save dialog is therefore always closed.
-                Utilities.OnScreenKeyBoardWrapper.Instance.CloseKeyBoard();
+                SolriFen.Utilities.OnScreenKeyBoardWrapper.Instance.CloseKeyBoard();
             }
         }
         /// <summary>

@@ -1141,7 +1141,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         saveFileDialog1.FileName = "CalAKit.lcf";
                     else
                         saveFileDialog1.FileName = "CalBKit.lcf";
-                    Utilities.OnScreenKeyBoardWrapper.Instance.DisplayKeyboard();
+                    SolriFen.Utilities.OnScreenKeyBoardWrapper.Instance.DisplayKeyboard();
                     if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         // The extension check is case-sensitive for these two spellings only. A
@@ -1183,7 +1183,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 // The on-screen keyboard is closed however the save ends, including when the
                 // dialog is cancelled or an error occurs.
-                Utilities.OnScreenKeyBoardWrapper.Instance.CloseKeyBoard();
+                SolriFen.Utilities.OnScreenKeyBoardWrapper.Instance.CloseKeyBoard();
             }
         }
 
