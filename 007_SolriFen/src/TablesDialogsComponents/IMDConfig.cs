@@ -37,7 +37,17 @@ namespace SolriFen.TablesDialogsComponents
         private string[] traceNames = new string[17];
 
         private SweepTypeEnum currentSweepType = SweepTypeEnum.FrequencyLinear;
+        private SweepTypeEnum CurrentSweepType
+        {
+            get { return currentSweepType; }
+            set { currentSweepType = value; }
+        }
         private IMDSweepModeEnum currentMode = IMDSweepModeEnum.Frequency;
+        private IMDSweepModeEnum CurrentMode
+        {
+            get { return currentMode; }
+            set { currentMode = value; }
+        }
         private bool extSrcSelected = false;
         private IMDToneSource[] selectedSources = new IMDToneSource[2];
         private bool isToneSourceChangedLocked = false;

@@ -798,7 +798,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // either calibration.
                 if (defaultMTRLPort == null)
                 {
-                    MTRLParams.CreateDefaultInstance(ref defaultMTRLPort);
+                    MTRLParams.CreateDefaultInstance(out defaultMTRLPort);
                 }
 
                 CalNum calNum;
@@ -910,7 +910,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         saveFileDialog1.FileName = "CalAKit.mlcf";
                     else
                         saveFileDialog1.FileName = "CalBKit.mlcf";
-                    Utilities.OnScreenKeyBoardWrapper.Instance.DisplayKeyboard();
+                    SolriFen.Utilities.OnScreenKeyBoardWrapper.Instance.DisplayKeyboard();
                     if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         // Contains is case-sensitive, so a mixed-case extension such as ".Mlcf" is
@@ -953,7 +953,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 // Runs on every path, including cancel and validation failure. The keyboard opened
                 // before the save dialog is therefore always closed.
-                Utilities.OnScreenKeyBoardWrapper.Instance.CloseKeyBoard();
+                SolriFen.Utilities.OnScreenKeyBoardWrapper.Instance.CloseKeyBoard();
             }
         }
         /// <summary>
@@ -988,7 +988,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     // Starts from the current line type. ReadKitFromXMLFile replaces it through
                     // the ref argument with the line type stored in the kit file.
                     LineType newLineType = LineType;
-                    isValid = MTCalibrator.MTRLParams.ReadKitFromXMLFile(filename, ref newLineType, calNum);
+                    isValid = MTCalibrator.MTRLParams.ReadKitFromXMLFile(filename, out newLineType, calNum);
                     if (isValid)
                     {
                         // When the kit's line type differs from the current one, the model is
