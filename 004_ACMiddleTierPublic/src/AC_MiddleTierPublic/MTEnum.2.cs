@@ -3981,9 +3981,44 @@ namespace AC_MiddleTierPublic
             Raw,
         }
 
+        /// <summary>
+        /// The MFGC sweep-buffer keys: the S-parameters in SparamSXPEnum's order, then the same
+        /// S-parameters as the four-port test set measures them with its switched terms.
+        /// </summary>
         public enum SparamSXPWithSwitchedTermsEnum
         {
             S11,
+            S12,
+            S21,
+            S22,
+            S13,
+            S31,
+            S23,
+            S32,
+            S33,
+            S14,
+            S24,
+            S34,
+            S41,
+            S42,
+            S43,
+            S44,
+            S11_SwitchedTerms,
+            S12_SwitchedTerms,
+            S21_SwitchedTerms,
+            S22_SwitchedTerms,
+            S13_SwitchedTerms,
+            S31_SwitchedTerms,
+            S23_SwitchedTerms,
+            S32_SwitchedTerms,
+            S33_SwitchedTerms,
+            S14_SwitchedTerms,
+            S24_SwitchedTerms,
+            S34_SwitchedTerms,
+            S41_SwitchedTerms,
+            S42_SwitchedTerms,
+            S43_SwitchedTerms,
+            S44_SwitchedTerms,
         }
 
         public enum StandardTypeEnum

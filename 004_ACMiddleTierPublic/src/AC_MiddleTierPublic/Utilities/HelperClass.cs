@@ -292,6 +292,27 @@ namespace AC_MiddleTierPublic.Utilities
         }
 
         /// <summary>
+        /// The MFGC sweep-buffer key of an S-parameter table key: the S-parameter it names, whichever
+        /// of the raw, corrected or post-processed blocks holds it (S21R, S21C and S21P give S21);
+        /// its switched-terms entry when switched terms are present (the four-port test set).
+        /// Throws for a key that names no S-parameter.
+        /// </summary>
+        public static MTEnum.SparamSXPWithSwitchedTermsEnum ConvertSParamTableToSparamSXPWithSwitchedTerms(MTEnum.SparamTableEnum key, bool switchedTermPresent)
+        {
+            long number = Convert.ToInt64(key, CultureInfo.InvariantCulture);
+            foreach (string name in Enum.GetNames(typeof(MTEnum.SparamTableEnum)))
+            {
+                if (Convert.ToInt64(Enum.Parse(typeof(MTEnum.SparamTableEnum), name), CultureInfo.InvariantCulture) != number
+                    || name.Length < 3 || name.Length > 4 || name[0] != 'S' || (name.Length == 4 && "RCP".IndexOf(name[3]) < 0))
+                    continue;
+                string sparam = name.Substring(0, 3) + (switchedTermPresent ? "_SwitchedTerms" : "");
+                if (Enum.IsDefined(typeof(MTEnum.SparamSXPWithSwitchedTermsEnum), sparam))
+                    return (MTEnum.SparamSXPWithSwitchedTermsEnum)Enum.Parse(typeof(MTEnum.SparamSXPWithSwitchedTermsEnum), sparam);
+            }
+            throw new ArgumentException("No S-parameter for table key " + key);
+        }
+
+        /// <summary>
         /// The port pair a remote command's pair number names: 1 is ports 1-2, 2 is ports 3-4; NA
         /// for pair numbers whose ports the impedance transformation has no pair for.
         /// </summary>
