@@ -71,6 +71,78 @@ namespace VnaTests
             for (int i = 0; i < N; i++) Near(dut[i], corrected[i]);
         }
 
+        // Known 12 terms: forward (port 1 driving) and reverse; ET21/ET12 transmission, EP2L/EP1L load match.
+        static FloatComplex C(double re, double im) { return new FloatComplex((float)re, (float)im); }
+        static FloatComplex Ed2(int i) { return C(-0.04, 0.01 * i); }
+        static FloatComplex Es2(int i) { return C(0.08 - 0.01 * i, -0.05); }
+        static FloatComplex Et22(int i) { return C(0.85, -0.1 + 0.02 * i); }
+        static FloatComplex Et21(int i) { return C(0.7 + 0.02 * i, 0.2); }
+        static FloatComplex Et12(int i) { return C(0.75, -0.15 - 0.01 * i); }
+        static FloatComplex El2(int i) { return C(0.06, 0.02 * i); }
+        static FloatComplex El1(int i) { return C(-0.03 * i, 0.07); }
+
+        // Raw S11, S21, S12, S22 of a 2-port device (s11, s21, s12, s22) through the 12-term model.
+        static FloatComplexVector[] Measure2(FloatComplexVector s11, FloatComplexVector s21, FloatComplexVector s12, FloatComplexVector s22)
+        {
+            var m = new FloatComplexVector[] { new FloatComplexVector(N), new FloatComplexVector(N), new FloatComplexVector(N), new FloatComplexVector(N) };
+            for (int i = 0; i < N; i++)
+            {
+                FloatComplex det = s11[i] * s22[i] - s21[i] * s12[i];
+                FloatComplex df = 1 - Es(i) * s11[i] - El2(i) * s22[i] + Es(i) * El2(i) * det;
+                FloatComplex dr = 1 - Es2(i) * s22[i] - El1(i) * s11[i] + Es2(i) * El1(i) * det;
+                m[0][i] = Ed(i) + Et(i) * (s11[i] - El2(i) * det) / df;
+                m[1][i] = Et21(i) * s21[i] / df;
+                m[2][i] = Et12(i) * s12[i] / dr;
+                m[3][i] = Ed2(i) + Et22(i) * (s22[i] - El1(i) * det) / dr;
+            }
+            return m;
+        }
+
+        [Fact]
+        public void TwoPortSoltFindsTheTwelveTermsAndCorrectsADutBackToItsSParameters()
+        {
+            BaseCal cal = new CalFactory().orderCal(MTEnum.CalMethod.SOLT1, MTEnum.CalType.ThruReflect);
+            cal.init(N);
+            cal.DataIn("FREQ", Freq);
+            cal.setupData_2();
+            var zero = new FloatComplexVector(N);
+            foreach (string std in new[] { "O", "S", "L" })
+            {
+                FloatComplexVector g1 = cal.GetCalStandardModel(std + "1"), g2 = cal.GetCalStandardModel(std + "2");
+                FloatComplexVector[] m = Measure2(g1, zero, zero, g2);
+                cal.DataIn(std + "1", m[0]);
+                cal.DataIn(std + "2", m[3]);
+            }
+            // a flush thru, stored as the thru measurement stores it (which selects the true-thru solution)
+            var one = new FloatComplexVector(N, new FloatComplex(1, 0));
+            FloatComplexVector[] t = Measure2(zero, one, one, zero);
+            cal.DataIn("T11", t[0]); cal.DataIn("T21", t[1]); cal.DataIn("T12", t[2]); cal.DataIn("T22", t[3]);
+            cal.addPortMethod(MTEnum.CalPort.COM12, MTEnum.CalMethod.SOLT);
+            cal.UseTrueThru = true;
+
+            cal.PerformCal();
+
+            var dut = new FloatComplexVector[4];
+            for (int k = 0; k < 4; k++)
+            {
+                dut[k] = new FloatComplexVector(N);
+                for (int i = 0; i < N; i++) dut[k][i] = C(0.1 + 0.1 * k - 0.02 * i, 0.3 - 0.1 * k + 0.05 * i);
+            }
+            FloatComplexVector[] raw = Measure2(dut[0], dut[1], dut[2], dut[3]);
+            cal.DataIn("S11R", raw[0]); cal.DataIn("S21R", raw[1]); cal.DataIn("S12R", raw[2]); cal.DataIn("S22R", raw[3]);
+            // the full 12-term correction
+            cal.ErrorModel = MTEnum.CalType.S11S21_CAL;
+            cal.CharacterizeFlag = BaseCal.CharacterizeEnum.NoCharacterize;
+            cal.DJCorrection();
+
+            string[] names = { "S11C", "S21C", "S12C", "S22C" };
+            for (int k = 0; k < 4; k++)
+            {
+                List<FloatComplex> corrected = cal.DataListOut(names[k]);
+                for (int i = 0; i < N; i++) Near(dut[k][i], corrected[i]);
+            }
+        }
+
         [Fact]
         public void OnePortCalWithoutOpenAndShortLeavesThePortUncorrected()
         {
