@@ -62,7 +62,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         bool HighSensitivity { get; }
         IPulseCalSetup PulseCalSetup { get; }
         IMixerCalSetup MixerCalSetup { get; }
-        IRFCalSystemInfo RFCalSystemsInfo { get; }
+        IRFCalSystemsInfoColl RFCalSystemsInfo { get; }
         IDictionary<MTEnum.TransmissionPort, IThruRecipModel> TransmissionPorts { get; }
         MTEnum.OpticalCalType OpticalCalType { get; }
         bool UseOldPortSelection { get; }

@@ -8,6 +8,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
     {
         MTEnum.CalPort CalPort { get; }
         string ExternalSerialNum { get; }
+        MTEnum.VNASystemType SystemType { get; }
         string ModelStr { get; }
         string OptionStr { get; }
     }
