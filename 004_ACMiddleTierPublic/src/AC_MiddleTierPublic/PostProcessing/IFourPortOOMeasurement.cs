@@ -23,7 +23,7 @@ namespace AC_MiddleTierPublic.PostProcessing
 
         MTEnum.OOCharacterizationType CharacterizationType { get; set; }
         MTEnum.FourPortEOOEConfig ConfigSelection { get; set; }
-        MTEnum.CalPort OEPortSelection { get; set; }
+        MTEnum.CalPortBit OEPortSelection { get; set; }
         /// <summary>
         /// Maps each measured port to its assigned port for the E/O and O/E four-port files.
         /// </summary>
@@ -40,6 +40,6 @@ namespace AC_MiddleTierPublic.PostProcessing
         /// Checks that the CHX file fits the chosen E/O and O/E ports and configuration before it
         /// is used.
         /// </summary>
-        IEOOEMeasurementMsg ValidatePortandCHXFile(string chxFilePath, MTEnum.CalPort eoPort, MTEnum.CalPort oePort, MTEnum.FourPortEOOEConfig selectedConfig);
+        IEOOEMeasurementMsg ValidatePortandCHXFile(string chxFilePath, MTEnum.CalPortBit eoPort, MTEnum.CalPortBit oePort, MTEnum.FourPortEOOEConfig selectedConfig);
     }
 }

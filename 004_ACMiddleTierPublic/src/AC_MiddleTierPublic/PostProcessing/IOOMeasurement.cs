@@ -25,6 +25,6 @@ namespace AC_MiddleTierPublic.PostProcessing
         /// <summary>
         /// Checks that the CHX file fits the given E/O port.
         /// </summary>
-        IEOOEMeasurementMsg ValidateCHXFile(string chxFilePath, MTEnum.CalPort eoPort);
+        IEOOEMeasurementMsg ValidateCHXFile(string chxFilePath, MTEnum.CalPortBit eoPort);
     }
 }

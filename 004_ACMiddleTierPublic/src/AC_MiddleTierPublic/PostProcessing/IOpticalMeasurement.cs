@@ -12,7 +12,7 @@ namespace AC_MiddleTierPublic.PostProcessing
         event EventHandler SwapPortSettingChangeEvent;
         event EventHandler UseCurrentCalValueChangeEvent;
 
-        MTEnum.CalPort EOPortSelection { get; set; }
+        MTEnum.CalPortBit EOPortSelection { get; set; }
         string CHXFilePath { get; set; }
         bool UseCurrentCal { get; set; }
         IMeasureEO MeasureEO { get; set; }
