@@ -1277,7 +1277,7 @@ namespace AC_MiddleTierPublic
         /// One IMD view response: its type, order, side, port and, where the type has them, its
         /// reference plane and reference tone type (null where the type has none).
         /// </summary>
-        public struct IMDResponseConfig
+        public class IMDResponseConfig
         {
             public IMDResponseIMTypeEnum IMType;
             public IMDResponseIMOrderEnum IMOrder;
