@@ -1098,6 +1098,10 @@ namespace SolriFen.TablesDialogsComponents
             dialogCollections.Add("TwoBndABAlcCalDialog", twoBndABAlcCalDialog);
             twoBndABAlcCalDialog.Name = "TwoBndABAlcCalDialog";
 
+            OneBandABAlcCalDlg oneBndABAlcCalDialog = new OneBandABAlcCalDlg();
+            dialogCollections.Add("OneBndABAlcCalDialog", oneBndABAlcCalDialog);
+            oneBndABAlcCalDialog.Name = "OneBndABAlcCalDialog";
+
             twoBndLvlCalDialog = new TwoBandLOLevelCalDlg();
             dialogCollections.Add("TwoBndLOLvlCalDialog", twoBndLvlCalDialog);
             twoBndLvlCalDialog.Name = "TwoBndLOLvlCalDialog";

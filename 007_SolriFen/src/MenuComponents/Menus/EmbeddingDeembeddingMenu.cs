@@ -292,7 +292,7 @@ namespace SolriFen.MenuComponents.Menus
             this.embeddingDeeembingTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.embeddingDeeembingTO.ToggleSel1 = "OFF";
             this.embeddingDeeembingTO.ToggleSel2 = "ON";
-            this.embeddingDeeembingTO.ToggleType = AC_CommonInterfaces.GUIEnumerators.ToggleType.OnOff;
+            this.embeddingDeeembingTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
             this.embeddingDeeembingTO.ToggleValue = GUIEnum.ToggleSel.Selection1;
             this.embeddingDeeembingTO.Click += new System.EventHandler(this.embeddingDeeembingTO_Click);
             // 

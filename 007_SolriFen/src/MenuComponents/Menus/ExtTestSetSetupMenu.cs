@@ -87,8 +87,8 @@ namespace SolriFen.MenuComponents.Menus
             this.stateTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.stateTO.ToggleSel1 = "Inactive";
             this.stateTO.ToggleSel2 = "Active";
-            this.stateTO.ToggleType = AC_CommonInterfaces.GUI.GUIEnumPublic.ToggleType.ActiveInactive;
-            this.stateTO.ToggleValue = AC_CommonInterfaces.GUI.GUIEnumPublic.ToggleSel.Selection1;
+            this.stateTO.ToggleType = SolriFen.GUIEnum.ToggleType.ActiveInactive;
+            this.stateTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             // 
             // stateTOSeparator
             // 

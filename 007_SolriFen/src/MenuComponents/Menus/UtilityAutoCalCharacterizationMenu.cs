@@ -531,8 +531,8 @@ namespace SolriFen.MenuComponents.Menus
             this.autoSenseTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.autoSenseTO.ToggleSel1 = "On";
             this.autoSenseTO.ToggleSel2 = "Off";
-            this.autoSenseTO.ToggleType = AC_CommonInterfaces.GUI.GUIEnumPublic.ToggleType.OnOff;
-            this.autoSenseTO.ToggleValue = AC_CommonInterfaces.GUI.GUIEnumPublic.ToggleSel.Selection1;
+            this.autoSenseTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.autoSenseTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.autoSenseTO.Click += new System.EventHandler(this.autoSenseTO_Click);
             // 
             // autoSenseTOSeparator
@@ -560,8 +560,8 @@ namespace SolriFen.MenuComponents.Menus
             this.moduleOrientationTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.moduleOrientationTO.ToggleSel1 = "Left=P1; Right=P2";
             this.moduleOrientationTO.ToggleSel2 = "Right=P1; Left=P2";
-            this.moduleOrientationTO.ToggleType = AC_CommonInterfaces.GUI.GUIEnumPublic.ToggleType.OnOff;
-            this.moduleOrientationTO.ToggleValue = AC_CommonInterfaces.GUI.GUIEnumPublic.ToggleSel.Selection1;
+            this.moduleOrientationTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.moduleOrientationTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.moduleOrientationTO.Click += new System.EventHandler(this.moduleOrientationTO_Click);
             // 
             // moduleOrientationSeparator
