@@ -791,6 +791,19 @@ namespace SolriFen.TablesDialogsComponents
         #endregion
         #region Response Cell Click Handler
 
+        /// <summary>
+        /// Hides the editor group boxes of the response table's cells (type, order, side,
+        /// reference plane, reference tone) before one of them is shown for the clicked cell.
+        /// </summary>
+        private void HideResponseConfigGroupBoxes()
+        {
+            GroupBoxResponseType.Visible = false;
+            GroupBoxResponseOrder.Visible = false;
+            GroupBoxSide.Visible = false;
+            GroupBoxRefPlane.Visible = false;
+            GroupBoxRefTone.Visible = false;
+        }
+
         private void responseGridView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             try

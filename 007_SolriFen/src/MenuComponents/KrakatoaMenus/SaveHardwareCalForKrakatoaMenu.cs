@@ -107,8 +107,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 					
 						if(pathAccepted)
 						{
-							pathAccepted = HundredMHzCal.SaveCal(pathName);
-							pathAccepted = KrakatoaCal.SaveTimeBaseCal(pathName);					
+							pathAccepted = SystemControl.Diagnostics.HardwareCal.HundredMHzCal.SaveCal(pathName);
+							pathAccepted = SystemControl.Diagnostics.HardwareCal.KrakatoaCal.SaveTimeBaseCal(pathName);					
 
 							if(!pathAccepted)
 							{
@@ -121,7 +121,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
 						if(pathAccepted)
 						{
-							pathAccepted = KrakatoaCal.SaveIFFilterCal(pathName);
+							pathAccepted = SystemControl.Diagnostics.HardwareCal.KrakatoaCal.SaveIFFilterCal(pathName);
 
 							if(!pathAccepted)
 							{
@@ -136,7 +136,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
 						if(pathAccepted)
 						{
-							pathAccepted = KrakatoaCal.SaveIFFilterCal(pathName);
+							pathAccepted = SystemControl.Diagnostics.HardwareCal.KrakatoaCal.SaveIFFilterCal(pathName);
 
 							if(!pathAccepted)
 							{
@@ -149,7 +149,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
 						if(pathAccepted)
 						{
-							pathAccepted = KrakatoaCal.SaveLOCal(pathName);
+							pathAccepted = SystemControl.Diagnostics.HardwareCal.KrakatoaCal.SaveLOCal(pathName);
 
 							if(!pathAccepted)
 							{
@@ -162,7 +162,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
 						if(pathAccepted)
 						{
-							pathAccepted = KrakatoaCal.SaveALCCal(pathName);
+							pathAccepted = SystemControl.Diagnostics.HardwareCal.KrakatoaCal.SaveALCCal(pathName);
 
 							if(!pathAccepted)
 							{
@@ -175,7 +175,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
 						if(pathAccepted)
 						{
-							pathAccepted = KrakatoaCal.SaveVCOCal(pathName);
+							pathAccepted = SystemControl.Diagnostics.HardwareCal.KrakatoaCal.SaveVCOCal(pathName);
 
 							if(!pathAccepted)
 							{
@@ -188,7 +188,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
 						if(pathAccepted)
 						{
-							pathAccepted = KrakatoaCal.SaveFlatnessPowerCal(pathName);
+							pathAccepted = SystemControl.Diagnostics.HardwareCal.KrakatoaCal.SaveFlatnessPowerCal(pathName);
 
 							if(!pathAccepted)
 							{
@@ -201,7 +201,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
 						if(pathAccepted)
 						{
-							pathAccepted = KrakatoaCal.SaveAllHardwareCal(pathName);
+							pathAccepted = SystemControl.Diagnostics.HardwareCal.KrakatoaCal.SaveAllHardwareCal(pathName);
 
 							if(!pathAccepted)
 							{
