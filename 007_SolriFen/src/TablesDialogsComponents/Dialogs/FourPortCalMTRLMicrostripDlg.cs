@@ -53,7 +53,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // The list is rebuilt from the connector list, replacing the designer items, so
             // renamed user-defined kits show their current names.
             microstripKitSel.Items.Clear();
-            microstripKitSel.Items.AddRange((object[])Connector.GetMicrostripKitList());
+            microstripKitSel.Items.AddRange((object[])Connector.getMicrostripKitList());
             microstripKitSel.Text = Connector.EncodeMicrostripKit(this.MicrostripKitId);
         }
 

@@ -56,7 +56,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void UpdateMicrostripInfo()
         {
             microstripKitSel.Items.Clear();
-            microstripKitSel.Items.AddRange(Connector.GetMicrostripKitList());
+            microstripKitSel.Items.AddRange(Connector.getMicrostripKitList());
 
             // Setting Text selects the matching item, which raises SelectedIndexChanged and
             // decodes the id back from that index.

@@ -709,7 +709,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // The text is then set to the encoded name of the current kit.
             microstripKitSel.Items.Clear();
             Connector.MTCalibrator = MTCalibrator;
-            microstripKitSel.Items.AddRange(Connector.GetMicrostripKitList());
+            microstripKitSel.Items.AddRange(Connector.getMicrostripKitList());
             microstripKitSel.Text = Connector.EncodeMicrostripKit(MicrostripKitId);
         }
         protected void TrlBandDefTableControl_UpdateLineSpecificParams(object sender, EventArgs e)

@@ -75,7 +75,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // Clearing and re-adding replaces the designer's fixed item list with the current one
             // from Connector.
             microstripKitSel.Items.Clear();
-            microstripKitSel.Items.AddRange(Connector.GetMicrostripKitList());
+            microstripKitSel.Items.AddRange(Connector.getMicrostripKitList());
             // Setting Text selects the matching item, which can raise SelectedIndexChanged and
             // re-decode the same kit id.
             microstripKitSel.Text = Connector.EncodeMicrostripKit(MicrostripKitId);

@@ -235,7 +235,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // from the connector. The selection is restored by text, which must match an entry in
             // that list.
             this.microstripKitSel.Items.Clear();
-            this.microstripKitSel.Items.AddRange(this.Connector.GetMicrostripKitList());
+            this.microstripKitSel.Items.AddRange(this.Connector.getMicrostripKitList());
             this.microstripKitSel.Text = this.Connector.EncodeMicrostripKit(this.MicrostripKitId);
 
         }

@@ -2681,7 +2681,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             microstripKitSel.Items.Clear();
             Connector.MTCalibrator = MTCalibrator;
-            microstripKitSel.Items.AddRange(Connector.GetMicrostripKitList());
+            microstripKitSel.Items.AddRange(Connector.getMicrostripKitList());
             microstripKitSel.Text = Connector.EncodeMicrostripKit(MicrostripKitId);
         }
 

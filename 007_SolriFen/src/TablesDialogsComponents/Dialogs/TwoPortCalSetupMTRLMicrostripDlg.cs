@@ -269,7 +269,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // The list is rebuilt because user-defined kit names can change; the selection is then
             // restored by kit id, not by index.
             microstripKitSel.Items.Clear();
-            microstripKitSel.Items.AddRange(Connector.GetMicrostripKitList());
+            microstripKitSel.Items.AddRange(Connector.getMicrostripKitList());
             microstripKitSel.Text = Connector.EncodeMicrostripKit(MicrostripKitId);
         }
 

@@ -60,7 +60,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void updateConnectorInfo()
         {
             microstripKitSel.Items.Clear();
-            microstripKitSel.Items.AddRange(Connector.GetMicrostripKitList());
+            microstripKitSel.Items.AddRange(Connector.getMicrostripKitList());
             microstripKitSel.Text = Connector.EncodeMicrostripKit(MicrostripKitId);
         }
 

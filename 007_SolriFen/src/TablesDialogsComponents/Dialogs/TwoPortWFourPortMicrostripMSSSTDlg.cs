@@ -76,7 +76,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void UpdateMicrostripInfo()
         {
             microstripKitSel.Items.Clear();
-            microstripKitSel.Items.AddRange(Connector.GetMicrostripKitList());
+            microstripKitSel.Items.AddRange(Connector.getMicrostripKitList());
             microstripKitSel.Text = Connector.EncodeMicrostripKit(MicrostripKitId);
         }
 

@@ -1584,7 +1584,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // The connector list reads kit names from the calibrator, so it must be attached
             // before the list is fetched.
             Connector.MTCalibrator = this.MTCalibrator;
-            this.microstripKitSel.Items.AddRange(Connector.GetMicrostripKitList());
+            this.microstripKitSel.Items.AddRange(Connector.getMicrostripKitList());
             // The combo text is set from the kit ID, not from an index, because user-defined kits
             // follow the built-in ones in the list.
             this.microstripKitSel.Text = Connector.EncodeMicrostripKit(this.MicrostripKitId);

@@ -80,7 +80,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void UpdateMicrostripInfo()
         {
             microstripKitSel.Items.Clear();
-            microstripKitSel.Items.AddRange(Connector.GetMicrostripKitList());
+            microstripKitSel.Items.AddRange(Connector.getMicrostripKitList());
             // Items.Clear drops the selection, so setting Text reselects the stored kit. On this
             // drop-down list, that change raises SelectedIndexChanged, which decodes
             // MicrostripKitId again from the new index.

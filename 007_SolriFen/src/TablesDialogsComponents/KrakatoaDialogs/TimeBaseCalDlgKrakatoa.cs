@@ -133,7 +133,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                 CurrentApp.LinearFrequencySweep.CwMode.IsCwOn = true;
                 CurrentApp.LinearFrequencySweep.CwMode.CwFrequency = cwFrequency;
             }
-            catch (AC_MiddleTierPublic.VNAException.VNAException vnaException)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException vnaException)
             {
                 WriteErrorToEventLog("Time based cal cal precondition setting failed : " + vnaException.Message);
             }
@@ -157,7 +157,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                 CurrentApp.LinearFrequencySweep.CwMode.IsCwOn = false;
                 CurrentApp.LinearFrequencySweep.Frequency.StopFreq = existingStopFreqency;
             }
-            catch (AC_MiddleTierPublic.VNAException.VNAException vnaException)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException vnaException)
             {
                 WriteErrorToEventLog("Time based cal cal precondition setting failed : " + vnaException.Message);
             }
@@ -249,7 +249,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                 flashDACNum = (uint)dacNumPE.Value;
                 AllowSaveAbort(false);
             }
-            catch (AC_MiddleTierPublic.VNAException.VNAException vnaException)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException vnaException)
             {
                 MessageBox.Show("Failed to abort cal");
                 WriteErrorToEventLog(vnaException.Message);
@@ -276,7 +276,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                 flashDACNum = (uint)dacNumPE.Value;
                 HundredMHzCal.ManualCal.SaveCal();
             }
-            catch (AC_MiddleTierPublic.VNAException.VNAException vnaException)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException vnaException)
             {
                 MessageBox.Show("Failed to save the DAC Number");
                 WriteErrorToEventLog(vnaException.Message);
@@ -320,7 +320,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                 }
                 WriteErrorToEventLog(argEx.Message);
             }
-            catch (AC_MiddleTierPublic.VNAException.VNAException vnaException)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException vnaException)
             {
                 doNotUpdateMT = false;
                 MessageBox.Show("Failed to change the DAC Number");
@@ -405,7 +405,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                 Close();
 
             }
-            catch (AC_MiddleTierPublic.VNAException.VNAException vnaException)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException vnaException)
             {
                 MessageBox.Show("Failed to exit cal state");
                 WriteErrorToEventLog(vnaException.Message);

@@ -2365,7 +2365,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
             0,
             0,
             0});
-            this.dielValue.IncrementMode = SolriFen.Language.MetaStrings.GuiLanguageEnum.IncrementMode.mtExactValue;
+            this.dielValue.IncrementMode = SolriFen.GUIEnum.IncrementMode.mtExactValue;
             this.dielValue.IncrementValueUnits = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Base;
             this.dielValue.KeyboardFilter = null;
             this.dielValue.Location = new System.Drawing.Point(272, 11);
@@ -2547,7 +2547,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
             0,
             0,
             0});
-            this.advSelWSUpDown.IncrementMode = SolriFen.Language.MetaStrings.GuiLanguageEnum.IncrementMode.mtExactValue;
+            this.advSelWSUpDown.IncrementMode = SolriFen.GUIEnum.IncrementMode.mtExactValue;
             this.advSelWSUpDown.IncrementValueUnits = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Base;
             this.advSelWSUpDown.KeyboardFilter = null;
             this.advSelWSUpDown.Location = new System.Drawing.Point(212, 183);
@@ -2799,7 +2799,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
             0,
             0,
             0});
-            this.advSelGSUpDown.IncrementMode = SolriFen.Language.MetaStrings.GuiLanguageEnum.IncrementMode.mtExactValue;
+            this.advSelGSUpDown.IncrementMode = SolriFen.GUIEnum.IncrementMode.mtExactValue;
             this.advSelGSUpDown.IncrementValueUnits = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Base;
             this.advSelGSUpDown.KeyboardFilter = null;
             this.advSelGSUpDown.Location = new System.Drawing.Point(219, 168);
@@ -3022,7 +3022,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
             0,
             0,
             0});
-            this.displayTraces.IncrementMode = SolriFen.Language.MetaStrings.GuiLanguageEnum.IncrementMode.mtExactValue;
+            this.displayTraces.IncrementMode = SolriFen.GUIEnum.IncrementMode.mtExactValue;
             this.displayTraces.IncrementValueUnits = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Base;
             this.displayTraces.KeyboardFilter = null;
             this.displayTraces.Location = new System.Drawing.Point(154, 12);
@@ -3082,7 +3082,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
             0,
             0,
             0});
-            this.traceNum.IncrementMode = SolriFen.Language.MetaStrings.GuiLanguageEnum.IncrementMode.mtExactValue;
+            this.traceNum.IncrementMode = SolriFen.GUIEnum.IncrementMode.mtExactValue;
             this.traceNum.IncrementValueUnits = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Base;
             this.traceNum.KeyboardFilter = null;
             this.traceNum.Location = new System.Drawing.Point(8, 19);

@@ -199,7 +199,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.TwoPortCal
             // calibrator is handed to Connector first because the kit list depends on it.
             this.microstripKitSel.Items.Clear();
             this.Connector.MTCalibrator = this.MTCalibrator;
-            this.microstripKitSel.Items.AddRange(this.Connector.GetMicrostripKitList());
+            this.microstripKitSel.Items.AddRange(this.Connector.getMicrostripKitList());
             // Setting Text rather than SelectedIndex selects the matching entry by its encoded
             // name.
             this.microstripKitSel.Text = this.Connector.EncodeMicrostripKit(this.MicrostripKitId);
