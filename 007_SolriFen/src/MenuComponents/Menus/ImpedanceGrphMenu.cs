@@ -529,7 +529,7 @@ namespace SolriFen.MenuComponents.Menus
             // 
             this.traceImpedancePE.ActiveItem = false;
             this.traceImpedancePE.AutoSize = false;
-            this.traceImpedancePE.DecimalPlaces = ((uint)(3u));
+            this.traceImpedancePE.DecimalPlaces = ((int)(3u));
             this.traceImpedancePE.DecimalPlacesStr = "N3";
             this.traceImpedancePE.DielectricVal = 1.000649;
             this.traceImpedancePE.DNumericVal = 0D;
@@ -657,7 +657,7 @@ namespace SolriFen.MenuComponents.Menus
             // 
             this.traceImpedanceReactivePE.ActiveItem = false;
             this.traceImpedanceReactivePE.AutoSize = false;
-            this.traceImpedanceReactivePE.DecimalPlaces = ((uint)(3u));
+            this.traceImpedanceReactivePE.DecimalPlaces = ((int)(3u));
             this.traceImpedanceReactivePE.DecimalPlacesStr = "N3";
             this.traceImpedanceReactivePE.DielectricVal = 1.000649;
             this.traceImpedanceReactivePE.DNumericVal = 0D;

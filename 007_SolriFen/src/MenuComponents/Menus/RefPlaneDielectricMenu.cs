@@ -519,7 +519,7 @@ namespace SolriFen.MenuComponents.Menus
             // 
             this.otherValPE.ActiveItem = false;
             this.otherValPE.AutoSize = false;
-            this.otherValPE.DecimalPlaces = ((uint)(6u));
+            this.otherValPE.DecimalPlaces = ((int)(6u));
             this.otherValPE.DecimalPlacesStr = "N6";
             this.otherValPE.DielectricVal = 1.000649;
             this.otherValPE.DNumericVal = 0;

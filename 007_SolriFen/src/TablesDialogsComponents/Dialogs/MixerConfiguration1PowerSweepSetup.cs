@@ -360,7 +360,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 else
                 {
                     mLabel.SetVisible(true);
-                    mLabel.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+                    mLabel.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
                 }
             }
             else
@@ -373,7 +373,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         private void SetMixerPowerLabelVisible(bool visible, MixerPowerLabel mLabel)
         {
-            mLabel.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+            mLabel.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
             mLabel.SetVisible(visible);
         }
 

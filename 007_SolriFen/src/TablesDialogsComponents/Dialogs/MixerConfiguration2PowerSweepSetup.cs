@@ -417,7 +417,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         private void SetMixerPowerLabelVisible(bool visible, MixerPowerLabel mLabel)
         {
-            mLabel.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+            mLabel.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
 
             mLabel.SetVisible(visible);
         }
@@ -452,7 +452,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 }
                 else
                 {
-                    mLabel.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+                    mLabel.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
                     mLabel.SetVisible(true);
                 }
             }

@@ -164,7 +164,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 }
                 else
                 {
-                    mLabel.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+                    mLabel.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
                     mLabel.SetVisible(true);
                 }
             }
@@ -200,7 +200,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             bFreqRange.Text = GetFreqStringWithNewLine(signal.StartFreq,
                 signal.StopFreq, signal.CWFreq, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ghz, 
                 signal.MixerMode, true, signal.AutoMixerMode);
-            BMixerPowerLabel.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+            BMixerPowerLabel.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
             BMixerPowerLabel.SetVisible(true);
             BMixerPowerLabel.PowerValue = GetPwrString(signal.CwPower, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.NONE);
             BMixerPowerLabel.EffectivePowerValue =
@@ -227,7 +227,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void SetupRPowerAnnotations(IMixerSignalSetup signal)
         {
             UpdatePortRSelectionText(signal);
-            RMixerPowerLabel.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+            RMixerPowerLabel.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
             RMixerPowerLabel.SetVisible(true);
             RMixerPowerLabel.PowerValue = GetPwrString(signal.CwPower, AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.NONE);
             RMixerPowerLabel.EffectivePowerValue =

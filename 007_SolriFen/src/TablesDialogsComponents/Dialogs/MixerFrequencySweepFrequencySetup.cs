@@ -356,7 +356,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 bFrequencySetup.Visible = false;
             }
 
-            BPowerLabel.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+            BPowerLabel.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
             BPowerLabel.SetupAnnotations(signal, this);
         }
 
@@ -378,7 +378,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 rFrequencySetup.Enabled = false;
                 rFrequencySetup.Visible = false;
             }
-            RPowerLabel.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+            RPowerLabel.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
             RPowerLabel.SetupAnnotations(signal, this);
             ChangePortRLocation(portR.Text);
         }

@@ -273,7 +273,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
             }
             // The switched-frequency limit is set before SetupAnnotations, which may depend on it.
-            this.RPowerLabel.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+            this.RPowerLabel.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
             this.RPowerLabel.SetupAnnotations(signal, this);
 
         }

@@ -1125,7 +1125,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 bFrequencySetup.Visible = true;
             }
 
-            BPowerLabel.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+            BPowerLabel.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
 
             // s1 now refers to LOSignal, so the power annotations describe the LO input.
             BPowerLabel.SetupAnnotationsForCW(s1, this);

@@ -288,7 +288,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void SetMixerPowerLabelVisible(DialogItems.MixerPowerLabel lbl, bool visible)
         {
             // Refreshes the break-point caption before every visibility change.
-            lbl.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+            lbl.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
             lbl.SetVisible(visible);
         }
 
@@ -380,7 +380,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         }
                         else
                         {
-                            mLabel.UpdatePowerWithoutAttenGroupLabel(SystemControl.CondorSrcSwitchedFreqInGHz);
+                            mLabel.UpdatePowerWithoutAttenGroupLabel((int)SystemControl.CondorSrcSwitchedFreqInGHz);
                             mLabel.SetVisible(true);
                         }
                     }

@@ -242,7 +242,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.InternalSrc1CWValuePE.BackGroundColor = System.Drawing.Color.CadetBlue;
             this.InternalSrc1CWValuePE.BorderColor = System.Drawing.Color.Blue;
-            this.InternalSrc1CWValuePE.DecimalPlaces = ((uint)(0u));
+            this.InternalSrc1CWValuePE.DecimalPlaces = ((int)(0u));
             this.InternalSrc1CWValuePE.DecimalVal = new decimal(new int[] {
             30,
             0,
@@ -553,7 +553,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.InternalSrc2CWValuePE.BackGroundColor = System.Drawing.Color.CadetBlue;
             this.InternalSrc2CWValuePE.BorderColor = System.Drawing.Color.Blue;
-            this.InternalSrc2CWValuePE.DecimalPlaces = ((uint)(0u));
+            this.InternalSrc2CWValuePE.DecimalPlaces = ((int)(0u));
             this.InternalSrc2CWValuePE.DecimalVal = new decimal(new int[] {
             30,
             0,
@@ -749,7 +749,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.Src1MinusSrc2PhasePE.BackGroundColor = System.Drawing.Color.CadetBlue;
             this.Src1MinusSrc2PhasePE.BorderColor = System.Drawing.Color.Blue;
-            this.Src1MinusSrc2PhasePE.DecimalPlaces = ((uint)(0u));
+            this.Src1MinusSrc2PhasePE.DecimalPlaces = ((int)(0u));
             this.Src1MinusSrc2PhasePE.DecimalVal = new decimal(new int[] {
             0,
             0,
@@ -837,7 +837,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.RBWValuePE.BackGroundColor = System.Drawing.Color.CadetBlue;
             this.RBWValuePE.BorderColor = System.Drawing.Color.Blue;
-            this.RBWValuePE.DecimalPlaces = ((uint)(0u));
+            this.RBWValuePE.DecimalPlaces = ((int)(0u));
             this.RBWValuePE.DecimalVal = new decimal(new int[] {
             30,
             0,
@@ -899,7 +899,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.RBWRatioPE.BackGroundColor = System.Drawing.Color.CadetBlue;
             this.RBWRatioPE.BorderColor = System.Drawing.Color.Blue;
-            this.RBWRatioPE.DecimalPlaces = ((uint)(0u));
+            this.RBWRatioPE.DecimalPlaces = ((int)(0u));
             this.RBWRatioPE.DecimalVal = new decimal(new int[] {
             30,
             0,
@@ -1145,7 +1145,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.NumberOfPointsPE.BackGroundColor = System.Drawing.Color.CadetBlue;
             this.NumberOfPointsPE.BorderColor = System.Drawing.Color.Blue;
-            this.NumberOfPointsPE.DecimalPlaces = ((uint)(0u));
+            this.NumberOfPointsPE.DecimalPlaces = ((int)(0u));
             this.NumberOfPointsPE.DecimalVal = new decimal(new int[] {
             201,
             0,
@@ -1218,7 +1218,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.SpanFrequencyPE.BackGroundColor = System.Drawing.Color.CadetBlue;
             this.SpanFrequencyPE.BorderColor = System.Drawing.Color.Blue;
-            this.SpanFrequencyPE.DecimalPlaces = ((uint)(0u));
+            this.SpanFrequencyPE.DecimalPlaces = ((int)(0u));
             this.SpanFrequencyPE.DecimalVal = new decimal(new int[] {
             6999,
             0,
@@ -1281,7 +1281,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.CenterFrequencyPE.BackGroundColor = System.Drawing.Color.CadetBlue;
             this.CenterFrequencyPE.BorderColor = System.Drawing.Color.Blue;
-            this.CenterFrequencyPE.DecimalPlaces = ((uint)(0u));
+            this.CenterFrequencyPE.DecimalPlaces = ((int)(0u));
             this.CenterFrequencyPE.DecimalVal = new decimal(new int[] {
             35005,
             0,
@@ -1344,7 +1344,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.StopFrequencyPE.BackGroundColor = System.Drawing.Color.CadetBlue;
             this.StopFrequencyPE.BorderColor = System.Drawing.Color.Blue;
-            this.StopFrequencyPE.DecimalPlaces = ((uint)(0u));
+            this.StopFrequencyPE.DecimalPlaces = ((int)(0u));
             this.StopFrequencyPE.DecimalVal = new decimal(new int[] {
             70,
             0,
@@ -1407,7 +1407,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.StartFrequencyPE.BackGroundColor = System.Drawing.Color.CadetBlue;
             this.StartFrequencyPE.BorderColor = System.Drawing.Color.Blue;
-            this.StartFrequencyPE.DecimalPlaces = ((uint)(0u));
+            this.StartFrequencyPE.DecimalPlaces = ((int)(0u));
             this.StartFrequencyPE.DecimalVal = new decimal(new int[] {
             10,
             0,
@@ -1533,7 +1533,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.ZeroSpanFreqPE.BackGroundColor = System.Drawing.Color.CadetBlue;
             this.ZeroSpanFreqPE.BorderColor = System.Drawing.Color.Blue;
-            this.ZeroSpanFreqPE.DecimalPlaces = ((uint)(0u));
+            this.ZeroSpanFreqPE.DecimalPlaces = ((int)(0u));
             this.ZeroSpanFreqPE.DecimalVal = new decimal(new int[] {
             30,
             0,
@@ -1664,7 +1664,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // NumericTextBoxToolStrip
             // 
             this.NumericTextBoxToolStrip.Controller = null;
-            this.NumericTextBoxToolStrip.DecimalPlaces = ((uint)(2u));
+            this.NumericTextBoxToolStrip.DecimalPlaces = ((int)(2u));
             this.NumericTextBoxToolStrip.Dock = System.Windows.Forms.DockStyle.Fill;
             this.NumericTextBoxToolStrip.Font = new System.Drawing.Font("Tahoma", 10.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.NumericTextBoxToolStrip.KeyBoardFilter = null;
