@@ -6,7 +6,7 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
-	public partial class UserDefineMatchDlg : BaseRFCalDialogControl2
+	public partial class UserDefineMatchDlg : BaseCalKitDialogControl
 	{
 		public AC_MiddleTierPublic.MTEnum.LRXDevicesNum DeviceNum = MTEnum.LRXDevicesNum.Device2;
 		AC_MiddleTierPublic.MTEnum.CalNum calNum = MTEnum.CalNum.CalNum_0;

@@ -16,7 +16,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     /// This class defines the user defined load match dialog
     /// </summary>
     public class UserDefineSingleMatchDlg :
-                                                    BaseRFCalDialogControl2
+                                                    BaseCalKitDialogControl
     {
         #region private fields / properities
 
