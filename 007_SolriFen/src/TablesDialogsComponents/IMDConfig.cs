@@ -62,6 +62,23 @@ namespace SolriFen.TablesDialogsComponents
 
         private Dictionary<IMDToneSource, ExtSrcEnum> toneSrcExtSrcMap = new Dictionary<IMDToneSource, ExtSrcEnum>();
 
+        /// <summary>
+        /// Tone indexes into selectedSources and the tone setup lists: 0 is tone 1 (yellow dot),
+        /// 1 is tone 2 (green dot).
+        /// </summary>
+        private static class ToneSrc
+        {
+            public const int Tone1 = 0;
+            public const int Tone2 = 1;
+        }
+
+        /// <summary>
+        /// Dot positions in srcDotLocations and srcDotLocations4Port: the two internal sources,
+        /// a single internal source between them, one external source, and two external sources
+        /// left and right of it.
+        /// </summary>
+        private enum Source { Int1, Int2, Int1_Single, Ext1, Ext1_Left, Ext2_Right, Num_Srcs }
+
         private readonly Point[] srcDotLocations =
             {
                 new Point(516, 376), new Point(573, 376), new Point(544, 376),
