@@ -1539,7 +1539,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 trlBandDefTableControlCalB.UpdateLineSpecificParams += new EventHandler(TrlBandDefTableControl_UpdateLineSpecificParams);
 
                 if (LineType == LineType.MICROSTRIP)
-                    ((UserDefineMicrostripDlg)(BaseDialog.DialogCollections["UserDefineMcrstrpDialog"])).ValueChangedEvent += new ValueChangedEventHandler(TwoPortCalSetupTRLMicrostripDlg_ValueChangedEvent);
+                    ((UserDefineMicrostripDlg)(DialogCollections["UserDefineMcrstrpDialog"])).ValueChangedEvent += new ValueChangedEventHandler(TwoPortCalSetupTRLMicrostripDlg_ValueChangedEvent);
             }
             else
             {
@@ -1568,7 +1568,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     }
                 }
                 if (LineType == LineType.MICROSTRIP)
-                    ((UserDefineMicrostripDlg)BaseDialog.DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent -= new ValueChangedEventHandler(TwoPortCalSetupTRLMicrostripDlg_ValueChangedEvent);
+                    ((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent -= new ValueChangedEventHandler(TwoPortCalSetupTRLMicrostripDlg_ValueChangedEvent);
             }
             // Reset here so later kit changes made by the user overwrite the dielectric again.
             isInitialization = false;
@@ -2116,12 +2116,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (this.microstripKitSel.SelectedIndex < this.Connector.userDefineStartIndexMicrostripKit)
             {
                 this.subDialogName = "McrstrpInfoDialog";
-                ((MicrostripInfoDlg)BaseDialog.DialogCollections[this.subDialogName]).MicrostripKitId = this.MicrostripKitId;
+                ((MicrostripInfoDlg)DialogCollections[this.subDialogName]).MicrostripKitId = this.MicrostripKitId;
             }
             else
             {
                 this.subDialogName = "UserDefineMcrstrpDialog";
-                ((UserDefineMicrostripDlg)BaseDialog.DialogCollections[this.subDialogName]).MicrostripKitId = this.MicrostripKitId;
+                ((UserDefineMicrostripDlg)DialogCollections[this.subDialogName]).MicrostripKitId = this.MicrostripKitId;
             }
             changeDialog_Click(sender, e);
             // The dielectric is read again after the sub-dialog, since a user-defined kit may have
