@@ -49,6 +49,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // runs, because they all dereference it.
             m_objectFactory = a_objectFactory;
         }
+
+        /// <summary>
+        /// The form the calibration dialogs build their own list with; the lists read only
+        /// MTCalibrator, which the dialog assigns before use.
+        /// </summary>
+        public ConnectorList()
+        {
+        }
         #endregion
 
         #region Public
