@@ -1,0 +1,350 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.Threading;
+using AC_MiddleTier.Impl.ActionClass;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Sweep;
+
+namespace AC_MiddleTier.Impl.PostProcessing
+{
+    /// <summary>
+    /// The receiver calibration of a channel: which receiver (test or reference) of which port is
+    /// calibrated with which driving port, the coefficients per port, and the channel settings that
+    /// are saved while the calibration sweeps run and put back when it ends. It sits in the
+    /// channel's post-processing list; the normalization calibrations derive from it.
+    /// </summary>
+    [Serializable]
+    internal class RcvrCalModule : PostProcessingControlBase, IRcvrCalModule, ISerializable
+    {
+        #region Events
+        [NonSerialized]
+        private EventHandler<ThreeParamEventArgs<MTEnum.MeasChannelEnum>> receiverTypeChanged;
+        public event EventHandler<ThreeParamEventArgs<MTEnum.MeasChannelEnum>> ReceiverTypeChangedEvent
+        {
+            add { receiverTypeChanged += value; }
+            remove { receiverTypeChanged -= value; }
+        }
+        [NonSerialized]
+        private EventHandler<ThreeParamEventArgs<MTEnum.PortNumberEnum>> receiverPortChanged;
+        public event EventHandler<ThreeParamEventArgs<MTEnum.PortNumberEnum>> ReceiverPortChangedEvent
+        {
+            add { receiverPortChanged += value; }
+            remove { receiverPortChanged -= value; }
+        }
+        [NonSerialized]
+        private EventHandler<ThreeParamEventArgs<MTEnum.PortNumberEnum>> drivingPortChanged;
+        public event EventHandler<ThreeParamEventArgs<MTEnum.PortNumberEnum>> DrivingPortChangedEvent
+        {
+            add { drivingPortChanged += value; }
+            remove { drivingPortChanged -= value; }
+        }
+        [NonSerialized]
+        private EventHandler updateRcvrCalApply;
+        public event EventHandler UpdateRcvrCalApplyEvent
+        {
+            add { updateRcvrCalApply += value; }
+            remove { updateRcvrCalApply -= value; }
+        }
+        [NonSerialized]
+        private EventHandler<ThreeParamEventArgs<bool>> applyRcvrToSparamChanged;
+        public event EventHandler<ThreeParamEventArgs<bool>> ApplyRcvrToSparamChangedEvent
+        {
+            add { applyRcvrToSparamChanged += value; }
+            remove { applyRcvrToSparamChanged -= value; }
+        }
+        [NonSerialized]
+        private EventHandler completeNeededMeasurement;
+        public event EventHandler CompleteNeededMeasurementEvent
+        {
+            add { completeNeededMeasurement += value; }
+            remove { completeNeededMeasurement -= value; }
+        }
+        #endregion
+
+        #region Selection
+        protected MTEnum.MeasChannelEnum receiverType = MTEnum.MeasChannelEnum.Test;
+        protected MTEnum.PortNumberEnum receiverPort = MTEnum.PortNumberEnum.PORT1;
+        protected MTEnum.PortNumberEnum drivingPort = MTEnum.PortNumberEnum.PORT1;
+        protected MTEnum.PortNumberEnum imdViewDrivingPort = MTEnum.PortNumberEnum.PORT1;
+        protected IRcvrCalPortCollection receiverCalPorts;
+        protected IRcvrCal activeRcvrCal;
+        private bool applyRcvrToSparam;
+        protected List<double> freqList = new List<double>();
+        #endregion
+
+        #region Calibration sequence state
+        [NonSerialized]
+        protected ManualResetEvent calCompleteEvent = new ManualResetEvent(false);
+        [NonSerialized]
+        protected bool abortCal;
+        [NonSerialized]
+        protected bool inMixerThru;
+        [NonSerialized]
+        protected int sweepCount;
+        [NonSerialized]
+        protected int sweepCountNeeded;
+        [NonSerialized]
+        protected object tempRcvrCalSaved;
+        [NonSerialized]
+        private bool inRcvrCalState;
+        [NonSerialized]
+        private bool inSettingUpForRcvrCal;
+        [NonSerialized]
+        private bool doneDataCollection;
+
+        internal bool IsNoiseCal { get; set; }
+        internal MTEnum.NoiseFigureCalType NFCalType { get; set; }
+        internal bool ListenToStart { get; set; }
+        internal bool ListenForEnd { get; set; }
+        internal bool SetupAlreadySave { get; set; }
+        internal MTEnum.HoldFunctionEnum HoldStateBeforeMeasurement { get; set; }
+        internal bool IMDSavedStatus { get; set; }
+        internal int IMDSourceSweepNumberPoints { get; set; }
+        internal int IMDNumberReceiverPointsNeededPerSourceSweepPoint { get; set; }
+        internal int IMDMaximumNumberAchievableCalibrationRcvrPoints { get; set; }
+        #endregion
+
+        #region Settings saved while the calibration runs
+        protected MTEnum.SweepTypeEnum savedSweepType;
+        protected MTEnum.ApplicationMeasurementEnum saveAppMeasurement;
+        protected bool savedCalStatus;
+        protected bool savedCwMode;
+        protected bool savedCwModeF;
+        protected bool savedCwModeR;
+        protected bool savedIsCouple;
+        protected bool savedCommonOffset;
+        protected bool savedSuppressSystemMsg;
+        protected int savedNumPoints;
+        protected int savedDisplayNumPoints;
+        protected double savedSinglePowerVal;
+        protected double savedSinglePowerValR;
+        protected double savedStartPower;
+        protected double savedStopPower;
+        protected double savedStartPowerR;
+        protected double savedStopPowerR;
+        protected List<IFrequencySweepSegment> savedSegmentedFreqList;
+        #endregion
+
+        public RcvrCalModule(IIActionClass action)
+            : base(action)
+        {
+        }
+
+        protected RcvrCalModule(SerializationInfo info, StreamingContext context)
+        {
+            receiverType = (MTEnum.MeasChannelEnum)info.GetValue("ReceiverType", typeof(MTEnum.MeasChannelEnum));
+            receiverPort = (MTEnum.PortNumberEnum)info.GetValue("ReceiverPort", typeof(MTEnum.PortNumberEnum));
+            drivingPort = (MTEnum.PortNumberEnum)info.GetValue("DrivingPort", typeof(MTEnum.PortNumberEnum));
+            applyRcvrToSparam = info.GetBoolean("ApplyRcvrToSparam");
+            freqList = (List<double>)info.GetValue("FreqList", typeof(List<double>));
+        }
+
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue("ReceiverType", receiverType);
+            info.AddValue("ReceiverPort", receiverPort);
+            info.AddValue("DrivingPort", drivingPort);
+            info.AddValue("ApplyRcvrToSparam", applyRcvrToSparam);
+            info.AddValue("FreqList", freqList);
+        }
+
+        #region IRcvrCalModule
+        public MTEnum.MeasChannelEnum ReceiverTypeSelected
+        {
+            get { return receiverType; }
+            set
+            {
+                receiverType = value;
+                if (receiverTypeChanged != null)
+                    receiverTypeChanged(this, new ThreeParamEventArgs<MTEnum.MeasChannelEnum>(value));
+            }
+        }
+
+        public MTEnum.PortNumberEnum ReceiverPortSelected
+        {
+            get { return receiverPort; }
+            set
+            {
+                receiverPort = value;
+                if (receiverPortChanged != null)
+                    receiverPortChanged(this, new ThreeParamEventArgs<MTEnum.PortNumberEnum>(value));
+            }
+        }
+
+        public MTEnum.PortNumberEnum DrivingPortSelected
+        {
+            get { return drivingPort; }
+            set
+            {
+                drivingPort = value;
+                if (drivingPortChanged != null)
+                    drivingPortChanged(this, new ThreeParamEventArgs<MTEnum.PortNumberEnum>(value));
+            }
+        }
+
+        public IRcvrCalPortCollection RcvrCalCoeffPorts
+        {
+            get { return receiverCalPorts; }
+        }
+
+        public IRcvrCal ActiveRcvrCal
+        {
+            get { return activeRcvrCal; }
+        }
+
+        public bool InRcvrCalState
+        {
+            get { return inRcvrCalState; }
+            protected set { inRcvrCalState = value; }
+        }
+
+        internal bool InSettingUpForRcvrCal
+        {
+            get { return inSettingUpForRcvrCal; }
+            set { inSettingUpForRcvrCal = value; }
+        }
+
+        /// <summary>Every sweep the calibration needs has been measured.</summary>
+        internal bool DoneDataCollection
+        {
+            get { return doneDataCollection; }
+            set { doneDataCollection = value; }
+        }
+
+        public ManualResetEvent CalCompleteAutoEvent
+        {
+            get { return calCompleteEvent; }
+        }
+
+        public bool ApplyRcvrToSparam
+        {
+            get { return applyRcvrToSparam; }
+            set
+            {
+                applyRcvrToSparam = value;
+                if (applyRcvrToSparamChanged != null)
+                    applyRcvrToSparamChanged(this, new ThreeParamEventArgs<bool>(value));
+            }
+        }
+
+        public List<double> RcvrFreqList
+        {
+            get { return freqList; }
+        }
+
+        /// <summary>Marks the running calibration to stop; PerformProcessing ends it.</summary>
+        public void AbortCal()
+        {
+            abortCal = true;
+        }
+
+        public virtual void PerformRcvrCal(MTEnum.MeasChannelEnum rvrType, MTEnum.PortNumberEnum rcvrPort, MTEnum.PortNumberEnum srcPort)
+        {
+            receiverType = rvrType;
+            receiverPort = rcvrPort;
+            drivingPort = srcPort;
+            abortCal = false;
+            sweepCount = 0;
+            doneDataCollection = false;
+            calCompleteEvent.Reset();
+            inRcvrCalState = true;
+            AddToProcessQueue();
+        }
+
+        public virtual void PerformNoiseCal(MTEnum.MeasChannelEnum measChannel, MTEnum.PortNumberEnum port, MTEnum.PortNumberEnum targetPort)
+        {
+            IsNoiseCal = true;
+            PerformRcvrCal(measChannel, port, targetPort);
+        }
+
+        public virtual void SetNoiseFigureCalStatus()
+        {
+            IsNoiseCal = false;
+        }
+
+        public virtual bool SaveCal(string pathName)
+        {
+            return false;
+        }
+
+        public virtual bool LoadCal(string pathName)
+        {
+            return false;
+        }
+        #endregion
+
+        #region Sequence helpers
+        /// <summary>Ends a calibration: releases those waiting on it and tells listeners.</summary>
+        protected void SetCalCompleteEvent()
+        {
+            inRcvrCalState = false;
+            calCompleteEvent.Set();
+            if (completeNeededMeasurement != null)
+                completeNeededMeasurement(this, EventArgs.Empty);
+            if (updateRcvrCalApply != null)
+                updateRcvrCalApply(this, EventArgs.Empty);
+        }
+
+        /// <summary>Puts the channel in a state (calibration while the sweeps run).</summary>
+        protected void SetChannelState(MTEnum.ChannelStateEnum state)
+        {
+            ((Channel)SysCtrl.ChannelCollection[ChanNum]).ChannelState = state;
+        }
+
+        protected ITransmissionReflection ThisApp
+        {
+            get { return SysCtrl.ChannelCollection[ChanNum].TransmisionReflection; }
+        }
+
+        protected ITraceCollection TraceCollection
+        {
+            get { return ThisApp.TraceCollection; }
+        }
+
+        protected virtual MTEnum.PortNumberEnum GetUserDefineDrivingPort()
+        {
+            return drivingPort;
+        }
+
+        internal virtual MTEnum.PortNumberEnum GetAppropriatePortPowerForSegSweep()
+        {
+            return drivingPort;
+        }
+
+        internal virtual void UpdateSettingsForIMDView(bool isOn)
+        {
+        }
+
+        internal virtual void SetToDefault()
+        {
+            receiverType = MTEnum.MeasChannelEnum.Test;
+            receiverPort = MTEnum.PortNumberEnum.PORT1;
+            drivingPort = MTEnum.PortNumberEnum.PORT1;
+            applyRcvrToSparam = false;
+            freqList = new List<double>();
+            inRcvrCalState = false;
+        }
+
+        internal void InitializeFromClone(RcvrCalModule clone)
+        {
+            receiverType = clone.receiverType;
+            receiverPort = clone.receiverPort;
+            drivingPort = clone.drivingPort;
+            applyRcvrToSparam = clone.applyRcvrToSparam;
+            freqList = new List<double>(clone.freqList);
+        }
+
+        /// <summary>Writes the calibration in the channel's setup file.</summary>
+        internal virtual void SerializeRcvrCal()
+        {
+        }
+
+        public override void PerformProcessing()
+        {
+            if (inRcvrCalState && (doneDataCollection || abortCal))
+                SetCalCompleteEvent();
+        }
+        #endregion
+    }
+}
