@@ -117,12 +117,17 @@ namespace AC_MiddleTier.Impl.PostProcessing
         protected bool savedSuppressSystemMsg;
         protected int savedNumPoints;
         protected int savedDisplayNumPoints;
-        protected double savedSinglePowerVal;
-        protected double savedSinglePowerValR;
-        protected double savedStartPower;
-        protected double savedStopPower;
-        protected double savedStartPowerR;
-        protected double savedStopPowerR;
+        protected float savedSinglePowerVal;
+        protected float savedSinglePowerValR;
+        protected float savedStartPower;
+        protected float savedStopPower;
+        protected float savedStartPowerR;
+        protected float savedStopPowerR;
+        protected int savedReferenceLine;
+        protected float savedReferenceValue;
+        protected float savedScalingResolution;
+        protected MTEnum.NoiseFigurePostProcessingEnum saveNoiseFigurePostProcessing;
+        protected MTEnum.TMSState savedTMSMode;
         protected List<IFrequencySweepSegment> savedSegmentedFreqList;
         #endregion
 
@@ -186,6 +191,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         public IRcvrCalPortCollection RcvrCalCoeffPorts
         {
             get { return receiverCalPorts; }
+            set { receiverCalPorts = value; }
         }
 
         public IRcvrCal ActiveRcvrCal
@@ -292,14 +298,20 @@ namespace AC_MiddleTier.Impl.PostProcessing
             ((Channel)SysCtrl.ChannelCollection[ChanNum]).ChannelState = state;
         }
 
+        /// <summary>The channel's access point, as the normalization calibrations name it.</summary>
+        protected IIApplicationAccessPoint channelComponents
+        {
+            get { return ChannelComponents; }
+        }
+
         protected ITransmissionReflection ThisApp
         {
             get { return SysCtrl.ChannelCollection[ChanNum].TransmisionReflection; }
         }
 
-        protected ITraceCollection TraceCollection
+        protected TraceCollection TraceCollection
         {
-            get { return ThisApp.TraceCollection; }
+            get { return (TraceCollection)ThisApp.TraceCollection; }
         }
 
         protected virtual MTEnum.PortNumberEnum GetUserDefineDrivingPort()
