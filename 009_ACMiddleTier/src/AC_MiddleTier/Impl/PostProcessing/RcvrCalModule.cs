@@ -280,6 +280,141 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
         #endregion
 
+
+        #region Display setup saved while the calibration runs
+        [NonSerialized]
+        private IITraceColDisplaySetup displaySetup;
+        [NonSerialized]
+        protected IISegSweepSetup segSetup;
+
+        /// <summary>The traces as they were before the calibration changed them.</summary>
+        protected IITraceColDisplaySetup DisplaySetup
+        {
+            get
+            {
+                if (displaySetup == null)
+                    displaySetup = new TraceColDisplaySetup(MTEnum.TraceEnum.TR15);
+                return displaySetup;
+            }
+        }
+
+        protected bool IsInSegSweep()
+        {
+            MTEnum.SweepTypeEnum type = SysCtrl.ChannelCollection[(int)ChanNum].CurrentApplication.SweepType;
+            return type == MTEnum.SweepTypeEnum.SEGMENTED_FREQ || type == MTEnum.SweepTypeEnum.SEGMENTED_INDEX;
+        }
+
+        protected MTEnum.SegSweepType SegSweepType
+        {
+            get
+            {
+                return SysCtrl.ChannelCollection[(int)ChanNum].CurrentApplication.SweepType == MTEnum.SweepTypeEnum.SEGMENTED_FREQ
+                    ? MTEnum.SegSweepType.FREQ : MTEnum.SegSweepType.INDEX;
+            }
+        }
+
+        /// <summary>
+        /// Records what RecoverDisplaySetup puts back: the measurement type, sweep type and its
+        /// points, CW mode and the powers of the driving and receiving ports, the calibration
+        /// status, the traces, the noise trace's scaling, the TMS mode and the segment setup.
+        /// </summary>
+        protected void SaveDisplaySetup()
+        {
+            try
+            {
+                IIApplicationAccessPoint cc = ChannelComponents;
+                saveAppMeasurement = SystemControl.Instance.ChannelCollection[ChanNum].ApplicationMeasurementType;
+                savedSweepType = cc.ApplicationConfiguration.ActiveSweepType;
+                savedCwMode = cc.CwMode.IsCwOn;
+                savedCwModeF = cc.CwMode.IsCwOn;
+                savedDisplayNumPoints = cc.FrequencySweep.NumPoints;
+                savedNumPoints = cc.LinearPowerSweep.NumPoints;
+                savedIsCouple = cc.LinearPowerSweep.PowerSweepPortPowerCollection.IntSrcPowerIsCoupled;
+                PowerSweepPortPower drive = (PowerSweepPortPower)cc.LinearPowerSweep.PowerSweepPortPowerCollection[drivingPort];
+                PowerSweepPortPower rcvr = (PowerSweepPortPower)cc.LinearPowerSweep.PowerSweepPortPowerCollection[receiverPort];
+                savedStartPower = drive.AppropStartPower;
+                savedStopPower = drive.AppropStopPower;
+                savedSinglePowerVal = drive.AppropSinglePowerValue;
+                savedStartPowerR = rcvr.AppropStartPower;
+                savedStopPowerR = rcvr.AppropStopPower;
+                savedSinglePowerValR = rcvr.AppropSinglePowerValue;
+                savedCwModeR = rcvr.IsSinglePowerOn;
+                savedCalStatus = cc.TrCalibrator.CalStatus;
+
+                ITraceCollection traceCol = ThisApp.TraceCollection;
+                List<IITraceDisplaySetup> disps = DisplaySetup.Traces;
+                for (int index = 0; index < disps.Count; index++)
+                {
+                    disps[index].IsDisplay = traceCol[index].IsDisplay;
+                    ((ResponseSetting)disps[index].Response).ParamName = traceCol[index].Response.ParamName;
+                    disps[index].Response.Numerator = traceCol[index].Response.Numerator;
+                    disps[index].Response.Denominator = traceCol[index].Response.Denominator;
+                    disps[index].Response.DrivingPort = traceCol[index].Response.DrivingPort;
+                    disps[index].GraphType = traceCol[index].GraphType;
+                }
+                DisplaySetup.NumberOfTrace = traceCol.NumberOfDisplayTrace;
+                DisplaySetup.ActiveTraceNum = traceCol.ActiveTraceNum;
+                if (IsNoiseCal)
+                {
+                    Trace t = (Trace)traceCol[(int)MTEnum.TraceEnum.Data];
+                    saveNoiseFigurePostProcessing = t.NoiseFigurePostProcessing;
+                    savedScalingResolution = t.Scaling.Resolution;
+                    savedReferenceValue = t.Scaling.ReferenceValue;
+                    savedReferenceLine = t.Scaling.ReferenceLine;
+                }
+                savedTMSMode = cc.TrueModeStimulus.TMSMode;
+                if (IsInSegSweep())
+                {
+                    if (SegSweepType == MTEnum.SegSweepType.INDEX)
+                        segSetup = new SegSweepSetup(cc.LinearSegmentedSweep.IndexBased.StartIndex, cc.LinearSegmentedSweep.IndexBased.StopIndex, cc.LinearSegmentedSweep.IndexBased.Segments, cc);
+                    else
+                        segSetup = new SegSweepSetup(cc.LinearSegmentedSweep.FreqBased.StartFreq, cc.LinearSegmentedSweep.FreqBased.StopFreq, cc.LinearSegmentedSweep.FreqBased.Segments, cc);
+                }
+                SetupAlreadySave = true;
+            }
+            catch (Exception exc)
+            {
+                MtELWrapper.WriteErrorToEventLog("Error in SaveDisplaySetup of RcvrCalModule", exc);
+            }
+        }
+
+        /// <summary>Puts back which segments were on and the range, as saved by SaveDisplaySetup.</summary>
+        protected void RecoverSegmentedSweep(MTEnum.SegSweepType type, IISegSweepSetup setup)
+        {
+            if (setup == null)
+                return;
+            if (type == MTEnum.SegSweepType.INDEX)
+            {
+                IIndexBasedSegmentedSweep seg = ChannelComponents.LinearSegmentedSweep.IndexBased;
+                for (int i = 0; i < seg.NumSegments && i < setup.Segments.Count; i++)
+                    seg.Segments[i].IsOn = setup.Segments[i].IsOn;
+                seg.StopIndex = setup.StopIndex;
+                seg.StartIndex = setup.StartIndex;
+            }
+            else
+            {
+                IFreqBasedSegmentedSweep seg = ChannelComponents.LinearSegmentedSweep.FreqBased;
+                for (int i = 0; i < seg.NumSegments && i < setup.Segments.Count; i++)
+                    seg.Segments[i].IsOn = setup.Segments[i].IsOn;
+                seg.StopFreq = setup.StopFreq;
+                seg.StartFreq = setup.StartFreq;
+            }
+        }
+
+        /// <summary>Shows two traces and makes trace num the ratio numer/denom driven from drivingPort.</summary>
+        protected void SetUserDefineTrace(MTEnum.TraceEnum num, MTEnum.PortNumberEnum drivePort, MTEnum.ParamDefEnum numer, MTEnum.ParamDefEnum denom)
+        {
+            ITraceCollection traces = ThisApp.TraceCollection;
+            traces.NumberOfDisplayTrace = 2;
+            traces[(int)num].GraphType = MTEnum.GraphTypeEnum.Magnitude;
+            traces[num].SetResponse(MTEnum.ResponseEnum.Ratioed);
+            IResponseSetting res = (IResponseSetting)traces[(int)num].Response;
+            res.DrivingPort = drivePort;
+            res.Numerator = numer;
+            res.Denominator = denom;
+        }
+        #endregion
+
         #region Sequence helpers
         /// <summary>Ends a calibration: releases those waiting on it and tells listeners.</summary>
         protected void SetCalCompleteEvent()
@@ -309,9 +444,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
             get { return SysCtrl.ChannelCollection[ChanNum].TransmisionReflection; }
         }
 
-        protected TraceCollection TraceCollection
+        protected ITraceCollection TraceCollection
         {
-            get { return (TraceCollection)ThisApp.TraceCollection; }
+            get { return ThisApp.TraceCollection; }
         }
 
         protected virtual MTEnum.PortNumberEnum GetUserDefineDrivingPort()
