@@ -248,6 +248,57 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             get { return (RFCalibrator)ChannelComponents.TrCalibrator; }
         }
 
+        /// <summary>
+        /// The source power that gives effectivePwr at the port: the port's attenuation (its source
+        /// less its effective power) is added back.
+        /// </summary>
+        private float CalculateSourcePower(float effectivePwr, PortNumberEnum port)
+        {
+            IPortPower pwr = ChannelComponents.LinearFrequencySweep.PortPowerCollection[port];
+            return effectivePwr + (pwr.SourcePower - pwr.EffectivePower);
+        }
+
+        /// <summary>The auto-cal settings of the active calibration configuration.</summary>
+        private AutoCalParams GetActiveACParams()
+        {
+            return (AutoCalParams)TrCalibrator.AutoCalConfigColl[m_eActiveCalConfig];
+        }
+
+        /// <summary>The step sequence that drives a box of this type.</summary>
+        private static CalMethod ACTypeToCalMethod(ACType type)
+        {
+            switch (type)
+            {
+                case ACType.TopShelf:
+                case ACType.TopShelf40:
+                case ACType.TopShelf70:
+                    return CalMethod.TFW_CALMETHOD;
+                case ACType.Autobot:
+                case ACType.AUTOBOT_CAL:
+                case ACType.AutobotAC:
+                case ACType.SMART_CAL:
+                    return CalMethod.AUTOBOT_CALMETHOD;
+                default:
+                    return CalMethod.TRADITIONAL_CALMETHOD;
+            }
+        }
+
+        /// <summary>
+        /// Stops the running calibration: the sequence sees the abort flag, the box is released and
+        /// those waiting on the calibration are told.
+        /// </summary>
+        private void ACCalAbort(bool sayabort)
+        {
+            abortCal = true;
+            accalbusy = false;
+            accalstatus = ACEnum.Aborted;
+            if (sayabort)
+            {
+                ACSendEvent(ACEnum.Aborted, 0);
+            }
+            acCalCompleteAutoEvent.Set();
+        }
+
         /// <summary>Progress in percent; each change is sent to the GUI.</summary>
         private int PercentComplete
         {
