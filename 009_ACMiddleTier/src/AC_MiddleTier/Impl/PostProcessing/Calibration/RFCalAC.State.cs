@@ -287,7 +287,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         /// Stops the running calibration: the sequence sees the abort flag, the box is released and
         /// those waiting on the calibration are told.
         /// </summary>
-        private void ACCalAbort(bool sayabort)
+        internal void ACCalAbort(bool sayabort)
         {
             abortCal = true;
             accalbusy = false;
