@@ -153,7 +153,36 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         public void SetACComPortName(string name)
         {
             m_ACComPortName = name;
+            acSwitches.ComPort = name;
             RaiseChanged(ACComPortNameChanged);
+        }
+
+        /// <summary>The serial link to the auto-cal box's switches.</summary>
+        private readonly AC_SerialIO.AutoCalSwitches acSwitches = new AC_SerialIO.AutoCalSwitches();
+
+        public bool sendResetCommand()
+        {
+            return acSwitches.sendResetCommand();
+        }
+
+        public int getHandShake()
+        {
+            return acSwitches.getHandShake();
+        }
+
+        public int getSwitchType()
+        {
+            return acSwitches.getSwitchType();
+        }
+
+        public string getSerialNumber()
+        {
+            return acSwitches.getSerialNumber();
+        }
+
+        private void SerialClose()
+        {
+            acSwitches.SerialClose();
         }
 
         private void RaiseChanged(EventHandler handler)
