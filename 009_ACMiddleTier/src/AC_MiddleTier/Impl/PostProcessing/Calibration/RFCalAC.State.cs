@@ -328,6 +328,25 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             acCalCompleteAutoEvent.Set();
         }
 
+        /// <summary>
+        /// Arms or disarms the characterization on the channel's end of sweep: each armed sweep
+        /// that ends advances the characterization by one step.
+        /// </summary>
+        private void registerEOSevent(bool on)
+        {
+            IChannel ch = CommonRFStructures.SysCtrl.ChannelCollection[ChannelComponents.ChanNum];
+            ch.FinalDataEndOfSweepEvent -= CharacterizationEndOfSweep;
+            if (on)
+            {
+                ch.FinalDataEndOfSweepEvent += CharacterizationEndOfSweep;
+            }
+        }
+
+        private void CharacterizationEndOfSweep(object sender, ThreeParamEventArgs<ChannelEnum> e)
+        {
+            donextcharacterizationstep();
+        }
+
         /// <summary>Progress in percent; each change is sent to the GUI.</summary>
         private int PercentComplete
         {
