@@ -38,5 +38,13 @@ namespace AC_MiddleTier.Impl.ActionClass
         public TSubStatus SubStatus { get; set; }
 
         public TValue MValue { get; set; }
+
+        /// <summary>
+        /// Callers that send no third value read it as a two-parameter start.
+        /// </summary>
+        public static implicit operator GenericStart<TStatus, TSubStatus>(GenericStartThreeParam<TStatus, TSubStatus, TValue> start)
+        {
+            return start == null ? null : new GenericStart<TStatus, TSubStatus>(start.Status, start.SubStatus);
+        }
     }
 }
