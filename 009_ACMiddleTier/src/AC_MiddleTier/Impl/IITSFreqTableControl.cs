@@ -11,7 +11,7 @@ namespace AC_MiddleTier.Impl
     /// <summary>
     /// The TSFreqTableControl members its callers use through this interface.
     /// </summary>
-    internal interface IITSFreqTableControl
+    internal interface IITSFreqTableControl : ITSFreqTableControl
     {
         void InformToUpdate();
     }
