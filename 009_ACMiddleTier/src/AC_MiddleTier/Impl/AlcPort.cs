@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+
+using AC_MiddleTierPublic;
+
+namespace AC_MiddleTier.Impl
+{
+    /// <summary>
+    /// The ALC cal of one port: the status of its low and high band, the band being calibrated
+    /// and the power meter channel each band reads.
+    /// </summary>
+    [Serializable]
+    internal class AlcPort : IAlcPort
+    {
+        private readonly MTEnum.PortNumberEnum portNum;
+        private readonly HardwareCalStatus lowBandCalInfo = new HardwareCalStatus();
+        private readonly HardwareCalStatus highBandCalInfo = new HardwareCalStatus();
+        private MTEnum.LowHighCalBand bandPerform = MTEnum.LowHighCalBand.HighBand;
+        private MTEnum.PowerMeterChannel lowBandPowerMeterChannel = MTEnum.PowerMeterChannel.ChannelA;
+        private MTEnum.PowerMeterChannel highBandPowerMeterChannel = MTEnum.PowerMeterChannel.ChannelA;
+
+        [field: NonSerialized]
+        public event EventHandler<OneParamEventArg<MTEnum.LowHighCalBand>> BandPerformEvent;
+        [field: NonSerialized]
+        public event EventHandler<OneParamEventArg<MTEnum.PowerMeterChannel>> HighBandPowerMeterChangeEvent;
+        [field: NonSerialized]
+        public event EventHandler<OneParamEventArg<MTEnum.PowerMeterChannel>> LowBandPowerMeterChangeEvent;
+
+        public AlcPort(MTEnum.PortNumberEnum portNum)
+        {
+            this.portNum = portNum;
+            HighBand150GPowerMeterChannel = MTEnum.PowerMeterChannel.ChannelA;
+            HighBand220GPowerMeterChannel = MTEnum.PowerMeterChannel.ChannelA;
+        }
+
+        public MTEnum.PortNumberEnum PortNum
+        {
+            get { return portNum; }
+        }
+
+        public MTEnum.LowHighCalBand BandPerform
+        {
+            get { return bandPerform; }
+            internal set
+            {
+                bandPerform = value;
+                if (BandPerformEvent != null)
+                {
+                    BandPerformEvent(this, new OneParamEventArg<MTEnum.LowHighCalBand>(value));
+                }
+            }
+        }
+
+        public IHardwareCalStatus LowBandCalInfo
+        {
+            get { return lowBandCalInfo; }
+        }
+
+        public IHardwareCalStatus HighBandCalInfo
+        {
+            get { return highBandCalInfo; }
+        }
+
+        internal HardwareCalStatus BandCalInfo(MTEnum.LowHighCalBand band)
+        {
+            return band == MTEnum.LowHighCalBand.LowBand ? lowBandCalInfo : highBandCalInfo;
+        }
+
+        internal MTEnum.PowerMeterChannel BandPowerMeterChannel(MTEnum.LowHighCalBand band)
+        {
+            return band == MTEnum.LowHighCalBand.LowBand ? lowBandPowerMeterChannel : highBandPowerMeterChannel;
+        }
+
+        public MTEnum.PowerMeterChannel LowBandPowerMeterChannel
+        {
+            get { return lowBandPowerMeterChannel; }
+            set
+            {
+                lowBandPowerMeterChannel = value;
+                if (LowBandPowerMeterChangeEvent != null)
+                {
+                    LowBandPowerMeterChangeEvent(this, new OneParamEventArg<MTEnum.PowerMeterChannel>(value));
+                }
+            }
+        }
+
+        public MTEnum.PowerMeterChannel HighBandPowerMeterChannel
+        {
+            get { return highBandPowerMeterChannel; }
+            set
+            {
+                highBandPowerMeterChannel = value;
+                if (HighBandPowerMeterChangeEvent != null)
+                {
+                    HighBandPowerMeterChangeEvent(this, new OneParamEventArg<MTEnum.PowerMeterChannel>(value));
+                }
+            }
+        }
+
+        public MTEnum.PowerMeterChannel HighBand150GPowerMeterChannel { get; set; }
+
+        public MTEnum.PowerMeterChannel HighBand220GPowerMeterChannel { get; set; }
+    }
+
+    /// <summary>
+    /// The ALC cals of the ports, Port1 up to the last port the cal covers.
+    /// </summary>
+    [Serializable]
+    internal class AlcCalPortCollection : IAlcCalPortCollection
+    {
+        private readonly SortedDictionary<MTEnum.PortNumberEnum, IAlcPort> ports = new SortedDictionary<MTEnum.PortNumberEnum, IAlcPort>();
+
+        public AlcCalPortCollection(MTEnum.PortNumberEnum maxPort)
+        {
+            for (MTEnum.PortNumberEnum port = MTEnum.PortNumberEnum.Port1; port <= maxPort; port++)
+            {
+                ports.Add(port, new AlcPort(port));
+            }
+        }
+
+        public IAlcPort this[MTEnum.PortNumberEnum key]
+        {
+            get
+            {
+                IAlcPort port;
+                ports.TryGetValue(key, out port);
+                return port;
+            }
+        }
+
+        public IEnumerator<IAlcPort> GetEnumerator()
+        {
+            return ports.Values.GetEnumerator();
+        }
+
+        public int Count
+        {
+            get { return ports.Count; }
+        }
+    }
+}
