@@ -28,8 +28,8 @@ namespace AC_MiddleTier.Impl
         private AutoResetEvent loadedCalCompleteEvent = new AutoResetEvent(false);
         protected float percentageComplete;
 
-        public event EventHandler<OneParamEventArg<MTEnum.CalStatus>> CalStatusEvent;
-        public event EventHandler<OneParamEventArg<MTEnum.CalStatus>> CalAbortCompleteEvent;
+        public virtual event EventHandler<OneParamEventArg<MTEnum.CalStatus>> CalStatusEvent;
+        public virtual event EventHandler<OneParamEventArg<MTEnum.CalStatus>> CalAbortCompleteEvent;
         public virtual event EventHandler<OneParamEventArg<float>> PercentageCompleteChangeEvent;
         /// <summary>
         /// A power meter cal has data for the client to process (e.g. an unleveled source).

@@ -1,7 +1,11 @@
 using System;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Xml;
 
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
+using RalleRa;
 
 namespace AC_MiddleTier.Impl
 {
@@ -21,6 +25,192 @@ namespace AC_MiddleTier.Impl
         {
             CurrentPortPerform = port;
             CurrentChannelPerform = channel;
+        }
+
+        protected BasePowerMeterCal(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        [field: NonSerialized]
+        public virtual event EventHandler<OneParamEventArg<MTEnum.UserNotificationMessage>> UserNotification;
+
+        /// <summary>
+        /// The folder of the cal's files and the name each file ends in (e.g. FlatnessCal): a
+        /// port's file is "channel_port" + fileType + ".xml" in it.
+        /// </summary>
+        protected string setupdir;
+        protected string fileType;
+
+        /// <summary>
+        /// The correction was turned off to measure; it is turned on again when the cal ends.
+        /// </summary>
+        protected bool needRestoreCalOn;
+
+        protected ISystemPath sp
+        {
+            get { return SysCtrl.SystemPath; }
+        }
+
+        protected ISystemConfiguration SysConfig
+        {
+            get { return SysCtrl.Configuration; }
+        }
+
+        protected MTEnum.ChannelEnum channel
+        {
+            get { return CurrentChannelPerform; }
+        }
+
+        protected MTEnum.PortNumberEnum port
+        {
+            get { return CurrentPortPerform; }
+        }
+
+        /// <summary>
+        /// A cal file is being loaded to the DSP; its answer goes to changeCalStatus.
+        /// </summary>
+        internal bool IsLoadCal { get; set; }
+
+        /// <summary>
+        /// The cal is started: the port's correction is turned off while it measures.
+        /// </summary>
+        public override void Perform()
+        {
+            CalCompleteAutoEvent.Reset();
+            PercentageComplete = 0;
+            checkIfRestoreCalOnNeeded();
+            InPowerCalState = true;
+            GenerateDSPTimeStamp();
+            PerformCal();
+        }
+
+        /// <summary>
+        /// The DSP ended the cal: a good one is read back and written to the port's file, and the
+        /// correction that was on is turned on again.
+        /// </summary>
+        public override void SetCalCompletStatus(OneParamEventArg<MTEnum.CalStatus> arg)
+        {
+            InPowerCalState = false;
+            LogStatus(arg.Arg1);
+            if (arg.Arg1 == MTEnum.CalStatus.OK || arg.Arg1 == MTEnum.CalStatus.SUCCESS)
+            {
+                queryDSPDataSaveToFile();
+            }
+            if (needRestoreCalOn)
+            {
+                restoreCalOnStatus();
+            }
+            SendCalStatus(arg);
+        }
+
+        /// <summary>
+        /// The DSP's answer to a load: the cal exists when it reported a good cal.
+        /// </summary>
+        internal void changeCalStatus(PortRelatedParamEventArgs<MTEnum.CalStatus> e)
+        {
+            InternalCalInfo.LastCalPerformStatus = e.ParamValue;
+            InternalCalInfo.CalExist = e.ParamValue == MTEnum.CalStatus.GoodCal;
+            LoadedCalCompleteEvent.Set();
+        }
+
+        protected abstract void PerformCal();
+
+        /// <summary>
+        /// Reads a cal file into the control's data that the action class sends to the DSP.
+        /// </summary>
+        public virtual void loadSingleCalDataFileToDSP(string filename)
+        {
+        }
+
+        protected virtual void checkIfRestoreCalOnNeeded()
+        {
+        }
+
+        protected virtual void restoreCalOnStatus()
+        {
+            needRestoreCalOn = false;
+        }
+
+        protected virtual void queryDSPDataSaveToFile()
+        {
+        }
+
+        /// <summary>
+        /// Sends the port's cal file to the DSP; true when the DSP took it.
+        /// </summary>
+        protected virtual bool processLoadCal(int portNum)
+        {
+            return false;
+        }
+
+        public virtual void SetToDefault()
+        {
+            InPowerCalState = false;
+            needRestoreCalOn = false;
+        }
+
+        /// <summary>
+        /// The port's cal file, and whether it is there.
+        /// </summary>
+        internal bool CheckIfCalFileExist(ref string filename)
+        {
+            filename = setupdir + CurrentChannelPerform.ToString() + "_" + CurrentPortPerform.ToString() + fileType + ".xml";
+            return File.Exists(filename);
+        }
+
+        protected void MakeSurePathExists(string path)
+        {
+            try
+            {
+                Directory.CreateDirectory(path);
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Cannot create the folder " + path, e);
+            }
+        }
+
+        /// <summary>
+        /// Keeps a copy of the port's cal file.
+        /// </summary>
+        public override bool SaveCal(string fileName)
+        {
+            string calFile = "";
+            if (!CheckIfCalFileExist(ref calFile))
+            {
+                return false;
+            }
+            File.Copy(calFile, fileName, true);
+            return true;
+        }
+
+        /// <summary>
+        /// Loads a cal file of this port to the DSP.
+        /// </summary>
+        public override bool LoadCal(string pathName)
+        {
+            IsLoadCal = true;
+            try
+            {
+                loadSingleCalDataFileToDSP(pathName);
+                return processLoadCal((int)CurrentPortPerform);
+            }
+            finally
+            {
+                IsLoadCal = false;
+            }
+        }
+
+        /// <summary>
+        /// Reads a time stamp element into a time stamp object.
+        /// </summary>
+        protected bool ReadTimeElement(XmlTextReader r, ref ITimeStamp ts)
+        {
+            DspConst.TIME_STAMP_STRUCT t = new DspConst.TIME_STAMP_STRUCT();
+            bool read = ReadTimeElement(r, ref t);
+            ts = new TimeStamp(t);
+            return read;
         }
 
         public MTEnum.PortNumberEnum CurrentPortPerform { get; set; }
