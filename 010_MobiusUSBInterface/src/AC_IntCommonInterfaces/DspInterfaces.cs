@@ -58,6 +58,10 @@ namespace AC_IntCommonInterfaces
         void GetPretuneCal(ref DspConst.PRETUNE_CAL_COEFFICIENTS rtnVal);
         float GetTemperatureSensor();
         void GetTenMHzCal(ref DspConst.HWC_10MHZ_CAL_COEFF rtnVal);
+        void GetHundredMHzCal(ref DspConst.HWC_100MHZ_CAL_COEFF rtnVal);
+        DspConst.STATUS_TYPE GetExtSrcInfo(DspConst.EXTERNAL_SRCS id, ref DspConst.EXT_SOURCE_ID srcIDInfo);
+        void GetLinearPowerCalCoefficients(ref DspConst.LINEAR_CAL_CONFIG linearPowerCalCoefficient, DspConst.PORT_NUM_TYPE port, DspConst.CHANNEL_TYPE channel);
+        void GetSQMPowerCal(ref DspConst.SQM_CAL_CONFIG rtnVal);
     }
 
     public interface IDspExec
