@@ -45,6 +45,7 @@ namespace AC_MiddleTier.Impl
         public MTEnum.MarkerPeakSearchType LastSearchType
         {
             get { return lastSearchType; }
+            internal set { lastSearchType = value; }
         }
 
         public bool LastSearchFound
