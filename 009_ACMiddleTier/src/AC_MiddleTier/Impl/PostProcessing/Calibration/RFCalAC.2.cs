@@ -5,6 +5,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_SerialIO;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AUTO_CAL_PORT = AC_MiddleTierPublic.MTEnum.AUTO_CAL_PORT;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {

@@ -486,11 +486,11 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                             {
                                 if (this.m_eCalMode == CalMode.SINGLE_PORT_CAL_SMARTCAL || this.m_eCalMode == CalMode.SINGLE_PORT_API_SMARTCAL)
                                 {
-                                    CommonRFStructures.GenerateCalLists(CalType, this.m_eSinglePortCalPort);
+                                    CommonRFStructures.GenerateCalLists(CalType, HelperFunctions.ConvertPortNumToCalPort(this.m_eSinglePortCalPort));
                                 }
                                 else
                                 {
-                                    CommonRFStructures.GenerateCalLists((this.TrCalibrator.AutoCalConfigColl[this.m_eActiveCalConfig]).CalType, this.m_eActiveTransmissionPorts);
+                                    CommonRFStructures.GenerateCalLists(this.TrCalibrator.CalType, HelperFunctions.ConvertTransmissionPortToCalPort(this.m_eActiveTransmissionPorts));
                                 }
 
 
