@@ -597,4 +597,39 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 
         #endregion
     }
+
+    /// <summary>
+    /// The auto-cal names its characterization's ports as calibration ports; the cal engine takes
+    /// them as port bits.
+    /// </summary>
+    internal static class RFCalACCharDataExtensions
+    {
+        public static void SetCharData(this BaseCal cal, CalMeasurementType standard, CalPort port, CenterSpace.NMath.Core.DoubleComplexVector dcv)
+        {
+            cal.SetCharData(standard, ToCalPortBit(port), dcv);
+        }
+
+        public static void SetCharData(this BaseCal cal, CalMeasurementType standard, CalPort port, ResponseEnum resp, CenterSpace.NMath.Core.DoubleComplexVector dcv)
+        {
+            cal.SetCharData(standard, ToCalPortBit(port), resp, dcv);
+        }
+
+        private static CalPortBit ToCalPortBit(CalPort port)
+        {
+            switch (port)
+            {
+                case CalPort.Port1: return CalPortBit.Port1;
+                case CalPort.Port2: return CalPortBit.Port2;
+                case CalPort.Port3: return CalPortBit.Port3;
+                case CalPort.Port4: return CalPortBit.Port4;
+                case CalPort.Port12: return CalPortBit.Port12;
+                case CalPort.Port13: return CalPortBit.Port13;
+                case CalPort.Port14: return CalPortBit.Port14;
+                case CalPort.Port23: return CalPortBit.Port23;
+                case CalPort.Port24: return CalPortBit.Port24;
+                case CalPort.Port34: return CalPortBit.Port34;
+                default: throw new ArgumentException("No characterization port for " + port);
+            }
+        }
+    }
 }
