@@ -482,6 +482,44 @@ namespace AC_MiddleTier.Impl.PostProcessing
             freqList = new List<double>(clone.freqList);
         }
 
+        /// <summary>
+        /// Re-interpolates every receiver's cal onto the channel's present frequencies, after the
+        /// sweep's frequencies changed.
+        /// </summary>
+        public void InterpolateRcvrCalDueToFreqChange()
+        {
+            if (receiverCalPorts == null)
+                return;
+            foreach (IRcvrCalPort port in receiverCalPorts)
+            {
+                foreach (IRcvrCal cal in new IRcvrCal[] { port.TestRcvrCal, port.RefRcvrCal, port.NoiseRcvrCal })
+                {
+                    RcvrCal rc = cal as RcvrCal;
+                    if (rc != null)
+                    {
+                        if (rc.Controller == null)
+                            rc.Controller = this;
+                        rc.InterpolatedFlatnessCal();
+                    }
+                }
+            }
+            if (updateRcvrCalApply != null)
+                updateRcvrCalApply(this, EventArgs.Empty);
+        }
+
+        /// <summary>Whether the tone source drives port dp through the auxiliary modulation path.</summary>
+        protected bool IsAuxModPort(MTEnum.IMDToneSource toneSrc, MTEnum.PortNumberEnum dp)
+        {
+            return AC_MiddleTier.Impl.Utilities.IMDHelperFunctions.IsAuxModPort(toneSrc, dp,
+                SysCtrl.ChannelCollection[(int)ChanNum].CurrentApplication, ChanNum);
+        }
+
+        /// <summary>Switches the channel's internal sources' common offset on or off.</summary>
+        protected void SetCommonOffset(bool on)
+        {
+            SysCtrl.ChannelCollection[(int)ChanNum].InternalSrcControl.CommonOffsetEnabled = on;
+        }
+
         /// <summary>Writes the calibration in the channel's setup file.</summary>
         internal virtual void SerializeRcvrCal()
         {
