@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Threading;
+using System.Xml;
+using XMLHelper = Mobius_USB_Interface.XMLHelper;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
@@ -269,14 +271,81 @@ namespace AC_MiddleTier.Impl.PostProcessing
             IsNoiseCal = false;
         }
 
+        /// <summary>Writes every port's test and reference receiver cal to an XML file.</summary>
         public virtual bool SaveCal(string pathName)
         {
-            return false;
+            if (receiverCalPorts == null)
+                return false;
+            XmlTextWriter w = null;
+            try
+            {
+                w = XMLHelper.CreateXMLFile(pathName);
+                WriteContentToFile(w);
+                w.WriteEndDocument();
+                w.Flush();
+                return true;
+            }
+            catch (Exception exc)
+            {
+                MtELWrapper.WriteErrorToEventLog("Error in SaveCal of RcvrCalModule.", exc);
+                return false;
+            }
+            finally
+            {
+                if (w != null)
+                    w.Close();
+            }
         }
 
+        /// <summary>The RcvrCal element: one RcvrPort_N element a port, each with its Test and Reference cal.</summary>
+        protected void WriteContentToFile(XmlTextWriter w)
+        {
+            w.WriteStartElement("RcvrCal");
+            foreach (IRcvrCalPort port in receiverCalPorts)
+            {
+                RcvrCal test = (RcvrCal)port.TestRcvrCal;
+                w.WriteStartElement("RcvrPort_" + ((int)test.CalReceiverPort + 1));
+                w.WriteStartElement("Test");
+                test.WriteRcvrCalCoeffDetail(w);
+                w.WriteEndElement();
+                w.WriteStartElement("Reference");
+                ((RcvrCal)port.RefRcvrCal).WriteRcvrCalCoeffDetail(w);
+                w.WriteEndElement();
+                w.WriteEndElement();
+            }
+            w.WriteEndElement();
+        }
+
+        /// <summary>Reads a file written by SaveCal into the ports' receiver cals.</summary>
         public virtual bool LoadCal(string pathName)
         {
-            return false;
+            if (receiverCalPorts == null || !System.IO.File.Exists(pathName))
+                return false;
+            try
+            {
+                using (XmlTextReader r = new XmlTextReader(pathName))
+                {
+                    IRcvrCalPort port = null;
+                    while (r.Read())
+                    {
+                        if (r.NodeType != XmlNodeType.Element)
+                            continue;
+                        if (r.Name.StartsWith("RcvrPort_"))
+                            port = receiverCalPorts[(MTEnum.PortNumberEnum)(int.Parse(r.Name.Substring(9)) - 1)];
+                        else if (port != null && r.Name == "Test")
+                            ((RcvrCal)port.TestRcvrCal).ReadRcvrCalCoeffDetail(r);
+                        else if (port != null && r.Name == "Reference")
+                            ((RcvrCal)port.RefRcvrCal).ReadRcvrCalCoeffDetail(r);
+                    }
+                }
+                InterpolateRcvrCalDueToFreqChange();
+                return true;
+            }
+            catch (Exception exc)
+            {
+                MtELWrapper.WriteErrorToEventLog("Error in LoadCal of RcvrCalModule.", exc);
+                return false;
+            }
         }
         #endregion
 
@@ -523,6 +592,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
         /// <summary>Writes the calibration in the channel's setup file.</summary>
         internal virtual void SerializeRcvrCal()
         {
+            string fileName = SysCtrl.ChannelCollection[(int)ChanNum].ChannelNumber.ToString() + "RCVRCal";
+            new BinarySerializer<RcvrCalModule>(fileName).ToStream(this);
         }
 
         public override void PerformProcessing()
