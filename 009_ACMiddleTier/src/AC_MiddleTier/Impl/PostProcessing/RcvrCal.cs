@@ -128,13 +128,15 @@ namespace AC_MiddleTier.Impl.PostProcessing
         public virtual void Perform(MTEnum.PortNumberEnum drivingPort)
         {
             this.drivingPort = drivingPort;
-            List<double> freqs = controller != null ? controller.RcvrFreqList : new List<double>();
+            List<double> freqs = controller != null && controller.ChannelComponents != null
+                ? controller.ChannelComponents.RcvrFrequencyList : new List<double>();
             freqList = new List<double>(freqs);
             numFreq = freqList.Count;
             calStrtFreq = numFreq > 0 ? freqList[0] : 0;
             calStopFreq = numFreq > 0 ? freqList[numFreq - 1] : 0;
-            coefficients = new List<float>();
-            calEffPwrUsed = new List<float>();
+            // The module fills in each point's coefficient and power as the sweep ends.
+            coefficients = new List<float>(new float[numFreq]);
+            calEffPwrUsed = new List<float>(new float[numFreq]);
         }
 
         /// <summary>The IMD normalization cal starts the same way, at the IMD view's frequencies.</summary>

@@ -576,6 +576,20 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 updateRcvrCalApply(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// In a power sweep each sweep measures one point of the cal: its coefficient is the data
+        /// trace's first point, at the receiver's frequency and the driving port's present power.
+        /// </summary>
+        protected void ProcessRcvrForMFGC(int point)
+        {
+            IRcvrCal cal = ActiveRcvrCal;
+            if (cal == null || point >= cal.CalCoeffList.Count)
+                return;
+            cal.CalCoeffList[point] = HelperFunctions.CalculateMag(TraceCollection[(int)MTEnum.TraceEnum.Data].Response.DataBuffer[0]);
+            cal.CalFreqList[point] = ChannelComponents.RcvrFrequencyList[0];
+            cal.CalEffPwrUsed[point] = ChannelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[drivingPort].EffSinglePowerValue;
+        }
+
         /// <summary>Whether the tone source drives port dp through the auxiliary modulation path.</summary>
         protected bool IsAuxModPort(MTEnum.IMDToneSource toneSrc, MTEnum.PortNumberEnum dp)
         {
