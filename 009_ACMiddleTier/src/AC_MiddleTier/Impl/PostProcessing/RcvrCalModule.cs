@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Threading;
+using System.Xml;
+using XMLHelper = Mobius_USB_Interface.XMLHelper;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
@@ -269,14 +271,81 @@ namespace AC_MiddleTier.Impl.PostProcessing
             IsNoiseCal = false;
         }
 
+        /// <summary>Writes every port's test and reference receiver cal to an XML file.</summary>
         public virtual bool SaveCal(string pathName)
         {
-            return false;
+            if (receiverCalPorts == null)
+                return false;
+            XmlTextWriter w = null;
+            try
+            {
+                w = XMLHelper.CreateXMLFile(pathName);
+                WriteContentToFile(w);
+                w.WriteEndDocument();
+                w.Flush();
+                return true;
+            }
+            catch (Exception exc)
+            {
+                MtELWrapper.WriteErrorToEventLog("Error in SaveCal of RcvrCalModule.", exc);
+                return false;
+            }
+            finally
+            {
+                if (w != null)
+                    w.Close();
+            }
         }
 
+        /// <summary>The RcvrCal element: one RcvrPort_N element a port, each with its Test and Reference cal.</summary>
+        protected void WriteContentToFile(XmlTextWriter w)
+        {
+            w.WriteStartElement("RcvrCal");
+            foreach (IRcvrCalPort port in receiverCalPorts)
+            {
+                RcvrCal test = (RcvrCal)port.TestRcvrCal;
+                w.WriteStartElement("RcvrPort_" + ((int)test.CalReceiverPort + 1));
+                w.WriteStartElement("Test");
+                test.WriteRcvrCalCoeffDetail(w);
+                w.WriteEndElement();
+                w.WriteStartElement("Reference");
+                ((RcvrCal)port.RefRcvrCal).WriteRcvrCalCoeffDetail(w);
+                w.WriteEndElement();
+                w.WriteEndElement();
+            }
+            w.WriteEndElement();
+        }
+
+        /// <summary>Reads a file written by SaveCal into the ports' receiver cals.</summary>
         public virtual bool LoadCal(string pathName)
         {
-            return false;
+            if (receiverCalPorts == null || !System.IO.File.Exists(pathName))
+                return false;
+            try
+            {
+                using (XmlTextReader r = new XmlTextReader(pathName))
+                {
+                    IRcvrCalPort port = null;
+                    while (r.Read())
+                    {
+                        if (r.NodeType != XmlNodeType.Element)
+                            continue;
+                        if (r.Name.StartsWith("RcvrPort_"))
+                            port = receiverCalPorts[(MTEnum.PortNumberEnum)(int.Parse(r.Name.Substring(9)) - 1)];
+                        else if (port != null && r.Name == "Test")
+                            ((RcvrCal)port.TestRcvrCal).ReadRcvrCalCoeffDetail(r);
+                        else if (port != null && r.Name == "Reference")
+                            ((RcvrCal)port.RefRcvrCal).ReadRcvrCalCoeffDetail(r);
+                    }
+                }
+                InterpolateRcvrCalDueToFreqChange();
+                return true;
+            }
+            catch (Exception exc)
+            {
+                MtELWrapper.WriteErrorToEventLog("Error in LoadCal of RcvrCalModule.", exc);
+                return false;
+            }
         }
         #endregion
 
@@ -482,9 +551,63 @@ namespace AC_MiddleTier.Impl.PostProcessing
             freqList = new List<double>(clone.freqList);
         }
 
+        /// <summary>
+        /// Re-interpolates every receiver's cal onto the channel's present frequencies, after the
+        /// sweep's frequencies changed.
+        /// </summary>
+        public void InterpolateRcvrCalDueToFreqChange()
+        {
+            if (receiverCalPorts == null)
+                return;
+            foreach (IRcvrCalPort port in receiverCalPorts)
+            {
+                foreach (IRcvrCal cal in new IRcvrCal[] { port.TestRcvrCal, port.RefRcvrCal, port.NoiseRcvrCal })
+                {
+                    RcvrCal rc = cal as RcvrCal;
+                    if (rc != null)
+                    {
+                        if (rc.Controller == null)
+                            rc.Controller = this;
+                        rc.InterpolatedFlatnessCal();
+                    }
+                }
+            }
+            if (updateRcvrCalApply != null)
+                updateRcvrCalApply(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// In a power sweep each sweep measures one point of the cal: its coefficient is the data
+        /// trace's first point, at the receiver's frequency and the driving port's present power.
+        /// </summary>
+        protected void ProcessRcvrForMFGC(int point)
+        {
+            IRcvrCal cal = ActiveRcvrCal;
+            if (cal == null || point >= cal.CalCoeffList.Count)
+                return;
+            cal.CalCoeffList[point] = HelperFunctions.CalculateMag(TraceCollection[(int)MTEnum.TraceEnum.Data].Response.DataBuffer[0]);
+            cal.CalFreqList[point] = ChannelComponents.RcvrFrequencyList[0];
+            cal.CalEffPwrUsed[point] = ChannelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[drivingPort].EffSinglePowerValue;
+        }
+
+        /// <summary>Whether the tone source drives port dp through the auxiliary modulation path.</summary>
+        protected bool IsAuxModPort(MTEnum.IMDToneSource toneSrc, MTEnum.PortNumberEnum dp)
+        {
+            return AC_MiddleTier.Impl.Utilities.IMDHelperFunctions.IsAuxModPort(toneSrc, dp,
+                SysCtrl.ChannelCollection[(int)ChanNum].CurrentApplication, ChanNum);
+        }
+
+        /// <summary>Switches the channel's internal sources' common offset on or off.</summary>
+        protected void SetCommonOffset(bool on)
+        {
+            SysCtrl.ChannelCollection[(int)ChanNum].InternalSrcControl.CommonOffsetEnabled = on;
+        }
+
         /// <summary>Writes the calibration in the channel's setup file.</summary>
         internal virtual void SerializeRcvrCal()
         {
+            string fileName = SysCtrl.ChannelCollection[(int)ChanNum].ChannelNumber.ToString() + "RCVRCal";
+            new BinarySerializer<RcvrCalModule>(fileName).ToStream(this);
         }
 
         public override void PerformProcessing()
