@@ -2864,12 +2864,6 @@ namespace AC_MiddleTierPublic
             Default,
         }
 
-        public enum NIVNA_DataType
-        {
-            FORMATTED,
-            UNFORMATTED,
-        }
-
         public enum NetworkExtractionPortAssignment
         {
             CurrentFile,
