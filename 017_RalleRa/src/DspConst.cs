@@ -259,13 +259,13 @@ namespace RalleRa
     /// </summary>
     public enum CHANNEL_TYPE { CHANNEL1, CHANNEL2, CHANNEL3, CHANNEL4, CHANNEL5, CHANNEL6, CHANNEL7, 
                                CHANNEL8, CHANNEL9, CHANNEL10, CHANNEL11, CHANNEL12, CHANNEL13, CHANNEL14, 
-                               CHANNEL15, CHANNEL16, MAX_CHANNEL }
+                               CHANNEL15, CHANNEL16, MAX_CHANNEL, NA }
     
     /// <summary>
     /// MAX_SWEEPS_PER_PORT = 16 is the count of sweep slots.
     /// </summary>
     public enum SWEEP_NUM_TYPE { SWEEP_1, SWEEP_2, SWEEP_3, SWEEP_4, SWEEP_5, SWEEP_6, SWEEP_7, SWEEP_8,
-                                 SWEEP_9, SWEEP_10, SWEEP_11, SWEEP_12, SWEEP_13, SWEEP_14, SWEEP_15, SWEEP_16, MAX_SWEEPS_PER_PORT}
+                                 SWEEP_9, SWEEP_10, SWEEP_11, SWEEP_12, SWEEP_13, SWEEP_14, SWEEP_15, SWEEP_16, MAX_SWEEPS_PER_PORT, None}
 
     public enum FREQ_TYPE { HIGH_FREQ, LOW_FREQ, TOTAL_FREQ_TYPE }
 
@@ -436,7 +436,7 @@ namespace RalleRa
 
     public enum SWEEP_TYPE    { LINEAR_FREQ_SWEEP, LOG_FREQ_SWEEP, POWER_SWEEP,
                                 MULTI_FREQ_GAIN_CMP,LINEAR_SEGMENT_SWEEP_FREQ_BASED,
-                                LINEAR_SEGMENT_SWEEP_POINT_BASED, FREQ_UNITTEST, PWR_SEGMENTED
+                                LINEAR_SEGMENT_SWEEP_POINT_BASED, FREQ_UNITTEST, PWR_SEGMENTED, SEGMENT_IN_PROGRESS, SPECIAL, SWEEP_SEGMENT_COUPLED, SWEEP_SEGMENT_UNCOUPLED, CW_TIME_SWEEP, DISCRETE, SWEEP_CW_ON_LIST, SWEEP_LIST, SWEEP_LIST_LIN, Extended
                                }
 
     public enum SweepType : uint { FREQSWEEP = 0, POWERSWEEP = 1, SEGMENTEDSWEEP = 2, NONE = 1000 }
@@ -465,7 +465,7 @@ namespace RalleRa
                                   START_VCO_CAL_STATE,
                                   // the callers' own states that have no counterpart above
                                   START_NONE, START_VAC,
-                                  ISR_NIOS_GET_SQUARE_UP_CAL_COEFF, ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF
+                                  ISR_NIOS_GET_SQUARE_UP_CAL_COEFF, ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF, Auto_IF_Cal, ThreeStateCalibration, POW_CAL, REREGISTER_AND_HOLD_POINT, START_INVERSE_CAL
                                 }
      
     public enum STOP_FUNCTION   { DEFAULT_STOP, POWERUP_STOP, ABORT_CAL_STATE, 
@@ -474,7 +474,7 @@ namespace RalleRa
                                   STOP_FOR_ABORT_10MHZ_DAC_STATE,STOP_POWERUP_SELFTEST,
                                   STOP_TRIGGER_SELFTEST,ABORT_IF_CAL_STATE,ABORT_TRIGGER_SELFTEST,
                                   ABORT_TS_SRC_LVL_DAC_SWEEP,
-                                  STOP_DISABLE_RF_AND_IF_SOURCE, STOP_RF_SOURCE, STOP_CAL_FILTER, VCO_CAL, GEN_2
+                                  STOP_DISABLE_RF_AND_IF_SOURCE, STOP_RF_SOURCE, STOP_CAL_FILTER, VCO_CAL, GEN_2, ABORT_ALC_CAL
                                 }  
     
     public enum HOLD_FUNCTION   { HOLD_NOW_PER_DISP_CHAN, 
@@ -482,7 +482,7 @@ namespace RalleRa
                                   SINGLE_AND_HOLD_PER_DISP_CHAN, 
                                   SINGLE_AND_HOLD_ALL_DISP_CHAN,
                                   HOLD_COMPUTATIONS, HOLD_COMPUTATIONS_SINGLE, AVERAGE_AND_HOLD,
-                                  REPEAT_SINGLE_SWEEP_AND_HOLD, FREQ_HOLD, FULL_SWEEP }
+                                  REPEAT_SINGLE_SWEEP_AND_HOLD, FREQ_HOLD, FULL_SWEEP, NONE, Default, ON, CHOP_OFF, RF, RF_CW, UnholdState, ZeroedState, HOLD_SWEEP, HOLD_INSTANTLY }
 
     public enum UNHOLD_FUNCTION { CONTINUOUS_SWEEP_PER_DISP_CHAN, 
                                   RESTART_SWEEP_PER_DISP_CHAN, 
@@ -637,9 +637,9 @@ public enum DSP_VNA_DATA_TYPE { DSP_S_PARAMETER = 1 }
 public enum IF_GainRangingTypes { Auto, MinSystemDistortion, AutoFixed }
 
 public enum TRIGGER_MODE { INT_TRIG_AUTO, INT_TRIG_MANUAL, 
-                                EXT_TRIG, GPIB_TRIG, INTERNAL, EXTERNAL, EXT_FIRST_TRIGGER, USB_READ }
+                                EXT_TRIG, GPIB_TRIG, INTERNAL, EXTERNAL, EXT_FIRST_TRIGGER, USB_READ, SINGLE, MULTIPLE, CONTINUOUS, HOLD, PERMANENT_HOLD, OD_ONE_SWEEP, OD_MULTI_SWEEP, MANUAL_0, MANUAL_1, INTERNAL_RATIO, RATIO_OFFSET, eExternalGroupIF, eExternalGroupRF }
 
-public enum TRIGGER_TYPE    { TRIG_PER_POINT, TRIG_PER_SWEEP, TRIG_PER_CHAN, TRIG_ALL_CHAN }
+public enum TRIGGER_TYPE    { TRIG_PER_POINT, TRIG_PER_SWEEP, TRIG_PER_CHAN, TRIG_ALL_CHAN, OUT_TRIGGER, EDGE, GPIB, TRIGGER_CONTINUOUS }
 
 public enum EXT_TRIG_EDGE_TYPE { EXT_TRIG_POS_EDGE, EXT_TRIG_NEG_EDGE }
 
@@ -761,7 +761,7 @@ public enum DC_TYPE { DC2_OFF_DC1_OFF, DC2_OFF_DC1_ON,
 
 public enum COLLECTION_MODE { SIMULTANEOUS, PORT1_ONLY, PORT2_ONLY }
 
-public enum MEASUREMENT_MODE { TRADITIONAL, REALTIME, MEAS_MODE_8753_COMPATIBLE }
+public enum MEASUREMENT_MODE { TRADITIONAL, REALTIME, MEAS_MODE_8753_COMPATIBLE, None }
 
 /// <summary>
 /// FORWARD | REVERSE == BOTH (0x03). None = 4 and Unassigned = 5 are plain values, not bits, so
@@ -771,7 +771,7 @@ public enum MEASUREMENT_DIRECTION
 { 
     FORWARD = 0x01, REVERSE = 0x02, BOTH = 0x03, None = 4, Unassigned = 5,
     // KittyHawk's response-to-receiver paths and the one-port's double forward
-    RSP_TO_REC, RSP_MEAS1_TO_REC, REC_TO_RSP_MEAS2, DOUBLE_FORWARD
+    RSP_TO_REC, RSP_MEAS1_TO_REC, REC_TO_RSP_MEAS2, DOUBLE_FORWARD, S11, S12, S21, S22, ExternalDevice
 } 
 
 /// <summary>
@@ -839,13 +839,13 @@ public enum OUTPUT_LEVEL { HIGH = 2, LOW, MAX }
                                    IF_16MHZ_TYPE,
                                    IF_13P8MHZ_TYPE,
                                    IF_10P7MHZ_TYPE,
-                                   TOTAL_IF_AD_TYPES
+                                   TOTAL_IF_AD_TYPES, LOW
     }
 //IF Meas Mux type
     public enum IF_MEAS_BAND_TYPE { LOW_BAND_TYPE, 
                                 HIGH_BAND_TYPE, 
                                 EXTERNAL_TYPE, 
-                                TOTAL_IF_MEAS_BANDS
+                                TOTAL_IF_MEAS_BANDS, WIDE, SEMI_WIDE
     }
 
 public enum DUT_AUT_FUNCTION { DUT_AUT_OFF, DUT_AUT_ON_HOLD_ALL_CHANNELS }
@@ -1140,7 +1140,7 @@ public enum SCRIPT_ID
 }
 
 //For TTL DEC command set TTL_LEVEL first
-public enum TTL_LEVEL { HIGH_TTL, LOW_TTL, HIGH_PULSE_TTL, LOW_PULSE_TTL
+public enum TTL_LEVEL { HIGH_TTL, LOW_TTL, HIGH_PULSE_TTL, LOW_PULSE_TTL, InputHighZ, InputTerm
                         }
 
 
@@ -1160,7 +1160,7 @@ public enum EXT_ANALOG_OUT_MODE {
                         EXT_ANLG_OUT_OFF = 0,
                         VOLTAGE_SWEEP_RANGE = 1,
                         DRIVEN_PORT = 2,
-                        TTL = 3
+                        TTL = 3, Port_1, Port_2, Port_1_2
                         }
 
 public enum SUB_STATUS_TYPE 

@@ -75,7 +75,11 @@ namespace Mobius_USB_Interface
     {
         DEVICE_ONE = 1,
         DEVICE_TWO = 0,
-        Unassigned = 3
+        Unassigned = 3,
+        // the middle tier's names: the main ports' source (RF_Source2, PnaX) is device one, the
+        // external test set's ports 3 and 4 (RF_Source1, OpticalBypass) are device two
+        RF_Source2 = DEVICE_ONE, PnaX = DEVICE_ONE,
+        RF_Source1 = DEVICE_TWO, OpticalBypass = DEVICE_TWO
     };
 
     #region ALC structures

@@ -1353,9 +1353,9 @@ namespace AC_MiddleTier.Impl.ActionClass
             DspConst.TBS_ALC_CONFIG tbsAlcConfig = new DspConst.TBS_ALC_CONFIG();
 
             if (alcVerifyConfig.EnableFixedGain)
-                tbsAlcConfig.fix_gain_mode = DspConst.ALC_FIXED_GAIN_TYPE.On;
+                tbsAlcConfig.fix_gain_mode = DspConst.ALC_FIXED_GAIN_TYPE.ALC_FIXED_GAIN_ENABLE;
             else
-                tbsAlcConfig.fix_gain_mode = DspConst.ALC_FIXED_GAIN_TYPE.Off;
+                tbsAlcConfig.fix_gain_mode = DspConst.ALC_FIXED_GAIN_TYPE.ALC_FIXED_GAIN_DISABLE;
 
             tbsAlcConfig.port_num = ActionHelper.GetDSPPort(alcVerifyConfig.PortUse);
             return tbsAlcConfig;
@@ -2099,11 +2099,11 @@ namespace AC_MiddleTier.Impl.ActionClass
             // tables.
             for (mPort = MTEnum.PortNumberEnum.Port_1; mPort < MTEnum.PortNumberEnum.Port_2 + 1; ++mPort)
             {
-                MeasTable.Ext_Analog_In[(int)mPort * MaxActiveTranTable / 2] = DspConst.DC_TYPE.NoMeasure;
-                MeasTable.Meas_trans_tbl[(int)mPort * MaxActiveTranTable / 2] = DspConst.MEAS_PARAM.NoMeasure;
+                MeasTable.Ext_Analog_In[(int)mPort * MaxActiveTranTable / 2] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF;
+                MeasTable.Meas_trans_tbl[(int)mPort * MaxActiveTranTable / 2] = DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE;
 
-                MeasTable.Ext_Analog_In_p3p4_mp[(int)mPort * MaxActiveTranTable / 2] = DspConst.DC_TYPE.NoMeasure; // Port3/4
-                MeasTable.Meas_trans_tbl_p3p4_mp[(int)mPort * MaxActiveTranTable / 2] = DspConst.MEAS_PARAM.NoMeasure; // Port3/4
+                MeasTable.Ext_Analog_In_p3p4_mp[(int)mPort * MaxActiveTranTable / 2] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF; // Port3/4
+                MeasTable.Meas_trans_tbl_p3p4_mp[(int)mPort * MaxActiveTranTable / 2] = DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE; // Port3/4
             }
 
             int iMaxSwps = 1;
@@ -2128,8 +2128,8 @@ namespace AC_MiddleTier.Impl.ActionClass
                         }
                         // A port counts one sweep when it has either an S-parameter or an external
                         // analog input.
-                        if (MeasTable.Meas_trans_tbl[(int)outPortNum * MaxActiveTranTable / 2] != DspConst.MEAS_PARAM.NoMeasure
-                            || MeasTable.Ext_Analog_In[(int)outPortNum * MaxActiveTranTable / 2] != DspConst.DC_TYPE.NoMeasure)
+                        if (MeasTable.Meas_trans_tbl[(int)outPortNum * MaxActiveTranTable / 2] != DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE
+                            || MeasTable.Ext_Analog_In[(int)outPortNum * MaxActiveTranTable / 2] != DspConst.DC_TYPE.DC2_OFF_DC1_OFF)
                             MeasTable.Sweep_Count[(int)outPortNum] = 1;
                     }
                 }
@@ -2140,8 +2140,8 @@ namespace AC_MiddleTier.Impl.ActionClass
                     {
                         int firstIndex = (int)outPortNum * MaxActiveTranTable / 2;
                         int secondIndex = firstIndex + 1;
-                        tempMeasureParam = DspConst.MEAS_PARAM.NoMeasure;
-                        tempMeasureParam2 = DspConst.MEAS_PARAM.NoMeasure;
+                        tempMeasureParam = DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE;
+                        tempMeasureParam2 = DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE;
                         // Filled only as far as numSweep. An unset slot keeps the enum's default
                         // value.
                         measParam = new DspConst.MEAS_PARAM[iMaxSwps];
@@ -2150,12 +2150,12 @@ namespace AC_MiddleTier.Impl.ActionClass
                             ChannelComponents.TrCalibrator, ref tempMeasureParam, ref tempMeasureParam2);
 
                         numSweep = 0;
-                        if (tempMeasureParam != DspConst.MEAS_PARAM.NoMeasure)
+                        if (tempMeasureParam != DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE)
                         {
                             measParam[numSweep] = tempMeasureParam;
                             numSweep++;
                         }
-                        if (tempMeasureParam2 != DspConst.MEAS_PARAM.NoMeasure)
+                        if (tempMeasureParam2 != DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE)
                         {
                             measParam[numSweep] = tempMeasureParam2;
                             numSweep++;
@@ -2168,18 +2168,18 @@ namespace AC_MiddleTier.Impl.ActionClass
                         dcType = ActionHelper.TranslationDCTable(outPortNum, this.ChannelComponents.TraceCollection);
                         // The DC input goes in the slot after the first measurement. When there is
                         // no first measurement it moves to the second slot.
-                        if (tempMeasureParam == DspConst.MEAS_PARAM.NoMeasure)
+                        if (tempMeasureParam == DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE)
                         {
-                            MeasTable.Ext_Analog_In[firstIndex] = DspConst.DC_TYPE.NoMeasure;
+                            MeasTable.Ext_Analog_In[firstIndex] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF;
                             MeasTable.Ext_Analog_In[secondIndex] = dcType;
                         }
                         else
                         {
                             MeasTable.Ext_Analog_In[firstIndex] = dcType;
-                            MeasTable.Ext_Analog_In[secondIndex] = DspConst.DC_TYPE.NoMeasure;
+                            MeasTable.Ext_Analog_In[secondIndex] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF;
                             // On Hornet, a DC-only port still needs one sweep.
                             if (SysCtrl.ValleNor == MTEnum.ValleNor.Hornet
-                                && dcType != DspConst.DC_TYPE.NoMeasure
+                                && dcType != DspConst.DC_TYPE.DC2_OFF_DC1_OFF
                                 && MeasTable.Sweep_Count[(int)outPortNum] == 0)
                                 MeasTable.Sweep_Count[(int)outPortNum] = 1;
                         }
@@ -2191,7 +2191,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 MaxActiveTranTable = 2 * 16;
                 for (outPortNum = MTEnum.PortNumberEnum.Port_1; outPortNum < MTEnum.PortNumberEnum.Port_2 + 1; outPortNum++)
                 {
-                    measParamCollection = new DSPMeasParamCollection(DspConst.SWEEP_NUM_TYPE.MaxNumTraces);
+                    measParamCollection = new DSPMeasParamCollection(DspConst.SWEEP_NUM_TYPE.MAX_SWEEPS_PER_PORT);
                     if (this.ChannelComponents.ApplicationConfiguration.AppName == MTEnum.ApplicationEnum.AppTransReflection)
 
                         ActionHelper.TranslationTableWithExtTestSet(outPortNum, this.ChannelComponents.TraceCollection, true, ChannelComponents.TrCalibrator, measParamCollection);
@@ -2210,7 +2210,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     // With no S-parameter sweep but an analog input, the port still gets one
                     // sweep.
                     if (measParamCollection.Index == DspConst.SWEEP_NUM_TYPE.None
-                        && MeasTable.Ext_Analog_In[(int)outPortNum * MaxActiveTranTable / 2] != DspConst.DC_TYPE.NoMeasure)
+                        && MeasTable.Ext_Analog_In[(int)outPortNum * MaxActiveTranTable / 2] != DspConst.DC_TYPE.DC2_OFF_DC1_OFF)
 
                         MeasTable.Sweep_Count[(int)outPortNum] = 1;
                 }
@@ -2221,7 +2221,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     // The output port accumulates across passes: each pass adds the input port's
                     // value to the previous output port.
                     outPortNum += (int)(inPortNum);
-                    measParamCollection = new DSPMeasParamCollection(DspConst.SWEEP_NUM_TYPE.MaxNumTraces);
+                    measParamCollection = new DSPMeasParamCollection(DspConst.SWEEP_NUM_TYPE.MAX_SWEEPS_PER_PORT);
                     if (this.ChannelComponents.ApplicationConfiguration.AppName == MTEnum.ApplicationEnum.AppTransReflection)
 
                         ActionHelper.TranslationTableWithExtTestSet(outPortNum, this.ChannelComponents.TraceCollection, true, ChannelComponents.TrCalibrator, measParamCollection);
@@ -2238,7 +2238,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
 
                     if (measParamCollection.Index == DspConst.SWEEP_NUM_TYPE.None
-                        && MeasTable.Ext_Analog_In_p3p4_mp[(int)inPortNum * MaxActiveTranTable / 2] != DspConst.DC_TYPE.NoMeasure)
+                        && MeasTable.Ext_Analog_In_p3p4_mp[(int)inPortNum * MaxActiveTranTable / 2] != DspConst.DC_TYPE.DC2_OFF_DC1_OFF)
 
                         MeasTable.Sweep_Count_p3p4_mp[(int)inPortNum] = 1;
                 }
@@ -2258,24 +2258,24 @@ namespace AC_MiddleTier.Impl.ActionClass
             if (SysCtrl.ValleNor == MTEnum.ValleNor.Hazelton)
             {
                 DspConst.MEASUREMENT_DIRECTION measDirection = DspConst.MEASUREMENT_DIRECTION.None;
-                if (MeasTable.Meas_trans_tbl[0] != DspConst.MEAS_PARAM.NoMeasure)
+                if (MeasTable.Meas_trans_tbl[0] != DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE)
                 {
-                    measDirection = DspConst.MEASUREMENT_DIRECTION.Forward;
+                    measDirection = DspConst.MEASUREMENT_DIRECTION.FORWARD;
                     MeasTable.Sweep_Count[(int)MTEnum.PortNumberEnum.Port_1] = 1;
                     MeasTable.Sweep_Count[(int)MTEnum.PortNumberEnum.Port_2] = 0;
                 }
 
-                if (MeasTable.Meas_trans_tbl[1] != DspConst.MEAS_PARAM.NoMeasure)
+                if (MeasTable.Meas_trans_tbl[1] != DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE)
                 {
                     if (measDirection == DspConst.MEASUREMENT_DIRECTION.None)
                     {
-                        measDirection = DspConst.MEASUREMENT_DIRECTION.Reverse;
+                        measDirection = DspConst.MEASUREMENT_DIRECTION.REVERSE;
                         MeasTable.Sweep_Count[(int)MTEnum.PortNumberEnum.Port_1] = 0;
                         MeasTable.Sweep_Count[(int)MTEnum.PortNumberEnum.Port_2] = 1;
                     }
                     else
                     {
-                        measDirection = DspConst.MEASUREMENT_DIRECTION.Both;
+                        measDirection = DspConst.MEASUREMENT_DIRECTION.BOTH;
                         MeasTable.Sweep_Count[(int)MTEnum.PortNumberEnum.Port_1] = 1;
                         MeasTable.Sweep_Count[(int)MTEnum.PortNumberEnum.Port_2] = 1;
                     }
@@ -2530,7 +2530,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 dspMeas.IFBWVal = (uint)IFBWVal;
                 dspMeas.Measure_Mode = DspConst.MEASUREMENT_MODE.None;
                 dspMeas.InternalMeasChannels = (uint)ChannelNumber;
-                dspMeas.Measure_Direction = DspConst.MEASUREMENT_DIRECTION.Forward;
+                dspMeas.Measure_Direction = DspConst.MEASUREMENT_DIRECTION.FORWARD;
                 dspMeas.InRFCalibration = ChannelComponents.TrCalibrator.InRFCalState;
                 dspMeas.PlainSParam = 1;
                 dspMeas.SweepType = SweepType;
@@ -2760,7 +2760,7 @@ namespace AC_MiddleTier.Impl.ActionClass
         {
             Boolean isPowerSweep = false;
             DspConst.SWEEP_TYPE st = this.SweepType;
-            if (st == DspConst.SWEEP_TYPE.Power)
+            if (st == DspConst.SWEEP_TYPE.POWER_SWEEP)
                 isPowerSweep = true;
             else
                 isPowerSweep = false;
@@ -3041,7 +3041,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 extAnalog.ttl_pulse_width = extAnalogOut.PulseWidth;
 
                 if (!extAnalogOut.IsAnalogOutOn)
-                    extAnalog.mode = DspConst.EXT_ANALOG_OUT_MODE.Off;
+                    extAnalog.mode = DspConst.EXT_ANALOG_OUT_MODE.EXT_ANLG_OUT_OFF;
                 else
                 {
                     // A mode not listed leaves the struct's default value.
@@ -3198,14 +3198,14 @@ namespace AC_MiddleTier.Impl.ActionClass
         /// <returns></returns>
         private DspConst.TTL_LEVEL decodeTTLEnum(MTEnum.TTLLevel ttlLevel)
         {
-            DspConst.TTL_LEVEL retLevel = DspConst.TTL_LEVEL.DriveHigh;
+            DspConst.TTL_LEVEL retLevel = DspConst.TTL_LEVEL.HIGH_TTL;
             switch (ttlLevel)
             {
                 case MTEnum.TTLLevel.DriveHigh:
-                    retLevel = DspConst.TTL_LEVEL.DriveHigh;
+                    retLevel = DspConst.TTL_LEVEL.HIGH_TTL;
                     break;
                 case MTEnum.TTLLevel.DriveLow:
-                    retLevel = DspConst.TTL_LEVEL.DriveLow;
+                    retLevel = DspConst.TTL_LEVEL.LOW_TTL;
                     break;
                 case MTEnum.TTLLevel.InputHighZ:
                     retLevel = DspConst.TTL_LEVEL.InputHighZ;
@@ -3783,7 +3783,7 @@ namespace AC_MiddleTier.Impl.ActionClass
             if(dev1 != DspConst.MEASUREMENT_DIRECTION.None &&
                 dev1 != DspConst.MEASUREMENT_DIRECTION.ExternalDevice)
             {
-                if(dev1 == DspConst.MEASUREMENT_DIRECTION.Both)
+                if(dev1 == DspConst.MEASUREMENT_DIRECTION.BOTH)
                     retVal = 2;
                 else
                     retVal = 1;
@@ -3792,7 +3792,7 @@ namespace AC_MiddleTier.Impl.ActionClass
             if (dev2 != DspConst.MEASUREMENT_DIRECTION.None &&
                 dev2 != DspConst.MEASUREMENT_DIRECTION.ExternalDevice)
             {
-                if (dev2 == DspConst.MEASUREMENT_DIRECTION.Both)
+                if (dev2 == DspConst.MEASUREMENT_DIRECTION.BOTH)
                     retVal += 2;
                 else
                     retVal += 1;
@@ -3822,7 +3822,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         case DspConst.START_FUNCTION.Auto_IF_Cal:
                             return;
 
-                        case DspConst.START_FUNCTION.Alc_Cal:
+                        case DspConst.START_FUNCTION.START_ALC_CAL_STATE:
                             // ALC cal is started only on Hornet.
                             if (SysCtrl.ValleNor != MTEnum.ValleNor.Hornet)
                                 return;
@@ -3831,7 +3831,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             MtELWrapper.WriteInfoToEventLog("channel - Send start alc cal state");
                             return;
 
-                        case DspConst.START_FUNCTION.LO_Cal:
+                        case DspConst.START_FUNCTION.START_LO_CAL_STATE:
                             if (hwdWareCalType == MTEnum.HardwareCalEnum.Lo)
                             {
                                 if (SysCtrl.ValleNor == MTEnum.ValleNor.Hornet)
@@ -3879,28 +3879,28 @@ namespace AC_MiddleTier.Impl.ActionClass
                                 MtELWrapper.WriteInfoToEventLog("Send channel LO Cal started.");
                             }
                             return;
-                        case DspConst.START_FUNCTION.Sqm_Power_Cal:
+                        case DspConst.START_FUNCTION.START_SQM_CAL_STATE:
                             DspChannel.Execute.Start(function);
                             MtELWrapper.WriteInfoToEventLog("Send channel SQM Power Cal started.");
                             return;
 
-                        case DspConst.START_FUNCTION.Automatic_IF_Cal:
+                        case DspConst.START_FUNCTION.START_AUTO_IF_CAL_STATE:
                             DspChannel.Execute.Start(function);
                             MtELWrapper.WriteInfoToEventLog("send channel Automatic IF Cal Started.");
                             return;
 
-                        case DspConst.START_FUNCTION.User_Trigger_IF_Cal:
+                        case DspConst.START_FUNCTION.START_TRIG_IF_CAL_STATE:
                             DspChannel.Execute.Start(function);
                             MtELWrapper.WriteInfoToEventLog("Send channel User trigger IF Cal Started.");
                             return;
 
-                        case DspConst.START_FUNCTION.TRIGGER_IF_Filter_Cal:
+                        case DspConst.START_FUNCTION.START_IF_FILTER_CAL_STATE:
                             DspChannel.Execute.Start(function);
                             MtELWrapper.WriteInfoToEventLog("Send channel trigger IF Filter Cal Started.");
                             return;
 
-                        case DspConst.START_FUNCTION.SELF_TEST_CHANNEL:
-                        case DspConst.START_FUNCTION.SELF_TEST_SYSTEM:
+                        case DspConst.START_FUNCTION.START_TRIGGER_SELFTEST:
+                        case DspConst.START_FUNCTION.START_POWERUP_SELFTEST:
 
                             SelfTest test = (SelfTest)Diagnostics.SelfTest;
                             GenericStart<DspConst.START_FUNCTION, DspConst.HARDWARE_MODULE_TYPE> tc;

@@ -35,7 +35,7 @@ namespace AC_MiddleTier.Impl.ActionClass
     [Serializable]
     internal class SystemAction : MTObjectsWithSystemControl, IIActionClass, ISerializable
     {
-        private RalleRa.DspConst.STOP_FUNCTION stopFunction = RalleRa.DspConst.STOP_FUNCTION.DSP_NOOP;
+        private RalleRa.DspConst.STOP_FUNCTION stopFunction = RalleRa.DspConst.STOP_FUNCTION.DEFAULT_STOP;
         private bool inputPendingFlag = false;
         private bool commandPendingFlag = false;
         private bool inPwrUpSelfTest = true;
@@ -187,7 +187,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 if (this.dspChannel == null)
                 {
                     this.dspChannels = SysCtrl.HamClass.DspChannelCollection;
-                    this.dspChannel = this.dspChannels.GetChannel(MTEnum.ChannelEnum.CHAN_16);
+                    this.dspChannel = this.dspChannels.GetChannel((int)MTEnum.ChannelEnum.CHAN_16);
                 }
                 return this.dspChannel;
             }
@@ -203,7 +203,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 if (this.dspChannels == null)
                 {
                     this.dspChannels = SysCtrl.HamClass.DspChannelCollection;
-                    this.dspChannel = this.dspChannels.GetChannel(MTEnum.ChannelEnum.CHAN_16);
+                    this.dspChannel = this.dspChannels.GetChannel((int)MTEnum.ChannelEnum.CHAN_16);
                 }
                 return this.dspChannels;
             }
@@ -325,7 +325,7 @@ namespace AC_MiddleTier.Impl.ActionClass
             this.localAction = new ActionBitField(ActionBitField.Flag.Clear);
             this.busyObject = new ActionBusyObject();
             this.dspChannels = SysCtrl.HamClass.DspChannelCollection;
-            this.dspChannel = this.dspChannels.GetChannel(MTEnum.ChannelEnum.CHAN_16);
+            this.dspChannel = this.dspChannels.GetChannel((int)MTEnum.ChannelEnum.CHAN_16);
             
             
             // The model-specific action class is chosen by model, and Vesuvius and Krakatoa share
@@ -361,7 +361,7 @@ namespace AC_MiddleTier.Impl.ActionClass
             this.localAction = new ActionBitField(ActionBitField.Flag.Clear);
             this.busyObject = new ActionBusyObject();
             this.dspChannels = SysCtrl.HamClass.DspChannelCollection;
-            this.dspChannel = this.dspChannels.GetChannel(MTEnum.ChannelEnum.CHAN_16);
+            this.dspChannel = this.dspChannels.GetChannel((int)MTEnum.ChannelEnum.CHAN_16);
             
             mobius2 = SysCtrl.HamClass.HamFactory.GetDifClass().GetDataFilter();
             if (SysCtrl.ValleNor == MTEnum.ValleNor.Vesuvius ||
@@ -455,7 +455,7 @@ namespace AC_MiddleTier.Impl.ActionClass
             {
                 dspChannel.Execute.Stop(this.StopFunction);
                 returnVal.SetOff(ActionBitField.Flag.SendStopFunction);
-                this.StopFunction = RalleRa.DspConst.STOP_FUNCTION.DSP_NOOP;
+                this.StopFunction = RalleRa.DspConst.STOP_FUNCTION.DEFAULT_STOP;
             }
             return returnVal;
         }
@@ -503,17 +503,17 @@ namespace AC_MiddleTier.Impl.ActionClass
                             // it returns back into the local mask.
                             if (((AC_MiddleTier.Impl.IFCal)this.Diagnostics.HardwareCal.IFCal).CalType == MTEnum.IFCalType.AutoCalType)
                         {
-                            if ((this.StopFunction == RalleRa.DspConst.STOP_FUNCTION.ALL_CAL_ABORT) && localAction.AnyOn(ActionBitField.Flag.SendStopFunction))
+                            if ((this.StopFunction == RalleRa.DspConst.STOP_FUNCTION.ABORT_CAL_STATE) && localAction.AnyOn(ActionBitField.Flag.SendStopFunction))
                             {
 
                                 this.DspChannel.Execute.Stop(this.StopFunction);
                                 localAction.SetOff(ActionBitField.Flag.SendStopFunction);
-                                this.StopFunction = RalleRa.DspConst.STOP_FUNCTION.DSP_NOOP;
+                                this.StopFunction = RalleRa.DspConst.STOP_FUNCTION.DEFAULT_STOP;
                                 MtELWrapper.WriteInfoToEventLog("Send System StopFunction,Auto IF cal aborted ****.");
                                 
                             }
                             
-                            else if (this.StartFunction.Function == RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_AUTO_IFCAL_STATE && localAction.AnyOn(ActionBitField.Flag.SendStartFunction))
+                            else if (this.StartFunction.Function == RalleRa.DspConst.START_FUNCTION.START_AUTO_IF_CAL_STATE && localAction.AnyOn(ActionBitField.Flag.SendStartFunction))
                             {
                                 MtELWrapper.WriteInfoToEventLog("inside system start auto if cal function.");
                             }                            
@@ -576,17 +576,17 @@ namespace AC_MiddleTier.Impl.ActionClass
 
             if ((isIntsrc1Auto == true) && (isIntsrc2Auto == true))
             {
-                internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE_BOTH_IN_AUTO;
+                internalSourceStatus = MTEnum.InternalSourceStatus.Source1Auto_Source2Auto;
             }
             else if ((isIntsrc1Auto == true) && (isIntsrc2Auto == false))
             {
                 if (isIntsrc2Active == true)
                 {
-                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE1_IN_AUTO_INT_SOURCE2_MANUAL_ACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Auto_Source2Active;
                 }
                 else
                 {
-                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE1_IN_AUTO_INT_SOURCE2_MANUAL_INACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive;
                 }
 
             }
@@ -594,11 +594,11 @@ namespace AC_MiddleTier.Impl.ActionClass
             {
                 if (isIntsrc1Active == true)
                 {
-                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE1_MANUAL_INT_SOURCE2_IN_AUTO_ACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Active_Source2_Auto;
                 }
                 else
                 {
-                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE1_MANUAL_INT_SOURCE2_IN_AUTO_INACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1InActive_Source2Auto;
                 }
 
             }
@@ -607,19 +607,19 @@ namespace AC_MiddleTier.Impl.ActionClass
             {
                 if ((isIntsrc1Active == true) && (isIntsrc2Active == true))
                 {
-                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE_1AND2_MANUAL__ACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Active_Source2Active;
                 }
                 else if ((isIntsrc1Active == true) && (isIntsrc2Active == false))
                 {
-                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE1_MANUAL_INT_SOURCE2_MANUAL_ACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Active_Source2Inactive;
                 }
                 else if ((isIntsrc1Active == false) && (isIntsrc2Active == true))
                 {
-                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE1_MANUAL_INT_SOURCE2_MANUAL_INACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Inactive_Source2Active;
                 }
                 else
                 {
-                    internalSourceStatus = MTEnum.InternalSourceStatus.INT_SOURCE_BOTH_IN_MANUAL_INACTIVE;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive;
                 }
             }
         }
@@ -712,7 +712,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     DspConst.TIME_STAMP_STRUCT dspTimeStamp;
                     switch (function)
                     {
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_FLATTEST_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_FLATNESS_CAL_STATE:
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)this.SysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.LinearFrequencySweep.
                                         PortPowerCollection.CurrentPort.FlatTestPort.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
@@ -721,7 +721,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                                 ref dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send StartFlatness cal");
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_LINEAR_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_LINEAR_CAL_STATE:
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)this.SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.
                                         LinearPowerSweep.PowerSweepPortPowerCollection.CurrentPort.LinearPowerCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
@@ -730,40 +730,40 @@ namespace AC_MiddleTier.Impl.ActionClass
                                 ref dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send StartLinear cal");
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_ALC_OFFSET_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_ALC_OFFSET_CAL_STATE:
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)this.Diagnostics.HardwareCal.AlcCal.AlcOffsetCalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
-                            (SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute).StartHardwareCal(
+                            (SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute).StartHardwareCal(
                                 function,
                                 dspTimeStamp);
                                 MtELWrapper.WriteInfoToEventLog("Send Alc Offset cal start.");
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_ALC_CALIBRATION_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_ALC_CAL_STATE:
                             sysAction.HandleActionStartAlcCal(
                                 ref function, ref hwdWareCalType);
                             MtELWrapper.WriteInfoToEventLog("Send Start alc cal state.");
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_LOOP_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_LO_CAL_STATE:
                             sysAction.HandleActionStartLoCal(
                                 ref function, ref hwdWareCalType);
                             MtELWrapper.WriteInfoToEventLog("Send start LO Cal.");
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_AUTO_IFCAL_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_AUTO_IF_CAL_STATE:
                             IIFCalInterface ifCalInterface = this.Diagnostics.HardwareCal.IFCal;
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)ifCalInterface.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
-                            SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
+                            SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send start Automatic IF Cal.");
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_PRETUNE_CAL_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_PRETUNE_CAL_STATE:
 
                             ISourceCal sourceCal = SysCtrl.Diagnostics.HardwareCal.SourceCal;
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)sourceCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
-                            SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
+                            SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send start Pretune Cal.");
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_USER_TRIG_IFCAL_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_TRIG_IF_CAL_STATE:
                             IIFCalInterface myIFCal = this.Diagnostics.HardwareCal.IFCal;
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)myIFCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
@@ -779,24 +779,24 @@ namespace AC_MiddleTier.Impl.ActionClass
                             MtELWrapper.WriteInfoToEventLog("Send User trigger IF Cal.");
                             break;
 
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_USER_TRIG_ADV_IFCAL_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_IF_FILTER_CAL_STATE:
                             IIFCalInterface ifFilterCal = this.Diagnostics.HardwareCal.IFFilterCal;
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)ifFilterCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
                             // The handler is removed before it is added, which keeps exactly one
                             // subscription across repeated starts.
-                            if (SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute is Mobius_USB_Interface_Krakatoa.DspExec)
+                            if (SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute is Mobius_USB_Interface_Krakatoa.DspExec)
                             {
-                                Mobius_USB_Interface_Krakatoa.DspExec tempDspExec = (Mobius_USB_Interface_Krakatoa.DspExec)SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute;
+                                Mobius_USB_Interface_Krakatoa.DspExec tempDspExec = (Mobius_USB_Interface_Krakatoa.DspExec)SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute;
                                 tempDspExec.IFCalStatusEvent -= new EventHandler<OneParamEventArg<MTEnum.CalStatus>>(dspExec_IFCalStatusEvent);     
                                 tempDspExec.IFCalStatusEvent += new EventHandler<OneParamEventArg<MTEnum.CalStatus>>(dspExec_IFCalStatusEvent);     
                             }
-                            SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
+                            SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send User trigger IF Cal.");
                             break;
 
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_AUTOOLD_TENMHZ_CAL_STATE:
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_MANUAL_TENMZH_CAL_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_AUTO_10MHZ_CAL_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_MANUAL_10MHZ_CAL_STATE:
                             TenMHzCal tenMHzCal = (TenMHzCal)this.Diagnostics.HardwareCal.TenMHzCal;
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)tenMHzCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
@@ -807,7 +807,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                                 // failed.
                                 int dacSetting = (int)tenMHzCal.ManualCal.DacNumber;
                                 try {
-                                    SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartTenMHz(function,dacSetting, dspTimeStamp);
+                                    SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartTenMHz(function,dacSetting, dspTimeStamp);
                                     MtELWrapper.WriteInfoToEventLog("Send Manual 10MHz Cal.");
                                     
                                     }
@@ -819,12 +819,12 @@ namespace AC_MiddleTier.Impl.ActionClass
                             }
                             else
                             {
-                                SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
+                                SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                                 MtELWrapper.WriteInfoToEventLog("Send Auto 10MHz Cal.");
                             }
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_AUTOOLD_HUNDREDMHZ_CAL_STATE:
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_MANUAL_HUNDREDMZH_CAL_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_AUTO_100MHZ_CAL_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_MANUAL_100MHZ_CAL_STATE:
                             HundredMHzCal hundredMHzCal = (HundredMHzCal)this.Diagnostics.HardwareCal.HundredMHzCal;
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)hundredMHzCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
@@ -836,30 +836,30 @@ namespace AC_MiddleTier.Impl.ActionClass
                                 if(sysAction is AC_MiddleTier.Impl.ActionClass.ONEPort.SystemActionClass)
                                 {
                                     double frequencySetting = (int)hundredMHzCal.ManualCal.FrequencyNumber;
-                                    SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHundredMHz(function,frequencySetting, dspTimeStamp);
+                                    SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartHundredMHz(function,frequencySetting, dspTimeStamp);
                                 }
                                 else
                                 {
                                 int dacSetting = (int)hundredMHzCal.ManualCal.DacNumber;
-                                SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHundredMHz(function,dacSetting, dspTimeStamp);
+                                SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartHundredMHz(function,dacSetting, dspTimeStamp);
                                 }
                                 MtELWrapper.WriteInfoToEventLog("Send Manual 100MHz Cal.");
                             }
                             else
                             {
-                                SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
+                                SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                                 MtELWrapper.WriteInfoToEventLog("Send Auto 100MHz Cal.");
                             }
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.TEST_START_ANALOG_INPUT_CALIB:
+                        case RalleRa.DspConst.START_FUNCTION.START_EXT_ANALOG_IN_CAL_STATE:
                             IAnalogInCal analogInCal = (this.Diagnostics.HardwareCal.AnalogInCal);
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)analogInCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
-                            SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
+                            SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send Ext Analog In Cal.");
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.POWER_UP_SELF_TEST_TRANSITION:
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_SELFTEST_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_POWERUP_SELFTEST:
+                        case RalleRa.DspConst.START_FUNCTION.START_TRIGGER_SELFTEST:
                             SelfTest selfTest = (SelfTest)(this.Diagnostics.SelfTest);
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)selfTest.CalInfo).DspTimeStamp;                        
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);   
@@ -867,34 +867,34 @@ namespace AC_MiddleTier.Impl.ActionClass
                             // Self-test goes to the DSP channel whose number equals the active
                             // channel number, not to CHAN_1 like the other hardware cals.
                             int instrumentNumber = (int)SysCtrl.ChannelCollection.ActiveChannel.ChannelNumber;
-                            AC_IntCommonInterfaces.IDspChannel dspChannelSTPT = SysCtrl.HamClass.DspChannelCollection.GetChannel((MTEnum.ChannelEnum)instrumentNumber);
+                            AC_IntCommonInterfaces.IDspChannel dspChannelSTPT = SysCtrl.HamClass.DspChannelCollection.GetChannel((int)(MTEnum.ChannelEnum)instrumentNumber);
                             sysAction.HandleActionStartPowerUpSelfTest(ref dspChannelSTPT, ref dspTimeStamp);
                             dspChannelSTPT.Execute.StartGeneric<RalleRa.DspConst.START_FUNCTION, RalleRa.DspConst.HARDWARE_MODULE_TYPE>(gStartST.Status, gStartST.SubStatus, dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("send Start self-test.");
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_TROUBLESHOOTING_STATE:    //ATP
+                        case RalleRa.DspConst.START_FUNCTION.START_TROUBLESHOOT_STATE:    //ATP
                             GenericStart<RalleRa.DspConst.START_FUNCTION, RalleRa.DspConst.TBS_MODE> gs = ((TroubleShooting)(SysCtrl.Diagnostics.TroubleShooting)).GenericStart;
-                            SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartGeneric<RalleRa.DspConst.START_FUNCTION, RalleRa.DspConst.TBS_MODE>(gs.Status, gs.SubStatus);
+                            SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartGeneric<RalleRa.DspConst.START_FUNCTION, RalleRa.DspConst.TBS_MODE>(gs.Status, gs.SubStatus);
                             MtELWrapper.WriteInfoToEventLog("Send Start troubleshoot.");
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.HW_CALSTATUS_SQM_DETECTOR_CAL:
+                        case RalleRa.DspConst.START_FUNCTION.START_SQM_CAL_STATE:
                             ISQMPowerCal sqmPowerCal = this.Diagnostics.HardwareCal.SQMPowerCals[MTEnum.IntSrcEnum.INT_SRC_1];
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)sqmPowerCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);     
-                           SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
+                           SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send start sqm power Cal.");
 
                             break;
-                        case RalleRa.DspConst.START_FUNCTION.TRANSITION_TO_YTFCOMPRESSION_CAL_STATE:
+                        case RalleRa.DspConst.START_FUNCTION.START_VCO_CAL_STATE:
                             IVCOCal vcoCal = this.Diagnostics.HardwareCal.VCOCal;
                             timeStamp = ((AC_MiddleTier.Impl.HardwareCalStatus)vcoCal.CalInfo).DspTimeStamp;
                             dspTimeStamp = ActionHelper.GetTimeStamp(timeStamp);
-                            SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
+                            SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartHardwareCal(function, dspTimeStamp);
                             MtELWrapper.WriteInfoToEventLog("Send start VCO Cal.");
                            break;
 
                         default:
-                            SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.Start(function);
+                            SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.Start(function);
                             MtELWrapper.WriteInfoToEventLog("Send System Start.");
                             break;
                     }
@@ -905,16 +905,16 @@ namespace AC_MiddleTier.Impl.ActionClass
                 if (SysCtrl.IsInTroubleshootingState) 
                 {
                     GenericStart<RalleRa.DspConst.START_FUNCTION, RalleRa.DspConst.TBS_MODE> gsTbs = ((TroubleShooting)(this.Diagnostics.TroubleShooting)).GenericStart;
-                    SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.StartGeneric<RalleRa.DspConst.START_FUNCTION, RalleRa.DspConst.TBS_MODE>(gsTbs.Status, gsTbs.SubStatus);
+                    SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.StartGeneric<RalleRa.DspConst.START_FUNCTION, RalleRa.DspConst.TBS_MODE>(gsTbs.Status, gsTbs.SubStatus);
                     MtELWrapper.WriteInfoToEventLog("Send Start Troubleshooting.");
                 }
                 else
                 {
                     // Outside hardware cal and troubleshooting, the start function is always
                     // forced to RF_SWEEP_NO_FILT_0, whatever the caller asked for.
-                    if (function != RalleRa.DspConst.START_FUNCTION.RF_SWEEP_NO_FILT_0)
-                        function = RalleRa.DspConst.START_FUNCTION.RF_SWEEP_NO_FILT_0;
-                    SysCtrl.HamClass.DspChannelCollection.GetChannel(MTEnum.ChannelEnum.CHAN_1).Execute.Start(function);
+                    if (function != RalleRa.DspConst.START_FUNCTION.START_MEASURE_STATE)
+                        function = RalleRa.DspConst.START_FUNCTION.START_MEASURE_STATE;
+                    SysCtrl.HamClass.DspChannelCollection.GetChannel((int)MTEnum.ChannelEnum.CHAN_1).Execute.Start(function);
                     MtELWrapper.WriteInfoToEventLog("Send System Start.");
                 }
                 
@@ -1252,12 +1252,12 @@ namespace AC_MiddleTier.Impl.ActionClass
             {
                 case MTEnum.TriggerType.ONE_SWEEP:
                     {
-                        dspTriggerType = DspConst.TRIGGER_TYPE.ONE_SWEEP;   
+                        dspTriggerType = DspConst.TRIGGER_TYPE.TRIG_PER_SWEEP;   
                         break;
                     }
                 case MTEnum.TriggerType.POINT_TO_POINT:
                     {
-                        dspTriggerType = DspConst.TRIGGER_TYPE.POINT_TO_POINT;
+                        dspTriggerType = DspConst.TRIGGER_TYPE.TRIG_PER_POINT;
                         break;
                     }
                 case MTEnum.TriggerType.TRIGGER_CONTINUOUS:
@@ -1530,7 +1530,7 @@ namespace AC_MiddleTier.Impl.ActionClass
             try
             {
                 this.dspChannels = SysCtrl.HamClass.DspChannelCollection;
-                this.dspChannel = this.dspChannels.GetChannel(MTEnum.ChannelEnum.CHAN_16);
+                this.dspChannel = this.dspChannels.GetChannel((int)MTEnum.ChannelEnum.CHAN_16);
                 mobius2 = SysCtrl.HamClass.HamFactory.GetDifClass().GetDataFilter();
                 if (SysCtrl.ValleNor == MTEnum.ValleNor.Vesuvius ||
                     SysCtrl.ValleNor == MTEnum.ValleNor.Krakatoa)

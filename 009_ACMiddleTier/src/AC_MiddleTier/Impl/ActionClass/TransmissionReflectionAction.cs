@@ -249,7 +249,7 @@ namespace AC_MiddleTier.Impl.ActionClass
         /// </summary>
         public void SendRestartSweepAction(bool repeatSweep)
         {
-            DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.CONTINUOUS_SWEEP);
+            DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.STOP_FOR_MEASURE_STATE);
 
             localAction.SetOff(ActionBitField.Flag.SendStopSweep);
             MtELWrapper.WriteInfoToEventLog("Send Channel Stop Sweep");
@@ -259,9 +259,9 @@ namespace AC_MiddleTier.Impl.ActionClass
             MtELWrapper.WriteInfoToEventLog("Clear Data Buffer");
 
             if (repeatSweep)
-                DspChannel.Execute.StartRepeatSweep(DspConst.START_FUNCTION.SINGLE_SWEEP);
+                DspChannel.Execute.StartRepeatSweep(DspConst.START_FUNCTION.START_MEASURE_STATE);
             else
-                DspChannel.Execute.Start(DspConst.START_FUNCTION.SINGLE_SWEEP);
+                DspChannel.Execute.Start(DspConst.START_FUNCTION.START_MEASURE_STATE);
 
             MtELWrapper.WriteInfoToEventLog("Channel StartSweep Sent");
         }
@@ -517,7 +517,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     // had worked.
                     if (this.DspChannel.Config is Mobius_USB_Interface_Krakatoa.DspConfig)
                     {
-                        MTEnum.InternalSourceStatus internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
+                        MTEnum.InternalSourceStatus internalSourceStatusInDevice = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                         MultipleSourceEquationData multipleSourceEqnData = new MultipleSourceEquationData();
 
                         handleSendMeasurementConfigurationAction(ref measurementConfiguration, ref SendStart);
@@ -540,7 +540,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             }
                             else if (measurementConfiguration.Application == 0)
                             {
-                                internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
+                                internalSourceStatusInDevice = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                             }
 
                             if (1 == measurementConfiguration.SweepType)
@@ -556,7 +556,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         }
                         else if (measurementConfiguration.Application == 0)
                         {
-                            internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
+                            internalSourceStatusInDevice = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                         }
 
                         if (1 == measurementConfiguration.SweepType)
@@ -653,7 +653,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
                 // A power sweep is described as one frequency point in CW mode, so it overrides
                 // the frequency counts worked out above.
-                if (this.SweepType == DspConst.SWEEP_TYPE.LINEAR_POWER)
+                if (this.SweepType == DspConst.SWEEP_TYPE.POWER_SWEEP)
                 {
                     dataPointAttributes.FreqSweepPoints = 1;
                     dataPointAttributes.FreqTotalPoints = 1;
@@ -692,20 +692,20 @@ namespace AC_MiddleTier.Impl.ActionClass
                 switch (measDirM2)
                 {
                     case 1:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.ADC_16K)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_16K, DspConst.SrcConfig.REC_16K);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.Src1)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_16K, DspConst.SrcConfig.Src3);
                         break;
                     case 2:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.ADC_16K)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.REC_2K);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.Src1)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.Src4);
                         break;
                     case 3:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.ADC_16K)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_16K, DspConst.SrcConfig.REC_16K)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.REC_2K);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.Src1)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_16K, DspConst.SrcConfig.Src3)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.Src4);
                         break;
                     case 4:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.ADC_16K);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.Src1);
                         break;
                 }
             }
@@ -714,20 +714,20 @@ namespace AC_MiddleTier.Impl.ActionClass
                 switch (measDirM2)
                 {
                     case 1:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.SRC_16K_B)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_16K, DspConst.SrcConfig.REC_16K);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.Src2)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_16K, DspConst.SrcConfig.Src3);
                         break;
                     case 2:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.SRC_16K_B)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.REC_2K);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.Src2)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.Src4);
                         break;
                     case 3:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.SRC_16K_B)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_16K, DspConst.SrcConfig.REC_16K)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.REC_2K);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.Src2)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_16K, DspConst.SrcConfig.Src3)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.Src4);
                         break;
                     case 4:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.SRC_16K_B);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.Src2);
                         break;
                 }
             }
@@ -736,24 +736,24 @@ namespace AC_MiddleTier.Impl.ActionClass
                 switch (measDirM2)
                 {
                     case 1:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.ADC_16K)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.SRC_16K_B)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_16K, DspConst.SrcConfig.REC_16K);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.Src1)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.Src2)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_16K, DspConst.SrcConfig.Src3);
                         break;
                     case 2:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.ADC_16K)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.SRC_16K_B)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.REC_2K);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.Src1)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.Src2)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.Src4);
                         break;
                     case 3:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.ADC_16K)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.SRC_16K_B)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_16K, DspConst.SrcConfig.REC_16K)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.REC_2K);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.Src1)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.Src2)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_16K, DspConst.SrcConfig.Src3)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.Src4);
                         break;
                     case 4:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.ADC_16K)
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.SRC_16K_B);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.SRC1_16K, DspConst.SrcConfig.Src1)
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.SRC2_16K, DspConst.SrcConfig.Src2);
                         break;
                 }
             }
@@ -762,14 +762,14 @@ namespace AC_MiddleTier.Impl.ActionClass
                 switch (measDirM2)
                 {
                     case 1:
-                        config = DspConst.SrcConfig.REC_16K;
+                        config = DspConst.SrcConfig.Src3;
                         break;
                     case 2:
-                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.REC_2K);
+                        config = GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.Src4);
                         break;
                     case 3:
-                        config = DspConst.SrcConfig.REC_16K
-                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.REC_2K);
+                        config = DspConst.SrcConfig.Src3
+                            | GetSrcStatus(application, MTEnum.IntSrcEnum.REC_2K, DspConst.SrcConfig.Src4);
                         break;
                     case 4:
                         break;
@@ -809,36 +809,36 @@ namespace AC_MiddleTier.Impl.ActionClass
         /// </summary>
         private void HandleMSSourceProgramming(Device deviceIdx, ref uint srcConfiguration, ref byte fwd, ref byte rev)
         {
-            MTEnum.InternalSourceStatus currentSrc = MTEnum.InternalSourceStatus.ADC_16K;
+            MTEnum.InternalSourceStatus currentSrc = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
             getInternalSourceStatus(deviceIdx, ref currentSrc);
 
             switch (currentSrc)
             {
-                case MTEnum.InternalSourceStatus.NOT_ACTIVE:
+                case MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive:
                     fwd = 0; rev = 0;
                     break;
-                case MTEnum.InternalSourceStatus.FORWARD_ACTIVE_AND_NOT_ACTIVE:
+                case MTEnum.InternalSourceStatus.Source1Active_Source2Inactive:
                     fwd = 1; rev = 1;
                     break;
-                case MTEnum.InternalSourceStatus.REVERSE_ACTIVE_AND_NOT_ACTIVE:
+                case MTEnum.InternalSourceStatus.Source1Inactive_Source2Active:
                     fwd = 2; rev = 2;
                     break;
-                case MTEnum.InternalSourceStatus.FORWARD_ACTIVE_AND_REVERSE_ACTIVE:
+                case MTEnum.InternalSourceStatus.Source1Active_Source2Active:
                     fwd = 3; rev = 3;
                     break;
-                case MTEnum.InternalSourceStatus.INTERNAL_BOTH:
+                case MTEnum.InternalSourceStatus.Source1Auto_Source2Auto:
                     fwd = 1; rev = 2;
                     break;
-                case MTEnum.InternalSourceStatus.REVERSE_ACTIVE_AND_FORWARD_AUTO:
+                case MTEnum.InternalSourceStatus.Source1Active_Source2_Auto:
                     fwd = 1; rev = 3;
                     break;
-                case MTEnum.InternalSourceStatus.NOT_ACTIVE_AND_FORWARD_AUTO:
+                case MTEnum.InternalSourceStatus.Source1InActive_Source2Auto:
                     fwd = 0; rev = 2;
                     break;
-                case MTEnum.InternalSourceStatus.FORWARD_ACTIVE_AND_REVERSE_AUTO:
+                case MTEnum.InternalSourceStatus.Source1Auto_Source2Active:
                     fwd = 3; rev = 2;
                     break;
-                case MTEnum.InternalSourceStatus.NOT_ACTIVE_AND_REVERSE_AUTO:
+                case MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive:
                     fwd = 1; rev = 0;
                     break;
             }
@@ -868,8 +868,8 @@ namespace AC_MiddleTier.Impl.ActionClass
 
                 switch (measConfig.SweepType)
                 {
-                    case DspConst.SWEEP_TYPE.SEGMENTED_SWEEP:
-                    case DspConst.SWEEP_TYPE.SEGMENTED_BY_INDEX:
+                    case DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_FREQ_BASED:
+                    case DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_POINT_BASED:
                         for (int i = 0; i < 50; i++)
                         {
                             if (minPtsToCollect > segmentedSweepConfig.PointsToCollect[i] && segmentedSweepConfig.PointsToCollect[i] != 0)
@@ -888,9 +888,9 @@ namespace AC_MiddleTier.Impl.ActionClass
                         }
                         break;
 
-                    case DspConst.SWEEP_TYPE.LINEAR:
-                    case DspConst.SWEEP_TYPE.LOG:
-                    case DspConst.SWEEP_TYPE.LINEAR_POWER:
+                    case DspConst.SWEEP_TYPE.LINEAR_FREQ_SWEEP:
+                    case DspConst.SWEEP_TYPE.LOG_FREQ_SWEEP:
+                    case DspConst.SWEEP_TYPE.POWER_SWEEP:
                     case DspConst.SWEEP_TYPE.CW_TIME_SWEEP:
                         break;
                 }
@@ -979,7 +979,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
                 switch (measConfig.SweepType)
                 {
-                    case DspConst.SWEEP_TYPE.LINEAR:
+                    case DspConst.SWEEP_TYPE.LINEAR_FREQ_SWEEP:
                         {
                             measurementConfiguration.SweepType = 0;
                             powerPointCnt = freqList.Freq.Length - 1;
@@ -989,15 +989,15 @@ namespace AC_MiddleTier.Impl.ActionClass
                             }
                             break;
                         }
-                    case DspConst.SWEEP_TYPE.LINEAR_POWER:
+                    case DspConst.SWEEP_TYPE.POWER_SWEEP:
                         {
                             measurementConfiguration.SweepType = 1; //DspConst.SWEEP_TYPE.LINEAR_POWER
                             powerPointCnt = PowerSweepPort1ListControlBase.PowerList.Count - 1;
 
                             break;
                         }
-                    case DspConst.SWEEP_TYPE.SEGMENTED_SWEEP:
-                    case DspConst.SWEEP_TYPE.SEGMENTED_BY_INDEX:
+                    case DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_FREQ_BASED:
+                    case DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_POINT_BASED:
                         {
                             measurementConfiguration.SweepType = 2;
                             powerPointCnt = freqList.Freq.Length - 1;
@@ -1249,36 +1249,36 @@ namespace AC_MiddleTier.Impl.ActionClass
             sourceActiveRvr = currentChannel.InternalSrcControl[SourceRvr].IsActive;
 
             if (sourceAutoFwd && sourceAutoRvr)
-                internalSourceStatus = MTEnum.InternalSourceStatus.INTERNAL_BOTH;
+                internalSourceStatus = MTEnum.InternalSourceStatus.Source1Auto_Source2Auto;
             else if (sourceAutoFwd && !sourceAutoRvr)
             {
                 if (sourceActiveRvr)
-                    internalSourceStatus = MTEnum.InternalSourceStatus.FORWARD_ACTIVE_AND_REVERSE_AUTO;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Auto_Source2Active;
                 else
-                    internalSourceStatus = MTEnum.InternalSourceStatus.NOT_ACTIVE_AND_REVERSE_AUTO;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive;
             }
             else if (!sourceAutoFwd && sourceAutoRvr)
             {
                 if (sourceActiveFwd)
-                    internalSourceStatus = MTEnum.InternalSourceStatus.REVERSE_ACTIVE_AND_FORWARD_AUTO;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Active_Source2_Auto;
                 else
-                    internalSourceStatus = MTEnum.InternalSourceStatus.NOT_ACTIVE_AND_FORWARD_AUTO;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1InActive_Source2Auto;
             }
             else if (!sourceAutoFwd && !sourceAutoRvr)
             {
                 if (sourceActiveFwd)
                 {
                     if (sourceActiveRvr)
-                        internalSourceStatus = MTEnum.InternalSourceStatus.FORWARD_ACTIVE_AND_REVERSE_ACTIVE;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.Source1Active_Source2Active;
                     else
-                        internalSourceStatus = MTEnum.InternalSourceStatus.FORWARD_ACTIVE_AND_NOT_ACTIVE;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.Source1Active_Source2Inactive;
                 }
                 else if (!sourceActiveFwd)
                 {
                     if (sourceActiveRvr)
-                        internalSourceStatus = MTEnum.InternalSourceStatus.REVERSE_ACTIVE_AND_NOT_ACTIVE;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.Source1Inactive_Source2Active;
                     else
-                        internalSourceStatus = MTEnum.InternalSourceStatus.NOT_ACTIVE;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive;
                 }
             }
         }
@@ -1355,7 +1355,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             DspConst.FREQ_LIST tempFrequencyList = new DspConst.FREQ_LIST();
                             convertFrequencyListtoFREQLIST(frequencyList, out tempFrequencyList);
 
-                            MTEnum.InternalSourceStatus internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
+                            MTEnum.InternalSourceStatus internalSourceStatusInDevice = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                             MultipleSourceEquationData multipleSourceEqnData = new MultipleSourceEquationData();
                             handleSendMeasurementConfigurationAction(ref measurementConfiguration, ref SendStart);
                             handleSendDataPointAttributeAction(ref dataPointAttributes, ref SendStart);
@@ -1378,7 +1378,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                                 }
                                 else if (measurementConfiguration.Application == 0)
                                 {
-                                    internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
+                                    internalSourceStatusInDevice = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                                 }
 
                                 GetPowerConfiguration(Device.RF_Source1, ref measurementConfiguration);
@@ -1393,7 +1393,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             }
                             else if (measurementConfiguration.Application == 0)
                             {
-                                internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
+                                internalSourceStatusInDevice = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                             }
 
                             GetPowerConfiguration(Device.RF_Source2, ref measurementConfiguration);
@@ -1633,7 +1633,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 {
                     if (this.DspChannel.Config is Mobius_USB_Interface_Krakatoa.DspConfig)
                     {
-                        MTEnum.InternalSourceStatus internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
+                        MTEnum.InternalSourceStatus internalSourceStatusInDevice = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                         MultipleSourceEquationData multipleSourceEqnData = new MultipleSourceEquationData();
 
                         handleSendMeasurementConfigurationAction(ref measurementConfiguration, ref SendStart);
@@ -1651,7 +1651,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         }
                         else if (measurementConfiguration.Application == 0)
                         {
-                            internalSourceStatusInDevice = MTEnum.InternalSourceStatus.ADC_16K;
+                            internalSourceStatusInDevice = MTEnum.InternalSourceStatus.SentInternalSourceStatus;
                         }
 
                         krDspConfig.PowerList(Device.RF_Source2, powerlist, size, measurementConfiguration, dataPointAttributes, true, isLinearCalArray, this.Diagnostics.TroubleShooting.TSFixedGainMode, this.Diagnostics.TroubleShooting.TSDACValue, internalSourceStatusInDevice, multipleSourceEqnData, SysCtrl.Configuration.IsExternalPortsTestSetOn);
@@ -1737,7 +1737,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     DspConst.FREQ_INDEX freqIndex = (DspConst.FREQ_INDEX)this.GetFrequencyIndex();
                     DspConst.FREQ_LIST freqList = (DspConst.FREQ_LIST)this.GetFrequencyList();
              
-                    if (SweepType != DspConst.SWEEP_TYPE.SEGMENTED_SWEEP && SweepType != DspConst.SWEEP_TYPE.SEGMENTED_BY_INDEX)
+                    if (SweepType != DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_FREQ_BASED && SweepType != DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_POINT_BASED)
                     {
                         // For non-segmented sweeps, samples per point and power are only updated
                         // here when expanded segment support is off or a list or index send is
@@ -2274,8 +2274,8 @@ namespace AC_MiddleTier.Impl.ActionClass
 
             switch (SweepType)
             {
-                case DspConst.SWEEP_TYPE.LINEAR:
-                case DspConst.SWEEP_TYPE.LOG:
+                case DspConst.SWEEP_TYPE.LINEAR_FREQ_SWEEP:
+                case DspConst.SWEEP_TYPE.LOG_FREQ_SWEEP:
                     {
                         if (CwSweep.IsCwOn == true)
                         {
@@ -2290,7 +2290,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         DisplayDatapoints = Datapoints;
                         break;
                     }
-                case DspConst.SWEEP_TYPE.SEGMENTED_SWEEP:
+                case DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_FREQ_BASED:
                     {
                         Datapoints = (int)(ChannelComponents.LinearSegmentedSweep.FreqBased.TotalDisplayPoints);
 
@@ -2298,7 +2298,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         IsCwOn = false;
                         break;
                     }
-                case DspConst.SWEEP_TYPE.SEGMENTED_BY_INDEX:
+                case DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_POINT_BASED:
                     {
                         Datapoints = (int)(ChannelComponents.LinearSegmentedSweep.IndexBased.TotalDisplayPoints);
 
@@ -2306,7 +2306,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         IsCwOn = false;
                         break;
                     }
-                case DspConst.SWEEP_TYPE.LINEAR_POWER:
+                case DspConst.SWEEP_TYPE.POWER_SWEEP:
                     {
                         Datapoints = (int)(ChannelComponents.LinearPowerSweep.NumPoints);
 

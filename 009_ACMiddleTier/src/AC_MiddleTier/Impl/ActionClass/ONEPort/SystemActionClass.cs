@@ -37,11 +37,11 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
         /// </summary>
         public void PerformPowerUpSelfTest(ref ActionBitField localAction)
         {
-            if (localAction.AnyOn(ActionBitField.Flag.SendStartFunction) && ((RalleRa.DspConst.START_FUNCTION)parent.StartFunction.Function == RalleRa.DspConst.START_FUNCTION.ePwrUpSelfTest))
+            if (localAction.AnyOn(ActionBitField.Flag.SendStartFunction) && ((RalleRa.DspConst.START_FUNCTION)parent.StartFunction.Function == RalleRa.DspConst.START_FUNCTION.START_POWERUP_SELFTEST))
             {
                 if (localAction.AnyOn(ActionBitField.Flag.SendStopSweep))
                 {
-                    parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.eSystemStopFunction);
+                    parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.DEFAULT_STOP);
                     localAction.SetOff(ActionBitField.Flag.SendStopSweep);
                     MtELWrapper.WriteInfoToEventLog("Send System Stop");
                 }
@@ -70,7 +70,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
 
             if (localAction.AnyOn(ActionBitField.Flag.SendStopSweep))
             {
-                parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.eSystemStopFunction);
+                parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.DEFAULT_STOP);
                 localAction.SetOff(ActionBitField.Flag.SendStopSweep);
                 MtELWrapper.WriteInfoToEventLog("Send System Stop");
             }
@@ -145,7 +145,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
 
             if (localAction.AnyOn(ActionBitField.Flag.SendStopFunction))
             {
-                if (parent.StopFunction == DspConst.STOP_FUNCTION.ePowerCalibrationStopFunction)
+                if (parent.StopFunction == DspConst.STOP_FUNCTION.ABORT_CAL_STATE)
                 {
                     parent.DspChannel.Execute.Stop(parent.StopFunction);
                     localAction.SetOff(ActionBitField.Flag.DSPStopFunction);
@@ -186,7 +186,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                     {
                         // Saving the 10 MHz DAC number takes the place of a stop command: no Stop
                         // is sent for this stop function, even when aborting is allowed.
-                        case DspConst.STOP_FUNCTION.e10MHzManualCalSaveDaq:
+                        case DspConst.STOP_FUNCTION.STOP_FOR_SAVE_10MHZ_DAC_STATE:
                             {
                                 
                                 Int32 dacSelected = (Int32)((HardwareCal)parent.Diagnostics.HardwareCal).TenMHzCal.ManualCal.DacNumber;
@@ -207,22 +207,22 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                     {
                         switch (parent.StopFunction)
                         {
-                            case DspConst.STOP_FUNCTION.eIFCalStopFunction:
+                            case DspConst.STOP_FUNCTION.ABORT_IF_CAL_STATE:
                                 MtELWrapper.WriteInfoToEventLog("Send System StopFunction,IF cal aborted.");
                                 break;
-                            case DspConst.STOP_FUNCTION.ePowerCalibrationStopFunction:
+                            case DspConst.STOP_FUNCTION.ABORT_CAL_STATE:
                                 HandleAbortPowerCal();
                                 break;
-                            case DspConst.STOP_FUNCTION.eStopTriggerSelfTest:
+                            case DspConst.STOP_FUNCTION.STOP_TRIGGER_SELFTEST:
                                 MtELWrapper.WriteErrorToEventLog("Send Stop Trigger SelfTest.");
                                 break;
-                            case DspConst.STOP_FUNCTION.eAbortTSSrcLvlDacSweep:
+                            case DspConst.STOP_FUNCTION.ABORT_TS_SRC_LVL_DAC_SWEEP:
                                 MtELWrapper.WriteInfoToEventLog("Send abort ts src lvl dac sweep.");
                                 break;
-                            case DspConst.STOP_FUNCTION.e10MHzManualCalStopFunction:
+                            case DspConst.STOP_FUNCTION.STOP_FOR_ABORT_10MHZ_DAC_STATE:
                                 MtELWrapper.WriteInfoToEventLog("Send out of 10MHz manual cal state.");
                                 break;
-                            case DspConst.STOP_FUNCTION.e10MHzManualCalSaveDaq:
+                            case DspConst.STOP_FUNCTION.STOP_FOR_SAVE_10MHZ_DAC_STATE:
                                 MtELWrapper.WriteInfoToEventLog("Send save 10MHz Dac Num.");
                                 break;
                             default:
@@ -252,11 +252,11 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                     // reset.
                     if (parent.SysCtrl.HoldSetup.HoldCondition.DutAut == true)
                     {
-                        parent.DspChannel.Execute.PowerResetDutAut(DspConst.DUT_AUT_FUNCTION.eDUT_AUT_HoldSweep);
+                        parent.DspChannel.Execute.PowerResetDutAut(DspConst.DUT_AUT_FUNCTION.DUT_AUT_ON_HOLD_ALL_CHANNELS);
                     }
                     else
                     {
-                        parent.DspChannel.Execute.PowerResetDutAut(DspConst.DUT_AUT_FUNCTION.eDUT_AUT_ResetSweep);
+                        parent.DspChannel.Execute.PowerResetDutAut(DspConst.DUT_AUT_FUNCTION.DUT_AUT_OFF);
                     }
                     localAction.SetOff(ActionBitField.Flag.SendPwrDutAut);
                     MtELWrapper.WriteInfoToEventLog("Send PwrDutAut Stop");
@@ -267,7 +267,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
             {
                 if (localAction.AnyOn(ActionBitField.Flag.SendStopSweep))
                 {
-                    parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.eSystemStopFunction);
+                    parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.DEFAULT_STOP);
                     localAction.SetOff(ActionBitField.Flag.SendStopSweep);
                     MtELWrapper.WriteInfoToEventLog("Send System Stop");
                     System.Diagnostics.Trace.WriteLine("SystemAction::StopSweep");
@@ -299,14 +299,14 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                             break;
                         case HardwareCalEnum.eAlcCal:
                         case HardwareCalEnum.eModularBBAlcCal:
-                            DspConst.ALC_CAL_MODULE_TYPE moduleType = DspConst.ALC_CAL_MODULE_TYPE.eNoneModularBBAlcCal;
+                            DspConst.ALC_CAL_MODULE_TYPE moduleType = DspConst.ALC_CAL_MODULE_TYPE.ALC_CAL_VS;
                             IAlcCal alcCal = parent.Diagnostics.HardwareCal.AlcCal;
                             if (calNew.CurrentLoadCal.CurrentCalName == HardwareCalEnum.eModularBBAlcCal)
                             {
-                                moduleType = DspConst.ALC_CAL_MODULE_TYPE.eModularBBAlcCal;
+                                moduleType = DspConst.ALC_CAL_MODULE_TYPE.ALC_CAL_MOD_BB;
                                 alcCal = parent.Diagnostics.HardwareCal.ModularBBAlcCal;
                             }
-                            if (calNew.CurrentLoadCal.FreqType == DspConst.FREQ_TYPE.eLowFreq)
+                            if (calNew.CurrentLoadCal.FreqType == DspConst.FREQ_TYPE.LOW_FREQ)
                             {
                                 parent.DspChannel.Config.LoadedAlcCal(((AlcPort)alcCal.AlcCalPorts[calNew.CurrentLoadCal.Port]).HighBandLoadedCal,
                                 (DspConst.PORT_NUM_TYPE)calNew.CurrentLoadCal.Port, calNew.CurrentLoadCal.FreqType, moduleType);
@@ -327,7 +327,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                             // The loaded struct is picked from the opposite band: a low-frequency
                             // load sends HighLoadedCal, any other sends LowLoadedCal. The alc
                             // branch above pairs bands the same way.
-                            if (calNew.CurrentLoadCal.FreqType == DspConst.FREQ_TYPE.eLowFreq)
+                            if (calNew.CurrentLoadCal.FreqType == DspConst.FREQ_TYPE.LOW_FREQ)
                             {
                                 loCalStruct = ((LoCal)parent.Diagnostics.HardwareCal.LoCals[IntSrcEnum.eInternal]).HighLoadedCal;
                             }
@@ -335,10 +335,10 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                             {
                                 loCalStruct = ((LoCal)parent.Diagnostics.HardwareCal.LoCals[IntSrcEnum.eInternal]).LowLoadedCal;
                             }
-                            DspConst.LO_CAL_MODULE_TYPE mboardType=DspConst.LO_CAL_MODULE_TYPE.eNoneModularBBLoCal;
+                            DspConst.LO_CAL_MODULE_TYPE mboardType=DspConst.LO_CAL_MODULE_TYPE.LO_CAL_VS;
                             if (calNew.CurrentLoadCal.CurrentCalName == HardwareCalEnum.eModularBBLoCal)
                             {
-                                mboardType = DspConst.LO_CAL_MODULE_TYPE.eModularBBLoCal;
+                                mboardType = DspConst.LO_CAL_MODULE_TYPE.LO_CAL_MOD_BB;
                                 // The modular BB variant always sends HighLoadedCal of
                                 // ModularBBLoCal, whatever the frequency type.
                                 loCalStruct = ((LoCal)parent.Diagnostics.HardwareCal.ModularBBLoCal).HighLoadedCal;
@@ -553,7 +553,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                             }
                             else
                             {
-                                parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((Int32)parent.SysCtrl.ChannelCollection.ActiveChannelNumber).Execute.Start(DspConst.START_FUNCTION.eSystemStartFunction);
+                                parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((Int32)parent.SysCtrl.ChannelCollection.ActiveChannelNumber).Execute.Start(DspConst.START_FUNCTION.START_MEASURE_STATE);
                                 localAction.SetOff(ActionBitField.Flag.SendStartSweep);
                                 MtELWrapper.WriteInfoToEventLog("Send System Start");
                             }
@@ -583,7 +583,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
 
             // The calibration object is told to abort only for a power calibration with a
             // calibration object present.
-            if (startFunction.Function == DspConst.START_FUNCTION.ePowerCalibration &&
+            if (startFunction.Function == DspConst.START_FUNCTION.POW_CAL &&
                 parent.PowerCalKitty != null)
             {
                 ((Mobius_USB_Interface.PowerCalibration)parent.PowerCalKitty).AbortCal();
@@ -935,8 +935,8 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
 
             // The trigger mode is set only for the two external group modes. Any other mode keeps
             // the default of the new struct.
-            if (parent.SysCtrl.Trigger.TriggerPostiveEdge == true) system_meas_config.Ext_Trig_Edge = DspConst.EXT_TRIG_EDGE_TYPE.eExtTrigEdgeRising;
-            else system_meas_config.Ext_Trig_Edge = DspConst.EXT_TRIG_EDGE_TYPE.eExtTrigEdgeFalling;
+            if (parent.SysCtrl.Trigger.TriggerPostiveEdge == true) system_meas_config.Ext_Trig_Edge = DspConst.EXT_TRIG_EDGE_TYPE.EXT_TRIG_POS_EDGE;
+            else system_meas_config.Ext_Trig_Edge = DspConst.EXT_TRIG_EDGE_TYPE.EXT_TRIG_NEG_EDGE;
 
             if (parent.SysCtrl.Trigger.IsTriggerHandshakeOn) system_meas_config.TriggerHandshakeEn = 1;
             else system_meas_config.TriggerHandshakeEn = 0;
@@ -975,7 +975,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
             if (troubleshooting.IFAnalogDigitalFreq == IFAnalogDigitalFreqEnum.eAuto)
             {
                 system_meas_config.auto_IF_AD_Freq = 1;
-                system_meas_config.IF_AD_Freq_Type = DspConst.IF_AD_FREQ_TYPE.eLow;
+                system_meas_config.IF_AD_Freq_Type = DspConst.IF_AD_FREQ_TYPE.LOW;
             }
             else
             {
@@ -986,7 +986,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
             if (troubleshooting.IFMeasMuxInputMode == IFMeasBandEnum.eAuto)
             {
                 system_meas_config.auto_IF_meas_mux_input = 1;
-                system_meas_config.IF_meas_mux_input = DspConst.IF_MEAS_BAND_TYPE.eIFMeasBandWide;
+                system_meas_config.IF_meas_mux_input = DspConst.IF_MEAS_BAND_TYPE.WIDE;
             }
            else
             {

@@ -72,7 +72,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
 
                         //adjust the active application now.  the rest will be adjusted on recall or create.
                         IChannelCollection channels = parent.SysCtrl.ChannelCollection;
-                        ChannelActions channelActions = parent.SysCtrl.ActionCollectionInstance.ChannelActionsList[parent.ChannelNumber];
+                        ChannelActions channelActions = parent.SysCtrl.ActionCollectionInstance.ChannelActionsList[(int)parent.ChannelNumber];
                         channelActions.ActiveAppActionObj.AdjustMinMaxFreqs(channels[parent.ChannelNumber].MinFreqAllow, channels[parent.ChannelNumber].MaxFreqAllow);
 
                         parent.SysCtrl.SystemFreqOption = savedFreq;
@@ -142,7 +142,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                     {
                         try
                         {
-                            parent.DspChannel.Execute.Stop(STOP_FUNCTION.STOP_SWEEP);
+                            parent.DspChannel.Execute.Stop(STOP_FUNCTION.DEFAULT_STOP);
                         }
                         catch (DspException dspException)
                         {
@@ -519,7 +519,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                                     }
                                     else
                                     {
-                                        parent.DspChannel.Execute.Start(START_FUNCTION.START_SWEEP);
+                                        parent.DspChannel.Execute.Start(START_FUNCTION.START_MEASURE_STATE);
                                         MtELWrapper.WriteInfoToEventLog("Channel StartSweep Sent");
                                     }
                                 }
@@ -640,7 +640,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
         /// </summary>
         public void setApplicationNumPoints()
         {
-            if (parent.SweepType == SWEEP_TYPE.SWEEP_LIN)
+            if (parent.SweepType == SWEEP_TYPE.LINEAR_FREQ_SWEEP)
             {
                 if (!parent.LocalAction.AllOn(ActionBitField.Flag.SendGenChannelConfig))
                 {

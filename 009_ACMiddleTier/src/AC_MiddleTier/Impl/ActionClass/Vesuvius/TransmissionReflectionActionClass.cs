@@ -236,7 +236,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                             {
                                 // Stop is sent before holds, lists and configs, so the DSP is not
                                 // sweeping while its configuration changes.
-                                parent.DspChannel.Execute.Stop(STOP_FUNCTION.StopSweepStopSource);
+                                parent.DspChannel.Execute.Stop(STOP_FUNCTION.STOP_DISABLE_RF_AND_IF_SOURCE);
                                 parent.LocalAction.SetOff(ActionBitField.Flag.SendStopSweep);
                                 MtELWrapper.WriteInfoToEventLog("Send Channel Stop Sweep");
                             }
@@ -382,7 +382,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                                 // ConfigureStartFunction.
                                 switch (parent.StartFunction.Function)
                                 {
-                                    case START_FUNCTION.Selftest_PartI:
+                                    case START_FUNCTION.START_POWERUP_SELFTEST:
                                         {
                                             try
                                             {
@@ -403,7 +403,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 
                                             break;
                                         }
-                                    case START_FUNCTION.Selftest_PartII:
+                                    case START_FUNCTION.START_TRIGGER_SELFTEST:
                                         {
                                             try
                                             {
@@ -986,7 +986,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                             // Disabling the measurement state clears DSPStopFunction, not
                             // SendStopFunction. The other stop functions are sent with an extra
                             // argument of 10.
-                            if (parent.StopFunction == STOP_FUNCTION.DisableMeasurementState)  //DisableMeasurementState; abort cal state
+                            if (parent.StopFunction == STOP_FUNCTION.ABORT_CAL_STATE)  //DisableMeasurementState; abort cal state
                             {
                                 parent.DspChannel.Execute.Stop(parent.StopFunction);
                                 //Krakatoa We don't need to stop ThreeStatePhase, this is different for Krakatoa! thus ActionBitField.Flag.StopThreeStatePhase should have never been used and set.
@@ -1065,11 +1065,11 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 
                                         if ((ActionRepeatSweepFlag))
                                         {
-                                            parent.DspChannel.Execute.StartRepeatSweep(START_FUNCTION.Sweep);
+                                            parent.DspChannel.Execute.StartRepeatSweep(START_FUNCTION.START_MEASURE_STATE);
                                         }
                                         else
                                         {
-                                            parent.DspChannel.Execute.Start(START_FUNCTION.Sweep);
+                                            parent.DspChannel.Execute.Start(START_FUNCTION.START_MEASURE_STATE);
                                         }
                                         MtELWrapper.WriteInfoToEventLog("Channel StartSweep Sent");
                                     }

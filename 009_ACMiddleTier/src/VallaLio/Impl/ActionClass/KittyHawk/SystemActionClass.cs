@@ -56,12 +56,12 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
             // Runs only when a start function is pending and it is the self test; any stop sweep
             // is sent first so the self test starts after the stop.
             if (localAction.AnyOn(ActionBitField.Flag.SendStartFunction)
-                && parent.StartFunction.Function == START_FUNCTION.SELF_TEST)
+                && parent.StartFunction.Function == START_FUNCTION.START_POWERUP_SELFTEST)
             {
                 if (localAction.AnyOn(ActionBitField.Flag.SendStopSweep))
                 {
 
-                    parent.DspChannel.Execute.Stop(STOP_FUNCTION.STOP);
+                    parent.DspChannel.Execute.Stop(STOP_FUNCTION.DEFAULT_STOP);
                     localAction.SetOff(ActionBitField.Flag.SendStopSweep);
                     MtELWrapper.WriteInfoToEventLog("Send System Stop");
                 }
@@ -96,11 +96,11 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                 if (this.parent.SysCtrl.HoldSetup.HoldCondition.DutAut)
                 {
                     (this.parent.SysCtrl.HoldSetup as AC_MiddleTier.Impl.Sweep.HoldConfiguration).SetAllChannelHoldFunctionOnInitialization(HoldFunctionEnum.HOLD_ON_POWER_CAL);
-                    this.parent.DspChannel.Execute.PowerResetDutAut(DUT_AUT_FUNCTION.ON);
+                    this.parent.DspChannel.Execute.PowerResetDutAut(DUT_AUT_FUNCTION.DUT_AUT_ON_HOLD_ALL_CHANNELS);
                 }
                 else
                 {
-                    this.parent.DspChannel.Execute.PowerResetDutAut(DUT_AUT_FUNCTION.OFF);
+                    this.parent.DspChannel.Execute.PowerResetDutAut(DUT_AUT_FUNCTION.DUT_AUT_OFF);
                 }
 
                 localAction.SetOff(ActionBitField.Flag.SendPwrDutAut);
@@ -112,7 +112,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
             if (localAction.AnyOn(ActionBitField.Flag.SendStopSweep))
             {
 
-                this.parent.DspChannel.Execute.Stop(STOP_FUNCTION.STOP);
+                this.parent.DspChannel.Execute.Stop(STOP_FUNCTION.DEFAULT_STOP);
                 localAction.SetOff(ActionBitField.Flag.SendStopSweep);
                 MtELWrapper.WriteInfoToEventLog("Send System Stop");
             }
@@ -220,7 +220,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
 
             if (localAction.AnyOn(ActionBitField.Flag.SendStopFunction))
             {
-                if (this.parent.StopFunction == STOP_FUNCTION.ABORT_POWER_CAL)
+                if (this.parent.StopFunction == STOP_FUNCTION.ABORT_CAL_STATE)
                 {
                     this.parent.DspChannel.Execute.Stop(this.parent.StopFunction);
 
@@ -267,7 +267,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                 // The 10 MHz DAC save replaces the stop command. It is sent even when
                 // AbortNotAllowed is set; the log message for it only appears when aborts are
                 // allowed.
-                if (stopFunction == STOP_FUNCTION.RF_10MHZ_DAC_SAVE)
+                if (stopFunction == STOP_FUNCTION.STOP_FOR_SAVE_10MHZ_DAC_STATE)
                 {
                     int dacValue = (int)this.parent.Diagnostics.HardwareCal.TenMHzCal.ManualCal.DacNumber;
                     this.parent.DspChannel.Execute.Save10MHzDacNum(dacValue);
@@ -288,21 +288,21 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                         case STOP_FUNCTION.ABORT_ALC_CAL:
                             MtELWrapper.WriteInfoToEventLog("Send System StopFunction,IF cal aborted.");
                             break;
-                        case STOP_FUNCTION.ABORT_POWER_CAL:
+                        case STOP_FUNCTION.ABORT_CAL_STATE:
                             // Aborting a power cal also aborts the cal object on this side, but
                             // only when a power cal was the start function.
                             this.HandleAbortPowerCal();
                             break;
-                        case STOP_FUNCTION.ABORT_SELF_TEST:
+                        case STOP_FUNCTION.ABORT_TRIGGER_SELFTEST:
                             MtELWrapper.WriteErrorToEventLog("Send Stop Trigger SelfTest.");
                             break;
-                        case STOP_FUNCTION.ABORT_TRIGGER_IF_CAL:
+                        case STOP_FUNCTION.ABORT_IF_CAL_STATE:
                             MtELWrapper.WriteInfoToEventLog("Send abort ts src lvl dac sweep.");
                             break;
-                        case STOP_FUNCTION.RF_10MHZ_NO_MANUAL_CAL:
+                        case STOP_FUNCTION.STOP_FOR_ABORT_10MHZ_DAC_STATE:
                             MtELWrapper.WriteInfoToEventLog("Send out of 10MHz manual cal state.");
                             break;
-                        case STOP_FUNCTION.RF_10MHZ_DAC_SAVE:
+                        case STOP_FUNCTION.STOP_FOR_SAVE_10MHZ_DAC_STATE:
                             MtELWrapper.WriteInfoToEventLog("Send save 10MHz Dac Num.");
                             break;
                         default:
@@ -328,11 +328,11 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
             {
                 if (this.parent.SysCtrl.HoldSetup.HoldCondition.DutAut)
                 {
-                    this.parent.DspChannel.Execute.PowerResetDutAut(DUT_AUT_FUNCTION.ON);
+                    this.parent.DspChannel.Execute.PowerResetDutAut(DUT_AUT_FUNCTION.DUT_AUT_ON_HOLD_ALL_CHANNELS);
                 }
                 else
                 {
-                    this.parent.DspChannel.Execute.PowerResetDutAut(DUT_AUT_FUNCTION.OFF);
+                    this.parent.DspChannel.Execute.PowerResetDutAut(DUT_AUT_FUNCTION.DUT_AUT_OFF);
                 }
 
                 localAction.SetOff(ActionBitField.Flag.SendPwrDutAut);
@@ -346,7 +346,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
             if (!this.parent.CommandPendingFlag
                 && localAction.AnyOn(ActionBitField.Flag.SendStopSweep))
             {
-                this.parent.DspChannel.Execute.Stop(STOP_FUNCTION.STOP);
+                this.parent.DspChannel.Execute.Stop(STOP_FUNCTION.DEFAULT_STOP);
                 localAction.SetOff(ActionBitField.Flag.SendStopSweep);
                 MtELWrapper.WriteInfoToEventLog("Send System Stop");
                 System.Diagnostics.Trace.WriteLine("Stop");
@@ -380,7 +380,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                         break;
                     case HardwareCalEnum.KITTI_POWER:
                     case HardwareCalEnum.KITTY_POWER_MODULAR_BB:
-                        ALC_CAL_MODULE_TYPE alcType = ALC_CAL_MODULE_TYPE.STANDARD_AM;
+                        ALC_CAL_MODULE_TYPE alcType = ALC_CAL_MODULE_TYPE.ALC_CAL_VS;
                         IAlcCal ialcCalInstance = parent.Diagnostics.HardwareCal.AlcCal;
 
                         // Modular BB power cal reads from its own ALC cal object and is tagged
@@ -388,11 +388,11 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                         if (hardwareCal.CurrentLoadCal.CurrentCalName ==
                             HardwareCalEnum.KITTY_POWER_MODULAR_BB)
                         {
-                            alcType = ALC_CAL_MODULE_TYPE.MODULAR_BB;
+                            alcType = ALC_CAL_MODULE_TYPE.ALC_CAL_MOD_BB;
                             ialcCalInstance = this.parent.Diagnostics.HardwareCal.ModularBBAlcCal;
                         }
 
-                        if (hardwareCal.CurrentLoadCal.FreqType == FREQ_TYPE.HIGHBAND)
+                        if (hardwareCal.CurrentLoadCal.FreqType == FREQ_TYPE.HIGH_FREQ)
                         {
                             this.parent.DspChannel.Config.LoadedAlcCal(
                                 ((AlcPort)ialcCalInstance.AlcCalPorts[(int)hardwareCal.CurrentLoadCal.Port]).HighBandLoadedCal,
@@ -419,7 +419,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                         // the band.
                         LO_CAL_STRUCT loStruct = ((LoCal)this.parent.Diagnostics.HardwareCal.LoCals[IntSrcEnum.INT1]).HighLoadedCal;
 
-                        if (hardwareCal.CurrentLoadCal.FreqType == FREQ_TYPE.HIGHBAND)
+                        if (hardwareCal.CurrentLoadCal.FreqType == FREQ_TYPE.HIGH_FREQ)
                         {
                             loStruct = ((LoCal)this.parent.Diagnostics.HardwareCal.LoCals[IntSrcEnum.INT1]).HighLoadedCal;
                         }
@@ -427,12 +427,12 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                         {
                             loStruct = ((LoCal)this.parent.Diagnostics.HardwareCal.LoCals[IntSrcEnum.INT1]).LowLoadedCal;
                         }
-                        LO_CAL_MODULE_TYPE loCalType = LO_CAL_MODULE_TYPE.STANDARD;
+                        LO_CAL_MODULE_TYPE loCalType = LO_CAL_MODULE_TYPE.LO_CAL_VS;
 
                         if (hardwareCal.CurrentLoadCal.CurrentCalName ==
                             HardwareCalEnum.LO_POWER_MODULAR_BB)
                         {
-                            loCalType = LO_CAL_MODULE_TYPE.MODULAR_BB;
+                            loCalType = LO_CAL_MODULE_TYPE.LO_CAL_MOD_BB;
                             // For modular BB the high-band cal is always used, whatever band was
                             // chosen above.
                             loStruct = ((LoCal)this.parent.Diagnostics.HardwareCal.ModularBBLoCal).HighLoadedCal;
@@ -706,7 +706,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                         {
 
                             this.parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((int)this.parent.SysCtrl.ChannelCollection.ActiveChannelNumber).
-                                 Execute.Start(START_FUNCTION.SWEEP);
+                                 Execute.Start(START_FUNCTION.START_MEASURE_STATE);
                             localAction.SetOff(ActionBitField.Flag.SendStartSweep);
                             MtELWrapper.WriteInfoToEventLog("Send System Start");
                         }
@@ -1214,11 +1214,11 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
 
             if (this.parent.SysCtrl.Trigger.TriggerPostiveEdge)
             {
-                systemMeasConfig.Ext_Trig_Edge = EXT_TRIG_EDGE_TYPE.POSITIVE;
+                systemMeasConfig.Ext_Trig_Edge = EXT_TRIG_EDGE_TYPE.EXT_TRIG_POS_EDGE;
             }
             else
             {
-                systemMeasConfig.Ext_Trig_Edge = EXT_TRIG_EDGE_TYPE.NEGATIVE;
+                systemMeasConfig.Ext_Trig_Edge = EXT_TRIG_EDGE_TYPE.EXT_TRIG_NEG_EDGE;
             }
 
             if (this.parent.SysCtrl.Trigger.IsTriggerHandshakeOn)

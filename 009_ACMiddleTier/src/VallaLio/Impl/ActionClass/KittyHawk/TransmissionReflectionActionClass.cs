@@ -84,7 +84,7 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 				{
 					try
 					{
-						parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.TERMINATE);
+						parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.DEFAULT_STOP);
 					}
 					catch (System.Exception ex2)
 					{
@@ -345,7 +345,7 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 				// deferred. The abort case clears DSPStopFunction rather than SendStopFunction.
 				if (parent.LocalAction.AnyOn(ActionBitField.Flag.SendStopFunction))
 				{
-					if (parent.StopFunction == DspConst.STOP_FUNCTION.ABORT_CALPORT_DCADJUST)
+					if (parent.StopFunction == DspConst.STOP_FUNCTION.ABORT_CAL_STATE)
 					{
 						parent.DspChannel.Execute.Stop(parent.StopFunction);
 						parent.LocalAction.SetOff(ActionBitField.Flag.DSPStopFunction);
@@ -404,7 +404,7 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 							}
 							else
 							{
-								parent.DspChannel.Execute.Start(DspConst.START_FUNCTION.NORMAL);
+								parent.DspChannel.Execute.Start(DspConst.START_FUNCTION.START_MEASURE_STATE);
 								MtELWrapper.WriteInfoToEventLog("Channel StartSweep Sent");
 							}
 						}

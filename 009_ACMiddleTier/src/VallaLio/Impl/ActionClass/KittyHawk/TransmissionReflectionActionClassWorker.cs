@@ -26,7 +26,7 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 	/// </summary>
 	public void setApplicationNumPoints()
 	{
-		if (parent.SweepType == DspConst.SWEEP_TYPE.LINEAR_POWER)
+		if (parent.SweepType == DspConst.SWEEP_TYPE.POWER_SWEEP)
 		{
 			if (!parent.LocalAction.AllOn(ActionBitField.Flag.SendGenChannelConfig))
 			{

@@ -63,7 +63,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
         /// </summary>
         public void PerformPowerUpSelfTest(ref ActionBitField localAction)
         {
-            if (localAction.AnyOn(ActionBitField.Flag.SendStartFunction) && parent.StartFunction.Function == DspConst.START_FUNCTION.POWER_ON_SELF_TEST)
+            if (localAction.AnyOn(ActionBitField.Flag.SendStartFunction) && parent.StartFunction.Function == DspConst.START_FUNCTION.START_POWERUP_SELFTEST)
             {
                 if (mobius2 != null)
                 {
@@ -158,7 +158,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 
                 // An explicit stop request always aborts, even while a command is pending. Unlike
                 // PerformAction, this branch has no CommandPendingFlag guard.
-                parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.ABORT);
+                parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.DEFAULT_STOP);
                 localAction.SetOff(ActionBitField.Flag.SendStopSweep);
                 MtELWrapper.WriteInfoToEventLog("Send System Stop");
             }
@@ -166,7 +166,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
             {
                 // Any other pending flag also aborts the sweep first, so configuration is not
                 // changed under a running sweep. This applies only when no command is pending.
-                parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.ABORT);
+                parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.DEFAULT_STOP);
                 MtELWrapper.WriteInfoToEventLog("Send Channel Stop Sweep");
             }
 
@@ -410,7 +410,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
             if (localAction.AnyOn(ActionBitField.Flag.SendStopFunction))
             {
                 // send the stop function
-                if (this.parent.StopFunction == DspConst.STOP_FUNCTION.ABORT_CAL)
+                if (this.parent.StopFunction == DspConst.STOP_FUNCTION.ABORT_CAL_STATE)
                 {
                     parent.DspChannel.Execute.Stop(this.parent.StopFunction);
                     localAction.SetOff(ActionBitField.Flag.DSPStopFunction);
@@ -489,7 +489,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
             {
                 // An explicit stop request aborts without setting bRestart, so the sweep stays
                 // stopped after this pass.
-                parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.ABORT);
+                parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.DEFAULT_STOP);
                 localAction.SetOff(ActionBitField.Flag.SendStopSweep);
                 MtELWrapper.WriteInfoToEventLog("Send System Stop");
             }
@@ -559,7 +559,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                 ActionBitField.Flag.SendTBSInitDefault |
                 ActionBitField.Flag.SendMeasurementConfig))
             {
-                parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.ABORT);
+                parent.DspChannel.Execute.Stop(DspConst.STOP_FUNCTION.DEFAULT_STOP);
                 bRestart = true;
                 MtELWrapper.WriteInfoToEventLog("Send Channel Stop Sweep");
             }
@@ -616,14 +616,14 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 
                 switch (parent.StopFunction)
                 {
-                    case DspConst.STOP_FUNCTION.TEN_MHZ_SAVE_DAC_NUMBER:
+                    case DspConst.STOP_FUNCTION.STOP_FOR_SAVE_10MHZ_DAC_STATE:
                         // The DAC number comes from the manual calibration just performed on the
                         // 10 MHz oscillator and is cast to int for the DSP call.
                         dacNumber = (int)parent.Diagnostics.HardwareCal.TenMHzCal.ManualCal.DacNumber;
                         parent.DspChannel.Execute.Save10MHzDacNum(dacNumber);
                         break;
 
-                    case DspConst.STOP_FUNCTION.HUNDRED_MHZ_SAVE_DAC_NUMBER:
+                    case DspConst.STOP_FUNCTION.STOP_FOR_SAVE_100MHZ_DAC_STATE:
                         dacNumber = (int)this.parent.Diagnostics.HardwareCal.HundredMHzCal.ManualCal.DacNumber;
                         this.parent.DspChannel.Execute.Save100MHzDacNum(dacNumber);
                         break;
@@ -645,25 +645,25 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                 {
                     switch (parent.StopFunction)
                     {
-                        case DspConst.STOP_FUNCTION.NOISE_FLOOR_BACKLASH_POSITIVE:
+                        case DspConst.STOP_FUNCTION.ABORT_IF_CAL_STATE:
                             MtELWrapper.WriteInfoToEventLog("Send System StopFunction,IF cal aborted.");
                             break;
-                        case DspConst.STOP_FUNCTION.ABORT_CAL:
+                        case DspConst.STOP_FUNCTION.ABORT_CAL_STATE:
                             // For ABORT_CAL, HandleAbortPowerCal has already run in the default
                             // branch above. It runs again here, so AbortCal must tolerate being
                             // called twice.
                             HandleAbortPowerCal();
                             break;
-                        case DspConst.STOP_FUNCTION.ABORT_SELFTEST:
+                        case DspConst.STOP_FUNCTION.ABORT_TRIGGER_SELFTEST:
                             MtELWrapper.WriteErrorToEventLog("Send Stop Trigger SelfTest.");
                             break;
-                        case DspConst.STOP_FUNCTION.ABORT_SOURCE_LEVEL_DAC_SWEEP:
+                        case DspConst.STOP_FUNCTION.ABORT_TS_SRC_LVL_DAC_SWEEP:
                             MtELWrapper.WriteInfoToEventLog("Send abort ts src lvl dac sweep.");
                             break;
-                        case DspConst.STOP_FUNCTION.TEN_MHZ_OUT_MANUAL_CAL:
+                        case DspConst.STOP_FUNCTION.STOP_FOR_ABORT_10MHZ_DAC_STATE:
                             MtELWrapper.WriteInfoToEventLog("Send out of 10MHz manual cal state.");
                             break;
-                        case DspConst.STOP_FUNCTION.TEN_MHZ_SAVE_DAC_NUMBER:
+                        case DspConst.STOP_FUNCTION.STOP_FOR_SAVE_10MHZ_DAC_STATE:
                             MtELWrapper.WriteInfoToEventLog("Send save 10MHz Dac Num.");
                             break;
                         default:
@@ -911,7 +911,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                     {
                         // The start goes to the active channel's DSP channel, not to
                         // parent.DspChannel.
-                        parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((int)this.parent.SysCtrl.ChannelCollection.ActiveChannelNumber).Execute.Start(DspConst.START_FUNCTION.NORMAL);
+                        parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((int)this.parent.SysCtrl.ChannelCollection.ActiveChannelNumber).Execute.Start(DspConst.START_FUNCTION.START_MEASURE_STATE);
                         localAction.SetOff(ActionBitField.Flag.SendStartSweep);
                         MtELWrapper.WriteInfoToEventLog("Send System Start");
                     }
@@ -967,16 +967,16 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                 // Ports beyond FOUR leave PortNumber at its previous value.
                 switch (parent.StartFunction.DSPPort)
                 {
-                    case DspConst.PORT_NUM_TYPE.ONE:
+                    case DspConst.PORT_NUM_TYPE.PORT_1:
                         this.parent.PowerCalFrequencySweep.PortNumber = MTEnum.PortNumberEnum.PORT_1;
                         break;
-                    case DspConst.PORT_NUM_TYPE.TWO:
+                    case DspConst.PORT_NUM_TYPE.PORT_2:
                         this.parent.PowerCalFrequencySweep.PortNumber = MTEnum.PortNumberEnum.PORT_2;
                         break;
-                    case DspConst.PORT_NUM_TYPE.THREE:
+                    case DspConst.PORT_NUM_TYPE.PORT_3:
                         this.parent.PowerCalFrequencySweep.PortNumber = MTEnum.PortNumberEnum.PORT_3;
                         break;
-                    case DspConst.PORT_NUM_TYPE.FOUR:
+                    case DspConst.PORT_NUM_TYPE.PORT_4:
                         this.parent.PowerCalFrequencySweep.PortNumber = MTEnum.PortNumberEnum.PORT_4;
                         break;
                     default:
@@ -990,7 +990,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                     // The calibration drives the hardware through the same Mobius layer as the
                     // chosen DSP channel's executor.
                     pwrCalFreqSweep.MobiusLayer = dspExec.MobiusLayer;
-                    MTEnum.InternalSourceStatus internalSourceStatus = MTEnum.InternalSourceStatus.AUTO_NONE;
+                    MTEnum.InternalSourceStatus internalSourceStatus = MTEnum.InternalSourceStatus.Unassigned;
                     DspConst.SWEEP_TYPE sweepType = ActionHelper.GetDSPSweepType(this.parent.SysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.SweepType);
                     List<IFrequencySweepSegment> segments = new List<IFrequencySweepSegment>();
 
@@ -1010,10 +1010,10 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                     // which are different for diff segments
                     switch (sweepType)
                     {
-                        case DspConst.SWEEP_TYPE.FREQUENCY_SEGMENTED_SWEEP:
-                        case DspConst.SWEEP_TYPE.INDEX_SEGMENTED_SWEEP:
+                        case DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_FREQ_BASED:
+                        case DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_POINT_BASED:
 
-                            if (sweepType == DspConst.SWEEP_TYPE.FREQUENCY_SEGMENTED_SWEEP)
+                            if (sweepType == DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_FREQ_BASED)
                             {
                                 segments = this.parent.SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearSegmentedSweep.FreqBased.Segments;
                             }
@@ -1074,7 +1074,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                         }
                         else
                         {
-                            pwrCalFreqSweep.InternalSourceStatus = MTEnum.InternalSourceStatus.AUTO_NONE;
+                            pwrCalFreqSweep.InternalSourceStatus = MTEnum.InternalSourceStatus.Unassigned;
                         }
                     }
 
@@ -1166,10 +1166,10 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                 // Only ports ONE and TWO are mapped here. Other ports leave PortNumber unchanged.
                 switch (this.parent.StartFunction.DSPPort)
                 {
-                    case DspConst.PORT_NUM_TYPE.ONE:
+                    case DspConst.PORT_NUM_TYPE.PORT_1:
                         this.parent.PowerCalPowerSweep.PortNumber = MTEnum.PortNumberEnum.PORT_1;
                         break;
-                    case DspConst.PORT_NUM_TYPE.TWO:
+                    case DspConst.PORT_NUM_TYPE.PORT_2:
                         this.parent.PowerCalPowerSweep.PortNumber = MTEnum.PortNumberEnum.PORT_2;
                         break;
                     default:
@@ -1181,7 +1181,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                     PowerCalPowerSweep pwrCalPwrSweep = (PowerCalPowerSweep)this.parent.PowerCalPowerSweep;
                     DspExec dspExec = (DspExec)this.parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((int)parent.StartFunction.DSPChannel).Execute;
                     pwrCalPwrSweep.MobiusLayer = dspExec.MobiusLayer;
-                    MTEnum.InternalSourceStatus internalSourceStatus = MTEnum.InternalSourceStatus.AUTO_NONE;
+                    MTEnum.InternalSourceStatus internalSourceStatus = MTEnum.InternalSourceStatus.Unassigned;
                     pwrCalPwrSweep.TargetStartPower = this.parent.SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection[parent.PowerCalPowerSweep.PortNumber].LinearPowerCal.TargetStartPower;
                     pwrCalPwrSweep.TargetStopPower = this.parent.SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection[parent.PowerCalPowerSweep.PortNumber].LinearPowerCal.TargetStopPower;
                     // With single-power mode on, start and stop are both the effective single
@@ -1231,7 +1231,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                         }
                         else
                         {
-                            pwrCalPwrSweep.InternalSourceStatus = MTEnum.InternalSourceStatus.AUTO_NONE;
+                            pwrCalPwrSweep.InternalSourceStatus = MTEnum.InternalSourceStatus.Unassigned;
                         }
                     }
 
@@ -1294,16 +1294,16 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
             {
                 switch (this.parent.StartFunction.DSPPort)
                 {
-                    case DspConst.PORT_NUM_TYPE.ONE:
+                    case DspConst.PORT_NUM_TYPE.PORT_1:
                         this.parent.AlcCal.PortNumber = MTEnum.PortNumberEnum.PORT_1;
                         break;
-                    case DspConst.PORT_NUM_TYPE.TWO:
+                    case DspConst.PORT_NUM_TYPE.PORT_2:
                         this.parent.AlcCal.PortNumber = MTEnum.PortNumberEnum.PORT_2;
                         break;
-                    case DspConst.PORT_NUM_TYPE.THREE:
+                    case DspConst.PORT_NUM_TYPE.PORT_3:
                         this.parent.AlcCal.PortNumber = MTEnum.PortNumberEnum.PORT_3;
                         break;
-                    case DspConst.PORT_NUM_TYPE.FOUR:
+                    case DspConst.PORT_NUM_TYPE.PORT_4:
                         this.parent.AlcCal.PortNumber = MTEnum.PortNumberEnum.PORT_4;
                         break;
                     default:
@@ -1403,7 +1403,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 
                             // Ports ONE and THREE send version info as port 0, and the others as
                             // port 1, which matches the two-ports-per-list layout above.
-                            uint alcCalCurrentPort = (uint)(((this.parent.StartFunction.DSPPort == DspConst.PORT_NUM_TYPE.ONE) || (this.parent.StartFunction.DSPPort == DspConst.PORT_NUM_TYPE.THREE)) ? 0 : 1);
+                            uint alcCalCurrentPort = (uint)(((this.parent.StartFunction.DSPPort == DspConst.PORT_NUM_TYPE.PORT_1) || (this.parent.StartFunction.DSPPort == DspConst.PORT_NUM_TYPE.PORT_3)) ? 0 : 1);
 
                             // The version sent to the hardware and the one stored in the config
                             // must match. Both are 1000.
@@ -1412,24 +1412,24 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 
                             switch (this.parent.StartFunction.DSPPort)
                             {
-                                case DspConst.PORT_NUM_TYPE.ONE:
+                                case DspConst.PORT_NUM_TYPE.PORT_1:
                                     dspConfig.SetALCAvailable(0, true);
                                     dspConfig.AlcTimeTempInfo[0] = alcCal.AlcTimeTempInfo[0];
                                     dspConfig.CompileALCCalibrationInformation(0);
                                     break;
 
-                                case DspConst.PORT_NUM_TYPE.TWO:
+                                case DspConst.PORT_NUM_TYPE.PORT_2:
                                     dspConfig.SetALCAvailable(1, true);
                                     dspConfig.AlcTimeTempInfo[1] = alcCal.AlcTimeTempInfo[1];
                                     dspConfig.CompileALCCalibrationInformation(1);
                                     break;
 
-                                case DspConst.PORT_NUM_TYPE.THREE:
+                                case DspConst.PORT_NUM_TYPE.PORT_3:
                                     dspConfig.SetALCAvailable(2, true);
                                     dspConfig.AlcTimeTempInfo[2] = alcCal.AlcTimeTempInfo[2];
                                     dspConfig.CompileALCCalibrationInformation(2);
                                     break;
-                                case DspConst.PORT_NUM_TYPE.FOUR:
+                                case DspConst.PORT_NUM_TYPE.PORT_4:
                                     dspConfig.SetALCAvailable(3, true);
                                     dspConfig.AlcTimeTempInfo[3] = alcCal.AlcTimeTempInfo[3];
                                     dspConfig.CompileALCCalibrationInformation(3);
@@ -1549,7 +1549,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
         {
             HwCalStartFunction hwCalStartFunction = this.parent.StartFunction;
 
-            if (hwCalStartFunction.Function == DspConst.START_FUNCTION.START_FLATNESS_CAL)
+            if (hwCalStartFunction.Function == DspConst.START_FUNCTION.START_FLATNESS_CAL_STATE)
             {
                 if (this.parent.PowerCalFrequencySweep != null)
                 {
@@ -1560,7 +1560,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                     this.parent.PowerCalKitty.AbortCal();
                 }
             }
-            else if (hwCalStartFunction.Function == DspConst.START_FUNCTION.START_LINEARITY_CAL)
+            else if (hwCalStartFunction.Function == DspConst.START_FUNCTION.START_LINEAR_CAL_STATE)
             {
                 if (this.parent.PowerCalPowerSweep != null)
                 {
@@ -1648,18 +1648,18 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
             {
                 if (src2Auto == true)
                 {
-                    internalSourceStatus = MTEnum.InternalSourceStatus.AUTO_INT_SRC1_INT_SRC2;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Auto_Source2Auto;
                 }
             }
             if (src1Auto == true && src2Auto == false)
             {
                 if (src2Active)
                 {
-                    internalSourceStatus = MTEnum.InternalSourceStatus.AUTO_INT_SRC1_ON_INT_SRC2;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Auto_Source2Active;
                 }
                 else
                 {
-                    internalSourceStatus = MTEnum.InternalSourceStatus.AUTO_INT_SRC1_OFF_INT_SRC2;
+                    internalSourceStatus = MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive;
                 }
             }
             if (src1Auto == false)
@@ -1668,11 +1668,11 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                 {
                     if (src1Active)
                     {
-                        internalSourceStatus = MTEnum.InternalSourceStatus.ON_INT_SRC1_AUTO_INT_SRC2;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.Source1Active_Source2_Auto;
                     }
                     else
                     {
-                        internalSourceStatus = MTEnum.InternalSourceStatus.OFF_INT_SRC1_AUTO_INT_SRC2;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.Source1InActive_Source2Auto;
                     }
                 }
             }
@@ -1682,22 +1682,22 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                 {
                     if (src2Active)
                     {
-                        internalSourceStatus = MTEnum.InternalSourceStatus.ON_INT_SRC1_ON_INT_SRC2;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.Source1Active_Source2Active;
                     }
                     else
                     {
-                        internalSourceStatus = MTEnum.InternalSourceStatus.ON_INT_SRC1_OFF_INT_SRC2;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.Source1Active_Source2Inactive;
                     }
                 }
                 else
                 {
                     if (src2Active == true)
                     {
-                        internalSourceStatus = MTEnum.InternalSourceStatus.OFF_INT_SRC1_ON_INT_SRC2;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.Source1Inactive_Source2Active;
                     }
                     else
                     {
-                        internalSourceStatus = MTEnum.InternalSourceStatus.OFF_INT_SRC1_OFF_INT_SRC2;
+                        internalSourceStatus = MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive;
                     }
                 }
             }
@@ -1798,11 +1798,11 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
             
             if (this.parent.SysCtrl.Trigger.TriggerPostiveEdge)
             {
-                systemMeasConfig.Ext_Trig_Edge = DspConst.EXT_TRIG_EDGE_TYPE.POSITIVE_EDGE;
+                systemMeasConfig.Ext_Trig_Edge = DspConst.EXT_TRIG_EDGE_TYPE.EXT_TRIG_POS_EDGE;
             }
             else
             {
-                systemMeasConfig.Ext_Trig_Edge = DspConst.EXT_TRIG_EDGE_TYPE.NEGATIVE_EDGE;
+                systemMeasConfig.Ext_Trig_Edge = DspConst.EXT_TRIG_EDGE_TYPE.EXT_TRIG_NEG_EDGE;
             }
 
             systemMeasConfig.Trig_Delay = this.parent.SysCtrl.Trigger.TriggerDelay;
