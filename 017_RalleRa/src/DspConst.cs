@@ -265,7 +265,7 @@ namespace RalleRa
     /// MAX_SWEEPS_PER_PORT = 16 is the count of sweep slots.
     /// </summary>
     public enum SWEEP_NUM_TYPE { SWEEP_1, SWEEP_2, SWEEP_3, SWEEP_4, SWEEP_5, SWEEP_6, SWEEP_7, SWEEP_8,
-                                 SWEEP_9, SWEEP_10, SWEEP_11, SWEEP_12, SWEEP_13, SWEEP_14, SWEEP_15, SWEEP_16, MAX_SWEEPS_PER_PORT, None}
+                                 SWEEP_9, SWEEP_10, SWEEP_11, SWEEP_12, SWEEP_13, SWEEP_14, SWEEP_15, SWEEP_16, MAX_SWEEPS_PER_PORT, None = 0}
 
     public enum FREQ_TYPE { HIGH_FREQ, LOW_FREQ, TOTAL_FREQ_TYPE }
 

@@ -324,7 +324,7 @@ namespace Mobius_USB_Interface_ONEPort
 					case DspConst.STOP_FUNCTION.STOP_RF_SOURCE:
 						if (!mobius2.StopSweep())
 						{
-							throw new Exception("Error stopping sweep.");
+							throw new RalleRa.LmParam.DspException("Error stopping sweep.");
 						}
 						break;
 
@@ -345,7 +345,7 @@ namespace Mobius_USB_Interface_ONEPort
 					case DspConst.STOP_FUNCTION.STOP_RF_SOURCE:
 						if (!mobius2.StopSweep())
 						{
-							throw new Exception("Error stopping sweep.");
+							throw new RalleRa.LmParam.DspException("Error stopping sweep.");
 						}
 						break;
 

@@ -2388,7 +2388,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
             if (SysCtrl.ValleNor == MTEnum.ValleNor.Hazelton || SysCtrl.ValleNor == MTEnum.ValleNor.Krakatoa)
             {
-                ITrCalibration trCalibrator = ChannelComponents.TrCalibrator;
+                IRFCalibrator trCalibrator = ChannelComponents.TrCalibrator;
 
                 dspMeas.application = (uint)this.appName;
                 dspMeas.Average = (uint)Averaging;
@@ -2507,7 +2507,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
             if (SysCtrl.ValleNor == MTEnum.ValleNor.Raven)
             {
-                ITrCalibration trCalibrator = ChannelComponents.TrCalibrator;
+                IRFCalibrator trCalibrator = ChannelComponents.TrCalibrator;
 
                 dspMeas.application = (uint)this.appName;
                 dspMeas.Average = (uint)Averaging;
@@ -2931,7 +2931,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
             try
             {
-                IPowerCollection pwrSlpCol =
+                IPortPowerCollection pwrSlpCol =
                     this.ChannelComponents.LinearFrequencySweep.PortPowerCollection;
                 int datapo = ((PortPower)pwrSlpCol[portNum]).PowerSlopeIndexList.Count - 1;
 
@@ -2963,7 +2963,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
             try
             {
-                IPowerCollection pwrSlpCol =
+                IPortPowerCollection pwrSlpCol =
                     this.ChannelComponents.LinearFrequencySweep.PortPowerCollection;
 
                 int datapo = ((PortPower)pwrSlpCol[portNum]).PowerSlopeList.Count - 1;

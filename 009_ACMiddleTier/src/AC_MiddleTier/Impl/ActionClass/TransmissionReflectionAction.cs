@@ -792,7 +792,7 @@ namespace AC_MiddleTier.Impl.ActionClass
             }
             else if (1 == application)
             {
-                IInternalSrcControl control = SysCtrl.ChannelCollection.ActiveChannel.InternalSrcControl[srcEnum];
+                IInternalSrcChanConfig control = SysCtrl.ChannelCollection.ActiveChannel.InternalSrcControl[srcEnum];
                 bool isActive = control.IsActive;
                 bool isAuto = control.IsAuto;
 
@@ -1227,7 +1227,7 @@ namespace AC_MiddleTier.Impl.ActionClass
             bool sourceActiveFwd = false;
             bool sourceActiveRvr = false;
 
-            IIChannelControl currentChannel = SysCtrl.ChannelCollection.ActiveChannel;
+            IChannel currentChannel = SysCtrl.ChannelCollection.ActiveChannel;
 
             MTEnum.IntSrcEnum SourceFwd = MTEnum.IntSrcEnum.INVALID;
             MTEnum.IntSrcEnum SourceRvr = MTEnum.IntSrcEnum.INVALID;

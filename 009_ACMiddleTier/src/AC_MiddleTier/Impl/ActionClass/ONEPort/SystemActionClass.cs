@@ -910,7 +910,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
             {
                 system_meas_config.BlankFreq = 0;
             }
-            system_meas_config.System_Model = (DspConst.SYSTEM_MODEL)ActionHelper.GetDspModel(parent.SysCtrl.Configuration.ModelType);
+            system_meas_config.System_Model = (DspConst.MODEL_TYPE)ActionHelper.GetDspModel(parent.SysCtrl.Configuration.ModelType);
             system_meas_config.System_Option = (DspConst.SYSTEM_OPTION_MASKS)((Int32)parent.SysCtrl.Configuration.OptionMask);
             system_meas_config.Freq_Counter_addr = (uint)parent.SysCtrl.GpibSetup.FrequencyCounterAddress;
             system_meas_config.Power_Meter_addr = (uint)parent.SysCtrl.GpibSetup.PowerMeterAddress;
