@@ -100,6 +100,30 @@ namespace AC_MiddleTier.Impl
         public MTEnum.PowerMeterChannel HighBand150GPowerMeterChannel { get; set; }
 
         public MTEnum.PowerMeterChannel HighBand220GPowerMeterChannel { get; set; }
+
+        /// <summary>
+        /// The coefficients of the port's high and low band cal as loaded for the DSP (the action
+        /// classes send them with LoadedAlcCal), like ModMMAlcPort.LoadedCal.
+        /// </summary>
+        internal RalleRa.DspConst.ALC_CAL_COEFFICIENTS HighBandLoadedCal { get; set; } = CreateLoadedCal();
+
+        internal RalleRa.DspConst.ALC_CAL_COEFFICIENTS LowBandLoadedCal { get; set; } = CreateLoadedCal();
+
+        private static RalleRa.DspConst.ALC_CAL_COEFFICIENTS CreateLoadedCal()
+        {
+            RalleRa.DspConst.ALC_CAL_COEFFICIENTS cal = new RalleRa.DspConst.ALC_CAL_COEFFICIENTS();
+            cal.time_stamp = new RalleRa.DspConst.TIME_STAMP_STRUCT();
+            cal.Shaper_Dac = new uint[2];
+            cal.Alc_Cal = new RalleRa.DspConst.ALC_CAL_DATA[RalleRa.DspConst.ALC_TOTAL_BANDS];
+            for (int i = 0; i < cal.Alc_Cal.Length; i++)
+            {
+                cal.Alc_Cal[i].Pwr = new float[RalleRa.DspConst.ALC_PWR_LVL_NUM_POINTS];
+                cal.Alc_Cal[i].Dac = new uint[RalleRa.DspConst.ALC_PWR_LVL_NUM_POINTS];
+                cal.Alc_Cal[i].Freq = new double[RalleRa.DspConst.ALC_BAND_MAX_NUM_PTS];
+                cal.Alc_Cal[i].LvlPwrOfst = new float[RalleRa.DspConst.ALC_BAND_MAX_NUM_PTS];
+            }
+            return cal;
+        }
     }
 
     /// <summary>

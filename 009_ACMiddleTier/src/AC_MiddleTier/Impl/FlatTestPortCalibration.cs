@@ -1026,5 +1026,13 @@ namespace AC_MiddleTier.Impl
         /// <summary>The cal corrects the fundamental power as well.</summary>
         public bool IsFundPowerRequired { get; set; }
         #endregion
+
+        /// <summary>
+        /// Like the linear power cal, nothing in this cal's run forbids an abort.
+        /// </summary>
+        internal bool AbortNotAllowed
+        {
+            get { return false; }
+        }
     }
 }

@@ -254,5 +254,16 @@ namespace AC_MiddleTier.Impl
                 actionClass.SettingChanges();
             }
         }
+
+        /// <summary>
+        /// The port's power at each sweep point with the slope applied, then the 9999 terminator
+        /// (LinearFrequencySweep.UpdatePowerSlopeList fills it).
+        /// </summary>
+        internal System.Collections.Generic.List<float> PowerSlopeList { get; } = new System.Collections.Generic.List<float>();
+
+        /// <summary>
+        /// For each sweep point, the entry of PowerSlopeList it uses, then the -1 terminator.
+        /// </summary>
+        internal System.Collections.Generic.List<int> PowerSlopeIndexList { get; } = new System.Collections.Generic.List<int>();
     }
 }

@@ -2388,7 +2388,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
             if (SysCtrl.ValleNor == MTEnum.ValleNor.Hazelton || SysCtrl.ValleNor == MTEnum.ValleNor.Krakatoa)
             {
-                IRFCalibrator trCalibrator = ChannelComponents.TrCalibrator;
+                AC_MiddleTierPublic.PostProcessing.IRFCalibrator trCalibrator = ChannelComponents.TrCalibrator;
 
                 dspMeas.application = (uint)this.appName;
                 dspMeas.Average = (uint)Averaging;
@@ -2507,7 +2507,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
             if (SysCtrl.ValleNor == MTEnum.ValleNor.Raven)
             {
-                IRFCalibrator trCalibrator = ChannelComponents.TrCalibrator;
+                AC_MiddleTierPublic.PostProcessing.IRFCalibrator trCalibrator = ChannelComponents.TrCalibrator;
 
                 dspMeas.application = (uint)this.appName;
                 dspMeas.Average = (uint)Averaging;
@@ -3827,7 +3827,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             if (SysCtrl.ValleNor != MTEnum.ValleNor.Hornet)
                                 return;
 
-                            DspChannel.Execute.Start(function, DspConst.CHANNEL_TYPE.NA, StartFunction.DSPPort);
+                            DspChannel.Execute.Start(function, DspConst.CHANNEL_TYPE.NA, StartFunction.DSPPort, StartFunction.TargetPower);
                             MtELWrapper.WriteInfoToEventLog("channel - Send start alc cal state");
                             return;
 

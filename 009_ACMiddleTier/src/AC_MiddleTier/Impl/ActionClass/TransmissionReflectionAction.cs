@@ -1479,7 +1479,7 @@ namespace AC_MiddleTier.Impl.ActionClass
         private int AssignedSweepCountNeededPerCh(uint sweepNeeded)
         {
             int updatedSweepCountNeeded = (int)sweepNeeded;
-            IAveraging averagingControl = ChannelComponents.AveragingControl;
+            AC_MiddleTierPublic.IAveraging averagingControl = ChannelComponents.AveragingControl;
 
             if (averagingControl.AveragingIsOn && averagingControl.Type == MTEnum.AveragingTypeEnum.Sweep)
             {

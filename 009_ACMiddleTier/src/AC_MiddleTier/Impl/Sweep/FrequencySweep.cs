@@ -297,10 +297,24 @@ namespace AC_MiddleTier.Impl.Sweep
             points = (uint)numPoints;
         }
 
+        /// <summary>
+        /// The step between points: the one the action class computed with the frequency list
+        /// (0 in CW, in decades for a log sweep), until then the linear step.
+        /// </summary>
         public double StepSize
         {
-            get { return numPoints > 1 ? (stopFreq - startFreq) / (numPoints - 1) : 0; }
+            get { return generatedStepSize ?? (numPoints > 1 ? (stopFreq - startFreq) / (numPoints - 1) : 0); }
+            internal set
+            {
+                if (generatedStepSize != value)
+                {
+                    generatedStepSize = value;
+                    RaiseStepSize();
+                }
+            }
         }
+
+        private double? generatedStepSize;
 
         public double StartFreqIncr { get { return Step125(startFreq, true); } }
         public double StartFreqDecr { get { return Step125(startFreq, false); } }

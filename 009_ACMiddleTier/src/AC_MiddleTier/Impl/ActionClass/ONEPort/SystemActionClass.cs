@@ -738,7 +738,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                 }
             }
             activeChannels.ActiveChannel = (uint)parent.SysCtrl.ChannelCollection.ActiveChannelNumber;
-            activeChannels.SweepAllChannels = (uint)parent.SysCtrl.ChannelCollection.ChannelsAllSweep;
+            activeChannels.SweepAllChannels = parent.SysCtrl.ChannelCollection.ChannelsAllSweep ? 1u : 0u;
 
             return activeChannels;
         }

@@ -57,18 +57,18 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                     {
                         FreqEnum savedFreq = parent.SysCtrl.SystemFreqOption;
                         parent.SysCtrl.SystemFreqOption = FreqOption;
-                        parent.SysCtrl.Configuration.SetValueBaseOnModelAndOptions();
+                        ((SystemConfiguration)parent.SysCtrl.Configuration).SetValueBaseOnModelAndOptions();
 
                         FrequencySweep freqSweep = (FrequencySweep)parent.FreqSweep;
                         // The validator limits come from the fudge getters, while StartFreq and
                         // StopFreq come from the plain source-frequency getters. The limits are
                         // set first so the new start and stop values are checked against the
                         // widened range.
-                        freqSweep.StartFrequencyValidator.ValidationSpec.Min = parent.SysCtrl.Configuration.GetLowSrcFreqFudge();
-                        freqSweep.StopFrequencyValidator.ValidationSpec.Max = parent.SysCtrl.Configuration.GetHighSrcFreqFudge();
+                        freqSweep.StartFrequencyValidator.ValidationSpec.Min = ((SystemConfiguration)parent.SysCtrl.Configuration).GetLowSrcFreqFudge();
+                        freqSweep.StopFrequencyValidator.ValidationSpec.Max = ((SystemConfiguration)parent.SysCtrl.Configuration).GetHighSrcFreqFudge();
 
-                        freqSweep.StartFreq = parent.SysCtrl.Configuration.GetLowSrcFreq();
-                        freqSweep.StopFreq = parent.SysCtrl.Configuration.GetHighSrcFreq();
+                        freqSweep.StartFreq = ((SystemConfiguration)parent.SysCtrl.Configuration).GetLowSrcFreq();
+                        freqSweep.StopFreq = ((SystemConfiguration)parent.SysCtrl.Configuration).GetHighSrcFreq();
 
                         //adjust the active application now.  the rest will be adjusted on recall or create.
                         IChannelCollection channels = parent.SysCtrl.ChannelCollection;
@@ -76,7 +76,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                         channelActions.ActiveAppActionObj.AdjustMinMaxFreqs(channels[parent.ChannelNumber].MinFreqAllow, channels[parent.ChannelNumber].MaxFreqAllow);
 
                         parent.SysCtrl.SystemFreqOption = savedFreq;
-                        parent.SysCtrl.Configuration.SetValueBaseOnModelAndOptions();
+                        ((SystemConfiguration)parent.SysCtrl.Configuration).SetValueBaseOnModelAndOptions();
 
 
                         }
@@ -92,7 +92,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
 
                 // Busy is set and the wait handle is reset before any work starts. The finally
                 // block always sets it back, even when an exception escapes.
-                parent.BusyObject.IsBusy = true;
+                ((ActionBusyObject)parent.BusyObject).IsBusy = true;
                 parent.BusyObject.Busy.Reset();
                 // The whole block runs only when a command is pending. Every step after this
                 // re-checks CommandPendingFlag, so a new command arriving mid-pass stops the
@@ -623,7 +623,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                 }
                 //assign values back for actions that we are not sucessful in handling.
                 parent.ActionFlag.SetMask(parent.LocalAction.GetAndClearField());
-                parent.BusyObject.IsBusy = false;
+                ((ActionBusyObject)parent.BusyObject).IsBusy = false;
                 parent.BusyObject.Busy.Set();
                 // DspChannel.StartSweep is called on every exit, including after an exception.
                 parent.DspChannel.StartSweep();

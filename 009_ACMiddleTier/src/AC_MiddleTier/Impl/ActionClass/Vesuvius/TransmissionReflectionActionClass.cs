@@ -821,7 +821,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 
                                 //InitializationPhase, stillInitialWith 2 ports is being passed at this point ISysCtrl.Channelcollectio[0].CurrentApplication is the cwmulti port
                                 //so within calcontrol, we need to set the state to proper state at this point
-                                LinearPowerCal cal = parent.ISysCtrl.ChannelCollection[0].TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection[PortNumberEnum.Port1].LinearPowerCal;
+                                LinearPowerCal cal = (LinearPowerCal)parent.ISysCtrl.ChannelCollection[0].TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection[PortNumberEnum.Port1].LinearPowerCal;
                                 ((LinearPowerCalControl)parent.SysCtrl.Diagnostics.HardwareCal.LinearPowerCalCtrl).RecallSucceed = true;
                             }
                         }

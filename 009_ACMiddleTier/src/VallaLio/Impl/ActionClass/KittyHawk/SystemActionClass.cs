@@ -395,7 +395,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                         if (hardwareCal.CurrentLoadCal.FreqType == FREQ_TYPE.HIGH_FREQ)
                         {
                             this.parent.DspChannel.Config.LoadedAlcCal(
-                                ((AlcPort)ialcCalInstance.AlcCalPorts[(int)hardwareCal.CurrentLoadCal.Port]).HighBandLoadedCal,
+                                ((AlcPort)ialcCalInstance.AlcCalPorts[(PortNumberEnum)(int)hardwareCal.CurrentLoadCal.Port]).HighBandLoadedCal,
                                 hardwareCal.CurrentLoadCal.Port,
                                 hardwareCal.CurrentLoadCal.FreqType,
                                 alcType);
@@ -403,7 +403,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                         else
                         {
                             this.parent.DspChannel.Config.LoadedAlcCal(
-                                ((AlcPort)ialcCalInstance.AlcCalPorts[(int)hardwareCal.CurrentLoadCal.Port]).LowBandLoadedCal,
+                                ((AlcPort)ialcCalInstance.AlcCalPorts[(PortNumberEnum)(int)hardwareCal.CurrentLoadCal.Port]).LowBandLoadedCal,
                                 hardwareCal.CurrentLoadCal.Port,
                                 hardwareCal.CurrentLoadCal.FreqType,
                                 alcType);
@@ -606,9 +606,9 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
             if (!this.parent.CommandPendingFlag
                 && localAction.AnyOn(ActionBitField.Flag.SendTenMhzReference))
             {
-                Trace.WriteLine("StartFreqRef");
+                System.Diagnostics.Trace.WriteLine("StartFreqRef");
                 this.handleFrequencyReferenceAction();
-                Trace.WriteLine("StopFreqRef");
+                System.Diagnostics.Trace.WriteLine("StopFreqRef");
             }
             #endregion
 

@@ -996,7 +996,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 
                     pwrCalFreqSweep.FrequencyList = this.parent.SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearFrequencySweep.FrequencyList;
                     pwrCalFreqSweep.TargetPower = parent.StartFunction.TargetPower;
-                    pwrCalFreqSweep.SweepType = Mobius_USB_Interface.SweepType.LINEAR_SWEEP;
+                    pwrCalFreqSweep.SweepType = Mobius_USB_Interface.SweepType.Frequency;
                     // Segment data from a previous run is cleared first so it is not mixed into
                     // this calibration.
                     pwrCalFreqSweep.SegmentedFrequencyPowerList.Clear();
@@ -1045,7 +1045,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 
                             }
 
-                            pwrCalFreqSweep.SweepType = Mobius_USB_Interface.SweepType.SEGMENTED_LINEAR_SWEEP;
+                            pwrCalFreqSweep.SweepType = Mobius_USB_Interface.SweepType.Segmented;
                             break;
 
                         default:
@@ -1320,7 +1320,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                     ALCCalibration alcCal = (ALCCalibration)this.parent.AlcCal;
                     DspExec dspExec = (DspExec)this.parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((int)parent.StartFunction.DSPChannel).Execute;
                     alcCal.MobiusLayer = dspExec.MobiusLayer;
-                    alcCal.ALCCalChannel = this.parent.StartFunction.ALCChannel;
+                    alcCal.ALCCalChannel = (MTEnum.PowerMeterChannel)this.parent.StartFunction.ALCChannel;
                     alcCal.SerialNumber = "123455";
                     alcCal.PowerMeterAddress = this.parent.StartFunction.PowerMeterAddress;
                     // Results from the previous run are cleared so Perform fills empty lists. Each
@@ -1478,7 +1478,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                     DspExec dspExec = (DspExec)this.parent.SysCtrl.HamClass.DspChannelCollection.GetChannel((int)parent.StartFunction.DSPChannel).Execute;
                     loCal.MobiusLayer = dspExec.MobiusLayer;
 
-                    loCal.LOCalChannel = this.parent.StartFunction.ALCChannel;
+                    loCal.LOCalChannel = (MTEnum.PowerMeterChannel)this.parent.StartFunction.ALCChannel;
                     loCal.SerialNumber = "123455";
                     // This overwrites the owner's power meter address with 13 before it is passed
                     // to the calibration, whatever address was requested.
