@@ -973,5 +973,11 @@ namespace AC_MiddleTier.Impl
         }
         #endregion
 
+        /// <summary>
+        /// The power cal of the frequency table being calculated is extrapolated beyond its
+        /// measured range (the frequency table message shows it while it is displayed).
+        /// </summary>
+        public event EventHandler<DisplayInfoOneParamEventArgs<double>> PowerCalExtrapolationEvent;
+
     }
 }

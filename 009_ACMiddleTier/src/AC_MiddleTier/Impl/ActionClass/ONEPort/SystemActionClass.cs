@@ -738,7 +738,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                 }
             }
             activeChannels.ActiveChannel = (uint)parent.SysCtrl.ChannelCollection.ActiveChannelNumber;
-            activeChannels.SweepAllChannels = parent.SysCtrl.ChannelCollection.ChannelsAllSweep ? 1u : 0u;
+            activeChannels.SweepAllChannels = parent.SysCtrl.ChannelCollection.ChannelsAllSweep;
 
             return activeChannels;
         }

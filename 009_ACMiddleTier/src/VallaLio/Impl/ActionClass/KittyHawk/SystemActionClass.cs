@@ -395,16 +395,16 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                         if (hardwareCal.CurrentLoadCal.FreqType == FREQ_TYPE.HIGH_FREQ)
                         {
                             this.parent.DspChannel.Config.LoadedAlcCal(
-                                ((AlcPort)ialcCalInstance.AlcCalPorts[(PortNumberEnum)(int)hardwareCal.CurrentLoadCal.Port]).HighBandLoadedCal,
-                                hardwareCal.CurrentLoadCal.Port,
+                                ((AlcPort)ialcCalInstance.AlcCalPorts[hardwareCal.CurrentLoadCal.Port]).HighBandLoadedCal,
+                                (PORT_NUM_TYPE)hardwareCal.CurrentLoadCal.Port,
                                 hardwareCal.CurrentLoadCal.FreqType,
                                 alcType);
                         }
                         else
                         {
                             this.parent.DspChannel.Config.LoadedAlcCal(
-                                ((AlcPort)ialcCalInstance.AlcCalPorts[(PortNumberEnum)(int)hardwareCal.CurrentLoadCal.Port]).LowBandLoadedCal,
-                                hardwareCal.CurrentLoadCal.Port,
+                                ((AlcPort)ialcCalInstance.AlcCalPorts[hardwareCal.CurrentLoadCal.Port]).LowBandLoadedCal,
+                                (PORT_NUM_TYPE)hardwareCal.CurrentLoadCal.Port,
                                 hardwareCal.CurrentLoadCal.FreqType,
                                 alcType);
                         }
