@@ -482,7 +482,9 @@ namespace RalleRa
                                   SINGLE_AND_HOLD_PER_DISP_CHAN, 
                                   SINGLE_AND_HOLD_ALL_DISP_CHAN,
                                   HOLD_COMPUTATIONS, HOLD_COMPUTATIONS_SINGLE, AVERAGE_AND_HOLD,
-                                  REPEAT_SINGLE_SWEEP_AND_HOLD, FREQ_HOLD, FULL_SWEEP, NONE, Default, ON, CHOP_OFF, RF, RF_CW, UnholdState, ZeroedState, HOLD_SWEEP, HOLD_INSTANTLY }
+                                  REPEAT_SINGLE_SWEEP_AND_HOLD, FREQ_HOLD, FULL_SWEEP,
+                                  /* the middle tier's names; NONE, Default and ZeroedState are the unset value 0 */
+                                  NONE = 0, Default = 0, ZeroedState = 0, ON = FULL_SWEEP + 1, CHOP_OFF, RF, RF_CW, UnholdState, HOLD_SWEEP, HOLD_INSTANTLY }
 
     public enum UNHOLD_FUNCTION { CONTINUOUS_SWEEP_PER_DISP_CHAN, 
                                   RESTART_SWEEP_PER_DISP_CHAN, 
