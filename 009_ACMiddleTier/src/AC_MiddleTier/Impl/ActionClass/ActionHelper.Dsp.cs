@@ -391,17 +391,33 @@ namespace AC_MiddleTier.Impl.ActionClass
             return receivers;
         }
 
+        /// <summary>
+        /// Receive and drive port of each S-parameter response (several ResponseEnum names share
+        /// these values, so the ports are looked up by value).
+        /// </summary>
+        private static readonly Dictionary<MTEnum.ResponseEnum, int[]> SParameterPorts = new Dictionary<MTEnum.ResponseEnum, int[]>
+        {
+            { MTEnum.ResponseEnum.S11, new[] { 1, 1 } }, { MTEnum.ResponseEnum.S12, new[] { 1, 2 } },
+            { MTEnum.ResponseEnum.S21, new[] { 2, 1 } }, { MTEnum.ResponseEnum.S22, new[] { 2, 2 } },
+            { MTEnum.ResponseEnum.S13, new[] { 1, 3 } }, { MTEnum.ResponseEnum.S23, new[] { 2, 3 } },
+            { MTEnum.ResponseEnum.S33, new[] { 3, 3 } }, { MTEnum.ResponseEnum.S31, new[] { 3, 1 } },
+            { MTEnum.ResponseEnum.S32, new[] { 3, 2 } }, { MTEnum.ResponseEnum.S14, new[] { 1, 4 } },
+            { MTEnum.ResponseEnum.S24, new[] { 2, 4 } }, { MTEnum.ResponseEnum.S34, new[] { 3, 4 } },
+            { MTEnum.ResponseEnum.S41, new[] { 4, 1 } }, { MTEnum.ResponseEnum.S42, new[] { 4, 2 } },
+            { MTEnum.ResponseEnum.S43, new[] { 4, 3 } }, { MTEnum.ResponseEnum.S44, new[] { 4, 4 } },
+        };
+
         private static bool TryGetSParameterPorts(MTEnum.ResponseEnum response, out int receive, out int drive)
         {
+            int[] ports;
+            if (SParameterPorts.TryGetValue(response, out ports))
+            {
+                receive = ports[0];
+                drive = ports[1];
+                return true;
+            }
             receive = drive = 0;
-            if (response < MTEnum.ResponseEnum.Firstsparam || response > MTEnum.ResponseEnum.LastSparam)
-                return false;
-            Match m = Regex.Match(response.ToString(), @"^S([1-4])([1-4])$");
-            if (!m.Success)
-                return false;
-            receive = m.Groups[1].Value[0] - '0';
-            drive = m.Groups[2].Value[0] - '0';
-            return true;
+            return false;
         }
 
         /// <summary>
