@@ -465,7 +465,9 @@ namespace RalleRa
                                   START_VCO_CAL_STATE,
                                   // the callers' own states that have no counterpart above
                                   START_NONE, START_VAC,
-                                  ISR_NIOS_GET_SQUARE_UP_CAL_COEFF, ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF
+                                  ISR_NIOS_GET_SQUARE_UP_CAL_COEFF, ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF,
+                                  // the PC scheduler's own starts
+                                  CALIBRATION, FNC_START_SWEEP, IMMEDIATE, MANUAL_MEASURE, START_ALL
                                 }
      
     public enum STOP_FUNCTION   { DEFAULT_STOP, POWERUP_STOP, ABORT_CAL_STATE, 
@@ -474,7 +476,9 @@ namespace RalleRa
                                   STOP_FOR_ABORT_10MHZ_DAC_STATE,STOP_POWERUP_SELFTEST,
                                   STOP_TRIGGER_SELFTEST,ABORT_IF_CAL_STATE,ABORT_TRIGGER_SELFTEST,
                                   ABORT_TS_SRC_LVL_DAC_SWEEP,
-                                  STOP_DISABLE_RF_AND_IF_SOURCE, STOP_RF_SOURCE, STOP_CAL_FILTER, VCO_CAL, GEN_2
+                                  STOP_DISABLE_RF_AND_IF_SOURCE, STOP_RF_SOURCE, STOP_CAL_FILTER, VCO_CAL, GEN_2,
+                                  // the PC scheduler's own stops
+                                  FNC_STOP_SWEEP_NICELY, KILL, STOP_CHANNEL, STOP_COMMANDED_LOOP_END, STOP_IF_NOT_STOPPED_DATA_INVALID
                                 }  
     
     public enum HOLD_FUNCTION   { HOLD_NOW_PER_DISP_CHAN, 
@@ -482,14 +486,18 @@ namespace RalleRa
                                   SINGLE_AND_HOLD_PER_DISP_CHAN, 
                                   SINGLE_AND_HOLD_ALL_DISP_CHAN,
                                   HOLD_COMPUTATIONS, HOLD_COMPUTATIONS_SINGLE, AVERAGE_AND_HOLD,
-                                  REPEAT_SINGLE_SWEEP_AND_HOLD, FREQ_HOLD, FULL_SWEEP }
+                                  REPEAT_SINGLE_SWEEP_AND_HOLD, FREQ_HOLD, FULL_SWEEP,
+                                  // the PC scheduler's own holds
+                                  MANUAL_HOLD, PC_CONTROL_HOLD, HOLD_ALL_RFCAL, HOLD_ALL_UTILS, HOLD_PULSE, HOLD_READ, DISPLAY_ERROR, NO_HOLD }
 
     public enum UNHOLD_FUNCTION { CONTINUOUS_SWEEP_PER_DISP_CHAN, 
                                   RESTART_SWEEP_PER_DISP_CHAN, 
                                   CONTINUOUS_SWEEP_ALL_DISP_CHAN, 
                                   RESTART_SWEEP_ALL_DISP_CHAN,
                                   UNHOLD_COMPUTATIONS, UNHOLD_SWEEP_SINGLE, UNHOLD_COMPUTATIONS_SINGLE,
-                                  GO_FROM_CW, GO_FROM_REPEATED_SWEEP_HOLD, GEN, PTGEN, UNHOLD_FREQ }
+                                  GO_FROM_CW, GO_FROM_REPEATED_SWEEP_HOLD, GEN, PTGEN, UNHOLD_FREQ,
+                                  // the PC scheduler's own unholds
+                                  UNHOLD_ALL_RFCAL, UNHOLD_ALL_UTILS, UNHOLD_NEXT, UNHOLD_NOW, UNHOLD_START }
 
     public enum POWER_METER_CHANNEL_TYPE { CHANNEL_A_LOW_FREQ,
                                            CHANNEL_A_HIGH_FREQ,
@@ -788,7 +796,12 @@ public enum RCVR_CONFIG { STANDARD, MULT_SRC, MIXER,
                          RCVR_CONFIG_BB_PSEUDO_HYBRID, RCVR_CONFIG_HYBRID_ISHARADETECT, RCVR_CONFIG_BB_ONLY_HYBRIDI,
                          RCVR_CONFIG_BB_ONLY_HYBRIDQ, RCVR_CONFIG_BB_ONLY_MM_HYBRID, RCVR_CONFIG_BB_DPAE,
                          RCVR_CONFIG_HYBRID_3PORT, RCVR_CONFIG_BB_ONLY_FOURIER, RCVR_CONFIG_BB_ONLY_CWPD,
-                         RCVR_CONFIG_SELECT_SINGLE_RCVR }
+                         RCVR_CONFIG_SELECT_SINGLE_RCVR,
+                         // the receiver configurations the PC channel scheduler names
+                         BROADBAND, MMWAVE, BB_MMWAVEX, MULTSRC_BROADBAND, MULTSRC_BROADBAND_NO_COMBINERS, MULTSRC_MILLIMETER,
+                         MODULAR_BROADBAND, MODULAR_MILLIMETER, MODULAR_MM_MULTI_SRCS, MODULAR_UPCONVERSION,
+                         MODULAR_UPCONVERSION_WITH_MULTI_SRCS, MODULAR_SPLITTER_UPCONVERSION,
+                         MODULAR_CONDOR_COMBO_MULTI_SRCS, MODULAR_ULFL_COMBO_MULTI_SRCS }
     
 /// <summary>
 /// Each option is one independent bit. The numeric suffix is not the bit value; for example,
@@ -1748,6 +1761,40 @@ public struct MEAS_CONFIG
     /// This marshals as a 4-byte BOOL and is the last field of the structure.
     /// </summary>
     public bool InRFCalibration;
+    // The PC channel scheduler's settings: averaging, the external sources' power sweeps, the
+    // internal sources' states, pulsed power cal gating and the true-mode stimulus switches.
+    public uint AveragePerSweep;
+    public uint ALCBandWidthHigh;
+    public AC_MiddleTierPublic.MTEnum.DualDrivePorts DualDrivePorts;
+    public int En_AuxMod_Flatness_Cal;
+    public int En_AuxMod_Linear_Cal;
+    public uint ExtModRFVNALevelingUsage;
+    /// <summary>Per external source (four): points, start, stop and step of its power sweep.</summary>
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
+    public uint[] ExtPwrPoints;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
+    public float[] ExtPwrStart;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
+    public float[] ExtPwrStop;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
+    public float[] ExtPwrStep;
+    /// <summary>One state per internal synthesizer source.</summary>
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+    public INT_SRC_STATE_ENUM[] InternalSourceStatus;
+    public uint PhaseSyncOn;
+    public AC_MiddleTierPublic.MTEnum.PowerCalRefPlane PowerCalRefPlane;
+    public uint PulsedPowerInUse;
+    public double PulsedPowerCalGateStart;
+    public double PulsedPowerCalGateStop;
+    public uint UseAlternativeIFFreq;
+    public uint commonOffsetModeOn;
+    public uint isPcCtrlPointByPoint;
+    public uint isPhaseSweepOn;
+    public uint numCWRMSpts;
+    /// <summary>Per port (two): the source power used above 54 GHz.</summary>
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+    public float[] powerAbove54G;
+    public uint spurAvoidanceOn;
 }
 
 /// <summary>
@@ -1817,6 +1864,14 @@ public struct MEAS_TRANSLATION_TABLE
     public MEAS_PARAM[] Meas_trans_tbl_p3p4_mp;
     [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
     public DC_TYPE[] Ext_Analog_In_p3p4_mp;
+    /// <summary>The sweep conversion of each entry, for ports 1/2 and for ports 3/4.</summary>
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+    public MEAS_SWEEP_CONVERSION_TYPE[] Meas_Swp_Sel;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+    public MEAS_SWEEP_CONVERSION_TYPE[] Meas_Swp_Sel_p3p4_mp;
+    /// <summary>The port each of the four driving ports is paired with (Unassigned: none).</summary>
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
+    public PORT_NUM_TYPE[] DrivingPortMate;
 }
 
 [StructLayout(LayoutKind.Sequential, Pack = 4)]
@@ -2222,6 +2277,61 @@ public struct TRACE_PER_POINT
     public CMPLX b4;
     public ushort measurementDirection;
     public ushort gainSettingBitmap;
+}
+
+/// <summary>
+/// The size of MEAS_CONFIG.MltSrcEqn as the PC channel scheduler allocates it: one band
+/// equation per multiple-source band.
+/// </summary>
+public const int MAX_SWEEPS = MAX_BANDS;
+
+/// <summary>An internal synthesizer source's state: off, sweeping, or on at a CW frequency.</summary>
+public enum INT_SRC_STATE_ENUM { INT_SRC_OFF, INT_SRC_SWEPT, INT_SRC_CW_ON }
+
+/// <summary>How a translation-table entry's sweep is converted before it is measured.</summary>
+public enum MEAS_SWEEP_CONVERSION_TYPE { NO_CONVERSION }
+
+/// <summary>
+/// The pulse (PC-controlled) scheduler's DSP channel when no measurement channel is meant: the
+/// extra channel after the sixteen measurement channels.
+/// </summary>
+public enum DSP_PLC_CHANNEL { DSP_PLC_CHANNEL_NONE = (int)CHANNEL_TYPE.MAX_CHANNEL }
+
+/// <summary>
+/// The flatness power cal table of a port levelled by the external ALC input: DAC numbers per
+/// frequency point instead of power offsets. dataPoint gives how many entries are used.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 8)]
+public struct EXT_ALC_FLAT_PWR_CAL_CONFIG
+{
+    public uint fpc_Ver;
+    public TIME_STAMP_STRUCT time_stamp;
+    public uint dataPoint;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_NUM_POINTS)]
+    public uint[] dac_table;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_NUM_POINTS)]
+    public double[] freq;
+    public int Checksum;
+}
+
+/// <summary>
+/// The linearity (power sweep) cal table of a port levelled by the external ALC input: DAC numbers
+/// per frequency/power pair. numFreqPts and power_Pts give the used part of the table.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 8)]
+public struct EXT_ALC_LINEAR_CAL_CONFIG
+{
+    public uint lpc_Ver;
+    public TIME_STAMP_STRUCT time_stamp;
+    public int Checksum;
+    public int numFreqPts;
+    public int power_Pts;
+    public float power_start;
+    public float power_stop;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PWR_SWP_CAL_FREQ_PTS)]
+    public double[] datafreq;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PWR_SWP_CAL_FREQ_PTS * MAX_PWR_SWP_CAL_PWR_PTS)]
+    public uint[] dac_table;
 }
 
 }

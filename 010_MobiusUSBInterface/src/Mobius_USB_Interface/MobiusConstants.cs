@@ -337,4 +337,56 @@ namespace Mobius_USB_Interface
 
     /// <summary>The board's IF gain setting: 1 ranges the gain automatically.</summary>
     public enum FpgaGainMode : byte { Ranging = 1 }
+    /// <summary>
+    /// VNA control register 1 bits, as DebugParameterStruct.VNA1ControlRegister carries them (one
+    /// bit each: combine with |, test with &amp;). The source flags are the B source's bits.
+    /// </summary>
+    [Flags]
+    public enum VNA1Ctrlbits : uint
+    {
+        OUT_GT4G = 0x10,
+        OUT_170M = 0x200,           // bit 9
+        ALC_UP_BW = 0x400,          // bit 10
+        PLL_DAC_SH_LO = 0x800,
+        DBLR_EN = 0x1000,
+        OUT_GT1pt5G = 0x2000,
+        HIPWR_EN = 0x4000,
+        MEDPWR_EN = 0x8000,
+        DIVA_EN = 0x10000,
+        DIVA_SW1 = 0x20000,
+        DIVB_EN = 0x40000,
+        DIVB_SW1 = 0x80000,
+        DIV1_DIS = 0x100000,
+        DIVC_EN = 0x200000,
+        REF_TUNE_SEL1 = 0x10000000,
+        PLL_DAC_SH_RF = 0x20000000  // bit 29
+    }
+
+    /// <summary>VNA control register 2 bits: the receivers' attenuators, selects and LO disables.</summary>
+    [Flags]
+    public enum VNA2Ctrlbits : uint
+    {
+        A1B_10DB_L = 0x1,
+        A1B_20DB_L = 0x2,
+        B2_30DB_SEL = 0x8,
+        B1_SEL = 0x20,
+        B2_SEL = 0x40,
+        B1_B_10DB_L = 0x200,
+        B1_B_20DB_L = 0x400,
+        B2_B_10DB_L = 0x800,
+        B2_B_20DB_L = 0x1000,
+        LODIS_B1 = 0x2000,          // bit 13
+        LODIS_B2 = 0x4000,
+        LODIS_A1 = 0x8000,
+        B1_30DB_SEL = 0x10000
+    }
+
+    /// <summary>VNA control register 3 bits: the reference tune's low bit and the A1 receiver's selects.</summary>
+    [Flags]
+    public enum VNA3Ctrlbits : uint
+    {
+        REF_TUNE_SEL0 = 0x1,
+        A1_30DB_SEL = 0x20,
+        A1_SEL = 0x80
+    }
 }

@@ -249,21 +249,21 @@ namespace AC_MiddleTier.Impl
 
                 // Setting these flags makes the full frequency list, measurement and pulse
                 // configuration be resent and data buffers reset.
-                ActionClass.PulseActionFlag.SetOn(ActionClass.PulseActionBitField.Flag.SendPulseConfig);
+                ActionClass.PulseActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.PulseActionBitField.Flag.SendPulseConfig);
 
                 ActionClass.ActionFlag.SetOn(
-                       ActionClass.ActionBitField.Flag.UpdateFreqList |
-                       ActionClass.ActionBitField.Flag.SendFreqList |
-                       ActionClass.ActionBitField.Flag.SendStopSweep |
-                       ActionClass.ActionBitField.Flag.SendStartSweep |
-                       ActionClass.ActionBitField.Flag.SendMeasConfig |
-                       ActionClass.ActionBitField.Flag.SendFreqIndex |
-                       ActionClass.ActionBitField.Flag.ClearDataBuffer |
-                       ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
-                       ActionClass.ActionBitField.Flag.ResetAvgCount |
-                       ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
-                       ActionClass.ActionBitField.Flag.SendGenChannelConfig |
-                       ActionClass.ActionBitField.Flag.SendPulseConfig);
+                       AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateFreqList |
+                       AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqList |
+                       AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep |
+                       AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep |
+                       AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasConfig |
+                       AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqIndex |
+                       AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer |
+                       AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
+                       AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount |
+                       AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
+                       AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendGenChannelConfig |
+                       AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendPulseConfig);
 
                 // The channel is marked out of sync with the DSP so the flags above are acted on.
                 ActionClass.ResetChannelInSyncWithDSP();

@@ -282,19 +282,19 @@ namespace AC_MiddleTier.Impl
           // the requested one.
           if (SysCtrl.ValleNor == ValleNor.MWNA || SysCtrl.ValleNor == ValleNor.MWVNA)
           {
-            ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+            ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
           }
           else if (SysCtrl.ValleNor == ValleNor.OSNA)
           {
-            ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPSendMeasurementConfigAction);
+            ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPSendMeasurementConfigAction);
           }
           else if (SysCtrl.ValleNor == ValleNor.ESCHIRD)
           {
-            ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.SendStopSweep |
-                                        ActionClass.ActionBitField.Flag.SendStartSweep |
-                                        ActionClass.ActionBitField.Flag.ClearDataBuffer |
-                                        ActionClass.ActionBitField.Flag.SendMeasTranslationConfig |
-                                        ActionClass.ActionBitField.Flag.SendMeasurementConfig);
+            ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep |
+                                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep |
+                                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer |
+                                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasTranslationConfig |
+                                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasurementConfig);
           }
           ActionClass.SettingChanges();
 

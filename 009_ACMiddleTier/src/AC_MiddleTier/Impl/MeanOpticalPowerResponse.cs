@@ -58,7 +58,7 @@ namespace AC_MiddleTier.Impl
                     // new scaling applies.
                     if (this.ResponsivityChangedEvent != null)
                     { this.ResponsivityChangedEvent(this, new OneParamEventArg<float>(this.responsivity)); }
-                    this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.RestartSweep);
+                    this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.RestartSweep);
                     this.ActionClass.SettingChanges();
                 }
                 

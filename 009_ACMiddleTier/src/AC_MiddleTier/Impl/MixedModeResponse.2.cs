@@ -378,7 +378,7 @@ namespace AC_MiddleTier.Impl
 
 					// Flags the channel measurement translation for reconfiguration even when the
 					// type did not change.
-					ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+					ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
 					ActionClass.SettingChanges();
 				}
             }

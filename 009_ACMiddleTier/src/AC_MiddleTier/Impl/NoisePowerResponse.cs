@@ -213,7 +213,7 @@ namespace AC_MiddleTier.Impl
                 {
                     // Runs even when validation throws, so the DSP translation config is flagged
                     // and listeners get the unchanged numerator.
-                    this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+                    this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
                     this.ActionClass.SettingChanges();
                     if (responseNumerHandler != null)
                         { responseNumerHandler(this, new OneParamEventArg<ParamDefEnum>(this.numerator)); }
@@ -292,7 +292,7 @@ namespace AC_MiddleTier.Impl
                 }
                 finally
                 {
-                    this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+                    this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
                     this.ActionClass.SettingChanges();
                     // Fires from finally, so subscribers are notified on failure too, carrying the
                     // unchanged denominator.
@@ -348,7 +348,7 @@ namespace AC_MiddleTier.Impl
                 }
                 finally
                 {
-                    this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+                    this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
                     this.ActionClass.SettingChanges();
                     if (responseDrivingPortHandler != null)
                         { responseDrivingPortHandler(this, new OneParamEventArg<PortNumberEnum>(drivingPort)); }

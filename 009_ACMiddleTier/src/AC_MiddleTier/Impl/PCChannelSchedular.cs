@@ -1407,10 +1407,10 @@ namespace AC_MiddleTier.Impl
                     SysMeasConf.TriggerMode = DspConst.TRIGGER_MODE.EXTERNAL;
                     break;
                 case MTEnum.TriggerMode.Manual:
-                    SysMeasConf.TriggerMode = DspConst.TRIGGER_MODE.MANUAL;
+                    SysMeasConf.TriggerMode = DspConst.TRIGGER_MODE.INT_TRIG_MANUAL;
                     break;
                 case MTEnum.TriggerMode.Gpib:
-                    SysMeasConf.TriggerMode = DspConst.TRIGGER_MODE.PC;
+                    SysMeasConf.TriggerMode = DspConst.TRIGGER_MODE.GPIB_TRIG;
                     break;
 
             }
@@ -1783,17 +1783,17 @@ namespace AC_MiddleTier.Impl
             {
                 for (int j = 0; j < maxSweeps; j++)
                 {
-                    measTable.Ext_Analog_In[i * maxSweeps + j] = DspConst.DC_TYPE.DC_OFF; 
-                    measTable.Ext_Analog_In_p3p4_mp[i * maxSweeps + j] = DspConst.DC_TYPE.DC_OFF; 
-                    measTable.Meas_trans_tbl[i * maxSweeps + j] = DspConst.MEAS_PARAM.NONE; 
-                    measTable.Meas_trans_tbl_p3p4_mp[i * maxSweeps + j] = DspConst.MEAS_PARAM.NONE; 
+                    measTable.Ext_Analog_In[i * maxSweeps + j] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF; 
+                    measTable.Ext_Analog_In_p3p4_mp[i * maxSweeps + j] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF; 
+                    measTable.Meas_trans_tbl[i * maxSweeps + j] = DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE; 
+                    measTable.Meas_trans_tbl_p3p4_mp[i * maxSweeps + j] = DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE; 
                 }
             }
 
             measTable.DrivingPortMate = new DspConst.PORT_NUM_TYPE[4];
             for (int i = 0; i < 4; i++)
             {
-                measTable.DrivingPortMate[i] = DspConst.PORT_NUM_TYPE.PORT_NONE;
+                measTable.DrivingPortMate[i] = DspConst.PORT_NUM_TYPE.Unassigned;
             }
             return measTable;
         }

@@ -521,24 +521,24 @@ namespace AC_MiddleTier.Impl
 
                     // 2 Aug 2007
                     // SR A-00M7UC
-                    this.ActionClass.PulseActionFlag.SetOn(ActionClass.PulseActionBitField.Flag.SendPulseConfig);
+                    this.ActionClass.PulseActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.PulseActionBitField.Flag.SendPulseConfig);
 
                     // Any pulse mode change can alter frequencies, measurement layout and buffers.
                     // The full set of resend and reset actions is queued before resyncing with the
                     // DSP.
                     this.ActionClass.ActionFlag.SetOn(
-                        ActionClass.ActionBitField.Flag.UpdateFreqList |
-                        ActionClass.ActionBitField.Flag.SendFreqList |
-                        ActionClass.ActionBitField.Flag.SendStopSweep |
-                        ActionClass.ActionBitField.Flag.SendStartSweep |
-                        ActionClass.ActionBitField.Flag.SendMeasConfig |
-                        ActionClass.ActionBitField.Flag.SendFreqIndex |
-                        ActionClass.ActionBitField.Flag.ClearDataBuffer |
-                        ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
-                        ActionClass.ActionBitField.Flag.ResetAvgCount |
-                        ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
-                        ActionClass.ActionBitField.Flag.SendGenChannelConfig |
-                        ActionClass.ActionBitField.Flag.SendPulseConfig
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateFreqList |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqList |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasConfig |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqIndex |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendGenChannelConfig |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendPulseConfig
                         );
 
                     // 2 Aug 2007
@@ -2820,21 +2820,21 @@ namespace AC_MiddleTier.Impl
 
                         // 2 Aug 2007
                         // SR A-00M7UC
-                        this.ActionClass.PulseActionFlag.SetOn(ActionClass.PulseActionBitField.Flag.SendPulseConfig);
+                        this.ActionClass.PulseActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.PulseActionBitField.Flag.SendPulseConfig);
 
                         this.ActionClass.ActionFlag.SetOn(
-                            ActionClass.ActionBitField.Flag.UpdateFreqList |
-                            ActionClass.ActionBitField.Flag.SendFreqList |
-                            ActionClass.ActionBitField.Flag.SendStopSweep |
-                            ActionClass.ActionBitField.Flag.SendStartSweep |
-                            ActionClass.ActionBitField.Flag.SendMeasConfig |
-                            ActionClass.ActionBitField.Flag.SendFreqIndex |
-                            ActionClass.ActionBitField.Flag.ClearDataBuffer |
-                            ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
-                            ActionClass.ActionBitField.Flag.ResetAvgCount |
-                            ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
-                            ActionClass.ActionBitField.Flag.SendGenChannelConfig |
-                            ActionClass.ActionBitField.Flag.SendPulseConfig
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateFreqList |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqList |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasConfig |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqIndex |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendGenChannelConfig |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendPulseConfig
                             );
 
                         // 2 Aug 2007
@@ -2872,21 +2872,21 @@ namespace AC_MiddleTier.Impl
                     {
                         if (this.IsOn)
                         {
-                            this.ActionClass.PulseActionFlag.SetOn(ActionClass.PulseActionBitField.Flag.SendPulseConfig);
+                            this.ActionClass.PulseActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.PulseActionBitField.Flag.SendPulseConfig);
 
                             this.ActionClass.ActionFlag.SetOn(
-                                ActionClass.ActionBitField.Flag.UpdateFreqList |
-                                ActionClass.ActionBitField.Flag.SendFreqList |
-                                ActionClass.ActionBitField.Flag.SendStopSweep |
-                                ActionClass.ActionBitField.Flag.SendStartSweep |
-                                ActionClass.ActionBitField.Flag.SendMeasConfig |
-                                ActionClass.ActionBitField.Flag.SendFreqIndex |
-                                ActionClass.ActionBitField.Flag.ClearDataBuffer |
-                                ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
-                                ActionClass.ActionBitField.Flag.ResetAvgCount |
-                                ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
-                                ActionClass.ActionBitField.Flag.SendGenChannelConfig |
-                                ActionClass.ActionBitField.Flag.SendPulseConfig
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateFreqList |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqList |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasConfig |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqIndex |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendGenChannelConfig |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendPulseConfig
                                 );
 
                             this.ActionClass.ResetChannelInSyncWithDSP();
@@ -2938,21 +2938,21 @@ namespace AC_MiddleTier.Impl
                         && this.levelingMode == AC_MiddleTierPublic.MTEnum.PulseLevelingMode.PerPoint
                         )
                     {
-                        this.ActionClass.PulseActionFlag.SetOn(ActionClass.PulseActionBitField.Flag.SendPulseConfig);
+                        this.ActionClass.PulseActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.PulseActionBitField.Flag.SendPulseConfig);
 
                         this.ActionClass.ActionFlag.SetOn(
-                            ActionClass.ActionBitField.Flag.UpdateFreqList |
-                            ActionClass.ActionBitField.Flag.SendFreqList |
-                            ActionClass.ActionBitField.Flag.SendStopSweep |
-                            ActionClass.ActionBitField.Flag.SendStartSweep |
-                            ActionClass.ActionBitField.Flag.SendMeasConfig |
-                            ActionClass.ActionBitField.Flag.SendFreqIndex |
-                            ActionClass.ActionBitField.Flag.ClearDataBuffer |
-                            ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
-                            ActionClass.ActionBitField.Flag.ResetAvgCount |
-                            ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
-                            ActionClass.ActionBitField.Flag.SendGenChannelConfig |
-                            ActionClass.ActionBitField.Flag.SendPulseConfig
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateFreqList |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqList |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasConfig |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqIndex |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendGenChannelConfig |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendPulseConfig
                             );
 
                         this.ActionClass.ResetChannelInSyncWithDSP();

@@ -580,11 +580,11 @@ namespace AC_MiddleTier.Impl
         private void GenerateTraceHeader()
         {
             traceHeader = new DspConst.TRACE_HEAD();
-            traceHeader.DC_Param = DspConst.DC_TYPE.OFF;    // Default
+            traceHeader.DC_Param = DspConst.DC_TYPE.DC2_OFF_DC1_OFF;    // Default
             traceHeader.MeasTranslationParam = lastMeasParamSend;
 
             traceHeader.Refchannel = AC_MiddleTier.Impl.ActionClass.ActionHelper.GetDSPPort(this.CurrentDrivingPort);
-            traceHeader.PortMate = DspConst.PORT_NUM_TYPE.NO_PORT;
+            traceHeader.PortMate = DspConst.PORT_NUM_TYPE.Unassigned;
             traceHeader.Spare2 = (int)lastSweepConversionSend;      
             traceHeader.SweepCount = 0;		
             traceHeader.Synchronize_Display = 1;
@@ -706,11 +706,11 @@ namespace AC_MiddleTier.Impl
             {
                 for (int sweepCounter = 0; sweepCounter < maxSweeps; sweepCounter++)
                 {
-                    _meas_trans_table.Ext_Analog_In[idx * maxSweeps + sweepCounter] = DspConst.DC_TYPE.OFF;
-                    _meas_trans_table.Ext_Analog_In_p3p4_mp[idx * maxSweeps + sweepCounter] = DspConst.DC_TYPE.OFF;
+                    _meas_trans_table.Ext_Analog_In[idx * maxSweeps + sweepCounter] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF;
+                    _meas_trans_table.Ext_Analog_In_p3p4_mp[idx * maxSweeps + sweepCounter] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF;
 
-                    _meas_trans_table.Meas_trans_tbl[idx * maxSweeps + sweepCounter] = DspConst.MEAS_PARAM.NULL;
-                    _meas_trans_table.Meas_trans_tbl_p3p4_mp[idx * maxSweeps + sweepCounter] = DspConst.MEAS_PARAM.NULL;
+                    _meas_trans_table.Meas_trans_tbl[idx * maxSweeps + sweepCounter] = DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE;
+                    _meas_trans_table.Meas_trans_tbl_p3p4_mp[idx * maxSweeps + sweepCounter] = DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE;
                 }
             }
 
@@ -718,7 +718,7 @@ namespace AC_MiddleTier.Impl
             _meas_trans_table.DrivingPortMate = new DspConst.PORT_NUM_TYPE[4];
             for (int index = 0; index < 4; index++)
             {
-                _meas_trans_table.DrivingPortMate[index] = DspConst.PORT_NUM_TYPE.NO_PORT;
+                _meas_trans_table.DrivingPortMate[index] = DspConst.PORT_NUM_TYPE.Unassigned;
             }
 
             return _meas_trans_table;

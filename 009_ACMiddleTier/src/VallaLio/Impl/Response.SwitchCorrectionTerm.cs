@@ -202,7 +202,7 @@ namespace AC_MiddleTier.Impl
                 }
                 finally
                 {
-                    this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+                    this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
                     this.ActionClass.SettingChanges();
 
                     if (ResponseNumerEvent != null)
@@ -278,7 +278,7 @@ namespace AC_MiddleTier.Impl
                 }
                 finally
                 {
-                    this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+                    this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
                     this.ActionClass.SettingChanges();
 
                     if (ResponseDenomEvent != null)
@@ -330,7 +330,7 @@ namespace AC_MiddleTier.Impl
                 }
                 finally
                 {
-                    this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+                    this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
                     this.ActionClass.SettingChanges();
 
                     if (ResponseDrivingPortEvent != null)

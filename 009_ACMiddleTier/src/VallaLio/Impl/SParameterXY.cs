@@ -142,19 +142,19 @@ namespace AC_MiddleTier.Impl
 					if(SysCtrl.ValleNor == MTEnum.ValleNor.ZVAOptions 
 						|| SysCtrl.ValleNor == MTEnum.ValleNor.VesuviusA4401B)
 					{
-						this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+						this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
 
 					}else if(SysCtrl.ValleNor == MTEnum.ValleNor.PNA8362C)
 					{
-						this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPSendMeasurementConfigAction);
+						this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPSendMeasurementConfigAction);
 					}
 					else if(SysCtrl.ValleNor == MTEnum.ValleNor.VesuviusAT89xx)
 					{
-						this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.SendStopSweep
-							|ActionClass.ActionBitField.Flag.SendStartSweep|
-							ActionClass.ActionBitField.Flag.ClearDataBuffer|
-							ActionClass.ActionBitField.Flag.SendMeasTranslationConfig|
-							ActionClass.ActionBitField.Flag.SendMeasurementConfig);
+						this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep
+							|AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep|
+							AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer|
+							AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasTranslationConfig|
+							AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasurementConfig);
 					}
 
 					this.ActionClass.SettingChanges();
@@ -248,19 +248,19 @@ namespace AC_MiddleTier.Impl
 					if(SysCtrl.ValleNor == MTEnum.ValleNor.ZVAOptions 
 						|| SysCtrl.ValleNor == MTEnum.ValleNor.VesuviusA4401B)
 					{
-						this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+						this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
 
 					}else if(SysCtrl.ValleNor == MTEnum.ValleNor.PNA8362C)
 					{
-						this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPSendMeasurementConfigAction);
+						this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPSendMeasurementConfigAction);
 					}
 					else if(SysCtrl.ValleNor == MTEnum.ValleNor.VesuviusAT89xx)
 					{
-						this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.SendStopSweep
-							|ActionClass.ActionBitField.Flag.SendStartSweep|
-							ActionClass.ActionBitField.Flag.ClearDataBuffer|
-							ActionClass.ActionBitField.Flag.SendMeasTranslationConfig|
-							ActionClass.ActionBitField.Flag.SendMeasurementConfig);
+						this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep
+							|AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep|
+							AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer|
+							AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasTranslationConfig|
+							AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasurementConfig);
 
 						// A reflection trace binds the r11r11 tables whatever the port number is.
 						// A transmission trace binds the tables for its receiver and driving pair.

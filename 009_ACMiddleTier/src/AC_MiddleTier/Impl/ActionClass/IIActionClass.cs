@@ -63,5 +63,7 @@ namespace AC_MiddleTier.Impl.ActionClass
         void AdjustMaxPoints(int maxPointsAllowed);
         void ResetChannelInSyncWithDSP();
         void ClearDataBuffers();
+        PulseActionBitField PulseActionFlag { get; }
+        void StopFreqTableCalculationMessage();
     }
 }

@@ -1656,6 +1656,31 @@ namespace AC_MiddleTier.Impl.ActionClass
             throw new Exception("The method or operation is not implemented.");
         }
 
+
+        /// <summary>
+        /// The pulse settings waiting to go to the DSP (SendPulseConfig ...), apart from the
+        /// sweep's own action flags.
+        /// </summary>
+        public PulseActionBitField PulseActionFlag
+        {
+            get { return this.pulseActionFlag; }
+        }
+
+        private readonly PulseActionBitField pulseActionFlag = new PulseActionBitField(PulseActionBitField.Flag.Clear);
+
+        /// <summary>
+        /// Stops the "Calculating Frequency Table" progress message and clears it from the
+        /// display once the sweep that needed the table has started.
+        /// </summary>
+        public void StopFreqTableCalculationMessage()
+        {
+            this.freqTableCalculationUserMessage.StopDisplayMessageTimer();
+            this.freqTableCalculationUserMessage.DisplayMessageTimerStop = true;
+            this.freqTableCalculationUserMessage.Blank();
+        }
+
+        private readonly FreqCalTableCalculationUserMessage freqTableCalculationUserMessage = new FreqCalTableCalculationUserMessage();
+
         #endregion
     }
 }

@@ -1417,7 +1417,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
       set
       {
         // create the time axis since the startValueFromTimeAxis is not used for marker and calculation anymore.
-        this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.UpdateTimeList);
+        this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateTimeList);
         this.ActionClass.SettingChanges();
       }
     }
