@@ -74,7 +74,12 @@ namespace PAL
             /// <summary>
             /// Acquiring Data from Sync
             /// </summary>
-            Acquisiton
+            Acquisiton,
+            /// <summary>The PC schedulers' own states: none read yet, scaling the data, and
+            /// busy until just now.</summary>
+            NONE,
+            SCALING,
+            FromBusyToIdle
         }
 
         /// <summary>
@@ -336,7 +341,9 @@ namespace PAL
             Low = 0x0,
             High = 0x1,
             LowOverFlow = 0x2,
-            None = 0x3
+            None = 0x3,
+            /// <summary>The highest gain setting.</summary>
+            MAXGain = High
         }
 
         /// <summary>
@@ -610,7 +617,23 @@ namespace PAL
             /// <summary>Main logic handler is done with handling the pulse data.</summary>
             HandlingDataCompleted,
             /// <summary>Updating the index of the buffer that is being written to.</summary>
-            UpdatingIndex
+            UpdatingIndex,
+            /// <summary>
+            /// The PC schedulers' programming steps, in the order a point goes through them: a
+            /// step after SynthProgrammed and before Idle means the point's data is still being
+            /// handled.
+            /// </summary>
+            NotInProgress,
+            NotInitialized,
+            ProgramWait,
+            SynthProgrammed,
+            Programmed,
+            PulseProgSent,
+            WaitForTrigger2,
+            Execute,
+            RetriggerPoint,
+            HandlingOfData,
+            Idle
         }
         /// <summary>
         /// Values the board can be queried for.

@@ -24,6 +24,7 @@ namespace AC_MiddleTierPublic
 		ITroubleShooting TroubleShooting {get;}
 		IHardwareCal HardwareCal {get;}
 		ISelfTest SelfTest {get;}
+		IIFDigitizerTroubleshooting IFDigitizerTroubleShooting {get;}
 
 
 	}

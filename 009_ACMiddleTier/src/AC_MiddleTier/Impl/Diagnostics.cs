@@ -54,5 +54,20 @@ namespace AC_MiddleTier.Impl
             get { return selfTest; }
             internal set { selfTest = value; }
         }
+
+        private IIFDigitizerTroubleshooting ifDigitizerTroubleShooting;
+
+        /// <summary>The IF digitizer's troubleshooting controls, made when first asked for.</summary>
+        public IIFDigitizerTroubleshooting IFDigitizerTroubleShooting
+        {
+            get
+            {
+                if (ifDigitizerTroubleShooting == null)
+                {
+                    ifDigitizerTroubleShooting = new IFDigitizerTroubleshooting();
+                }
+                return ifDigitizerTroubleShooting;
+            }
+        }
     }
 }

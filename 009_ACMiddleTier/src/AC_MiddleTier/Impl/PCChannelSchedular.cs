@@ -1884,12 +1884,12 @@ namespace AC_MiddleTier.Impl
                     if (theIMDView.CombinedMSEquationsValid)
                     {
                         measConf.InternalSourceStatus[i] =
-                            SystemControl.Instance.ChannelCollection[theIMDView.ChannelNum].InternalSrcControl[(MTEnum.IntSrcEnum)i].IntSrcState;
+                            (DspConst.INT_SRC_STATE_ENUM)SystemControl.Instance.ChannelCollection[theIMDView.ChannelNum].InternalSrcControl[(MTEnum.IntSrcEnum)i].IntSrcState;
                     }
                     else
                     {
                         measConf.InternalSourceStatus[i] =
-                            GetIMDViewConfigurationHelper().IntSrcState[(MTEnum.IntSrcEnum)i];
+                            (DspConst.INT_SRC_STATE_ENUM)GetIMDViewConfigurationHelper().IntSrcState[(MTEnum.IntSrcEnum)i];
                     }
                 }
 
@@ -1915,12 +1915,12 @@ namespace AC_MiddleTier.Impl
                 if (theIMDView.CombinedMSEquationsValid)
                 {
                     measConf.InternalSourceStatus[0] =
-                        SystemControl.Instance.ChannelCollection[theIMDView.ChannelNum].InternalSrcControl[MTEnum.IntSrcEnum.Src1].IntSrcState;
+                        (DspConst.INT_SRC_STATE_ENUM)SystemControl.Instance.ChannelCollection[theIMDView.ChannelNum].InternalSrcControl[MTEnum.IntSrcEnum.Src1].IntSrcState;
                 }
                 else
                 {
                     measConf.InternalSourceStatus[0] =
-                        ((ApplyIMDView)SystemControl.Instance.IMDViewController.IMDViewSetups[chanNum]).ConfigurationHelper.IntSrcState[MTEnum.IntSrcEnum.Src1];
+                        (DspConst.INT_SRC_STATE_ENUM)((ApplyIMDView)SystemControl.Instance.IMDViewController.IMDViewSetups[chanNum]).ConfigurationHelper.IntSrcState[MTEnum.IntSrcEnum.Src1];
                 }
             }
 

@@ -1137,22 +1137,22 @@ namespace AC_MiddleTier.Impl
         {
             // A pulse calibration made in another mode no longer fits the new mode, so calibration
             // is turned off and the user is told.
-            if (SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator.CalStatus == true
-                && SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator.ExistingCal.AppMeasurementType == AC_MiddleTierPublic.MTEnum.ApplicationMeasurementEnum.Pulse
-                && SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator.ExistingCal.PulseCalSetup.PulseMode != cMode)
+            if (SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator.CalStatus == true
+                && SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator.ExistingCal.AppMeasurementType == AC_MiddleTierPublic.MTEnum.ApplicationMeasurementEnum.Pulse
+                && SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator.ExistingCal.PulseCalSetup.PulseMode != cMode)
             {
                 SystemControl.Instance.InformClientOfDisplayMessageIgnoringSuppress("Calibration will also be turned off.", AC_MiddleTierPublic.MTEnum.DisplayInfoType.NoGpibControllerInvolved);
-                SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator.CalStatus = false;
+                SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator.CalStatus = false;
             }
 
             // Profile and Loopback do not use auto-sense, so it is cleared.
             if (cMode == AC_MiddleTierPublic.MTEnum.PulseMode.Loopback || cMode == AC_MiddleTierPublic.MTEnum.PulseMode.Profile)
             {
-                if (SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator != null)
+                if (SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator != null)
                 {
-                    if (SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator.ACParams.useAutoSense == true)
+                    if (SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator.ACParams.useAutoSense == true)
                     {
-                        SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator.ACParams.useAutoSense = false;
+                        SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator.ACParams.useAutoSense = false;
                     }
                 }
             }

@@ -1306,6 +1306,15 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
         }
 
         public event EventHandler DspWaitForPC;
+
+        /// <summary>
+        /// The hardware abstraction of the running system: the one the object factory made for
+        /// the instrument model and handed to SystemControl.
+        /// </summary>
+        public static HardwareAbstractionClass Instance()
+        {
+            return (HardwareAbstractionClass)SystemControl.Instance.HamClass;
+        }
     }
 
 }
