@@ -124,5 +124,13 @@ namespace AC_MiddleTierPublic
 
         void StartTrigger();
 
+        /// <summary>
+        /// The trigger output enable; UpdateTriggerOutState sends the output's state to the
+        /// hardware again after a mode change. TriggerIMDStarted is set while an IMD sweep waits
+        /// for its trigger.
+        /// </summary>
+        bool EnableTriggerOut { get; set; }
+        void UpdateTriggerOutState();
+        bool TriggerIMDStarted { get; set; }
     }
 }

@@ -2399,6 +2399,8 @@ namespace AC_MiddleTierPublic
         string AutocalUSBSerialNum { get; set; }
         string AutocalComPort { get; set; }
         SortedList<string, string> USBAutocals { get; }
+        /// <summary>The number of internal synthesizer sources the DSP's measurement config holds.</summary>
+        int MaxSyntIntSrcCount { get; }
     }
 	#endregion // System configuration
 

@@ -77,5 +77,10 @@ namespace AC_MiddleTierPublic
 		/// Performs a normalization of the IF
 		/// </summary>
 		void PerformIfNormalization();
+
+		/// <summary>
+		/// Which IF cal was performed last
+		/// </summary>
+		MTEnum.IFCalPerformType CalTypePerfomed {get;}
 	}
 }

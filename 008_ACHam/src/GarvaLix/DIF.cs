@@ -385,6 +385,34 @@ namespace AC_Ham
 		public virtual void	Stop()
 		{
 		}
+
+		private bool timerAllowed = true;
+		private int sweepingChannelIndex;
+
+		/// <summary>
+		/// Lets the DIF's data timer run or stops it: the PC schedulers stop it while they cancel a
+		/// PC-controlled sweep and allow it again once the channel to sweep is set.
+		/// </summary>
+		public virtual void AllowTimerEnabled(bool allow)
+		{
+			timerAllowed = allow;
+		}
+
+		public bool IsTimerAllowed
+		{
+			get { return timerAllowed; }
+		}
+
+		/// <summary>The channel the PC scheduler is sweeping, whose data comes next.</summary>
+		public virtual void SetChannelIndex(int index)
+		{
+			sweepingChannelIndex = index;
+		}
+
+		public int SweepingChannelIndex
+		{
+			get { return sweepingChannelIndex; }
+		}
 		#endregion // Control Methods
 
 		#region IDisposable Members

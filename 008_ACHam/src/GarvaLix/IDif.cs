@@ -18,5 +18,7 @@ namespace AC_Ham
         void InputReverseData(float[] A2, float[] B1, float[] B2, int numPoints);
         bool SetDeviceIdx(UInt32 idx, bool FakeMeasData);
         Mobius_USB_Interface.IMobius GetDataFilter();
+        void AllowTimerEnabled(bool allow);
+        void SetChannelIndex(int index);
     };
 }

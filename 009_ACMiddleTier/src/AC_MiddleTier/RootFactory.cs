@@ -16,5 +16,15 @@ namespace AC_MiddleTier
         {
             return AC_MiddleTier.Impl.ObjectFactory.Instance;
         }
+
+        /// <summary>
+        /// Start-up settings of the middle tier: a simulated instrument behaves as if an external
+        /// 4-port test set were fitted; with the IF digitizer's troubleshooting control enabled the
+        /// pulse scheduler uses a channel's own modulation control; the system's frequency
+        /// reference (10 MHz) goes with the DSP's system measurement config.
+        /// </summary>
+        public static bool SimulateExt4PortTestSet { get; set; }
+        public static bool EnabledIFDigitizerTSControl { get; set; }
+        public static uint SystemFreqRefInHz { get; set; } = 10000000;
     }
 }

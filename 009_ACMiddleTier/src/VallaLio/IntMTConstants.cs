@@ -2384,5 +2384,11 @@ namespace AC_MiddleTier
 		}        
 
 		#endregion
+
+		/// <summary>
+		/// The folder the IF digitizer setups export their raw (binary) data files to, under the data
+		/// files folder.
+		/// </summary>
+		public static string DJDataFilePath = System.IO.Path.Combine(DataFilePath, "DJData");
 	}
 }

@@ -2312,6 +2312,31 @@ namespace AC_MiddleTier.Impl
             return returnvalue;
         }
 
+
+        /// <summary>
+        /// The IF digitizer's IF cal has finished: the cal is no longer in progress and its status
+        /// goes to the clients through the active hardware cal.
+        /// </summary>
+        internal void SetIFCalStatus(OneParamEventArg<MTEnum.CalStatus> e)
+        {
+            this.CalInProgress = false;
+            if (this.ActiveHardwareCal != null)
+            {
+                this.PercentageComplete = 100;
+                this.ActiveHardwareCal.SendCalStatus(e);
+            }
+        }
+
+        /// <summary>The IF digitizer's IF cal was aborted: the abort status goes to the clients.</summary>
+        internal void SetAbortIFCalStatus(OneParamEventArg<MTEnum.CalStatus> e)
+        {
+            this.CalInProgress = false;
+            if (this.ActiveHardwareCal != null)
+            {
+                this.ActiveHardwareCal.SetAbortCalStatus(e);
+            }
+        }
+
         #endregion
     }
 }

@@ -2912,5 +2912,29 @@ namespace AC_MiddleTier.Impl
             }
             return retVal;
         }
+
+        /// <summary>
+        /// The measurement applications that measure through the IF digitizer: the pulse
+        /// application and advanced fast CW.
+        /// </summary>
+        public static bool IsApplicationUsingIFDigitizer(MTEnum.ApplicationMeasurementEnum app)
+        {
+            return app == MTEnum.ApplicationMeasurementEnum.Pulse ||
+                   app == MTEnum.ApplicationMeasurementEnum.PulseApp ||
+                   app == MTEnum.ApplicationMeasurementEnum.AdvancedFAsTCW;
+        }
+
+        /// <summary>
+        /// The advanced fast CW mode a digitizer processing mode stands for: profiling is the
+        /// non-interpolated profile, every other mode the non-interpolated C sweep.
+        /// </summary>
+        public static MTEnum.AdvancedFastCWMode GetAppropriateAdvancedFastCWModeGivenDigitizerProcessMode(MTEnum.DigitizerProcessingMode mode)
+        {
+            if (mode == MTEnum.DigitizerProcessingMode.Profile)
+            {
+                return MTEnum.AdvancedFastCWMode.NonInterpolatedProfile;
+            }
+            return MTEnum.AdvancedFastCWMode.NonInterpolatedCSweep;
+        }
     }
 }

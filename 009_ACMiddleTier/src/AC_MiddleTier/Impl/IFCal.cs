@@ -718,6 +718,9 @@ namespace AC_MiddleTier.Impl
                 }
             }
         }
+
+        /// <summary>Which IF cal was performed last (the system's own).</summary>
+        public MTEnum.IFCalPerformType CalTypePerfomed { get; internal set; }
         #endregion
     }
 }

@@ -28,6 +28,8 @@ namespace AC_MiddleTier.Impl
             /// </summary>
             SendStopStartSweep = 0x000C, /// Send Action.Hold along with Action.Stop_Start_sweep to instrument
             ClearDataBuffer = 0x0010, /// Send Action.Clear_data_buffer to instrument beofre doing other actions
+            ClearFields = 0x0020, /// Drop every pending flag (the system scheduler's) before the hold and unhold are sent
+            ClearHoldUnhold = 0x0040, /// Drop every pending flag (a channel scheduler's) before the hold and unhold are sent
         };
 
         // This object allow us to lock the property field

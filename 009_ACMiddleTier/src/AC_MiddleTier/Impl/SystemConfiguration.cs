@@ -2053,6 +2053,15 @@ namespace AC_MiddleTier.Impl
             get { return new AC_USBIO.AutoCalUSBDetection().detectUSBAutocals(); }
         }
         #endregion
+
+        /// <summary>
+        /// The internal synthesizer sources the DSP's measurement config holds a state for: the
+        /// first source and the second one (option 031); the config always carries both.
+        /// </summary>
+        public int MaxSyntIntSrcCount
+        {
+            get { return 2; }
+        }
     }
 
 }

@@ -1199,5 +1199,43 @@ namespace AC_MiddleTier.Impl
                 this.m_triggerModeChange(this, new OneParamEventArg<MTEnum.TriggerMode>(this.mode));
             }
         }
+
+        private bool enableTriggerOut;
+
+        public event EventHandler<OneParamEventArg<bool>> EnableTriggerOutChangeEvent;
+
+        /// <summary>The trigger output enable (the pulse setup turns it on for external trigger marking).</summary>
+        public bool EnableTriggerOut
+        {
+            get { return enableTriggerOut; }
+            set { SetEnableTriggerOut(value, true); }
+        }
+
+        /// <summary>
+        /// Turns the trigger output on or off; the system measurement config goes to the hardware,
+        /// and with notify the clients are told.
+        /// </summary>
+        internal void SetEnableTriggerOut(bool enable, bool notify)
+        {
+            if (enableTriggerOut == enable)
+                return;
+            enableTriggerOut = enable;
+            UpdateTriggerOutState();
+            if (notify && EnableTriggerOutChangeEvent != null)
+                EnableTriggerOutChangeEvent(this, new OneParamEventArg<bool>(enableTriggerOut));
+        }
+
+        /// <summary>
+        /// Sends the system measurement config (which carries the trigger output state) to the
+        /// hardware again, after a pulse or IMD mode change that can turn the output on or off.
+        /// </summary>
+        public void UpdateTriggerOutState()
+        {
+            SysCtrl.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPSystemMeasConfig);
+            SysCtrl.ActionClass.SettingChanges();
+        }
+
+        /// <summary>Set while an IMD sweep waits for its trigger; cleared once that sweep has started.</summary>
+        public bool TriggerIMDStarted { get; set; }
     }
 }

@@ -96,6 +96,11 @@ namespace AC_MiddleTier.Impl {
 
         #endregion SL Server Log Error Commands *********************************
 
-
+        /// <summary>
+        /// Writes to the debug output (debug builds only), for tracing the schedulers' steps.
+        /// </summary>
+        internal static void WriteToDebugWindow(string s) {
+            System.Diagnostics.Debug.WriteLine(s);
+        }
     }
 }

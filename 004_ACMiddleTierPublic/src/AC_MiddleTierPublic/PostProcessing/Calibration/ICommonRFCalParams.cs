@@ -68,5 +68,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         bool UseOldPortSelection { get; }
         MTEnum.ApplicationMeasurementEnum AppMeasurementType { get; }
         bool IsMixerCalType { get; }
+        IDigitizerAppCalSetup AdvancedFastCWCalSetup { get; }
     }
 }

@@ -3407,6 +3407,12 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             get { return this.CalType.ToString().IndexOf("mixer", StringComparison.OrdinalIgnoreCase) >= 0; }
         }
+
+        /// <summary>
+        /// The advanced fast CW setup the cal was made with (its digitizer processing mode); null
+        /// when the cal is not an advanced fast CW cal.
+        /// </summary>
+        public IDigitizerAppCalSetup AdvancedFastCWCalSetup { get; internal set; }
         #endregion
     }
 }
