@@ -91,7 +91,7 @@ namespace AC_MiddleTier.Impl
         void ForceCommit(MTEnum.ChannelEnum chanNum);
         void InformClientOfDisplayMessage(string msg, MTEnum.DisplayInfoType type);
         void InformClientOfDisplayMessage(MTEnum.ChannelEnum chan, string msg, MTEnum.DisplayInfoType type);
-        int GetAppropriateNumPointsUsed();
+        int GetAppropriateNumPointsUsed();        IPCChannelSchedular PCChannelSchedular { get; set; }
     }
 
     /// <summary>
@@ -328,5 +328,37 @@ namespace AC_MiddleTier.Impl
             }
         }
         #endregion
+
+        /// <summary>The PC-controlled sweep scheduler of this channel.</summary>
+        public IPCChannelSchedular PCChannelSchedular { get; set; }
+
+        /// <summary>
+        /// The frequency one source runs at for each point of the sweep: the multiple-source band
+        /// holding the point gives the source's equation, (multiplier / divisor) * (f + offset),
+        /// or the offset itself when the source is CW. A point outside every band keeps its own
+        /// frequency.
+        /// </summary>
+        internal List<double> GetFreqList(MTEnum.MSEqnSrc eqnSrc, MTEnum.SrcEnum src)
+        {
+            List<double> srcFreqList = new List<double>();
+            MultipleSourceControl msControl = (MultipleSourceControl)this.MultipleSourceControl;
+            int numBands = msControl.GetValidNumBands();
+            foreach (double freq in this.FrequencyList)
+            {
+                double srcFreq = freq;
+                for (int band = 0; band < numBands; band++)
+                {
+                    IMultipleSrcBand msBand = msControl.GetAppropriateBandToUse(band);
+                    if (freq >= msBand.StartFreq && freq <= msBand.StopFreq)
+                    {
+                        IMSEqnInfo eqn = msBand.MSEquations[eqnSrc][src];
+                        srcFreq = eqn.CwFlag ? eqn.Offset : (eqn.Multiplier / eqn.Divisor) * (freq + eqn.Offset);
+                        break;
+                    }
+                }
+                srcFreqList.Add(srcFreq);
+            }
+            return srcFreqList;
+        }
     }
 }

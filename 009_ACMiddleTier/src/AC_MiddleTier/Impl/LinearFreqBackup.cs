@@ -51,9 +51,9 @@ namespace AC_MiddleTier.Impl
         /// Field defaults read the configured source range when the object is built. SetToDefault
         /// sets the same values again.
         /// </summary>
-        private long startFreq = SystemControl.Instance.Configuration.LowSrcFreq;
-        private long stopFreq = SystemControl.Instance.Configuration.HighSrcFreq;
-        private long cwFreq = SystemControl.Instance.Configuration.HighSrcFreq;
+        private long startFreq = (long)SystemControl.Instance.Configuration.LowSrcFreq;
+        private long stopFreq = (long)SystemControl.Instance.Configuration.HighSrcFreq;
+        private long cwFreq = (long)SystemControl.Instance.Configuration.HighSrcFreq;
         private uint numPoints = 201;
         private MTEnum.ChannelEnum chanNum;
         private MTEnum.SweepTypeEnum sweepType;
@@ -315,9 +315,9 @@ namespace AC_MiddleTier.Impl
         {
             try
             {
-                startFreq = SystemControl.Instance.Configuration.LowSrcFreq;
-                stopFreq = SystemControl.Instance.Configuration.HighSrcFreq;
-                cwFreq = SystemControl.Instance.Configuration.HighSrcFreq;
+                startFreq = (long)SystemControl.Instance.Configuration.LowSrcFreq;
+                stopFreq = (long)SystemControl.Instance.Configuration.HighSrcFreq;
+                cwFreq = (long)SystemControl.Instance.Configuration.HighSrcFreq;
                 numPoints = 201;
                 sweepType = MTEnum.SweepTypeEnum.Linear;
                 ifbw = 1000;

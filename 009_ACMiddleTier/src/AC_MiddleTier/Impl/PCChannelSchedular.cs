@@ -546,8 +546,8 @@ namespace AC_MiddleTier.Impl
 
         public void ClearDataBuffers()
         {
-            ChannelComponents.PostProcessingParam.SweepCount = (uint)0;
-            ChannelComponents.PostProcessingParam.FinalDataSweepCount = (uint)0;
+            ChannelComponents.PostProcessingParam.SweepCount = 0;
+            ChannelComponents.PostProcessingParam.FinalDataSweepCount = 0;
             InitializeSweepCount();
             HardwareAbstraction.HardwareAbstractionClass.Instance().ClearChannelQueue(
                 chanNum);

@@ -6,7 +6,7 @@ namespace AC_MiddleTier.Impl
     using System.Collections.Generic;
     using System.Threading;
     using MTEnum = AC_MiddleTierPublic.MTEnum;
-    using Utilities = AC_MiddleTierPublic.Utilities;
+    using PublicUtilities = AC_MiddleTierPublic.Utilities;
 
     /// <summary>
     /// Drives the sweep loop for every channel on one background thread. Callers stop it with Pause
@@ -467,7 +467,7 @@ namespace AC_MiddleTier.Impl
 
                         if (PCSchedular.doTiming)
                         {
-                            Utilities.StopWatched.Instance.ResetAndStart();
+                            PublicUtilities.StopWatched.Instance.ResetAndStart();
                         }
 
                         // doNotReset is set by UNHOLD_NEXT after a pulse hold with one displayed
@@ -522,8 +522,8 @@ namespace AC_MiddleTier.Impl
 
                         if (PCSchedular.doTiming)
                         {
-                            Utilities.StopWatched.Instance.Stop();
-                            Utilities.StopWatched.Instance.OutputTime("Total Elapsed timed per sweep (ms): ");
+                            PublicUtilities.StopWatched.Instance.Stop();
+                            PublicUtilities.StopWatched.Instance.OutputTime("Total Elapsed timed per sweep (ms): ");
                         }
 
                         // With more than one displayed channel, DMA and the pulse generators are
@@ -1220,7 +1220,7 @@ namespace AC_MiddleTier.Impl
                
                 try
                 {
-                    using (Utilities.TimedLock.Lock(this.LockObj, new TimeSpan(0, 0, 30)))
+                    using (PublicUtilities.TimedLock.Lock(this.LockObj, new TimeSpan(0, 0, 30)))
                     {
                         result = this.progStep;
                         return result;
@@ -1241,7 +1241,7 @@ namespace AC_MiddleTier.Impl
             {
                 try
                 {
-                    using (Utilities.TimedLock.Lock(this.LockObj, new TimeSpan(0, 0, 30)))
+                    using (PublicUtilities.TimedLock.Lock(this.LockObj, new TimeSpan(0, 0, 30)))
                     {
                         this.progStep = value;
                         if (this.progStepWaitingFor != PALEnums.PulseProgStep.NotInProgress &&
@@ -1255,7 +1255,7 @@ namespace AC_MiddleTier.Impl
 
                         if (PCSchedular.doTiming)
                         {
-                            Utilities.StopWatched.Instance.OutputTime("ProgStep is: " + this.progStep.ToString());
+                            PublicUtilities.StopWatched.Instance.OutputTime("ProgStep is: " + this.progStep.ToString());
                         }
                     }
                 }

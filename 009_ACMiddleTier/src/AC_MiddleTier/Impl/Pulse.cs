@@ -1263,7 +1263,7 @@ namespace AC_MiddleTier.Impl
                     // change elsewhere. The maximum follows the ADC clock, and the minimum follows
                     // the pulse mode and the continuous acquisition control type.
                     this.RepetitionIntervalValidator.ValidationSpec.Max = PulseHelperFunctions.MaxPRIAllowed(adcClock);
-                    this.RepetitionIntervalValidator.ValidationSpec.Min = PulseHelperFunctions.GetMinPRIAllowed(this.pulseMode, continuousAcquisitionControlType);
+                    this.RepetitionIntervalValidator.ValidationSpec.Min = PulseHelperFunctions.GetMinPRIAllowed((AC_MiddleTierPublic.MTEnum.DigitizerProcessingMode)this.pulseMode, continuousAcquisitionControlType);
 
                     this.RepetitionIntervalValidator.Validate(value, ref priVal);
                 }
@@ -1430,7 +1430,7 @@ namespace AC_MiddleTier.Impl
                     // The PRF limits are the reciprocals of the PRI limits, so they swap sides.
                     // The smallest allowed PRI sets the largest PRF, and the largest PRI sets the
                     // smallest PRF.
-                    this.RepetitionFrequencyValidator.ValidationSpec.Max = 1 / PulseHelperFunctions.GetMinPRIAllowed(pulseMode, continuousAcquisitionControlType);
+                    this.RepetitionFrequencyValidator.ValidationSpec.Max = 1 / PulseHelperFunctions.GetMinPRIAllowed((AC_MiddleTierPublic.MTEnum.DigitizerProcessingMode)pulseMode, continuousAcquisitionControlType);
                     this.RepetitionFrequencyValidator.ValidationSpec.Min = 1 / PulseHelperFunctions.MaxPRIAllowed(adcClock);
 
                     // cPrfVal is validated in place. workPrfVal keeps the original for the
@@ -2402,7 +2402,7 @@ namespace AC_MiddleTier.Impl
             }
             else
             {
-                return this.GetCaptureDuration(mode);
+                return this.GetCaptureDuration((AC_MiddleTierPublic.MTEnum.DigitizerProcessingMode)mode);
             }
         }
 
@@ -2732,7 +2732,7 @@ namespace AC_MiddleTier.Impl
         /// <returns></returns>
         protected override AC_MiddleTierPublic.MTEnum.DigitizerProcessingMode GetProcessingMode()
         {
-            return pulseMode;
+            return (AC_MiddleTierPublic.MTEnum.DigitizerProcessingMode)pulseMode;
         }
 
         /// <summary>

@@ -339,14 +339,14 @@ namespace AC_MiddleTier.Impl
 			activeCh.CurrentApplication.GainRanging.AutoGainRangingEnabled = false;
 			activeCh.CurrentApplication.GainRanging.ManualGainRangingValue =  MTEnum.ManualGainRangingEnum.AGR_0_DB;
 			if (activeCh.ApplicationMeasurementType != MTEnum.ApplicationMeasurementEnum.TRANSMISSION_REFLECTION)
-				activeCh.ApplicationMeasurementType = MTEnum.ApplicationMeasurementEnum.TRANSMISSION_REFLECTION;
+				((Channel)activeCh).ApplicationMeasurementType = MTEnum.ApplicationMeasurementEnum.TRANSMISSION_REFLECTION;
 			if (activeCh.CurrentApplication.SweepType != MTEnum.SweepTypeEnum.LINEAR_FREQUENCY)
 				activeCh.CurrentApplication.SweepType = MTEnum.SweepTypeEnum.LINEAR_FREQUENCY;
 			//set the AUTO_CW_ON in DSPChannelMeasConfig
 			activeCh.CurrentApplication.LinearFrequencySweep.CwMode.IsCwOn = true;
             SystemControl.Instance.SetDrawOnIdleFlag(false);  
 		  
-			MTEnum.TraceEnum[] traceList = tcol.GetDisplayTraceList(tcol.NumberOfDisplayTrace);
+			MTEnum.TraceEnum[] traceList = tcol.GetDisplayTraceList(tcol.NumberOfDisplayTrace).ToArray();
 			// All displayed traces except the active one are disabled; the active one keeps
 			// magnitude in its time domain if it has one.
 			foreach (MTEnum.TraceEnum traceNum in traceList)
@@ -363,7 +363,7 @@ namespace AC_MiddleTier.Impl
 			activeCh.CurrentApplication.SubChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.ONE_CHANNEL_ONE_SUBCHANNEL;
 			// Only a response that is set but is neither an S-parameter nor user defined is
 			// replaced.
-			if (trc.Response.ParamName != MTEnum.ParamDefEnum.NONE 
+			if (trc.Response.ParamName != MTEnum.ResponseEnum.None 
 				&& !(trc.Response is SParameter)
 				&& !(trc.Response is UserDefined)
 				)

@@ -169,7 +169,7 @@ namespace AC_MiddleTier.Impl
                 double t = value;
                 try
                 {
-                    WidthValidator.Validate(value, out t);
+                    WidthValidator.Validate(value, ref t);
                 }
                 catch (VNAArgumentException ex)
                 {
@@ -198,7 +198,7 @@ namespace AC_MiddleTier.Impl
 
                 try
                 {
-                    DelayValidator.Validate(value, out t);
+                    DelayValidator.Validate(value, ref t);
                 }
                 catch (VNAArgumentException ex)
                 {

@@ -146,7 +146,7 @@ namespace AC_MiddleTier.Impl
                 uint t = value;
                 try
                 {
-                    NumBurstValidator.Validate(value, out t);
+                    NumBurstValidator.Validate(value, ref t);
                 }
                 catch (VNAArgumentException ex)
                 {
@@ -176,7 +176,7 @@ namespace AC_MiddleTier.Impl
 
                 try
                 {
-                    PeriodValidator.Validate(value, out t);
+                    PeriodValidator.Validate(value, ref t);
                 }
                 catch (VNAArgumentException ex)
                 {

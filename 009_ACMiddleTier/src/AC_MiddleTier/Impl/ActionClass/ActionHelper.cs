@@ -209,5 +209,63 @@ namespace AC_MiddleTier.Impl.ActionClass
             }
             return ts;
         }
+
+        /// <summary>
+        /// A parameter that needs two sources (two A receivers, e.g. A1A2B1B2) makes the DSP sweep
+        /// twice. When one port drives, only that port's A receiver is kept (A1B1B2 for port 1,
+        /// A2B1B2 for port 2); a parameter without the driving port's receiver, or with one A
+        /// receiver only, stays as it is.
+        /// </summary>
+        public static DspConst.MEAS_PARAM GetAppropriateMeasParamToEliminateDoubleSweep(DspConst.MEAS_PARAM param, MTEnum.PortNumberEnum drivingPort)
+        {
+            const string prefix = "MEASTRL_MEAS_";
+            string name = param.ToString();
+            if (!name.StartsWith(prefix))
+            {
+                return param;
+            }
+            string receivers = name.Substring(prefix.Length);
+            int bIndex = receivers.IndexOf('B');
+            if (bIndex < 0)
+            {
+                return param;
+            }
+            string aPart = receivers.Substring(0, bIndex);
+            string drivingA = "A" + ((int)drivingPort + 1);
+            if (aPart.Length != 4 || !aPart.Contains(drivingA))
+            {
+                return param;
+            }
+            DspConst.MEAS_PARAM singleSweep;
+            if (Enum.TryParse(prefix + drivingA + receivers.Substring(bIndex), out singleSweep))
+            {
+                return singleSweep;
+            }
+            return param;
+        }
+
+        /// <summary>The DSP's value of the external modules' RF VNA leveling usage (off, on, xor).</summary>
+        public static uint GetDSPRFVNAMode(MTEnum.ExtModuleCtrlRFVNALevelingUsageMode mode)
+        {
+            return (uint)mode;
+        }
+
+        /// <summary>
+        /// The system measurement config's limits: the source and receiver frequency ranges, the
+        /// source power range and the trigger handshake. The caller sets the trigger mode.
+        /// </summary>
+        public static DspConst.SYSTEM_MEAS_CONFIG GetSystemMeasConfig()
+        {
+            ISystemControl sysCtrl = SystemControl.Instance;
+            DspConst.SYSTEM_MEAS_CONFIG config = new DspConst.SYSTEM_MEAS_CONFIG();
+            config.LowRcvrFreq = sysCtrl.Configuration.LowRcvrFreqFudge;
+            config.HighRcvrFreq = sysCtrl.Configuration.HighRcvrFreqFudge;
+            config.LowSrcFreq = sysCtrl.Configuration.LowSrcFreqFudge;
+            config.HighSrcFreq = sysCtrl.Configuration.HighSrcFreqFudge;
+            config.LowSysPwr = sysCtrl.Configuration.MinSrcPower;
+            config.HighSysPwr = sysCtrl.Configuration.MaxSrcPower;
+            config.TriggerHandshakeEn = sysCtrl.Trigger.IsTriggerHandshakeOn ? 1u : 0u;
+            return config;
+        }
     }
 }

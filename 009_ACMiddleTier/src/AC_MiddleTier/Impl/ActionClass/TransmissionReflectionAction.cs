@@ -1565,7 +1565,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     ChannelComponents.PostProcessingParam.ChSweepCountNeeded = (int)totalSweeps;
                 }
                         
-                DspChannel.Config.ChannelMeasureTranslation(meas_trans_table);
+                DspChannel.Config.ChannelMeasureTranslation(this.LastSendTranslationTable = meas_trans_table);
                 
                 localAction.SetOff(ActionBitField.Flag.SendMeasTranslationConfig);
 
@@ -1577,7 +1577,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 if (SysCtrl.ValleNor == MTEnum.ValleNor.Krakatoa)
                 {
                     /// Operation of "ApplyNewMeasureTranslationAndNewSrcTable"
-                    DspChannel.Config.ChannelMeasureTranslation(meas_trans_table);
+                    DspChannel.Config.ChannelMeasureTranslation(this.LastSendTranslationTable = meas_trans_table);
                     DspConst.MEAS_CONFIG measConfig = (DspConst.MEAS_CONFIG)this.GetMeasConfig();
                     DspConst.MEASUREMENT_DIRECTION direction = DspConst.MEASUREMENT_DIRECTION.S22;
 
@@ -1595,7 +1595,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
                     ChannelComponents.PostProcessingParam.ChSweepCountNeeded = (int)totalSweeps;
                     
-                    DspChannel.Config.ChannelMeasurement(measConfig);
+                    DspChannel.Config.ChannelMeasurement(this.LastSendMeasConfig = measConfig);
                 }
             }
             catch (Exception ex)
@@ -1732,7 +1732,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 if (SysCtrl.ValleNor == MTEnum.ValleNor.KittyHawk || SysCtrl.ValleNor == MTEnum.ValleNor.Vesuvius)
                 {                    
                     DspConst.MEAS_CONFIG measConfig = (DspConst.MEAS_CONFIG)this.GetMeasConfig();
-                    DspChannel.Config.ChannelMeasurement(measConfig);
+                    DspChannel.Config.ChannelMeasurement(this.LastSendMeasConfig = measConfig);
 
                     DspConst.FREQ_INDEX freqIndex = (DspConst.FREQ_INDEX)this.GetFrequencyIndex();
                     DspConst.FREQ_LIST freqList = (DspConst.FREQ_LIST)this.GetFrequencyList();
@@ -2970,5 +2970,12 @@ namespace AC_MiddleTier.Impl.ActionClass
             ((ChanMarker)ChannelComponents.ChanMarkerControl).UpdateAllMarker();
             ChannelComponents.ChannelLimitController.UpdateAllLimits();			
         }
+
+        /// <summary>
+        /// The translation table and measurement config last sent to the DSP; the PC schedulers
+        /// send each sub-sweep's entry from them.
+        /// </summary>
+        public DspConst.MEAS_TRANSLATION_TABLE LastSendTranslationTable { get; private set; }
+        public DspConst.MEAS_CONFIG LastSendMeasConfig { get; private set; }
     }
 }
