@@ -45,5 +45,7 @@ namespace AC_MiddleTierPublic
         string USBPowerSensorName { get; set; }
         bool IsFundPowerRequired { get; set; }
         bool IsCombinerCal { get; }
+        System.Collections.Generic.List<float> InterpolatedPulseOffsetList { get; }
+        System.Collections.Generic.List<uint> InterpolatedPulseDACList { get; }
     }
 }

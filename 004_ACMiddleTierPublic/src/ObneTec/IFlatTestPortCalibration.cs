@@ -146,5 +146,7 @@ namespace AC_MiddleTierPublic
 	    bool IsUSBPowerSensorRequired { get; set; }
 	    string USBPowerSensorName { get; set; }
 	    bool IsFundPowerRequired { get; set; }
+	    System.Collections.Generic.List<float> InterpolatedPulseOffsetList { get; }
+	    System.Collections.Generic.List<uint> InterpolatedPulseDACList { get; }
 	}
 }

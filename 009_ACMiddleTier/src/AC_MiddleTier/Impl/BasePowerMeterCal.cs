@@ -234,5 +234,84 @@ namespace AC_MiddleTier.Impl
                 PowerMeterErrorEvent(this, new TwoParamEventArgs<MTEnum.PowerMeterError, MTEnum.DisplayInfoType>(error, type));
             }
         }
+
+        private readonly System.Collections.Generic.List<float> interpolatedPulseOffsetList = new System.Collections.Generic.List<float>();
+        private readonly System.Collections.Generic.List<uint> interpolatedPulseDACList = new System.Collections.Generic.List<uint>();
+
+        /// <summary>
+        /// The pulse power cal table sent to the DSP: one power offset (dB) for each point of the
+        /// channel's sweep, from the cal interpolated to the sweep and then corrected by pulse
+        /// leveling. Empty when the port has no cal.
+        /// </summary>
+        public System.Collections.Generic.List<float> InterpolatedPulseOffsetList
+        {
+            get { return interpolatedPulseOffsetList; }
+        }
+
+        /// <summary>
+        /// The external ALC's DAC number for each point of the sweep; empty when the cal holds no
+        /// DAC table.
+        /// </summary>
+        public System.Collections.Generic.List<uint> InterpolatedPulseDACList
+        {
+            get { return interpolatedPulseDACList; }
+        }
+
+        /// <summary>The sweep point that point-by-point leveling (or CW) levels.</summary>
+        public uint PointByPointIndex { get; internal set; }
+
+        /// <summary>The target power (dBm) of a sweep point, which leveling brings the port to.</summary>
+        protected abstract float GetPulseTargetPower(int pointIndex, int numPoints);
+
+        /// <summary>
+        /// Pulse leveling: each measured a-wave power (dBm) of points start to stop (exclusive)
+        /// moves that point's offset by its distance from the target power. True when every
+        /// point was already within the channel's per-point leveling tolerance, so no new table
+        /// is needed; false when an offset changed and the point needs measuring again.
+        /// </summary>
+        public bool UpdatePulseOffsetList(System.Collections.Generic.List<float> axList, int start, int stop)
+        {
+            float tolerance = SysCtrl.PulseController.PulseSetups[CurrentChannelPerform].PerPointLevelingTolerance;
+            int numPoints = interpolatedPulseOffsetList.Count;
+            bool leveled = true;
+            for (int i = start; i < stop && i < axList.Count && i < numPoints; i++)
+            {
+                float error = GetPulseTargetPower(i, numPoints) - axList[i];
+                if (Math.Abs(error) > tolerance)
+                {
+                    interpolatedPulseOffsetList[i] += error;
+                    PointByPointIndex = (uint)i;
+                    leveled = false;
+                }
+            }
+            return leveled;
+        }
+
+        /// <summary>
+        /// Linear interpolation of table values at x; x outside the table takes the nearest end
+        /// value.
+        /// </summary>
+        protected static float InterpolateTable(System.Collections.Generic.List<double> xs, System.Collections.Generic.List<float> ys, double x)
+        {
+            int count = Math.Min(xs.Count, ys.Count);
+            if (count == 0)
+            {
+                return 0f;
+            }
+            if (x <= xs[0])
+            {
+                return ys[0];
+            }
+            for (int i = 1; i < count; i++)
+            {
+                if (x <= xs[i])
+                {
+                    double fraction = (x - xs[i - 1]) / (xs[i] - xs[i - 1]);
+                    return (float)(ys[i - 1] + fraction * (ys[i] - ys[i - 1]));
+                }
+            }
+            return ys[count - 1];
+        }
     }
+}    }
 }

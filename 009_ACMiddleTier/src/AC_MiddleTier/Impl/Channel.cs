@@ -1336,6 +1336,31 @@ namespace AC_MiddleTier.Impl {
                     && components.PulseSetup.LevelingMode == MTEnum.PulseLevelingMode.PointByPoint;
             }
         }
+
+        /// <summary>
+        /// Builds every port's pulse power cal table for the frequency sweep from its flatness cal.
+        /// </summary>
+        internal void InterpolateAllPortsPulseFlatnessPowerCalBuffers()
+        {
+            List<double> freqList = this.CurrentApplication.AppAccessPoint.FrequencyList;
+            foreach (IPortPower portPower in this.CurrentApplication.LinearFrequencySweep.PortPowerCollection)
+            {
+                ((FlatTestPortCalibration)portPower.FlatTestPort).InterpolatePulseBuffers(freqList);
+            }
+        }
+
+        /// <summary>
+        /// Builds every port's pulse power cal table for the power sweep from its linearity cal.
+        /// </summary>
+        internal void InterpolateAllPortsPulseLinearPowerCalBuffers()
+        {
+            ILinearPowerSweep powerSweep = this.CurrentApplication.LinearPowerSweep;
+            foreach (IPowerSweepPortPower portPower in powerSweep.PowerSweepPortPowerCollection)
+            {
+                ((LinearPowerCal)portPower.LinearPowerCal).InterpolatePulseBuffers(powerSweep.FrequencyUsed,
+                    portPower.StartPower, portPower.StopPower, powerSweep.NumPoints);
+            }
+        }
         #endregion
     }
 }

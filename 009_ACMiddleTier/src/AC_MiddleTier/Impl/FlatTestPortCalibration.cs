@@ -1026,5 +1026,36 @@ namespace AC_MiddleTier.Impl
         /// <summary>The cal corrects the fundamental power as well.</summary>
         public bool IsFundPowerRequired { get; set; }
         #endregion
+
+        /// <summary>Whether the cal was made through the RF combiner.</summary>
+        public bool IsCombinerCal { get; internal set; }
+
+        /// <summary>
+        /// Interpolates the port's flatness cal (power offset per cal frequency) to each frequency
+        /// of the channel's sweep, for the pulse power cal table.
+        /// </summary>
+        internal void InterpolatePulseBuffers(List<double> freqList)
+        {
+            InterpolatedPulseOffsetList.Clear();
+            InterpolatedPulseDACList.Clear();
+            string filename = "";
+            if (!CheckIfCalFileExist(ref filename))
+            {
+                return;
+            }
+            loadSingleCalDataFileToDSP(filename);
+            IFPCCalData calData = ((FlatTestPortCalControl)SysCtrl.Diagnostics.HardwareCal.FlatTestPortCalCtrl).TempFPCCalData;
+            foreach (double freq in freqList)
+            {
+                InterpolatedPulseOffsetList.Add(InterpolateTable(calData.Freq, calData.Pwr_offset_tbl, freq));
+            }
+        }
+
+        /// <summary>A frequency sweep levels every point to the port's target power.</summary>
+        protected override float GetPulseTargetPower(int pointIndex, int numPoints)
+        {
+            return TargetPower;
+        }
     }
+}    }
 }

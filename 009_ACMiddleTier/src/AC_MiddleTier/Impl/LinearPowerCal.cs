@@ -357,5 +357,64 @@ namespace AC_MiddleTier.Impl
         }
 
         #endregion
+
+        /// <summary>
+        /// Interpolates the port's linearity cal (a power offset for each cal frequency and target
+        /// power) to the power sweep: at the sweep's frequency, one offset for each of its numPoints
+        /// powers from startPower to stopPower.
+        /// </summary>
+        internal void InterpolatePulseBuffers(double freq, float startPower, float stopPower, int numPoints)
+        {
+            InterpolatedPulseOffsetList.Clear();
+            InterpolatedPulseDACList.Clear();
+            sweepStartPower = startPower;
+            sweepStopPower = stopPower;
+            string filename = "";
+            if (!CheckIfCalFileExist(ref filename))
+            {
+                return;
+            }
+            loadSingleCalDataFileToDSP(filename);
+            ILPCCalData calData = ((LinearPowerCalControl)SysCtrl.Diagnostics.HardwareCal.LinearPowerCalCtrl).TempLPCCalData;
+            int powerPts = (int)calData.PowerPoints;
+            int freqPts = Math.Min((int)calData.NumFreqPts, calData.DataFreq.Count);
+            if (powerPts == 0 || freqPts == 0)
+            {
+                return;
+            }
+            // The table holds the power points of each cal frequency in turn. Each power point's
+            // offset is first interpolated to the sweep's frequency.
+            System.Collections.Generic.List<double> calPowers = new System.Collections.Generic.List<double>(powerPts);
+            System.Collections.Generic.List<float> offsetsAtFreq = new System.Collections.Generic.List<float>(powerPts);
+            for (int p = 0; p < powerPts; p++)
+            {
+                calPowers.Add(powerPts == 1 ? calData.TargetStartPwr
+                    : calData.TargetStartPwr + (calData.TargetStopPwr - calData.TargetStartPwr) * p / (powerPts - 1));
+                System.Collections.Generic.List<float> column = new System.Collections.Generic.List<float>(freqPts);
+                for (int f = 0; f < freqPts && f * powerPts + p < calData.Pwr_offset_tbl.Count; f++)
+                {
+                    column.Add(calData.Pwr_offset_tbl[f * powerPts + p]);
+                }
+                offsetsAtFreq.Add(InterpolateTable(calData.DataFreq, column, freq));
+            }
+            for (int i = 0; i < numPoints; i++)
+            {
+                InterpolatedPulseOffsetList.Add(InterpolateTable(calPowers, offsetsAtFreq, GetPulseTargetPower(i, numPoints)));
+            }
+        }
+
+        private float sweepStartPower;
+        private float sweepStopPower;
+
+        /// <summary>A power sweep levels each point to its own power, start to stop in equal steps.</summary>
+        protected override float GetPulseTargetPower(int pointIndex, int numPoints)
+        {
+            if (numPoints <= 1)
+            {
+                return sweepStartPower;
+            }
+            return sweepStartPower + (sweepStopPower - sweepStartPower) * pointIndex / (numPoints - 1);
+        }
     }
+}    }
 }

@@ -238,7 +238,7 @@ namespace AC_MiddleTier.Impl
             chanNum = num;
             schedular = sch;
             accessPt = accessPoint;
-            ActionNeeded = new PcControllerActionBitField(0);
+            ActionNeeded = new PcControllerActionBitField(PcControllerActionBitField.ActionFlag.Clear);
             imdDisplayMessage = new IMDUserMessage();
             CreateSPAProcessingIndicatorItems();
         }
@@ -1091,7 +1091,7 @@ namespace AC_MiddleTier.Impl
                 flatPortCal =
                     (FlatTestPortCalibration)
                     ((TransmisionReflection)SystemControl.Instance.ChannelCollection[
-                    StartFunction.ChannelEnum].TransmisionReflection).LinearFrequencySweep.PortPowerCollection.PortPowers[StartFunction.Port].FlatTestPort;
+                    StartFunction.ChannelEnum].TransmisionReflection).LinearFrequencySweep.PortPowerCollection[(MTEnum.PortNumberEnum)StartFunction.Port].FlatTestPort;
             }
 
             try
@@ -1123,7 +1123,7 @@ namespace AC_MiddleTier.Impl
             flatPortCal =
                 (FlatTestPortCalibration)
                 ((TransmisionReflection)SystemControl.Instance.ChannelCollection[
-                StartFunction.ChannelEnum].TransmisionReflection).LinearFrequencySweep.PortPowerCollection.PortPowers[StartFunction.Port].FlatTestPort;
+                StartFunction.ChannelEnum].TransmisionReflection).LinearFrequencySweep.PortPowerCollection[(MTEnum.PortNumberEnum)StartFunction.Port].FlatTestPort;
 
             try
             {
@@ -1163,7 +1163,7 @@ namespace AC_MiddleTier.Impl
                 linearPortCal =
                     (LinearPowerCal)
                     ((TransmisionReflection)SystemControl.Instance.ChannelCollection[
-                    StartFunction.ChannelEnum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection.PortPowers[StartFunction.Port].LinearPowerCal;
+                    StartFunction.ChannelEnum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection[(MTEnum.PortNumberEnum)StartFunction.Port].LinearPowerCal;
             }
 
             try
@@ -1196,7 +1196,7 @@ namespace AC_MiddleTier.Impl
             linearPortCal =
                 (LinearPowerCal)
                 ((TransmisionReflection)SystemControl.Instance.ChannelCollection[
-                StartFunction.ChannelEnum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection.PortPowers[StartFunction.Port].LinearPowerCal;
+                StartFunction.ChannelEnum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection[(MTEnum.PortNumberEnum)StartFunction.Port].LinearPowerCal;
 
             try
             {
@@ -1352,7 +1352,7 @@ namespace AC_MiddleTier.Impl
         private void SendLinearPowerCalConfig(HwCalStartFunction StartFunction, int drivingPort)
         {
             ILinearPowerCalibration linearCal = null;
-            linearCal = (LinearPowerCal)((TransmisionReflection)SystemControl.Instance.ChannelCollection[ChanNum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection.PortPowers[drivingPort].LinearPowerCal;
+            linearCal = (LinearPowerCal)((TransmisionReflection)SystemControl.Instance.ChannelCollection[ChanNum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection[(MTEnum.PortNumberEnum)drivingPort].LinearPowerCal;
             SystemControl.Instance.ActionClass.StartFunction.IsCombinerCal = linearCal.IsCombinerCal;
             StartFunction.ChannelEnum = (int)chanNum;
             StartFunction.Port = drivingPort;
