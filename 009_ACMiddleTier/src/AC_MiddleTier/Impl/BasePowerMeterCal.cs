@@ -313,5 +313,4 @@ namespace AC_MiddleTier.Impl
             return ys[count - 1];
         }
     }
-}    }
 }

@@ -1057,5 +1057,4 @@ namespace AC_MiddleTier.Impl
             return TargetPower;
         }
     }
-}    }
 }

@@ -416,5 +416,4 @@ namespace AC_MiddleTier.Impl
             return sweepStartPower + (sweepStopPower - sweepStartPower) * pointIndex / (numPoints - 1);
         }
     }
-}    }
 }
