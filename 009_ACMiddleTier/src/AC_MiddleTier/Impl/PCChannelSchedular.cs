@@ -2988,7 +2988,7 @@ namespace AC_MiddleTier.Impl
 
         public void UpdateIndexes()
         {
-            Trace.WriteLine("Update index called. start is at "+this.StartIndex.ToString());
+            System.Diagnostics.Trace.WriteLine("Update index called. start is at "+this.StartIndex.ToString());
             switch (this.ChannelComponents.ActiveDigitzerSetup.ProcessingMode)
             {
                 case MTEnum.DigitizerProcessingMode.Frame:

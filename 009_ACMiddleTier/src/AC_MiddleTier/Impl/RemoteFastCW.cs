@@ -370,7 +370,7 @@ namespace AC_MiddleTier.Impl
 			{
 				if (FastCWMode == MTEnum.RemoteFastCWMode.LARGE_BUFF_533_KHZ)
 				{
-					MTEnum.ParamDefEnum param = trc.Response.DrivingPort;
+					MTEnum.PortNumberEnum param = trc.Response.DrivingPort;
 					trc.SetResponse(MTEnum.ResponseEnum.S11);
 					trc.UserDefine.Numerator = MTEnum.ParamDefEnum.B1;
 					trc.UserDefine.Denominator = MTEnum.ParamDefEnum.A2;

@@ -139,6 +139,8 @@ namespace AC_MiddleTier.Impl.ActionClass
 		private MTEnum.HardwareCalEnum type;
 		#endregion
 
+		/// <summary>Whether the power cal being started was made through the RF combiner.</summary>
+		public bool IsCombinerCal { get; set; }
 	}
 	/******************************************/
 	/* ActionBitField.  Data member for ActionClass. */
