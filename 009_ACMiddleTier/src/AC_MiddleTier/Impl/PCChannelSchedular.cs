@@ -238,7 +238,7 @@ namespace AC_MiddleTier.Impl
             chanNum = num;
             schedular = sch;
             accessPt = accessPoint;
-            ActionNeeded = new PcControllerActionBitField(0);
+            ActionNeeded = new PcControllerActionBitField(PcControllerActionBitField.ActionFlag.Clear);
             imdDisplayMessage = new IMDUserMessage();
             CreateSPAProcessingIndicatorItems();
         }
@@ -546,8 +546,8 @@ namespace AC_MiddleTier.Impl
 
         public void ClearDataBuffers()
         {
-            ChannelComponents.PostProcessingParam.SweepCount = (uint)0;
-            ChannelComponents.PostProcessingParam.FinalDataSweepCount = (uint)0;
+            ChannelComponents.PostProcessingParam.SweepCount = 0;
+            ChannelComponents.PostProcessingParam.FinalDataSweepCount = 0;
             InitializeSweepCount();
             HardwareAbstraction.HardwareAbstractionClass.Instance().ClearChannelQueue(
                 chanNum);
@@ -1091,7 +1091,7 @@ namespace AC_MiddleTier.Impl
                 flatPortCal =
                     (FlatTestPortCalibration)
                     ((TransmisionReflection)SystemControl.Instance.ChannelCollection[
-                    StartFunction.ChannelEnum].TransmisionReflection).LinearFrequencySweep.PortPowerCollection.PortPowers[StartFunction.Port].FlatTestPort;
+                    StartFunction.ChannelEnum].TransmisionReflection).LinearFrequencySweep.PortPowerCollection[(MTEnum.PortNumberEnum)StartFunction.Port].FlatTestPort;
             }
 
             try
@@ -1123,7 +1123,7 @@ namespace AC_MiddleTier.Impl
             flatPortCal =
                 (FlatTestPortCalibration)
                 ((TransmisionReflection)SystemControl.Instance.ChannelCollection[
-                StartFunction.ChannelEnum].TransmisionReflection).LinearFrequencySweep.PortPowerCollection.PortPowers[StartFunction.Port].FlatTestPort;
+                StartFunction.ChannelEnum].TransmisionReflection).LinearFrequencySweep.PortPowerCollection[(MTEnum.PortNumberEnum)StartFunction.Port].FlatTestPort;
 
             try
             {
@@ -1163,7 +1163,7 @@ namespace AC_MiddleTier.Impl
                 linearPortCal =
                     (LinearPowerCal)
                     ((TransmisionReflection)SystemControl.Instance.ChannelCollection[
-                    StartFunction.ChannelEnum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection.PortPowers[StartFunction.Port].LinearPowerCal;
+                    StartFunction.ChannelEnum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection[(MTEnum.PortNumberEnum)StartFunction.Port].LinearPowerCal;
             }
 
             try
@@ -1196,7 +1196,7 @@ namespace AC_MiddleTier.Impl
             linearPortCal =
                 (LinearPowerCal)
                 ((TransmisionReflection)SystemControl.Instance.ChannelCollection[
-                StartFunction.ChannelEnum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection.PortPowers[StartFunction.Port].LinearPowerCal;
+                StartFunction.ChannelEnum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection[(MTEnum.PortNumberEnum)StartFunction.Port].LinearPowerCal;
 
             try
             {
@@ -1352,7 +1352,7 @@ namespace AC_MiddleTier.Impl
         private void SendLinearPowerCalConfig(HwCalStartFunction StartFunction, int drivingPort)
         {
             ILinearPowerCalibration linearCal = null;
-            linearCal = (LinearPowerCal)((TransmisionReflection)SystemControl.Instance.ChannelCollection[ChanNum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection.PortPowers[drivingPort].LinearPowerCal;
+            linearCal = (LinearPowerCal)((TransmisionReflection)SystemControl.Instance.ChannelCollection[ChanNum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection[(MTEnum.PortNumberEnum)drivingPort].LinearPowerCal;
             SystemControl.Instance.ActionClass.StartFunction.IsCombinerCal = linearCal.IsCombinerCal;
             StartFunction.ChannelEnum = (int)chanNum;
             StartFunction.Port = drivingPort;
@@ -1407,10 +1407,10 @@ namespace AC_MiddleTier.Impl
                     SysMeasConf.TriggerMode = DspConst.TRIGGER_MODE.EXTERNAL;
                     break;
                 case MTEnum.TriggerMode.Manual:
-                    SysMeasConf.TriggerMode = DspConst.TRIGGER_MODE.MANUAL;
+                    SysMeasConf.TriggerMode = DspConst.TRIGGER_MODE.INT_TRIG_MANUAL;
                     break;
                 case MTEnum.TriggerMode.Gpib:
-                    SysMeasConf.TriggerMode = DspConst.TRIGGER_MODE.PC;
+                    SysMeasConf.TriggerMode = DspConst.TRIGGER_MODE.GPIB_TRIG;
                     break;
 
             }
@@ -1783,17 +1783,17 @@ namespace AC_MiddleTier.Impl
             {
                 for (int j = 0; j < maxSweeps; j++)
                 {
-                    measTable.Ext_Analog_In[i * maxSweeps + j] = DspConst.DC_TYPE.DC_OFF; 
-                    measTable.Ext_Analog_In_p3p4_mp[i * maxSweeps + j] = DspConst.DC_TYPE.DC_OFF; 
-                    measTable.Meas_trans_tbl[i * maxSweeps + j] = DspConst.MEAS_PARAM.NONE; 
-                    measTable.Meas_trans_tbl_p3p4_mp[i * maxSweeps + j] = DspConst.MEAS_PARAM.NONE; 
+                    measTable.Ext_Analog_In[i * maxSweeps + j] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF; 
+                    measTable.Ext_Analog_In_p3p4_mp[i * maxSweeps + j] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF; 
+                    measTable.Meas_trans_tbl[i * maxSweeps + j] = DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE; 
+                    measTable.Meas_trans_tbl_p3p4_mp[i * maxSweeps + j] = DspConst.MEAS_PARAM.MEASTRL_MEAS_NONE; 
                 }
             }
 
             measTable.DrivingPortMate = new DspConst.PORT_NUM_TYPE[4];
             for (int i = 0; i < 4; i++)
             {
-                measTable.DrivingPortMate[i] = DspConst.PORT_NUM_TYPE.PORT_NONE;
+                measTable.DrivingPortMate[i] = DspConst.PORT_NUM_TYPE.Unassigned;
             }
             return measTable;
         }
@@ -1884,12 +1884,12 @@ namespace AC_MiddleTier.Impl
                     if (theIMDView.CombinedMSEquationsValid)
                     {
                         measConf.InternalSourceStatus[i] =
-                            SystemControl.Instance.ChannelCollection[theIMDView.ChannelNum].InternalSrcControl[(MTEnum.IntSrcEnum)i].IntSrcState;
+                            (DspConst.INT_SRC_STATE_ENUM)SystemControl.Instance.ChannelCollection[theIMDView.ChannelNum].InternalSrcControl[(MTEnum.IntSrcEnum)i].IntSrcState;
                     }
                     else
                     {
                         measConf.InternalSourceStatus[i] =
-                            GetIMDViewConfigurationHelper().IntSrcState[(MTEnum.IntSrcEnum)i];
+                            (DspConst.INT_SRC_STATE_ENUM)GetIMDViewConfigurationHelper().IntSrcState[(MTEnum.IntSrcEnum)i];
                     }
                 }
 
@@ -1915,12 +1915,12 @@ namespace AC_MiddleTier.Impl
                 if (theIMDView.CombinedMSEquationsValid)
                 {
                     measConf.InternalSourceStatus[0] =
-                        SystemControl.Instance.ChannelCollection[theIMDView.ChannelNum].InternalSrcControl[MTEnum.IntSrcEnum.Src1].IntSrcState;
+                        (DspConst.INT_SRC_STATE_ENUM)SystemControl.Instance.ChannelCollection[theIMDView.ChannelNum].InternalSrcControl[MTEnum.IntSrcEnum.Src1].IntSrcState;
                 }
                 else
                 {
                     measConf.InternalSourceStatus[0] =
-                        ((ApplyIMDView)SystemControl.Instance.IMDViewController.IMDViewSetups[chanNum]).ConfigurationHelper.IntSrcState[MTEnum.IntSrcEnum.Src1];
+                        (DspConst.INT_SRC_STATE_ENUM)((ApplyIMDView)SystemControl.Instance.IMDViewController.IMDViewSetups[chanNum]).ConfigurationHelper.IntSrcState[MTEnum.IntSrcEnum.Src1];
                 }
             }
 
@@ -2988,7 +2988,7 @@ namespace AC_MiddleTier.Impl
 
         public void UpdateIndexes()
         {
-            Trace.WriteLine("Update index called. start is at "+this.StartIndex.ToString());
+            System.Diagnostics.Trace.WriteLine("Update index called. start is at "+this.StartIndex.ToString());
             switch (this.ChannelComponents.ActiveDigitzerSetup.ProcessingMode)
             {
                 case MTEnum.DigitizerProcessingMode.Frame:

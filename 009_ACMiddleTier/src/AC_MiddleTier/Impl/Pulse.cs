@@ -521,24 +521,24 @@ namespace AC_MiddleTier.Impl
 
                     // 2 Aug 2007
                     // SR A-00M7UC
-                    this.ActionClass.PulseActionFlag.SetOn(ActionClass.PulseActionBitField.Flag.SendPulseConfig);
+                    this.ActionClass.PulseActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.PulseActionBitField.Flag.SendPulseConfig);
 
                     // Any pulse mode change can alter frequencies, measurement layout and buffers.
                     // The full set of resend and reset actions is queued before resyncing with the
                     // DSP.
                     this.ActionClass.ActionFlag.SetOn(
-                        ActionClass.ActionBitField.Flag.UpdateFreqList |
-                        ActionClass.ActionBitField.Flag.SendFreqList |
-                        ActionClass.ActionBitField.Flag.SendStopSweep |
-                        ActionClass.ActionBitField.Flag.SendStartSweep |
-                        ActionClass.ActionBitField.Flag.SendMeasConfig |
-                        ActionClass.ActionBitField.Flag.SendFreqIndex |
-                        ActionClass.ActionBitField.Flag.ClearDataBuffer |
-                        ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
-                        ActionClass.ActionBitField.Flag.ResetAvgCount |
-                        ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
-                        ActionClass.ActionBitField.Flag.SendGenChannelConfig |
-                        ActionClass.ActionBitField.Flag.SendPulseConfig
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateFreqList |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqList |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasConfig |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqIndex |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendGenChannelConfig |
+                        AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendPulseConfig
                         );
 
                     // 2 Aug 2007
@@ -1137,22 +1137,22 @@ namespace AC_MiddleTier.Impl
         {
             // A pulse calibration made in another mode no longer fits the new mode, so calibration
             // is turned off and the user is told.
-            if (SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator.CalStatus == true
-                && SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator.ExistingCal.AppMeasurementType == AC_MiddleTierPublic.MTEnum.ApplicationMeasurementEnum.Pulse
-                && SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator.ExistingCal.PulseCalSetup.PulseMode != cMode)
+            if (SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator.CalStatus == true
+                && SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator.ExistingCal.AppMeasurementType == AC_MiddleTierPublic.MTEnum.ApplicationMeasurementEnum.Pulse
+                && SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator.ExistingCal.PulseCalSetup.PulseMode != cMode)
             {
                 SystemControl.Instance.InformClientOfDisplayMessageIgnoringSuppress("Calibration will also be turned off.", AC_MiddleTierPublic.MTEnum.DisplayInfoType.NoGpibControllerInvolved);
-                SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator.CalStatus = false;
+                SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator.CalStatus = false;
             }
 
             // Profile and Loopback do not use auto-sense, so it is cleared.
             if (cMode == AC_MiddleTierPublic.MTEnum.PulseMode.Loopback || cMode == AC_MiddleTierPublic.MTEnum.PulseMode.Profile)
             {
-                if (SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator != null)
+                if (SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator != null)
                 {
-                    if (SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator.ACParams.useAutoSense == true)
+                    if (SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator.ACParams.useAutoSense == true)
                     {
-                        SystemControl.Instance.ChannelCollection[chanNum].TrCalibrator.ACParams.useAutoSense = false;
+                        SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.RFCalibrator.ACParams.useAutoSense = false;
                     }
                 }
             }
@@ -1263,7 +1263,7 @@ namespace AC_MiddleTier.Impl
                     // change elsewhere. The maximum follows the ADC clock, and the minimum follows
                     // the pulse mode and the continuous acquisition control type.
                     this.RepetitionIntervalValidator.ValidationSpec.Max = PulseHelperFunctions.MaxPRIAllowed(adcClock);
-                    this.RepetitionIntervalValidator.ValidationSpec.Min = PulseHelperFunctions.GetMinPRIAllowed(this.pulseMode, continuousAcquisitionControlType);
+                    this.RepetitionIntervalValidator.ValidationSpec.Min = PulseHelperFunctions.GetMinPRIAllowed((AC_MiddleTierPublic.MTEnum.DigitizerProcessingMode)this.pulseMode, continuousAcquisitionControlType);
 
                     this.RepetitionIntervalValidator.Validate(value, ref priVal);
                 }
@@ -1430,7 +1430,7 @@ namespace AC_MiddleTier.Impl
                     // The PRF limits are the reciprocals of the PRI limits, so they swap sides.
                     // The smallest allowed PRI sets the largest PRF, and the largest PRI sets the
                     // smallest PRF.
-                    this.RepetitionFrequencyValidator.ValidationSpec.Max = 1 / PulseHelperFunctions.GetMinPRIAllowed(pulseMode, continuousAcquisitionControlType);
+                    this.RepetitionFrequencyValidator.ValidationSpec.Max = 1 / PulseHelperFunctions.GetMinPRIAllowed((AC_MiddleTierPublic.MTEnum.DigitizerProcessingMode)pulseMode, continuousAcquisitionControlType);
                     this.RepetitionFrequencyValidator.ValidationSpec.Min = 1 / PulseHelperFunctions.MaxPRIAllowed(adcClock);
 
                     // cPrfVal is validated in place. workPrfVal keeps the original for the
@@ -2402,7 +2402,7 @@ namespace AC_MiddleTier.Impl
             }
             else
             {
-                return this.GetCaptureDuration(mode);
+                return this.GetCaptureDuration((AC_MiddleTierPublic.MTEnum.DigitizerProcessingMode)mode);
             }
         }
 
@@ -2732,7 +2732,7 @@ namespace AC_MiddleTier.Impl
         /// <returns></returns>
         protected override AC_MiddleTierPublic.MTEnum.DigitizerProcessingMode GetProcessingMode()
         {
-            return pulseMode;
+            return (AC_MiddleTierPublic.MTEnum.DigitizerProcessingMode)pulseMode;
         }
 
         /// <summary>
@@ -2820,21 +2820,21 @@ namespace AC_MiddleTier.Impl
 
                         // 2 Aug 2007
                         // SR A-00M7UC
-                        this.ActionClass.PulseActionFlag.SetOn(ActionClass.PulseActionBitField.Flag.SendPulseConfig);
+                        this.ActionClass.PulseActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.PulseActionBitField.Flag.SendPulseConfig);
 
                         this.ActionClass.ActionFlag.SetOn(
-                            ActionClass.ActionBitField.Flag.UpdateFreqList |
-                            ActionClass.ActionBitField.Flag.SendFreqList |
-                            ActionClass.ActionBitField.Flag.SendStopSweep |
-                            ActionClass.ActionBitField.Flag.SendStartSweep |
-                            ActionClass.ActionBitField.Flag.SendMeasConfig |
-                            ActionClass.ActionBitField.Flag.SendFreqIndex |
-                            ActionClass.ActionBitField.Flag.ClearDataBuffer |
-                            ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
-                            ActionClass.ActionBitField.Flag.ResetAvgCount |
-                            ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
-                            ActionClass.ActionBitField.Flag.SendGenChannelConfig |
-                            ActionClass.ActionBitField.Flag.SendPulseConfig
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateFreqList |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqList |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasConfig |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqIndex |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendGenChannelConfig |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendPulseConfig
                             );
 
                         // 2 Aug 2007
@@ -2872,21 +2872,21 @@ namespace AC_MiddleTier.Impl
                     {
                         if (this.IsOn)
                         {
-                            this.ActionClass.PulseActionFlag.SetOn(ActionClass.PulseActionBitField.Flag.SendPulseConfig);
+                            this.ActionClass.PulseActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.PulseActionBitField.Flag.SendPulseConfig);
 
                             this.ActionClass.ActionFlag.SetOn(
-                                ActionClass.ActionBitField.Flag.UpdateFreqList |
-                                ActionClass.ActionBitField.Flag.SendFreqList |
-                                ActionClass.ActionBitField.Flag.SendStopSweep |
-                                ActionClass.ActionBitField.Flag.SendStartSweep |
-                                ActionClass.ActionBitField.Flag.SendMeasConfig |
-                                ActionClass.ActionBitField.Flag.SendFreqIndex |
-                                ActionClass.ActionBitField.Flag.ClearDataBuffer |
-                                ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
-                                ActionClass.ActionBitField.Flag.ResetAvgCount |
-                                ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
-                                ActionClass.ActionBitField.Flag.SendGenChannelConfig |
-                                ActionClass.ActionBitField.Flag.SendPulseConfig
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateFreqList |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqList |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasConfig |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqIndex |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendGenChannelConfig |
+                                AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendPulseConfig
                                 );
 
                             this.ActionClass.ResetChannelInSyncWithDSP();
@@ -2938,21 +2938,21 @@ namespace AC_MiddleTier.Impl
                         && this.levelingMode == AC_MiddleTierPublic.MTEnum.PulseLevelingMode.PerPoint
                         )
                     {
-                        this.ActionClass.PulseActionFlag.SetOn(ActionClass.PulseActionBitField.Flag.SendPulseConfig);
+                        this.ActionClass.PulseActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.PulseActionBitField.Flag.SendPulseConfig);
 
                         this.ActionClass.ActionFlag.SetOn(
-                            ActionClass.ActionBitField.Flag.UpdateFreqList |
-                            ActionClass.ActionBitField.Flag.SendFreqList |
-                            ActionClass.ActionBitField.Flag.SendStopSweep |
-                            ActionClass.ActionBitField.Flag.SendStartSweep |
-                            ActionClass.ActionBitField.Flag.SendMeasConfig |
-                            ActionClass.ActionBitField.Flag.SendFreqIndex |
-                            ActionClass.ActionBitField.Flag.ClearDataBuffer |
-                            ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
-                            ActionClass.ActionBitField.Flag.ResetAvgCount |
-                            ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
-                            ActionClass.ActionBitField.Flag.SendGenChannelConfig |
-                            ActionClass.ActionBitField.Flag.SendPulseConfig
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateFreqList |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqList |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasConfig |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqIndex |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ReconfigureDataBuffer |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateRcvrFreqList |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendGenChannelConfig |
+                            AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendPulseConfig
                             );
 
                         this.ActionClass.ResetChannelInSyncWithDSP();
