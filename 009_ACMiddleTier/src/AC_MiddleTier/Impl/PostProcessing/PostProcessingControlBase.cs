@@ -20,6 +20,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         void Execute(int start, int stop);
         void PerformProcessing();
+        void Execute();
     }
 
     /// <summary>
@@ -33,7 +34,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         [NonSerialized]
         private IIActionClass actionClass;
         [NonSerialized]
-        private IIApplicationAccessPoint channelComponents;
+        private IIApplicationAccessPoint accessPoint;
         private MTEnum.PostProcessingBlockType blockType;
         private bool isOn;
         private int startProcessIndex;
@@ -75,11 +76,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
         {
             get
             {
-                if (this.channelComponents == null && this.actionClass != null)
+                if (this.accessPoint == null && this.actionClass != null)
                     return this.actionClass.ChannelComponents;
-                return this.channelComponents;
+                return this.accessPoint;
             }
-            set { this.channelComponents = value; }
+            set { this.accessPoint = value; }
         }
 
         public MTEnum.ChannelEnum ChanNum
@@ -155,5 +156,42 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
 
         public abstract void PerformProcessing();
+
+        /// <summary>
+        /// The channel's access point, as the blocks name it (the same as ChannelComponents).
+        /// </summary>
+        protected IIApplicationAccessPoint channelComponents
+        {
+            get { return this.ChannelComponents; }
+            set { this.ChannelComponents = value; }
+        }
+
+        /// <summary>
+        /// The channel's post-processing parameters (current segment, driving port, point counts).
+        /// </summary>
+        protected IPostProcessingParam processingParams
+        {
+            get { return this.ProcessingParams; }
+        }
+
+        /// <summary>
+        /// True for the blocks that belong to one trace (its chain), false for the channel's.
+        /// </summary>
+        public bool IsATraceProcessing
+        {
+            get { return this.isATraceProcessing; }
+            set { this.isATraceProcessing = value; }
+        }
+        private bool isATraceProcessing;
+
+        /// <summary>
+        /// Processes the points of the current sweep segment (the parameters' start to stop index).
+        /// </summary>
+        public void Execute()
+        {
+            IPostProcessingParam param = this.ProcessingParams;
+            if (param != null)
+                Execute(param.StartIndex, param.StopIndex);
+        }
     }
 }
