@@ -2912,5 +2912,65 @@ namespace AC_MiddleTier.Impl
             }
             return retVal;
         }
+
+        /// <summary>
+        /// The optical type a calibration gets when an optical measurement of the requested type
+        /// is applied over the existing one: a calibration that already holds another optical
+        /// measurement holds both (EOOEO); else the requested type.
+        /// </summary>
+        internal static MTEnum.OpticalCalType GetAppropriateEOOEOType(MTEnum.OpticalCalType requested, MTEnum.OpticalCalType existing)
+        {
+            switch (existing)
+            {
+                case MTEnum.OpticalCalType.Uncal:
+                case MTEnum.OpticalCalType.Unknown:
+                case MTEnum.OpticalCalType.Raw:
+                    return requested;
+                case MTEnum.OpticalCalType.EOOEO:
+                    return MTEnum.OpticalCalType.EOOEO;
+                default:
+                    return existing == requested ? requested : MTEnum.OpticalCalType.EOOEO;
+            }
+        }
+
+        /// <summary>The number written in a name ("B2" gives 2, "Port1" gives 1); 0 if none.</summary>
+        internal static int GetNumberFromString(string text)
+        {
+            StringBuilder digits = new StringBuilder();
+            foreach (char c in text ?? string.Empty)
+            {
+                if (char.IsDigit(c))
+                    digits.Append(c);
+            }
+            int number;
+            return int.TryParse(digits.ToString(), out number) ? number : 0;
+        }
+
+        /// <summary>A name without its digits ("B2" gives "B").</summary>
+        internal static string RemoveNumberFromString(string text)
+        {
+            StringBuilder letters = new StringBuilder();
+            foreach (char c in text ?? string.Empty)
+            {
+                if (!char.IsDigit(c))
+                    letters.Append(c);
+            }
+            return letters.ToString();
+        }
+
+        /// <summary>True for the line measurements of the LRX devices (Device1Line to Device4Line).</summary>
+        internal static bool IsMeasurementTypeSetToDeviceLine(MTEnum.CalMeasurementType measurement)
+        {
+            switch (measurement)
+            {
+                case MTEnum.CalMeasurementType.Device1Line:
+                case MTEnum.CalMeasurementType.Device2Line:
+                case MTEnum.CalMeasurementType.Device3Line:
+                case MTEnum.CalMeasurementType.Device4Line:
+                    return true;
+                default:
+                    return false;
+            }
+        }
     }
 }

@@ -193,5 +193,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
             if (param != null)
                 Execute(param.StartIndex, param.StopIndex);
         }
+
+        public MTEnum.ApplicationEnum AppName
+        {
+            get { return this.ActionClass.AppName; }
+        }
     }
 }

@@ -70,7 +70,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Error in Serialization of Differential Am Pm.", e);
+                MtELWrapper.WriteErrorToEventLog("Error in Serialization of Differential Am Pm.", e);
                 throw e;
             }
 
@@ -86,7 +86,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Error in GetObjectData of Differential Am Pm.", e);
+                MtELWrapper.WriteErrorToEventLog("Error in GetObjectData of Differential Am Pm.", e);
                 throw e;
             }
         }
@@ -117,7 +117,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in InitializeFromClone of Differential Am Pm.", e);
+                MtELWrapper.WriteErrorToEventLog("Exception caught in InitializeFromClone of Differential Am Pm.", e);
             }
         }
 
@@ -140,7 +140,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in SetToDefault of Differential Am Pm.", e);
+                MtELWrapper.WriteErrorToEventLog("Exception caught in SetToDefault of Differential Am Pm.", e);
             }
         }
 
@@ -241,7 +241,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception encounter when setting NumPointsChanged in DifferentialAmPm.", e);
+                MtELWrapper.WriteErrorToEventLog("Exception encounter when setting NumPointsChanged in DifferentialAmPm.", e);
             }
         }
 
@@ -361,7 +361,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 catch (Exception e)
                 {
-                    AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in setting DifferentialAmPmPoints.", e);
+                    MtELWrapper.WriteErrorToEventLog("Exception caught in setting DifferentialAmPmPoints.", e);
                 }
                 finally
                 {
@@ -422,7 +422,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 catch (Exception e)
                 {
-                    AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in setting IsOn in smoothing.", e);
+                    MtELWrapper.WriteErrorToEventLog("Exception caught in setting IsOn in smoothing.", e);
                 }
                 finally
                 {
@@ -511,7 +511,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception e)
             {
-                AC_MiddleTier.Impl.ExceptionClasses.MtELWrapper.WriteErrorToEventLog("Exception caught in PerformProcessing of Differential Am Pm.", e);
+                MtELWrapper.WriteErrorToEventLog("Exception caught in PerformProcessing of Differential Am Pm.", e);
                 throw e;
             }
         }
