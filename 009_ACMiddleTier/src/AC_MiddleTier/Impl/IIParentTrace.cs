@@ -52,5 +52,6 @@ namespace AC_MiddleTier.Impl
 
         void PerformNeededActionForPhaseOffsetChange();
         void FireTraceMathAvailableEvents();
+        TraceDataBuff TraceBuffers { get; }
     }
 }

@@ -32,6 +32,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         private double dolphChebyShevGamma = DefaultDolphGamma;
         private bool startStepAtT0;
         private double lowPassRiseTime;
+        private bool updateTimeList = true;
 
         private const double DefaultKaiserBeta = 6.0;
         private const double DefaultDolphGamma = 60.0;
@@ -353,12 +354,59 @@ namespace AC_MiddleTier.Impl.PostProcessing
             this.stop = newStop;
             this.center = (newStart + newStop) / 2.0;
             this.span = newStop - newStart;
+            this.updateTimeList = true;
             Recompute();
             if (RangeChangedEvent != null && this.timeDomain != null)
                 RangeChangedEvent(this, new SweepRangeEventArgs<double>(this.start, this.stop, this.center, this.span,
                     this.timeDomain.ChanNum, this.timeDomain.ActionClass.AppName));
         }
         #endregion
+
+        /// <summary>
+        /// Set when the range or the point count changed: the action class then regenerates the
+        /// time and distance lists and clears it.
+        /// </summary>
+        internal bool UpdateTimeList
+        {
+            get { return this.updateTimeList; }
+            set { this.updateTimeList = value; }
+        }
+
+        /// <summary>The time and distance lists take the trace's point count.</summary>
+        internal void ReconfigureTimeListSize(int points)
+        {
+            if (points < 0)
+                points = 0;
+            ResizeList(this.timeList, points);
+            ResizeList(this.distanceList, points);
+            this.updateTimeList = true;
+        }
+
+        /// <summary>
+        /// Sets the range, window, DC term and extrapolation as a block that computes its own
+        /// transform (secondary match correction) needs them: no validation, no events, no
+        /// recompute request.
+        /// </summary>
+        internal void SetValuesWithoutActions(double start, double stop, double span, double center,
+            MTEnum.TDWindowShapeEnum shape, MTEnum.TDDCTerm dcTerm, MTEnum.TDExtrapolationMethodType extrapolation)
+        {
+            this.start = start;
+            this.stop = stop;
+            this.span = span;
+            this.center = center;
+            this.shape = shape;
+            this.dcTerm = dcTerm;
+            this.extrapolationMethod = extrapolation;
+            this.updateTimeList = true;
+        }
+
+        private static void ResizeList(List<double> list, int points)
+        {
+            if (list.Count > points)
+                list.RemoveRange(points, list.Count - points);
+            while (list.Count < points)
+                list.Add(0.0);
+        }
 
         private void SetReflectionCoefficient(double value)
         {

@@ -913,5 +913,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
 				}
 			}
 		}
+
+		/// <summary>The trace's memory (raw complex) data, read by the memory and group-delay conversions.</summary>
+		private List<FloatComplex> memoryInOutBuf = new List<FloatComplex>();
 	}
 }
