@@ -53,5 +53,7 @@ namespace AC_MiddleTierPublic
         bool EyeDiagram_022 { get; }
         bool TransmissionMeasure_021 { get; }
         bool TrueBalDiffMeas_043 { get; }
+        bool EyeDiagram_047 { get; }
+        bool SpectrumAnalysis_049 { get; }
     }
 }

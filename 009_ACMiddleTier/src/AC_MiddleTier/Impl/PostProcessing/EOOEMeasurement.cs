@@ -684,5 +684,19 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
             }
         }
+
+        /// <summary>
+        /// A two-port EO/OE measurement is made on one of the two ports of the calibration
+        /// (port 1 or port 2): such a port is taken into newPort; any other selection is refused
+        /// and newPort keeps the port already selected.
+        /// </summary>
+        private void ValidateEOPort(CalPortBit port, ref CalPortBit newPort)
+        {
+            if (port != CalPortBit.PORT1 && port != CalPortBit.PORT2)
+            {
+                throw new VNAArgumentException(ExceptionEnum.InvalidPortError, "EO port must be port 1 or port 2.", "Invalid Port");
+            }
+            newPort = port;
+        }
     }
 }
