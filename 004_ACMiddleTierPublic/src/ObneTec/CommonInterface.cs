@@ -876,6 +876,8 @@ namespace AC_MiddleTierPublic
 	    void SetNoiseFigureCalStatus();
 	    void AbortCal();
 	    void PerformNoiseCal(MTEnum.MeasChannelEnum measChannel, MTEnum.PortNumberEnum port, MTEnum.PortNumberEnum targetPort);
+	    bool InSettingUpForRcvrCal { get; }
+	    double GetNoiseCalValue(int index, MTEnum.PortNumberEnum port);
 	}
 
 	public interface IRcvrCalPort

@@ -100,5 +100,6 @@ namespace AC_MiddleTierPublic
 	    event EventHandler<OneParamEventArg<bool>> SweepOnlyActChannelValueChangeEvent;
 	    void SetAllXAxisLabelDisplay(bool show);
 	    IChannelReconfig ChannelReconfig { get; }
+	    MTEnum.ChannelEnum SweepingChannelNumber { get; }
 	}
 }

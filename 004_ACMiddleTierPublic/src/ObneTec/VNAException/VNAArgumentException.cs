@@ -19,5 +19,10 @@ namespace AC_MiddleTierPublic.VNAException
             get { return errorCode; }
             set { errorCode = value; }
         }
+
+        public VNAArgumentException(ExceptionEnum ErrorCode, string message) : base(message)
+        {
+            errorCode = ErrorCode;
+        }
     }
 }

@@ -972,6 +972,30 @@ namespace AC_MiddleTier.Impl
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// The channel whose sweep is running: the active channel when only it sweeps; else the
+		/// first shown channel whose points are not all processed yet (its stop index short of
+		/// the last display point), or the active channel when every sweep is complete.
+		/// </summary>
+		public MTEnum.ChannelEnum SweepingChannelNumber
+		{
+			get
+			{
+				if (!ChannelsAllSweep || SweepOnlyActChannel)
+					return ActiveChannelNumber;
+				for (int i = 0; i < NumOfDisplayChannels && i < Count; i++)
+				{
+					ApplicationBase app = ((IChannelCollection)this)[(MTEnum.ChannelEnum)i].CurrentApplication as ApplicationBase;
+					if (app == null || app.ChannelComponents == null || app.ChannelComponents.PostProcessingParam == null)
+						continue;
+					IPostProcessingParam param = app.ChannelComponents.PostProcessingParam;
+					if (param.StopIndex < param.DisplayNumPoints - 1)
+						return (MTEnum.ChannelEnum)i;
+				}
+				return ActiveChannelNumber;
+			}
+		}
 	}
 
 }

@@ -203,5 +203,11 @@ namespace AC_MiddleTier.Impl
             }
             return s;
         }
+
+        /// <summary>True if any bit of the field is set.</summary>
+        public bool AnyOn()
+        {
+            return Mask != 0;
+        }
     }
 }

@@ -819,7 +819,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
           {
             SetActualTripDefinition();
             BaseCalModule.CreateTdGate(this, ActualTripDefinition, (int)TraceId, mySparamType);
-            BaseCalModule.PerformTdGate(this, ActualTripDefinition, (int)traceId, ref rawGateData);
+            BaseCalModule.PerformTdGate(this, ActualTripDefinition, (int)traceId, out rawGateData);
             CreateGate = false;
             ParentTrace.CalculateTDGate = true;
           }
@@ -834,12 +834,12 @@ namespace AC_MiddleTier.Impl.PostProcessing
               // falls to the outer handlers.
               try
               {
-                BaseCalModule.PerformTd(this, ActualTripDefinition, (int)traceId, ref rawGateData);
+                BaseCalModule.PerformTd(this, ActualTripDefinition, (int)traceId, out rawGateData);
               }
               catch (Exception) //TD Gate Reinit
               {
                 PerformTDInitialization(mySparamType);
-                BaseCalModule.PerformTd(this, ActualTripDefinition, (int)traceId, ref rawGateData);
+                BaseCalModule.PerformTd(this, ActualTripDefinition, (int)traceId, out rawGateData);
               }
               if ((hasGateSetupBefore != HasGateShown) && (HasGateShownChangedEvent != null)) 
                 HasGateShownChangedEvent(this, new ThreeParamEventArgs<bool>(HasGateShown, ActionClass.ChannelNumber, ActionClass.AppName));

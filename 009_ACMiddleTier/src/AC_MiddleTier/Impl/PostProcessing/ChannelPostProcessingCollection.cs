@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using AC_Mobius; //Messages from the controller layer.
 using System.Runtime.InteropServices; //for Marshalling.
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;

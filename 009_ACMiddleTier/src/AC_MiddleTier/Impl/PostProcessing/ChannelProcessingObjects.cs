@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using AC_Mobius; //Messages from the controller layer.
 using System.Runtime.InteropServices; //for Marshalling.
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;

@@ -183,7 +183,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                 using (TimedLock.Lock(SynchObj, new TimeSpan(0, 0, 60)))
                 {
-                    PostProcessingParam postProcessingParam = ChannelComponents.PostProcessingParam;
+                    PostProcessingParam postProcessingParam = (PostProcessingParam)ChannelComponents.PostProcessingParam;
 
                     ChannelData ChData = ChannelComponents.ChannelData;
                     // The count is copied into a local, so the resets below choose the tone index

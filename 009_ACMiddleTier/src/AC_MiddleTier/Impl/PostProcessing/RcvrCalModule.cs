@@ -207,7 +207,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             protected set { inRcvrCalState = value; }
         }
 
-        internal bool InSettingUpForRcvrCal
+        public bool InSettingUpForRcvrCal
         {
             get { return inSettingUpForRcvrCal; }
             set { inSettingUpForRcvrCal = value; }
@@ -616,5 +616,17 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 SetCalCompleteEvent();
         }
         #endregion
+
+        /// <summary>
+        /// The port's noise receiver calibration coefficient at a point (linear); 0 when the
+        /// port has no noise receiver cal or the point lies beyond it.
+        /// </summary>
+        public double GetNoiseCalValue(int index, MTEnum.PortNumberEnum port)
+        {
+            IRcvrCal cal = RcvrCalCoeffPorts[port].NoiseRcvrCal;
+            if (cal == null || !cal.IsCalExist || cal.CalCoeffList == null || index < 0 || index >= cal.CalCoeffList.Count)
+                return 0.0;
+            return cal.CalCoeffList[index];
+        }
     }
 }

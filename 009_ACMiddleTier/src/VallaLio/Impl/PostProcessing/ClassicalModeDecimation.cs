@@ -184,7 +184,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     if (testResponse.ParamName == MTEnum.ResponseEnum.MixedMode)
                     {
                         MixedModeResponse mix = testResponse as MixedModeResponse;
-                        ResponseTableBitField[] bfc_I = mix.BitFieldCollection;
+                        ResponseTableBitFieldCollection bfc_I = mix.BitFieldCollection;
                         theMask |= bfc_I[0][(int)port].Mask;
                     }
                     else

@@ -137,7 +137,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         public DiffNoiseFigureCorrMeasurement(IIActionClass action)
             : base(action, PostProcessingBlockType.DiffNoiseFigureCorr)
         {
-            isOption48 = ((AC_MiddleTierPublic.IInstrumentManager)SystemControl.Instance).Configuration.OptionsAvailable.DifferentialNoiseFigure_048;
+            isOption48 = SystemControl.Instance.Configuration.OptionsAvailable.DifferentialNoiseFigure_048;
             if (isOption48)
                 CreateProcessingIndicatorItems();
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using AC_CommonInterfaces;
 #endregion
 
 namespace AC_MiddleTier.Impl.PostProcessing

@@ -135,7 +135,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
       void GenerateSingleTone(long Fc, long FixedDelta,int MultipleDeltasForBinningFreq, int cntrBand, double[] DFT_DUT_OutputSignal)
       {
-          IMultipleSrcBand configuration = new BlankMultipleSrcBand();
+          IMultipleSrcBand configuration = new BlankMultipleSrcBand(SystemControl.Instance);
           configuration.StopFreq = Fc + MultipleDeltasForBinningFreq * FixedDelta;
           configuration.StartFreq = Fc - MultipleDeltasForBinningFreq * FixedDelta;
           SystemControl.Instance.ChannelCollection.ActiveChannel.InternalSrcControl[MTEnum.IntSrcEnum.Src2].IntSrcState = MTEnum.IntSrcStateEnum.Independent;
