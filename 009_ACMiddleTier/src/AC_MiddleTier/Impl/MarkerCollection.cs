@@ -76,6 +76,7 @@ namespace AC_MiddleTier.Impl
             this.chanNum = chanNum;
             parentChanMrkr = chanMarker;
             helper = new MarkerCollectionHelper(this);
+            StatisticInfo = new PostProcessing.Statistics(trace);
             sharedSearchRange = new MarkerSearchRange(chanNum);
             activeSearchRange = new ActiveMarkerSearchRange(this);
             for (MTEnum.MarkerEnum num = MTEnum.MarkerEnum.Mkr1; num <= MTEnum.MarkerEnum.Mkr12; num++)

@@ -303,7 +303,7 @@ namespace AC_MiddleTier.Impl
         /// Maps each SparamSXPEnum to the SparamTableEnum of the same name, which indexes the
         /// s-parameter collection. A value not listed falls back to SD2D1.
         /// </summary>
-        private SparamTableEnum GetAppropriatePostProcessParam(SparamSXPEnum val)
+        internal SparamTableEnum GetAppropriatePostProcessParam(SparamSXPEnum val)
         {
             SparamTableEnum spTableEnum = SparamTableEnum.SD2D1;
             switch (val)

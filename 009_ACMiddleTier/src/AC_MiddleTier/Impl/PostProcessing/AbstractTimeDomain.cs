@@ -193,7 +193,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
     /// diagram is cloned without the eye option. A clone that was applied but is forced OFF is
     /// restored as not applied.
     /// </summary>
-    internal void InitializeFromClone (ITimeDomain clone)
+    public void InitializeFromClone (ITimeDomain clone)
     {
       try
       {

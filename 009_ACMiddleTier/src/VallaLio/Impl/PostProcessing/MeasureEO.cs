@@ -907,7 +907,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     {
                         // Each output column is read from the physical S-parameter that portNumMap
                         // assigns to it, so portNumMap must be filled before this runs.
-                        dataBufferColl.Add(pair.Value, SparamData[transref.GetAppropriatePostProcessParam(this.GetAppropriateSParameter(pair.Value), chan)].DataBuffer);
+                        dataBufferColl.Add(pair.Value, SparamData[transref.GetAppropriatePostProcessParam(this.GetAppropriateSParameter(pair.Value))].DataBuffer);
                     }
                     
                     //Save current newline set and set newline as CRLF

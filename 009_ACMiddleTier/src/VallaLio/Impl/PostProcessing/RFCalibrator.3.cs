@@ -740,7 +740,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 			}
 		}
 
-		private void PerformInterpCal()
+		internal void PerformInterpCal()
 		{
 			try
 			{
