@@ -2972,5 +2972,22 @@ namespace AC_MiddleTier.Impl
                     return false;
             }
         }
+
+        /// <summary>
+        /// The calibration port (CalPort) of a single port bit (CalPortBit): PORT1 is Port1 and so
+        /// on up to PORT4; any other value is not a single port and is refused.
+        /// </summary>
+        internal static MTEnum.CalPort GetCalPortFromCalPortBit(MTEnum.CalPortBit port)
+        {
+            switch (port)
+            {
+                case MTEnum.CalPortBit.PORT1: return MTEnum.CalPort.Port1;
+                case MTEnum.CalPortBit.PORT2: return MTEnum.CalPort.Port2;
+                case MTEnum.CalPortBit.PORT3: return MTEnum.CalPort.Port3;
+                case MTEnum.CalPortBit.PORT4: return MTEnum.CalPort.Port4;
+                default:
+                    throw new ArgumentOutOfRangeException("port", port, "Not a single calibration port.");
+            }
+        }
     }
 }

@@ -506,7 +506,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         // the update works on the channel's calibration module.
                         CalibrateWithCHX.ApplyExistingCalFromOEEO(rfCal, GetAppropriateOpticalType(rfCal.ExistingCal));
 
-                        CalibrateWithCHX.ChannelComponents.BaseCalModule.UpdateErrorTerm(s2pDataRealized, s2pData, EOPortSelection);
+                        CalibrateWithCHX.ChannelComponents.BaseCalModule.UpdateErrorTerm(s2pDataRealized, s2pData, HelperFunctions.GetCalPortFromCalPortBit(EOPortSelection));
 
                         // Commit publishes the changed error terms to the channel; without it the
                         // update is not applied.

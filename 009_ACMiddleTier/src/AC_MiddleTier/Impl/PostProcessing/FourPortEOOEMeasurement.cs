@@ -365,7 +365,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 // one.
                 cal.ApplyExistingCalFromOEEO(rfCalTemp, GetAppropriateOpticalType(rfCalTemp.ExistingCal));
                 Calibration.MTS4PData s4pData = GetS4PData(this.SnPFilePath);
-                cal.ChannelComponents.BaseCalModule.UpdateErrorTerm(s4pData, rfCalS4P, EOPortSelection, OEPortSelection);
+                cal.ChannelComponents.BaseCalModule.UpdateErrorTerm(s4pData, rfCalS4P, HelperFunctions.GetCalPortFromCalPortBit(EOPortSelection), HelperFunctions.GetCalPortFromCalPortBit(OEPortSelection));
             }
             return result;
         }
@@ -384,7 +384,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 RFCalibrator cal = (RFCalibrator)m_sysCtrl.ChannelCollection[this.chanNum].TransmisionReflection.RFCalibrator;
                 cal.ApplyExistingCalFromOEEO(rfCalTemp, GetAppropriateOpticalType(rfCalTemp.ExistingCal));
                 Calibration.MTS3PData s3pData = GetS3PData(this.SnPFilePath);
-                cal.ChannelComponents.BaseCalModule.UpdateErrorTerm(s3pData, rfCalS3P, EOPortSelection, OEPortSelection);
+                cal.ChannelComponents.BaseCalModule.UpdateErrorTerm(s3pData, rfCalS3P, HelperFunctions.GetCalPortFromCalPortBit(EOPortSelection), HelperFunctions.GetCalPortFromCalPortBit(OEPortSelection));
             }
             return result;
         }
@@ -403,7 +403,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 RFCalibrator cal = (RFCalibrator)m_sysCtrl.ChannelCollection[this.chanNum].TransmisionReflection.RFCalibrator;
                 cal.ApplyExistingCalFromOEEO(rfCalTemp, GetAppropriateOpticalType(rfCalTemp.ExistingCal));
                 MTS2PData s2pData = GetS2PData(this.SnPFilePath);
-                cal.ChannelComponents.BaseCalModule.UpdateErrorTerm(s2pData, rfCalS2P, EOPortSelection, OEPortSelection);
+                cal.ChannelComponents.BaseCalModule.UpdateErrorTerm(s2pData, rfCalS2P, HelperFunctions.GetCalPortFromCalPortBit(EOPortSelection), HelperFunctions.GetCalPortFromCalPortBit(OEPortSelection));
             }
             return result;
         }
@@ -634,7 +634,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         private bool IsValidPortsInFile(RFCalibrator rfCal, List<CalPortBit> eooePortSet)
         {
             bool result = true;
-            List<CalPortBit> portCombination = GetPortCollectionAsSet((CalPortBit)rfCal.PortSelection.Mask);
+            List<CalPortBit> portCombination = GetPortCollectionAsSet(Calibration.RFCalACCharDataExtensions.ToCalPortBit(rfCal.PortSelection));
             foreach (CalPortBit port in eooePortSet)
             {
                 if (portCombination.Contains(port) == false)
@@ -649,7 +649,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         private EOMeasurementErrorEnum CheckIfValid2PortCal(RFCalibrator cal, CalPortBit eoPort, CalPortBit oePort, FourPortEOOEConfig selectedConfig)
         {
             EOMeasurementErrorEnum res = EOMeasurementErrorEnum.IncorrectCallType;
-            CalPortBit setUpPortSelected = (CalPortBit)cal.ExistingCal.PortSelection.Mask;
+            CalPortBit setUpPortSelected = Calibration.RFCalACCharDataExtensions.ToCalPortBit(cal.ExistingCal.PortSelection);
 
             switch (cal.CalType)
             {

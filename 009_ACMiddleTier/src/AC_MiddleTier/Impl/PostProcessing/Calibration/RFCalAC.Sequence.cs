@@ -614,7 +614,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             cal.SetCharData(standard, ToCalPortBit(port), resp, dcv);
         }
 
-        private static CalPortBit ToCalPortBit(CalPort port)
+        internal static CalPortBit ToCalPortBit(CalPort port)
         {
             switch (port)
             {
