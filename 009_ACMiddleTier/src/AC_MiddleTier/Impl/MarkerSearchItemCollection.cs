@@ -39,6 +39,23 @@ namespace AC_MiddleTier.Impl
         public int PeakIndex { get; set; }
         public float PeakVal { get; set; }
         public MTEnum.TransitionEnum TransitionType { get; set; }
+
+        public MarkerSearchItem()
+        {
+        }
+
+        /// <summary>
+        /// A found pair of points: the earlier (min) and the later (max) sample with their values,
+        /// and the transition the search looked for.
+        /// </summary>
+        public MarkerSearchItem(int minIndex, int maxIndex, float minVal, float maxVal, MTEnum.TransitionEnum transitionType)
+        {
+            MinIndex = minIndex;
+            MaxIndex = maxIndex;
+            MinVal = minVal;
+            MaxVal = maxVal;
+            TransitionType = transitionType;
+        }
     }
 
     [Serializable]

@@ -273,7 +273,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         {
             [NonSerialized]
             private readonly ImpedanceTransformation parent;
-            private readonly List<Port> ports = new List<Port>();
+            private readonly List<PortImpedance> ports = new List<PortImpedance>();
             private MTEnum.PortNumberEnum activePort = MTEnum.PortNumberEnum.PORT1;
 
             [field: NonSerialized] public event EventHandler<OneParamEventArg<MTEnum.PortNumberEnum>> IsActivePortChangeEvent;
@@ -282,7 +282,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             {
                 this.parent = parent;
                 for (int i = 0; i < Math.Max(count, 2); i++)
-                    this.ports.Add(new Port(this, (MTEnum.PortNumberEnum)i));
+                    this.ports.Add(new PortImpedance(this, (MTEnum.PortNumberEnum)i));
             }
 
             public int Count
@@ -320,14 +320,14 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
 
             [Serializable]
-            private class Port : IImpedanceTransformationPort
+            private class PortImpedance : IImpedanceTransformationPort
             {
                 private readonly ImpedanceTransformationPortCollection owner;
                 private readonly MTEnum.PortNumberEnum port;
                 private double resistive = DefaultImpedance;
                 private double reactive;
 
-                public Port(ImpedanceTransformationPortCollection owner, MTEnum.PortNumberEnum port)
+                public PortImpedance(ImpedanceTransformationPortCollection owner, MTEnum.PortNumberEnum port)
                 {
                     this.owner = owner;
                     this.port = port;
