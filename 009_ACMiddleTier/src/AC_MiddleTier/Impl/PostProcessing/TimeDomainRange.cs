@@ -212,18 +212,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 if (this.dcTerm == value)
                     return;
                 this.dcTerm = value;
-                double refl = this.reflectionCoefficient;
-                switch (value)
-                {
-                    case MTEnum.TDDCTerm.Open: refl = 1.0; break;
-                    case MTEnum.TDDCTerm.Short: refl = -1.0; break;
-                    case MTEnum.TDDCTerm.LineImpedance: refl = 0.0; break;
-                    case MTEnum.TDDCTerm.Other: refl = this.otherValue; break;
-                }
                 Recompute();
                 if (DCTermChangedEvent != null)
                     DCTermChangedEvent(this, new ThreeParamEventArgs<MTEnum.TDDCTerm>(value));
-                SetReflectionCoefficient(refl);
+                CalculateReflectionCoefficient();
             }
         }
 
@@ -258,7 +250,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     OtherValueChangedEvent(this, new ThreeParamEventArgs<double>(value));
                 if (this.dcTerm == MTEnum.TDDCTerm.Other)
                 {
-                    SetReflectionCoefficient(value);
+                    CalculateReflectionCoefficient();
                     Recompute();
                 }
             }
@@ -406,6 +398,29 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 list.RemoveRange(points, list.Count - points);
             while (list.Count < points)
                 list.Add(0.0);
+        }
+
+        /// <summary>
+        /// The reflection coefficient of the low-pass DC term against the trace impedance: an open
+        /// is +1, a short -1, the line impedance 0, and an other impedance Z (OtherValue, ohms)
+        /// gives (Z - Ztrace) / (Z + Ztrace).
+        /// </summary>
+        internal void CalculateReflectionCoefficient()
+        {
+            double refl = this.reflectionCoefficient;
+            switch (this.dcTerm)
+            {
+                case MTEnum.TDDCTerm.Open: refl = 1.0; break;
+                case MTEnum.TDDCTerm.Short: refl = -1.0; break;
+                case MTEnum.TDDCTerm.LineImpedance: refl = 0.0; break;
+                case MTEnum.TDDCTerm.Other:
+                    double zTrace = 50.0;
+                    if (this.timeDomain != null && this.timeDomain.ParentTrace != null && this.timeDomain.ParentTrace.TraceImpedance > 0)
+                        zTrace = this.timeDomain.ParentTrace.TraceImpedance;
+                    refl = (this.otherValue + zTrace) == 0.0 ? 0.0 : (this.otherValue - zTrace) / (this.otherValue + zTrace);
+                    break;
+            }
+            SetReflectionCoefficient(refl);
         }
 
         private void SetReflectionCoefficient(double value)
