@@ -55,5 +55,7 @@ namespace AC_MiddleTierPublic
         bool TrueBalDiffMeas_043 { get; }
         bool ExpandedIFDigitizerMemory_036 { get; }
         bool IMDView_044 { get; }
+        bool EyeDiagram_047 { get; }
+        bool SpectrumAnalysis_049 { get; }
     }
 }

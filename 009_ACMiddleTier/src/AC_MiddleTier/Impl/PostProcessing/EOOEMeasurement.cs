@@ -506,7 +506,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         // the update works on the channel's calibration module.
                         CalibrateWithCHX.ApplyExistingCalFromOEEO(rfCal, GetAppropriateOpticalType(rfCal.ExistingCal));
 
-                        CalibrateWithCHX.ChannelComponents.BaseCalModule.UpdateErrorTerm(s2pDataRealized, s2pData, EOPortSelection);
+                        CalibrateWithCHX.ChannelComponents.BaseCalModule.UpdateErrorTerm(s2pDataRealized, s2pData, HelperFunctions.GetCalPortFromCalPortBit(EOPortSelection));
 
                         // Commit publishes the changed error terms to the channel; without it the
                         // update is not applied.
@@ -683,6 +683,20 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     UseCurrentCalValueChangeEvent(this, EventArgs.Empty);
                 }
             }
+        }
+
+        /// <summary>
+        /// A two-port EO/OE measurement is made on one of the two ports of the calibration
+        /// (port 1 or port 2): such a port is taken into newPort; any other selection is refused
+        /// and newPort keeps the port already selected.
+        /// </summary>
+        private void ValidateEOPort(CalPortBit port, ref CalPortBit newPort)
+        {
+            if (port != CalPortBit.PORT1 && port != CalPortBit.PORT2)
+            {
+                throw new VNAArgumentException(ExceptionEnum.InvalidPortError, "EO port must be port 1 or port 2.", "Invalid Port");
+            }
+            newPort = port;
         }
     }
 }
