@@ -96,6 +96,11 @@ namespace AC_MiddleTier.Impl {
 
         #endregion SL Server Log Error Commands *********************************
 
-
+        /// <summary>
+        /// Writes to the trace output whatever the debug settings are.
+        /// </summary>
+        internal static void WriteToDebugWindowSpecial(string s) {
+            System.Diagnostics.Trace.WriteLine(s);
+        }
     }
 }

@@ -72,5 +72,9 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// </summary>
         void SetToDefault();
         IBroadbandCalCoaxRefModelKitCollection BroadbandCalCoaxKits { get; }
+        /// <summary>
+        /// The 0.8 mm kit, whose models the broadband cal's 3.5 mm standards use.
+        /// </summary>
+        IPoint8mmKit Point8MMKit { get; }
     }
 }

@@ -517,5 +517,21 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 return broadbandCalCoaxKits;
             }
         }
+
+        private IPoint8mmKit point8MMKit;
+        /// <summary>
+        /// The 0.8 mm kit, built on first use like the broadband-cal kits.
+        /// </summary>
+        public IPoint8mmKit Point8MMKit
+        {
+            get
+            {
+                if (point8MMKit == null)
+                {
+                    point8MMKit = new Point8MMRefModelKit();
+                }
+                return point8MMKit;
+            }
+        }
     }
 }

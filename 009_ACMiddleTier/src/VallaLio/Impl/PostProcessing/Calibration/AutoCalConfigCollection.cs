@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
  
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Result;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
  
  

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Result;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 

@@ -1,6 +1,5 @@
  
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Result;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
  
  

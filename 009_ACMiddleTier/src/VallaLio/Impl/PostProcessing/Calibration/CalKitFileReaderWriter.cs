@@ -333,7 +333,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                             {
                                 overrideSuccessful = true;
                                 isDirty = true;
-								overridenConnector = SysCtrl.CalKitAccess.SOLXCoaxKits[i].KitId;
+								overridenConnector = (SOLXCoaxialConnectorId)SysCtrl.CalKitAccess.SOLXCoaxKits[i].KitId;
                                 break;
                             }
                         }
@@ -370,24 +370,24 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                                 {
                                     SOLXConnectorId SOLXId = decodeConnectorIdSOLX(connectorId);
                                     ReadXMLFileSOLXToUD(filename, SOLXId);
-                                    SysCtrl.CalKitAccess.SOLXCoaxKits[SOLXId].Label = kitLabel;
-                                    SysCtrl.CalKitAccess.SOLXCoaxKits[SOLXId].InUse = bInUse;
+                                    SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)SOLXId].Label = kitLabel;
+                                    SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)SOLXId].InUse = bInUse;
                                     break;
                                 }
                             case CalMethod.SSLT:
                                 {
                                     SSLTConnectorId SSLTId = decodeConnectorIdSSLT(connectorId);
                                     ReadXMLFileSSLTToUD(filename, SSLTId);
-                                    SysCtrl.CalKitAccess.SSLTCoaxKits[SSLTId].Label = kitLabel;
-                                    SysCtrl.CalKitAccess.SSLTCoaxKits[SSLTId].InUse = bInUse;
+                                    SysCtrl.CalKitAccess.SSLTCoaxKits[(SSLTCoaxialConnectorId)SSLTId].Label = kitLabel;
+                                    SysCtrl.CalKitAccess.SSLTCoaxKits[(SSLTCoaxialConnectorId)SSLTId].InUse = bInUse;
                                     break;
                                 }
                             case CalMethod.SSST:
                                 {
                                     SSSTConnectorId SSSTId = decodeConnectorIdSSST(connectorId);
                                     ReadXMLFileSSSTToUD(filename, SSSTId);
-                                    SysCtrl.CalKitAccess.SSSTCoaxKits[SSSTId].Label = kitLabel;
-                                    SysCtrl.CalKitAccess.SSSTCoaxKits[SSSTId].InUse = bInUse;
+                                    SysCtrl.CalKitAccess.SSSTCoaxKits[(SSSTCoaxialConnectorId)SSSTId].Label = kitLabel;
+                                    SysCtrl.CalKitAccess.SSSTCoaxKits[(SSSTCoaxialConnectorId)SSSTId].InUse = bInUse;
                                     break;
                                 }
                             default:
@@ -510,21 +510,21 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 
             // Serial number is rewritten on each call; male and female passes both set it from the
             // same attribute.
-            SysCtrl.CalKitAccess.SOLXCoaxKits[SOLXId].SerialNumber = reader.GetAttribute(1);
+            SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)SOLXId].SerialNumber = reader.GetAttribute(1);
 
             if (connectorSex == ConnectorSex.Male)
             {
-                solxModel = SysCtrl.CalKitAccess.SOLXCoaxKits[SOLXId].MaleModel;
+                solxModel = SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)SOLXId].MaleModel;
                 updateISOLXModel(solxModel, "MaleDevices", reader, isW1Kit, isSMA, filename);
             }
             else if (connectorSex == ConnectorSex.Female)
             {
-                solxModel = SysCtrl.CalKitAccess.SOLXCoaxKits[SOLXId].FemaleModel;
+                solxModel = SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)SOLXId].FemaleModel;
                 updateISOLXModel(solxModel, "FemaleDevices", reader, isW1Kit, isSMA, filename);
             }
             else // for sexless case
             {
-                solxModel = SysCtrl.CalKitAccess.SOLXCoaxKits[SOLXId].MaleModel;
+                solxModel = SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)SOLXId].MaleModel;
                 updateISOLXModel(solxModel, "Devices", reader, isW1Kit, isSMA, filename);
             }
         }
@@ -542,16 +542,16 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 isW1Kit = true;
             }
 
-            SysCtrl.CalKitAccess.SSLTCoaxKits[SSLTId].SerialNumber = reader.GetAttribute(1);
+            SysCtrl.CalKitAccess.SSLTCoaxKits[(SSLTCoaxialConnectorId)SSLTId].SerialNumber = reader.GetAttribute(1);
 
             if (connectorSex == ConnectorSex.Male)
             {
-                ssltModel = SysCtrl.CalKitAccess.SSLTCoaxKits[SSLTId].MaleModel;
+                ssltModel = SysCtrl.CalKitAccess.SSLTCoaxKits[(SSLTCoaxialConnectorId)SSLTId].MaleModel;
                 updateISSLTModel(ssltModel, "MaleDevices", reader, isW1Kit, filename);
             }
             else
             {
-                ssltModel = SysCtrl.CalKitAccess.SSLTCoaxKits[SSLTId].FemaleModel;
+                ssltModel = SysCtrl.CalKitAccess.SSLTCoaxKits[(SSLTCoaxialConnectorId)SSLTId].FemaleModel;
                 updateISSLTModel(ssltModel, "FemaleDevices", reader, isW1Kit, filename);
             }
         }
@@ -563,16 +563,16 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             reader.XmlResolver = null;
             reader.ReadToFollowing("CalKit");
 
-            SysCtrl.CalKitAccess.SSSTCoaxKits[SSSTId].SerialNumber = reader.GetAttribute(1);
+            SysCtrl.CalKitAccess.SSSTCoaxKits[(SSSTCoaxialConnectorId)SSSTId].SerialNumber = reader.GetAttribute(1);
 
             if (connectorSex == ConnectorSex.Male)
             {
-                ssstModel = SysCtrl.CalKitAccess.SSSTCoaxKits[SSSTId].MaleModel;
+                ssstModel = SysCtrl.CalKitAccess.SSSTCoaxKits[(SSSTCoaxialConnectorId)SSSTId].MaleModel;
                 updateISSSTModel(ssstModel, "MaleDevices", reader);
             }
             else
             {
-                ssstModel = SysCtrl.CalKitAccess.SSSTCoaxKits[SSSTId].FemaleModel;
+                ssstModel = SysCtrl.CalKitAccess.SSSTCoaxKits[(SSSTCoaxialConnectorId)SSSTId].FemaleModel;
                 updateISSSTModel(ssstModel, "FemaleDevices", reader);
             }
         }
@@ -1175,8 +1175,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     SOLXConnectorId enumSOLXconnectorId = decodeConnectorIdSOLX(ConnectorId);
                             
                     //this is so the dialog can display the right label
-                    SysCtrl.CalKitAccess.SOLXCoaxKits[enumSOLXconnectorId].Label = "Lightning-CK" + LightningCKIndex;
-                    SysCtrl.CalKitAccess.SOLXCoaxKits[enumSOLXconnectorId].InUse = true;
+                    SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)enumSOLXconnectorId].Label = "Lightning-CK" + LightningCKIndex;
+                    SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)enumSOLXconnectorId].InUse = true;
                     
                 }
                 else
@@ -1737,22 +1737,22 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             tw.WriteComment("all values in standard units");
 
             tw.WriteStartElement("CalKit");
-            tw.WriteAttributeString("model", SysCtrl.CalKitAccess.SOLXCoaxKits[SOLXId].ModelStr);
-            tw.WriteAttributeString("serialNum", SysCtrl.CalKitAccess.SOLXCoaxKits[SOLXId].SerialNumber.ToString());
-            tw.WriteAttributeString("connType", SysCtrl.CalKitAccess.SOLXCoaxKits[SOLXId].Label); // connector;
+            tw.WriteAttributeString("model", SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)SOLXId].ModelStr);
+            tw.WriteAttributeString("serialNum", SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)SOLXId].SerialNumber.ToString());
+            tw.WriteAttributeString("connType", SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)SOLXId].Label); // connector;
 
             // SevenMM writes a single Devices section from the male model, matching the sexless
             // read path.
             if (SOLXId == (SOLXConnectorId.SevenMM)) // for sexless
             {
-                solxModel = SysCtrl.CalKitAccess.SOLXCoaxKits[SOLXId].MaleModel;
+                solxModel = SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)SOLXId].MaleModel;
                 writeSOLXKitMorF(solxModel, "Devices", tw, isSMA);
             }
             else
             {
-                solxModel = SysCtrl.CalKitAccess.SOLXCoaxKits[SOLXId].MaleModel;
+                solxModel = SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)SOLXId].MaleModel;
                 writeSOLXKitMorF(solxModel, "MaleDevices", tw, isSMA);
-                solxModel = SysCtrl.CalKitAccess.SOLXCoaxKits[SOLXId].FemaleModel;
+                solxModel = SysCtrl.CalKitAccess.SOLXCoaxKits[(SOLXCoaxialConnectorId)SOLXId].FemaleModel;
                 writeSOLXKitMorF(solxModel, "FemaleDevices", tw, isSMA);
             }
 
@@ -1774,13 +1774,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             tw.WriteComment("all values in standard units");
 
             tw.WriteStartElement("CalKit");
-            tw.WriteAttributeString("model", SysCtrl.CalKitAccess.SSLTCoaxKits[SSLTId].ModelStr);
-            tw.WriteAttributeString("serialNum", SysCtrl.CalKitAccess.SSLTCoaxKits[SSLTId].SerialNumber.ToString());
-            tw.WriteAttributeString("connType", SysCtrl.CalKitAccess.SSLTCoaxKits[SSLTId].Label); // connector;
+            tw.WriteAttributeString("model", SysCtrl.CalKitAccess.SSLTCoaxKits[(SSLTCoaxialConnectorId)SSLTId].ModelStr);
+            tw.WriteAttributeString("serialNum", SysCtrl.CalKitAccess.SSLTCoaxKits[(SSLTCoaxialConnectorId)SSLTId].SerialNumber.ToString());
+            tw.WriteAttributeString("connType", SysCtrl.CalKitAccess.SSLTCoaxKits[(SSLTCoaxialConnectorId)SSLTId].Label); // connector;
 
-            ssltModel = SysCtrl.CalKitAccess.SSLTCoaxKits[SSLTId].MaleModel;
+            ssltModel = SysCtrl.CalKitAccess.SSLTCoaxKits[(SSLTCoaxialConnectorId)SSLTId].MaleModel;
             writeSSLTKitMorF(ssltModel, "MaleDevices", tw);
-            ssltModel = SysCtrl.CalKitAccess.SSLTCoaxKits[SSLTId].FemaleModel;
+            ssltModel = SysCtrl.CalKitAccess.SSLTCoaxKits[(SSLTCoaxialConnectorId)SSLTId].FemaleModel;
             writeSSLTKitMorF(ssltModel, "FemaleDevices", tw);
 
             tw.WriteEndElement(); // </CalKit>    
@@ -1801,13 +1801,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             tw.WriteComment("all values in standard units");
 
             tw.WriteStartElement("CalKit");
-            tw.WriteAttributeString("model", SysCtrl.CalKitAccess.SSSTCoaxKits[SSSTId].ModelStr);
-            tw.WriteAttributeString("serialNum", SysCtrl.CalKitAccess.SSSTCoaxKits[SSSTId].SerialNumber.ToString());
-            tw.WriteAttributeString("connType", SysCtrl.CalKitAccess.SSSTCoaxKits[SSSTId].Label); // connector;
+            tw.WriteAttributeString("model", SysCtrl.CalKitAccess.SSSTCoaxKits[(SSSTCoaxialConnectorId)SSSTId].ModelStr);
+            tw.WriteAttributeString("serialNum", SysCtrl.CalKitAccess.SSSTCoaxKits[(SSSTCoaxialConnectorId)SSSTId].SerialNumber.ToString());
+            tw.WriteAttributeString("connType", SysCtrl.CalKitAccess.SSSTCoaxKits[(SSSTCoaxialConnectorId)SSSTId].Label); // connector;
 
-            ssstModel = SysCtrl.CalKitAccess.SSSTCoaxKits[SSSTId].MaleModel;
+            ssstModel = SysCtrl.CalKitAccess.SSSTCoaxKits[(SSSTCoaxialConnectorId)SSSTId].MaleModel;
             writeSSSTKitMorF(ssstModel, "MaleDevices", tw);
-            ssstModel = SysCtrl.CalKitAccess.SSSTCoaxKits[SSSTId].FemaleModel;
+            ssstModel = SysCtrl.CalKitAccess.SSSTCoaxKits[(SSSTCoaxialConnectorId)SSSTId].FemaleModel;
             writeSSSTKitMorF(ssstModel, "FemaleDevices", tw);
 
             tw.WriteEndElement(); // </CalKit>    

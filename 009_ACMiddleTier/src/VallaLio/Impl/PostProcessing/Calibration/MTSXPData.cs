@@ -5,6 +5,7 @@ using System.Text;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
+using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
@@ -368,23 +369,29 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         }
 
 
-        /// <summary>The channel does not change the file; it writes as writesFile(convmode, filename).</summary>
+        /// <summary>Writes the file for a channel, with the values as measured.</summary>
         public void writesFile(int convmode, string filename, MTEnum.ChannelEnum chanNum)
         {
-            writesFile(convmode, filename);
+            writesFile(convmode, filename, chanNum, false, false);
         }
 
         /// <summary>
-        /// zeroMatch and zeroCoupling are only accepted; the values are written as measured, as the
-        /// base writeValues does.
+        /// Writes the file for a channel; the rows go through the channel's writeValues, which
+        /// applies the channel's passivity/causality setups and writes zero for the match terms
+        /// (zeroMatch) or the coupling terms (zeroCoupling) where a derived type asks for it.
         /// </summary>
         public void writesFile(int convmode, string filename, MTEnum.ChannelEnum chanNum, bool zeroMatch, bool zeroCoupling)
         {
-            writesFile(convmode, filename);
+            writesFile(convmode, filename, (sw, multiplier, cnvmode) => writeValues(sw, multiplier, cnvmode, chanNum, zeroMatch, zeroCoupling));
         }
 
         //write out the sparams file
         public void writesFile(Int32 convmode, string filename)
+        {
+            writesFile(convmode, filename, (sw, multiplier, cnvmode) => writeValues(sw, multiplier, cnvmode));
+        }
+
+        private void writesFile(Int32 convmode, string filename, Action<StreamWriter, double, ConvMode> writeRows)
         {
             using(StreamWriter sw = new StreamWriter(filename))
             {
@@ -408,7 +415,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                         break;
                 }
                 sw.WriteLine("# GHZ S {0} R 50.0", str);
-                writeValues(sw, multiplier, cnvmode);
+                writeRows(sw, multiplier, cnvmode);
             }
 
         }
@@ -517,6 +524,49 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         public IDictionary<MTEnum.SparamSXPEnum, List<FloatComplex>> SparamData
         {
             get { return list; }
+        }
+
+        protected Int32 numpoints;
+        protected List<double> freqlist;
+        protected IDictionary<MTEnum.SparamSXPEnum, List<FloatComplex>> list;
+        protected const double dzero = 0.0;
+        protected const float fzero = 0.0f;
+
+        /// <summary>
+        /// The rows for a channel; a type that knows no channel-specific handling writes them as
+        /// its plain writeValues does.
+        /// </summary>
+        protected virtual void writeValues(StreamWriter sw, double multiplier, ConvMode cnvmode, MTEnum.ChannelEnum chanNum,
+                                           bool zeroMatch, bool zeroCoupling)
+        {
+            writeValues(sw, multiplier, cnvmode);
+        }
+
+        /// <summary>
+        /// As ConvertSParamOut(convmode, rei), but a term that is to be zeroed (a match term with
+        /// zeroMatch, a coupling term with zeroCoupling) is written as 0,0.
+        /// </summary>
+        public FloatComplex ConvertSParamOut(ConvMode convmode, FloatComplex rei, bool zeroMatch, bool zeroCoupling)
+        {
+            return ConvertSParamOut(convmode, (zeroMatch || zeroCoupling) ? zeroval : rei);
+        }
+
+        /// <summary>
+        /// Makes the stored data passive and/or causal in place, as the SnP setups ask.
+        /// makePassivePassed/makeCausalPassed are cleared when that correction could not be made;
+        /// failure is set when the data was not finite.
+        /// </summary>
+        protected void MakeCausalAndPassiveIfNeeded(double tolerance, bool makePassive, bool makeCausal, bool passivityFirst,
+                                                    ref bool failure, ref bool makePassivePassed, ref bool makeCausalPassed, bool isHarmonicSweep)
+        {
+            Func<MTEnum.SparamSXPEnum, List<FloatComplex>> s = key => list.ContainsKey(key) ? list[key] : null;
+            HelperClass.ApplyPassivityCausalityIfNeeded(
+                s(MTEnum.SparamSXPEnum.S11), s(MTEnum.SparamSXPEnum.S12), s(MTEnum.SparamSXPEnum.S13), s(MTEnum.SparamSXPEnum.S14),
+                s(MTEnum.SparamSXPEnum.S21), s(MTEnum.SparamSXPEnum.S22), s(MTEnum.SparamSXPEnum.S23), s(MTEnum.SparamSXPEnum.S24),
+                s(MTEnum.SparamSXPEnum.S31), s(MTEnum.SparamSXPEnum.S32), s(MTEnum.SparamSXPEnum.S33), s(MTEnum.SparamSXPEnum.S34),
+                s(MTEnum.SparamSXPEnum.S41), s(MTEnum.SparamSXPEnum.S42), s(MTEnum.SparamSXPEnum.S43), s(MTEnum.SparamSXPEnum.S44),
+                PortNumberEnum.PORT_ONE, tolerance, makePassive, makeCausal, passivityFirst, NumPoints,
+                ref failure, ref makePassivePassed, ref makeCausalPassed, isHarmonicSweep);
         }
     }
 
