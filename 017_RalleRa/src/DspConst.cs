@@ -465,7 +465,8 @@ namespace RalleRa
                                   START_VCO_CAL_STATE,
                                   // the callers' own states that have no counterpart above
                                   START_NONE, START_VAC,
-                                  ISR_NIOS_GET_SQUARE_UP_CAL_COEFF, ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF
+                                  ISR_NIOS_GET_SQUARE_UP_CAL_COEFF, ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF,
+                                  SERV_CMD_CWT
                                 }
      
     public enum STOP_FUNCTION   { DEFAULT_STOP, POWERUP_STOP, ABORT_CAL_STATE, 
@@ -474,7 +475,8 @@ namespace RalleRa
                                   STOP_FOR_ABORT_10MHZ_DAC_STATE,STOP_POWERUP_SELFTEST,
                                   STOP_TRIGGER_SELFTEST,ABORT_IF_CAL_STATE,ABORT_TRIGGER_SELFTEST,
                                   ABORT_TS_SRC_LVL_DAC_SWEEP,
-                                  STOP_DISABLE_RF_AND_IF_SOURCE, STOP_RF_SOURCE, STOP_CAL_FILTER, VCO_CAL, GEN_2
+                                  STOP_DISABLE_RF_AND_IF_SOURCE, STOP_RF_SOURCE, STOP_CAL_FILTER, VCO_CAL, GEN_2,
+                                  SERV_CMD_STOP_ABORT
                                 }  
     
     public enum HOLD_FUNCTION   { HOLD_NOW_PER_DISP_CHAN, 
@@ -482,14 +484,16 @@ namespace RalleRa
                                   SINGLE_AND_HOLD_PER_DISP_CHAN, 
                                   SINGLE_AND_HOLD_ALL_DISP_CHAN,
                                   HOLD_COMPUTATIONS, HOLD_COMPUTATIONS_SINGLE, AVERAGE_AND_HOLD,
-                                  REPEAT_SINGLE_SWEEP_AND_HOLD, FREQ_HOLD, FULL_SWEEP }
+                                  REPEAT_SINGLE_SWEEP_AND_HOLD, FREQ_HOLD, FULL_SWEEP,
+                                  SERV_CMD_SING_HOLD }
 
     public enum UNHOLD_FUNCTION { CONTINUOUS_SWEEP_PER_DISP_CHAN, 
                                   RESTART_SWEEP_PER_DISP_CHAN, 
                                   CONTINUOUS_SWEEP_ALL_DISP_CHAN, 
                                   RESTART_SWEEP_ALL_DISP_CHAN,
                                   UNHOLD_COMPUTATIONS, UNHOLD_SWEEP_SINGLE, UNHOLD_COMPUTATIONS_SINGLE,
-                                  GO_FROM_CW, GO_FROM_REPEATED_SWEEP_HOLD, GEN, PTGEN, UNHOLD_FREQ }
+                                  GO_FROM_CW, GO_FROM_REPEATED_SWEEP_HOLD, GEN, PTGEN, UNHOLD_FREQ,
+                                  None }
 
     public enum POWER_METER_CHANNEL_TYPE { CHANNEL_A_LOW_FREQ,
                                            CHANNEL_A_HIGH_FREQ,
@@ -711,7 +715,8 @@ public enum MEAS_PARAM {      MEASTRL_MEAS_NONE,
                               // one-port and KittyHawk translations (receiver REC, response ports RSP, reference RP)
                               B_OVER_A, A_OVER_B, ANT_A, ANT_B,
                               R_MEAS, REC_PLUS_RP, REC_MINUS_RP, REC_TO_RSP_MEAS1, RSP_MEAS1_TO_REC, RSP_MEAS1_TO_REC_PLUS_RP,
-                              REC_TO_RSP_MEAS2, RSP_MEAS2_TO_REC, RSP_MEAS2_TO_REC_PLUS_RP
+                              REC_TO_RSP_MEAS2, RSP_MEAS2_TO_REC, RSP_MEAS2_TO_REC_PLUS_RP,
+                              INVALID_NUM
                            }
 
 /// <summary>
@@ -757,7 +762,8 @@ public enum MEAS_PARAM_TYPE { A1, A2, B1, B2, LAST_SPARAM_DEF = B2, UNITY }
 /// MAX_DC_COUNT = 4 is the number of combinations.
 /// </summary>
 public enum DC_TYPE { DC2_OFF_DC1_OFF, DC2_OFF_DC1_ON,
-                           DC2_ON_DC1_OFF, DC2_ON_DC1_ON, MAX_DC_COUNT }
+                           DC2_ON_DC1_OFF, DC2_ON_DC1_ON, MAX_DC_COUNT,
+                           DC_NONE }
 
 public enum COLLECTION_MODE { SIMULTANEOUS, PORT1_ONLY, PORT2_ONLY }
 

@@ -132,5 +132,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             get { return bInUse; }
             set {bInUse = value; }
         }   
+
+        /// <summary>
+        /// A kit that reaches the other kits through SystemControl.Instance rather than through an
+        /// access point (the 0.8 mm and broadband-cal kits).
+        /// </summary>
+        public CalKit()
+        {
+        }
     }
 }

@@ -55,7 +55,10 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             /// The restart combination leaves out InformCalFreqChange, ClearTransmissionPorts and
             /// ValidateCompleteNeededBits.
             /// </summary>
-            RestartAction = ClearBitCompletedFlags | ClearBitNeededFlags | ConfigureBitsNeeded | ClearCalInitiated | ClearCalMeasurementTable
+            RestartAction = ClearBitCompletedFlags | ClearBitNeededFlags | ConfigureBitsNeeded | ClearCalInitiated | ClearCalMeasurementTable,
+            CalStandardsWereEdited = 256,
+            REFLECTIONTURNOFF = 512,
+            StandardCal = 1024
 
 
         }

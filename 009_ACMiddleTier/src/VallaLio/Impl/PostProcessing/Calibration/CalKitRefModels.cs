@@ -1,0 +1,488 @@
+using System;
+using System.Runtime.Serialization;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+
+namespace AC_MiddleTier.Impl.PostProcessing.Calibration
+{
+    /// <summary>
+    /// The label of a kit's reference model of one sex: a female standard reads "(F)" and mates
+    /// with a male test port "(M)", and the other way round; a model without sex (microstrip) has
+    /// no suffix.
+    /// </summary>
+    internal static class RefModelLabel
+    {
+        internal static string Of(string kitName, MTEnum.ConnectorSex sex, bool testPort)
+        {
+            if (sex == MTEnum.ConnectorSex.Female)
+                return kitName + (testPort ? "(M)" : "(F)");
+            if (sex == MTEnum.ConnectorSex.Male)
+                return kitName + (testPort ? "(F)" : "(M)");
+            return kitName;
+        }
+    }
+
+    /// <summary>
+    /// SSST reference model: three offset shorts of one sex. The factory coefficients are default
+    /// models; the kit's file fills them in (CalKitFileReaderWriter).
+    /// </summary>
+    [Serializable]
+    internal class SSSTRefModel : ISSSTRefModel, ISerializable
+    {
+        private MTEnum.ConnectorSex sex;
+        private string kitName;
+
+        internal SSSTRefModel(CalKitConst.SSSTConnectorId id, MTEnum.ConnectorSex s, ICalKitAccessPoint kitAccess)
+            : this(CalKitConst.SSSLTKitName[(int)id], s)
+        {
+        }
+
+        protected SSSTRefModel(string kitName, MTEnum.ConnectorSex s)
+        {
+            this.kitName = kitName;
+            sex = s;
+            SetToDefault();
+        }
+
+        protected SSSTRefModel(SerializationInfo info, StreamingContext context)
+        {
+            try
+            {
+                sex = (MTEnum.ConnectorSex)info.GetValue("Sex", typeof(MTEnum.ConnectorSex));
+                kitName = info.GetString("KitName");
+                ShortsModel = (IShortModelCollection)info.GetValue("ShortsModel", typeof(IShortModelCollection));
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Error in Serialization of SSSTRefModel.", e);
+                throw;
+            }
+        }
+
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue("Sex", sex);
+            info.AddValue("KitName", kitName);
+            info.AddValue("ShortsModel", ShortsModel);
+        }
+
+        protected virtual void SetToDefault()
+        {
+            ShortsModel = new ShortModelCollection(3);
+        }
+
+        internal void RestoreFactoryCoef(CalKitConst.SSSTConnectorId id, MTEnum.ConnectorSex s)
+        {
+            kitName = CalKitConst.SSSLTKitName[(int)id];
+            sex = s;
+            SetToDefault();
+        }
+
+        internal void InitializeFromClone(ISSSTRefModel clone)
+        {
+            try
+            {
+                for (int i = 0; i < 3; i++)
+                    ((ShortModel)ShortsModel[i]).InitializeFromClone(clone.ShortsModel[i]);
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Exception caught in InitializeFromClone of SSSTRefModel.", e);
+            }
+        }
+
+        protected string KitName
+        {
+            get { return kitName; }
+            set { kitName = value; }
+        }
+
+        public MTEnum.ConnectorSex Sex { get { return sex; } protected set { sex = value; } }
+        public IShortModelCollection ShortsModel { get; set; }
+        public string Label { get { return RefModelLabel.Of(kitName, sex, false); } }
+        public string TestPortLabel { get { return RefModelLabel.Of(kitName, sex, true); } }
+    }
+
+    /// <summary>
+    /// SSLT reference model: the SSST offset shorts plus a fixed and a sliding load; above
+    /// SlidingLoadMinFreq the sliding load is used.
+    /// </summary>
+    [Serializable]
+    internal class SSLTRefModel : SSSTRefModel, ISSLTRefModel
+    {
+        internal SSLTRefModel(CalKitConst.SSLTConnectorId id, MTEnum.ConnectorSex s, ICalKitAccessPoint kitAccess)
+            : base(CalKitConst.SSSLTKitName[(int)id], s)
+        {
+        }
+
+        protected SSLTRefModel(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            try
+            {
+                LoadModel1 = (ILoadModel)info.GetValue("LoadModel1", typeof(ILoadModel));
+                LoadModel2 = (ILoadModel)info.GetValue("LoadModel2", typeof(ILoadModel));
+                SlidingLoadMinFreq = info.GetDouble("SlidingLoadMinFreq");
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Error in Serialization of SSLTRefModel.", e);
+                throw;
+            }
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("LoadModel1", LoadModel1);
+            info.AddValue("LoadModel2", LoadModel2);
+            info.AddValue("SlidingLoadMinFreq", SlidingLoadMinFreq);
+        }
+
+        protected override void SetToDefault()
+        {
+            base.SetToDefault();
+            LoadModel1 = new LoadModel();
+            LoadModel2 = new LoadModel();
+            SlidingLoadMinFreq = 0;
+        }
+
+        internal void RestoreFactoryCoef(CalKitConst.SSLTConnectorId id, MTEnum.ConnectorSex s)
+        {
+            KitName = CalKitConst.SSSLTKitName[(int)id];
+            Sex = s;
+            SetToDefault();
+        }
+
+        internal void InitializeFromClone(ISSLTRefModel clone)
+        {
+            base.InitializeFromClone(clone);
+            try
+            {
+                ((LoadModel)LoadModel1).InitializeFromClone(clone.LoadModel1);
+                ((LoadModel)LoadModel2).InitializeFromClone(clone.LoadModel2);
+                SlidingLoadMinFreq = clone.SlidingLoadMinFreq;
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Exception caught in InitializeFromClone of SSLTRefModel.", e);
+            }
+        }
+
+        public ILoadModel LoadModel1 { get; set; }
+        public ILoadModel LoadModel2 { get; set; }
+        public double SlidingLoadMinFreq { get; set; }
+    }
+
+    /// <summary>
+    /// SOLX reference model: short, open, a fixed and a sliding load of one sex. The factory
+    /// coefficients are default models; the kit's file fills them in.
+    /// </summary>
+    [Serializable]
+    internal class SOLXRefModel : ISOLXRefModel, ISerializable
+    {
+        private MTEnum.ConnectorSex sex;
+        private string kitName;
+
+        internal SOLXRefModel(string kitName, MTEnum.ConnectorSex s)
+        {
+            this.kitName = kitName;
+            sex = s;
+            SetToDefault();
+        }
+
+        protected SOLXRefModel(SerializationInfo info, StreamingContext context)
+        {
+            try
+            {
+                sex = (MTEnum.ConnectorSex)info.GetValue("Sex", typeof(MTEnum.ConnectorSex));
+                kitName = info.GetString("KitName");
+                ShortModel = (IShortModel)info.GetValue("ShortModel", typeof(IShortModel));
+                OpenModel = (IOpenModel)info.GetValue("OpenModel", typeof(IOpenModel));
+                LoadModel1 = (ILoadModel)info.GetValue("LoadModel1", typeof(ILoadModel));
+                LoadModel2 = (ILoadModel)info.GetValue("LoadModel2", typeof(ILoadModel));
+                SlidingLoadMinFreq = info.GetDouble("SlidingLoadMinFreq");
+                ShortAngle = info.GetDouble("ShortAngle");
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Error in Serialization of SOLXRefModel.", e);
+                throw;
+            }
+        }
+
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue("Sex", sex);
+            info.AddValue("KitName", kitName);
+            info.AddValue("ShortModel", ShortModel);
+            info.AddValue("OpenModel", OpenModel);
+            info.AddValue("LoadModel1", LoadModel1);
+            info.AddValue("LoadModel2", LoadModel2);
+            info.AddValue("SlidingLoadMinFreq", SlidingLoadMinFreq);
+            info.AddValue("ShortAngle", ShortAngle);
+        }
+
+        internal void SetToDefault()
+        {
+            ShortModel = new ShortModel();
+            OpenModel = new OpenModel();
+            LoadModel1 = new LoadModel();
+            LoadModel2 = new LoadModel();
+            SlidingLoadMinFreq = 0;
+            ShortAngle = 0;
+        }
+
+        internal void InitializeFromClone(ISOLXRefModel clone)
+        {
+            try
+            {
+                ((ShortModel)ShortModel).InitializeFromClone(clone.ShortModel);
+                ((OpenModel)OpenModel).InitializeFromClone(clone.OpenModel);
+                ((LoadModel)LoadModel1).InitializeFromClone(clone.LoadModel1);
+                ((LoadModel)LoadModel2).InitializeFromClone(clone.LoadModel2);
+                SlidingLoadMinFreq = clone.SlidingLoadMinFreq;
+                ShortAngle = clone.ShortAngle;
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Exception caught in InitializeFromClone of SOLXRefModel.", e);
+            }
+        }
+
+        public MTEnum.ConnectorSex Sex { get { return sex; } }
+        public IShortModel ShortModel { get; set; }
+        public IOpenModel OpenModel { get; set; }
+        public ILoadModel LoadModel1 { get; set; }
+        public ILoadModel LoadModel2 { get; set; }
+        public double SlidingLoadMinFreq { get; set; }
+        public double ShortAngle { get; set; }
+        public string Label { get { return RefModelLabel.Of(kitName, sex, false); } }
+        public string TestPortLabel { get { return RefModelLabel.Of(kitName, sex, true); } }
+    }
+
+    /// <summary>
+    /// A coaxial SOLX kit: one reference model for each connector sex.
+    /// </summary>
+    [Serializable]
+    internal class SOLXCoaxRefModelKit : CalKit, ISOLXCoaxRefModelKit
+    {
+        private CalKitConst.SOLXConnectorId kitId;
+        private ISOLXRefModel femaleModel;
+        private ISOLXRefModel maleModel;
+
+        internal SOLXCoaxRefModelKit(CalKitConst.SOLXConnectorId id, ICalKitAccessPoint kitAccess)
+            : base(kitAccess)
+        {
+            kitId = id;
+            Label = id.ToString().Replace('_', ' ');
+            femaleModel = new SOLXRefModel(Label, MTEnum.ConnectorSex.Female);
+            maleModel = new SOLXRefModel(Label, MTEnum.ConnectorSex.Male);
+        }
+
+        protected SOLXCoaxRefModelKit(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            try
+            {
+                kitId = (CalKitConst.SOLXConnectorId)info.GetValue("KitId", typeof(CalKitConst.SOLXConnectorId));
+                femaleModel = (ISOLXRefModel)info.GetValue("FemaleModel", typeof(ISOLXRefModel));
+                maleModel = (ISOLXRefModel)info.GetValue("MaleModel", typeof(ISOLXRefModel));
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Error in Serialization of SOLXCoaxRefModelKit.", e);
+                throw;
+            }
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("KitId", kitId, kitId.GetType());
+            info.AddValue("FemaleModel", femaleModel);
+            info.AddValue("MaleModel", maleModel);
+        }
+
+        internal void InitializeFromClone(ISOLXCoaxRefModelKit clone)
+        {
+            try
+            {
+                base.InitializeFromClone(clone);
+                kitId = clone.KitId;
+                ((SOLXRefModel)femaleModel).InitializeFromClone(clone.FemaleModel);
+                ((SOLXRefModel)maleModel).InitializeFromClone(clone.MaleModel);
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Exception caught in InitializeFromClone of SOLXCoaxRefModelKit.", e);
+            }
+        }
+
+        public CalKitConst.SOLXConnectorId KitId
+        {
+            get { return kitId; }
+            set { kitId = value; }
+        }
+
+        public ISOLXRefModel MaleModel { get { return maleModel; } }
+        public ISOLXRefModel FemaleModel { get { return femaleModel; } }
+        public string CalKitModelNumber { get { return ModelStr; } }
+        public string CalKitSerialNumber { get { return SerialNumber; } }
+
+        /// <summary>
+        /// Resets this kit; the W1 kit shares its standards, so it is reset with it.
+        /// </summary>
+        public void RestoreFactoryCoef()
+        {
+            if (KitAccessPoint != null)
+                ((W1RefModelKit)KitAccessPoint.W1Kit).RestoreFactoryCoef();
+            RestoreFactoryCoefExclW1();
+        }
+
+        /// <summary>Resets only this kit's own models and serial number.</summary>
+        internal void RestoreFactoryCoefExclW1()
+        {
+            SerialNumber = "XXXXXX";
+            ((SOLXRefModel)femaleModel).SetToDefault();
+            ((SOLXRefModel)maleModel).SetToDefault();
+        }
+    }
+
+    /// <summary>
+    /// A microstrip SOLX kit: one reference model, without sex.
+    /// </summary>
+    [Serializable]
+    internal class SOLXMicrostripRefModelKit : CalKit, ISOLXMicrostripRefModelKit
+    {
+        private CalKitConst.SOLXConnectorId kitId;
+        private ISOLXRefModel model;
+
+        internal SOLXMicrostripRefModelKit(CalKitConst.SOLXConnectorId id, ICalKitAccessPoint kitAccess)
+            : base(kitAccess)
+        {
+            kitId = id;
+            Label = id.ToString().Replace('_', ' ');
+            model = new SOLXRefModel(Label, MTEnum.ConnectorSex.Unknown);
+        }
+
+        protected SOLXMicrostripRefModelKit(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            try
+            {
+                kitId = (CalKitConst.SOLXConnectorId)info.GetValue("KitId", typeof(CalKitConst.SOLXConnectorId));
+                model = (ISOLXRefModel)info.GetValue("Model", typeof(ISOLXRefModel));
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Error in Serialization of SOLXMicrostripRefModelKit.", e);
+                throw;
+            }
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("KitId", kitId, kitId.GetType());
+            info.AddValue("Model", model);
+        }
+
+        internal void InitializeFromClone(ISOLXMicrostripRefModelKit clone)
+        {
+            try
+            {
+                base.InitializeFromClone(clone);
+                kitId = clone.KitId;
+                ((SOLXRefModel)model).InitializeFromClone(clone.Model);
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Exception caught in InitializeFromClone of SOLXMicrostripRefModelKit.", e);
+            }
+        }
+
+        public CalKitConst.SOLXConnectorId KitId
+        {
+            get { return kitId; }
+            set { kitId = value; }
+        }
+
+        public ISOLXRefModel Model { get { return model; } }
+    }
+
+    /// <summary>
+    /// The W1 kit: a male and a female W1 reference model.
+    /// </summary>
+    [Serializable]
+    internal class W1RefModelKit : CalKit, IW1Kit
+    {
+        private IW1RefModel femaleModel;
+        private IW1RefModel maleModel;
+
+        internal W1RefModelKit(ICalKitAccessPoint kitAccess)
+            : base(kitAccess)
+        {
+            Label = "W1";
+            femaleModel = new W1RefModel(MTEnum.ConnectorSex.Female);
+            maleModel = new W1RefModel(MTEnum.ConnectorSex.Male);
+        }
+
+        protected W1RefModelKit(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            try
+            {
+                femaleModel = (IW1RefModel)info.GetValue("FemaleModel", typeof(IW1RefModel));
+                maleModel = (IW1RefModel)info.GetValue("MaleModel", typeof(IW1RefModel));
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Error in Serialization of W1RefModelKit", e);
+                throw;
+            }
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("FemaleModel", femaleModel);
+            info.AddValue("MaleModel", maleModel);
+        }
+
+        internal void InitializeFromClone(IW1Kit clone)
+        {
+            try
+            {
+                base.InitializeFromClone(clone);
+                CopyModel((W1RefModel)femaleModel, clone.FemaleModel);
+                CopyModel((W1RefModel)maleModel, clone.MaleModel);
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Exception caught in InitializeFromClone of W1RefModelKit.", e);
+            }
+        }
+
+        private static void CopyModel(W1RefModel to, IW1RefModel from)
+        {
+            ((ShortModel)to.ShortModel).InitializeFromClone(from.ShortModel);
+            ((OpenModel)to.OpenModel).InitializeFromClone(from.OpenModel);
+            ((LoadModel)to.LoadModel1).InitializeFromClone(from.LoadModel1);
+            for (int i = 0; i < 3; i++)
+                ((ShortModel)to.OffsetShorts[i]).InitializeFromClone(from.OffsetShorts[i]);
+            to.Label = from.Label;
+            to.SlidingLoadMinFreq = from.SlidingLoadMinFreq;
+        }
+
+        public void RestoreFactoryCoef()
+        {
+            ((W1RefModel)maleModel).RestoreFactoryCoef(MTEnum.ConnectorSex.Male);
+            ((W1RefModel)femaleModel).RestoreFactoryCoef(MTEnum.ConnectorSex.Female);
+            SerialNumber = "XXXXXX";
+        }
+
+        public IW1RefModel MaleModel { get { return maleModel; } }
+        public IW1RefModel FemaleModel { get { return femaleModel; } }
+    }
+}
