@@ -2912,5 +2912,15 @@ namespace AC_MiddleTier.Impl
             }
             return retVal;
         }
+
+        /// <summary>
+        /// The key of a broadband-cal connector's kit in the coax kit collection, which holds its
+        /// kits under the connector id's value (see BroadbandCalCoaxRefModelKitCollection).
+        /// </summary>
+        public static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.BroadbandCalCoaxialConnectorId GetAppropriateConnectorId(
+            AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.BroadbandCalConnectorId id)
+        {
+            return (AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.BroadbandCalCoaxialConnectorId)id;
+        }
     }
 }

@@ -60,5 +60,14 @@ namespace AC_MiddleTier.Impl
                 }
             }
         }
+
+        /// <summary>
+        /// Shows a processing message in the status bar message area while the processing runs
+        /// (show true) and clears it when it ends.
+        /// </summary>
+        internal void RaiseDisplayMessageEvent(bool show, string msg)
+        {
+            InformClientOfDisplayMessageIgnoringSuppress(show ? msg : string.Empty, MTEnum.DisplayInfoType.StatusBarMessageArea);
+        }
     }
 }

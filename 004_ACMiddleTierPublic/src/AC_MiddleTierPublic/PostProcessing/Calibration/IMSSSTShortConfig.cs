@@ -15,5 +15,10 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         double RefFrequency { get; set; }
         ISSSTConnector Connector { get; set; }
         MSSSShortNum ShortNum { get; }
+        /// <summary>
+        /// The connector kept for each line type, so switching the line type restores it.
+        /// </summary>
+        CalKitConst.SSSTConnectorId CoaxConnectorId { get; }
+        CalKitConst.SSSTConnectorId MicrostripConnectorId { get; }
     }
 }

@@ -485,4 +485,65 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         public IW1RefModel MaleModel { get { return maleModel; } }
         public IW1RefModel FemaleModel { get { return femaleModel; } }
     }
+
+    /// <summary>
+    /// The connector of an SSST short: its kit id and sex. The model is looked up in the system's
+    /// kits each time it is read: the coax kit's model of that sex, or the microstrip kit's model
+    /// for a connector without sex.
+    /// </summary>
+    [Serializable]
+    internal class SSSTConnector : ISSSTConnector, ISerializable
+    {
+        internal SSSTConnector()
+        {
+            SerialNum = string.Empty;
+        }
+
+        protected SSSTConnector(SerializationInfo info, StreamingContext context)
+        {
+            try
+            {
+                ConnectorType = (CalKitConst.SSSTConnectorId)info.GetValue("ConnectorType", typeof(CalKitConst.SSSTConnectorId));
+                ConnectorSex = (MTEnum.ConnectorSex)info.GetValue("Sex", typeof(MTEnum.ConnectorSex));
+                SerialNum = info.GetString("SerialNum");
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Error in Serialization of SSSTConnector.", e);
+            }
+        }
+
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue("ConnectorType", ConnectorType);
+            info.AddValue("Sex", ConnectorSex);
+            info.AddValue("SerialNum", SerialNum);
+        }
+
+        internal void InitializeFromClone(ISSSTConnector clone)
+        {
+            if (clone == null)
+                return;
+            ConnectorType = clone.ConnectorType;
+            ConnectorSex = clone.ConnectorSex;
+            SerialNum = clone.SerialNum;
+        }
+
+        public CalKitConst.SSSTConnectorId ConnectorType { get; set; }
+        public MTEnum.ConnectorSex ConnectorSex { get; set; }
+        public string SerialNum { get; set; }
+
+        public ISSSTRefModel ConnectorInfo
+        {
+            get
+            {
+                ICalKitAccessPoint kits = SystemControl.Instance.CalKitAccess;
+                if (ConnectorSex == MTEnum.ConnectorSex.Female)
+                    return kits.SSSTCoaxKits[(CalKitConst.SSSTCoaxialConnectorId)ConnectorType].FemaleModel;
+                if (ConnectorSex == MTEnum.ConnectorSex.Male)
+                    return kits.SSSTCoaxKits[(CalKitConst.SSSTCoaxialConnectorId)ConnectorType].MaleModel;
+                return kits.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorType].Model;
+            }
+        }
+    }
 }
