@@ -10,5 +10,9 @@ namespace AC_MiddleTierPublic.Sweep
         IAttenuation Attenuation { get; }
         float EffectivePower { get;}
         float SrcPowerAbove54G { get; set; }
+        /// <summary>
+        /// The power at the port without the source attenuator (EffectivePower includes it).
+        /// </summary>
+        float EffectivePowerWithoutAtten { get; }
     }
 }

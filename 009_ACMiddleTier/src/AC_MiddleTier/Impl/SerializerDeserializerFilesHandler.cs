@@ -2337,5 +2337,22 @@ namespace AC_MiddleTier.Impl
         }
 
         #endregion
+
+        /// <summary>
+        /// Folder of the network extractions' SnP files, in the serialization folder (without a
+        /// trailing separator).
+        /// </summary>
+        public static string GetNetworkExtractionsNpFilesPath()
+        {
+            return Path.Combine(SystemControl.Instance.SystemPath.SerializationPath, "NetworkExtractions");
+        }
+
+        /// <summary>
+        /// The S8P file that holds a channel's type G cross-talk network.
+        /// </summary>
+        public static string GetNetworkExtractionTypeGCrossTalkS8PFileName(ChannelEnum chanNum)
+        {
+            return "NetworkExtractionTypeGCrossTalk_" + chanNum.ToString() + ".s8p";
+        }
     }
 }

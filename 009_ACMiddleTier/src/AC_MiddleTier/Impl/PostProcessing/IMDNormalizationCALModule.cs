@@ -511,7 +511,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         this.ChannelComponents.TrCalibrator.CalStatus = false;
                     }
                     // Need to adjust source power and set CW freq
-                    if (this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort].AppropStartPower
+                    if (((PowerSweepPortPower)this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort]).AppropStartPower
                         != this.savedSinglePowerVal)
                     {
                         ((PowerSweepPortPower)this.ChannelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort]).AppropStartPower
@@ -535,7 +535,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         this.ChannelComponents.TrCalibrator.CalStatus = false;
                     }
                     // Need to adjust source power and set CW freq
-                    if (this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort].AppropStartPower
+                    if (((PowerSweepPortPower)this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort]).AppropStartPower
                         != this.savedSinglePowerVal)
                     {
                         ((PowerSweepPortPower)this.ChannelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort]).AppropStartPower
@@ -1362,11 +1362,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             {
                                 this.ChannelComponents.LinearFrequencySweep.PortPowerCollection.CouplePwrItems = this.savedIsCouple;
                             }
-                            if (channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort].AppropStartPower != this.savedStartPower)
+                            if (((PowerSweepPortPower)channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort]).AppropStartPower != this.savedStartPower)
                             {
                                 ((PowerSweepPortPower)this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort]).AppropStartPower = this.savedStartPower;
                             }
-                            if (channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort].AppropStopPower != this.savedStopPower)
+                            if (((PowerSweepPortPower)channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort]).AppropStopPower != this.savedStopPower)
                             {
                                 ((PowerSweepPortPower)this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort]).AppropStopPower = this.savedStopPower;
                             }
@@ -1375,11 +1375,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                             if (!this.ChannelComponents.LinearPowerSweep.PowerSweepPortPowerCollection.IntSrcPowerIsCoupled)
                             {
-                                if (channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.receiverPort].AppropStartPower != this.savedStartPowerR)
+                                if (((PowerSweepPortPower)channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.receiverPort]).AppropStartPower != this.savedStartPowerR)
                                 {
                                     ((PowerSweepPortPower)this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.receiverPort]).AppropStartPower = this.savedStartPowerR;
                                 }
-                                if (channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.receiverPort].AppropStopPower != this.savedStopPowerR)
+                                if (((PowerSweepPortPower)channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.receiverPort]).AppropStopPower != this.savedStopPowerR)
                                 {
                                     ((PowerSweepPortPower)this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.receiverPort]).AppropStopPower = this.savedStopPowerR;
                                 }
@@ -1390,7 +1390,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             ((PowerSweepPortPower)this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort]).GeneratePowerList();
                             ((PowerSweepPortPower)this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.receiverPort]).GeneratePowerList();
 
-                            if (channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort].AppropSinglePowerValue != this.savedSinglePowerVal)
+                            if (((PowerSweepPortPower)channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort]).AppropSinglePowerValue != this.savedSinglePowerVal)
                             {
                                 ((PowerSweepPortPower)this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort]).AppropSinglePowerValue = this.savedSinglePowerVal;
                             }
@@ -1398,7 +1398,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             {
                                 this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort].IsSinglePowerOn = this.savedCwMode;
                             }
-                            if (channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.receiverPort].AppropSinglePowerValue != this.savedSinglePowerValR)
+                            if (((PowerSweepPortPower)channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.receiverPort]).AppropSinglePowerValue != this.savedSinglePowerValR)
                             {
                                 ((PowerSweepPortPower)this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.receiverPort]).AppropSinglePowerValue = this.savedSinglePowerValR;
                             }

@@ -3408,5 +3408,9 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             get { return this.CalType.ToString().IndexOf("mixer", StringComparison.OrdinalIgnoreCase) >= 0; }
         }
         #endregion
+
+        public bool InNetworkExtractionMeasurementState { get; set; }
+
+        public bool NetworkExtractionMeasurementInitiated { get; set; }
     }
 }

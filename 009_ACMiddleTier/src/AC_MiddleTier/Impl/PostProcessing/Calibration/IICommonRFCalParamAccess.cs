@@ -783,6 +783,17 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         /// </param>
         void SetMainCalType(CalType type, bool isExternalPortsTestSetOn);
 
+        /// <summary>
+        /// A network extraction is measuring its standards; cleared when the extraction's
+        /// measurement ends or is abandoned.
+        /// </summary>
+        bool InNetworkExtractionMeasurementState { get; set; }
+
+        /// <summary>
+        /// The network extraction's measurement has been started; cleared with
+        /// InNetworkExtractionMeasurementState.
+        /// </summary>
+        bool NetworkExtractionMeasurementInitiated { get; set; }
     }
 
 }

@@ -55,13 +55,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         #endregion
 
         /// <summary>
-        /// Every device must be an LRXDevice for this cast to work.
+        /// The collection holds only MTRLDevice objects, each reset to its defaults.
         /// </summary>
         internal void SetToDefault()
         {
             foreach (IMTRLDevice device in this.mtrlDevices)
             {
-                ((LRXDevice)device).SetToDefault();          
+                ((MTRLDevice)device).SetToDefault();          
             }                
         }
 

@@ -546,4 +546,100 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             }
         }
     }
+
+    /// <summary>
+    /// Line standard of an LRX/mTRL device: its length and loss at a reference frequency. Each
+    /// change is announced with the device number and the calibration it belongs to.
+    /// </summary>
+    [Serializable]
+    internal class LRXLineModel : ILRXLineModel
+    {
+        private readonly MTEnum.ChannelEnum chanNum;
+        private readonly MTEnum.LRXDevicesNum deviceNum;
+        private readonly MTEnum.CalNum calNum;
+        private double length, lineLoss, refFrequency;
+
+        public event EventHandler<ThreeParamEventArgs<double, MTEnum.LRXDevicesNum, MTEnum.CalNum>> LineLengthChangedEvent;
+        public event EventHandler<ThreeParamEventArgs<double, MTEnum.LRXDevicesNum, MTEnum.CalNum>> LineLossChangedEvent;
+        public event EventHandler<ThreeParamEventArgs<double, MTEnum.LRXDevicesNum, MTEnum.CalNum>> RefFrequencyChangedEvent;
+
+        internal LRXLineModel(MTEnum.ChannelEnum chanNum, MTEnum.LRXDevicesNum deviceNum, MTEnum.CalNum calNum)
+        {
+            this.chanNum = chanNum;
+            this.deviceNum = deviceNum;
+            this.calNum = calNum;
+            SetToDefault();
+        }
+
+        /// <summary>A lossless line of zero length.</summary>
+        internal void SetToDefault()
+        {
+            length = 0;
+            lineLoss = 0;
+            refFrequency = 0;
+        }
+
+        private void Raise(EventHandler<ThreeParamEventArgs<double, MTEnum.LRXDevicesNum, MTEnum.CalNum>> handler, double value)
+        {
+            if (handler != null)
+                handler(this, new ThreeParamEventArgs<double, MTEnum.LRXDevicesNum, MTEnum.CalNum>(value, deviceNum, calNum));
+        }
+
+        public MTEnum.ChannelEnum ChanNum { get { return chanNum; } }
+        public double Length { get { return length; } set { length = value; Raise(LineLengthChangedEvent, value); } }
+        public double LineLoss { get { return lineLoss; } set { lineLoss = value; Raise(LineLossChangedEvent, value); } }
+        public double RefFrequency { get { return refFrequency; } set { refFrequency = value; Raise(RefFrequencyChangedEvent, value); } }
+    }
+
+    /// <summary>
+    /// Reflect standard of an LRX/mTRL calibration, open-like or short-like, behind an offset
+    /// length.
+    /// </summary>
+    [Serializable]
+    internal class LRXReflectDevice : ILRXReflectDevice
+    {
+        private readonly MTEnum.LRXReflectionType reflectionType;
+        private readonly MTEnum.CalNum calNum;
+        private double offsetLength;
+
+        public event EventHandler<TwoParamEventArgs<double, MTEnum.CalNum>> OffsetLengthChangedEvent;
+
+        internal LRXReflectDevice(MTEnum.LRXReflectionType reflectionType, MTEnum.CalNum calNum)
+        {
+            this.reflectionType = reflectionType;
+            this.calNum = calNum;
+            SetToDefault();
+        }
+
+        /// <summary>No offset.</summary>
+        internal void SetToDefault()
+        {
+            offsetLength = 0;
+        }
+
+        public MTEnum.LRXReflectionType ReflectionType { get { return reflectionType; } }
+
+        public double OffsetLength
+        {
+            get { return offsetLength; }
+            set
+            {
+                offsetLength = value;
+                if (OffsetLengthChangedEvent != null)
+                    OffsetLengthChangedEvent(this, new TwoParamEventArgs<double, MTEnum.CalNum>(value, calNum));
+            }
+        }
+    }
+
+    /// <summary>
+    /// What a kit file's header tells before the kit is installed: label, serial number, the
+    /// calibration method it is for, and whether its devices have a sex.
+    /// </summary>
+    internal class CalKitFileInfo : ICalKitFileInfo
+    {
+        public string Label { get; set; }
+        public string SerialNumber { get; set; }
+        public MTEnum.CalMethod CalMethod { get; set; }
+        public bool IsSexless { get; set; }
+    }
 }

@@ -319,17 +319,17 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     }
 
     /// <summary>
-    /// One load model per port, from port one up to the highest port.
+    /// One load model per port, for the first maxPort ports (Port1 = 0 onwards).
     /// </summary>
     [Serializable]
     internal class LoadModelCollection : ILoadModelCollection
     {
         private readonly Dictionary<MTEnum.PortNumberEnum, ILoadModel> loads = new Dictionary<MTEnum.PortNumberEnum, ILoadModel>();
 
-        public LoadModelCollection(MTEnum.PortNumberEnum maxPort)
+        public LoadModelCollection(int maxPort)
         {
-            for (MTEnum.PortNumberEnum port = MTEnum.PortNumberEnum.PORT_ONE; port <= maxPort; port++)
-                loads.Add(port, new LoadModel());
+            for (int port = 0; port < maxPort; port++)
+                loads.Add((MTEnum.PortNumberEnum)port, new LoadModel());
         }
 
         private LoadModelCollection()
