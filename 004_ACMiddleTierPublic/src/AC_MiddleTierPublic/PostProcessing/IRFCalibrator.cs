@@ -744,5 +744,10 @@ namespace AC_MiddleTierPublic.PostProcessing
         void MeasureDeviceLine(MTEnum.TransmissionPort port, MTEnum.LRXDevicesNum device);
         void MeasureMSSSTMatch(MTEnum.PortNumberEnum port);
         string GetExistingCalInformation(bool useOhmSymbol);
+        /// <summary>
+        /// The K value that widens the secondary match correction's second-pass gate for a setup
+        /// type.
+        /// </summary>
+        double GetSecondaryMatchKValueToUse(MTEnum.SMCSetupType setupType);
     }
 }

@@ -2637,5 +2637,40 @@ namespace AC_MiddleTier.Impl
                 }
             }
         }
+        /// <summary>
+        /// A maximum (or, for the minimum search types, minimum) search on the given data instead
+        /// of the trace: the marker goes to the index of the largest (smallest) value.
+        /// </summary>
+        public void PerformSearch(List<float> data, MTEnum.MarkerSearchType searchType)
+        {
+            if (data == null || data.Count == 0)
+                return;
+            bool minimum = searchType == MTEnum.MarkerSearchType.Min || searchType == MTEnum.MarkerSearchType.Minimum
+                           || searchType == MTEnum.MarkerSearchType.SEARCHTYPE_Min;
+            int found = 0;
+            for (int i = 1; i < data.Count; i++)
+            {
+                if (minimum ? data[i] < data[found] : data[i] > data[found])
+                    found = i;
+            }
+            MarkerDataPointValue = found;
+        }
+
+        /// <summary>
+        /// A peak search on the given data instead of the trace, with the marker's peak settings
+        /// (threshold, excursion, polarity, last search type). The peaks found are added to
+        /// searchItems and the marker goes to the first; true when one was found.
+        /// </summary>
+        public bool PerformSearchPeak(List<float> data, IMarkerSearchItemCollection searchItems)
+        {
+            bool found = false;
+            if (data == null || data.Count < 2)
+                return found;
+            IMarkerSearchItemCollection items = searchItems ?? new MarkerSearchItemCollection();
+            Parent.ParentTrace.GraphTypeConversion.FindPeakIndex(data, MarkerPeak, 0, data.Count - 1, ref items, ref found);
+            if (found && items.Count > 0)
+                SetAppropriateIndexForPeakSearch(0, items);
+            return found;
+        }
     }
 }

@@ -62,12 +62,15 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// Shows a processing message in the status bar message area while the processing runs
-        /// (show true) and clears it when it ends.
+        /// Shows a TMS processing message in the status bar message area while a TMS sweep or its
+        /// processing runs, and clears it in any other state.
         /// </summary>
-        internal void RaiseDisplayMessageEvent(bool show, string msg)
+        internal void RaiseDisplayMessageEvent(MTEnum.TMSSweepState state, string msg)
         {
-            InformClientOfDisplayMessageIgnoringSuppress(show ? msg : string.Empty, MTEnum.DisplayInfoType.StatusBarMessageArea);
+            bool inProgress = state == MTEnum.TMSSweepState.IsTMSSweeping || state == MTEnum.TMSSweepState.inTms
+                              || state == MTEnum.TMSSweepState.MEAS_POWER_RATIOS
+                              || state == MTEnum.TMSSweepState.ProcessingSweepinProgress;
+            InformClientOfDisplayMessageIgnoringSuppress(inProgress ? msg : string.Empty, MTEnum.DisplayInfoType.StatusBarMessageArea);
         }
     }
 }

@@ -155,5 +155,15 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
 
         public abstract void PerformProcessing();
+
+        /// <summary>
+        /// The block type, for a derived block that is built as one kind (time domain) and
+        /// processes as another (secondary match correction).
+        /// </summary>
+        protected MTEnum.PostProcessingBlockType PostProcessingType
+        {
+            get { return this.blockType; }
+            set { this.blockType = value; }
+        }
     }
 }

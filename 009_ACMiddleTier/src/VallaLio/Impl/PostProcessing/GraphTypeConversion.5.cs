@@ -636,7 +636,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         /// <summary>
         /// Picks the search by the marker's polarity. An unlisted polarity adds nothing.
         /// </summary>
-        private void FindPeakIndex(List<float> data, IMarkerPeakVariable targetMkr, int start, int stop, ref IMarkerSearchItemCollection items, ref bool targetFound)
+        internal void FindPeakIndex(List<float> data, IMarkerPeakVariable targetMkr, int start, int stop, ref IMarkerSearchItemCollection items, ref bool targetFound)
         {
             try
             {

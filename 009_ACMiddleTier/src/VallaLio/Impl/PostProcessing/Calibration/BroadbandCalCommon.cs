@@ -365,7 +365,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             }
         }
         #endregion
-        internal IRFCalibrator Calibrator
+        internal AC_MiddleTierPublic.PostProcessing.IRFCalibrator Calibrator
         {
             get { return this.commonStruct.Parent; }
         }
