@@ -2970,5 +2970,22 @@ namespace AC_MiddleTier.Impl.ActionClass
             ((ChanMarker)ChannelComponents.ChanMarkerControl).UpdateAllMarker();
             ChannelComponents.ChannelLimitController.UpdateAllLimits();			
         }
+
+        /// <summary>
+        /// Sends a given measurement translation table to the channel as it is (TMS puts back the
+        /// table that was last sent after its own measurements).
+        /// </summary>
+        public void SendMeasurementTranslationTable(DspConst.MEAS_TRANSLATION_TABLE table)
+        {
+            try
+            {
+                DspChannel.Config.ChannelMeasureTranslation(table);
+                MtELWrapper.WriteInfoToEventLog("Send MeasTranslationConfig");
+            }
+            catch (Exception ex)
+            {
+                MtELWrapper.WriteErrorToEventLog("Exception caught in sending measurementTranslation table.", ex);
+            }
+        }
     }
 }

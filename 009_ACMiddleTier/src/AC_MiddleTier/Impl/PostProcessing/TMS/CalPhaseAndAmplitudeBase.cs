@@ -152,7 +152,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
         {
             // Always returns AC_NO_ERROR. A failure at one point only zeroes that point and posts
             // a status message, and the loop then continues with the next index.
-            IChannelInfo channelInfo = SystemControl.Instance.ChannelCollection[this.tmsProcessor.ChanNum];
+            IChannel channelInfo = SystemControl.Instance.ChannelCollection[this.tmsProcessor.ChanNum];
 
             double frequency = 0.0;
             float deliveredPhase = 0.0f;
@@ -209,7 +209,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
                         TrueModeStimulusUtilities.CalculateDeliveredPhaseAndAmplitude(
                                                 oFrwStmlus, oFrwDlvrd, swCorrectionTerm,
                                                 epxs, epys, edx, edy, etxx, etrans, etyy,
-                                                out deliveredPhase, out deliveredAmplitude);
+                                                ref deliveredPhase, ref deliveredAmplitude);
                         #endregion
 
                         this.tmsProcessor.PhaseOffsetList[curFreqIndex] =
