@@ -1450,7 +1450,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                     if (this.IsNoiseCal)
                     {
-                        Trace t = this.TraceCollection[(int)MTEnum.TraceEnum.Data];
+                        Trace t = (Trace)this.TraceCollection[(int)MTEnum.TraceEnum.Data];
                         t.NoiseFigurePostProcessing = this.saveNoiseFigurePostProcessing;
                         t.Scaling.Resolution = this.savedScalingResolution;
                         t.Scaling.ReferenceValue = this.savedReferenceValue;
@@ -1496,7 +1496,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 // is one power point.
                 if (this.savedSweepType != MTEnum.SweepTypeEnum.PowerSweep)
                 {
-                    IAveraging avg = this.ChannelComponents.AveragingControl;
+                    AC_MiddleTierPublic.IAveraging avg = this.ChannelComponents.AveragingControl;
                     if (avg.AveragingIsOn &&
                         (avg.Type == MTEnum.AveragingTypeEnum.Sweep))
                     {
@@ -1727,6 +1727,87 @@ namespace AC_MiddleTier.Impl.PostProcessing
             return success;
         }
         #endregion
+
+        /// <summary>
+        /// The port of a receiver parameter: a1/b1 are port 1's reference and test receivers, up
+        /// to a4/b4 for port 4; any other parameter gives Undefined.
+        /// </summary>
+        private MTEnum.PortNumberEnum GetAppropriateRcvrPort(MTEnum.ParamDefEnum pd)
+        {
+            switch (pd)
+            {
+                case MTEnum.ParamDefEnum.A1:
+                case MTEnum.ParamDefEnum.B1:
+                    return MTEnum.PortNumberEnum.PORT1;
+                case MTEnum.ParamDefEnum.A2:
+                case MTEnum.ParamDefEnum.B2:
+                    return MTEnum.PortNumberEnum.PORT2;
+                case MTEnum.ParamDefEnum.A3:
+                case MTEnum.ParamDefEnum.B3:
+                    return MTEnum.PortNumberEnum.PORT3;
+                case MTEnum.ParamDefEnum.A4:
+                case MTEnum.ParamDefEnum.B4:
+                    return MTEnum.PortNumberEnum.PORT4;
+                default:
+                    return MTEnum.PortNumberEnum.Undefined;
+            }
+        }
+
+        /// <summary>
+        /// The receiver parameter measured for a port's receiver: the reference receiver is the
+        /// port's a wave, the test receiver its b wave (the DUT = b / a formulation).
+        /// </summary>
+        private MTEnum.ParamDefEnum GetAppropriateNumerator(MTEnum.PortNumberEnum rcvrPort, MTEnum.MeasChannelEnum rcvrType)
+        {
+            bool reference = rcvrType == MTEnum.MeasChannelEnum.Reference || rcvrType == MTEnum.MeasChannelEnum.Ref
+                             || rcvrType == MTEnum.MeasChannelEnum.ReferenceChannel;
+            switch (rcvrPort)
+            {
+                case MTEnum.PortNumberEnum.PORT2:
+                    return reference ? MTEnum.ParamDefEnum.A2 : MTEnum.ParamDefEnum.B2;
+                case MTEnum.PortNumberEnum.PORT3:
+                    return reference ? MTEnum.ParamDefEnum.A3 : MTEnum.ParamDefEnum.B3;
+                case MTEnum.PortNumberEnum.PORT4:
+                    return reference ? MTEnum.ParamDefEnum.A4 : MTEnum.ParamDefEnum.B4;
+                default:
+                    return reference ? MTEnum.ParamDefEnum.A1 : MTEnum.ParamDefEnum.B1;
+            }
+        }
+
+        /// <summary>
+        /// The port of the internal source that drives tone 1, as SetDrivingPortbyIMDSrc finds
+        /// it. imdViewPort gets that port; the driving port returned is Undefined when it is the
+        /// Aux-mod port (tone 1 is always the IMD application's own).
+        /// </summary>
+        private MTEnum.PortNumberEnum GetIMDDrivingPort(ref MTEnum.PortNumberEnum imdViewPort)
+        {
+            MTEnum.IMDToneSource imdToneSrce = this.ChannelComponents.IMDViewSetup.Tone1Source;
+            MTEnum.PortNumberEnum port = MTEnum.PortNumberEnum.PORT1;
+            IMDHelperFunctions.GetPortNumberBasedOnInternalToneSrc(imdToneSrce,
+                                                    ref port,
+                                                    SystemControl.Instance.Configuration.OptionsAvailable.SecondSource_031,
+                                                    SystemControl.Instance.Configuration.IsExternalPortsTestSetOn,
+                                                    this.ThisApp);
+            imdViewPort = port;
+            return IsAuxModPort(imdToneSrce, port) ? MTEnum.PortNumberEnum.Undefined : port;
+        }
+
+        /// <summary>
+        /// The port that drives the user-defined trace in the IMD normalization cal. The bypassed
+        /// tone-1 source on port 3 without the external test set is routed through port 2 (as the
+        /// segment power uses it); an undefined port drives from port 1.
+        /// </summary>
+        private MTEnum.PortNumberEnum GetUserDefineDrivingPortForIMDView(MTEnum.PortNumberEnum imdViewPort)
+        {
+            if (imdViewPort == MTEnum.PortNumberEnum.Undefined)
+                return MTEnum.PortNumberEnum.PORT1;
+            if (SystemControl.Instance.IMDViewObjectCreated
+                && this.ChannelComponents.IMDViewSetup.Tone1Source == MTEnum.IMDToneSource.Tone1_NA4405_Bypassed
+                && !SystemControl.Instance.Configuration.IsExternalPortsTestSetOn
+                && imdViewPort == MTEnum.PortNumberEnum.PORT3)
+                return MTEnum.PortNumberEnum.PORT2;
+            return imdViewPort;
+        }
     }
     #endregion
 }
