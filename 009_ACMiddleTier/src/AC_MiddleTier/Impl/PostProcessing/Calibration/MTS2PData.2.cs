@@ -463,7 +463,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     bool bOutgoingS21MissingIsSE = false;
                     bool bOutgoingS12MissingIsSE = false;
                     double toleranceFactor = snpSetups.PassivityTolerance;
-                    Utilities.HelperClass.ApplyPassivityCausalityIfNeeded(this.S11, this.S12, null, null,
+                    AC_MiddleTierPublic.Utilities.HelperClass.ApplyPassivityCausalityIfNeeded(this.S11, this.S12, null, null,
                         this.S21, this.S22, null, null, null, null, null, null, null, null, null, null,
                         MTEnum.PortNumberEnum.Port1, toleranceFactor, snpSetups.MakePassive, snpSetups.MakeCausal,
                         snpSetups.PassivityFirst, this.NumPoints, ref unbounded, ref bPassivity, ref bCausality,

@@ -158,7 +158,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             get
             {
-                return m_RFCalibrator.TwoPortCalSubSet[m_eCalConfig].IsUsed;
+                return m_RFCalibrator.TwoPortCalSubSet[(MTEnum.CalNum)m_eCalConfig].IsUsed;
             }
             set
             {
@@ -329,7 +329,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             get
             {
-                return m_RFCalibrator.TwoPortCalSubSet[m_eCalConfig].PortSelection;
+                return m_RFCalibrator.TwoPortCalSubSet[(MTEnum.CalNum)m_eCalConfig].PortSelection;
             }
             set
             {
@@ -385,7 +385,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             get
             {
                 MTEnum.CalType eCalType = m_RFCalibrator.CalType;
-                MTEnum.CalNum eCalNum = m_eCalConfig;
+                MTEnum.CalNum eCalNum = (MTEnum.CalNum)m_eCalConfig;
                 MTEnum.TwoPortCalType eTwoPortCalType = MTEnum.TwoPortCalType.NORMAL;
                 MTEnum.AutoCalType eRetCalType = MTEnum.AutoCalType.Normal;
 
@@ -409,7 +409,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             }
             set
             {
-                MTEnum.CalNum eCalNum = m_eCalConfig;
+                MTEnum.CalNum eCalNum = (MTEnum.CalNum)m_eCalConfig;
 
                 // Under TRL an Adapter request is ignored, and under UTRL only an Adapter request
                 // has an effect. Otherwise the subset receives the stored field m_eCalType, not
