@@ -467,7 +467,8 @@ namespace RalleRa
                                   START_NONE, START_VAC,
                                   ISR_NIOS_GET_SQUARE_UP_CAL_COEFF, ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF, Auto_IF_Cal, ThreeStateCalibration, POW_CAL, REREGISTER_AND_HOLD_POINT, START_INVERSE_CAL,
                                   // the PC scheduler's own starts
-                                  CALIBRATION, FNC_START_SWEEP, IMMEDIATE, MANUAL_MEASURE, START_ALL
+                                  CALIBRATION, FNC_START_SWEEP, IMMEDIATE, MANUAL_MEASURE, START_ALL,
+                                  SERV_CMD_CWT
                                 }
      
     public enum STOP_FUNCTION   { DEFAULT_STOP, POWERUP_STOP, ABORT_CAL_STATE, 
@@ -478,7 +479,8 @@ namespace RalleRa
                                   ABORT_TS_SRC_LVL_DAC_SWEEP,
                                   STOP_DISABLE_RF_AND_IF_SOURCE, STOP_RF_SOURCE, STOP_CAL_FILTER, VCO_CAL, GEN_2, ABORT_ALC_CAL,
                                   // the PC scheduler's own stops
-                                  FNC_STOP_SWEEP_NICELY, KILL, STOP_CHANNEL, STOP_COMMANDED_LOOP_END, STOP_IF_NOT_STOPPED_DATA_INVALID
+                                  FNC_STOP_SWEEP_NICELY, KILL, STOP_CHANNEL, STOP_COMMANDED_LOOP_END, STOP_IF_NOT_STOPPED_DATA_INVALID,
+                                  SERV_CMD_STOP_ABORT
                                 }  
     
     public enum HOLD_FUNCTION   { HOLD_NOW_PER_DISP_CHAN, 
@@ -490,7 +492,8 @@ namespace RalleRa
                                   /* the middle tier's names; NONE, Default and ZeroedState are the unset value 0 */
                                   NONE = 0, Default = 0, ZeroedState = 0, ON = FULL_SWEEP + 1, CHOP_OFF, RF, RF_CW, UnholdState, HOLD_SWEEP, HOLD_INSTANTLY,
                                   // the PC scheduler's own holds
-                                  MANUAL_HOLD, PC_CONTROL_HOLD, HOLD_ALL_RFCAL, HOLD_ALL_UTILS, HOLD_PULSE, HOLD_READ, DISPLAY_ERROR, NO_HOLD }
+                                  MANUAL_HOLD, PC_CONTROL_HOLD, HOLD_ALL_RFCAL, HOLD_ALL_UTILS, HOLD_PULSE, HOLD_READ, DISPLAY_ERROR, NO_HOLD,
+                                  SERV_CMD_SING_HOLD }
 
     public enum UNHOLD_FUNCTION { CONTINUOUS_SWEEP_PER_DISP_CHAN, 
                                   RESTART_SWEEP_PER_DISP_CHAN, 
@@ -499,7 +502,8 @@ namespace RalleRa
                                   UNHOLD_COMPUTATIONS, UNHOLD_SWEEP_SINGLE, UNHOLD_COMPUTATIONS_SINGLE,
                                   GO_FROM_CW, GO_FROM_REPEATED_SWEEP_HOLD, GEN, PTGEN, UNHOLD_FREQ,
                                   // the PC scheduler's own unholds
-                                  UNHOLD_ALL_RFCAL, UNHOLD_ALL_UTILS, UNHOLD_NEXT, UNHOLD_NOW, UNHOLD_START }
+                                  UNHOLD_ALL_RFCAL, UNHOLD_ALL_UTILS, UNHOLD_NEXT, UNHOLD_NOW, UNHOLD_START,
+                                  None }
 
     public enum POWER_METER_CHANNEL_TYPE { CHANNEL_A_LOW_FREQ,
                                            CHANNEL_A_HIGH_FREQ,
@@ -721,7 +725,8 @@ public enum MEAS_PARAM {      MEASTRL_MEAS_NONE,
                               // one-port and KittyHawk translations (receiver REC, response ports RSP, reference RP)
                               B_OVER_A, A_OVER_B, ANT_A, ANT_B,
                               R_MEAS, REC_PLUS_RP, REC_MINUS_RP, REC_TO_RSP_MEAS1, RSP_MEAS1_TO_REC, RSP_MEAS1_TO_REC_PLUS_RP,
-                              REC_TO_RSP_MEAS2, RSP_MEAS2_TO_REC, RSP_MEAS2_TO_REC_PLUS_RP
+                              REC_TO_RSP_MEAS2, RSP_MEAS2_TO_REC, RSP_MEAS2_TO_REC_PLUS_RP,
+                              INVALID_NUM
                            }
 
 /// <summary>
@@ -767,7 +772,8 @@ public enum MEAS_PARAM_TYPE { A1, A2, B1, B2, LAST_SPARAM_DEF = B2, UNITY }
 /// MAX_DC_COUNT = 4 is the number of combinations.
 /// </summary>
 public enum DC_TYPE { DC2_OFF_DC1_OFF, DC2_OFF_DC1_ON,
-                           DC2_ON_DC1_OFF, DC2_ON_DC1_ON, MAX_DC_COUNT }
+                           DC2_ON_DC1_OFF, DC2_ON_DC1_ON, MAX_DC_COUNT,
+                           DC_NONE }
 
 public enum COLLECTION_MODE { SIMULTANEOUS, PORT1_ONLY, PORT2_ONLY }
 

@@ -3013,5 +3013,15 @@ namespace AC_MiddleTier.Impl
                     throw new ArgumentOutOfRangeException("port", port, "Not a single calibration port.");
             }
         }
+
+        /// <summary>
+        /// The key of a broadband-cal connector's kit in the coax kit collection, which holds its
+        /// kits under the connector id's value (see BroadbandCalCoaxRefModelKitCollection).
+        /// </summary>
+        public static AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.BroadbandCalCoaxialConnectorId GetAppropriateConnectorId(
+            AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.BroadbandCalConnectorId id)
+        {
+            return (AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.BroadbandCalCoaxialConnectorId)id;
+        }
     }
 }

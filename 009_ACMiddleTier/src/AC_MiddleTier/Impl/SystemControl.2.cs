@@ -60,5 +60,17 @@ namespace AC_MiddleTier.Impl
                 }
             }
         }
+
+        /// <summary>
+        /// Shows a TMS processing message in the status bar message area while a TMS sweep or its
+        /// processing runs, and clears it in any other state.
+        /// </summary>
+        internal void RaiseDisplayMessageEvent(MTEnum.TMSSweepState state, string msg)
+        {
+            bool inProgress = state == MTEnum.TMSSweepState.IsTMSSweeping || state == MTEnum.TMSSweepState.inTms
+                              || state == MTEnum.TMSSweepState.MEAS_POWER_RATIOS
+                              || state == MTEnum.TMSSweepState.ProcessingSweepinProgress;
+            InformClientOfDisplayMessageIgnoringSuppress(inProgress ? msg : string.Empty, MTEnum.DisplayInfoType.StatusBarMessageArea);
+        }
     }
 }

@@ -102,5 +102,12 @@ namespace AC_MiddleTier.Impl {
         internal static void WriteToDebugWindow(string s) {
             System.Diagnostics.Debug.WriteLine(s);
         }
+
+        /// <summary>
+        /// Writes to the trace output whatever the debug settings are.
+        /// </summary>
+        internal static void WriteToDebugWindowSpecial(string s) {
+            System.Diagnostics.Trace.WriteLine(s);
+        }
     }
 }

@@ -2977,5 +2977,21 @@ namespace AC_MiddleTier.Impl.ActionClass
         /// </summary>
         public DspConst.MEAS_TRANSLATION_TABLE LastSendTranslationTable { get; private set; }
         public DspConst.MEAS_CONFIG LastSendMeasConfig { get; private set; }
+        /// <summary>
+        /// Sends a given measurement translation table to the channel as it is (TMS puts back the
+        /// table that was last sent after its own measurements).
+        /// </summary>
+        public void SendMeasurementTranslationTable(DspConst.MEAS_TRANSLATION_TABLE table)
+        {
+            try
+            {
+                DspChannel.Config.ChannelMeasureTranslation(table);
+                MtELWrapper.WriteInfoToEventLog("Send MeasTranslationConfig");
+            }
+            catch (Exception ex)
+            {
+                MtELWrapper.WriteErrorToEventLog("Exception caught in sending measurementTranslation table.", ex);
+            }
+        }
     }
 }

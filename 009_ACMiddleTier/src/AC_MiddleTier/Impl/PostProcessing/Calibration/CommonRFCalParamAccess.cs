@@ -3414,5 +3414,9 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         /// </summary>
         public IDigitizerAppCalSetup AdvancedFastCWCalSetup { get; internal set; }
         #endregion
+
+        public bool InNetworkExtractionMeasurementState { get; set; }
+
+        public bool NetworkExtractionMeasurementInitiated { get; set; }
     }
 }
