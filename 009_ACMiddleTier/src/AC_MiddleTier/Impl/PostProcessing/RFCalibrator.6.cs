@@ -511,9 +511,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                 this.applyCal = false;
 
-                if (this.eg != null)
+                if (this.calStatusEvent != null)
                 {
-                    this.eg.Invoke(this, new ThreeParamEventArgs<bool>(this.applyCal, this.ChanNum, this.AppName));
+                    this.calStatusEvent.Invoke(this, new ThreeParamEventArgs<bool>(this.applyCal, this.ChanNum, this.AppName));
                 }
 
                 this.InRFCalMeasurementState = false;
@@ -670,9 +670,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 if (inRecallCalSetup == true)
                     inRecallCalSetup = false;
 
-                if (this.eu != null)
+                if (this.checkAllowThruUpdateEvent != null)
                 {
-                    this.eu.Invoke(this, new ThreeParamEventArgs<bool>(true, this.ChanNum, this.AppName));
+                    this.checkAllowThruUpdateEvent.Invoke(this, new ThreeParamEventArgs<bool>(true, this.ChanNum, this.AppName));
                 }
             }
         }

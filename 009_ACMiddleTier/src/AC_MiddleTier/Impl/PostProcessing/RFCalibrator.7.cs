@@ -511,9 +511,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
         (this.commonRFCalAcces as IIHybridCalAcess).IsolationMeasured = value;
         // The event is raised after the value is stored, on every set, even when the value is
         // unchanged.
-        if (this.ev != null)
+        if (this.isolationMeasuredChangeEvent != null)
         {
-          this.ev(this, new ThreeParamEventArgs<bool>(value, this.ChanNum, this.AppName));
+          this.isolationMeasuredChangeEvent(this, new ThreeParamEventArgs<bool>(value, this.ChanNum, this.AppName));
         }
       }
     }

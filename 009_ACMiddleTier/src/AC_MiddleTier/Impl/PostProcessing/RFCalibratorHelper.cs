@@ -465,11 +465,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                 // With an external test set, all four port measurements are
                                 // checked; without one, only Port1 reflection, Port2 transmission
                                 // and the LS results are checked.
-                                if (CalExist && (measurementCompleteBitField[CalMeasurement.Port1Reflection].AnyOn() == false) &&
-                                    (measurementCompleteBitField[CalMeasurement.Port2Transmission].AnyOn() == false) &&
-                                    (measurementCompleteBitField[CalMeasurement.Port1Transmission].AnyOn() == false) &&
-                                    (measurementCompleteBitField[CalMeasurement.Port2Reflection].AnyOn() == false) &&
-                                    (transMeasurementCompleteBitField[CalMeasurement.LSResultsA].AnyOn() == false))
+                                if (CalExist && (measurementCompleteBitField[MTEnum.CalMeasurement.Port1Reflection].AnyOn() == false) &&
+                                    (measurementCompleteBitField[MTEnum.CalMeasurement.Port2Transmission].AnyOn() == false) &&
+                                    (measurementCompleteBitField[MTEnum.CalMeasurement.Port1Transmission].AnyOn() == false) &&
+                                    (measurementCompleteBitField[MTEnum.CalMeasurement.Port2Reflection].AnyOn() == false) &&
+                                    (transMeasurementCompleteBitField[MTEnum.CalMeasurement.LSResultsA].AnyOn() == false))
                                 {
 
                                     CommonRFAccess.RecoverCoefficientAfterAbort();
@@ -483,9 +483,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             }
                             else
                             {
-                                if (CalExist && (measurementCompleteBitField[CalMeasurement.Port1Reflection].AnyOn() == false) &&
-                                    (measurementCompleteBitField[CalMeasurement.Port2Transmission].AnyOn() == false) &&
-                                    (transMeasurementCompleteBitField[CalMeasurement.LSResultsA].AnyOn() == false))
+                                if (CalExist && (measurementCompleteBitField[MTEnum.CalMeasurement.Port1Reflection].AnyOn() == false) &&
+                                    (measurementCompleteBitField[MTEnum.CalMeasurement.Port2Transmission].AnyOn() == false) &&
+                                    (transMeasurementCompleteBitField[MTEnum.CalMeasurement.LSResultsA].AnyOn() == false))
                                 {
 
                                     CommonRFAccess.RecoverCoefficientAfterAbort();
@@ -610,9 +610,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     {
                         // Listeners are notified in finally, even when the change failed; the
                         // value sent is the method as it stands afterwards.
-                        if (ek != null)
+                        if (calMethodEvent != null)
                         {
-                            ek(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.CalMethod>(this.CalMethod, this.ActionClass.ChannelNumber,
+                            calMethodEvent(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.CalMethod>(this.CalMethod, this.ActionClass.ChannelNumber,
                                                                                                        this.ActionClass.AppName));
                         }
                     }
@@ -660,9 +660,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 finally
                 {
                     // The listener gets the requested value even when assigning it threw.
-                    if (em != null)
+                    if (lineTypeEvent != null)
                     {
-                        em(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.LineType>(value, this.ActionClass.ChannelNumber,
+                        lineTypeEvent(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.LineType>(value, this.ActionClass.ChannelNumber,
                                                                                                        this.ActionClass.AppName));
                     }
                 }
@@ -806,9 +806,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 finally
                 {
-                    if (el != null)
+                    if (calTypeEvent != null)
                     {
-                        el(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.CalType>(this.CalType, this.ActionClass.ChannelNumber,
+                        calTypeEvent(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.CalType>(this.CalType, this.ActionClass.ChannelNumber,
                                                                                                        this.ActionClass.AppName));
                     }
                 }

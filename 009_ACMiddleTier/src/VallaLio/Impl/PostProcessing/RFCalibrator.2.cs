@@ -392,9 +392,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                                 // Allowed" error and the calibration is not applied.
                                                 SysCtrl.ChannelCollection[ChanNum].CurrentApplication.SweepType =
                                                     this.ExistingCal.CalSweepType;
-                                                if (eu != null)
+                                                if (checkAllowThruUpdateEvent != null)
                                                 {
-                                                    eu(this,
+                                                    checkAllowThruUpdateEvent(this,
                                                         new ThreeParamEventArgs<bool>(true, ChanNum, AppName));
                                                 }
                                             }
@@ -739,9 +739,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     // The corrected status and the change event always reflect applyCal, which may
                     // differ from the requested value.
                     SetCalCorrectedStatus();
-                    if (eg != null)
+                    if (calStatusEvent != null)
                     {
-                        eg(this, new ThreeParamEventArgs<bool>(
+                        calStatusEvent(this, new ThreeParamEventArgs<bool>(
                                                             applyCal,
                                                             this.ActionClass.ChannelNumber,
                                                             this.ActionClass.AppName));
@@ -825,9 +825,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 finally
                 {
-                    if (ej != null)
+                    if (displayCalStatusEvent != null)
                     {
-                        ej(this, new ThreeParamEventArgs<bool>(
+                        displayCalStatusEvent(this, new ThreeParamEventArgs<bool>(
                                                                 displayCalStatus,
                                                                 this.ActionClass.ChannelNumber,
                                                                 this.ActionClass.AppName));
@@ -913,11 +913,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 finally
                 {
-                    if (en != null)
+                    if (calPortSelectionEvent != null)
                     {
                         // The event carries the port read back after the assignment, which may
                         // differ from the value requested if the assignment failed.
-                        en(this, new ThreeParamEventArgs<CalPort>(PortSelection,
+                        calPortSelectionEvent(this, new ThreeParamEventArgs<CalPort>(PortSelection,
                                                                      this.ActionClass.ChannelNumber,
                                                                      this.ActionClass.AppName));
                     }

@@ -254,9 +254,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
 						commonRFCalAcces.CalMethod = ExistingCal.CalMethod;
 						CalActionNeeded.SetOn((ushort)53);
 						CheckNeededAction();
-						if (ek != null)
+						if (calMethodEvent != null)
 						{
-							ek(this, new ThreeParamEventArgs<CalMethod>(CalMethod, ActionClass.ChannelNumber, ActionClass.AppName));
+							calMethodEvent(this, new ThreeParamEventArgs<CalMethod>(CalMethod, ActionClass.ChannelNumber, ActionClass.AppName));
 						}
 					}
 					// The channel's sweep is put back to the stored calibration's setup so the new

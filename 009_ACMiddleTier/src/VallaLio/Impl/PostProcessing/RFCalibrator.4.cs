@@ -85,7 +85,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             {
                 // Runs in finally, so listeners are notified with the requested state even when
                 // the table or bit update threw.
-                if (er != null) er.Invoke(this, new ThreeParamEventArgs<AC_MiddleTierPublic.CalMeasurementEventArgs>(new CalMeasurementEventArgs(type, calPort, done),
+                if (calMeasureTableEvent != null) calMeasureTableEvent.Invoke(this, new ThreeParamEventArgs<AC_MiddleTierPublic.CalMeasurementEventArgs>(new CalMeasurementEventArgs(type, calPort, done),
                                                                 this.ActionClass.ChannelNumber, this.ActionClass.AppName));
             }
         }
@@ -322,7 +322,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             finally
             {
                 // Listeners get the cleared notification even if clearing the table threw.
-                if (er != null) er.Invoke(this, new ThreeParamEventArgs<AC_MiddleTierPublic.CalMeasurementEventArgs>(new CalMeasurementEventArgs(false),
+                if (calMeasureTableEvent != null) calMeasureTableEvent.Invoke(this, new ThreeParamEventArgs<AC_MiddleTierPublic.CalMeasurementEventArgs>(new CalMeasurementEventArgs(false),
                                                             this.ActionClass.ChannelNumber, this.ActionClass.AppName));
             }
         }

@@ -76,9 +76,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     // The event fires from finally, so listeners hear about it even when the
                     // assignment failed. It reports the value read back through the getter, which
                     // is the state actually held, not the one requested.
-                    if (this.LoadTypeChanged != null)
+                    if (this.loadTypeEvent != null)
                     {
-                        LoadTypeChanged(this, new ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.LoadType>(LoadType, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
+                        loadTypeEvent(this, new ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.LoadType>(LoadType, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                     }
                 }
             }
@@ -107,11 +107,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 finally
                 {
-                    if (this.RefImpedanceChanged != null)
+                    if (this.refImpedanceEvent != null)
                     {
                         // Unlike LoadType, this event reports the requested value even if the
                         // assignment threw.
-                        RefImpedanceChanged(this, new ThreeParamEventArgs<double>(value, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
+                        refImpedanceEvent(this, new ThreeParamEventArgs<double>(value, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                     }
                 }
             }
@@ -211,11 +211,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 finally
                 {
-                    if (this.IncludeIsolationChanged != null)
+                    if (this.includeIsolationEvent != null)
                     {
                         // The event fires even when the value was not accepted, and it carries the
                         // requested value.
-                        this.IncludeIsolationChanged(this,
+                        this.includeIsolationEvent(this,
                             new ThreeParamEventArgs<bool>(value, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                     }
                 }
@@ -415,9 +415,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 this.CalActionNeeded.SetOn(CalActionBitField.ActionFlag.DSPPolicyOnly | CalActionBitField.ActionFlag.ReSweepRequired
                     | CalActionBitField.ActionFlag.DSPPolicyAction | CalActionBitField.ActionFlag.Measure);
                 //Inform the client
-                if (this.RFAutocalComplete != null)
+                if (this.calCompleteEvent != null)
                 {
-                    this.RFAutocalComplete(this, new ThreeParamEventArgs<bool>(this.calComplete, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
+                    this.calCompleteEvent(this, new ThreeParamEventArgs<bool>(this.calComplete, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                 }
             }
             catch (Exception ex)
@@ -455,9 +455,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 this.CalActionNeeded.SetOn(CalActionBitField.ActionFlag.DSPPolicyOnly | CalActionBitField.ActionFlag.ReSweepRequired
                     | CalActionBitField.ActionFlag.DSPPolicyAction | CalActionBitField.ActionFlag.Measure);
                 //Inform the client
-                if (this.RFAutocalComplete != null)
+                if (this.calCompleteEvent != null)
                 {
-                    this.RFAutocalComplete(this, new ThreeParamEventArgs<bool>(this.calComplete, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
+                    this.calCompleteEvent(this, new ThreeParamEventArgs<bool>(this.calComplete, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                 }
             }
             catch (Exception ex)
@@ -516,9 +516,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
             finally
             {
                 //Inform the client
-                if (this.RFAutocalComplete != null)
+                if (this.calCompleteEvent != null)
                 {
-                    this.RFAutocalComplete(this, new ThreeParamEventArgs<bool>(this.calComplete, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
+                    this.calCompleteEvent(this, new ThreeParamEventArgs<bool>(this.calComplete, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                 }
             }
         }
@@ -646,9 +646,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                      //In finally block, recover the GPIB control flag.
                     inGpibCtrl = false;
   
-                    if (this.RFAutocalComplete != null)
+                    if (this.calCompleteEvent != null)
                     {
-                        this.RFAutocalComplete(this, new ThreeParamEventArgs<bool>(this.calComplete, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
+                        this.calCompleteEvent(this, new ThreeParamEventArgs<bool>(this.calComplete, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                     }
                 }
             }
@@ -833,9 +833,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
             finally
             {
                 //Inform the client
-                if (this.RFAutocalComplete != null)
+                if (this.calCompleteEvent != null)
                 {
-                    this.RFAutocalComplete(this, new ThreeParamEventArgs<bool>(this.calComplete, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
+                    this.calCompleteEvent(this, new ThreeParamEventArgs<bool>(this.calComplete, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                 }
             }
 
@@ -1024,9 +1024,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 finally
                 {
-                    if (this.CompleteNeededMeasurementChanged != null)
+                    if (this.completeNeededMeasurementEvent != null)
                     {
-                        this.CompleteNeededMeasurementChanged(this,
+                        this.completeNeededMeasurementEvent(this,
                             new ThreeParamEventArgs<bool>(completeNeededMeasurement, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                     }
                 }
@@ -1170,9 +1170,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 finally
                 {
-                    if (this.InterpolationChanged != null)
+                    if (this.calInterpolationEvent != null)
                     {
-                        this.InterpolationChanged(this,
+                        this.calInterpolationEvent(this,
                             new ThreeParamEventArgs<bool>(interpolation, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                     }
                 }
@@ -1377,9 +1377,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
             {
                 calCorrectedStatus = value;
                 // The event fires on every assignment, including repeats of the same status.
-                if (this.CalCorrectedStatusChanged != null)
+                if (this.rfCalCorrectedEvent != null)
                 {
-                    this.CalCorrectedStatusChanged(this,
+                    this.rfCalCorrectedEvent(this,
                         new ThreeParamEventArgs<RFCalApplyStatusEnum>(calCorrectedStatus, ChanNum, AppName));
                 }
             }
