@@ -275,6 +275,12 @@ namespace AC_MiddleTierPublic
         public enum CalMeasurement
         {
             Port1Reflection,
+            // Indices into the calibrator's per-port measurement bit fields (two ports, four with
+            // the external test set) and into its single transmission bit field.
+            Port2Transmission,
+            Port1Transmission,
+            Port2Reflection,
+            LSResultsA = 0,
         }
 
         public enum CalOnePortNum

@@ -653,7 +653,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             this.CalMethod = PrevCalMethod;
         }
 
-        private int GetAppropriateNumPoints()
+        internal int GetAppropriateNumPoints()
         {
             // Sweep types with no case below fall back to one point.
             int numPoints = 1;

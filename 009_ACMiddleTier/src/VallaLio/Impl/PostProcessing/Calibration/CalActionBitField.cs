@@ -55,7 +55,42 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             /// The restart combination leaves out InformCalFreqChange, ClearTransmissionPorts and
             /// ValidateCompleteNeededBits.
             /// </summary>
-            RestartAction = ClearBitCompletedFlags | ClearBitNeededFlags | ConfigureBitsNeeded | ClearCalInitiated | ClearCalMeasurementTable
+            RestartAction = ClearBitCompletedFlags | ClearBitNeededFlags | ConfigureBitsNeeded | ClearCalInitiated | ClearCalMeasurementTable,
+
+            /// <summary>
+            /// No action; CheckNeededAction never sees it set.
+            /// </summary>
+            None = Clear,
+
+            /// <summary>
+            /// Requests that the calibrator's steps do not act on themselves: they stay set in the
+            /// field for whoever checks them (the measurement, DSP policy and re-sweep requests
+            /// after an autocal, the re-measure requests after a hybrid cal or isolation change).
+            /// </summary>
+            DSPPolicyOnly = 256,
+            DSPPolicyAction = 512,
+            ReSweepRequired = 1024,
+            Measure = 2048,
+            RemeasureTRLStds = 4096,
+            RunRfCalOnce = 8192,
+            RemeasureIsolation = 16384,
+            ResetHsmWait = 32768,
+
+            /// <summary>
+            /// Changes of the cal setup (method, type, line type, power, sweep type, a new
+            /// coefficient set) restart the cal, as DefaultSetup does; a recalled setup has its
+            /// frequencies rearranged; separately updated connectors clear the thru definitions;
+            /// REDO_ALL_STEPS runs every step.
+            /// </summary>
+            CalMethod = RestartAction,
+            CalType = RestartAction,
+            LineType = RestartAction,
+            Power = RestartAction,
+            SweeptypeAppNa = RestartAction,
+            NewCoeffSetNeeded = RestartAction,
+            RecalCalSetup = InformCalFreqChange,
+            SeperateUpdateConnectors = ClearTransmissionPorts,
+            REDO_ALL_STEPS = RestartAction | InformCalFreqChange | ClearTransmissionPorts | ValidateCompleteNeededBits
 
 
         }
