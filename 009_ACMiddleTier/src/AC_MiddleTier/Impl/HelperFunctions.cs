@@ -2912,5 +2912,72 @@ namespace AC_MiddleTier.Impl
             }
             return retVal;
         }
+
+        /// <summary>
+        /// The cal kit standard that holds the line data of an LRX / MTRL device.
+        /// </summary>
+        public static MTEnum.StdType ConvertLRXDeviceNumToStdType(MTEnum.LRXDevicesNum num)
+        {
+            switch (num)
+            {
+                case MTEnum.LRXDevicesNum.Device1:
+                case MTEnum.LRXDevicesNum.LINE1:
+                    return MTEnum.StdType.Device1Line;
+                case MTEnum.LRXDevicesNum.Device2:
+                    return MTEnum.StdType.Device2Line;
+                case MTEnum.LRXDevicesNum.Device3:
+                    return MTEnum.StdType.Device3Line;
+                case MTEnum.LRXDevicesNum.Device4:
+                    return MTEnum.StdType.Device4Line;
+                default:
+                    return MTEnum.StdType.None;
+            }
+        }
+
+        /// <summary>
+        /// True for the cal types of the mixer (frequency converting) cals.
+        /// </summary>
+        public static bool IsMixerCalType(MTEnum.CalType type)
+        {
+            switch (type)
+            {
+                case MTEnum.CalType.MixerMatchFoward:
+                case MTEnum.CalType.MixerMatchReverse:
+                case MTEnum.CalType.MixerGainFoward:
+                case MTEnum.CalType.MixerGainReverse:
+                case MTEnum.CalType.MixerMatch:
+                case MTEnum.CalType.BROADBAND_MIXER_CONVERSION_GAIN_CAL:
+                case MTEnum.CalType.BROADBAND_MIXER_CONVERSION_LOSS_CAL:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// True for the mixed-mode (differential) reflection parameters of a sequential extraction.
+        /// </summary>
+        public static bool IsSequentialExtractionParamMixedMode(MTEnum.SequentialExtractionReflectParameters val)
+        {
+            switch (val)
+            {
+                case MTEnum.SequentialExtractionReflectParameters.SDD12:
+                case MTEnum.SequentialExtractionReflectParameters.SDD13:
+                case MTEnum.SequentialExtractionReflectParameters.SDD14:
+                case MTEnum.SequentialExtractionReflectParameters.SDD23:
+                case MTEnum.SequentialExtractionReflectParameters.SDD24:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// True for the LRX cal methods.
+        /// </summary>
+        public static bool isLRXCalMethod(MTEnum.CalMethod method)
+        {
+            return method == MTEnum.CalMethod.LRX || method == MTEnum.CalMethod.LRX4;
+        }
     }
 }

@@ -118,7 +118,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             // Cal lists are generated for the port the removal settled on, and only after the
             // recalled cal is assigned. The base cal is recalled after that, and the commit comes
             // last.
-            this.commonRFCalAcces.GenerateCalLists(CalType.TwoPortCal, this.manualAdapterRemoval.SelectedPort);
+            this.commonRFCalAcces.GenerateCalLists(CalType.TwoPortCal, HelperFunctions.ConvertTransmissionPortToCalPort(this.manualAdapterRemoval.SelectedPort));
             this.RecallBaseCal();
             this.SysCtrl.ChannelCollection[this.ChannelComponents.ChanNum].CurrentApplication.Commit();
           }

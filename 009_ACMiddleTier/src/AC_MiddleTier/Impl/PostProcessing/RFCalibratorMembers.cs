@@ -54,6 +54,14 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
 
         /// <summary>
+        /// True while the thrus of an existing cal are being updated.
+        /// </summary>
+        internal bool InThruUpdate
+        {
+            get { return inThruUpdate; }
+        }
+
+        /// <summary>
         /// The cal factory of the common RF structures, which orders the cal math objects.
         /// </summary>
         private Rendalor.Calibration.CalFactory calFactory

@@ -2390,6 +2390,82 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// The user-defined ratio that shows the switch term of port: a over b of that port, read
+        /// while the other port drives.
+        /// </summary>
+        protected void GetProperUserDefineParam(ACMTEnum.PortNumberEnum port,
+            out ACMTEnum.ParamDefEnum numerator, out ACMTEnum.ParamDefEnum denominator)
+        {
+            switch (port)
+            {
+                case ACMTEnum.PortNumberEnum.Port2:
+                    numerator = ACMTEnum.ParamDefEnum.a2;
+                    denominator = ACMTEnum.ParamDefEnum.__b2;
+                    break;
+                case ACMTEnum.PortNumberEnum.Port3:
+                    numerator = ACMTEnum.ParamDefEnum.a3;
+                    denominator = ACMTEnum.ParamDefEnum.b3;
+                    break;
+                case ACMTEnum.PortNumberEnum.Port4:
+                    numerator = ACMTEnum.ParamDefEnum.a4;
+                    denominator = ACMTEnum.ParamDefEnum.__b4;
+                    break;
+                default:
+                    numerator = ACMTEnum.ParamDefEnum.a1;
+                    denominator = ACMTEnum.ParamDefEnum.__b1;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// True while the channel's cal type is one of the mixer cal types.
+        /// </summary>
+        protected bool IsInMixerCalType()
+        {
+            return HelperFunctions.IsMixerCalType(CalType);
+        }
+
+        /// <summary>
+        /// True when the thru of this pair is not measured here because the autocal module
+        /// updates it: a thru update in progress with an autocal method.
+        /// </summary>
+        protected bool IsHandlingThruUpdateUsingAutocal(ACMTEnum.TransmissionPort port)
+        {
+            RFCalibrator br = CommonRFStructures.Parent as RFCalibrator;
+            ACMTEnum.CalMethod method = CommonRFStructures.CalMethod;
+            return br != null && br.InThruUpdate &&
+                (method == ACMTEnum.CalMethod.AUTOCAL_2P1T || method == ACMTEnum.CalMethod.AUTOCAL_2P2T ||
+                 method == ACMTEnum.CalMethod.AUTOCAL_3);
+        }
+
+        /// <summary>
+        /// Offset short shortNum of a multi-short (MSSST) cal at port; the shorts are
+        /// MSSSTOffsetShort1 upwards in the measurement table.
+        /// </summary>
+        public virtual void MeasureMSSSTOffsetShort(ACMTEnum.PortNumberEnum port, ACMTEnum.MSSSShortNum shortNum)
+        {
+            CheckForCWSinglePwrMode();
+
+            TraceCollection.NumberOfDisplayTrace = 1;
+            TraceCollection[ACMTEnum.TraceEnum.Trace1].SetResponse(FindProperReflectionSparam(port));
+            CurrentMeasurement = ACMTEnum.CalMeasurementType.MSSSTOffsetShort1 + (int)shortNum;
+            CurrentMeasuredPort = DecodeCalPortReflection(port);
+        }
+
+        /// <summary>
+        /// The match standard of a multi-short (MSSST) cal at port.
+        /// </summary>
+        public virtual void MeasureMSSSTMatch(ACMTEnum.PortNumberEnum port)
+        {
+            CheckForCWSinglePwrMode();
+
+            TraceCollection.NumberOfDisplayTrace = 1;
+            TraceCollection[ACMTEnum.TraceEnum.Trace1].SetResponse(FindProperReflectionSparam(port));
+            CurrentMeasurement = ACMTEnum.CalMeasurementType.MSSSTMatch;
+            CurrentMeasuredPort = DecodeCalPortReflection(port);
+        }
     }
     #endregion
 }

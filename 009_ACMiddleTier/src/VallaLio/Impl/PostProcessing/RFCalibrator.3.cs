@@ -212,7 +212,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 		{
 			try
 			{
-				ValidateProperPort(port, DetermineThruRecipBitToSet(port));
+				ValidateProperPort(port, DetermineThruRecipBitToSet(HelperFunctions.ConvertTransmissionPortToCalPort(port)));
 				CheckSetupSaved();
 				// On Vesuvius the sweep is stopped through the action flags before the
 				// transmission is measured.
@@ -420,7 +420,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 		{
 			try
 			{
-				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Open, port));
+				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Open, HelperFunctions.ConvertPortNumToCalPort(port)));
 				CheckSetupSaved();
 				InternalActiveCal.MeasureOpen(port);
 			}
@@ -434,7 +434,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 		{
 			try
 			{
-				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Short, port));
+				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Short, HelperFunctions.ConvertPortNumToCalPort(port)));
 				CheckSetupSaved();
 				InternalActiveCal.MeasureShort(port);
 			}
@@ -448,7 +448,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 		{
 			try
 			{
-				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Short, port));
+				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Short, HelperFunctions.ConvertPortNumToCalPort(port)));
 				CheckSetupSaved();
 				InternalActiveCal.MeasureOffsetShort1(port);
 			}
@@ -462,7 +462,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 		{
 			try
 			{
-				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Line, port));
+				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Line, HelperFunctions.ConvertPortNumToCalPort(port)));
 				CheckSetupSaved();
 				InternalActiveCal.MeasureOffsetShort2(port);
 			}
@@ -476,7 +476,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 		{
 			try
 			{
-				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Match, port));
+				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Match, HelperFunctions.ConvertPortNumToCalPort(port)));
 				CheckSetupSaved();
 				InternalActiveCal.MeasureOffsetShort3(port);
 			}
@@ -490,7 +490,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 		{
 			try
 			{
-				ValidateProperPort(port, DeterminIsolBitToSet(port));
+				ValidateProperPort(port, DeterminIsolBitToSet(HelperFunctions.ConvertTransmissionPortToCalPort(port)));
 				CheckSetupSaved();
 				InternalActiveCal.MeasureIsolation(port);
 			}

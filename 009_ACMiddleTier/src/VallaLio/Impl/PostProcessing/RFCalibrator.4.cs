@@ -189,7 +189,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     {
                         // AnyOn, not AllOn: one completed transmission bit from the needed set is
                         // enough to finish a thru update.
-                        if (transMeasurementCompleteBitField[0].AnyOn(GetThruUpdateCompleteNeededBits()))
+                        if (transMeasurementCompleteBitField[0].AnyOn((CalTransMeasurementBitField.Flag)GetThruUpdateCompleteNeededBits()))
                         {
                             isCompleteNeededMeasurement = true;
                         }

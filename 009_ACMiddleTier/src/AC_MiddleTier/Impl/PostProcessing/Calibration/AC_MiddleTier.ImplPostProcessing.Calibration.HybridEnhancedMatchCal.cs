@@ -342,8 +342,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             bool status = true;
             for (int i = 0; i < calList.Count; i++)
             {
-                if (calList[i].ExistingCal.CalType != CalType.TwoPortCal &&
-                    calList[i].ExistingCal.CalType != CalType.FourPortCal)
+                if (calList[i].ExistingCal.CalType != MTEnum.CalType.TwoPortCal &&
+                    calList[i].ExistingCal.CalType != MTEnum.CalType.FourPortCal)
                 {
                     status = false;
                     break;
@@ -735,7 +735,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 // A two-port archive drives from port 1 and receives on port 2; any other type
                 // reverses both roles and the archive order, so port1/port2 are list indices, not
                 // port numbers.
-                if ( this.CurrentCalType == CalType.TwoPortCal )
+                if ( this.CurrentCalType == MTEnum.CalType.TwoPortCal )
                 {
                     drivingPort = PortNumberEnum.port1;
                     rcvrPort = PortNumberEnum.port2;
