@@ -135,7 +135,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     // the shared structures.
                     foreach (KeyValuePair<MTEnum.TransmissionPort, AC_MiddleTierPublic.PostProcessing.Calibration.IThruRecipModel> thruRecip in TransmissionPorts)
                     {
-                        thruRecip.Value.SetParent(commonRFCalAcces);
+                        ((ThruRecipModel)thruRecip.Value).SetParent(commonRFCalAcces);
                     }
                     this.LoadTypeCollection.Parent = commonRFCalAcces;
                     this.ACParams.MaxPorts = clone.ACParams.MaxPorts;

@@ -363,6 +363,14 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             try
             {
+                // Cals saved before the record existed have none: they keep the empty record.
+                foreach (SerializationEntry entry in info)
+                {
+                    if (entry.Name == "SyntheticCalRecord" && entry.Value != null)
+                    {
+                        syntheticCalRecord = (SyntheticCalRecord)entry.Value;
+                    }
+                }
                 calMethod = (MTEnum.CalMethod)info.GetValue("CalMethod", typeof(MTEnum.CalMethod));
                 // An autocal method read from the stream is replaced by IF_CORRECTION, so a
                 // restored setup never starts in autocal.
@@ -485,6 +493,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             try
             {
                 info.AddValue("CalMethod", calMethod);
+                info.AddValue("SyntheticCalRecord", syntheticCalRecord);
                 info.AddValue("LineType", lineType);
                 info.AddValue("CalType", calType);
                 info.AddValue("IncludeIsolation", includeIsolation);
@@ -3408,5 +3417,12 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             get { return this.CalType.ToString().IndexOf("mixer", StringComparison.OrdinalIgnoreCase) >= 0; }
         }
         #endregion
+
+        private SyntheticCalRecord syntheticCalRecord = new SyntheticCalRecord();
+
+        public SyntheticCalRecord SyntheticCalRecord
+        {
+            get { return syntheticCalRecord; }
+        }
     }
 }

@@ -783,6 +783,16 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         /// </param>
         void SetMainCalType(CalType type, bool isExternalPortsTestSetOn);
 
+        /// <summary>
+        /// The record of a synthesized (one-port from stored terms) cal, kept with the cal.
+        /// </summary>
+        SyntheticCalRecord SyntheticCalRecord { get; }
+
+        /// <summary>
+        /// Copies the cal parameters of a recalled or restored copy into this object.
+        /// </summary>
+        void AssignSerializationObject(IICommonRFCalParamAccess clone);
+
     }
 
 }
