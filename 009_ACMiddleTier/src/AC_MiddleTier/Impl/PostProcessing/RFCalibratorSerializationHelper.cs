@@ -129,15 +129,15 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     this.measurementCompleteBitField = clone.measurementCompleteBitField;
                     this.transMeasurementNeededBitField = clone.transMeasurementNeededBitField;
                     this.transMeasurementCompleteBitField = clone.transMeasurementCompleteBitField;
-                    TFRCalSubSet.Parent = commonRFCalAcces;
-                    TwoPortCalSubSet.Parent = commonRFCalAcces;
+                    ((TFRCalSubSetCollection)TFRCalSubSet).Parent = commonRFCalAcces;
+                    ((TwoPortCalSubsetCollection)TwoPortCalSubSet).Parent = commonRFCalAcces;
                     // Each thru-reciprocal model per transmission port must also be re-parented to
                     // the shared structures.
                     foreach (KeyValuePair<MTEnum.TransmissionPort, AC_MiddleTierPublic.PostProcessing.Calibration.IThruRecipModel> thruRecip in TransmissionPorts)
                     {
                         ((ThruRecipModel)thruRecip.Value).SetParent(commonRFCalAcces);
                     }
-                    this.LoadTypeCollection.Parent = commonRFCalAcces;
+                    ((LoadTypeSubSetCollection)this.LoadTypeCollection).Parent = commonRFCalAcces;
                     this.ACParams.MaxPorts = clone.ACParams.MaxPorts;
                 }
                 catch (Exception) { }
