@@ -422,7 +422,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             try
             {
                 this.CommonRFAccess.SetupAlreadySave = false;
-                this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.SendStopStartSweep);
+                this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopStartSweep);
                 this.ActionClass.SettingChanges();
                 this.calExist = false;
                 this.applyCal = false;
@@ -485,7 +485,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         {
             try
             {
-                this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.SendStopStartSweep);
+                this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopStartSweep);
                 this.ActionClass.SettingChanges();
                 this.calExist = false;
                 if(this.SysCtrl.ValleNor == ValleNor.FENotree)
@@ -641,7 +641,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     }
                 }
 
-                this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.LocalPassThru);
+                this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.LocalPassThru);
                 this.SysCtrl.ChannelCollection[ChanNum].CurrentApplication.Commit();
 
                 if (this.ChannelComponents.EmbeddingDeembedding != null)

@@ -111,7 +111,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             this.CalType = CalType.TwoPortCal;
             // The result is read back from the first extracted file. This has to happen before the
             // finally block deletes that folder.
-            RFCalibrator recalledCal = RFCalibrator.GetRFCalibrator(actualFirstFile);
+            RFCalibrator recalledCal = GetRFCalibrator(actualFirstFile);
             this.CalExist = true;
             this.CalStatus = true;
             this.AssignExistingCal(recalledCal, true);
@@ -212,8 +212,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
         currentApp.IFBWVal = fileApp.IFBWVal;
       }
 
-      IAveraging currentAveraging = this.ChannelComponents.AveragingControl;
-      IAveraging fileAveraging = fileApp.Averaging;
+      AC_MiddleTierPublic.IAveraging currentAveraging = this.ChannelComponents.AveragingControl;
+      AC_MiddleTierPublic.IAveraging fileAveraging = fileApp.Averaging;
       currentAveraging.AveragingFactor = fileAveraging.AveragingFactor;
       currentAveraging.AveragingIsOn = fileAveraging.AveragingIsOn;
       currentAveraging.Type = fileAveraging.Type;
@@ -404,7 +404,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             this.CalType = mergeCalType;
             this.CalExist = true;
 
-            RFCalibrator autoRecalledCollection = RFCalibrator.GetRFCalibrator(actualFirstFile);
+            RFCalibrator autoRecalledCollection = GetRFCalibrator(actualFirstFile);
 
             //  Notify recall complete.
             this.AssignExistingCal(autoRecalledCollection, false);

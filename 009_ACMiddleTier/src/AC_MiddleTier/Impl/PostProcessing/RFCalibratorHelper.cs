@@ -175,7 +175,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                                                                    CalActionBitField.ActionFlag.RecalCalSetup));
 
                     this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.RestartSweep);
-                    this.ActionClass.CalculateFreqListOnInitialization(generateFreqOnInit);
+                    ((AC_MiddleTier.Impl.ActionClass.TransmissionReflectionAction)this.ActionClass).CalculateFreqListOnInitialization(generateFreqOnInit);
 
                     /// Inform the calibration object that the frequency sweeping has been rearranged.
                     this.InformCalOfFreqChange();
@@ -184,7 +184,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     {
                         if (RFCalibratorHelper.IsFullTermCal(this.existingCal.CalType))
                         {
-                            ChannelComponents.ImpedanceTransformation.AllowToBeTurnOn = true;
+                            ((ImpedanceTransformation)ChannelComponents.ImpedanceTransformation).AllowToBeTurnOn = true;
                         }
                         DeserializeQData();
                     }
@@ -192,7 +192,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     {
                         if (RFCalibratorHelper.IsFullTermCal(this.existingCal.CalType))
                         {
-                            ChannelComponents.ImpedanceTransformation.AllowToBeTurnOn  = true;
+                            ((ImpedanceTransformation)ChannelComponents.ImpedanceTransformation).AllowToBeTurnOn  = true;
                             flexCal.AllowToBeTurnOn = true;
                         }
                     }
@@ -210,7 +210,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 // calibration is computed, so that it is computed over the new points.
                 if (Interpolation)
                 {
-                    this.ActionClass.CalculateFreqListOnInitialization(generateFreqOnInit);
+                    ((AC_MiddleTier.Impl.ActionClass.TransmissionReflectionAction)this.ActionClass).CalculateFreqListOnInitialization(generateFreqOnInit);
                     PerformInterpCalOnRecall();
                     RecallBaseCal();
                 }

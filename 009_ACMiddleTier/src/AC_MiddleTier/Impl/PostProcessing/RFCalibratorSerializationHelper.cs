@@ -138,7 +138,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         ((ThruRecipModel)thruRecip.Value).SetParent(commonRFCalAcces);
                     }
                     ((LoadTypeSubSetCollection)this.LoadTypeCollection).Parent = commonRFCalAcces;
-                    this.ACParams.MaxPorts = clone.ACParams.MaxPorts;
+                    ((RFCalAC)this.ACParams).MaxPorts = ((RFCalAC)clone.ACParams).MaxPorts;
                 }
                 catch (Exception) { }
                 

@@ -19,7 +19,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     /// matters in the constructors and in AssignExistingCal.
     /// </summary>
     [Serializable]
-    internal class CommonRFCalParamAccess : IICommonRFCalParamAccess, ICommonRFCalParams, ISerializable
+    internal class CommonRFCalParamAccess : IICommonRFCalParamAccess, ICommonRFCalParams, ISerializable, IIHybridCalAcess
     {
         #region Serialization attributes for editing properties
         private MTEnum.CalPort portSelection;
@@ -2744,7 +2744,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             get
             {
                 int averageNum = 1;
-                IAveraging averaging = ChannelComponents.AveragingControl;
+                AC_MiddleTierPublic.IAveraging averaging = ChannelComponents.AveragingControl;
                 if (averaging.AveragingIsOn)
                 {
                     if (averaging.Type == AveragingTypeEnum.Point_Averaging)

@@ -247,7 +247,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         #endregion
 
         #region Settings saved while a calibration runs
-        private readonly int maxPorts;
+        private int maxPorts;
         private float defaultEffectivePwr;
         private float[] savedSourcePwr;
         private bool[] isSourcePwrSaved;
@@ -381,6 +381,21 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             if (handler != null)
             {
                 handler(this, new TwoParamEventArgs<ACEnum, string>(status, message));
+            }
+        }
+
+        /// <summary>
+        /// The number of ports the saved source power tables cover; a new count resizes them,
+        /// keeping what was saved for the ports both counts share.
+        /// </summary>
+        internal int MaxPorts
+        {
+            get { return maxPorts; }
+            set
+            {
+                maxPorts = value;
+                Array.Resize(ref savedSourcePwr, value);
+                Array.Resize(ref isSourcePwrSaved, value);
             }
         }
     }

@@ -622,7 +622,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 				double minFreq;
 				double maxFreq;
 				if (!IsInMixerCalType()) {
-					List<double> myFreq = ((ChannelAccessPoint)ChannelComponents).DisplayFreqList;
+					List<double> myFreq = ((ChannelAccessPoint)ChannelComponents).ActualFreqListDisplay;
 					// The last index taken is Count - 2, so the final list entry is not treated as
 					// the maximum. With five entries, maxFreq is the entry at index 3. A list with
 					// fewer than two entries throws; the error is logged and the default Both is
@@ -1329,7 +1329,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 				int numPoints = arrFreqList.Count - 1;
 				// This uses the same step-back rule as HandleMerge: breakPoint ends as the last
 				// point at or below the break frequency, or -1 if every point lies above it.
-				int breakPoint = ActionClass.ActionHelper.FindClosestPositionalValue(calneededListsData.BreakPointFreq, arrFreqList, arrFreqList.Count);
+				int breakPoint = AC_MiddleTier.Impl.ActionClass.ActionHelper.FindClosestPositionalValue(calneededListsData.BreakPointFreq, arrFreqList, arrFreqList.Count);
 				if (arrFreqList[breakPoint] > calneededListsData.BreakPointFreq) {
 					breakPoint--;
 				}
@@ -1698,7 +1698,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 			finalCalCoeff.CreateCoefficientTable(CommonRFStructures.GetMaxErrorTermsNeeded(), numPts);
 
 			// Assign those frequency list to the final Cal coefficient.
-			List<double> freqList = ((ChannelAccessPoint)ChannelComponents).DisplayFreqList;
+			List<double> freqList = ((ChannelAccessPoint)ChannelComponents).ActualFreqListDisplay;
 			finalCalCoeff.CreateFreqList(numPts, freqList);
 			// The value is Count - 1, the exclusive stop for the SSST part of a Both entry.
 			int numPtsLessTwo = freqList.Count - 1;
@@ -1718,7 +1718,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 					// 2.6, so breakPoint becomes 1. SOLT then fills indices 0 and 1, and SSST
 					// fills from index 2. If the break lies below the first point, breakPoint
 					// becomes -1 and SOLT copies nothing.
-					int breakPoint = ActionClass.ActionHelper.FindClosestPositionalValue(calData.BreakPointFreq, freqList, freqList.Count);
+					int breakPoint = AC_MiddleTier.Impl.ActionClass.ActionHelper.FindClosestPositionalValue(calData.BreakPointFreq, freqList, freqList.Count);
 					if (freqList[breakPoint] > calData.BreakPointFreq) {
 						breakPoint--;
 					}
