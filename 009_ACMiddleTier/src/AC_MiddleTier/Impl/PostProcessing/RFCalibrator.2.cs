@@ -1,5 +1,4 @@
 using System;
-using DspDef = AC_DspTypes.DspDefinitions;
 using S = System.Threading;
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
@@ -8,7 +7,6 @@ using AC_MiddleTier.Impl.ActionClass;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {
-    [Serializable]
     internal partial class RFCalibrator: PostProcessingControlBase, AC_MiddleTierPublic.PostProcessing.IRFCalibrator, IIPostProcessingControl, IIRFCalibratorCalAction, System.Runtime.Serialization.ISerializable, IDisposable
     {
       

@@ -414,17 +414,17 @@ namespace AC_MiddleTier.Impl.PostProcessing
             ChannelComponents.ForceCommit(this.ChanNum);
 
             // overwrite those params with cal params only for UI easy access.
-            this.ExistingCal.CalPoints = mergeCollection.NumPoints;
+            this.existingCal.CalPoints = mergeCollection.NumPoints;
             // Start and stop come from the first and last merged points; with 201 points these are
             // indices 0 and 200. The merged collection needs at least one point.
-            this.ExistingCal.StartFrequency = mergeCollection.FrequencyList[0];
-            this.ExistingCal.StopFrequency = mergeCollection.FrequencyList[mergeCollection.NumPoints - 1];
+            this.existingCal.StartFrequency = mergeCollection.FrequencyList[0];
+            this.existingCal.StopFrequency = mergeCollection.FrequencyList[mergeCollection.NumPoints - 1];
 
             // The merged cal is always presented as a frequency-based segmented sweep, with CW
             // taken from the first point and CW mode off.
-            this.ExistingCal.CwFrequency = mergeCollection.FrequencyList[0];
-            this.ExistingCal.CwMode = false;
-            this.ExistingCal.CalSweepType = SweepTypeEnum.SegmentFreqBased;
+            this.existingCal.CwFrequency = mergeCollection.FrequencyList[0];
+            this.existingCal.CwMode = false;
+            this.existingCal.CalSweepType = SweepTypeEnum.SegmentFreqBased;
 
             // this segset up has to be before recalling base cal. 
             RFCalCoefficientCollection.CopyRFCalCollection(this.CoefficientsCollection, mergeCollection);

@@ -300,7 +300,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     // With an external ports test set on, the recalled cal type may be mapped to a
                     // different one before the base calibration is rebuilt.
                     MTEnum.CalType calType = HelperFunctions.GetAppropriateCalTypeBaseOnExtTestSet(this.ExistingCal.CalType, this.SysCtrl.Configuration.IsExternalPortsTestSetOn, this.ExistingCal);
-                    BaseCal = CalFactory.RecallCal(calType, SysCtrl.ValleNor);
+                    BaseCal = CalFactory.RecallCal(calType);
                     CalInitiated = true;
                     BaseCal.ErrorModel = calType;
                     BaseCal.CalPort = ExistingCal.PortSelection;
@@ -703,13 +703,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             //Workaround due to changing IFCAL type programatically from Autocal to None, Defect #31245 
                             LastIFCal = System.DateTime.Now;
                             mobius2.StopSweep();
-                            status = Mobius_USB_Interface.RETURN_STATUS_INFO.SWEEP_SUCCESSFUL;
+                            status = Mobius_USB_Interface.RETURN_STATUS_INFO.NIOS_RET_PC_SUCCESS;
                             // Up to 11 attempts are made, with the loop stopping early only on
                             // sweep failure. The sweep is restarted afterwards either way.
                             for (count = 0; count <= 10; count++)
                             {
-                                mobius2.PerformIFCal(Mobius_USB_Interface.IFCalMode.AUTOCAL_IFCAL, out status);
-                                if (status == Mobius_USB_Interface.RETURN_STATUS_INFO.SWEEP_FAILURE)
+                                mobius2.PerformIFCal(Mobius_USB_Interface.IFCalMode.IFCal, out status);
+                                if (status == Mobius_USB_Interface.RETURN_STATUS_INFO.NIOS_RET_PC_FAIL)
                                 {
                                     break;
                                 }

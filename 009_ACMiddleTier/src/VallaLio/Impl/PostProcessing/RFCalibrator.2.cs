@@ -16,7 +16,6 @@ using ActionBitField = AC_MiddleTier.Impl.ActionClass.ActionBitField;
 
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using Mobius_USB_Interface;
-using DspTypes;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {

@@ -1018,11 +1018,19 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         /// </summary>
         public void InitializeBaseCal()
         {
+            InitializeBaseCal(calMethod);
+        }
+
+        /// <summary>
+        /// The same for a given cal method (the MSSST and broadband cals order their own).
+        /// </summary>
+        public void InitializeBaseCal(MTEnum.CalMethod method)
+        {
             if (baseCal != null)
             {
                 cleanUpBaseCal();
             }
-            baseCal = CalFactory.orderCal(calMethod, MainCalType, SysCtrl.ValleNor);
+            baseCal = CalFactory.orderCal(method, MainCalType);
             baseCal.ErrorModel = MainCalType;
             baseCal.CalPort = PortSelection;
             baseCal.RefImpedance = RefImpedance;
@@ -3383,7 +3391,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             // Simulation mode always uses the non-4-port recall.
             if (SysCtrl.Configuration.IsExternalPortsTestSetOn == false || SysCtrl.IsSimulationMode)
             {
-                CalFactory.RecallFactoryCal(SysCtrl.ValleNor);
+                CalFactory.RecallFactoryCal();
             }
             else
             {

@@ -140,6 +140,21 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 }
             }
         }
+
+        internal void InitializeFromClone(IWaveguideModel clone)
+        {
+            if (clone != null)
+            {
+                cutOffFrequency = clone.CutOffFrequency;
+                dielectric = clone.Dielectric;
+            }
+        }
+
+        internal void SetToDefault()
+        {
+            cutOffFrequency = 0;
+            dielectric = 1.0;
+        }
     }
 
     /// <summary>
