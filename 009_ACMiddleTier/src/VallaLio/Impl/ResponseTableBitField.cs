@@ -203,5 +203,26 @@ namespace AC_MiddleTier.Impl
             }
             return s;
         }
+
+        /// <summary>
+        /// The response-table bits of the S-parameter buffers the calibrator copies after a sweep,
+        /// one bit each of the 16-bit mask.
+        /// </summary>
+        public const UInt16 VAL_RESPONSE_S21 = 0x0001;
+        public const UInt16 VAL_RESPONSE_S21A = 0x0002;
+        public const UInt16 VAL_RESPONSE_ASAVB = 0x0004;
+        public const UInt16 VAL_RESPONSE_BSAVA = 0x0008;
+        public const UInt16 VAL_RESPONSE_S43ReceiveOnly = 0x0010;
+        public const UInt16 VAL_RESPONSE_S45 = 0x0020;
+        public const UInt16 VAL_RESPONSE_S13A = 0x0040;
+        public const UInt16 VAL_RESPONSE_S14A = 0x0080;
+        public const UInt16 VAL_RESPONSE_S31ASAVB = 0x0100;
+        public const UInt16 VAL_RESPONSE_S41ASAVB = 0x0200;
+        public const UInt16 VAL_RESPONSE_S13BSBVA = 0x0400;
+        public const UInt16 VAL_RESPONSE_S14BSBVA = 0x0800;
+        public const UInt16 VAL_RESPONSE_S32BSBVA = 0x1000;
+        public const UInt16 VAL_RESPONSE_S42BSBVA = 0x2000;
+        public const UInt16 VAL_RESPONSE_S13C = 0x4000;
+        public const UInt16 VAL_RESPONSE_S14CD = 0x8000;
     }
 }

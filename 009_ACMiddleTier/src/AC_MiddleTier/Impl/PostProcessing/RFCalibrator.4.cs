@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
-using AC_MiddleTierPublic.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;

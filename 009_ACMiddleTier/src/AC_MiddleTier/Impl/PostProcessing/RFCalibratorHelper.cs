@@ -224,7 +224,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                      this.inHybridCal = false;
                     if (this.hybridCal != null)
                     {
-                        this.HybridCal.CanMeasureThru = false;
+                        ((Calibration.HybridCal)this.HybridCal).CanMeasureThru = false;
                     }
                 }
 

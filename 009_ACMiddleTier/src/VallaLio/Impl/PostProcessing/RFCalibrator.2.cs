@@ -9,7 +9,6 @@ using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 
-using VNAException = AC_MiddleTierPublic.VNAException.VNAException;
 using ExceptionEnum = AC_MiddleTierPublic.VNAException.ExceptionEnum;
 using VNAArgumentException = AC_MiddleTierPublic.VNAException.VNAArgumentException;
 using ActionBitField = AC_MiddleTier.Impl.ActionClass.ActionBitField;

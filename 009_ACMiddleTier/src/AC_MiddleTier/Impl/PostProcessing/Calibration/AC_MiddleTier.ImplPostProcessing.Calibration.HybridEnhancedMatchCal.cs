@@ -60,7 +60,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         private List<double> lastInputFreqList = new List<double>();
         private TransmissionPort calAPortFor2To4 = TransmissionPort.TX_NULL;
         private string s2pFilePath = " ";
-        private CalType currentCalType = CalType.TwoPortCal;
+        private CalType currentCalType = MTEnum.CalType.TwoPortCal;
         private PortNumberEnum rcvrPort = PortNumberEnum.port2;
         private string inputDestPath = " ";
         #endregion
