@@ -193,7 +193,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         if (RFCalibratorHelper.IsFullTermCal(this.existingCal.CalType))
                         {
                             ((ImpedanceTransformation)ChannelComponents.ImpedanceTransformation).AllowToBeTurnOn  = true;
-                            flexCal.AllowToBeTurnOn = true;
+                            ((FlexCal)flexCal).AllowToBeTurnOn = true;
                         }
                     }
                     else if (SysCtrl.ValleNor == MTEnum.ValleNor.XVNA)

@@ -114,7 +114,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 						{
 						}
 
-                        flexCal.CommonRFStructures = commonRFCalAcces;
+                        ((FlexCal)flexCal).CommonRFStructures = commonRFCalAcces;
                     }
                 }
                 catch (Exception)
