@@ -90,13 +90,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
             if (withSelectedPort)
             {
-              removalMsg = this.manualAdapterRemoval.PerformAdapterRemoval(adapterPortXPathName, adaptorPortYPathName, actualFirstFile, actualSecondFile, electricalLength, selectedPort);
+              removalMsg = ((ManualAdapterRemoval)this.manualAdapterRemoval).PerformAdapterRemoval(adapterPortXPathName, adaptorPortYPathName, actualFirstFile, actualSecondFile, electricalLength, selectedPort);
             }
             else
             {
               // Without a selected port, the removal chooses its own method. The public
               // three-argument overload passes PortEightToSeven only to fill this parameter.
-              removalMsg = this.manualAdapterRemoval.PerformAdapterRemoval(adapterPortXPathName, adaptorPortYPathName, actualFirstFile, actualSecondFile, electricalLength);
+              removalMsg = ((ManualAdapterRemoval)this.manualAdapterRemoval).PerformAdapterRemoval(adapterPortXPathName, adaptorPortYPathName, actualFirstFile, actualSecondFile, electricalLength);
             }
           }
           catch (VNAArgumentException ie)

@@ -25,7 +25,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 /// 
                 channelComponents = clone.channelComponents;
                 NextProcessingBlock = clone.NextProcessingBlock;
-                this.processingParams = clone.ProcessingParams;
+                this.ChannelComponents.PostProcessingParam = clone.ProcessingParams;
                 this.TraceCollection = clone.TraceCollection;
                 calActionNeeded = clone.calActionNeeded;
                 this.ActionClass = clone.ActionClass;
@@ -84,7 +84,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             }
                             if (manualAdapterRemoval != null)
                             {
-                                manualAdapterRemoval.CommonRFStructures = commonRFCalAcces;
+                                ((ManualAdapterRemoval)manualAdapterRemoval).CommonRFStructures = commonRFCalAcces;
                             }
                         }
                     }
@@ -103,7 +103,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         // object here throws and abandons the rest of this model block, including
                         // flexCal.
                         lrxCal.CommonRFStructures = commonRFCalAcces;
-                        manualAdapterRemoval.CommonRFStructures = commonRFCalAcces;
+                        ((ManualAdapterRemoval)manualAdapterRemoval).CommonRFStructures = commonRFCalAcces;
                         
 						try
 						{

@@ -2455,6 +2455,15 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
 
         /// <summary>
+        /// Builds the measurement table for every port the instrument has (with the external
+        /// test set); cals that size their table themselves override this.
+        /// </summary>
+        public virtual void CreateMeasurementCompletedTable()
+        {
+            CreateMeasurementCompletedTable(SysConfig.MaxPortsAvailableWithExtTestSetIntVal);
+        }
+
+        /// <summary>
         /// The match standard of a multi-short (MSSST) cal at port.
         /// </summary>
         public virtual void MeasureMSSSTMatch(ACMTEnum.PortNumberEnum port)

@@ -1850,5 +1850,12 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 			BXOver1 = 4,
 		}
 
+		/// <summary>
+		/// The table is sized by this cal itself, whatever port count is passed.
+		/// </summary>
+		public override void CreateMeasurementCompletedTable(int numPorts)
+		{
+			CreateMeasurementCompletedTable();
+		}
 	}
 }

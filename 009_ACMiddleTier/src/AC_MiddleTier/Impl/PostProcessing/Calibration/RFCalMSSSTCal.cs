@@ -922,5 +922,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             get {  return this.warningMessage;}
         }
         #endregion
+
+        /// <summary>
+        /// The table is sized by this cal itself, whatever port count is passed.
+        /// </summary>
+        public override void CreateMeasurementCompletedTable(int numPorts)
+        {
+            CreateMeasurementCompletedTable();
+        }
     }
 }

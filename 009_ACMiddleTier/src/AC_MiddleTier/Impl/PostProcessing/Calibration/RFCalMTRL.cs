@@ -1799,5 +1799,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             CalActions.CalActionNeeded.SetOn(CalActionBitField.ActionFlag.REDO_ALL_STEPS);
         }
+
+        /// <summary>
+        /// The table is sized by this cal itself, whatever port count is passed.
+        /// </summary>
+        public override void CreateMeasurementCompletedTable(int numPorts)
+        {
+            CreateMeasurementCompletedTable();
+        }
     }
 }
