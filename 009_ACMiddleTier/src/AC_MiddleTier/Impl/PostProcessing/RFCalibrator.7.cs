@@ -387,7 +387,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
               SerializerDeserializerFilesHandler.UnzipToPredefineFolder(firstFilePathName, extractFirstFilePath);
               SerializerDeserializerFilesHandler.UnzipToPredefineFolder(secondFilePathName, extractSecondFilePath);
 
-              applyErrorEnum = this.calMerge.Perform(firstFilePathName, secondFilePathName, actualFirstFile, actualSecondFile, out mergeCollection, out mergeCalType);
+              applyErrorEnum = ((CalMerge)this.calMerge).Perform(firstFilePathName, secondFilePathName, actualFirstFile, actualSecondFile, ref mergeCollection, ref mergeCalType);
             }
             catch (VNAArgumentException ie)
             {

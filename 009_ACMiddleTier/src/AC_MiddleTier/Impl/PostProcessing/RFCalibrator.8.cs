@@ -80,7 +80,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 {
                     case HybridCalMethod.CAT:
                         // RePurpose Calibration A and B
-                        TransmissionPortPair txPair = HelperFunctions.ConvertsCalPortToTransmissionPort(portSelection);
+                        TransmissionPort txPair = HelperFunctions.ConvertsCalPortToTransmissionPort(portSelection);
                         // CAT reuses Cal A as a response cal on the selected pair and disables Cal
                         // B.
                         TwoPortCalSubSet.SetCalAPort(txPair);

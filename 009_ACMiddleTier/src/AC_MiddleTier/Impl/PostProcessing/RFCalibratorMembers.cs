@@ -1,6 +1,7 @@
 using System;
 
 using AC_MiddleTierPublic;
+using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 
 namespace AC_MiddleTier.Impl.PostProcessing
@@ -59,6 +60,31 @@ namespace AC_MiddleTier.Impl.PostProcessing
         internal bool InThruUpdate
         {
             get { return inThruUpdate; }
+        }
+
+        /// <summary>
+        /// Sets the calibrator up for a hybrid enhanced-match cal, as SetUpForHybridCal does for
+        /// the other hybrid cals: the display setup is saved for completion to restore, then the
+        /// method, type and ports are taken, and the channel's CW mode follows the input cals.
+        /// </summary>
+        internal void SetUpForHybridEnhancedMatchCal(CalMethod method, CalType calType, CalPort portSelection, bool isCW)
+        {
+            try
+            {
+                CommonRFAccess.SaveDisplaySetup();
+                CalMethod = method;
+                CalType = calType;
+                PortSelection = portSelection;
+                if (this.ChannelComponents.CwMode.IsCwOn != isCW)
+                {
+                    this.ChannelComponents.CwMode.IsCwOn = isCW;
+                }
+            }
+            catch (Exception e)
+            {
+                MtELWrapper.WriteErrorToEventLog("Exception caught in SetUpForHybridEnhancedMatchCal.", e);
+                throw;
+            }
         }
 
         /// <summary>

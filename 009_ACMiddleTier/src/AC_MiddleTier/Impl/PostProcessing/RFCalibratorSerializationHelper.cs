@@ -107,8 +107,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         
 						try
 						{
-							calMerge.CommonRFStructures = commonRFCalAcces;
-							ntwkExtraction.CommonRFStructures = commonRFCalAcces;
+							((CalMerge)calMerge).CommonRFStructures = commonRFCalAcces;
+							((NetworkExtraction)ntwkExtraction).CommonRFStructures = commonRFCalAcces;
 						}
 						catch (System.Exception)
 						{
