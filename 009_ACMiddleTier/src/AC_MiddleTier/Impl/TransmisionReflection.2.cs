@@ -276,7 +276,7 @@ namespace AC_MiddleTier.Impl
                 // The flexible calibration gets 4-port storage only for this ValleNor value.
                 if (SysCtrl.ValleNor == ValleNor.Vesuvius)
                 {
-                    ((FlexCal)RFCalibrator.FlexibleCal).Allocate4PortParams();
+                    ((PostProcessing.Calibration.FlexCal)RFCalibrator.FlexibleCal).Allocate4PortParams();
                 }
             }
         }

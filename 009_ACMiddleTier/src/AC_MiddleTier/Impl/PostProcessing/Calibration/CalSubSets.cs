@@ -56,59 +56,50 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     }
 
     /// <summary>
-    /// One two-port cal of a multi-port cal (Cal A, Cal B): its port pair, type and load.
+    /// One two-port cal of a multi-port cal (Cal A, Cal B): the two-port subset (pair, use, load)
+    /// with its two-port cal type.
     /// </summary>
     [Serializable]
-    internal class TwoPortCalSubSet : ITwoPortCalSubSet
+    internal class TwoPortCalSubSet : TwoPortSubSet, ITwoPortCalSubSet
     {
-        private readonly CalNum calNum;
-        private TransmissionPort portSelection;
         private TwoPortCalType calType = TwoPortCalType.FullTwoPort;
-        private bool isUsed;
-        private LoadType loadType = LoadType.BroadBandFixedLoad;
 
-        public TwoPortCalSubSet(CalNum calNum, TransmissionPort portSelection, bool used)
+        public TwoPortCalSubSet(CalNum calNum, TransmissionPort portSelection, bool used, IICommonRFCalParamAccess c)
+            : base(calNum, portSelection, used, c)
         {
-            this.calNum = calNum;
-            this.portSelection = portSelection;
-            this.isUsed = used;
+        }
+
+        protected TwoPortCalSubSet(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            foreach (System.Runtime.Serialization.SerializationEntry se in info)
+            {
+                if (se.Name == "CalType")
+                {
+                    calType = (TwoPortCalType)se.Value;
+                }
+            }
+        }
+
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("CalType", calType);
         }
 
         internal void InitializeFromClone(ITwoPortCalSubSet clone)
         {
-            portSelection = clone.PortSelection;
-            calType = clone.CalType;
-            isUsed = clone.IsUsed;
+            key = clone.CalNum;
+            port = clone.PortSelection;
+            IsUsed = clone.IsUsed;
             loadType = clone.LoadType;
-        }
-
-        public CalNum CalNum
-        {
-            get { return calNum; }
-        }
-
-        public TransmissionPort PortSelection
-        {
-            get { return portSelection; }
-            internal set { portSelection = value; }
+            calType = clone.CalType;
         }
 
         public TwoPortCalType CalType
         {
             get { return calType; }
             set { calType = value; }
-        }
-
-        public bool IsUsed
-        {
-            get { return isUsed; }
-            internal set { isUsed = value; }
-        }
-
-        public LoadType LoadType
-        {
-            get { return loadType; }
-            set { loadType = value; }
         }
     }
 
@@ -132,7 +123,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 // Cal A on 1-2, Cal B on 3-4, further ones on the remaining pairs.
                 TransmissionPort pair = n == CalNum.CalA ? TransmissionPort.Port12 :
                                         n == CalNum.CalB ? TransmissionPort.Port34 : pairs[(int)n % pairs.Count];
-                coll.Add(n, new TwoPortCalSubSet(n, pair, n == CalNum.CalA));
+                coll.Add(n, new TwoPortCalSubSet(n, pair, n == CalNum.CalA, p));
             }
             parent = p;
         }
@@ -140,7 +131,14 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         internal IICommonRFCalParamAccess Parent
         {
             get { return parent; }
-            set { parent = value; }
+            set
+            {
+                parent = value;
+                foreach (ITwoPortCalSubSet sub in coll.Values)
+                {
+                    ((TwoPortCalSubSet)sub).SetParent(parent);
+                }
+            }
         }
 
         /// <summary>
