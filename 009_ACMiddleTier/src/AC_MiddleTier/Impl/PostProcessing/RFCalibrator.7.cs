@@ -90,13 +90,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
             if (withSelectedPort)
             {
-              removalMsg = this.manualAdapterRemoval.PerformAdapterRemoval(adapterPortXPathName, adaptorPortYPathName, actualFirstFile, actualSecondFile, electricalLength, selectedPort);
+              removalMsg = ((ManualAdapterRemoval)this.manualAdapterRemoval).PerformAdapterRemoval(adapterPortXPathName, adaptorPortYPathName, actualFirstFile, actualSecondFile, electricalLength, selectedPort);
             }
             else
             {
               // Without a selected port, the removal chooses its own method. The public
               // three-argument overload passes PortEightToSeven only to fill this parameter.
-              removalMsg = this.manualAdapterRemoval.PerformAdapterRemoval(adapterPortXPathName, adaptorPortYPathName, actualFirstFile, actualSecondFile, electricalLength);
+              removalMsg = ((ManualAdapterRemoval)this.manualAdapterRemoval).PerformAdapterRemoval(adapterPortXPathName, adaptorPortYPathName, actualFirstFile, actualSecondFile, electricalLength);
             }
           }
           catch (VNAArgumentException ie)
@@ -111,14 +111,14 @@ namespace AC_MiddleTier.Impl.PostProcessing
             this.CalType = CalType.TwoPortCal;
             // The result is read back from the first extracted file. This has to happen before the
             // finally block deletes that folder.
-            RFCalibrator recalledCal = RFCalibrator.GetRFCalibrator(actualFirstFile);
+            RFCalibrator recalledCal = GetRFCalibrator(actualFirstFile);
             this.CalExist = true;
             this.CalStatus = true;
             this.AssignExistingCal(recalledCal, true);
             // Cal lists are generated for the port the removal settled on, and only after the
             // recalled cal is assigned. The base cal is recalled after that, and the commit comes
             // last.
-            this.commonRFCalAcces.GenerateCalLists(CalType.TwoPortCal, this.manualAdapterRemoval.SelectedPort);
+            this.commonRFCalAcces.GenerateCalLists(CalType.TwoPortCal, HelperFunctions.ConvertTransmissionPortToCalPort(this.manualAdapterRemoval.SelectedPort));
             this.RecallBaseCal();
             this.SysCtrl.ChannelCollection[this.ChannelComponents.ChanNum].CurrentApplication.Commit();
           }
@@ -212,8 +212,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
         currentApp.IFBWVal = fileApp.IFBWVal;
       }
 
-      IAveraging currentAveraging = this.ChannelComponents.AveragingControl;
-      IAveraging fileAveraging = fileApp.Averaging;
+      AC_MiddleTierPublic.IAveraging currentAveraging = this.ChannelComponents.AveragingControl;
+      AC_MiddleTierPublic.IAveraging fileAveraging = fileApp.Averaging;
       currentAveraging.AveragingFactor = fileAveraging.AveragingFactor;
       currentAveraging.AveragingIsOn = fileAveraging.AveragingIsOn;
       currentAveraging.Type = fileAveraging.Type;
@@ -387,7 +387,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
               SerializerDeserializerFilesHandler.UnzipToPredefineFolder(firstFilePathName, extractFirstFilePath);
               SerializerDeserializerFilesHandler.UnzipToPredefineFolder(secondFilePathName, extractSecondFilePath);
 
-              applyErrorEnum = this.calMerge.Perform(firstFilePathName, secondFilePathName, actualFirstFile, actualSecondFile, out mergeCollection, out mergeCalType);
+              applyErrorEnum = ((CalMerge)this.calMerge).Perform(firstFilePathName, secondFilePathName, actualFirstFile, actualSecondFile, ref mergeCollection, ref mergeCalType);
             }
             catch (VNAArgumentException ie)
             {
@@ -404,7 +404,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             this.CalType = mergeCalType;
             this.CalExist = true;
 
-            RFCalibrator autoRecalledCollection = RFCalibrator.GetRFCalibrator(actualFirstFile);
+            RFCalibrator autoRecalledCollection = GetRFCalibrator(actualFirstFile);
 
             //  Notify recall complete.
             this.AssignExistingCal(autoRecalledCollection, false);
@@ -414,17 +414,17 @@ namespace AC_MiddleTier.Impl.PostProcessing
             ChannelComponents.ForceCommit(this.ChanNum);
 
             // overwrite those params with cal params only for UI easy access.
-            this.ExistingCal.CalPoints = mergeCollection.NumPoints;
+            this.existingCal.CalPoints = mergeCollection.NumPoints;
             // Start and stop come from the first and last merged points; with 201 points these are
             // indices 0 and 200. The merged collection needs at least one point.
-            this.ExistingCal.StartFrequency = mergeCollection.FrequencyList[0];
-            this.ExistingCal.StopFrequency = mergeCollection.FrequencyList[mergeCollection.NumPoints - 1];
+            this.existingCal.StartFrequency = mergeCollection.FrequencyList[0];
+            this.existingCal.StopFrequency = mergeCollection.FrequencyList[mergeCollection.NumPoints - 1];
 
             // The merged cal is always presented as a frequency-based segmented sweep, with CW
             // taken from the first point and CW mode off.
-            this.ExistingCal.CwFrequency = mergeCollection.FrequencyList[0];
-            this.ExistingCal.CwMode = false;
-            this.ExistingCal.CalSweepType = SweepTypeEnum.SegmentFreqBased;
+            this.existingCal.CwFrequency = mergeCollection.FrequencyList[0];
+            this.existingCal.CwMode = false;
+            this.existingCal.CalSweepType = SweepTypeEnum.SegmentFreqBased;
 
             // this segset up has to be before recalling base cal. 
             RFCalCoefficientCollection.CopyRFCalCollection(this.CoefficientsCollection, mergeCollection);
@@ -511,9 +511,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
         (this.commonRFCalAcces as IIHybridCalAcess).IsolationMeasured = value;
         // The event is raised after the value is stored, on every set, even when the value is
         // unchanged.
-        if (this.ev != null)
+        if (this.isolationMeasuredChangeEvent != null)
         {
-          this.ev(this, new ThreeParamEventArgs<bool>(value, this.ChanNum, this.AppName));
+          this.isolationMeasuredChangeEvent(this, new ThreeParamEventArgs<bool>(value, this.ChanNum, this.AppName));
         }
       }
     }

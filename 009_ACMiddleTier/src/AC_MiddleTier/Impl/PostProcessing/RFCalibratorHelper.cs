@@ -175,7 +175,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                                                                    CalActionBitField.ActionFlag.RecalCalSetup));
 
                     this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.RestartSweep);
-                    this.ActionClass.CalculateFreqListOnInitialization(generateFreqOnInit);
+                    ((AC_MiddleTier.Impl.ActionClass.TransmissionReflectionAction)this.ActionClass).CalculateFreqListOnInitialization(generateFreqOnInit);
 
                     /// Inform the calibration object that the frequency sweeping has been rearranged.
                     this.InformCalOfFreqChange();
@@ -184,7 +184,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     {
                         if (RFCalibratorHelper.IsFullTermCal(this.existingCal.CalType))
                         {
-                            ChannelComponents.ImpedanceTransformation.AllowToBeTurnOn = true;
+                            ((ImpedanceTransformation)ChannelComponents.ImpedanceTransformation).AllowToBeTurnOn = true;
                         }
                         DeserializeQData();
                     }
@@ -192,8 +192,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     {
                         if (RFCalibratorHelper.IsFullTermCal(this.existingCal.CalType))
                         {
-                            ChannelComponents.ImpedanceTransformation.AllowToBeTurnOn  = true;
-                            flexCal.AllowToBeTurnOn = true;
+                            ((ImpedanceTransformation)ChannelComponents.ImpedanceTransformation).AllowToBeTurnOn  = true;
+                            ((FlexCal)flexCal).AllowToBeTurnOn = true;
                         }
                     }
                     else if (SysCtrl.ValleNor == MTEnum.ValleNor.XVNA)
@@ -210,7 +210,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 // calibration is computed, so that it is computed over the new points.
                 if (Interpolation)
                 {
-                    this.ActionClass.CalculateFreqListOnInitialization(generateFreqOnInit);
+                    ((AC_MiddleTier.Impl.ActionClass.TransmissionReflectionAction)this.ActionClass).CalculateFreqListOnInitialization(generateFreqOnInit);
                     PerformInterpCalOnRecall();
                     RecallBaseCal();
                 }
@@ -224,7 +224,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                      this.inHybridCal = false;
                     if (this.hybridCal != null)
                     {
-                        this.HybridCal.CanMeasureThru = false;
+                        ((Calibration.HybridCal)this.HybridCal).CanMeasureThru = false;
                     }
                 }
 
@@ -300,7 +300,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     // With an external ports test set on, the recalled cal type may be mapped to a
                     // different one before the base calibration is rebuilt.
                     MTEnum.CalType calType = HelperFunctions.GetAppropriateCalTypeBaseOnExtTestSet(this.ExistingCal.CalType, this.SysCtrl.Configuration.IsExternalPortsTestSetOn, this.ExistingCal);
-                    BaseCal = CalFactory.RecallCal(calType, SysCtrl.ValleNor);
+                    BaseCal = CalFactory.RecallCal(calType);
                     CalInitiated = true;
                     BaseCal.ErrorModel = calType;
                     BaseCal.CalPort = ExistingCal.PortSelection;
@@ -465,11 +465,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                 // With an external test set, all four port measurements are
                                 // checked; without one, only Port1 reflection, Port2 transmission
                                 // and the LS results are checked.
-                                if (CalExist && (measurementCompleteBitField[CalMeasurement.Port1Reflection].AnyOn() == false) &&
-                                    (measurementCompleteBitField[CalMeasurement.Port2Transmission].AnyOn() == false) &&
-                                    (measurementCompleteBitField[CalMeasurement.Port1Transmission].AnyOn() == false) &&
-                                    (measurementCompleteBitField[CalMeasurement.Port2Reflection].AnyOn() == false) &&
-                                    (transMeasurementCompleteBitField[CalMeasurement.LSResultsA].AnyOn() == false))
+                                if (CalExist && (measurementCompleteBitField[MTEnum.CalMeasurement.Port1Reflection].AnyOn() == false) &&
+                                    (measurementCompleteBitField[MTEnum.CalMeasurement.Port2Transmission].AnyOn() == false) &&
+                                    (measurementCompleteBitField[MTEnum.CalMeasurement.Port1Transmission].AnyOn() == false) &&
+                                    (measurementCompleteBitField[MTEnum.CalMeasurement.Port2Reflection].AnyOn() == false) &&
+                                    (transMeasurementCompleteBitField[MTEnum.CalMeasurement.LSResultsA].AnyOn() == false))
                                 {
 
                                     CommonRFAccess.RecoverCoefficientAfterAbort();
@@ -483,9 +483,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             }
                             else
                             {
-                                if (CalExist && (measurementCompleteBitField[CalMeasurement.Port1Reflection].AnyOn() == false) &&
-                                    (measurementCompleteBitField[CalMeasurement.Port2Transmission].AnyOn() == false) &&
-                                    (transMeasurementCompleteBitField[CalMeasurement.LSResultsA].AnyOn() == false))
+                                if (CalExist && (measurementCompleteBitField[MTEnum.CalMeasurement.Port1Reflection].AnyOn() == false) &&
+                                    (measurementCompleteBitField[MTEnum.CalMeasurement.Port2Transmission].AnyOn() == false) &&
+                                    (transMeasurementCompleteBitField[MTEnum.CalMeasurement.LSResultsA].AnyOn() == false))
                                 {
 
                                     CommonRFAccess.RecoverCoefficientAfterAbort();
@@ -610,9 +610,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     {
                         // Listeners are notified in finally, even when the change failed; the
                         // value sent is the method as it stands afterwards.
-                        if (ek != null)
+                        if (calMethodEvent != null)
                         {
-                            ek(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.CalMethod>(this.CalMethod, this.ActionClass.ChannelNumber,
+                            calMethodEvent(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.CalMethod>(this.CalMethod, this.ActionClass.ChannelNumber,
                                                                                                        this.ActionClass.AppName));
                         }
                     }
@@ -660,9 +660,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 finally
                 {
                     // The listener gets the requested value even when assigning it threw.
-                    if (em != null)
+                    if (lineTypeEvent != null)
                     {
-                        em(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.LineType>(value, this.ActionClass.ChannelNumber,
+                        lineTypeEvent(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.LineType>(value, this.ActionClass.ChannelNumber,
                                                                                                        this.ActionClass.AppName));
                     }
                 }
@@ -703,13 +703,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             //Workaround due to changing IFCAL type programatically from Autocal to None, Defect #31245 
                             LastIFCal = System.DateTime.Now;
                             mobius2.StopSweep();
-                            status = Mobius_USB_Interface.RETURN_STATUS_INFO.SWEEP_SUCCESSFUL;
+                            status = Mobius_USB_Interface.RETURN_STATUS_INFO.NIOS_RET_PC_SUCCESS;
                             // Up to 11 attempts are made, with the loop stopping early only on
                             // sweep failure. The sweep is restarted afterwards either way.
                             for (count = 0; count <= 10; count++)
                             {
-                                mobius2.PerformIFCal(Mobius_USB_Interface.IFCalMode.AUTOCAL_IFCAL, out status);
-                                if (status == Mobius_USB_Interface.RETURN_STATUS_INFO.SWEEP_FAILURE)
+                                mobius2.PerformIFCal(Mobius_USB_Interface.IFCalMode.IFCal, out status);
+                                if (status == Mobius_USB_Interface.RETURN_STATUS_INFO.NIOS_RET_PC_FAIL)
                                 {
                                     break;
                                 }
@@ -806,9 +806,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 finally
                 {
-                    if (el != null)
+                    if (calTypeEvent != null)
                     {
-                        el(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.CalType>(this.CalType, this.ActionClass.ChannelNumber,
+                        calTypeEvent(this, new AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.CalType>(this.CalType, this.ActionClass.ChannelNumber,
                                                                                                        this.ActionClass.AppName));
                     }
                 }

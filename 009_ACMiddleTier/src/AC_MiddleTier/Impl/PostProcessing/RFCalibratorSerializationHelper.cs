@@ -25,7 +25,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 /// 
                 channelComponents = clone.channelComponents;
                 NextProcessingBlock = clone.NextProcessingBlock;
-                this.processingParams = clone.ProcessingParams;
+                this.ChannelComponents.PostProcessingParam = clone.ProcessingParams;
                 this.TraceCollection = clone.TraceCollection;
                 calActionNeeded = clone.calActionNeeded;
                 this.ActionClass = clone.ActionClass;
@@ -84,7 +84,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             }
                             if (manualAdapterRemoval != null)
                             {
-                                manualAdapterRemoval.CommonRFStructures = commonRFCalAcces;
+                                ((ManualAdapterRemoval)manualAdapterRemoval).CommonRFStructures = commonRFCalAcces;
                             }
                         }
                     }
@@ -103,18 +103,18 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         // object here throws and abandons the rest of this model block, including
                         // flexCal.
                         lrxCal.CommonRFStructures = commonRFCalAcces;
-                        manualAdapterRemoval.CommonRFStructures = commonRFCalAcces;
+                        ((ManualAdapterRemoval)manualAdapterRemoval).CommonRFStructures = commonRFCalAcces;
                         
 						try
 						{
-							calMerge.CommonRFStructures = commonRFCalAcces;
-							ntwkExtraction.CommonRFStructures = commonRFCalAcces;
+							((CalMerge)calMerge).CommonRFStructures = commonRFCalAcces;
+							((NetworkExtraction)ntwkExtraction).CommonRFStructures = commonRFCalAcces;
 						}
 						catch (System.Exception)
 						{
 						}
 
-                        flexCal.CommonRFStructures = commonRFCalAcces;
+                        ((FlexCal)flexCal).CommonRFStructures = commonRFCalAcces;
                     }
                 }
                 catch (Exception)
@@ -129,16 +129,16 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     this.measurementCompleteBitField = clone.measurementCompleteBitField;
                     this.transMeasurementNeededBitField = clone.transMeasurementNeededBitField;
                     this.transMeasurementCompleteBitField = clone.transMeasurementCompleteBitField;
-                    TFRCalSubSet.Parent = commonRFCalAcces;
-                    TwoPortCalSubSet.Parent = commonRFCalAcces;
+                    ((TFRCalSubSetCollection)TFRCalSubSet).Parent = commonRFCalAcces;
+                    ((TwoPortCalSubsetCollection)TwoPortCalSubSet).Parent = commonRFCalAcces;
                     // Each thru-reciprocal model per transmission port must also be re-parented to
                     // the shared structures.
                     foreach (KeyValuePair<MTEnum.TransmissionPort, AC_MiddleTierPublic.PostProcessing.Calibration.IThruRecipModel> thruRecip in TransmissionPorts)
                     {
-                        thruRecip.Value.SetParent(commonRFCalAcces);
+                        ((ThruRecipModel)thruRecip.Value).SetParent(commonRFCalAcces);
                     }
-                    this.LoadTypeCollection.Parent = commonRFCalAcces;
-                    this.ACParams.MaxPorts = clone.ACParams.MaxPorts;
+                    ((LoadTypeSubSetCollection)this.LoadTypeCollection).Parent = commonRFCalAcces;
+                    ((RFCalAC)this.ACParams).MaxPorts = ((RFCalAC)clone.ACParams).MaxPorts;
                 }
                 catch (Exception) { }
                 

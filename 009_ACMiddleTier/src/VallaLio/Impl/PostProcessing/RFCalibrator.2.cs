@@ -9,14 +9,12 @@ using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 
-using VNAException = AC_MiddleTierPublic.VNAException.VNAException;
 using ExceptionEnum = AC_MiddleTierPublic.VNAException.ExceptionEnum;
 using VNAArgumentException = AC_MiddleTierPublic.VNAException.VNAArgumentException;
 using ActionBitField = AC_MiddleTier.Impl.ActionClass.ActionBitField;
 
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using Mobius_USB_Interface;
-using DspTypes;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {
@@ -392,9 +390,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                                 // Allowed" error and the calibration is not applied.
                                                 SysCtrl.ChannelCollection[ChanNum].CurrentApplication.SweepType =
                                                     this.ExistingCal.CalSweepType;
-                                                if (eu != null)
+                                                if (checkAllowThruUpdateEvent != null)
                                                 {
-                                                    eu(this,
+                                                    checkAllowThruUpdateEvent(this,
                                                         new ThreeParamEventArgs<bool>(true, ChanNum, AppName));
                                                 }
                                             }
@@ -739,9 +737,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     // The corrected status and the change event always reflect applyCal, which may
                     // differ from the requested value.
                     SetCalCorrectedStatus();
-                    if (eg != null)
+                    if (calStatusEvent != null)
                     {
-                        eg(this, new ThreeParamEventArgs<bool>(
+                        calStatusEvent(this, new ThreeParamEventArgs<bool>(
                                                             applyCal,
                                                             this.ActionClass.ChannelNumber,
                                                             this.ActionClass.AppName));
@@ -825,9 +823,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 finally
                 {
-                    if (ej != null)
+                    if (displayCalStatusEvent != null)
                     {
-                        ej(this, new ThreeParamEventArgs<bool>(
+                        displayCalStatusEvent(this, new ThreeParamEventArgs<bool>(
                                                                 displayCalStatus,
                                                                 this.ActionClass.ChannelNumber,
                                                                 this.ActionClass.AppName));
@@ -913,11 +911,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 finally
                 {
-                    if (en != null)
+                    if (calPortSelectionEvent != null)
                     {
                         // The event carries the port read back after the assignment, which may
                         // differ from the value requested if the assignment failed.
-                        en(this, new ThreeParamEventArgs<CalPort>(PortSelection,
+                        calPortSelectionEvent(this, new ThreeParamEventArgs<CalPort>(PortSelection,
                                                                      this.ActionClass.ChannelNumber,
                                                                      this.ActionClass.AppName));
                     }

@@ -19,7 +19,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     /// matters in the constructors and in AssignExistingCal.
     /// </summary>
     [Serializable]
-    internal class CommonRFCalParamAccess : IICommonRFCalParamAccess, ICommonRFCalParams, ISerializable
+    internal class CommonRFCalParamAccess : IICommonRFCalParamAccess, ICommonRFCalParams, ISerializable, IIHybridCalAcess
     {
         #region Serialization attributes for editing properties
         private MTEnum.CalPort portSelection;
@@ -363,6 +363,14 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             try
             {
+                // Cals saved before the record existed have none: they keep the empty record.
+                foreach (SerializationEntry entry in info)
+                {
+                    if (entry.Name == "SyntheticCalRecord" && entry.Value != null)
+                    {
+                        syntheticCalRecord = (SyntheticCalRecord)entry.Value;
+                    }
+                }
                 calMethod = (MTEnum.CalMethod)info.GetValue("CalMethod", typeof(MTEnum.CalMethod));
                 // An autocal method read from the stream is replaced by IF_CORRECTION, so a
                 // restored setup never starts in autocal.
@@ -485,6 +493,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             try
             {
                 info.AddValue("CalMethod", calMethod);
+                info.AddValue("SyntheticCalRecord", syntheticCalRecord);
                 info.AddValue("LineType", lineType);
                 info.AddValue("CalType", calType);
                 info.AddValue("IncludeIsolation", includeIsolation);
@@ -1009,11 +1018,19 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         /// </summary>
         public void InitializeBaseCal()
         {
+            InitializeBaseCal(calMethod);
+        }
+
+        /// <summary>
+        /// The same for a given cal method (the MSSST and broadband cals order their own).
+        /// </summary>
+        public void InitializeBaseCal(MTEnum.CalMethod method)
+        {
             if (baseCal != null)
             {
                 cleanUpBaseCal();
             }
-            baseCal = CalFactory.orderCal(calMethod, MainCalType, SysCtrl.ValleNor);
+            baseCal = CalFactory.orderCal(method, MainCalType);
             baseCal.ErrorModel = MainCalType;
             baseCal.CalPort = PortSelection;
             baseCal.RefImpedance = RefImpedance;
@@ -2735,7 +2752,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             get
             {
                 int averageNum = 1;
-                IAveraging averaging = ChannelComponents.AveragingControl;
+                AC_MiddleTierPublic.IAveraging averaging = ChannelComponents.AveragingControl;
                 if (averaging.AveragingIsOn)
                 {
                     if (averaging.Type == AveragingTypeEnum.Point_Averaging)
@@ -3374,7 +3391,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             // Simulation mode always uses the non-4-port recall.
             if (SysCtrl.Configuration.IsExternalPortsTestSetOn == false || SysCtrl.IsSimulationMode)
             {
-                CalFactory.RecallFactoryCal(SysCtrl.ValleNor);
+                CalFactory.RecallFactoryCal();
             }
             else
             {
@@ -3418,5 +3435,11 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         public bool InNetworkExtractionMeasurementState { get; set; }
 
         public bool NetworkExtractionMeasurementInitiated { get; set; }
+        private SyntheticCalRecord syntheticCalRecord = new SyntheticCalRecord();
+
+        public SyntheticCalRecord SyntheticCalRecord
+        {
+            get { return syntheticCalRecord; }
+        }
     }
 }

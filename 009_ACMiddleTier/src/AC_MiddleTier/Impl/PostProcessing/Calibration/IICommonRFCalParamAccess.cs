@@ -794,6 +794,16 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         /// InNetworkExtractionMeasurementState.
         /// </summary>
         bool NetworkExtractionMeasurementInitiated { get; set; }
+        /// <summary>
+        /// The record of a synthesized (one-port from stored terms) cal, kept with the cal.
+        /// </summary>
+        SyntheticCalRecord SyntheticCalRecord { get; }
+
+        /// <summary>
+        /// Copies the cal parameters of a recalled or restored copy into this object.
+        /// </summary>
+        void AssignSerializationObject(IICommonRFCalParamAccess clone);
+
     }
 
 }
