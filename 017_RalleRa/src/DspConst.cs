@@ -139,6 +139,8 @@ namespace RalleRa
     public const int MAX_TRANSFER_DATA_POINTS = 10;
     public const int DSP_ASCII_STR_LEN = 20;
     public const int MAX_BANDS = 50;
+    /// <summary>The DSP channel that serves the calibration queries.</summary>
+    public enum DSP_CHANNELS { DIF_SVR }
 
     /// <summary>
     /// Each module is one bit, so ALL_MOD = 0x1 | 0x2 | 0x4 | 0x8 = 0xF. A new module needs the
@@ -246,6 +248,9 @@ namespace RalleRa
                                 MP_NO_RESPERR,
                                 MP_SET_SWITCH_FAIL,
                                 SWEEP_TIME_UPDATE,
+
+                                // the callers' own codes that have no counterpart above
+                                SELFTEST_IN_PROGRESS, SELFTEST_FAIL_COMMA, BAD_DATA, WAIT_FOR_DATA,
 
                                 /// <summary>
                                 /// This is the count of status codes and works as a range check for
@@ -465,7 +470,9 @@ namespace RalleRa
                                   START_VCO_CAL_STATE,
                                   // the callers' own states that have no counterpart above
                                   START_NONE, START_VAC,
-                                  ISR_NIOS_GET_SQUARE_UP_CAL_COEFF, ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF
+                                  ISR_NIOS_GET_SQUARE_UP_CAL_COEFF, ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF,
+    // the callers' own values that have no counterpart above
+    A24_INITIATE_USERTRIG_SELF_TEST, A24_START_SELF_TEST, CHANNEL, MFLIBCMD_CAL_AT_THIS_RF, MFLIBCMD_GET_FRONT_PANEL_SELFTEST_STATUS, MFLIBCMD_GET_SYSTEM_SELFTEST_STATUS, MFLIBCMD_REQUEST_CAL_STATUS, START
                                 }
      
     public enum STOP_FUNCTION   { DEFAULT_STOP, POWERUP_STOP, ABORT_CAL_STATE, 
@@ -474,7 +481,9 @@ namespace RalleRa
                                   STOP_FOR_ABORT_10MHZ_DAC_STATE,STOP_POWERUP_SELFTEST,
                                   STOP_TRIGGER_SELFTEST,ABORT_IF_CAL_STATE,ABORT_TRIGGER_SELFTEST,
                                   ABORT_TS_SRC_LVL_DAC_SWEEP,
-                                  STOP_DISABLE_RF_AND_IF_SOURCE, STOP_RF_SOURCE, STOP_CAL_FILTER, VCO_CAL, GEN_2
+                                  STOP_DISABLE_RF_AND_IF_SOURCE, STOP_RF_SOURCE, STOP_CAL_FILTER, VCO_CAL, GEN_2,
+    // the callers' own values that have no counterpart above
+    CHANNEL, STOP_CAL, STOP_IF_CAL, STOP_ONLY, STOP_SELF_TEST
                                 }  
     
     public enum HOLD_FUNCTION   { HOLD_NOW_PER_DISP_CHAN, 
@@ -625,7 +634,9 @@ public enum DSP_DATA_TYPE { NO_TYPE,
                            INT_TYPE,
                            FLOAT_TYPE,
                            DOUBLE_TYPE,
-                           DSP_TRACE_DATA
+                           DSP_TRACE_DATA,
+    // the callers' own values that have no counterpart above
+    OBJECT
                          }
 
 /// <summary>A data message's status, sub-status and value (m_Status, m_SubStatus, m_Value of its header).</summary>
@@ -743,7 +754,9 @@ public enum MEAS_CHANNEL_TYPE {      CHAN_A1,  /* frequency swept */
                           }
  
 
-public enum MP_QUERY_TYPE {MP_BOOTUP_QUERY, MP_CONFIG_QUERY}
+public enum MP_QUERY_TYPE {MP_BOOTUP_QUERY, MP_CONFIG_QUERY,
+    // the callers' own values that have no counterpart above
+    ExtPortInfo, QUERY_ALL}
 
 
 /// <summary>
@@ -1134,7 +1147,117 @@ public enum SCRIPT_ID
     Utility_Module_Orientation,
     Utility_Load_Characterization,
     Utility_Gain_Ranging,
-    Utility_Gain_Mode
+    Utility_Gain_Mode,
+    // the callers' own ids that have no counterpart above
+    ACTV_APPTYPE,
+    ACTV_CH,
+    CHANGE_MARKERONOFF,
+    CHANGE_NUMDIVISION,
+    DWLP_LAYOUT,
+    EXEC_AUTOGAINRANGING,
+    EXEC_AUTOSCALE,
+    EXEC_CHANGENUMDIVISIONALLCHAN,
+    EXEC_HOLDFUNCCHAN,
+    EXEC_RUNRECEIVERCAL,
+    LOAD_CHARACTERIZATION,
+    NULL_CMD = Script_Id_None,
+    NUM_CH,
+    SEL_ACTV,
+    SEL_TALK,
+    SET_ACBUS_AUTOSENSE,
+    SET_ACBUS_BACKWARDS,
+    SET_APPLYCALCORRECTION,
+    SET_AVERAGING,
+    SET_AVERAGINGFACTOR,
+    SET_AVERAGINGSELECTION,
+    SET_AVERAGINGTYPE,
+    SET_BLANK_FREQUENCIES,
+    SET_COUPLEMARKERS,
+    SET_COUPLEPWRS,
+    SET_CTRFREQ,
+    SET_CURRENTCHAINRECEIVERBSOURCELEVEL,
+    SET_CURRENTSOURCE,
+    SET_CURRENTSOURCELEVEL,
+    SET_CWFREQ,
+    SET_CWMODEON,
+    SET_DC_IMPEDANCE,
+    SET_DISCRETEMARKERMODE,
+    SET_DISPLAYMARKERMARKERREADOUT,
+    SET_EMBEDDING_CONFIG_STATUS,
+    SET_EMBEDDING_FILE,
+    SET_EMBEDDING_STATUS,
+    SET_ENABLEMARKERS,
+    SET_ENABLEMARKERTABLE,
+    SET_EXTERNALTRIGGER,
+    SET_FIRSTREFRECEIVERATTEN,
+    SET_FIRSTSOURCELEVEL,
+    SET_FIRSTTESTRECEIVERATTEN,
+    SET_FREQUENCYDISPLAYMODE,
+    SET_GAINRANGINGMODE,
+    SET_GDPROCESSING,
+    SET_GPIBTRIGGER,
+    SET_GRATYPE,
+    SET_HANDSHAKINGMODE,
+    SET_HOLDCONDITIONBIASTEE,
+    SET_HOLDCONDITIONDUTAUT,
+    SET_HOLDCONDITIONRF,
+    SET_IFBW,
+    SET_IFBWSELECTION,
+    SET_IFBW_ENHANCER,
+    SET_IMAGEINDEX,
+    SET_IMAGELAYOUT,
+    SET_MANUALTRIGGER,
+    SET_MARKERPOSITION,
+    SET_MEASUREMENTMODE,
+    SET_NUMBEROFTRACES,
+    SET_NUMPOINTS,
+    SET_PHASEOFFSET,
+    SET_POSITIVEEDGE,
+    SET_POWERPROCESSING,
+    SET_POWERSELECTION,
+    SET_POWERSLOPE,
+    SET_POWERSLOPEON,
+    SET_RCVR_CAL,
+    SET_RECEIVERPORTSELECT,
+    SET_RECEIVERTYPE,
+    SET_REFERENCEIMPEDANCEPORT,
+    SET_REFERENCEIMPEDANCEREACTIVE,
+    SET_REFERENCEIMPEDANCERESISTIVE,
+    SET_REFERENCEPLANEDIELECTRIC,
+    SET_REFERENCEPLANEDISTANCE,
+    SET_REFERENCEPLANELOSS,
+    SET_REFERENCEPLANEPHASEOFFSET,
+    SET_REFERENCEPLANEPORTNUMBER,
+    SET_REFERENCEPLANETIME,
+    SET_REFLINETYPE,
+    SET_REFPOS,
+    SET_REFVAL,
+    SET_REFVALTYPE,
+    SET_RESPONSE,
+    SET_RESPONSEPORT,
+    SET_RESPONSE_DEN,
+    SET_RESPONSE_NUM,
+    SET_SAMPLERDCBOUNCE,
+    SET_SCALE,
+    SET_SCALETYPE,
+    SET_SECONDREFRECEIVERATTEN,
+    SET_SECONDSOURCELEVEL,
+    SET_SECONDTESTRECEIVERATTEN,
+    SET_SMOOTHINGON,
+    SET_SMOOTHINGPERCENTAGE,
+    SET_SOURCELEVEL,
+    SET_SOURCEPORTSELECT,
+    SET_SOURCE_CAL,
+    SET_SPANFREQ,
+    SET_STARTANGLE,
+    SET_STARTFREQ,
+    SET_STATISTICMARKERMODE,
+    SET_STOPANGLE,
+    SET_STOPFREQ,
+    SET_SWEEPTYPE,
+    SET_TRIGGERDELAY,
+    SET_TRIGGERMODE,
+    SET_TYPE
 
     //For new prop, Added New Entry here, Tail append
 }
@@ -1166,7 +1289,9 @@ public enum EXT_ANALOG_OUT_MODE {
 public enum SUB_STATUS_TYPE 
 { 
     NO_SUBSTAT, ALC_VERIFY_FAIL_SSTAT, LOCK_ERROR_SSTAT, SELFTEST_SSTAT,
-    ALC_CAL_STEP, GENERAL_SSTAT, MISC_SSTAT 
+    ALC_CAL_STEP, GENERAL_SSTAT, MISC_SSTAT,
+    // the callers' own values that have no counterpart above
+    SET_VOLTAGE_FOR_PLLNA 
 } 
 
 public enum ALC_FIXED_GAIN_TYPE

@@ -203,42 +203,42 @@ namespace AC_MiddleTier.Impl
         {
             try
             {
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.IF_CAL, ifCalClass.CalInfo);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.SOURCE_CAL, sourceCal.CalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_IF_CAL_STATUS, ifCalClass.CalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_PRETUNE_CAL_STATUS, sourceCal.CalInfo);
                 // Analog-in cal may be absent and is skipped when null. The other cal objects are
                 // assumed to exist.
                 if (analogInCal != null)
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.ANALOGIN_CAL, analogInCal.CalInfo);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_OFFSET_CAL, alcCal.AlcOffsetCalInfo);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.HIGHBAND, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.LOWBAND, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.HIGHBAND, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.LOWBAND, 0);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ANALOG_IN_CAL_STATUS, analogInCal.CalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_OFST_CAL_STATUS, alcCal.AlcOffsetCalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.HIGH_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.LOW_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.HIGH_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.LOW_FREQ, 0);
                 // Only the NIVNA_A model uses the 100 MHz reference. All other models use 10 MHz,
                 // and the same split is used when saving the cal.
                 if (SysCtrl.ValleNor == MTEnum.ValleNor.NIVNA_A)
                 {
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.HUNDREDMHZ_CAL, HundredMHzCal.CalInfo);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_100MHZ_CAL_STATUS, HundredMHzCal.CalInfo);
                     ((HundredMHzCal)HundredMHzCal).QueryDACNum();
                 }
                 else
                 {
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.TENMHZ_CAL, TenMHzCal.CalInfo);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_10MHZ_CAL_STATUS, TenMHzCal.CalInfo);
                     ((TenMHzCal)TenMHzCal).QueryDACNum();
                 }
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.LO_CAL, LoCals[MTEnum.IntSrcEnum.INTERNAL_1].HighBandCalInfo, DspConst.FREQ_TYPE.HIGHBAND, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.LO_CAL, LoCals[MTEnum.IntSrcEnum.INTERNAL_1].LowBandCalInfo, DspConst.FREQ_TYPE.LOWBAND, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.SQM_POWER_CAL, SQMPowerCals[MTEnum.IntSrcEnum.INTERNAL_1].CalInfo);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.LO_CAL, modularBBLOCal.HighBandCalInfo, DspConst.FREQ_TYPE.HIGHBAND, 1);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_LO_CAL_STATUS, LoCals[MTEnum.IntSrcEnum.INTERNAL_1].HighBandCalInfo, DspConst.FREQ_TYPE.HIGH_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_LO_CAL_STATUS, LoCals[MTEnum.IntSrcEnum.INTERNAL_1].LowBandCalInfo, DspConst.FREQ_TYPE.LOW_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_SQM_CAL_STATUS, SQMPowerCals[MTEnum.IntSrcEnum.INTERNAL_1].CalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_LO_CAL_STATUS, modularBBLOCal.HighBandCalInfo, DspConst.FREQ_TYPE.HIGH_FREQ, 1);
 
                 // The modular BB ALC cal is optional. The modular BB LO cal above is queried
                 // without a null check.
                 if (ModularBBAlcCal != null)
                 {
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.HIGHBAND, 1);
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.LOWBAND, 1);
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.HIGHBAND, 1);
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.LOWBAND, 1);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.HIGH_FREQ, 1);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.LOW_FREQ, 1);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.HIGH_FREQ, 1);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.LOW_FREQ, 1);
                 }
             }
             catch (Exception e)
@@ -722,28 +722,28 @@ namespace AC_MiddleTier.Impl
                     {
                         switch (function)
                         {
-                            case DspConst.START_FUNCTION.START_FTP_CAL:
+                            case DspConst.START_FUNCTION.START_FLATNESS_CAL_STATE:
                                 if (SysCtrl.ValleNor == MTEnum.ValleNor.NIVNA_A)
                                 {
-                                    CreatePowerCalObjectsForCal(DspConst.START_FUNCTION.START_FTP_CAL);
+                                    CreatePowerCalObjectsForCal(DspConst.START_FUNCTION.START_FLATNESS_CAL_STATE);
                                 }
                                 else if (SysCtrl.ValleNor == MTEnum.ValleNor.NIVNA_KK)
                                 {
-                                    CreateKittyPowerCalObjectsForCal(DspConst.START_FUNCTION.START_FTP_CAL);
+                                    CreateKittyPowerCalObjectsForCal(DspConst.START_FUNCTION.START_FLATNESS_CAL_STATE);
                                 }
                                 break;
-                            case DspConst.START_FUNCTION.START_LP_CAL:
-                                CreatePowerCalObjectsForCal(DspConst.START_FUNCTION.START_LP_CAL);
+                            case DspConst.START_FUNCTION.START_LINEAR_CAL_STATE:
+                                CreatePowerCalObjectsForCal(DspConst.START_FUNCTION.START_LINEAR_CAL_STATE);
                                 break;
                         }
                     }
                     if (calType == MTEnum.HardwareCalEnum.ALCRECEIVER)
                     {
-                        this.CreateALCCalObjectsForCal(DspConst.START_FUNCTION.START_ALC_CAL);
+                        this.CreateALCCalObjectsForCal(DspConst.START_FUNCTION.START_ALC_CAL_STATE);
                     }
                     if (calType == MTEnum.HardwareCalEnum.LORECEIVER)
                     {
-                        this.CreateLOCalObjectsForCal(DspConst.START_FUNCTION.START_LO_CAL);
+                        this.CreateLOCalObjectsForCal(DspConst.START_FUNCTION.START_LO_CAL_STATE);
                     }
                 }
                 // Progress is reset and the cal type and function are stored on the start function
@@ -1110,7 +1110,7 @@ namespace AC_MiddleTier.Impl
                 SystemAction sa = (SystemAction)ActiveHardwareCal.ActionClass;
                 this.CheckGPIBPowerMeterConnectivity(this.ActiveHardwareCal);
 
-                if (startFunc == DspConst.START_FUNCTION.START_LO_CAL)
+                if (startFunc == DspConst.START_FUNCTION.START_LO_CAL_STATE)
                 {
                     if (sa.m_loCal == null)
                     {
@@ -1144,7 +1144,7 @@ namespace AC_MiddleTier.Impl
                 SystemAction sa = (SystemAction)ActiveHardwareCal.ActionClass;
                 this.CheckGPIBPowerMeterConnectivity(this.ActiveHardwareCal);
 
-                if (startFunc == DspConst.START_FUNCTION.START_ALC_CAL)
+                if (startFunc == DspConst.START_FUNCTION.START_ALC_CAL_STATE)
                 {
                     if (sa.m_alcCal == null)
                     {
@@ -1176,7 +1176,7 @@ namespace AC_MiddleTier.Impl
 
                 this.CheckPowerMeterConnectivity(this.ActiveHardwareCal);
                 ISweepTime sweepTime = SysCtrl.ChannelCollection.ActiveChannel.SweepTime;
-                if (startFunc == DspConst.START_FUNCTION.START_FTP_CAL)
+                if (startFunc == DspConst.START_FUNCTION.START_FLATNESS_CAL_STATE)
                 {
                     if (sa.PowerMeter != null)
                     {
@@ -1191,7 +1191,7 @@ namespace AC_MiddleTier.Impl
                         }
                     }
                 }
-                else if (startFunc == DspConst.START_FUNCTION.START_LP_CAL)
+                else if (startFunc == DspConst.START_FUNCTION.START_LINEAR_CAL_STATE)
                 {
                     if (sa.PowerMeter != null)
                     {
@@ -1220,7 +1220,7 @@ namespace AC_MiddleTier.Impl
 
                 this.CheckPowerMeterConnectivity(this.ActiveHardwareCal);
                 ISweepTime sweepTime = SysCtrl.ChannelCollection.ActiveChannel.SweepTime;
-                if (startFunc == DspConst.START_FUNCTION.START_FTP_CAL)
+                if (startFunc == DspConst.START_FUNCTION.START_FLATNESS_CAL_STATE)
                 {
                     if (sa.PowerMeter != null)
                     {

@@ -288,7 +288,7 @@ namespace AC_MiddleTier.Impl
 
         private DspConst.HARDWARE_MODULE_TYPE GetHardwareModuleType()
         {
-            DspConst.HARDWARE_MODULE_TYPE moduleTypes = DspConst.HARDWARE_MODULE_TYPE.ALL_MODULES;
+            DspConst.HARDWARE_MODULE_TYPE moduleTypes = DspConst.HARDWARE_MODULE_TYPE.ALL_MOD;
             BitFieldClass bitField = new BitFieldClass(BitFieldClass.Flag.Clear);
             // The dictionary indexer throws if a module key is missing. The constructor adds every
             // module from SyntheticModule up to LastModule, so each lookup here has a key.
@@ -305,7 +305,7 @@ namespace AC_MiddleTier.Impl
             // raw mask is cast straight to the module type, so the bit order above must match the
             // device's enum values.
             if (bitField.AllOn(BitFieldClass.Flag.AllThreeBits))
-                moduleTypes = DspConst.HARDWARE_MODULE_TYPE.ALL_MODULES;
+                moduleTypes = DspConst.HARDWARE_MODULE_TYPE.ALL_MOD;
             else
                 moduleTypes = (DspConst.HARDWARE_MODULE_TYPE)bitField.Mask;
 
@@ -338,9 +338,9 @@ namespace AC_MiddleTier.Impl
             }
             genericStart = new GenericStart<DspConst.START_FUNCTION, DspConst.HARDWARE_MODULE_TYPE>(
                 DspConst.START_FUNCTION.A24_START_SELF_TEST,
-                DspConst.HARDWARE_MODULE_TYPE.ALL_MODULES);
+                DspConst.HARDWARE_MODULE_TYPE.ALL_MOD);
             SelfTestType = MTEnum.SelfTestType.PowerOnSelfTest;
-            GenericStart.SubStatus = DspConst.HARDWARE_MODULE_TYPE.ALL_MODULES;
+            GenericStart.SubStatus = DspConst.HARDWARE_MODULE_TYPE.ALL_MOD;
             // Only the results object for the current model family is created. The other one stays
             // null.
             if (SysCtrl.ValleNor == MTEnum.ValleNor.Vesuvius)
@@ -647,7 +647,7 @@ namespace AC_MiddleTier.Impl
                 if(type == MTEnum.SelfTestType.PowerOnSelfTest)
                 {
                     GenericStart.Status = DspConst.START_FUNCTION.A24_START_SELF_TEST;
-                    GenericStart.SubStatus = DspConst.HARDWARE_MODULE_TYPE.ALL_MODULES;
+                    GenericStart.SubStatus = DspConst.HARDWARE_MODULE_TYPE.ALL_MOD;
                 }
                 else
                 {

@@ -492,7 +492,7 @@ namespace AC_MiddleTier.Impl
                         // restarted, and the Success from address validation is returned.
                         if (SysCtrl.ValleNor == ValleNor.Solo)
                         {
-                            status = dspChannel.Query.GetPassThroughMode(DspConst.PASS_THROUGH_ENUM.PASS_THROUGH_READ, ref passConfig, size);
+                            status = dspChannel.Query.GetPassThroughMode(DspConst.PASS_THROUGH_ENUM.RECEIVE_MESSAGE, ref passConfig, size);
 
                             // Any status other than WAIT_FOR_DATA or BAD_DATA leaves the earlier
                             // Success in place and an empty ResponseString.
@@ -577,7 +577,7 @@ namespace AC_MiddleTier.Impl
 
                         if (SysCtrl.ValleNor == ValleNor.Solo)
                         {
-                            status = dspChannel.Query.GetPassThroughMode(DspConst.PASS_THROUGH_ENUM.PASS_THROUGH_WRITE, ref passConfig, (uint)size);
+                            status = dspChannel.Query.GetPassThroughMode(DspConst.PASS_THROUGH_ENUM.SEND_MESSAGE, ref passConfig, (uint)size);
                             if (status == DspConst.STATUS_TYPE.WAIT_FOR_DATA) successStatus = SuccessFailStatus.Success;
                             else if (status == DspConst.STATUS_TYPE.BAD_DATA) successStatus = SuccessFailStatus.Fail;
                         }

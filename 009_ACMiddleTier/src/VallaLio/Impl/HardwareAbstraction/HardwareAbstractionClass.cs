@@ -1061,7 +1061,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
             #region Selftest display
             // Status checks come before the id check, so a message with a self-test or ALC status
             // never reaches the lock-error branch even if its id is _LOCK_ERROR.
-            if ((pcHdr.m_Status == (uint)DspConst.STATUS_TYPE.SELFTEST_IN_PROGRESS) || (pcHdr.m_Status == (uint)DspConst.STATUS_TYPE.SELFTEST_SUCCESS)) {
+            if ((pcHdr.m_Status == (uint)DspConst.STATUS_TYPE.SELFTEST_IN_PROGRESS) || (pcHdr.m_Status == (uint)DspConst.STATUS_TYPE.SELFTEST_PASS)) {
                 DspDisplayInfoArgs<object> eOut = new DspDisplayInfoArgs<object>();
                 eOut.m_Value = new object();
                 eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
@@ -1073,7 +1073,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
                 eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
                 eOut.m_Status = (DspConst.STATUS_TYPE)pcHdr.m_Status;
                 FireDspInfoEvent(DspSelfTestInfo, eOut, new AsyncCallback(DspInfoCompleted<DspConst.SELFTEST_INFO>));
-            } else if (pcHdr.m_Status == (uint)DspConst.STATUS_TYPE.ALC_VERIFY_FAIL) {
+            } else if (pcHdr.m_Status == (uint)DspConst.STATUS_TYPE.ALC_VERIFY_CAL_FAIL) {
                 DspDisplayInfoArgs<DspConst.ALC_VERIFY_FAIL_INFO> eOut = new DspDisplayInfoArgs<DspConst.ALC_VERIFY_FAIL_INFO>();
                 ParseObject(rdr, ref eOut.m_Value);
                 eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
@@ -1090,20 +1090,20 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
                 eOut.m_Value.subStatus = (DspConst.SUB_STATUS_TYPE)pcHdr.m_SubStatus;
                 // The general info block follows the header only when the sub-status is
                 // SUB_STS_OFF. Otherwise it stays default.
-                if (eOut.m_Value.subStatus == DspConst.SUB_STATUS_TYPE.SUB_STS_OFF) {
+                if (eOut.m_Value.subStatus == DspConst.SUB_STATUS_TYPE.NO_SUBSTAT) {
                     ParseObject(rdr, ref eOut.m_Value.generalInfo);
                 }
                 FireDspInfoEvent(DspExtSrcInfo, eOut, new AsyncCallback(DspInfoAsExtSrcInfoCompleted));
             }
             #endregion
             #region Ldd error information
-            else if (pcHdr.m_Id == (uint)DspConst.DIF_INFO_DISPLAY_ID._LOCK_ERROR) {
+            else if (pcHdr.m_Id == (uint)DspConst.DIF_INFO_DISPLAY_ID.DIF_LOCK_ERROR) {
                 DspDisplayInfoArgs<DspConst.LOCK_ERROR_INFO> eOut = new DspDisplayInfoArgs<DspConst.LOCK_ERROR_INFO>();
                 ParseObject(rdr, ref eOut.m_Value);
                 eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
                 eOut.m_Status = (DspConst.STATUS_TYPE)pcHdr.m_Status;
                 FireDspInfoEvent(DspLockErrorInfo, eOut, new AsyncCallback(DspInfLockErrorInfoCompleted));
-            } else if (pcHdr.m_Status == (uint)DspConst.STATUS_TYPE.SWEEP_INFO) {
+            } else if (pcHdr.m_Status == (uint)DspConst.STATUS_TYPE.SWEEP_TIME_UPDATE) {
                 DspDisplayInfoArgs<DspSweepTimeInfo> eOut = new DspDisplayInfoArgs<DspSweepTimeInfo>();
                 eOut.m_Value = new DspSweepTimeInfo();
                 eOut.m_Value.channelNum = (DspConst.CHANNEL_TYPE)pcHdr.m_channel_Num;
@@ -1111,7 +1111,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
                 eOut.m_Status = (DspConst.STATUS_TYPE)pcHdr.m_Status;
                 eOut.m_Value.generalInfo = new DspConst.GENERAL_INFO();
                 eOut.m_Value.subStatus = (DspConst.SUB_STATUS_TYPE)pcHdr.m_SubStatus;
-                if (eOut.m_Value.subStatus == DspConst.SUB_STATUS_TYPE.SUB_STS_OFF) {
+                if (eOut.m_Value.subStatus == DspConst.SUB_STATUS_TYPE.NO_SUBSTAT) {
                     ParseObject(rdr, ref eOut.m_Value.generalInfo);
                 }
                 FireDspInfoEvent(DspSweepTimeInfo, eOut, new AsyncCallback(DspInfoAsSweepTimeInfoCompleted));
@@ -1129,7 +1129,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
                             FireDspInfoEvent<object>(DspInfoAsObject, eOut, new AsyncCallback(DspInfoAsObjectCompleted));
                         }
                         break;
-                    case DspConst.DSP_DATA_TYPE.REAL64: {
+                    case DspConst.DSP_DATA_TYPE.DOUBLE_TYPE: {
                             DspDisplayInfoArgs<double> eOut = new DspDisplayInfoArgs<double>();
                             eOut.channelNum = (DspConst.CHANNEL_TYPE)pcHdr.m_channel_Num;
                             eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
@@ -1138,7 +1138,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
                             FireDspInfoEvent<double>(DspInfoAsDouble, eOut, new AsyncCallback(DspInfoAsDoubleCompleted));
                         }
                         break;
-                    case DspConst.DSP_DATA_TYPE.REAL32: {
+                    case DspConst.DSP_DATA_TYPE.FLOAT_TYPE: {
                             DspDisplayInfoArgs<float> eOut = new DspDisplayInfoArgs<float>();
                             eOut.channelNum = (DspConst.CHANNEL_TYPE)pcHdr.m_channel_Num;
                             eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
@@ -1147,7 +1147,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
                             FireDspInfoEvent<float>(DspInfoAsFloat, eOut, new AsyncCallback(DspInfoAsFloatCompleted));
                         }
                         break;
-                    case DspConst.DSP_DATA_TYPE.INT32: {
+                    case DspConst.DSP_DATA_TYPE.INT_TYPE: {
                             DspDisplayInfoArgs<int> eOut = new DspDisplayInfoArgs<int>();
                             eOut.channelNum = (DspConst.CHANNEL_TYPE)pcHdr.m_channel_Num;
                             eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
