@@ -70,7 +70,7 @@ namespace AC_MiddleTier.Impl
             DspConst.TIME_STAMP_STRUCT st = new DspConst.TIME_STAMP_STRUCT();
             
             UInt32 result = (UInt32)DDI_ERR_ENUM.DIF_RESULT_NEGATIVE_RESPONSE;
-            result = AnyChannel.Query.GetCalStatus(out st, queryId);
+            result = AnyChannel.Query.GetCalStatus(ref st, queryId);
 
             if (result == ((UInt32)DDI_ERR_ENUM.DIF_RESULT_SUCCESS))
             {
@@ -99,7 +99,7 @@ namespace AC_MiddleTier.Impl
             DspConst.TIME_STAMP_STRUCT st = new DspConst.TIME_STAMP_STRUCT();
 
             UInt32 result = (UInt32)DDI_ERR_ENUM.DIF_RESULT_NEGATIVE_RESPONSE;
-            result = AnyChannel.Query.GetCalStatus(out st, queryId, freqType);
+            result = AnyChannel.Query.GetCalStatus(ref st, queryId, freqType);
 
             if (result == ((UInt32)DDI_ERR_ENUM.DIF_RESULT_SUCCESS))
             {
@@ -127,7 +127,7 @@ namespace AC_MiddleTier.Impl
             DspConst.TIME_STAMP_STRUCT st = new DspConst.TIME_STAMP_STRUCT();
 
             UInt32 result = (UInt32)DDI_ERR_ENUM.DIF_RESULT_NEGATIVE_RESPONSE;
-            result = AnyChannel.Query.GetCalStatus(out st, queryId, freqType, moduleType);
+            result = AnyChannel.Query.GetCalStatus(ref st, queryId, freqType, moduleType);
 
             if (result == ((UInt32)DDI_ERR_ENUM.DIF_RESULT_SUCCESS))
             {
@@ -155,7 +155,7 @@ namespace AC_MiddleTier.Impl
             DspConst.TIME_STAMP_STRUCT st = new DspConst.TIME_STAMP_STRUCT();
 
             UInt32 result = (UInt32)DDI_ERR_ENUM.DIF_RESULT_NEGATIVE_RESPONSE;
-            result = AnyChannel.Query.GetCalStatus(out st, queryId, port, freqType);
+            result = AnyChannel.Query.GetCalStatus(ref st, queryId, (DspConst.PORT_NUM_TYPE)port, freqType);
 
             if (result == ((UInt32)DDI_ERR_ENUM.DIF_RESULT_SUCCESS))
             {
@@ -181,8 +181,9 @@ namespace AC_MiddleTier.Impl
 
             DspConst.TIME_STAMP_STRUCT st = new DspConst.TIME_STAMP_STRUCT();
 
+            UInt32 version = 0;
             UInt32 result = (UInt32)DDI_ERR_ENUM.DIF_RESULT_NEGATIVE_RESPONSE;
-            result = AnyChannel.Query.GetCalStatus(out st, queryId, port, freqType, module);
+            result = AnyChannel.Query.GetCalStatus(ref st, queryId, (DspConst.PORT_NUM_TYPE)port, freqType, module, ref version);
 
             if (result == ((UInt32)DDI_ERR_ENUM.DIF_RESULT_SUCCESS))
             {
@@ -203,42 +204,42 @@ namespace AC_MiddleTier.Impl
         {
             try
             {
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_IF_CAL_STATUS, ifCalClass.CalInfo);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_PRETUNE_CAL_STATUS, sourceCal.CalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_IF_CAL_STATUS, (HardwareCalStatus)ifCalClass.CalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_PRETUNE_CAL_STATUS, (HardwareCalStatus)sourceCal.CalInfo);
                 // Analog-in cal may be absent and is skipped when null. The other cal objects are
                 // assumed to exist.
                 if (analogInCal != null)
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ANALOG_IN_CAL_STATUS, analogInCal.CalInfo);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_OFST_CAL_STATUS, alcCal.AlcOffsetCalInfo);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.HIGH_FREQ, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.LOW_FREQ, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.HIGH_FREQ, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.LOW_FREQ, 0);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ANALOG_IN_CAL_STATUS, (HardwareCalStatus)analogInCal.CalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_OFST_CAL_STATUS, (HardwareCalStatus)alcCal.AlcOffsetCalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.HIGH_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.LOW_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.HIGH_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.LOW_FREQ, 0);
                 // Only the NIVNA_A model uses the 100 MHz reference. All other models use 10 MHz,
                 // and the same split is used when saving the cal.
                 if (SysCtrl.ValleNor == MTEnum.ValleNor.NIVNA_A)
                 {
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_100MHZ_CAL_STATUS, HundredMHzCal.CalInfo);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_100MHZ_CAL_STATUS, (HardwareCalStatus)HundredMHzCal.CalInfo);
                     ((HundredMHzCal)HundredMHzCal).QueryDACNum();
                 }
                 else
                 {
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_10MHZ_CAL_STATUS, TenMHzCal.CalInfo);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_10MHZ_CAL_STATUS, (HardwareCalStatus)TenMHzCal.CalInfo);
                     ((TenMHzCal)TenMHzCal).QueryDACNum();
                 }
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_LO_CAL_STATUS, LoCals[MTEnum.IntSrcEnum.INTERNAL_1].HighBandCalInfo, DspConst.FREQ_TYPE.HIGH_FREQ, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_LO_CAL_STATUS, LoCals[MTEnum.IntSrcEnum.INTERNAL_1].LowBandCalInfo, DspConst.FREQ_TYPE.LOW_FREQ, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_SQM_CAL_STATUS, SQMPowerCals[MTEnum.IntSrcEnum.INTERNAL_1].CalInfo);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_LO_CAL_STATUS, modularBBLOCal.HighBandCalInfo, DspConst.FREQ_TYPE.HIGH_FREQ, 1);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_LO_CAL_STATUS, (HardwareCalStatus)LoCals[MTEnum.IntSrcEnum.INTERNAL_1].HighBandCalInfo, DspConst.FREQ_TYPE.HIGH_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_LO_CAL_STATUS, (HardwareCalStatus)LoCals[MTEnum.IntSrcEnum.INTERNAL_1].LowBandCalInfo, DspConst.FREQ_TYPE.LOW_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_SQM_CAL_STATUS, (HardwareCalStatus)SQMPowerCals[MTEnum.IntSrcEnum.INTERNAL_1].CalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_LO_CAL_STATUS, (HardwareCalStatus)modularBBLOCal.HighBandCalInfo, DspConst.FREQ_TYPE.HIGH_FREQ, 1);
 
                 // The modular BB ALC cal is optional. The modular BB LO cal above is queried
                 // without a null check.
                 if (ModularBBAlcCal != null)
                 {
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.HIGH_FREQ, 1);
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.LOW_FREQ, 1);
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.HIGH_FREQ, 1);
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.LOW_FREQ, 1);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.HIGH_FREQ, 1);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.LOW_FREQ, 1);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.HIGH_FREQ, 1);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.LOW_FREQ, 1);
                 }
             }
             catch (Exception e)

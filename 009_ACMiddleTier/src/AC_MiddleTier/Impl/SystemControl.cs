@@ -61,7 +61,7 @@ namespace AC_MiddleTier.Impl
                     string message = e.Arg1.Message;
 
                     // Nothing below runs until the frequency list is ready. That includes the
-                    // parse and raising LockErrorEvent. Before then, only the mask bits above are
+                    // parse and raising LockErrEvent. Before then, only the mask bits above are
                     // recorded.
                     if (ChannelCollection.ActiveChannel.CurrentApplication.AppAccessPoint.FrequencySweep.FreqListReady)
                     {
@@ -95,7 +95,7 @@ namespace AC_MiddleTier.Impl
                         }
 
 						// Only Vesuvius and Krakatoa1 are parsed here. Mariner and Honolulu still
-						// raise LockErrorEvent with the raw message.
+						// raise LockErrEvent with the raw message.
 						if (m_ValleNor == MTEnum.ValleNor.Vesuvius)
 						{
 							LockErrHandler.ParseVesuviusLockErrors(e.Arg1, curFreq, sourcePower , boardTemperature , Identifier);
@@ -105,9 +105,9 @@ namespace AC_MiddleTier.Impl
 							lockErrHandlerKrakatoa.ParseVesuviusLockErrors(e.Arg1, curFreq, sourcePower , boardTemperature , Identifier);
 						}
 
-						if (LockErrorEvent != null)
+						if (LockErrEvent != null)
 						{
-							LockErrorEvent(this, new OneParamEventArg<string>(message));
+							LockErrEvent(this, new OneParamEventArg<string>(message));
 						}
                     }
                 }
@@ -119,16 +119,16 @@ namespace AC_MiddleTier.Impl
 		#region Properties
 
 		/// <summary>
-		/// Reading this property has a side effect. Every get raises UnLevelErrorEvent with true
+		/// Reading this property has a side effect. Every get raises AppGetUnlevenabledEvent with true
 		/// before returning the stored value.
 		/// </summary>
 		public bool isEnableUnlevel
 		{
 			get
 			{
-				if (UnLevelErrorEvent != null)
+				if (AppGetUnlevenabledEvent != null)
 				{
-					UnLevelErrorEvent(this, new OneParamEventArg<bool>(true));
+					AppGetUnlevenabledEvent(this, new OneParamEventArg<bool>(true));
 				}
 
 				return isenableunlevel;
@@ -169,9 +169,9 @@ namespace AC_MiddleTier.Impl
 			set
 			{
 				freqdispmode = value;
-				if (FreqDispModeChangedEvent != null)
+				if (FreqDispmodeChangedEvent != null)
 				{
-					FreqDispModeChangedEvent(this, new OneParamEventArg<MTEnum.FreqMode>(freqdispmode));
+					FreqDispmodeChangedEvent(this, new OneParamEventArg<MTEnum.FreqMode>(freqdispmode));
 				}
 			}
 		}
@@ -195,9 +195,9 @@ namespace AC_MiddleTier.Impl
 			set
 			{
 				includeHeaderForDataFile = value;
-				if (IncludeHeaderChangedEvent != null)
+				if (IncludeOptionalHeaderChangedEvent != null)
 				{
-					IncludeHeaderChangedEvent(this, new OneParamEventArg<bool>(includeHeaderForDataFile));
+					IncludeOptionalHeaderChangedEvent(this, new OneParamEventArg<bool>(includeHeaderForDataFile));
 				}
 			}
 		}
@@ -510,14 +510,14 @@ namespace AC_MiddleTier.Impl
 				this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPSystemMeasConfig);
 
                 // The event is raised on every reset, even if the label was already on.
-                if (DspDisplayFreqLabelChangedEvent != null)
+                if (DisplayFrequencyLabelEvent != null)
                 {
-                    DspDisplayFreqLabelChangedEvent(this, new OneParamEventArg<bool>(isDisplayFreqLabel));
+                    DisplayFrequencyLabelEvent(this, new OneParamEventArg<bool>(isDisplayFreqLabel));
                 }
 
-                if (MarkerSpanChangedEvent != null)
+                if (BlankFrequencyEvent != null)
                 {
-                    MarkerSpanChangedEvent(this, new ThreeParamEventArgs<bool>(isFrequencyBlanking, MTEnum.ChannelEnum.SystemTrace, MTEnum.ApplicationEnum.NotInUse));
+                    BlankFrequencyEvent(this, new ThreeParamEventArgs<bool>(isFrequencyBlanking, MTEnum.ChannelEnum.SystemTrace, MTEnum.ApplicationEnum.NotInUse));
                 }
 
 				EnableAutomaticIFCal = true;
@@ -550,16 +550,16 @@ namespace AC_MiddleTier.Impl
                 // The field is set directly, so the event is raised by hand below.
                 isDisplayFreqLabel = clone.IsDisplayFrequencyLabel;
 
-                if (DspDisplayFreqLabelChangedEvent != null)
+                if (DisplayFrequencyLabelEvent != null)
                 {
-                    DspDisplayFreqLabelChangedEvent(this, new OneParamEventArg<bool>(isDisplayFreqLabel));
+                    DisplayFrequencyLabelEvent(this, new OneParamEventArg<bool>(isDisplayFreqLabel));
                 }
 
                 isFrequencyBlanking = clone.IsBlankFrequency;
 
-                if (MarkerSpanChangedEvent != null)
+                if (BlankFrequencyEvent != null)
                 {
-                    MarkerSpanChangedEvent(this, new ThreeParamEventArgs<bool>(isFrequencyBlanking, MTEnum.ChannelEnum.SystemTrace, MTEnum.ApplicationEnum.NotInUse));
+                    BlankFrequencyEvent(this, new ThreeParamEventArgs<bool>(isFrequencyBlanking, MTEnum.ChannelEnum.SystemTrace, MTEnum.ApplicationEnum.NotInUse));
                 }
                 this.IsIFBWEnhancer = clone.IsIFBWEnhancer;
 

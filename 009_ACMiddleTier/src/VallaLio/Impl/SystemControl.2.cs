@@ -516,9 +516,9 @@ namespace AC_MiddleTier.Impl
 
 
             // Listeners are always told the option is now off, even if it was already off.
-            if (WhatTDCharged != null)
+            if (TDOptionChangedEvent != null)
             {
-                WhatTDCharged(this, new OneParamEventArg<bool>(false));
+                TDOptionChangedEvent(this, new OneParamEventArg<bool>(false));
             }
         }
 
@@ -629,9 +629,9 @@ namespace AC_MiddleTier.Impl
             // Raise an event if the status has changed
             if (tdOptionEnabled != currentTDAvail) // TDOptionEnabled changed
             {
-                if (WhatTDCharged != null)
+                if (TDOptionChangedEvent != null)
                 {
-                    WhatTDCharged(this, new OneParamEventArg<bool>(tdOptionEnabled));
+                    TDOptionChangedEvent(this, new OneParamEventArg<bool>(tdOptionEnabled));
                 }
             }
             // The stopwatch is also stopped on the simulation path, where it was never restarted.

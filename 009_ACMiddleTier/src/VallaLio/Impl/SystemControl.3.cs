@@ -135,10 +135,10 @@ namespace AC_MiddleTier.Impl
                     // the hardware reports differs from the cached one.
                     if (Configuration.OptionsAvailable.TimeDomain_002 != newOption)
                     {
-                        MTEnum.SystemOptionBitMask systemOptionBit = newOption == true ? MTEnum.SystemOptionBitMask.OPTION_TIME_DOMAIN_002 : 0;
+                        MTEnum.SystemOptionBitMask systemOptionBit = newOption == true ? MTEnum.SystemOptionBitMask.TIME_DOMAIN_002 : 0;
                         ((AvailableOptions)Configuration.OptionsAvailable).SetAvailableOptions(systemOptionBit);
-                        if (wu != null)
-                            wu(this, new OneParamEventArg<bool>(newOption));
+                        if (TDOptionChangedEvent != null)
+                            TDOptionChangedEvent(this, new OneParamEventArg<bool>(newOption));
                     }
                     MTEnum.FreqEnum TempSystemFreqOption = (MTEnum.FreqEnum)mobius2.FrequencyOption;
 
@@ -234,8 +234,8 @@ namespace AC_MiddleTier.Impl
         void displayInfoUtil_ExtSrcDisplayInfoEvent(object sender, ExtSrcDispInfoEventArg e)
         {
             // Subscribers get the raw event before the text is built and shown.
-            if (wf != null)
-                wf(this, e);
+            if (ExternalSrcInfoEvent != null)
+                ExternalSrcInfoEvent(this, e);
             ParsedExternalSrcInfo(e);
         }
 
@@ -253,7 +253,7 @@ namespace AC_MiddleTier.Impl
 
                     string strLockError = string.Empty;
                     // Models that match neither branch leave strLockError empty, and that empty
-                    // text is still sent to wa.
+                    // text is still sent to LockErrEvent.
                     if (m_ValleNor == MTEnum.ValleNor.KH_NAV ||
                         m_ValleNor == MTEnum.ValleNor.JAM ||
                         m_ValleNor == MTEnum.ValleNor.SPEAR)
@@ -262,10 +262,10 @@ namespace AC_MiddleTier.Impl
                         strLockError = lockErrHandlerKrakatoa.ParseLockErrorsWOTime(e.Arg1, ref bIssueUnlevelMsg);
                     // The unlevel event fires only when the parser asks for it, but the lock error
                     // text is always passed on.
-                    if (bIssueUnlevelMsg && wb != null)
-                        wb(this, new OneParamEventArg<bool>(bIssueUnlevelMsg));
-                    if (wa != null)
-                        wa(this, new OneParamEventArg<string>(strLockError));
+                    if (bIssueUnlevelMsg && AlcUnlevelOccuredEvent != null)
+                        AlcUnlevelOccuredEvent(this, new OneParamEventArg<bool>(bIssueUnlevelMsg));
+                    if (LockErrEvent != null)
+                        LockErrEvent(this, new OneParamEventArg<string>(strLockError));
                     parsingLckErrors = false;
                 }
             }
@@ -359,9 +359,9 @@ namespace AC_MiddleTier.Impl
                 }
                 systemState = value;
 
-                if (wc != null)
+                if (SystemStateChangeEvent != null)
                 {
-                    wc(this, new OneParamEventArg<MTEnum.SystemStateEnum>(systemState));
+                    SystemStateChangeEvent(this, new OneParamEventArg<MTEnum.SystemStateEnum>(systemState));
                 }
             }
         }
@@ -793,8 +793,8 @@ namespace AC_MiddleTier.Impl
 
         internal void ChangeActiveMenu(string menuName)
         {
-            if (wd != null)
-                wd(this, new OneParamEventArg<string>(menuName));
+            if (ChangeActiveMenuEvent != null)
+                ChangeActiveMenuEvent(this, new OneParamEventArg<string>(menuName));
         }
 
         private string GetWildCard(MTEnum.ChannelEnum chanNum)

@@ -428,18 +428,18 @@ namespace AC_MiddleTier.Impl
                 TriggerOut.SetToDefault();
                 // Turn DisplayFrequencyLabel to ON
                 isDisplayFreqLabel = true;
-                if (onVolatileDisplayFreqLabelAccess != null)
+                if (DisplayFrequencyLabelEvent != null)
                 {
-                    onVolatileDisplayFreqLabelAccess(this, new OneParamEventArg<bool>(isDisplayFreqLabel));
+                    DisplayFrequencyLabelEvent(this, new OneParamEventArg<bool>(isDisplayFreqLabel));
                 } // end if
 
                 // Turn off Frequency Blanking 
                 isFrequencyBlanking = false;
                 // The backing field is written directly, which bypasses the setter's one-way rule,
                 // and listeners are told about the change.
-                if (onVolatileFreqBlankingAccess != null)
+                if (BlankFrequencyEvent != null)
                 {
-                    onVolatileFreqBlankingAccess
+                    BlankFrequencyEvent
                         (this,
                          new ThreeParamEventArgs <bool, ChannelEnum, ApplicationEnum >
                          (isFrequencyBlanking, ChannelEnum.SystemChannel, ApplicationEnum.SystemApplication));
@@ -606,10 +606,10 @@ namespace AC_MiddleTier.Impl
 									// Runs even when the setter throws, so listeners always
 									// receive the current state.
 									ActionClass.ActionFlag.SetOn(ActionBitField.Flag.DSPSystemMeasConfig);
-									if (onVolatileFreqBlankingAccess != null)
+									if (BlankFrequencyEvent != null)
 									{
 													ThreeParamEventArgs<bool, ChannelEnum, ApplicationEnum> blankingArgs = new ThreeParamEventArgs<bool, ChannelEnum, ApplicationEnum>(isFrequencyBlanking, ChannelEnum.SystemChannel, ApplicationEnum.SystemApplication);
-													onVolatileFreqBlankingAccess(this, blankingArgs);
+													BlankFrequencyEvent(this, blankingArgs);
 									} 
                 } // end finally
             }  // end set
@@ -636,9 +636,9 @@ namespace AC_MiddleTier.Impl
                 }  // end try
                 finally
                 {
-                    if (onVolatileDisplayFreqLabelAccess != null)
+                    if (DisplayFrequencyLabelEvent != null)
                     {
-                        onVolatileDisplayFreqLabelAccess
+                        DisplayFrequencyLabelEvent
                             (this,
                              new OneParamEventArg<bool>(isDisplayFreqLabel));
                     } // end if
@@ -673,10 +673,10 @@ namespace AC_MiddleTier.Impl
 							ActionClass.SettingChanges();
 
 							// Volatile 
-							if (onVolatileIFBWEnhancerAccess != null)
+							if (IsIFBWEnhancerChangeEvent != null)
 							{
 								OneParamEventArg<bool> enhancerArgs = new OneParamEventArg<bool>(isIFBWEnhancer);
-								onVolatileIFBWEnhancerAccess(this, enhancerArgs);
+								IsIFBWEnhancerChangeEvent(this, enhancerArgs);
 							} // end if
 						} // end finally
 
@@ -768,11 +768,11 @@ namespace AC_MiddleTier.Impl
         /// <param name="sender">IIActionClass Event Source</param>
         void systemAction_OnSettingChanges(object sender, EventArgs e)
         {
-            if (onVolatileApplicationTypeChangedAccess != null)
+            if (OnSettingChange != null)
             {
                 // Reports the active channel's application type under the system channel after
                 // each settings change.
-                onVolatileApplicationTypeChangedAccess
+                OnSettingChange
                     (this,
                      new TwoParamEventArgs <ChannelEnum ,ApplicationEnum>
                      (ChannelEnum.SystemChannel, ChannelCollection.ActiveChannel.ApplicationType));
@@ -1169,11 +1169,11 @@ Fan state with external ports and no bit0
 
 					// Subscribers receive the reading, the fan state stored last and the new
 					// reference, in that order.
-					if (onTrackingTemperatureAccess != null)
+					if (TemperatureEvent != null)
 					{
 						ThreeParamEventArgs<float, byte,float> parm =
 							new ThreeParamEventArgs<float,byte,float>(temperature, m_LastFanState,m_HysteresisTemperatrue);
-						onTrackingTemperatureAccess(this, parm);
+						TemperatureEvent(this, parm);
 					}
 				}
 				/// <summary>

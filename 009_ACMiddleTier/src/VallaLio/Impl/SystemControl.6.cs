@@ -65,9 +65,9 @@ namespace AC_MiddleTier.Impl
 
                 // Listeners hear which port is about to be driven before the worker starts, never
                 // after.
-                if (DspWaitForPort != null)
+                if (PortChangedEvent != null)
                 {
-                    DspWaitForPort(this, new OneParamEventArg<MTEnum.PortNumberEnum>(port));
+                    PortChangedEvent(this, new OneParamEventArg<MTEnum.PortNumberEnum>(port));
                 }
 
                 sweeperProcThread.Start();
@@ -476,14 +476,14 @@ namespace AC_MiddleTier.Impl
 			}
 
 			// send event to front panel controller
-			if (this.DisableFrontState != null)
+			if (this.RemoteStateChangeEvent != null)
 			{
-                    this.DisableFrontState(this, new OneParamEventArg<bool>(this.frontPanelLockedOut));
+                    this.RemoteStateChangeEvent(this, new OneParamEventArg<bool>(this.frontPanelLockedOut));
 			}
 
-			if (this.GpibRemote != null)
+			if (this.GpibRemoteStateChangeEvent != null)
 			{
-                this.GpibRemote(this, new OneParamEventArg<bool>(this.gpibInRemote));
+                this.GpibRemoteStateChangeEvent(this, new OneParamEventArg<bool>(this.gpibInRemote));
 			}
 		}
 
@@ -722,9 +722,9 @@ namespace AC_MiddleTier.Impl
 		private void ScriptIsCompleted(string finishedMessage)
 		{
 			// event to forward the message toLocal
-			if (this.ScriptComplete != null)
+			if (this.ScriptsCompletedEvent != null)
 			{
-				this.ScriptComplete(this, new OneParamEventArg<string>(finishedMessage));
+				this.ScriptsCompletedEvent(this, new OneParamEventArg<string>(finishedMessage));
 			}
 		}
 
@@ -1056,9 +1056,9 @@ namespace AC_MiddleTier.Impl
 				{
 
 					// The event fires even when the value did not change.
-					if (this.TouchScreenStateChange != null)
+					if (this.TouchScreenEnableChangedEvent != null)
 					{
-						this.TouchScreenStateChange(this, new OneParamEventArg<bool>(this.touchScreenEnable));
+						this.TouchScreenEnableChangedEvent(this, new OneParamEventArg<bool>(this.touchScreenEnable));
 					}
 				}
 			}
@@ -1100,9 +1100,9 @@ namespace AC_MiddleTier.Impl
 					presetStatus = MTEnum.PresetStateEnum.FINISHED;
 				}
 
-				if (this.ResetStateChanged != null)
+				if (this.PresetStateChangeEvent != null)
 				{
-					this.ResetStateChanged(this, new OneParamEventArg<MTEnum.PresetStateEnum>(presetStatus));
+					this.PresetStateChangeEvent(this, new OneParamEventArg<MTEnum.PresetStateEnum>(presetStatus));
 				}
 			}
 		}
@@ -1113,9 +1113,9 @@ namespace AC_MiddleTier.Impl
 		public void ExitApplication()
 		{
 			// notify parent to handle the application exit
-			if (this.ShutDown != null)
+			if (this.ExitApplicationRequest != null)
 			{
-				this.ShutDown(this, null);
+				this.ExitApplicationRequest(this, null);
 			}
 		}
 
@@ -1227,12 +1227,12 @@ namespace AC_MiddleTier.Impl
 			}
 			finally
 			{
-				// The menu switch and ChannelRecalled event run even when the recall threw.
+				// The menu switch and RecallRequestedEventHandle event run even when the recall threw.
 				this.inRecallState = false;
 				this.ChangeActiveMenu("MainMenu");
-                if (this.ChannelRecalled != null)
+                if (this.RecallRequestedEventHandle != null)
                 {
-                    this.ChannelRecalled(this, new OneParamEventArg<MTEnum.ChannelEnum>(chanNum));
+                    this.RecallRequestedEventHandle(this, new OneParamEventArg<MTEnum.ChannelEnum>(chanNum));
                 }
 			}
 		}

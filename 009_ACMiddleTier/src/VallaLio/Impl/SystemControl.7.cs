@@ -57,8 +57,8 @@ namespace AC_MiddleTier.Impl
                 // is restored, and subscribers get the channel number that was recalled.
                 inRecallState = false;
                 ChangeActiveMenu("MainMenu");
-                if (wn != null)
-                    wn(this, new OneParamEventArg<ChannelEnum>(chanNum));
+                if (RecallRequestedEventHandle != null)
+                    RecallRequestedEventHandle(this, new OneParamEventArg<ChannelEnum>(chanNum));
             }
         }
 
@@ -102,8 +102,8 @@ namespace AC_MiddleTier.Impl
                 ChangeActiveMenu("MainMenu");
                 // A full-system recall reports ChannelEnum.Unspecified instead of a single
                 // channel.
-                if (wn != null)
-                    wn(this, new OneParamEventArg<ChannelEnum>(ChannelEnum.Unspecified));
+                if (RecallRequestedEventHandle != null)
+                    RecallRequestedEventHandle(this, new OneParamEventArg<ChannelEnum>(ChannelEnum.Unspecified));
             }
         }
 
@@ -129,8 +129,8 @@ namespace AC_MiddleTier.Impl
             {
                 inRecallState = false;
                 ChangeActiveMenu("MainMenu");
-                if (wn != null)
-                    wn(this, new OneParamEventArg<ChannelEnum>(ChannelEnum.Unspecified));
+                if (RecallRequestedEventHandle != null)
+                    RecallRequestedEventHandle(this, new OneParamEventArg<ChannelEnum>(ChannelEnum.Unspecified));
             }
         }
 
@@ -160,8 +160,8 @@ namespace AC_MiddleTier.Impl
                 // the hardware is updated through the action flag set in SetTenMHzReference.
                 tenMhzRefConnection = value;
 
-                if (wo != null) 
-                    wo(this, new OneParamEventArg<TenMHzReference>(tenMhzRefConnection));
+                if (TenMHzReferenceConnectedEvent != null) 
+                    TenMHzReferenceConnectedEvent(this, new OneParamEventArg<TenMHzReference>(tenMhzRefConnection));
             }
         }
 
@@ -199,8 +199,8 @@ namespace AC_MiddleTier.Impl
                 // Like TenMHzRefConnection, this setter stores and notifies only.
                 hundredMhzRefConnection = value;
 
-                if (wp != null)
-                    wp(this, new OneParamEventArg<HundredMHzReference>(hundredMhzRefConnection));
+                if (HundredMHzReferenceConnectedEvent != null)
+                    HundredMHzReferenceConnectedEvent(this, new OneParamEventArg<HundredMHzReference>(hundredMhzRefConnection));
             }
         }
 
@@ -230,8 +230,8 @@ namespace AC_MiddleTier.Impl
                     {
                         // Listeners are sent the current, unchanged reference, so a UI that
                         // already showed "External" snaps back before the exception is thrown.
-                        if (wp != null)
-                            wp(this, new OneParamEventArg<HundredMHzReference>(hundredMhzRefConnection));
+                        if (HundredMHzReferenceConnectedEvent != null)
+                            HundredMHzReferenceConnectedEvent(this, new OneParamEventArg<HundredMHzReference>(hundredMhzRefConnection));
                         
                         throw new VNASystemException(ExceptionEnum.HundrenedMHzRefFailNotConnected,
                             "External Reference not detected", "External Reference");
@@ -597,6 +597,8 @@ namespace AC_MiddleTier.Impl
 
             return successStatus;
         }
+
+        private EventHandler<OneParamEventArg<bool>> xa;
 
         public event EventHandler<OneParamEventArg<bool>> RfRetraceChangedEvent
         {

@@ -139,11 +139,11 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         public void SendFirmwareUpdateCompleteEvent()
         {
-            // wx is read and then invoked. A handler removed on another thread between those two
+            // FirmwareUpdateComplete is read and then invoked. A handler removed on another thread between those two
             // steps can still be called.
-            if (wx != null)
+            if (FirmwareUpdateComplete != null)
             {
-                wx(this, new EventArgs());
+                FirmwareUpdateComplete(this, new EventArgs());
             }
         }
 
@@ -870,13 +870,13 @@ namespace AC_MiddleTier.Impl
                             lockErrHandlerKrakatoa.ParseLockErrors(e.Arg2, e.Arg1, freq, pwr, temp, Identifier);
                         }
 
-                        if (wa != null)
+                        if (LockErrEvent != null)
                         {
                             // Arg2 of 0 is labelled M2 and any other value M1. For example, Arg2 =
                             // 0 gives "M2-" followed by the message.
                             int instrumentindex = (e.Arg2==0)?2:1;
                             errMsg = "M"+instrumentindex.ToString() +"-"+errMsg;
-                            wa(this, new OneParamEventArg<string>(errMsg));
+                            LockErrEvent(this, new OneParamEventArg<string>(errMsg));
                         }
                     }
                 }
