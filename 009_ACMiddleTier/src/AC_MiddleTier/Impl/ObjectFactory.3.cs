@@ -499,11 +499,11 @@ namespace AC_MiddleTier.Impl
                   {
                      // Gain compression is not supported in SL, so it is not added to the Post Proc list
                      al.Add(trace.TracePostProcessingStartBlock);
-                     al.Add(trace.TimeDomain);
-                     al.Add(trace.Smoothing);
+                     al.Add((IIPostProcessingControl)trace.TimeDomain);
+                     al.Add((IIPostProcessingControl)trace.Smoothing);
                      al.Add(trace.DataBeforeTraceMathBlock);
-                     al.Add(trace.TraceMath);
-                     al.Add(trace.GroupDelay);
+                     al.Add((IIPostProcessingControl)trace.TraceMath);
+                     al.Add((IIPostProcessingControl)trace.GroupDelay);
                      al.Add((IIPostProcessingControl)trace.GraphTypeConversion);
                      //The graphtype should be last for the processing;control
                      //since the responses netted.
@@ -515,26 +515,26 @@ namespace AC_MiddleTier.Impl
                      // user data, then time domain and conversion, and only then smoothing and
                      // math.
                      al.Add(trace.TracePostProcessingStartBlock);
-                     al.Add(trace.TimeDomain);
-                     al.Add(trace.TraceConversion);
-                     al.Add(trace.Smoothing);
-                     al.Add(trace.MFGC);
+                     al.Add((IIPostProcessingControl)trace.TimeDomain);
+                     al.Add((IIPostProcessingControl)trace.TraceConversion);
+                     al.Add((IIPostProcessingControl)trace.Smoothing);
+                     al.Add((IIPostProcessingControl)trace.MFGC);
                      al.Add(trace.DataBeforeTraceMathBlock);
-                     al.Add(trace.TraceMath);
-                     al.Add(trace.GroupDelay);
-                     al.Add(trace.GainCompression);
+                     al.Add((IIPostProcessingControl)trace.TraceMath);
+                     al.Add((IIPostProcessingControl)trace.GroupDelay);
+                     al.Add((IIPostProcessingControl)trace.GainCompression);
                      al.Add((IIPostProcessingControl)trace.GraphTypeConversion);
                   }
                   else if (m_ValleNor == MTEnum.ValleNor.Vesuvius_2020_FSH)
                   {
                      // Gain compression and GroupDelay are not added for this model
                      al.Add(trace.TracePostProcessingStartBlock);
-                     al.Add(trace.TimeDomain);
-                     al.Add(trace.TraceConversion);
-                     al.Add(trace.Smoothing);
-                     al.Add(trace.MFGC);
+                     al.Add((IIPostProcessingControl)trace.TimeDomain);
+                     al.Add((IIPostProcessingControl)trace.TraceConversion);
+                     al.Add((IIPostProcessingControl)trace.Smoothing);
+                     al.Add((IIPostProcessingControl)trace.MFGC);
                      al.Add(trace.DataBeforeTraceMathBlock);
-                     al.Add(trace.TraceMath);
+                     al.Add((IIPostProcessingControl)trace.TraceMath);
                      al.Add((IIPostProcessingControl)trace.GraphTypeConversion);
                   }
                break;
@@ -544,9 +544,9 @@ namespace AC_MiddleTier.Impl
                case MTEnum.ApplicationEnum.NonLinear:
                case MTEnum.ApplicationEnum.Spectrum:
                case MTEnum.ApplicationEnum.VectorVoltmeter:
-                  al.Add(trace.Smoothing);
-                  al.Add(trace.TraceMath);
-                  al.Add(trace.GainCompression);
+                  al.Add((IIPostProcessingControl)trace.Smoothing);
+                  al.Add((IIPostProcessingControl)trace.TraceMath);
+                  al.Add((IIPostProcessingControl)trace.GainCompression);
                   //The graphtype should be last for the processing;control
                   //since the responses netted.
                   al.Add((IIPostProcessingControl)trace.GraphTypeConversion);

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.IO;
 
-using AC_VesuviusDriverWrapper;
 
 using AC_CommonInterfaces;
 using RalleRa;

@@ -23,11 +23,11 @@ namespace AC_MiddleTier.Impl
         private bool isDisplayFreqLabel = true;
         private bool isIFBWEnhancer = true;
         private string key = "0";
-        private AC_MiddleTierPublic.Utilities.UShortBitFieldClass vesuviusLockErrorBit = new AC_MiddleTierPublic.Utilities.UShortBitFieldClass(0);
+        private AC_MiddleTierPublic.Utilities.UShortBitFieldClass vesuviusLockErrorBit = new AC_MiddleTierPublic.Utilities.UShortBitFieldClass((ushort)0);
         private AC_MiddleTierPublic.Utilities.UIntBitFieldClass krakatoaLockErrorBit = new AC_MiddleTierPublic.Utilities.UIntBitFieldClass(0u);
         private string identifier = "";
 
-        private UShortBitFieldClass niosQueryBit = new UShortBitFieldClass(0);
+        private AC_MiddleTierPublic.Utilities.UShortBitFieldClass niosQueryBit = new AC_MiddleTierPublic.Utilities.UShortBitFieldClass((ushort)0);
         #endregion
 
         #region Lock Error Handlers

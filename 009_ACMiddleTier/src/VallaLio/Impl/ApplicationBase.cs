@@ -7,7 +7,6 @@ namespace AC_MiddleTier.Impl
 
 	using AC_MiddleTierPublic;
 	using AC_MiddleTier.Impl.Sweep;
-	using AC_MiddleTier.Impl.Axis;
 	using AC_MiddleTier.Impl.ActionClass;
 	using AC_MiddleTier.Impl.Validation;
 	using AC_MiddleTier.Impl.PostProcessing;

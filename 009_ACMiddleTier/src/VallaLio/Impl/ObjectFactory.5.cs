@@ -15,7 +15,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Measurement;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_SerialIO;
-using AC_VesuviusDriverWrapper;
 
 namespace AC_MiddleTier.Impl
 {

@@ -20,7 +20,6 @@ using AC_MiddleTier.Impl.Sweep;
 using static AC_MiddleTier.Impl.Trace;
 using AC_MiddleTier.Impl.ActionClass;
 
-using DriverConstants = DriverWrapper_Krakatoa.DriverCommandConstants;
 using RalleRa;
 using DspConst = RalleRa.DspConst;
 using M2 = Mobius_USB_Interface;
@@ -504,7 +503,7 @@ numOfChs);
                             new DriverWrapper_Vesuvius.VesuviusDriverWrapper.WD_Vesuvius_Device_Info();
                     DriverWrapper_Vesuvius.WD_Vesuvius_RetType deviceChkRetType =
                         DriverWrapper_Vesuvius.VesuviusDriverWrapper.WD_Vesuvius_GetDeviceInfo(deviceId, out wd_Device_Info);
-                    if (deviceChkRetType == DriverWrapper_Vesuvius.WD_Vesuvius_RetType.DRIVER_SUCCESS)
+                    if (deviceChkRetType == DriverWrapper_Vesuvius.WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK)
                     {
                         fwVersionNo = (uint)wd_Device_Info.dwFirmwareRev;
                         oldestCompVersionNo = wd_Device_Info.dwOldestCompatibleFwRev;
@@ -930,7 +929,7 @@ numOfChs);
             {
                 ILinearFrequencySweep linearFrequencySweep =
                     CreateLinearFrequencySweepObject(chanNum, appName, false, app.AppActionClass);
-                IFrequencyPublic freq = ((AC_MiddleTier.Impl.Sweep.FrequencySweep)linearFrequencySweep.Frequency);
+                IFrequencySweep freq = ((AC_MiddleTier.Impl.Sweep.FrequencySweep)linearFrequencySweep.Frequency);
 
                 app.LinearFrequencySweep = linearFrequencySweep;
             }

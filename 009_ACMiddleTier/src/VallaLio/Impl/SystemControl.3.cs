@@ -9,7 +9,6 @@ using Mobius_USB_Interface;
 using Mobius_USB_Interface_KittyHawk;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.HardwareAbstraction;
-using AC_MiddleTier.Impl.collections;
 using AC_MiddleTier.Impl.Sweep;
 using AC_MiddleTier.Impl.Utilities;
 using AC_MiddleTier.Impl.StateMachine;

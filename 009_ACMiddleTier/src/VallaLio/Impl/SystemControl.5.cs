@@ -261,7 +261,7 @@ namespace AC_MiddleTier.Impl
 						}
 						try
 						{
-							AC_MiddleTier.Impl.PostProcessing.GainRanging gainRanging = (AC_MiddleTier.Impl.PostProcessing.GainRanging)app.GainRanging;
+							AC_MiddleTier.Impl.GainRanging gainRanging = (AC_MiddleTier.Impl.GainRanging)app.GainRanging;
 							gainRanging.SetToDefault();
 						}
 						catch (Exception e)

@@ -20,6 +20,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         void Execute(int start, int stop);
         void PerformProcessing();
+
+        /// <summary>The block after this one in the channel's processing order; null for the last.</summary>
+        IIPostProcessingControl NextProcessingBlock { get; set; }
     }
 
     /// <summary>
@@ -155,5 +158,14 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
 
         public abstract void PerformProcessing();
+
+        [NonSerialized]
+        private IIPostProcessingControl nextProcessingBlock;
+
+        public IIPostProcessingControl NextProcessingBlock
+        {
+            get { return this.nextProcessingBlock; }
+            set { this.nextProcessingBlock = value; }
+        }
     }
 }

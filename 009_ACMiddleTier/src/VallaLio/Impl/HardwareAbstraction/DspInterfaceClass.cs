@@ -292,7 +292,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction
                     rawDspDataQueue[(int)channelInex].Dequeue();
                 }
                 LockandEnqueue(args, channelInex);
-                HamClass.ChannelEventController.SignalTraceEvent(channelInex);
+                HamClass.ChannelEventController.SignalTraceEvent((MTEnum.ChannelEnum)channelInex);
                 return;
             }
             // On real hardware the driver thread blocks here until the consumer has drained below
@@ -300,7 +300,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction
             // wait ends because of preset, exit, command processing or configuration.
             WaitForDataQueueReady(args, channelInex);
             LockandEnqueue(args, channelInex);
-            HamClass.ChannelEventController.SignalTraceEvent(channelInex);
+            HamClass.ChannelEventController.SignalTraceEvent((MTEnum.ChannelEnum)channelInex);
         }
 
         /// <summary>

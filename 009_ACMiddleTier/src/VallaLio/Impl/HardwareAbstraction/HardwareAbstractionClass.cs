@@ -241,7 +241,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
 
             // The reference channel is always taken from the third header, even when only two
             // blocks were parsed.
-            MTEnum.PortNumberEnum refCh = traceHeader[2].Refchannel;
+            MTEnum.PortNumberEnum refCh = (MTEnum.PortNumberEnum)traceHeader[2].Refchannel;
             // In simulation without the external ports test set, any reference channel above index
             // 1 is remapped to port One.
             if (SysCtrl.IsSimulationMode && !SysCtrl.Configuration.IsExternalPortsTestSetOn && (int)refCh > 1) {  // NI-VNA S1-P2 fix
@@ -341,7 +341,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
         private bool ParseSingleChannelSequentialData(Channel channel, byte[] rawData, PostProcessingDelegate postProcessingCallBack, ref DspConst.TRACE_HEAD traceHeader, ref ChannelData chData) {
             bool status = true;
 
-            MTEnum.PortNumberEnum refCh = traceHeader.Refchannel;
+            MTEnum.PortNumberEnum refCh = (MTEnum.PortNumberEnum)traceHeader.Refchannel;
             if (SysCtrl.IsSimulationMode && !SysCtrl.Configuration.IsExternalPortsTestSetOn && (int)refCh > 1) {  // NI-VNA S1-P2 fix
                 refCh = MTEnum.PortNumberEnum.One;
             }
@@ -534,7 +534,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
                     Monitor.Exit(channel.SynObject);
 
                     // remap port to channel 1 in case of simulation and single channel selected
-                    MTEnum.PortNumberEnum refCh = traceHeader[2].Refchannel;
+                    MTEnum.PortNumberEnum refCh = (MTEnum.PortNumberEnum)traceHeader[2].Refchannel;
                     if (SysCtrl.IsSimulationMode && !SysCtrl.Configuration.IsExternalPortsTestSetOn && (int)refCh > 1) {  // NI-VNA S1-P2 fix
                         refCh = MTEnum.PortNumberEnum.One;
                     }
@@ -671,7 +671,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
             ParseObject(rdr, ref pcHdr);
             ParseObject(rdr, ref traceHeader); // uint is 4 bytes, long is 4 bytes
             #endregion
-            portNumber = traceHeader.Refchannel;
+            portNumber = (MTEnum.PortNumberEnum)traceHeader.Refchannel;
             return singlePortData;
         }
 
@@ -1082,7 +1082,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
             } else if (this.IsExternalSrcMsg(pcHdr.m_Status)) {
                 DspDisplayInfoArgs<DspExtSrcDisplayInfo> eOut = new DspDisplayInfoArgs<DspExtSrcDisplayInfo>();
                 eOut.m_Value = new DspExtSrcDisplayInfo();
-                eOut.m_Value.channelNum = (DspConst.CHANNEL_TYPE)pcHdr.m_channel_Num;
+                eOut.m_Value.channelNum = pcHdr.m_channel_Num;
                 eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
                 eOut.m_Value.srcNum = (DspConst.EXTERNAL_SRCS)pcHdr.m_Value;
                 eOut.m_Status = (DspConst.STATUS_TYPE)pcHdr.m_Status;
@@ -1106,7 +1106,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
             } else if (pcHdr.m_Status == (uint)DspConst.STATUS_TYPE.SWEEP_TIME_UPDATE) {
                 DspDisplayInfoArgs<DspSweepTimeInfo> eOut = new DspDisplayInfoArgs<DspSweepTimeInfo>();
                 eOut.m_Value = new DspSweepTimeInfo();
-                eOut.m_Value.channelNum = (DspConst.CHANNEL_TYPE)pcHdr.m_channel_Num;
+                eOut.m_Value.channelNum = pcHdr.m_channel_Num;
                 eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
                 eOut.m_Status = (DspConst.STATUS_TYPE)pcHdr.m_Status;
                 eOut.m_Value.generalInfo = new DspConst.GENERAL_INFO();
@@ -1122,7 +1122,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
                 switch (pcHdr.m_Value_Type) {
                     case DspConst.DSP_DATA_TYPE.OBJECT: {
                             DspDisplayInfoArgs<object> eOut = new DspDisplayInfoArgs<object>();
-                            eOut.channelNum = (DspConst.CHANNEL_TYPE)pcHdr.m_channel_Num;
+                            eOut.channelNum = pcHdr.m_channel_Num;
                             eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
                             eOut.m_Status = (DspConst.STATUS_TYPE)pcHdr.m_Status;
                             eOut.m_Value = pcHdr.m_Value;
@@ -1131,7 +1131,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
                         break;
                     case DspConst.DSP_DATA_TYPE.DOUBLE_TYPE: {
                             DspDisplayInfoArgs<double> eOut = new DspDisplayInfoArgs<double>();
-                            eOut.channelNum = (DspConst.CHANNEL_TYPE)pcHdr.m_channel_Num;
+                            eOut.channelNum = pcHdr.m_channel_Num;
                             eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
                             eOut.m_Status = (DspConst.STATUS_TYPE)pcHdr.m_Status;
                             eOut.m_Value = pcHdr.m_Value;
@@ -1140,16 +1140,16 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
                         break;
                     case DspConst.DSP_DATA_TYPE.FLOAT_TYPE: {
                             DspDisplayInfoArgs<float> eOut = new DspDisplayInfoArgs<float>();
-                            eOut.channelNum = (DspConst.CHANNEL_TYPE)pcHdr.m_channel_Num;
+                            eOut.channelNum = pcHdr.m_channel_Num;
                             eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
                             eOut.m_Status = (DspConst.STATUS_TYPE)pcHdr.m_Status;
-                            eOut.m_Value = pcHdr.m_Value;
+                            eOut.m_Value = (float)pcHdr.m_Value;
                             FireDspInfoEvent<float>(DspInfoAsFloat, eOut, new AsyncCallback(DspInfoAsFloatCompleted));
                         }
                         break;
                     case DspConst.DSP_DATA_TYPE.INT_TYPE: {
                             DspDisplayInfoArgs<int> eOut = new DspDisplayInfoArgs<int>();
-                            eOut.channelNum = (DspConst.CHANNEL_TYPE)pcHdr.m_channel_Num;
+                            eOut.channelNum = pcHdr.m_channel_Num;
                             eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
                             eOut.m_Status = (DspConst.STATUS_TYPE)pcHdr.m_Status;
                             eOut.m_SubStatus = (DspConst.SUB_STATUS_TYPE)pcHdr.m_SubStatus;
