@@ -609,7 +609,11 @@ public enum DIF_EXEC_ID {      DIF_STOP_SWEEP,
 public enum DIF_INFO_DISPLAY_ID { DIF_LOCK_ERROR,
                                   DIF_ERROR,
                                   DIF_WARNING,
-                                  DIF_INFO
+                                  DIF_INFO,
+                                  // the external sources' power messages, which the callers tell apart
+                                  _SRC1_CUR_POWER, _SRC2_CUR_POWER, _SRC1_CUR_LOW_POWER, _SRC2_CUR_LOW_POWER,
+                                  _SRC1_POWER_OVERRANGE, _SRC2_POWER_OVERRANGE,
+                                  _SRC1_OVERRANGE_IN_SWEPT_SWEEP, _SRC2_OVERRANGE_IN_SWEPT_SWEEP
                            }
  
 

@@ -399,7 +399,7 @@ namespace AC_MiddleTier.Impl
             MtELWrapper.WriteInfoToServiceLog("ALC Cal (" + currentAlcStep + ", " + currentPortPerform + ") " + status + " on " + DateTime.Now.ToString());
         }
 
-        internal void InformPowerMeterErrors(MTEnum.PowerMeterError error, MTEnum.DisplayInfoType type)
+        internal override void InformPowerMeterErrors(MTEnum.PowerMeterError error, MTEnum.DisplayInfoType type)
         {
             if (PowerMeterErrorEvent != null)
             {

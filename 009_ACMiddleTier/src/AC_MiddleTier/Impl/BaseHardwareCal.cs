@@ -344,5 +344,29 @@ namespace AC_MiddleTier.Impl
                 File.SetAttributes(fileName, File.GetAttributes(fileName) & ~FileAttributes.ReadOnly);
             }
         }
+
+        /// <summary>
+        /// A power meter error during the cal; the cals that use a power meter report it.
+        /// </summary>
+        internal virtual void InformPowerMeterErrors(MTEnum.PowerMeterError error, MTEnum.DisplayInfoType type)
+        {
+        }
+
+        void IIHardwareCal.InformPowerMeterErrors(MTEnum.PowerMeterError error, MTEnum.DisplayInfoType type)
+        {
+            InformPowerMeterErrors(error, type);
+        }
+
+        /// <summary>
+        /// Called once the cal has ended; a cal with bookkeeping of its own does it here.
+        /// </summary>
+        internal virtual void HandleCalEnded()
+        {
+        }
+
+        void IIHardwareCal.HandleCalEnded()
+        {
+            HandleCalEnded();
+        }
     }
 }

@@ -227,7 +227,7 @@ namespace AC_MiddleTier.Impl
             get { return ActionsCollection.Instance[CurrentChannelPerform].ActiveAppActionObj.ChannelComponents; }
         }
 
-        internal void InformPowerMeterErrors(MTEnum.PowerMeterError error, MTEnum.DisplayInfoType type)
+        internal override void InformPowerMeterErrors(MTEnum.PowerMeterError error, MTEnum.DisplayInfoType type)
         {
             if (PowerMeterErrorEvent != null)
             {

@@ -406,7 +406,7 @@ namespace AC_MiddleTier.Impl {
                         this.CurrentApplicationInt = (IIApplicationBase)this.harmonic;
                         break;
                     case ApplicationEnum.IntermodDistorion:
-                        this.CurrentApplication = this.iMD;
+                        this.CurrentApplication = (IApplication)this.iMD;
                         this.CurrentApplicationInt = (IIApplicationBase)this.iMD;
                         break;
                 }

@@ -181,9 +181,8 @@ namespace AC_MiddleTier.Impl
 
             DspConst.TIME_STAMP_STRUCT st = new DspConst.TIME_STAMP_STRUCT();
 
-            UInt32 version = 0;
             UInt32 result = (UInt32)DDI_ERR_ENUM.DIF_RESULT_NEGATIVE_RESPONSE;
-            result = AnyChannel.Query.GetCalStatus(ref st, queryId, (DspConst.PORT_NUM_TYPE)port, freqType, module, ref version);
+            result = AnyChannel.Query.GetCalStatus(ref st, queryId, (DspConst.PORT_NUM_TYPE)port, freqType, module);
 
             if (result == ((UInt32)DDI_ERR_ENUM.DIF_RESULT_SUCCESS))
             {
@@ -1977,10 +1976,10 @@ namespace AC_MiddleTier.Impl
                     // For a manual reference cal being saved, and for ALC and LO cal, the sweep is
                     // not restarted here and the front panel is left disabled. These steps are
                     // left to the caller or to later events.
-                    if (activeHardwareCal is TenMHzCal && tenMHzCal.SavingManualCal)
+                    if (activeHardwareCal is TenMHzCal && ((TenMHzCal)tenMHzCal).SavingManualCal)
                     {
                     }
-                    else if (activeHardwareCal is HundredMHzCal && hundredMHzCal.SavingManualCal)
+                    else if (activeHardwareCal is HundredMHzCal && ((HundredMHzCal)hundredMHzCal).SavingManualCal)
                     {
                     }
                     else if (activeHardwareCal is AlcCal)

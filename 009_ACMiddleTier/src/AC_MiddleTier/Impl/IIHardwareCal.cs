@@ -26,6 +26,12 @@ namespace AC_MiddleTier.Impl
         void SendCalStatus(OneParamEventArg<MTEnum.CalStatus> arg);
         void SendProccessCalStatus(EventArgs e);
         void SendPercentageStatus(OneParamEventArg<float> e);
+
+        float PercentageComplete { get; set; }
+        void AbortCal();
+        void InformPowerMeterErrors(MTEnum.PowerMeterError error, MTEnum.DisplayInfoType type);
+        /// <summary>The cal's own bookkeeping once the cal has ended.</summary>
+        void HandleCalEnded();
     }
 
     /// <summary>

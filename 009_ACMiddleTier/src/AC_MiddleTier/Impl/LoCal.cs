@@ -51,7 +51,7 @@ namespace AC_MiddleTier.Impl
             get { return genericStart; }
         }
 
-        internal void InformPowerMeterErrors(MTEnum.PowerMeterError error, MTEnum.DisplayInfoType type)
+        internal override void InformPowerMeterErrors(MTEnum.PowerMeterError error, MTEnum.DisplayInfoType type)
         {
             if (PowerMeterErrorEvent != null)
             {

@@ -60,7 +60,7 @@ namespace AC_MiddleTier.Impl
             HardwareController.Perform(DspConst.START_FUNCTION.START_SQM_CAL_STATE, this, MTEnum.HardwareCalEnum.SQMPowerCal);
         }
 
-        internal void InformPowerMeterErrors(MTEnum.PowerMeterError error, MTEnum.DisplayInfoType type)
+        internal override void InformPowerMeterErrors(MTEnum.PowerMeterError error, MTEnum.DisplayInfoType type)
         {
             if (PowerMeterErrorEvent != null)
             {

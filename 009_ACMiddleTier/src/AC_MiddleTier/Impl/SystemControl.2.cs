@@ -33,6 +33,11 @@ namespace AC_MiddleTier.Impl
             }
         }
 
+        IIMDViewController ISystemControl.IMDViewController
+        {
+            get { return IMDViewController; }
+        }
+
         internal bool IMDViewObjectCreated
         {
             get { return imdViewController != null; }

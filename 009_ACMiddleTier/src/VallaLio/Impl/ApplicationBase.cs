@@ -1133,12 +1133,12 @@ namespace AC_MiddleTier.Impl
 					this.groupDelayProcesingOrder = value;
 					foreach(ITrace trace in this.TraceCollection)
 					{
-						((Trace) trace).SetTraceProcessingList(this.groupDelayProcesingOrder);				
+						((Trace) trace).SetTraceProcessingList(this.groupDelayProcesingOrder, false);				
 					}//foreach
 				}
 				catch (Exception ex)
 				{
-					MtELWrapper.WriteErrorToEventLog("Exception caught in setting GroupDelayProcessingOrder of applicationBase.cs.", ex, 1);
+					MtELWrapper.WriteErrorToEventLog("Exception caught in setting GroupDelayProcessingOrder of applicationBase.cs.", ex);
 				}
 				finally
 				{
@@ -1338,8 +1338,8 @@ namespace AC_MiddleTier.Impl
 					}
 					else
 					{
-						processingParams.MeasTranslationParam = channelData.DspParams[refChan].MeasTranslationParam;
-						processingParams.DCParam = channelData.DspParams[refChan].DCParam;
+						processingParams.MeasTranslationParam = (MTEnum.MTMeasParam)channelData.DspParams[refChan].MeasTranslationParam;
+						processingParams.DCParam = (MTEnum.MTDC_Type)channelData.DspParams[refChan].DCParam;
 					}
 					// initialize post processing parameters -- END
 
@@ -1392,7 +1392,7 @@ namespace AC_MiddleTier.Impl
 				}
 				catch (Exception exc)
 				{
-					MtELWrapper.WriteErrorToEventLog("Exception caught in Run of applicationBase.", exc, 1);
+					MtELWrapper.WriteErrorToEventLog("Exception caught in Run of applicationBase.", exc);
 				}//catch
 			}//lock
 		}//function

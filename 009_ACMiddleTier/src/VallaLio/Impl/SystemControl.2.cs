@@ -553,7 +553,7 @@ namespace AC_MiddleTier.Impl
                     niosQueryBit.SetOn(UShortBitFieldClass.Flag.bit3);      // We still need the NIOS query to poll for the key status.
                     // The key is sent through the channel-1 action queue as a NIOS query, not
                     // right away.
-                    Ch1Action.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.GetNIOSQuery);
+                    Ch1Action.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.GetNIOSQuery);
                     Ch1Action.SettingChanges();
                     success = true;
                 }

@@ -48,7 +48,7 @@ namespace AC_MiddleTier.Impl
                 IChannel ch = ChannelCollection[(int)chanNum];
 
                 // Serialize Rcvr Cal
-                ((Channel)ch).TransmisionReflection.RcvrCalModule.SerializeRcvrCal();
+                ((AC_MiddleTier.Impl.PostProcessing.RcvrCalModule)((Channel)ch).TransmisionReflection.RcvrCalModule).SerializeRcvrCal();
 
                 // Make sure troubleshooting is off so it does not zip any setting 
                 // back to Factory.
@@ -223,7 +223,7 @@ namespace AC_MiddleTier.Impl
                 // Serialize Rcvr Cal for all channel
                 foreach(IChannel ch in ChannelCollection)
                 {
-                    ((Channel)ch).TransmisionReflection.RcvrCalModule.SerializeRcvrCal();
+                    ((AC_MiddleTier.Impl.PostProcessing.RcvrCalModule)((Channel)ch).TransmisionReflection.RcvrCalModule).SerializeRcvrCal();
                 }
 
                 // Make sure troubleshooting is off so it does not zip any setting 
@@ -321,7 +321,7 @@ namespace AC_MiddleTier.Impl
                 // Serialize Rcvr Cal for all channel
                 foreach (IChannel ch in ChannelCollection)
                 {
-                    ((Channel)ch).TransmisionReflection.RcvrCalModule.SerializeRcvrCal();
+                    ((AC_MiddleTier.Impl.PostProcessing.RcvrCalModule)((Channel)ch).TransmisionReflection.RcvrCalModule).SerializeRcvrCal();
                 }
                 
                 // Make sure troubleshooting is off so it does not zip any setting 
@@ -884,7 +884,7 @@ namespace AC_MiddleTier.Impl
                     {
                         if (((Channel)ch).TransmisionReflection.RcvrCalModule != null)
                         {
-                            ((Channel)ch).TransmisionReflection.RcvrCalModule.SetToDefault();
+                            ((AC_MiddleTier.Impl.PostProcessing.RcvrCalModule)((Channel)ch).TransmisionReflection.RcvrCalModule).SetToDefault();
                         }
                     }
                     
@@ -986,7 +986,7 @@ namespace AC_MiddleTier.Impl
                 // Reset Rcvr Cal for preset channel
                 if (((Channel)chan).TransmisionReflection.RcvrCalModule != null)
                 {
-                    ((Channel)chan).TransmisionReflection.RcvrCalModule.SetToDefault();
+                    ((AC_MiddleTier.Impl.PostProcessing.RcvrCalModule)((Channel)chan).TransmisionReflection.RcvrCalModule).SetToDefault();
                 }
 
                 if (exp != null)

@@ -1103,7 +1103,7 @@ Fan state with external ports and no bit0
 							}
 
 							String sHeader = "LEDProcessor ";
-							SpawnWorker(sHeader, port, fanState, bChanged);
+							SpawnWorker(sHeader, port, fanState, bChanged, MTEnum.FTDIThreadFunc.PortLED, false);
 						}
 						catch (Exception)
 						{

@@ -388,7 +388,7 @@ namespace AC_MiddleTier.Impl
 				{
                     
                     SystemState = MTEnum.SystemStateEnum.Default;
-                    ActionCollectionInstance.ChannelActionsList[0].ActiveAppActionObj.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.SendStartSweep);
+                    ActionCollectionInstance.ChannelActionsList[0].ActiveAppActionObj.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep);
 					ActionCollectionInstance.ChannelActionsList[0].ActiveAppActionObj.SettingChanges();
 
 					// start the datafilter thread
@@ -562,7 +562,7 @@ namespace AC_MiddleTier.Impl
 		{
 			if (this.ActionClass != null)
 			{
-				this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.SendLimitResult);
+				this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendLimitResult);
 				this.ActionClass.SettingChanges();
 			}
 		}

@@ -271,7 +271,7 @@ namespace AC_MiddleTier.Impl
                     //in Krakatoa, 10 MHz ref is always routed around sythesizer which will take external 10MHz
                     //if Ext Ref is at 100MHz, disable internal 10 MHz osc and supply 10 MHz from ext.
                     //in lieu of 10MHz detection (5MHz detection not used on Solo II), we can not sense connection but can tell when switching back to Int Ref
-                    SetTenMHzReference(type);
+                    SetTenMHzReference((TenMHzReference)type);
                 }
             }
             catch (VNASystemException vna) {

@@ -218,7 +218,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
             try {
                 if (SysCtrl != null) {
                     IChannel chn = SysCtrl.ChannelCollection[channel];
-                    Channel ch1 = chn as AC_MiddleTier.Impl.HardwareAbstraction.Channel;
+                    Channel ch1 = chn as Channel;
 
                     // Clearing is done under the channel lock so it cannot interleave with
                     // ParseSingleChannelData, which also holds that lock. Luna models also clear
