@@ -242,7 +242,7 @@ namespace AC_MiddleTier.Impl
                     for (int i = (int) MTEnum.GraphTypeEnum.LOG_MAG;
                          i < graphTypeCount; i++)
                     {
-                        IScaleFactor scFacGType = new ScaleFactor((MTEnum.GraphTypeEnum) i);
+                        ScaleFactor scFacGType = new ScaleFactor((MTEnum.GraphTypeEnum) i);
 
                         // Sets the upper resolution range by graph type. Group delay spans 1e-13
                         // to 1e9, so the very small default set further down passes. The magnitude
