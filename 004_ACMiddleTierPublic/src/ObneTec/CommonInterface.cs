@@ -2399,6 +2399,8 @@ namespace AC_MiddleTierPublic
         string AutocalUSBSerialNum { get; set; }
         string AutocalComPort { get; set; }
         SortedList<string, string> USBAutocals { get; }
+        /// <summary>A modular broadband option (080, 084 or 086) is installed.</summary>
+        bool IsModularBBOptionAvailableForBroadBand { get; }
     }
 	#endregion // System configuration
 

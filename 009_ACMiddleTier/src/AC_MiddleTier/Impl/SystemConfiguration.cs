@@ -2052,6 +2052,12 @@ namespace AC_MiddleTier.Impl
             get { return new AC_USBIO.AutoCalUSBDetection().detectUSBAutocals(); }
         }
         #endregion
+
+        /// <summary>A modular broadband option (080, 084 or 086) is installed.</summary>
+        public bool IsModularBBOptionAvailableForBroadBand
+        {
+            get { return availOpts.ModularBB_080 || availOpts.ModularBB_084 || availOpts.ModularBB_086; }
+        }
     }
 
 }

@@ -718,7 +718,7 @@ namespace AC_MiddleTier.Impl
 						// results, whether the change succeeded, was rolled back or threw.
 						if (rcvrConfigChangeEvent != null)
 						{
-							rcvrConfigChangeEvent(this, new ThreeParamEventArgs<MTEnum.ModularRcvrConfig>(rcvrConfig, chanNum)); //shows rcvr variable in gui
+							rcvrConfigChangeEvent(this, new ThreeParamEventArgs<MTEnum.ModularRcvrConfig>(rcvrConfig, chanNum, ActionClass.AppName)); //shows rcvr variable in gui
 						}
 						
 					}
