@@ -2403,6 +2403,8 @@ namespace AC_MiddleTierPublic
         SortedList<string, string> USBAutocals { get; }
         /// <summary>The number of internal synthesizer sources the DSP's measurement config holds.</summary>
         int MaxSyntIntSrcCount { get; }
+        /// <summary>A modular broadband option (080, 084 or 086) is installed.</summary>
+        bool IsModularBBOptionAvailableForBroadBand { get; }
     }
 	#endregion // System configuration
 

@@ -70,7 +70,7 @@ namespace AC_MiddleTier.Impl
             DspConst.TIME_STAMP_STRUCT st = new DspConst.TIME_STAMP_STRUCT();
             
             UInt32 result = (UInt32)DDI_ERR_ENUM.DIF_RESULT_NEGATIVE_RESPONSE;
-            result = AnyChannel.Query.GetCalStatus(out st, queryId);
+            result = AnyChannel.Query.GetCalStatus(ref st, queryId);
 
             if (result == ((UInt32)DDI_ERR_ENUM.DIF_RESULT_SUCCESS))
             {
@@ -99,7 +99,7 @@ namespace AC_MiddleTier.Impl
             DspConst.TIME_STAMP_STRUCT st = new DspConst.TIME_STAMP_STRUCT();
 
             UInt32 result = (UInt32)DDI_ERR_ENUM.DIF_RESULT_NEGATIVE_RESPONSE;
-            result = AnyChannel.Query.GetCalStatus(out st, queryId, freqType);
+            result = AnyChannel.Query.GetCalStatus(ref st, queryId, freqType);
 
             if (result == ((UInt32)DDI_ERR_ENUM.DIF_RESULT_SUCCESS))
             {
@@ -127,7 +127,7 @@ namespace AC_MiddleTier.Impl
             DspConst.TIME_STAMP_STRUCT st = new DspConst.TIME_STAMP_STRUCT();
 
             UInt32 result = (UInt32)DDI_ERR_ENUM.DIF_RESULT_NEGATIVE_RESPONSE;
-            result = AnyChannel.Query.GetCalStatus(out st, queryId, freqType, moduleType);
+            result = AnyChannel.Query.GetCalStatus(ref st, queryId, freqType, moduleType);
 
             if (result == ((UInt32)DDI_ERR_ENUM.DIF_RESULT_SUCCESS))
             {
@@ -155,7 +155,7 @@ namespace AC_MiddleTier.Impl
             DspConst.TIME_STAMP_STRUCT st = new DspConst.TIME_STAMP_STRUCT();
 
             UInt32 result = (UInt32)DDI_ERR_ENUM.DIF_RESULT_NEGATIVE_RESPONSE;
-            result = AnyChannel.Query.GetCalStatus(out st, queryId, port, freqType);
+            result = AnyChannel.Query.GetCalStatus(ref st, queryId, (DspConst.PORT_NUM_TYPE)port, freqType);
 
             if (result == ((UInt32)DDI_ERR_ENUM.DIF_RESULT_SUCCESS))
             {
@@ -182,7 +182,7 @@ namespace AC_MiddleTier.Impl
             DspConst.TIME_STAMP_STRUCT st = new DspConst.TIME_STAMP_STRUCT();
 
             UInt32 result = (UInt32)DDI_ERR_ENUM.DIF_RESULT_NEGATIVE_RESPONSE;
-            result = AnyChannel.Query.GetCalStatus(out st, queryId, port, freqType, module);
+            result = AnyChannel.Query.GetCalStatus(ref st, queryId, (DspConst.PORT_NUM_TYPE)port, freqType, module);
 
             if (result == ((UInt32)DDI_ERR_ENUM.DIF_RESULT_SUCCESS))
             {
@@ -203,42 +203,42 @@ namespace AC_MiddleTier.Impl
         {
             try
             {
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.IF_CAL, ifCalClass.CalInfo);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.SOURCE_CAL, sourceCal.CalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_IF_CAL_STATUS, (HardwareCalStatus)ifCalClass.CalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_PRETUNE_CAL_STATUS, (HardwareCalStatus)sourceCal.CalInfo);
                 // Analog-in cal may be absent and is skipped when null. The other cal objects are
                 // assumed to exist.
                 if (analogInCal != null)
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.ANALOGIN_CAL, analogInCal.CalInfo);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_OFFSET_CAL, alcCal.AlcOffsetCalInfo);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.HIGHBAND, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.LOWBAND, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.HIGHBAND, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.LOWBAND, 0);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ANALOG_IN_CAL_STATUS, (HardwareCalStatus)analogInCal.CalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_OFST_CAL_STATUS, (HardwareCalStatus)alcCal.AlcOffsetCalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.HIGH_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.LOW_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.HIGH_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)alcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.LOW_FREQ, 0);
                 // Only the NIVNA_A model uses the 100 MHz reference. All other models use 10 MHz,
                 // and the same split is used when saving the cal.
                 if (SysCtrl.ValleNor == MTEnum.ValleNor.NIVNA_A)
                 {
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.HUNDREDMHZ_CAL, HundredMHzCal.CalInfo);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_100MHZ_CAL_STATUS, (HardwareCalStatus)HundredMHzCal.CalInfo);
                     ((HundredMHzCal)HundredMHzCal).QueryDACNum();
                 }
                 else
                 {
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.TENMHZ_CAL, TenMHzCal.CalInfo);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_10MHZ_CAL_STATUS, (HardwareCalStatus)TenMHzCal.CalInfo);
                     ((TenMHzCal)TenMHzCal).QueryDACNum();
                 }
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.LO_CAL, LoCals[MTEnum.IntSrcEnum.INTERNAL_1].HighBandCalInfo, DspConst.FREQ_TYPE.HIGHBAND, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.LO_CAL, LoCals[MTEnum.IntSrcEnum.INTERNAL_1].LowBandCalInfo, DspConst.FREQ_TYPE.LOWBAND, 0);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.SQM_POWER_CAL, SQMPowerCals[MTEnum.IntSrcEnum.INTERNAL_1].CalInfo);
-                this.QueryCalStatus(DspConst.DIF_QUERY_ID.LO_CAL, modularBBLOCal.HighBandCalInfo, DspConst.FREQ_TYPE.HIGHBAND, 1);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_LO_CAL_STATUS, (HardwareCalStatus)LoCals[MTEnum.IntSrcEnum.INTERNAL_1].HighBandCalInfo, DspConst.FREQ_TYPE.HIGH_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_LO_CAL_STATUS, (HardwareCalStatus)LoCals[MTEnum.IntSrcEnum.INTERNAL_1].LowBandCalInfo, DspConst.FREQ_TYPE.LOW_FREQ, 0);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_SQM_CAL_STATUS, (HardwareCalStatus)SQMPowerCals[MTEnum.IntSrcEnum.INTERNAL_1].CalInfo);
+                this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_LO_CAL_STATUS, (HardwareCalStatus)modularBBLOCal.HighBandCalInfo, DspConst.FREQ_TYPE.HIGH_FREQ, 1);
 
                 // The modular BB ALC cal is optional. The modular BB LO cal above is queried
                 // without a null check.
                 if (ModularBBAlcCal != null)
                 {
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.HIGHBAND, 1);
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.LOWBAND, 1);
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.HIGHBAND, 1);
-                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.ALC_CAL, ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.LOWBAND, 1);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.HIGH_FREQ, 1);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_1].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_1, DspConst.FREQ_TYPE.LOW_FREQ, 1);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].HighBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.HIGH_FREQ, 1);
+                    this.QueryCalStatus(DspConst.DIF_QUERY_ID.DIF_QUERY_ALC_CAL_STATUS, (HardwareCalStatus)ModularBBAlcCal.AlcCalPorts[MTEnum.PortNumberEnum.PORT_2].LowBandCalInfo, MTEnum.PortNumberEnum.PORT_2, DspConst.FREQ_TYPE.LOW_FREQ, 1);
                 }
             }
             catch (Exception e)
@@ -722,28 +722,28 @@ namespace AC_MiddleTier.Impl
                     {
                         switch (function)
                         {
-                            case DspConst.START_FUNCTION.START_FTP_CAL:
+                            case DspConst.START_FUNCTION.START_FLATNESS_CAL_STATE:
                                 if (SysCtrl.ValleNor == MTEnum.ValleNor.NIVNA_A)
                                 {
-                                    CreatePowerCalObjectsForCal(DspConst.START_FUNCTION.START_FTP_CAL);
+                                    CreatePowerCalObjectsForCal(DspConst.START_FUNCTION.START_FLATNESS_CAL_STATE);
                                 }
                                 else if (SysCtrl.ValleNor == MTEnum.ValleNor.NIVNA_KK)
                                 {
-                                    CreateKittyPowerCalObjectsForCal(DspConst.START_FUNCTION.START_FTP_CAL);
+                                    CreateKittyPowerCalObjectsForCal(DspConst.START_FUNCTION.START_FLATNESS_CAL_STATE);
                                 }
                                 break;
-                            case DspConst.START_FUNCTION.START_LP_CAL:
-                                CreatePowerCalObjectsForCal(DspConst.START_FUNCTION.START_LP_CAL);
+                            case DspConst.START_FUNCTION.START_LINEAR_CAL_STATE:
+                                CreatePowerCalObjectsForCal(DspConst.START_FUNCTION.START_LINEAR_CAL_STATE);
                                 break;
                         }
                     }
                     if (calType == MTEnum.HardwareCalEnum.ALCRECEIVER)
                     {
-                        this.CreateALCCalObjectsForCal(DspConst.START_FUNCTION.START_ALC_CAL);
+                        this.CreateALCCalObjectsForCal(DspConst.START_FUNCTION.START_ALC_CAL_STATE);
                     }
                     if (calType == MTEnum.HardwareCalEnum.LORECEIVER)
                     {
-                        this.CreateLOCalObjectsForCal(DspConst.START_FUNCTION.START_LO_CAL);
+                        this.CreateLOCalObjectsForCal(DspConst.START_FUNCTION.START_LO_CAL_STATE);
                     }
                 }
                 // Progress is reset and the cal type and function are stored on the start function
@@ -1110,7 +1110,7 @@ namespace AC_MiddleTier.Impl
                 SystemAction sa = (SystemAction)ActiveHardwareCal.ActionClass;
                 this.CheckGPIBPowerMeterConnectivity(this.ActiveHardwareCal);
 
-                if (startFunc == DspConst.START_FUNCTION.START_LO_CAL)
+                if (startFunc == DspConst.START_FUNCTION.START_LO_CAL_STATE)
                 {
                     if (sa.m_loCal == null)
                     {
@@ -1144,7 +1144,7 @@ namespace AC_MiddleTier.Impl
                 SystemAction sa = (SystemAction)ActiveHardwareCal.ActionClass;
                 this.CheckGPIBPowerMeterConnectivity(this.ActiveHardwareCal);
 
-                if (startFunc == DspConst.START_FUNCTION.START_ALC_CAL)
+                if (startFunc == DspConst.START_FUNCTION.START_ALC_CAL_STATE)
                 {
                     if (sa.m_alcCal == null)
                     {
@@ -1176,7 +1176,7 @@ namespace AC_MiddleTier.Impl
 
                 this.CheckPowerMeterConnectivity(this.ActiveHardwareCal);
                 ISweepTime sweepTime = SysCtrl.ChannelCollection.ActiveChannel.SweepTime;
-                if (startFunc == DspConst.START_FUNCTION.START_FTP_CAL)
+                if (startFunc == DspConst.START_FUNCTION.START_FLATNESS_CAL_STATE)
                 {
                     if (sa.PowerMeter != null)
                     {
@@ -1191,7 +1191,7 @@ namespace AC_MiddleTier.Impl
                         }
                     }
                 }
-                else if (startFunc == DspConst.START_FUNCTION.START_LP_CAL)
+                else if (startFunc == DspConst.START_FUNCTION.START_LINEAR_CAL_STATE)
                 {
                     if (sa.PowerMeter != null)
                     {
@@ -1220,7 +1220,7 @@ namespace AC_MiddleTier.Impl
 
                 this.CheckPowerMeterConnectivity(this.ActiveHardwareCal);
                 ISweepTime sweepTime = SysCtrl.ChannelCollection.ActiveChannel.SweepTime;
-                if (startFunc == DspConst.START_FUNCTION.START_FTP_CAL)
+                if (startFunc == DspConst.START_FUNCTION.START_FLATNESS_CAL_STATE)
                 {
                     if (sa.PowerMeter != null)
                     {
@@ -1976,10 +1976,10 @@ namespace AC_MiddleTier.Impl
                     // For a manual reference cal being saved, and for ALC and LO cal, the sweep is
                     // not restarted here and the front panel is left disabled. These steps are
                     // left to the caller or to later events.
-                    if (activeHardwareCal is TenMHzCal && tenMHzCal.SavingManualCal)
+                    if (activeHardwareCal is TenMHzCal && ((TenMHzCal)tenMHzCal).SavingManualCal)
                     {
                     }
-                    else if (activeHardwareCal is HundredMHzCal && hundredMHzCal.SavingManualCal)
+                    else if (activeHardwareCal is HundredMHzCal && ((HundredMHzCal)hundredMHzCal).SavingManualCal)
                     {
                     }
                     else if (activeHardwareCal is AlcCal)

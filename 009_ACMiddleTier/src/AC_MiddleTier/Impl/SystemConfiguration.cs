@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.IO;
 
-using AC_VesuviusDriverWrapper;
 
 using AC_CommonInterfaces;
 using RalleRa;
@@ -2061,6 +2060,12 @@ namespace AC_MiddleTier.Impl
         public int MaxSyntIntSrcCount
         {
             get { return 2; }
+        }
+
+        /// <summary>A modular broadband option (080, 084 or 086) is installed.</summary>
+        public bool IsModularBBOptionAvailableForBroadBand
+        {
+            get { return availOpts.ModularBB_080 || availOpts.ModularBB_084 || availOpts.ModularBB_086; }
         }
     }
 

@@ -57,8 +57,8 @@ namespace AC_MiddleTier.Impl
                 // is restored, and subscribers get the channel number that was recalled.
                 inRecallState = false;
                 ChangeActiveMenu("MainMenu");
-                if (wn != null)
-                    wn(this, new OneParamEventArg<ChannelEnum>(chanNum));
+                if (RecallRequestedEventHandle != null)
+                    RecallRequestedEventHandle(this, new OneParamEventArg<ChannelEnum>(chanNum));
             }
         }
 
@@ -102,8 +102,8 @@ namespace AC_MiddleTier.Impl
                 ChangeActiveMenu("MainMenu");
                 // A full-system recall reports ChannelEnum.Unspecified instead of a single
                 // channel.
-                if (wn != null)
-                    wn(this, new OneParamEventArg<ChannelEnum>(ChannelEnum.Unspecified));
+                if (RecallRequestedEventHandle != null)
+                    RecallRequestedEventHandle(this, new OneParamEventArg<ChannelEnum>(ChannelEnum.Unspecified));
             }
         }
 
@@ -129,8 +129,8 @@ namespace AC_MiddleTier.Impl
             {
                 inRecallState = false;
                 ChangeActiveMenu("MainMenu");
-                if (wn != null)
-                    wn(this, new OneParamEventArg<ChannelEnum>(ChannelEnum.Unspecified));
+                if (RecallRequestedEventHandle != null)
+                    RecallRequestedEventHandle(this, new OneParamEventArg<ChannelEnum>(ChannelEnum.Unspecified));
             }
         }
 
@@ -160,8 +160,8 @@ namespace AC_MiddleTier.Impl
                 // the hardware is updated through the action flag set in SetTenMHzReference.
                 tenMhzRefConnection = value;
 
-                if (wo != null) 
-                    wo(this, new OneParamEventArg<TenMHzReference>(tenMhzRefConnection));
+                if (TenMHzReferenceConnectedEvent != null) 
+                    TenMHzReferenceConnectedEvent(this, new OneParamEventArg<TenMHzReference>(tenMhzRefConnection));
             }
         }
 
@@ -199,8 +199,8 @@ namespace AC_MiddleTier.Impl
                 // Like TenMHzRefConnection, this setter stores and notifies only.
                 hundredMhzRefConnection = value;
 
-                if (wp != null)
-                    wp(this, new OneParamEventArg<HundredMHzReference>(hundredMhzRefConnection));
+                if (HundredMHzReferenceConnectedEvent != null)
+                    HundredMHzReferenceConnectedEvent(this, new OneParamEventArg<HundredMHzReference>(hundredMhzRefConnection));
             }
         }
 
@@ -230,8 +230,8 @@ namespace AC_MiddleTier.Impl
                     {
                         // Listeners are sent the current, unchanged reference, so a UI that
                         // already showed "External" snaps back before the exception is thrown.
-                        if (wp != null)
-                            wp(this, new OneParamEventArg<HundredMHzReference>(hundredMhzRefConnection));
+                        if (HundredMHzReferenceConnectedEvent != null)
+                            HundredMHzReferenceConnectedEvent(this, new OneParamEventArg<HundredMHzReference>(hundredMhzRefConnection));
                         
                         throw new VNASystemException(ExceptionEnum.HundrenedMHzRefFailNotConnected,
                             "External Reference not detected", "External Reference");
@@ -271,7 +271,7 @@ namespace AC_MiddleTier.Impl
                     //in Krakatoa, 10 MHz ref is always routed around sythesizer which will take external 10MHz
                     //if Ext Ref is at 100MHz, disable internal 10 MHz osc and supply 10 MHz from ext.
                     //in lieu of 10MHz detection (5MHz detection not used on Solo II), we can not sense connection but can tell when switching back to Int Ref
-                    SetTenMHzReference(type);
+                    SetTenMHzReference((TenMHzReference)type);
                 }
             }
             catch (VNASystemException vna) {
@@ -492,7 +492,7 @@ namespace AC_MiddleTier.Impl
                         // restarted, and the Success from address validation is returned.
                         if (SysCtrl.ValleNor == ValleNor.Solo)
                         {
-                            status = dspChannel.Query.GetPassThroughMode(DspConst.PASS_THROUGH_ENUM.PASS_THROUGH_READ, ref passConfig, size);
+                            status = dspChannel.Query.GetPassThroughMode(DspConst.PASS_THROUGH_ENUM.RECEIVE_MESSAGE, ref passConfig, size);
 
                             // Any status other than WAIT_FOR_DATA or BAD_DATA leaves the earlier
                             // Success in place and an empty ResponseString.
@@ -577,7 +577,7 @@ namespace AC_MiddleTier.Impl
 
                         if (SysCtrl.ValleNor == ValleNor.Solo)
                         {
-                            status = dspChannel.Query.GetPassThroughMode(DspConst.PASS_THROUGH_ENUM.PASS_THROUGH_WRITE, ref passConfig, (uint)size);
+                            status = dspChannel.Query.GetPassThroughMode(DspConst.PASS_THROUGH_ENUM.SEND_MESSAGE, ref passConfig, (uint)size);
                             if (status == DspConst.STATUS_TYPE.WAIT_FOR_DATA) successStatus = SuccessFailStatus.Success;
                             else if (status == DspConst.STATUS_TYPE.BAD_DATA) successStatus = SuccessFailStatus.Fail;
                         }
@@ -597,6 +597,8 @@ namespace AC_MiddleTier.Impl
 
             return successStatus;
         }
+
+        private EventHandler<OneParamEventArg<bool>> xa;
 
         public event EventHandler<OneParamEventArg<bool>> RfRetraceChangedEvent
         {

@@ -21,6 +21,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
         void Execute(int start, int stop);
         void PerformProcessing();
         void Execute();
+
+        /// <summary>The block after this one in the channel's processing order; null for the last.</summary>
+        IIPostProcessingControl NextProcessingBlock { get; set; }
     }
 
     /// <summary>
@@ -207,6 +210,15 @@ namespace AC_MiddleTier.Impl.PostProcessing
         {
             get { return this.blockType; }
             set { this.blockType = value; }
+        }
+
+        [NonSerialized]
+        private IIPostProcessingControl nextProcessingBlock;
+
+        public IIPostProcessingControl NextProcessingBlock
+        {
+            get { return this.nextProcessingBlock; }
+            set { this.nextProcessingBlock = value; }
         }
     }
 }
