@@ -110,6 +110,8 @@ namespace AC_BridgeLayer
         NIVNAProduct ProductName { get; }
 
         global::AC_MiddleTierPublic.ISystemControl SystemControl { get; }
+        /// <summary>The instrument's data filter, reached past the middle tier's queued actions.</summary>
+        Mobius_USB_Interface.IMobius RawDriverComm { get; }
         global::AC_MiddleTierPublic.ITrace ActiveTrace { get; }
         global::AC_MiddleTierPublic.ITraceCollection TraceCollection { get; }
         global::AC_MiddleTierPublic.IChannel ActiveChannel { get; }

@@ -734,7 +734,7 @@ namespace AC_BridgeLayer
           {
             //There are no handshakes with the ONE/KITTY_HAWK anymore. The hardware sets trigger ready flag after it completes sweep. 
             //MiddleTier writes trigger ready flag as soon as it reads the hardware status register (not to set the trigger ready)
-            sessionList[sessionId].RawDriverComm.ResetTriggerReadyFlag();
+            sessionList[sessionId].RawDriverComm.SetTriggerReadyToFalse();
           }
         }
       }

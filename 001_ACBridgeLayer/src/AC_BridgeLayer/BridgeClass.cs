@@ -498,8 +498,8 @@ namespace AC_BridgeLayer
                     numVesuviusDevices = 0;
                     // No resources and an aborted operation mean no board of this family. These
                     // are reported as success so the other families are still searched.
-                    if (rtnVal == WD_Vesuvius_RetType.WD_NO_RESOURCES_ON_DEVICE
-                        || rtnVal == WD_Vesuvius_RetType.WD_OPERATION_ABORTED)
+                    if (rtnVal == WD_Vesuvius_RetType.WD_VESUVIUS_FOUND_NO_CARDS
+                        || rtnVal == WD_Vesuvius_RetType.WD_VESUVIUS_DEVICE_DRIVER_DISABLE)
                     {
                         //no vesuvius devices found, but this is acceptable, maybe we have other kinds devices, but they haven't been checked yet.
                         statusCode = (uint)AC_StatusCodes_enum.STATUS_SUCCESS;
@@ -576,8 +576,8 @@ namespace AC_BridgeLayer
                 {
                     numKrakatoaDevices = 0;
 
-                    if (rtnVal == DriverConstants.WD_Driver_RetType.WD_NO_RESOURCES_ON_DEVICE
-                        || rtnVal == DriverConstants.WD_Driver_RetType.WD_OPERATION_ABORTED)
+                    if (rtnVal == DriverConstants.WD_Driver_RetType.WD_DRIVER_FOUND_NO_CARDS
+                        || rtnVal == DriverConstants.WD_Driver_RetType.WD_DRIVER_DEVICE_DRIVER_DISABLE)
                     {
                         //no krakatoa devices found, but this is acceptable, maybe we have other kinds devices, but they haven't been checked yet.
                         statusCode = (uint)AC_StatusCodes_enum.STATUS_SUCCESS;
@@ -637,8 +637,8 @@ namespace AC_BridgeLayer
                 {
                     numKittyHawkDevices = 0;
 
-                    if (rtnVal == DriverConstants.WD_Driver_RetType.WD_NO_RESOURCES_ON_DEVICE
-                        || rtnVal == DriverConstants.WD_Driver_RetType.WD_OPERATION_ABORTED)
+                    if (rtnVal == DriverConstants.WD_Driver_RetType.WD_DRIVER_FOUND_NO_CARDS
+                        || rtnVal == DriverConstants.WD_Driver_RetType.WD_DRIVER_DEVICE_DRIVER_DISABLE)
                     {
                         //no kittyhawk devices found, but this is acceptable, maybe we have other kinds devices, but they haven't been checked yet.
                         statusCode = (uint)AC_StatusCodes_enum.STATUS_SUCCESS;
@@ -695,8 +695,8 @@ namespace AC_BridgeLayer
                 {
                     numONEPortDevices = 0;
 
-                    if (rtnVal == DriverConstants.WD_Driver_RetType.WD_NO_RESOURCES_ON_DEVICE
-                        || rtnVal == DriverConstants.WD_Driver_RetType.WD_OPERATION_ABORTED)
+                    if (rtnVal == DriverConstants.WD_Driver_RetType.WD_DRIVER_FOUND_NO_CARDS
+                        || rtnVal == DriverConstants.WD_Driver_RetType.WD_DRIVER_DEVICE_DRIVER_DISABLE)
                     {
                         //no oneport devices found, but this is acceptable, maybe we have other kinds devices, but they haven't been checked yet.
                         statusCode = (uint)AC_StatusCodes_enum.STATUS_SUCCESS;

@@ -354,6 +354,11 @@ namespace AC_BridgeLayer
 
         public ISystemControl SystemControl { get { return this.systemControl; } }
 
+        public Mobius_USB_Interface.IMobius RawDriverComm
+        {
+            get { return ((AC_MiddleTier.Impl.SystemControl)this.systemControl).HamClass.HamFactory.GetDifClass().GetDataFilter(); }
+        }
+
         #endregion
 
         /// <summary>

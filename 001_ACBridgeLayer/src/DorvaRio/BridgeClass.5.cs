@@ -1283,35 +1283,35 @@ namespace AC_BridgeLayer
         /// <summary>
         /// This converts a calibration-file check result into the exception code used when
         /// PerformAdapterRemovalCalibration throws. Values that are not listed, AllGood among them,
-        /// fall through to the generic Error code.
+        /// fall through to the invalid-file code; a wrong-machine or mismatched pair is an incompatible file.
         /// </summary>
         private VNAException.ExceptionEnum MapCalFilesErrorEnumToExceptionEnum(MTEnum.CalFilesErrorEnum calfileserrorenum)
         {
             // This is the fallback for any enum value without a case below.
-            VNAException.ExceptionEnum exceptionenum = (VNAException.ExceptionEnum)AC_MiddleTierPublic.Status.Error;
+            VNAException.ExceptionEnum exceptionenum = VNAException.ExceptionEnum.ManualAdapterRemovalCalInvalidFile;
 
             switch (calfileserrorenum)
             {
                 case MTEnum.CalFilesErrorEnum.File1Corrupted:
-                    exceptionenum = (VNAException.ExceptionEnum)AC_MiddleTierPublic.Status.File1Mangled;
+                    exceptionenum = VNAException.ExceptionEnum.ManualAdapterRemovalCalInvalidFile;
                     break;
                 case MTEnum.CalFilesErrorEnum.File2Corrupted:
-                    exceptionenum = (VNAException.ExceptionEnum)AC_MiddleTierPublic.Status.File2Mangled;
+                    exceptionenum = VNAException.ExceptionEnum.ManualAdapterRemovalCalInvalidFile;
                     break;
                 case MTEnum.CalFilesErrorEnum.File1Mangled:
-                    exceptionenum = (VNAException.ExceptionEnum)AC_MiddleTierPublic.Status.File1Corrupted;
+                    exceptionenum = VNAException.ExceptionEnum.ManualAdapterRemovalCalInvalidFile;
                     break;
                 case MTEnum.CalFilesErrorEnum.File2Mangled:
-                    exceptionenum = (VNAException.ExceptionEnum)AC_MiddleTierPublic.Status.File2Corrupted;
+                    exceptionenum = VNAException.ExceptionEnum.ManualAdapterRemovalCalInvalidFile;
                     break;
                 case MTEnum.CalFilesErrorEnum.File1IsForWrongMachine:
-                    exceptionenum = (VNAException.ExceptionEnum)AC_MiddleTierPublic.Status.File1WrongMachine;
+                    exceptionenum = VNAException.ExceptionEnum.ManualAdapterRemovalCalIncompatibleFile;
                     break;
                 case MTEnum.CalFilesErrorEnum.File2IsForWrongMachine:
-                    exceptionenum = (VNAException.ExceptionEnum)AC_MiddleTierPublic.Status.File2WrongMachine;
+                    exceptionenum = VNAException.ExceptionEnum.ManualAdapterRemovalCalIncompatibleFile;
                     break;
                 case MTEnum.CalFilesErrorEnum.File1AndFile2NotCompatible:
-                    exceptionenum = (VNAException.ExceptionEnum)AC_MiddleTierPublic.Status.NoMatchFiles;
+                    exceptionenum = VNAException.ExceptionEnum.ManualAdapterRemovalCalIncompatibleFile;
                     break;
             }
 
@@ -1332,8 +1332,7 @@ namespace AC_BridgeLayer
             MTEnum.CalFilesErrorEnum outputstatus = MTEnum.CalFilesErrorEnum.File1Corrupted;
             try
             {
-                // adapterElectricalLengthinps and both file paths are forwarded as given. The
-                // order of file1 and file2 decides which File1/File2 code is reported.
+                // adapterElectricalLengthinps and both file paths are forwarded as given.
                 status = AdapterRemovalCalibration.Instance().PerformAdapterRemovalCalibration(this, SessionList[sessionId], sessionId, adapterElectricalLengthinps, file1WithFullPath, file2WithFullPath, ref outputstatus);
                 if (outputstatus != MTEnum.CalFilesErrorEnum.AllGood)
                 {
@@ -1563,7 +1562,7 @@ namespace AC_BridgeLayer
                 status = ValidateSession(sessionId);
                 // areWeReady is assigned only for a valid session. Otherwise the caller's value is
                 // kept.
-                if (status == (uint)Status.ApplicationRunning)
+                if (status == (uint)ErrorCodesEnum.NoError)
                 {
                     try
                     {
@@ -1595,7 +1594,7 @@ namespace AC_BridgeLayer
             try
             {
                 status = ValidateSession(sessionId);
-                if (status == (uint)Status.ApplicationRunning)
+                if (status == (uint)ErrorCodesEnum.NoError)
                 {
                     try
                     {

@@ -340,14 +340,14 @@ namespace AC_BridgeLayer
                             // on/off state.
                             if( (short)NIVNAMultiSourceState.NIVNAMultiSourceStateAuto == activeInactive )
                             {
-                                sessionObject.ActiveChannel.InternalSrcControl[thisEnumSrcNum].IsAuto = true;                        
+                                sessionObject.ActiveChannel.InternalSrcControl[(MTEnum.IntSrcEnum)(ConvertSrcReceiverTypeEnumToNumber(thisEnumSrcNum) - 1)].IsAuto = true;                        
                             }
                             else
                             {
-                                sessionObject.ActiveChannel.InternalSrcControl[thisEnumSrcNum].IsAuto = false; 
+                                sessionObject.ActiveChannel.InternalSrcControl[(MTEnum.IntSrcEnum)(ConvertSrcReceiverTypeEnumToNumber(thisEnumSrcNum) - 1)].IsAuto = false; 
                                 // Any value other than Auto and On, including out-of-range
                                 // numbers, turns the source off.
-                                sessionObject.ActiveChannel.InternalSrcControl[thisEnumSrcNum].IsActive = ( activeInactive == (short)NIVNAMultiSourceState.NIVNAMultiSourceStateOn ? true : false );
+                                sessionObject.ActiveChannel.InternalSrcControl[(MTEnum.IntSrcEnum)(ConvertSrcReceiverTypeEnumToNumber(thisEnumSrcNum) - 1)].IsActive = ( activeInactive == (short)NIVNAMultiSourceState.NIVNAMultiSourceStateOn ? true : false );
                             }
                         }
                     }
@@ -399,13 +399,13 @@ namespace AC_BridgeLayer
                         {
                             // Auto is checked first because an auto source can still hold a stale
                             // IsActive value that should not be reported.
-                            if( sessionObject.ActiveChannel.InternalSrcControl[thisEnumSrcNum].IsAuto == true )
+                            if( sessionObject.ActiveChannel.InternalSrcControl[(MTEnum.IntSrcEnum)(ConvertSrcReceiverTypeEnumToNumber(thisEnumSrcNum) - 1)].IsAuto == true )
                             {
                                 activeInactive = (short)NIVNAMultiSourceState.NIVNAMultiSourceStateAuto;
                             }
                             else
                             {
-                                isActive = sessionObject.ActiveChannel.InternalSrcControl[thisEnumSrcNum].IsActive;
+                                isActive = sessionObject.ActiveChannel.InternalSrcControl[(MTEnum.IntSrcEnum)(ConvertSrcReceiverTypeEnumToNumber(thisEnumSrcNum) - 1)].IsActive;
                                 // Non-auto states are reported with the SetupAnswer
                                 // Active/Inactive values, not the State On/Off values used by the
                                 // setter, so a caller comparing against the setter's constants

@@ -1263,7 +1263,7 @@ namespace AC_BridgeLayer
                             // The restart goes through ActiveChannel, while the completion poll
                             // goes through ChannelCollection by number. The assert checks that
                             // both refer to the same channel in debug builds only.
-                            Debug.Assert(this.SessionList[sessionId].ActiveChannel.ChannelPrivate.ChannelNumber == channCol.ActiveChannelNumber);
+                            Debug.Assert(this.SessionList[sessionId].ActiveChannel.ChannelNumber == channCol.ActiveChannelNumber);
                             this.SessionList[sessionId].ActiveChannel.RestartSweep();
                             this.SessionList[sessionId].ActiveChannel.WaitFullSweepAndInformListener((Int32)count);
                         }

@@ -3700,6 +3700,22 @@ namespace AC_BridgeLayer
             }
             return retVal;
         }
+
+        /// <summary>
+        /// The VNA model behind a product: the ONE port and KittyHawk families, whose hardware sets
+        /// the trigger ready flag itself once a sweep completes, are Model_2a.
+        /// </summary>
+        public static AC_MiddleTierPublic.MTEnum.ModelEnum ConvertMTGetDeviceConfigModelToVNAModel(NIVNAProduct product)
+        {
+            switch (product)
+            {
+                case NIVNAProduct.ONEPort:
+                case NIVNAProduct.KittyHawk:
+                    return AC_MiddleTierPublic.MTEnum.ModelEnum.Model_2a;
+                default:
+                    return AC_MiddleTierPublic.MTEnum.ModelEnum.Unassigned;
+            }
+        }
         #endregion
     }
 }

@@ -1321,5 +1321,31 @@ namespace AC_BridgeLayer
         /// </summary>
         uint isValidString(string tmp, uint sessionId);
         uint isValidFile(string filePath, uint sessionId);
+
+        /// <summary>
+        /// The calls KBridgeCom makes in these forms: the RF cal type for cal A or B, the AutoCal
+        /// port orientation and port count and its next-port step, an S-parameter response by
+        /// receiver and source port, the mixed-mode and max-efficiency responses, the single sweep
+        /// preparation, the channel reconfiguration, the time-domain step at T0 and a cal kit
+        /// loaded under a label.
+        /// </summary>
+        uint SetRFCalType(uint sessionId, bool useCalB, short portNumber, uint calType);
+        uint SetAutoCalPortOrientation(uint sessionId, short portNumber, short orientation);
+        uint SetAutoCalNumberOfPorts(uint sessionId, short numberOfPorts);
+        uint IsAutoCalReadyForConnectionToNextPort(uint sessionId, ref bool areWeReady);
+        uint ContinueAutoCalAfterNextPortConnection(uint sessionId);
+        uint SetResponseXY(uint sessionId, uint traceNum, uint rcvrPort, uint srcPort, bool bCommit);
+        uint SetMixedModeOneDifferentialPairResponse(uint sessionId, uint traceNum, uint pair1, uint responseS);
+        uint SetMixedModeTwoDifferentialPairsResponse(uint sessionId, uint traceNum, uint pair1, uint pair2, uint responseS);
+        uint SetMixedModeOneDifferentialPairOneSingletonResponse(uint sessionId, uint traceNum, uint pair1, uint singleton1, uint responseS);
+        uint SetMixedModeOneDifferentialPairTwoSingletonsResponse(uint sessionId, uint traceNum, uint pair1, uint singleton1, uint singleton2, uint responseS);
+        uint SetMaxEfficiencyResponse(uint sessionId, uint traceNum, uint port1, uint port2);
+        uint PrepareForSingleSweep(uint sessionId);
+        uint ResetChannelReconfigData(uint sessionId);
+        uint SetChannelReconfigData(uint sessionId, string oldDeviceId, int numChannels);
+        uint PerformChannelReconfig(uint sessionId);
+        uint GetChannelReconfigCompleteFlag(uint sessionId, int waitTime, ref bool complete);
+        uint SetTimeDomainRangeStartStepAtT0(uint sessionId, uint traceNum, bool startStepAtT0, bool bCompute);
+        uint LoadCalKit(uint sessionId, string strFilename, string strLabel, uint fileType, uint lineType, uint calMethod);
     }
 }

@@ -2614,6 +2614,7 @@ namespace AC_MiddleTierPublic
             SSShort3,
             Waveguide,
             Model_2a,
+            Unassigned,
         }
 
         public enum ModularBBAlcEnum
