@@ -148,7 +148,11 @@ namespace RalleRa
                                        IF1_MOD = 0x2,
                                        RF_MOD = 0x4,
                                        DSP_MOD = 0x8,
-                                       ALL_MOD = (SRC1_MOD | IF1_MOD | RF_MOD | DSP_MOD)
+                                       ALL_MOD = (SRC1_MOD | IF1_MOD | RF_MOD | DSP_MOD),
+                                       IF_BOARD = 0x10,
+                                       MOTHER_BOARD = 0x20,
+                                       RF_BOARD = 0x40,
+                                       CPU_BOARD = 0x80
     }
 
     public enum MODEL_TYPE {   MODEL_MS4642A,
@@ -246,6 +250,57 @@ namespace RalleRa
                                 MP_NO_RESPERR,
                                 MP_SET_SWITCH_FAIL,
                                 SWEEP_TIME_UPDATE,
+                                ADCLIPHARDWARE,
+                                ALCBANDERROR,
+                                ALCCALINPROGRESS,
+                                ALCERRWITH_OPT1,
+                                ALCERRWITH_OPT1AND2,
+                                ALCMAXERROR,
+                                ALCOUTPWRERROR,
+                                ALCSTEPINFO,
+                                ALCUNSETTLEDPWR,
+                                ALCWRONGPATH,
+                                BAD_CHANNEL_SWITCH_RETURN,
+                                BAD_FPGA,
+                                CAL_IN_PROGRESS,
+                                CHANNELTITLE_ERROR,
+                                COUNTER_INIT_ERROR,
+                                EXTERNALTESTSET_NORESPONSE,
+                                EXTSRC_BAD_FREQ,
+                                EXTSRC_FTLOCKFAIL,
+                                EXTSRC_FTNORESPONSE,
+                                EXTSRC_FT_TRIG_NOT_LOCK,
+                                EXTSRC_FT_TRIG_NO_RESPONSE,
+                                EXTSRC_INTLOCKFAIL,
+                                EXTSRC_MEASFPCERR,
+                                EXTSRC_MEASLPCERR,
+                                EXTSRC_OVER_RANGE,
+                                EXTSRC_UNDER_RANGE,
+                                FCT_SELFTEST_FAIL,
+                                FCT_SELFTEST_PASS,
+                                FLASH_OVERFLOW,
+                                GDRIFTVALUE,
+                                IFCALFAIL,
+                                IFCALGOOD,
+                                IFDETECTORDETECT_COMPLETE,
+                                POWER_METER_CHANGE_PARAM_ERROR,
+                                POWER_METER_INIT_ERROR,
+                                PWRFPCWRONGUNIT,
+                                PWRLPCWRONGUNIT,
+                                PWR_100MHZ_CAL_MEAS_MAX_ERROR,
+                                PWR_10MHZ_CAL_MEAS_MAX_ERROR,
+                                PWR_FPC_MEAS_MAX_ERROR,
+                                PWR_FPC_MORE_PTS_WARN,
+                                PWR_LPC_MEAS_MAX_ERROR,
+                                PWR_LPC_MORE_PTS_WARN,
+                                SELF_CAL_FAIL,
+                                SELF_CAL_IN_PROGRESS,
+                                SELF_TEST,
+                                SRC_PWR_UNCALIBRATED,
+                                TENMHZREFWARING,
+                                UIUPDATE,
+                                UNSUPPORTED_FPGA,
+                                ZIFACTORYTEST,
 
                                 /// <summary>
                                 /// This is the count of status codes and works as a range check for
@@ -436,7 +491,8 @@ namespace RalleRa
 
     public enum SWEEP_TYPE    { LINEAR_FREQ_SWEEP, LOG_FREQ_SWEEP, POWER_SWEEP,
                                 MULTI_FREQ_GAIN_CMP,LINEAR_SEGMENT_SWEEP_FREQ_BASED,
-                                LINEAR_SEGMENT_SWEEP_POINT_BASED, FREQ_UNITTEST, PWR_SEGMENTED
+                                LINEAR_SEGMENT_SWEEP_POINT_BASED, FREQ_UNITTEST, PWR_SEGMENTED,
+                                SWEEP_FREQ, SWEEP_ALT_IF, SWEEP_INDEX, SWEEP_AUTO_INDEX, SWEEP_AUTO_POWER, SWEEP_POWER
                                }
 
     public enum SweepType : uint { FREQSWEEP = 0, POWERSWEEP = 1, SEGMENTEDSWEEP = 2, NONE = 1000 }
@@ -600,7 +656,13 @@ public enum DIF_EXEC_ID {      DIF_STOP_SWEEP,
 public enum DIF_INFO_DISPLAY_ID { DIF_LOCK_ERROR,
                                   DIF_ERROR,
                                   DIF_WARNING,
-                                  DIF_INFO
+                                  DIF_INFO,
+                                  NO_DISPLAY_INFO,
+                                  STATUS,
+                                  ERROR_INFO,
+                                  ERROR_INFO_NO_SUPPRESS,
+                                  PROBLEM_MESSAGE,
+                                  REMOTE_PROBLEM_MESSAGE
                            }
  
 
@@ -788,7 +850,11 @@ public enum RCVR_CONFIG { STANDARD, MULT_SRC, MIXER,
                          RCVR_CONFIG_BB_PSEUDO_HYBRID, RCVR_CONFIG_HYBRID_ISHARADETECT, RCVR_CONFIG_BB_ONLY_HYBRIDI,
                          RCVR_CONFIG_BB_ONLY_HYBRIDQ, RCVR_CONFIG_BB_ONLY_MM_HYBRID, RCVR_CONFIG_BB_DPAE,
                          RCVR_CONFIG_HYBRID_3PORT, RCVR_CONFIG_BB_ONLY_FOURIER, RCVR_CONFIG_BB_ONLY_CWPD,
-                         RCVR_CONFIG_SELECT_SINGLE_RCVR }
+                         RCVR_CONFIG_SELECT_SINGLE_RCVR,
+                         RCVR_CONFIG_NORMAL, RCVR_CONFIG_REGULAR, RCVR_CONFIG_REGULAR_EXT_MIXER, RCVR_CONFIG_SERIAL,
+                         RCVR_CONFIG_MODULAR_BB, RCVR_CONFIG_MODULAR_BB_WITH_EXT_MIXER, RCVR_CONFIG_MODULAR_BB_EXT_MIXERS_OFF,
+                         RCVR_CONFIG_MODULAR_MM, RCVR_CONFIG_MM_EXT_MIXERS, RCVR_CONFIG_MM_MMOption10Mode,
+                         RCVR_CONFIG_MM_MMOption10ModeWithBBExtMod, RCVR_CONFIG_MM_MMOption10ExtMixersOff }
     
 /// <summary>
 /// Each option is one independent bit. The numeric suffix is not the bit value; for example,
@@ -1166,7 +1232,8 @@ public enum EXT_ANALOG_OUT_MODE {
 public enum SUB_STATUS_TYPE 
 { 
     NO_SUBSTAT, ALC_VERIFY_FAIL_SSTAT, LOCK_ERROR_SSTAT, SELFTEST_SSTAT,
-    ALC_CAL_STEP, GENERAL_SSTAT, MISC_SSTAT 
+    ALC_CAL_STEP, GENERAL_SSTAT, MISC_SSTAT,
+    SWEEP_TIME, LOCK_ERROR_TYPE, LPC_TABLE, FPC_TABLE
 } 
 
 public enum ALC_FIXED_GAIN_TYPE
@@ -1196,7 +1263,11 @@ public enum ALC_STEP_TYPE
     SWITCH_SHAPER_STEP,
     PWR_LVL_STEP,
     LVL_PWR_STEP,
-    ALC_VERIFY_STEP
+    ALC_VERIFY_STEP,
+    INITIALIZE_ALC,
+    BAND1,
+    BAND2,
+    BAND3
 }
  
 
@@ -1395,6 +1466,7 @@ public struct BB_MMWAVE_EXT_MSBAND
     public double rcvr_freq;
     public DSP_EQNINFO LO;
     public DSP_EQNINFO RF;
+    public uint CommOffset;
 }
 
 [StructLayout(LayoutKind.Sequential, Pack = 4)]
@@ -1441,6 +1513,15 @@ public struct DSP_MSBAND
     public DSP_EQNINFO rcvr;
     public DSP_EQNINFO rcvr_src;
     public uint Ext_mmWave_En;
+    public DSP_EQNINFO intSrc2;
+    public uint Ext_Mod_BandOn;
+    public uint Modular_BB_Ext_Mod_SrcOn;
+    public uint Modular_BB_Ext_Mod_RcvrOn;
+    public uint Modular_BB_IF_Leveling;
+    public uint Modular_BB_Delay_On;
+    public float Modular_BB_BandDelay;
+    public uint Common_mode_offset;
+    public double VCO_Overrange;
 }
 
 /// <summary>
@@ -1748,6 +1829,28 @@ public struct MEAS_CONFIG
     /// This marshals as a 4-byte BOOL and is the last field of the structure.
     /// </summary>
     public bool InRFCalibration;
+    public uint RFCombinerSwitchOn;
+    /// <summary>Ports 3 and 4 (external ports test set) at indexes 0 and 1.</summary>
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+    public int[] En_Flatness_MP_Cal;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+    public int[] En_Linear_MP_Cal;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+    public float[] powerMP;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+    public float[] powerMPAbove54G;
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
+    public uint[] UseExtPwrList;
+    public AC_HamDefs.DspChannelDC_DiffNoiseFigureRcvrChan32 DiffNoiseFigureRcvrChannel;
+    public AC_HamDefs.DspChannelDC_DiffNoiseFigureCalMethod32 DiffNoiseFigureCalMethod;
+    public uint TMSCoherence;
+    public uint TimestampEnable;
+    public uint isBothSrcOn;
+    public float PulsePRI;
+    public float PulseNetMeasWidth;
+    public RCVR_CONFIG RcvrConfig;
+    public uint HighStabilityHB3State;
+    public uint IsRFPowerOff;
 }
 
 /// <summary>
@@ -2222,6 +2325,32 @@ public struct TRACE_PER_POINT
     public CMPLX b4;
     public ushort measurementDirection;
     public ushort gainSettingBitmap;
+}
+
+/// <summary>
+/// The number of multiple-source bands; MEAS_CONFIG.MltSrcEqn holds this many.
+/// </summary>
+public const int DSP_MAXBANDS = MAX_BANDS;
+
+/// <summary>
+/// Values follow MTEnum.ALCInput, from which the channel's setting is cast.
+/// </summary>
+public enum ALC_INPUT { EXT_ALC_INPUT_IS_EXT = 1 }
+
+/// <summary>
+/// The internal sources; INT_SRC_MAX sizes MEAS_CONFIG.InternalSourceStatus.
+/// </summary>
+public enum INT_SRC { INT_SRC1, INT_SRC2, INT_SRC_MAX }
+
+/// <summary>
+/// numPoints of the 25002 values are valid.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 8)]
+public struct POWER_OFFSET_LIST_CONFIG
+{
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 25002)]
+    public float[] powerOffsetList;
+    public int numPoints;
 }
 
 }

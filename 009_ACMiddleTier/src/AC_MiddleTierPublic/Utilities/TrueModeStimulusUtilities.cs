@@ -3103,7 +3103,7 @@ namespace AC_MiddleTierPublic.Utilities
                 }
                 else
                 {
-                    alcInput = SystemControl.Instance.ChannelCollection[chanNum].ALCInput;
+                    alcInput = (DspConst.ALC_INPUT)SystemControl.Instance.ChannelCollection[chanNum].ALCInput;
                 }
             }
             else
@@ -3119,7 +3119,7 @@ namespace AC_MiddleTierPublic.Utilities
                 && ((TransmisionReflection)TrChan.TransmisionReflection).NoiseFigureCollection.ActiveNoiseFigure.GetDeviceCharacterization() != null
                 )
             {
-                measConf.DiffNoiseFigureRcvrChannel = ((TransmisionReflection)TrChan.TransmisionReflection).NoiseFigureCollection.ActiveNoiseFigure.GetDeviceCharacterization().ReceiverChannel;
+                measConf.DiffNoiseFigureRcvrChannel = (AC_HamDefs.DspChannelDC_DiffNoiseFigureRcvrChan32)((TransmisionReflection)TrChan.TransmisionReflection).NoiseFigureCollection.ActiveNoiseFigure.GetDeviceCharacterization().ReceiverChannel;
             }
             else
             {
@@ -3134,7 +3134,7 @@ namespace AC_MiddleTierPublic.Utilities
             }
             else
             {
-                measConf.DiffNoiseFigureCalMethod = SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.NoiseFigureCollection.NoiseFigure4PortDUT.DiffNFMethod;
+                measConf.DiffNoiseFigureCalMethod = (AC_HamDefs.DspChannelDC_DiffNoiseFigureCalMethod32)SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.NoiseFigureCollection.NoiseFigure4PortDUT.DiffNFMethod;
             }
 
             // TMS coherence is sent only when the TMS option, the external ports test set and the
