@@ -1622,5 +1622,10 @@ namespace AC_MiddleTier.Impl
 				return ms;
 			}
 		}
+		/// <summary>
+		/// The raw and post-processed buffers that a response hands to HandlePerPortMobiusInterpolation.
+		/// </summary>
+		protected List<CenterSpace.NMath.Core.FloatComplex> rawData;
+		protected List<CenterSpace.NMath.Core.FloatComplex> postProcessedData;
 	}
 }

@@ -1969,6 +1969,19 @@ namespace AC_MiddleTier.Impl
 
             return returnVal;
         } // end function
+
+        private Trace parent;
+
+        /// <summary>
+        /// The power-sweep port powers of the parent trace's channel, or null while the channel
+        /// has no power sweep.
+        /// </summary>
+        internal AC_MiddleTierPublic.IPowerSweepPortPowerCollection GetPowerSweepPortCollection()
+        {
+            if (ChannelComponents == null || ChannelComponents.LinearPowerSweep == null)
+                return null;
+            return ChannelComponents.LinearPowerSweep.PowerSweepPortPowerCollection;
+        }
     }
 }
 

@@ -50,7 +50,7 @@ namespace AC_MiddleTier.Impl
 			this.receiverPort = receiverPort;
 
 			// The label is 1-based, so receiver 1 with driving 0 gives "S21".
-			this.ur = "S" + (receiverPort+1).ToString() + (drivingPort+1).ToString();
+			this.label = "S" + (receiverPort+1).ToString() + (drivingPort+1).ToString();
 
 			// The receiver bit sits in the upper 32 bits and the driving bit in the lower 32.
 			// Because + binds tighter than <<, this is 1UL << (receiver + 32). For receiver 1 and
@@ -128,7 +128,7 @@ namespace AC_MiddleTier.Impl
 					this.BitField[(int)this.drivingPort].Mask = 
 						(1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort);
 
-					this.ur = "S" + (receiverPort+1).ToString() + ((uint)drivingPort+1).ToString();
+					this.label = "S" + (receiverPort+1).ToString() + ((uint)drivingPort+1).ToString();
 				}
 				catch(VNAException.VNAArgumentException vae)
 				{
@@ -228,7 +228,7 @@ namespace AC_MiddleTier.Impl
 						this.BitField[(int)this.drivingPort].Mask = 
 							(1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort);
 					
-						this.ur = "S" + (receiverPort+1).ToString() + ((uint)drivingPort+1).ToString();
+						this.label = "S" + (receiverPort+1).ToString() + ((uint)drivingPort+1).ToString();
 					}
 					else
 					{

@@ -96,12 +96,16 @@ namespace AC_MiddleTier.Impl
 		[Serializable]
 		public partial struct ParamDefStruct
 		{
+			public MeasChannelEnum type;
+			public uint port;
 			public ParamDefStruct(MeasChannelEnum type,uint port)
 			{
 				this.type = type;
 				this.port = port;
 			}
 		}
+		private ParamDefStruct numerParamDef;
+		private ParamDefStruct denomParamDef;
 		public override event EventHandler ResponseNumerEvent;
 		public override event EventHandler ResponseNumerParamDefEvent;
 		public override event EventHandler ResponseDenomEvent;
@@ -824,11 +828,11 @@ namespace AC_MiddleTier.Impl
 		{
 			get
 			{
-				return ur;
+				return label;
 			}
 			set
 			{
-				this.ur = value; 
+				this.label = value; 
 				
 			}
 		}
