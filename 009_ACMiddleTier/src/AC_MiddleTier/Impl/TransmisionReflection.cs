@@ -414,20 +414,20 @@ namespace AC_MiddleTier.Impl
                         // CalStatus: 9, 10 and 13 when calibrated, 1A, 1B and 1C when not.
                         for (int k = 0; k < n3; k++)
                         {
-                            SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_17].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_9].DataBuffer[k] =  aa.S11[k];
-                            SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_18].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_10].DataBuffer[k] = aa.S12[k]; 
-                            SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_19].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_13].DataBuffer[k] = aa.S21[k]; 
-                            SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_20].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_13].DataBuffer[k] = aa.S22[k]; 
+                            SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_17].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_9].DataBuffer[k] =  aa.S11[k];
+                            SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_18].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_10].DataBuffer[k] = aa.S12[k]; 
+                            SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_19].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_13].DataBuffer[k] = aa.S21[k]; 
+                            SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_20].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_13].DataBuffer[k] = aa.S22[k]; 
                         }
                     }
                     else
                     {
                         for (int k = 0; k < n3; k++)
                         {
-                            SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_17].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1A].DataBuffer[k] =  aa.S11[k];
-                            SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_18].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1B].DataBuffer[k] = aa.S12[k]; 
-                            SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_19].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1C].DataBuffer[k] = aa.S21[k]; 
-                            SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_20].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1C].DataBuffer[k] = aa.S22[k]; 
+                            SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_17].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1A].DataBuffer[k] =  aa.S11[k];
+                            SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_18].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1B].DataBuffer[k] = aa.S12[k]; 
+                            SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_19].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1C].DataBuffer[k] = aa.S21[k]; 
+                            SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_20].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1C].DataBuffer[k] = aa.S22[k]; 
                         }
                     }
 
@@ -546,14 +546,14 @@ namespace AC_MiddleTier.Impl
                         {
                             for (int k = 0; k < n3; k++)
                             {
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_17].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_9].DataBuffer[k] = aa.S11[k];   
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_17].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_9].DataBuffer[k] = aa.S11[k];   
                             }
                         }
                         else
                         {
                             for (int k = 0; k < n3; k++)
                             {
-                                    SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_17].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1A].DataBuffer[k] = aa.S11[k]; 
+                                    SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_17].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1A].DataBuffer[k] = aa.S11[k]; 
                             }
                         }
 
@@ -617,30 +617,30 @@ namespace AC_MiddleTier.Impl
                         {
                             for (int k = 0; k < n3; k++)
                             {
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_17].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_9].DataBuffer[k] = aa.S11[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_18].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_10].DataBuffer[k] = aa.S12[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_19].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_13].DataBuffer[k] = aa.S21[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_20].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_13].DataBuffer[k] = aa.S22[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_26].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_21].DataBuffer[k] = aa.S13[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_28].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_23].DataBuffer[k] = aa.S31[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_27].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_22].DataBuffer[k] = aa.S23[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_29].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_24].DataBuffer[k] = aa.S32[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_2A].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_25].DataBuffer[k] = aa.S33[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_17].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_9].DataBuffer[k] = aa.S11[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_18].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_10].DataBuffer[k] = aa.S12[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_19].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_13].DataBuffer[k] = aa.S21[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_20].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_13].DataBuffer[k] = aa.S22[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_26].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_21].DataBuffer[k] = aa.S13[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_28].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_23].DataBuffer[k] = aa.S31[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_27].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_22].DataBuffer[k] = aa.S23[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_29].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_24].DataBuffer[k] = aa.S32[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_2A].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_25].DataBuffer[k] = aa.S33[k];
                             }
                         }
                         else
                         {
                             for (int k = 0; k < n3; k++)
                             {
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_17].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1A].DataBuffer[k] = aa.S11[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_18].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1B].DataBuffer[k] = aa.S12[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_19].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1C].DataBuffer[k] = aa.S21[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_20].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1C].DataBuffer[k] = aa.S22[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_26].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_2C].DataBuffer[k] = aa.S13[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_28].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_2E].DataBuffer[k] = aa.S31[k]; 
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_27].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_2D].DataBuffer[k] = aa.S23[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_29].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_2F].DataBuffer[k] = aa.S32[k];
-                                SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_2A].DataBuffer[k] = SparamCollection[(int)MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_30].DataBuffer[k] = aa.S33[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_17].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1A].DataBuffer[k] = aa.S11[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_18].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1B].DataBuffer[k] = aa.S12[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_19].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1C].DataBuffer[k] = aa.S21[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_20].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_1C].DataBuffer[k] = aa.S22[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_26].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_2C].DataBuffer[k] = aa.S13[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_28].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_2E].DataBuffer[k] = aa.S31[k]; 
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_27].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_2D].DataBuffer[k] = aa.S23[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_29].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_2F].DataBuffer[k] = aa.S32[k];
+                                SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_2A].DataBuffer[k] = SparamCollection[MTEnum.SparamTableEnum.SPARAM_TABLE_INDEX_30].DataBuffer[k] = aa.S33[k];
                             }
                         }
 

@@ -57,7 +57,7 @@ namespace AC_MiddleTier.Impl
 			// driving 0 the mask is (1UL << 33) | 1. The mask is stored at the driving port's
 			// slot.
 			this.BitField[(int)this.drivingPort].Mask = 
-				(1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort);
+				(ushort)((1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort));
 		}
 		
 		/// <summary>
@@ -126,7 +126,7 @@ namespace AC_MiddleTier.Impl
 					this.drivingPort = value;
 
 					this.BitField[(int)this.drivingPort].Mask = 
-						(1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort);
+						(ushort)((1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort));
 
 					this.label = "S" + (receiverPort+1).ToString() + ((uint)drivingPort+1).ToString();
 				}
@@ -226,7 +226,7 @@ namespace AC_MiddleTier.Impl
 
 					
 						this.BitField[(int)this.drivingPort].Mask = 
-							(1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort);
+							(ushort)((1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort));
 					
 						this.label = "S" + (receiverPort+1).ToString() + ((uint)drivingPort+1).ToString();
 					}

@@ -314,11 +314,11 @@ namespace AC_MiddleTier.Impl
 						//Make sure the A or R bit is Correct in the Driving Port Field
 						if (this.numerParamDef.type == MeasChannelEnum.ReceiverChannel)
 						{
-							this.BitField[(int)this.drivingPort].Mask &= ~((mask) << 32);
+							this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask) << 32);
 						}
 						else
 						{
-							this.BitField[(int)this.drivingPort].Mask &= ~((mask));
+							this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask));
 						}
 					}					
 					//Write New Denominator or Numerator Value
@@ -330,11 +330,11 @@ namespace AC_MiddleTier.Impl
 						//Make sure the A or R bit is Correct in the Driving Port Field
 						if (this.numerParamDef.type == MeasChannelEnum.ReceiverChannel)
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask) << 32);
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask) << 32);
 						}
 						else
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask));
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask));
 						}
 					}
 				}
@@ -388,11 +388,11 @@ namespace AC_MiddleTier.Impl
 							//Make sure the A or R bit is Correct in the Driving Port Field
 							if (this.numerParamDef.type == MeasChannelEnum.ReceiverChannel)
 							{
-								this.BitField[(int)this.drivingPort].Mask &= ~((mask) << 32);
+								this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask) << 32);
 							}
 							else
 							{
-								this.BitField[(int)this.drivingPort].Mask &= ~((mask));
+								this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask));
 							}
 						}
 						//Write New Numerator:
@@ -405,11 +405,11 @@ namespace AC_MiddleTier.Impl
 							//Make sure the A or R bit is Correct in the Driving Port Field
 							if (this.numerParamDef.type == MeasChannelEnum.ReceiverChannel)
 							{
-								this.BitField[(int)this.drivingPort].Mask |= ((mask) << 32);
+								this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask) << 32);
 							}
 							else
 							{
-								this.BitField[(int)this.drivingPort].Mask |= ((mask));
+								this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask));
 							}
 						}
 					}
@@ -473,11 +473,11 @@ namespace AC_MiddleTier.Impl
 						//Make sure the A or R bit is Correct in the Driving Port Field
 						if (this.denomParamDef.type == MeasChannelEnum.ReceiverChannel)
 						{
-							this.BitField[(int)this.drivingPort].Mask &= ~((mask) << 32);
+							this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask) << 32);
 						}
 						else
 						{
-							this.BitField[(int)this.drivingPort].Mask &= ~((mask));
+							this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask));
 						}
 					}
 					//Write New Denominator:
@@ -489,11 +489,11 @@ namespace AC_MiddleTier.Impl
 						//Make sure the A or R bit is Correct in the Driving Port Field
 						if (this.denomParamDef.type == MeasChannelEnum.ReceiverChannel)
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask) << 32);
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask) << 32);
 						}
 						else
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask));
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask));
 						}
 					}
 				}
@@ -547,11 +547,11 @@ namespace AC_MiddleTier.Impl
 							//Make sure the A or R bit is Correct in the Driving Port Field
 							if (this.denomParamDef.type == MeasChannelEnum.ReceiverChannel)
 							{
-								this.BitField[(int)this.drivingPort].Mask &= ~((mask) << 32);
+								this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask) << 32);
 							}
 							else
 							{
-								this.BitField[(int)this.drivingPort].Mask &= ~((mask));
+								this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask));
 							}
 						}
 						//Write New Denominator:
@@ -564,11 +564,11 @@ namespace AC_MiddleTier.Impl
 							//Make sure the A or R bit is Correct in the Driving Port Field
 							if (this.denomParamDef.type == MeasChannelEnum.ReceiverChannel)
 							{
-								this.BitField[(int)this.drivingPort].Mask |= ((mask) << 32);
+								this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask) << 32);
 							}
 							else
 							{
-								this.BitField[(int)this.drivingPort].Mask |= ((mask));
+								this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask));
 							}
 						}
 					}
@@ -630,11 +630,11 @@ namespace AC_MiddleTier.Impl
 						//Make sure the A or R bit is Correct in the Driving Port Field
 						if (this.numerParamDef.type == MeasChannelEnum.ReceiverChannel)
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask) << 32);
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask) << 32);
 						}
 						else
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask));
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask));
 						}
 					}
 					if (this.denomParamDef.port != (uint)PortNumberEnum.NotAssigned)
@@ -643,11 +643,11 @@ namespace AC_MiddleTier.Impl
 						//Make sure the A or R bit is Correct in the Driving Port Field
 						if (this.denomParamDef.type == MeasChannelEnum.ReceiverChannel)
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask) << 32);
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask) << 32);
 						}
 						else
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask));
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask));
 						}
 					}
 				}
