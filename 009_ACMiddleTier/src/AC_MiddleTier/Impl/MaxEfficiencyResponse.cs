@@ -578,5 +578,12 @@ namespace AC_MiddleTier.Impl
     }
 
     #endregion
+
+    private TransmissionPort measuredPair;
+    // The four S-parameter tables of the measured pair, chosen by updateSPTableParams.
+    private SparamTableEnum port1Refl;
+    private SparamTableEnum port1Thru;
+    private SparamTableEnum port2Thru;
+    private SparamTableEnum port2Refl;
 	}
 }
