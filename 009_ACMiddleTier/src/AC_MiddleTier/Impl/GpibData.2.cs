@@ -58,6 +58,9 @@ namespace AC_MiddleTier.Impl
         private bool isflatcal1on;
         private bool isflatcal2on;
         private bool isctnsent;
+        private FloatComplex FComplexOne;
+        private List<FloatComplex> coeffet21;
+        private FloatComplex coeffactive;
         private bool userendalorlogo;
         private bool uselogobmp;
         private string logoPath;
@@ -152,7 +155,7 @@ namespace AC_MiddleTier.Impl
             S12 = AC_MiddleTierPublic.SystemInterrogation.S12;
             S21 = AC_MiddleTierPublic.SystemInterrogation.S21;
             S22 = AC_MiddleTierPublic.SystemInterrogation.S22;
-            FComplexOne = new FloatComplex((float)AC_MiddleTierPublic.SystemConfiguration.NormS21DefaultCalDispVal, 0.0F);
+            FComplexOne = new FloatComplex((float)SystemConfiguration.NormS21DefaultCalDispVal, 0.0F);
             mixDevices = true;
             isNormS21 = true;
             PrintData = true;
@@ -194,7 +197,7 @@ namespace AC_MiddleTier.Impl
             S12 = AC_MiddleTierPublic.SystemInterrogation.S12;
             S21 = AC_MiddleTierPublic.SystemInterrogation.S21;
             S22 = AC_MiddleTierPublic.SystemInterrogation.S22;
-            FComplexOne = new FloatComplex((float)AC_MiddleTierPublic.SystemConfiguration.NormS21DefaultCalDispVal, 0.0F);
+            FComplexOne = new FloatComplex((float)SystemConfiguration.NormS21DefaultCalDispVal, 0.0F);
             mixDevices = true;
             isNormS21 = true;
             PrintData = true;

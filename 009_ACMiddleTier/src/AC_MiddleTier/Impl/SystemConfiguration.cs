@@ -2053,6 +2053,11 @@ namespace AC_MiddleTier.Impl
             get { return new AC_USBIO.AutoCalUSBDetection().detectUSBAutocals(); }
         }
         #endregion
+
+        /// <summary>
+        /// The normalized S21 value shown for the default calibration (unity gain).
+        /// </summary>
+        internal const double NormS21DefaultCalDispVal = 1.0;
     }
 
 }

@@ -14,6 +14,8 @@ using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Sweep;
+using HardwareAbstraction = AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_IntCommonInterfaces;
 using Microsoft.Win32.SafeHandles;
 using ICSharpCode.SharpZipLib.Zip;
 using AC_Utils.AppLogger;
