@@ -4,6 +4,7 @@ using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using RalleRa;
+using TRACE_PER_POINT = RalleRa.DspConst.TRACE_PER_POINT;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Security;

@@ -16,7 +16,6 @@ namespace AC_MiddleTier.Impl
     /// <summary>
     /// This class is used to store an individual trace, i.e. Ch1Trace1, Ch2Trace3, etc.
     /// </summary>
-    [Serializable]
     internal partial class Trace : ITrace, ISerializable, IIParentTrace, IDisposable
     {
         #region IDisposable Members

@@ -23,7 +23,6 @@ namespace AC_MiddleTier.Impl
         private int numPoints = 601;
         private int displayNumPoints = 401;
         private FloatComplex traceImpedanceComplex = new FloatComplex(50, 0);
-        GroupDelayOrderTypeEnum groupDelayOrder = GroupDelayOrderTypeEnum.FirstOrder;
         string responseName = "";
         private NoiseFigurePostProcessingEnum noiseFigurePostProcessing = NoiseFigurePostProcessingEnum.NormalSmoothing;
         private int numEyePlottingPoints = 600;
