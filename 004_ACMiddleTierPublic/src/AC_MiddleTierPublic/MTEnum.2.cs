@@ -4258,5 +4258,13 @@ namespace AC_MiddleTierPublic
             VNALeveling,
             Noleveling = 8,
         }
+
+        /// <summary>
+        /// The port of a measurement parameter that names none; it is the PortNumberEnum value.
+        /// </summary>
+        public enum MeasNDefPort
+        {
+            NotDefined = (int)PortNumberEnum.NotDefined,
+        }
     }
 }

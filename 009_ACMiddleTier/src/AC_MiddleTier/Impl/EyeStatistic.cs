@@ -817,7 +817,7 @@ namespace AC_MiddleTier.Impl
 
             // Parent must be the concrete Trace type, or this cast throws. The same holds for the
             // other casts of Parent in this class.
-            switch (((AC_MiddleTier.Trace)Parent).GraphType)
+            switch (((AC_MiddleTier.Impl.Trace)Parent).GraphType)
             {
                 case (MTEnum.GraphTypeEnum.Mask):
                 case (MTEnum.GraphTypeEnum.StipMask):
@@ -849,13 +849,13 @@ namespace AC_MiddleTier.Impl
                     // The divide by 100 turns the percentage into a fraction, so 10 becomes 0.1.
                     // RiseTimeLowPercentage is a float, so this is float division.
                     eyestatCalc.CalcStatistics(Parent.FinalData.ImagValue,
-                                                ((AC_MiddleTier.Trace)Parent).NumEyePlottingPoints,
+                                                ((AC_MiddleTier.Impl.Trace)Parent).NumEyePlottingPoints,
                                                 Parent.TraceNum, RiseTimeLowPercentage / 100);
                 }
                 else
                 {
                     eyestatCalc.CalcStatistics(Parent.FinalData.RealValues,
-                                                ((AC_MiddleTier.Trace)Parent).NumEyePlottingPoints,
+                                                ((AC_MiddleTier.Impl.Trace)Parent).NumEyePlottingPoints,
                                                 Parent.TraceNum, RiseTimeLowPercentage / 100);
                 }
                 // Readout fields and strings are refreshed only for the groups that are turned on.
@@ -881,7 +881,7 @@ namespace AC_MiddleTier.Impl
                 List<float> levelZeroData = new List<float>();
                 List<float> levelOneData = new List<float>();
 
-                int samplePointsPerBit = ((AC_MiddleTier.Trace)Parent).NumEyePlottingPoints;
+                int samplePointsPerBit = ((AC_MiddleTier.Impl.Trace)Parent).NumEyePlottingPoints;
 
                 List<float> dataToProcess;
                 if (IsEyeOnImagValueGraphType())
@@ -922,7 +922,7 @@ namespace AC_MiddleTier.Impl
                 // This uses whichever data was picked above, real or imaginary, so the levels and
                 // the rest of the PAM4 figures come from the same samples.
                 eyestatCalc.CalcPam4Statistics(dataToProcess,
-                                            ((AC_MiddleTier.Trace)Parent).NumEyePlottingPoints, eyeStatisticIndex, levelZeroData, levelOneData,
+                                            ((AC_MiddleTier.Impl.Trace)Parent).NumEyePlottingPoints, eyeStatisticIndex, levelZeroData, levelOneData,
                                             RiseTimeLowPercentage / 100);
 
                 // Both readout blocks copy the shared calculation results into this object's own
@@ -960,7 +960,7 @@ namespace AC_MiddleTier.Impl
             // Time figures come back from the calculation in sample steps and are scaled by the
             // current time step here. For example, a width of 40 steps at a step of 2.5e-11 gives
             // 1e-9. Duty cycle distortion is left unscaled.
-            float delataT = ((AC_MiddleTier.Trace)Parent).EyeDiagram.EyeParams.CurrentTimeStep;
+            float delataT = ((AC_MiddleTier.Impl.Trace)Parent).EyeDiagram.EyeParams.CurrentTimeStep;
 
             this.EyeWidth = (float)eyestatCalc.EyeWidth * Convert.ToSingle(delataT);
             this.EyeRiseTime = (float)eyestatCalc.EyeRiseTime * Convert.ToSingle(delataT);

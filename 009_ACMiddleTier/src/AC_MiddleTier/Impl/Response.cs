@@ -1627,5 +1627,6 @@ namespace AC_MiddleTier.Impl
 		/// </summary>
 		protected List<CenterSpace.NMath.Core.FloatComplex> rawData;
 		protected List<CenterSpace.NMath.Core.FloatComplex> postProcessedData;
+		private enum RealImag { Real, Imag }
 	}
 }

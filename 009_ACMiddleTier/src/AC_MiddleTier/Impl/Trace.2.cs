@@ -1044,7 +1044,7 @@ namespace AC_MiddleTier.Impl
 			}
 			set
 			{
-                // The finally block raises TracePropertyChanged after every assignment, even when
+                // The finally block raises TraceColorChangeEvent after every assignment, even when
                 // the value is unchanged.
                 try
                 {
@@ -1057,9 +1057,9 @@ namespace AC_MiddleTier.Impl
                 finally
                 {
                     //Invoke the Delegate to launch the Event
-                    if (TracePropertyChanged != null)
+                    if (TraceColorChangeEvent != null)
                     {
-                        TracePropertyChanged(this,
+                        TraceColorChangeEvent(this,
                         new ThreeParamEventArgs<System.Drawing.Color>(
                         this.traceColor, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                     }

@@ -233,9 +233,9 @@ namespace AC_MiddleTier.Impl
                 {
                     GraphTypeConversion.GraphType = graphType;
 
-                    if (graphTypeChanged != null)
+                    if (GraphTypeEvent != null)
                     {
-                        graphTypeChanged(this, new ThreeParamEventArgs<MTEnum.GraphTypeEnum>(graphType, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
+                        GraphTypeEvent(this, new ThreeParamEventArgs<MTEnum.GraphTypeEnum>(graphType, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                     }
 
                     ((Scaling) this.Scaling).TraceGraphType = graphType;
@@ -322,9 +322,9 @@ namespace AC_MiddleTier.Impl
                 // The coupling group is stored and the event is raised on every set, even when the
                 // value is unchanged.
                 this.traceCouplingGroup = value;
-                if (changeCouplingGroup != null)
+                if (TraceCouplingGroupChangeEvent != null)
                 {
-                    changeCouplingGroup(this, new OneParamEventArg<MTEnum.GraphFormatCouplingGroup>(value));
+                    TraceCouplingGroupChangeEvent(this, new OneParamEventArg<MTEnum.GraphFormatCouplingGroup>(value));
                 }
             }
         }
@@ -343,9 +343,9 @@ namespace AC_MiddleTier.Impl
                 if (value != clearCoupledInfo)
                 {
                     clearCoupledInfo = value;
-                    if (ClearTrace != null)
+                    if (ClearCoupledInfoChangeEvent != null)
                     {
-                        ClearTrace(this, new OneParamEventArg<bool>(clearCoupledInfo));
+                        ClearCoupledInfoChangeEvent(this, new OneParamEventArg<bool>(clearCoupledInfo));
                     }
                 }
             }
@@ -732,9 +732,9 @@ namespace AC_MiddleTier.Impl
                         this.ActionClass.SettingChanges();
                     }
 
-                    if (responseChanged != null)
+                    if (ResponseEvent != null)
                     {
-                        responseChanged(this, new ThreeParamEventArgs<MTEnum.ResponseEnum>(ResponseType, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
+                        ResponseEvent(this, new ThreeParamEventArgs<MTEnum.ResponseEnum>(ResponseType, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                     }
                 }
             }

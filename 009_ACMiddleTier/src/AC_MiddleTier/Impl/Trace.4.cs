@@ -248,11 +248,11 @@ namespace AC_MiddleTier.Impl
                         // processing is queued, so the reprocessed data uses the memory path.
                         this.InformGraphConversionOfMemoryTrace(false);
                         this.TracePostProcessingStartBlock.AddToProcessQueue(true);
-                        if (this.adg != null)
+                        if (this.ViewTraceModeChangeEvent != null)
                         {
                             // The view-mode event carries the channel and application name, so
                             // clients can match it to their own channel view.
-                            this.adg(this, new ThreeParamEventArgs<ViewTraceEnum>(viewTraceMode,this.ActionClass.ChannelNumber,this.ActionClass.AppName)); //will cause trace to resend and clients to update
+                            this.ViewTraceModeChangeEvent(this, new ThreeParamEventArgs<ViewTraceEnum>(viewTraceMode,this.ActionClass.ChannelNumber,this.ActionClass.AppName)); //will cause trace to resend and clients to update
                         }
                         break;
                 }
@@ -462,9 +462,9 @@ namespace AC_MiddleTier.Impl
                 {
                     this.scaling.UpdateSmithCenterforChangesinImpedance();
                 }
-                if (this.adi != null)
+                if (this.TraceImpedanceChangeEvent != null)
                 {
-                    this.adi(this, new ThreeParamEventArgs<float>(traceImpedanceComplex.Real,this.ActionClass.ChannelNumber,this.ActionClass.AppName));
+                    this.TraceImpedanceChangeEvent(this, new ThreeParamEventArgs<float>(traceImpedanceComplex.Real,this.ActionClass.ChannelNumber,this.ActionClass.AppName));
                 }
             }
         }
@@ -508,9 +508,9 @@ namespace AC_MiddleTier.Impl
                 {
                     this.scaling.UpdateSmithCenterforChangesinImpedance();
                 }
-                if (this.adl != null)
+                if (this.TraceImpedanceReactiveChangeEvent != null)
                 {
-                    this.adl(this, new ThreeParamEventArgs<float>(traceImpedanceComplex.Imag,this.ActionClass.ChannelNumber,ActionClass.AppName));
+                    this.TraceImpedanceReactiveChangeEvent(this, new ThreeParamEventArgs<float>(traceImpedanceComplex.Imag,this.ActionClass.ChannelNumber,ActionClass.AppName));
                 }
             }
             get

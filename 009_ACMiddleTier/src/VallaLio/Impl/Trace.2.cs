@@ -237,9 +237,9 @@ namespace AC_MiddleTier.Impl
                 {
                     // This event fires on every set, whether the name changed, stayed the same or
                     // was rejected. It always carries the name now stored.
-                    if (adn != null)
+                    if (TraceNameChangeEvent != null)
                     {
-                        adn(this, new ThreeParamEventArgs<string>(traceName, ActionClass.ChannelNumber, ActionClass.AppName));
+                        TraceNameChangeEvent(this, new ThreeParamEventArgs<string>(traceName, ActionClass.ChannelNumber, ActionClass.AppName));
                     }
                 }
             }
@@ -333,9 +333,9 @@ namespace AC_MiddleTier.Impl
                 {
                     // Like the name setter, this fires even when the request is rejected or
                     // unchanged. It carries the mode that is actually in effect.
-                    if (adg != null)
+                    if (ViewTraceModeChangeEvent != null)
                     {
-                        adg(this, new ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.ViewTraceEnum>(viewTraceMode, ActionClass.ChannelNumber, ActionClass.AppName));
+                        ViewTraceModeChangeEvent(this, new ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.ViewTraceEnum>(viewTraceMode, ActionClass.ChannelNumber, ActionClass.AppName));
                     }
                 }
             }
@@ -414,9 +414,9 @@ namespace AC_MiddleTier.Impl
                 if (MemoryConfiguration != null)
                 {
                     MemoryConfiguration.MemorySetup[MemoryConfiguration.CurrentMemoryLocation].Memory.MemoryTraceAvailable = value;
-                    if (adh != null)
+                    if (MemoryTraceAvailableChangeEvent != null)
                     {
-                        adh(this, new ThreeParamEventArgs<bool>(MemoryConfiguration.MemorySetup[MemoryConfiguration.CurrentMemoryLocation].Memory.MemoryTraceAvailable, ActionClass.ChannelNumber, ActionClass.AppName));
+                        MemoryTraceAvailableChangeEvent(this, new ThreeParamEventArgs<bool>(MemoryConfiguration.MemorySetup[MemoryConfiguration.CurrentMemoryLocation].Memory.MemoryTraceAvailable, ActionClass.ChannelNumber, ActionClass.AppName));
                     }
 
                     // Losing the memory while the view depends on it falls back to Normal. That
@@ -429,9 +429,9 @@ namespace AC_MiddleTier.Impl
                 else
                 {
                     memoryTraceAvailable = value;
-                    if (adh != null)
+                    if (MemoryTraceAvailableChangeEvent != null)
                     {
-                        adh(this, new ThreeParamEventArgs<bool>(memoryTraceAvailable, ActionClass.ChannelNumber, ActionClass.AppName));
+                        MemoryTraceAvailableChangeEvent(this, new ThreeParamEventArgs<bool>(memoryTraceAvailable, ActionClass.ChannelNumber, ActionClass.AppName));
                     }
 
                     if (!memoryTraceAvailable && HelperFunctions.RequireMemoryTrace(this.ViewTraceMode))

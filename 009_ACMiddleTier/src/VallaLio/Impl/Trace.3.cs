@@ -483,9 +483,9 @@ namespace AC_MiddleTier.Impl
                 if (this.displayAltTraceName != value)
                 {
                     this.displayAltTraceName = value;
-                    if (AltTraceNamesEnabledEvent != null)
+                    if (DisplayAltTraceNameChangeEvent != null)
                     {
-                        AltTraceNamesEnabledEvent(this, new ThreeParamEventArgs<bool>
+                        DisplayAltTraceNameChangeEvent(this, new ThreeParamEventArgs<bool>
                              (this.displayAltTraceName, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                     }
                 }
@@ -538,9 +538,9 @@ namespace AC_MiddleTier.Impl
                     this.ActionClass.SettingChanges();
                 }
                 // Run the events so that the OCXs for BOTH the active AND inactive channels updates.
-                if (NoiseFigurePostProcessingChanged != null)
+                if (NoiseFigurePostProcessingEvent != null)
                 {
-                    NoiseFigurePostProcessingChanged(this, new ThreeParamEventArgs<MTEnum.NoiseFigurePostProcessingEnum>
+                    NoiseFigurePostProcessingEvent(this, new ThreeParamEventArgs<MTEnum.NoiseFigurePostProcessingEnum>
                                         (noiseFigurePostProcessing, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                 }
             }
@@ -625,9 +625,9 @@ namespace AC_MiddleTier.Impl
                         // The value is stored and the event raised only when it differs from the
                         // current one.
                         this.noiseFigureResponseConfiguration = value;
-                        if (NoiseFigureResponseConfigurationChanged != null)
+                        if (NoiseFigureResponseConfigurationEvent != null)
                         {
-                            NoiseFigureResponseConfigurationChanged(this, new ThreeParamEventArgs<MTEnum.NoiseFigureResponseConfigurationEnum>
+                            NoiseFigureResponseConfigurationEvent(this, new ThreeParamEventArgs<MTEnum.NoiseFigureResponseConfigurationEnum>
                                                 (noiseFigureResponseConfiguration, this.ActionClass.ChannelNumber, this.ActionClass.AppName));
                         }
                     }
