@@ -43,7 +43,7 @@ namespace AC_MiddleTier.Impl
 
 
 		public SParameterXY(MTEnum.ChannelEnum chanNum, uint receiverPort, uint drivingPort, IIApplicationAccessPoint chComponent)
-			:base(chanNum, MTEnum.ParamDefEnum.None, MTEnum.ParamDefEnum.None, drivingPort, MTEnum.ResponseEnum.SParam, "Sxy", chComponent)
+			:base(chanNum, MTEnum.ParamDefEnum.None, MTEnum.ParamDefEnum.None, (MTEnum.PortNumberEnum)drivingPort, MTEnum.ResponseEnum.SParam, "Sxy", chComponent)
 		{
 			// receiver, driving: 0-based
 

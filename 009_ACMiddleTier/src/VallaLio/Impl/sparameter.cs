@@ -21,7 +21,7 @@ namespace AC_MiddleTier.Impl
         /// is taken from the current field's runtime type, so a field's type cannot change without
         /// breaking saved data. Label is not among the stored keys.
         /// </summary>
-        private SParameter(SerializationInfo info, StreamingContext context)
+        protected SParameter(SerializationInfo info, StreamingContext context)
         {
             BitField = (ResponseTableBitField[])info.GetValue("BitField", BitField.GetType());
             drivingPort = (MTEnum.PortNumberEnum)info.GetValue("DrivingPort", drivingPort.GetType());
@@ -1364,6 +1364,24 @@ namespace AC_MiddleTier.Impl
         internal override bool IsSpecialCombo()
         {
             return false;
+        }
+
+        /// <summary>
+        /// The same settings for a response that belongs to a channel's access point.
+        /// </summary>
+        public SParameter(MTEnum.ChannelEnum chanNum, MTEnum.ParamDefEnum numer,
+            MTEnum.ParamDefEnum denom, MTEnum.PortNumberEnum drivingPort,
+            MTEnum.ResponseEnum name, string label, IIApplicationAccessPoint accessPt)
+            : base(accessPt)
+        {
+            numerator = numer;
+            denominator = denom;
+            this.drivingPort = drivingPort;
+            BitField[(int)drivingPort].SetOn(numerator);
+            BitField[(int)drivingPort].SetOn(denominator);
+            paramName = name;
+            this.label = label;
+            this.chanNum = chanNum;
         }
     }
 }
