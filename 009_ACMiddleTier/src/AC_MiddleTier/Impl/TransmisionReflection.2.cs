@@ -341,5 +341,8 @@ namespace AC_MiddleTier.Impl
         }
 
         #endregion
+
+        [NonSerialized]
+        private EventHandler<ThreeParamEventArgs<bool>> zi;
     }
 }

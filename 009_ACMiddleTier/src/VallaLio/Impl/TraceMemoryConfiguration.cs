@@ -369,7 +369,7 @@ namespace AC_MiddleTier.Impl
             }
             catch (Exception invalidEx)
             {
-                MTExtensions.MtELWrapper.WriteErrorToEventLog("Error in Serialization of TraceMemoryConfiguration.", invalidEx);
+                MtELWrapper.WriteErrorToEventLog("Error in Serialization of TraceMemoryConfiguration.", invalidEx);
                 // Rethrown after logging, so a failed restore still fails for the caller.
                 throw;
             }
@@ -396,7 +396,7 @@ namespace AC_MiddleTier.Impl
             }
             catch (Exception invalidEx)
             {
-                MTExtensions.MtELWrapper.WriteErrorToEventLog("Error in GetObjectData of TraceMemoryConfiguration.", invalidEx);
+                MtELWrapper.WriteErrorToEventLog("Error in GetObjectData of TraceMemoryConfiguration.", invalidEx);
                 throw;
             }
         }
@@ -444,7 +444,7 @@ namespace AC_MiddleTier.Impl
             }
             catch (Exception invalidEx)
             {
-                MTExtensions.MtELWrapper.WriteErrorToEventLog("Exception caught in calling InitializeFromClone of GateImpedance.", invalidEx);
+                MtELWrapper.WriteErrorToEventLog("Exception caught in calling InitializeFromClone of GateImpedance.", invalidEx);
                 throw;
             }
         }
@@ -487,7 +487,7 @@ namespace AC_MiddleTier.Impl
                     }
                     catch (Exception ex)
                     {
-                        MTExtensions.MtELWrapper.WriteErrorToEventLog("Error in settingDefault for TraceMemory object", ex);
+                        MtELWrapper.WriteErrorToEventLog("Error in settingDefault for TraceMemory object", ex);
                     }
                 }
             }

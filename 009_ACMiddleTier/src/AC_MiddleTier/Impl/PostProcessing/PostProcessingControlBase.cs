@@ -20,6 +20,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         void Execute(int start, int stop);
         void PerformProcessing();
+        void AddToProcessQueue(bool regenerateFromZero);
     }
 
     /// <summary>
@@ -155,5 +156,17 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
 
         public abstract void PerformProcessing();
+
+        /// <summary>
+        /// Queues this block; with regenerateFromZero the action class reprocesses the queue from
+        /// the first point now (held or recalled data gets no new sweep to carry it), else the
+        /// block runs with the next sweep's data.
+        /// </summary>
+        public void AddToProcessQueue(bool regenerateFromZero)
+        {
+            AddToProcessQueue();
+            if (regenerateFromZero)
+                this.ActionClass.LocalAction.SetOn(ActionBitField.Flag.RegeneratePCFromZero);
+        }
     }
 }

@@ -293,6 +293,10 @@ namespace AC_MiddleTier.Impl.ActionClass
 			SendRepeatSweep					= 0x040000E0,
 			DSPSendMeasurementConfigAction	= 0x8000000000000060,
 			NIOSSendSerialNumberMolly		= 0x2000000000000060,
+			/// <summary>
+			/// The true-mode stimulus phase offsets go to the DSP with the measurement configuration.
+			/// </summary>
+			DSPSendPhaseOffset				= DSPSendMeasurementConfigAction,
 		};
 
 
