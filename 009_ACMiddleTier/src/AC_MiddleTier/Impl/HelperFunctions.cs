@@ -2912,5 +2912,87 @@ namespace AC_MiddleTier.Impl
             }
             return retVal;
         }
+
+        /// <summary>
+        /// True for the trace views that show or use the memory trace.
+        /// </summary>
+        internal static bool RequireMemoryTrace(MTEnum.ViewTraceEnum mode)
+        {
+            switch (mode)
+            {
+                case MTEnum.ViewTraceEnum.Memory:
+                case MTEnum.ViewTraceEnum.DataAndMemory:
+                case MTEnum.ViewTraceEnum.DataMemoryMath:
+                case MTEnum.ViewTraceEnum.DataAndMemoryToWindow:
+                case MTEnum.ViewTraceEnum.DataMEMMath:
+                case MTEnum.ViewTraceEnum.DataOverMemory:
+                case MTEnum.ViewTraceEnum.MemoryOverData:
+                case MTEnum.ViewTraceEnum.Both:
+                case MTEnum.ViewTraceEnum.VIEW_MEM:
+                case MTEnum.ViewTraceEnum.ViewTrace_DataAndMemory:
+                case MTEnum.ViewTraceEnum.ViewTrace_DataByMem:
+                case MTEnum.ViewTraceEnum.ViewTrace_MemoryOnly:
+                case MTEnum.ViewTraceEnum.memoryOnly:
+                case MTEnum.ViewTraceEnum.DataAndMem:
+                case MTEnum.ViewTraceEnum.Data_MEM:
+                case MTEnum.ViewTraceEnum.MemOnly:
+                case MTEnum.ViewTraceEnum.MemoryMath:
+                case MTEnum.ViewTraceEnum.OnlyMemory:
+                case MTEnum.ViewTraceEnum.Tr1AndMemory:
+                case MTEnum.ViewTraceEnum.TraceAndMemory:
+                case MTEnum.ViewTraceEnum.TraceMathMemory:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// The port of a source (A1..A4) or receiver (R1A1..R4A4) parameter: each is one bit, the
+        /// receiver bits four places above the source bits. Any other parameter leaves port as given.
+        /// </summary>
+        internal static void GetPortEnumFromParamDefEnum(MTEnum.ParamDefEnum param, ref MTEnum.PortNumberEnum port)
+        {
+            if ((int)param >= (int)MTEnum.ParamDefEnum.A1 && (int)param <= (int)MTEnum.ParamDefEnum.A4)
+                port = (MTEnum.PortNumberEnum)(uint)(Math.Log((float)param) / Math.Log(2.0F));
+            else if ((int)param >= (int)MTEnum.ParamDefEnum.G_R1A1 && (int)param <= (int)MTEnum.ParamDefEnum.G_R4A4)
+                port = (MTEnum.PortNumberEnum)(uint)(Math.Log((uint)param >> 4) / Math.Log(2.0F));
+        }
+
+        /// <summary>
+        /// The trace a name stands for: a TraceEnum name in any case ("tr2", "Trace2") or "tr" and
+        /// the 1-based trace number; None when it names no trace.
+        /// </summary>
+        internal static MTEnum.TraceEnum GetTraceName(string name)
+        {
+            MTEnum.TraceEnum trace;
+            string trimmed = (name ?? string.Empty).Trim();
+            if (Enum.TryParse(trimmed, true, out trace) && Enum.IsDefined(typeof(MTEnum.TraceEnum), trace))
+                return trace;
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(trimmed, @"^tr(?:ace)?_?(\d+)$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            int num;
+            if (m.Success && int.TryParse(m.Groups[1].Value, out num) && num >= 1 && num <= (int)MTEnum.TraceEnum.TraceMax)
+                return (MTEnum.TraceEnum)(num - 1);
+            return MTEnum.TraceEnum.None;
+        }
+
+        /// <summary>
+        /// The broadband receiver configurations of the modular millimetre-wave setups.
+        /// </summary>
+        internal static bool IsModularBroadBandType(MTEnum.ModularRcvrConfig config)
+        {
+            if (config == MTEnum.ModularRcvrConfig.MODULAR_RCVR_CONFIG_NO_MIXER)
+                return true;
+            string name = config.ToString();
+            return name.IndexOf("Broadband", StringComparison.OrdinalIgnoreCase) >= 0 || name.Contains("BB");
+        }
+
+        /// <summary>
+        /// The application line of a saved file's header, in the style of the channel line.
+        /// </summary>
+        internal static string BuildApplicationHeader(MTEnum.ApplicationEnum appName, IIApplicationAccessPoint channelComponents)
+        {
+            return "APPLICATION." + appName.ToString().ToUpper(System.Globalization.CultureInfo.InvariantCulture);
+        }
     }
 }
