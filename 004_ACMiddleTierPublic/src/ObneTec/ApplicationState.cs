@@ -159,6 +159,7 @@ namespace AC_MiddleTierPublic
         System.Collections.Generic.IDictionary<MTEnum.BandedSearchRangeDomainEnum, IBandedMarkerSearchRangeCollection> BandedSearchRangeCollection { get; }
         AC_MiddleTierPublic.Sweep.ILinearPowerSweep LinearPowerSweep { get; }
         AC_MiddleTierPublic.PostProcessing.IImpedanceTransformation ImpedanceTransformation { get; }
+        bool IsInModMM { get; }
     }
 
     /*---------------------------------------------------------------------

@@ -53,5 +53,10 @@ namespace AC_MiddleTierPublic
         bool EyeDiagram_022 { get; }
         bool TransmissionMeasure_021 { get; }
         bool TrueBalDiffMeas_043 { get; }
+        bool Pulse_042 { get; }
+        bool FastCW_046 { get; }
+        bool PreRefLoops_052 { get; }
+        bool ExtALCInput_053 { get; }
+        bool Options63Or64Available { get; }
     }
 }

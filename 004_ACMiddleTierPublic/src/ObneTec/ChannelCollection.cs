@@ -171,6 +171,8 @@ namespace AC_MiddleTierPublic
         IPowerSweepEde PowerSweepEde { get; }
         bool IsCWTimeAxisAllowedAndInUse();
         bool IsPCControlPointByPoint { get; }
+        bool TMSCoherence { get; set; }
+        bool RFPowerState { get; set; }
     }
 
     /*---------------------------------------------------------------------

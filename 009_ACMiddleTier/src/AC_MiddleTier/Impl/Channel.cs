@@ -1337,5 +1337,20 @@ namespace AC_MiddleTier.Impl {
             }
         }
         #endregion
+
+        /// <summary>The channel drives the true-mode stimulus (its TMS mode is not off).</summary>
+        public bool IsInTMSDrive {
+            get { return this.TransmisionReflection.TrueModeStimulus.TMSMode != MTEnum.TMSState.Off; }
+        }
+
+        /// <summary>The channel asks the DSP for coherent true-mode stimulus sweeps.</summary>
+        public bool TMSCoherence { get; set; }
+
+        private bool rfPowerState = true;
+        /// <summary>The sources' RF power is on (the DSP configuration sends IsRFPowerOff as its opposite).</summary>
+        public bool RFPowerState {
+            get { return this.rfPowerState; }
+            set { this.rfPowerState = value; }
+        }
     }
 }

@@ -3116,12 +3116,12 @@ namespace AC_MiddleTierPublic.Utilities
             measConf.ALCInput = alcInput;
             measConf.DualDrivePorts = SystemControl.Instance.ChannelCollection[chanNum].DualDrivingPorts;
 
-            if (((TransmisionReflection)TrChan.TransmisionReflection).NoiseFigureCollection != null
-                && ((TransmisionReflection)TrChan.TransmisionReflection).NoiseFigureCollection.ActiveNoiseFigure != null
-                && ((TransmisionReflection)TrChan.TransmisionReflection).NoiseFigureCollection.ActiveNoiseFigure.GetDeviceCharacterization() != null
+            if (TrChan.NoiseFigureCollection != null
+                && TrChan.NoiseFigureCollection.ActiveNoiseFigure != null
+                && TrChan.NoiseFigureCollection.ActiveNoiseFigure.GetDeviceCharacterization() != null
                 )
             {
-                measConf.DiffNoiseFigureRcvrChannel = (AC_HamDefs.DspChannelDC_DiffNoiseFigureRcvrChan32)((TransmisionReflection)TrChan.TransmisionReflection).NoiseFigureCollection.ActiveNoiseFigure.GetDeviceCharacterization().ReceiverChannel;
+                measConf.DiffNoiseFigureRcvrChannel = (AC_HamDefs.DspChannelDC_DiffNoiseFigureRcvrChan32)TrChan.NoiseFigureCollection.ActiveNoiseFigure.GetDeviceCharacterization().ReceiverChannel;
             }
             else
             {

@@ -1974,6 +1974,12 @@ namespace AC_MiddleTier.Impl
 			get { return this.MultipleSource != null && this.MultipleSource.AnyModularBBExtModuleBitOn(); }
 		}
 
+		/// <summary>The application runs in modular millimetre-wave when a modular MM external module bit is on.</summary>
+		public bool IsInModMM
+		{
+			get { return this.MultipleSource != null && this.MultipleSource.AnyModularMMExtModuleBitOn(); }
+		}
+
 		private double phaseOffset;
 		public event EventHandler<ThreeParamEventArgs<double>> PhaseOffsetChangeEvent;
 		public double PhaseOffset
