@@ -47,5 +47,6 @@ namespace AC_MiddleTierPublic
 	    bool SpurCheckEnabled { get; set; }
 	    bool CommonOffsetEnabled { get; set; }
 	    bool PhaseSyncEnabled { get; set; }
+	    bool IsBothSRCON { get; set; }
 	}
 }

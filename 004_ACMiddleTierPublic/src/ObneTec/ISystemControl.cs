@@ -824,5 +824,6 @@ namespace AC_MiddleTierPublic
         bool InTransmissionMeasurement { get; }
         AC_MiddleTierPublic.PostProcessing.IDifferentialAmPm DiffAmPm { get; }
         ISXYResponse SXY { get; }
+        string ResponseName { get; }
     }
 }

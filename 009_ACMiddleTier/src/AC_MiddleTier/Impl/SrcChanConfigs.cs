@@ -282,6 +282,12 @@ namespace AC_MiddleTier.Impl
         {
             get { return actionClass != null ? actionClass.AppName : default(MTEnum.ApplicationEnum); }
         }
+
+        /// <summary>
+        /// Both internal sources are on together (the true-mode stimulus states switch it); the
+        /// DSP measurement configuration sends it as isBothSrcOn.
+        /// </summary>
+        public bool IsBothSRCON { get; set; }
     }
 
     /// <summary>
