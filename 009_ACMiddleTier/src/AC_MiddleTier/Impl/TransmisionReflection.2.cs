@@ -35,9 +35,9 @@ namespace AC_MiddleTier.Impl
                 {
                     IS4PData fileS4Pdata = new MTS4PData(fileName);
                     // Target Data
-                    int n = ChannelComponents.ChanNum;
-                    string chanAppName = ChannelComponents.ApplicationConfiguration.AppName;
-                    Dictionary<int, int> FreqIndices = ChannelComponents.FrequencyIndexes;
+                    int n = (int)ChannelComponents.ChanNum;
+                    string chanAppName = ChannelComponents.ApplicationConfiguration.AppName.ToString();
+                    List<int> FreqIndices = ChannelComponents.FrequencyIndexes;
                     List<double> ChanFreqList = ChannelComponents.FrequencySweep.FreqListDisplay;
                     int chanFreqListSize = (int)ChannelComponents.ChannelData.NumPoints;
                     bool isCalEnabled = ChannelComponents.TrCalibrator.CalStatus;

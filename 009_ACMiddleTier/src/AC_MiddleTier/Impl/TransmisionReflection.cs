@@ -379,8 +379,8 @@ namespace AC_MiddleTier.Impl
                 // below.
                 IMTS2PData S2PData = new MTS2PData(fileName);
 
-                int channelNum = ChannelComponents.ChanNum;
-                string appName = ChannelComponents.ApplicationConfiguration.AppName;
+                int channelNum = (int)ChannelComponents.ChanNum;
+                string appName = ChannelComponents.ApplicationConfiguration.AppName.ToString();
                 List<int> fIndx = ChannelComponents.FrequencyIndexes;
                 // we're only interested in the display freq list not the sweep freq. list
                 List<double> fs = ChannelComponents.FrequencySweep.FreqListDisplay;
@@ -518,8 +518,8 @@ namespace AC_MiddleTier.Impl
                 {
                     IS1PData S1PData = new MTS1PData(fileName);
 
-                    int channelNum = ChannelComponents.ChanNum;
-                    string appName = ChannelComponents.ApplicationConfiguration.AppName;
+                    int channelNum = (int)ChannelComponents.ChanNum;
+                    string appName = ChannelComponents.ApplicationConfiguration.AppName.ToString();
                     List<int> fIndx = ChannelComponents.FrequencyIndexes;
                     // we're only interested in the display freq list not the sweep freq. list
                     List<double> fs = ChannelComponents.FrequencySweep.FreqListDisplay;
@@ -591,8 +591,8 @@ namespace AC_MiddleTier.Impl
                 {
                     IS3PData S3PData = new MTS3PData(fileName);
 
-                    int channelNum = ChannelComponents.ChanNum;
-                    string appName = ChannelComponents.ApplicationConfiguration.AppName;
+                    int channelNum = (int)ChannelComponents.ChanNum;
+                    string appName = ChannelComponents.ApplicationConfiguration.AppName.ToString();
                     List<int> fIndx = ChannelComponents.FrequencyIndexes;
                     // we're only interested in the display freq list not the sweep freq. list
                     List<double> fs = ChannelComponents.FrequencySweep.FreqListDisplay;

@@ -45,7 +45,7 @@ namespace AC_MiddleTier.Impl
                 }
                 bool cal = ChannelComponents.TrCalibrator.CalStatus;
                
-                IList<double> SparamData = ChannelComponents.SparamData;
+                ISparamDataCollection SparamData = ChannelComponents.SparamData;
                 int i2;
                 string delfreq, dispfreqmode;
                 IDictionary<MTEnum.MixedModeEnum, List<FloatComplex>> SdXX = new Dictionary<MTEnum.MixedModeEnum, List<FloatComplex>>();
@@ -234,7 +234,7 @@ namespace AC_MiddleTier.Impl
                
               
                 bool cal = ChannelComponents.TrCalibrator.CalStatus;
-                IList<double> SparamData = ChannelComponents.SparamData;
+                ISparamDataCollection SparamData = ChannelComponents.SparamData;
                 int i2;
                 string delfreq, dispfreqmode;
 

@@ -723,8 +723,8 @@ namespace AC_MiddleTier.Impl
 					if (Index == 0)
 						InitializeRawMobiusDataBuffer((int)this.ChannelComponents.MobiusFrequencyListP2.Count,PpParam);
 
-					FloatComplex Numerator = GetFloatData(ChanData, Index,DrivingPort,this.numerParamDef);
-					FloatComplex Denominator = GetFloatData(ChanData, Index,DrivingPort,this.denomParamDef);
+					FloatComplex Numerator = GetFloatData(ChanData, Index,(uint)DrivingPort,this.numerParamDef);
+					FloatComplex Denominator = GetFloatData(ChanData, Index,(uint)DrivingPort,this.denomParamDef);
 
 					// A zero denominator reading is divided as is; nothing here guards against it.
 					FloatComplex buffer = Numerator / Denominator;
@@ -770,8 +770,8 @@ namespace AC_MiddleTier.Impl
 					if (index == 0)
 						InitializeRawMobiusDataBuffer((int)this.ChannelComponents.MobiusFrequencyListP2.Count,PpParam);
 
-					FloatComplex Numerator = GetFloatData(ChanData, index, DrivingPort, numerParamDef);
-					FloatComplex Denominator = GetFloatData(ChanData, index, DrivingPort, denomParamDef);
+					FloatComplex Numerator = GetFloatData(ChanData, index, (uint)DrivingPort, numerParamDef);
+					FloatComplex Denominator = GetFloatData(ChanData, index, (uint)DrivingPort, denomParamDef);
 
 					FloatComplex NewValue = Numerator / Denominator;
 
