@@ -338,7 +338,7 @@ namespace AC_MiddleTier.Impl
                 if (title[(int)i] == "")
                 {
                     SysCtrl.ChannelCollection[i].ChannelTitleMode = false;
-                    SysCtrl.ChannelCollection[i].IsDisplay = false;
+                    ((Channel)SysCtrl.ChannelCollection[i]).IsDisplay = false;
                    
                 }
                 else
@@ -347,9 +347,9 @@ namespace AC_MiddleTier.Impl
                     // A titled channel beyond the current display count raises the count to the
                     // whole reported list size, not just to i + 1. For example, with 2 channels
                     // displayed and a list of 4 entries, a title at index 2 sets the count to 4.
-                    if (i >= SysCtrl.ChannelCollection.NumOfDisplayChannels)
+                    if ((int)i >= SysCtrl.ChannelCollection.NumOfDisplayChannels)
                         SysCtrl.ChannelCollection.NumOfDisplayChannels = (int)maxNumChannel;
-                    SysCtrl.ChannelCollection[i].IsDisplay = true;
+                    ((Channel)SysCtrl.ChannelCollection[i]).IsDisplay = true;
 
                     // The condition below holds only until activeChanNum is first changed. The new
                     // active channel is therefore the first titled channel other than the current
@@ -522,7 +522,7 @@ namespace AC_MiddleTier.Impl
             ExtSrcInfoEnum exSrcInfo = GetExtSrcInfoEnum(e.m_Status);
 
             DspExtSrcDisplayInfo info = e.m_Value;
-            ExtSourceEnumOptionType extSrcNum = ActionHelper.GetMTExtSrcEnum(e.m_Value.srcNum);
+            ExtSrcEnum extSrcNum = ActionHelper.GetMTExtSrcEnum(e.m_Value.srcNum);
             ExtSrcDispInfoEventArg args = null;
             // Only the lock-error sub-status carries a measured value, taken from the first double
             // slot. Other sub-statuses build the argument without a value.
@@ -614,7 +614,7 @@ namespace AC_MiddleTier.Impl
                 stat = CalStatus.Fail;
 
             if (m_SelfTestInfoEvent != null)
-                m_SelfTestInfoEvent(this, new SelfTestEventArgs(ConvertDSPModuleTypeToMTModuleType(tstInfo.hw_type), tstInfo.test_name,
+                m_SelfTestInfoEvent(this, new SelfTestEventArgs(ConvertDSPModuleTypeToMTModuleType(tstInfo.hw_type), (SelfTestNameEnum)tstInfo.test_name,
                     stat, tstInfo.selftest_val, tstInfo.selftest_val2, tstInfo.selftest_val3, tstInfo.selftest_val4, tstInfo.max_high, tstInfo.max_low));
         }
        
@@ -936,7 +936,7 @@ namespace AC_MiddleTier.Impl
                     {
                         case DspConst.STATUS_TYPE.GDRIFTVALUE:
                             if (m_DisplayInfoWithDoubleEvent != null)
-                                m_DisplayInfoWithDoubleEvent(this, new DisplayInfoOneParamEventArgs<double>(e.m_Value, e.m_Status,  DisplayInfoType.NO_DISPLAY_INFO));
+                                m_DisplayInfoWithDoubleEvent(this, new DisplayInfoOneParamEventArgs<double>(e.m_Value, (DspStatusType)e.m_Status,  DisplayInfoType.NO_DISPLAY_INFO));
                             break;
                         default: break;
                     }
@@ -946,7 +946,7 @@ namespace AC_MiddleTier.Impl
                     {
                         case DspConst.STATUS_TYPE.ALCUNSETTLEDPWR:
                             if (m_UnsettledMeasurementFoundEvent != null)
-                                m_UnsettledMeasurementFoundEvent(this, new DisplayInfoOneParamEventArgs<double>(e.m_Value, e.m_Status,  DisplayInfoType.PROBLEM_MESSAGE));
+                                m_UnsettledMeasurementFoundEvent(this, new DisplayInfoOneParamEventArgs<double>(e.m_Value, (DspStatusType)e.m_Status,  DisplayInfoType.PROBLEM_MESSAGE));
                             break;
                         default: break;
                     }
@@ -962,7 +962,7 @@ namespace AC_MiddleTier.Impl
                         case DspConst.STATUS_TYPE.PWR_LPC_MORE_PTS_WARN:
                         case DspConst.STATUS_TYPE.PWR_FPC_MORE_PTS_WARN:
                         if (m_DisplayInfoWithDoubleEvent != null)
-                            m_DisplayInfoWithDoubleEvent(this, new DisplayInfoOneParamEventArgs<double>(e.m_Value, e.m_Status,  DisplayInfoType.REMOTE_PROBLEM_MESSAGE));
+                            m_DisplayInfoWithDoubleEvent(this, new DisplayInfoOneParamEventArgs<double>(e.m_Value, (DspStatusType)e.m_Status,  DisplayInfoType.REMOTE_PROBLEM_MESSAGE));
                             break;
                         default: break;
                     }

@@ -209,5 +209,50 @@ namespace AC_MiddleTier.Impl.ActionClass
             }
             return ts;
         }
+
+        /// <summary>
+        /// The middle tier's external source for the signal processor's: EXT_SRC1..EXT_SRC4 are
+        /// Source1..Source4.
+        /// </summary>
+        internal static MTEnum.ExtSrcEnum GetMTExtSrcEnum(DspConst.EXTERNAL_SRCS src)
+        {
+            switch (src)
+            {
+                case DspConst.EXTERNAL_SRCS.EXT_SRC1: return MTEnum.ExtSrcEnum.Source1;
+                case DspConst.EXTERNAL_SRCS.EXT_SRC2: return MTEnum.ExtSrcEnum.Source2;
+                case DspConst.EXTERNAL_SRCS.EXT_SRC3: return MTEnum.ExtSrcEnum.Source3;
+                case DspConst.EXTERNAL_SRCS.EXT_SRC4: return MTEnum.ExtSrcEnum.Source4;
+                default: return MTEnum.ExtSrcEnum.MaxSource;
+            }
+        }
+
+        /// <summary>
+        /// The kind of message a signal processor display-info id carries.
+        /// </summary>
+        internal static MTEnum.DisplayInfoType GetMTDisplayInfo(DspConst.DIF_INFO_DISPLAY_ID id)
+        {
+            switch (id)
+            {
+                case DspConst.DIF_INFO_DISPLAY_ID.DIF_LOCK_ERROR:
+                case DspConst.DIF_INFO_DISPLAY_ID.DIF_ERROR:
+                case DspConst.DIF_INFO_DISPLAY_ID.ERROR_INFO:
+                case DspConst.DIF_INFO_DISPLAY_ID.ERROR_INFO_NO_SUPPRESS:
+                    return MTEnum.DisplayInfoType.Error;
+                case DspConst.DIF_INFO_DISPLAY_ID.DIF_WARNING:
+                    return MTEnum.DisplayInfoType.Warning;
+                case DspConst.DIF_INFO_DISPLAY_ID.DIF_INFO:
+                    return MTEnum.DisplayInfoType.Info;
+                case DspConst.DIF_INFO_DISPLAY_ID.STATUS:
+                    return MTEnum.DisplayInfoType.Status;
+                case DspConst.DIF_INFO_DISPLAY_ID.PROBLEM_MESSAGE:
+                    return MTEnum.DisplayInfoType.HIGH_PRIORITY;
+                case DspConst.DIF_INFO_DISPLAY_ID.REMOTE_PROBLEM_MESSAGE:
+                    return MTEnum.DisplayInfoType.REMOTE_PROBLEM_MESSAGE;
+                case DspConst.DIF_INFO_DISPLAY_ID.NO_DISPLAY_INFO:
+                    return MTEnum.DisplayInfoType.None;
+                default:
+                    return MTEnum.DisplayInfoType.UNKNOWN;
+            }
+        }
     }
 }
