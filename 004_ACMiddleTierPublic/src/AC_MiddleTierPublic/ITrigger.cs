@@ -124,5 +124,7 @@ namespace AC_MiddleTierPublic
 
         void StartTrigger();
 
+        /// <summary>The trigger type of the trigger source the trigger mode selects.</summary>
+        MTEnum.TriggerType ActiveTriggerType { get; }
     }
 }

@@ -92,6 +92,8 @@ namespace AC_MiddleTier.Impl
         void InformClientOfDisplayMessage(string msg, MTEnum.DisplayInfoType type);
         void InformClientOfDisplayMessage(MTEnum.ChannelEnum chan, string msg, MTEnum.DisplayInfoType type);
         int GetAppropriateNumPointsUsed();
+        List<double> MobiusFrequencyListP3 { get; set; }
+        List<double> MobiusFrequencyListP4 { get; set; }
     }
 
     /// <summary>
@@ -328,5 +330,8 @@ namespace AC_MiddleTier.Impl
             }
         }
         #endregion
+
+        public List<double> MobiusFrequencyListP3 { get; set; }
+        public List<double> MobiusFrequencyListP4 { get; set; }
     }
 }

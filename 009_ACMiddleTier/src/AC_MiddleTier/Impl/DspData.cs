@@ -350,6 +350,23 @@ namespace AC_MiddleTier.Impl
             set { tracePoints = value; }
         }
         #endregion
+
+        /// <summary>
+        /// Each port's first trace point (the sweep's point 0).
+        /// </summary>
+        public Dictionary<MTEnum.PortNumberEnum, TracePoint> FirstTracePoint
+        {
+            get
+            {
+                Dictionary<MTEnum.PortNumberEnum, TracePoint> first = new Dictionary<MTEnum.PortNumberEnum, TracePoint>();
+                foreach (KeyValuePair<MTEnum.PortNumberEnum, List<TracePoint>> port in tracePoints)
+                {
+                    if (port.Value.Count > 0)
+                        first[port.Key] = port.Value[0];
+                }
+                return first;
+            }
+        }
     }
     #endregion
 }

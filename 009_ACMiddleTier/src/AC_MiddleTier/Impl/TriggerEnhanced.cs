@@ -1199,5 +1199,22 @@ namespace AC_MiddleTier.Impl
                 this.m_triggerModeChange(this, new OneParamEventArg<MTEnum.TriggerMode>(this.mode));
             }
         }
+
+        /// <summary>
+        /// The trigger type of the source the trigger mode selects: the external or GPIB type for
+        /// those modes, the manual type otherwise.
+        /// </summary>
+        public MTEnum.TriggerType ActiveTriggerType
+        {
+            get
+            {
+                switch (this.TriggerMode)
+                {
+                    case MTEnum.TriggerMode.ExternalTrigger: return this.ExternalTriggerType;
+                    case MTEnum.TriggerMode.GPIBTrigger: return this.GPIBTriggerType;
+                    default: return this.ManualTriggerType;
+                }
+            }
+        }
     }
 }
