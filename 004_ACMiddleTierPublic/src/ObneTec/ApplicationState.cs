@@ -160,6 +160,7 @@ namespace AC_MiddleTierPublic
         AC_MiddleTierPublic.Sweep.ILinearPowerSweep LinearPowerSweep { get; }
         AC_MiddleTierPublic.PostProcessing.IImpedanceTransformation ImpedanceTransformation { get; }
         bool IsInModMM { get; }
+        IMemoryCollection MemoryCollection { get; }
     }
 
     /*---------------------------------------------------------------------

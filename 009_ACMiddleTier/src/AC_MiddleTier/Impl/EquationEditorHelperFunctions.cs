@@ -573,12 +573,12 @@ namespace AC_MiddleTier.Impl
                     // Point counts now match, or this is the current channel itself, so the stale
                     // entries are removed from both lists. Entries are matched by the channel's
                     // string name.
-                    if (chan.EquationEditorInvalidChannels.ContainsValue(channelNum.ToString()))
+                    if (chan.EquationEditorInvalidChannels.Values.Contains(channelNum.ToString()))
                     {
                         RemoveElementFromDictionary(chan.EquationEditorInvalidChannels, channelNum.ToString());
                     }
 
-                    if (currentchannel.EquationEditorInvalidChannels.ContainsValue(invalidNum.ToString()))
+                    if (currentchannel.EquationEditorInvalidChannels.Values.Contains(invalidNum.ToString()))
                     {
                         RemoveElementFromDictionary(currentchannel.EquationEditorInvalidChannels, invalidNum.ToString());
                     }
@@ -604,7 +604,7 @@ namespace AC_MiddleTier.Impl
         /// Removes the first entry whose value equals itemToRemove. Nothing happens if no entry
         /// matches.
         /// </summary>
-        private static void RemoveElementFromDictionary(Dictionary<int, string> dic, string itemToRemove)
+        private static void RemoveElementFromDictionary(IDictionary<int, string> dic, string itemToRemove)
         {
             foreach (KeyValuePair<int, string> keys in dic)
             {

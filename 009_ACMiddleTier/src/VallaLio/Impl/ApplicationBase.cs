@@ -1980,6 +1980,18 @@ namespace AC_MiddleTier.Impl
 			get { return this.MultipleSource != null && this.MultipleSource.AnyModularMMExtModuleBitOn(); }
 		}
 
+		private IMemoryCollection memoryCollection;
+		/// <summary>The application's stored memory traces, one for each of the 16 traces (kMem1..kMem16).</summary>
+		public IMemoryCollection MemoryCollection
+		{
+			get
+			{
+				if (this.memoryCollection == null)
+					this.memoryCollection = new MemoryCollection((int)MTEnum.TraceEnum.TraceMax);
+				return this.memoryCollection;
+			}
+		}
+
 		private double phaseOffset;
 		public event EventHandler<ThreeParamEventArgs<double>> PhaseOffsetChangeEvent;
 		public double PhaseOffset

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using AC_MiddleTierPublic;
+
+namespace AC_MiddleTier.Impl
+{
+    internal partial class SystemControl
+    {
+        private Dictionary<int, IEquationEditorSnPData> eeSnPFileData = new Dictionary<int, IEquationEditorSnPData>();
+        private string equationEditorWarning = "";
+
+        /// <summary>
+        /// The SnP files the equation editor's equations refer to, by 0-based file number.
+        /// </summary>
+        public Dictionary<int, IEquationEditorSnPData> EESnPFileData
+        {
+            get { return eeSnPFileData; }
+        }
+
+        /// <summary>
+        /// The equation editor's pending warning for the user; empty when there is none.
+        /// </summary>
+        public string EquationEditorWarning
+        {
+            get { return equationEditorWarning; }
+            set { equationEditorWarning = value ?? ""; }
+        }
+    }
+}
