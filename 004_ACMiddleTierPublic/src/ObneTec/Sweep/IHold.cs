@@ -16,5 +16,6 @@ namespace AC_MiddleTierPublic.Sweep
         /// </summary>
         void SingleSweepHoldChannel();
         event EventHandler HoldFunctionEvent;
+        void HoldTMSChannel();
     }
 }

@@ -344,5 +344,11 @@ namespace AC_MiddleTier.Impl
 
         [NonSerialized]
         private EventHandler<ThreeParamEventArgs<bool>> zi;
+
+        /// <summary>
+        /// Asks the true-mode stimulus to restart its sweep.
+        /// </summary>
+        [field: NonSerialized]
+        public event EventHandler<ThreeParamEventArgs<bool>> TMSRestartSweepEvent;
     }
 }

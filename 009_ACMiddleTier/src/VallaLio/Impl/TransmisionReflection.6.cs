@@ -18,9 +18,9 @@ namespace AC_MiddleTier.Impl
         {
             try
             {
-                int channelnum = ChannelComponents.ChanNum;
-                string applname = ChannelComponents.ApplicationConfiguration.AppName;
-                ChannelFrequency frequencyindexes = ChannelComponents.FrequencyIndexes;
+                int channelnum = (int)ChannelComponents.ChanNum;
+                string applname = ChannelComponents.ApplicationConfiguration.AppName.ToString();
+                List<int> frequencyindexes = ChannelComponents.FrequencyIndexes;
                 MTEnum.SweepTypeEnum sweeptype = SweepType;
                 List<double> frequencyList = null;
                 // Power sweeps have no frequency list; frequencyList stays null and is read only
