@@ -530,6 +530,20 @@ namespace AC_MiddleTier.Impl.Sweep
 			// been queued.
 			this.Function = HoldFunctionEnum.SingleSweep;
 		}
+
+		/// <summary>
+		/// Holds this channel while the true-mode stimulus works on it: the hold and stop go to
+		/// the channel as for HoldChannel, but the other channels' sweep-all setting is kept, since
+		/// the true-mode stimulus restores the earlier hold state afterwards.
+		/// </summary>
+		public void HoldTMSChannel()
+		{
+			ActionClass.HoldFunction = HOLD_FUNCTION.Hold;
+			ActionClass.ActionFlag.SetOn(ActionBitField.Flag.SendStopSweep|ActionBitField.Flag.SendHoldSweep);
+			ActionClass.SettingChanges();
+
+			this.Function = HoldFunctionEnum.On;
+		}
 	}
 
 	/// <summary>
@@ -831,19 +845,5 @@ namespace AC_MiddleTier.Impl.Sweep
                 this.SysCtrl.ActionClass.SettingChanges();
             }
         }
-
-		/// <summary>
-		/// Holds this channel while the true-mode stimulus works on it: the hold and stop go to
-		/// the channel as for HoldChannel, but the other channels' sweep-all setting is kept, since
-		/// the true-mode stimulus restores the earlier hold state afterwards.
-		/// </summary>
-		public void HoldTMSChannel()
-		{
-			ActionClass.HoldFunction = HOLD_FUNCTION.Hold;
-			ActionClass.ActionFlag.SetOn(ActionBitField.Flag.SendStopSweep|ActionBitField.Flag.SendHoldSweep);
-			ActionClass.SettingChanges();
-
-			this.Function = HoldFunctionEnum.On;
-		}
 	}
 }
