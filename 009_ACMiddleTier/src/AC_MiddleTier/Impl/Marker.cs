@@ -2637,5 +2637,67 @@ namespace AC_MiddleTier.Impl
                 }
             }
         }
+
+        /// <summary>
+        /// The banded search range this marker selects, or null when it uses the trace's range
+        /// (USE_TRACE) or the selected band does not exist. Bands are in the application's
+        /// collection for the trace's domain (distance with time domain applied, else frequency);
+        /// RANGEn is the band whose RangeNum is n - 1.
+        /// </summary>
+        private IBandedMarkerSearchRange GetSelectedBandedSearchRange()
+        {
+            if (this.searchRangeSelection == MTEnum.BandedSearchRangeSelectionEnum.USE_TRACE)
+                return null;
+            int rangeNumber;
+            string name = this.searchRangeSelection.ToString();
+            if (!name.StartsWith("RANGE") || !int.TryParse(name.Substring(5), out rangeNumber))
+                return null;
+            IApplication app = SystemControl.Instance.ChannelCollection[this.ChanNum].CurrentApplication;
+            MTEnum.BandedSearchRangeDomainEnum domain = ((IIParentTrace)Parent.ParentTrace).TimeDomainIsApply
+                ? MTEnum.BandedSearchRangeDomainEnum.DIST : MTEnum.BandedSearchRangeDomainEnum.FREQ;
+            IBandedMarkerSearchRangeCollection bands;
+            if (app == null || app.BandedSearchRangeCollection == null || !app.BandedSearchRangeCollection.TryGetValue(domain, out bands))
+                return null;
+            IEnumerator<IBandedMarkerSearchRange> e = bands.GetEnumerator();
+            while (e.MoveNext())
+            {
+                if ((int)e.Current.RangeNum == rangeNumber - 1)
+                    return e.Current;
+            }
+            return null;
+        }
+
+        internal double GetAppropriateStartPositionForSearchRange()
+        {
+            IBandedMarkerSearchRange band = GetSelectedBandedSearchRange();
+            return band != null ? band.StartPosition : Parent.SearchRange.StartPosition;
+        }
+
+        internal double GetAppropriateStopPositionForSearchRange()
+        {
+            IBandedMarkerSearchRange band = GetSelectedBandedSearchRange();
+            return band != null ? band.StopPosition : Parent.SearchRange.StopPosition;
+        }
+
+        // A band holds positions only; the data point values are the trace's search range.
+        internal float GetAppropriateStartPointValueForSearchRange()
+        {
+            return Parent.SearchRange.StartDataPointValue;
+        }
+
+        internal void SetAppropriateStartPointValueForSearchRange(float value)
+        {
+            Parent.SearchRange.StartDataPointValue = value;
+        }
+
+        internal float GetAppropriateStopPointValueForSearchRange()
+        {
+            return Parent.SearchRange.StopDataPointValue;
+        }
+
+        internal void SetAppropriateStopPointValueForSearchRange(float value)
+        {
+            Parent.SearchRange.StopDataPointValue = value;
+        }
     }
 }

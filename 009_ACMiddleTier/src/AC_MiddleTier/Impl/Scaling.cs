@@ -948,5 +948,37 @@ namespace AC_MiddleTier.Impl
         
         #endregion DataMembers
         #endregion IScaling
+
+        [NonSerialized]
+        private Dictionary<MTEnum.GraphTypeEnum, System.Drawing.PointF> smithCenters;
+
+        /// <summary>
+        /// The Smith chart's centre for the trace's graph type; the default centre (0, 0) when
+        /// asked for, or when none was set for the graph type.
+        /// </summary>
+        public System.Drawing.PointF GetSmithCenterforGraphType(bool isDefault)
+        {
+            System.Drawing.PointF center = new System.Drawing.PointF(0f, 0f);
+            if (!isDefault && smithCenters != null)
+                smithCenters.TryGetValue(this.TraceGraphType, out center);
+            return center;
+        }
+
+        public void SetSmithCenterforGraphType(System.Drawing.PointF center, MTEnum.GraphTypeEnum graphType)
+        {
+            if (smithCenters == null)
+                smithCenters = new Dictionary<MTEnum.GraphTypeEnum, System.Drawing.PointF>();
+            smithCenters[graphType] = center;
+        }
+
+        /// <summary>
+        /// A new trace impedance renormalizes the chart, so every graph type goes back to the
+        /// default centre.
+        /// </summary>
+        public void UpdateSmithCenterforChangesinImpedance()
+        {
+            if (smithCenters != null)
+                smithCenters.Clear();
+        }
     }
 }
