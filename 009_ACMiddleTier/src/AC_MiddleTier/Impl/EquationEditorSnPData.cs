@@ -188,7 +188,7 @@ namespace AC_MiddleTier.Impl
                     // The extension is computed before this check, so on an invalid path the
                     // status is still rebuilt from the rejected name's extension. That marks
                     // S-parameters as available while all data lists are empty.
-                    if(!Utilities.HelperClass.IsFilePathValid(value) || value == "Select file" || !File.Exists(value))
+                    if(!AC_MiddleTierPublic.Utilities.HelperClass.IsFilePathValid(value) || value == "Select file" || !File.Exists(value))
                     {
                         FileNameErrorHandling();
 

@@ -1419,7 +1419,7 @@ namespace AC_MiddleTier.Impl
                 result = ActionHelper.FindClosestValue((Single)value,
                         this.GetAppropriatePowerSweepPort.IsSinglePowerOn, 
                         false, 
-                        ((PowerSweepPortPower)GetAppropriatePowerSweepPort).EffPowerList,
+                        ((PowerSweepPortPower)GetAppropriatePowerSweepPort).EffPowerList.ConvertAll(p => (double)p),
                         this.GetAppropriatePowerSweepPort.PowerIndexList); 
             }
             else
