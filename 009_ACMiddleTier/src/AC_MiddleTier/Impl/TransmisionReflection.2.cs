@@ -235,7 +235,7 @@ namespace AC_MiddleTier.Impl
         /// Resamples the four 2-port parameters from the file's frequency grid onto the target's
         /// grid. The target must already hold the frequencies to interpolate onto.
         /// </summary>
-        private void s2PInterp(IMTS2PData myS2P, MTS2PData interpS2P)
+        private void s2PInterp(IMTS2PData myS2P, IMTS2PData interpS2P)
         {
             ChannelComponents.BaseCalModule.interpSpline(myS2P.FreqList, interpS2P.FreqList, myS2P.S11, interpS2P.S11);
             ChannelComponents.BaseCalModule.interpSpline(myS2P.FreqList, interpS2P.FreqList, myS2P.S12, interpS2P.S12);

@@ -262,7 +262,7 @@ namespace AC_MiddleTier.Impl {
                 }
 
                 bool isCorrected = this.ChannelComponents.TrCalibrator.CalStatus;
-                SparamBufferStructure sparam = this.ChannelComponents.SparamData;
+                ISparamDataCollection sparam = this.ChannelComponents.SparamData;
 
                 FreqMode fmode = SysCtrl.FreqDispMode;
                 ConvMode convmode = this.SysCtrl.SparamConvMode;
