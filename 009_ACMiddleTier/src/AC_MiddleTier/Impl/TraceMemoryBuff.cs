@@ -54,6 +54,14 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
+        /// The buffers by name, as the indexer gives them.
+        /// </summary>
+        public TraceMemoryBuff DataBuffs
+        {
+            get { return this; }
+        }
+
+        /// <summary>
         /// Both buffers take the point count; added points are zero.
         /// </summary>
         public void SetNumPoint(int numPoints)

@@ -12,7 +12,6 @@ namespace AC_MiddleTier.Impl
     /// A complex data buffer padded or trimmed to NumPoints. Any resize resets every kept value to
     /// DefaultVal.
     /// </summary>
-    [Serializable()]
     internal partial class RatioData : IRatioData
     {
 

@@ -85,7 +85,7 @@ namespace AC_MiddleTier.Impl
             {
                 // The trace number equals the list index. ActiveTraceNum and the indexer depend on
                 // that, because they index Traces by casting the enum to int.
-                this.Traces.Add(new Trace((TraceEnum)i, m_ValleNor));
+                this.Traces.Add(new Trace((TraceEnum)i));
                 ((Trace)this.Traces[i]).IsActive = false;
             }
             (((Trace)this.Traces[0])).IsActive = true;
