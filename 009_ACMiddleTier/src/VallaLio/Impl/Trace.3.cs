@@ -40,50 +40,50 @@ namespace AC_MiddleTier.Impl
                         case MTEnum.ApplicationEnum.PNA_X:
                             tracePPRoot.Add(IMDViewCalculationBlock);
                             tracePPRoot.Add(TracePostProcessingStartBlock);
-                            tracePPRoot.Add(NoiseFigure); // added for NFX mixer switch data collection
-                            tracePPRoot.Add(this.timeDomain);
-                            tracePPRoot.Add(this.SecondaryMatchCorr);
-                            tracePPRoot.Add(this.TraceConversion);
+                            tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)NoiseFigure); // added for NFX mixer switch data collection
+                            tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.timeDomain);
+                            tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.SecondaryMatchCorr);
+                            tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.TraceConversion);
 
                             // To UI options:
                             if (type == MTEnum.GroupDelayOrderTypeEnum.MATCHED_GD_SMOOTHING)
                             {
                                 // before Gain Compression
-                                tracePPRoot.Add(this.GroupDelay);
-                                tracePPRoot.Add(this.DiffAmPm);
+                                tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.GroupDelay);
+                                tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.DiffAmPm);
                                 // The eye diagram block is linked only when it exists. A null
                                 // entry would break the NextProcessingBlock linking below.
                                 if (this.EyeDiagram != null) // we can have eyediagram with FDM off
                                 {
-                                    tracePPRoot.Add(this.EyeDiagram);
+                                    tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.EyeDiagram);
                                 }
 
-                                tracePPRoot.Add(this.Smoothing);
-                                tracePPRoot.Add(this.MFGC);
+                                tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.Smoothing);
+                                tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.MFGC);
 
                                 // some code may rely on rawGraphTypeConvertedData  staying UNTOUCHED!
                                 tracePPRoot.Add(this.DataBeforeTraceMathBlock); // get the previously processed data
                                 // TraceMath must follow DataBeforeTraceMathBlock, which captures
                                 // the data that math is applied to.
-                                tracePPRoot.Add(this.TraceMath);
-                                tracePPRoot.Add(this.GainCompression);
+                                tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.TraceMath);
+                                tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.GainCompression);
                                 tracePPRoot.Add(this.GraphTypeConversion);
                             }
                             else
                             {
                                 if (this.EyeDiagram != null)
                                 {
-                                    tracePPRoot.Add(this.EyeDiagram);
+                                    tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.EyeDiagram);
                                 }
 
-                                tracePPRoot.Add(this.Smoothing);
-                                tracePPRoot.Add(this.MFGC);
+                                tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.Smoothing);
+                                tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.MFGC);
                                 // some code may rely on rawGraphTypeConvertedData  staying UNTOUCHED!
                                 tracePPRoot.Add(this.DataBeforeTraceMathBlock); // get the previously processed data
-                                tracePPRoot.Add(this.TraceMath);
-                                tracePPRoot.Add(this.GroupDelay);
-                                tracePPRoot.Add(this.DiffAmPm);
-                                tracePPRoot.Add(this.GainCompression);
+                                tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.TraceMath);
+                                tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.GroupDelay);
+                                tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.DiffAmPm);
+                                tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)this.GainCompression);
                                 tracePPRoot.Add(this.GraphTypeConversion);
                             }
                             break;
@@ -92,11 +92,11 @@ namespace AC_MiddleTier.Impl
                         case MTEnum.ApplicationEnum.DAT_PNA_X:
                             tracePPRoot.Add(TracePostProcessingStartBlock);
 
-                            tracePPRoot.Add(Smoothing);
-                            tracePPRoot.Add(MFGC);
+                            tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)Smoothing);
+                            tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)MFGC);
 
-                            tracePPRoot.Add(TraceMath);
-                            tracePPRoot.Add(GainCompression);
+                            tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)TraceMath);
+                            tracePPRoot.Add((AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl)GainCompression);
                             tracePPRoot.Add(GraphTypeConversion);
                             break;
                     }
