@@ -132,5 +132,7 @@ namespace AC_MiddleTierPublic
         bool EnableTriggerOut { get; set; }
         void UpdateTriggerOutState();
         bool TriggerIMDStarted { get; set; }
+        /// <summary>The trigger type of the trigger source the trigger mode selects.</summary>
+        MTEnum.TriggerType ActiveTriggerType { get; }
     }
 }

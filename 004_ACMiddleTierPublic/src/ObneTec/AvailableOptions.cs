@@ -57,5 +57,10 @@ namespace AC_MiddleTierPublic
         bool IMDView_044 { get; }
         bool EyeDiagram_047 { get; }
         bool SpectrumAnalysis_049 { get; }
+        bool Pulse_042 { get; }
+        bool FastCW_046 { get; }
+        bool PreRefLoops_052 { get; }
+        bool ExtALCInput_053 { get; }
+        bool Options63Or64Available { get; }
     }
 }

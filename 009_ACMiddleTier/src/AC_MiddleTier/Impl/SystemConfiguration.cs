@@ -2067,6 +2067,10 @@ namespace AC_MiddleTier.Impl
         {
             get { return availOpts.ModularBB_080 || availOpts.ModularBB_084 || availOpts.ModularBB_086; }
         }
+        /// <summary>
+        /// The normalized S21 value shown for the default calibration (unity gain).
+        /// </summary>
+        internal const double NormS21DefaultCalDispVal = 1.0;
     }
 
 }

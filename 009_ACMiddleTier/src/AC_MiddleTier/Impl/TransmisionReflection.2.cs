@@ -35,9 +35,9 @@ namespace AC_MiddleTier.Impl
                 {
                     IS4PData fileS4Pdata = new MTS4PData(fileName);
                     // Target Data
-                    int n = ChannelComponents.ChanNum;
-                    string chanAppName = ChannelComponents.ApplicationConfiguration.AppName;
-                    Dictionary<int, int> FreqIndices = ChannelComponents.FrequencyIndexes;
+                    int n = (int)ChannelComponents.ChanNum;
+                    string chanAppName = ChannelComponents.ApplicationConfiguration.AppName.ToString();
+                    List<int> FreqIndices = ChannelComponents.FrequencyIndexes;
                     List<double> ChanFreqList = ChannelComponents.FrequencySweep.FreqListDisplay;
                     int chanFreqListSize = (int)ChannelComponents.ChannelData.NumPoints;
                     bool isCalEnabled = ChannelComponents.TrCalibrator.CalStatus;
@@ -235,7 +235,7 @@ namespace AC_MiddleTier.Impl
         /// Resamples the four 2-port parameters from the file's frequency grid onto the target's
         /// grid. The target must already hold the frequencies to interpolate onto.
         /// </summary>
-        private void s2PInterp(IMTS2PData myS2P, MTS2PData interpS2P)
+        private void s2PInterp(IMTS2PData myS2P, IMTS2PData interpS2P)
         {
             ChannelComponents.BaseCalModule.interpSpline(myS2P.FreqList, interpS2P.FreqList, myS2P.S11, interpS2P.S11);
             ChannelComponents.BaseCalModule.interpSpline(myS2P.FreqList, interpS2P.FreqList, myS2P.S12, interpS2P.S12);
@@ -341,5 +341,14 @@ namespace AC_MiddleTier.Impl
         }
 
         #endregion
+
+        [NonSerialized]
+        private EventHandler<ThreeParamEventArgs<bool>> zi;
+
+        /// <summary>
+        /// Asks the true-mode stimulus to restart its sweep.
+        /// </summary>
+        [field: NonSerialized]
+        public event EventHandler<ThreeParamEventArgs<bool>> TMSRestartSweepEvent;
     }
 }

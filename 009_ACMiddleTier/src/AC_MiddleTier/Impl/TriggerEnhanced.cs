@@ -1237,5 +1237,21 @@ namespace AC_MiddleTier.Impl
 
         /// <summary>Set while an IMD sweep waits for its trigger; cleared once that sweep has started.</summary>
         public bool TriggerIMDStarted { get; set; }
+        /// <summary>
+        /// The trigger type of the source the trigger mode selects: the external or GPIB type for
+        /// those modes, the manual type otherwise.
+        /// </summary>
+        public MTEnum.TriggerType ActiveTriggerType
+        {
+            get
+            {
+                switch (this.TriggerMode)
+                {
+                    case MTEnum.TriggerMode.ExternalTrigger: return this.ExternalTriggerType;
+                    case MTEnum.TriggerMode.GPIBTrigger: return this.GPIBTriggerType;
+                    default: return this.ManualTriggerType;
+                }
+            }
+        }
     }
 }

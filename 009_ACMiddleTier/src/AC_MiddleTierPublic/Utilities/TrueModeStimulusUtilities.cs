@@ -14,6 +14,8 @@ using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Sweep;
+using HardwareAbstraction = AC_MiddleTier.Impl.HardwareAbstraction;
+using AC_IntCommonInterfaces;
 using Microsoft.Win32.SafeHandles;
 using ICSharpCode.SharpZipLib.Zip;
 using AC_Utils.AppLogger;
@@ -3103,7 +3105,7 @@ namespace AC_MiddleTierPublic.Utilities
                 }
                 else
                 {
-                    alcInput = SystemControl.Instance.ChannelCollection[chanNum].ALCInput;
+                    alcInput = (DspConst.ALC_INPUT)SystemControl.Instance.ChannelCollection[chanNum].ALCInput;
                 }
             }
             else
@@ -3114,12 +3116,12 @@ namespace AC_MiddleTierPublic.Utilities
             measConf.ALCInput = alcInput;
             measConf.DualDrivePorts = SystemControl.Instance.ChannelCollection[chanNum].DualDrivingPorts;
 
-            if (((TransmisionReflection)TrChan.TransmisionReflection).NoiseFigureCollection != null
-                && ((TransmisionReflection)TrChan.TransmisionReflection).NoiseFigureCollection.ActiveNoiseFigure != null
-                && ((TransmisionReflection)TrChan.TransmisionReflection).NoiseFigureCollection.ActiveNoiseFigure.GetDeviceCharacterization() != null
+            if (TrChan.NoiseFigureCollection != null
+                && TrChan.NoiseFigureCollection.ActiveNoiseFigure != null
+                && TrChan.NoiseFigureCollection.ActiveNoiseFigure.GetDeviceCharacterization() != null
                 )
             {
-                measConf.DiffNoiseFigureRcvrChannel = ((TransmisionReflection)TrChan.TransmisionReflection).NoiseFigureCollection.ActiveNoiseFigure.GetDeviceCharacterization().ReceiverChannel;
+                measConf.DiffNoiseFigureRcvrChannel = (AC_HamDefs.DspChannelDC_DiffNoiseFigureRcvrChan32)TrChan.NoiseFigureCollection.ActiveNoiseFigure.GetDeviceCharacterization().ReceiverChannel;
             }
             else
             {
@@ -3134,7 +3136,7 @@ namespace AC_MiddleTierPublic.Utilities
             }
             else
             {
-                measConf.DiffNoiseFigureCalMethod = SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.NoiseFigureCollection.NoiseFigure4PortDUT.DiffNFMethod;
+                measConf.DiffNoiseFigureCalMethod = (AC_HamDefs.DspChannelDC_DiffNoiseFigureCalMethod32)SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.NoiseFigureCollection.NoiseFigure4PortDUT.DiffNFMethod;
             }
 
             // TMS coherence is sent only when the TMS option, the external ports test set and the

@@ -43,21 +43,21 @@ namespace AC_MiddleTier.Impl
 
 
 		public SParameterXY(MTEnum.ChannelEnum chanNum, uint receiverPort, uint drivingPort, IIApplicationAccessPoint chComponent)
-			:base(chanNum, MTEnum.ParamDefEnum.None, MTEnum.ParamDefEnum.None, drivingPort, MTEnum.ResponseEnum.SParam, "Sxy", chComponent)
+			:base(chanNum, MTEnum.ParamDefEnum.None, MTEnum.ParamDefEnum.None, (MTEnum.PortNumberEnum)drivingPort, MTEnum.ResponseEnum.SParam, "Sxy", chComponent)
 		{
 			// receiver, driving: 0-based
 
 			this.receiverPort = receiverPort;
 
 			// The label is 1-based, so receiver 1 with driving 0 gives "S21".
-			this.ur = "S" + (receiverPort+1).ToString() + (drivingPort+1).ToString();
+			this.label = "S" + (receiverPort+1).ToString() + (drivingPort+1).ToString();
 
 			// The receiver bit sits in the upper 32 bits and the driving bit in the lower 32.
 			// Because + binds tighter than <<, this is 1UL << (receiver + 32). For receiver 1 and
 			// driving 0 the mask is (1UL << 33) | 1. The mask is stored at the driving port's
 			// slot.
 			this.BitField[(int)this.drivingPort].Mask = 
-				(1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort);
+				(ushort)((1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort));
 		}
 		
 		/// <summary>
@@ -126,9 +126,9 @@ namespace AC_MiddleTier.Impl
 					this.drivingPort = value;
 
 					this.BitField[(int)this.drivingPort].Mask = 
-						(1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort);
+						(ushort)((1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort));
 
-					this.ur = "S" + (receiverPort+1).ToString() + ((uint)drivingPort+1).ToString();
+					this.label = "S" + (receiverPort+1).ToString() + ((uint)drivingPort+1).ToString();
 				}
 				catch(VNAException.VNAArgumentException vae)
 				{
@@ -226,9 +226,9 @@ namespace AC_MiddleTier.Impl
 
 					
 						this.BitField[(int)this.drivingPort].Mask = 
-							(1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort);
+							(ushort)((1UL << ((int)this.receiverPort) +32) | (1UL<< (int)this.drivingPort));
 					
-						this.ur = "S" + (receiverPort+1).ToString() + ((uint)drivingPort+1).ToString();
+						this.label = "S" + (receiverPort+1).ToString() + ((uint)drivingPort+1).ToString();
 					}
 					else
 					{

@@ -96,12 +96,16 @@ namespace AC_MiddleTier.Impl
 		[Serializable]
 		public partial struct ParamDefStruct
 		{
+			public MeasChannelEnum type;
+			public uint port;
 			public ParamDefStruct(MeasChannelEnum type,uint port)
 			{
 				this.type = type;
 				this.port = port;
 			}
 		}
+		private ParamDefStruct numerParamDef;
+		private ParamDefStruct denomParamDef;
 		public override event EventHandler ResponseNumerEvent;
 		public override event EventHandler ResponseNumerParamDefEvent;
 		public override event EventHandler ResponseDenomEvent;
@@ -310,11 +314,11 @@ namespace AC_MiddleTier.Impl
 						//Make sure the A or R bit is Correct in the Driving Port Field
 						if (this.numerParamDef.type == MeasChannelEnum.ReceiverChannel)
 						{
-							this.BitField[(int)this.drivingPort].Mask &= ~((mask) << 32);
+							this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask) << 32);
 						}
 						else
 						{
-							this.BitField[(int)this.drivingPort].Mask &= ~((mask));
+							this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask));
 						}
 					}					
 					//Write New Denominator or Numerator Value
@@ -326,11 +330,11 @@ namespace AC_MiddleTier.Impl
 						//Make sure the A or R bit is Correct in the Driving Port Field
 						if (this.numerParamDef.type == MeasChannelEnum.ReceiverChannel)
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask) << 32);
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask) << 32);
 						}
 						else
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask));
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask));
 						}
 					}
 				}
@@ -384,11 +388,11 @@ namespace AC_MiddleTier.Impl
 							//Make sure the A or R bit is Correct in the Driving Port Field
 							if (this.numerParamDef.type == MeasChannelEnum.ReceiverChannel)
 							{
-								this.BitField[(int)this.drivingPort].Mask &= ~((mask) << 32);
+								this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask) << 32);
 							}
 							else
 							{
-								this.BitField[(int)this.drivingPort].Mask &= ~((mask));
+								this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask));
 							}
 						}
 						//Write New Numerator:
@@ -401,11 +405,11 @@ namespace AC_MiddleTier.Impl
 							//Make sure the A or R bit is Correct in the Driving Port Field
 							if (this.numerParamDef.type == MeasChannelEnum.ReceiverChannel)
 							{
-								this.BitField[(int)this.drivingPort].Mask |= ((mask) << 32);
+								this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask) << 32);
 							}
 							else
 							{
-								this.BitField[(int)this.drivingPort].Mask |= ((mask));
+								this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask));
 							}
 						}
 					}
@@ -469,11 +473,11 @@ namespace AC_MiddleTier.Impl
 						//Make sure the A or R bit is Correct in the Driving Port Field
 						if (this.denomParamDef.type == MeasChannelEnum.ReceiverChannel)
 						{
-							this.BitField[(int)this.drivingPort].Mask &= ~((mask) << 32);
+							this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask) << 32);
 						}
 						else
 						{
-							this.BitField[(int)this.drivingPort].Mask &= ~((mask));
+							this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask));
 						}
 					}
 					//Write New Denominator:
@@ -485,11 +489,11 @@ namespace AC_MiddleTier.Impl
 						//Make sure the A or R bit is Correct in the Driving Port Field
 						if (this.denomParamDef.type == MeasChannelEnum.ReceiverChannel)
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask) << 32);
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask) << 32);
 						}
 						else
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask));
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask));
 						}
 					}
 				}
@@ -543,11 +547,11 @@ namespace AC_MiddleTier.Impl
 							//Make sure the A or R bit is Correct in the Driving Port Field
 							if (this.denomParamDef.type == MeasChannelEnum.ReceiverChannel)
 							{
-								this.BitField[(int)this.drivingPort].Mask &= ~((mask) << 32);
+								this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask) << 32);
 							}
 							else
 							{
-								this.BitField[(int)this.drivingPort].Mask &= ~((mask));
+								this.BitField[(int)this.drivingPort].Mask &= (ushort)~((mask));
 							}
 						}
 						//Write New Denominator:
@@ -560,11 +564,11 @@ namespace AC_MiddleTier.Impl
 							//Make sure the A or R bit is Correct in the Driving Port Field
 							if (this.denomParamDef.type == MeasChannelEnum.ReceiverChannel)
 							{
-								this.BitField[(int)this.drivingPort].Mask |= ((mask) << 32);
+								this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask) << 32);
 							}
 							else
 							{
-								this.BitField[(int)this.drivingPort].Mask |= ((mask));
+								this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask));
 							}
 						}
 					}
@@ -626,11 +630,11 @@ namespace AC_MiddleTier.Impl
 						//Make sure the A or R bit is Correct in the Driving Port Field
 						if (this.numerParamDef.type == MeasChannelEnum.ReceiverChannel)
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask) << 32);
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask) << 32);
 						}
 						else
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask));
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask));
 						}
 					}
 					if (this.denomParamDef.port != (uint)PortNumberEnum.NotAssigned)
@@ -639,11 +643,11 @@ namespace AC_MiddleTier.Impl
 						//Make sure the A or R bit is Correct in the Driving Port Field
 						if (this.denomParamDef.type == MeasChannelEnum.ReceiverChannel)
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask) << 32);
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask) << 32);
 						}
 						else
 						{
-							this.BitField[(int)this.drivingPort].Mask |= ((mask));
+							this.BitField[(int)this.drivingPort].Mask |= (ushort)((mask));
 						}
 					}
 				}
@@ -719,8 +723,8 @@ namespace AC_MiddleTier.Impl
 					if (Index == 0)
 						InitializeRawMobiusDataBuffer((int)this.ChannelComponents.MobiusFrequencyListP2.Count,PpParam);
 
-					FloatComplex Numerator = GetFloatData(ChanData, Index,DrivingPort,this.numerParamDef);
-					FloatComplex Denominator = GetFloatData(ChanData, Index,DrivingPort,this.denomParamDef);
+					FloatComplex Numerator = GetFloatData(ChanData, Index,(uint)DrivingPort,this.numerParamDef);
+					FloatComplex Denominator = GetFloatData(ChanData, Index,(uint)DrivingPort,this.denomParamDef);
 
 					// A zero denominator reading is divided as is; nothing here guards against it.
 					FloatComplex buffer = Numerator / Denominator;
@@ -766,8 +770,8 @@ namespace AC_MiddleTier.Impl
 					if (index == 0)
 						InitializeRawMobiusDataBuffer((int)this.ChannelComponents.MobiusFrequencyListP2.Count,PpParam);
 
-					FloatComplex Numerator = GetFloatData(ChanData, index, DrivingPort, numerParamDef);
-					FloatComplex Denominator = GetFloatData(ChanData, index, DrivingPort, denomParamDef);
+					FloatComplex Numerator = GetFloatData(ChanData, index, (uint)DrivingPort, numerParamDef);
+					FloatComplex Denominator = GetFloatData(ChanData, index, (uint)DrivingPort, denomParamDef);
 
 					FloatComplex NewValue = Numerator / Denominator;
 
@@ -824,11 +828,11 @@ namespace AC_MiddleTier.Impl
 		{
 			get
 			{
-				return ur;
+				return label;
 			}
 			set
 			{
-				this.ur = value; 
+				this.label = value; 
 				
 			}
 		}

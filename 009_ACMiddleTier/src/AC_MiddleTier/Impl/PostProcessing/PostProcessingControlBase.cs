@@ -24,6 +24,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         /// <summary>The block after this one in the channel's processing order; null for the last.</summary>
         IIPostProcessingControl NextProcessingBlock { get; set; }
+        void AddToProcessQueue(bool regenerateFromZero);
     }
 
     /// <summary>
@@ -219,6 +220,18 @@ namespace AC_MiddleTier.Impl.PostProcessing
         {
             get { return this.nextProcessingBlock; }
             set { this.nextProcessingBlock = value; }
+        }
+
+        /// <summary>
+        /// Queues this block; with regenerateFromZero the action class reprocesses the queue from
+        /// the first point now (held or recalled data gets no new sweep to carry it), else the
+        /// block runs with the next sweep's data.
+        /// </summary>
+        public void AddToProcessQueue(bool regenerateFromZero)
+        {
+            AddToProcessQueue();
+            if (regenerateFromZero)
+                this.ActionClass.LocalAction.SetOn(ActionBitField.Flag.RegeneratePCFromZero);
         }
     }
 }
