@@ -352,7 +352,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         private EOMeasurementErrorEnum PerformS4PUpdation(RFCalibrator rfCalTemp)
         {
             EOMeasurementErrorEnum result = EOMeasurementErrorEnum.MessageOK;
-            MTS4PData rfCalS4P = new MTS4PData(rfCalTemp.CoefficientsCollection.FrequencyList);
+            MTS4PData rfCalS4P = new MTS4PData(rfCalTemp.CoefficientsCollection.FrequencyList, m_sysCtrl.ChannelCollection[this.chanNum].TransmisionReflection.SnPSetups);
             result = IsValidS4PFile(SnPFilePath, rfCalS4P.FreqList[0], rfCalS4P.FreqList[rfCalS4P.FreqList.Count - 1]);
 
             // Part2PortFormat means the file covers only part of the calibration range. The update

@@ -565,7 +565,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     errorStatus = eoMeasure.IsValidS3PFile(this.OECharFilePath, ((Rendalor.Calibration.MTSXPData)data3P).FreqList[0], ((Rendalor.Calibration.MTSXPData)data3P).FreqList[((Rendalor.Calibration.MTSXPData)data3P).FreqList.Count - 1]);
                     break;
                 case SXPFileType.s4pFile:
-                    Rendalor.Calibration.MTS4PData data4P = new Rendalor.Calibration.MTS4PData(rfCalTemp.CoefficientsCollection.FrequencyList);
+                    Rendalor.Calibration.MTS4PData data4P = new Rendalor.Calibration.MTS4PData(rfCalTemp.CoefficientsCollection.FrequencyList, this.sysCtrl.ChannelCollection[this.chanNum].TransmisionReflection.SnPSetups);
                     errorStatus = eoMeasure.IsValidS4PFile(this.OECharFilePath, ((Rendalor.Calibration.MTSXPData)data4P).FreqList[0], ((Rendalor.Calibration.MTSXPData)data4P).FreqList[((Rendalor.Calibration.MTSXPData)data4P).FreqList.Count - 1]);
                     break;
             }
