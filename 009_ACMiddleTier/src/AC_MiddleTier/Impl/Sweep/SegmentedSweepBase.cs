@@ -493,5 +493,18 @@ namespace AC_MiddleTier.Impl.Sweep
             setup.TotalNumPoints = pts;
         }
         #endregion
+
+        /// <summary>
+        /// Takes lists generated elsewhere for the same segments (LinearSegSweep.SetListOnBootup),
+        /// so that the next GenerateSegFreqList keeps them instead of generating them again.
+        /// </summary>
+        internal void SetListOnBootup(List<int> index, List<int> fullIndex, List<double> list)
+        {
+            freqIndex = new List<int>(index);
+            fullFreqIndex = new List<int>(fullIndex);
+            freqList = new List<double>(list);
+            totalActiveNumPoints = Math.Max(0, freqIndex.Count - 1);
+            NeedToGenerateFreqList = false;
+        }
     }
 }
