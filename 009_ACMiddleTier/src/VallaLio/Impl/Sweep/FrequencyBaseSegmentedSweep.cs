@@ -81,7 +81,7 @@ namespace AC_MiddleTier.Impl.Sweep
             }
             catch (Exception x)
             {
-                AC_MiddleTierPublic.MtELWrapper.WriteErrorToEventLog("error in Serialization of FrequencyBaseSegmentedSweep.", x);
+                MtELWrapper.WriteErrorToEventLog("error in Serialization of FrequencyBaseSegmentedSweep.", x);
             }
 
         }
@@ -95,7 +95,7 @@ namespace AC_MiddleTier.Impl.Sweep
             }
             catch (Exception x)
             {
-                AC_MiddleTierPublic.MtELWrapper.WriteErrorToEventLog("error in GetObjectData of FrequencyBaseSegmentedSweep.cs", x);
+                MtELWrapper.WriteErrorToEventLog("error in GetObjectData of FrequencyBaseSegmentedSweep.cs", x);
             }
 
         }

@@ -54,7 +54,7 @@ namespace AC_MiddleTier.Impl.Sweep
             }
             catch (Exception x)
             {
-                AC_MiddleTierPublic.MtELWrapper.WriteErrorToEventLog("error in Serialization of IndexBaseSegmentedSweep.", x);
+                MtELWrapper.WriteErrorToEventLog("error in Serialization of IndexBaseSegmentedSweep.", x);
             }
         }
 
@@ -68,7 +68,7 @@ namespace AC_MiddleTier.Impl.Sweep
             }
             catch (Exception x)
             {
-                AC_MiddleTierPublic.MtELWrapper.WriteErrorToEventLog("error in GetObjectData of IndexBaseSegmentedSweep.cs", x);
+                MtELWrapper.WriteErrorToEventLog("error in GetObjectData of IndexBaseSegmentedSweep.cs", x);
             }
         }
         #endregion
@@ -244,7 +244,7 @@ namespace AC_MiddleTier.Impl.Sweep
             }
             else if (SysCtrl.ValleNor == ValleNor.VNA2Port4TransceiverC1070E || SysCtrl.ValleNor == ValleNor.VNA4Port4TransceiverC1080E)
             {
-                seg = new IndexBasedSweepSegment(this as SegmentedSweepBase, 1, min, SysConfig.HighSrcFreqFudge, 15, 2, SysCtrl.ValleNor, accessPt);
+                seg = new IndexBasedSweepSegment(this as SegmentedSweepBase, 1, min, SysCtrl.Configuration.HighSrcFreqFudge, 15, 2, SysCtrl.ValleNor, accessPt);
             }
             else
             {
