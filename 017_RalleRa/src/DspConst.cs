@@ -148,7 +148,8 @@ namespace RalleRa
                                        IF1_MOD = 0x2,
                                        RF_MOD = 0x4,
                                        DSP_MOD = 0x8,
-                                       ALL_MOD = (SRC1_MOD | IF1_MOD | RF_MOD | DSP_MOD)
+                                       ALL_MOD = (SRC1_MOD | IF1_MOD | RF_MOD | DSP_MOD),
+                                       HMT_VESUVIUS_MODULE = 0x10
     }
 
     public enum MODEL_TYPE {   MODEL_MS4642A,
@@ -465,7 +466,15 @@ namespace RalleRa
                                   START_VCO_CAL_STATE,
                                   // the callers' own states that have no counterpart above
                                   START_NONE, START_VAC,
-                                  ISR_NIOS_GET_SQUARE_UP_CAL_COEFF, ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF
+                                  ISR_NIOS_GET_SQUARE_UP_CAL_COEFF, ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF,
+                                 // the callers' names for the states above
+                                 NONE = START_NONE, FLAT_POWER_CAL = START_FLATNESS_CAL_STATE,
+                                 FNC_PERFORM_PRETUNE_CAL = START_PRETUNE_CAL_STATE, IF_CAL = START_AUTO_IF_CAL_STATE,
+                                 STARTFN_PER_FORM_T_IF_CAL = START_TRIG_IF_CAL_STATE, STARTFN_PER_FORM_VCO_CAL = START_VCO_CAL_STATE,
+                                 STARTFN_MAN_CAL = START_MANUAL_100MHZ_CAL_STATE, SYSTEM_REFERENCE_MANUAL = START_MANUAL_10MHZ_CAL_STATE,
+                                 // states of their own
+                                 IFCAL_DIRECT_INPUT_GAIN = ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF + 1, MODULAR_SYNC_HWCAL,
+                                 SPARAM_CALIBRATING, START_MODULAR_MM_ALC_CAL
                                 }
      
     public enum STOP_FUNCTION   { DEFAULT_STOP, POWERUP_STOP, ABORT_CAL_STATE, 
@@ -474,7 +483,8 @@ namespace RalleRa
                                   STOP_FOR_ABORT_10MHZ_DAC_STATE,STOP_POWERUP_SELFTEST,
                                   STOP_TRIGGER_SELFTEST,ABORT_IF_CAL_STATE,ABORT_TRIGGER_SELFTEST,
                                   ABORT_TS_SRC_LVL_DAC_SWEEP,
-                                  STOP_DISABLE_RF_AND_IF_SOURCE, STOP_RF_SOURCE, STOP_CAL_FILTER, VCO_CAL, GEN_2
+                                  STOP_DISABLE_RF_AND_IF_SOURCE, STOP_RF_SOURCE, STOP_CAL_FILTER, VCO_CAL, GEN_2,
+                                 ABORT_CALIBRATION = ABORT_CAL_STATE, PRESET
                                 }  
     
     public enum HOLD_FUNCTION   { HOLD_NOW_PER_DISP_CHAN, 
@@ -482,19 +492,26 @@ namespace RalleRa
                                   SINGLE_AND_HOLD_PER_DISP_CHAN, 
                                   SINGLE_AND_HOLD_ALL_DISP_CHAN,
                                   HOLD_COMPUTATIONS, HOLD_COMPUTATIONS_SINGLE, AVERAGE_AND_HOLD,
-                                  REPEAT_SINGLE_SWEEP_AND_HOLD, FREQ_HOLD, FULL_SWEEP }
+                                  REPEAT_SINGLE_SWEEP_AND_HOLD, FREQ_HOLD, FULL_SWEEP,
+                                   // the callers' names: hold the active channel now / after one sweep
+                                   HOLD_FUNC_ACTIVE = HOLD_NOW_PER_DISP_CHAN, HOLD_FUNC_SINGLE = SINGLE_AND_HOLD_PER_DISP_CHAN,
+                                   Hold = HOLD_NOW_PER_DISP_CHAN, SingleSweep = SINGLE_AND_HOLD_PER_DISP_CHAN }
 
     public enum UNHOLD_FUNCTION { CONTINUOUS_SWEEP_PER_DISP_CHAN, 
                                   RESTART_SWEEP_PER_DISP_CHAN, 
                                   CONTINUOUS_SWEEP_ALL_DISP_CHAN, 
                                   RESTART_SWEEP_ALL_DISP_CHAN,
                                   UNHOLD_COMPUTATIONS, UNHOLD_SWEEP_SINGLE, UNHOLD_COMPUTATIONS_SINGLE,
-                                  GO_FROM_CW, GO_FROM_REPEATED_SWEEP_HOLD, GEN, PTGEN, UNHOLD_FREQ }
+                                  GO_FROM_CW, GO_FROM_REPEATED_SWEEP_HOLD, GEN, PTGEN, UNHOLD_FREQ,
+                                   // the callers' names: the active channel sweeps continuously again
+                                   UNHOLD_FUNC_CONT = CONTINUOUS_SWEEP_PER_DISP_CHAN, Continue = CONTINUOUS_SWEEP_PER_DISP_CHAN,
+                                   Unhold = CONTINUOUS_SWEEP_PER_DISP_CHAN }
 
     public enum POWER_METER_CHANNEL_TYPE { CHANNEL_A_LOW_FREQ,
                                            CHANNEL_A_HIGH_FREQ,
                                            CHANNEL_B_LOW_FREQ,
-                                           CHANNEL_B_HIGH_FREQ
+                                           CHANNEL_B_HIGH_FREQ,
+                                          POWER_METER_A
                                          }
 
 public enum LO_CAL_POWER_METER_CHANNEL_TYPE { LO_CHAN_A_LOW_BAND_CONNECT,
@@ -788,7 +805,8 @@ public enum RCVR_CONFIG { STANDARD, MULT_SRC, MIXER,
                          RCVR_CONFIG_BB_PSEUDO_HYBRID, RCVR_CONFIG_HYBRID_ISHARADETECT, RCVR_CONFIG_BB_ONLY_HYBRIDI,
                          RCVR_CONFIG_BB_ONLY_HYBRIDQ, RCVR_CONFIG_BB_ONLY_MM_HYBRID, RCVR_CONFIG_BB_DPAE,
                          RCVR_CONFIG_HYBRID_3PORT, RCVR_CONFIG_BB_ONLY_FOURIER, RCVR_CONFIG_BB_ONLY_CWPD,
-                         RCVR_CONFIG_SELECT_SINGLE_RCVR }
+                         RCVR_CONFIG_SELECT_SINGLE_RCVR,
+                          RCVR_CONFIG_FIXED, RCVR_CONFIG_3_GHZ, RCVR_CONFIG_6_5_GHZ, RCVR_CONFIG_8_5_GHZ }
     
 /// <summary>
 /// Each option is one independent bit. The numeric suffix is not the bit value; for example,
@@ -1205,7 +1223,8 @@ public enum ALC_SHAPER_DAC_BANDS  { ALC_SHAPER_10000M1H_20000M,
                                     ALC_SHAPER_TOTAL_BANDS }
 
 public enum ALC_CAL_MODULE_TYPE { ALC_CAL_VS,
-                                  ALC_CAL_MOD_BB
+                                  ALC_CAL_MOD_BB,
+                                 ALC_CAL_MODULAR_MM_IF_LEVEL, ALC_CAL_MODULAR_MM_RF_LEVEL
                                 }
 
 /// <summary>
@@ -2224,6 +2243,60 @@ public struct TRACE_PER_POINT
     public ushort gainSettingBitmap;
 }
 
+    /// <summary>The DSP channel the manual 10 MHz cal runs on.</summary>
+    public static class CHANNEL_NUMBER
+    {
+        public const int DEFAULT_MAN_CHANNEL = (int)CHANNEL_TYPE.CHANNEL1;
+    }
+
+    /// <summary>The DSP channel that settings of the whole instrument (source cal …) go through.</summary>
+    public static class DSP_Accessed_Channels
+    {
+        public const int ACTIVE_CHNL = (int)CHANNEL_TYPE.CHANNEL16;
+    }
+
+    /// <summary>The modular mm-wave ALC cal file has at most one band per ALC_CAL_COEFFICIENTS.Alc_Cal entry.</summary>
+    public const int ModularMMALC_TOTAL_BANDS = ALC_TOTAL_BANDS;
+
+    /// <summary>The port pair whose phase cal coefficients a list holds.</summary>
+    public enum PHASE_CAL_PORT_PAIR_INDEX { PORT_PAIR_1_2 }
+
+    /// <summary>The phase cal frequency list (Hz) as the FPGA code takes it.</summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct PHASE_CAL_FREQ_CONFIG
+    {
+        public int calValuesGood;
+        public int numCalPoints;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 7500)]
+        public double[] freqArray;
+    }
+
+    /// <summary>One port pair's phase cal coefficients (phase deltas) as the FPGA code takes them.</summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct PHASE_CAL_COEFF_CONFIG
+    {
+        public int calValuesGood;
+        public int numCalPoints;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 7500)]
+        public float[] phaseDeltaArray;
+    }
+
+    /// <summary>The phase offset list of a true mode stimulus sweep.</summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct PHASE_OFFSET_LIST_CONFIG
+    {
+        public int numPoints;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 25002)]
+        public float[] phaseOffsetList;
+    }
+
+    /// <summary>The phases of a phase sweep, ended by -1.0.</summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct PHASE_LIST
+    {
+        public int NumPoints;
+        public double[] Phase;
+    }
 }
  
 }
