@@ -205,6 +205,10 @@ using AC_MiddleTierPublic.Utilities;
         /// </summary>
         protected RippleLimitController() { }
        
+        /// <summary>
+        /// The trace the controller tests; the subclasses' HostTrace.
+        /// </summary>
+        protected Trace hostTrace;
     }
 
 }

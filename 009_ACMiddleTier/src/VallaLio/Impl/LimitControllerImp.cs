@@ -61,6 +61,11 @@ namespace AC_MiddleTier.Impl
         /// The serialization info from deserialization
         /// </summary>
         private SerializationInfo dsInfo;
+
+        /// <summary>
+        /// The trace this controller tests (HostTrace).
+        /// </summary>
+        private Trace hostTrace;
         #endregion Private Fields
 
         #region ctor 
