@@ -498,8 +498,8 @@ namespace AC_MiddleTier.Impl
             string fileNameMain = ChannelComponents.ChanNum + "_DUT";
             string fileName = fileNameMain + extension;
 
-            HelperFunctions.MakeSurePathExists(NoiseFigureHelperClass.DependencyPath);
-            HelperFunctions.MakeSurePathExists(NoiseFigureHelperClass.NoiseFigurePath);
+            SerializerDeserializerFilesHandler.MakeSurePathExists(NoiseFigureHelperClass.DependencyPath);
+            SerializerDeserializerFilesHandler.MakeSurePathExists(NoiseFigureHelperClass.NoiseFigurePath);
             // A single-ended DUT keeps only one of .s2p or .txt. A differential DUT keeps only one
             // of .s3p or .s4p and drops the per-receiver B1/B2 text files. The new file then
             // overwrites channel_DUT.ext.

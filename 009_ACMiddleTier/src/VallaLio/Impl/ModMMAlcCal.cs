@@ -1738,7 +1738,7 @@ namespace AC_MiddleTier.Impl
                 return; 
 
             
-            if (HelperFunctions.MakeSurePathExists(folderName))
+            if (SerializerDeserializerFilesHandler.MakeSurePathExists(folderName))
             {
                 switch (leveling)
                 {

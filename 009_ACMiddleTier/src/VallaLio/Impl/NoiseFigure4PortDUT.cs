@@ -1264,8 +1264,8 @@ namespace AC_MiddleTier.Impl
 
             combinerNetworkFileName += ".s3p";
 
-            HelperFunctions.MakeSurePathExists(NoiseFigureHelperClass.DependencyPath);
-            HelperFunctions.MakeSurePathExists(NoiseFigureHelperClass.NoiseFigurePath);
+            SerializerDeserializerFilesHandler.MakeSurePathExists(NoiseFigureHelperClass.DependencyPath);
+            SerializerDeserializerFilesHandler.MakeSurePathExists(NoiseFigureHelperClass.NoiseFigurePath);
 
             File.Copy(filename, NoiseFigureHelperClass.NoiseFigurePath + combinerNetworkFileName, true);
         }

@@ -440,9 +440,9 @@ namespace AC_MiddleTier.Impl {
             // Check the embed or deembed network type to determin
             // which type to store the network files
             // 
-            HelperFunctions.MakeSurePathExists(NoiseFigureHelperClass.DependencyPath);
+            SerializerDeserializerFilesHandler.MakeSurePathExists(NoiseFigureHelperClass.DependencyPath);
             // Both folders are created before any network file is copied into them.
-            HelperFunctions.MakeSurePathExists(NoiseFigureHelperClass.NoiseFigurePath);
+            SerializerDeserializerFilesHandler.MakeSurePathExists(NoiseFigureHelperClass.NoiseFigurePath);
 
             if (embedType == EmbedType.DEEMBED) {
                 string fileExt = "";
@@ -594,8 +594,8 @@ namespace AC_MiddleTier.Impl {
             // For example, channel 2 loading a B1 file named x.txt saves it as "2_DUTB1.txt".
             string newFileName = ChannelComponents.ChanNum.ToString() + dutFileNameToSave + fileExt;
 
-            HelperFunctions.MakeSurePathExists(NoiseFigureHelperClass.DependencyPath);
-            HelperFunctions.MakeSurePathExists(NoiseFigureHelperClass.NoiseFigurePath);
+            SerializerDeserializerFilesHandler.MakeSurePathExists(NoiseFigureHelperClass.DependencyPath);
+            SerializerDeserializerFilesHandler.MakeSurePathExists(NoiseFigureHelperClass.NoiseFigurePath);
             // Removing this channel's saved S3P and S4P DUT files keeps LoadSavedDUTSnPFile from
             // restoring them in place of the offset file. NoiseFigurePath is concatenated directly
             // with the file name, so it must end with a path separator.

@@ -561,9 +561,9 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         public override void SaveLoadedNWExtractionsNpFiles(MTEnum.EmbedType embedType)
         {
-            HelperFunctions.MakeSurePathExists(
+            SerializerDeserializerFilesHandler.MakeSurePathExists(
                 NoiseFigureHelperClass.DependencyPath);
-            HelperFunctions.MakeSurePathExists(
+            SerializerDeserializerFilesHandler.MakeSurePathExists(
                 NoiseFigureHelperClass.NoiseFigurePath);
 
             // These are independent ifs. Any other embed type copies nothing.
