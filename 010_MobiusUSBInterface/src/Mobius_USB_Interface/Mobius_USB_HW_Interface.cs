@@ -263,6 +263,8 @@ namespace Mobius_USB_Interface
         Hold,
         Sweep,
         SingleSweepAndHold,
+        /// <summary>The sweep runs continuously: Sweep.</summary>
+        ContinousSweep = Sweep,
     }
     /// <summary>
     /// Measurement direction.

@@ -493,6 +493,7 @@ namespace AC_MiddleTier.Impl
         ReverseDifferential = 1,
         ReverseSingleEnded1 = 2,
         ReverseSingleEnded2 = 3,
+        Forward_Differential = ForwardDifferential,
     }
 
     /// <summary>

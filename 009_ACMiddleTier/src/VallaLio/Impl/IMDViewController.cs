@@ -595,12 +595,12 @@ namespace AC_MiddleTier.Impl
                 {
                     IIMDView imd = IMDViewSetups[chan];
 
-                    IMDStatus rc = IMDStatus.CONDOR_SYNTH_INVALID_SETUP_RESULT;
+                    MTEnum.IMDStatus rc = MTEnum.IMDStatus.CONDOR_SYNTH_INVALID_SETUP_RESULT;
 
                     // Validate source tones.
                     rc = ValidateTones(imd, imd.Tone1Source, imd.Tone2Source, querySrc);
 
-                    if (rc == IMDStatus.COMPATIBLE_TONES_ERROR)
+                    if (rc == MTEnum.IMDStatus.COMPATIBLE_TONES_ERROR)
                     {
                         imd.IsOn = false;
                         MtELWrapper.WriteErrorToServiceLog("IMD Tone Configuration is invalid for  " + imd.ChannelNum.ToString() + ", IMDView is turned off.");
@@ -625,11 +625,11 @@ namespace AC_MiddleTier.Impl
         /// sources do not fit the mod-baseband / option-031 / service-mode combination, or when any
         /// external source in use is off. It also appends a message to the channel result text.
         /// </summary>
-        internal IMDStatus ValidateTones(IIMDView imdCh, IMDToneSource ToneSrc1, IMDToneSource ToneSrc2, bool querySrc)
+        internal MTEnum.IMDStatus ValidateTones(IIMDView imdCh, IMDToneSource ToneSrc1, IMDToneSource ToneSrc2, bool querySrc)
         {
 
             // Status flags are OR-combined; 0 means the tones are compatible.
-            IMDStatus rc = 0; ;
+            MTEnum.IMDStatus rc = 0; ;
             bool testSetHasModOption = SystemControl.Instance.Configuration.OptionsAvailable.SecondSource_031;
             bool isExtSrc1 = IMDHelperFunctions.IsToneSrcAnExternalSrc(ToneSrc1);
             bool isExtSrc2 = IMDHelperFunctions.IsToneSrcAnExternalSrc(ToneSrc2);
@@ -676,7 +676,7 @@ namespace AC_MiddleTier.Impl
             if (invalidTone)
             {
                 imdCh.LastConfigureAndValidateSetupResult += Properties.Resources.CompatibleTones;
-                rc |= IMDStatus.COMPATIBLE_TONES_ERROR;
+                rc |= MTEnum.IMDStatus.COMPATIBLE_TONES_ERROR;
             }
             return rc;
         }

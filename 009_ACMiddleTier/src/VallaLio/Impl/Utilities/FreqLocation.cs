@@ -10,6 +10,7 @@ namespace AC_MiddleTier.Impl.Utilities
         /// </summary>
         l = 0, // low
         h = 1, // high
-        n = -1 // not defined
+        n = -1, // not defined
+        none = n
     };
 }
