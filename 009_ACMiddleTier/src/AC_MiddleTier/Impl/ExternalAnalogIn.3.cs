@@ -171,7 +171,7 @@ namespace AC_MiddleTier.Impl
                 }
                 finally
                 {
-                    this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
+                    this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPChannelMeasTranslationConfig);
                     this.ActionClass.SettingChanges();
                     if (responseDrivingPortHandler != null)
                     { responseDrivingPortHandler(this, new OneParamEventArg<PortNumberEnum>(this.drivingPort)); }

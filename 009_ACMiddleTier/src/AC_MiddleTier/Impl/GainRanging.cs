@@ -180,7 +180,7 @@ namespace AC_MiddleTier.Impl
         {
             if (this.ActionClass != null)
             {
-                this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPSendIFGainRangingConfig);
+                this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPSendIFGainRangingConfig);
                 this.ActionClass.SettingChanges();
             }
         }

@@ -308,10 +308,10 @@ namespace AC_MiddleTier.Impl
                     // Two separate SettingChanges passes: first the DSP is stopped with PRESET,
                     // then a start-sweep is requested. The order is stop first, then restart.
                     ActionClass.StopFunction = RalleRa.DspConst.STOP_FUNCTION.PRESET;
-                    ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.DSPStopFunction);
+                    ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.DSPStopFunction);
                     ActionClass.SettingChanges();
 
-                    ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.SendStartSweep);
+                    ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep);
                     ActionClass.SettingChanges();
                 }
                 else if (mobius2 != null)

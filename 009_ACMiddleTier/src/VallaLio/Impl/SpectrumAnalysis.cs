@@ -605,19 +605,19 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         internal void SetAppropriateActionWhenSwitching()
         {
-            this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.UpdateFreqList
-                                            | ActionClass.ActionBitField.Flag.SendFreqList
-                                            | ActionClass.ActionBitField.Flag.SendStopSweep
-                                            | ActionClass.ActionBitField.Flag.SendStartSweep
-                                            | ActionClass.ActionBitField.Flag.SendMeasConfig
-                                            | ActionClass.ActionBitField.Flag.SendFreqIndex
-                                            | ActionClass.ActionBitField.Flag.ClearDataBuffer
-                                            | ActionClass.ActionBitField.Flag.ReconfigureDataBuffer
-                                            | ActionClass.ActionBitField.Flag.SendIFGainRangingConfig
-                                            | ActionClass.ActionBitField.Flag.ResetAvgCount
-                                            | ActionClass.ActionBitField.Flag.UpdateRcvrFreqList
-                                            | ActionClass.ActionBitField.Flag.SendMeasTranslationConfig
-                                            | ActionClass.ActionBitField.Flag.SendGenChannelConfig);
+            this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateFreqList
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqList
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasConfig
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqIndex
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ReconfigureDataBuffer
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendIFGainRangingConfig
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateRcvrFreqList
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasTranslationConfig
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendGenChannelConfig);
             // The DSP sync reset and SettingChanges must follow SetOn. Otherwise the raised flags
             // are not picked up.
             this.ActionClass.ResetChannelInSyncWithDSP();
@@ -630,29 +630,29 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         internal void SetRestartSweepAction()
         {
-            this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.SendStopSweep
-                                            | ActionClass.ActionBitField.Flag.SendStartSweep
-                                            | ActionClass.ActionBitField.Flag.ClearDataBuffer
-                                            | ActionClass.ActionBitField.Flag.ResetAvgCount);
+            this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount);
             this.ActionClass.ResetChannelInSyncWithDSP();
             this.ActionClass.SettingChanges();
         }
 
         internal void SetChangingSweepModeAction()
         {
-            this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.UpdateFreqList
-                                            | ActionClass.ActionBitField.Flag.SendFreqList
-                                            | ActionClass.ActionBitField.Flag.SendStopSweep
-                                            | ActionClass.ActionBitField.Flag.SendStartSweep
-                                            | ActionClass.ActionBitField.Flag.SendMeasConfig
-                                            | ActionClass.ActionBitField.Flag.SendFreqIndex
-                                            | ActionClass.ActionBitField.Flag.ClearDataBuffer
-                                            | ActionClass.ActionBitField.Flag.ReconfigureDataBuffer
-                                            | ActionClass.ActionBitField.Flag.SendIFGainRangingConfig
-                                            | ActionClass.ActionBitField.Flag.ResetAvgCount
-                                            | ActionClass.ActionBitField.Flag.UpdateRcvrFreqList
-                                            | ActionClass.ActionBitField.Flag.SendMeasTranslationConfig
-                                            | ActionClass.ActionBitField.Flag.SendGenChannelConfig);
+            this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateFreqList
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqList
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasConfig
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqIndex
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ReconfigureDataBuffer
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendIFGainRangingConfig
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateRcvrFreqList
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendMeasTranslationConfig
+                                            | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendGenChannelConfig);
             this.ActionClass.ResetChannelInSyncWithDSP();
             this.ActionClass.SettingChanges();
         }
@@ -677,14 +677,14 @@ namespace AC_MiddleTier.Impl
             if (this.CreationType == MTEnum.CreationType.UNDEFINED &&
                 this.sweepMode == MTEnum.SAMode.CLASSIC)
             {
-                this.ActionClass.ActionFlag.SetOn(ActionClass.ActionBitField.Flag.UpdateFreqList
-                                                | ActionClass.ActionBitField.Flag.SendFreqList
-                                                | ActionClass.ActionBitField.Flag.SendStopSweep
-                                                | ActionClass.ActionBitField.Flag.SendStartSweep
-                                                | ActionClass.ActionBitField.Flag.SendFreqIndex
-                                                | ActionClass.ActionBitField.Flag.ClearDataBuffer
-                                                | ActionClass.ActionBitField.Flag.ReconfigureDataBuffer
-                                                | ActionClass.ActionBitField.Flag.ResetAvgCount);
+                this.ActionClass.ActionFlag.SetOn(AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.UpdateFreqList
+                                                | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqList
+                                                | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStopSweep
+                                                | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendStartSweep
+                                                | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.SendFreqIndex
+                                                | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ClearDataBuffer
+                                                | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ReconfigureDataBuffer
+                                                | AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag.ResetAvgCount);
                 this.ActionClass.ResetChannelInSyncWithDSP();
                 this.ActionClass.SettingChanges();
             }
