@@ -3994,6 +3994,17 @@ namespace AC_MiddleTier.Impl.ActionClass
             throw new Exception("The method or operation is not implemented.");
         }
 
+
         #endregion
+        /// <summary>
+        /// The true mode stimulus settings waiting to go to the DSP, apart from the sweep's own
+        /// action flags.
+        /// </summary>
+        public TrueModeStimulusActionBitField TrueModeStimulusActionFlag
+        {
+            get { return this.trueModeStimulusActionFlag; }
+        }
+
+        private readonly TrueModeStimulusActionBitField trueModeStimulusActionFlag = new TrueModeStimulusActionBitField(TrueModeStimulusActionBitField.Flag.Clear);
     }
 }

@@ -63,5 +63,6 @@ namespace AC_MiddleTier.Impl.ActionClass
         void AdjustMaxPoints(int maxPointsAllowed);
         void ResetChannelInSyncWithDSP();
         void ClearDataBuffers();
+        TrueModeStimulusActionBitField TrueModeStimulusActionFlag { get; }
     }
 }

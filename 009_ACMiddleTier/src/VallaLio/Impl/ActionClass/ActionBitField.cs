@@ -293,6 +293,15 @@ namespace AC_MiddleTier.Impl.ActionClass
 			SendRepeatSweep					= 0x040000E0,
 			DSPSendMeasurementConfigAction	= 0x8000000000000060,
 			NIOSSendSerialNumberMolly		= 0x2000000000000060,
+			// Settings that travel with a configuration above (every bit is taken): the true mode
+			// stimulus and pulse settings are part of the measurement config, the LO cal setup and
+			// the noise figure cal coefficients go with the applied hardware cal config, the modular
+			// mm-wave ALC setup with the ALC coefficients.
+			SendTrueModeStimulusConfig		= SendMeasConfig,
+			SendPulseConfig					= SendMeasConfig,
+			SendModMMALCSetupConfig			= SendALCCoefficient,
+			DSPSendLOCalSetupConfig			= DSPSendApplyHwCalConfig,
+			DSPSendNoiseFigureCalCoef		= DSPSendApplyHwCalConfig,
 		};
 
 
