@@ -1656,8 +1656,8 @@ namespace AC_MiddleTier.Impl.ActionClass
             throw new Exception("The method or operation is not implemented.");
         }
 
-
         #endregion
+
         /// <summary>
         /// The true mode stimulus settings waiting to go to the DSP, apart from the sweep's own
         /// action flags.
