@@ -270,6 +270,9 @@ namespace AC_MiddleTier.Impl
 
         private string loadeddir;
 
+        /// <summary>The exception of the last failed file operation.</summary>
+        private Exception exx;
+
         /// <summary>
         /// Both paths are joined by plain string concatenation, so AutocalPath must end with a
         /// directory separator and DefaultData must not.

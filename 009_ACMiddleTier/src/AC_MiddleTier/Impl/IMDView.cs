@@ -1436,7 +1436,7 @@ namespace AC_MiddleTier.Impl
             {
                 // Both fields are set together from the combined value, with no check of the
                 // allowed combinations and no mode changed event.
-                IMDHelperFunctions.GetIMDSweepModeAndSweepType(out this.sweepMode, out this.sweepType, value);
+                IMDHelperFunctions.GetIMDSweepModeAndSweepType(ref this.sweepMode, ref this.sweepType, value);
                 this.SetIsSpectrumInResponse(this.sweepMode);
             }
         }
@@ -2645,7 +2645,7 @@ namespace AC_MiddleTier.Impl
             {
                 // If the validator throws, the finally block still writes the initial 1 Hz and
                 // BW_12Hz through the refs before the exception propagates.
-                this.ifbwValValidator.Validate(value, out setAbleValue, out tempIFBWEnum);
+                this.ifbwValValidator.Validate(value, ref setAbleValue, ref tempIFBWEnum);
             }
             catch (VNAArgumentException vnaArgEx)
             {

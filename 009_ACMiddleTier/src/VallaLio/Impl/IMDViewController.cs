@@ -1064,7 +1064,7 @@ namespace AC_MiddleTier.Impl
                 for (int i = 0; i < neededTonesFreqIdx.Count; i++)
                 {
                     IMDHelperFunctions.GetOrderAndLowerOrHigherProducts(neededTonesFreqIdx[i], ref order, ref productType);
-                    IMDHelperFunctions.GetSegmentStartStop(ref start, ref stop, order, productType, center, toneDelta);
+                    IMDHelperFunctions.GetSegmentStartStop(out start, out stop, order, productType, center, toneDelta);
 
                     SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearSegmentedSweep.FreqBased.Segments[i].StartFreq = start;
                     SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearSegmentedSweep.FreqBased.Segments[i].StopFreq = stop;

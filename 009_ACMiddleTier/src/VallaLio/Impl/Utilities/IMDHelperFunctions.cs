@@ -1443,7 +1443,7 @@ namespace AC_MiddleTier.Impl.Utilities
         /// order/2·offset from fc. For example, order 3, fc 1 GHz and offset 1 MHz give a window of
         /// 998.4 to 998.6 MHz on the lower side.
         /// </summary>
-        public static void GetSegmentStartStop(ref long start, ref long stop, int order, IMDProductType type,
+        public static void GetSegmentStartStop(out long start, out long stop, int order, IMDProductType type,
         long fc, long offset)
         {
             double freq = fc;
