@@ -11,7 +11,7 @@ namespace AC_MiddleTier.Impl.ActionClass
     /// finding the point nearest a value. Frequency and index lists may be longer than their
     /// valid part, which ends with a -1 entry.
     /// </summary>
-    internal static class ActionHelper
+    internal static partial class ActionHelper
     {
         /// <summary>
         /// Makes dest hold src's items (dest keeps its identity, so holders of it see them).
