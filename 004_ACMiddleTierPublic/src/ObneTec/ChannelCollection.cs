@@ -171,6 +171,7 @@ namespace AC_MiddleTierPublic
         IPowerSweepEde PowerSweepEde { get; }
         bool IsCWTimeAxisAllowedAndInUse();
         bool IsPCControlPointByPoint { get; }
+        void InformUIToUpdateChannelInfo();
     }
 
     /*---------------------------------------------------------------------

@@ -1336,6 +1336,33 @@ namespace AC_MiddleTier.Impl {
                     && components.PulseSetup.LevelingMode == MTEnum.PulseLevelingMode.PointByPoint;
             }
         }
+
+        /// <summary>
+        /// Tells the UI that the channel's information (application, sweep, settings) changed, so
+        /// that it redraws the channel: the application change event, with the application as is.
+        /// </summary>
+        public void InformUIToUpdateChannelInfo() {
+            if (this.ApplicationChangeEvent != null) {
+                this.ApplicationChangeEvent(this, new ThreeParamEventArgs<ApplicationEnum>(this.applicationType, this.channelNumber, this.applicationType));
+            }
+        }
+
+        /// <summary>Tells the listeners the x axis selection again (its meaning changed).</summary>
+        public void InformListenerOfXAxisDisplayChange() {
+            if (this.XAxisDisplayChangedEvent != null) {
+                this.XAxisDisplayChangedEvent(this, new ThreeParamEventArgs<XAxisDisplayEnum>(this.xAxisDisplaySelection, this.channelNumber, this.applicationType));
+            }
+        }
+
+        /// <summary>Sets the measurement type with no preset of the channel's applications.</summary>
+        public void SetApplicationMeasurementTypeWithoutPresetting(ApplicationMeasurementEnum type) {
+            this.applicationMeasurementType = type;
+        }
+
+        /// <summary>The channel's dual drive ports as set, with no validation against the sources.</summary>
+        public DualDrivePorts GetDualDrivePortIgnoreValidation() {
+            return this.DualDrivingPorts;
+        }
         #endregion
     }
 }
