@@ -222,7 +222,7 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         public AbstractIFDigitizerSetup(CreationType type, ChannelEnum chanNum, bool is4Port)
         {
-            this.ADCFreq = (ulong)SystemControl.Instance.IFDigitizerRelated.IFBoardParameters.SamplingFrequency;
+            this.ADCFreq = (ulong)SystemControl.Instance.IFDigitizerSetups.IFBoardParameters.SamplingFrequency;
             this.creationType = type;           
             this.chanNum = chanNum;
            
@@ -722,7 +722,7 @@ namespace AC_MiddleTier.Impl
             {
                 double priDSP = 0.0;
 
-                IHardwareIFBoardParameters bParam = SystemControl.Instance.IFDigitizerRelated.IFBoardParameters;
+                IHardwareIFBoardParameters bParam = SystemControl.Instance.IFDigitizerSetups.IFBoardParameters;
 
                 int priInSamples = (int)(this.RepetitionInterval / bParam.SamplingInterval);
 
