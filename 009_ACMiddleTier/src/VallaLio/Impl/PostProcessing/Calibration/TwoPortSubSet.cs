@@ -76,7 +76,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         /// Copies through IsUsed, so for CalNum_2 with the external test set off the stored flag
         /// becomes false.
         /// </summary>
-        internal void InitializeFromClone(ITwoPortSubSet clone)
+        internal void InitializeFromClone(ITwoPortCalSubSet clone)
         {
             isUsed = clone.IsUsed;
             port = clone.PortSelection;
