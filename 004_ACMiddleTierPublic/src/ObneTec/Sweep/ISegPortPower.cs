@@ -10,5 +10,6 @@ namespace AC_MiddleTierPublic.Sweep
         IAttenuation Attenuation { get; }
         float EffectivePower { get;}
         float SrcPowerAbove54G { get; set; }
+        float EffectivePowerWithoutAtten { get; }
     }
 }

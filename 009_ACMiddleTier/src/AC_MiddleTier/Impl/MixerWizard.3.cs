@@ -404,11 +404,11 @@ namespace AC_MiddleTier.Impl
             {
                 if (this.IsPowerSweep(sweepType))
                 {
-                    effPwr = SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection.GetCalculatedStartEffPwr(p, srcPwr);
+                    effPwr = ((PowerSweepPortPowerCollection)SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection).GetCalculatedStartEffPwr(p, srcPwr);
                 }
                 else
                 {
-                    effPwr = SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearFrequencySweep.PortPowerCollection.GetEffectivePower(p, srcPwr);
+                    effPwr = ((PortPowerCollection)SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearFrequencySweep.PortPowerCollection).GetEffectivePower(p, srcPwr);
                 }
             }
             return effPwr;
@@ -426,11 +426,11 @@ namespace AC_MiddleTier.Impl
             {
                 if (this.IsPowerSweep(sweepType))
                 {
-                    effPwr = SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection.GetCalculatedStartEffPwr(p, srcPwr);
+                    effPwr = ((PowerSweepPortPowerCollection)SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection).GetCalculatedStartEffPwr(p, srcPwr);
                 }
                 else
                 {
-                    effPwr = SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearFrequencySweep.PortPowerCollection.GetEffectivePower(p, srcPwr);
+                    effPwr = ((PortPowerCollection)SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearFrequencySweep.PortPowerCollection).GetEffectivePower(p, srcPwr);
                 }
             }
             return effPwr;
@@ -448,11 +448,11 @@ namespace AC_MiddleTier.Impl
             {
                 if (this.IsPowerSweep(sweepType))
                 {
-                    effPwr = SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection.GetCalculatedStopEffPwr(p, srcPwr);
+                    effPwr = ((PowerSweepPortPowerCollection)SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection).GetCalculatedStopEffPwr(p, srcPwr);
                 }
                 else
                 {
-                    effPwr = SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearFrequencySweep.PortPowerCollection.GetEffectivePower(p, srcPwr);
+                    effPwr = ((PortPowerCollection)SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearFrequencySweep.PortPowerCollection).GetEffectivePower(p, srcPwr);
                 }
             }
             return effPwr;
@@ -470,11 +470,11 @@ namespace AC_MiddleTier.Impl
             {
                 if (this.IsPowerSweep(sweepType))
                 {
-                    effPwr = SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection.GetCalculatedStartEffPwr(p, srcPwr);
+                    effPwr = ((PowerSweepPortPowerCollection)SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection).GetCalculatedStartEffPwr(p, srcPwr);
                 }
                 else
                 {
-                    effPwr = SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearFrequencySweep.PortPowerCollection.GetEffectivePower(p, srcPwr);
+                    effPwr = ((PortPowerCollection)SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.LinearFrequencySweep.PortPowerCollection).GetEffectivePower(p, srcPwr);
                 }
             }
             return effPwr;
