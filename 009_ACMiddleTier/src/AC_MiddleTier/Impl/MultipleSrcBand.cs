@@ -77,6 +77,24 @@ namespace AC_MiddleTier.Impl
 			IsBlankBand = true;
 			BuildEquationCollection( false, null );
 		}
+		/// <summary>
+		/// A band of the defined bands list made from any band (a blank one too): its number, range
+		/// and the equations of the sources both bands have.
+		/// </summary>
+		public MultipleSrcBand( IMultipleSrcBand band )
+		{
+			bandNum = band.BandNum;
+			strtFreq = band.StartFreq;
+			stpFreq = band.StopFreq;
+			BuildEquationCollection( false, null );
+			foreach ( KeyValuePair<MSEqnSrc, IMSEqnInfoCollection> eqns in band.MSEquations )
+			{
+				if ( !this.msEqnCollections.ContainsKey( eqns.Key ) )
+					continue;
+				foreach ( IMSEqnInfo eqn in eqns.Value )
+					((MSEqnInfo) this.msEqnCollections[ eqns.Key ][ eqn.SrcNum ]).SetEqnInfo( eqn );
+			}
+		}
 		public MultipleSrcBand( int bandNum, MultipleSourceControl controller, double strtFreq, double stopFreq )
 		{
 			msController = controller;

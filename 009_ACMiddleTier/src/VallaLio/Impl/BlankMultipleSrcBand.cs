@@ -32,6 +32,12 @@ namespace AC_MiddleTier.Impl
         /// <summary>
         /// Requires a non-null system control whose configuration is readable at construction time.
         /// </summary>
+        /// <summary>A blank band of the system's own configuration.</summary>
+        public BlankMultipleSrcBand()
+            : this(SystemControl.Instance)
+        {
+        }
+
         public BlankMultipleSrcBand(ISystemControl sysControl)
         {
             sysCtrl = sysControl;
