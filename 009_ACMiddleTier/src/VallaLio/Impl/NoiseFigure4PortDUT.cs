@@ -11,6 +11,7 @@ using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Sweep;
+using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTier.Impl
 {
