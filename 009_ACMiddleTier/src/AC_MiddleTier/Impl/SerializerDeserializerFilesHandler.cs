@@ -2337,5 +2337,40 @@ namespace AC_MiddleTier.Impl
         }
 
         #endregion
+
+        #region noise figure S-parameter files
+        /// <summary>The folder of the noise figure applications' saved SnP files (no final separator).</summary>
+        public static string GetNoiseFiguresNpFilesPath()
+        {
+            return NoiseFigureHelperClass.NoiseFigurePath.TrimEnd('\\', '/');
+        }
+
+        /// <summary>
+        /// The name a channel's saved DUT SnP file has ("2_DUT.s4p"); with fullPath, in the noise
+        /// figure folder.
+        /// </summary>
+        public static string GetNoiseFigureDUTsNpFileName(MTEnum.ChannelEnum chanNum, uint numPorts, bool fullPath)
+        {
+            return NoiseFigureNpFileName(chanNum, "_DUT", numPorts, fullPath);
+        }
+
+        /// <summary>The name a channel's saved combiner SnP file has ("2_CombsNp.s3p").</summary>
+        public static string GetNoiseFigureCombinersNpFileName(MTEnum.ChannelEnum chanNum, uint numPorts, bool fullPath)
+        {
+            return NoiseFigureNpFileName(chanNum, "_CombsNp", numPorts, fullPath);
+        }
+
+        private static string NoiseFigureNpFileName(MTEnum.ChannelEnum chanNum, string kind, uint numPorts, bool fullPath)
+        {
+            string name = chanNum.ToString() + kind + ".s" + numPorts.ToString() + "p";
+            return fullPath ? GetNoiseFiguresNpFilesPath() + @"\" + name : name;
+        }
+
+        /// <summary>Deletes the saved noise figure files (a preset of the noise figure setups).</summary>
+        public static void DeleteNoiseFigureFiles(string noiseFigurePath)
+        {
+            DeleteAllFilesInDirectory(noiseFigurePath);
+        }
+        #endregion
     }
 }
