@@ -2337,6 +2337,18 @@ namespace AC_MiddleTierPublic
             Config3DualSource,
             Config4,
             Config5,
+            // one bit per mixer measurement (receiver and frequency), as the wizard ORs them together
+            MixerMeasurementMask_A1fRFLo = 0x100,
+            MixerMeasurementMask_Phase = 0x200,
+            MixerMeasurementMask_Ratio_B2fRFLo_A2fLo = 0x400,
+            MixerMeasurementMask_Ratio_B2fIfRf_B1fRF = 0x800,
+            MixerMeasurementMask_A2B1fRF_A2USBfLo_A2LSBfLo = 0x1000,
+            MixerMeasurementMask_B2fRFLo = 0x2000,
+            MixerMeasurementMask_B2B1fRF_B2USBfLo_B2LSBfLo = 0x4000,
+            MixerMeasurementMask_A2fLo = 0x8000,
+            MixerMeasurementMask_B2fIfLo = 0x10000,
+            MixerMeasurementMask_A1fIfRfLo = 0x20000,
+            MixerMeasurementMask_Ratio_A1fRFLo_A2fLo = 0x40000,
         }
 
         public enum MixerMode
