@@ -53,5 +53,9 @@ namespace AC_MiddleTierPublic
         bool EyeDiagram_022 { get; }
         bool TransmissionMeasure_021 { get; }
         bool TrueBalDiffMeas_043 { get; }
+        /// <summary>A noise figure option is installed (041 or 048).</summary>
+        bool NoiseFigureOptions { get; }
+        /// <summary>Option 045, the PA linearizer tool (differential AM/PM).</summary>
+        bool PALinearizerTool_045 { get; }
     }
 }
