@@ -7,8 +7,8 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 namespace AC_MiddleTier.Impl
 {
     /// <summary>
-    /// The helpers that show an existing cal's settings as text, check a port reassignment and
-    /// unwrap a phase list.
+    /// The helpers that show an existing cal's settings as text, check a port reassignment,
+    /// unwrap a phase list and name the external source of a mixer port.
     /// </summary>
     internal static partial class HelperFunctions
     {
@@ -99,6 +99,25 @@ namespace AC_MiddleTier.Impl
                 result.Add(phase[i] + offset);
             }
             return result;
+        }
+
+        /// <summary>
+        /// The external source a mixer port selects (ExternalSrc0 … ExternalSrc3 are sources 1 … 4);
+        /// any other port gives the first source.
+        /// </summary>
+        public static MTEnum.ExtSrcEnum GetAppropriateExtSrEnumFromMixerPort(MTEnum.MixerPortSelection port)
+        {
+            switch (port)
+            {
+                case MTEnum.MixerPortSelection.ExternalSrc1:
+                    return MTEnum.ExtSrcEnum.Source2;
+                case MTEnum.MixerPortSelection.ExternalSrc2:
+                    return MTEnum.ExtSrcEnum.Source3;
+                case MTEnum.MixerPortSelection.ExternalSrc3:
+                    return MTEnum.ExtSrcEnum.Source4;
+                default:
+                    return MTEnum.ExtSrcEnum.Source1;
+            }
         }
     }
 }
