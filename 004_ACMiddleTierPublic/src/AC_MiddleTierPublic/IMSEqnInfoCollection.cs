@@ -8,6 +8,8 @@ namespace AC_MiddleTierPublic
     public interface IMSEqnInfoCollection
     {
         IMSEqnInfo this[MTEnum.SrcEnum key] { get; set; }
+        /// <summary>An external source's equation (Source1 … Source4).</summary>
+        IMSEqnInfo this[MTEnum.ExtSrcEnum key] { get; }
         IEnumerator<IMSEqnInfo> GetEnumerator(); // does not need property name (MSEqnInfoIterator)
     }
 }

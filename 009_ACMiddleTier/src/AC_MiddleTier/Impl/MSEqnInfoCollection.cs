@@ -99,6 +99,18 @@ namespace AC_MiddleTier.Impl
             set { ((MSEqnInfo)equations[Position(key)]).SetEqnInfo(value); }
         }
 
+        /// <summary>An external source's equation: Source1 … Source4 are positions 0 … 3.</summary>
+        public IMSEqnInfo this[MTEnum.ExtSrcEnum key]
+        {
+            get
+            {
+                int pos = (int)key;
+                if (pos < 0 || pos >= equations.Count)
+                    throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(AC_MiddleTierPublic.VNAException.ExceptionEnum.InputArguement, "No such source in this band.", key.ToString());
+                return equations[pos];
+            }
+        }
+
         public IEnumerator<IMSEqnInfo> GetEnumerator()
         {
             return equations.GetEnumerator();

@@ -794,8 +794,8 @@ namespace AC_MiddleTier.Impl
                 #region Setup Define Band - always delete all bands and set the app bit in define band and the whole source band
                 AC_MiddleTierPublic.IMultipleSourceControl defMS = CChannel.CurrentApplication.MultipleSource;
                 
-                ((AC_MiddleTierPublic.IModularExtModuleCtrl)defMS[(AC_MiddleTierPublic.MTEnum.SrcEnum)0].ModularBBExtModuleCtrl).SourceLevelingType = this.ModBBSourceLevelingType;
-                ((AC_MiddleTierPublic.IModularExtModuleCtrl)defMS[(AC_MiddleTierPublic.MTEnum.SrcEnum)0].ModularBBExtModuleCtrl).ExtModularCtrlBitEn = this.IsModularBBOn;
+                ((AC_MiddleTierPublic.IModularExtModuleCtrl)defMS[0].ModularBBExtModuleCtrl).SourceLevelingType = this.ModBBSourceLevelingType;
+                ((AC_MiddleTierPublic.IModularExtModuleCtrl)defMS[0].ModularBBExtModuleCtrl).ExtModularCtrlBitEn = this.IsModularBBOn;
 
                 MTEnum.ExtModuleCtrlType extModType = MTEnum.ExtModuleCtrlType.NONE;
                 double startFreq = SystemControl.Instance.Configuration.LowSrcFreq;
@@ -822,12 +822,12 @@ namespace AC_MiddleTier.Impl
                 // setup the define band
                 defMS.DefineBands.ExtModuleCtrlType = extModType;
                 defMS.ExtModuleCtrlType = extModType;
-                defMS[(AC_MiddleTierPublic.MTEnum.SrcEnum)0].SetStartStop(startFreq, stopFreq);
+                defMS[0].SetStartStop(startFreq, stopFreq);
                 // The band is applied from msBand's start and stop, which were set just above to
                 // the same range as SetStartStop.
-                defMS[(AC_MiddleTierPublic.MTEnum.SrcEnum)0].SetEntireBand(msBand.StartFreq, msBand.StopFreq, msBand.MSEquations, extModType,
-                                                                            defMS[(AC_MiddleTierPublic.MTEnum.SrcEnum)0].ModularBBExtModuleCtrl, 
-                                                                            defMS[(AC_MiddleTierPublic.MTEnum.SrcEnum)0].ModularMMExtModuleCtrl);
+                defMS[0].SetEntireBand(msBand.StartFreq, msBand.StopFreq, msBand.MSEquations, extModType,
+                                                                            defMS[0].ModularBBExtModuleCtrl, 
+                                                                            defMS[0].ModularMMExtModuleCtrl);
                 #endregion
 
                 #endregion
