@@ -792,6 +792,12 @@ namespace AC_MiddleTier.Impl
 			set { this.channelLimitController = value;}
 		}
 
+		/// <summary>The channel's ripple limit controller, from the channel's components.</summary>
+		public ChannelRippleLimitController ChannelRippleLimitController
+		{
+			get { return this.channelComponents == null ? null : this.channelComponents.ChannelRippleLimitController as ChannelRippleLimitController; }
+		}
+
 		public IIApplicationAccessPoint ChannelComponents 
 		{
 			get { return this.channelComponents; }
