@@ -744,5 +744,8 @@ namespace AC_MiddleTierPublic.PostProcessing
         void MeasureDeviceLine(MTEnum.TransmissionPort port, MTEnum.LRXDevicesNum device);
         void MeasureMSSSTMatch(MTEnum.PortNumberEnum port);
         string GetExistingCalInformation(bool useOhmSymbol);
+        /// <summary>The mixer cal's power configurations and its receiver cal power settings.</summary>
+        IMixerCalPowerConfigurations MixerCalPowerConfigurations { get; }
+        IMixerCalPowerSettings MixerRcvrCalPowerSettings { get; }
     }
 }
