@@ -154,7 +154,8 @@ namespace RalleRa
                                        IF_BOARD = 0x10,
                                        MOTHER_BOARD = 0x20,
                                        RF_BOARD = 0x40,
-                                       CPU_BOARD = 0x80
+                                       CPU_BOARD = 0x80,
+                                       HMT_VESUVIUS_MODULE = 0x10
     }
 
     public enum MODEL_TYPE {   MODEL_MS4642A,
@@ -531,7 +532,15 @@ namespace RalleRa
                                   CALIBRATION, FNC_START_SWEEP, IMMEDIATE, MANUAL_MEASURE, START_ALL,
                                   SERV_CMD_CWT,
     // the callers' own values that have no counterpart above
-    A24_INITIATE_USERTRIG_SELF_TEST, A24_START_SELF_TEST, CHANNEL, MFLIBCMD_CAL_AT_THIS_RF, MFLIBCMD_GET_FRONT_PANEL_SELFTEST_STATUS, MFLIBCMD_GET_SYSTEM_SELFTEST_STATUS, MFLIBCMD_REQUEST_CAL_STATUS, START
+    A24_INITIATE_USERTRIG_SELF_TEST, A24_START_SELF_TEST, CHANNEL, MFLIBCMD_CAL_AT_THIS_RF, MFLIBCMD_GET_FRONT_PANEL_SELFTEST_STATUS, MFLIBCMD_GET_SYSTEM_SELFTEST_STATUS, MFLIBCMD_REQUEST_CAL_STATUS, START,
+                                 // the callers' names for the states above
+                                 NONE = START_NONE, FLAT_POWER_CAL = START_FLATNESS_CAL_STATE,
+                                 FNC_PERFORM_PRETUNE_CAL = START_PRETUNE_CAL_STATE, IF_CAL = START_AUTO_IF_CAL_STATE,
+                                 STARTFN_PER_FORM_T_IF_CAL = START_TRIG_IF_CAL_STATE, STARTFN_PER_FORM_VCO_CAL = START_VCO_CAL_STATE,
+                                 STARTFN_MAN_CAL = START_MANUAL_100MHZ_CAL_STATE, SYSTEM_REFERENCE_MANUAL = START_MANUAL_10MHZ_CAL_STATE,
+                                 // states of their own
+                                 IFCAL_DIRECT_INPUT_GAIN = ISR_NIOS_GET_100MHZ_LOAD_TIME_BASE_CAL_CONF + 1, MODULAR_SYNC_HWCAL,
+                                 SPARAM_CALIBRATING, START_MODULAR_MM_ALC_CAL
                                 }
      
     public enum STOP_FUNCTION   { DEFAULT_STOP, POWERUP_STOP, ABORT_CAL_STATE, 
@@ -545,7 +554,8 @@ namespace RalleRa
                                   FNC_STOP_SWEEP_NICELY, KILL, STOP_CHANNEL, STOP_COMMANDED_LOOP_END, STOP_IF_NOT_STOPPED_DATA_INVALID,
                                   SERV_CMD_STOP_ABORT,
     // the callers' own values that have no counterpart above
-    CHANNEL, STOP_CAL, STOP_IF_CAL, STOP_ONLY, STOP_SELF_TEST
+    CHANNEL, STOP_CAL, STOP_IF_CAL, STOP_ONLY, STOP_SELF_TEST,
+                                 ABORT_CALIBRATION = ABORT_CAL_STATE, PRESET
                                 }  
     
     public enum HOLD_FUNCTION   { HOLD_NOW_PER_DISP_CHAN, 
@@ -558,7 +568,10 @@ namespace RalleRa
                                   NONE = 0, Default = 0, ZeroedState = 0, ON = FULL_SWEEP + 1, CHOP_OFF, RF, RF_CW, UnholdState, HOLD_SWEEP, HOLD_INSTANTLY,
                                   // the PC scheduler's own holds
                                   MANUAL_HOLD, PC_CONTROL_HOLD, HOLD_ALL_RFCAL, HOLD_ALL_UTILS, HOLD_PULSE, HOLD_READ, DISPLAY_ERROR, NO_HOLD,
-                                  SERV_CMD_SING_HOLD }
+                                  SERV_CMD_SING_HOLD,
+                                   // the callers' names: hold the active channel now / after one sweep
+                                   HOLD_FUNC_ACTIVE = HOLD_NOW_PER_DISP_CHAN, HOLD_FUNC_SINGLE = SINGLE_AND_HOLD_PER_DISP_CHAN,
+                                   Hold = HOLD_NOW_PER_DISP_CHAN, SingleSweep = SINGLE_AND_HOLD_PER_DISP_CHAN }
 
     public enum UNHOLD_FUNCTION { CONTINUOUS_SWEEP_PER_DISP_CHAN, 
                                   RESTART_SWEEP_PER_DISP_CHAN, 
@@ -568,12 +581,16 @@ namespace RalleRa
                                   GO_FROM_CW, GO_FROM_REPEATED_SWEEP_HOLD, GEN, PTGEN, UNHOLD_FREQ,
                                   // the PC scheduler's own unholds
                                   UNHOLD_ALL_RFCAL, UNHOLD_ALL_UTILS, UNHOLD_NEXT, UNHOLD_NOW, UNHOLD_START,
-                                  None }
+                                  None,
+                                   // the callers' names: the active channel sweeps continuously again
+                                   UNHOLD_FUNC_CONT = CONTINUOUS_SWEEP_PER_DISP_CHAN, Continue = CONTINUOUS_SWEEP_PER_DISP_CHAN,
+                                   Unhold = CONTINUOUS_SWEEP_PER_DISP_CHAN }
 
     public enum POWER_METER_CHANNEL_TYPE { CHANNEL_A_LOW_FREQ,
                                            CHANNEL_A_HIGH_FREQ,
                                            CHANNEL_B_LOW_FREQ,
-                                           CHANNEL_B_HIGH_FREQ
+                                           CHANNEL_B_HIGH_FREQ,
+                                          POWER_METER_A
                                          }
 
 public enum LO_CAL_POWER_METER_CHANNEL_TYPE { LO_CHAN_A_LOW_BAND_CONNECT,
@@ -892,7 +909,8 @@ public enum RCVR_CONFIG { STANDARD, MULT_SRC, MIXER,
                          RCVR_CONFIG_NORMAL, RCVR_CONFIG_REGULAR, RCVR_CONFIG_REGULAR_EXT_MIXER, RCVR_CONFIG_SERIAL,
                          RCVR_CONFIG_MODULAR_BB, RCVR_CONFIG_MODULAR_BB_WITH_EXT_MIXER, RCVR_CONFIG_MODULAR_BB_EXT_MIXERS_OFF,
                          RCVR_CONFIG_MODULAR_MM, RCVR_CONFIG_MM_EXT_MIXERS, RCVR_CONFIG_MM_MMOption10Mode,
-                         RCVR_CONFIG_MM_MMOption10ModeWithBBExtMod, RCVR_CONFIG_MM_MMOption10ExtMixersOff }
+                         RCVR_CONFIG_MM_MMOption10ModeWithBBExtMod, RCVR_CONFIG_MM_MMOption10ExtMixersOff,
+                          RCVR_CONFIG_FIXED, RCVR_CONFIG_3_GHZ, RCVR_CONFIG_6_5_GHZ, RCVR_CONFIG_8_5_GHZ }
     
 /// <summary>
 /// Each option is one independent bit. The numeric suffix is not the bit value; for example,
@@ -1426,7 +1444,8 @@ public enum ALC_SHAPER_DAC_BANDS  { ALC_SHAPER_10000M1H_20000M,
                                     ALC_SHAPER_TOTAL_BANDS }
 
 public enum ALC_CAL_MODULE_TYPE { ALC_CAL_VS,
-                                  ALC_CAL_MOD_BB
+                                  ALC_CAL_MOD_BB,
+                                 ALC_CAL_MODULAR_MM_IF_LEVEL, ALC_CAL_MODULAR_MM_RF_LEVEL
                                 }
 
 /// <summary>
@@ -2600,6 +2619,60 @@ public struct POWER_OFFSET_LIST_CONFIG
     public int numPoints;
 }
 
+    /// <summary>The DSP channel the manual 10 MHz cal runs on.</summary>
+    public static class CHANNEL_NUMBER
+    {
+        public const int DEFAULT_MAN_CHANNEL = (int)CHANNEL_TYPE.CHANNEL1;
+    }
+
+    /// <summary>The DSP channel that settings of the whole instrument (source cal …) go through.</summary>
+    public static class DSP_Accessed_Channels
+    {
+        public const int ACTIVE_CHNL = (int)CHANNEL_TYPE.CHANNEL16;
+    }
+
+    /// <summary>The modular mm-wave ALC cal file has at most one band per ALC_CAL_COEFFICIENTS.Alc_Cal entry.</summary>
+    public const int ModularMMALC_TOTAL_BANDS = ALC_TOTAL_BANDS;
+
+    /// <summary>The port pair whose phase cal coefficients a list holds.</summary>
+    public enum PHASE_CAL_PORT_PAIR_INDEX { PORT_PAIR_1_2 }
+
+    /// <summary>The phase cal frequency list (Hz) as the FPGA code takes it.</summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct PHASE_CAL_FREQ_CONFIG
+    {
+        public int calValuesGood;
+        public int numCalPoints;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 7500)]
+        public double[] freqArray;
+    }
+
+    /// <summary>One port pair's phase cal coefficients (phase deltas) as the FPGA code takes them.</summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct PHASE_CAL_COEFF_CONFIG
+    {
+        public int calValuesGood;
+        public int numCalPoints;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 7500)]
+        public float[] phaseDeltaArray;
+    }
+
+    /// <summary>The phase offset list of a true mode stimulus sweep.</summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct PHASE_OFFSET_LIST_CONFIG
+    {
+        public int numPoints;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 25002)]
+        public float[] phaseOffsetList;
+    }
+
+    /// <summary>The phases of a phase sweep, ended by -1.0.</summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct PHASE_LIST
+    {
+        public int NumPoints;
+        public double[] Phase;
+    }
 }
  
 }

@@ -62,5 +62,9 @@ namespace AC_MiddleTierPublic
         bool PreRefLoops_052 { get; }
         bool ExtALCInput_053 { get; }
         bool Options63Or64Available { get; }
+        /// <summary>A noise figure option is installed (041 or 048).</summary>
+        bool NoiseFigureOptions { get; }
+        /// <summary>Option 045, the PA linearizer tool (differential AM/PM).</summary>
+        bool PALinearizerTool_045 { get; }
     }
 }

@@ -173,6 +173,7 @@ namespace AC_MiddleTierPublic
         bool IsPCControlPointByPoint { get; }
         bool TMSCoherence { get; set; }
         bool RFPowerState { get; set; }
+        void InformUIToUpdateChannelInfo();
     }
 
     /*---------------------------------------------------------------------

@@ -749,5 +749,8 @@ namespace AC_MiddleTierPublic.PostProcessing
         /// type.
         /// </summary>
         double GetSecondaryMatchKValueToUse(MTEnum.SMCSetupType setupType);
+        /// <summary>The mixer cal's power configurations and its receiver cal power settings.</summary>
+        IMixerCalPowerConfigurations MixerCalPowerConfigurations { get; }
+        IMixerCalPowerSettings MixerRcvrCalPowerSettings { get; }
     }
 }

@@ -11,6 +11,7 @@ using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTier.Impl.Sweep;
+using CenterSpace.NMath.Core;
 
 namespace AC_MiddleTier.Impl
 {
@@ -1264,8 +1265,8 @@ namespace AC_MiddleTier.Impl
 
             combinerNetworkFileName += ".s3p";
 
-            HelperFunctions.MakeSurePathExists(NoiseFigureHelperClass.DependencyPath);
-            HelperFunctions.MakeSurePathExists(NoiseFigureHelperClass.NoiseFigurePath);
+            SerializerDeserializerFilesHandler.MakeSurePathExists(NoiseFigureHelperClass.DependencyPath);
+            SerializerDeserializerFilesHandler.MakeSurePathExists(NoiseFigureHelperClass.NoiseFigurePath);
 
             File.Copy(filename, NoiseFigureHelperClass.NoiseFigurePath + combinerNetworkFileName, true);
         }

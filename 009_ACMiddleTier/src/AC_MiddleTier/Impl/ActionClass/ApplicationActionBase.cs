@@ -4020,5 +4020,16 @@ namespace AC_MiddleTier.Impl.ActionClass
         private readonly FreqCalTableCalculationUserMessage freqTableCalculationUserMessage = new FreqCalTableCalculationUserMessage();
 
         #endregion
+
+        /// <summary>
+        /// The true mode stimulus settings waiting to go to the DSP, apart from the sweep's own
+        /// action flags.
+        /// </summary>
+        public TrueModeStimulusActionBitField TrueModeStimulusActionFlag
+        {
+            get { return this.trueModeStimulusActionFlag; }
+        }
+
+        private readonly TrueModeStimulusActionBitField trueModeStimulusActionFlag = new TrueModeStimulusActionBitField(TrueModeStimulusActionBitField.Flag.Clear);
     }
 }

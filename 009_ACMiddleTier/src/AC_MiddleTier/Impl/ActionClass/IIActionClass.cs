@@ -65,5 +65,6 @@ namespace AC_MiddleTier.Impl.ActionClass
         void ClearDataBuffers();
         PulseActionBitField PulseActionFlag { get; }
         void StopFreqTableCalculationMessage();
+        TrueModeStimulusActionBitField TrueModeStimulusActionFlag { get; }
     }
 }

@@ -299,6 +299,15 @@ namespace AC_MiddleTier.Impl.ActionClass
 			/// The true-mode stimulus phase offsets go to the DSP with the measurement configuration.
 			/// </summary>
 			DSPSendPhaseOffset				= DSPSendMeasurementConfigAction,
+			// Settings that travel with a configuration above (every bit is taken): the true mode
+			// stimulus and pulse settings are part of the measurement config, the LO cal setup and
+			// the noise figure cal coefficients go with the applied hardware cal config, the modular
+			// mm-wave ALC setup with the ALC coefficients.
+			SendTrueModeStimulusConfig		= SendMeasConfig,
+			SendPulseConfig					= SendMeasConfig,
+			SendModMMALCSetupConfig			= SendALCCoefficient,
+			DSPSendLOCalSetupConfig			= DSPSendApplyHwCalConfig,
+			DSPSendNoiseFigureCalCoef		= DSPSendApplyHwCalConfig,
 		};
 
 
