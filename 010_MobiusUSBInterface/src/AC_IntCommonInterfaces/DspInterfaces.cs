@@ -62,6 +62,8 @@ namespace AC_IntCommonInterfaces
         DspConst.STATUS_TYPE GetExtSrcInfo(DspConst.EXTERNAL_SRCS id, ref DspConst.EXT_SOURCE_ID srcIDInfo);
         void GetLinearPowerCalCoefficients(ref DspConst.LINEAR_CAL_CONFIG linearPowerCalCoefficient, DspConst.PORT_NUM_TYPE port, DspConst.CHANNEL_TYPE channel);
         void GetSQMPowerCal(ref DspConst.SQM_CAL_CONFIG rtnVal);
+        DspConst.STATUS_TYPE GetPowerMeterType(ref DspConst.POWER_METER_TYPE powerMeterType);
+        DspConst.STATUS_TYPE GetMultiPortId(DspConst.MP_QUERY_TYPE type, ref DspConst.MP_ID mpInfo, ref int address);
     }
 
     public interface IDspExec

@@ -1,0 +1,72 @@
+using System;
+using AC_IntCommonInterfaces;
+using AC_MiddleTierPublic;
+using RalleRa;
+
+namespace AC_MiddleTier.Impl
+{
+    /// <summary>
+    /// The system's power meter access (SystemControl.PowerMeterControl): reports which meter the
+    /// DSP sees and passes the DSP's power meter errors on to the clients.
+    /// </summary>
+    internal class PowerMeter : MTObjectsWithSystemControl, IPowerMeter
+    {
+        private EventHandler<TwoParamEventArgs<MTEnum.PowerMeterError, MTEnum.DisplayInfoType>> powerMeterErrorEvent;
+        private bool connected = false;
+
+        public PowerMeter(SystemControl sysCtrl)
+            : base(sysCtrl)
+        {
+        }
+
+        public event EventHandler<TwoParamEventArgs<MTEnum.PowerMeterError, MTEnum.DisplayInfoType>> PowerMeterErrorEvent
+        {
+            add { this.powerMeterErrorEvent += value; }
+            remove { this.powerMeterErrorEvent -= value; }
+        }
+
+        /// <summary>
+        /// Hooks the power meter errors that the display info parser decodes from the DSP. Called
+        /// each time SystemControl gets its display info parser; the handler is hooked once.
+        /// </summary>
+        internal void ConnectEvent()
+        {
+            if (!connected && SysCtrl.DisplayInfoUtil != null)
+            {
+                SysCtrl.DisplayInfoUtil.PowerMeterErrorEvent += new EventHandler<TwoParamEventArgs<MTEnum.PowerMeterError, MTEnum.DisplayInfoType>>(DisplayInfoUtil_PowerMeterErrorEvent);
+                connected = true;
+            }
+        }
+
+        private void DisplayInfoUtil_PowerMeterErrorEvent(object sender, TwoParamEventArgs<MTEnum.PowerMeterError, MTEnum.DisplayInfoType> e)
+        {
+            if (powerMeterErrorEvent != null)
+                powerMeterErrorEvent(this, e);
+        }
+
+        /// <summary>
+        /// Asks the DSP which power meter is attached. Simulation mode has no meter.
+        /// </summary>
+        public MTEnum.PowerMeterTypeEnum GetPowerMeterType()
+        {
+            if (SysCtrl.IsSimulationMode)
+                return MTEnum.PowerMeterTypeEnum.NoMeter;
+
+            IDspChannel anyChannel = SysCtrl.HamClass.DspChannelCollection.GetChannel((int)DspConst.DSP_CHANNELS.DIF_SVR);
+            DspConst.POWER_METER_TYPE meterType = DspConst.POWER_METER_TYPE.OTHER_POWER_METER;
+            DspConst.STATUS_TYPE status = anyChannel.Query.GetPowerMeterType(ref meterType);
+            if (status != DspConst.STATUS_TYPE.SDD_SUCCESS)
+                return MTEnum.PowerMeterTypeEnum.NoMeter;
+
+            switch (meterType)
+            {
+                case DspConst.POWER_METER_TYPE.RENDALOR_POWER_METER_ONE_SENSOR:
+                    return MTEnum.PowerMeterTypeEnum.RendalorOneSensor;
+                case DspConst.POWER_METER_TYPE.RENDALOR_POWER_METER_TWO_SENSORS:
+                    return MTEnum.PowerMeterTypeEnum.RendalorTwoSensors;
+                default:
+                    return MTEnum.PowerMeterTypeEnum.OtherPowerMeter;
+            }
+        }
+    }
+}
