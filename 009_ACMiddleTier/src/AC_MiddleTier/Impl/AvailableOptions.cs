@@ -81,6 +81,17 @@ namespace AC_MiddleTier.Impl
         public bool EyeDiagram_022 { get { return false; } }
         public bool TransmissionMeasure_021 { get { return false; } }
         public bool TrueBalDiffMeas_043 { get { return false; } }
+        public bool ExpandedIFDigitizerMemory_036 { get { return false; } }
+        public bool IMDView_044 { get { return false; } }
+        public bool EyeDiagram_047 { get { return false; } }
+        public bool SpectrumAnalysis_049 { get { return false; } }
+        public bool Pulse_042 { get { return false; } }
+        public bool FastCW_046 { get { return false; } }
+        public bool PreRefLoops_052 { get { return false; } }
+        public bool ExtALCInput_053 { get { return false; } }
+
+        /// <summary>Options 063 and 064 have no bit in the mask either.</summary>
+        public bool Options63Or64Available { get { return false; } }
 
         public bool AnyModularOptionsAvail
         {

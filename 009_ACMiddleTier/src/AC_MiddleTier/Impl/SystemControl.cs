@@ -806,6 +806,26 @@ namespace AC_MiddleTier.Impl
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Erases a modular mm-wave leveling cal of one port: the IF leveling module's cal or the RF
+		/// (geometric) leveling module's cal. The ALC cal object marks the port's cal removed, which
+		/// queues the hardware cal apply and commits the active channel.
+		/// </summary>
+		public void EraseHardwareCal(MTEnum.HardwareCalModuleToErase moduleType, MTEnum.ALCCalPortType port)
+		{
+			MTEnum.SourceLeveling leveling = (moduleType == MTEnum.HardwareCalModuleToErase.MmRfLevelingModule || moduleType == MTEnum.HardwareCalModuleToErase.mmSourceIF2) ?
+				MTEnum.SourceLeveling.GEOMETRIC : MTEnum.SourceLeveling.IF;
+			MTEnum.PortNumberEnum portNum = MTEnum.PortNumberEnum.Port1;
+			switch (port)
+			{
+				case MTEnum.ALCCalPortType.Port2: portNum = MTEnum.PortNumberEnum.Port2; break;
+				case MTEnum.ALCCalPortType.Port3: portNum = MTEnum.PortNumberEnum.Port3; break;
+				case MTEnum.ALCCalPortType.Port4: portNum = MTEnum.PortNumberEnum.Port4; break;
+			}
+			if (this.Diagnostics.HardwareCal.ModularMMIFLevelingAlcCal.CheckIfCalExist(portNum, leveling))
+				((ModMMAlcCal)this.Diagnostics.HardwareCal.ModularMMIFLevelingAlcCal).SetCalNotExistUponRemoval(portNum, leveling);
+		}
 	}
 
 	#endregion

@@ -125,6 +125,22 @@ namespace AC_MiddleTier.Impl
         }
 
 
+        /// <summary>
+        /// The instrument's own port 1 or 2, whatever the external port test set maps onto the
+        /// port numbers: the attenuators sit in the instrument's own ports.
+        /// </summary>
+        public ISystemPort GetActualAttenuationWithNonExtTestSetPort(MTEnum.NonExtTestSetPortNumberEnum port)
+        {
+            MTEnum.PortNumberEnum portNum = (port == MTEnum.NonExtTestSetPortNumberEnum.Port2) ? MTEnum.PortNumberEnum.Port2 : MTEnum.PortNumberEnum.Port1;
+            foreach (ISystemPort systemPort in SystemPorts)
+            {
+                if (systemPort.Port == portNum)
+                    return systemPort;
+            }
+            return this[portNum];
+        }
+
+
 
 
 

@@ -4,7 +4,6 @@ using System.IO;
 
 using System.Threading;
 
-using AC_CommonInterfacesPublic;
 using AC_DspTypes;
 using BrireZo;
 using AC_MiddleTier.Impl.Sweep;
@@ -12,7 +11,6 @@ using AC_MiddleTier.Impl.Validation;
 using AC_MiddleTier.Impl.StateMachine;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Measurement;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_SerialIO;
 
