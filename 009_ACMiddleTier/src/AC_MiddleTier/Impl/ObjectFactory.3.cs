@@ -400,7 +400,7 @@ namespace AC_MiddleTier.Impl
                // S11 and UDEF.
                if (m_ValleNor == MTEnum.ValleNor.Vesuvius_6800B || m_ValleNor == MTEnum.ValleNor.Vesuvius_3030_FSH3)
                {
-                  var al = new MixedModeResponse(chanNum, tr, appObj);
+                  var al = new MixedModeResponse(chanNum, tr) { ChannelComponents = appObj };
                   al.ActionClass = actionClass;
                   //Reflection Forward
 

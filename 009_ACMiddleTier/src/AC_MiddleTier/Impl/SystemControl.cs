@@ -826,6 +826,11 @@ namespace AC_MiddleTier.Impl
 			if (this.Diagnostics.HardwareCal.ModularMMIFLevelingAlcCal.CheckIfCalExist(portNum, leveling))
 				((ModMMAlcCal)this.Diagnostics.HardwareCal.ModularMMIFLevelingAlcCal).SetCalNotExistUponRemoval(portNum, leveling);
 		}
+
+		/// <summary>
+		/// The Characterization object, made on first use (see the Characterization property).
+		/// </summary>
+		private AC_MiddleTierPublic.Utilities.ICharacterization characterization = null;
 	}
 
 	#endregion

@@ -361,7 +361,7 @@ namespace AC_MiddleTier.Impl
                     // DC1
                     ExternalAnalogIn dc1 = new ExternalAnalogIn(chanNum, MTEnum.ParamDefEnum.EXT_INPUT1
                                                                 , MTEnum.ResponseEnum.EXT_ANALOG_IN_DC_CHAN1
-                                                                , "DC1", appObj) { ActionClass = actionClass };
+                                                                , "DC1") { ActionClass = actionClass, ChannelComponents = appObj };
 
                     RatioData ratioDC1 = new RatioData(201, SysCtrl.ValleNor);
 
@@ -370,7 +370,7 @@ namespace AC_MiddleTier.Impl
                     // DC2
                     ExternalAnalogIn dc2 = new ExternalAnalogIn(chanNum, MTEnum.ParamDefEnum.EXT_INPUT2
                                                                 , MTEnum.ResponseEnum.EXT_ANALOG_IN_DC_CHAN2
-                                                                , "DC2", appObj) { ActionClass = actionClass };
+                                                                , "DC2") { ActionClass = actionClass, ChannelComponents = appObj };
 
                     RatioData ratioDC2 = new RatioData(201, SysCtrl.ValleNor);
 

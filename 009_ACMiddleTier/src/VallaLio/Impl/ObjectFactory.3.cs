@@ -440,19 +440,19 @@ namespace AC_MiddleTier.Impl
                     // creating External Response: DC1 or TO1
                     ExternalAnalogIn DCvIn1 = new ExternalAnalogIn(chanNum,
                         MTEnum.ParamDefEnum.DC1, MTEnum.ResponseEnum.DC1,
-                        "DC1", appObj);
+                        "DC1") { ChannelComponents = appObj };
                     DCvIn1.ActionClass = actionClass;
                     DCvIn1.DataInterface = new RatioData(201, sysCntrl.ValleNor) ;
 
                     // creating External Response: DC2 or TO2
                     ExternalAnalogIn DCvIn2 = new ExternalAnalogIn(chanNum,
                         MTEnum.ParamDefEnum.DC2, MTEnum.ResponseEnum.DC2,
-                        "DC2", appObj);
+                        "DC2") { ChannelComponents = appObj };
                     DCvIn2.ActionClass = actionClass;
                     DCvIn2.DataInterface = new RatioData(201, sysCntrl.ValleNor);
 
                     // Creating Mixed Mode Response
-                    MixedModeResponse mixedModeRes = new MixedModeResponse(chanNum, trace, appObj);
+                    MixedModeResponse mixedModeRes = new MixedModeResponse(chanNum, trace) { ChannelComponents = appObj };
                     mixedModeRes.ActionClass = actionClass;
 
                     // Assigning all the responses to the respColl

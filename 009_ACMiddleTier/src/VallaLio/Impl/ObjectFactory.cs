@@ -519,7 +519,7 @@ numOfChs);
                     DriverConstants.WD_Driver_Device_Info wd_Device_Info = new DriverConstants.WD_Driver_Device_Info();
                     DriverConstants.WD_Driver_RetType deviceChkRetType =
                         DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_GetDeviceInfo(deviceId, out wd_Device_Info);
-                    if (deviceChkRetType == DriverConstants.WD_Driver_RetType.DRIVER_SUCCESS)
+                    if (deviceChkRetType == DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                     {
                         fwVersionNo = wd_Device_Info.dwFirmwareRev;
                         oldestCompVersionNo = wd_Device_Info.dwOldestCompatibleFwRev;
