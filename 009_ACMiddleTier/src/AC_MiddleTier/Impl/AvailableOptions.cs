@@ -92,6 +92,13 @@ namespace AC_MiddleTier.Impl
 
         /// <summary>Options 063 and 064 have no bit in the mask either.</summary>
         public bool Options63Or64Available { get { return false; } }
+        public bool PALinearizerTool_045 { get { return false; } }
+
+        /// <summary>A noise figure option is installed (041 or 048).</summary>
+        public bool NoiseFigureOptions
+        {
+            get { return NoiseFigure_041 || DifferentialNoiseFigure_048; }
+        }
 
         public bool AnyModularOptionsAvail
         {

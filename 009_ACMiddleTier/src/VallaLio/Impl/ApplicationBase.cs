@@ -2613,13 +2613,5 @@ namespace AC_MiddleTier.Impl
 			}
 		}
 		#endregion
-
-		/// <summary>
-		/// The channel's ripple limit controller, held by the channel components.
-		/// </summary>
-		public ChannelRippleLimitController ChannelRippleLimitController
-		{
-			get { return this.ChannelComponents.ChannelRippleLimitController as ChannelRippleLimitController; }
-		}
 	}//class
 }//namespace
