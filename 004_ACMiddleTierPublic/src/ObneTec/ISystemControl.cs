@@ -598,7 +598,7 @@ namespace AC_MiddleTierPublic
         IEnumerator<ITestSet> GetEnumerator();
     }
 
-    public interface ITestSetControl
+    public interface ITestSetControl : IExternalModuleTestBandSetup
     {
         bool IsMMWavePanorama { get; }
         bool IsPanorama { get; set; }

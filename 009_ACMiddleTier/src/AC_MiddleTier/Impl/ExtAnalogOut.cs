@@ -158,6 +158,31 @@ namespace AC_MiddleTier.Impl
                 handler(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// The output line a port key names: the port enum has several names for ports 1 and 2.
+        /// </summary>
+        internal static int LineIndex(MTEnum.PortNumberEnum key)
+        {
+            switch (key)
+            {
+                case MTEnum.PortNumberEnum.Port1:
+                case MTEnum.PortNumberEnum.One:
+                case MTEnum.PortNumberEnum.PortOne:
+                case MTEnum.PortNumberEnum.PortNum1:
+                case MTEnum.PortNumberEnum.TestPort1:
+                case MTEnum.PortNumberEnum.PortNumber1:
+                    return 0;
+                case MTEnum.PortNumberEnum.Port2:
+                case MTEnum.PortNumberEnum.Two:
+                case MTEnum.PortNumberEnum.PortTwo:
+                case MTEnum.PortNumberEnum.PortNum2:
+                case MTEnum.PortNumberEnum.TestPort2:
+                    return 1;
+                default:
+                    return (int)key;
+            }
+        }
+
         internal static void CheckVoltage(float value)
         {
             if (value < minV || value > maxV)
@@ -304,8 +329,8 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         public IDrivenPortVolt this[MTEnum.PortNumberEnum key]
         {
-            get { return Items[(int)key]; }
-            set { Items[(int)key] = (AnalogOutDrivenPortVolt)value; }
+            get { return Items[ExtAnalogOut.LineIndex(key)]; }
+            set { Items[ExtAnalogOut.LineIndex(key)] = (AnalogOutDrivenPortVolt)value; }
         }
 
         public IEnumerator<IDrivenPortVolt> GetEnumerator()
@@ -365,8 +390,8 @@ namespace AC_MiddleTier.Impl
 
         public ITTLLevel this[MTEnum.PortNumberEnum key]
         {
-            get { return Items[(int)key]; }
-            set { Items[(int)key] = (AnalogOutTTLLevel)value; }
+            get { return Items[ExtAnalogOut.LineIndex(key)]; }
+            set { Items[ExtAnalogOut.LineIndex(key)] = (AnalogOutTTLLevel)value; }
         }
 
         public IEnumerator<ITTLLevel> GetEnumerator()
