@@ -880,7 +880,7 @@ namespace AC_MiddleTier.Impl
 			// channel's min/max directly.
 			if (rcvrConfig == MTEnum.ModularRcvrConfig.Broadband084)
 			{
-				ActionClass.AdjustMinMaxFreqsUsingSetForVal(LowFreq, WorkingChan.MaxFreqAllow, WorkingChan.MinFreqAllow, WorkingChan.MaxFreqAllow);
+				ActionClass.AdjustMinMaxFreqs(LowFreq, WorkingChan.MaxFreqAllow, WorkingChan.MinFreqAllow, WorkingChan.MaxFreqAllow);
             }
 			else
 			{
