@@ -12,7 +12,7 @@ namespace AC_MiddleTier.Impl
     internal class PowerMeter : MTObjectsWithSystemControl, IPowerMeter
     {
         private EventHandler<TwoParamEventArgs<MTEnum.PowerMeterError, MTEnum.DisplayInfoType>> powerMeterErrorEvent;
-        private bool connected = false;
+        private ParseDisplayInfo connectedUtil = null;
 
         public PowerMeter(SystemControl sysCtrl)
             : base(sysCtrl)
@@ -27,15 +27,19 @@ namespace AC_MiddleTier.Impl
 
         /// <summary>
         /// Hooks the power meter errors that the display info parser decodes from the DSP. Called
-        /// each time SystemControl gets its display info parser; the handler is hooked once.
+        /// each time SystemControl gets its display info parser; a parser is hooked once, and a
+        /// replaced one is unhooked.
         /// </summary>
         internal void ConnectEvent()
         {
-            if (!connected && SysCtrl.DisplayInfoUtil != null)
-            {
-                SysCtrl.DisplayInfoUtil.PowerMeterErrorEvent += new EventHandler<TwoParamEventArgs<MTEnum.PowerMeterError, MTEnum.DisplayInfoType>>(DisplayInfoUtil_PowerMeterErrorEvent);
-                connected = true;
-            }
+            ParseDisplayInfo util = SysCtrl.DisplayInfoUtil;
+            if (util == connectedUtil)
+                return;
+            if (connectedUtil != null)
+                connectedUtil.PowerMeterErrorEvent -= DisplayInfoUtil_PowerMeterErrorEvent;
+            if (util != null)
+                util.PowerMeterErrorEvent += DisplayInfoUtil_PowerMeterErrorEvent;
+            connectedUtil = util;
         }
 
         private void DisplayInfoUtil_PowerMeterErrorEvent(object sender, TwoParamEventArgs<MTEnum.PowerMeterError, MTEnum.DisplayInfoType> e)
