@@ -2035,6 +2035,7 @@ public struct MEAS_CONFIG
     public RCVR_CONFIG RcvrConfig;
     public uint HighStabilityHB3State;
     public uint IsRFPowerOff;
+    public ALC_INPUT ALCInput;
 }
 
 /// <summary>
