@@ -2054,6 +2054,7 @@ public struct MEAS_CONFIG
     public RCVR_CONFIG RcvrConfig;
     public uint HighStabilityHB3State;
     public uint IsRFPowerOff;
+    public ALC_INPUT ALCInput;
 }
 
 /// <summary>

@@ -581,6 +581,7 @@ namespace AC_MiddleTierPublic
         int LODiv { get; set; }
         int RFMult { get; set; }
         int LOMult { get; set; }
+        bool CommonOffset { get; }
     }
 
 
@@ -597,7 +598,7 @@ namespace AC_MiddleTierPublic
         IEnumerator<ITestSet> GetEnumerator();
     }
 
-    public interface ITestSetControl
+    public interface ITestSetControl : IExternalModuleTestBandSetup
     {
         bool IsMMWavePanorama { get; }
         bool IsPanorama { get; set; }
