@@ -2223,13 +2223,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
             if (RFCalibratorHelper.RequireThruRecip(CalType))
             {
                 cal.CalKitDataIn(ACMTEnum.StdType.ThruCal, ACMTEnum.StdParam.ThruLength,
-                    PortSelection, ((ICalModel)TransmissionPorts[ACMTEnum.TransmissionPort.Transmission12]).Length);
+                    PortSelection, ((ICalModel)TransmissionPorts[ACMTEnum.TransmissionPort.Port12]).Length);
                 cal.CalKitDataIn(ACMTEnum.StdType.ThruCal, ACMTEnum.StdParam.ThruRefFreq,
-                    PortSelection, TransmissionPorts[ACMTEnum.TransmissionPort.Transmission12].RefFrequency);
+                    PortSelection, TransmissionPorts[ACMTEnum.TransmissionPort.Port12].RefFrequency);
                 cal.CalKitDataIn(ACMTEnum.StdType.ThruCal, ACMTEnum.StdParam.ThruHeadZ0,
-                    PortSelection, TransmissionPorts[ACMTEnum.TransmissionPort.Transmission12].Impedance);
+                    PortSelection, TransmissionPorts[ACMTEnum.TransmissionPort.Port12].Impedance);
                 cal.CalKitDataIn(ACMTEnum.StdType.ThruCal, ACMTEnum.StdParam.ThruLoss,
-                    PortSelection, TransmissionPorts[ACMTEnum.TransmissionPort.Transmission12].LineLoss);
+                    PortSelection, TransmissionPorts[ACMTEnum.TransmissionPort.Port12].LineLoss);
             }
         }
 
@@ -2308,13 +2308,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 if (solX.FactoryCalInProgress())
                 {
                     cal.CalKitDataIn(ACMTEnum.StdType.ThruCal, ACMTEnum.StdParam.ThruLength,
-                        portSelection, solX.FactoryRFCal.Thrus[ACMTEnum.TransmissionPort.Transmission12].Length);
+                        portSelection, solX.FactoryRFCal.Thrus[ACMTEnum.TransmissionPort.Port12].Length);
                     cal.CalKitDataIn(ACMTEnum.StdType.ThruCal, ACMTEnum.StdParam.ThruRefFreq,
-                        portSelection, solX.FactoryRFCal.Thrus[ACMTEnum.TransmissionPort.Transmission12].RefFrequency);
+                        portSelection, solX.FactoryRFCal.Thrus[ACMTEnum.TransmissionPort.Port12].RefFrequency);
                     cal.CalKitDataIn(ACMTEnum.StdType.ThruCal, ACMTEnum.StdParam.ThruHeadZ0,
-                        portSelection, solX.FactoryRFCal.Thrus[ACMTEnum.TransmissionPort.Transmission12].Impedance);
+                        portSelection, solX.FactoryRFCal.Thrus[ACMTEnum.TransmissionPort.Port12].Impedance);
                     cal.CalKitDataIn(ACMTEnum.StdType.ThruCal, ACMTEnum.StdParam.ThruLoss,
-                        portSelection, solX.FactoryRFCal.Thrus[ACMTEnum.TransmissionPort.Transmission12].LineLoss);
+                        portSelection, solX.FactoryRFCal.Thrus[ACMTEnum.TransmissionPort.Port12].LineLoss);
                 }
             }
         }
