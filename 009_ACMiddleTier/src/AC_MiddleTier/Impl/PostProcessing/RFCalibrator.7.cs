@@ -936,7 +936,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         // inHybridCal is set before the setup is handed off, and it stays set even if the setup
         // throws.
         this.inHybridCal = true;
-        return this.HybridCal.InputHybridCalSetup(this, calType, calPort, numFiles, file1Path, file2Path, file3Path, file4Path);
+        return ((Calibration.HybridCal)this.HybridCal).InputHybridCalSetup(this, calType, calPort, numFiles, file1Path, file2Path, file3Path, file4Path);
       }
       catch (Exception e)
       {
@@ -965,7 +965,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         // inHybridCal is set before the setup is handed off, and it stays set even if the setup
         // throws.
         this.inHybridCal = true;
-        return this.HybridCal.InputHybridCalSetupForTwoPortToFourPort(this, calType, calPort, numFiles, calAPort, file1Path, file2Path);
+        return ((Calibration.HybridCal)this.HybridCal).InputHybridCalSetupForTwoPortToFourPort(this, calType, calPort, numFiles, calAPort, file1Path, file2Path);
       }
       catch (Exception e)
       {

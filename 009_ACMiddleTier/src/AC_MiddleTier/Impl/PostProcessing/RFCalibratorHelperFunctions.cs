@@ -130,11 +130,17 @@ namespace AC_MiddleTier.Impl.PostProcessing
         /// </summary>
         internal static bool IsIncompatiblePortsInFile(RFCalibrator cal)
         {
+            return IsIncompatiblePortsInFile(cal, SystemControl.Instance.Configuration);
+        }
+
+        /// <summary>As above, against the given system configuration.</summary>
+        internal static bool IsIncompatiblePortsInFile(RFCalibrator cal, ISystemConfiguration config)
+        {
             if (cal == null)
             {
                 return true;
             }
-            if (SystemControl.Instance.Configuration.IsExternalPortsTestSetOn)
+            if (config.IsExternalPortsTestSetOn)
             {
                 return false;
             }
