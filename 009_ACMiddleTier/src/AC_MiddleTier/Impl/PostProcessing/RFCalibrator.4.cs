@@ -184,7 +184,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             else
             {
-                IRFPortConnector conn;
+                ISOLXCalPort conn;
                 // The sliding-load decision uses only the first frequency of the sweep. An empty
                 // FrequencyIndexes throws here, and the caller's catch logs it.
                 double freqFirst = ChannelComponents.FrequencyList[ChannelComponents.FrequencyIndexes[0]];
@@ -435,7 +435,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             else
             {
-                IRFPortConnector conn;
+                ISSLTCalPort conn;
                 double freqFirst = ChannelComponents.FrequencyList[ChannelComponents.FrequencyIndexes[0]];
 
                 conn = ssltCal.PortConnectors[(PortNumberEnum)firstPortInt];

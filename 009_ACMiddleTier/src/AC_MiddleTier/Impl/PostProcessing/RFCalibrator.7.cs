@@ -447,7 +447,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             this.RecallBaseCal();
             this.CalStatus = true;
 
-            ApplicationWrapper appWrapper = this.SysCtrl.ChannelCollection[this.ChannelComponents.ChanNum];
+            AC_MiddleTierPublic.IChannel appWrapper = this.SysCtrl.ChannelCollection[this.ChannelComponents.ChanNum];
             appWrapper.CurrentApplication.Commit();
           }
           else

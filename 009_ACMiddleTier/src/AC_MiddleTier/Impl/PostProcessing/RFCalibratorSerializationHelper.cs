@@ -57,7 +57,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 ssltCal.PortConnectors.AssignCommonStruct(commonRFCalAcces);
 
                 ssstCal.CommonRFStructures = commonRFCalAcces;
-                ssstCal.PortConnectors.AssignCommonStruct(commonRFCalAcces);
+                ((Calibration.SSSTCalPortCollection)ssstCal.PortConnectors).AssignCommonStruct(commonRFCalAcces);
 
                 //Fix for Defect#8860.
                 //if Cal is calmegnals, then it is one of those lrx cal.
@@ -96,7 +96,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             ssltCal.PortConnectors.AssignCommonStruct(commonRFCalAcces);
 
                             ssstCal.CommonRFStructures = commonRFCalAcces;
-                            ssstCal.PortConnectors.AssignCommonStruct(commonRFCalAcces);
+                            ((Calibration.SSSTCalPortCollection)ssstCal.PortConnectors).AssignCommonStruct(commonRFCalAcces);
                         }
                         catch (Exception) { }
                         // Unlike the Legacy branch, these lines have no null checks, so a null

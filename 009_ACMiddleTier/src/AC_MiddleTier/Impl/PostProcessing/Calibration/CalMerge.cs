@@ -276,7 +276,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 if (null == BaseCal)
                 {
                     //initalize if null
-                    BaseCal = CalFactory.orderCal(SysCtrl.ValleNor);
+                    BaseCal = CalFactory.orderCal();
                 }
 
                 //allocate memory for error terms needed, for VectorPair with 2 error terms, we can allocate 1 space

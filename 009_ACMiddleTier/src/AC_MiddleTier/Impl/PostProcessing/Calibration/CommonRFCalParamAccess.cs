@@ -1924,13 +1924,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             }
         }
 
-        private AC_MiddleTier.Impl.PostProcessing.Calibration.RFCalibrator Calibrator
+        private AC_MiddleTier.Impl.PostProcessing.RFCalibrator Calibrator
         {
             get
             {
                 if (channelComponents != null)
                 {
-                    return (AC_MiddleTier.Impl.PostProcessing.Calibration.RFCalibrator)(ChannelComponents.TrCalibrator);
+                    return (AC_MiddleTier.Impl.PostProcessing.RFCalibrator)(ChannelComponents.TrCalibrator);
                 }
                 return null;
             }

@@ -284,7 +284,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     // changed.
                     if (NumberOfShortsChangedEvent != null)
                         NumberOfShortsChangedEvent(this, new TwoParamEventArgs<uint, PortNumberEnum>(this.numShorts, this.portID));
-                    ((RFCalibrator)this.CommonStruct.Parent).SetActionNeeded(ActionNeededEnum.RFCalCalTypeChanged);
+                    ((RFCalibrator)this.CommonStruct.Parent).SetActionNeeded((ushort)CalActionBitField.ActionFlag.CalType);
                 }
                 catch (Exception)
                 {
@@ -311,7 +311,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     if (UseMatchChangedEvent != null)
                         UseMatchChangedEvent(this, new TwoParamEventArgs<bool, PortNumberEnum>(this.UseMatch, this.portID));
 
-                    ((RFCalibrator)this.CommonStruct.Parent).SetActionNeeded(ActionNeededEnum.RFCalCalTypeChanged);
+                    ((RFCalibrator)this.CommonStruct.Parent).SetActionNeeded((ushort)CalActionBitField.ActionFlag.CalType);
                 }
                 catch (Exception)
                 {

@@ -112,7 +112,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 breakpointFreq = value;
                 if (commonStruct != null)
                 {
-                    commonStruct.SetActionNeeded(MTEnum.Action.Cal);
+                    commonStruct.SetActionNeeded((ushort)CalActionBitField.ActionFlag.RestartAction);
                 }
             }
         }

@@ -100,7 +100,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     {
                         this.commonStruct.CalType = this.calType;
                     }
-                    this.commonStruct.SetActionNeeded(MTEnum.ActionNeeded.Autocal);
+                    this.commonStruct.SetActionNeeded((ushort)CalActionBitField.ActionFlag.CalType);
                 }
             }
         }
