@@ -2114,5 +2114,39 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 
             tw.WriteEndElement();
         }
+
+        /// <summary>
+        /// Installs an LRX cal kit file (.lcf) as the given cal's kit in every channel's
+        /// calibrator; true when every channel read it.
+        /// </summary>
+        public bool ReadLRXXMLFileIntoMT(string fileName, CalNum calNum)
+        {
+            bool allRead = true;
+            if (SysCtrl.ChannelCollection == null)
+                return false;
+            foreach (IChannel channel in SysCtrl.ChannelCollection)
+            {
+                LineType lineType = channel.TransmisionReflection.RFCalibrator.LineType;
+                allRead &= channel.TransmisionReflection.RFCalibrator.TRXParams.ReadKitFromXMLFile(fileName, ref lineType, calNum);
+            }
+            return allRead;
+        }
+
+        /// <summary>
+        /// Installs an mTRL cal kit file (.mlcf) as the given cal's kit in every channel's
+        /// calibrator; true when every channel read it.
+        /// </summary>
+        public bool ReadMTRLXMLFileIntoMT(string fileName, CalNum calNum)
+        {
+            bool allRead = true;
+            if (SysCtrl.ChannelCollection == null)
+                return false;
+            foreach (IChannel channel in SysCtrl.ChannelCollection)
+            {
+                LineType lineType;
+                allRead &= channel.TransmisionReflection.RFCalibrator.MTRLParams.ReadKitFromXMLFile(fileName, out lineType, calNum);
+            }
+            return allRead;
+        }
     }
 }
