@@ -29,9 +29,10 @@ namespace Rendalor.Calibration
 		/// </summary>
 		/// <param name="thisPort"></param>
 		/// <returns></returns>
-		protected bool UseS2PThru(AC_MiddleTierPublic.MTEnum.CalPort thisPort)
+		protected bool UseS2PThruOn(AC_MiddleTierPublic.MTEnum.CalPort thisPort)
 		{
-			bool useTrueThru = false;
+			// The middle tier's SOLX cal sets UseS2PThru while its S2P file's thru is in the cal.
+			bool useTrueThru = this.UseS2PThru;
 			// Calibration ports and transmission ports are different enum types, so they are
 			// matched by their integer values. The two enums must keep the same numbering.
 			foreach (AC_MiddleTierPublic.MTEnum.TransmissionPort transPort in this.ChannelAccessPoint.TrCalibrator.TransmissionPorts.Keys)
@@ -41,7 +42,7 @@ namespace Rendalor.Calibration
 					var thisConfig =
 					   this.ChannelAccessPoint.TrCalibrator.TransmissionPorts[transPort];
 					// Only a ThroughS2P line selection counts. A matching port with any other
-					// selection, or no matching port, returns false.
+					// selection, or no matching port, leaves the answer to UseS2PThru.
 					if (thisConfig.LineSelection == AC_MiddleTierPublic.MTEnum.LineSelection.ThroughS2P)
 					{
 						useTrueThru = true;
@@ -52,6 +53,12 @@ namespace Rendalor.Calibration
 			// set a local flag so that we default back to the "TrackingThru" rather than the "Through" when we can't find it in our dictionaru
 			return useTrueThru;
 		}
+
+		/// <summary>
+		/// True while the thru of the cal is the characterized thru of an S2P file (its data given
+		/// by SetCharData for ThroughDone); reset after the cal is performed.
+		/// </summary>
+		public bool UseS2PThru { get; set; }
 		#region New external interface
 		/// <summary>
 		/// Slots 0 to 3 of m_BreakPointList hold LOWBREAK1, LOWBREAK2, HIGHBREAK1 and HIGHBREAK2 in

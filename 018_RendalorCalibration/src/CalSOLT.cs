@@ -659,7 +659,7 @@ namespace Rendalor.Calibration
 
             if (myModel == MTEnum.CalType.Port1Only)
             {
-                if (myThru || UseS2PThru(MTEnum.CalPort.COM12))
+                if (myThru || UseS2PThruOn(MTEnum.CalPort.COM12))
                 {
                     DoubleComplexVector thruModel = (DoubleComplexVector)GetCalStandardModel("T12");
                     tmp2 = (DoubleComplexVector)sData[T21] / thruModel;
@@ -677,7 +677,7 @@ namespace Rendalor.Calibration
                     }
                 }
             }
-            else if (myThru || UseS2PThru(MTEnum.CalPort.COM12))
+            else if (myThru || UseS2PThruOn(MTEnum.CalPort.COM12))
             {
                 DoubleComplexVector thruModel = (DoubleComplexVector)GetCalStandardModel("T12");
                 tmp2 = (DoubleComplexVector)sData[T12] / thruModel;
@@ -712,7 +712,7 @@ namespace Rendalor.Calibration
 
             if (myModel == MTEnum.CalType.Port1Only)
             {
-                if (myThru || UseS2PThru(MTEnum.CalPort.COM12))
+                if (myThru || UseS2PThruOn(MTEnum.CalPort.COM12))
                 {
                     DoubleComplexVector thruModel = (DoubleComplexVector)GetCalStandardModel("T12");
                     DoubleComplexVector tmp2 = (DoubleComplexVector)sData[T21] / thruModel;
@@ -730,7 +730,7 @@ namespace Rendalor.Calibration
                     }
                 }
             }
-            else if (myThru || UseS2PThru(MTEnum.CalPort.COM12))
+            else if (myThru || UseS2PThruOn(MTEnum.CalPort.COM12))
             {
                 DoubleComplexVector thruModel = (DoubleComplexVector)GetCalStandardModel("T12");
                 DoubleComplexVector tmp2 = (DoubleComplexVector)sData[T12] / thruModel;
@@ -772,7 +772,7 @@ namespace Rendalor.Calibration
 
             //boolean to check the thru model type
             bool myThru = GetCalStandardModelComplexThru("T12");
-            bool myS2P = UseS2PThru(MTEnum.CalPort.COM12);
+            bool myS2P = UseS2PThruOn(MTEnum.CalPort.COM12);
 
             if (myModel == MTEnum.CalType.Port2_1Port)
             {
@@ -1003,7 +1003,7 @@ namespace Rendalor.Calibration
 
             //boolean to check the thru model type
             bool myThru = GetCalStandardModelComplexThru("T12");
-            bool myS2P = UseS2PThru(MTEnum.CalPort.COM12);
+            bool myS2P = UseS2PThruOn(MTEnum.CalPort.COM12);
 
             if (myModel == MTEnum.CalType.Port2_1Port)
             {
@@ -1149,7 +1149,7 @@ namespace Rendalor.Calibration
             //boolean to check the thru model type
             bool myThru = GetCalStandardModelComplexThru("T12");
             bool myCompareMethod = calMethod == MTEnum.CalMethod.SSst2 || calMethod == MTEnum.CalMethod.SSolt || calMethod == MTEnum.CalMethod.MidRange;
-            if (myCompareMethod && UseS2PThru(MTEnum.CalPort.COM12)) // S2P
+            if (myCompareMethod && UseS2PThruOn(MTEnum.CalPort.COM12)) // S2P
             {
                 List<MTEnum.ErrorTerms> NotDoneTerms = Load_Calc_Derive_Terms(CalPort);
                 List<MTEnum.ErrorTerms> DoneTerms = new List<MTEnum.ErrorTerms>();
@@ -1422,7 +1422,7 @@ namespace Rendalor.Calibration
             //boolean to check the thru model type
             bool myThru = GetCalStandardModelComplexThru("T12");
 
-            if (UseS2PThru(CalPort))
+            if (UseS2PThruOn(CalPort))
             {
                 List<MTEnum.ErrorTerms> NotDoneTerms = Load_Calc_Derive_Terms(CalPort);
                 List<MTEnum.ErrorTerms> DoneTerms = new List<MTEnum.ErrorTerms>();
@@ -2684,10 +2684,10 @@ namespace Rendalor.Calibration
             {
                 FillOCX(1, 2, "EP1LX", 1);
 
-                if (myS2P || UseS2PThru(myPort))
+                if (myS2P || UseS2PThruOn(myPort))
                 {
                     // Get the appropriate s2p model
-                    if (UseS2PThru(myPort))
+                    if (UseS2PThruOn(myPort))
                         myFloatCV = (DoubleComplexVector)GetCalStandardModel("TYYP2");
                     else
                         myFloatCV = (DoubleComplexVector)GetCalStandardModel("BX_1");
@@ -2722,10 +2722,10 @@ namespace Rendalor.Calibration
             {
                 FillOCX(2, 1, "EP2LX", 7);
 
-                if (myS2P || UseS2PThru(myPort))
+                if (myS2P || UseS2PThruOn(myPort))
                 {
                     // Get the appropriate s2p model
-                    if (UseS2PThru(myPort))
+                    if (UseS2PThruOn(myPort))
                         myFloatCV = (DoubleComplexVector)GetCalStandardModel("TYYP1");
                     else
                         myFloatCV = (DoubleComplexVector)GetCalStandardModel("BX_1");
@@ -2993,10 +2993,10 @@ namespace Rendalor.Calibration
             myIndex = GetAppropriateTransmissiveTrackingTermsForMixerCal(myPort, myModel);
             if (myModel == MTEnum.CalType.MixerGainCal_P1)
             {
-                if (myS2P || UseS2PThru(myPort))
+                if (myS2P || UseS2PThruOn(myPort))
                 {
                     // Get the appropriate s2p model
-                    if (UseS2PThru(myPort))
+                    if (UseS2PThruOn(myPort))
                         myFloatCV = (DoubleComplexVector)GetCalStandardModel("TYYP2");
                     else
                         myFloatCV = (DoubleComplexVector)GetCalStandardModel("BX_1");
@@ -3024,10 +3024,10 @@ namespace Rendalor.Calibration
             }
             else
             {
-                if (myS2P || UseS2PThru(myPort))
+                if (myS2P || UseS2PThruOn(myPort))
                 {
                     // Get the appropriate s2p model
-                    if (UseS2PThru(myPort))
+                    if (UseS2PThruOn(myPort))
                         myFloatCV = (DoubleComplexVector)GetCalStandardModel("TYYP1");
                     else
                         myFloatCV = (DoubleComplexVector)GetCalStandardModel("BX_1");

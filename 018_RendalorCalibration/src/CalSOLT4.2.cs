@@ -874,7 +874,7 @@ namespace Rendalor.Calibration
             bool s2pThru = GetCalStandardModelComplexThru(strPort);
             if (myModel == AC_MiddleTierPublic.MTEnum.CalType.MTE04QuadNRefl)
             {
-                if ((s2pThru) || (UseS2PThru(p)))
+                if ((s2pThru) || (UseS2PThruOn(p)))
                 {
                     DoubleComplexVector expData = (DoubleComplexVector)GetCalStandardModel(strPort);
                     // With an S2P thru the measured transmission is divided by the modelled one,
@@ -892,7 +892,7 @@ namespace Rendalor.Calibration
             }
             else
             {
-                if ((s2pThru) || (UseS2PThru(p)))
+                if ((s2pThru) || (UseS2PThruOn(p)))
                 {
                     DoubleComplexVector expData = (DoubleComplexVector)GetCalStandardModel(strPort);
                     dataer = (DoubleComplexVector)sData[Txy] / expData;
@@ -930,7 +930,7 @@ namespace Rendalor.Calibration
             DoubleComplexVector dataer;
             if (myModel == AC_MiddleTierPublic.MTEnum.CalType.MTE04QuadNRefl)
             {
-                if ((s2pThru) || (UseS2PThru(p)))
+                if ((s2pThru) || (UseS2PThruOn(p)))
                 {
                     DoubleComplexVector expData = (DoubleComplexVector)GetCalStandardModel(strPort);
                     dataer = (DoubleComplexVector)sData[Tyx] / expData;
@@ -946,7 +946,7 @@ namespace Rendalor.Calibration
             }
             else
             {
-                if ((s2pThru) || (UseS2PThru(p)))
+                if ((s2pThru) || (UseS2PThruOn(p)))
                 {
                     DoubleComplexVector expData = (DoubleComplexVector)GetCalStandardModel(strPort);
                     dataer = (DoubleComplexVector)sData[Txy] / expData;

@@ -32,7 +32,7 @@ namespace Rendalor.Calibration
 			// A complex thru model or an S2P file switches to the full two-port de-embedding
 			// below, which ignores the delay vectors.
 			bool getCalStandardModelComplexThru = this.GetCalStandardModelComplexThru(this.strPort);
-			bool useS2P = this.UseS2PThru(thrus);
+			bool useS2P = this.UseS2PThruOn(thrus);
 			if (myModel == AC_MiddleTierPublic.MTEnum.CalType.S12)
 			{
 				// Forward one-port terms (directivity, source match, reflection tracking) must
@@ -317,7 +317,7 @@ namespace Rendalor.Calibration
 			delayInv = NMathFunctions.Exp(delayInv);
 			// The thru model here is always "T12", whatever the port pair.
 			bool getCalStandardModelComplexThru = this.GetCalStandardModelComplexThru("T12");
-			bool useS2P = this.UseS2PThru(this.CalPort);
+			bool useS2P = this.UseS2PThruOn(this.CalPort);
 			if (myModel == AC_MiddleTierPublic.MTEnum.CalType.S12)
 			{
 				if (getCalStandardModelComplexThru || useS2P)

@@ -587,7 +587,7 @@ namespace Rendalor.Calibration
             DoubleComplexVector doubleComplexVector2;
             DoubleComplexVector doubleComplexVector3;
             DoubleComplexVector doubleComplexVector4;
-            if (this.UseS2PThru(calPort))
+            if (this.UseS2PThruOn(calPort))
             {
                 doubleComplexVector1 = (DoubleComplexVector)base.GetCalStandardModel(strPort11);
                 doubleComplexVector2 = (DoubleComplexVector)base.GetCalStandardModel(strPort12);

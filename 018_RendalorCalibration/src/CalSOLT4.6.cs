@@ -42,7 +42,7 @@ namespace Rendalor.Calibration
                             thruMethod = PortCalMethod[thisPort];
                             // A complex thru model wins unless the method is TRL. An S2P thru
                             // always goes through the complex-model path, whatever the method.
-                            if ((complexModel && (thruMethod != MTEnum.CalMethod.calMethodTRL)) || UseS2PThru(thisPort))
+                            if ((complexModel && (thruMethod != MTEnum.CalMethod.calMethodTRL)) || UseS2PThruOn(thisPort))
                             {
                                 DoComplexModelThru(enumNotDoneTermsTS, enumDoneTermsTS, thisPort);
                             }

@@ -437,7 +437,7 @@ namespace Rendalor.Calibration
             calmethod = PortCalMethod[thisPort];
             // A complex thru model is ignored under MANUALSOLR, unless an S2P thru is in use for
             // the port.
-            if ((complexThru && calmethod !=MTEnum.CalMethod.MANUALSOLR) || UseS2PThru(thisPort))
+            if ((complexThru && calmethod !=MTEnum.CalMethod.MANUALSOLR) || UseS2PThruOn(thisPort))
             {
                 // User supplied Comlex Model - Two port SOLT
                 // A calculations by specialized function

@@ -362,7 +362,7 @@ namespace Rendalor.Calibration
 			DET = new DoubleComplexVector(NPoints);
 			DoubleVector dTemp2 = new DoubleVector(NPoints);
 			bool s12unk = GetCalStandardModelComplexThru("T12");
-			bool s2pflag = UseS2PThru(AC_MiddleTierPublic.MTEnum.CalPort.PORT12);
+			bool s2pflag = UseS2PThruOn(AC_MiddleTierPublic.MTEnum.CalPort.PORT12);
 			// Ideal true thru: load match and tracking come straight from the measured thru, with
 			// the thru's electrical length removed through exp(±j·2π·len·f/c) factors. The method
 			// returns early, so the model-based path below is skipped.
@@ -409,7 +409,7 @@ namespace Rendalor.Calibration
 				}
 				return;
 			}
-			else if ((UseTrueThru == true) && (UseS2PThru(AC_MiddleTierPublic.MTEnum.CalPort.PORT12) == true))
+			else if ((UseTrueThru == true) && (UseS2PThruOn(AC_MiddleTierPublic.MTEnum.CalPort.PORT12) == true))
 			{
 				GMAIA = (DoubleComplexVector)GetCalStandardModelS2PThru("T11");
 				GMAIB = (DoubleComplexVector)GetCalStandardModelS2PThru("T12");
@@ -497,7 +497,7 @@ namespace Rendalor.Calibration
 			earel = NMathFunctions.Exp(earel);
 			
 			bool s12unk = GetCalStandardModelComplexThru("T12");
-			bool s2pflag = UseS2PThru(AC_MiddleTierPublic.MTEnum.CalPort.PORT12);
+			bool s2pflag = UseS2PThruOn(AC_MiddleTierPublic.MTEnum.CalPort.PORT12);
 			if (myModel == AC_MiddleTierPublic.MTEnum.CalType.PORT12)
 			{
 
@@ -522,7 +522,7 @@ namespace Rendalor.Calibration
 					}
 					return;
 				}
-                else if (UseTrueThru && UseS2PThru(AC_MiddleTierPublic.MTEnum.CalPort.PORT12))
+                else if (UseTrueThru && UseS2PThruOn(AC_MiddleTierPublic.MTEnum.CalPort.PORT12))
 				{
 					GMAIA = (DoubleComplexVector)GetCalStandardModelS2PThru(strPort11);
 					GMAIB = (DoubleComplexVector)GetCalStandardModelS2PThru(strPort12);
@@ -586,7 +586,7 @@ namespace Rendalor.Calibration
 					}
 					return;
 				}
-				else if (UseTrueThru && UseS2PThru(AC_MiddleTierPublic.MTEnum.CalPort.PORT12))
+				else if (UseTrueThru && UseS2PThruOn(AC_MiddleTierPublic.MTEnum.CalPort.PORT12))
 				{
 				    GMAIA = (DoubleComplexVector)GetCalStandardModelS2PThru(strPort11);
 					GMAIB = (DoubleComplexVector)GetCalStandardModelS2PThru(strPort12);

@@ -824,7 +824,7 @@ namespace Rendalor.Calibration
 
             //start
             init_Quad(thisPort);
-            bool useS2PThruFile = UseS2PThru(thisPort);
+            bool useS2PThruFile = UseS2PThruOn(thisPort);
             // Every pair except 1-2 is reached through the generic x/y model keys. Pair 1-2 and
             // S2P-file thrus keep whatever strPort* names init_Quad set.
             if (thisPort != CalPort.CalPort_12 && !useS2PThruFile)
@@ -979,7 +979,7 @@ namespace Rendalor.Calibration
 
             CalPort thisPort = CalPort;
             init_Quad(thisPort);
-            bool useS2PThruFile = UseS2PThru(thisPort);
+            bool useS2PThruFile = UseS2PThruOn(thisPort);
             if (CalPort != CalPort.CalPort_12 && !useS2PThruFile)
             {
                 strPort = "Txy";
