@@ -599,21 +599,10 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     }
 
     /// <summary>
-    /// The auto-cal names its characterization's ports as calibration ports; the cal engine takes
-    /// them as port bits.
+    /// A calibration port as the port bits the four-port measurements combine.
     /// </summary>
     internal static class RFCalACCharDataExtensions
     {
-        public static void SetCharData(this BaseCal cal, CalMeasurementType standard, CalPort port, CenterSpace.NMath.Core.DoubleComplexVector dcv)
-        {
-            cal.SetCharData(standard, ToCalPortBit(port), dcv);
-        }
-
-        public static void SetCharData(this BaseCal cal, CalMeasurementType standard, CalPort port, ResponseEnum resp, CenterSpace.NMath.Core.DoubleComplexVector dcv)
-        {
-            cal.SetCharData(standard, ToCalPortBit(port), resp, dcv);
-        }
-
         internal static CalPortBit ToCalPortBit(CalPort port)
         {
             switch (port)
