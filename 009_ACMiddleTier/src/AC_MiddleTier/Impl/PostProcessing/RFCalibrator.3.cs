@@ -946,7 +946,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             if (temppar[i].Response is MixedModeResponse)
                             {
                                 MTEnum.ResponseEnum re = ((IResponseSetting)(temppar[i].Response)).ParamName;
-                                IMMTParticipant mmt = temppar[i].MixedMode;
+                                IMixedModeResponse mmt = temppar[i].MixedMode;
                                 this.BaseCal.PerformMixedModeTransform(i);
                             }
                         }
