@@ -139,6 +139,28 @@ namespace AC_MiddleTier.Impl.PostProcessing
             calEffPwrUsed = new List<float>(new float[numFreq]);
         }
 
+        /// <summary>
+        /// A cal put together from other cals' points (sorted by frequency), as the mixer cals
+        /// combine the driving port's and the receiver port's cals; it exists and is applied.
+        /// </summary>
+        internal void LoadCombined(List<IIRcvrCalObject> points, MTEnum.PortNumberEnum drivingPort)
+        {
+            this.drivingPort = drivingPort;
+            freqList = new List<double>(points.Count);
+            coefficients = new List<float>(points.Count);
+            calEffPwrUsed = new List<float>(points.Count);
+            foreach (IIRcvrCalObject point in points)
+            {
+                freqList.Add(point.Freq);
+                coefficients.Add(point.Coeff);
+                calEffPwrUsed.Add(point.EffPwr);
+            }
+            numFreq = freqList.Count;
+            calStrtFreq = numFreq > 0 ? freqList[0] : 0;
+            calStopFreq = numFreq > 0 ? freqList[numFreq - 1] : 0;
+            SetCalCompletionStatus(numFreq > 0, DateTime.Now);
+        }
+
         /// <summary>The IMD normalization cal starts the same way, at the IMD view's frequencies.</summary>
         public virtual void PerformIMD(MTEnum.PortNumberEnum drivingPort)
         {

@@ -532,6 +532,19 @@ namespace AC_MiddleTier.Impl.PostProcessing
         {
         }
 
+        /// <summary>
+        /// Loads a mixer receiver cal combined from the driving port's and the receiver port's
+        /// cals as the receiver port's test receiver cal, and selects that receiver and ports.
+        /// </summary>
+        internal void LoadMixerRcvrCal(List<IIRcvrCalObject> combined, MTEnum.MeasChannelEnum measChannel,
+            MTEnum.PortNumberEnum rcvrPort, MTEnum.PortNumberEnum drivingPort)
+        {
+            ReceiverTypeSelected = measChannel;
+            ReceiverPortSelected = rcvrPort;
+            DrivingPortSelected = drivingPort;
+            ((RcvrCal)RcvrCalCoeffPorts[rcvrPort].TestRcvrCal).LoadCombined(combined, drivingPort);
+        }
+
         internal virtual void SetToDefault()
         {
             receiverType = MTEnum.MeasChannelEnum.Test;
