@@ -426,7 +426,7 @@ namespace AC_MiddleTier.Impl
          code = Terminator.TerminatorPrefix.NONE;
          // The value is scaled to the current unit and the chosen prefix is returned through code.
          // Callers then append that prefix and the unit to the number.
-         double convertedVal = UnitConversion.ConvertToCurrentUnit(val, tmType, ref code);
+         double convertedVal = UnitConversion.ConvertToCurrentUnit(val, tmType, out code);
 
          if (!IsFrequencyBlanking)
          {

@@ -448,49 +448,49 @@ namespace AC_MiddleTier.Impl
 
 
             //Setting Length
-            Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S21].Length = this.Thrus[MTEnum.TransmissionPort.S21].Length;
+            Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port12].Length = this.Thrus[MTEnum.TransmissionPort.Port12].Length;
 
             //Setting Line loss
-            Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S21].LineLoss = this.Thrus[MTEnum.TransmissionPort.S21].LineLoss;
+            Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port12].LineLoss = this.Thrus[MTEnum.TransmissionPort.Port12].LineLoss;
 
             //setting ref frequency
-            Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S21].RefFrequency = this.Thrus[MTEnum.TransmissionPort.S21].RefFrequency;
+            Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port12].RefFrequency = this.Thrus[MTEnum.TransmissionPort.Port12].RefFrequency;
 
             //setting imepdance
-            Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S21].Impedance = this.Thrus[MTEnum.TransmissionPort.S21].Impedance;
+            Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port12].Impedance = this.Thrus[MTEnum.TransmissionPort.Port12].Impedance;
 
 
             if (SysConfig.IsExternalPortsTestSetOn == true)
             {
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S31].Length = this.Thrus[MTEnum.TransmissionPort.S21].Length;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S31].LineLoss = this.Thrus[MTEnum.TransmissionPort.S21].LineLoss;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S31].RefFrequency = this.Thrus[MTEnum.TransmissionPort.S21].RefFrequency;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S31].Impedance = this.Thrus[MTEnum.TransmissionPort.S21].Impedance;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port13].Length = this.Thrus[MTEnum.TransmissionPort.Port12].Length;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port13].LineLoss = this.Thrus[MTEnum.TransmissionPort.Port12].LineLoss;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port13].RefFrequency = this.Thrus[MTEnum.TransmissionPort.Port12].RefFrequency;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port13].Impedance = this.Thrus[MTEnum.TransmissionPort.Port12].Impedance;
 
 
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S41].Length = this.Thrus[MTEnum.TransmissionPort.S21].Length;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S41].LineLoss = this.Thrus[MTEnum.TransmissionPort.S21].LineLoss;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S41].RefFrequency = this.Thrus[MTEnum.TransmissionPort.S21].RefFrequency;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S41].Impedance = this.Thrus[MTEnum.TransmissionPort.S21].Impedance;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port14].Length = this.Thrus[MTEnum.TransmissionPort.Port12].Length;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port14].LineLoss = this.Thrus[MTEnum.TransmissionPort.Port12].LineLoss;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port14].RefFrequency = this.Thrus[MTEnum.TransmissionPort.Port12].RefFrequency;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port14].Impedance = this.Thrus[MTEnum.TransmissionPort.Port12].Impedance;
                 
 
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S32].Length = this.Thrus[MTEnum.TransmissionPort.S21].Length;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S32].LineLoss = this.Thrus[MTEnum.TransmissionPort.S21].LineLoss;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S32].RefFrequency = this.Thrus[MTEnum.TransmissionPort.S21].RefFrequency;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S32].Impedance = this.Thrus[MTEnum.TransmissionPort.S21].Impedance;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port23].Length = this.Thrus[MTEnum.TransmissionPort.Port12].Length;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port23].LineLoss = this.Thrus[MTEnum.TransmissionPort.Port12].LineLoss;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port23].RefFrequency = this.Thrus[MTEnum.TransmissionPort.Port12].RefFrequency;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port23].Impedance = this.Thrus[MTEnum.TransmissionPort.Port12].Impedance;
 
 
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S42].Length = this.Thrus[MTEnum.TransmissionPort.S21].Length;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S42].LineLoss = this.Thrus[MTEnum.TransmissionPort.S21].LineLoss;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S42].RefFrequency = this.Thrus[MTEnum.TransmissionPort.S21].RefFrequency;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S42].Impedance = this.Thrus[MTEnum.TransmissionPort.S21].Impedance;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port24].Length = this.Thrus[MTEnum.TransmissionPort.Port12].Length;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port24].LineLoss = this.Thrus[MTEnum.TransmissionPort.Port12].LineLoss;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port24].RefFrequency = this.Thrus[MTEnum.TransmissionPort.Port12].RefFrequency;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port24].Impedance = this.Thrus[MTEnum.TransmissionPort.Port12].Impedance;
 
 
               
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S43].Length = this.Thrus[MTEnum.TransmissionPort.S21].Length;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S43].LineLoss = this.Thrus[MTEnum.TransmissionPort.S21].LineLoss;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S43].RefFrequency = this.Thrus[MTEnum.TransmissionPort.S21].RefFrequency;
-                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.S43].Impedance = this.Thrus[MTEnum.TransmissionPort.S21].Impedance;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port34].Length = this.Thrus[MTEnum.TransmissionPort.Port12].Length;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port34].LineLoss = this.Thrus[MTEnum.TransmissionPort.Port12].LineLoss;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port34].RefFrequency = this.Thrus[MTEnum.TransmissionPort.Port12].RefFrequency;
+                Calibrator.SolxParams.TransmissionPorts[MTEnum.TransmissionPort.Port34].Impedance = this.Thrus[MTEnum.TransmissionPort.Port12].Impedance;
                
             }
          
@@ -630,7 +630,7 @@ namespace AC_MiddleTier.Impl
         
             //Going through the defaulting section
             DefaultCalibrationSetup();
-            ((RFCalibrator)this.Calibrator).SetActionNeeded(MTEnum.ActionsNeeded.InitializegFactoryCal);
+            ((RFCalibrator)this.Calibrator).SetActionNeeded((ushort)CalActionBitField.ActionFlag.RestartAction);
 
             //Setting the chcannel to change app
             ((Channel)this.ChannelToUse).ChannelState = MTEnum.ChannelStateEnum.MeasurementChanged;
