@@ -595,5 +595,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
             return sum;
         }
         #endregion
+
+        /// <summary>A range set up for a time-domain block known by its internal interface.</summary>
+        public TimeDomainRange(IITimeDomain timeDomain)
+            : this(timeDomain as AbstractTimeDomain)
+        {
+        }
     }
 }
