@@ -18,7 +18,7 @@ using AC_MiddleTier.Impl.Sweep;
 
 namespace AC_MiddleTier.Impl
 {
-    internal static class HelperFunctions
+    internal static partial class HelperFunctions
     {
         /// <summary>
         /// Only empty or whitespace-only names are rejected. A null argument throws

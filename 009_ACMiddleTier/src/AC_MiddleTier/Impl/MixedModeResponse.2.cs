@@ -569,6 +569,15 @@ namespace AC_MiddleTier.Impl
             }
         }
         #endregion
+
+        /// <summary>
+        /// The response as the object factory creates it, given the channel's components.
+        /// </summary>
+        public MixedModeResponse(MTEnum.ChannelEnum chanNum, ITrace parentTrace, IIApplicationAccessPoint chComponent)
+            : this(chanNum, parentTrace)
+        {
+            ChannelComponents = chComponent;
+        }
     }
     #endregion MixedModeResponse
 }
