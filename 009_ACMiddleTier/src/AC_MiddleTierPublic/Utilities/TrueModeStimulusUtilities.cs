@@ -17,16 +17,8 @@ using AC_MiddleTier.Impl.Sweep;
 using HardwareAbstraction = AC_MiddleTier.Impl.HardwareAbstraction;
 using AC_IntCommonInterfaces;
 using Microsoft.Win32.SafeHandles;
-using ICSharpCode.SharpZipLib.Zip;
-using AC_Utils.AppLogger;
-using Ohmu.SerialIO;
-using Ohmu.FTDIIO;
 using AC_Ham;
 using RalleRa;
-using CommExceptions;
-using AC_Ham.DspConfChannelEnums;
-using AC_Ham.DspOffsetListTypes;
-using AC_Ham.HPIBControl;
 
 namespace AC_MiddleTierPublic.Utilities
 {
@@ -2955,7 +2947,7 @@ namespace AC_MiddleTierPublic.Utilities
             SweepTypeEnum activeSweepType;
 
             ChannelEnum chanNum = trApp.ChanNum;
-            IICommonAppConfig appConfig = ((ActionBase)ActionsCollection.Instance.ChannelActionsList[(int)chanNum].TrActionObj).AppConfiguration;
+            IICommonAppConfig appConfig = ((ApplicationActionBase)ActionsCollection.Instance.ChannelActionsList[(int)chanNum].TrActionObj).AppConfiguration;
 
             #region Combine test setup
 
@@ -3432,7 +3424,7 @@ namespace AC_MiddleTierPublic.Utilities
                 // come from the modular setup. In that case the LO offset is 0 instead of
                 // −rcvrFreq.
                 bool VDIOrExtendedmmWave = false;
-                IExternalModuleTestBandSetup module = channelComponents.TestSetControl;
+                IExternalModuleTestBandSetup module = (IExternalModuleTestBandSetup)channelComponents.TestSetControl;
 
                 if (!module.IsEnabled && channelComponents.ModularSetup != null)
                 {
@@ -3604,7 +3596,7 @@ namespace AC_MiddleTierPublic.Utilities
             if (SystemControl.Instance.Configuration.OptionsAvailable.SecondSource_031)
             {
                 for (int i = 0; i < (int)DspConst.INT_SRC.INT_SRC_MAX; i++)
-                    measConf.InternalSourceStatus[i] = SystemControl.Instance.ChannelCollection[chanNum].InternalSrcControl[(IntSrcEnum)i].IntSrcState;
+                    measConf.InternalSourceStatus[i] = (DspConst.INT_SRC_STATE_ENUM)SystemControl.Instance.ChannelCollection[chanNum].InternalSrcControl[(IntSrcEnum)i].IntSrcState;
             }
 
             measConf.MltSrcEqn = new DspConst.DSP_MSBAND[DspConst.DSP_MAXBANDS];

@@ -129,7 +129,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         foreach (IIPostProcessingControl p in ProcessingList)
                         {
                             name = p.GetType().Name + " ";
-                            { p.Execute(start, stop, executeNextBlock); }
+                            p.Execute(start, stop);
+                            // With executeNextBlock the blocks chained after p run over the same points.
+                            for (IIPostProcessingControl next = executeNextBlock ? p.NextProcessingBlock : null; next != null; next = next.NextProcessingBlock)
+                                next.Execute(start, stop);
                         }
                         //p is no longer valid
                     }
