@@ -464,7 +464,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     if (SystemControl.Instance.ChannelCollection[ChanNum].ApplicationMeasurementType
                            == MTEnum.ApplicationMeasurementEnum.MixerMeasurements)
                     {
-                        SystemControl.Instance.ChannelCollection[ChanNum].ApplicationMeasurementType
+                        ((Channel)SystemControl.Instance.ChannelCollection[ChanNum]).ApplicationMeasurementType
                            = MTEnum.ApplicationMeasurementEnum.VectorReceiver;
                     }
 
@@ -1342,7 +1342,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     // In MixerApp need to recover this set before start mixer meas.
                     if (this.saveAppMeasurement == MTEnum.ApplicationMeasurementEnum.MixerMeasurements)
                     {
-                        SystemControl.Instance.ChannelCollection[ChanNum].ApplicationMeasurementType = this.saveAppMeasurement;
+                        ((Channel)SystemControl.Instance.ChannelCollection[ChanNum]).ApplicationMeasurementType = this.saveAppMeasurement;
                     }
 
 
@@ -1435,9 +1435,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     // many entries.
                     for (int traceIdx = 0; traceIdx <= 15; traceIdx++)
                     {
-                        iTraceCollection[traceIdx].IsDisplay = traceDisps[traceIdx].IsDisplay;
+                        ((Trace)iTraceCollection[traceIdx]).IsDisplay = traceDisps[traceIdx].IsDisplay;
                         iTraceCollection[traceIdx].SetResponse(traceDisps[traceIdx].Response.ParamName);
-                        if (traceDisps[traceIdx].Response.ParamName == MTEnum.ParamDefEnum.UserDef1)
+                        if (traceDisps[traceIdx].Response.ParamName == MTEnum.ResponseEnum.UserDefined)
                         {
                             ((IResponseSetting)iTraceCollection[traceIdx].Response).Numerator = traceDisps[traceIdx].Response.Numerator;
                             ((IResponseSetting)iTraceCollection[traceIdx].Response).Denominator = traceDisps[traceIdx].Response.Denominator;
@@ -1807,6 +1807,26 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 && imdViewPort == MTEnum.PortNumberEnum.PORT3)
                 return MTEnum.PortNumberEnum.PORT2;
             return imdViewPort;
+        }
+
+        /// <summary>Signalled once for each completed normalization cal (released to one waiter).</summary>
+        [NonSerialized]
+        private System.Threading.AutoResetEvent calCompleteAutoResetEvent = new System.Threading.AutoResetEvent(false);
+
+        System.Threading.AutoResetEvent INormalizationCALModule.CalCompleteAutoEvent
+        {
+            get
+            {
+                if (calCompleteAutoResetEvent == null)
+                    calCompleteAutoResetEvent = new System.Threading.AutoResetEvent(false);
+                return calCompleteAutoResetEvent;
+            }
+        }
+
+        protected override void SetCalCompleteEvent()
+        {
+            base.SetCalCompleteEvent();
+            ((INormalizationCALModule)this).CalCompleteAutoEvent.Set();
         }
     }
     #endregion

@@ -486,7 +486,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         #region Sequence helpers
         /// <summary>Ends a calibration: releases those waiting on it and tells listeners.</summary>
-        protected void SetCalCompleteEvent()
+        protected virtual void SetCalCompleteEvent()
         {
             inRcvrCalState = false;
             calCompleteEvent.Set();
