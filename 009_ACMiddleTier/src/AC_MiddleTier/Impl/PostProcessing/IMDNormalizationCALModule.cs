@@ -594,7 +594,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 ActionHelper.FindLogStepSize(start, stop, numSrcPt, ref numSrcPt, ref incr);
 
                 // set src freq
-                ActionHelper.CalculateLogPositionalList(numSrcPt, numSrcPt, start, stop, incr, srcFreq);
+                List<double> logFreq = new List<double>(new double[numSrcPt]);
+                ActionHelper.CalculateLogPositionalList(numSrcPt, numSrcPt, start, stop, incr, logFreq);
+                for (int i = 0; i < numSrcPt && i < srcFreq.Length; i++)
+                    srcFreq[i] = (long)logFreq[i];
 
                 // change sweep type to discrete because inital sweep type is log
                 this.ChannelComponents.ApplicationConfiguration.ActiveSweepType = MTEnum.SweepTypeEnum.Discrete;
