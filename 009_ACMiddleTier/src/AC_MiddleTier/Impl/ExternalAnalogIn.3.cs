@@ -310,5 +310,14 @@ namespace AC_MiddleTier.Impl
         {
             return false;
         }
+
+        /// <summary>
+        /// The response as the object factory creates it, given the channel's components.
+        /// </summary>
+        public ExternalAnalogIn(ChannelEnum chanNum, ParamDefEnum numer, ResponseEnum name, string label, IIApplicationAccessPoint chComponent)
+            : this(chanNum, numer, name, label)
+        {
+            ChannelComponents = chComponent;
+        }
     }
 }
