@@ -8,6 +8,7 @@ using AC_DisplayControl;
 using SolriFen;
 using SolriFen.Options_Framework;
 using SolriFen.Options_Framework_NotUsed;
+using CHashAlgorithmImpl = SolriFen.Options_Framework_NotUsed.CHashAlgorithmImpl;
 
 namespace SolriFen.Options_Framework
 {

@@ -92,6 +92,17 @@ namespace SolriFen.Options_Framework_NotUsed
 
 		}
 
+		/// <summary>
+		/// Hashes the input with the salt, as ComputeHash does, and compares the result with the
+		/// stored hash: Pass when they are equal, Fail otherwise.
+		/// </summary>
+		public void CompareHash(string strInput, string strSaltStream, string strHashedString, ref Constants.Result enumResult)
+		{
+			string strComputedHash;
+			ComputeHash(strInput, strSaltStream, out strComputedHash);
+			enumResult = (strComputedHash == strHashedString) ? Constants.Result.Pass : Constants.Result.Fail;
+		}
+
 		void GetHashSize(out int iHashSize)
 		{
 			iHashSize = 0;

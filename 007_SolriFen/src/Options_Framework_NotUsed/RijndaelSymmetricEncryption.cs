@@ -18,7 +18,7 @@ namespace SolriFen.Options_Framework_NotUsed
     /// for parameterized construction of the encryption object.
     /// </remarks>
     /// </summary>
-    class RijndaelSymmetricEncryption: ISymmetricEncryptionCipher
+    class RijndaelSymmetricEncryption: AC_MiddleTierPublic.Utilities.ISymmetricEncryptionCipher
     {
         public static RijndaelSymmetricEncryption Instance()
         {
@@ -28,6 +28,32 @@ namespace SolriFen.Options_Framework_NotUsed
             }
 
             return m_Cipher;
+        }
+
+        /// <summary>
+        /// The same instance as Instance(), built on the system control given rather than on the
+        /// one the root factory hands out.
+        /// </summary>
+        public static RijndaelSymmetricEncryption InstanceWithSystemControl(ISystemControl sysCtrl)
+        {
+            if (m_Cipher == null)
+            {
+                m_Cipher = new RijndaelSymmetricEncryption("KEY_PLACEHOLDER1", "IV_PLACEHOLDER01", sysCtrl);
+            }
+
+            return m_Cipher;
+        }
+
+        private RijndaelSymmetricEncryption(string strEncryptionKey, string strInitializationVector, ISystemControl sysCtrl)
+        {
+            m_strEncryptionKey = strEncryptionKey;
+            m_strInitializationVector = strInitializationVector;
+            m_AlgorithmBlockSize = 256;
+            m_AlgorithmKeySize = 256;
+            m_systemControl = sysCtrl;
+            m_systemPath = m_systemControl.SystemPath;
+            m_strFileName = m_systemPath.SerializationPath + Constants.LICENSE_FILE;
+            m_EventLog = ManagedEventLog.GetInstance();
         }
 
         /// <summary>
