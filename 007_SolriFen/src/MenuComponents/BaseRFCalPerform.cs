@@ -36,18 +36,18 @@ namespace SolriFen.MenuComponents
         /// <summary>
         /// The first port of the calibrator's port selection (Port1 of Port12).
         /// </summary>
-        protected MTEnum.CalPort PortX
+        protected MTEnum.PortNumberEnum PortX
         {
-            get { return SelectedPort(0); }
+            get { return (MTEnum.PortNumberEnum)(int)SelectedPort(0); }
         }
 
         /// <summary>
         /// The second port of the calibrator's port selection (Port2 of Port12); the first port
         /// when only one is selected.
         /// </summary>
-        protected MTEnum.CalPort PortY
+        protected MTEnum.PortNumberEnum PortY
         {
-            get { return SelectedPort(1); }
+            get { return (MTEnum.PortNumberEnum)(int)SelectedPort(1); }
         }
 
         private MTEnum.CalPort SelectedPort(int place)
@@ -63,9 +63,8 @@ namespace SolriFen.MenuComponents
         /// <summary>
         /// The label of the connector that the calibration method uses on the port.
         /// </summary>
-        protected string GetConnectorString(MTEnum.CalPort port, MTEnum.CalMethod method, MTEnum.LineType lineType)
+        protected string GetConnectorString(MTEnum.PortNumberEnum portNumber, MTEnum.CalMethod method, MTEnum.LineType lineType)
         {
-            MTEnum.PortNumberEnum portNumber = (MTEnum.PortNumberEnum)(int)port;
             try
             {
                 switch (method)
@@ -235,10 +234,9 @@ namespace SolriFen.MenuComponents
         /// The colour label of a standard of the kit on the port, as the method uses that kit;
         /// empty when the kit does not hold that standard.
         /// </summary>
-        protected string GetStandardColor(MTEnum.CalPort port, MTEnum.CalMethod method, MTEnum.CalStandardModel standard)
+        protected string GetStandardColor(MTEnum.PortNumberEnum portNumber, MTEnum.CalMethod method, MTEnum.CalStandardModel standard)
         {
             ICalModel model = null;
-            MTEnum.PortNumberEnum portNumber = (MTEnum.PortNumberEnum)(int)port;
             try
             {
                 switch (method)

@@ -868,10 +868,10 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         private void UpdateACBoxBackwards() {
                 IAutoCalParams prms = AutocalConfig[MTEnum.CalXConfig.CALA];
-                ACBoxBackwards = prms.GetACBoxBackwards(AutocalConfig[MTEnum.CalXConfig.CALA].ActiveTransmissionPort);
+                ACBoxBackwards = prms.GetACBoxBackwards((MTEnum.CalPort)AutocalConfig[MTEnum.CalXConfig.CALA].ActiveTransmissionPort);
 
                 prms = AutocalConfig[MTEnum.CalXConfig.CALB];
-                ACBoxBackwardsB = prms.GetACBoxBackwards(AutocalConfig[MTEnum.CalXConfig.CALB].ActiveTransmissionPort);
+                ACBoxBackwardsB = prms.GetACBoxBackwards((MTEnum.CalPort)AutocalConfig[MTEnum.CalXConfig.CALB].ActiveTransmissionPort);
         }
 
         private void UpdatePortSelection()

@@ -830,7 +830,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         protected override void SetMeasureComplete()
         {
 
-            MTEnum.CalPort port = PortX;
+            MTEnum.CalPort port = (MTEnum.CalPort)PortX;
             
             IDictionary<MTEnum.CalMeasurementType, MTInterfaces.ICalMeasurementCollection> calMC = this.MTCalibrator.MeasurementsCompletedTable;
 

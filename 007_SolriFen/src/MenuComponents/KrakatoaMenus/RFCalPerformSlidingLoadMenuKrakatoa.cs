@@ -226,7 +226,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         protected override void SetMeasureComplete()
         {
-            MTEnum.CalPort m_Port = SelectedPort;
+            MTEnum.CalPort m_Port = (MTEnum.CalPort)SelectedPort;
             IDictionary<MTEnum.CalMeasurementType, AC_MiddleTierPublic.PostProcessing.Calibration.ICalMeasurementCollection>
                 measureTable = MTCalibrator.MeasurementsCompletedTable;
 

@@ -664,8 +664,8 @@ namespace SolriFen.MenuComponents.Menus
             // Both module directions below are read at Calibration1's active transmission port.
             IAutoCalParams collB_Params = this.AutocalConfig[MTEnum.CalXConfig.Calibration1];
             IAutoCalParams collA_Params = this.AutocalConfig[MTEnum.CalXConfig.Calibration2];        
-            this.ACBoxBackwards = collB_Params.GetACBoxBackwards(collB_Params.ActiveTransmissionPort);
-            this.ACBoxBackwardsB = collA_Params.GetACBoxBackwards(collB_Params.ActiveTransmissionPort);
+            this.ACBoxBackwards = collB_Params.GetACBoxBackwards((MTEnum.CalPort)collB_Params.ActiveTransmissionPort);
+            this.ACBoxBackwardsB = collA_Params.GetACBoxBackwards((MTEnum.CalPort)collB_Params.ActiveTransmissionPort);
 
             // AutoSense is switched off both here and in the calibrator on every refresh. This
             // includes entering the menu and pressing Modify Cal Setup, so the orientation item

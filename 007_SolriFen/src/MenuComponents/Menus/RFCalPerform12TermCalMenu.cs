@@ -281,7 +281,7 @@ namespace SolriFen.MenuComponents.Menus
         }
         protected override void SetMeasureComplete()
         {
-            MTEnum.CalPort port = this.PortX;
+            MTEnum.CalPort port = (MTEnum.CalPort)this.PortX;
             IDictionary<MTEnum.CalMeasurementType, ICalMeasurementCollection> MeasurementsCompletedTable
                 = MTCalibrator.MeasurementsCompletedTable;
             // LRR, LRX and LRM skip the Reciprocal and Thru lookups, since those items are hidden

@@ -376,7 +376,7 @@ namespace SolriFen.MenuComponents.Menus
 
         protected override void SetMeasureComplete()
         {
-            MTEnum.CalPort checkPort = portUse;
+            MTEnum.CalPort checkPort = (MTEnum.CalPort)portUse;
             IDictionary<MTEnum.CalMeasurementType, ICalMeasurementCollection> table = this.MTCalibrator.MeasurementsCompletedTable;
             switch (CalMethod)
             {

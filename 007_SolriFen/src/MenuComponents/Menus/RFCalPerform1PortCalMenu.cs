@@ -491,7 +491,7 @@ namespace SolriFen.MenuComponents.Menus
             // The ticks come from PortX, the calibration port, not from selectedPort, which only
             // drives the connector label. The two can differ if SetSelectedPort was given another
             // port.
-            MTEnum.CalPort portInCal = this.PortX;
+            MTEnum.CalPort portInCal = (MTEnum.CalPort)this.PortX;
             // Every measurement type the current method needs must have an entry in this table,
             // with an entry for portInCal. A missing key makes the indexer throw, and nothing here
             // catches it.

@@ -786,7 +786,7 @@ namespace SolriFen.MenuComponents.Menus
 
         protected override void SetMeasureComplete()
         {
-            AC_MiddleTierPublic.MTEnum.CalPort p = PortX;
+            AC_MiddleTierPublic.MTEnum.CalPort p = (AC_MiddleTierPublic.MTEnum.CalPort)PortX;
 
             var calsDone = MTCalibrator.MeasurementsCompletedTable;
             switch (CalMethod)

@@ -822,8 +822,8 @@ namespace SolriFen.MenuComponents.Menus
         {
             // Copied into locals once so that both ports are read from the same PortX and PortY
             // values for the whole refresh.
-            MTEnum.CalPort PortA = PortX;
-            MTEnum.CalPort PortB = PortY;
+            MTEnum.CalPort PortA = (MTEnum.CalPort)PortX;
+            MTEnum.CalPort PortB = (MTEnum.CalPort)PortY;
 
             // Both the dictionary and the Measurement indexers throw if a measurement type or port
             // is missing. This method has no catch, so the exception reaches its caller.

@@ -405,7 +405,7 @@ namespace SolriFen.MenuComponents.Menus
         
         protected override void SetMeasureComplete()
         {
-            MTEnum.CalPort port = PortX;
+            MTEnum.CalPort port = (MTEnum.CalPort)PortX;
             // The table is looked up first by measurement type and then by port. It must hold an
             // entry for every type read in the branch that matches CalMethod.
             System.Collections.Generic.IDictionary<MTEnum.CalMeasurementType, AC_MiddleTierPublic.PostProcessing.Calibration.ICalMeasurementCollection> measComplete = MTCalibrator.MeasurementsCompletedTable; ;

@@ -893,7 +893,7 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         protected override void SetMeasureComplete()
         {
-            AC_MiddleTierPublic.MTEnum.CalPort port = SelectedPort;
+            AC_MiddleTierPublic.MTEnum.CalPort port = (AC_MiddleTierPublic.MTEnum.CalPort)SelectedPort;
             System.Collections.Generic.IDictionary<AC_MiddleTierPublic.MTEnum.CalMeasurementType, AC_MiddleTierPublic.PostProcessing.Calibration.ICalMeasurementCollection> dictionary = MTCalibrator.MeasurementsCompletedTable;
             switch (CalMethod)
             {

@@ -260,7 +260,7 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         protected override void SetMeasureComplete()
         {
-            CalPort activePort = SelectedPort;
+            CalPort activePort = (CalPort)SelectedPort;
             IDictionary<CalMeasurementType,
                     ICalMeasurementCollection> measureComplete =
                     AC_MiddleTier.Instance.MTCalibrator.MeasurementsCompletedTable;

@@ -263,7 +263,7 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         protected override void SetMeasureComplete()
         {
-            MTEnum.CalPort port = this.PortX;
+            MTEnum.CalPort port = (MTEnum.CalPort)this.PortX;
             IDictionary<MTEnum.CalMeasurementType, AC_MiddleTierPublic.PostProcessing.Calibration.ICalMeasurementCollection> measTable = this.MTCalibrator.MeasurementsCompletedTable;
 
             // SOLT

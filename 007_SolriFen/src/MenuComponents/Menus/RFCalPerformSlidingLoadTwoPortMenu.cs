@@ -207,8 +207,8 @@ namespace SolriFen.MenuComponents.Menus
                                                   MTEnum.CalMeasurementType.SOL4X, MTEnum.CalMeasurementType.SOL5X, MTEnum.CalMeasurementType.SOL6X };
             for (int i = 0; i < types.Length; i++)
             {
-                portPosition("X", i + 1).ShowChecked = measTable[types[i]].Measurement[PortX].IsDone;
-                portPosition("Y", i + 1).ShowChecked = measTable[types[i]].Measurement[PortY].IsDone;
+                portPosition("X", i + 1).ShowChecked = measTable[types[i]].Measurement[(MTEnum.CalPort)PortX].IsDone;
+                portPosition("Y", i + 1).ShowChecked = measTable[types[i]].Measurement[(MTEnum.CalPort)PortY].IsDone;
             }
         }
 

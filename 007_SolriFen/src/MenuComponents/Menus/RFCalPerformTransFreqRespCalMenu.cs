@@ -131,7 +131,7 @@ namespace SolriFen.MenuComponents.Menus
         #endregion
         protected override void SetMeasureComplete()
         {
-            AC_MiddleTierPublic.MTEnum.CalPort port = PortX;
+            AC_MiddleTierPublic.MTEnum.CalPort port = (AC_MiddleTierPublic.MTEnum.CalPort)PortX;
 
             var calMeasurments = MTCalibrator.MeasurementsCompletedTable;
 

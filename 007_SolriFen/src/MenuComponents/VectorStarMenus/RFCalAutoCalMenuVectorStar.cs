@@ -796,10 +796,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             CalType = MTCalibrator.CalType;
 
             IAutoCalParams aCP = AutocalConfig[MTEnum.CalXConfig.Config1];
-            this.ACBoxBackwards = aCP.GetACBoxBackwards(AutocalConfig[MTEnum.CalXConfig.Config1].ActiveTransmissionPort);
+            this.ACBoxBackwards = aCP.GetACBoxBackwards((MTEnum.CalPort)AutocalConfig[MTEnum.CalXConfig.Config1].ActiveTransmissionPort);
             
             aCP = AutocalConfig[MTEnum.CalXConfig.Config2];
-            this.ACBoxBackwardsB = aCP.GetACBoxBackwards(AutocalConfig[MTEnum.CalXConfig.Config2].ActiveTransmissionPort);
+            this.ACBoxBackwardsB = aCP.GetACBoxBackwards((MTEnum.CalPort)AutocalConfig[MTEnum.CalXConfig.Config2].ActiveTransmissionPort);
 
             // Vesuvius one port reflection calibration does not use auto sense. The flag is
             // cleared both here and in the calibrator, so both stay in agreement.

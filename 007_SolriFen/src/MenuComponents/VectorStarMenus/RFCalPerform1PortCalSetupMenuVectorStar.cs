@@ -899,7 +899,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         protected override void SetMeasureComplete()
         {
-            MTEnum.CalPort portNum = base.PortX;
+            MTEnum.CalPort portNum = (MTEnum.CalPort)base.PortX;
 
             IDictionary<MTEnum.CalMeasurementType, ICalMeasurementCollection> dict = MTCalibrator.MeasurementsCompletedTable;
 

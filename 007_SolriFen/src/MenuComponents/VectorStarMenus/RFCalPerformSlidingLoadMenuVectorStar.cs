@@ -289,7 +289,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         protected override void SetMeasureComplete()
         {
-            MTEnum.CalPort currentPort = SelectedPort;
+            MTEnum.CalPort currentPort = (MTEnum.CalPort)SelectedPort;
             IDictionary<MTEnum.CalMeasurementType, AC_MiddleTierPublic.PostProcessing.Calibration.ICalMeasurementCollection> m2 = MTCalibrator.MeasurementsCompletedTable;
             portXPosition1Func.ShowChecked = m2[MTEnum.CalMeasurementType.SLIDELOAD1].Measurement[currentPort].IsDone;
             portXPosition2Func.ShowChecked = m2[MTEnum.CalMeasurementType.SLIDELOAD2].Measurement[currentPort].IsDone;

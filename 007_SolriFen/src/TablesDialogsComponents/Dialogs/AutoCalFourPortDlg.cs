@@ -686,7 +686,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 calAThruInfoButton.Visible = true;
             }
             // The backwards flag is kept per pair, so it is read for the current calAPort.
-            if (calA.GetACBoxBackwards(calAPort))
+            if (calA.GetACBoxBackwards((CalPort)calAPort))
             {
                 this.calALeftPortYSel.Checked = true;
             }
@@ -724,7 +724,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 calBThruInfoButton.Visible = true;
             }
 
-            if (calB.GetACBoxBackwards(calBPort))
+            if (calB.GetACBoxBackwards((CalPort)calBPort))
             {
                 this.calBLeftPortYSel.Checked = true;
             }
@@ -1388,10 +1388,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     {
                         // Left=X means not backwards. The flag is stored against the pair that
                         // SetAppropriatePort set.
-                        if (calALeftPortXSel.Checked) m_ConfigColl[CalXConfig.ConfigA].SetACBoxBackwards(calAPort, false);
-                        else m_ConfigColl[CalXConfig.ConfigA].SetACBoxBackwards(calAPort, true);
-                        if (calBLeftPortXSel.Checked) m_ConfigColl[CalXConfig.ConfigB].SetACBoxBackwards(calBPort, false);
-                        else m_ConfigColl[CalXConfig.ConfigB].SetACBoxBackwards(calBPort, true);
+                        if (calALeftPortXSel.Checked) m_ConfigColl[CalXConfig.ConfigA].SetACBoxBackwards((CalPort)calAPort, false);
+                        else m_ConfigColl[CalXConfig.ConfigA].SetACBoxBackwards((CalPort)calAPort, true);
+                        if (calBLeftPortXSel.Checked) m_ConfigColl[CalXConfig.ConfigB].SetACBoxBackwards((CalPort)calBPort, false);
+                        else m_ConfigColl[CalXConfig.ConfigB].SetACBoxBackwards((CalPort)calBPort, true);
                     }
                     else
                     {

@@ -226,12 +226,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs{
         }
         private void UpdatePortOrientationUI() {
             
-                Boolean portOrientation = m_ConfigColl[CalXConfig.CALA].GetACBoxBackwards(calAPort);
+                Boolean portOrientation = m_ConfigColl[CalXConfig.CALA].GetACBoxBackwards((CalPort)calAPort);
                 // A backwards box is shown as the choice with the first port on the right.
                 if (portOrientation) calALeftPortYSel.Checked = true;
                 else calALeftPortXSel.Checked = true;
 
-                portOrientation = m_ConfigColl[CalXConfig.CALB].GetACBoxBackwards(calBPort);
+                portOrientation = m_ConfigColl[CalXConfig.CALB].GetACBoxBackwards((CalPort)calBPort);
                 if (portOrientation) calBLeftPortYSel.Checked = true;
                 else calBLeftPortXSel.Checked = true;
             
@@ -572,16 +572,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs{
                         if (calAmoduleOrientGroupBox.Enabled)
                         {
                             if (calALeftPortXSel.Checked)
-                                m_ConfigColl[CalXConfig.CALA].SetACBoxBackwards(calAPort, false);
+                                m_ConfigColl[CalXConfig.CALA].SetACBoxBackwards((CalPort)calAPort, false);
                             else
-                                m_ConfigColl[CalXConfig.CALA].SetACBoxBackwards(calAPort, true);
+                                m_ConfigColl[CalXConfig.CALA].SetACBoxBackwards((CalPort)calAPort, true);
                         }
                         if (calBmoduleOrientGroupBox.Enabled)
                         {
                             if (calBLeftPortXSel.Checked)
-                                m_ConfigColl[CalXConfig.CALB].SetACBoxBackwards(calBPort, false);
+                                m_ConfigColl[CalXConfig.CALB].SetACBoxBackwards((CalPort)calBPort, false);
                             else
-                                m_ConfigColl[CalXConfig.CALB].SetACBoxBackwards(calBPort, true);
+                                m_ConfigColl[CalXConfig.CALB].SetACBoxBackwards((CalPort)calBPort, true);
                         }
                     }
                     else {

@@ -1912,11 +1912,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // label.
             if (sex == MTEnum.ConnectorSex.Female)
             {
-                return MTCalibrator.CalKitAccess.SOLXCoaxKits[SOLXId].FemaleModel.TestPortLabel;
+                return MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SOLXId)].FemaleModel.TestPortLabel;
             }
             else
             {
-                return MTCalibrator.CalKitAccess.SOLXCoaxKits[SOLXId].MaleModel.TestPortLabel;
+                return MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SOLXId)].MaleModel.TestPortLabel;
             }
         }
         #endregion
@@ -1926,11 +1926,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             if (sex == MTEnum.ConnectorSex.Female)
             {
-                return MTCalibrator.CalKitAccess.SSLTCoaxKits[SSLTId].FemaleModel.TestPortLabel;
+                return MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTId)].FemaleModel.TestPortLabel;
             }
             else
             {
-                return MTCalibrator.CalKitAccess.SSLTCoaxKits[SSLTId].MaleModel.TestPortLabel;
+                return MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTId)].MaleModel.TestPortLabel;
             }
         }
         #endregion
@@ -1940,11 +1940,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             if (sex == MTEnum.ConnectorSex.Female)
             {
-                return MTCalibrator.CalKitAccess.SSSTCoaxKits[SSSTId].FemaleModel.TestPortLabel;
+                return MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSSTId)].FemaleModel.TestPortLabel;
             }
             else
             {
-                return MTCalibrator.CalKitAccess.SSSTCoaxKits[SSSTId].MaleModel.TestPortLabel;
+                return MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSSTId)].MaleModel.TestPortLabel;
             }
         }
         #endregion

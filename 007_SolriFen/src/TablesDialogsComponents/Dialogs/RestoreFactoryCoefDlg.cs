@@ -170,7 +170,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                                             {
                                                 int n = calKitcheckedListBox.CheckedIndices[i];
                                                 SOLXId = saveList.DecodeCoaxSOLX_Vesuvius(n);
-                                                MTCalibrator.CalKitAccess.SOLXCoaxKits[SOLXId].RestoreFactoryCoef();
+                                                MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SOLXId)].RestoreFactoryCoef();
                                             }
                                         }
                                         break;
@@ -180,7 +180,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                                             {
                                                 int n = calKitcheckedListBox.CheckedIndices[i];
                                                 SSLTId = saveList.DecodeCoaxSSL(n);
-                                                MTCalibrator.CalKitAccess.SSLTCoaxKits[SSLTId].RestoreFactoryCoef();
+                                                MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTId)].RestoreFactoryCoef();
                                             }
                                         }
                                         break;
@@ -190,7 +190,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                                             {
                                                 int n = calKitcheckedListBox.CheckedIndices[i];
                                                 SSSTId = saveList.DecodeCoaxSSS(n);
-                                                MTCalibrator.CalKitAccess.SSSTCoaxKits[SSSTId].RestoreFactoryCoef();
+                                                MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSSTId)].RestoreFactoryCoef();
                                             }
                                         }
                                         break;

@@ -158,7 +158,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             else
             {
-                model = MTCalibrator.CalKitAccess.SSSTMicrostripKits[this.ConnectorId].Model;
+                model = MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)this.ConnectorId].Model;
             }
         }
 
@@ -282,7 +282,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (LineType == MTEnum.LineType.Tx || LineType == MTEnum.LineType.Tx2)
                 this.serialNumberPE.Text = MTCalibrator.CalKitAccess.SSSTCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber.ToString();
             else
-                this.serialNumberPE.Text = MTCalibrator.CalKitAccess.SSSTMicrostripKits[this.ConnectorId].SerialNumber.ToString();
+                this.serialNumberPE.Text = MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)this.ConnectorId].SerialNumber.ToString();
 
         //Short Selction
             SelectAppropriateShortType(this.shortType);

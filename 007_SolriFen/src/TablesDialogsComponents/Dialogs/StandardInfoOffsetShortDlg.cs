@@ -137,13 +137,13 @@ using AC_MiddleTierPublic.Utilities;
                 (LineType == AC_MiddleTierPublic.MTEnum.LineType.COAX))
             {
                 if (Sex == AC_MiddleTierPublic.MTEnum.ConnectorSex.M) {
-                    model = MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorId].MaleModel;
+                    model = MTCalibrator.CalKitAccess.SSLTCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].MaleModel;
                 } else {  // F
-                    model = MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorId].FemaleModel;
+                    model = MTCalibrator.CalKitAccess.SSLTCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].FemaleModel;
                 }
 
             } else {       // Microstrip
-                model = MTCalibrator.CalKitAccess.SSLTMicrostripKits[ConnectorId].Model;
+                model = MTCalibrator.CalKitAccess.SSLTMicrostripKits[(CalKitConst.SSLTMicrostripConnectorId)ConnectorId].Model;
             }
         }
         #endregion
@@ -262,9 +262,9 @@ using AC_MiddleTierPublic.Utilities;
           // same table as the model.
           if ((LineType == AC_MiddleTierPublic.MTEnum.LineType.WG_COAX) || 
               (LineType == AC_MiddleTierPublic.MTEnum.LineType.COAX))
-          serialNumberPE.Text = MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorId].SerialNumber.ToString();
+          serialNumberPE.Text = MTCalibrator.CalKitAccess.SSLTCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber.ToString();
           else
-          serialNumberPE.Text = MTCalibrator.CalKitAccess.SSLTMicrostripKits[ConnectorId].SerialNumber.ToString();
+          serialNumberPE.Text = MTCalibrator.CalKitAccess.SSLTMicrostripKits[(CalKitConst.SSLTMicrostripConnectorId)ConnectorId].SerialNumber.ToString();
         }
 
 

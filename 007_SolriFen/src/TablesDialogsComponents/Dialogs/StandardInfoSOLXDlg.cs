@@ -167,17 +167,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 if (Sex == ConnectorSex.Male)
                 {
-                    model = MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorId].MaleModel;
+                    model = MTCalibrator.CalKitAccess.SOLXCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].MaleModel;
                 }
                 else
                 {
-                    model = MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorId].FemaleModel;
+                    model = MTCalibrator.CalKitAccess.SOLXCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].FemaleModel;
 
                 }
             }
             else // microstrip
             {
-                model = MTCalibrator.CalKitAccess.SOLXMicrostripKits[ConnectorId].Model;
+                model = MTCalibrator.CalKitAccess.SOLXMicrostripKits[(CalKitConst.SOLXMicrostripConnectorId)ConnectorId].Model;
             }
         }
         #endregion
@@ -308,10 +308,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
             // The SOLX coax connectors are treated differently from the microstrip connectors
             if ((LineType == LineType.Coax) || (LineType == LineType.Hybrid))
-                serialNumberPE.Text = MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorId].SerialNumber.ToString();
+                serialNumberPE.Text = MTCalibrator.CalKitAccess.SOLXCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber.ToString();
             else // microstrip
                 serialNumberPE.Text =
-                    MTCalibrator.CalKitAccess.SOLXMicrostripKits[ConnectorId].SerialNumber.ToString();
+                    MTCalibrator.CalKitAccess.SOLXMicrostripKits[(CalKitConst.SOLXMicrostripConnectorId)ConnectorId].SerialNumber.ToString();
         }
 
         #endregion

@@ -94,18 +94,18 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     // ConnectorId and Sex must be set before the form is subscribed, because this
                     // is where they are read.
-                    model = MTCalibrator.CalKitAccess.SSSTCoaxKits[ConnectorId].MaleModel;
+                    model = MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)].MaleModel;
                 }
                 else
                 {
-                    model = MTCalibrator.CalKitAccess.SSSTCoaxKits[ConnectorId].FemaleModel;
+                    model = MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)].FemaleModel;
                 }
 
             }
             else
             {
                 // Microstrip kits ignore Sex and expose a single Model.
-                model = MTCalibrator.CalKitAccess.SSSTMicrostripKits[ConnectorId].Model;
+                model = MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId].Model;
             }
         }
         /// <summary>
@@ -186,9 +186,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // The kit serial number is read from the kit entry, not from the model. It goes
             // through the same line-type test as getModel so that it comes from the same kit.
             if ((LineType == AC_MiddleTierPublic.MTEnum.LineType.Coaxial) || (LineType == AC_MiddleTierPublic.MTEnum.LineType.CoaxialTL))
-                serialNumberPE.Text = MTCalibrator.CalKitAccess.SSSTCoaxKits[ConnectorId].SerialNumber.ToString();
+                serialNumberPE.Text = MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber.ToString();
             else
-                serialNumberPE.Text = MTCalibrator.CalKitAccess.SSSTMicrostripKits[ConnectorId].SerialNumber.ToString();
+                serialNumberPE.Text = MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId].SerialNumber.ToString();
         }
 
         #region Dispose and initialize components

@@ -100,16 +100,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 if (this.Sex == AC_MiddleTierPublic.MTEnum.ConnectorSex.Male)
                 {
-                    this.model = this.MTCalibrator.CalKitAccess.SOLXCoaxKits[this.ConnectorId].MaleModel;
+                    this.model = this.MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(this.ConnectorId)].MaleModel;
                 }
                 else
                 {
-                    this.model = this.MTCalibrator.CalKitAccess.SOLXCoaxKits[this.ConnectorId].FemaleModel;
+                    this.model = this.MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(this.ConnectorId)].FemaleModel;
                 }
             }
             else
             {
-                this.model = this.MTCalibrator.CalKitAccess.SOLXMicrostripKits[this.ConnectorId].Model;
+                this.model = this.MTCalibrator.CalKitAccess.SOLXMicrostripKits[(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXMicrostripConnectorId)this.ConnectorId].Model;
             }
         }
 
@@ -189,9 +189,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (!this.IsLabelDuplicated(this.tempLabel) && !this.IsLabelBlank(this.connectorLabelPE.Text))
             {
                 if (this.LineType == AC_MiddleTierPublic.MTEnum.LineType.Waveguide || this.LineType == AC_MiddleTierPublic.MTEnum.LineType.Coax)
-                    this.MTCalibrator.CalKitAccess.SOLXCoaxKits[this.ConnectorId].Label = this.tempLabel;
+                    this.MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(this.ConnectorId)].Label = this.tempLabel;
                 else
-                    this.MTCalibrator.CalKitAccess.SOLXMicrostripKits[this.ConnectorId].Label = this.tempLabel;
+                    this.MTCalibrator.CalKitAccess.SOLXMicrostripKits[(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXMicrostripConnectorId)this.ConnectorId].Label = this.tempLabel;
                 // The kit label is set before listeners are told, so they already see the new
                 // name.
                 SolriFen.Events.ValueChangedEventArg valueChangedArg = new SolriFen.Events.ValueChangedEventArg(this.tempLabel);

@@ -145,16 +145,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 if (Sex == ConnectorSex.MALE)
                 {
-                    model = MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorId].MaleModel;
+                    model = MTCalibrator.CalKitAccess.SOLXCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].MaleModel;
                 }
                 else
                 {
-                    model = MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorId].FemaleModel;
+                    model = MTCalibrator.CalKitAccess.SOLXCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].FemaleModel;
                 }
             }
             else // Microstrip
             {
-                model = MTCalibrator.CalKitAccess.SOLXMicrostripKits[ConnectorId].Model;
+                model = MTCalibrator.CalKitAccess.SOLXMicrostripKits[(CalKitConst.SOLXMicrostripConnectorId)ConnectorId].Model;
             }
         }
 
@@ -322,7 +322,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             InitDctSOLXID2ConnID();
             if (LineType == LineType.OAN)
             {
-                this.serialNumberPE.Text = MTCalibrator.CalKitAccess.SOLXMicrostripKits[ConnectorId].SerialNumber.ToString();
+                this.serialNumberPE.Text = MTCalibrator.CalKitAccess.SOLXMicrostripKits[(CalKitConst.SOLXMicrostripConnectorId)ConnectorId].SerialNumber.ToString();
                 this.saveToDiskbutton.Visible = false;
                 // For OAN there is no Save To Disk. Apply takes its place and is relabelled OK.
                 this.applyButton.Location = saveToDiskbutton.Location;
@@ -330,7 +330,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             else  //Coax
             {
-                this.serialNumberPE.Text = MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorId].SerialNumber.ToString();
+                this.serialNumberPE.Text = MTCalibrator.CalKitAccess.SOLXCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber.ToString();
                 this.saveToDiskbutton.Visible = true;
                 this.applyButton.Location = btnApplyLocation;
                 this.applyButton.Text = btnApplyText;
@@ -412,13 +412,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 if (this.LineType == LineType.COAX || this.LineType == LineType.RIBBON_CABLE)
                 {
-                    MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorId].Label = tempLabel;
-                    MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorId].InUse = true;
+                    MTCalibrator.CalKitAccess.SOLXCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].Label = tempLabel;
+                    MTCalibrator.CalKitAccess.SOLXCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].InUse = true;
                 }
                 else
                 {
-                    MTCalibrator.CalKitAccess.SOLXMicrostripKits[ConnectorId].Label = tempLabel;
-                    MTCalibrator.CalKitAccess.SOLXMicrostripKits[ConnectorId].InUse = true;
+                    MTCalibrator.CalKitAccess.SOLXMicrostripKits[(CalKitConst.SOLXMicrostripConnectorId)ConnectorId].Label = tempLabel;
+                    MTCalibrator.CalKitAccess.SOLXMicrostripKits[(CalKitConst.SOLXMicrostripConnectorId)ConnectorId].InUse = true;
                 }
                 ValueChangedEventArg temp = new ValueChangedEventArg(tempLabel);
                 this.OnValueChanged(temp);
@@ -793,9 +793,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 // Critical - need this since serialNumberPE_TextChanged can get in and modify the backend SN!
                 if (LineType == LineType.OAN)
-                    MTCalibrator.CalKitAccess.SOLXMicrostripKits[ConnectorId].SerialNumber = tempSerialNum;
+                    MTCalibrator.CalKitAccess.SOLXMicrostripKits[(CalKitConst.SOLXMicrostripConnectorId)ConnectorId].SerialNumber = tempSerialNum;
                 else if (LineType == LineType.COAX || LineType == LineType.RIBBON_CABLE)
-                    MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorId].SerialNumber = tempSerialNum;
+                    MTCalibrator.CalKitAccess.SOLXCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber = tempSerialNum;
             }
         }
 
@@ -807,9 +807,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void serialNumberPE_TextChanged(object sender, EventArgs e)
         {
             if (LineType == LineType.OAN)
-                MTCalibrator.CalKitAccess.SOLXMicrostripKits[ConnectorId].SerialNumber = serialNumberPE.Text;
+                MTCalibrator.CalKitAccess.SOLXMicrostripKits[(CalKitConst.SOLXMicrostripConnectorId)ConnectorId].SerialNumber = serialNumberPE.Text;
             else if (LineType == LineType.COAX || LineType == LineType.RIBBON_CABLE)
-                MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorId].SerialNumber = serialNumberPE.Text;
+                MTCalibrator.CalKitAccess.SOLXCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber = serialNumberPE.Text;
         }
 
         /// <summary>

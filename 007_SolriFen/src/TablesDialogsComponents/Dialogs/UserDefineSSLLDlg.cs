@@ -121,16 +121,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 if ( Sex == MTEnum.ConnectorSex.Male )
                 {
-                    model = MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorId].MaleModel;
+                    model = MTCalibrator.CalKitAccess.SSLTCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].MaleModel;
                 }
                 else
                 {
-                    model = MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorId].FemaleModel;
+                    model = MTCalibrator.CalKitAccess.SSLTCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].FemaleModel;
                 }
             }
             else
             {
-                model = MTCalibrator.CalKitAccess.SSLTMicrostripKits[ConnectorId].Model;
+                model = MTCalibrator.CalKitAccess.SSLTMicrostripKits[(CalKitConst.SSLTMicrostripConnectorId)ConnectorId].Model;
             }
 
         }
@@ -287,7 +287,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             InitDctCoaxSSLT2ConnID();
             if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Stripline)
             {
-                serialNumberPE.Text = MTCalibrator.CalKitAccess.SSLTMicrostripKits[ConnectorId].SerialNumber.ToString();
+                serialNumberPE.Text = MTCalibrator.CalKitAccess.SSLTMicrostripKits[(CalKitConst.SSLTMicrostripConnectorId)ConnectorId].SerialNumber.ToString();
                 // With Save To Disk hidden for stripline, the apply button takes its place and is
                 // retitled. The coaxial branch puts back the location and text captured in the
                 // constructor, since the same instance can be initialized again for another line
@@ -300,7 +300,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Coaxial || LineType == AC_MiddleTierPublic.MTEnum.LineType.Both)
             {
-                serialNumberPE.Text = MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorId].SerialNumber.ToString();
+                serialNumberPE.Text = MTCalibrator.CalKitAccess.SSLTCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber.ToString();
                 saveToDiskbutton.Visible = true;
 
                 this.applyButton.Location = btnApplyLocation;
@@ -392,15 +392,15 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // Both is handled as coaxial here, as in getModel.
                 if ( LineType == AC_MiddleTierPublic.MTEnum.LineType.Coaxial || LineType == AC_MiddleTierPublic.MTEnum.LineType.Both )
                 {
-                    MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorId].Label = tempLabel;
-                    MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorId].InUse = true;
+                    MTCalibrator.CalKitAccess.SSLTCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].Label = tempLabel;
+                    MTCalibrator.CalKitAccess.SSLTCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].InUse = true;
 
                
                 }
                 else
                 {
-                    MTCalibrator.CalKitAccess.SSLTMicrostripKits[ConnectorId].Label = tempLabel;
-                    MTCalibrator.CalKitAccess.SSLTMicrostripKits[ConnectorId].InUse = true;
+                    MTCalibrator.CalKitAccess.SSLTMicrostripKits[(CalKitConst.SSLTMicrostripConnectorId)ConnectorId].Label = tempLabel;
+                    MTCalibrator.CalKitAccess.SSLTMicrostripKits[(CalKitConst.SSLTMicrostripConnectorId)ConnectorId].InUse = true;
                  
                 }
                 // Raised only after the kit holds the new label and is marked InUse, so listeners
@@ -461,9 +461,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // The kit serial number goes to the microstrip or coax kit by line type, matching
             // where initializeThisForm read it.
             if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Stripline)
-                MTCalibrator.CalKitAccess.SSLTMicrostripKits[ConnectorId].SerialNumber = serialNumberPE.Text;
+                MTCalibrator.CalKitAccess.SSLTMicrostripKits[(CalKitConst.SSLTMicrostripConnectorId)ConnectorId].SerialNumber = serialNumberPE.Text;
             else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Coaxial || LineType == AC_MiddleTierPublic.MTEnum.LineType.Both)
-                MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorId].SerialNumber = serialNumberPE.Text;
+                MTCalibrator.CalKitAccess.SSLTCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber = serialNumberPE.Text;
 
             // SaveToMemory still runs its remaining lines after Close returns.
             this.DialogResult = DialogResult.OK;
@@ -945,9 +945,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (this.DialogResult == DialogResult.Cancel )
             {
                 if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Stripline)
-                    MTCalibrator.CalKitAccess.SSLTMicrostripKits[ConnectorId].SerialNumber = tempSerialNum;
+                    MTCalibrator.CalKitAccess.SSLTMicrostripKits[(CalKitConst.SSLTMicrostripConnectorId)ConnectorId].SerialNumber = tempSerialNum;
                 else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Coaxial || LineType == AC_MiddleTierPublic.MTEnum.LineType.Both)
-                    MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorId].SerialNumber = tempSerialNum;
+                    MTCalibrator.CalKitAccess.SSLTCoaxKits[HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber = tempSerialNum;
             }
         }
 

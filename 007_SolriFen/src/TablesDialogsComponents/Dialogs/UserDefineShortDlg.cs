@@ -154,16 +154,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     {
                         if (Sex == AC_MiddleTierPublic.MTEnum.ConnectorSex.MALE)
                         {
-                            modelSOLX = MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorSOLXId].MaleModel;
+                            modelSOLX = MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorSOLXId)].MaleModel;
                         }
                         else //Sex == ConnectorSex.FEMALE
                         {
-                            modelSOLX = MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorSOLXId].FemaleModel;
+                            modelSOLX = MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorSOLXId)].FemaleModel;
                         }
                     }
                     else //LineType == LineType.MICROSTRIP_50
                     {
-                        modelSOLX = MTCalibrator.CalKitAccess.SOLXMicrostripKits[ConnectorSOLXId].Model;
+                        modelSOLX = MTCalibrator.CalKitAccess.SOLXMicrostripKits[(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXMicrostripConnectorId)ConnectorSOLXId].Model;
                     }
                     break;
 
@@ -173,16 +173,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     {
                         if (Sex == AC_MiddleTierPublic.MTEnum.ConnectorSex.MALE)
                         {
-                            modelSSLT = MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorSSLTId].MaleModel;
+                            modelSSLT = MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorSSLTId)].MaleModel;
                         }
                         else //Sex == ConnectorSex.FEMALE
                         {
-                            modelSSLT = MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorSSLTId].FemaleModel;
+                            modelSSLT = MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorSSLTId)].FemaleModel;
                         }
                     }
                     else //LineType == LineType.MICROSTRIP_50
                     {
-                        modelSSLT = MTCalibrator.CalKitAccess.SSLTMicrostripKits[ConnectorSSLTId].Model;
+                        modelSSLT = MTCalibrator.CalKitAccess.SSLTMicrostripKits[(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTMicrostripConnectorId)ConnectorSSLTId].Model;
                     }
 
                     break;
@@ -193,16 +193,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     {
                         if (Sex == AC_MiddleTierPublic.MTEnum.ConnectorSex.MALE)
                         {
-                            modelSSST = MTCalibrator.CalKitAccess.SSSTCoaxKits[ConnectorSSSTId].MaleModel;
+                            modelSSST = MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorSSSTId)].MaleModel;
                         }
                         else //Sex == ConnectorSex.FEMALE
                         {
-                            modelSSST = MTCalibrator.CalKitAccess.SSSTCoaxKits[ConnectorSSSTId].FemaleModel;
+                            modelSSST = MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorSSSTId)].FemaleModel;
                         }
                     }
                     else //LineType == LineType.MICROSTRIP_50
                     {
-                        modelSSST = MTCalibrator.CalKitAccess.SSSTMicrostripKits[ConnectorSSSTId].Model;
+                        modelSSST = MTCalibrator.CalKitAccess.SSSTMicrostripKits[(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSSTMicrostripConnectorId)ConnectorSSSTId].Model;
                     }
 
                     break;
@@ -441,11 +441,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     // The label is set on the kit, not on the male or female model, so it applies
                     // to both sexes of that connector id.
-                    MTCalibrator.CalKitAccess.SOLXCoaxKits[ConnectorSOLXId].Label = tempLabel;
+                    MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorSOLXId)].Label = tempLabel;
                 }
                 else //LineType == LineType.MICROSTRIP_50
                 {
-                    MTCalibrator.CalKitAccess.SOLXMicrostripKits[ConnectorSOLXId].Label = tempLabel;
+                    MTCalibrator.CalKitAccess.SOLXMicrostripKits[(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXMicrostripConnectorId)ConnectorSOLXId].Label = tempLabel;
                 }
             }
 
@@ -476,11 +476,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     if (LineType == AC_MiddleTierPublic.MTEnum.LineType.COAX_50
                         || LineType == AC_MiddleTierPublic.MTEnum.LineType.WAVEGUIDE)
                     {
-                        MTCalibrator.CalKitAccess.SSLTCoaxKits[ConnectorSSLTId].Label = tempLabel;
+                        MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorSSLTId)].Label = tempLabel;
                     }
                     else //LineType == LineType.MICROSTRIP_50
                     {
-                        MTCalibrator.CalKitAccess.SSLTMicrostripKits[ConnectorSSLTId].Label = tempLabel;
+                        MTCalibrator.CalKitAccess.SSLTMicrostripKits[(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTMicrostripConnectorId)ConnectorSSLTId].Label = tempLabel;
                     }
                 }
                 else//CalMethod == AC_MiddleTierPublic.MTEnum.CalMethod.SSST)
@@ -488,12 +488,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     if (LineType == AC_MiddleTierPublic.MTEnum.LineType.COAX_50
                         || LineType == AC_MiddleTierPublic.MTEnum.LineType.WAVEGUIDE) // coax
                     {
-                        MTCalibrator.CalKitAccess.SSSTCoaxKits[ConnectorSSSTId].Label = tempLabel;
+                        MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorSSSTId)].Label = tempLabel;
                     }
 
                     else //LineType == LineType.MICROSTRIP_50
                     {
-                        MTCalibrator.CalKitAccess.SSSTMicrostripKits[ConnectorSSSTId].Label = tempLabel;
+                        MTCalibrator.CalKitAccess.SSSTMicrostripKits[(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSSTMicrostripConnectorId)ConnectorSSSTId].Label = tempLabel;
                     }
                 }
             }

@@ -1210,7 +1210,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             else
             {
-                model = MTCalibrator.CalKitAccess.SSSTMicrostripKits[ConnectorId].Model;
+                model = MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId].Model;
             }
         }
 
@@ -1474,7 +1474,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 }
                 else
                 {
-                    MTCalibrator.CalKitAccess.SSSTMicrostripKits[ConnectorId].Label = tempLabel;
+                    MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId].Label = tempLabel;
                 }
 
                 // Listeners are told the new label before the dialog closes.

@@ -191,21 +191,21 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
                                     else
                                         SOLXId = saveList.DecodeCoaxSOLX(calKitcheckedListBox.CheckedIndices[ii]);
 
-                                    MTCalibrator.CalKitAccess.SOLXCoaxKits[SOLXId].RestoreFactoryCoef();
+                                    MTCalibrator.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SOLXId)].RestoreFactoryCoef();
                                 }
                                 break;
                             case AC_MiddleTierPublic.MTEnum.CalMethod.SSLN:
                                 for (int ii = 0; ii < calKitcheckedListBox.CheckedIndices.Count; ii++)
                                 {
                                     SSLTId = saveList.DecodeCoaxSSL(calKitcheckedListBox.CheckedIndices[ii]);
-                                    MTCalibrator.CalKitAccess.SSLTCoaxKits[SSLTId].RestoreFactoryCoef();
+                                    MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTId)].RestoreFactoryCoef();
                                 }
                                 break;
                             case AC_MiddleTierPublic.MTEnum.CalMethod.SSS:
                                 for (int ii = 0; ii < calKitcheckedListBox.CheckedIndices.Count; ii++)
                                 {
                                     SSSTId = saveList.DecodeCoaxSSS(calKitcheckedListBox.CheckedIndices[ii]);
-                                    MTCalibrator.CalKitAccess.SSSTCoaxKits[SSSTId].RestoreFactoryCoef();
+                                    MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSSTId)].RestoreFactoryCoef();
                                 }
                                 break;
                         }

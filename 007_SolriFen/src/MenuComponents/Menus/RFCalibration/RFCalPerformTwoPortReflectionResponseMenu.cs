@@ -782,8 +782,8 @@ namespace SolriFen.MenuComponents.Menus.RFCalibration
         {
             // This rebuilds every tick for the current method from the calibrator's completed
             // table, so the menu reflects measurements taken while it was not shown.
-            CalPort portX = this.PortX;
-            CalPort portY = this.PortY;
+            CalPort portX = (CalPort)this.PortX;
+            CalPort portY = (CalPort)this.PortY;
 
             // The table is read with the indexer. If a measurement type used below has no entry,
             // the lookup throws instead of leaving the tick unchanged.

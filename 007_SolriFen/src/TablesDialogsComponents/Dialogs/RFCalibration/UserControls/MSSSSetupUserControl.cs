@@ -959,7 +959,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls
                 }
                 else
                 {
-                    returnModel = MTCalibrator.CalKitAccess.SSSTMicrostripKits[connectorInfo.ConnectorID].Model;
+                    returnModel = MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)connectorInfo.ConnectorID].Model;
                 }
             }
 
