@@ -2632,6 +2632,9 @@ namespace AC_MiddleTierPublic
             ModularBB150,
             OneTwoFiveGHz,
             EightGHz,
+            ModularBB220,
+            ModularBBExtreme,
+            ModularBB145 = ModularBB150,
         }
 
         public enum ModularBand

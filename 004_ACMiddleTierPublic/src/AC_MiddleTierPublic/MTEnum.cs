@@ -465,6 +465,7 @@ namespace AC_MiddleTierPublic
             ALCVerify = AlcVerify,
             FullBand = FULL_BAND,
             SwitchShaperDAC = SwitchShaperDac,
+            ALCOutputAttenuationCal = Source2OnPort1Only + 1,
         };
         
         public enum ALCSequenceType

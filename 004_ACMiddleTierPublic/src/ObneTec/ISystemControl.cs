@@ -257,6 +257,7 @@ namespace AC_MiddleTierPublic
         string TMSPortConfigError { get; set; }
         event EventHandler EmbedDeembedRecallEvent;
         void EraseHardwareCal(AC_MiddleTierPublic.MTEnum.HardwareCalModuleToErase moduleType, AC_MiddleTierPublic.MTEnum.ALCCalPortType port);
+        ISystemRippleLimitController SystemRippleLimitController { get; }
     }
 
     public interface ISystemLimitController

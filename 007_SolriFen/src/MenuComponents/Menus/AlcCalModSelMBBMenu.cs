@@ -57,25 +57,25 @@ namespace SolriFen.MenuComponents.Menus
             // the label of the matching item.
             switch (ModType)
             {
-                case MTEnum.ModularBBModule:
+                case MTEnum.ModularBBModule.ModularBB125:
                     {
                         this.HB1func.RadioSelected = true;
                         ModuleString = "125GHz Capable";
                         break;
                     }
-                case MTEnum.Modular145BBModule:
+                case MTEnum.ModularBBModule.ModularBB145:
                     {
                         this.HB2func.RadioSelected = true;
                         ModuleString = "145GHz Capable";
                         break;
                     }
-                case MTEnum.Modular220BBModule:
+                case MTEnum.ModularBBModule.ModularBB220:
                     {
                         this.HB3Func.RadioSelected = true;
                         ModuleString = "220GHz Capable";
                         break;
                     }
-                case MTEnum.ModularExtremeBBModule:
+                case MTEnum.ModularBBModule.ModularBBExtreme:
                     {
                         // ModuleString keeps whatever value it had before, because no Standard
                         // label is assigned in this case.
@@ -116,7 +116,7 @@ namespace SolriFen.MenuComponents.Menus
                 {
                     case "HB1func":
                         {
-                            ModType = MTEnum.ModularBBModule;
+                            ModType = MTEnum.ModularBBModule.ModularBB125;
                             // Leaves no fco145 or fco220 band selected with the 125 GHz module.
                             // Any other band is kept as it is.
                             if ((FreqRange == MTEnum.HardwareCalBand.fco145) || (FreqRange == MTEnum.HardwareCalBand.fco220))
@@ -125,7 +125,7 @@ namespace SolriFen.MenuComponents.Menus
                         break;
                     case "HB2func":
                         {
-                            ModType = MTEnum.Modular145BBModule;
+                            ModType = MTEnum.ModularBBModule.ModularBB145;
                             //Switch from the cal band exclusive to 220 to the 145 one
                             if (FreqRange == MTEnum.HardwareCalBand.fco220) 
                             {
@@ -139,20 +139,20 @@ namespace SolriFen.MenuComponents.Menus
                         {
                             // FreqRange is left untouched here, so any band selected before the
                             // switch to the 220 GHz module remains.
-                            ModType = MTEnum.Modular220BBModule;
+                            ModType = MTEnum.ModularBBModule.ModularBB220;
                         }
                         break;
                     case "StdFunc":
                         {
                             // The standard module changes neither FreqRange nor ModuleString.
-                            ModType = MTEnum.ModularExtremeBBModule;
+                            ModType = MTEnum.ModularBBModule.ModularBBExtreme;
                         }
                         break;
                     default:
                         {
                             // An unrecognised item is handled exactly like the 125 GHz choice,
                             // including the band fallback.
-                            ModType = MTEnum.ModularBBModule;
+                            ModType = MTEnum.ModularBBModule.ModularBB125;
                             if ((FreqRange == MTEnum.HardwareCalBand.fco145) || (FreqRange == MTEnum.HardwareCalBand.fco220))
                                 FreqRange = MTEnum.HardwareCalBand.HighBand;
                         }
@@ -190,7 +190,7 @@ namespace SolriFen.MenuComponents.Menus
                 ["BaseHardwareCalDialogControl"]).HardwareCalType;
 
             //change the cal appropriately.
-            if (ModType == MTEnum.ModularBBModule)
+            if (ModType == MTEnum.ModularBBModule.ModularBB125)
             {
                 // Maps the 145 and 220 variants of each calibration back to the base calibration.
                 // Any type not listed passes through unchanged.
@@ -217,7 +217,7 @@ namespace SolriFen.MenuComponents.Menus
                         break;
                 }
             }
-            if (ModType == MTEnum.Modular145BBModule)
+            if (ModType == MTEnum.ModularBBModule.ModularBB145)
             {
                 // Maps the base and 220 variants to the 145 variant. For example, Error3Cal_220
                 // becomes Error3Cal_145.
@@ -244,7 +244,7 @@ namespace SolriFen.MenuComponents.Menus
                         break;
                 }
             }
-            else if (ModType == MTEnum.Modular220BBModule)
+            else if (ModType == MTEnum.ModularBBModule.ModularBB220)
             {
                 // Maps the base and 145 variants to the 220 variant. For example, EdgeCompCal
                 // becomes EdgeCompCal_220.

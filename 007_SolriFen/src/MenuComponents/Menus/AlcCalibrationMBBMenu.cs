@@ -24,6 +24,23 @@ namespace SolriFen.MenuComponents.Menus
         /// Kept until FreqRange is first assigned.
         /// </summary>
         private static string freqString = "Band1:60G-70GHz ";
+        private static MTEnum.ModularBBModule modType = MTEnum.ModularBBModule.ModularBB125;
+        private static string moduleString = "125GHz Capable";
+
+        /// <summary>
+        /// The modular-BB module the calibration is for, and the label of its menu choice.
+        /// </summary>
+        protected virtual MTEnum.ModularBBModule ModType
+        {
+            get { return modType; }
+            set { modType = value; }
+        }
+
+        protected string ModuleString
+        {
+            get { return moduleString; }
+            set { moduleString = value; }
+        }
 
         protected string FreqString{
             get{

@@ -98,6 +98,11 @@ namespace SolriFen.MenuComponents.Menus
         bool isTwoPortPM = true;
         private System.ComponentModel.IContainer components = null;
 
+        /// <summary>
+        /// The modular-BB module that the module selection menu last chose.
+        /// </summary>
+        public MTEnum.ModularBBModule ModType { get; set; }
+
         
 
 		public AlcCalibrationMenu()
