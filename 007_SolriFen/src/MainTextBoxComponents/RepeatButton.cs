@@ -7,7 +7,7 @@ namespace SolriFen.MainTextBoxComponents
     /// <summary>
     /// Summary description for RepeatButton.
     /// </summary>
-    public class RepeatButton : ToolStripButton
+    public class RepeatButton : Button
     {
         #region private members
 

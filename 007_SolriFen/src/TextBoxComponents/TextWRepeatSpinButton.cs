@@ -19,7 +19,6 @@ namespace SolriFen.TextBoxComponents
 
         public event ButtonClickedHandler SpinBtnClicked;
 
-        private readonly ToolStrip strip = new ToolStrip();
         private readonly RepeatButton upButton = new RepeatButton();
         private readonly RepeatButton downButton = new RepeatButton();
         private decimal increment = 1;
@@ -30,11 +29,11 @@ namespace SolriFen.TextBoxComponents
             downButton.Text = "\u25BC";
             upButton.Click += delegate { Step(increment, GUIEnum.IncrementMode.mtPageUp); };
             downButton.Click += delegate { Step(-increment, GUIEnum.IncrementMode.mtPageDown); };
-            strip.GripStyle = ToolStripGripStyle.Hidden;
-            strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
-            strip.Dock = DockStyle.Fill;
-            strip.Items.AddRange(new ToolStripItem[] { upButton, downButton });
-            Controls.Add(strip);
+            upButton.Dock = DockStyle.Top;
+            upButton.Height = 24;
+            downButton.Dock = DockStyle.Fill;
+            Controls.Add(downButton);
+            Controls.Add(upButton);
             Size = new Size(24, 48);
         }
 

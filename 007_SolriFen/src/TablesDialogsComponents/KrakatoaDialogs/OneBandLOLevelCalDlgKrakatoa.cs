@@ -30,6 +30,13 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
             get { return calBand; }
             set { calBand = value; }
         }
+        /// <summary>
+        /// The port, band and power meter GPIB address that the tethered LO cal menu chooses, as
+        /// the ALC cal dialogs take them.
+        /// </summary>
+        public CalPort Port;
+        public HardwareCalBand FreqRange;
+        public int PowerMeterAddress = 13;
         PowerMeterError powerMeterError;
         Label instrucLabel1;
         Label instrucLabel0;
