@@ -5,6 +5,7 @@ using AC_MiddleTierPublic;
 using System.Timers;
 using SolriFen.Properties;
 using BrireZo;
+using static SolriFen.GUIEnum;
 
 namespace SolriFen
 {

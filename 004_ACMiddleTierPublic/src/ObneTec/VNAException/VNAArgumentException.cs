@@ -19,5 +19,12 @@ namespace AC_MiddleTierPublic.VNAException
             get { return errorCode; }
             set { errorCode = value; }
         }
+
+        /// <summary>
+        /// The same exception without a parameter name.
+        /// </summary>
+        public VNAArgumentException(ExceptionEnum ErrorCode, string message) : this(ErrorCode, message, null)
+        {
+        }
     }
 }

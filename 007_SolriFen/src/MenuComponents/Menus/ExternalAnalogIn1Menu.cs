@@ -179,7 +179,7 @@ namespace SolriFen.MenuComponents.Menus
             this.drivingPortTO.ToggleSel1 = "Port 1";
             this.drivingPortTO.ToggleSel2 = "Port 2";
             this.drivingPortTO.ToggleType = GUIEnum.ToggleType.DrivingPort;
-            this.drivingPortTO.ToggleValue = SolriFen.MenuComponents.BaseRComponents.GUIEnum.ToggleSel.Selection1;
+            this.drivingPortTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.drivingPortTO.Click += new System.EventHandler(this.drivingPortTO_Click);
 //
 // drivingPortTOSeparator

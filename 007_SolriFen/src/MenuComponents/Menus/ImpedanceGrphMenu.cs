@@ -366,11 +366,11 @@ namespace SolriFen.MenuComponents.Menus
             this.realImagSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.realImagSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.typeSelectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.traceImpedancePE = new SolriFen.MenuComponents.RMenuItems.NumericRMenuItem();
+            this.traceImpedancePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.traceImpedancePESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.traceImpedanceLO = new SolriFen.MenuComponents.MenuLabel();
             this.traceImpedanceSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceImpedanceReactivePE = new SolriFen.MenuComponents.RMenuItems.NumericRMenuItem();
+            this.traceImpedanceReactivePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.inductanceSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.capacitanceSelection = new SolriFen.MenuComponents.SubRMenuItem();
             this.inductanceSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();

@@ -1684,7 +1684,7 @@ namespace SolriFen.MenuComponents.Menus
             // InvalidCastException here.
             ThreeParamEventArgs<MTEnum.TraceEnum> tArgs = (ThreeParamEventArgs<MTEnum.TraceEnum>)e;
             // ParamValue identifies the newly active trace in the collection.
-            Trace newActiveTrace = CurrentApp.TraceCollection[tArgs.ParamValue];
+            ITrace newActiveTrace = CurrentApp.TraceCollection[tArgs.ParamValue];
 
             //Go back to Marker menu when Eye is off
             if (newActiveTrace.EyeDiagramOn == false)

@@ -30,14 +30,14 @@ namespace SolriFen.MenuComponents.Menus
         {
             this.bandwidthTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.bandwidthTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.bandwidthValuePE = new SolriFen.MenuComponents.MenuControls.NumericRMenuItem();
+            this.bandwidthValuePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.bandwidthValuePESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.bwParamGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
             this.shapeFactorLO = new SolriFen.MenuComponents.MenuLabel();
             this.shapeFactorSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.shapeFactorHighPE = new SolriFen.MenuComponents.MenuControls.NumericRMenuItem();
+            this.shapeFactorHighPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.shapeFactorHighSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.shapeFactorLowPE = new SolriFen.MenuComponents.MenuControls.NumericRMenuItem();
+            this.shapeFactorLowPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.shapeFactorLowPESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.includeShapeFactorTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.includeShapeFactorSeparator = new System.Windows.Forms.ToolStripSeparator();

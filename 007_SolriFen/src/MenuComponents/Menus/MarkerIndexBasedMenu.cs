@@ -439,7 +439,7 @@ namespace SolriFen.MenuComponents.Menus
                 case SweepTypeEnum.LinearFreq:
                 case SweepTypeEnum.LinearPower:
                     if (CurrentApp.LinearFrequencySweep.CwMode.IsCwOn 
-                        && !TroubleShooting.IsDacSweep)
+                        && !SystemControl.Diagnostics.TroubleShooting.IsDacSweep)
                     {
                         useIndexBase = true;
                     }

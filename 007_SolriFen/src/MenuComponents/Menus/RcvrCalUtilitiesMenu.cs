@@ -516,7 +516,7 @@ namespace SolriFen.MenuComponents.Menus
             this.applyToSparamTO.ToggleSel1 = "OFF";
             this.applyToSparamTO.ToggleSel2 = "ON";
             this.applyToSparamTO.ToggleType = GUIEnum.ToggleType.OnOff;
-            this.applyToSparamTO.ToggleValue = GUIDefinitions.GUIEnum.ToggleSel.Selection1;
+            this.applyToSparamTO.ToggleValue = GUIEnum.ToggleSel.Selection1;
             this.applyToSparamTO.Click += new System.EventHandler(this.applyToSparamTO_Click);
             // 
             // applyToSparamTOSeparator

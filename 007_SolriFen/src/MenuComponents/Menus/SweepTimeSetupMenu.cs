@@ -339,12 +339,12 @@ namespace SolriFen.MenuComponents.Menus
     {
       this.sweepTimeModeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
       this.sweepTimeModeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.sweepTimePE = new SolriFen.MenuComponents.RMenu.NumericRMenuItem();
+      this.sweepTimePE = new SolriFen.MenuComponents.NumericRMenuItem();
       this.sweepTimePESeparator = new System.Windows.Forms.ToolStripSeparator();
       this.sweepTimeGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
       this.sweepDelayTypeSub = new SolriFen.MenuComponents.SelectionRMenuItem();
       this.sweepDelayTypeSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-      this.sweepDelayPE = new SolriFen.MenuComponents.RMenu.NumericRMenuItem();
+      this.sweepDelayPE = new SolriFen.MenuComponents.NumericRMenuItem();
       this.sweepDelayPESeparator = new System.Windows.Forms.ToolStripSeparator();
       this.displaySweepTimeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
       this.displaySweepTimeTOSeparator = new System.Windows.Forms.ToolStripSeparator();

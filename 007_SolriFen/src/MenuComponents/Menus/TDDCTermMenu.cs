@@ -358,12 +358,12 @@ namespace SolriFen.MenuComponents.Menus
                 this.otherSelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
                 this.autoExtrapolateSelection = new SolriFen.MenuComponents.SubRMenuItem();
                 this.otherSelection = new SolriFen.MenuComponents.SubRMenuItem();
-                this.otherValPE = new SolriFen.MenuComponents.Components.NumericRMenuItem();
-                this.refCoefficientPE = new SolriFen.MenuComponents.Components.NumericRMenuItem();
+                this.otherValPE = new SolriFen.MenuComponents.NumericRMenuItem();
+                this.refCoefficientPE = new SolriFen.MenuComponents.NumericRMenuItem();
                 this.methodSelectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
                 this.extrapMethodSub = new SolriFen.MenuComponents.SelectionRMenuItem();
                 this.removeBiaseTO = new SolriFen.MenuComponents.ToggleRMenuItem();
-                this.biasToRemovePE = new SolriFen.MenuComponents.Components.NumericRMenuItem();
+                this.biasToRemovePE = new SolriFen.MenuComponents.NumericRMenuItem();
                 this.rMenuStrip.SuspendLayout();
                 this.scrollablePanel1.SuspendLayout();
                 this.SuspendLayout();

@@ -634,8 +634,8 @@ namespace SolriFen.MenuComponents.Menus
             this.displayTypeTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.displayTypeTO.ToggleSel1 = "Time";
             this.displayTypeTO.ToggleSel2 = "Distance";
-            this.displayTypeTO.ToggleType = SolriFen.NonGenRMenuDialogs.GUIEnum.ToggleType.OnOff;
-            this.displayTypeTO.ToggleValue = SolriFen.NonGenRMenuDialogs.GUIEnum.ToggleSel.Selection1;
+            this.displayTypeTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
+            this.displayTypeTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.displayTypeTO.ToolTipText = "Toggle the display unit [time/distance].";
             this.displayTypeTO.Click += new System.EventHandler(this.displayTypeTO_Click);
             // 

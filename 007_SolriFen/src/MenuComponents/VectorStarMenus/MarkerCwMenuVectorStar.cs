@@ -1651,7 +1651,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             // MarkerCwMenuVectorStar
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.KeyCode = AC_Instruments.GUIEnum.FrontPanelKeys.Marker;
+            this.KeyCode = GUIEnum.FrontPanelKeys.Marker;
             this.MenuName = "MarkerCwMenuVectorStar";
             this.Name = "MarkerCwMenuVectorStar";
             this.Size = new System.Drawing.Size(200, 650);

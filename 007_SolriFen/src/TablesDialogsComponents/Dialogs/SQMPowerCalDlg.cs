@@ -37,6 +37,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
            
             #region Properties
             public Label label1;
+
+            /// <summary>
+            /// The internal source of the port the SQM cal menu chose.
+            /// </summary>
+            public IntSrcEnum Source { get; set; }
             private bool WarningMsgVisible
             {
                 get { return warningMsgVisible; }

@@ -235,8 +235,8 @@ namespace SolriFen.MenuComponents.Menus.NoiseFigure
             this.CombinerMeasurementTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.CombinerMeasurementTO.ToggleSel1 = "Single";
             this.CombinerMeasurementTO.ToggleSel2 = "Double";
-            this.CombinerMeasurementTO.ToggleType = Globals.GUIEnum.ToggleType.OnOff;
-            this.CombinerMeasurementTO.ToggleValue = Globals.GUIEnum.ToggleSel.Selection1;
+            this.CombinerMeasurementTO.ToggleType = GUIEnum.ToggleType.OnOff;
+            this.CombinerMeasurementTO.ToggleValue = GUIEnum.ToggleSel.Selection1;
             this.CombinerMeasurementTO.Click += new System.EventHandler(this.CombinerMeasurementTO_Click); 
             // 
             // CombinerMeasurementSeparator

@@ -90,6 +90,37 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Utilities
             }
         }
 
+        /// <summary>
+        /// A three-port (s3p) file has no port 4 to reassign: its row is hidden.
+        /// </summary>
+        public bool IsS3PCharFile
+        {
+            set
+            {
+                port4Btn.Visible = !value;
+                port4LO.Visible = !value;
+            }
+        }
+
+        /// <summary>
+        /// Write-only; the note shown above the ports about how the file's ports are laid out.
+        /// </summary>
+        public string PortReassignmentNote
+        {
+            set
+            {
+                if (noteLO == null)
+                {
+                    noteLO = new Label();
+                    noteLO.Dock = DockStyle.Bottom;
+                    noteLO.Height = 40;
+                    Controls.Add(noteLO);
+                }
+                noteLO.Text = value;
+            }
+        }
+        private Label noteLO;
+
 
         /// <summary>
         /// The defaults map each port to itself, which passes validation unchanged.
