@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using BrireZo;
+using ManagedGpib;
 
 namespace SolriFen.MainFrame
 {

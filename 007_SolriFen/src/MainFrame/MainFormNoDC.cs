@@ -22,8 +22,8 @@ namespace SolriFen.MainFrame
 	public class MainFormNoDC : System.Windows.Forms.Form
 	{
 		private ManagedEventLog mElog;
-        private ManagedEventLog Mel = new ManagedEventLog();
-        private BrireZo.ManagedServiceLog Msl = new BrireZo.ManagedServiceLog();
+        private ManagedEventLog Mel = ManagedEventLog.GetInstance();
+        private BrireZo.ManagedServiceLog Msl = BrireZo.ManagedServiceLog.GetInstance();
 
 		private IChannelCollection channels;
 		private CSManagedGpib CSGpib;
@@ -773,7 +773,7 @@ namespace SolriFen.MainFrame
             // middle tier already holds.
             try
             {
-                fact.DeserializeSetup();
+                fact.DeserializeSetup(systemControl);
             }
             catch (System.Exception ex)
             {
@@ -1132,7 +1132,7 @@ namespace SolriFen.MainFrame
 				// designer buttons; the completion message is written in both cases.
 				mainToolBar.Renderer = new RendererStyle.MenuRenderer();
 				mainToolBar.ImageList = largeIconImageList;
-				toolBarContent = new ToolBarContentProvider(mainToolBar);
+				toolBarContent = new ToolBarContentProvider(mainToolBar, systemControl.Configuration);
 				toolBarContent.CreateToolBarButtons();	
 				toolBarContent.LoadToolBarItems();
 			}
@@ -1495,7 +1495,7 @@ namespace SolriFen.MainFrame
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainFormNoDC));
             this.displayToolStripContainer = new System.Windows.Forms.ToolStripContainer();
             this.displayDialogSplitContainer = new System.Windows.Forms.SplitContainer();
-            this.tableController = new SolriFen.TablesDialogsComponents.TableController();
+            this.tableController = new SolriFen.TablesDialogsComponents.TableController(AC_MiddleTier.RootFactory.Instance.GetFactory(""));
             this.mainTextBoxToolStrip = new SolriFen.TextBoxComponents.TextBoxToolStrip();
             this.mainToolBar = new System.Windows.Forms.ToolStrip();
             this.newToolStripButton = new System.Windows.Forms.ToolStripButton();

@@ -32,7 +32,7 @@ namespace SolriFen.MainFrame
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainFormNoDisplay));
             this.displayToolStripContainer = new System.Windows.Forms.ToolStripContainer();
             this.displayDialogSplitContainer = new System.Windows.Forms.SplitContainer();
-            this.tableController = new SolriFen.TablesDialogsComponents.TableController();
+            this.tableController = new SolriFen.TablesDialogsComponents.TableController(AC_MiddleTier.RootFactory.Instance.GetFactory(""));
             this.mainToolBar = new System.Windows.Forms.ToolStrip();
             this.newToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.openToolStripButton = new System.Windows.Forms.ToolStripButton();

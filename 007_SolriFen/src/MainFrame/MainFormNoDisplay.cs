@@ -65,8 +65,8 @@ namespace SolriFen.MainFrame
 		public MainFormNoDisplay()
 		{
 
-            this.Mel = new ManagedEventLog();
-            this.Msl = new ManagedServiceLog();
+            this.Mel = ManagedEventLog.GetInstance();
+            this.Msl = ManagedServiceLog.GetInstance();
 
             this.mElog = ManagedEventLog.Instance;
 
@@ -489,7 +489,7 @@ namespace SolriFen.MainFrame
         {
             this.mainToolBar.ImageList = this.largeIconImageList;
 
-            this.toolBarContent = new ToolBarContentProvider(this.mainToolBar);
+            this.toolBarContent = new ToolBarContentProvider(this.mainToolBar, SystemControl.Configuration);
             this.toolBarContent.CreateToolBarButtons();
             this.toolBarContent.LoadToolBarItems();
         }
