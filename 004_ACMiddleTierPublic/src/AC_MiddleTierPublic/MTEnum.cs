@@ -466,6 +466,7 @@ namespace AC_MiddleTierPublic
             FullBand = FULL_BAND,
             SwitchShaperDAC = SwitchShaperDac,
             ALCOutputAttenuationCal = Source2OnPort1Only + 1,
+            FIVE_LEVEL,
         };
         
         public enum ALCSequenceType
@@ -8526,6 +8527,7 @@ namespace AC_MiddleTierPublic
             Broad_Band = Broadband,
             None = NONE,
             sliding_load = SlidingLoad,
+            SEPERATEPORTLOAD = Single + 1,
         };
 
         public enum LowHighCalBand

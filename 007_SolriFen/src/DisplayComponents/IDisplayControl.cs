@@ -50,5 +50,8 @@ namespace SolriFen.DisplayComponents
         /// Read-only and set by the implementation.
         /// </summary>
         bool SinglePowerMode { get; }
+        MTEnum.SegSweepType HorizontalType { get; set; }
+        MTEnum.ChannelStateEnum ChannelState { get; set; }
+        void UpdateIFBWLabel();
     }
 }

@@ -768,6 +768,20 @@ namespace SolriFen.MainFrame
         IAsyncResult powerCalDlgDisplayResult = null;
         HandleDisplayingPowerCalDialog displayPowerCalDelegate = null;
         object localLock = new object();
+        /// <summary>
+        /// Whether .NET 3.0 ("Indigo") or a later framework is installed: the 3.0 setup key, or a
+        /// runtime of version 4 or later, which includes it.
+        /// </summary>
+        private bool IsIndigoOrGreater()
+        {
+            if (Environment.Version.Major >= 4)
+                return true;
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v3.0"))
+            {
+                return key != null;
+            }
+        }
+
         string WindowsVersion
         {
             get
