@@ -218,21 +218,21 @@ namespace SolriFen.TablesDialogsComponents
                         // on whether the marker table is shown.
                         if (!bFileMenuNotDropDown)
                         {
-                            write_bitmap(this.DataPath, !SystemControl.MarkerController.MarkerTable); //If magnified tbl is displayed
+                            MainFrame.MainForm.write_bitmap(this.DataPath, !SystemControl.MarkerController.MarkerTable); //If magnified tbl is displayed
                         }
                         this.Channels.ActiveChannel.CurrentApplication.SaveBMPFile(userTempFile);
                         break;
                     case SaveDataFilterType.PNG:
                         if (!bFileMenuNotDropDown)
                         {
-                            write_bitmap(this.DataPath, !SystemControl.MarkerController.MarkerTable); //If magnified tbl is displayed
+                            MainFrame.MainForm.write_bitmap(this.DataPath, !SystemControl.MarkerController.MarkerTable); //If magnified tbl is displayed
                         }
                         this.Channels.ActiveChannel.CurrentApplication.SavePNGFile(userTempFile);
                         break;
                     case SaveDataFilterType.JPEG:
                         if (!bFileMenuNotDropDown)
                         {
-                            write_bitmap(this.DataPath, !SystemControl.MarkerController.MarkerTable); //If magnified tbl is displayed
+                            MainFrame.MainForm.write_bitmap(this.DataPath, !SystemControl.MarkerController.MarkerTable); //If magnified tbl is displayed
                         }
                         this.Channels.ActiveChannel.CurrentApplication.SaveJPGFile(userTempFile);
                         break;
@@ -360,7 +360,7 @@ namespace SolriFen.TablesDialogsComponents
         /// </summary>
         protected GUIEnum.InstrumentType InstrumentType
         {
-            get { return (Enums.GUIEnum.InstrumentType)Properties.Settings.Default.InstrumentType; }
+            get { return (GUIEnum.InstrumentType)Properties.Settings.Default.InstrumentType; }
         }
 
         private void handleSaveSetupDialog()
@@ -783,5 +783,31 @@ namespace SolriFen.TablesDialogsComponents
             }
         }
 
+        /// <summary>
+        /// Whether the path names a network share (\\server\share\...), whose free space the
+        /// disk checks cannot read.
+        /// </summary>
+        private static bool IsUncPath(string path)
+        {
+            return !string.IsNullOrEmpty(path) && (path.StartsWith(@"\\") || path.StartsWith("//"));
+        }
+
+        /// <summary>
+        /// The file name the save dialogs offer: the prefix with the first number (from 1) that no
+        /// file in the folder carries yet, e.g. SetupFile#3 when SetupFile#1 and #2 exist, whatever
+        /// their extension; the bare prefix when numbered is false.
+        /// </summary>
+        private static string SynthesizeFileName(bool numbered, string folder, string prefix)
+        {
+            if (!numbered)
+                return prefix;
+            int number = 1;
+            if (System.IO.Directory.Exists(folder))
+            {
+                while (System.IO.Directory.GetFiles(folder, prefix + number.ToString(System.Globalization.CultureInfo.InvariantCulture) + ".*").Length > 0)
+                    number++;
+            }
+            return prefix + number.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
     }
 }

@@ -192,7 +192,7 @@ namespace SolriFen.MenuComponents.Menus
         {
             try
             {
-                IFCal.PerformIfNormalization();
+                SystemControl.Diagnostics.HardwareCal.IFCal.PerformIfNormalization();
             }
             catch (Exception ex)
             {
@@ -230,7 +230,7 @@ namespace SolriFen.MenuComponents.Menus
 
                 if (result == DialogResult.OK)
                 {
-                    VesuviusCal.PerformKfactorCal();
+                    SystemControl.Diagnostics.HardwareCal.VesuviusCal.PerformKfactorCal();
                     SendCommit = true;
                 }
             }

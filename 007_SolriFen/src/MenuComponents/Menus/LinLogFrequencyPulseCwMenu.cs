@@ -674,8 +674,8 @@ namespace SolriFen.MenuComponents.Menus{
       this.cwModeTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
       this.cwModeTO.ToggleSel1 = "OFF";
       this.cwModeTO.ToggleSel2 = "ON";
-      this.cwModeTO.ToggleType = AC_MiddleTierPublic.Measurement.GUIEnum.ToggleType.OnOff;
-      this.cwModeTO.ToggleValue = AC_MiddleTierPublic.Measurement.GUIEnum.ToggleSel.Selection2;
+      this.cwModeTO.ToggleType = GUIEnum.ToggleType.OnOff;
+      this.cwModeTO.ToggleValue = GUIEnum.ToggleSel.Selection2;
       // 
       // cwModeTOSeparator
       // 
@@ -813,7 +813,7 @@ namespace SolriFen.MenuComponents.Menus{
       // LinLogFrequencyPulseCwMenu
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
-      this.KeyCode = AC_MiddleTierPublic.Measurement.GUIEnum.FrontPanelKeys.Frequency;
+      this.KeyCode = GUIEnum.FrontPanelKeys.Frequency;
       this.Margin = new System.Windows.Forms.Padding(5);
       this.MenuName = "LinLogFrequencyPulseCwMenu";
       this.Name = "LinLogFrequencyPulseCwMenu";

@@ -263,7 +263,7 @@ namespace SolriFen.MenuComponents.Menus
             CalPort activePort = (CalPort)SelectedPort;
             IDictionary<CalMeasurementType,
                     ICalMeasurementCollection> measureComplete =
-                    AC_MiddleTier.Instance.MTCalibrator.MeasurementsCompletedTable;
+                    MTCalibrator.MeasurementsCompletedTable;
 
             #region SlidingLoad1
             ICalMeasurementCollection mc;

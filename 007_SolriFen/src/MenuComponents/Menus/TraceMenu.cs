@@ -1070,7 +1070,7 @@ namespace SolriFen.MenuComponents.Menus
             // TraceMenu
             // 
             resources.ApplyResources(this, "$this");
-            this.KeyCode = SolriFen.Options_Framework.Utilities.Enum.FrontPanelKeys.Trace;
+            this.KeyCode = GUIEnum.FrontPanelKeys.Trace;
             this.MenuName = "TraceMenu";
             this.Name = "TraceMenu";
             this.Title = "Trace";

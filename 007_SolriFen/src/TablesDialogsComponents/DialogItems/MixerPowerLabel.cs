@@ -147,7 +147,7 @@ namespace SolriFen.TablesDialogsComponents.DialogItems {
             // The second range is filled only when IfContainsModBB returns true and the port is
             // not an external source. Its out value then picks between showing only the
             // above-breakpoint panel and showing both panels.
-            if (mixerBased.IfContainsModBB(out isContainsModBB, signal.StartFreq, signal.StopFreq) && !isRMMLO)
+            if (mixerBased.IfContainsModBB(ref isContainsModBB, signal.StartFreq, signal.StopFreq) && !isRMMLO)
             {
 
                 PowerValueWithoutAtten = mixerBased.GetPwrString(signal.CwPowerAboveCondorBreakPoint, TerminatorType.Watts);

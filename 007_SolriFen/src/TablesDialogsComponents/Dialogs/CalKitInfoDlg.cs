@@ -243,8 +243,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 if (SystemControl.Characterization.readHeaderInfo() == true)
                 {
                     serialnum = SystemControl.Characterization.serialnum;
-                    startFreq = UnitConversion.GetAppropDisplayValueAndUnitsTrimZeroAppendWPredefinedDecimalPlaces(SystemControl.Characterization.startf);
-                    stopFreq = UnitConversion.GetAppropDisplayValueAndUnitsTrimZeroAppendWPredefinedDecimalPlaces(SystemControl.Characterization.stopf);
+                    startFreq = UnitConversion.GetAppropDisplayValueAndUnitsTrimZeroAppendWPredefinedDecimalPlaces(SystemControl.Characterization.startf, Terminator.TerminatorType.HertzUnitAscii);
+                    stopFreq = UnitConversion.GetAppropDisplayValueAndUnitsTrimZeroAppendWPredefinedDecimalPlaces(SystemControl.Characterization.stopf, Terminator.TerminatorType.HertzUnitAscii);
                     strinfo = "PLD Serial#: " + serialnum + Environment.NewLine
                      + "Start Frequency: " + startFreq + Environment.NewLine
                      + "Stop Frequency: " + stopFreq;

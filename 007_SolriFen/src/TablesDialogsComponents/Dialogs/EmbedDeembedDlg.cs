@@ -327,7 +327,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
         private void psToMMPictureBox_Click(object sender, EventArgs e)
         {
-            subDialogName = enDialogControls.ConvertPsToMmDialog.ToString();
+            subDialogName = "ConvertPsToMmDialog";
             
             changeDialog_Click(sender, e);
             try
@@ -350,7 +350,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
         private void psToMM4PPictureBox_Click(object sender, EventArgs e)
         {
-            subDialogName = enDialogControls.ConvertPsToMmDialog.ToString();
+            subDialogName = "ConvertPsToMmDialog";
             
             changeDialog_Click(sender, e);
             try

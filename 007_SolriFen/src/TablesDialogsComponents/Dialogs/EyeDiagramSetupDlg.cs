@@ -2841,7 +2841,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             switch( e.KeyChar )
             {
-                case ( char )KeyPressChar.BackSpace:
+                case ( char )Keys.Back:
                 case '0':
                 case '1':
                     e.Handled = false;

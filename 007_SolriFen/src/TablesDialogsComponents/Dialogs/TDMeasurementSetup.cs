@@ -125,7 +125,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             // The active channel's application is re-read on each call, so the dialog follows
             // whichever channel is active when it is shown.
-            CurrentApp = AC_MiddleTierPublic.Channels.ActiveChannel.CurrentApplication;
+            CurrentApp = Channels.ActiveChannel.CurrentApplication;
 
             // Tabs are rebuilt only when the instrument's display trace count differs from the one
             // last shown. Otherwise the existing tabs are kept and only their values are re-read.
@@ -209,7 +209,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             try {
                 ITrace tr = CurrentApp.TraceCollection[TrNum];
-                tr.CoupledTraceNum = (AC_MTEnum.TraceEnum)(panels[TrNum].TraceCouple - 1);
+                tr.CoupledTraceNum = (MTEnum.TraceEnum)(panels[TrNum].TraceCouple - 1);
             } catch (Exception) { }
         }
 

@@ -343,7 +343,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     if (NumRepeatPort == 1)
                     {
-                        if (AlcCal.AlcOffsetCalInfo.CalExist)
+                        if (HardwareCal.AlcCal.AlcOffsetCalInfo.CalExist)
                         {
                             // An existing offset cal skips the dual port coupling offset step,
                             // leaving two band steps. Their weights sum to 1.0. The array order
@@ -384,7 +384,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     }
                     else if (NumRepeatPort == 2)
                     {
-                        if (AlcCal.AlcOffsetCalInfo.CalExist)
+                        if (HardwareCal.AlcCal.AlcOffsetCalInfo.CalExist)
                         {
                             // Four steps. Each band's share is halved per port, giving 0.0625 and
                             // 0.4375, and the total is still 1.0. Port 2 is listed in reverse band

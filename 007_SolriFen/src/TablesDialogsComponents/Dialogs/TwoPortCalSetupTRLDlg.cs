@@ -275,7 +275,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             start = 0;
             stop = double.MaxValue;
             // Clip the selected range to within the analyzer's frquency range.
-            Instance.ChannelCollection.ActiveChannel.CurrentApplication.GetAppropriateStartStopFreq(ref start, ref stop);
+            SystemControl.ChannelCollection.ActiveChannel.CurrentApplication.GetAppropriateStartStopFreq(ref start, ref stop);
             #endregion
 
 

@@ -343,7 +343,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // the active channel's range before the line table uses them.
                 double freqStart = 0;
                 double freqStop = double.MaxValue;
-                ChannelCollection.ActiveChannel.CurrentApplication.GetAppropriateStartStopFreq(ref freqStart, ref freqStop);
+                SystemControl.ChannelCollection.ActiveChannel.CurrentApplication.GetAppropriateStartStopFreq(ref freqStart, ref freqStop);
                 commonFunctions.GetMtrlLineDefTableControlByCalNum(calNum).UpdateControl(mtrlSubSet, MTCalibrator, freqStart, freqStop, isInitialization);
                 commonFunctions.SetLineRepresentationforCal(mtrlSubSet.LineRepresentation, calNum, this.lineRepresentation);
                 SendCommit = true;
