@@ -132,6 +132,15 @@ namespace SolriFen.MenuComponents.Menus
         private System.Windows.Forms.ToolStripSeparator calFreqSubSeparator;
         private System.ComponentModel.IContainer components = null;
 
+        /// <summary>
+        /// Titles the menu as the erase step of its calibration, as the erase hardware cal menu
+        /// opens it.
+        /// </summary>
+        public void SetEraseCalMenuTitle()
+        {
+            Title = "Erase ALC Cal[MBB]";
+        }
+
         public AlcCalibrationMBBMenu():base()
         {
             InitializeComponent();

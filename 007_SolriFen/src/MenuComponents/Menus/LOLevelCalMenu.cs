@@ -39,6 +39,15 @@ namespace SolriFen.MenuComponents.Menus
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
+        /// Titles the menu as the erase step of its calibration, as the erase hardware cal menu
+        /// opens it.
+        /// </summary>
+        public void SetEraseCalMenuTitle()
+        {
+            Title = "Erase LO Level Cal";
+        }
+
+        /// <summary>
         /// Initializes a new instance of the LOLevelCalMenu class.
         /// </summary>
         public LOLevelCalMenu()

@@ -518,7 +518,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         protected IMFGCMixedModePortSetting PortSetting
         {
-            get { return MFGC.MixedModePortSettings; }
+            get { return (IMFGCMixedModePortSetting)MFGC.MixedModePortSettings; }
         }
 
         protected MTEnum.PortNumberEnum PortIVal
