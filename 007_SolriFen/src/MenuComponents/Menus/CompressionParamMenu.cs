@@ -582,7 +582,7 @@ namespace SolriFen.MenuComponents.Menus
 				// same trace is still active.
 				MFGCParams.MeasurementParamChangeEvent += new EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.ResponseEnum>>(MFGC_MeasurementParamChangeEvent);
 				MFGCParams.MixedModePortSettings.MixedModeTypeChangedEvent += new EventHandler<AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.MixedModeType>>(MixedModePortSettings_MixedModeTypeChangedEvent);
-				((IMFGCMixedModePortSetting)MFGCParams.MixedModePortSettings).ResponseTypeChangedEvent += new EventHandler<AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.MixedModeEnum>>(MixedModePortSettings_ResponseTypeChangedEvent);
+				((AC_MiddleTierPublic.IMFGCMixedModePortSetting)MFGCParams.MixedModePortSettings).ResponseTypeChangedEvent += new EventHandler<AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.MixedModeEnum>>(MixedModePortSettings_ResponseTypeChangedEvent);
 
 				MFGCParams.UpdateMixedModePortEvent += new EventHandler(MFGCParams_UpdateMixedModePortEvent);
 
@@ -596,7 +596,7 @@ namespace SolriFen.MenuComponents.Menus
 				// have the same target and method.
 				MFGCParams.MeasurementParamChangeEvent -= new EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.ResponseEnum>>(MFGC_MeasurementParamChangeEvent);
 				MFGCParams.MixedModePortSettings.MixedModeTypeChangedEvent -= new EventHandler<AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.MixedModeType>>(MixedModePortSettings_MixedModeTypeChangedEvent);
-				((IMFGCMixedModePortSetting)MFGCParams.MixedModePortSettings).ResponseTypeChangedEvent -= new EventHandler<AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.MixedModeEnum>>(MixedModePortSettings_ResponseTypeChangedEvent);
+				((AC_MiddleTierPublic.IMFGCMixedModePortSetting)MFGCParams.MixedModePortSettings).ResponseTypeChangedEvent -= new EventHandler<AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.MixedModeEnum>>(MixedModePortSettings_ResponseTypeChangedEvent);
 
 				MFGCParams.UpdateMixedModePortEvent -= new EventHandler(MFGCParams_UpdateMixedModePortEvent);
 			}

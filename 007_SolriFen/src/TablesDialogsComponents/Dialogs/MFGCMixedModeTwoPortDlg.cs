@@ -180,7 +180,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 // The response type is written before the port pair is assigned. Both values are
                 // read from the radio buttons, not from the middle tier.
-                ((IMFGCMixedModePortSetting)MFGCParams.MixedModePortSettings).ResponseType = Response;
+                ((AC_MiddleTierPublic.IMFGCMixedModePortSetting)MFGCParams.MixedModePortSettings).ResponseType = Response;
                 MFGCParams.MixedModePortSettings.OneDifferentialSetup.AssignPortSelection(Pair);
                 this.Close();
             }

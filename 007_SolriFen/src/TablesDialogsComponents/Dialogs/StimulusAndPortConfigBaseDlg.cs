@@ -1295,7 +1295,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     MTEnum.PortNumberEnum p1 = MTEnum.PortNumberEnum.NotDefined;
                     // Converts a single-ended port enum back to an instrument port number.
-                    p1 = AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(value);
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(ref p1, value);
                     PortXValAlt = p1;
                 }
             }
@@ -1329,7 +1329,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 if (mixedModeType == MTEnum.MixedModeType.MixedModeUnBalToBal)
                 {
                     MTEnum.PortNumberEnum p1 = MTEnum.PortNumberEnum.NotDefined;
-                    p1 = AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(value);
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(ref p1, value);
                     PortXVal = p1;
                 }
             }
@@ -1344,7 +1344,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 if (mixedModeType == MTEnum.MixedModeType.MixedModeUnBalToBal)
                 {
                     MTEnum.PortNumberEnum p1 = MTEnum.PortNumberEnum.NotDefined;
-                    p1 = AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(value);
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(ref p1, value);
                     PortYVal = p1;
                 }
             }
@@ -1365,13 +1365,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 case MTEnum.MixedModeType.MixedMode1Diff0Single:
                     AC_MiddleTierPublic.Utilities.HelperClass.GetIndividualPortPair(ref p1, ref p2, Pair1For1Diff1Singleton);
-                    psr = AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(Singleton1For1Singleton);
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(ref psr, Singleton1For1Singleton);
                     OneSingletonSetup.AssignPorts(p1, p2, psr, MTEnum.PortNumberEnum.NotDefined);
                     break;
                 case MTEnum.MixedModeType.MixedModeUnBalToBal:
                     AC_MiddleTierPublic.Utilities.HelperClass.GetIndividualPortPair(ref p1, ref p2, Pair1For1Diff2Singleton);
-                    psr = AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(Singleton1For2Singleton);
-                    psr2 = AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(Singleton2For2Singleton);
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(ref psr, Singleton1For2Singleton);
+                    AC_MiddleTierPublic.Utilities.HelperClass.GetSingletonPortPair(ref psr2, Singleton2For2Singleton);
                     TwoSingletonSetup.AssignPorts(p1, p2, psr, psr2);
                     break;
                 case MTEnum.MixedModeType.MixedModeBalToUnBal:
