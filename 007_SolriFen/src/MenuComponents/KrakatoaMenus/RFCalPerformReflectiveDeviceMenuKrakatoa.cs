@@ -787,7 +787,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                     // Otherwise the sliding-load submenu shows. Load is added beside it only when
                     // CheckIfLoadReqWSlidingLoad returns true for this port and method.
                     if ((MTCalibrator.LoadTypeCollection.
-                                          GetAppropriateLoadTypeGivenPort(selectedPort) == (MTEnum.LoadType)LoadType.SEPERATEPORTLOAD)
+                                          GetAppropriateLoadTypeGivenPort(selectedPort) == MTEnum.LoadType.SEPERATEPORTLOAD)
                      || (isFreqRespone()))
                     {
                         slidingLoadSub.Visible = false;

@@ -294,7 +294,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// listed under that button, calStandard is still set but nothing is copied or recorded.
         /// The label is read at click time, so renaming the kit later does not rename the copy.
         /// </summary>
-        private void LoadS1PDataIntoTheAppropriateCalStandard( object sender, string strFileName, out AC_MiddleTierPublic.MTEnum.CalMeasurementType calStandard)
+        protected void LoadS1PDataIntoTheAppropriateCalStandard( object sender, string strFileName, out AC_MiddleTierPublic.MTEnum.CalMeasurementType calStandard)
         {
             calStandard =  AC_MiddleTierPublic.MTEnum.CalMeasurementType.None;
 

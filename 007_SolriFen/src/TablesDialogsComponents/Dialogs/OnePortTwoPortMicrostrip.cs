@@ -22,7 +22,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// Starts at the 10 mil kit, which is what the kit selector shows until the user picks
         /// another.
         /// </summary>
-        private AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.MicrostripKitId MicrostripKitId = MicrostripKitId.MICROSTRIPKITID_10MIL;
+        private AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.MicrostripKitId MicrostripKitId = AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.MicrostripKitId.MICROSTRIPKITID_10MIL;
 
         /// <summary>
         /// Create a new instance of OnePortTwoPortMicrostrip

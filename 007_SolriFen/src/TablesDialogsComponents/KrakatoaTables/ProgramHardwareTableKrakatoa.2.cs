@@ -517,7 +517,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaTables
                 {
                     bandType = MTEnum.RFBandSwitchTypeEnum.BAND_SWITCH_REV_NO_ISOLATION;
                 }
-                Troubleshooting.GetRFBandSwitchValue(rsvFreq, bandType, out bandValue);
+                Troubleshooting.GetRFBandSwitchValue(rsvFreq, bandType, ref bandValue);
             }
             catch (Exception ex)
             {

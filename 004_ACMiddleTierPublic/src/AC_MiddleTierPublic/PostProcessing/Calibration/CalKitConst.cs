@@ -317,6 +317,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Microstrip_10MIL = Microstrip10Mil,
             Microstrip_10Mil = Microstrip10Mil,
             kit10mil = Kit10Mil,
+            MICROSTRIPKITID_10MIL = TenMil,
         }
 
         public enum SOLXCoaxialConnectorId

@@ -31,6 +31,15 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Utilities
         }
 
         /// <summary>
+        /// Opens on port p with the port that cannot be chosen (1 to 4) disabled.
+        /// </summary>
+        public FourPortsSelectionDlg(MTEnum.PortNumberEnum p, int invalidPort)
+            : this(p)
+        {
+            DisablePort(invalidPort);
+        }
+
+        /// <summary>
         /// Disables the button of a port (1 to 4) that cannot be chosen.
         /// </summary>
         public void DisablePort(int port)
