@@ -622,5 +622,26 @@ namespace AC_MiddleTierPublic.Utilities
         }
 
         #endregion
+
+        /// <summary>
+        /// The text of the warning the IMD view raises when a setup change undid some of its
+        /// settings.
+        /// </summary>
+        public static string GetIMDSetupConflictWarningMessage(MTEnum.IMDDisplayWarningMessageType warningType)
+        {
+            switch (warningType)
+            {
+                case MTEnum.IMDDisplayWarningMessageType.TriggerTypeSwitched:
+                    return "The trigger type was switched to one the IMD setup supports.";
+                case MTEnum.IMDDisplayWarningMessageType.NonModularLostPowerLevelingSettings:
+                    return "The setup is no longer modular: its power leveling settings were lost.";
+                case MTEnum.IMDDisplayWarningMessageType.NonModularOrDifferentExtModuleLostPowerLevelingSettings:
+                    return "The setup is no longer modular or uses another external module: its power leveling settings were lost.";
+                case MTEnum.IMDDisplayWarningMessageType.NonModularOrDifferentExtModuleLostPowerLevelingSettingsAndReferencedLocation:
+                    return "The setup is no longer modular or uses another external module: its power leveling settings and referenced location were lost.";
+                default:
+                    return string.Empty;
+            }
+        }
     }
 }
