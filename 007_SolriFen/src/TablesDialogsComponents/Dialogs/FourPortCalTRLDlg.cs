@@ -38,7 +38,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private HelperClassForMTRLAndLRL.LRLAndMTRLCollectionObjects lrlAndmtrlCollObj;
         private readonly HelperClassForMTRLAndLRL.TwoPortAndFourPortTRLCommonFunctions commonFunctions;
 
-        AC_MiddleTierPublic.PostProcessing.Calibration.ILRXCal defaultTRXPort;
+        AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal defaultTRXPort;
 
         protected NumericUpDown refImpedancePE;
         protected Label refImpedanceLabel;
@@ -310,7 +310,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             try
             {
-                var subSet = TRXParams.LRXSubSetCollections[calNum];    
+                var subSet = TRXParams.TRXSubSetCollection[calNum];    
                 // lineRepresentation must already hold an entry for calNum, or the indexer throws.
                 // UpdateThisFormbyCal fills it for both cals.
                 subSet.LineRepresentation = lineRepresentation[calNum];
@@ -625,7 +625,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
             base.SubscribeEvents(subscribe);
 
-            var subSet = TRXParams.LRXSubSetCollections;
+            var subSet = TRXParams.TRXSubSetCollection;
 
             
             if (subscribe)
@@ -727,7 +727,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private ILRXSubSetCollection TRXParamsColl { get { return MTCalibrator.TRXParams.LRXSubSetCollections; } }
         private ITRXSubSet GetAppropTRXSubSet(MTEnum.CalNum type)
         {
-            return TRXParamsColl[type];
+            return MTCalibrator.TRXParams.TRXSubSetCollection[type];
         }
 
         private void UpdateAllPortRelatedItems()
@@ -910,7 +910,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         private void UpdateThisFormbyCal(ITRXCal trxPort, MTEnum.CalNum calNum = MTEnum.CalNum.CalA)
         {
-            var trxSubSet =  trxPort.LRXSubSetCollections[calNum];
+            var trxSubSet =  trxPort.TRXSubSetCollection[calNum];
 
             // The stored representation is first reset to LineLength, which the table also uses.
             // SetLineRepresentationforCal then converts the rows from length to the representation

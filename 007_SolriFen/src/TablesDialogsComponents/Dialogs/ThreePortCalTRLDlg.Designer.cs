@@ -1734,7 +1734,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private AC_MiddleTierPublic.MTEnum.TransmissionPort calBPort = AC_MiddleTierPublic.MTEnum.TransmissionPort.port24;
         private readonly HelperClassForMTRLAndLRL.TwoPortAndFourPortTRLCommonFunctions commonFunctions;
 
-        private AC_MiddleTierPublic.PostProcessing.Calibration.ILRXCal defaultTRXPort;
+        private AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal defaultTRXPort;
         private PortPair calAPortPair = PortPair.OneThree;
         private PortPair calBPortPair = PortPair.TwoThree;
 
@@ -2379,7 +2379,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             try
             {
-                AC_MiddleTierPublic.PostProcessing.Calibration.ITRXSubSet subSet = TRXParams.LRXSubSetCollections[calNum];
+                AC_MiddleTierPublic.PostProcessing.Calibration.ITRXSubSet subSet = TRXParams.TRXSubSetCollection[calNum];
 
                 subSet.LineRepresentation = lineRepresentation[calNum];
                 UpdateNonBandRelatedParamsbyCal(subSet, calNum, isSingleton);
@@ -2585,7 +2585,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             isInitialization = true;
             base.SubscribeEvents(subscribe);
 
-            var collns = MTCalibrator.TRXParams.LRXSubSetCollections;
+            var collns = MTCalibrator.TRXParams.TRXSubSetCollection;
 
             if (subscribe)
             {
@@ -2723,7 +2723,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         private AC_MiddleTierPublic.PostProcessing.Calibration.ITRXSubSet GetAppropTRXSubSet(AC_MiddleTierPublic.MTEnum.CalNum type)
         {
-            return TRXParamsColl[type];
+            return TRXParams.TRXSubSetCollection[type];
         }
 
         #region Update This methods
@@ -2861,7 +2861,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         private void UpdateThisFormbyCal(AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal trxPort, bool isSingleton, AC_MiddleTierPublic.MTEnum.CalNum calNum = AC_MiddleTierPublic.MTEnum.CalNum.CalA)
         {
-            AC_MiddleTierPublic.PostProcessing.Calibration.ITRXSubSet subSet = trxPort.LRXSubSetCollections[calNum];
+            AC_MiddleTierPublic.PostProcessing.Calibration.ITRXSubSet subSet = trxPort.TRXSubSetCollection[calNum];
 
             lineRepresentation[calNum] = AC_MiddleTierPublic.MTEnum.LRXLineRepresentation.length;
 

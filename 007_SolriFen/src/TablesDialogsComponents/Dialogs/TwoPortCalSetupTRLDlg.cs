@@ -27,7 +27,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     {
         #region Variables
 
-        private AC_MiddleTierPublic.PostProcessing.Calibration.ILRXCal defaultTRXPort;
+        private AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal defaultTRXPort;
         private readonly HelperClassForMTRLAndLRL.TwoPortAndFourPortTRLCommonFunctions commonFunctions;
 
         protected System.Windows.Forms.Button cancelButton;
@@ -322,7 +322,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
             // The table is filled with the dielectric value already set above. For waveguide this
             // means the stored dielectric is set before the table converts any lengths.
-            trlBandDefTableControl.UpdateControl(trxParams.LRXSubSetCollections[CalNum.One], MTCalibrator,
+            trlBandDefTableControl.UpdateControl(trxParams.TRXSubSetCollection[CalNum.One], MTCalibrator,
                 start, stop, Convert.ToDouble(this.dielectricPE.Value), isInitialization, BandNum.One);
 
             this.SetLineRepresentation(trxParams.LineRepresentation);

@@ -99,7 +99,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private NumericUpDown waveguideCutoffFreqPE;
         protected Label waveguideCutoffFrequencyLabel;
         private Panel microstripAndWaveguidePanel;
-        private PostProcessing.Calibration.ILRXCal defaultTRXPort;
+        private PostProcessing.Calibration.ITRXCal defaultTRXPort;
         /// <summary>
         /// Holds the representation the values in each cal's band table are currently in.
         /// Conversions compare against it, so it must change exactly when the table values are
@@ -1610,7 +1610,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 return ((PostProcessing.Calibration.ITRXCal)this.MTCalibrator.TRXParams).LRXSubSetCollections;
             }
         }
-        private PostProcessing.Calibration.ILRXSubSet GetAppropTRXSubSet(MTEnum.CalNum type)
+        private PostProcessing.Calibration.ITRXSubSet GetAppropTRXSubSet(MTEnum.CalNum type)
         {
             return ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)TRXParamsColl)[(type)];
         }

@@ -45,5 +45,9 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         MTEnum.CalPort GetCalPort();
         ILRXSubSet GetLRXSubSet(MTEnum.CalNum calNum);
         MTEnum.LRXmTRLSwapCalPorts SwapPortConfig { get; set; }
+        /// <summary>
+        /// The single-ended port of a three-port singleton cal, with the transmission path of cal A.
+        /// </summary>
+        void SetThreePortSingleEndedPort(MTEnum.PortNumberEnum port, MTEnum.TransmissionPort t);
     }
 }
