@@ -643,5 +643,56 @@ namespace AC_MiddleTierPublic.Utilities
                     return string.Empty;
             }
         }
+
+        /// <summary>
+        /// Stores the swap mode of the mTRL/LRX ports chosen in the cal setup.
+        /// </summary>
+        public static void SetSwapPortConfig(MTEnum.LRXmTRLSwapCalPorts swapCal, ref MTEnum.LRXmTRLSwapCalPorts swapPortConfig)
+        {
+            swapPortConfig = swapCal;
+        }
+
+        /// <summary>
+        /// The label of a test port, "Port 1" to "Port 4"; empty for any other value.
+        /// </summary>
+        public static string GetAppropriatePortString(MTEnum.PortNumberEnum port)
+        {
+            switch (port)
+            {
+                case MTEnum.PortNumberEnum.Port1: return "Port 1";
+                case MTEnum.PortNumberEnum.Port2: return "Port 2";
+                case MTEnum.PortNumberEnum.Port3: return "Port 3";
+                case MTEnum.PortNumberEnum.Port4: return "Port 4";
+                default: return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// The label of a thru path, "Port 1-2" to "Port 3-4"; empty for any other value.
+        /// </summary>
+        public static string GetAppropriateThruInfoString(MTEnum.TransmissionPort path)
+        {
+            switch (path)
+            {
+                case MTEnum.TransmissionPort.Port12: return "Port 1-2";
+                case MTEnum.TransmissionPort.Port13: return "Port 1-3";
+                case MTEnum.TransmissionPort.Port14: return "Port 1-4";
+                case MTEnum.TransmissionPort.Port23: return "Port 2-3";
+                case MTEnum.TransmissionPort.Port24: return "Port 2-4";
+                case MTEnum.TransmissionPort.Port34: return "Port 3-4";
+                default: return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// The band (as its row in the band table, from 0) that an LRX device belongs to, band n
+        /// using devices 2n and 2n+1 as GetFirstDeviceBasedOnBandNum counts them; deviceType is
+        /// set to the device's place in its band (DevX for the first, DevY for the second).
+        /// </summary>
+        public static MTEnum.BandNum GetBandandDevbyDeviceNum(MTEnum.LRXDevicesNum deviceNum, ref MTEnum.LRXBandDeviceType deviceType)
+        {
+            deviceType = ((int)deviceNum % 2 == 0) ? MTEnum.LRXBandDeviceType.DevX : MTEnum.LRXBandDeviceType.DevY;
+            return (MTEnum.BandNum)((int)deviceNum / 2);
+        }
     }
 }

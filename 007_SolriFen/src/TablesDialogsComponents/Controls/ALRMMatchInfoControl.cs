@@ -565,7 +565,7 @@ namespace SolriFen.TablesDialogsComponents.Controls
             get
             {
                 AC_MiddleTierPublic.MTEnum.CalNum calNum=this.CalNum;
-                AC_MiddleTierPublic.PostProcessing.Calibration.ILineRelfectCalSubSetCollection lrxCollection=
+                AC_MiddleTierPublic.PostProcessing.Calibration.ILRXSubSetCollection lrxCollection=
                     ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXCal)(this.MTcalibrator.LRXParams)).LRXSubSetCollections;
                 
                 return lrxCollection[calNum];
