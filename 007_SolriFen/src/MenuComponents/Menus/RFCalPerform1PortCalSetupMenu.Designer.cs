@@ -102,10 +102,10 @@ namespace SolriFen.MenuComponents.Menus
                         ((RFCalPerformReflectiveDeviceMenu)MenuCollections["RFCalPerformReflectiveDeviceMenu"]).SetSelectedPort(AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port4);
                         break;
                     case "lineMatchSub":
-                        ((RFCalPerformLRXLineMatchMenu)MenuCollections["RFCalPerformLRXLineMatchMenu"]).SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum.CalA);
+                        ((VectorStarMenus.RFCalPerformLRXLineMatchMenuVectorStar)MenuCollections["RFCalPerformLRXLineMatchMenu"]).SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum.CalA);
                         break;
                     case "lineMatchSub2":
-                        ((RFCalPerformLRXLineMatchMenu)MenuCollections["RFCalPerformLRXLineMatchMenu"]).SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum.CalB);
+                        ((VectorStarMenus.RFCalPerformLRXLineMatchMenuVectorStar)MenuCollections["RFCalPerformLRXLineMatchMenu"]).SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum.CalB);
                         break;
                     case "lrxReflective2":
                         ((RFCalPerformLRXReflectiveMenu)MenuCollections["RFCalPerformLRXReflectiveMenu"]).SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum.CalB);
