@@ -124,5 +124,38 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaTables
                 SendCommit = true;
             }
         }
+
+        /// <summary>
+        /// Reads the frequency table back from the hardware.
+        /// </summary>
+        private void readFreqTableButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                FreqTableControl.SetTSToReadHWProgMode();
+            }
+            catch (Exception ff)
+            {
+                MessageBox.Show(this, "System fails when reading from frequency table.", "freq table read error",
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                WriteErrorToEventLog(ff.Message);
+            }
+            finally
+            {
+                SendCommit = true;
+            }
+        }
+
+        /// <summary>
+        /// Holds the test set in hardware frequency programming (true), or releases it to its
+        /// default mode (false).
+        /// </summary>
+        private void setFreqTableMode(bool hold)
+        {
+            if (hold)
+                FreqTableControl.SetTSToHWProgFreqMode();
+            else
+                FreqTableControl.SetTSToDefaultMode();
+        }
     }
 }
