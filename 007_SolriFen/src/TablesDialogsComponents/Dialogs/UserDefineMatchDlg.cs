@@ -39,6 +39,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		{
 			get
 			{
+				if (givenMatches != null)
+					return givenMatches;
 				return MTCalibrator.LRXParams.LRXSubSetCollections[calNum].LRXDevice[DeviceNum].MatchModel.Matches;
 			}
 		}
@@ -91,7 +93,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		AC_MiddleTierPublic.MTEnum.PortNumberEnum pY = MTEnum.PortNumberEnum.Port2;
 		AC_MiddleTierPublic.MTEnum.TransmissionPort selectedPort = MTEnum.TransmissionPort.Pn_12;
 
-		private AC_MiddleTierPublic.MTEnum.TransmissionPort SelectedPort
+		internal AC_MiddleTierPublic.MTEnum.TransmissionPort SelectedPort
 		{
 			get { return selectedPort; }
 			set { selectedPort = value; SetPortXY(value); }
@@ -128,6 +130,33 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 					break;
 
 			}
+		}
+
+		private AC_MiddleTierPublic.PostProcessing.Calibration.ILoadModelCollection givenMatches;
+
+		/// <summary>
+		/// The match kind an ALRM cal uses for this device, as the caller hands it in; read back
+		/// after the dialog closes.
+		/// </summary>
+		internal MTEnum.LRXMatchType MatchUsedInALRM { get; set; }
+
+		/// <summary>
+		/// The electrical line delta of an mTRL match, as the caller hands it in; read back after
+		/// the dialog closes.
+		/// </summary>
+		internal double ElectricalLineDelta { get; set; }
+
+		/// <summary>
+		/// Edits the given match models (a copy the caller keeps) instead of the calibrator's own,
+		/// so the caller takes them over only on OK.
+		/// </summary>
+		public UserDefineMatchDlg(AC_MiddleTierPublic.PostProcessing.Calibration.ILoadModelCollection matches, bool bothReflections,
+			MTEnum.CalMethod calMethod, MTEnum.LRXMatchType matchUseInALRM, double electricalLineDelta)
+			: this()
+		{
+			givenMatches = matches;
+			MatchUsedInALRM = matchUseInALRM;
+			ElectricalLineDelta = electricalLineDelta;
 		}
 
 		public UserDefineMatchDlg()
