@@ -299,6 +299,20 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.TwoPortCal
         }//BandBreakpointDlg
 
         /// <summary>
+        /// The same dialog for an LRL band table, which holds an LRX sub-set.
+        /// </summary>
+        public BandBreakpointDlg(IRFCalibrator rfCal, MTEnum.BandNum bandNum, ILRXSubSet lrxPort, decimal prevBandBreakPoint)
+            : this(rfCal, bandNum, (ITRXSubSet)null, prevBandBreakPoint)
+        {
+            this.LRXPort = lrxPort;
+        }
+
+        /// <summary>
+        /// LRX Port
+        /// </summary>
+        public ILRXSubSet LRXPort { get; set; }
+
+        /// <summary>
         /// Utility method to get the proper breakpoint string.
         /// </summary>
         /// 
