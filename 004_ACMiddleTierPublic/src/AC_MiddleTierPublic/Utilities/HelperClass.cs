@@ -694,5 +694,51 @@ namespace AC_MiddleTierPublic.Utilities
             deviceType = ((int)deviceNum % 2 == 0) ? MTEnum.LRXBandDeviceType.DevX : MTEnum.LRXBandDeviceType.DevY;
             return (MTEnum.BandNum)((int)deviceNum / 2);
         }
+
+        /// <summary>
+        /// The source that drives an IMD tone: external source 1 to 4 (SCA to SCD), the second
+        /// internal source, the modular BB source, or else the first internal source.
+        /// </summary>
+        public static MTEnum.IMDSource GetIMDSourceOfTone(MTEnum.IMDToneSource toneSrc)
+        {
+            switch (toneSrc)
+            {
+                case MTEnum.IMDToneSource.ExtSource1:
+                case MTEnum.IMDToneSource.ExtSrc1:
+                case MTEnum.IMDToneSource.ExtSrc1Port1:
+                case MTEnum.IMDToneSource.ExtSrc1Port2:
+                    return MTEnum.IMDSource.SCA;
+                case MTEnum.IMDToneSource.ExtSource2:
+                case MTEnum.IMDToneSource.ExtSrc2:
+                case MTEnum.IMDToneSource.ExtSrc2Port1:
+                case MTEnum.IMDToneSource.ExtSrc2Port2:
+                    return MTEnum.IMDSource.SCB;
+                case MTEnum.IMDToneSource.ExtSource3:
+                case MTEnum.IMDToneSource.ExtSrc3:
+                case MTEnum.IMDToneSource.ExtSrc3Port1:
+                case MTEnum.IMDToneSource.ExtSrc3Port2:
+                    return MTEnum.IMDSource.SCC;
+                case MTEnum.IMDToneSource.ExtSource4:
+                case MTEnum.IMDToneSource.ExtSrc4:
+                case MTEnum.IMDToneSource.ExtSrc4Port1:
+                case MTEnum.IMDToneSource.ExtSrc4Port2:
+                    return MTEnum.IMDSource.SCD;
+                case MTEnum.IMDToneSource.IntSrc2SingleF:
+                case MTEnum.IMDToneSource.Src2:
+                case MTEnum.IMDToneSource.Src2Port2:
+                case MTEnum.IMDToneSource.Src2Port3:
+                case MTEnum.IMDToneSource.Src2Port4:
+                case MTEnum.IMDToneSource.DualAMIntSrc2LeftF:
+                case MTEnum.IMDToneSource.DualAMIntSrc2RightF:
+                    return MTEnum.IMDSource.INTSRCB;
+                case MTEnum.IMDToneSource.Source1_ModBB1:
+                case MTEnum.IMDToneSource.Source1_ModBB2:
+                case MTEnum.IMDToneSource.Source1_ModBB3:
+                case MTEnum.IMDToneSource.Source1_ModBB4:
+                    return MTEnum.IMDSource.MODBB;
+                default:
+                    return MTEnum.IMDSource.INTSRCA;
+            }
+        }
     }
 }
