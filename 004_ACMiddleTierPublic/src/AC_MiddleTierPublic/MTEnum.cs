@@ -465,6 +465,8 @@ namespace AC_MiddleTierPublic
             ALCVerify = AlcVerify,
             FullBand = FULL_BAND,
             SwitchShaperDAC = SwitchShaperDac,
+            ALCOutputAttenuationCal = Source2OnPort1Only + 1,
+            FIVE_LEVEL,
         };
         
         public enum ALCSequenceType
@@ -8525,6 +8527,7 @@ namespace AC_MiddleTierPublic
             Broad_Band = Broadband,
             None = NONE,
             sliding_load = SlidingLoad,
+            SEPERATEPORTLOAD = Single + 1,
         };
 
         public enum LowHighCalBand

@@ -622,5 +622,123 @@ namespace AC_MiddleTierPublic.Utilities
         }
 
         #endregion
+
+        /// <summary>
+        /// The text of the warning the IMD view raises when a setup change undid some of its
+        /// settings.
+        /// </summary>
+        public static string GetIMDSetupConflictWarningMessage(MTEnum.IMDDisplayWarningMessageType warningType)
+        {
+            switch (warningType)
+            {
+                case MTEnum.IMDDisplayWarningMessageType.TriggerTypeSwitched:
+                    return "The trigger type was switched to one the IMD setup supports.";
+                case MTEnum.IMDDisplayWarningMessageType.NonModularLostPowerLevelingSettings:
+                    return "The setup is no longer modular: its power leveling settings were lost.";
+                case MTEnum.IMDDisplayWarningMessageType.NonModularOrDifferentExtModuleLostPowerLevelingSettings:
+                    return "The setup is no longer modular or uses another external module: its power leveling settings were lost.";
+                case MTEnum.IMDDisplayWarningMessageType.NonModularOrDifferentExtModuleLostPowerLevelingSettingsAndReferencedLocation:
+                    return "The setup is no longer modular or uses another external module: its power leveling settings and referenced location were lost.";
+                default:
+                    return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Stores the swap mode of the mTRL/LRX ports chosen in the cal setup.
+        /// </summary>
+        public static void SetSwapPortConfig(MTEnum.LRXmTRLSwapCalPorts swapCal, ref MTEnum.LRXmTRLSwapCalPorts swapPortConfig)
+        {
+            swapPortConfig = swapCal;
+        }
+
+        /// <summary>
+        /// The label of a test port, "Port 1" to "Port 4"; empty for any other value.
+        /// </summary>
+        public static string GetAppropriatePortString(MTEnum.PortNumberEnum port)
+        {
+            switch (port)
+            {
+                case MTEnum.PortNumberEnum.Port1: return "Port 1";
+                case MTEnum.PortNumberEnum.Port2: return "Port 2";
+                case MTEnum.PortNumberEnum.Port3: return "Port 3";
+                case MTEnum.PortNumberEnum.Port4: return "Port 4";
+                default: return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// The label of a thru path, "Port 1-2" to "Port 3-4"; empty for any other value.
+        /// </summary>
+        public static string GetAppropriateThruInfoString(MTEnum.TransmissionPort path)
+        {
+            switch (path)
+            {
+                case MTEnum.TransmissionPort.Port12: return "Port 1-2";
+                case MTEnum.TransmissionPort.Port13: return "Port 1-3";
+                case MTEnum.TransmissionPort.Port14: return "Port 1-4";
+                case MTEnum.TransmissionPort.Port23: return "Port 2-3";
+                case MTEnum.TransmissionPort.Port24: return "Port 2-4";
+                case MTEnum.TransmissionPort.Port34: return "Port 3-4";
+                default: return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// The band (as its row in the band table, from 0) that an LRX device belongs to, band n
+        /// using devices 2n and 2n+1 as GetFirstDeviceBasedOnBandNum counts them; deviceType is
+        /// set to the device's place in its band (DevX for the first, DevY for the second).
+        /// </summary>
+        public static MTEnum.BandNum GetBandandDevbyDeviceNum(MTEnum.LRXDevicesNum deviceNum, ref MTEnum.LRXBandDeviceType deviceType)
+        {
+            deviceType = ((int)deviceNum % 2 == 0) ? MTEnum.LRXBandDeviceType.DevX : MTEnum.LRXBandDeviceType.DevY;
+            return (MTEnum.BandNum)((int)deviceNum / 2);
+        }
+
+        /// <summary>
+        /// The source that drives an IMD tone: external source 1 to 4 (SCA to SCD), the second
+        /// internal source, the modular BB source, or else the first internal source.
+        /// </summary>
+        public static MTEnum.IMDSource GetIMDSourceOfTone(MTEnum.IMDToneSource toneSrc)
+        {
+            switch (toneSrc)
+            {
+                case MTEnum.IMDToneSource.ExtSource1:
+                case MTEnum.IMDToneSource.ExtSrc1:
+                case MTEnum.IMDToneSource.ExtSrc1Port1:
+                case MTEnum.IMDToneSource.ExtSrc1Port2:
+                    return MTEnum.IMDSource.SCA;
+                case MTEnum.IMDToneSource.ExtSource2:
+                case MTEnum.IMDToneSource.ExtSrc2:
+                case MTEnum.IMDToneSource.ExtSrc2Port1:
+                case MTEnum.IMDToneSource.ExtSrc2Port2:
+                    return MTEnum.IMDSource.SCB;
+                case MTEnum.IMDToneSource.ExtSource3:
+                case MTEnum.IMDToneSource.ExtSrc3:
+                case MTEnum.IMDToneSource.ExtSrc3Port1:
+                case MTEnum.IMDToneSource.ExtSrc3Port2:
+                    return MTEnum.IMDSource.SCC;
+                case MTEnum.IMDToneSource.ExtSource4:
+                case MTEnum.IMDToneSource.ExtSrc4:
+                case MTEnum.IMDToneSource.ExtSrc4Port1:
+                case MTEnum.IMDToneSource.ExtSrc4Port2:
+                    return MTEnum.IMDSource.SCD;
+                case MTEnum.IMDToneSource.IntSrc2SingleF:
+                case MTEnum.IMDToneSource.Src2:
+                case MTEnum.IMDToneSource.Src2Port2:
+                case MTEnum.IMDToneSource.Src2Port3:
+                case MTEnum.IMDToneSource.Src2Port4:
+                case MTEnum.IMDToneSource.DualAMIntSrc2LeftF:
+                case MTEnum.IMDToneSource.DualAMIntSrc2RightF:
+                    return MTEnum.IMDSource.INTSRCB;
+                case MTEnum.IMDToneSource.Source1_ModBB1:
+                case MTEnum.IMDToneSource.Source1_ModBB2:
+                case MTEnum.IMDToneSource.Source1_ModBB3:
+                case MTEnum.IMDToneSource.Source1_ModBB4:
+                    return MTEnum.IMDSource.MODBB;
+                default:
+                    return MTEnum.IMDSource.INTSRCA;
+            }
+        }
     }
 }

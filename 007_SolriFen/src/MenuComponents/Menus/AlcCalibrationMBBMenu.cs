@@ -24,6 +24,23 @@ namespace SolriFen.MenuComponents.Menus
         /// Kept until FreqRange is first assigned.
         /// </summary>
         private static string freqString = "Band1:60G-70GHz ";
+        private static MTEnum.ModularBBModule modType = MTEnum.ModularBBModule.ModularBB125;
+        private static string moduleString = "125GHz Capable";
+
+        /// <summary>
+        /// The modular-BB module the calibration is for, and the label of its menu choice.
+        /// </summary>
+        protected virtual MTEnum.ModularBBModule ModType
+        {
+            get { return modType; }
+            set { modType = value; }
+        }
+
+        protected string ModuleString
+        {
+            get { return moduleString; }
+            set { moduleString = value; }
+        }
 
         protected string FreqString{
             get{
@@ -114,6 +131,15 @@ namespace SolriFen.MenuComponents.Menus
         private SelectionRMenuItem calFreqSub;
         private System.Windows.Forms.ToolStripSeparator calFreqSubSeparator;
         private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Titles the menu as the erase step of its calibration, as the erase hardware cal menu
+        /// opens it.
+        /// </summary>
+        public void SetEraseCalMenuTitle()
+        {
+            Title = "Erase ALC Cal[MBB]";
+        }
 
         public AlcCalibrationMBBMenu():base()
         {

@@ -260,10 +260,10 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         protected override void SetMeasureComplete()
         {
-            CalPort activePort = SelectedPort;
+            CalPort activePort = (CalPort)SelectedPort;
             IDictionary<CalMeasurementType,
                     ICalMeasurementCollection> measureComplete =
-                    AC_MiddleTier.Instance.MTCalibrator.MeasurementsCompletedTable;
+                    MTCalibrator.MeasurementsCompletedTable;
 
             #region SlidingLoad1
             ICalMeasurementCollection mc;
