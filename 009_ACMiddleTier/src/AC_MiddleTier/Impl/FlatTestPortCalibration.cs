@@ -14,7 +14,6 @@ using RalleRa;
 using AC_IntCommonInterfaces;
 using AC_SerialIO;
 
-using AC_CommonInterfaces.Interface.SerialIOCommon;
 using Mobius_USB_Interface;
 
 namespace AC_MiddleTier.Impl

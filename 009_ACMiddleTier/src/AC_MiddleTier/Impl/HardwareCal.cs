@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Xml;
 using System.Collections.Generic;
-using AC_CommonInterfaces.DspInterface;
 using AC_IntCommonInterfaces;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.ActionClass;

@@ -1,7 +1,5 @@
 namespace AC_MiddleTier.Impl
 {
-    using AC_CommonInterfaces;
-    using AC_CommonInterfaces.DataStructures;
     using AC_MiddleTier.Impl.ActionClass;
     using AC_MiddleTier.Impl.Sweep;
     using AC_MiddleTierPublic;

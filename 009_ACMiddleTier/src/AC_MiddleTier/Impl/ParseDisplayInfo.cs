@@ -6,7 +6,6 @@ using RalleRa;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.Utilities.Terminator;
-using AC_CommonInterfaces;
 using static AC_MiddleTierPublic.MTEnum;
 namespace AC_MiddleTier.Impl
 {

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using System.Runtime.Remoting.Lifetime;
 using System.Diagnostics;
 
-using AC_CommonInterfaces;
 
 using AC_MiddleTierPublic.Utilities;
 using static AC_MiddleTierPublic.MTEnum;

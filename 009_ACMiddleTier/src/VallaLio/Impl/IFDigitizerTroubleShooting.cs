@@ -7,7 +7,6 @@ using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 
-using AC_CommonInterfaces;
 using AC_Ham;
 
 using PAL;

@@ -3,9 +3,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using Printer = utility.Printer;
 using AC_MiddleTierPublic.VNAException;
-using AC_CommonInterfacesPublic.ExceptionTypes;
 
 namespace AC_MiddleTier.Impl
 {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
-using Printer = utility.Printer;
 using AC_MiddleTierPublic.VNAException;
 
 namespace AC_MiddleTier.Impl

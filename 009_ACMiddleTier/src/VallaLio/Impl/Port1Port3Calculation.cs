@@ -6,7 +6,6 @@ namespace AC_MiddleTier.Impl
     using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.VNAException;
     using AC_Ham;
-    using AC_CommonInterfaces;
     using CenterSpace.NMath.Core;
 
     /// <summary>

@@ -8,7 +8,6 @@ using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
-using AC_CommonInterfaces;
 using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Net.NetworkInformation;

@@ -3,17 +3,12 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.CalKit;
 using AC_MiddleTier.Impl.Validation;
 using AC_MiddleTierPublic.Sweep;
 
-using AC_CommonInterfaces.AsyncCommunicationCom;
-using AC_CommonInterfaces.InstrumentEventArgs;
 
 using MTEnum = AC_MiddleTierPublic.MTEnum;
 using VNAException = AC_MiddleTierPublic.VNAException;
-using Instr = AC_CommonInterfaces.MidInstrumentCommonInterfaces;
-using InstrEnum = AC_CommonInterfaces.MidInstrumentCommonInterfaces.Enums;
 using static AC_MiddleTier.Impl.ActionClass.ActionBitField;
 using AC_MiddleTierPublic;
 namespace AC_MiddleTier.Impl.Sweep
