@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using AC_SerialIO.Support;
 
 using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl;
@@ -15,7 +14,6 @@ using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.Measurement;
 using static AC_MiddleTierPublic.MTEnum;
 
 

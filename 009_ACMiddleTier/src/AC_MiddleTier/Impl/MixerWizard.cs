@@ -4,8 +4,6 @@ using AC_MiddleTierPublic;
 using System.Xml.Serialization;
 using AC_MiddleTier.Impl;
 using System.Runtime.Serialization;
-using AC_MiddleTierPublic.MixerWizard;
-using AC_MiddleTierPublic.Calibration;
 
 namespace AC_MiddleTier.Impl {
     internal partial class MixerWizard : IMixerWizard, ISerializable {

@@ -12,7 +12,6 @@ using AC_MiddleTier.Properties;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Analysis;
 using AC_MiddleTier.Impl.HardwareAbstraction;
-using AC_MiddleTierPublic.Model;
 
 namespace AC_MiddleTier.Impl
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AC_ManagedDsp;
 using AC_MiddleTierPublic;
 using RalleRa;
 

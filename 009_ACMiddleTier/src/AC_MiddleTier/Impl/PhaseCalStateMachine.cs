@@ -1,7 +1,6 @@
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
-using AC_MiddleTier.Utilities;
 
 namespace AC_MiddleTier.Impl
 {

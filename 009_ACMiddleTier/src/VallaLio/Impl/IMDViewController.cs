@@ -8,7 +8,6 @@ using AC_Ham;
 using RalleRa;
 
 using AC_MiddleTierPublic;
-using AC_MiddleTierPublic.Channel;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.VNAException;
@@ -1651,7 +1650,7 @@ namespace AC_MiddleTier.Impl
                     {
                         using (TimedLock lk = TimedLock.Lock(DUTIMPowerSynchObj, new TimeSpan(0, 0, 30)))
                         {
-                            int numPoint = ((IApplicationAccessPoint)SystemControl.Instance.ChannelCollection[(ChannelEnum)ch].TransmisionReflection.AppAccessPoint).GetAppropriateNumPointsUsed();
+                            int numPoint = ((IIApplicationAccessPoint)SystemControl.Instance.ChannelCollection[(ChannelEnum)ch].TransmisionReflection.AppAccessPoint).GetAppropriateNumPointsUsed();
                             imdCh.NormalizationCalModule.DUTGain.NumPoints = numPoint;
                             imdCh.NormalizationCalModule.ResetDUTGain();
 
