@@ -2991,6 +2991,9 @@ namespace AC_MiddleTier.Impl
                 case MTEnum.CalMeasurementType.Device2Line:
                 case MTEnum.CalMeasurementType.Device3Line:
                 case MTEnum.CalMeasurementType.Device4Line:
+                    return true;
+                default:
+                    return false;
             }
         }
 
@@ -3029,6 +3032,9 @@ namespace AC_MiddleTier.Impl
                 case MTEnum.CalType.MixerMatch:
                 case MTEnum.CalType.BROADBAND_MIXER_CONVERSION_GAIN_CAL:
                 case MTEnum.CalType.BROADBAND_MIXER_CONVERSION_LOSS_CAL:
+                    return true;
+                default:
+                    return false;
             }
         }
 
