@@ -3172,5 +3172,165 @@ namespace AC_MiddleTier.Impl
         {
             return "APPLICATION." + appName.ToString().ToUpper(System.Globalization.CultureInfo.InvariantCulture);
         }
+
+        /// <summary>
+        /// The external module control type that drives the modular broadband hardware for a modular band.
+        /// E and W bands have their own types; the broadband bands use the extended (to 150 GHz) or the
+        /// 220 GHz type, banded where the band is. Any other band gets the plain modular BB type.
+        /// </summary>
+        internal static MTEnum.ExtModuleCtrlType GetAppropriateExtModuleCntrlType(MTEnum.ModularBand band)
+        {
+            switch (band)
+            {
+                case MTEnum.ModularBand.EBand:
+                case MTEnum.ModularBand.EBand199:
+                case MTEnum.ModularBand.Modular_060To90:
+                    return MTEnum.ExtModuleCtrlType.MODULAR_EBAND;
+                case MTEnum.ModularBand.WBand:
+                case MTEnum.ModularBand.WBand199:
+                case MTEnum.ModularBand.Modular_075To115:
+                    return MTEnum.ExtModuleCtrlType.MODULAR_WBAND;
+                case MTEnum.ModularBand.Broadband150G:
+                case MTEnum.ModularBand.Modular_050To150_BroadBand:
+                    return MTEnum.ExtModuleCtrlType.MODULAR_BB_EXT;
+                case MTEnum.ModularBand.Broadband150GBanded:
+                case MTEnum.ModularBand.Modular_050To150_Lowband:
+                    return MTEnum.ExtModuleCtrlType.MODULAR_BB_EXT_BANDED;
+                case MTEnum.ModularBand.Broadband220G:
+                case MTEnum.ModularBand.Modular_080_086_200To220_BroadBand:
+                case MTEnum.ModularBand.Modular_080_086_200To175_BroadBand:
+                    return MTEnum.ExtModuleCtrlType.MODULAR_BB_EXT_220;
+                case MTEnum.ModularBand.Broadband220GBanded:
+                case MTEnum.ModularBand.Modular_070To220_Lowband:
+                case MTEnum.ModularBand.Modular_080_086_200To175_Lowband:
+                    return MTEnum.ExtModuleCtrlType.MODULAR_BB_EXT_220_BANDED;
+                default:
+                    return MTEnum.ExtModuleCtrlType.MODULAR_BB;
+            }
+        }
+
+        /// <summary>
+        /// True for the modular broadband / E / W band module types; false for the modular mm-wave
+        /// (VDI) type and for every non modular type.
+        /// </summary>
+        internal static bool IsModularModTypeButNotModMM(MTEnum.ExtModuleCtrlType type)
+        {
+            switch (type)
+            {
+                case MTEnum.ExtModuleCtrlType.MODULAR_BB:
+                case MTEnum.ExtModuleCtrlType.MODULAR_BB_EXT:
+                case MTEnum.ExtModuleCtrlType.MODULAR_BB_EXT_BANDED:
+                case MTEnum.ExtModuleCtrlType.MODULAR_BB_EXT_220:
+                case MTEnum.ExtModuleCtrlType.MODULAR_BB_EXT_220_BANDED:
+                case MTEnum.ExtModuleCtrlType.MODULAR_EBAND:
+                case MTEnum.ExtModuleCtrlType.MODULAR_WBAND:
+                case MTEnum.ExtModuleCtrlType.ModularBBExtAtten:
+                case MTEnum.ExtModuleCtrlType.ModularBBExtAttenBanded:
+                case MTEnum.ExtModuleCtrlType.ModularBBExt220Atten:
+                case MTEnum.ExtModuleCtrlType.ModularBBExt220AttenBanded:
+                case MTEnum.ExtModuleCtrlType.Modular2UsEBand:
+                case MTEnum.ExtModuleCtrlType.Modular2UsWBandExtAtten:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// The sweep limits of a modular band. The caller passes the system's modular (Condor) limits in
+        /// high / low; a band with its own limits replaces them: the E band is the WR12 waveguide band,
+        /// the W band the WR10 one, the broadband bands end at 150, 175, 220 or 226 GHz (110 GHz with the
+        /// 086 broadband option), as the band names and the setup dialogs give them.
+        /// </summary>
+        internal static void GetModularBandHighLowFreq(MTEnum.ModularBand band, ref double high, ref double low)
+        {
+            switch (band)
+            {
+                case MTEnum.ModularBand.EBand:
+                case MTEnum.ModularBand.Modular_060To90:
+                    high = TestSetConst.WR12_BandStop;
+                    low = TestSetConst.WR12_BandStart;
+                    break;
+                case MTEnum.ModularBand.EBand199:
+                    high = 95e9;
+                    low = 56e9;
+                    break;
+                case MTEnum.ModularBand.WBand:
+                case MTEnum.ModularBand.Modular_075To115:
+                    high = TestSetConst.WR10_BandStop;
+                    low = TestSetConst.WR10_BandStart;
+                    break;
+                case MTEnum.ModularBand.WBand199:
+                    high = 110e9;
+                    low = 65e9;
+                    break;
+                case MTEnum.ModularBand.Broadband150G:
+                case MTEnum.ModularBand.Broadband150GBanded:
+                case MTEnum.ModularBand.Modular_050To150_BroadBand:
+                case MTEnum.ModularBand.Modular_050To150_Lowband:
+                case MTEnum.ModularBand.Bw220JER54:
+                case MTEnum.ModularBand.Bw145:
+                    high = Is086BroadbandOption() ? 110e9 : 150e9;
+                    break;
+                case MTEnum.ModularBand.Bw220E_Band:
+                case MTEnum.ModularBand.Bw220W_Band75:
+                case MTEnum.ModularBand.Modular_080_086_200To175_BroadBand:
+                case MTEnum.ModularBand.Modular_080_086_200To175_Lowband:
+                    high = Is086BroadbandOption() ? 110e9 : 175e9;
+                    break;
+                case MTEnum.ModularBand.Broadband220G:
+                case MTEnum.ModularBand.Broadband220GBanded:
+                case MTEnum.ModularBand.Modular_070To220_Lowband:
+                case MTEnum.ModularBand.Modular_080_086_200To220_BroadBand:
+                    high = Is086BroadbandOption() ? 110e9 : 220e9;
+                    break;
+                case MTEnum.ModularBand.Bw220JER56:
+                case MTEnum.ModularBand.Bw220E_Band65:
+                    high = Is086BroadbandOption() ? 110e9 : 226e9;
+                    break;
+                case MTEnum.ModularBand.Bw220NotConfigured:
+                    if (Is086BroadbandOption())
+                        high = 110e9;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The sweep limits for a modular module type: the E / W band types take their band's limits,
+        /// the extended and 220 GHz broadband types those of the broadband band they drive; the plain
+        /// modular BB type keeps the limits the caller passes.
+        /// </summary>
+        internal static void GetModularBandHighLowFreq(MTEnum.ExtModuleCtrlType type, ref double high, ref double low)
+        {
+            switch (type)
+            {
+                case MTEnum.ExtModuleCtrlType.MODULAR_EBAND:
+                case MTEnum.ExtModuleCtrlType.Modular2UsEBand:
+                    GetModularBandHighLowFreq(MTEnum.ModularBand.EBand, ref high, ref low);
+                    break;
+                case MTEnum.ExtModuleCtrlType.MODULAR_WBAND:
+                case MTEnum.ExtModuleCtrlType.Modular2UsWBandExtAtten:
+                    GetModularBandHighLowFreq(MTEnum.ModularBand.WBand, ref high, ref low);
+                    break;
+                case MTEnum.ExtModuleCtrlType.MODULAR_BB_EXT:
+                case MTEnum.ExtModuleCtrlType.MODULAR_BB_EXT_BANDED:
+                case MTEnum.ExtModuleCtrlType.ModularBBExtAtten:
+                case MTEnum.ExtModuleCtrlType.ModularBBExtAttenBanded:
+                    GetModularBandHighLowFreq(MTEnum.ModularBand.Broadband150G, ref high, ref low);
+                    break;
+                case MTEnum.ExtModuleCtrlType.MODULAR_BB_EXT_220:
+                case MTEnum.ExtModuleCtrlType.MODULAR_BB_EXT_220_BANDED:
+                case MTEnum.ExtModuleCtrlType.ModularBBExt220Atten:
+                case MTEnum.ExtModuleCtrlType.ModularBBExt220AttenBanded:
+                    GetModularBandHighLowFreq(MTEnum.ModularBand.Broadband220G, ref high, ref low);
+                    break;
+            }
+        }
+
+        private static bool Is086BroadbandOption()
+        {
+            return SystemControl.Instance != null && SystemControl.Instance.Configuration != null
+                && SystemControl.Instance.Configuration.OptionsAvailable.ModularBB_086;
+        }
     }
 }

@@ -246,12 +246,12 @@ namespace AC_MiddleTier.Impl
                         if (clone.SegSetupFreqBased != null)
                             segSetupFreqBased = new SegSweepSetup(clone.SegSetupFreqBased.StartFreq, 
                                                                   clone.SegSetupFreqBased.StopFreq, 
-                                                                  clone.SegSetupFreqBased.Segments);
+                                                                  clone.SegSetupFreqBased.Segments, channelComponents);
 
                         if (clone.SegSetupIndexBased != null)
                             segSetupIndexBased = new SegSweepSetup(clone.SegSetupIndexBased.StartIndex, 
                                                                    clone.SegSetupIndexBased.StopIndex, 
-                                                                   clone.SegSetupIndexBased.Segments);
+                                                                   clone.SegSetupIndexBased.Segments, channelComponents);
 
                         if (clone.ExtSrcPower != null)
                         {
@@ -383,7 +383,7 @@ namespace AC_MiddleTier.Impl
                 // clone the freq based segmented sweep 
                 segSetupFreqBased = new SegSweepSetup(channelComponents.LinearSegmentedSweep.FreqBased.StartFreq, 
                                                       channelComponents.LinearSegmentedSweep.FreqBased.StopFreq, 
-                                                      channelComponents.LinearSegmentedSweep.FreqBased.Segments);
+                                                      channelComponents.LinearSegmentedSweep.FreqBased.Segments, channelComponents);
                 // Only Segments[0] is checked, so a table whose first segment is discrete is
                 // treated as fully discrete. An empty segment list throws here and goes to the
                 // log.
@@ -400,7 +400,7 @@ namespace AC_MiddleTier.Impl
                 // clone the index based one.
                 segSetupIndexBased = new SegSweepSetup(channelComponents.LinearSegmentedSweep.IndexBased.StartIndex, 
                                                        channelComponents.LinearSegmentedSweep.IndexBased.StopIndex, 
-                                                       channelComponents.LinearSegmentedSweep.IndexBased.Segments);
+                                                       channelComponents.LinearSegmentedSweep.IndexBased.Segments, channelComponents);
             }
             catch (Exception ex)
             {
@@ -434,7 +434,7 @@ namespace AC_MiddleTier.Impl
                                                          indexBased.Segments,
                                                          MTEnum.SegSweepType.Index,
                                                          ref pointsUsed,
-                                                         indexBased as Impl.Sweep.SegmentedSweepBase);
+                                                         indexBased as Impl.Sweep.SegmentedSweepBase, SystemControl.Instance.ValleNor, channelComponents);
                         (indexBased as Impl.Sweep.IndexBaseSegmentedSweep).TotalNumPoints = segSweepSetup.TotalNumPoints;
                         (indexBased as Impl.Sweep.IndexBaseSegmentedSweep).NeedToGenerateFreqList = true;
                         (channelComponents.LinearSegmentedSweep as Impl.Sweep.LinearSegSweep).GenerateSegFreqList();
@@ -459,7 +459,7 @@ namespace AC_MiddleTier.Impl
                                                          freqBased.Segments,
                                                          MTEnum.SegSweepType.Freq,
                                                          ref pointsUsed,
-                                                         freqBased as Impl.Sweep.SegmentedSweepBase);
+                                                         freqBased as Impl.Sweep.SegmentedSweepBase, SystemControl.Instance.ValleNor, channelComponents);
                         (freqBased as Impl.Sweep.FrequencyBaseSegmentedSweep).TotalNumPoints = segSweepSetup.TotalNumPoints;
                         // A discrete table is rebuilt from the saved list instead of being
                         // regenerated from the segments.

@@ -385,7 +385,7 @@ namespace AC_MiddleTier.Impl
                 idxBasedSeg.Segments.Clear();
                 int segId = 0;
 
-                HelperFunctions.CloneSegmentList(segSetup.Segments, idxBasedSeg.Segments, SegSweepType.IndexBased, ref segId, (SegmentedSweepBase)idxBasedSeg);
+                HelperFunctions.CloneSegmentList(segSetup.Segments, idxBasedSeg.Segments, SegSweepType.IndexBased, ref segId, (SegmentedSweepBase)idxBasedSeg, SystemControl.Instance.ValleNor, channelComponents);
                 ((IndexBaseSegmentedSweep)idxBasedSeg).TotalNumPoints = segSetup.TotalNumPoints;
                 ((IndexBaseSegmentedSweep)idxBasedSeg).NeedToGenerateFreqList = true;
 
@@ -413,7 +413,7 @@ namespace AC_MiddleTier.Impl
                 freqBasedSeg.Segments.Clear();
                 int segId = 0;
 
-                HelperFunctions.CloneSegmentList(segSetup.Segments, freqBasedSeg.Segments, SegSweepType.FrequencyBased, ref segId, (SegmentedSweepBase)freqBasedSeg);
+                HelperFunctions.CloneSegmentList(segSetup.Segments, freqBasedSeg.Segments, SegSweepType.FrequencyBased, ref segId, (SegmentedSweepBase)freqBasedSeg, SystemControl.Instance.ValleNor, channelComponents);
                 ((FrequencyBaseSegmentedSweep)freqBasedSeg).TotalNumPoints = segSetup.TotalNumPoints;
                 // Segments[0] must exist. A discrete first segment is rebuilt from the list
                 // captured in SaveSegmentedSweep, and that list is used once and then released. A
@@ -572,7 +572,7 @@ namespace AC_MiddleTier.Impl
         private void SaveSegmentedSweep()
         {
             //Note: The current display MaX copy may have a discrete segment and this needs to be stored on the Mixer segmented sweep
-            segSetup = new SegSweepSetup(channelComponents.LinearSegmentedSweep.FreqBased.StartFreq, channelComponents.LinearSegmentedSweep.FreqBased.StopFreq, channelComponents.LinearSegmentedSweep.FreqBased.Segments);
+            segSetup = new SegSweepSetup(channelComponents.LinearSegmentedSweep.FreqBased.StartFreq, channelComponents.LinearSegmentedSweep.FreqBased.StopFreq, channelComponents.LinearSegmentedSweep.FreqBased.Segments, channelComponents);
             // The first segment decides whether a discrete list is kept. The last FreqList entry
             // is left out; for example, a FreqList of 5 entries stores 4 frequencies.
             if (segSetup.Segments[0].IsDiscrete)

@@ -525,7 +525,7 @@ namespace AC_MiddleTier.Impl
                                         // default to e band from .h files unless a save cfg file is read in.
                                         try
                                         {
-                                            ModularBandCfg = HelperFunctions.GetModularBandCfg(r.ReadElementContentAsString());
+                                            ModularBandCfg = GetModularBandCfg(r.ReadElementContentAsString());
                                         }
                                         catch (Exception) { }
                                     }
