@@ -29,5 +29,7 @@ namespace AC_MiddleTierPublic
         bool IsValidWhenAdd { get; }
         IModularBBExtModuleCtrl ModularBBExtModuleCtrl { get; }
         IModularMMExtModuleCtrl ModularMMExtModuleCtrl { get; }
+        void SetEntireBand(double start, double stop, IDictionary<MTEnum.MSEqnSrc, IMSEqnInfoCollection> msEquations,
+                           MTEnum.ExtModuleCtrlType extModuleCtrlType, IModularBBExtModuleCtrl modularBBCtrl, IModularMMExtModuleCtrl modularMMCtrl);
     }
 }

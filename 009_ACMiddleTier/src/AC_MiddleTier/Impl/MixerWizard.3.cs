@@ -528,7 +528,7 @@ namespace AC_MiddleTier.Impl
                 {
                     // Each selected measurement adds its mask bits. Overlapping masks from
                     // different measurements are simply ORed together.
-                    bitField.SetOn((ulong)MixerHelperFunctions.GetAppropriateMixerMeasurementMask(pair.Key));
+                    bitField.SetOn((BitFieldClass.Flag)MixerHelperFunctions.GetAppropriateMixerMeasurementMask(pair.Key));
                 }
             }
 
@@ -541,7 +541,7 @@ namespace AC_MiddleTier.Impl
                 mask = MTEnum.MixerMeasurementMask.Config1DualSource;
             }
 
-            if (bitField.AnyOn((ulong)mask))
+            if (bitField.AnyOn((uint)mask))
             {
                 ((MixerWizardConfigurationSetup)this.ConfigurationSelected[MTEnum.MixerConfigurationSel.Configuration1]).IsSelected = true;
             }
@@ -560,7 +560,7 @@ namespace AC_MiddleTier.Impl
                 mask = MTEnum.MixerMeasurementMask.Config2;
             }
 
-            if (bitField.AnyOn((ulong)mask))
+            if (bitField.AnyOn((uint)mask))
             {
                 ((MixerWizardConfigurationSetup)this.ConfigurationSelected[MTEnum.MixerConfigurationSel.Configuration2]).IsSelected = true;
             }
@@ -578,7 +578,7 @@ namespace AC_MiddleTier.Impl
                 mask = MTEnum.MixerMeasurementMask.Config3;
             }
 
-            if (bitField.AnyOn((ulong)mask))
+            if (bitField.AnyOn((uint)mask))
             {
                 ((MixerWizardConfigurationSetup)this.ConfigurationSelected[MTEnum.MixerConfigurationSel.Configuration3]).IsSelected = true;
             }
@@ -588,7 +588,7 @@ namespace AC_MiddleTier.Impl
             }
 
             // Config4 and Config5 ignore DualSourceArchitecture.
-            if (bitField.AnyOn((ulong)MTEnum.MixerMeasurementMask.Config4))
+            if (bitField.AnyOn((uint)MTEnum.MixerMeasurementMask.Config4))
             {
                 ((MixerWizardConfigurationSetup)this.ConfigurationSelected[MTEnum.MixerConfigurationSel.Configuration4]).IsSelected = true;
             }
@@ -597,7 +597,7 @@ namespace AC_MiddleTier.Impl
                 ((MixerWizardConfigurationSetup)this.ConfigurationSelected[MTEnum.MixerConfigurationSel.Configuration4]).IsSelected = false;
             }
 
-            if (bitField.AnyOn((ulong)MTEnum.MixerMeasurementMask.Config5))
+            if (bitField.AnyOn((uint)MTEnum.MixerMeasurementMask.Config5))
             {
                 ((MixerWizardConfigurationSetup)this.ConfigurationSelected[MTEnum.MixerConfigurationSel.Configuration5]).IsSelected = true;
             }

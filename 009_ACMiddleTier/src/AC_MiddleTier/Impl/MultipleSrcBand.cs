@@ -985,5 +985,33 @@ namespace AC_MiddleTier.Impl
                 return modularMMExtModuleCtrl;
             }
         }
+        /// <summary>
+        /// Sets the band (start, stop, equations) and takes over the modular module settings given with
+        /// it. The module control type decides which modular control stays enabled: the modular BB one
+        /// for the modular BB / E / W band types, the modular mm-wave one for the mm-wave type, none for
+        /// any other type.
+        /// </summary>
+        public void SetEntireBand(double start, double stop, IDictionary<MSEqnSrc, IMSEqnInfoCollection> msEquations,
+                                  MTEnum.ExtModuleCtrlType extModuleCtrlType, IModularBBExtModuleCtrl modularBBCtrl, IModularMMExtModuleCtrl modularMMCtrl)
+        {
+            this.SetEntireBand(start, stop, msEquations);
+            CopyModularCtrl(modularBBCtrl, this.ModularBBExtModuleCtrl,
+                HelperFunctions.IsModularModTypeButNotModMM(extModuleCtrlType));
+            CopyModularCtrl(modularMMCtrl, this.ModularMMExtModuleCtrl,
+                extModuleCtrlType == MTEnum.ExtModuleCtrlType.MODULAR_MM || extModuleCtrlType == MTEnum.ExtModuleCtrlType.ModularMMUnite);
+        }
+
+        internal static void CopyModularCtrl(IModularExtModuleCtrl from, IModularExtModuleCtrl to, bool enabled)
+        {
+            if (from != null && !object.ReferenceEquals(from, to))
+            {
+                to.ReceiverOn = from.ReceiverOn;
+                to.SourceOn = from.SourceOn;
+                to.SourceLevelingType = from.SourceLevelingType;
+                to.DelayOn = from.DelayOn;
+                to.DelayVal = from.DelayVal;
+            }
+            to.ExtModularCtrlBitEn = enabled && (from == null || from.ExtModularCtrlBitEn);
+        }
 	}
 }

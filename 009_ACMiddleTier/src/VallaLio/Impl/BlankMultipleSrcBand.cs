@@ -191,5 +191,17 @@ namespace AC_MiddleTier.Impl
                 return modularMMExtModuleCtrl;
             }
         }
+        /// <summary>
+        /// Sets the band and takes over the modular module settings, as MultipleSrcBand does.
+        /// </summary>
+        public void SetEntireBand(double start, double stop, IDictionary<MTEnum.MSEqnSrc, IMSEqnInfoCollection> msEquations,
+                                  MTEnum.ExtModuleCtrlType extModuleCtrlType, IModularBBExtModuleCtrl modularBBCtrl, IModularMMExtModuleCtrl modularMMCtrl)
+        {
+            SetEntireBand(start, stop, msEquations);
+            MultipleSrcBand.CopyModularCtrl(modularBBCtrl, ModularBBExtModuleCtrl,
+                HelperFunctions.IsModularModTypeButNotModMM(extModuleCtrlType));
+            MultipleSrcBand.CopyModularCtrl(modularMMCtrl, ModularMMExtModuleCtrl,
+                extModuleCtrlType == MTEnum.ExtModuleCtrlType.MODULAR_MM || extModuleCtrlType == MTEnum.ExtModuleCtrlType.ModularMMUnite);
+        }
     }
 }
