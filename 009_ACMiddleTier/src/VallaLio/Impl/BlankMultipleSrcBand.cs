@@ -203,5 +203,13 @@ namespace AC_MiddleTier.Impl
             MultipleSrcBand.CopyModularCtrl(modularMMCtrl, ModularMMExtModuleCtrl,
                 extModuleCtrlType == MTEnum.ExtModuleCtrlType.MODULAR_MM || extModuleCtrlType == MTEnum.ExtModuleCtrlType.ModularMMUnite);
         }
+        /// <summary>
+        /// Takes over the modular BB and mm-wave module settings (enable bits included) of another band.
+        /// </summary>
+        public void SetExtModControl(IModularBBExtModuleCtrl modularBBCtrl, IModularMMExtModuleCtrl modularMMCtrl)
+        {
+            MultipleSrcBand.CopyModularCtrl(modularBBCtrl, ModularBBExtModuleCtrl, true);
+            MultipleSrcBand.CopyModularCtrl(modularMMCtrl, ModularMMExtModuleCtrl, true);
+        }
     }
 }

@@ -440,7 +440,7 @@ namespace AC_MiddleTier.Impl
 							SystemControl.Instance.ChannelCollection[channel].ExternalSrcControl[s].IsActive = false;
 						}
 					}
-					((MultipleSourceControl)(AppAccessPt.MultipleSourceControl)).SetMixerBand(tmpBand, savedExtModuleCtrType);
+					((MultipleSourceControl)(AppAccessPt.MultipleSourceControl)).SetupMixerBand(tmpBand, savedExtModuleCtrType);
 				}
 			}
 			catch (Exception e)

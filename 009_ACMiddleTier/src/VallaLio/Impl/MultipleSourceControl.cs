@@ -1584,10 +1584,10 @@ namespace AC_MiddleTier.Impl
                     lowFreq = ((SystemConfiguration)SysConfig).GetLowSrcFreqFudge();
                     break;
                 case MSEqnSrc.Ext:  //Ext Source
-                    if (this.ChanExtSrc[args.SrcNum].IsActive)
+                    if (this.ChanExtSrc[(ExtSrcEnum)args.SrcNum].IsActive)
                     {
-                        highFreq = SysCtrl.ExternalSrcs[args.SrcNum].HighFreq;
-                        lowFreq = SysCtrl.ExternalSrcs[args.SrcNum].LowFreq;
+                        highFreq = SysCtrl.ExternalSrcs[(ExtSrcEnum)args.SrcNum].HighFreq;
+                        lowFreq = SysCtrl.ExternalSrcs[(ExtSrcEnum)args.SrcNum].LowFreq;
                     }
                     else
                     {
@@ -1629,7 +1629,7 @@ namespace AC_MiddleTier.Impl
             if (eqnSrc == MSEqnSrc.Ext)
             {
                 stillValidate=false;
-                if (SystemExtSrc[eqnInfo.SrcNum].IsOn && ChanExtSrc[eqnInfo.SrcNum].IsActive)
+                if (SystemExtSrc[(ExtSrcEnum)eqnInfo.SrcNum].IsOn && ChanExtSrc[(ExtSrcEnum)eqnInfo.SrcNum].IsActive)
                 {
                     stillValidate = true;
                 }
@@ -1707,7 +1707,7 @@ namespace AC_MiddleTier.Impl
             bool result = true;
             double highFreqAllow = SysCtrl.InternalSrcs[srcNum].HighFreq;
             double lowFreqAllow = SysCtrl.InternalSrcs[srcNum].LowFreq;
-            IMSEqnInfo msEqn = bandInfo.MSEquations[MSEqnSrc.Int][srcNum];
+            IMSEqnInfo msEqn = bandInfo.MSEquations[MSEqnSrc.Int][(SrcEnum)srcNum];
             MultipleSrcEventArgs msArgs = new MultipleSrcEventArgs(msEqn, bandInfo.StartFreq, bandInfo.StopFreq);
             result = ValidateSrc(msArgs, lowFreqAllow, highFreqAllow, ref errorString);
             return result;
@@ -2095,5 +2095,53 @@ namespace AC_MiddleTier.Impl
             return false;
         }
         #endregion
+
+        #region Mixer band
+        /// <summary>Set once a mixer band is in place; the mixer setup then may turn InMixer on.</summary>
+        public bool CanEnableMixer { get; set; }
+
+        /// <summary>The reference plane the power cal of this channel's sources applies to (sent with the measurement configuration).</summary>
+        public PowerCalRefPlane PowerCalRefPlane { get; set; }
+
+        /// <summary>
+        /// Makes the given mixer band this channel's only multiple source band, with the external
+        /// module control type it is measured with, and sends it on.
+        /// </summary>
+        public void SetupMixerBand(IMultipleSrcBand mixerBand, ExtModuleCtrlType extModuleCtrlType)
+        {
+            ClearAllBands();
+            this.ExtModuleCtrlType = extModuleCtrlType;
+            this[0].SetEntireBand(mixerBand.StartFreq, mixerBand.StopFreq, mixerBand.MSEquations, extModuleCtrlType,
+                                  mixerBand.ModularBBExtModuleCtrl, mixerBand.ModularMMExtModuleCtrl);
+            DoneEditing();
+        }
+
+        /// <summary>
+        /// Sets up the mixer band a mixer wizard channel asks for; false when the band does not fit the
+        /// sources (the band is then left as ClearAllBands made it).
+        /// </summary>
+        public bool SetupUpMixerBand(IIWizardChanHelper config)
+        {
+            try
+            {
+                SetupMixerBand(config.MsBand, config.ExtModuleCtrlType);
+                CanEnableMixer = true;
+                return true;
+            }
+            catch (VNAArgumentException)
+            {
+                return false;
+            }
+        }
+        #endregion
+    }
+
+    /// <summary>The middle tier's own members of the multiple source control, beside the public ones.</summary>
+    internal interface IIMultipleSourceControl : IMultipleSourceControl
+    {
+        bool CanEnableMixer { get; set; }
+        PowerCalRefPlane PowerCalRefPlane { get; set; }
+        void SetupMixerBand(IMultipleSrcBand mixerBand, ExtModuleCtrlType extModuleCtrlType);
+        bool SetupUpMixerBand(IIWizardChanHelper config);
     }
 }
