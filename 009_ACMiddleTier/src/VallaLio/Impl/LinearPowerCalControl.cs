@@ -4,7 +4,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic.Utilities;
 using System.IO;
-using AC_DspTypes.ApplicationData;
 
 namespace AC_MiddleTier.Impl
 {

@@ -13,7 +13,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using MTEnum = AC_MiddleTierPublic.MTEnum;
-using CUtil = PAL.Util;
 
 namespace AC_MiddleTier.Impl
 {

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using ThreeParamEventArg = AC_MiddleTierPublic.ThreeParamEventArg;
 using ChanEnum = AC_MiddleTierPublic.MTEnum.ChannelEnum;
 using ActionFlag = AC_MiddleTier.Impl.ActionClass.ActionBitField.Flag;
-using AveragingControlUse = AC_MiddleTierPublic.Averaging.AveragingControlUse;
-using AveragingControlUseCollection = AC_MiddleTierPublic.Averaging.AveragingControlUseCollection;
 using GroupDelayAperatureUnit = AC_MiddleTierPublic.MTEnum.GroupDelayAperatureUnit;
 using GroupDelayAperatureMethod = AC_MiddleTierPublic.MTEnum.GroupDelayAperatureMethod;
 using InstrumentModel = AC_MiddleTierPublic.MTEnum.ValleNor;
