@@ -37,9 +37,9 @@ namespace AC_MiddleTier.Impl
                 //YValue of limit line should be current unit.
                 //When Create ,covert real value of y axis to MKS Unit
                 TerminatorPrefix currentWeight = TerminatorPrefix.UNIT; 
-                // currentWeight starts at UNIT and is passed by ref, so after this call it holds
+                // currentWeight starts at UNIT and is passed out, so after this call it holds
                 // the prefix chosen for the trace's scale resolution.
-                UnitConversion.ConvertToCurrentUnit(HostTrace.Scaling.Resolution, TerminatorType.FARADS, ref currentWeight);
+                UnitConversion.ConvertToCurrentUnit(HostTrace.Scaling.Resolution, TerminatorType.FARADS, out currentWeight);
                 // The same prefix is applied to both y ends so Y1 and Y2 stay in one unit; the
                 // double result is narrowed back to float.
                 limitSegment.Y1 = (float) UnitConversion.ConvertToMKSUnit(

@@ -9,14 +9,14 @@ namespace AC_MiddleTier.Impl
     /// The segments of a segmented sweep with their frequency and index range and total points.
     /// SegSweepSetup implements it.
     /// </summary>
-    internal interface IISegSweepSetup
+    internal interface IISegSweepSetup : ISegSweepSetup
     {
-        MTEnum.SegSweepType Type { get; set; }
-        List<IFrequencySweepSegment> Segments { get; set; }
-        int StartIndex { get; set; }
-        int StopIndex { get; set; }
-        double StartFreq { get; set; }
-        double StopFreq { get; set; }
-        int TotalNumPoints { get; set; }
+        new MTEnum.SegSweepType Type { get; set; }
+        new List<IFrequencySweepSegment> Segments { get; set; }
+        new int StartIndex { get; set; }
+        new int StopIndex { get; set; }
+        new double StartFreq { get; set; }
+        new double StopFreq { get; set; }
+        new int TotalNumPoints { get; set; }
     }
 }

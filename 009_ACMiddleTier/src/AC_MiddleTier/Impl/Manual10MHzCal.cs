@@ -274,7 +274,7 @@ namespace AC_MiddleTier.Impl
                             // Restores the stored timebase DAC value and reports it through
                             // eepromNumber. If the restore fails, the error is only logged and
                             // DacNumber keeps the adjusted value.
-                            mobius2.RestoreTimeBaseDac(out eepromNumber);
+                            mobius2.RestoreTimeBaseDac(ref eepromNumber);
                             DacNumber = eepromNumber;
                         }
                         catch(Exception exc)
@@ -323,7 +323,7 @@ namespace AC_MiddleTier.Impl
                                         
                     try
                     {
-                        mobius2.RestoreTimeBaseDac(out eepromNumber);
+                        mobius2.RestoreTimeBaseDac(ref eepromNumber);
                         DacNumber = eepromNumber;
                     }
                     catch(Exception exc) 

@@ -21,8 +21,8 @@ namespace AC_MiddleTier.Impl
         /// Frequency limits are read from the system configuration once, when the helper is built;
         /// later configuration changes do not reach them unless MaxFreq or MinFreq is set again.
         /// </summary>
-        private long maxFreq = SystemControl.Instance.Configuration.HighSrcFreqFudge;
-        private long minFreq = SystemControl.Instance.Configuration.LowSrcFreqFudge;
+        private long maxFreq = (long)SystemControl.Instance.Configuration.HighSrcFreqFudge;
+        private long minFreq = (long)SystemControl.Instance.Configuration.LowSrcFreqFudge;
         private MTEnum.DeltaDependentAnalysis wideBandAnalysis = MTEnum.DeltaDependentAnalysis.Standard;
         private bool deltaShifted;
         private bool thirdOrFifthOrder;

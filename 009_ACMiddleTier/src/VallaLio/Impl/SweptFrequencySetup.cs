@@ -499,7 +499,7 @@ namespace AC_MiddleTier.Impl
                 uint initValue = (uint)0;
                 try
                 {
-                    Parent.ValidateNumPoints(value, ref initValue);
+                    Parent.ValidateNumPoints(value, out initValue);
 
                 }
                 catch (System.Exception eX)

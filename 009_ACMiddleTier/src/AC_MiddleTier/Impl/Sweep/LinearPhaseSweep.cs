@@ -233,7 +233,7 @@ namespace AC_MiddleTier.Impl.Sweep
 
 				try
 				{
-					this.PhaseListValidator.Validate(value, out phase);						
+					this.PhaseListValidator.Validate(value, ref phase);						
 				}
 				catch (AC_MiddleTierPublic.VNAException.VNAArgumentException ex)
 				{
@@ -282,7 +282,7 @@ namespace AC_MiddleTier.Impl.Sweep
 
 				try
 				{
-					this.PhaseListValidator.Validate(value, out phase);						
+					this.PhaseListValidator.Validate(value, ref phase);						
 				}
 				catch (AC_MiddleTierPublic.VNAException.VNAArgumentException ex)
 				{
@@ -332,7 +332,7 @@ namespace AC_MiddleTier.Impl.Sweep
 
 				try
 				{
-					this.NumPointsValidator.Validate(value, out iTempNumPts);						
+					this.NumPointsValidator.Validate(value, ref iTempNumPts);						
 				}
 				catch
 				{
