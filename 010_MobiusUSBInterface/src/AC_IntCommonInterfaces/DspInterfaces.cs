@@ -40,6 +40,10 @@ namespace AC_IntCommonInterfaces
         void UpdateEEPROM();
         void UpdateFirmware(string pathname, uint type);
         void UpdateFirmware(List<string> pathNames, uint type);
+        void LoadPhaseCalFrequencyList(DspConst.PHASE_CAL_FREQ_CONFIG config);
+        void LoadPhaseCalCoeff(int portPairIndex, DspConst.PHASE_CAL_COEFF_CONFIG config);
+        void LoadPhaseOffsetList(DspConst.PHASE_OFFSET_LIST_CONFIG config);
+        void PhaseOffsetListUseState(int phaseOffsetListUseState);
     }
 
     public interface IDspQuery

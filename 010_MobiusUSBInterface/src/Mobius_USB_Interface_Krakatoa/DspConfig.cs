@@ -2601,5 +2601,22 @@ namespace Mobius_USB_Interface_Krakatoa
          public void LoadedSqmPowerCal(RalleRa.DspConst.SQM_CAL_CONFIG config) { }
          public void LoadedAlcCal(RalleRa.DspConst.ALC_CAL_COEFFICIENTS config, RalleRa.DspConst.PORT_NUM_TYPE port, RalleRa.DspConst.FREQ_TYPE freqType, RalleRa.DspConst.ALC_CAL_MODULE_TYPE moduleType) { throw new Exception("The method or operation is not implemented."); }
          public void LoadedLOPowerCal(RalleRa.DspConst.LO_CAL_STRUCT config, RalleRa.DspConst.FREQ_TYPE freqType, RalleRa.DspConst.LO_CAL_MODULE_TYPE moduleType) { throw new Exception("The method or operation is not implemented."); }
+        // Phase cal loads (frequency list, coefficients per port pair, phase offset list and its use
+        // state): like the other cal loads of this class, nothing is done here.
+        public void LoadPhaseCalFrequencyList(RalleRa.DspConst.PHASE_CAL_FREQ_CONFIG config)
+        {
+        }
+
+        public void LoadPhaseCalCoeff(int portPairIndex, RalleRa.DspConst.PHASE_CAL_COEFF_CONFIG config)
+        {
+        }
+
+        public void LoadPhaseOffsetList(RalleRa.DspConst.PHASE_OFFSET_LIST_CONFIG config)
+        {
+        }
+
+        public void PhaseOffsetListUseState(int phaseOffsetListUseState)
+        {
+        }
     }
 }

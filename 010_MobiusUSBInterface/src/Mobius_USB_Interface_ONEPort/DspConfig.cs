@@ -578,5 +578,22 @@ namespace Mobius_USB_Interface_ONEPort
         }
         #endregion
 
+        // Phase cal loads (frequency list, coefficients per port pair, phase offset list and its use
+        // state): like the other cal loads of this class, nothing is done here.
+        public void LoadPhaseCalFrequencyList(RalleRa.DspConst.PHASE_CAL_FREQ_CONFIG config)
+        {
+        }
+
+        public void LoadPhaseCalCoeff(int portPairIndex, RalleRa.DspConst.PHASE_CAL_COEFF_CONFIG config)
+        {
+        }
+
+        public void LoadPhaseOffsetList(RalleRa.DspConst.PHASE_OFFSET_LIST_CONFIG config)
+        {
+        }
+
+        public void PhaseOffsetListUseState(int phaseOffsetListUseState)
+        {
+        }
     }
 }
