@@ -1634,8 +1634,8 @@ namespace AC_MiddleTier
 								DataFilter4Port df4p = (DataFilter4Port)Mobius2;
 								// With the 4-port test set, the two modules are read separately:
 								// Port1 into the main struct and Port2 into the K2 struct.
-								Mobius2.GetTimeBaseCalConfig(Device.Port1, ref timeBaseSavedCal);
-								Mobius2.GetTimeBaseCalConfig(Device.Port2, ref timeBaseSavedCalK2);
+								Mobius2.GetTimeBaseCalConfig(Device.DEVICE_ONE, ref timeBaseSavedCal);
+								Mobius2.GetTimeBaseCalConfig(Device.DEVICE_TWO, ref timeBaseSavedCalK2);
 							}
 
 						}

@@ -717,11 +717,11 @@ namespace AC_MiddleTier.Impl
                 // order 5 and delta 20e6: 500e6/9 = 55555555.6, which rounds to 55555556.
                 if (shiftUp)
                 {
-                    centerFreq = (long)(NMathFunctions.Round(frequency + 5 * maxOrder * this.SpectrumView.MainToneDelta / 9, 0));
+                    centerFreq = (long)(Math.Round(frequency + 5 * maxOrder * this.SpectrumView.MainToneDelta / 9, 0));
                 }
                 else
                 {
-                    centerFreq = (long)(NMathFunctions.Round(frequency - 5 * maxOrder * this.SpectrumView.MainToneDelta / 9, 0));
+                    centerFreq = (long)(Math.Round(frequency - 5 * maxOrder * this.SpectrumView.MainToneDelta / 9, 0));
                 }
             }
         }
@@ -848,7 +848,7 @@ namespace AC_MiddleTier.Impl
                 switch (this.SweepMode)
                 {
                     case MTEnum.IMDSweepModeEnum.SpectrumSearch:
-                        numPoints = this.SpectrumView.NumberOfPoints;
+                        numPoints = (uint)this.SpectrumView.NumberOfPoints;
                         break;
                     case MTEnum.IMDSweepModeEnum.Condor:
                         numPoints = this.SweptFrequency.NumberOfPoints;
@@ -882,7 +882,7 @@ namespace AC_MiddleTier.Impl
                 // This throws if the value is bad
                 try
                 {
-                    this.ValidateNumPoints(value, ref returnValue);
+                    this.ValidateNumPoints(value, out returnValue);
                 }
                 catch (Exception e)
                 {

@@ -120,7 +120,7 @@ namespace AC_MiddleTier.Impl
             try
             {
                 Parent.Perform(RalleRa.DspConst.START_FUNCTION.SPARAM_CALIBRATING,
-                    MTEnum.TenMhzCalTypeEnum.TEN_MHZ_AUTO_CAL);
+                    MTEnum.HundredMhzCalTypeEnum.Auto);
             }
             catch (VNAException.VNASystemException vex)
             {

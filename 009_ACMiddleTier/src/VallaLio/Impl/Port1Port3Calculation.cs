@@ -88,7 +88,7 @@ namespace AC_MiddleTier.Impl
             // Get calibration trace buffers
             GetTraceBuffers();
 
-            IChannelAccessPoint channelAccessPoint = ChannelAccessPointsCollection.Instance[ChannelEnum.ChannelOne];
+            ChannelAccessPoints channelAccessPoint = ChannelAccessPointsCollection.Instance[ChannelEnum.ChannelOne];
             IIApplicationAccessPoint accessPoint = channelAccessPoint.ActiveAppAccessPointObj;
             IRFCalCoefficientCollection rfCalCoefList = accessPoint.RFCalCoefficientsTable;
             // Each term is interpolated onto freqHzList. Indexing by point below assumes every

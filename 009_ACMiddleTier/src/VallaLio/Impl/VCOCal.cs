@@ -20,7 +20,7 @@ namespace AC_MiddleTier.Impl
         {
             // Both channel helpers read channel 1's current application on every access, so they
             // follow application changes.
-            get {return HardwareController.SysCtrl.ChannelCollection[MTEnum.ChannelEnum.CHANNEL_1].CurrentApplication.AppAccessPoint; }
+            get {return (IIApplicationAccessPoint)HardwareController.SysCtrl.ChannelCollection[MTEnum.ChannelEnum.CHANNEL_1].CurrentApplication.AppAccessPoint; }
         }
 
         private IIActionClass Ch1Action
