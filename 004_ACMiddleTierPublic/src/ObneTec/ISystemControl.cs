@@ -581,6 +581,7 @@ namespace AC_MiddleTierPublic
         int LODiv { get; set; }
         int RFMult { get; set; }
         int LOMult { get; set; }
+        bool CommonOffset { get; set; }
     }
 
 
