@@ -448,12 +448,12 @@ namespace AC_MiddleTier.Impl
                 {
                     if (this.ResponseSetups[i].IsDisplay)
                     {
-                        this.ChannelComponents.TraceCollection[i].IsDisplay = true;
+                        ((Trace)this.ChannelComponents.TraceCollection[i]).IsDisplay = true;
                         numberOfDisplay++;
                     }
                     else
                     {
-                        this.ChannelComponents.TraceCollection[i].IsDisplay = false;
+                        ((Trace)this.ChannelComponents.TraceCollection[i]).IsDisplay = false;
                     }
                 }
 
@@ -461,7 +461,7 @@ namespace AC_MiddleTier.Impl
                 if (numberOfDisplay == 0)
                 {
                     this.ResponseSetups[MTEnum.TraceEnum.TraceA].IsDisplay = true;
-                    this.ChannelComponents.TraceCollection[(int)MTEnum.TraceEnum.TraceA].IsDisplay = true;
+                    ((Trace)this.ChannelComponents.TraceCollection[(int)MTEnum.TraceEnum.TraceA]).IsDisplay = true;
                     numberOfDisplay = 1;
                 }
 
@@ -760,12 +760,12 @@ namespace AC_MiddleTier.Impl
                     // recalls that setup, so the channel returns to its prior sweep.
                     if (base.SweepMode == MTEnum.IMDSweepModeEnum.SpectrumSearch)
                     {
-                        (this.Backup.LinearFreqBackup).NeedToSaveSetup = true;
-                        (this.Backup.LinearFreqBackup).SaveSetup(this.ChannelComponents);
+                        ((LinearFreqBackup)this.Backup.LinearFreqBackup).NeedToSaveSetup = true;
+                        ((LinearFreqBackup)this.Backup.LinearFreqBackup).SaveSetup(this.ChannelComponents);
                     }                    
                     else
                     {
-                        (this.Backup.LinearFreqBackup).RecallSetup((MTEnum.SegSweepType)0, this.ChannelComponents); 
+                        ((LinearFreqBackup)this.Backup.LinearFreqBackup).RecallSetup((MTEnum.SegSweepType)0, this.ChannelComponents); 
                     }
                 }
 
@@ -896,7 +896,7 @@ namespace AC_MiddleTier.Impl
                     {
                         if (this.SweepMode == MTEnum.IMDSweepModeEnum.SpectrumSearch)
                         {
-                            this.SpectrumView.NumberOfPoints = value;
+                            ((SpectrumViewSetup)this.SpectrumView).NumberOfPoints = value;
                         }
                         else if (this.SweepMode == MTEnum.IMDSweepModeEnum.Condor)
                         {

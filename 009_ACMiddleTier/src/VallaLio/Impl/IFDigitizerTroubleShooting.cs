@@ -785,7 +785,7 @@ namespace AC_MiddleTier.Impl
             // done only when the type really differs.
             if (applicationMeasurementNewValue != SystemControl.Instance.ChannelCollection.ActiveChannel.ApplicationMeasurementType)
             {
-                SystemControl.Instance.ChannelCollection.ActiveChannel.ApplicationMeasurementType = applicationMeasurementNewValue;
+                ((Channel)SystemControl.Instance.ChannelCollection.ActiveChannel).ApplicationMeasurementType = applicationMeasurementNewValue;
                 SystemControl.Instance.Diagnostics.TroubleShooting.ReEnterTroubleshootingMode(MTEnum.TroubleShootingMode.IFDigitizerTroubleShooting);
             }
         }

@@ -798,7 +798,7 @@ namespace AC_MiddleTier.Impl
                                 #region setting usual things for application
                                 if (SystemControl.Instance.ChannelCollection[_chanValue.Key].ApplicationMeasurementType != MTEnum.ApplicationMeasurementEnum.Mixer)
                                 {
-                                    SystemControl.Instance.ChannelCollection[_chanValue.Key].ApplicationMeasurementType = MTEnum.ApplicationMeasurementEnum.Mixer;
+                                    ((Channel)SystemControl.Instance.ChannelCollection[_chanValue.Key]).ApplicationMeasurementType = MTEnum.ApplicationMeasurementEnum.Mixer;
                                 }
 
                                 // A failing mixer band setup marks the frequency range as

@@ -450,6 +450,11 @@ namespace AC_MiddleTier.Impl
             numberOfPoints = 201;
         }
 
+        int ISpectrumViewSetup.NumberOfPoints
+        {
+            get { return (int)this.numberOfPoints; }
+        }
+
         internal uint NumberOfPoints
         {
             get
