@@ -52,9 +52,9 @@ namespace AC_MiddleTier.Impl
                     // averaging, receiver cal, reference plane, then traces.
                     this.PostProcessingController.ProcessingList.Clear();
                     this.PostProcessingController.ProcessingList.Add(this.sparameterProcessing);
-                    this.PostProcessingController.ProcessingList.Add(this.appConfig.Averaging);
-                    this.PostProcessingController.ProcessingList.Add(this.RcvrCalModule);
-                    this.PostProcessingController.ProcessingList.Add(this.referencePlane);
+                    this.PostProcessingController.ProcessingList.Add((IIPostProcessingControl)this.appConfig.Averaging);
+                    this.PostProcessingController.ProcessingList.Add((IIPostProcessingControl)this.RcvrCalModule);
+                    this.PostProcessingController.ProcessingList.Add((IIPostProcessingControl)this.referencePlane);
                     this.PostProcessingController.ProcessingList.Add(this.tracesPostProcessing);
                 }
             }

@@ -3332,5 +3332,20 @@ namespace AC_MiddleTier.Impl
             return SystemControl.Instance != null && SystemControl.Instance.Configuration != null
                 && SystemControl.Instance.Configuration.OptionsAvailable.ModularBB_086;
         }
+
+        /// <summary>
+        /// When value and constraint are whole multiples of each other (an ADC clock that divides
+        /// 1 GHz, or is a multiple of it), the value is moved off that relation by the twiddle factor
+        /// (a fraction of the value); otherwise it is returned as it is.
+        /// </summary>
+        internal static ulong AddTwiddleFactorIfInteger(ulong value, ulong constraint, double twiddle)
+        {
+            if (value == 0 || constraint == 0)
+                return value;
+            bool isInteger = constraint >= value ? constraint % value == 0 : value % constraint == 0;
+            if (isInteger)
+                return (ulong)Math.Round(value * (1.0 + twiddle));
+            return value;
+        }
     }
 }
