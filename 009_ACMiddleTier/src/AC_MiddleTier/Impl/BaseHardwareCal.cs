@@ -204,7 +204,7 @@ namespace AC_MiddleTier.Impl
         /// <summary>
         /// The time stamp the DSP gets with the cal: the time it is started.
         /// </summary>
-        public void GenerateDSPTimeStamp()
+        public virtual void GenerateDSPTimeStamp()
         {
             calInfo.DspTimeStamp = new TimeStamp(DateTime.Now);
         }

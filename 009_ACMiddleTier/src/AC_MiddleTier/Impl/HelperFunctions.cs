@@ -3347,5 +3347,26 @@ namespace AC_MiddleTier.Impl
                 return (ulong)Math.Round(value * (1.0 + twiddle));
             return value;
         }
+
+        /// <summary>
+        /// The receiver frequency for a DUT frequency: the receiver equation of the multiple source
+        /// band that holds the frequency, as the receiver frequency list is computed per band; a
+        /// frequency above every band uses the last band.
+        /// </summary>
+        public static double GetFreqBaseOnUserEq(double dutFreq, IMultipleSourceControl multipleSourceControl)
+        {
+            MultipleSourceControl msControl = (MultipleSourceControl)multipleSourceControl;
+            int numBandToUse = msControl.GetAppropriateNumBands;
+            IMultipleSrcBand band = null;
+            for (int i = 0; i < numBandToUse; i++)
+            {
+                band = msControl.GetAppropriateBandToUse(i);
+                if (dutFreq <= band.StopFreq)
+                    break;
+            }
+            if (band == null)
+                return dutFreq;
+            return GetFreqBaseOnUserEq(band.MSEquations[MTEnum.MSEqnSrc.Receiver][MTEnum.SrcEnum.ExtSrc1], dutFreq);
+        }
     }
 }

@@ -884,21 +884,21 @@ namespace AC_MiddleTier.Impl
             if (isSim)
             {
                 DspConst.ALC_CAL_COEFFICIENTS cal;
-                foreach (OPort port in allcPorts)
+                foreach (ModMMAlcPort port in allcPorts)
                 {
                     if (SystemControl.Instance.Configuration.IsExternalPortsTestSetOn == false)
                         if (port.PortNum > AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2)
                             break;
                     w.WriteStartElement(port.PortNum.ToString() + "_AlcCal");
                     cal = ((ModMMAlcPort)port).SavedCal;
-                    GenerateAlcCalFileToSave(w, ref cal, port.PortNum);
+                    GenerateAlcCalFileToSave(w, ref cal, ActionHelper.GetDSPPort(port.PortNum));
                     w.WriteEndElement();
                 }
             }
             else
             {
                 DspConst.ALC_CAL_COEFFICIENTS cal;
-                foreach (OPort port in allcPorts)
+                foreach (ModMMAlcPort port in allcPorts)
                 {
                     if (SystemControl.Instance.Configuration.IsExternalPortsTestSetOn == false)
                         if (port.PortNum > AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2)
@@ -909,7 +909,7 @@ namespace AC_MiddleTier.Impl
                         if (port.CalInfo.CalExist)
                         {
                             cal = ((ModMMAlcPort)port).SavedCal;
-                            GenerateAlcCalFileToSave(w, ref cal, port.PortNum);
+                            GenerateAlcCalFileToSave(w, ref cal, ActionHelper.GetDSPPort(port.PortNum));
                         }
                         w.WriteEndElement();
                     }
@@ -971,7 +971,7 @@ namespace AC_MiddleTier.Impl
                 if (port.CalInfo.CalExist)
                 {
                     alcCoefficients = CreateNewAlcCoefficientCalStruct();
-                    GetAlcCal(port.PortNum, ref alcCoefficients);
+                    GetAlcCal(ActionHelper.GetDSPPort(port.PortNum), ref alcCoefficients);
                     port.SavedCal = alcCoefficients;
                 }
             }
@@ -992,7 +992,7 @@ namespace AC_MiddleTier.Impl
             }
 
             IDspChannelCollection collection = HardwareAbstractionClass.Instance().DspChannelCollection;
-            IDspChannel channel = collection.GetChannel(MTEnum.ChannelEnum.ModuleControl);
+            IDspChannel channel = collection.GetChannel((int)MTEnum.ChannelEnum.ModuleControl);
             // Starts from a fully sized struct so the query has arrays of the expected lengths to
             // fill.
             coeffStruct = CreateNewAlcCoefficientCalStruct(); 

@@ -260,7 +260,7 @@ namespace AC_MiddleTier.Impl
 
             // Coefficients are queued for the signal processor only when this channel is in
             // noise-figure mode; otherwise only the local lists change.
-            if (AC_MiddleTier.SystemControl.Instance.ChannelCollection[Parent.ActionClass.ChannelNumber].ApplicationMeasurementType ==
+            if (AC_MiddleTier.Impl.SystemControl.Instance.ChannelCollection[Parent.ActionClass.ChannelNumber].ApplicationMeasurementType ==
                                            AC_MiddleTierPublic.MTEnum.ApplicationMeasurementEnum.Noisefigure)
                 {
                     // The reference channel and the other receiver channel each have their own

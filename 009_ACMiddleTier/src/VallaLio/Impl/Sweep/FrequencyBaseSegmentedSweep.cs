@@ -534,7 +534,7 @@ namespace AC_MiddleTier.Impl.Sweep
             }
             else if (SysCtrl.ValleNor == ValleNor.VNA2Port4TransceiverC1070E || SysCtrl.ValleNor == ValleNor.VNA4Port4TransceiverC1080E)
             {
-                seg = new FrequencyBaseSweepSegment(this as SegmentedSweepBase, 1, min, SysConfig.HighSrcFreqFudge, 15, 2, SysCtrl.ValleNor, accessPt);
+                seg = new FrequencyBaseSweepSegment(this as SegmentedSweepBase, 1, min, SysCtrl.Configuration.HighSrcFreqFudge, 15, 2, SysCtrl.ValleNor, accessPt);
             }
             else
             {
