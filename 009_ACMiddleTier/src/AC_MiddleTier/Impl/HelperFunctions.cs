@@ -3368,5 +3368,22 @@ namespace AC_MiddleTier.Impl
                 return dutFreq;
             return GetFreqBaseOnUserEq(band.MSEquations[MTEnum.MSEqnSrc.Receiver][MTEnum.SrcEnum.ExtSrc1], dutFreq);
         }
+
+        /// <summary>
+        /// The two single ports of a two-port cal port pair (Port12 gives Port1 and Port2 ...); any
+        /// other value leaves port1 and port2 as they are.
+        /// </summary>
+        public static void GetTwoPortsFromCalPorts(MTEnum.CalPort calPort, ref MTEnum.CalPort port1, ref MTEnum.CalPort port2)
+        {
+            switch (calPort)
+            {
+                case MTEnum.CalPort.Port12: port1 = MTEnum.CalPort.Port1; port2 = MTEnum.CalPort.Port2; break;
+                case MTEnum.CalPort.Port13: port1 = MTEnum.CalPort.Port1; port2 = MTEnum.CalPort.Port3; break;
+                case MTEnum.CalPort.Port14: port1 = MTEnum.CalPort.Port1; port2 = MTEnum.CalPort.Port4; break;
+                case MTEnum.CalPort.Port23: port1 = MTEnum.CalPort.Port2; port2 = MTEnum.CalPort.Port3; break;
+                case MTEnum.CalPort.Port24: port1 = MTEnum.CalPort.Port2; port2 = MTEnum.CalPort.Port4; break;
+                case MTEnum.CalPort.Port34: port1 = MTEnum.CalPort.Port3; port2 = MTEnum.CalPort.Port4; break;
+            }
+        }
     }
 }

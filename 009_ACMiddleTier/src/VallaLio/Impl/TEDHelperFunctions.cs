@@ -2,6 +2,7 @@ namespace AC_MiddleTier.Impl
 {
 	using static AC_MiddleTierPublic.MTEnum;
 	using AC_MiddleTier.Impl.PostProcessing;
+	using AC_MiddleTierPublic;
 
 
 	/// <summary>

@@ -44,7 +44,7 @@ namespace AC_MiddleTier.Impl.ActionClass
         /// Fills freqList[0..numPoints-1] with start * 10^(i * step), the step in decades as
         /// FindLogStepSize gives it. The last point is stop exactly.
         /// </summary>
-        public static void CalculateLogPositionalList(int totalPoints, int numPoints, double start, double stop, double step, List<double> freqList)
+        public static void CalculateLogPositionalList(int totalPoints, int numPoints, double start, double stop, double step, IList<double> freqList)
         {
             int count = Math.Min(Math.Min(numPoints, totalPoints), freqList.Count);
             double logStart = (start > 0) ? Math.Log10(start) : 0;

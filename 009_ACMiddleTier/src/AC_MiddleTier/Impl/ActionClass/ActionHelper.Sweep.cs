@@ -44,7 +44,7 @@ namespace AC_MiddleTier.Impl.ActionClass
         /// Fills freqList[0..numPoints-1] with start + i * step (totalPoints long at most); the
         /// last point is stop exactly, free of the rounding of the additions.
         /// </summary>
-        public static void CalculatePositionalList(int totalPoints, int numPoints, double start, double stop, double step, List<double> freqList)
+        public static void CalculatePositionalList(int totalPoints, int numPoints, double start, double stop, double step, IList<double> freqList)
         {
             int count = Math.Min(Math.Min(numPoints, totalPoints), freqList.Count);
             for (int i = 0; i < count; i++)
