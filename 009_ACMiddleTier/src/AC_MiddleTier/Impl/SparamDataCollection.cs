@@ -53,5 +53,21 @@ namespace AC_MiddleTier.Impl
             get { return table[key]; }
             set { table[key] = value; }
         }
+
+        /// <summary>
+        /// The four-port tables (S13 ... S44 raw, corrected and post-processed) are held like the
+        /// two-port ones: any table of the enum that is not there yet is added with the current
+        /// point count.
+        /// </summary>
+        internal void Allocate4PortParams()
+        {
+            foreach (MTEnum.SparamTableEnum key in Enum.GetValues(typeof(MTEnum.SparamTableEnum)))
+            {
+                if (!table.ContainsKey(key))
+                {
+                    table.Add(key, new RatioData(numPoints));
+                }
+            }
+        }
     }
 }

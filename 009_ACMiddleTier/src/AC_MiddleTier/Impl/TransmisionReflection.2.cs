@@ -10,6 +10,7 @@ using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
+using AC_MiddleTier.Impl.PostProcessing.Calibration;
 
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;

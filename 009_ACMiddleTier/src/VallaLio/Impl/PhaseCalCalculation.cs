@@ -44,7 +44,7 @@ namespace AC_MiddleTier.Impl
 			List<FloatComplex> buffer = null;
 
 			//default to ChannelEnum.Channel1
-			ChannelBase chObj = SystemControl.Instance.ChannelCollection[MTEnum.ChannelEnum.Channel1];
+			IChannel chObj = SystemControl.Instance.ChannelCollection[MTEnum.ChannelEnum.Channel1];
 
 			// No break, so when several traces match, the last one in the collection wins; null
 			// comes back if none match.
@@ -63,7 +63,7 @@ namespace AC_MiddleTier.Impl
 			List<FloatComplex> buffer = null;
 
 			//default to ChannelEnum.Channel1
-			ChannelBase chObj = SystemControl.Instance.ChannelCollection[MTEnum.ChannelEnum.Channel1];
+			IChannel chObj = SystemControl.Instance.ChannelCollection[MTEnum.ChannelEnum.Channel1];
 
 			foreach (Trace trace in chObj.CurrentApplication.TraceCollection)
 			{
