@@ -119,6 +119,24 @@ namespace AC_MiddleTier.Impl
 
 
         #endregion
+
+        private IFactoryPhaseCal phaseCal;
+
+        /// <summary>
+        /// The factory phase cal of the instrument, made on first use: the four-port one with the
+        /// external ports test set on, else the two-port one.
+        /// </summary>
+        public IFactoryPhaseCal GetPhaseCal()
+        {
+            if (this.phaseCal == null)
+            {
+                if (SystemControl.Instance.Configuration.IsExternalPortsTestSetOn)
+                    this.phaseCal = new FourPortPhaseCal();
+                else
+                    this.phaseCal = new TwoPortPhaseCal();
+            }
+            return this.phaseCal;
+        }
     }
 
 
