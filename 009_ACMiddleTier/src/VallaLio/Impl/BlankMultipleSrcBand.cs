@@ -211,5 +211,19 @@ namespace AC_MiddleTier.Impl
             MultipleSrcBand.CopyModularCtrl(modularBBCtrl, ModularBBExtModuleCtrl, true);
             MultipleSrcBand.CopyModularCtrl(modularMMCtrl, ModularMMExtModuleCtrl, true);
         }
+
+        /// <summary>
+        /// Sets one equation and the modular BB module's source / receiver settings that go with it;
+        /// the module stays enabled only for a modular BB / E / W band module control type.
+        /// </summary>
+        public void SetEquation(MTEnum.MSEqnSrc eqnSrc, MTEnum.SrcEnum srcNum, IMSEqnInfo eqnInfo, MTEnum.ExtModuleCtrlType extModuleCtrlType,
+                                bool sourceOn, bool receiverOn, bool extModularCtrlBitEn)
+        {
+            SetEquation(eqnSrc, srcNum, eqnInfo);
+            IModularExtModuleCtrl bbCtrl = ModularBBExtModuleCtrl;
+            bbCtrl.SourceOn = sourceOn;
+            bbCtrl.ReceiverOn = receiverOn;
+            bbCtrl.ExtModularCtrlBitEn = extModularCtrlBitEn && HelperFunctions.IsModularModTypeButNotModMM(extModuleCtrlType);
+        }
     }
 }

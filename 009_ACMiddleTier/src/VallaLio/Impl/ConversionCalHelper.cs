@@ -424,7 +424,7 @@ namespace AC_MiddleTier.Impl
 					tmpBand.SetEquation(MTEnum.MSEqnSrc.Source, MTEnum.SrcEnum.Src1, tmpEqn);
 					if (SystemControl.Instance.Configuration.OptionsAvailable.SecondSource_031 && isModularBB)
 					{
-						tmpBand.SetEquation(MTEnum.MSEqnSrc.Source, MTEnum.SrcEnum.Src2, tmpEqn, savedExtModuleCtrType, ((IModularExtModuleCtrl)savedMSMixerBand.ModularBBExtModuleCtrl).SourceOn, ((IModularExtModuleCtrl)savedMSMixerBand.ModularBBExtModuleCtrl).ReceiverOn, ((IModularExtModuleCtrl)savedMSMixerBand.ModularBBExtModuleCtrl).ExtModularCtrlBitEn);
+						((BlankMultipleSrcBand)tmpBand).SetEquation(MTEnum.MSEqnSrc.Source, MTEnum.SrcEnum.Src2, tmpEqn, savedExtModuleCtrType, ((IModularExtModuleCtrl)savedMSMixerBand.ModularBBExtModuleCtrl).SourceOn, ((IModularExtModuleCtrl)savedMSMixerBand.ModularBBExtModuleCtrl).ReceiverOn, ((IModularExtModuleCtrl)savedMSMixerBand.ModularBBExtModuleCtrl).ExtModularCtrlBitEn);
 					}
 					tmpBand.SetEquation(MTEnum.MSEqnSrc.Receiver, MTEnum.SrcEnum.Src1, tmpEqn);
 					tmpBand.SetEquation(MTEnum.MSEqnSrc.LO, MTEnum.SrcEnum.Src1, tmpEqn);
