@@ -58,6 +58,26 @@ namespace AC_MiddleTier.Impl
             }
         }
 
+        private List<IRippleLimitPoint> segmentIndexes = new List<IRippleLimitPoint>();
+
+        /// <summary>
+        /// The trace points between X1 and X2. Assigning them moves StartIndex and StopIndex to the
+        /// first and last point, as for a limit segment.
+        /// </summary>
+        public List<IRippleLimitPoint> SegmentIndexes
+        {
+            get { return segmentIndexes; }
+            set
+            {
+                segmentIndexes = value;
+                if (segmentIndexes.Count > 0)
+                {
+                    this.StartIndex = segmentIndexes[0].Index;
+                    this.StopIndex = segmentIndexes[segmentIndexes.Count - 1].Index;
+                }
+            }
+        }
+
         public List<IRippleLimitPoint> FailedSegmentIndexes
         {
             get { return failedSegmentIndexes; }
