@@ -371,7 +371,7 @@ namespace AC_MiddleTier.Impl {
                 dataIsLoaded = false;
                 if (this.userDeviceType == NoiseFigure.DeviceType.NonFrequencyConverting) {
                     retVal = NoiseFigureCalculations.InsertionGain(new DoubleComplex(1.0, 0.0), this.lossBeforeDut_mW, this.lossAfterDut_mW);
-                } else if (this.userDeviceType == NoiseFigure.DeviceType.FixedOscillatorFrequencyConverting){
+                } else if (this.userDeviceType == NoiseFigure.DeviceType.FrequencyConverting){
                     retVal = NoiseFigureCalculations.InsertionGain(1.0, this.lossBeforeDut_mW, this.lossAfterDut_mW);
                 }
 
