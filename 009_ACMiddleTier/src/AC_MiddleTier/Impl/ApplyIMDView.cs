@@ -448,12 +448,12 @@ namespace AC_MiddleTier.Impl
                 {
                     if (this.ResponseSetups[i].IsDisplay)
                     {
-                        this.ChannelComponents.TraceCollection[i].IsDisplay = true;
+                        ((Trace)this.ChannelComponents.TraceCollection[i]).IsDisplay = true;
                         numberOfDisplay++;
                     }
                     else
                     {
-                        this.ChannelComponents.TraceCollection[i].IsDisplay = false;
+                        ((Trace)this.ChannelComponents.TraceCollection[i]).IsDisplay = false;
                     }
                 }
 
@@ -461,7 +461,7 @@ namespace AC_MiddleTier.Impl
                 if (numberOfDisplay == 0)
                 {
                     this.ResponseSetups[MTEnum.TraceEnum.TraceA].IsDisplay = true;
-                    this.ChannelComponents.TraceCollection[(int)MTEnum.TraceEnum.TraceA].IsDisplay = true;
+                    ((Trace)this.ChannelComponents.TraceCollection[(int)MTEnum.TraceEnum.TraceA]).IsDisplay = true;
                     numberOfDisplay = 1;
                 }
 
@@ -717,11 +717,11 @@ namespace AC_MiddleTier.Impl
                 // order 5 and delta 20e6: 500e6/9 = 55555555.6, which rounds to 55555556.
                 if (shiftUp)
                 {
-                    centerFreq = (long)(NMathFunctions.Round(frequency + 5 * maxOrder * this.SpectrumView.MainToneDelta / 9, 0));
+                    centerFreq = (long)(Math.Round(frequency + 5 * maxOrder * this.SpectrumView.MainToneDelta / 9, 0));
                 }
                 else
                 {
-                    centerFreq = (long)(NMathFunctions.Round(frequency - 5 * maxOrder * this.SpectrumView.MainToneDelta / 9, 0));
+                    centerFreq = (long)(Math.Round(frequency - 5 * maxOrder * this.SpectrumView.MainToneDelta / 9, 0));
                 }
             }
         }
@@ -760,12 +760,12 @@ namespace AC_MiddleTier.Impl
                     // recalls that setup, so the channel returns to its prior sweep.
                     if (base.SweepMode == MTEnum.IMDSweepModeEnum.SpectrumSearch)
                     {
-                        (this.Backup.LinearFreqBackup).NeedToSaveSetup = true;
-                        (this.Backup.LinearFreqBackup).SaveSetup(this.ChannelComponents);
+                        ((LinearFreqBackup)this.Backup.LinearFreqBackup).NeedToSaveSetup = true;
+                        ((LinearFreqBackup)this.Backup.LinearFreqBackup).SaveSetup(this.ChannelComponents);
                     }                    
                     else
                     {
-                        (this.Backup.LinearFreqBackup).RecallSetup((MTEnum.SegSweepType)0, this.ChannelComponents); 
+                        ((LinearFreqBackup)this.Backup.LinearFreqBackup).RecallSetup((MTEnum.SegSweepType)0, this.ChannelComponents); 
                     }
                 }
 
@@ -848,7 +848,7 @@ namespace AC_MiddleTier.Impl
                 switch (this.SweepMode)
                 {
                     case MTEnum.IMDSweepModeEnum.SpectrumSearch:
-                        numPoints = this.SpectrumView.NumberOfPoints;
+                        numPoints = (uint)this.SpectrumView.NumberOfPoints;
                         break;
                     case MTEnum.IMDSweepModeEnum.Condor:
                         numPoints = this.SweptFrequency.NumberOfPoints;
@@ -882,7 +882,7 @@ namespace AC_MiddleTier.Impl
                 // This throws if the value is bad
                 try
                 {
-                    this.ValidateNumPoints(value, ref returnValue);
+                    this.ValidateNumPoints(value, out returnValue);
                 }
                 catch (Exception e)
                 {
@@ -896,7 +896,7 @@ namespace AC_MiddleTier.Impl
                     {
                         if (this.SweepMode == MTEnum.IMDSweepModeEnum.SpectrumSearch)
                         {
-                            this.SpectrumView.NumberOfPoints = value;
+                            ((SpectrumViewSetup)this.SpectrumView).NumberOfPoints = value;
                         }
                         else if (this.SweepMode == MTEnum.IMDSweepModeEnum.Condor)
                         {

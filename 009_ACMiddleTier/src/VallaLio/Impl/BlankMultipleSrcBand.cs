@@ -191,5 +191,39 @@ namespace AC_MiddleTier.Impl
                 return modularMMExtModuleCtrl;
             }
         }
+        /// <summary>
+        /// Sets the band and takes over the modular module settings, as MultipleSrcBand does.
+        /// </summary>
+        public void SetEntireBand(double start, double stop, IDictionary<MTEnum.MSEqnSrc, IMSEqnInfoCollection> msEquations,
+                                  MTEnum.ExtModuleCtrlType extModuleCtrlType, IModularBBExtModuleCtrl modularBBCtrl, IModularMMExtModuleCtrl modularMMCtrl)
+        {
+            SetEntireBand(start, stop, msEquations);
+            MultipleSrcBand.CopyModularCtrl(modularBBCtrl, ModularBBExtModuleCtrl,
+                HelperFunctions.IsModularModTypeButNotModMM(extModuleCtrlType));
+            MultipleSrcBand.CopyModularCtrl(modularMMCtrl, ModularMMExtModuleCtrl,
+                extModuleCtrlType == MTEnum.ExtModuleCtrlType.MODULAR_MM || extModuleCtrlType == MTEnum.ExtModuleCtrlType.ModularMMUnite);
+        }
+        /// <summary>
+        /// Takes over the modular BB and mm-wave module settings (enable bits included) of another band.
+        /// </summary>
+        public void SetExtModControl(IModularBBExtModuleCtrl modularBBCtrl, IModularMMExtModuleCtrl modularMMCtrl)
+        {
+            MultipleSrcBand.CopyModularCtrl(modularBBCtrl, ModularBBExtModuleCtrl, true);
+            MultipleSrcBand.CopyModularCtrl(modularMMCtrl, ModularMMExtModuleCtrl, true);
+        }
+
+        /// <summary>
+        /// Sets one equation and the modular BB module's source / receiver settings that go with it;
+        /// the module stays enabled only for a modular BB / E / W band module control type.
+        /// </summary>
+        public void SetEquation(MTEnum.MSEqnSrc eqnSrc, MTEnum.SrcEnum srcNum, IMSEqnInfo eqnInfo, MTEnum.ExtModuleCtrlType extModuleCtrlType,
+                                bool sourceOn, bool receiverOn, bool extModularCtrlBitEn)
+        {
+            SetEquation(eqnSrc, srcNum, eqnInfo);
+            IModularExtModuleCtrl bbCtrl = ModularBBExtModuleCtrl;
+            bbCtrl.SourceOn = sourceOn;
+            bbCtrl.ReceiverOn = receiverOn;
+            bbCtrl.ExtModularCtrlBitEn = extModularCtrlBitEn && HelperFunctions.IsModularModTypeButNotModMM(extModuleCtrlType);
+        }
     }
 }

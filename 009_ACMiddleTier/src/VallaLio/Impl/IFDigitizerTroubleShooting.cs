@@ -7,7 +7,6 @@ using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl;
 using AC_MiddleTier.Impl.HardwareAbstraction;
 
-using AC_CommonInterfaces;
 using AC_Ham;
 
 using PAL;
@@ -786,7 +785,7 @@ namespace AC_MiddleTier.Impl
             // done only when the type really differs.
             if (applicationMeasurementNewValue != SystemControl.Instance.ChannelCollection.ActiveChannel.ApplicationMeasurementType)
             {
-                SystemControl.Instance.ChannelCollection.ActiveChannel.ApplicationMeasurementType = applicationMeasurementNewValue;
+                ((Channel)SystemControl.Instance.ChannelCollection.ActiveChannel).ApplicationMeasurementType = applicationMeasurementNewValue;
                 SystemControl.Instance.Diagnostics.TroubleShooting.ReEnterTroubleshootingMode(MTEnum.TroubleShootingMode.IFDigitizerTroubleShooting);
             }
         }

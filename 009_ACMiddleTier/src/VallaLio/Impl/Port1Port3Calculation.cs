@@ -6,7 +6,6 @@ namespace AC_MiddleTier.Impl
     using static AC_MiddleTierPublic.MTEnum;
     using AC_MiddleTierPublic.VNAException;
     using AC_Ham;
-    using AC_CommonInterfaces;
     using CenterSpace.NMath.Core;
 
     /// <summary>
@@ -89,7 +88,7 @@ namespace AC_MiddleTier.Impl
             // Get calibration trace buffers
             GetTraceBuffers();
 
-            IChannelAccessPoint channelAccessPoint = ChannelAccessPointsCollection.Instance[ChannelEnum.ChannelOne];
+            ChannelAccessPoints channelAccessPoint = ChannelAccessPointsCollection.Instance[ChannelEnum.ChannelOne];
             IIApplicationAccessPoint accessPoint = channelAccessPoint.ActiveAppAccessPointObj;
             IRFCalCoefficientCollection rfCalCoefList = accessPoint.RFCalCoefficientsTable;
             // Each term is interpolated onto freqHzList. Indexing by point below assumes every
