@@ -73,6 +73,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         this.ApplyCalibration();
                         // This runs whatever the FlexCal state, unlike AssignInOutBuffer.
                         this.AssignPostProcessBuffSparam();
+                        // A network extraction standard was being measured: its sweep is done
+                        // and the corrected data are handed to the extraction's setup.
+                        if (CommonRFAccess.InNetworkExtractionMeasurementState && DoneDataCollection
+                            && this.ntwkExtraction is NetworkExtraction)
+                        {
+                            ((NetworkExtraction)this.ntwkExtraction).SetMeasurementComplete();
+                        }
                     
                         // The s2VNA models skip the FlexCal check here, as ApplyCalibration does,
                         // so they always take the plain correction and buffer assignment.
