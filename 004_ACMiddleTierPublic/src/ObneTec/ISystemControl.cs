@@ -582,7 +582,7 @@ namespace AC_MiddleTierPublic
         int LODiv { get; set; }
         int RFMult { get; set; }
         int LOMult { get; set; }
-        bool CommonOffset { get; set; }
+        bool CommonOffset { get; }
     }
 
 

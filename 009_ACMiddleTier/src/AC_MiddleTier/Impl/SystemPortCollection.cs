@@ -145,14 +145,5 @@ namespace AC_MiddleTier.Impl
 
 
         #endregion
-
-        /// <summary>
-        /// The system port that holds the attenuators of a VNA port when no external test set is
-        /// counted: port 1 and port 2 are the system's own ports 1 and 2.
-        /// </summary>
-        public ISystemPort GetActualAttenuationWithNonExtTestSetPort(MTEnum.NonExtTestSetPortNumberEnum port)
-        {
-            return this[port == MTEnum.NonExtTestSetPortNumberEnum.Port2 ? MTEnum.PortNumberEnum.Port2 : MTEnum.PortNumberEnum.Port1];
-        }
     }
 }
