@@ -41,9 +41,9 @@ namespace AC_MiddleTier.Impl
             try
             {
                 startupPath = Application.StartupPath;
-                // The returned path is built only when the startup folder contains a backslash;
-                // otherwise the result is null.
-                index = startupPath.LastIndexOf(@"\");
+                // The returned path is built only when the startup folder contains a directory
+                // separator; otherwise the result is null.
+                index = startupPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 if (index != -1)
                 {
                     dependenciesPath = string.Empty;
