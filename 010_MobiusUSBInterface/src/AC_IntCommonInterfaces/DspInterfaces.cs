@@ -16,27 +16,37 @@ namespace AC_IntCommonInterfaces
         void ChannelMeasurement(DspConst.MEAS_CONFIG config);
         void ChannelSegSweepConfig(DspConst.SEGMENT_SWEEP_CONFIG config);
         void Collect_QData(DspConst.QDATA_CAL_CONFIG config);
+        void ExtAlcFlatPowerCalConfig(DspConst.EXT_ALC_FLAT_PWR_CAL_CONFIG config, DspConst.PORT_NUM_TYPE port, DspConst.CHANNEL_TYPE channel, uint pulsePowerUpdateOnly, uint index);
+        void ExtAlcLinearPowerCalConfig(DspConst.EXT_ALC_LINEAR_CAL_CONFIG config, DspConst.PORT_NUM_TYPE port, DspConst.CHANNEL_TYPE channel, uint pulsePowerUpdateOnly, uint index);
         void ExtAnalogOutInputConfig(DspConst.EXT_ANALOG_OUT_INPUT_CONFIG config);
         void FlatPowerCalConfig(DspConst.FLAT_PWR_CAL_CONFIG config, DspConst.PORT_NUM_TYPE port, DspConst.CHANNEL_TYPE channel);
+        void FlatPowerCalConfig(DspConst.FLAT_PWR_CAL_CONFIG config, DspConst.PORT_NUM_TYPE port, DspConst.CHANNEL_TYPE channel, uint pulsePowerUpdateOnly, uint index);
         void FrequencyIndex(DspConst.FREQ_INDEX freqIndex);
         void FrequencyList(DspConst.FREQ_LIST config);
         void GainRanging(DspConst.IF_GR_CONFIG ifGrConfig);
         void GenChannelConfig(DspConst.GEN_CHANNEL_CONFIG config);
         void InstrumentSettingConfig(DspConst.INSTRUMENT_SETTINGS config);
         void LinearPowerCalConfig(DspConst.LINEAR_CAL_CONFIG config, DspConst.PORT_NUM_TYPE port, DspConst.CHANNEL_TYPE channel);
+        void LinearPowerCalConfig(DspConst.LINEAR_CAL_CONFIG config, DspConst.PORT_NUM_TYPE port, DspConst.CHANNEL_TYPE channel, uint pulsePowerUpdateOnly, uint index);
         void LoadedAlcCal(DspConst.ALC_CAL_COEFFICIENTS config, DspConst.PORT_NUM_TYPE port, DspConst.FREQ_TYPE freqType, DspConst.ALC_CAL_MODULE_TYPE moduleType);
         void LoadedAlcOffsetCal(DspConst.ALC_OFFSET_CAL_COEFF config);
         void LoadedAnalogInCal(DspConst.ANALOG_IN_CAL_CONFIG config);
         void LoadedLOPowerCal(DspConst.LO_CAL_STRUCT config, DspConst.FREQ_TYPE freqType, DspConst.LO_CAL_MODULE_TYPE moduleType);
         void LoadedPretuneCal(DspConst.PRETUNE_CAL_COEFFICIENTS config);
         void LoadedSqmPowerCal(DspConst.SQM_CAL_CONFIG config);
+        void LoadPowerOffsetList(DspConst.POWER_OFFSET_LIST_CONFIG config);
+        void PhaseCalState(int phaseCalState);
+        void PhaseList(DspConst.PHASE_LIST config);
+        void PhaseOffset(double phaseOffset);
         void PowerIndex(DspConst.POWER_INDEX config, DspConst.PORT_NUM_TYPE port);
         void PowerList(DspConst.POWER_LIST config, DspConst.PORT_NUM_TYPE port);
+        void PowerOffsetListUseState(int powerOffsetListUseState, int refport);
         void SendSerialNumber(uint serialNum);
         void SendSerialNumberMolly(uint serialNum);
         void SetIfNormalize(DspConst.IF_GR_CONFIG ifGrConfig);
         void SystemHardware(DspConst.HW_CONFIG config);
         void SystemMeasurement(DspConst.SYSTEM_MEAS_CONFIG config);
+        void SystemMeasurement(DspConst.SYSTEM_MEAS_CONFIG config, uint systemFreqRef);
         void UpdateEEPROM();
         void UpdateFirmware(string pathname, uint type);
         void UpdateFirmware(List<string> pathNames, uint type);
@@ -64,6 +74,7 @@ namespace AC_IntCommonInterfaces
         void GetSQMPowerCal(ref DspConst.SQM_CAL_CONFIG rtnVal);
         DspConst.STATUS_TYPE GetPowerMeterType(ref DspConst.POWER_METER_TYPE powerMeterType);
         DspConst.STATUS_TYPE GetMultiPortId(DspConst.MP_QUERY_TYPE type, ref DspConst.MP_ID mpInfo, ref int address);
+        int GetLOHighBandRevNumber();
     }
 
     public interface IDspExec
@@ -95,5 +106,9 @@ namespace AC_IntCommonInterfaces
         void Stop(DspConst.STOP_FUNCTION value);
         void Stop(DspConst.STOP_FUNCTION value, int dacNumber);
         void StopGeneric<T, U>(T status, U subStatus);
+        void ExecutePointProgAndExtAnalogDac(DspConst.CHANNEL_TYPE channel, uint index, uint status, uint dac);
+        void ExecutePulseProg(DspConst.CHANNEL_TYPE channel, uint index, uint status, uint contPulse, uint pulseLeveling);
+        void ExecuteExtAnalogDac(DspConst.CHANNEL_TYPE channel, uint dac);
+        void SpecialSingHold(DspConst.HOLD_FUNCTION value);
     }
 }

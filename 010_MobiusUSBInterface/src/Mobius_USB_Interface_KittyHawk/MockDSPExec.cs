@@ -101,6 +101,24 @@ namespace Mobius_USB_Interface_KittyHawk
 		{
 		}
 
+		// The point programs, the external analog DAC and the special single hold: like the other
+		// calls here, taken without effect.
+		public void ExecutePulseProg(RalleRa.DspConst.CHANNEL_TYPE channel, uint index, uint status, uint contPulse, uint pulseLeveling)
+		{
+		}
+
+		public void ExecutePointProgAndExtAnalogDac(RalleRa.DspConst.CHANNEL_TYPE channel, uint index, uint status, uint dac)
+		{
+		}
+
+		public void ExecuteExtAnalogDac(RalleRa.DspConst.CHANNEL_TYPE channel, uint dac)
+		{
+		}
+
+		public void SpecialSingHold(RalleRa.DspConst.HOLD_FUNCTION value)
+		{
+		}
+
 		public void PowerResetDutAut(DspConst.DUT_AUT_FUNCTION value)
 		{
 		}

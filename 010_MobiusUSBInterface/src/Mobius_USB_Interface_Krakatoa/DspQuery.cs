@@ -219,5 +219,12 @@ namespace Mobius_USB_Interface_Krakatoa
             rtnVal = mobius2.GetTemperatureSensor();
             return rtnVal;
         }
+
+        // The board has no separate LO high band module whose revision it reports: -1, the LO cal
+        // setup's "not known".
+        public int GetLOHighBandRevNumber()
+        {
+            return -1;
+        }
     }
 }

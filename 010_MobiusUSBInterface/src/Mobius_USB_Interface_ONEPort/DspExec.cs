@@ -405,6 +405,28 @@ namespace Mobius_USB_Interface_ONEPort
 			}
 		}
 
+		// A programmed point (pulse or point-by-point leveling) is executed as this board executes a
+		// triggered measurement: through Trigger. The board has no external analog DAC, so that value is
+		// not sent (as ExtAnalogOutInputConfig). The special single hold goes as Hold.
+		public void ExecutePulseProg(RalleRa.DspConst.CHANNEL_TYPE channel, uint index, uint status, uint contPulse, uint pulseLeveling)
+		{
+			Trigger();
+		}
+
+		public void ExecutePointProgAndExtAnalogDac(RalleRa.DspConst.CHANNEL_TYPE channel, uint index, uint status, uint dac)
+		{
+			Trigger();
+		}
+
+		public void ExecuteExtAnalogDac(RalleRa.DspConst.CHANNEL_TYPE channel, uint dac)
+		{
+		}
+
+		public void SpecialSingHold(RalleRa.DspConst.HOLD_FUNCTION value)
+		{
+			Hold(value);
+		}
+
 		public void PowerResetDutAut(DspConst.DUT_AUT_FUNCTION value)
 		{
 			// Not supported.

@@ -187,6 +187,13 @@ namespace Mobius_USB_Interface_ONEPort
             return (float)mobius2.GetTemperatureSensor();
         }
 
+        // The board has no separate LO high band module whose revision it reports: -1, the LO cal
+        // setup's "not known".
+        public int GetLOHighBandRevNumber()
+        {
+            return -1;
+        }
+
         public int QueryExternalTriggerEOSstatus()
         {
             return mobius2.GetExtTriggerEOSstatus();

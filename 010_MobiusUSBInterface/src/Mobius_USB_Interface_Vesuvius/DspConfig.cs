@@ -597,6 +597,54 @@ namespace Mobius_USB_Interface_Vesuvius
             
         }
 
+        // The pulse forms of the power cal configs (power update only, combiner match index) hand on
+        // to the three-argument forms; the external ALC tables are taken as those are.
+        public void FlatPowerCalConfig(RalleRa.DspConst.FLAT_PWR_CAL_CONFIG config, RalleRa.DspConst.PORT_NUM_TYPE port, RalleRa.DspConst.CHANNEL_TYPE channel, uint pulsePowerUpdateOnly, uint index)
+        {
+            FlatPowerCalConfig(config, port, channel);
+        }
+
+        public void LinearPowerCalConfig(RalleRa.DspConst.LINEAR_CAL_CONFIG config, RalleRa.DspConst.PORT_NUM_TYPE port, RalleRa.DspConst.CHANNEL_TYPE channel, uint pulsePowerUpdateOnly, uint index)
+        {
+            LinearPowerCalConfig(config, port, channel);
+        }
+
+        public void ExtAlcFlatPowerCalConfig(RalleRa.DspConst.EXT_ALC_FLAT_PWR_CAL_CONFIG config, RalleRa.DspConst.PORT_NUM_TYPE port, RalleRa.DspConst.CHANNEL_TYPE channel, uint pulsePowerUpdateOnly, uint index)
+        {
+        }
+
+        public void ExtAlcLinearPowerCalConfig(RalleRa.DspConst.EXT_ALC_LINEAR_CAL_CONFIG config, RalleRa.DspConst.PORT_NUM_TYPE port, RalleRa.DspConst.CHANNEL_TYPE channel, uint pulsePowerUpdateOnly, uint index)
+        {
+        }
+
+        // The frequency reference is not sent: the system measurement goes as the one-argument form.
+        public void SystemMeasurement(RalleRa.DspConst.SYSTEM_MEAS_CONFIG config, uint systemFreqRef)
+        {
+            SystemMeasurement(config);
+        }
+
+        // The true mode stimulus lists (phase list, power offset list and its use state) and the phase
+        // offset and phase cal state: like the other lists and cal loads of this class, nothing is done here.
+        public void PhaseList(RalleRa.DspConst.PHASE_LIST config)
+        {
+        }
+
+        public void LoadPowerOffsetList(RalleRa.DspConst.POWER_OFFSET_LIST_CONFIG config)
+        {
+        }
+
+        public void PowerOffsetListUseState(int powerOffsetListUseState, int refport)
+        {
+        }
+
+        public void PhaseOffset(double phaseOffset)
+        {
+        }
+
+        public void PhaseCalState(int phaseCalState)
+        {
+        }
+
         public void InstrumentSettingConfig(INSTRUMENT_SETTINGS config)
         {   
         }

@@ -212,5 +212,12 @@ namespace Mobius_USB_Interface_Vesuvius
             rtnVal = mobius2.GetTemperatureSensor();
             return rtnVal;
         }
+
+        // The board has no separate LO high band module whose revision it reports: -1, the LO cal
+        // setup's "not known".
+        public int GetLOHighBandRevNumber()
+        {
+            return -1;
+        }
     }
 }
