@@ -1691,6 +1691,8 @@ public struct DSP_MSBAND
     public float Modular_BB_BandDelay;
     public uint Common_mode_offset;
     public double VCO_Overrange;
+    /// <summary>The band's digital output lines to the modular mm-wave module (bit 0 Fsx, 1 Fsy, 2 Mm, 3 Modular, 4 IF ALC).</summary>
+    public uint DigOutControlBits;
 }
 
 /// <summary>

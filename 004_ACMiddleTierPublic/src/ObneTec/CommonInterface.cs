@@ -2405,6 +2405,8 @@ namespace AC_MiddleTierPublic
         int MaxSyntIntSrcCount { get; }
         /// <summary>A modular broadband option (080, 084 or 086) is installed.</summary>
         bool IsModularBBOptionAvailableForBroadBand { get; }
+        /// <summary>The test port a power cal made through the RF combiner (option 032) levels at.</summary>
+        MTEnum.PortNumberEnum ConvertCombinerPortToDSPPort(MTEnum.PortNumberEnum combinerPort);
     }
 	#endregion // System configuration
 

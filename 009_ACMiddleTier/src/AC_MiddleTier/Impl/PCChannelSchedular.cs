@@ -1084,7 +1084,7 @@ namespace AC_MiddleTier.Impl
                 flatPortCal =
                     (FlatTestPortCalibration)
                     ((TransmisionReflection)SystemControl.Instance.ChannelCollection[
-                    StartFunction.ChannelEnum].TransmisionReflection).LinearFrequencySweep.PortPowerCollection.AuxModule.FlatTestPort;
+                    StartFunction.ChannelEnum].TransmisionReflection).LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.AuxPort].FlatTestPort;
             }
             else //Usual Port
             {
@@ -1155,7 +1155,7 @@ namespace AC_MiddleTier.Impl
                 linearPortCal =
                     (LinearPowerCal)
                     ((TransmisionReflection)SystemControl.Instance.ChannelCollection[
-                    StartFunction.ChannelEnum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection.AuxModule.LinearPowerCal;
+                    StartFunction.ChannelEnum].TransmisionReflection).LinearPowerSweep.PowerSweepPortPowerCollection[MTEnum.PortNumberEnum.AuxPort].LinearPowerCal;
 
             }
             else

@@ -653,7 +653,7 @@ namespace AC_MiddleTier.Impl
 
         private void SendStartSweep()
         {
-            DspChannelToUse.Execute.Start(DspConst.START_FUNCTION.START_SWEEP);
+            DspChannelToUse.Execute.Start(DspConst.START_FUNCTION.FNC_START_SWEEP);
         }
 
         private void SendStopSweep()

@@ -9,11 +9,8 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.PostProcessing.Averaging;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.PostProcessing.Averaging;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Measurement;
 
 namespace AC_MiddleTier.Impl
 {
@@ -621,7 +618,7 @@ namespace AC_MiddleTier.Impl
                             // As we are maintaining calculated match at both rfcal level and sub-set level, we need 
                             // a bit of house keeping here, that is strange enough when it comes to calibrators(but 
                             // nonetheless we need to preserve this feature).
-                            IDictionary<BandNum, IALRMCalculatedMatch> calculatedMatches 
+                            IDictionary<BandNum, AC_MiddleTierPublic.PostProcessing.Calibration.IALRMCalculatedMatch> calculatedMatches 
                                                              = rf.LRXParams.CalculatedMatches;
 
                             if (calculatedMatches == null || calculatedMatches.Count == 0)

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.IO;
 
 
-using AC_CommonInterfaces;
 using RalleRa;
 using AC_IntCommonInterfaces;
 
@@ -2071,6 +2070,27 @@ namespace AC_MiddleTier.Impl
         /// The normalized S21 value shown for the default calibration (unity gain).
         /// </summary>
         internal const double NormS21DefaultCalDispVal = 1.0;
+
+        /// <summary>
+        /// The port a power cal made through the RF combiner (option 032) is sent to the DSP under:
+        /// the test port the second source comes out of, as the port selection names the combiner
+        /// ports ("Src 2 out Port 1/2"). Without the external test set "Src 2 out Port 1" is held as
+        /// port 3; with it the combiner ports are SRC2PORT1 and SRC2PORT2. Any other port is its own.
+        /// </summary>
+        public MTEnum.PortNumberEnum ConvertCombinerPortToDSPPort(MTEnum.PortNumberEnum combinerPort)
+        {
+            switch (combinerPort)
+            {
+                case MTEnum.PortNumberEnum.SRC2PORT1:
+                    return MTEnum.PortNumberEnum.Port1;
+                case MTEnum.PortNumberEnum.SRC2PORT2:
+                    return MTEnum.PortNumberEnum.Port2;
+                case MTEnum.PortNumberEnum.Port3:
+                    return this.IsExternalPortsTestSetOn ? combinerPort : MTEnum.PortNumberEnum.Port1;
+                default:
+                    return combinerPort;
+            }
+        }
     }
 
 }

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Soap;
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Analysis;
-using AC_CommonInterfacesPublic;
-using AC_CommonInterfaces;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
