@@ -2993,5 +2993,47 @@ namespace AC_MiddleTier.Impl.ActionClass
                 MtELWrapper.WriteErrorToEventLog("Exception caught in sending measurementTranslation table.", ex);
             }
         }
+
+        /// <summary>
+        /// The board's sweep controller (the data filter the action class drives) is readied for the
+        /// frequency list the DSP configuration has just written (ONEPort's standard sweeps).
+        /// </summary>
+        public void handleSendSwpControllerFreqListAction()
+        {
+            try
+            {
+                IMobius dataFilter = SysCtrl.HamClass.HamFactory.GetDifClass().GetDataFilter();
+                if (dataFilter != null)
+                {
+                    dataFilter.PrepareForFreqListSend();
+                }
+                MtELWrapper.WriteInfoToEventLog("Send sweep controller Freqlist");
+            }
+            catch (Exception ex)
+            {
+                MtELWrapper.WriteErrorToEventLog("Exception caught in sending the sweep controller freq list.", ex);
+            }
+        }
+
+        /// <summary>
+        /// The channel's frequency index list goes to the board's sweep controller (the data filter's
+        /// index list), after the DSP configuration has taken it.
+        /// </summary>
+        public void handleSendSwpControllerFreqIndexAction()
+        {
+            try
+            {
+                IMobius dataFilter = SysCtrl.HamClass.HamFactory.GetDifClass().GetDataFilter();
+                if (dataFilter != null)
+                {
+                    dataFilter.InputFreqIndexList((DspConst.FREQ_INDEX)this.GetFrequencyIndex());
+                }
+                MtELWrapper.WriteInfoToEventLog("Send sweep controller FreqIndex");
+            }
+            catch (Exception ex)
+            {
+                MtELWrapper.WriteErrorToEventLog("Exception caught in sending the sweep controller freq index.", ex);
+            }
+        }
     }
 }
