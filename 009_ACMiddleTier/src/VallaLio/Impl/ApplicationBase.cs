@@ -2619,5 +2619,14 @@ namespace AC_MiddleTier.Impl
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// The source power limits of this application's configuration applied again (a modular receiver
+		/// configuration change reapplies them).
+		/// </summary>
+		internal void SetPowerValidationSpec()
+		{
+			this.SetPowerValidationSpec(this.AppConfigType);
+		}
 	}//class
 }//namespace

@@ -4031,5 +4031,18 @@ namespace AC_MiddleTier.Impl.ActionClass
         }
 
         private readonly TrueModeStimulusActionBitField trueModeStimulusActionFlag = new TrueModeStimulusActionBitField(TrueModeStimulusActionBitField.Flag.Clear);
+
+        /// <summary>
+        /// The source power limits of the channel's current application applied again to its port
+        /// power collections (a modular receiver configuration change can move them).
+        /// </summary>
+        public void SetPowerValidationSpec()
+        {
+            ApplicationBase app = this.SysCtrl.ChannelCollection[this.ChannelNumber].CurrentApplication as ApplicationBase;
+            if (app != null)
+            {
+                app.SetPowerValidationSpec();
+            }
+        }
     }
 }

@@ -1693,5 +1693,12 @@ namespace AC_MiddleTier.Impl.ActionClass
         }
 
         private readonly TrueModeStimulusActionBitField trueModeStimulusActionFlag = new TrueModeStimulusActionBitField(TrueModeStimulusActionBitField.Flag.Clear);
+
+        /// <summary>
+        /// The system action belongs to no application, so it has no source power limits to apply.
+        /// </summary>
+        public void SetPowerValidationSpec()
+        {
+        }
     }
 }
