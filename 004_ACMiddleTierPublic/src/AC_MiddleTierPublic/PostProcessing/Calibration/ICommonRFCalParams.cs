@@ -69,5 +69,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         MTEnum.ApplicationMeasurementEnum AppMeasurementType { get; }
         bool IsMixerCalType { get; }
         IDigitizerAppCalSetup AdvancedFastCWCalSetup { get; }
+        /// <summary>The modular module setup the cal was taken with (ApplyInCal when it was on).</summary>
+        IModularCalSetup ModularCalSetup { get; }
     }
 }

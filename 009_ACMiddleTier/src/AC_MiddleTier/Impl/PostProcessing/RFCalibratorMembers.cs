@@ -94,5 +94,14 @@ namespace AC_MiddleTier.Impl.PostProcessing
         {
             get { return this.CommonRFAccess.CalFactory; }
         }
+
+        /// <summary>
+        /// After the modular receiver's range changes, an autocal method gives way to the method
+        /// used before it, as AssignPrevCalMethodIfNeedTo does.
+        /// </summary>
+        internal void CheckCalMethod()
+        {
+            AssignPrevCalMethodIfNeedTo();
+        }
     }
 }

@@ -3441,5 +3441,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             get { return syntheticCalRecord; }
         }
+
+        private IModularCalSetup modularCalSetup = new ModularCalSetup();
+
+        /// <summary>The modular module setup the cal was taken with (ApplyInCal when it was on).</summary>
+        public IModularCalSetup ModularCalSetup
+        {
+            get { return modularCalSetup; }
+        }
     }
 }
