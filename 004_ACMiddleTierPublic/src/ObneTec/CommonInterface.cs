@@ -302,6 +302,8 @@ namespace AC_MiddleTierPublic
 		event EventHandler<TwoParamEventArgs<MTEnum.PowerMeterError, MTEnum.DisplayInfoType>> PowerMeterErrorEvent;
 
 		MTEnum.PowerMeterTypeEnum GetPowerMeterType();
+
+		MTEnum.SuccessFailStatus GetMeterStatus(uint address, uint selection, out MTEnum.PowerMeterTypeEnum meterType);
 	}
 
 	/// <summary>

@@ -701,7 +701,7 @@ namespace AC_MiddleTierPublic
         IResponse ExternalAnalog2 { get; }
         IMixedModeResponse MixedMode { get; }
         ITraceResponseCollection ResponseCollection { get; }
-        bool IsDisplay { get; }
+        bool IsDisplay { get; set; }
         void SetResponse(MTEnum.ResponseEnum responseType);
         ILimitController LimitController { get; set; }
         AC_MiddleTierPublic.MTEnum.ResponseEnum TraceResponseName { get; }

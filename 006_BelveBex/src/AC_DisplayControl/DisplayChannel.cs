@@ -10,8 +10,9 @@ namespace AC_DisplayControl
     /// <summary>
     /// The texts of a channel's status line, set by the GUI's display control.
     /// </summary>
-    public class ChannelInfo
+    public class ChannelInfoType
     {
+        public string ApplicationType { get; set; } = "";
         public string StartCenter { get; set; } = "";
         public string StopSpan { get; set; } = "";
         public string IfBw { get; set; } = "";
@@ -22,7 +23,7 @@ namespace AC_DisplayControl
 
         public override string ToString()
         {
-            return string.Join("   ", new[] { StartCenter, IfBw, AdditionalProcessing, StopSpan, OperationMode, CalOnOff });
+            return string.Join("   ", new[] { ApplicationType, StartCenter, IfBw, AdditionalProcessing, StopSpan, OperationMode, CalOnOff });
         }
     }
 
@@ -34,7 +35,7 @@ namespace AC_DisplayControl
     {
         event EventHandler OnToolStrip_Click;
         MTEnum.ChannelEnum ChannelId { get; set; }
-        ChannelInfo ChannelInfo { get; }
+        ChannelInfoType ChannelInfo { get; set; }
         string ChannelTitle { get; set; }
         string SwpTime { get; set; }
         bool IsChannelTitleOn { get; set; }
@@ -69,7 +70,7 @@ namespace AC_DisplayControl
         public DisplayChannel(MTEnum.ChannelEnum channelId)
         {
             ChannelId = channelId;
-            ChannelInfo = new ChannelInfo();
+            ChannelInfo = new ChannelInfoType();
             ChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.R1C1;
             DoubleBuffered = true;
             traces.OnActive += (sender, e) => Invalidate();
@@ -81,7 +82,7 @@ namespace AC_DisplayControl
 #pragma warning restore 67
 
         public MTEnum.ChannelEnum ChannelId { get; set; }
-        public ChannelInfo ChannelInfo { get; private set; }
+        public ChannelInfoType ChannelInfo { get; set; }
         public string ChannelTitle { get; set; } = "";
         public string SwpTime { get; set; } = "";
         public bool IsChannelTitleOn { get; set; }

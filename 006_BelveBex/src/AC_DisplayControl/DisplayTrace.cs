@@ -8,7 +8,7 @@ namespace AC_DisplayControl
     /// <summary>
     /// The texts of a trace's information line, set by the GUI's trace controller.
     /// </summary>
-    public class TraceInfoString
+    public class TraceInfo
     {
         public string Sparam { get; set; } = "";
         public string Reflection { get; set; } = "";
@@ -35,7 +35,7 @@ namespace AC_DisplayControl
         /// <summary>Raised with a <see cref="ReferencePostionIndicatorChangedEvent"/> when the user moves the reference line.</summary>
         event EventHandler ReferencePositionChanged;
         MTEnum.TraceEnum TraceId { get; }
-        TraceInfoString TraceInfoString { get; }
+        TraceInfo TraceInfoString { get; set; }
         /// <summary>The lower pane of a dual graph.</summary>
         ITrace SubTrace { get; }
         string TraceName { get; set; }
@@ -69,7 +69,7 @@ namespace AC_DisplayControl
         public DisplayTrace(MTEnum.TraceEnum traceId)
         {
             TraceId = traceId;
-            TraceInfoString = new TraceInfoString();
+            TraceInfoString = new TraceInfo();
             IsCursorShown = true;
         }
 
@@ -77,7 +77,7 @@ namespace AC_DisplayControl
         public event EventHandler ReferencePositionChanged;
 
         public MTEnum.TraceEnum TraceId { get; private set; }
-        public TraceInfoString TraceInfoString { get; private set; }
+        public TraceInfo TraceInfoString { get; set; }
         public ITrace SubTrace { get { return subTrace ?? (subTrace = new DisplayTrace(TraceId)); } }
         public string TraceName { get; set; }
         public Color Color { get; set; }

@@ -809,5 +809,15 @@ namespace SolriFen.TablesDialogsComponents
             }
             return prefix + number.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
+
+        /// <summary>
+        /// Writes the current screen image to DataPath, as the image save does when it is not
+        /// opened from the File menu; the File menu takes it when it opens, and the active
+        /// application's SaveBMP/PNG/JPGFile then writes that image.
+        /// </summary>
+        public void CreateMeasurementSnapshot()
+        {
+            MainFrame.MainForm.write_bitmap(this.DataPath, !SystemControl.MarkerController.MarkerTable);
+        }
     }
 }

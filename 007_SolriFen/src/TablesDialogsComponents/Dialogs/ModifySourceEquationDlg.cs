@@ -249,5 +249,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             base.numericEntries_Leave_Generic(sender, e);
         }
 
+        /// <summary>
+        /// Called by the external module setup menus before the dialog is shown: the title names
+        /// the selected module. The equations are read from the active channel's test set on show.
+        /// </summary>
+        public void Initialize(bool isExtModule, string moduleName, MTEnum.ApplicationMeasurementEnum measurementType)
+        {
+            this.Text = (isExtModule && !string.IsNullOrEmpty(moduleName)) ? "Modify Source Equation - " + moduleName : "Modify Source Equation";
+        }
     }
 }

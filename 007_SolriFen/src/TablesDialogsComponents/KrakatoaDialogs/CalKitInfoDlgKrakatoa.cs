@@ -411,10 +411,9 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                         case MTEnum.CalMethod.Coaxial_SOLX:
                         case MTEnum.CalMethod.Coaxial_SOLX_SOLT:
                             SOLXId = Connector.DecodeCoaxSOLX(selectCalKitComboBox.SelectedIndex);
-                            // This range test assumes User_SOLX1 through User_SOLX8 are
-                            // consecutive enum values. The same holds for the S00ID..S77ID and
-                            // S000ID..S777ID tests below.
-                            if ((SOLXId >= MTEnum.SOLXID.User_SOLX1) && (SOLXId <= MTEnum.SOLXID.User_SOLX8))
+                            // The eight user-defined coaxial kits (CoaxUserDefined1..8) are the
+                            // editable ones; the SSL and SSS tests below do the same.
+                            if (SOLXId.ToString().StartsWith("CoaxUserDefined"))
                                 calKitInfoButton.Text = "Display / Edit";
                             else
                                 calKitInfoButton.Text = "Display";
@@ -424,7 +423,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                             break;
                         case MTEnum.CalMethod.Coaxial_SSL_SST:
                             SSLTId = Connector.DecodeCoaxSSL(selectCalKitComboBox.SelectedIndex);
-                            if ((SSLTId >= MTEnum.SSLTId.S00ID) && (SSLTId <= MTEnum.SSLTId.S77ID))
+                            if (SSLTId.ToString().StartsWith("CoaxUserDefined"))
                                 calKitInfoButton.Text = "Display / Edit";
                             else
                                 calKitInfoButton.Text = "Display";
@@ -432,7 +431,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                             break;
                         case MTEnum.CalMethod.Coaxial_SSS_SST:
                             SSSTId = Connector.DecodeCoaxSSS(selectCalKitComboBox.SelectedIndex);
-                            if ((SSSTId >= MTEnum.SSSTId.S000ID) && (SSSTId <= MTEnum.SSSTId.S777ID))
+                            if (SSSTId.ToString().StartsWith("CoaxUserDefined"))
                                 calKitInfoButton.Text = "Display / Edit";
                             else
                                 calKitInfoButton.Text = "Display";
@@ -467,9 +466,9 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                             break;
                         case MTEnum.CalMethod.Coaxial_SSL_SST:
                             SSLTWaveguideId = Connector.DecodeWaveguideSSL(selectCalKitComboBox.SelectedIndex);
-                            // Only Waveguide_SSLT3 through Waveguide_SSLT10 are offered for
-                            // editing. Other SSL waveguide kits get Display only.
-                            if ((SSLTWaveguideId >= MTEnum.SSLTWaveguideId.Waveguide_SSLT3) && (SSLTWaveguideId <= MTEnum.SSLTWaveguideId.Waveguide_SSLT10))
+                            // Only the user-defined waveguide kits (WGUserDefined1..8) are offered
+                            // for editing. Other SSL waveguide kits get Display only.
+                            if (SSLTWaveguideId.ToString().StartsWith("WGUserDefined"))
                                 calKitInfoButton.Text = "Display / Edit";
                             else
                                 calKitInfoButton.Text = "Display";
@@ -486,7 +485,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
         private void microstripKitSel_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             MicrostripKitId = Connector.DecodeMicrostripKit(microstripKitSel.SelectedIndex);
-            if ((MicrostripKitId >= MTEnum.MicrostripKitId.User_Kit1Id) && (MicrostripKitId <= MTEnum.MicrostripKitId.User_Kit8Id))
+            if (MicrostripKitId.ToString().StartsWith("UserDefined"))
                 microstripInfoButton.Text = "Display / Edit";
             else
                 microstripInfoButton.Text = "Display";

@@ -19,7 +19,9 @@ namespace AC_MiddleTier.Impl
             HELPSYSTEM,
             STARTUP,
             FLATPOWERCAL,
-            LINEARPOWERCAL
+            LINEARPOWERCAL,
+            GuiSettings,
+            CAL_DATA_DIR
         }
 
         public static void TraceCall() 
@@ -88,6 +90,12 @@ namespace AC_MiddleTier.Impl
                             break;
                         case PATHCONSTANTS.LINEARPOWERCAL:
                             finalPath = getPath(PATHCONSTANTS.DEPENDENCIES) + @"\LinearPowerCal\";
+                            break;
+                        case PATHCONSTANTS.GuiSettings:
+                            finalPath = getPath(PATHCONSTANTS.DEPENDENCIES) + @"\GuiSettings\";
+                            break;
+                        case PATHCONSTANTS.CAL_DATA_DIR:
+                            finalPath = getPath(PATHCONSTANTS.DEPENDENCIES) + @"\CalData\";
                             break;
                         // Reached only by a value outside the declared enum members, such as a
                         // cast integer; it falls back to the dependencies folder.

@@ -72,5 +72,19 @@ namespace AC_MiddleTier.Impl
                     return MTEnum.PowerMeterTypeEnum.OtherPowerMeter;
             }
         }
+
+        /// <summary>
+        /// Asks the DSP whether a meter of the given selection answers at the bus address, and
+        /// which meter type is attached. Simulation mode has no meter.
+        /// </summary>
+        public MTEnum.SuccessFailStatus GetMeterStatus(uint address, uint selection, out MTEnum.PowerMeterTypeEnum meterType)
+        {
+            meterType = GetPowerMeterType();
+            if (SysCtrl.IsSimulationMode)
+                return MTEnum.SuccessFailStatus.Fail;
+            IDspChannel anyChannel = SysCtrl.HamClass.DspChannelCollection.GetChannel((int)DspConst.DSP_CHANNELS.DIF_SVR);
+            return anyChannel.Query.GetELVAPowerMeterConfigStatus(address, (int)selection) == DspConst.STATUS_TYPE.SDD_SUCCESS
+                ? MTEnum.SuccessFailStatus.Success : MTEnum.SuccessFailStatus.Fail;
+        }
     }
 }

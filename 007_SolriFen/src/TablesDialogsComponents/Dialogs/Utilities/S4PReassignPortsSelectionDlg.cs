@@ -179,8 +179,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Utilities
 
         private FourPortsSelectionDlg ShowPortsSelectionDlg(PortNumberEnum portReassigned)
         {
-            // The false argument is passed as given to the FourPortsSelectionDlg constructor.
-            FourPortsSelectionDlg dlg = new FourPortsSelectionDlg(portReassigned, false);
+            // In an S4P file every port may be chosen, so no port is disabled.
+            FourPortsSelectionDlg dlg = new FourPortsSelectionDlg(portReassigned);
             dlg.ShowDialog();
             return dlg;
         }
