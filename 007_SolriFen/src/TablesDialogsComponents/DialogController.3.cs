@@ -183,6 +183,7 @@ namespace SolriFen.TablesDialogsComponents
             RegisterDialog("QuickExtractDlg", quickExtractDialog);
             RegisterDialog("SpectrumAnalysisSetupDlg", new SpectrumAnalysisSetupDlg());
             RegisterDialog("StartNoiseCalDlg", new NoiseCalDlg());
+            RegisterDialog("ReceiverCalDlg", new ReceiverCalDlg());
             RegisterDialog("TRMeasChanSelDlg", new TRMeasChanSelDlg());
             RegisterDialog("TwoPortOEMeasurementDlg", new TwoPortOEMeasurementDlg());
             RegisterDialog("UserDefinemSSSDialog", new UserDefinemSSSDlg());

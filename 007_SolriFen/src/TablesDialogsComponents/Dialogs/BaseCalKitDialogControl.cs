@@ -260,7 +260,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// DefaultData\Data\, so reloading the same standard with the same label replaces the
         /// earlier copy.
         /// </summary>
-        private void CreateLocalS1PCopy(string strFileName, string strLabel, AC_MiddleTierPublic.MTEnum.CalMeasurementType calStandard, out string strTargetFileName)
+        protected void CreateLocalS1PCopy(string strFileName, string strLabel, AC_MiddleTierPublic.MTEnum.CalMeasurementType calStandard, out string strTargetFileName)
         {
             strTargetFileName = string.Empty;
             

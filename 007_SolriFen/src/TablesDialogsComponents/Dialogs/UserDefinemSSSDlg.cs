@@ -1733,6 +1733,33 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             ShowS1PFileContent(tempFileName, shortName);
         }
 
+        /// <summary>
+        /// Copies each short's selected S1P file (the list follows Shorts[0..2]) into the data
+        /// folder under the kit label and records the copy as the short's S1P file. Returns false,
+        /// with nothing further recorded, when a copy fails.
+        /// </summary>
+        private bool LoadS1PDataIntoTheAppropriateCalStandard(List<IS1PAttribute> s1PAttributes)
+        {
+            CalMeasurementType[] standards = { CalMeasurementType.OffsetShort1, CalMeasurementType.OffsetShort2, CalMeasurementType.OffsetShort3 };
+            try
+            {
+                for (int i = 0; i < s1PAttributes.Count && i < standards.Length; i++)
+                {
+                    if (!s1PAttributes[i].IsS1PUse || string.IsNullOrEmpty(s1PAttributes[i].FileName) || s1PAttributes[i].FileName == Shorts[i].S1PFileName)
+                        continue;
+                    string targetFileName;
+                    CreateLocalS1PCopy(s1PAttributes[i].FileName, connectorLabelPE.Text, standards[i], out targetFileName);
+                    Shorts[i].S1PFileName = targetFileName;
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                WriteErrorToEventLog("Exception caught in LoadS1PDataIntoTheAppropriateCalStandard of UserDefinemSSSDlg.", ex);
+                return false;
+            }
+        }
+
         #endregion Methods
     }
 }
