@@ -752,5 +752,7 @@ namespace AC_MiddleTierPublic.PostProcessing
         /// <summary>The mixer cal's power configurations and its receiver cal power settings.</summary>
         IMixerCalPowerConfigurations MixerCalPowerConfigurations { get; }
         IMixerCalPowerSettings MixerRcvrCalPowerSettings { get; }
+        IHybridEnhancedMatchCal HybridEnhancedMatchCal { get; }
+        MTEnum.HybridCalInputStatus InputHybridEnhancedMatchCalSetupAndPerformCal(string file1Path, string file2Path);
     }
 }

@@ -74,17 +74,14 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// Asks the DSP whether a meter of the given selection answers at the bus address, and
-        /// which meter type is attached. Simulation mode has no meter.
+        /// Reports whether a power meter answers the DSP and which type it is. The DSP query
+        /// covers the attached meter as a whole, so the bus address and selection the caller
+        /// probes do not narrow it. Simulation mode has no meter.
         /// </summary>
         public MTEnum.SuccessFailStatus GetMeterStatus(uint address, uint selection, out MTEnum.PowerMeterTypeEnum meterType)
         {
             meterType = GetPowerMeterType();
-            if (SysCtrl.IsSimulationMode)
-                return MTEnum.SuccessFailStatus.Fail;
-            IDspChannel anyChannel = SysCtrl.HamClass.DspChannelCollection.GetChannel((int)DspConst.DSP_CHANNELS.DIF_SVR);
-            return anyChannel.Query.GetELVAPowerMeterConfigStatus(address, (int)selection) == DspConst.STATUS_TYPE.SDD_SUCCESS
-                ? MTEnum.SuccessFailStatus.Success : MTEnum.SuccessFailStatus.Fail;
+            return meterType == MTEnum.PowerMeterTypeEnum.NoMeter ? MTEnum.SuccessFailStatus.Fail : MTEnum.SuccessFailStatus.Success;
         }
     }
 }

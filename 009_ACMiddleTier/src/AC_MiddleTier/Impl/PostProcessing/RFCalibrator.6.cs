@@ -803,5 +803,27 @@ namespace AC_MiddleTier.Impl.PostProcessing
             return SerializerDeserializerFilesHandler.GetRFCalibrator(pathName);
         }
         #endregion       
+
+        private HybridEnhancedMatchCal hybridEnhancedMatchCal;
+
+        /// <summary>
+        /// The hybrid enhanced-match cal of this calibrator, made on first use over the
+        /// calibrator's common cal parameters.
+        /// </summary>
+        public IHybridEnhancedMatchCal HybridEnhancedMatchCal
+        {
+            get { return hybridEnhancedMatchCal ?? (hybridEnhancedMatchCal = new HybridEnhancedMatchCal(CommonRFAccess)); }
+        }
+
+        /// <summary>
+        /// Sets up and performs the hybrid enhanced-match cal from the input and output DUT cal
+        /// files, for the measurement type of this calibrator's channel.
+        /// </summary>
+        public HybridCalInputStatus InputHybridEnhancedMatchCalSetupAndPerformCal(string file1Path, string file2Path)
+        {
+            IHybridEnhancedMatchCal cal = HybridEnhancedMatchCal;
+            return hybridEnhancedMatchCal.InputHybridCalSetup(this, file1Path, file2Path,
+                SystemControl.Instance.ChannelCollection[ChanNum].ApplicationMeasurementType);
+        }
     }
 }
