@@ -465,5 +465,6 @@ namespace AC_MiddleTierPublic
         string LogoPath { get; set; }
         bool ResizeWindow { get; set; }
         bool enableGraphicHeader { get; set; }
+        IRemoteFastCW RemoteFastCW { get; }
     }
 }

@@ -1105,5 +1105,16 @@ namespace AC_MiddleTier.Impl
             set { resizeWindow = value; }
         }
         #endregion Display options
+
+        private readonly RemoteFastCW remoteFastCW = new RemoteFastCW();
+
+        /// <summary>
+        /// The remote fast CW mode (its on state, mode and internal data buffers), held for the
+        /// whole instrument.
+        /// </summary>
+        public IRemoteFastCW RemoteFastCW
+        {
+            get { return remoteFastCW; }
+        }
     } // end class GpibData
 }
