@@ -72,5 +72,16 @@ namespace AC_MiddleTier.Impl
                     return MTEnum.PowerMeterTypeEnum.OtherPowerMeter;
             }
         }
+
+        /// <summary>
+        /// Reports whether a power meter answers the DSP and which type it is. The DSP query
+        /// covers the attached meter as a whole, so the bus address and selection the caller
+        /// probes do not narrow it. Simulation mode has no meter.
+        /// </summary>
+        public MTEnum.SuccessFailStatus GetMeterStatus(uint address, uint selection, out MTEnum.PowerMeterTypeEnum meterType)
+        {
+            meterType = GetPowerMeterType();
+            return meterType == MTEnum.PowerMeterTypeEnum.NoMeter ? MTEnum.SuccessFailStatus.Fail : MTEnum.SuccessFailStatus.Success;
+        }
     }
 }
