@@ -12,7 +12,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
     /// It runs after the data before memory math is captured and before the graph type conversion.
     /// </summary>
     [Serializable]
-    internal class TraceMathOperation : PostProcessingControlBase, ITraceMathOperations
+    internal class TraceMathOperation : PostProcessingControlBase, ITraceMathOperations, IIntraTraceOp
     {
         [NonSerialized]
         private IIParentTrace parentTrace;
@@ -138,6 +138,92 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 for (int i = StartProcessIndex; i <= stop; i++)
                     data[i] = Apply(dataMemOperationType, data[i], memoryInOutBuf[i]);
             }
+        }
+
+        // The trace's intra-trace op settings (Operand1 (op) Operand2, from data or memory): each
+        // change is reported through its event with the new value.
+        private MTEnum.TraceEnum operand1 = MTEnum.TraceEnum.Tr1;
+        private MTEnum.TraceEnum operand2 = MTEnum.TraceEnum.Tr2;
+        private MTEnum.IntraTraceDataUsageTypeEnum operand1DataType = MTEnum.IntraTraceDataUsageTypeEnum.Data;
+        private MTEnum.IntraTraceDataUsageTypeEnum operand2DataType = MTEnum.IntraTraceDataUsageTypeEnum.Data;
+        private MTEnum.MathOperationEnum intraTraceOperationType = MTEnum.MathOperationEnum.Divide;
+        private bool intraTraceIsOn;
+        private MTEnum.TraceMathSourceCalculation calculationToUse = MTEnum.TraceMathSourceCalculation.Formatted;
+        private bool theWholeSweepNeeded;
+        [NonSerialized]
+        private bool operationListIsChanged;
+
+        [field: NonSerialized]
+        public event EventHandler<ThreeParamEventArgs<MTEnum.TraceEnum>> Operand1ChangedEvent;
+        [field: NonSerialized]
+        public event EventHandler<ThreeParamEventArgs<MTEnum.TraceEnum>> Operand2ChangedEvent;
+        [field: NonSerialized]
+        public event EventHandler<ThreeParamEventArgs<MTEnum.MathOperationEnum>> IntraTraceOperationTypeChangedEvent;
+        [field: NonSerialized]
+        public event EventHandler<ThreeParamEventArgs<bool>> IntraTraceIsOnChangedEvent;
+        [field: NonSerialized]
+        public event EventHandler<ThreeParamEventArgs<MTEnum.IntraTraceDataUsageTypeEnum>> Operand1DataTypeChangedEvent;
+        [field: NonSerialized]
+        public event EventHandler<ThreeParamEventArgs<MTEnum.IntraTraceDataUsageTypeEnum>> Operand2DataTypeChangedEvent;
+
+        private void Raise<T>(EventHandler<ThreeParamEventArgs<T>> handler, T value)
+        {
+            if (handler != null)
+                handler(this, new ThreeParamEventArgs<T>(value, ChanNum, ActionClass.AppName));
+        }
+
+        public MTEnum.TraceEnum Operand1
+        {
+            get { return operand1; }
+            set { if (operand1 != value) { operand1 = value; Raise(Operand1ChangedEvent, value); } }
+        }
+
+        public MTEnum.TraceEnum Operand2
+        {
+            get { return operand2; }
+            set { if (operand2 != value) { operand2 = value; Raise(Operand2ChangedEvent, value); } }
+        }
+
+        public MTEnum.IntraTraceDataUsageTypeEnum Operand1DataType
+        {
+            get { return operand1DataType; }
+            set { if (operand1DataType != value) { operand1DataType = value; Raise(Operand1DataTypeChangedEvent, value); } }
+        }
+
+        public MTEnum.IntraTraceDataUsageTypeEnum Operand2DataType
+        {
+            get { return operand2DataType; }
+            set { if (operand2DataType != value) { operand2DataType = value; Raise(Operand2DataTypeChangedEvent, value); } }
+        }
+
+        public MTEnum.MathOperationEnum IntraTraceOperationType
+        {
+            get { return intraTraceOperationType; }
+            set { if (intraTraceOperationType != value) { intraTraceOperationType = value; Raise(IntraTraceOperationTypeChangedEvent, value); } }
+        }
+
+        public bool IntraTraceIsOn
+        {
+            get { return intraTraceIsOn; }
+            set { if (intraTraceIsOn != value) { intraTraceIsOn = value; Raise(IntraTraceIsOnChangedEvent, value); } }
+        }
+
+        public MTEnum.TraceMathSourceCalculation CalculationToUse
+        {
+            get { return calculationToUse; }
+            set { calculationToUse = value; }
+        }
+
+        public bool TheWholeSweepNeeded
+        {
+            get { return theWholeSweepNeeded; }
+            set { theWholeSweepNeeded = value; }
+        }
+
+        /// <summary>The equation editor's operation list was rebuilt (or not).</summary>
+        public void OperationListChanged(bool changed)
+        {
+            operationListIsChanged = changed;
         }
     }
 }

@@ -474,6 +474,17 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         public void SetCalAPort(TransmissionPort port) { CalA.PortSelection = port; }
         public void SetThreePortCalType(LRXThreePortCalType type) { threePortCalType = type; }
         public void SetThreePortSingleEndedPort(PortNumberEnum port) { threePortSingleEndedPort = port; singletonSetup.SingleTonPort = port; }
+
+        /// <summary>Sets the singleton port against the Cal A pair t: all three ports must be unique.</summary>
+        public void SetThreePortSingleEndedPort(PortNumberEnum port, TransmissionPort t)
+        {
+            int single = (int)port + 1;
+            if (single == (int)t / 10 || single == (int)t % 10)
+            {
+                throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(ExceptionEnum.PostProcArgumentException, "Invalid port selection.  All three ports must be unique.", "Not Allowed.");
+            }
+            SetThreePortSingleEndedPort(port);
+        }
         public void SetCalBPortForThreePortTwoLRL(TransmissionPort port) { calBPortForThreePortTwoLRL = port; CalB.PortSelection = port; }
 
         public LRXThreePortCalType ThreePortCalType { get { return threePortCalType; } }
