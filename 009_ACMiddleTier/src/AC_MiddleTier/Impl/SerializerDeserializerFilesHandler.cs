@@ -11,7 +11,7 @@ using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Measurement;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace AC_MiddleTier.Impl
 {

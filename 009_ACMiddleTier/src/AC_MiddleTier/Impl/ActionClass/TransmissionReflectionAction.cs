@@ -2993,5 +2993,27 @@ namespace AC_MiddleTier.Impl.ActionClass
                 MtELWrapper.WriteErrorToEventLog("Exception caught in sending measurementTranslation table.", ex);
             }
         }
+
+        /// <summary>
+        /// With buildOnly false, the usual send. With buildOnly true (TMS), only builds the table
+        /// and keeps it as LastSendTranslationTable: TMS trims it to the sweeps still needed and
+        /// sends it itself (SendCurrentMeasurementTable).
+        /// </summary>
+        public void handleSendMeasTranslationTableConfigAction(ref bool SendStart, bool buildOnly)
+        {
+            if (!buildOnly)
+            {
+                handleSendMeasTranslationTableConfigAction(ref SendStart);
+                return;
+            }
+            try
+            {
+                this.LastSendTranslationTable = GetMeasTranslationTableConfig();
+            }
+            catch (Exception ex)
+            {
+                MtELWrapper.WriteErrorToEventLog("Exception caught in building the measurementTranslation table.", ex);
+            }
+        }
     }
 }

@@ -491,7 +491,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     RFCalibrator rfCal = GetRfCalibrator(CHXFilePath);
                     // Built from the cal's frequencies only to get its start and stop and to serve
                     // as the target grid for the error-term update.
-                    MTS2PData s2pData = new MTS2PData(rfCal.CoefficientsCollection.FrequencyList);
+                    MTS2PData s2pData = new MTS2PData(rfCal.CoefficientsCollection.FrequencyList, SysCtrl.ChannelCollection[chanNum].TransmisionReflection.SnPSetups);
 
                     errorCode = IsValidS2PFile(S2PFilePath, s2pData.FreqList[0], s2pData.FreqList[s2pData.FreqList.Count - 1]);
                     // A clipped range is still applied; only no-overlap, bad type or a corrupt
@@ -530,7 +530,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             MTS2PData s2pDataRealized = null;
             try
             {
-                s2pDataRealized = new MTS2PData(s2pFilePath);
+                s2pDataRealized = new MTS2PData(s2pFilePath, SysCtrl.ChannelCollection[chanNum].TransmisionReflection.SnPSetups);
                 if (s2pDataRealized != null && IsSwapPort)
                 {
                     s2pDataRealized.SwapS2PData();

@@ -377,7 +377,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         private EOMeasurementErrorEnum PerformS3PUpdation(RFCalibrator rfCalTemp)
         {
             EOMeasurementErrorEnum result = EOMeasurementErrorEnum.MessageOK;
-            MTS3PData rfCalS3P = new MTS3PData(rfCalTemp.CoefficientsCollection.FrequencyList);
+            MTS3PData rfCalS3P = new MTS3PData(rfCalTemp.CoefficientsCollection.FrequencyList, m_sysCtrl.ChannelCollection[this.chanNum].TransmisionReflection.SnPSetups);
             result = IsValidS3PFile(SnPFilePath, rfCalS3P.FreqList[0], rfCalS3P.FreqList[rfCalS3P.FreqList.Count - 1]);
             if (result == EOMeasurementErrorEnum.MessageOK || result == EOMeasurementErrorEnum.Part2PortFormat)
             {
@@ -396,7 +396,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         private EOMeasurementErrorEnum PerformS2PUpdation(RFCalibrator rfCalTemp)
         {
             EOMeasurementErrorEnum result = EOMeasurementErrorEnum.MessageOK;
-            MTS2PData rfCalS2P = new MTS2PData(rfCalTemp.CoefficientsCollection.FrequencyList);
+            MTS2PData rfCalS2P = new MTS2PData(rfCalTemp.CoefficientsCollection.FrequencyList, m_sysCtrl.ChannelCollection[this.chanNum].TransmisionReflection.SnPSetups);
             result = IsValidS2PFile(SnPFilePath, rfCalS2P.FreqList[0], rfCalS2P.FreqList[rfCalS2P.FreqList.Count - 1]);
             if (result == EOMeasurementErrorEnum.MessageOK || result == EOMeasurementErrorEnum.Part2PortFormat)
             {
@@ -950,7 +950,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             MTS2PData s2pData = null;
             try
             {
-                s2pData = new MTS2PData(s2pFilePath);
+                s2pData = new MTS2PData(s2pFilePath, m_sysCtrl.ChannelCollection[this.chanNum].TransmisionReflection.SnPSetups);
                 if (s2pData != null)
                 {
                     // Only two-port data uses the swap flag. Three-port and four-port data are

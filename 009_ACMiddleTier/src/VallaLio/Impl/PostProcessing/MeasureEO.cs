@@ -560,7 +560,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     errorStatus = eoMeasure.IsValidS2PFile(this.OECharFilePath, data.FreqList[0], data.FreqList[data.FreqList.Count - 1]);
                     break;
                 case SXPFileType.s3pFile:
-                    Rendalor.Calibration.MTS3PData data3P = new Rendalor.Calibration.MTS3PData(rfCalTemp.CoefficientsCollection.FrequencyList);
+                    Rendalor.Calibration.MTS3PData data3P = new Rendalor.Calibration.MTS3PData(rfCalTemp.CoefficientsCollection.FrequencyList, this.sysCtrl.ChannelCollection[this.chanNum].TransmisionReflection.SnPSetups);
                     // The cast to MTSXPData reaches the base-class FreqList.
                     errorStatus = eoMeasure.IsValidS3PFile(this.OECharFilePath, ((Rendalor.Calibration.MTSXPData)data3P).FreqList[0], ((Rendalor.Calibration.MTSXPData)data3P).FreqList[((Rendalor.Calibration.MTSXPData)data3P).FreqList.Count - 1]);
                     break;
@@ -1246,7 +1246,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                 case SXPFileType.s2pFile:
                     MTS2PData data2P = this.GetS2PData();                    
-                    MTS2PData interp2P = new MTS2PData(freqlist);
+                    Rendalor.Calibration.MTS2PData interp2P = new Rendalor.Calibration.MTS2PData(freqlist, this.sysCtrl.ChannelCollection[this.chanNum].TransmisionReflection.SnPSetups);
                     if (null != data2P)
                     {
                         ((RFCalibrator)transref.RFCalibrator).CommonRFAccess.BaseCal.s2PInterp(

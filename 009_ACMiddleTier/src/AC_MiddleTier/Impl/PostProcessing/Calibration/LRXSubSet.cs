@@ -481,7 +481,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             int single = (int)port + 1;
             if (single == (int)t / 10 || single == (int)t % 10)
             {
-                throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(ExceptionEnum.PostProcArgumentException, "Invalid port selection.  All three ports must be unique.", "Not Allowed.");
+                throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(AC_MiddleTierPublic.VNAException.ExceptionEnum.PostProcArgumentException, "Invalid port selection.  All three ports must be unique.", "Not Allowed.");
             }
             SetThreePortSingleEndedPort(port);
         }

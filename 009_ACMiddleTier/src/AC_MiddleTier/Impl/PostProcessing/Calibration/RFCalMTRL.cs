@@ -1282,7 +1282,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 // update information for each band
                 for (LineNum i = LineNum.LINE1; i < LineNum.MAX_LINES; i++)
                 {
-                    UpdateMTBandInfo(i, CurrMTRLDevice, newLength, newLoss, newLossFreq);
+                    UpdateMTBandInfo((LRXDevicesNum)i, CurrMTRLDevice, newLength, newLoss, newLossFreq);
                 }
 
                 // update information for reflection component
@@ -1659,7 +1659,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             // Each line's element is named by the LineNum value. The reader does not use the
             // element name, only the order of the Length, Loss and LossFrequency children.
             tw.WriteStartElement(l.ToString());
-            WriteLineDeviceInfo(CurrMTRLDevice, tw, l);
+            WriteLineDeviceInfo(CurrMTRLDevice, tw, (LRXDevicesNum)l);
             tw.WriteEndElement();
         }
 

@@ -376,6 +376,20 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             }
             return eCalType;
         }
+
+        /// <summary>The inverse of ConvertToAutoCalType.</summary>
+        private MTEnum.TwoPortCalType ConvertToTwoPortCalType(MTEnum.AutoCalType eCalType)
+        {
+            switch (eCalType)
+            {
+                case MTEnum.AutoCalType.TrueRecip:
+                    return MTEnum.TwoPortCalType.TRUERECIPROCAL;
+                case MTEnum.AutoCalType.Repeatability:
+                    return MTEnum.TwoPortCalType.REPEATABILITY;
+                default:
+                    return MTEnum.TwoPortCalType.NORMAL;
+            }
+        }
         /// <summary>
         /// TRL and UTRL are cast straight across to AutoCalType, so both enums must share those
         /// numeric values; every other type is derived from the subset's two-port type.
@@ -418,7 +432,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 {
                     if (value != MTEnum.AutoCalType.Adapter)
                     {
-                        m_RFCalibrator.TwoPortCalSubSet[eCalNum].CalType = m_eCalType;
+                        m_RFCalibrator.TwoPortCalSubSet[eCalNum].CalType = ConvertToTwoPortCalType(m_eCalType);
                     }
                     else
                     {

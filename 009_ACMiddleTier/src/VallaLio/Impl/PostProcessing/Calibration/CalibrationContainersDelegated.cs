@@ -355,7 +355,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 
                     if (clone.DominantPath != TransmissionPort.Ports12Or34)
                     {
-                        dominantPathV2 = clone.DominantPath;
+                        dominantPathV2 = (MultiStandardDominantPath)clone.DominantPath;
                     }
                     else
                     {
@@ -492,7 +492,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 
                     if (clone.DominantPath != TransmissionPort.Ports12Or34)
                     {
-                        dominantPathV2 = clone.DominantPath;
+                        dominantPathV2 = (MultiStandardDominantPath)clone.DominantPath;
                     }
                     else
                     {

@@ -85,6 +85,26 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         }
 
 
+        /// <summary>
+        /// The cal type of the common cal parameters for a mixer-match type: the conversion cals
+        /// by their conversion path (IF or LO, as MixerHelperFunctions reads them), conversion
+        /// loss as the broadband loss cal, the port matches as the mixer match cal.
+        /// </summary>
+        private static MTEnum.CalType ToCalType(MTEnum.MixerMatchCalType type)
+        {
+            switch (type)
+            {
+                case MTEnum.MixerMatchCalType.Mixer_Gain_IF:
+                    return MTEnum.CalType.MixerConv_RF_IF;
+                case MTEnum.MixerMatchCalType.Mixer_Gain_LO:
+                    return MTEnum.CalType.MixerConv_LO_IF;
+                case MTEnum.MixerMatchCalType.ConversionLoss:
+                    return MTEnum.CalType.BROADBAND_MIXER_CONVERSION_LOSS_CAL;
+                default:
+                    return MTEnum.CalType.MixerMatch;
+            }
+        }
+
         public MTEnum.MixerMatchCalType CalType
         {
             get { return this.calType; }
@@ -98,7 +118,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 {
                     if ((this.CalNum == MTEnum.CalNum.CalA))
                     {
-                        this.commonStruct.CalType = this.calType;
+                        this.commonStruct.CalType = ToCalType(this.calType);
                     }
                     this.commonStruct.SetActionNeeded((ushort)CalActionBitField.ActionFlag.CalType);
                 }

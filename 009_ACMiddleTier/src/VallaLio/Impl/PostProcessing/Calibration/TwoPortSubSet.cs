@@ -83,6 +83,15 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             loadType = clone.LoadType;
             key = clone.CalNum;
         }
+
+        /// <summary>The same copy from a mixer-match subset.</summary>
+        internal void InitializeFromClone(IMixerMatchCalSubSet clone)
+        {
+            isUsed = clone.IsUsed;
+            port = clone.PortSelection;
+            loadType = clone.LoadType;
+            key = clone.CalNum;
+        }
         #endregion
 
 
