@@ -56,5 +56,66 @@ namespace AC_MiddleTier.Impl
             }
             return bits;
         }
+
+        /// <summary>The response-table bits of the S-parameters the channel's traces last needed.</summary>
+        private static ushort sParamNeededBits;
+
+        /// <summary>
+        /// The response-table bit of the S-parameter buffer (ResponseTableBitField.VAL_RESPONSE_*)
+        /// a response reads, as the calibrator's buffer copy pairs them; 0 for a response that
+        /// reads none.
+        /// </summary>
+        private static ushort SParamTableBit(MTEnum.ResponseEnum paramName)
+        {
+            switch (paramName)
+            {
+                case MTEnum.ResponseEnum.S11: return ResponseTableBitField.VAL_RESPONSE_S21;
+                case MTEnum.ResponseEnum.S21: return ResponseTableBitField.VAL_RESPONSE_S21A;
+                case MTEnum.ResponseEnum.S12: return ResponseTableBitField.VAL_RESPONSE_ASAVB;
+                case MTEnum.ResponseEnum.S22: return ResponseTableBitField.VAL_RESPONSE_BSAVA;
+                case MTEnum.ResponseEnum.S33: return ResponseTableBitField.VAL_RESPONSE_S43ReceiveOnly;
+                case MTEnum.ResponseEnum.S13: return ResponseTableBitField.VAL_RESPONSE_S13C;
+                case MTEnum.ResponseEnum.S14: return ResponseTableBitField.VAL_RESPONSE_S14CD;
+                default: return 0;
+            }
+        }
+
+        /// <summary>
+        /// Whether the trace's response reads an S-parameter buffer of the transmission/reflection
+        /// table (so secondary match correction applies to it).
+        /// </summary>
+        internal static bool DetermineSParamNeededInTR(BitFieldClass measParamNeeded, MTEnum.ResponseEnum paramName)
+        {
+            return SParamTableBit(paramName) != 0;
+        }
+
+        /// <summary>
+        /// The response-table bits of the S-parameter buffers that the calibrator's traces read;
+        /// the calibrator copies only those after a sweep.
+        /// </summary>
+        internal static ushort DetermineSParamNeededInTR(AC_MiddleTierPublic.PostProcessing.IRFCalibrator calibrator)
+        {
+            ushort bits = 0;
+            PostProcessing.RFCalibrator rf = calibrator as PostProcessing.RFCalibrator;
+            if (rf != null && rf.TraceCollection != null)
+            {
+                foreach (ITrace trace in rf.TraceCollection)
+                {
+                    if (trace != null && trace.Response != null)
+                        bits |= SParamTableBit(trace.Response.ParamName);
+                }
+            }
+            sParamNeededBits = bits;
+            return bits;
+        }
+
+        /// <summary>
+        /// Resets the helper's recorded state: the S-parameter bits become all needed (true) or
+        /// none (false) until the next DetermineSParamNeededInTR.
+        /// </summary>
+        internal static void ResetAllVariables(bool state)
+        {
+            sParamNeededBits = state ? ushort.MaxValue : (ushort)0;
+        }
     }
 }

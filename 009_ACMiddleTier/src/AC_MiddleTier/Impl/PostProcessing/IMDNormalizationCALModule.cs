@@ -1831,6 +1831,84 @@ namespace AC_MiddleTier.Impl.PostProcessing
             base.SetCalCompleteEvent();
             ((INormalizationCALModule)this).CalCompleteAutoEvent.Set();
         }
+
+        /// <summary>
+        /// The mixer thru cal: once the data is collected (or the cal aborted), the coefficients
+        /// are taken from the data trace at the receiver frequencies, as in the normalization cal,
+        /// or the previous cal is restored on abort; then the cal completes.
+        /// </summary>
+        private void PerformProcessingForMixerThru()
+        {
+            if (!(this.DoneDataCollection | this.abortCal))
+                return;
+            if (!this.abortCal)
+            {
+                var data = this.TraceCollection[(int)MTEnum.TraceEnum.Data].Response.DataBuffer;
+                int pnts = Math.Min(Math.Min(this.ActiveRcvrCal.CalCoeffList.Count, data.Count), this.ChannelComponents.RcvrFrequencyList.Count);
+                for (int jj = 0; jj < pnts; jj++)
+                {
+                    this.ActiveRcvrCal.CalCoeffList[jj] = HelperFunctions.CalculateMag(data[jj]);
+                    this.ActiveRcvrCal.CalFreqList[jj] = this.ChannelComponents.RcvrFrequencyList[jj];
+                }
+                ((RcvrCal)this.ActiveRcvrCal).SetCalCompletionStatus(true, DateTime.Now);
+            }
+            else if (this.tempRcvrCalSaved != null)
+            {
+                ((RcvrCal)this.ActiveRcvrCal).CopyRcvrCal(this.tempRcvrCalSaved);
+            }
+            this.abortCal = false;
+            this.InNormalizationCALState = false;
+            this.SetCalCompleteEvent();
+        }
+
+        /// <summary>
+        /// While the channel is held, a normalization that is not applied leaves the DUT gain at
+        /// unity (no correction), so a held trace shows no stale gain.
+        /// </summary>
+        private void SetValueIfInHold()
+        {
+            if (SystemControl.Instance.SystemState == MTEnum.SystemStateEnum.InHoldSweep && !this.NormalizationCALApplied)
+            {
+                ResetDUTGain();
+            }
+        }
+
+        /// <summary>
+        /// Re-interpolates the receivers' cals onto the IMD receiver frequencies (the display
+        /// sweep's frequencies may have changed since the cal).
+        /// </summary>
+        private void InterpolateIMDRcvrCalDueToFreqChange(long[] rcvrFreq)
+        {
+            List<double> freqs = new List<double>(rcvrFreq.Length);
+            foreach (long f in rcvrFreq)
+                freqs.Add(f);
+            foreach (IRcvrCalPort port in this.RcvrCalCoeffPorts)
+            {
+                foreach (IRcvrCal cal in new IRcvrCal[] { port.TestRcvrCal, port.RefRcvrCal })
+                {
+                    RcvrCal rc = cal as RcvrCal;
+                    if (rc != null)
+                        rc.InterpolatedFlatnessCal(freqs);
+                }
+            }
+        }
+
+        /// <summary>
+        /// After a mixer thru cal at a single frequency: puts back the driving port's single power
+        /// and its single-power state and the point count saved before the cal.
+        /// </summary>
+        private void RecoverDisplaySetupForPowerSweepMixer()
+        {
+            if (!this.SetupAlreadySave)
+                return;
+            PowerSweepPortPower drive = (PowerSweepPortPower)this.channelComponents.LinearPowerSweep.PowerSweepPortPowerCollection[this.drivingPort];
+            if (drive.AppropSinglePowerValue != this.savedSinglePowerVal)
+                drive.AppropSinglePowerValue = this.savedSinglePowerVal;
+            if (drive.IsSinglePowerOn != this.savedCwMode)
+                drive.IsSinglePowerOn = this.savedCwMode;
+            this.channelComponents.LinearPowerSweep.NumPoints = this.savedNumPoints;
+            this.SetupAlreadySave = false;
+        }
     }
     #endregion
 }

@@ -225,8 +225,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
         /// </summary>
         internal void InterpolatedFlatnessCal()
         {
+            InterpolatedFlatnessCal(controller != null ? controller.RcvrFreqList : freqList);
+        }
+
+        /// <summary>The same, onto the given frequencies.</summary>
+        internal void InterpolatedFlatnessCal(List<double> now)
+        {
             interpolatedCoefficients = new List<float>();
-            List<double> now = controller != null ? controller.RcvrFreqList : freqList;
             int n = Math.Min(freqList.Count, coefficients.Count);
             if (n > 0)
             {
