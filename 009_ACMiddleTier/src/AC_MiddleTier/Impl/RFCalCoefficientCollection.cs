@@ -59,7 +59,7 @@ namespace AC_MiddleTier.Impl
     /// frequency list, status and the serial numbers of the instrument it was made on.
     /// </summary>
     [Serializable]
-    internal class RFCalCoefficientCollection : IRFCalCoefficientCollection
+    internal class RFCalCoefficientCollection : IRFCalCoefficientCollection, SerializationCoeff
     {
         private MTEnum.ChannelEnum chanNum;
         [NonSerialized]
@@ -255,5 +255,30 @@ namespace AC_MiddleTier.Impl
             d.serialNumber = s.serialNumber;
             d.serialNumberK2 = s.serialNumberK2;
         }
+
+        /// <summary>
+        /// One cal record text of the exported term sets: a line with this instrument's serial
+        /// numbers, then each set that is present.
+        /// </summary>
+        public string Serialize(string[] records)
+        {
+            System.Text.StringBuilder text = new System.Text.StringBuilder();
+            text.Append(serialNumber).Append(';').Append(serialNumberK2).AppendLine();
+            if (records != null)
+            {
+                foreach (string record in records)
+                {
+                    if (!string.IsNullOrEmpty(record))
+                        text.Append(record);
+                }
+            }
+            return text.ToString();
+        }
+    }
+
+    /// <summary>A coefficient table that writes exported error term sets as one record text.</summary>
+    internal interface SerializationCoeff
+    {
+        string Serialize(string[] records);
     }
 }
