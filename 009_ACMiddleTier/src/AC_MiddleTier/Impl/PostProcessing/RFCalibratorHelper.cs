@@ -4,6 +4,7 @@ using AC_MiddleTierPublic;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
 using AC_MiddleTier.Impl.Sweep;
 using VNAException = AC_MiddleTierPublic.VNAException;
+using CommonSSTCalCalorimetry = Rendalor.Calibration.CommonSSTCalCalorimetry;
 
 namespace AC_MiddleTier.Impl.PostProcessing
 {
