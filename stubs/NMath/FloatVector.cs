@@ -35,7 +35,7 @@ namespace CenterSpace.NMath.Core
     }
 
     public int Length { get { return n_; } }
-    public FloatDataBlock DataBlock { get { return new FloatDataBlock(data_, offset_); } }
+    public FloatDataBlock DataBlock { get { return new FloatDataBlock(data_, offset_); } set { data_ = value.Data; offset_ = value.Offset; } }
 
     public float this[int i]
     {

@@ -26,5 +26,11 @@ namespace AC_MiddleTier
         public static bool SimulateExt4PortTestSet { get; set; }
         public static bool EnabledIFDigitizerTSControl { get; set; }
         public static uint SystemFreqRefInHz { get; set; } = 10000000;
+
+        /// <summary>
+        /// Most points the spectrum analyzer takes in one sweep chunk (the SPA states' comment
+        /// gives 30000 as the sweep maximum).
+        /// </summary>
+        public static uint SPAMaxPointsPerSweep { get; set; } = 30000;
     }
 }

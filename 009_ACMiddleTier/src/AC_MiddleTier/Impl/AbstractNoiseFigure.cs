@@ -974,10 +974,13 @@ namespace AC_MiddleTier.Impl
 
 
             SnPType sNpFileType = SnPType.s2p;
+            // The network files are kept per receiver type: the DIFF receiver channel uses the DIFF
+            // files, every other channel the single-ended ones.
+            DiffNoiseFigureReceiverTypeEnum rcvrType = (this.GetDeviceCharacterization().ReceiverChannel == DiffNoiseFigureRcvrChannelEnum.DIFF) ? DiffNoiseFigureReceiverTypeEnum.DIFF : DiffNoiseFigureReceiverTypeEnum.SE;
             //first initialize the parameters from file
-            InitializeNetworkParameters(sweepFrequencyList, embedType, ref toFreqList, ref fromFreqList, ref sNpFileType, this.GetDeviceCharacterization().ReceiverChannel);
+            InitializeNetworkParameters(sweepFrequencyList, embedType, ref toFreqList, ref fromFreqList, ref sNpFileType, rcvrType);
             //set it to the reference variables
-            InitializeNetworkSParams(sweepFrequencyList, embedType, ref toSParam, ref fromSParam, ref sNpFileType, (EmbedType.Embed == embedType) ? EmbedPathToUse : DeembedPathToUse, this.GetDeviceCharacterization().ReceiverChannel);
+            InitializeNetworkSParams(sweepFrequencyList, embedType, ref toSParam, ref fromSParam, ref sNpFileType, (EmbedType.Embed == embedType) ? EmbedPathToUse : DeembedPathToUse, rcvrType);
 
             // Interpolates the double-precision "from" S-parameters onto the "to" frequencies,
             // writing into toSParam.

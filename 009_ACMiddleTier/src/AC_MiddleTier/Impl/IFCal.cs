@@ -545,7 +545,7 @@ namespace AC_MiddleTier.Impl
                     autoIfNormalization = value;
 
                     AC_IntCommonInterfaces.IDspChannelCollection dspChCollection = SysCtrl.HamClass.DspChannelCollection;
-                    AC_IntCommonInterfaces.IDspChannel dspCh = dspChCollection.GetChannel(AC_IntCommonInterfaces.DspConst.RF_TASK_ID.IF_GENERAL);
+                    AC_IntCommonInterfaces.IDspChannel dspCh = dspChCollection.GetChannel(DspConst.DSP_Accessed_Channels.ACTIVE_CHNL);
 
                     DspConst.GEN_CHANNEL_CONFIG genChanConfig = new DspConst.GEN_CHANNEL_CONFIG();
                     genChanConfig.AutoIfNormalization = (bool)value;

@@ -159,7 +159,7 @@ namespace AC_MiddleTier.Impl {
         /// </summary>
         private void SetUpTrace(ITrace traceToUse, IMixerWizardMeasurement measurement) {
             traceToUse.SetResponse(measurement.Response);
-            if (measurement.Response == MTEnum.MeasurementResponseEnum.Transmission) {
+            if (measurement.Response == MTEnum.ResponseEnum.TransmissionSParam) {
                 traceToUse.Response.Numerator = measurement.Numerator;
                 traceToUse.Response.Denominator = measurement.Denominator;
                 traceToUse.Response.DrivingPort = measurement.DrivingPort;

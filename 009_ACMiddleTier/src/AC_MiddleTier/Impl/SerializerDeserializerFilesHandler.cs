@@ -13,7 +13,7 @@ using AC_MiddleTier.Impl.PostProcessing.Averaging;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.PostProcessing.Averaging;
 using AC_MiddleTierPublic.Sweep;
-using AC_MiddleTierPublic.Measurement;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace AC_MiddleTier.Impl
 {

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.IO;
 
 
-using AC_CommonInterfaces;
 using RalleRa;
 using AC_IntCommonInterfaces;
 

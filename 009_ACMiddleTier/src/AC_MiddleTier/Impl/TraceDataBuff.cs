@@ -14,7 +14,7 @@ namespace AC_MiddleTier.Impl
     /// display points while MFGC is on.
     /// </summary>
     [Serializable]
-    internal class TraceDataBuff
+    internal class TraceDataBuff : ITraceDataBuffs
     {
         private enum Stage { Input, AfterMFGC, Display, BeforeMemMath, AfterMemMath, BeforePostProcessing, Memory }
 
@@ -113,6 +113,23 @@ namespace AC_MiddleTier.Impl
                     // Data, DataRaw, InputBuff, OriginalBuff, FOR_DATA_MODEL: the calibrated input
                     return Stage.Input;
             }
+        }
+
+        /// <summary>
+        /// The number of buffers (one per stage), not the number of points.
+        /// </summary>
+        public int Count
+        {
+            get { return buffers.Count; }
+        }
+
+        /// <summary>
+        /// Sizes another buffer that must follow the trace's point count (the equation editor's
+        /// subset buffers).
+        /// </summary>
+        public void SetNumPoints(int numPoints, List<FloatComplex> buffer)
+        {
+            Resize(buffer, numPoints);
         }
     }
 }

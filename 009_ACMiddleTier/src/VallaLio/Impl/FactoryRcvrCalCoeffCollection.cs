@@ -174,9 +174,9 @@ namespace AC_MiddleTier.Impl
         internal void CopyCoefficient(IFactoryRcvrCalCoeffCollection coll,
                                                         AttenuationSteps maxSteps,float dfltPwr)
         {
-            // Rebuilds at MiddleTier.MaxDataPoints before copying. coll must hold at least
+            // Rebuilds at the factory receiver cal size before copying. coll must hold at least
             // maxSteps + 1 entries.
-            CreateCoefficientTable(maxSteps, MiddleTier.MaxDataPoints,dfltPwr);
+            CreateCoefficientTable(maxSteps, IntMTConstants.FactoryRcvrCalNumPoints,dfltPwr);
             for (AttenuationSteps  ii=0;ii<=maxSteps;ii++)
             {
                 ActionClass.ActionHelper.CopyList<float>(

@@ -223,7 +223,7 @@ namespace AC_MiddleTier.Impl
         #region SendStopSweep
         private void SendStopSweep(ChannelEnum ch)
         {
-            DspChannelToUse(ch).Execute.Stop(DspConst.STOP_FUNCTION.STOP_SWEEP);
+            DspChannelToUse(ch).Execute.Stop(DspConst.STOP_FUNCTION.FNC_STOP_SWEEP_NICELY);
         }
 
         internal IDspChannel DspChannelToUse(ChannelEnum ch)

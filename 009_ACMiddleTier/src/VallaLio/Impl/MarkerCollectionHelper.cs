@@ -109,13 +109,22 @@ using AC_MiddleTierPublic;
         /// </summary>
         internal List<double> GetAppropriateListRange()
         {
+            return GetAppropriateListRange(this.Parent.MarkerType);
+        }
+
+        /// <summary>
+        /// The value list for the given marker type (the banded search ranges ask for their own
+        /// domain's type).
+        /// </summary>
+        internal List<double> GetAppropriateListRange(MTEnum.MarkerTypeEnum markerType)
+        {
             //This list is not sorted...Marker_TypeEnum: "Frequency=0,Power,Time(2),Distance, dac
             List<double> rangeList = null;
             if ((this.SysCtrl.ValleNor == MTEnum.ValleNor.VNAWithTimeDomain) ||
                 (this.SysCtrl.ValleNor == MTEnum.ValleNor.VNAWithoutTimeDomain))
             {
                 rangeList = this.AccessPoint.FrequencyList;
-                MTEnum.MarkerTypeEnum type = this.Parent.MarkerType;
+                MTEnum.MarkerTypeEnum type = markerType;
                 switch (type)
                 {
                     case MTEnum.MarkerTypeEnum.Distance:
@@ -139,7 +148,7 @@ using AC_MiddleTierPublic;
             else if ((this.SysCtrl.ValleNor == MTEnum.ValleNor.TimeDomainVNAWithFreqConserve) ||
                 (this.SysCtrl.ValleNor == MTEnum.ValleNor.TimeDomainVNAWithoutFreqConserve))
             {
-                switch (this.Parent.MarkerType)
+                switch (markerType)
                 {
                     case (MTEnum.MarkerTypeEnum.Time):
                     case (MTEnum.MarkerTypeEnum.Distance):

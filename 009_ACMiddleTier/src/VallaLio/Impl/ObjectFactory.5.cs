@@ -322,6 +322,7 @@ namespace AC_MiddleTier.Impl
                 sysCtrl.MarkerController = new MarkerController (ChannelEnum.All, sysCtrl); 
 
                 sysCtrl.SystemLimitController = new BasicSystemLimitController(sysCtrl);
+                sysCtrl.SystemRippleLimitController = new BasicSystemRippleLimitController(sysCtrl);
             }
             catch (Exception exception)
             {

@@ -892,5 +892,13 @@ namespace AC_MiddleTier.Impl
             }
 
         }
+
+        private SystemRippleLimitController systemRippleLimitController;
+
+        public ISystemRippleLimitController SystemRippleLimitController
+        {
+            set { systemRippleLimitController = value as SystemRippleLimitController; }
+            get { return systemRippleLimitController; }
+        }
     }
 }

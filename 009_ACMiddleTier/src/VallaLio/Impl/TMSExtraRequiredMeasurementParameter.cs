@@ -79,7 +79,7 @@ namespace AC_MiddleTier.Impl
             }
             else
             {
-                portX = HelperClass.GetPortEnumFromSingleton(portNum);
+                HelperClass.GetSingletonPortPair(ref portX, portNum);
                 portY = MTEnum.PortNumberEnum.ALL;
             }
             // Only PortX is passed as the driving port, so for a pair sweep PortY does not enter

@@ -91,7 +91,7 @@ namespace AC_MiddleTier.Impl
             {
                 measurementParamList.Clear();
             }
-            measurementParamList.Add(new MeasurementParameters(0, drivingPortNum));
+            measurementParamList.Add(new MeasurementParameters(0, drivingPortNum, new List<TMSSweepParameters>()));
         }
     }
 }
