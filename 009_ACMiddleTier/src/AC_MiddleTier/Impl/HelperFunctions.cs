@@ -3385,5 +3385,47 @@ namespace AC_MiddleTier.Impl
                 case MTEnum.CalPort.Port34: port1 = MTEnum.CalPort.Port3; port2 = MTEnum.CalPort.Port4; break;
             }
         }
+
+        /// <summary>
+        /// Writes a data buffer out as text, one "real,imaginary" point a line, to
+        /// name.txt in the application data folder that ReadHamConfig reads its setup from.
+        /// </summary>
+        public static void WriteBuffer(string name, List<CenterSpace.NMath.Core.FloatComplex> buffer)
+        {
+            string folder = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData),
+                "Rendalor Company", "AC-VNA-Shockline");
+            Directory.CreateDirectory(folder);
+            using (StreamWriter writer = new StreamWriter(Path.Combine(folder, name + ".txt")))
+            {
+                foreach (CenterSpace.NMath.Core.FloatComplex point in buffer)
+                {
+                    writer.WriteLine(point.Real.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
+                        point.Imag.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether the application, running in modular broadband, sweeps above the frequency where
+        /// the source is switched to the modular BB band. containsALongTrace is set when the sweep
+        /// starts below that frequency, so it spans both bands.
+        /// </summary>
+        public static bool IfContainsModBB(ref bool containsALongTrace, IApplication app)
+        {
+            if (app == null || !app.IsInModBB)
+            {
+                return false;
+            }
+            double startFreq = 0;
+            double stopFreq = 0;
+            app.GetAppropriateStartStopFreq(ref startFreq, ref stopFreq);
+            double switchFreq = SystemControl.Instance.CondorSrcSwitchedFreq;
+            if (stopFreq <= switchFreq)
+            {
+                return false;
+            }
+            containsALongTrace = startFreq <= switchFreq;
+            return true;
+        }
     }
 }

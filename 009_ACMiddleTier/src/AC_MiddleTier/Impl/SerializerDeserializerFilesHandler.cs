@@ -9,9 +9,7 @@ using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.ActionClass;
-using AC_MiddleTier.Impl.PostProcessing.Averaging;
 using AC_MiddleTierPublic.PostProcessing;
-using AC_MiddleTierPublic.PostProcessing.Averaging;
 using AC_MiddleTierPublic.Sweep;
 using AC_MiddleTierPublic.PostProcessing.Calibration;
 

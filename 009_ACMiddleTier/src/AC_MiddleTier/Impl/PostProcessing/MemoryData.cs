@@ -26,6 +26,16 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
 
         /// <summary>
+        /// The memory data buffer of one memory slot of a trace: it starts with the trace's point
+        /// count; the caller resizes it to the slot's data.
+        /// </summary>
+        internal MemoryData(Trace trace, MTEnum.MemoryTraceEnum memTraceLocation, MTEnum.TraceBuffEnum type)
+            : this(type)
+        {
+            SetNumPoints(trace.NumPoints);
+        }
+
+        /// <summary>
         /// Only the "Data" entry is restored here. Errors are logged and rethrown so
         /// deserialization fails visibly.
         /// </summary>
