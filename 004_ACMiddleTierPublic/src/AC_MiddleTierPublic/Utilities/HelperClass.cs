@@ -740,5 +740,112 @@ namespace AC_MiddleTierPublic.Utilities
                     return MTEnum.IMDSource.INTSRCA;
             }
         }
+
+        /// <summary>
+        /// Smallest step of a banded marker search range in its domain: the frequency step in
+        /// frequency domains, one point in the point domain, the unitless step otherwise.
+        /// </summary>
+        public static double GetAppropriateMinStepSize(MTEnum.BandedSearchRangeDomainEnum domain)
+        {
+            switch (domain)
+            {
+                case MTEnum.BandedSearchRangeDomainEnum.FREQ:
+                case MTEnum.BandedSearchRangeDomainEnum.SEGMENTED:
+                case MTEnum.BandedSearchRangeDomainEnum.X_AXIS_FREQ:
+                    return MTConstants.MinStepSize;
+                case MTEnum.BandedSearchRangeDomainEnum.POINT:
+                    return 1;
+                default:
+                    return MTConstants.MinUnitLessValueStepSize;
+            }
+        }
+
+        /// <summary>
+        /// The name of an IMD response's type, preceded by its reference plane when it has one
+        /// (the response order is appended by the caller).
+        /// </summary>
+        public static string GetIMTypeString(MTEnum.IMDResponseIMTypeEnum type, MTEnum.IMDResponseRefPlaneEnum? refPlane)
+        {
+            if (!refPlane.HasValue)
+            {
+                return type.ToString();
+            }
+            string plane;
+            switch (refPlane.Value)
+            {
+                case MTEnum.IMDResponseRefPlaneEnum.Input: plane = "In"; break;
+                case MTEnum.IMDResponseRefPlaneEnum.OUTPUT: plane = "Out"; break;
+                case MTEnum.IMDResponseRefPlaneEnum.PortOne: plane = "Port1"; break;
+                default: plane = refPlane.Value.ToString(); break;
+            }
+            return plane + type.ToString();
+        }
+
+        /// <summary>
+        /// The IMD sweep mode and sweep type pairs that belong together, with their combined value
+        /// (the pairs that IMDHelperFunctions.GetIMDSweepModeAndSweepType unpacks).
+        /// </summary>
+        private static readonly object[][] imdSweepModeTypePairs = new object[][]
+        {
+            new object[] { MTEnum.IMDSweepModeWithSweepTypeEnum.ControlledPowerSweep, MTEnum.IMDSweepModeEnum.FrequencySweep, MTEnum.SweepTypeEnum.ControlledPower },
+            new object[] { MTEnum.IMDSweepModeWithSweepTypeEnum.LinearCwFrequencySweep, MTEnum.IMDSweepModeEnum.FrequencySweep, MTEnum.SweepTypeEnum.LinearCwFrequency },
+            new object[] { MTEnum.IMDSweepModeWithSweepTypeEnum.LinearControlledPowerSweep, MTEnum.IMDSweepModeEnum.PowerSweep, MTEnum.SweepTypeEnum.ControlledPower },
+            new object[] { MTEnum.IMDSweepModeWithSweepTypeEnum.LinearModifiedFrequencySweep, MTEnum.IMDSweepModeEnum.PowerSweep, MTEnum.SweepTypeEnum.Linear },
+            new object[] { MTEnum.IMDSweepModeWithSweepTypeEnum.LinearPowerSweep, MTEnum.IMDSweepModeEnum.SwitchFrequencyAndPowerSimultaneously, MTEnum.SweepTypeEnum.Linear },
+            new object[] { MTEnum.IMDSweepModeWithSweepTypeEnum.PowerSweep, MTEnum.IMDSweepModeEnum.SwitchFrequencyAndPowerSimultaneously, MTEnum.SweepTypeEnum.ControlledPower },
+            new object[] { MTEnum.IMDSweepModeWithSweepTypeEnum.SwitchPowerOffsetSweep, MTEnum.IMDSweepModeEnum.SwitchFrequencyAndPowerSimultaneously, MTEnum.SweepTypeEnum.PowerOffset },
+            new object[] { MTEnum.IMDSweepModeWithSweepTypeEnum.ControlledLinearFrequencySweep, MTEnum.IMDSweepModeEnum.FrequencySweep, MTEnum.SweepTypeEnum.Linear },
+            new object[] { MTEnum.IMDSweepModeWithSweepTypeEnum.LinearFrequencySweep, MTEnum.IMDSweepModeEnum.SwitchFrequencyAndPowerSimultaneously, MTEnum.SweepTypeEnum.LinearCwFrequency },
+            new object[] { MTEnum.IMDSweepModeWithSweepTypeEnum.FrequencySweep, MTEnum.IMDSweepModeEnum.FrequencySweep, MTEnum.SweepTypeEnum.PowerOffset },
+            new object[] { MTEnum.IMDSweepModeWithSweepTypeEnum.SpectrumView, MTEnum.IMDSweepModeEnum.SpectrumView, MTEnum.SweepTypeEnum.SpectrumView },
+            new object[] { MTEnum.IMDSweepModeWithSweepTypeEnum.SweptDelta, MTEnum.IMDSweepModeEnum.SweptDelta, MTEnum.SweepTypeEnum.SpectrumView },
+        };
+
+        /// <summary>
+        /// Packs an IMD sweep mode and sweep type into the combined value. A pair that does not
+        /// belong together gives the first combined value of its sweep mode (FrequencySweep when
+        /// the mode has none).
+        /// </summary>
+        public static MTEnum.IMDSweepModeWithSweepTypeEnum GetIMDSweepModeWithSweepType(MTEnum.IMDSweepModeEnum sweepMode, MTEnum.SweepTypeEnum sweepType)
+        {
+            object[] firstOfMode = null;
+            foreach (object[] pair in imdSweepModeTypePairs)
+            {
+                if ((MTEnum.IMDSweepModeEnum)pair[1] != sweepMode)
+                    continue;
+                if ((MTEnum.SweepTypeEnum)pair[2] == sweepType)
+                    return (MTEnum.IMDSweepModeWithSweepTypeEnum)pair[0];
+                if (firstOfMode == null)
+                    firstOfMode = pair;
+            }
+            return firstOfMode != null ? (MTEnum.IMDSweepModeWithSweepTypeEnum)firstOfMode[0] : MTEnum.IMDSweepModeWithSweepTypeEnum.FrequencySweep;
+        }
+
+        /// <summary>
+        /// Whether the requested sweep type goes with the IMD sweep mode. When it does not, value
+        /// is replaced with the current sweep type if that one goes with the mode, else with the
+        /// first sweep type of the mode.
+        /// </summary>
+        public static bool IsSweepTypeAppropriate(MTEnum.IMDSweepModeEnum sweepMode, MTEnum.SweepTypeEnum currentSweepType, ref MTEnum.SweepTypeEnum value)
+        {
+            bool currentFits = false;
+            object[] firstOfMode = null;
+            foreach (object[] pair in imdSweepModeTypePairs)
+            {
+                if ((MTEnum.IMDSweepModeEnum)pair[1] != sweepMode)
+                    continue;
+                if ((MTEnum.SweepTypeEnum)pair[2] == value)
+                    return true;
+                if ((MTEnum.SweepTypeEnum)pair[2] == currentSweepType)
+                    currentFits = true;
+                if (firstOfMode == null)
+                    firstOfMode = pair;
+            }
+            if (currentFits)
+                value = currentSweepType;
+            else if (firstOfMode != null)
+                value = (MTEnum.SweepTypeEnum)firstOfMode[2];
+            return false;
+        }
     }
 }
