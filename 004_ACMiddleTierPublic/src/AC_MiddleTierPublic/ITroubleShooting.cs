@@ -123,6 +123,10 @@ namespace AC_MiddleTierPublic
 
          #endregion
 
-
+        /// <summary>
+        /// Starts the troubleshooting mode again even when it is the current one (after a change
+        /// that the running mode must take up, such as the measurement type).
+        /// </summary>
+        void ReEnterTroubleshootingMode(MTEnum.TroubleShootingMode mode);
     }
 }

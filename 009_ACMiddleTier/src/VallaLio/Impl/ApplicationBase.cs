@@ -1954,11 +1954,13 @@ namespace AC_MiddleTier.Impl
 		public IPulse PulseSetup
 		{
 			get { return this.ChannelComponents.PulseSetup; }
+			internal set { this.ChannelComponents.PulseSetup = value; }
 		}
 
 		public IPulse DefinePulseSetup
 		{
 			get { return this.ChannelComponents.DefinePulseSetup; }
+			internal set { this.ChannelComponents.DefinePulseSetup = value; }
 		}
 
 		public IMixer MixerSetup
@@ -1971,6 +1973,14 @@ namespace AC_MiddleTier.Impl
 		public IAdvancedFastCWSetup AdvancedFastCWSetup
 		{
 			get { return this.ChannelComponents.AdvancedFastCWSetup; }
+			internal set { this.ChannelComponents.AdvancedFastCWSetup = value; }
+		}
+
+		/// <summary>The advanced fast-CW setup being defined, as DefinePulseSetup is for pulse.</summary>
+		public IAdvancedFastCWSetup DefineAdvancedFastCWSetup
+		{
+			get { return this.ChannelComponents.DefineAdvancedFastCWSetup; }
+			internal set { this.ChannelComponents.DefineAdvancedFastCWSetup = value; }
 		}
 
 		/// <summary>The application runs in modular broadband when a modular BB external module bit is on.</summary>

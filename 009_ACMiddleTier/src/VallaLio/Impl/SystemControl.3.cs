@@ -900,5 +900,14 @@ namespace AC_MiddleTier.Impl
             set { systemRippleLimitController = value as SystemRippleLimitController; }
             get { return systemRippleLimitController; }
         }
+
+        /// <summary>
+        /// Runs the IF digitizer's status checks on the PAL board; the results are read back
+        /// through Pal.IFDigitizerStatusCheckResult.
+        /// </summary>
+        internal void PerformIFDigitizerStatusCheck()
+        {
+            Pal.PerformIFDigitizerStatusCheck();
+        }
     }
 }
