@@ -998,7 +998,7 @@ namespace AC_MiddleTier.Impl
 
                     // The sweep limits may be clamped here. Afterwards swept-frequency mode only
                     // logs a mismatch and does not revert the clamped values.
-                    ActionsCollection.Instance.ChannelActionsList[(int)ch].ActiveAppActionObj.AdjustMinMaxFreqsUsingSetMinMax(start, stop, sweepStart, sweepStop);
+                    ActionsCollection.Instance.ChannelActionsList[(int)ch].ActiveAppActionObj.AdjustMinMaxFreqs(start, stop, sweepStart, sweepStop);
 
                     if (imdCh.SweepMode == IMDSweepModeEnum.SweepFrequency_SweptFrequency)
                     {

@@ -4031,5 +4031,15 @@ namespace AC_MiddleTier.Impl.ActionClass
         }
 
         private readonly TrueModeStimulusActionBitField trueModeStimulusActionFlag = new TrueModeStimulusActionBitField(TrueModeStimulusActionBitField.Flag.Clear);
+
+        /// <summary>
+        /// The IMD view narrows the frequency validators to its own sweep; when it goes off (or
+        /// is reconfigured) they return to the channel's allowed range.
+        /// </summary>
+        public void ResetIMDValidatorSpec()
+        {
+            IChannel channel = this.ISysCtrl.ChannelCollection[this.ChannelNumber];
+            AdjustMinMaxFreqs(channel.MinFreqAllow, channel.MaxFreqAllow);
+        }
     }
 }

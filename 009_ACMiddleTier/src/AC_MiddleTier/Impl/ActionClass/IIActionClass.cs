@@ -66,5 +66,6 @@ namespace AC_MiddleTier.Impl.ActionClass
         PulseActionBitField PulseActionFlag { get; }
         void StopFreqTableCalculationMessage();
         TrueModeStimulusActionBitField TrueModeStimulusActionFlag { get; }
+        void ResetIMDValidatorSpec();
     }
 }

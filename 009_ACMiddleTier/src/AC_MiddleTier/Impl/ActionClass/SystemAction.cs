@@ -1693,5 +1693,13 @@ namespace AC_MiddleTier.Impl.ActionClass
         }
 
         private readonly TrueModeStimulusActionBitField trueModeStimulusActionFlag = new TrueModeStimulusActionBitField(TrueModeStimulusActionBitField.Flag.Clear);
+
+        /// <summary>
+        /// The system action holds no application sweep, so it has no IMD frequency validators to
+        /// reset.
+        /// </summary>
+        public void ResetIMDValidatorSpec()
+        {
+        }
     }
 }
