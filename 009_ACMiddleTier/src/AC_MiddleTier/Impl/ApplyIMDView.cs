@@ -301,8 +301,8 @@ namespace AC_MiddleTier.Impl
                     if (this.IsOn)
                     {
                         SystemControl.Instance.ChannelCollection[chanNum].InformUIToUpdateChannelInfo();
-                        SystemControl.Instance.ChannelCollection[chanNum].CurrentApplication.InformMarkerModeChange();
-                        SystemControl.Instance.ChannelCollection[chanNum].CurrentApplication.InformLimitModeChange();
+                        ((ApplicationBase)SystemControl.Instance.ChannelCollection[chanNum].CurrentApplication).InformMarkerModeChange();
+                        ((ApplicationBase)SystemControl.Instance.ChannelCollection[chanNum].CurrentApplication).InformLimitModeChange();
                     }
                 }
                 catch (Exception)

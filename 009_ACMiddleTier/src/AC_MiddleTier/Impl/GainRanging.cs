@@ -337,5 +337,14 @@ namespace AC_MiddleTier.Impl
                 }
             }
         }
+
+        /// <summary>
+        /// The IMD view going on or off reconfigures the channel's sweep at the DSP, so the
+        /// channel's gain ranging configuration is sent again.
+        /// </summary>
+        public void SetGRSettingsWhenSwitchingIMDViewOnOff()
+        {
+            this.SendGainRaingingConfig();
+        }
     }
 }
