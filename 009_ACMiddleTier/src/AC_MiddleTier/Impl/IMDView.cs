@@ -53,7 +53,7 @@ namespace AC_MiddleTier.Impl
             this.ifbwValValidator = new IFBWNumValidator(new ValidationSpec<double>(1.0, 1e6));
             gainRangingSettings = new GainRangingSettings(chanNum);
 
-            this.NormalizationCalModule = SystemControl.Instance.ChannelCollection[this.chanNum].CurrentApplication.NormalizationCALModule;
+            this.NormalizationCalModule = ((ApplicationBase)SystemControl.Instance.ChannelCollection[this.chanNum].CurrentApplication).NormalizationCALModule;
 
             // Point counts are accepted from 2 to 25000.
             this.NumPointsValidator = new RangeValidator<uint>(new ValidationSpec<uint>(2, 25000));

@@ -2629,5 +2629,19 @@ namespace AC_MiddleTier.Impl
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// The channel's IMD normalization (receiver) cal, kept with the channel components; it is
+		/// made the first time an IMD view of the channel asks for it.
+		/// </summary>
+		public AC_MiddleTierPublic.INormalizationCALModule NormalizationCALModule
+		{
+			get
+			{
+				if (this.ChannelComponents.NormalizationCALModule == null)
+					this.ChannelComponents.NormalizationCALModule = new PostProcessing.IMDNormalizationCALModule(this.AppActionClass);
+				return this.ChannelComponents.NormalizationCALModule;
+			}
+		}
 	}//class
 }//namespace
