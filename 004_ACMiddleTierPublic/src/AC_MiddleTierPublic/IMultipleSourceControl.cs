@@ -66,5 +66,6 @@ namespace AC_MiddleTierPublic
         MTEnum.ControlFormatState ControlFormat { get; set; }
         bool AnyModularBBExtModuleBitOn();
         bool AnyModularMMExtModuleBitOn();
+        void TurnSimpleControlFormatOff();
     }
 }

@@ -2134,6 +2134,15 @@ namespace AC_MiddleTier.Impl
             }
         }
         #endregion
+
+        /// <summary>
+        /// Puts the source control back to its plain (continuous) format, for a view such as the
+        /// IMD view that drives the sources itself.
+        /// </summary>
+        public void TurnSimpleControlFormatOff()
+        {
+            this.ControlFormat = ControlFormatState.Continuous;
+        }
     }
 
     /// <summary>The middle tier's own members of the multiple source control, beside the public ones.</summary>
