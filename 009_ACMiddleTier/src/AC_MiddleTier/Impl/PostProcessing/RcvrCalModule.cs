@@ -489,6 +489,17 @@ namespace AC_MiddleTier.Impl.PostProcessing
         protected virtual void SetCalCompleteEvent()
         {
             inRcvrCalState = false;
+            inMixerThru = false;
+            if (noiseFigureCollection != null)
+            {
+                // A noise figure cal run ends: an abort restores the collection's saved cals, a
+                // completed run drops them.
+                if (abortCal)
+                    noiseFigureCollection.HandleAbort(NFCalType);
+                else
+                    noiseFigureCollection.InformCalCompletes();
+                noiseFigureCollection = null;
+            }
             calCompleteEvent.Set();
             if (completeNeededMeasurement != null)
                 completeNeededMeasurement(this, EventArgs.Empty);
@@ -640,6 +651,92 @@ namespace AC_MiddleTier.Impl.PostProcessing
             if (cal == null || !cal.IsCalExist || cal.CalCoeffList == null || index < 0 || index >= cal.CalCoeffList.Count)
                 return 0.0;
             return cal.CalCoeffList[index];
+        }
+
+        [NonSerialized]
+        private NoiseFigureCollection noiseFigureCollection;
+
+        /// <summary>
+        /// Runs the noise receiver cal of a noise figure cal type: the 2-port DUT cal on the
+        /// noise figure receiver port (port 1, port 2 with the external test set), the other types
+        /// on port 2 (port 4 with the external test set), as RecallRcvrCal maps them. The
+        /// collection is told at the end whether the run completed or was aborted.
+        /// </summary>
+        internal void PerformNoiseFigureCals(MTEnum.NoiseFigureCalType calType, NoiseFigureCollection collection)
+        {
+            bool isExternal = SysCtrl.Configuration.IsExternalPortsTestSetOn;
+            MTEnum.PortNumberEnum port;
+            if (calType == MTEnum.NoiseFigureCalType.NoiseSource2PortCal_2PortDUT)
+                port = isExternal ? MTEnum.PortNumberEnum.Port2 : MTEnum.PortNumberEnum.Port1;
+            else
+                port = isExternal ? MTEnum.PortNumberEnum.Port4 : MTEnum.PortNumberEnum.Port2;
+            NFCalType = calType;
+            noiseFigureCollection = collection;
+            PerformNoiseCal(MTEnum.MeasChannelEnum.Test, port, port);
+        }
+
+        /// <summary>
+        /// Loads the test receiver cal of one port from a file written by SaveCal: the file's
+        /// entry for that port, or its first test receiver cal when it has none for the port.
+        /// </summary>
+        internal bool LoadTestRcvrCal(string pathName, MTEnum.PortNumberEnum port)
+        {
+            if (receiverCalPorts == null || !System.IO.File.Exists(pathName))
+                return false;
+            string portElement = "RcvrPort_" + ((int)port + 1);
+            bool hasPort = false;
+            using (XmlTextReader r = new XmlTextReader(pathName))
+            {
+                while (r.Read())
+                {
+                    if (r.NodeType == XmlNodeType.Element && r.Name == portElement)
+                    {
+                        hasPort = true;
+                        break;
+                    }
+                }
+            }
+            using (XmlTextReader r = new XmlTextReader(pathName))
+            {
+                bool inPort = !hasPort;
+                while (r.Read())
+                {
+                    if (r.NodeType != XmlNodeType.Element)
+                        continue;
+                    if (r.Name.StartsWith("RcvrPort_"))
+                        inPort = !hasPort || r.Name == portElement;
+                    else if (inPort && r.Name == "Test")
+                    {
+                        ((RcvrCal)receiverCalPorts[port].TestRcvrCal).ReadRcvrCalCoeffDetail(r);
+                        break;
+                    }
+                }
+            }
+            InterpolateRcvrCalDueToFreqChange();
+            return true;
+        }
+
+        /// <summary>
+        /// A receiver cal step of a mixer thru cal: the receiver of the given port is calibrated
+        /// at that port's frequencies while the driving port drives the thru.
+        /// </summary>
+        internal void PerformCalForMixerThru(MTEnum.MeasChannelEnum measChannel, MTEnum.PortNumberEnum rcvrPort,
+            MTEnum.PortNumberEnum drivingPort, MTEnum.PortNumberEnum port)
+        {
+            inMixerThru = true;
+            PerformRcvrCal(measChannel, port, drivingPort);
+        }
+
+        /// <summary>
+        /// Whether the thru of the mixer receiver cal is characterized by the S2P file of the
+        /// channel's RF calibrator (ExtractS2PThruInfo reads it when the cal starts).
+        /// </summary>
+        internal bool MixerThruFromS2P { get; private set; }
+
+        internal void ExtractS2PThruInfo()
+        {
+            AC_MiddleTierPublic.PostProcessing.IRFCalibrator calibrator = ActionClass.ChannelComponents.TrCalibrator;
+            MixerThruFromS2P = calibrator != null && calibrator.UseS2PThru;
         }
     }
 }

@@ -688,5 +688,16 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             return numPoints;
         }
+
+        /// <summary>
+        /// The receiver cal step of a mixer (conversion) cal has finished: the current measurement
+        /// is recorded as done for its port and the measurement state is left, as at the end of
+        /// any other cal measurement.
+        /// </summary>
+        internal void InformMixerRcvrCalComplete()
+        {
+            this.InformCalMeasurementComplete(this.CurrentMeasurement, this.CurrentMeasuredPort, true);
+            this.InRFCalMeasurementState = false;
+        }
     }
 }
