@@ -124,8 +124,8 @@ namespace AC_MiddleTierPublic
          #endregion
 
         /// <summary>
-        /// Starts the troubleshooting mode again even when it is the current one (after a change
-        /// that the running mode must take up, such as the measurement type).
+        /// Enters troubleshooting again in the given mode (after the system left it, e.g. for a
+        /// change of the measurement type).
         /// </summary>
         void ReEnterTroubleshootingMode(MTEnum.TroubleShootingMode mode);
     }

@@ -440,20 +440,5 @@ namespace AC_MiddleTier.Impl
         }
 
         #endregion
-
-        /// <summary>
-        /// As SetTroubleshootingMode, but the mode is started again when it is already the current
-        /// one.
-        /// </summary>
-        public void ReEnterTroubleshootingMode(MTEnum.TroubleShootingMode mode)
-        {
-            troubleshootingMode = mode;
-            SetProperGenericStartTroubleshooting(mode);
-            if (inTroubleShootingMode)
-            {
-                Send(ActionBitField.Flag.SendStartSweep);
-            }
-            Raise(TroubleShootingModeChange, mode);
-        }
     }
 }
