@@ -312,5 +312,80 @@ namespace AC_MiddleTier.Impl
             }
             return ys[count - 1];
         }
+
+        /// <summary>
+        /// The frequencies (Hz) of the port's cal file, in file order; empty when the port has no
+        /// cal file. The power cal kinds that keep a frequency list override it.
+        /// </summary>
+        internal virtual System.Collections.Generic.List<double> GetCalFileFreqList()
+        {
+            return new System.Collections.Generic.List<double>();
+        }
+
+        [NonSerialized]
+        private NetworkExtractPowerCal networkExtraction;
+        [NonSerialized]
+        private bool embedOn;
+        [NonSerialized]
+        private bool deEmbedOn;
+        [NonSerialized]
+        private System.Collections.Generic.List<float> networkExtractionOffsetList = new System.Collections.Generic.List<float>();
+
+        /// <summary>
+        /// The power offset (dB) that the embedded and de-embedded networks add at each cal
+        /// frequency: the embedded network's loss is added to the source power, the de-embedded
+        /// network's loss taken off. Set by ApplyEmbedDeembed.
+        /// </summary>
+        internal System.Collections.Generic.List<float> NetworkExtractionOffsetList
+        {
+            get { return networkExtractionOffsetList; }
+        }
+
+        /// <summary>
+        /// Takes the embed and de-embed selection of a network extraction. It is accepted when the
+        /// port has a cal file and each network that is turned on has S-parameters at every cal
+        /// frequency.
+        /// </summary>
+        internal bool PerformEmbedDeembed(NetworkExtractPowerCal extraction, bool embed, bool deEmbed)
+        {
+            int calPoints = GetCalFileFreqList().Count;
+            bool valid = calPoints > 0
+                && (!embed || (extraction.EmbedSParams != null && extraction.EmbedSParams.S21.Count == calPoints))
+                && (!deEmbed || (extraction.DeEmbedSParams != null && extraction.DeEmbedSParams.S21.Count == calPoints));
+            if (valid)
+            {
+                networkExtraction = extraction;
+                embedOn = embed;
+                deEmbedOn = deEmbed;
+            }
+            return valid;
+        }
+
+        /// <summary>
+        /// Works out NetworkExtractionOffsetList from the accepted selection: for each cal
+        /// frequency, -20·log10|S21| of the embedded network plus 20·log10|S21| of the
+        /// de-embedded one (0 dB when neither is on).
+        /// </summary>
+        internal void ApplyEmbedDeembed()
+        {
+            networkExtractionOffsetList.Clear();
+            if (networkExtraction == null)
+                return;
+            int calPoints = GetCalFileFreqList().Count;
+            for (int i = 0; i < calPoints; i++)
+            {
+                double offset = 0;
+                if (embedOn)
+                    offset -= MagnitudeDb(networkExtraction.EmbedSParams.S21[i]);
+                if (deEmbedOn)
+                    offset += MagnitudeDb(networkExtraction.DeEmbedSParams.S21[i]);
+                networkExtractionOffsetList.Add((float)offset);
+            }
+        }
+
+        private static double MagnitudeDb(CenterSpace.NMath.Core.FloatComplex value)
+        {
+            return 20.0 * Math.Log10(Math.Sqrt((double)value.Real * value.Real + (double)value.Imag * value.Imag));
+        }
     }
 }

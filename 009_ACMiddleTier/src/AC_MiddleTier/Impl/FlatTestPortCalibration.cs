@@ -1063,5 +1063,21 @@ namespace AC_MiddleTier.Impl
         {
             return TargetPower;
         }
+
+        /// <summary>
+        /// The flatness cal's frequencies, read from the port's cal file as InterpolatePulseBuffers
+        /// reads them.
+        /// </summary>
+        internal override List<double> GetCalFileFreqList()
+        {
+            string filename = "";
+            if (!CheckIfCalFileExist(ref filename))
+            {
+                return new List<double>();
+            }
+            loadSingleCalDataFileToDSP(filename);
+            IFPCCalData calData = ((FlatTestPortCalControl)SysCtrl.Diagnostics.HardwareCal.FlatTestPortCalCtrl).TempFPCCalData;
+            return new List<double>(calData.Freq);
+        }
     }
 }
