@@ -358,6 +358,12 @@ namespace AC_MiddleTier.Impl
                 embedOn = embed;
                 deEmbedOn = deEmbed;
             }
+            else
+            {
+                // A refused selection leaves no network in the power cal.
+                networkExtraction = null;
+                networkExtractionOffsetList.Clear();
+            }
             return valid;
         }
 

@@ -1052,9 +1052,15 @@ namespace AC_MiddleTier.Impl
             }
             loadSingleCalDataFileToDSP(filename);
             IFPCCalData calData = ((FlatTestPortCalControl)SysCtrl.Diagnostics.HardwareCal.FlatTestPortCalCtrl).TempFPCCalData;
+            // An embedded or de-embedded network (NetworkExtractionOffsetList, one offset a cal
+            // frequency) adds its offset to the flatness offset.
+            bool withNetwork = NetworkExtractionOffsetList.Count == calData.Freq.Count;
             foreach (double freq in freqList)
             {
-                InterpolatedPulseOffsetList.Add(InterpolateTable(calData.Freq, calData.Pwr_offset_tbl, freq));
+                float offset = InterpolateTable(calData.Freq, calData.Pwr_offset_tbl, freq);
+                if (withNetwork)
+                    offset += InterpolateTable(calData.Freq, NetworkExtractionOffsetList, freq);
+                InterpolatedPulseOffsetList.Add(offset);
             }
         }
 

@@ -24,6 +24,7 @@ namespace AC_MiddleTier.Impl
         private bool flatnessCalExists;
         private bool slopeSent;
         private IFlatTestPortCalibration flatTestPort;
+        [NonSerialized] private NetworkExtractPowerCal nwExtractPowerCal;
         [NonSerialized]
         private PortPowerCollection parent;
         [NonSerialized]
@@ -150,7 +151,14 @@ namespace AC_MiddleTier.Impl
 
         public INetworkExtractPowerCal NWExtractPowerCal
         {
-            get { return flatTestPort as INetworkExtractPowerCal; }
+            get
+            {
+                // The network extraction works on the port's flat test port (power) cal; it is
+                // made the first time it is asked for.
+                if (nwExtractPowerCal == null && flatTestPort is BasePowerMeterCal)
+                    nwExtractPowerCal = new NetworkExtractPowerCal((BasePowerMeterCal)flatTestPort);
+                return nwExtractPowerCal;
+            }
         }
 
         /// <summary>
