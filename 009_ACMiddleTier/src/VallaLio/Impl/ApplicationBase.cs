@@ -1976,13 +1976,6 @@ namespace AC_MiddleTier.Impl
 			internal set { this.ChannelComponents.AdvancedFastCWSetup = value; }
 		}
 
-		/// <summary>The advanced fast-CW setup being defined, as DefinePulseSetup is for pulse.</summary>
-		public IAdvancedFastCWSetup DefineAdvancedFastCWSetup
-		{
-			get { return this.ChannelComponents.DefineAdvancedFastCWSetup; }
-			internal set { this.ChannelComponents.DefineAdvancedFastCWSetup = value; }
-		}
-
 		/// <summary>The application runs in modular broadband when a modular BB external module bit is on.</summary>
 		public bool IsInModBB
 		{
@@ -2642,6 +2635,13 @@ namespace AC_MiddleTier.Impl
 					this.ChannelComponents.NormalizationCALModule = new PostProcessing.IMDNormalizationCALModule(this.AppActionClass);
 				return this.ChannelComponents.NormalizationCALModule;
 			}
+		}
+
+		/// <summary>The advanced fast-CW setup being defined, as DefinePulseSetup is for pulse.</summary>
+		public IAdvancedFastCWSetup DefineAdvancedFastCWSetup
+		{
+			get { return this.ChannelComponents.DefineAdvancedFastCWSetup; }
+			internal set { this.ChannelComponents.DefineAdvancedFastCWSetup = value; }
 		}
 	}//class
 }//namespace
