@@ -123,6 +123,10 @@ namespace AC_MiddleTierPublic
 
          #endregion
 
-
+        /// <summary>
+        /// Enters troubleshooting again in the given mode (after the system left it, e.g. for a
+        /// change of the measurement type).
+        /// </summary>
+        void ReEnterTroubleshootingMode(MTEnum.TroubleShootingMode mode);
     }
 }

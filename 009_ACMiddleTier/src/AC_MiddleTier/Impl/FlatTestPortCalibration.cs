@@ -1052,9 +1052,15 @@ namespace AC_MiddleTier.Impl
             }
             loadSingleCalDataFileToDSP(filename);
             IFPCCalData calData = ((FlatTestPortCalControl)SysCtrl.Diagnostics.HardwareCal.FlatTestPortCalCtrl).TempFPCCalData;
+            // An embedded or de-embedded network (NetworkExtractionOffsetList, one offset a cal
+            // frequency) adds its offset to the flatness offset.
+            bool withNetwork = NetworkExtractionOffsetList.Count == calData.Freq.Count;
             foreach (double freq in freqList)
             {
-                InterpolatedPulseOffsetList.Add(InterpolateTable(calData.Freq, calData.Pwr_offset_tbl, freq));
+                float offset = InterpolateTable(calData.Freq, calData.Pwr_offset_tbl, freq);
+                if (withNetwork)
+                    offset += InterpolateTable(calData.Freq, NetworkExtractionOffsetList, freq);
+                InterpolatedPulseOffsetList.Add(offset);
             }
         }
 
@@ -1062,6 +1068,22 @@ namespace AC_MiddleTier.Impl
         protected override float GetPulseTargetPower(int pointIndex, int numPoints)
         {
             return TargetPower;
+        }
+
+        /// <summary>
+        /// The flatness cal's frequencies, read from the port's cal file as InterpolatePulseBuffers
+        /// reads them.
+        /// </summary>
+        internal override List<double> GetCalFileFreqList()
+        {
+            string filename = "";
+            if (!CheckIfCalFileExist(ref filename))
+            {
+                return new List<double>();
+            }
+            loadSingleCalDataFileToDSP(filename);
+            IFPCCalData calData = ((FlatTestPortCalControl)SysCtrl.Diagnostics.HardwareCal.FlatTestPortCalCtrl).TempFPCCalData;
+            return new List<double>(calData.Freq);
         }
     }
 }

@@ -1954,11 +1954,13 @@ namespace AC_MiddleTier.Impl
 		public IPulse PulseSetup
 		{
 			get { return this.ChannelComponents.PulseSetup; }
+			internal set { this.ChannelComponents.PulseSetup = value; }
 		}
 
 		public IPulse DefinePulseSetup
 		{
 			get { return this.ChannelComponents.DefinePulseSetup; }
+			internal set { this.ChannelComponents.DefinePulseSetup = value; }
 		}
 
 		public IMixer MixerSetup
@@ -1971,6 +1973,7 @@ namespace AC_MiddleTier.Impl
 		public IAdvancedFastCWSetup AdvancedFastCWSetup
 		{
 			get { return this.ChannelComponents.AdvancedFastCWSetup; }
+			internal set { this.ChannelComponents.AdvancedFastCWSetup = value; }
 		}
 
 		/// <summary>The application runs in modular broadband when a modular BB external module bit is on.</summary>
@@ -2627,6 +2630,27 @@ namespace AC_MiddleTier.Impl
 		internal void SetPowerValidationSpec()
 		{
 			this.SetPowerValidationSpec(this.AppConfigType);
+		}
+
+		/// <summary>
+		/// The channel's IMD normalization (receiver) cal, kept with the channel components; it is
+		/// made the first time an IMD view of the channel asks for it.
+		/// </summary>
+		public AC_MiddleTierPublic.INormalizationCALModule NormalizationCALModule
+		{
+			get
+			{
+				if (this.ChannelComponents.NormalizationCALModule == null)
+					this.ChannelComponents.NormalizationCALModule = new PostProcessing.IMDNormalizationCALModule(this.AppActionClass);
+				return this.ChannelComponents.NormalizationCALModule;
+			}
+		}
+
+		/// <summary>The advanced fast-CW setup being defined, as DefinePulseSetup is for pulse.</summary>
+		public IAdvancedFastCWSetup DefineAdvancedFastCWSetup
+		{
+			get { return this.ChannelComponents.DefineAdvancedFastCWSetup; }
+			internal set { this.ChannelComponents.DefineAdvancedFastCWSetup = value; }
 		}
 	}//class
 }//namespace

@@ -223,7 +223,7 @@ namespace AC_MiddleTier.Impl
         #region SendStopSweep
         private void SendStopSweep(ChannelEnum ch)
         {
-            DspChannelToUse(ch).Execute.Stop(DspConst.STOP_FUNCTION.STOP_SWEEP);
+            DspChannelToUse(ch).Execute.Stop(DspConst.STOP_FUNCTION.FNC_STOP_SWEEP_NICELY);
         }
 
         internal IDspChannel DspChannelToUse(ChannelEnum ch)
@@ -998,7 +998,7 @@ namespace AC_MiddleTier.Impl
 
                     // The sweep limits may be clamped here. Afterwards swept-frequency mode only
                     // logs a mismatch and does not revert the clamped values.
-                    ActionsCollection.Instance.ChannelActionsList[(int)ch].ActiveAppActionObj.AdjustMinMaxFreqsUsingSetMinMax(start, stop, sweepStart, sweepStop);
+                    ActionsCollection.Instance.ChannelActionsList[(int)ch].ActiveAppActionObj.AdjustMinMaxFreqs(start, stop, sweepStart, sweepStop);
 
                     if (imdCh.SweepMode == IMDSweepModeEnum.SweepFrequency_SweptFrequency)
                     {

@@ -892,5 +892,22 @@ namespace AC_MiddleTier.Impl
             }
 
         }
+
+        private SystemRippleLimitController systemRippleLimitController;
+
+        public ISystemRippleLimitController SystemRippleLimitController
+        {
+            set { systemRippleLimitController = value as SystemRippleLimitController; }
+            get { return systemRippleLimitController; }
+        }
+
+        /// <summary>
+        /// Runs the IF digitizer's status checks on the PAL board; the results are read back
+        /// through Pal.IFDigitizerStatusCheckResult.
+        /// </summary>
+        internal void PerformIFDigitizerStatusCheck()
+        {
+            Pal.PerformIFDigitizerStatusCheck();
+        }
     }
 }

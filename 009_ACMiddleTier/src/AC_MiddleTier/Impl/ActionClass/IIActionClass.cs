@@ -67,5 +67,6 @@ namespace AC_MiddleTier.Impl.ActionClass
         void StopFreqTableCalculationMessage();
         TrueModeStimulusActionBitField TrueModeStimulusActionFlag { get; }
         void SetPowerValidationSpec();
+        void ResetIMDValidatorSpec();
     }
 }

@@ -1700,5 +1700,13 @@ namespace AC_MiddleTier.Impl.ActionClass
         public void SetPowerValidationSpec()
         {
         }
+
+        /// <summary>
+        /// The system action holds no application sweep, so it has no IMD frequency validators to
+        /// reset.
+        /// </summary>
+        public void ResetIMDValidatorSpec()
+        {
+        }
     }
 }
