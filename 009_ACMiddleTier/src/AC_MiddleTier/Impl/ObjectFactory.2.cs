@@ -169,6 +169,35 @@ namespace AC_MiddleTier.Impl
                     appConfig.IFBWValValidator.ValleNor = MTEnum.ValleNor.Thor;
  
                 }
+                else
+                {
+                    // The driver families (Krakatoa, KittyHawk, ONEPort) take the IF bandwidth
+                    // limits that MTEnum.IFBWEnum names for them.
+                    MTEnum.IFBWEnum minIFBW = MTEnum.IFBWEnum.IFBWMinKrakatoa, maxIFBW = MTEnum.IFBWEnum.IFBWMaxKrakatoa;
+                    if (m_ValleNor == MTEnum.ValleNor.KittyHawk)
+                    {
+                        minIFBW = MTEnum.IFBWEnum.IFBWMinKittyHawk;
+                        maxIFBW = MTEnum.IFBWEnum.IFBWMaxKittyHawk;
+                    }
+                    else if (m_ValleNor == MTEnum.ValleNor.ONEPort)
+                    {
+                        minIFBW = MTEnum.IFBWEnum.IFBWMinONEPort;
+                        maxIFBW = MTEnum.IFBWEnum.IFBWMaxONEPort;
+                    }
+                    ActionBitField.Flag ifbwActions = ActionBitField.Flag.SendStopSweep
+                        | ActionBitField.Flag.SendStartSweep
+                        | ActionBitField.Flag.SendMeasConfig
+                        | ActionBitField.Flag.SendFreqIndex
+                        | ActionBitField.Flag.ClearDataBuffer
+                        | ActionBitField.Flag.ReconfigureDataBuffer
+                        | ActionBitField.Flag.ResetAvgCount
+                        | ActionBitField.Flag.SendGenChannelConfig;
+                    appConfig.IFBWValidator = new RangeValidator<MTEnum.IFBWEnum>(
+                        new ValidationSpec<MTEnum.IFBWEnum>(minIFBW, maxIFBW, ifbwActions));
+                    appConfig.IFBWValValidator = new IFBWNumValidator(new ValidationSpec<double>(
+                        ActionHelper.GetIFBWHz(minIFBW), ActionHelper.GetIFBWHz(maxIFBW), ifbwActions));
+                    appConfig.IFBWValValidator.ValleNor = m_ValleNor;
+                }
 
 
                 appConfig.IFBWValidator.ChannelObjects = cComps;
