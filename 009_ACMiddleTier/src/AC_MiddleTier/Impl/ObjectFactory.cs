@@ -289,6 +289,17 @@ namespace AC_MiddleTier.Impl
                         ActionBitField.Flag.ClearDataBuffer |
                         ActionBitField.Flag.SendGenChannelConfig));
                 }
+                else
+                {
+                    // The driver families (Krakatoa, KittyHawk, ONEPort) average in the middle
+                    // tier: the same range, and a new factor restarts the sweep and the count.
+                    sParamProcObj.AveragingFactorValidator =
+                        new RangeValidator<int>(new ValidationSpec<int>(1, 4096,
+                        ActionBitField.Flag.SendStopSweep |
+                        ActionBitField.Flag.SendStartSweep |
+                        ActionBitField.Flag.ClearDataBuffer |
+                        ActionBitField.Flag.ResetAvgCount));
+                }
                 //Set the called from
                 sParamProcObj.AveragingFactorValidator.ChannelObjects = appObj;
                 sParamProcObj.ChannelComponents = appObj;

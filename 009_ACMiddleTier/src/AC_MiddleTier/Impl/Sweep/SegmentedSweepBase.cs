@@ -120,7 +120,7 @@ namespace AC_MiddleTier.Impl.Sweep
         /// <summary>The action class the factory hands in; else the channel's active one.</summary>
         internal IIActionClass ActionClass
         {
-            get { return actionClass ?? ActionsCollection.Instance[chanNum].ActiveAppActionObj; }
+            get { return actionClass ?? ActionsCollection.Instance?[chanNum]?.ActiveAppActionObj; }
             set { actionClass = value; }
         }
         internal int MaxPortCount
