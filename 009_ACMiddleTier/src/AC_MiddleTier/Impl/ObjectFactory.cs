@@ -222,7 +222,7 @@ namespace AC_MiddleTier.Impl
 					appObj.RcvrCalModule = trApp.RcvrCalModule;
 
 				}
-                else if (m_ValleNor == ValleNor.NI_UNITY)
+                else // NI_UNITY and the driver families: TransmisionReflection chains a receiver cal block for every model
                 {
                     RcvrCalModule rcvrCalObj=new RcvrCalModule(trApp.AppActionClass);
                     rcvrCalObj.ChannelComponents = appObj;
