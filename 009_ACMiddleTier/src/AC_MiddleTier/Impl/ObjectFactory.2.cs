@@ -234,7 +234,8 @@ namespace AC_MiddleTier.Impl
                     traces = CreateTrTracesForVesuvius(chanNum, MTEnum.ApplicationEnum.TransmissionReflection, cComps, trSparam.AppActionClass);
                 }
                 else if (m_ValleNor == MTEnum.ValleNor.JethroBodine ||
-                    m_ValleNor == MTEnum.ValleNor.Thor)
+                    m_ValleNor == MTEnum.ValleNor.Thor || m_ValleNor == MTEnum.ValleNor.Krakatoa ||
+                    m_ValleNor == MTEnum.ValleNor.KittyHawk || m_ValleNor == MTEnum.ValleNor.ONEPort)
                 {
                     traces = CreateTrTraces(chanNum, MTEnum.ApplicationEnum.TransmissionReflection, cComps, trSparam.AppActionClass);
                 }
@@ -279,7 +280,8 @@ namespace AC_MiddleTier.Impl
                     traces.ActionClass = actionClass;
                     trSparam.NumberOfDisplayTrace = 16;
                 }
-                else if (m_ValleNor == MTEnum.ValleNor.Thor)
+                else if (m_ValleNor == MTEnum.ValleNor.Thor || m_ValleNor == MTEnum.ValleNor.Krakatoa ||
+                    m_ValleNor == MTEnum.ValleNor.KittyHawk || m_ValleNor == MTEnum.ValleNor.ONEPort)
                 {
                     ///////////////////////////////////////////////////////
                     // create and set Traces validators

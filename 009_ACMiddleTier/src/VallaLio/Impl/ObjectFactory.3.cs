@@ -29,7 +29,8 @@ namespace AC_MiddleTier.Impl
 
                 TraceCollection trColl = null;
                 // Only these model values set trColl; for any other model it stays null and the
-                // ChanNum assignment below throws, which the catch block logs and rethrows.
+                // ChanNum assignment below throws, which the catch block logs and rethrows. The
+                // driver families (Krakatoa, KittyHawk, ONEPort) get 16 traces, as Hamilton.
                 if (m_ValleNor == MTEnum.ValleNor.Vesuvius ||
                     m_ValleNor == MTEnum.ValleNor.Vulcan)
                 {
@@ -37,7 +38,8 @@ namespace AC_MiddleTier.Impl
                     // foreach below builds one full set of blocks per trace in the collection.
                     trColl = new TraceCollection(16, sysCntrl.ValleNor);
                 }
-                else if (m_ValleNor == MTEnum.ValleNor.Hamilton)
+                else if (m_ValleNor == MTEnum.ValleNor.Hamilton || m_ValleNor == MTEnum.ValleNor.Krakatoa ||
+                    m_ValleNor == MTEnum.ValleNor.KittyHawk || m_ValleNor == MTEnum.ValleNor.ONEPort)
                 {
                     trColl = new TraceCollection(16, sysCntrl.ValleNor);
                 }
