@@ -5880,6 +5880,8 @@ namespace AC_MiddleTierPublic
         /// </summary>
         public enum GraphTypeEnum
         {
+            /// <summary>Below every graph type: the factory builds a scale factor for each from Default up to MaxNumOfEnums.</summary>
+            Default = -1,
             LogMag, 
             /// <summary>
             /// InitialGraphType is an alias of LogMag = 0. It is not a separate format, and a
@@ -6191,7 +6193,6 @@ namespace AC_MiddleTierPublic
             ContourLnGamma,
             ContourSParam,
             DELAY_R_IM_Z,
-            Default,
             Del,
             Electrical_Length,
             ExtendedLogPolar,
