@@ -716,7 +716,6 @@ namespace AC_MiddleTierPublic
             NonLinear,
             Normal,
             PNA_X,
-            S,
             SNA_VNA_SCENARIO,
             SYSTEM_APP,
             ScalarMeasurement,
@@ -730,6 +729,7 @@ namespace AC_MiddleTierPublic
             TransmisionReflection = TRANSMISION_REFLECTION,
             APP_S_PARAMETER = APP_SPARAMETER,
             Imd = IMD,
+            S = TransmissionReflection,
         };
 
         public enum ApplicationDirection

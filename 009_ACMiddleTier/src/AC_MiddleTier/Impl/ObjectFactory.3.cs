@@ -509,7 +509,9 @@ namespace AC_MiddleTier.Impl
                      //since the responses netted.
                   }
                   else if (m_ValleNor == MTEnum.ValleNor.Vesuvius_6800B ||
-                           m_ValleNor == MTEnum.ValleNor.Vesuvius_6700B)
+                           m_ValleNor == MTEnum.ValleNor.Vesuvius_6700B ||
+                           m_ValleNor == MTEnum.ValleNor.Krakatoa || m_ValleNor == MTEnum.ValleNor.KittyHawk ||
+                           m_ValleNor == MTEnum.ValleNor.ONEPort)
                   {
                      // The full chain starts with the block that copies corrected data into the
                      // user data, then time domain and conversion, and only then smoothing and
