@@ -148,9 +148,9 @@ namespace AC_MiddleTier.Impl
         public ILinearSegmentedSweep LinearSegmentedSweep { get; set; }
         public ILogFrequencySweep LogFrequencySweep { get; set; }
         public IPostProcessingParam PostProcessingParam { get; set; }
-        public List<double> FrequencyList { get; set; }
+        public List<double> FrequencyList { get; set; } = new List<double>();
         public List<double> RcvrFrequencyList { get; set; }
-        public List<int> FrequencyIndexes { get; set; }
+        public List<int> FrequencyIndexes { get; set; } = new List<int>();
         public ISparamDataCollection SparamData { get; set; }
         public IRecipOrthoCollection RecipOrthoData { get; set; }
         public ITraceCollection TraceCollection { get; set; }
