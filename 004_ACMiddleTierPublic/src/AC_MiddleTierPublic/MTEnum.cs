@@ -3785,7 +3785,7 @@ namespace AC_MiddleTierPublic
             /// Other spellings of Ch1..Ch16 (and of System, the global channel one past Ch16, which is also
             /// the channel count); each stands for the same channel.
             /// </summary>
-            CHAN_1 = Ch1, Chan0 = Ch1, Channel1 = Ch1, CHANA = Ch1, ChannelOne = Ch1, INPUT_CHA = Ch1, CHANNEL_01 = Ch1, One = Ch1, ChA = Ch1, ChannelA = Ch1, chan01 = Ch1, eChannelA = Ch1, CHAN_ONE = Ch1, ChOne = Ch1, CHANNEL_1 = Ch1, CH_1 = Ch1, Channel_1 = Ch1, CH1 = Ch1, CHAN1 = Ch1, ch1 = Ch1, channelA = Ch1, CHANNEL1 = Ch1, CHANNEL_A = Ch1, CH_A = Ch1, Chan01 = Ch1, Chan1 = Ch1, ChanA = Ch1,
+            CHAN_1 = Ch1, Chan0 = Ch1, InternalUse = Ch1, Channel1 = Ch1, CHANA = Ch1, ChannelOne = Ch1, INPUT_CHA = Ch1, CHANNEL_01 = Ch1, One = Ch1, ChA = Ch1, ChannelA = Ch1, chan01 = Ch1, eChannelA = Ch1, CHAN_ONE = Ch1, ChOne = Ch1, CHANNEL_1 = Ch1, CH_1 = Ch1, Channel_1 = Ch1, CH1 = Ch1, CHAN1 = Ch1, ch1 = Ch1, channelA = Ch1, CHANNEL1 = Ch1, CHANNEL_A = Ch1, CH_A = Ch1, Chan01 = Ch1, Chan1 = Ch1, ChanA = Ch1,
             INPUT_CHB = Ch2, Channel_2 = Ch2, Two = Ch2, CHANNEL_2 = Ch2, Channel2 = Ch2,
             INPUT_CHC = Ch3, Channel_3 = Ch3, Three = Ch3, Channel3 = Ch3, CHANNEL_3 = Ch3,
             INPUT_CHD = Ch4, Channel_4 = Ch4, Four = Ch4, CHANNEL_4 = Ch4, Channel4 = Ch4,
@@ -3803,13 +3803,13 @@ namespace AC_MiddleTierPublic
             INPUT_CHP = Ch16, CHAN_16 = Ch16, Channel_16 = Ch16, ChannelP = Ch16, Sixteen = Ch16, CHANNEL_16 = Ch16, Channel16 = Ch16, Chan16 = Ch16,
             CHAN_17 = System, CHAN_MAX = System, MaxChannel = System, Num = System, ChanGlobal = System, GLOBAL_CHAN = System, MAX_CHANNEL_NUMBER = System, NUMOFCHAN = System, NumOfChannel = System, NumOfValidChannels = System, SystemChannel = System,
             All,
-            All1 = All, AllChannels = All, CH_ALL = All, all_chans = All,
+            All1 = All, InternalGR = All, AllChannels = All, CH_ALL = All, all_chans = All,
             /// <summary>
             /// Other channels and selectors callers name.
             /// </summary>
             AuxChannel, Active, h1A, DSP_ALL, Inactive, A1, A3, B1, B2, B3,
-            ModuleControl, A2, DSP, Grp_2ndTier, SystemTrace, Zero, A, ActiveChannel, Both, IA, InternalGR,
-            InternalUse, Intrinsic, MixerChannel, fact1, m_Gammadion,
+            ModuleControl, A2, DSP, Grp_2ndTier, SystemTrace, Zero, A, ActiveChannel, Both, IA,
+            Intrinsic, MixerChannel, fact1, m_Gammadion,
             ChannelK = Ch11,
         };
 
