@@ -3801,13 +3801,13 @@ namespace AC_MiddleTierPublic
             INPUT_CHN = Ch14, Channel_14 = Ch14, Fourteen = Ch14, CHANNEL_14 = Ch14,
             INPUT_CHO = Ch15, Channel_15 = Ch15, Fifteen = Ch15, CHANNEL_15 = Ch15,
             INPUT_CHP = Ch16, CHAN_16 = Ch16, Channel_16 = Ch16, ChannelP = Ch16, Sixteen = Ch16, CHANNEL_16 = Ch16, Channel16 = Ch16, Chan16 = Ch16,
-            CHAN_17 = System, CHAN_MAX = System, MaxChannel = System, Num = System, ChanGlobal = System, GLOBAL_CHAN = System, MAX_CHANNEL_NUMBER = System, NUMOFCHAN = System, NumOfChannel = System, NumOfValidChannels = System, SystemChannel = System,
+            CHAN_17 = System, CHAN_MAX = System, MaxChannel = System, Num = System, AuxChannel = System, ChanGlobal = System, GLOBAL_CHAN = System, MAX_CHANNEL_NUMBER = System, NUMOFCHAN = System, NumOfChannel = System, NumOfValidChannels = System, SystemChannel = System,
             All,
             All1 = All, InternalGR = All, AllChannels = All, CH_ALL = All, all_chans = All,
             /// <summary>
             /// Other channels and selectors callers name.
             /// </summary>
-            AuxChannel, Active, h1A, DSP_ALL, Inactive, A1, A3, B1, B2, B3,
+            Active, h1A, DSP_ALL, Inactive, A1, A3, B1, B2, B3,
             ModuleControl, A2, DSP, Grp_2ndTier, SystemTrace, Zero, A, ActiveChannel, Both, IA,
             Intrinsic, MixerChannel, fact1, m_Gammadion,
             ChannelK = Ch11,
