@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using AC_MiddleTier;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.VNAException;
+using Xunit;
+
+namespace VnaTests
+{
+    /// <summary>
+    /// The simulated instrument: the start-path data files (HamConfig.xml in simulation mode, the
+    /// simulated receiver data) where the program reads them, then one system control for the class.
+    /// </summary>
+    public class SimulatedInstrumentFixture
+    {
+        public readonly ISystemControl SysCtrl;
+
+        public SimulatedInstrumentFixture()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "VNA.sln")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            string deps = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+                "Rendalor Company", "AC-VNA-Shockline", "Dependencies");
+            Place(Path.Combine(root, "007_SolriFen", "Serialization"), Path.Combine(deps, "Serialization"), "HamConfig*.xml");
+            Place(Path.Combine(root, "008_ACHam", "Dependencies", "DataFiles"), Path.Combine(deps, "DataFiles"), "*.TXT");
+            IObjectFactory factory = RootFactory.Instance.GetFactory("");
+            factory.ValleNor = MTEnum.ValleNor.MS46522;
+            SysCtrl = factory.GetSystemControl("tests");
+        }
+
+        private static void Place(string from, string to, string pattern)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from, pattern))
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
+        }
+    }
+
+    public class MiddleTierTests : IClassFixture<SimulatedInstrumentFixture>
+    {
+        private readonly ISystemControl sysCtrl;
+
+        public MiddleTierTests(SimulatedInstrumentFixture fixture)
+        {
+            sysCtrl = fixture.SysCtrl;
+        }
+
+        [Fact]
+        public void SystemControlInSimulationSetsTheSweep()
+        {
+            Assert.True(sysCtrl.IsSimulationMode);
+            var sweep = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.LinearFrequencySweep.Frequency;
+            sweep.ConfigureStartStopFreq(1e9, 3e9);
+            sweep.NumPoints = 101;
+            Assert.Equal(1e9, sweep.StartFreq);
+            Assert.Equal(3e9, sweep.StopFreq);
+            Assert.Equal(2e9, sweep.CenterFreq);
+            Assert.Equal(2e9, sweep.SpanFreq);
+            Assert.Equal(101, sweep.NumPoints);
+        }
+
+        [Fact]
+        public void PointCountOutOfRangeIsRefused()
+        {
+            var sweep = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.LinearFrequencySweep.Frequency;
+            sweep.NumPoints = 51;
+            Assert.Throws<VNAArgumentException>(() => sweep.NumPoints = 1);
+            Assert.Equal(51, sweep.NumPoints);
+        }
+    }
+}
