@@ -222,7 +222,7 @@ namespace AC_MiddleTier.Impl
 					appObj.RcvrCalModule = trApp.RcvrCalModule;
 
 				}
-                else if (m_ValleNor == ValleNor.NI_UNITY)
+                else // NI_UNITY and the driver families: TransmisionReflection chains a receiver cal block for every model
                 {
                     RcvrCalModule rcvrCalObj=new RcvrCalModule(trApp.AppActionClass);
                     rcvrCalObj.ChannelComponents = appObj;
@@ -288,6 +288,17 @@ namespace AC_MiddleTier.Impl
                         ActionBitField.Flag.SendMeasConfig |
                         ActionBitField.Flag.ClearDataBuffer |
                         ActionBitField.Flag.SendGenChannelConfig));
+                }
+                else
+                {
+                    // The driver families (Krakatoa, KittyHawk, ONEPort) average in the middle
+                    // tier: the same range, and a new factor restarts the sweep and the count.
+                    sParamProcObj.AveragingFactorValidator =
+                        new RangeValidator<int>(new ValidationSpec<int>(1, 4096,
+                        ActionBitField.Flag.SendStopSweep |
+                        ActionBitField.Flag.SendStartSweep |
+                        ActionBitField.Flag.ClearDataBuffer |
+                        ActionBitField.Flag.ResetAvgCount));
                 }
                 //Set the called from
                 sParamProcObj.AveragingFactorValidator.ChannelObjects = appObj;
