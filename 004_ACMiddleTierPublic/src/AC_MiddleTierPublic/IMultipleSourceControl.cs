@@ -67,5 +67,6 @@ namespace AC_MiddleTierPublic
         bool AnyModularBBExtModuleBitOn();
         bool AnyModularMMExtModuleBitOn();
         void TurnSimpleControlFormatOff();
+        MTEnum.PowerCalRefPlane PowerCalRefPlane { get; set; }
     }
 }

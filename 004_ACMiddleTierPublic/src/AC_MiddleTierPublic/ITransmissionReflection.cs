@@ -41,5 +41,8 @@ namespace AC_MiddleTierPublic
         IPulse PulseSetup { get; }
         bool SpectrumAnalysisIsOn { get; }
         IEOOEMeasurement OE2PortMeasurement { get; }
+        IEOOEMeasurement EO2PortMeasurement { get; }
+        IFourPortEOOEMeasurement EO4PortMeasurement { get; }
+        IFourPortEOOEMeasurement OE4PortMeasurement { get; }
     }
 }

@@ -161,6 +161,7 @@ namespace AC_MiddleTierPublic
         AC_MiddleTierPublic.PostProcessing.IImpedanceTransformation ImpedanceTransformation { get; }
         bool IsInModMM { get; }
         IMemoryCollection MemoryCollection { get; }
+        INormalizationCALModule NormalizationCALModule { get; }
     }
 
     /*---------------------------------------------------------------------

@@ -466,5 +466,12 @@ namespace AC_MiddleTierPublic
         bool ResizeWindow { get; set; }
         bool enableGraphicHeader { get; set; }
         IRemoteFastCW RemoteFastCW { get; }
+        int ColorScheme { get; set; }
+        bool ShowTable { get; set; }
+        bool MarkerTableVisible { get; set; }
+        System.Drawing.Point VnaDispPanelToScreen { get; set; }
+        System.Drawing.Size VnaDispPanelSize { get; set; }
+        System.Drawing.Point VnaDispPanel2ToScreen { get; set; }
+        System.Drawing.Size VnaDispPanel2Size { get; set; }
     }
 }

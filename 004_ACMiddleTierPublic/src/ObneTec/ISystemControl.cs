@@ -258,6 +258,10 @@ namespace AC_MiddleTierPublic
         event EventHandler EmbedDeembedRecallEvent;
         void EraseHardwareCal(AC_MiddleTierPublic.MTEnum.HardwareCalModuleToErase moduleType, AC_MiddleTierPublic.MTEnum.ALCCalPortType port);
         ISystemRippleLimitController SystemRippleLimitController { get; }
+        void SetDrawOnIdleFlag(bool flag);
+        Dictionary<int, IEquationEditorSnPData> EESnPFileData { get; }
+        string EquationEditorWarning { get; set; }
+        bool IsInPresetState { get; }
     }
 
     public interface ISystemLimitController
@@ -827,5 +831,6 @@ namespace AC_MiddleTierPublic
         AC_MiddleTierPublic.PostProcessing.IDifferentialAmPm DiffAmPm { get; }
         ISXYResponse SXY { get; }
         string ResponseName { get; }
+        bool ClearCoupledInfo { get; set; }
     }
 }

@@ -36,7 +36,7 @@ namespace AC_MiddleTier.Impl
             }
         }
 
-        internal bool IsInPresetState
+        public bool IsInPresetState
         {
             get
             {

@@ -139,7 +139,7 @@ namespace AC_MiddleTier.Impl
             get { return drawOnIdleFlag; }
         }
 
-        internal void SetDrawOnIdleFlag(bool flag)
+        public void SetDrawOnIdleFlag(bool flag)
         {
             drawOnIdleFlag = flag;
         }

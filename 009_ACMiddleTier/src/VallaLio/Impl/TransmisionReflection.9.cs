@@ -53,5 +53,20 @@ namespace AC_MiddleTier.Impl
                 return this.oe2PortMeasurement;
             }
         }
+        private IEOOEMeasurement eo2PortMeasurement;
+        private IFourPortEOOEMeasurement eo4PortMeasurement, oe4PortMeasurement;
+        /// <summary>The two-port E/O and four-port E/O and O/E measurements of this channel.</summary>
+        public IEOOEMeasurement EO2PortMeasurement
+        {
+            get { return this.eo2PortMeasurement ?? (this.eo2PortMeasurement = new EOOEMeasurement(this.appAction, this.ChannelNumber, MTEnum.OpticalCalType.EOOEMeasurement)); }
+        }
+        public IFourPortEOOEMeasurement EO4PortMeasurement
+        {
+            get { return this.eo4PortMeasurement ?? (this.eo4PortMeasurement = new FourPortEOOEMeasurement(this.appAction, this.ChannelNumber, MTEnum.OpticalCalType.EOOEMeasurement)); }
+        }
+        public IFourPortEOOEMeasurement OE4PortMeasurement
+        {
+            get { return this.oe4PortMeasurement ?? (this.oe4PortMeasurement = new FourPortEOOEMeasurement(this.appAction, this.ChannelNumber, MTEnum.OpticalCalType.EOOEMeasurement)); }
+        }
     }
 }
