@@ -171,7 +171,7 @@ namespace SystemVariables
 		{
 			// Sets the type D multi-standard ZeroMatchTerms. Types F and G are set through
 			// IMultiStandardNetworkExtractionSetup, but type D is set directly.
-			svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.
+			svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.
 				ZeroMatchTerms = value;
 		}
 
@@ -182,7 +182,7 @@ namespace SystemVariables
 			int marker, int port, int reg)
 		{
 			// Only the channel argument matters.
-			return svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.
+			return svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.
 				ZeroMatchTerms;
 		}
 
@@ -257,7 +257,7 @@ namespace SystemVariables
 			// line 2). Type D passes the setup's current ExtractionType instead of a fixed enum
 			// value.
 			svs_set_line_state (channel, (trace-1), svs_rfcalibratorptr(channel).
-				NtwkExtraction.MultiStandardTypeD.ExtractionType, value);
+				NtwkExtraction.MultiStandardTypeD2P.ExtractionType, value);
 		}
 
 		/// <summary>
@@ -271,7 +271,7 @@ namespace SystemVariables
 			// svs_setMSTDDLINESTATE.
 			return svs_get_line_state (channel,
 				(trace-1), svs_rfcalibratorptr(channel).NtwkExtraction.
-				MultiStandardTypeD.ExtractionType);
+				MultiStandardTypeD2P.ExtractionType);
 		}
 
 		//********************************
@@ -324,7 +324,7 @@ namespace SystemVariables
 		{
 			// The subtraction is done in int and then cast to uint. A trace of 0 therefore becomes
 			// uint.MaxValue rather than -1.
-			return svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.
+			return svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.
 				Line[(uint)(trace - 1)].IsMeasured;
 		}
 
@@ -359,7 +359,7 @@ namespace SystemVariables
 			int marker, int port, int reg, bool value)
 		{
 			svs_rfcalibratorptr(channel).
-				NtwkExtraction.MultiStandardTypeD.UseReflectSetup = value;
+				NtwkExtraction.MultiStandardTypeD2P.UseReflectSetup = value;
 		}
 
 		/// <summary>
@@ -370,7 +370,7 @@ namespace SystemVariables
 		{
 			// Only the channel argument matters.
 			return svs_rfcalibratorptr(channel).NtwkExtraction.
-				MultiStandardTypeD.UseReflectSetup;
+				MultiStandardTypeD2P.UseReflectSetup;
 		}
 
 		//********************************
@@ -420,7 +420,7 @@ namespace SystemVariables
 		public bool svs_getMSTDDMEASREFL (int channel, int trace, int marker, int port, int reg)
 		{
 			// Trace, marker and port are ignored.
-			return svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.IsMeasured;
+			return svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.IsMeasured;
 		}
 
 		/// <summary>

@@ -564,11 +564,11 @@ namespace SystemVariables
         {
             // Multi-standard type D exposes ReflectSetup directly, while types F and G are reached
             // through the IMultiStandardNetworkExtractionSetup interface.
-            this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.TypeSelected = (AC_MiddleTierPublic.MTEnum.GeneralizedBStandardType)value;
+            this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.TypeSelected = (AC_MiddleTierPublic.MTEnum.GeneralizedBStandardType)value;
         }
         public int svs_getMSTDDREFLTYPE(int channel, int trace, int marker, int port, int reg)
         {
-            int value = (int)this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.TypeSelected;
+            int value = (int)this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.TypeSelected;
 
             return value;
         }
@@ -601,12 +601,12 @@ namespace SystemVariables
             // trace is a one-based line number. Because (uint)trace - 1 is evaluated in uint
             // arithmetic, trace 2 gives index 1, and trace 0 wraps to 4294967295 under unchecked
             // arithmetic. Callers are expected to pass 1 or more.
-            this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.Line[(uint)trace - 1].LineSelectionSettings.LineThruSelection = (AC_MiddleTierPublic.MTEnum.NtwkExtractionLineReflectType)value;
+            this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.Line[(uint)trace - 1].LineSelectionSettings.LineThruSelection = (AC_MiddleTierPublic.MTEnum.NtwkExtractionLineReflectType)value;
         }
         public int svs_getMSTDDLINESEL(int channel, int trace, int marker, int port, int reg)
         {
             // Must use the same index expression as the setter to read back the same line.
-            int value = (int)this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.Line[(uint)trace - 1].LineSelectionSettings.LineThruSelection;
+            int value = (int)this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.Line[(uint)trace - 1].LineSelectionSettings.LineThruSelection;
 
             return value;
         }

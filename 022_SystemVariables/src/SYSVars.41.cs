@@ -422,7 +422,7 @@ namespace SystemVariables
         public string svs_getMSTDDS1PPATH(int channel, int trace, int marker, int port, int reg)
         {
             string fspec;
-            fspec = this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.S1PModel.FilePathName;
+            fspec = this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.S1PModel.FilePathName;
             return fspec;
         }
         public void svs_setMSTDFS1PPATH(int channel, int trace, int marker, int port, int reg, string value)
@@ -453,7 +453,7 @@ namespace SystemVariables
         {
             string fspec;
             // trace - 1 is cast to uint, so trace 0 becomes 4294967295 rather than -1.
-            fspec = this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.Line[(uint)(trace - 1)].LineSelectionSettings.S2PFilePath;
+            fspec = this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.Line[(uint)(trace - 1)].LineSelectionSettings.S2PFilePath;
             return fspec;
         }
         public void svs_setMSTDFS2PPATH(int channel, int trace, int marker, int port, int reg, string value)
@@ -486,7 +486,7 @@ namespace SystemVariables
         {
             string fspec;
             // Same uint cast as the line getters: trace 1 reads index 0.
-            fspec = this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.PortFileName[(uint)(trace - 1)];
+            fspec = this.svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.PortFileName[(uint)(trace - 1)];
             return fspec;
         }
         public void svs_setMSTDFS2PFILE(int channel, int trace, int marker, int port, int reg, string value)

@@ -427,7 +427,7 @@ return result;
           switch (type)
              {
                      case MTEnum.MultiStandardNtwkExtractionType.Step1D:
-                             svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.Line[(uint)trace-1].LineSelectionSettings.S2PFilePath = value;
+                             svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.Line[(uint)trace-1].LineSelectionSettings.S2PFilePath = value;
                      break;
                      case MTEnum.MultiStandardNtwkExtractionType.Step1F:
                              svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeF.Line[(uint)trace-1].LineSelectionSettings.S2PFilePath = value;
@@ -450,7 +450,7 @@ return result;
           switch (type)
           {
                  case MTEnum.MultiStandardNtwkExtractionType.Step1D:
-                           svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.S1PModel.FilePathName = value;
+                           svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.S1PModel.FilePathName = value;
                  break;
                  case MTEnum.MultiStandardNtwkExtractionType.Step1F:
                            svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeF.ReflectSetup.S1PModel.FilePathName = value;

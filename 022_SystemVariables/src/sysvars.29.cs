@@ -55,13 +55,13 @@ namespace SystemVariables
 				// trace 0, (uint)(0 - 1) becomes 4294967295 in an unchecked context instead of -1,
 				// so the index is very large rather than negative. Every Line-indexed accessor in
 				// this class uses this mapping.
-				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.Line[(uint)(trace - 1)].Length = value;
+				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.Line[(uint)(trace - 1)].Length = value;
 			}
 
 			public double svs_getMSTDDLINELENGTH(int channel, int trace, int marker, int port, int reg)
 			{
                 double d;
-                d = svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.Line[(uint)(trace - 1)].Length;
+                d = svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.Line[(uint)(trace - 1)].Length;
 				return d;
 			}
 
@@ -116,13 +116,13 @@ namespace SystemVariables
 				// The loss value and its reference frequency live together on each line's
 				// LossModel. Changing the line index mapping here without changing
 				// svs_setMSTDDLINEFREQ would pair a loss with another line's frequency.
-				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.Line[(uint)(trace-1)].LossModel.LineLoss = value;
+				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.Line[(uint)(trace-1)].LossModel.LineLoss = value;
 			}
 
 			public double svs_getMSTDDLINELOSS(int channel, int trace, int marker, int port, int reg)
 			{
                 double d;
-                d = svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.Line[(uint)(trace - 1)].LossModel.LineLoss;
+                d = svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.Line[(uint)(trace - 1)].LossModel.LineLoss;
 				return d;
 			}
 
@@ -167,13 +167,13 @@ namespace SystemVariables
 				// This is the reference frequency for the LineLoss set through
 				// svs_setMSTDDLINELOSS on the same trace. The two setters are independent, so
 				// their order does not matter.
-				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.Line[(uint)(trace-1)].LossModel.RefFrequency = value;
+				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.Line[(uint)(trace-1)].LossModel.RefFrequency = value;
 			}
 
 			public double svs_getMSTDDLINEFREQ(int channel, int trace, int marker, int port, int reg)
 			{
                 double d;
-                d = svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.Line[(uint)(trace - 1)].LossModel.RefFrequency;
+                d = svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.Line[(uint)(trace - 1)].LossModel.RefFrequency;
                 return d;
 			}
 
@@ -219,13 +219,13 @@ namespace SystemVariables
 			{
                 // The short, open and load reflect models are shared by the whole extraction and
                 // are not indexed by trace. Any trace number gives the same ReflectSetup value.
-                svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.ShortModel.OffsetLength = (double)value;
+                svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.ShortModel.OffsetLength = (double)value;
 			}
 
 			public double svs_getMSTDDSHORTOFF(int channel, int trace, int marker, int port, int reg)
 			{
                 double d;
-                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.ShortModel.OffsetLength;
+                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.ShortModel.OffsetLength;
 				return d;
 			}
 
@@ -275,13 +275,13 @@ namespace SystemVariables
 			/// </summary>
 			public void svs_setMSTDDSHORTLOSS(int channel, int trace, int marker, int port, int reg, double value)
 			{
-				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.ShortModel.LossModel.LineLoss = (double)value;
+				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.ShortModel.LossModel.LineLoss = (double)value;
 			}
 
 			public double svs_getMSTDDSHORTLOSS(int channel, int trace, int marker, int port, int reg)
 			{
                 double d;
-                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.ShortModel.LossModel.LineLoss;
+                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.ShortModel.LossModel.LineLoss;
 				return d;
 			}
 
@@ -326,13 +326,13 @@ namespace SystemVariables
 			/// </summary>
 			public void svs_setMSTDDSHORTFREQ(int channel, int trace, int marker, int port, int reg, double value)
 			{
-				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.ShortModel.LossModel.RefFrequency = (double)value;
+				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.ShortModel.LossModel.RefFrequency = (double)value;
 			}
 
 			public double svs_getMSTDDSHORTFREQ(int channel, int trace, int marker, int port, int reg)
 			{
                 double d;
-                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.ShortModel.LossModel.RefFrequency;
+                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.ShortModel.LossModel.RefFrequency;
 				return d;
 			}
 
@@ -378,13 +378,13 @@ namespace SystemVariables
 			{
 				// Open standard offset for Type D, taken from the same ReflectSetup as the short
 				// model. Trace is not read.
-				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.OpenModel.OffsetLength = (double)value;
+				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.OpenModel.OffsetLength = (double)value;
 			}
 
 			public double svs_getMSTDDOPENOFF(int channel, int trace, int marker, int port, int reg)
 			{
                 double d;
-                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.OpenModel.OffsetLength;
+                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.OpenModel.OffsetLength;
 				return d;
 			}
 
@@ -431,13 +431,13 @@ namespace SystemVariables
 			/// </summary>
 			public void svs_setMSTDDOPENLOSS(int channel, int trace, int marker, int port, int reg, double value)
 			{
-				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.OpenModel.LossModel.LineLoss = (double)value;
+				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.OpenModel.LossModel.LineLoss = (double)value;
 			}
 
 			public double svs_getMSTDDOPENLOSS(int channel, int trace, int marker, int port, int reg)
 			{
                 double d;
-                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.OpenModel.LossModel.LineLoss;
+                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.OpenModel.LossModel.LineLoss;
 				return d;
 			}
 
@@ -479,13 +479,13 @@ namespace SystemVariables
 
 			public void svs_setMSTDDOPENFREQ(int channel, int trace, int marker, int port, int reg, double value)
 			{
-				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.OpenModel.LossModel.RefFrequency = (double)value;
+				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.OpenModel.LossModel.RefFrequency = (double)value;
 			}
 
 			public double svs_getMSTDDOPENFREQ(int channel, int trace, int marker, int port, int reg)
 			{
                 double d;
-                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.OpenModel.LossModel.RefFrequency;
+                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.OpenModel.LossModel.RefFrequency;
 				return d;
 			}
 
@@ -527,7 +527,7 @@ namespace SystemVariables
 			// Load Reflect S parameters
 			public void svs_setMSTDDLOADOFF(int channel, int trace, int marker, int port, int reg, double value)
 			{
-                ((AC_MiddleTierPublic.PostProcessing.IGeneralizedBStandardModel)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.LoadModel).OffsetLength = (double)value;
+                ((AC_MiddleTierPublic.PostProcessing.IGeneralizedBStandardModel)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.LoadModel).OffsetLength = (double)value;
 			}
 
 			/// <summary>
@@ -539,7 +539,7 @@ namespace SystemVariables
 			public double svs_getMSTDDLOADOFF(int channel, int trace, int marker, int port, int reg)
 			{
                 double d;
-                d = (double)((AC_MiddleTierPublic.PostProcessing.IGeneralizedBStandardModel)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.LoadModel).OffsetLength;
+                d = (double)((AC_MiddleTierPublic.PostProcessing.IGeneralizedBStandardModel)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.LoadModel).OffsetLength;
 				return d;
 			}
 
@@ -592,13 +592,13 @@ namespace SystemVariables
 			{
 				// Resistance and inductance sit directly on the load model, so no model interface
 				// cast is needed, unlike OffsetLength.
-				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.LoadModel.Resistance = (double)value;
+				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.LoadModel.Resistance = (double)value;
 			}
 
 			public double svs_getMSTDDLOADR(int channel, int trace, int marker, int port, int reg)
 			{
                 double d;
-                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.LoadModel.Resistance;
+                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.LoadModel.Resistance;
 				return d;
 			}
 
@@ -643,7 +643,7 @@ namespace SystemVariables
 			/// </summary>
 			public void svs_setMSTDDLOADL(int channel, int trace, int marker, int port, int reg, double value)
 			{
-				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.LoadModel.Inductance = (double)value;
+				svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.LoadModel.Inductance = (double)value;
 			}
 
 		#endregion
@@ -653,7 +653,7 @@ namespace SystemVariables
 			public double svs_getMSTDDLOADL(int channel, int trace, int marker, int port, int reg)
 			{
                 double d;
-                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD.ReflectSetup.LoadModel.Inductance;
+                d = (double)svs_rfcalibratorptr(channel).NtwkExtraction.MultiStandardTypeD2P.ReflectSetup.LoadModel.Inductance;
 				return d;
 			}
 

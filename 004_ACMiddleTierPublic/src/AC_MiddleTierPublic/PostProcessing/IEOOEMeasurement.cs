@@ -79,5 +79,6 @@ namespace AC_MiddleTierPublic.PostProcessing
 		void InitializeFromClone(IEOOEMeasurement clone);
 
 		#endregion Methods
+        bool UseCurrentCal { get; set; }
     }
 }

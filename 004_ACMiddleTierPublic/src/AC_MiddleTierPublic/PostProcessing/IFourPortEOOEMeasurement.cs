@@ -109,5 +109,6 @@ namespace AC_MiddleTierPublic.PostProcessing
 		void InitializeFromClone(IFourPortEOOEMeasurement clone);
 
 		#endregion Methods
+        bool UseCurrentCal { get; set; }
     }
 }

@@ -14,5 +14,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         void SetCalAPort(TransmissionPort port);
         void SetCalBIsUsed(bool val);
         LRXThreePortCalType ThreePortCalType { get; }
+        ILRXSingletonSetup SingletonSetup { get; }
     }
 }
