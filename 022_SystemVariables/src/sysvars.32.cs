@@ -166,12 +166,12 @@ namespace SystemVariables
 		{
 			// Hybrid enhanced match line settings are held per channel calibrator. Trace, marker
 			// and port are ignored, so each channel has one set of these values.
-			svs_rfcalibratorptr((uint)channel).HybridEnhancedMatchCal.TLine.OtherDielectricVal = value;
+			svs_rfcalibratorptr(channel).HybridEnhancedMatchCal.TLine.OtherDielectricVal = value;
 		}
 
 		public double svs_getENHMATTLINEDIELOTHER(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).HybridEnhancedMatchCal.TLine.OtherDielectricVal;
+			double dvalue = svs_rfcalibratorptr(channel).HybridEnhancedMatchCal.TLine.OtherDielectricVal;
 			return dvalue;
 		}
 
@@ -181,51 +181,51 @@ namespace SystemVariables
 		/// </summary>
 		public double svs_getENHMATTLINEDIELVALUE(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).HybridEnhancedMatchCal.TLine.DielectricVal;
+			double dvalue = svs_rfcalibratorptr(channel).HybridEnhancedMatchCal.TLine.DielectricVal;
 			return dvalue;
 		}
 
 		public void svs_setENHMATTLINEFREQ(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).HybridEnhancedMatchCal.TLine.RefFrequency = value;
+			svs_rfcalibratorptr(channel).HybridEnhancedMatchCal.TLine.RefFrequency = value;
 		}
 
 		public double svs_getENHMATTLINEFREQ(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).HybridEnhancedMatchCal.TLine.RefFrequency;
+			double dvalue = svs_rfcalibratorptr(channel).HybridEnhancedMatchCal.TLine.RefFrequency;
 			return dvalue;
 		}
 
 		public void svs_setENHMATTLINEIMPED(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).HybridEnhancedMatchCal.TLine.LineImpedance = value;
+			svs_rfcalibratorptr(channel).HybridEnhancedMatchCal.TLine.LineImpedance = value;
 		}
 
 		public double svs_getENHMATTLINEIMPED(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).HybridEnhancedMatchCal.TLine.LineImpedance;
+			double dvalue = svs_rfcalibratorptr(channel).HybridEnhancedMatchCal.TLine.LineImpedance;
 			return dvalue;
 		}
 
 		public void svs_setENHMATTLINELEN(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).HybridEnhancedMatchCal.TLine.Length = value;
+			svs_rfcalibratorptr(channel).HybridEnhancedMatchCal.TLine.Length = value;
 		}
 
 		public double svs_getENHMATTLINELEN(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).HybridEnhancedMatchCal.TLine.Length;
+			double dvalue = svs_rfcalibratorptr(channel).HybridEnhancedMatchCal.TLine.Length;
 			return dvalue;
 		}
 
 		public void svs_setENHMATTLINELOSS(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).HybridEnhancedMatchCal.TLine.LineLoss = value;
+			svs_rfcalibratorptr(channel).HybridEnhancedMatchCal.TLine.LineLoss = value;
 		}
 
 		public double svs_getENHMATTLINELOSS(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).HybridEnhancedMatchCal.TLine.LineLoss;
+			double dvalue = svs_rfcalibratorptr(channel).HybridEnhancedMatchCal.TLine.LineLoss;
 			return dvalue;
 		}
 
@@ -233,23 +233,23 @@ namespace SystemVariables
 		{
 			// Power sweep alignment values are stored on the channel object itself. Only the
 			// channel argument selects them.
-			svs_channelptr((uint)channel).PowerSweepEde.AlignPointFileVal = value;
+			svs_channelptr(channel).PowerSweepEde.AlignPointFileVal = value;
 		}
 
 		public double svs_getPOWSWEEPEDEFILEVAL(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_channelptr((uint)channel).PowerSweepEde.AlignPointFileVal;
+			double dvalue = svs_channelptr(channel).PowerSweepEde.AlignPointFileVal;
 			return dvalue;
 		}
 
 		public void svs_setPOWSWEEPEDEMEASVAL(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_channelptr((uint)channel).PowerSweepEde.AlignPointMeasVal = value;
+			svs_channelptr(channel).PowerSweepEde.AlignPointMeasVal = value;
 		}
 
 		public double svs_getPOWSWEEPEDEMEASVAL(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_channelptr((uint)channel).PowerSweepEde.AlignPointMeasVal;
+			double dvalue = svs_channelptr(channel).PowerSweepEde.AlignPointMeasVal;
 			return dvalue;
 		}
 
@@ -257,12 +257,12 @@ namespace SystemVariables
 		{
 			// The advanced fast CW setup belongs to the channel's CurrentApplication. These values
 			// therefore follow whichever application is current when the call is made.
-			svs_channelptr((uint)channel).CurrentApplication.AdvancedFastCWSetup.SynchInterval = value;
+			svs_channelptr(channel).CurrentApplication.AdvancedFastCWSetup.SynchInterval = value;
 		}
 
 		public double svs_getAFCWSYNC(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_channelptr((uint)channel).CurrentApplication.AdvancedFastCWSetup.SynchInterval;
+			double dvalue = svs_channelptr(channel).CurrentApplication.AdvancedFastCWSetup.SynchInterval;
 			return dvalue;
 		}
 
@@ -271,7 +271,7 @@ namespace SystemVariables
 			// The value written here is a sample interval, stored as its reciprocal sampling
 			// frequency and cast to UInt64, which drops the fraction. For example, 1e-8 becomes
 			// 100000000 exactly, but 3e-9 gives 333333333.33, which is stored as 333333333.
-			svs_channelptr((uint)channel).CurrentApplication.AdvancedFastCWSetup.ADCFreq = (UInt64)(1 / value);
+			svs_channelptr(channel).CurrentApplication.AdvancedFastCWSetup.ADCFreq = (UInt64)(1 / value);
 		}
 
 		public double svs_getAFCWSAMP(int channel, int trace, int marker, int port, int reg)
@@ -280,7 +280,7 @@ namespace SystemVariables
 			// trip is not always exact. For example, writing 3e-9 stores 333333333 and reads back
 			// as about 3.000000003e-9. A stored frequency of zero makes this double division
 			// return positive infinity.
-			double dvalue = 1.0 / svs_channelptr((uint)channel).CurrentApplication.AdvancedFastCWSetup.ADCFreq;
+			double dvalue = 1.0 / svs_channelptr(channel).CurrentApplication.AdvancedFastCWSetup.ADCFreq;
 			return dvalue;
 		}
 
@@ -324,12 +324,12 @@ namespace SystemVariables
 		{
 			// This stores the desired capture duration as given. No conversion is applied, unlike
 			// the sample interval above.
-			svs_channelptr((uint)channel).CurrentApplication.AdvancedFastCWSetup.DesireCaptureDuration = value;
+			svs_channelptr(channel).CurrentApplication.AdvancedFastCWSetup.DesireCaptureDuration = value;
 		}
 
 		public double svs_getAFCWCAPDUR(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_channelptr((uint)channel).CurrentApplication.AdvancedFastCWSetup.DesireCaptureDuration;
+			double dvalue = svs_channelptr(channel).CurrentApplication.AdvancedFastCWSetup.DesireCaptureDuration;
 			return dvalue;
 		}
 
@@ -338,12 +338,12 @@ namespace SystemVariables
 			// Here trace is 1-based and selects the line device, so trace 1 maps to LRXDevicesNum
 			// index 0. Marker is cast directly to CalNum and selects the calibration subset. Port
 			// and reg are not used.
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MTRLDevice[(LRXDevicesNum)(trace - 1)].LineModel.RefFrequency = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MTRLDevice[(LRXDevicesNum)(trace - 1)].LineModel.RefFrequency = value;
 		}
 
 		public double svs_getMTRLLINEREFFREQ(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MTRLDevice[(LRXDevicesNum)(trace - 1)].LineModel.RefFrequency;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MTRLDevice[(LRXDevicesNum)(trace - 1)].LineModel.RefFrequency;
 			return dvalue;
 		}
 
@@ -359,18 +359,18 @@ namespace SystemVariables
 		{
 			// The line model is cast to ILineReflectCalLineModel to reach Length. The read is
 			// direct, even though the write goes through the helper above.
-			double dvalue = ((ILineReflectCalLineModel)svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MTRLDevice[(LRXDevicesNum)(trace - 1)].LineModel).Length;
+			double dvalue = ((ILineReflectCalLineModel)svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MTRLDevice[(LRXDevicesNum)(trace - 1)].LineModel).Length;
 			return dvalue;
 		}
 
 		public void svs_setMTRLLINELOSS(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MTRLDevice[(LRXDevicesNum)(trace - 1)].LineModel.LineLoss = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MTRLDevice[(LRXDevicesNum)(trace - 1)].LineModel.LineLoss = value;
 		}
 
 		public double svs_getMTRLLINELOSS(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MTRLDevice[(LRXDevicesNum)(trace - 1)].LineModel.LineLoss;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MTRLDevice[(LRXDevicesNum)(trace - 1)].LineModel.LineLoss;
 			return dvalue;
 		}
 
@@ -382,23 +382,23 @@ namespace SystemVariables
 		{
 			// The reflect offset lengths belong to the subset chosen by marker, not to a line
 			// device. Trace is ignored here, unlike in the line model accessors.
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].ReflectComponent.OpenLike.OffsetLength = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].ReflectComponent.OpenLike.OffsetLength = value;
 		}
 
 		public double svs_getMTRLREFLOPENLEN(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].ReflectComponent.OpenLike.OffsetLength;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].ReflectComponent.OpenLike.OffsetLength;
 			return dvalue;
 		}
 
 		public void svs_setMTRLREFLSHORTLEN(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].ReflectComponent.ShortLike.OffsetLength = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].ReflectComponent.ShortLike.OffsetLength = value;
 		}
 
 		public double svs_getMTRLREFLSHORTLEN(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].ReflectComponent.ShortLike.OffsetLength;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].ReflectComponent.ShortLike.OffsetLength;
 			return dvalue;
 		}
 
@@ -406,12 +406,12 @@ namespace SystemVariables
 		{
 			// The threshold is stored as the match model's ElectricalLineDelta. It is one value
 			// per subset and is not indexed by port.
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.ElectricalLineDelta = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.ElectricalLineDelta = value;
 		}
 
 		public double svs_getMTRLMATCHTHRESHOLD(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.ElectricalLineDelta;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.ElectricalLineDelta;
 			return dvalue;
 		}
 
@@ -424,45 +424,45 @@ namespace SystemVariables
 			// Port is translated by svs_ConvertMtrlPort using the channel and the subset before it
 			// indexes Matches. The raw port number is therefore never used as the array index, and
 			// every C, L, length, Z0 and R accessor below depends on the same mapping.
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Capacitance = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Capacitance = value;
 		}
 
 		public double svs_getMTRLMATCHC0(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Capacitance;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Capacitance;
 			return dvalue;
 		}
 
 		public void svs_setMTRLMATCHC1(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Capacitance1 = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Capacitance1 = value;
 		}
 
 		public double svs_getMTRLMATCHC1(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Capacitance1;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Capacitance1;
 			return dvalue;
 		}
 
 		public void svs_setMTRLMATCHC2(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Capacitance2 = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Capacitance2 = value;
 		}
 
 		public double svs_getMTRLMATCHC2(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Capacitance2;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Capacitance2;
 			return dvalue;
 		}
 
 		public void svs_setMTRLMATCHC3(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Capacitance3 = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Capacitance3 = value;
 		}
 
 		public double svs_getMTRLMATCHC3(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Capacitance3;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Capacitance3;
 			return dvalue;
 		}
 
@@ -472,45 +472,45 @@ namespace SystemVariables
 		/// </summary>
 		public void svs_setMTRLMATCHL0(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Inductance0 = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Inductance0 = value;
 		}
 
 		public double svs_getMTRLMATCHL0(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Inductance0;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Inductance0;
 			return dvalue;
 		}
 
 		public void svs_setMTRLMATCHL1(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Inductance1 = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Inductance1 = value;
 		}
 
 		public double svs_getMTRLMATCHL1(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Inductance1;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Inductance1;
 			return dvalue;
 		}
 
 		public void svs_setMTRLMATCHL2(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Inductance2 = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Inductance2 = value;
 		}
 
 		public double svs_getMTRLMATCHL2(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Inductance2;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Inductance2;
 			return dvalue;
 		}
 
 		public void svs_setMTRLMATCHL3(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Inductance3 = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Inductance3 = value;
 		}
 
 		public double svs_getMTRLMATCHL3(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Inductance3;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Inductance3;
 			return dvalue;
 		}
 
@@ -520,45 +520,45 @@ namespace SystemVariables
 		/// </summary>
 		public void svs_setMTRLMATCHLENGTH(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			((ICalModel)svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)]).Length = value;
+			((ICalModel)svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)]).Length = value;
 		}
 
 		public double svs_getMTRLMATCHLENGTH(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = ((ICalModel)svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)]).Length;
+			double dvalue = ((ICalModel)svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)]).Length;
 			return dvalue;
 		}
 
 		public void svs_setMTRLMATCHLENGTH1(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Length1 = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Length1 = value;
 		}
 
 		public double svs_getMTRLMATCHLENGTH1(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Length1;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Length1;
 			return dvalue;
 		}
 
 		public void svs_setMTRLMATCHLENGTH2(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Length2 = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Length2 = value;
 		}
 
 		public double svs_getMTRLMATCHLENGTH2(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Length2;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Length2;
 			return dvalue;
 		}
 
 		public void svs_setMTRLMATCHLENGTH3(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Length3 = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Length3 = value;
 		}
 
 		public double svs_getMTRLMATCHLENGTH3(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Length3;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Length3;
 			return dvalue;
 		}
 
@@ -567,12 +567,12 @@ namespace SystemVariables
 		/// </summary>
 		public void svs_setMTRLMATCHZ0(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].LineImped = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].LineImped = value;
 		}
 
 		public double svs_getMTRLMATCHZ0(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].LineImped;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].LineImped;
 			return dvalue;
 		}
 
@@ -581,12 +581,12 @@ namespace SystemVariables
 		/// </summary>
 		public void svs_setMTRLMATCHR(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Resistance = value;
+			svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Resistance = value;
 		}
 
 		public double svs_getMTRLMATCHR(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[(int)svs_ConvertMtrlPort(channel, marker, port)].Resistance;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.MTRLSubSetCollections[(CalNum)marker].MatchModel.Matches[svs_ConvertMtrlPort(channel, marker, port)].Resistance;
 			return dvalue;
 		}
 
@@ -623,24 +623,24 @@ namespace SystemVariables
 		{
 			// The waveguide parameters sit directly on MTRLParams. They are shared by all subsets
 			// of the channel, and marker is ignored.
-			svs_rfcalibratorptr((uint)channel).MTRLParams.WaveGuideParams.Dieletric = value;
+			svs_rfcalibratorptr(channel).MTRLParams.WaveGuideParams.Dieletric = value;
 		}
 
 		public double svs_getMTRLWGDIELECTRIC(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.WaveGuideParams.Dieletric;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.WaveGuideParams.Dieletric;
 			return dvalue;
 		}
 
 		public void svs_setMTRLWGCUTOFFFREQ(int channel, int trace, int marker, int port, int reg, double value)
 		{
 			// The cutoff frequency is stored per channel, alongside the dielectric value above.
-			svs_rfcalibratorptr((uint)channel).MTRLParams.WaveGuideParams.CutOffFreq = value;
+			svs_rfcalibratorptr(channel).MTRLParams.WaveGuideParams.CutOffFreq = value;
 		}
 
 		public double svs_getMTRLWGCUTOFFFREQ(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = svs_rfcalibratorptr((uint)channel).MTRLParams.WaveGuideParams.CutOffFreq;
+			double dvalue = svs_rfcalibratorptr(channel).MTRLParams.WaveGuideParams.CutOffFreq;
 			return dvalue;
 		}
 
@@ -667,7 +667,7 @@ namespace SystemVariables
 		/// </summary>
 		public void svs_setTRLREFLOPENLEN(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			((ITRXSubSet)((ILineRelfectCalSubSetCollection)svs_rfcalibratorptr((uint)channel).TRXParams.LRXSubSetCollections)[(CalNum)marker]).ReflectComponent.OpenLike.OffsetLength = value;
+			((ITRXSubSet)((ILineRelfectCalSubSetCollection)svs_rfcalibratorptr(channel).TRXParams.LRXSubSetCollections)[(CalNum)marker]).ReflectComponent.OpenLike.OffsetLength = value;
 		}
 
 		public double svs_getTRLREFLOPENLEN(int channel, int trace, int marker, int port, int reg)
@@ -675,18 +675,18 @@ namespace SystemVariables
 			// The TRX subset collection is cast to ILineRelfectCalSubSetCollection so that it can
 			// be indexed by CalNum. The resulting subset is cast to ITRXSubSet to reach its
 			// ReflectComponent. The setter above repeats both casts.
-			double dvalue = ((ITRXSubSet)((ILineRelfectCalSubSetCollection)svs_rfcalibratorptr((uint)channel).TRXParams.LRXSubSetCollections)[(CalNum)marker]).ReflectComponent.OpenLike.OffsetLength;
+			double dvalue = ((ITRXSubSet)((ILineRelfectCalSubSetCollection)svs_rfcalibratorptr(channel).TRXParams.LRXSubSetCollections)[(CalNum)marker]).ReflectComponent.OpenLike.OffsetLength;
 			return dvalue;
 		}
 
 		public void svs_setTRLREFLSHORTLEN(int channel, int trace, int marker, int port, int reg, double value)
 		{
-			((ITRXSubSet)((ILineRelfectCalSubSetCollection)svs_rfcalibratorptr((uint)channel).TRXParams.LRXSubSetCollections)[(CalNum)marker]).ReflectComponent.ShortLike.OffsetLength = value;
+			((ITRXSubSet)((ILineRelfectCalSubSetCollection)svs_rfcalibratorptr(channel).TRXParams.LRXSubSetCollections)[(CalNum)marker]).ReflectComponent.ShortLike.OffsetLength = value;
 		}
 
 		public double svs_getTRLREFLSHORTLEN(int channel, int trace, int marker, int port, int reg)
 		{
-			double dvalue = ((ITRXSubSet)((ILineRelfectCalSubSetCollection)svs_rfcalibratorptr((uint)channel).TRXParams.LRXSubSetCollections)[(CalNum)marker]).ReflectComponent.ShortLike.OffsetLength;
+			double dvalue = ((ITRXSubSet)((ILineRelfectCalSubSetCollection)svs_rfcalibratorptr(channel).TRXParams.LRXSubSetCollections)[(CalNum)marker]).ReflectComponent.ShortLike.OffsetLength;
 			return dvalue;
 		}
 

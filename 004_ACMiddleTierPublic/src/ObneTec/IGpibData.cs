@@ -473,5 +473,13 @@ namespace AC_MiddleTierPublic
         System.Drawing.Size VnaDispPanelSize { get; set; }
         System.Drawing.Point VnaDispPanel2ToScreen { get; set; }
         System.Drawing.Size VnaDispPanel2Size { get; set; }
+        MTEnum.RemoteLanguageSel CmdLanguage { get; set; }
+        bool isDSPDisplay { get; set; }
+        bool CrtDisplayed { get; set; }
+        string CmdPrevious { get; set; }
+        string CmdCurrent { get; set; }
+        MTEnum.MenuEnum CurrentRemoteMenu { get; set; }
+        int ACSwitches { get; set; }
+        System.Threading.ManualResetEvent remoteSetComplete { get; }
     }
 }

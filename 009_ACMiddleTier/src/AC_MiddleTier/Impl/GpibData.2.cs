@@ -1116,5 +1116,22 @@ namespace AC_MiddleTier.Impl
         {
             get { return remoteFastCW; }
         }
+
+        /// <summary>The remote command state the command layer keeps: language, current and
+        /// previous command, remote menu, display and auto-cal switch settings.</summary>
+        public MTEnum.RemoteLanguageSel CmdLanguage { get; set; } = MTEnum.RemoteLanguageSel.Native;
+        public bool isDSPDisplay { get; set; }
+        public bool CrtDisplayed { get; set; } = true;
+        public string CmdPrevious { get; set; } = "";
+        public string CmdCurrent { get; set; } = "";
+        public MTEnum.MenuEnum CurrentRemoteMenu { get; set; }
+        public int ACSwitches { get; set; }
+
+        private readonly System.Threading.ManualResetEvent remotesetcomplete = new System.Threading.ManualResetEvent(false);
+        /// <summary>Set once the system control has put the instrument in or out of remote.</summary>
+        public System.Threading.ManualResetEvent remoteSetComplete
+        {
+            get { return remotesetcomplete; }
+        }
     } // end class GpibData
 }

@@ -555,6 +555,10 @@ namespace AC_MiddleTier.Impl
                     this.gpibInRemote = value;
                     this.DisableFrontPanel(value);
                 }
+                if (this.gpibdata != null)
+                {
+                    this.gpibdata.remoteSetComplete.Set();
+                }
             }
         }
 
