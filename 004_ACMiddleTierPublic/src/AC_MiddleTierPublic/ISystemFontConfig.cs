@@ -40,5 +40,11 @@ namespace AC_MiddleTierPublic
         Font GraticuleMainFont { get; set; }
 
 		#endregion Properties
+        int ChannelTitleFontSize { get; set; }
+        int TraceTitleFontSize { get; set; }
+        int LimitTestResultFontSize { get; set; }
+        int MarkerReadoutFontSize { get; set; }
+        int MarkerTableFontSize { get; set; }
+        int TraceScaleFontSize { get; set; }
     }
 }

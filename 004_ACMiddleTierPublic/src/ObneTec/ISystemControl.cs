@@ -262,6 +262,11 @@ namespace AC_MiddleTierPublic
         Dictionary<int, IEquationEditorSnPData> EESnPFileData { get; }
         string EquationEditorWarning { get; set; }
         bool IsInPresetState { get; }
+        bool IgnoreDataCalcErrors { get; set; }
+        bool OnScreenKeyboardAutoMode { get; set; }
+        bool EnableUIItemsDuringRemote { get; set; }
+        bool DisplayApplicationVisible { get; set; }
+        bool DoTiming { get; set; }
     }
 
     public interface ISystemLimitController

@@ -25,5 +25,18 @@ namespace AC_MiddleTier.Impl
             get { return equationEditorWarning; }
             set { equationEditorWarning = value ?? ""; }
         }
+
+        /// <summary>Settings the remote commands set and read back: data-calculation errors
+        /// ignored, on-screen keyboard auto mode, UI items enabled during remote, display
+        /// application visible; DoTiming switches the StopWatched timing output.</summary>
+        public bool IgnoreDataCalcErrors { get; set; }
+        public bool OnScreenKeyboardAutoMode { get; set; }
+        public bool EnableUIItemsDuringRemote { get; set; }
+        public bool DisplayApplicationVisible { get; set; } = true;
+        public bool DoTiming
+        {
+            get { return AC_MiddleTierPublic.Utilities.StopWatched.doTiming; }
+            set { AC_MiddleTierPublic.Utilities.StopWatched.doTiming = value; }
+        }
     }
 }

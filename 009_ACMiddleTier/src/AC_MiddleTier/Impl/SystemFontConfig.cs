@@ -194,5 +194,14 @@ namespace AC_MiddleTier.Impl
                 graticuleMainFont = clone.GraticuleMainFont;
             }
         }
+
+        /// <summary>The font sizes, in points, that remote commands set and read: each sets a
+        /// new font of the same family and style, so the change event is raised.</summary>
+        public int ChannelTitleFontSize { get { return (int)ChannelTitle.Size; } set { ChannelTitle = new Font(ChannelTitle.FontFamily, value, ChannelTitle.Style); } }
+        public int TraceTitleFontSize { get { return (int)TraceTitle.Size; } set { TraceTitle = new Font(TraceTitle.FontFamily, value, TraceTitle.Style); } }
+        public int LimitTestResultFontSize { get { return (int)LimitTestResult.Size; } set { LimitTestResult = new Font(LimitTestResult.FontFamily, value, LimitTestResult.Style); } }
+        public int MarkerReadoutFontSize { get { return (int)MarkerReadout.Size; } set { MarkerReadout = new Font(MarkerReadout.FontFamily, value, MarkerReadout.Style); } }
+        public int MarkerTableFontSize { get { return (int)MarkerTable.Size; } set { MarkerTable = new Font(MarkerTable.FontFamily, value, MarkerTable.Style); } }
+        public int TraceScaleFontSize { get { return (int)GraticuleMainFont.Size; } set { GraticuleMainFont = new Font(GraticuleMainFont.FontFamily, value, GraticuleMainFont.Style); } }
     }
 }
