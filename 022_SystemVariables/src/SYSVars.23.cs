@@ -170,14 +170,14 @@ namespace SystemVariables
         {
             // The minimum and maximum come from the active channel's configuration, so the channel
             // argument does not select which channel's limits are returned.
-            float result = mts.Configuration.ActiveChannelMinSrcPower;
+            float result = mts.Configuration.MinSrcPower;
             return result;
         }
         public float svs_getMAXSRCPWR(int channel, int trace, int marker, int port, int reg)
         {
             // The maximum and default are cast to float, so any precision in a wider source type
             // is narrowed on read.
-            float result = (float)mts.Configuration.ActiveChannelMaxSrcPower;
+            float result = (float)mts.Configuration.MaxSrcPower;
             return result;
         }
         public float svs_getDFLTSRCPWR(int channel, int trace, int marker, int port, int reg)

@@ -134,5 +134,7 @@ namespace AC_MiddleTierPublic
         bool TriggerIMDStarted { get; set; }
         /// <summary>The trigger type of the trigger source the trigger mode selects.</summary>
         MTEnum.TriggerType ActiveTriggerType { get; }
+        bool isTEBTrigger { get; set; }
+        bool TransferDataOnlyAtSweepEnd { get; set; }
     }
 }

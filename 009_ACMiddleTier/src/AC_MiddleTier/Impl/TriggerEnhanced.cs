@@ -1253,5 +1253,10 @@ namespace AC_MiddleTier.Impl
                 }
             }
         }
+
+        /// <summary>Set by the remote trigger mode command when the trigger comes from the
+        /// test-set's external box (burst mode 1), and the remote data-transfer timing.</summary>
+        public bool isTEBTrigger { get; set; }
+        public bool TransferDataOnlyAtSweepEnd { get; set; }
     }
 }
