@@ -2079,6 +2079,7 @@ namespace AC_MiddleTierPublic
         event EventHandler<TwoParamEventArgs<Color, int>> MemTraceNormalChangeEvent;
         event EventHandler<TwoParamEventArgs<Color, int>> MemTraceInvertChangeEvent;
 
+        System.Collections.Generic.IList<ILimitLineColor> LimitLineColorList { get; }
     }
 
     #endregion //"System Color"

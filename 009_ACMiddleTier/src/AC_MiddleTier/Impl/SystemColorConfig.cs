@@ -71,6 +71,11 @@ namespace AC_MiddleTier.Impl
             get { return limitLineColors; }
         }
 
+        public IList<ILimitLineColor> LimitLineColorList
+        {
+            get { return limitLineColors.ConvertAll(c => (ILimitLineColor)c); }
+        }
+
         public bool IsInvertColor
         {
             get { return isInvertColor; }
