@@ -814,25 +814,25 @@ namespace SystemVariables
 
         public void svs_setRECALLBBIFALC(int channel, int trace, int marker, int port, int reg, string value)
         {
-            this.mts.Diagnostics.HardwareCal.ModularBBIFLevelingAlcCal.LoadCal(value);
+            this.mts.Diagnostics.HardwareCal.ModBBAlcCals.IFLevelingCal.LoadCal(value);
         }
 
 
         public void svs_setSAVEBBIFALC(int channel, int trace, int marker, int port, int reg, string value)
         {
-            this.mts.Diagnostics.HardwareCal.ModularBBIFLevelingAlcCal.SaveCal(value);
+            this.mts.Diagnostics.HardwareCal.ModBBAlcCals.IFLevelingCal.SaveCal(value);
         }
 
 
         public void svs_setRECALLBBRFALC(int channel, int trace, int marker, int port, int reg, string value)
         {
-            this.mts.Diagnostics.HardwareCal.ModularBBRFLevelingAlcCal.LoadCal(value);
+            this.mts.Diagnostics.HardwareCal.ModBBAlcCals.RFLevelingCal.LoadCal(value);
         }
 
 
         public void svs_setSAVEBBRFALC(int channel, int trace, int marker, int port, int reg, string value)
         {
-            this.mts.Diagnostics.HardwareCal.ModularBBRFLevelingAlcCal.SaveCal(value);
+            this.mts.Diagnostics.HardwareCal.ModBBAlcCals.RFLevelingCal.SaveCal(value);
         }
 
         public void svs_setALTTRACENAME(int channel, int trace, int marker, int port, int reg, string value)
