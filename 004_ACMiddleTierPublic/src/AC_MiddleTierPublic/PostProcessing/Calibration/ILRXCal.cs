@@ -51,5 +51,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         
         int NumALRMBands { get; }
         void SetMatchInfoChanged();
+        void SetReflectionTypetoUse(MTEnum.BandNum band, MTEnum.LRXReflectionTypeUse reflectionType);
+        MTEnum.LRXReflectionTypeUse GetReflectionType(MTEnum.BandNum band);
     }
 }

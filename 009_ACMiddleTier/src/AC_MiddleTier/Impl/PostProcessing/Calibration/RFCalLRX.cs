@@ -108,6 +108,20 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 
         public ILRXSubSetCollection LRXSubSetCollections { get { return subSets; } }
 
+        /// <summary>
+        /// The reflection type of one band, set in every calibration subset and read from cal A.
+        /// </summary>
+        public void SetReflectionTypetoUse(BandNum band, LRXReflectionTypeUse reflectionType)
+        {
+            foreach (ILRXSubSet subSet in subSets)
+                subSet.SetReflectionTypetoUse(band, reflectionType);
+        }
+
+        public LRXReflectionTypeUse GetReflectionType(BandNum band)
+        {
+            return subSets[CalNum.CalA].GetReflectionType(band);
+        }
+
         public CalKitConst.LRXWaveGuideKitId WaveGuideKitId
         {
             get { return waveGuideKitId; }
