@@ -754,5 +754,7 @@ namespace AC_MiddleTierPublic.PostProcessing
         IMixerCalPowerSettings MixerRcvrCalPowerSettings { get; }
         IHybridEnhancedMatchCal HybridEnhancedMatchCal { get; }
         MTEnum.HybridCalInputStatus InputHybridEnhancedMatchCalSetupAndPerformCal(string file1Path, string file2Path);
+        void CreateLocalS1PCopy(string fileName, string label, MTEnum.CalMeasurementType calStandard, ref string targetFileName);
+        void CreateLocalS1PCopy(string fileName, string label, string standard, ref string targetFileName);
     }
 }

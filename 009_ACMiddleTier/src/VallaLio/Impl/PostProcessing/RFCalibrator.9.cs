@@ -192,5 +192,23 @@ namespace AC_MiddleTier.Impl.PostProcessing
 			ICommonRFCalParams cal = (ICommonRFCalParams)this.CommonRFAccess;
 			return new ExistingCalInfoDisplay(cal, this.SysCtrl).GetExistingCalInformation(useOhmSymbol, cal);
 		}
+
+		/// <summary>
+		/// Copies an S1P file for a calibration standard to DefaultData\Data\, named from the
+		/// label and the standard (label_standard.s1p), replacing an earlier copy, and hands back
+		/// the copy's path, as the cal kit dialogs do.
+		/// </summary>
+		public void CreateLocalS1PCopy(string fileName, string label, MTEnum.CalMeasurementType calStandard, ref string targetFileName)
+		{
+			CreateLocalS1PCopy(fileName, label, calStandard.ToString(), ref targetFileName);
+		}
+
+		public void CreateLocalS1PCopy(string fileName, string label, string standard, ref string targetFileName)
+		{
+			string target = SysCtrl.SystemPath.DefaultData + "\\Data\\" + label + "_" + standard + ".s1p";
+			AC_MiddleTierPublic.Utilities.HelperClass.DeleteFile(target);
+			System.IO.File.Copy(fileName, target);
+			targetFileName = target;
+		}
 	}
 }
