@@ -37,12 +37,12 @@ namespace SystemVariables
 
                 case ALCBBType.BBIFalc:
                     this.calineffect = CalInEffect.BBIFLevelingAlcCal;
-                    alcCal = mts.Diagnostics.HardwareCal.ModularBBIFLevelingAlcCal;
+                    alcCal = mts.Diagnostics.HardwareCal.ModBBAlcCals.IFLevelingCal;
                     break;
 
                 case ALCBBType.BBRFalc:
                     this.calineffect = CalInEffect.BBRFLevelingAlcCal;
-                    alcCal = mts.Diagnostics.HardwareCal.ModularBBRFLevelingAlcCal;
+                    alcCal = mts.Diagnostics.HardwareCal.ModBBAlcCals.RFLevelingCal;
                     break;
 
             }
@@ -672,11 +672,11 @@ namespace SystemVariables
                     svs_commit();
                     break;
                 case CalInEffect.BBIFLevelingAlcCal:
-                    mts.Diagnostics.HardwareCal.ModularBBIFLevelingAlcCal.AbortCal();
+                    mts.Diagnostics.HardwareCal.ModBBAlcCals.IFLevelingCal.AbortCal();
                     svs_commit();
                     break;
                 case CalInEffect.BBRFLevelingAlcCal:
-                    mts.Diagnostics.HardwareCal.ModularBBRFLevelingAlcCal.AbortCal();
+                    mts.Diagnostics.HardwareCal.ModBBAlcCals.RFLevelingCal.AbortCal();
                     svs_commit();
                     break;
                 case CalInEffect.BBStdAlcCal:
