@@ -92,6 +92,7 @@ namespace AC_Ham
                     revB2 = appFolderName + "\\B2R.TXT";
 
                     difTestClass = new DifTestClass(SystemMode.DIF_USB2OMAP_MODE);
+                    difTestClass.CreateYodaBridge(hamConfig.DataSource, SystemMode.DIF_USB2OMAP_MODE);
                     difTestClass.ImportTraceData(testDataFile, fwdA1, fwdB1, fwdB2, DspConst.PORT_NUM_TYPE.PORT_1);
                     difTestClass.ImportTraceData(revA2, revA2, revB1, revB2, DspConst.PORT_NUM_TYPE.PORT_2);
                     difTestClass.ImportTraceData(testDataFile, fwdA1, fwdB1, fwdB2, DspConst.PORT_NUM_TYPE.PORT_3);

@@ -166,14 +166,12 @@ namespace AC_MiddleTier.Impl
             switch (key)
             {
                 case MTEnum.PortNumberEnum.Port1:
-                case MTEnum.PortNumberEnum.One:
                 case MTEnum.PortNumberEnum.PortOne:
                 case MTEnum.PortNumberEnum.PortNum1:
                 case MTEnum.PortNumberEnum.TestPort1:
                 case MTEnum.PortNumberEnum.PortNumber1:
                     return 0;
                 case MTEnum.PortNumberEnum.Port2:
-                case MTEnum.PortNumberEnum.Two:
                 case MTEnum.PortNumberEnum.PortTwo:
                 case MTEnum.PortNumberEnum.PortNum2:
                 case MTEnum.PortNumberEnum.TestPort2:

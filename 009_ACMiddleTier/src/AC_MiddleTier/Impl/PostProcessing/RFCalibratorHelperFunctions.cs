@@ -165,22 +165,18 @@ namespace AC_MiddleTier.Impl.PostProcessing
             switch (selectedPort)
             {
                 case PortNumberEnum.Port1:
-                case PortNumberEnum.One:
                     port = CalPort.Port1;
                     rtnPort = PortNumberEnum.Port1;
                     break;
                 case PortNumberEnum.Port2:
-                case PortNumberEnum.Two:
                     port = CalPort.Port2;
                     rtnPort = PortNumberEnum.Port2;
                     break;
                 case PortNumberEnum.Port3:
-                case PortNumberEnum.Three:
                     port = CalPort.Port3;
                     rtnPort = PortNumberEnum.Port3;
                     break;
                 case PortNumberEnum.Port4:
-                case PortNumberEnum.Four:
                     port = CalPort.Port4;
                     rtnPort = PortNumberEnum.Port4;
                     break;
