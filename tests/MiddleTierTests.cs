@@ -58,6 +58,16 @@ namespace VnaTests
             Assert.Equal(2e9, sweep.CenterFreq);
             Assert.Equal(2e9, sweep.SpanFreq);
             Assert.Equal(101, sweep.NumPoints);
+
+            // Committed on a started system, the action class builds the 101 frequencies.
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.Commit();
+            for (int i = 0; i < 100 && sweep.FreqList.Count == 0; i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(101, sweep.FrequencyList.Length);
+            Assert.Equal(1e9, sweep.FrequencyList[0]);
+            Assert.Equal(3e9, sweep.FrequencyList[100]);
         }
 
         [Fact]
