@@ -284,14 +284,14 @@ namespace SystemVariables
                 case MTEnum.CalType.ResponseMtrlRefl: 
                     // Subset A is checked first, so if both subsets had the same port selection,
                     // configuration A would receive the setting.
-                    if (cptr.TwoPortCalSubSet[MTEnum.CalNum.A].PortSelection == newport)
+                    if ((MTEnum.CalPort)cptr.TwoPortCalSubSet[MTEnum.CalNum.A].PortSelection == newport)
                     {
                         findit = true;
                     }
                     else
                     {
                         if ((cptr.TwoPortCalSubSet[MTEnum.CalNum.B].IsUsed) &&
-                            (cptr.TwoPortCalSubSet[MTEnum.CalNum.B].PortSelection == newport))
+                            ((MTEnum.CalPort)cptr.TwoPortCalSubSet[MTEnum.CalNum.B].PortSelection == newport))
                         {
                             findit = true;
                             calx = MTEnum.CalXConfig.B;
@@ -331,11 +331,11 @@ namespace SystemVariables
                     // Mixed-mode types list calibration A first, then B only if B is in use, so
                     // the index order is A before B.
                     count = svs_record_orientation_item(count, cptr, calx,
-                        cptr.TwoPortCalSubSet[MTEnum.CalNum.A].PortSelection);
+                        (MTEnum.CalPort)cptr.TwoPortCalSubSet[MTEnum.CalNum.A].PortSelection);
                     if (cptr.TwoPortCalSubSet[MTEnum.CalNum.B].IsUsed)
                     {
                         count = svs_record_orientation_item(count, cptr, MTEnum.CalXConfig.B,
-                        cptr.TwoPortCalSubSet[MTEnum.CalNum.B].PortSelection);
+                        (MTEnum.CalPort)cptr.TwoPortCalSubSet[MTEnum.CalNum.B].PortSelection);
                     }
                     break;
                 case MTEnum.CalType.Response:

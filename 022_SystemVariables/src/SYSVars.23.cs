@@ -251,7 +251,7 @@ namespace SystemVariables
         }
         public float svs_getRPFDEPEXP(int channel, int trace, int marker, int port, int reg)
         {
-            float result = svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferencePortCollection[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].ExponentVal;
+            float result = (float)svs_channelptr(channel).CurrentApplication.ReferencePlane.ReferencePortCollection[(AC_MiddleTierPublic.MTEnum.PortNumberEnum)(port - 1)].ExponentVal;
             return result;
         }
         public void svs_setRPPHASEOFF(int channel, int trace, int marker, int port, int reg, float value)

@@ -756,7 +756,7 @@ namespace SystemVariables
             if( port != 0 )
                 portnum = (MTEnum.PortNumberEnum )(port-1);
             else
-                 portnum = svs_rfcalibratorptr(channel).PortSelection;
+                 portnum = (MTEnum.PortNumberEnum)svs_rfcalibratorptr(channel).PortSelection;
 
             return portnum;
         }

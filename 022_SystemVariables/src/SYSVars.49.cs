@@ -602,9 +602,7 @@ namespace SystemVariables
         private void svs_recallEqnFile(int channel, int trace, string fileName)
         {
             bool isValidEquation = true;
-            // isValidEquation starts as true and is passed by ref. If the parser never clears it,
-            // the recall counts as a success.
-            svs_traceptr(channel, trace).EquationEditorParser.ReadXMLFileEquation(fileName, ref isValidEquation);
+            svs_traceptr(channel, trace).EquationEditorParser.ReadXMLFileEquation(fileName, out isValidEquation, false);
             if (!isValidEquation)
             {
                 throw new System.Exception("Invalid equation file. " + svs_traceptr(channel, trace).EquationEditorParser.GetEquationStatus());

@@ -355,7 +355,7 @@ namespace SystemVariables
             // switch below sees that cal type instead of TwoPortSubset.
             if (ct == AC_MiddleTierPublic.MTEnum.CalType.TwoPortSubset)
             {
-                ct = rfcal.TwoPortCalSubSet[AC_MiddleTierPublic.MTEnum.CalNum.CAL_ONE].CalType;
+                ct = (AC_MiddleTierPublic.MTEnum.CalType)rfcal.TwoPortCalSubSet[AC_MiddleTierPublic.MTEnum.CalNum.CAL_ONE].CalType;
             }
             int runningstep, ctr;
             switch (cm)
@@ -405,7 +405,7 @@ namespace SystemVariables
                 {
                     case AC_MiddleTierPublic.MTEnum.CalType.OnePortSingle:
                         {
-                            if (rfcal.PortSelection == AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1)
+                            if ((AC_MiddleTierPublic.MTEnum.PortNumberEnum)rfcal.PortSelection == AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1)
                             {
                                 usedport = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1;
                                 bbstep = egpcalsteps.doS3LTSBBP1;

@@ -134,8 +134,8 @@ namespace SystemVariables
         public const string rftst = "RF";
         public const string dsptst = "DS";
 
-        readonly int defeqnsrc = 1;
-        readonly int defbandnum = 1;
+        int defeqnsrc = 1;
+        int defbandnum = 1;
         private AC_MiddleTierPublic.ISystemControl mts;
         private egpcalsteps[] EGPcalsteps = new egpcalsteps[32];
         private System.Diagnostics.EventLog MyServiceLog;

@@ -62,7 +62,8 @@ namespace SystemVariables
                                   MTEnum.ALCPartialType.StepAttenuatorsAndCore,
                                   MTEnum.PortNumberEnum.ReceiverA,
                                   MTEnum.PortNumberEnum.ReceiverB,
-                                  MTEnum.LowHighCalBand.Low);
+                                  MTEnum.LowHighCalBand.Low,
+                                  mts.GpibSetup.PowerMeterAddress);
                     break;
 
                 case ALCCalType.ALCHH:

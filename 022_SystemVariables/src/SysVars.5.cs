@@ -992,7 +992,7 @@ namespace SystemVariables
                     outputstr = "";
                     // testName indexes the DiagnosticConstants tables directly, so each table
                     // needs an entry for every SelfTestNameEnum value in use.
-                    PrintoutType orient = DiagnosticConstants.SelfTestPrintoutType[(int)testName];
+                    MTEnum.PrintoutType orient = DiagnosticConstants.SelfTestPrintoutType[(int)testName];
                     Terminator.TerminatorType terminator = DiagnosticConstants.SelfTestTerminator[(int)testName];
 
                     // A blank line separates records, but none comes before the first one.
@@ -1014,19 +1014,19 @@ namespace SystemVariables
                     // Figure out what kind of line this should be:
                     switch (orient)
                     {
-                        case PrintoutType.NOTEST:
+                        case MTEnum.PrintoutType.NOTEST:
                             {
                                 sout.WriteLine(outputstr);
                                 break;
                             }
-                        case PrintoutType.SIMPLE:
+                        case MTEnum.PrintoutType.SIMPLE:
                             {
                                 outputstr += "    Result: ";
                                 outputstr += testValue.ToString();
                                 sout.WriteLine(outputstr);
                                 break;
                             }
-                        case PrintoutType.COMPLEX:
+                        case MTEnum.PrintoutType.COMPLEX:
                         default:
                             {
                                 outputstr += "    Result: ";

@@ -78,7 +78,7 @@ public partial class SYSVars
     public double svs_getPWRSWPFREQ(int channel, int trace, int marker, int port, int reg)
     {
         double ret = 0;
-        AC_MiddleTierPublic.IApplication app;
+        AC_MiddleTierPublic.IChannelAccessPoint app;
         app = svs_appaccessptr(channel);
         // The getter returns FrequencyUsed and does not read back the value given to
         // svs_set_sweptpwrfreq. It reflects whatever frequency the power sweep actually applies.

@@ -809,7 +809,7 @@ public partial class SYSVars
 		}
 
 
-		int channel = mts.ChannelCollection.ActiveChannel.ChannelNumber;
+		int channel = (int)mts.ChannelCollection.ActiveChannel.ChannelNumber;
 		
 		// Hold
 		if (mts.ChannelCollection.ActiveChannel.Hold.Function != HoldFunctionEnum.OFF)
@@ -950,7 +950,7 @@ public partial class SYSVars
 		{
 			// The value is read from the latch whose address is set in svs_latchnumber, which must
 			// be set before reading or writing.
-			mts.Diagnostics.TroubleShooting.LatchControl.ReadLatch((ReadLatchAddressEnum)svs_latchnumber, out svs_latchvalue);
+			mts.Diagnostics.TroubleShooting.LatchControl.ReadLatch((ReadLatchAddressEnum)svs_latchnumber, ref svs_latchvalue);
 			return (int)svs_latchvalue;
 		}//get
 		set

@@ -2,7 +2,6 @@ using System;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Sweep;
-using nineChannel;
 
 namespace SystemVariables
 {

@@ -49,7 +49,7 @@ namespace SystemVariables
         private void svs_SetImpedanceTransformation(int channel, Boolean value) {
             AC_MiddleTierPublic.IChannel channelptr = svs_channelptr(channel);
             BlockifIMDView(channel);
-            AC_MiddleTierPublic.IApplication appaccessptr = svs_appaccessptr(channel);
+            AC_MiddleTierPublic.IChannelAccessPoint appaccessptr = svs_appaccessptr(channel);
             appaccessptr.ImpedanceTransformation.IsApply = value;
          }
 
@@ -670,7 +670,7 @@ namespace SystemVariables
             {
                 var traceCollection = svs_channelptr(channel).CurrentApplication.TraceCollection;
                 AC_MiddleTierPublic.MTEnum.MarkerTypeEnum markerType = traceCollection.ActiveTrace.MarkerCollection.MarkerType;
-                domain = AC_MiddleTierPublic.Utilities.HelperClass.ConvertMarkerTypeToBandedSearchDomain(markerType, ref tmType);
+                domain = AC_MiddleTierPublic.Utilities.HelperClass.ConvertMarkerTypeToBandedSearchDomain(markerType, out tmType);
             }
             else if (domainType == DomainAxisType.DistanceBased)
             {

@@ -543,7 +543,7 @@ namespace SystemVariables
             else if (this.isED2)
                 retval = ((IExternalModuleTestBandEq)((IApplication)this.svs_channelptr(0).TransmisionReflection).TestSet).RFMult;
             else
-                retval = this.svs_mseqn(channel, trace, marker, port).Multiplier;
+                retval = (int)this.svs_mseqn(channel, trace, marker, port).Multiplier;
             return retval;
         }
 

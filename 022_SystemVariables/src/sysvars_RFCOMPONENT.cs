@@ -493,7 +493,7 @@ namespace SystemVariables
             // The kit file can change the line type through ref. The new type is applied even when
             // loading fails, because the exception is thrown only after the line type has been
             // updated.
-            loaded = rfcal.MTRLParams.ReadKitFromXMLFile(calKitFilePath, ref lineType, (CalNum)calnum);
+            loaded = rfcal.MTRLParams.ReadKitFromXMLFile(calKitFilePath, out lineType, (CalNum)calnum);
             if (rfcal.LineType != lineType)
                 rfcal.LineType = lineType;
             if (!loaded) throw new Exception("Error occurred while loading the mTRL cal kit file."); ;

@@ -580,7 +580,7 @@ namespace SystemVariables
 
       public int svs_getMSEQNMULTIPLIER(int channel, int trace, int marker, int port, int reg)
       {
-        int ret = svs_msbandeqn(channel, trace, marker, port, true).Multiplier;
+        int ret = (int)svs_msbandeqn(channel, trace, marker, port, true).Multiplier;
         return (ret);
       }
 

@@ -15917,6 +15917,7 @@ namespace AC_MiddleTierPublic
             TRUE = True,
             TRUE_THRU = TrueThru,
             INTERNAL_THRU = InternalThru,
+            TrueReciprocal = TrueThru,
         };
 
         public enum TwoPortCalType

@@ -741,6 +741,8 @@ namespace AC_MiddleTierPublic
 
         void StoreTraceToMemory();
 
+        void StoreTraceToMemory(MTEnum.MemoryTraceEnum memLoc);
+
         void StoreDataMemMathToMemory();
 
         /// <summary>
