@@ -358,13 +358,13 @@ namespace SystemVariables
 
 		public void svs_setBALANCEDDEVMFGC(int channel, int trace, int marker, int port, int reg, int value) //value svsMIXED_MODE_MFGC
 		{
-			svs_traceptr((short)channel, (short)trace).MFGC.MixedModePortSettings.SetType((MTEnum.MixedModeType)value);
+			((IMFGCMixedModePortSetting)svs_traceptr((short)channel, (short)trace).MFGC.MixedModePortSettings).SetType((MTEnum.MixedModeType)value);
 		}
 
 		public int svs_getBALANCEDDEVMFGC(int channel, int trace, int marker, int port, int reg)
 		{
 			int reg2 = 0; //svsMIXED_MODE_MFGC reg2
-			reg2 = (int)svs_traceptr((short)channel, (short)trace).MFGC.MixedModePortSettings.Type;
+			reg2 = (int)((IMFGCMixedModePortSetting)svs_traceptr((short)channel, (short)trace).MFGC.MixedModePortSettings).Type;
 			return (int)reg2;
 		}
 
@@ -384,7 +384,7 @@ namespace SystemVariables
 
 		public void svs_setMIXEDPARAMDEFMFGC(int channel, int trace, int marker, int port, int reg, int value) //value svsMIXEDTYPE_MFGC
 		{
-			svs_traceptr((short)channel, (short)trace).MFGC.MixedModePortSettings.ResponseType = (MTEnum.MixedModeEnum)value;
+			((IMFGCMixedModePortSetting)svs_traceptr((short)channel, (short)trace).MFGC.MixedModePortSettings).ResponseType = (MTEnum.MixedModeEnum)value;
 		}
 
 		public int svs_getMIXEDPARAMDEFMFGC(int channel, int trace, int marker, int port, int reg)

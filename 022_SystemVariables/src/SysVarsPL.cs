@@ -562,7 +562,7 @@ public partial class SYSVars
     {
         double ret = 0.0;
         int idx;
-        IMemTrace trc;
+        ITrace trc;
         trc = svs_traceptr(channel, trace);
         // The limit line index comes from svs_limlineidx for this channel and trace, not from the
         // marker argument. It must match the index the setter svs_setLimitLineStartX writes to, or
@@ -580,7 +580,7 @@ public partial class SYSVars
     {
         double ret = 0.0;
         int idx;
-        IMemTrace trc;
+        ITrace trc;
         trc = svs_traceptr(channel, trace);
         // X2 is the stop edge and X1 the start edge of the same entry. Both getters must use the
         // same svs_limlineidx lookup so that start and stop describe one line.
@@ -597,7 +597,7 @@ public partial class SYSVars
     {
         double ret = 0.0;
         int idx;
-        IMemTrace trc;
+        ITrace trc;
         trc = svs_traceptr(channel, trace);
         // The marker number picks the limit line here: marker 1 reads entry 0 and marker 3 reads
         // entry 2. Marker 0 gives index -1, which the collection indexer is left to handle.
@@ -614,7 +614,7 @@ public partial class SYSVars
     {
         double ret = 0.0;
         int idx;
-        IMemTrace trc;
+        ITrace trc;
         trc = svs_traceptr(channel, trace);
         // Uses the same marker - 1 rule as the N-line start getter, so marker 2 reads X2 of entry
         // 1.

@@ -151,7 +151,7 @@ namespace AC_MiddleTierPublic
         void RecallChannelSetup(string pathName);
         bool SamplerBounce { get; set; }
         IHandlerSettings IOHSettings { get; set; }
-        MTEnum.ApplicationMeasurementEnum ApplicationMeasurementType { get; }
+        MTEnum.ApplicationMeasurementEnum ApplicationMeasurementType { get; set; }
         MTEnum.DualDrivePorts DualDrivingPorts { get; set; }
         IDictionary<int, string> EquationEditorInvalidChannels { get; }
         ushort SourcePortsBitField { get; }

@@ -743,6 +743,7 @@ namespace AC_MiddleTierPublic.PostProcessing
         void MeasureDeviceMatch(MTEnum.PortNumberEnum port, MTEnum.LRXDevicesNum device);
         void MeasureDeviceLine(MTEnum.TransmissionPort port, MTEnum.LRXDevicesNum device);
         void MeasureMSSSTMatch(MTEnum.PortNumberEnum port);
+        void MeasureMSSSTOffsetShort(MTEnum.PortNumberEnum port, MTEnum.MSSSShortNum shortNum);
         string GetExistingCalInformation(bool useOhmSymbol);
         /// <summary>
         /// The K value that widens the secondary match correction's second-pass gate for a setup

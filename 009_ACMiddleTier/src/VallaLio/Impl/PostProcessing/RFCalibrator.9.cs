@@ -187,6 +187,12 @@ namespace AC_MiddleTier.Impl.PostProcessing
 			this.MSSSTParams.MeasureMSSSTMatch(port);
 		}
 
+		public void MeasureMSSSTOffsetShort(MTEnum.PortNumberEnum port, MTEnum.MSSSShortNum shortNum)
+		{
+			CheckSetupSaved();
+			this.MSSSTParams.MeasureMSSSTOffsetShort(port, shortNum);
+		}
+
 		public string GetExistingCalInformation(bool useOhmSymbol)
 		{
 			ICommonRFCalParams cal = (ICommonRFCalParams)this.CommonRFAccess;
