@@ -54,6 +54,7 @@ namespace AC_MiddleTierPublic
         bool TransmissionMeasure_021 { get; }
         bool TrueBalDiffMeas_043 { get; }
         bool ExpandedIFDigitizerMemory_036 { get; }
+        bool IFDigitizer_035 { get; }
         bool IMDView_044 { get; }
         bool EyeDiagram_047 { get; }
         bool SpectrumAnalysis_049 { get; }

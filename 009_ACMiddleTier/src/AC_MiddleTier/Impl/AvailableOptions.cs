@@ -82,6 +82,7 @@ namespace AC_MiddleTier.Impl
         public bool TransmissionMeasure_021 { get { return false; } }
         public bool TrueBalDiffMeas_043 { get { return false; } }
         public bool ExpandedIFDigitizerMemory_036 { get { return false; } }
+        public bool IFDigitizer_035 { get { return false; } }
         public bool IMDView_044 { get { return false; } }
         public bool EyeDiagram_047 { get { return false; } }
         public bool SpectrumAnalysis_049 { get { return false; } }
