@@ -3802,7 +3802,7 @@ namespace AC_MiddleTierPublic
             INPUT_CHO = Ch15, Channel_15 = Ch15, Fifteen = Ch15, CHANNEL_15 = Ch15,
             INPUT_CHP = Ch16, CHAN_16 = Ch16, Channel_16 = Ch16, ChannelP = Ch16, Sixteen = Ch16, CHANNEL_16 = Ch16, Channel16 = Ch16, Chan16 = Ch16,
             CHAN_17 = System, CHAN_MAX = System, MaxChannel = System, Num = System, AuxChannel = System, ChanGlobal = System, GLOBAL_CHAN = System, MAX_CHANNEL_NUMBER = System, NUMOFCHAN = System, NumOfChannel = System, NumOfValidChannels = System, SystemChannel = System,
-            All,
+            All = System,
             All1 = All, InternalGR = All, AllChannels = All, CH_ALL = All, all_chans = All,
             /// <summary>
             /// Other channels and selectors callers name.
@@ -10356,7 +10356,6 @@ namespace AC_MiddleTierPublic
             INTF,
             Invalid,
             Katana,
-            Krakatoa2Port,
             LegacyPCIModel,
             Luna,
             M9364A,
@@ -10530,6 +10529,7 @@ namespace AC_MiddleTierPublic
             KRAKATOA = Krakatoa,
             VESUVIUS = Vesuvius,
             Krakatoa3PortNA = Krakatoa,
+            Krakatoa2Port = Krakatoa,
             Blackhawk6To20GHzVNA = KittyHawk,
             OnePort = ONEPort,
             KITTY_HAWK = KittyHawk,
