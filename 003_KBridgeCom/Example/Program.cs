@@ -32,6 +32,12 @@ namespace KBridgeCom
                 Check("SetIFBW 10 kHz", Module1.SetIFBW(session, (uint)NativeDriverWrapper.enumIFBandwidth.ae10kHz));
                 Check("SetResponseXY S21", Module1.SetResponseXY(session, 1, 2, 1, 1));
 
+                double[] freqs = new double[points];
+                uint count = points;
+                fixed (double* f = freqs)
+                    Check("GetFrequencyValues", Module1.GetFrequencyValues(session, f, &count));
+                Console.WriteLine("{0} frequencies, {1:G4} Hz .. {2:G4} Hz", count, freqs[0], freqs[count - 1]);
+
                 Check("PrepareForSingleSweep", Module1.PrepareForSingleSweep(session));
                 Check("RestartSweepAndInformComplete", Module1.RestartSweepAndInformComplete(session, 1));
                 ushort complete = 0;
