@@ -30,7 +30,6 @@ namespace KBridgeCom
                 Check("SetStopFrequency 3 GHz", Module1.SetStopFrequency(session, 3e9));
                 Check("SetNumberOfFrequencyPoints", Module1.SetNumberOfFrequencyPoints(session, points));
                 Check("SetIFBW 10 kHz", Module1.SetIFBW(session, (uint)NativeDriverWrapper.enumIFBandwidth.ae10kHz));
-                Check("SetResponseXY S21", Module1.SetResponseXY(session, 1, 2, 1, 1));
 
                 double[] freqs = new double[points];
                 uint count = points;

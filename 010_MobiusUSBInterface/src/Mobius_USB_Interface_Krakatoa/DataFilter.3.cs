@@ -837,6 +837,8 @@ namespace Mobius_USB_Interface_Krakatoa
         /// </summary>
         public virtual void Cleanup()
         {
+            // The fetch thread reads these references: it stops before they are dropped.
+            AbortThread();
             DataBuffer = null;
             traceDataQueue = null;
             q_S21 = null;

@@ -28,6 +28,8 @@ namespace Mobius_USB_Interface_Krakatoa
         // empty the DataBuffer
         public override void Cleanup()
         {
+            // The fetch thread reads these references: it stops before they are dropped.
+            AbortThread();
             // Drops every buffer and queue reference, so each must be reallocated before the next
             // acquisition uses it.
             DataBuffer = null;
