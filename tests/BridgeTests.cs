@@ -1,0 +1,58 @@
+using KBridgeCom;
+using Xunit;
+
+namespace VnaTests
+{
+    /// <summary>
+    /// The bridge makes a system control of its own beside the fixture's: its tests run alone,
+    /// after the classes that run in parallel.
+    /// </summary>
+    [CollectionDefinition("Bridge", DisableParallelization = true)]
+    public class BridgeCollection
+    {
+    }
+
+    /// <summary>
+    /// The automation bridge through KBridgeCom's entry points, as the native driver calls them, on
+    /// the simulated instrument (the fixture places its data files before the bridge reads them).
+    /// </summary>
+    [Collection("Bridge")]
+    public class BridgeTests : IClassFixture<SimulatedInstrumentFixture>
+    {
+        public BridgeTests(SimulatedInstrumentFixture fixture)
+        {
+        }
+
+        [Fact]
+        public unsafe void SessionSetsTheSweepAndReadsItBack()
+        {
+            uint session = 0;
+            Assert.Equal(0, Module1.Initialize(0, 1, 0, &session));
+            try
+            {
+                Assert.Equal(0, Module1.SetStartFrequency(session, 1e9));
+                Assert.Equal(0, Module1.SetStopFrequency(session, 3e9));
+                Assert.Equal(0, Module1.SetNumberOfFrequencyPoints(session, 101));
+
+                double[] freqs = new double[101];
+                uint count = (uint)freqs.Length;
+                fixed (double* f = freqs)
+                    Assert.Equal(0, Module1.GetFrequencyValues(session, f, &count));
+                Assert.Equal(101u, count);
+                Assert.Equal(1e9, freqs[0]);
+                Assert.Equal(3e9, freqs[100]);
+            }
+            finally
+            {
+                Module1.ShutDownApp(session);
+            }
+        }
+
+        [Fact]
+        public void UnknownSessionIsAnsweredSessionNotFound()
+        {
+            // 1102: the bridge's SessionNotFound status.
+            Assert.Equal(1102, Module1.SetStartFrequency(12345, 1e9));
+        }
+    }
+}
