@@ -6,7 +6,8 @@ namespace KBridgeCom
     /// <summary>
     /// The bridge example: the native driver's part, one KBridgeCom entry point a step, on the
     /// simulated instrument (HamConfig.xml with useSimulatedData true, see the README). It opens a
-    /// session, sets a sweep, triggers it, reads the S21 data back and closes the session.
+    /// session, sets a sweep, reads its frequency list back, triggers it, reads the S-parameter data
+    /// back and closes the session.
     /// </summary>
     internal static unsafe class Program
     {
