@@ -6,7 +6,8 @@ namespace KBridgeCom
     /// <summary>
     /// The bridge example: the native driver's part, one KBridgeCom entry point a step, on the
     /// simulated instrument (HamConfig.xml with useSimulatedData true, see the README). It opens a
-    /// session, sets a sweep, triggers it, reads the S21 data back and closes the session.
+    /// session, sets a sweep, reads its frequency list back, triggers it, reads the S-parameter data
+    /// back and closes the session.
     /// </summary>
     internal static unsafe class Program
     {
@@ -30,7 +31,12 @@ namespace KBridgeCom
                 Check("SetStopFrequency 3 GHz", Module1.SetStopFrequency(session, 3e9));
                 Check("SetNumberOfFrequencyPoints", Module1.SetNumberOfFrequencyPoints(session, points));
                 Check("SetIFBW 10 kHz", Module1.SetIFBW(session, (uint)NativeDriverWrapper.enumIFBandwidth.ae10kHz));
-                Check("SetResponseXY S21", Module1.SetResponseXY(session, 1, 2, 1, 1));
+
+                double[] freqs = new double[points];
+                uint count = points;
+                fixed (double* f = freqs)
+                    Check("GetFrequencyValues", Module1.GetFrequencyValues(session, f, &count));
+                Console.WriteLine("{0} frequencies, {1:G4} Hz .. {2:G4} Hz", count, freqs[0], freqs[count - 1]);
 
                 Check("PrepareForSingleSweep", Module1.PrepareForSingleSweep(session));
                 Check("RestartSweepAndInformComplete", Module1.RestartSweepAndInformComplete(session, 1));
