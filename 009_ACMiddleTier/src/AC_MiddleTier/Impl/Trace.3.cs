@@ -272,7 +272,7 @@ namespace AC_MiddleTier.Impl
                     {
                         if (AssignBufferIfInHold())
                         {
-                            ChannelPostProcessingCollection.Instance[ActionClass.ChannelNumber].ProcessingAppObjects[ActionClass.AppName].SParameter.AddToProcessQueue(false);
+                            ((SystemControl)SysCtrl).PostProcessingCollection[ActionClass.ChannelNumber].ProcessingAppObjects[ActionClass.AppName].SParameter.AddToProcessQueue(false);
                         }
                     }
                     if (MFGC != null)
@@ -707,7 +707,7 @@ namespace AC_MiddleTier.Impl
                         }
                         else
                         {
-                            ChannelPostProcessingCollection.Instance[ActionClass.ChannelNumber].ProcessingAppObjects[ActionClass.AppName].SParameter.AddToProcessQueue(false);
+                            ((SystemControl)SysCtrl).PostProcessingCollection[ActionClass.ChannelNumber].ProcessingAppObjects[ActionClass.AppName].SParameter.AddToProcessQueue(false);
                         }                                       
                         AssignBufferIfInHold();
 
