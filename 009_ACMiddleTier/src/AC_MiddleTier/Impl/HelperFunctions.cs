@@ -827,7 +827,19 @@ namespace AC_MiddleTier.Impl
                 case MTEnum.GraphTypeEnum.CircularNFMag:
                     grpType = MTEnum.GraphTypeGroup.Prime;
                     break;
+                // The display formats (LogMag up to LastGraphType): the Smith and polar ones are
+                // circular, the two-value ones double rectangular, the rest rectangular.
+                case MTEnum.GraphTypeEnum.LogMagAndPhase:
+                case MTEnum.GraphTypeEnum.LinMagAndPhase:
+                case MTEnum.GraphTypeEnum.RealAndImag:
+                case MTEnum.GraphTypeEnum.ImpedanceRealImag:
+                    grpType = MTEnum.GraphTypeGroup.DoubleRectGraph;
+                    break;
                 default:
+                    if (type >= MTEnum.GraphTypeEnum.StartCircular && type <= MTEnum.GraphTypeEnum.LastCircularGraphType)
+                        grpType = MTEnum.GraphTypeGroup.CircularGraph;
+                    else if (type >= MTEnum.GraphTypeEnum.LogMag && type < MTEnum.GraphTypeEnum.LastGraphType)
+                        grpType = MTEnum.GraphTypeGroup.RectangularGraph;
                     break;
             }
             return grpType;

@@ -674,6 +674,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 switch (GraphType)
                 {
                     // Formats that plot only the real array fill upperValue only.
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMag:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearMagnitude:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagnitude:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SWR:
