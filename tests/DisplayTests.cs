@@ -1,12 +1,18 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using AC_DisplayControl;
 using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
 using NationalInstruments.UI.WindowsForms;
 using PulseGraphUI;
 using Xunit;
+
+// The simulated instrument is one system control per process: test classes that reach it through
+// SimulatedInstrumentFixture (MiddleTierTests, MarkerTableTests) must not build or drive it side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace VnaTests
 {
@@ -136,6 +142,94 @@ namespace VnaTests
             Assert.False(display.IsChannelMaxMode);
             Assert.Equal(1, restored);
             Assert.Equal(new[] { new Rectangle(0, 0, 200, 300), new Rectangle(200, 0, 200, 300) }, Shown(display));
+        }
+    }
+
+    /// <summary>
+    /// The marker table as MainForm feeds it (the system control's channels and marker controller),
+    /// on the simulated instrument, with known final data on the active trace.
+    /// </summary>
+    public class MarkerTableTests : IClassFixture<SimulatedInstrumentFixture>
+    {
+        private readonly ISystemControl sysCtrl;
+
+        public MarkerTableTests(SimulatedInstrumentFixture fixture)
+        {
+            sysCtrl = fixture.SysCtrl;
+        }
+
+        /// <summary>
+        /// Sweeps 1-3 GHz on the active channel, holds it, and gives its active trace the final
+        /// data -0.5 x point number through the trace's own setter; runs the check with marker 1.
+        /// </summary>
+        private void WithKnownTrace(Action<AC_MiddleTierPublic.Sweep.IFrequencySweep, AC_MiddleTierPublic.ITrace, IMarker> check)
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            AC_MiddleTierPublic.IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;
+            var sweep = channel.CurrentApplication.LinearFrequencySweep.Frequency;
+            sweep.ConfigureStartStopFreq(1e9, 3e9);
+            sweep.NumPoints = 101;
+            channel.CurrentApplication.Commit();
+            sysCtrl.CheckSystemAndActiveChanLocalActionAndWait(channel.ChannelNumber);
+            sysCtrl.HoldSetup[channel.ChannelNumber].HoldChannel();
+            AC_MiddleTierPublic.ITrace trace = channel.CurrentApplication.TraceCollection.ActiveTrace;
+            IMarker marker = trace.MarkerCollection[MTEnum.MarkerEnum.Mkr1];
+            try
+            {
+                int points = trace.InOutDataAfterMFGC.Count;
+                // A sweep sizes the final data to its points; none has run on the held channel.
+                if (trace.FinalData.NumPoints < points)
+                    trace.FinalData.NumPoints = points;
+                float[] data = new float[2 * points];
+                for (int i = 0; i < points; i++)
+                    data[2 * i] = -0.5f * i;
+                trace.SetTraceFinalData(data);
+                check(sweep, trace, marker);
+            }
+            finally
+            {
+                marker.IsOn = false;
+                sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
+            }
+        }
+
+        private string[] Lines(MarkerTable table)
+        {
+            table.UpdateTable();
+            return ((ListBox)table.Controls[0]).Items.Cast<string>().ToArray();
+        }
+
+        [Fact]
+        public void MarkerOnAKnownPointListsThatPointsStimulusAndResponse()
+        {
+            WithKnownTrace((sweep, trace, marker) =>
+            {
+                var table = new MarkerTable { ChannelCollection = sysCtrl.ChannelCollection, MkrTable = sysCtrl.MarkerController };
+                Assert.Empty(Lines(table));
+
+                marker.MarkerPosition = sweep.FreqList[10];
+                Assert.Equal(10f, marker.MarkerDataPointValue);
+                Assert.Equal(-5f, marker.UpperMarkerValue);
+                string line = Assert.Single(Lines(table));
+                Assert.Contains(UnitConversion.GetAppropDisplayValueAndUnitsTrimZero(sweep.FreqList[10], Terminator.TerminatorType.HzTerm) + " -5 ", line);
+
+                marker.IsOn = false;
+                Assert.Empty(Lines(table));
+            });
+        }
+
+        [Fact]
+        public void MarkerPlacedPastTheStopReadsTheLastPoint()
+        {
+            WithKnownTrace((sweep, trace, marker) =>
+            {
+                marker.MarkerPosition = 9e9;
+                int last = sweep.FrequencyList.Length - 1;
+                Assert.Equal(last, marker.MarkerDataPointValue);
+                Assert.Equal(sweep.StopFreq, marker.MarkerPosition);
+                Assert.Equal(-0.5f * last, marker.UpperMarkerValue);
+            });
         }
     }
 }
