@@ -160,9 +160,9 @@ namespace VnaTests
 
         /// <summary>
         /// Sweeps 1-3 GHz on the active channel, holds it, and gives its active trace the final
-        /// data -0.5 x point number through the trace's own setter; runs the check with marker 1.
+        /// data -0.5 times the point number through the trace's own setter; runs the check with marker 1.
         /// </summary>
-        private void WithKnownTrace(Action<AC_MiddleTierPublic.Sweep.IFrequencySweep, AC_MiddleTierPublic.ITrace, IMarker> check)
+        private void WithKnownTrace(Action<AC_MiddleTierPublic.Sweep.IFrequencySweep, IMarker> check)
         {
             sysCtrl.StartSystem();
             sysCtrl.InitializationPhase = false;
@@ -185,7 +185,7 @@ namespace VnaTests
                 for (int i = 0; i < points; i++)
                     data[2 * i] = -0.5f * i;
                 trace.SetTraceFinalData(data);
-                check(sweep, trace, marker);
+                check(sweep, marker);
             }
             finally
             {
@@ -203,7 +203,7 @@ namespace VnaTests
         [Fact]
         public void MarkerOnAKnownPointListsThatPointsStimulusAndResponse()
         {
-            WithKnownTrace((sweep, trace, marker) =>
+            WithKnownTrace((sweep, marker) =>
             {
                 var table = new MarkerTable { ChannelCollection = sysCtrl.ChannelCollection, MkrTable = sysCtrl.MarkerController };
                 Assert.Empty(Lines(table));
@@ -222,7 +222,7 @@ namespace VnaTests
         [Fact]
         public void MarkerPlacedPastTheStopReadsTheLastPoint()
         {
-            WithKnownTrace((sweep, trace, marker) =>
+            WithKnownTrace((sweep, marker) =>
             {
                 marker.MarkerPosition = 9e9;
                 int last = sweep.FrequencyList.Length - 1;
