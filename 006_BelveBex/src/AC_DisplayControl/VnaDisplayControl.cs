@@ -16,16 +16,16 @@ namespace AC_DisplayControl
     }
 
     /// <summary>The display channels Ch1 to Ch16 of one display control and which one is active.</summary>
-    public class DisplayChannelCollection : IEnumerable<DisplayChannel>
+    public class DisplayChannelCollection : IEnumerable<ChannelControl>
     {
-        private readonly List<DisplayChannel> channels = new List<DisplayChannel>();
+        private readonly List<ChannelControl> channels = new List<ChannelControl>();
         private MTEnum.ChannelEnum activeChannel = MTEnum.ChannelEnum.Ch1;
 
         internal DisplayChannelCollection()
         {
             for (MTEnum.ChannelEnum ch = MTEnum.ChannelEnum.Ch1; ch <= MTEnum.ChannelEnum.Ch16; ch++)
             {
-                DisplayChannel channel = new DisplayChannel(ch);
+                ChannelControl channel = new ChannelControl(ch);
                 channel.Clicked = c => SetActiveChannel(c.ChannelId);
                 channels.Add(channel);
             }
@@ -52,7 +52,7 @@ namespace AC_DisplayControl
 
         public IChannel GetActiveChannel() { return channels[(int)activeChannel]; }
 
-        public IEnumerator<DisplayChannel> GetEnumerator() { return channels.GetEnumerator(); }
+        public IEnumerator<ChannelControl> GetEnumerator() { return channels.GetEnumerator(); }
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
@@ -133,7 +133,7 @@ namespace AC_DisplayControl
         private void LayoutChannels()
         {
             Rectangle[] panes = PaneRectangles(channelLayout, ClientRectangle);
-            foreach (DisplayChannel channel in channelCollection)
+            foreach (ChannelControl channel in channelCollection)
             {
                 int i = (int)channel.ChannelId;
                 if (IsChannelMaxMode)
@@ -160,7 +160,7 @@ namespace AC_DisplayControl
         /// <summary>Puts the display channels in this control.</summary>
         public void SetParent()
         {
-            foreach (DisplayChannel channel in channelCollection)
+            foreach (ChannelControl channel in channelCollection)
                 if (channel.Parent != this)
                     Controls.Add(channel);
             LayoutChannels();
@@ -169,7 +169,7 @@ namespace AC_DisplayControl
         /// <summary>Takes the display channels out of this control.</summary>
         public void UnSetParent()
         {
-            foreach (DisplayChannel channel in channelCollection)
+            foreach (ChannelControl channel in channelCollection)
                 Controls.Remove(channel);
         }
 
@@ -215,7 +215,7 @@ namespace AC_DisplayControl
             set
             {
                 BackColor = value;
-                foreach (DisplayChannel channel in channelCollection)
+                foreach (ChannelControl channel in channelCollection)
                     channel.BackColor = value;
             }
         }
@@ -226,7 +226,7 @@ namespace AC_DisplayControl
             set
             {
                 channelInfoFont = value;
-                foreach (DisplayChannel channel in channelCollection)
+                foreach (ChannelControl channel in channelCollection)
                     channel.Font = value;
             }
         }

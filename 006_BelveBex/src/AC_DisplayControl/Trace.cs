@@ -62,15 +62,36 @@ namespace AC_DisplayControl
         void ShowCursor();
     }
 
-    public class DisplayTrace : ITrace
+    /// <summary>
+    /// A trace as the display holds and draws it: what the GUI sets through <see cref="ITrace"/>,
+    /// and the pane's rendering resources, scaling and sub-channel that the drawing classes use.
+    /// </summary>
+    public class Trace : ITrace
     {
-        private DisplayTrace subTrace;
+        private Trace subTrace;
 
-        public DisplayTrace(MTEnum.TraceEnum traceId)
+        public Trace(MTEnum.TraceEnum traceId)
         {
             TraceId = traceId;
             TraceInfoString = new TraceInfo();
             IsCursorShown = true;
+            Scaling = new BasicScaling(this);
+        }
+
+        /// <summary>The device and drawing areas of the pane that shows this trace.</summary>
+        internal IRenderingSources RenderingResources { get; set; }
+        /// <summary>Maps this trace's data onto its grid.</summary>
+        internal Scaling Scaling { get; private set; }
+        internal SingleSubChannelControl SubChannel { get; set; }
+        internal TraceState State { get; set; }
+        public int NumberOfDivision { get; set; } = 10;
+        /// <summary>Whether the pane shows an upper and a lower graph (the <see cref="SubTrace"/>).</summary>
+        public bool IsDualAxisDisplay { get; set; }
+
+        /// <summary>Tells the listeners that the reference line now stands on another division.</summary>
+        internal void FireReferencePositionChangedEvent(int referencePosition)
+        {
+            ReferencePositionChanged?.Invoke(this, new ReferencePostionIndicatorChangedEvent(referencePosition));
         }
 
         public event EventHandler ReferenceLevelChanged;
@@ -78,7 +99,7 @@ namespace AC_DisplayControl
 
         public MTEnum.TraceEnum TraceId { get; private set; }
         public TraceInfo TraceInfoString { get; set; }
-        public ITrace SubTrace { get { return subTrace ?? (subTrace = new DisplayTrace(TraceId)); } }
+        public ITrace SubTrace { get { return subTrace ?? (subTrace = new Trace(TraceId)); } }
         public string TraceName { get; set; }
         public Color Color { get; set; }
         public MTEnum.GraphTypeEnum CurrentGraphType { get; set; }
@@ -144,7 +165,7 @@ namespace AC_DisplayControl
 
     public class DisplayTraceCollection : ITraceCollection
     {
-        private readonly List<DisplayTrace> traces = new List<DisplayTrace>();
+        private readonly List<Trace> traces = new List<Trace>();
 
         public DisplayTraceCollection(int count)
         {
@@ -171,7 +192,7 @@ namespace AC_DisplayControl
         /// <summary>Adds or drops traces at the end so that the collection holds count traces.</summary>
         internal void SetCount(int count)
         {
-            while (traces.Count < count) traces.Add(new DisplayTrace((MTEnum.TraceEnum)traces.Count));
+            while (traces.Count < count) traces.Add(new Trace((MTEnum.TraceEnum)traces.Count));
             if (traces.Count > count) traces.RemoveRange(count, traces.Count - count);
             if ((int)ActiveTraceNum >= count) ActiveTraceNum = MTEnum.TraceEnum.Tr1;
         }

@@ -60,14 +60,14 @@ namespace AC_DisplayControl
         void SetTraceNormal();
     }
 
-    public class DisplayChannel : Control, IChannel
+    public class ChannelControl : Control, IChannel
     {
         private readonly DisplayTraceCollection traces = new DisplayTraceCollection(1);
         private MTEnum.TraceEnum largestTraceNumber = MTEnum.TraceEnum.Tr1;
         private bool traceMax;
         private bool active;
 
-        public DisplayChannel(MTEnum.ChannelEnum channelId)
+        public ChannelControl(MTEnum.ChannelEnum channelId)
         {
             ChannelId = channelId;
             ChannelInfo = new ChannelInfoType();
@@ -144,7 +144,7 @@ namespace AC_DisplayControl
         }
 
         /// <summary>Set by the channel collection: a click makes this channel the active one.</summary>
-        internal Action<DisplayChannel> Clicked;
+        internal Action<ChannelControl> Clicked;
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
