@@ -46,6 +46,8 @@ namespace AC_DisplayControl
         int NumPoint { get; set; }
         MTEnum.SweepTypeEnum SweepType { get; set; }
         MTEnum.SegSweepType SegSweepType { get; set; }
+        /// <summary>Whether the sweep stays on one frequency.</summary>
+        bool IsCwMode { get; set; }
         ILogFrequencySweep LogSweep { get; set; }
         List<double> FrequencyList { get; set; }
         List<int> FrequencyIndexes { get; set; }
@@ -62,13 +64,14 @@ namespace AC_DisplayControl
 
     public class ChannelControl : Control, IChannel
     {
-        private readonly DisplayTraceCollection traces = new DisplayTraceCollection(1);
+        private readonly DisplayTraceCollection traces;
         private MTEnum.TraceEnum largestTraceNumber = MTEnum.TraceEnum.Tr1;
         private bool traceMax;
         private bool active;
 
         public ChannelControl(MTEnum.ChannelEnum channelId)
         {
+            traces = new DisplayTraceCollection(1, this);
             ChannelId = channelId;
             ChannelInfo = new ChannelInfoType();
             ChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.R1C1;
@@ -104,6 +107,7 @@ namespace AC_DisplayControl
         public int NumPoint { get; set; }
         public MTEnum.SweepTypeEnum SweepType { get; set; }
         public MTEnum.SegSweepType SegSweepType { get; set; }
+        public bool IsCwMode { get; set; }
         public ILogFrequencySweep LogSweep { get; set; }
         public List<double> FrequencyList { get; set; }
         public List<int> FrequencyIndexes { get; set; }

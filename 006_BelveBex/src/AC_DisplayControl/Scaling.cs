@@ -68,6 +68,20 @@ namespace AC_DisplayControl
             Rectangle grid = rc.RectCalculator.GetTraceDrawReferenceRectangle(hostTrace.IsDualAxisDisplay);
             return hostTrace.Scaling.DataPointToScreenPoint(grid, index, y);
         }
+
+        /// <summary>A line through the points, in the host control's coordinates.</summary>
+        public static void DrawLines(Device device, Color color, float width, params PointF[] points)
+        {
+            if (points.Length < 2)
+                return;
+            using (Line line = new Line(device))
+            {
+                line.Width = width;
+                line.Begin();
+                line.Draw(Array.ConvertAll(points, p => new Microsoft.DirectX.Vector2(p.X, p.Y)), color);
+                line.End();
+            }
+        }
     }
 
     /// <summary>

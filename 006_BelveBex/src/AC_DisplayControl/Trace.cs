@@ -76,6 +76,9 @@ namespace AC_DisplayControl
             TraceInfoString = new TraceInfo();
             IsCursorShown = true;
             Scaling = new BasicScaling(this);
+            LimitLineController = new LimitLine.LimitLineController(this);
+            for (MTEnum.MemoryTraceEnum memTrace = MTEnum.MemoryTraceEnum.Mem1; memTrace <= MTEnum.MemoryTraceEnum.Mem20; memTrace++)
+                MemoryTraceColor[memTrace] = MTConstants.DfltMemoryTraceColor[(int)memTrace % MTConstants.DfltMemoryTraceColor.Length];
         }
 
         /// <summary>The device and drawing areas of the pane that shows this trace.</summary>
@@ -87,6 +90,20 @@ namespace AC_DisplayControl
         public int NumberOfDivision { get; set; } = 10;
         /// <summary>Whether the pane shows an upper and a lower graph (the <see cref="SubTrace"/>).</summary>
         public bool IsDualAxisDisplay { get; set; }
+        /// <summary>The channel that shows this trace.</summary>
+        public IChannel ChannelController { get; set; }
+        public MTEnum.TDModeEnum TimeDomainMode { get; set; }
+        public MTEnum.WindowSizeEnum WindowSizeOption { get; set; }
+        /// <summary>Width of the drawn line; 0 draws a plain one-pixel line.</summary>
+        public int TraceThickness { get; set; }
+        /// <summary>Samples in one eye diagram segment.</summary>
+        public int NumEyePlottingPoints { get; set; }
+        public MTEnum.SignalingFormat SignalingFormat { get; set; }
+        /// <summary>The trace's memories by slot, and the colour each slot is drawn in.</summary>
+        public IDictionary<MTEnum.MemoryTraceEnum, ITraceMemory> TraceMemories { get; set; }
+        public Dictionary<MTEnum.MemoryTraceEnum, Color> MemoryTraceColor { get; } = new Dictionary<MTEnum.MemoryTraceEnum, Color>();
+        /// <summary>The display side of the limit lines of <see cref="LimitController"/>.</summary>
+        internal LimitLine.LimitLineController LimitLineController { get; private set; }
 
         /// <summary>Tells the listeners that the reference line now stands on another division.</summary>
         internal void FireReferencePositionChangedEvent(int referencePosition)
@@ -167,8 +184,11 @@ namespace AC_DisplayControl
     {
         private readonly List<Trace> traces = new List<Trace>();
 
-        public DisplayTraceCollection(int count)
+        private readonly IChannel channel;
+
+        public DisplayTraceCollection(int count, IChannel channel = null)
         {
+            this.channel = channel;
             SetCount(count);
         }
 
@@ -192,7 +212,7 @@ namespace AC_DisplayControl
         /// <summary>Adds or drops traces at the end so that the collection holds count traces.</summary>
         internal void SetCount(int count)
         {
-            while (traces.Count < count) traces.Add(new Trace((MTEnum.TraceEnum)traces.Count));
+            while (traces.Count < count) traces.Add(new Trace((MTEnum.TraceEnum)traces.Count) { ChannelController = channel });
             if (traces.Count > count) traces.RemoveRange(count, traces.Count - count);
             if ((int)ActiveTraceNum >= count) ActiveTraceNum = MTEnum.TraceEnum.Tr1;
         }
