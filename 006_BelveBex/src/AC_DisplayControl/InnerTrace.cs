@@ -557,7 +557,7 @@ namespace AC_DisplayControl
                         DataTrace.ShowCursor();
 
                         bool status = MemoryTrace.IsOn;
-                        System.Drawing.Color memoryColor = hostTrace.MemoryTraceColor;
+                        System.Drawing.Color memoryColor = hostTrace.MemoryTraceColor[MTEnum.MemoryTraceEnum.Mem1];
                         if (MemoryTrace is OrderBasedDrawingTrace)
                         {
                             MemoryTrace = new RectangularFrequencyBasedMemoryTrace(this.Scaling, dataEnumCache, memoryColor, status);
@@ -575,7 +575,7 @@ namespace AC_DisplayControl
                             DataTrace.ShowCursor();
 
                             bool status = MemoryTrace.IsOn;
-                            System.Drawing.Color memoryColor = hostTrace.MemoryTraceColor;
+                            System.Drawing.Color memoryColor = hostTrace.MemoryTraceColor[MTEnum.MemoryTraceEnum.Mem1];
                         }
                     }
                     break;
@@ -591,7 +591,7 @@ namespace AC_DisplayControl
                             DataTrace.ShowCursor();
 
                             bool status = MemoryTrace.IsOn;
-                            System.Drawing.Color memoryColor = hostTrace.MemoryTraceColor;
+                            System.Drawing.Color memoryColor = hostTrace.MemoryTraceColor[MTEnum.MemoryTraceEnum.Mem1];
                             // The memory trace is replaced only when it is a
                             // FrequencyBasedDrawingTrace, keeping its on/off state.
                             if (MemoryTrace is FrequencyBasedDrawingTrace)
@@ -845,7 +845,7 @@ namespace AC_DisplayControl
 
             // The index is the trace id cast to int, so the id must lie within MemoryTraceColor's
             // bounds.
-            System.Drawing.Color colorOfMemoryTrace = TraceAttribute.MemoryTraceColor[(int)hostTrace.TraceId];
+            System.Drawing.Color colorOfMemoryTrace = MTConstants.DfltMemoryTraceColor[(int)hostTrace.TraceId];
             MemoryTrace = new PolarMemoryTraceDrawingClass(this.Scaling, dataEnum, colorOfMemoryTrace, false);
             MemoryTrace.HideCursor();
 
@@ -863,7 +863,7 @@ namespace AC_DisplayControl
             // Among the Create methods here, only the Smith one assigns the background delegate.
             doDrawBackground = this.DrawCircularBackground;
 
-            System.Drawing.Color colorOfMemoryTrace = TraceAttribute.MemoryTraceColor[(int)hostTrace.TraceId];
+            System.Drawing.Color colorOfMemoryTrace = MTConstants.DfltMemoryTraceColor[(int)hostTrace.TraceId];
             MemoryTrace = new CircularMemoryTrace(this.Scaling, dataEnum, colorOfMemoryTrace, false);
             MemoryTrace.HideCursor();
 
@@ -878,7 +878,7 @@ namespace AC_DisplayControl
             doDrawGrids = this.DrawCircluarGrids;
             doDrawDataTrace = this.DrawCircularTrace;
 
-            System.Drawing.Color colorOfMemoryTrace = TraceAttribute.MemoryTraceColor[(int)hostTrace.TraceId];
+            System.Drawing.Color colorOfMemoryTrace = MTConstants.DfltMemoryTraceColor[(int)hostTrace.TraceId];
             MemoryTrace = new AdmittanceMemoryTrace(this.Scaling, dataEnum, colorOfMemoryTrace, false);
             MemoryTrace.HideCursor();
 
@@ -903,7 +903,7 @@ namespace AC_DisplayControl
             doDrawGrids = this.DrawNothing;
             doDrawDataTrace = this.DrawLinearTrace;
 
-            System.Drawing.Color colorOfMemoryTrace = TraceAttribute.MemoryTraceColor[(int)hostTrace.TraceId];
+            System.Drawing.Color colorOfMemoryTrace = MTConstants.DfltMemoryTraceColor[(int)hostTrace.TraceId];
             MemoryTrace = new RectangularMemoryTrace(this.Scaling, dataEnum, colorOfMemoryTrace, false);
             MemoryTrace.HideCursor();
 

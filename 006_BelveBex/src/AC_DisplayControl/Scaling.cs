@@ -63,10 +63,17 @@ namespace AC_DisplayControl
     internal static class Helper
     {
         /// <summary>Where the data point at index with value y stands in the host control.</summary>
-        public static PointF DataPointToScreenPoint(Trace hostTrace, IRenderingSources rc, long index, float y)
+        public static PointF DataPointToScreenPoint(Trace hostTrace, IRenderingSources rc, double index, float y)
         {
             Rectangle grid = rc.RectCalculator.GetTraceDrawReferenceRectangle(hostTrace.IsDualAxisDisplay);
             return hostTrace.Scaling.DataPointToScreenPoint(grid, index, y);
+        }
+
+        /// <summary>Text goes through GDI onto the host control: the Direct3D device draws lines only.</summary>
+        public static void DrawText(IRenderingSources rc, string text, Color color, Rectangle bounds, TextFormatFlags flags)
+        {
+            using (Graphics g = rc.hostControl.CreateGraphics())
+                TextRenderer.DrawText(g, text, rc.hostControl.Font, bounds, color, flags);
         }
 
         /// <summary>A line through the points, in the host control's coordinates.</summary>
