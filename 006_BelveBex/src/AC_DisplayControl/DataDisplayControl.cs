@@ -28,6 +28,7 @@ namespace AC_DisplayControl
             rectCalculator = new RectCalculator(this);
             MouseClick += (sender, e) => DataDisplayMouseClick?.Invoke(this, e);
             MouseDoubleClick += (sender, e) => DataDisplayMouseDoubleClick?.Invoke(this, e);
+            OnRender += surface => RenderTraces();
         }
 
         public event EventHandler DataDisplayMouseClick;
@@ -53,19 +54,36 @@ namespace AC_DisplayControl
             get { return rectCalculator; }
         }
 
-        /// <summary>The trace draws in this pane from now on.</summary>
+        /// <summary>The trace draws in this pane from now on, through a graph of its current graph type.</summary>
         public void AddTrace(Trace trace)
         {
             trace.RenderingResources = this;
-            trace.Scaling.UpdateResource(this);
+            trace.Graph = new CircularGraph(trace.Scaling, trace.CurrentGraphType, new MarkerController(), trace.LimitLineController);
+            trace.Graph.UpdateResource(trace, this);
+            Resize += trace.Graph.HosControl_Resize;
             traceCollection.Add(trace);
         }
 
         public void RemoveAllTraces()
         {
             foreach (Trace trace in traceCollection)
+            {
+                Resize -= trace.Graph.HosControl_Resize;
+                trace.Graph = null;
                 trace.RenderingResources = null;
+            }
             traceCollection.Clear();
+        }
+
+        /// <summary>A rectangular graph's grid and annotations, then each graph's data, memory and markers.</summary>
+        private void RenderTraces()
+        {
+            foreach (Trace trace in traceCollection)
+            {
+                if (trace.Graph.Graticule is LinearGraticule)
+                    trace.Graph.DrawGradicule(trace);
+                trace.Graph.Render(trace);
+            }
         }
 
         public void ResetAllTracesState(TraceState state)

@@ -22,10 +22,27 @@ namespace AC_DisplayControl
         /// <summary>The data the markers are read on.</summary>
         public MTEnum.FinalDataEnum FinalDataType { get; set; }
 
+        /// <summary>The circular formats (StartCircular to LastCircularGraphType) and the ones a graph draws on a circular chart.</summary>
         private static bool IsCircular(MTEnum.GraphTypeEnum graphType)
         {
-            string name = graphType.ToString();
-            return name.StartsWith("Polar_") || name.StartsWith("Smith_") || name.StartsWith("Admittance_");
+            switch (graphType)
+            {
+                case MTEnum.GraphTypeEnum.Polar_LinMag:
+                case MTEnum.GraphTypeEnum.Polar_LogMag:
+                case MTEnum.GraphTypeEnum.Polar_Phase:
+                case MTEnum.GraphTypeEnum.Polar_UnwrappedPhase:
+                case MTEnum.GraphTypeEnum.Smith_R_Imaginary:
+                case MTEnum.GraphTypeEnum.Smith_Real_Imaginary:
+                case MTEnum.GraphTypeEnum.Smith_R_Phase:
+                case MTEnum.GraphTypeEnum.Smith_Real_Phase:
+                case MTEnum.GraphTypeEnum.Admittance_R_Imaginary:
+                case MTEnum.GraphTypeEnum.Admittance_R_Phase:
+                case MTEnum.GraphTypeEnum.Admittance_Real_Imaginary:
+                case MTEnum.GraphTypeEnum.Admittance_Real_Phase:
+                    return true;
+                default:
+                    return graphType >= MTEnum.GraphTypeEnum.StartCircular && graphType <= MTEnum.GraphTypeEnum.LastCircularGraphType;
+            }
         }
 
         /// <summary>Where the point with this (fractional) number and value stands in the host control.</summary>

@@ -84,7 +84,9 @@ namespace AC_DisplayControl
         /// <summary>The device and drawing areas of the pane that shows this trace.</summary>
         internal IRenderingSources RenderingResources { get; set; }
         /// <summary>Maps this trace's data onto its grid.</summary>
-        internal Scaling Scaling { get; private set; }
+        internal BasicScaling Scaling { get; private set; }
+        /// <summary>The graph that draws this trace in its pane.</summary>
+        internal InnerTrace Graph { get; set; }
         internal SingleSubChannelControl SubChannel { get; set; }
         internal TraceState State { get; set; }
         public int NumberOfDivision { get; set; } = 10;

@@ -107,6 +107,9 @@ namespace AC_DisplayControl
                 List<float> values = finalData.RealValues;
                 Rectangle grid = rc.RectCalculator.GetTraceDrawReferenceRectangle(hostTrace.IsDualAxisDisplay);
                 NumberOfPoint = values.Count;
+                // The trace's own data sets how many points the scaling spreads over the grid.
+                if (finalData == hostTrace.TraceData)
+                    Scaling.NumberOfPoint = NumberOfPoint;
                 if (verts.Length != values.Count)
                     verts = new CustomVertex.PositionColored[values.Count];
                 for (int i = 0; i < values.Count; i++)
