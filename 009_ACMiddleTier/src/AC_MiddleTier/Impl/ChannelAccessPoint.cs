@@ -149,7 +149,7 @@ namespace AC_MiddleTier.Impl
         public ILogFrequencySweep LogFrequencySweep { get; set; }
         public IPostProcessingParam PostProcessingParam { get; set; }
         public List<double> FrequencyList { get; set; } = new List<double>();
-        public List<double> RcvrFrequencyList { get; set; }
+        public List<double> RcvrFrequencyList { get; set; } = new List<double>();
         public List<int> FrequencyIndexes { get; set; } = new List<int>();
         public ISparamDataCollection SparamData { get; set; }
         public IRecipOrthoCollection RecipOrthoData { get; set; }

@@ -811,6 +811,7 @@ numOfChs);
                 ChannelLimitController channelLimitController = CreateChannelLimit(channel, channelAccessPoint);
                 (channel.TransmisionReflection as TransmisionReflection).ChannelLimitController = channelLimitController;
                 channelAccessPoint.ChannelLimitController = channelLimitController;
+                channelAccessPoint.ChanMarkerControl = sysCtrl.MarkerController[chanNum];
 
                 //Local instance of the kernel hold controller for each channel
                 channel.Hold = sysCtrl.HoldSetup[chanNum];
