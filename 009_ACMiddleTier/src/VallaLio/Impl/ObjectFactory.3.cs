@@ -453,6 +453,16 @@ namespace AC_MiddleTier.Impl
                     DCvIn2.ActionClass = actionClass;
                     DCvIn2.DataInterface = new RatioData(201, sysCntrl.ValleNor);
 
+                    // The mean optical power responses read the DC inputs as optical power.
+                    MeanOpticalPowerResponse optPwr1 = new MeanOpticalPowerResponse(chanNum,
+                        MTEnum.ParamDefEnum.DC1, MTEnum.ResponseEnum.MeanOpticalPower1, "OPWR1", 0.65f) { ChannelComponents = appObj };
+                    optPwr1.ActionClass = actionClass;
+                    optPwr1.DataInterface = new RatioData(201, sysCntrl.ValleNor);
+                    MeanOpticalPowerResponse optPwr2 = new MeanOpticalPowerResponse(chanNum,
+                        MTEnum.ParamDefEnum.DC2, MTEnum.ResponseEnum.MeanOpticalPower2, "OPWR2", 0.65f) { ChannelComponents = appObj };
+                    optPwr2.ActionClass = actionClass;
+                    optPwr2.DataInterface = new RatioData(201, sysCntrl.ValleNor);
+
                     // Creating Mixed Mode Response
                     MixedModeResponse mixedModeRes = new MixedModeResponse(chanNum, trace) { ChannelComponents = appObj };
                     mixedModeRes.ActionClass = actionClass;
@@ -465,9 +475,11 @@ namespace AC_MiddleTier.Impl
                         respColl.Responses.Add(MTEnum.ResponseEnum.S21, resp6);
                         respColl.Responses.Add(MTEnum.ResponseEnum.S22, resp7);
                     }
-                    respColl.Responses.Add(MTEnum.ResponseEnum.UserResponse, userDefined);
-                    respColl.Responses.Add(MTEnum.ResponseEnum.DC1, DCvIn1);
-                    respColl.Responses.Add(MTEnum.ResponseEnum.DC2, DCvIn2);
+                    respColl.Responses.Add(MTEnum.ResponseEnum.UserDefine, userDefined);
+                    respColl.Responses.Add(MTEnum.ResponseEnum.ExternalAnalog1, DCvIn1);
+                    respColl.Responses.Add(MTEnum.ResponseEnum.ExternalAnalog2, DCvIn2);
+                    respColl.Responses.Add(MTEnum.ResponseEnum.MeanOpticalPower1, optPwr1);
+                    respColl.Responses.Add(MTEnum.ResponseEnum.MeanOpticalPower2, optPwr2);
                     respColl.Responses.Add(MTEnum.ResponseEnum.MixedMode, mixedModeRes);
 
                     trace.ResponseCollection = respColl;
