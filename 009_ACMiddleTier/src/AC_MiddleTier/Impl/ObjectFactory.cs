@@ -347,6 +347,9 @@ namespace AC_MiddleTier.Impl
                 commonRFCalParamAccessObj.CalActions = rfCal;
                 commonRFCalParamAccessObj.CalFactory =
                     new CalFactory(appObj);
+                // The channel's own cal module (frequency map, interpolation, time domain) for
+                // when no calibration is in use; sized by the channel when the frequencies change.
+                appObj.BaseCalModule = new CalSOLT { ChannelAccessPoint = appObj };
 
                 //If factory cal is to be recalled
                 if (trApp.ChannelNumber == ChannelEnum.CHANNEL1)

@@ -126,6 +126,12 @@ namespace AC_MiddleTier.Impl
                     groupDelay.PercentageValidator =
                         new Validation.RangeValidator<float>(new Validation.ValidationSpec<float>(0.0f, 20.0f));
                     trace.GroupDelay = groupDelay;
+                    // creating the differential AM/PM block; its aperture is a smoothing percentage
+                    DifferentialAmPm diffAmPm = new DifferentialAmPm(actionClass, trace);
+                    diffAmPm.ChannelComponents = appObj;
+                    diffAmPm.PercentageValidator =
+                        new Validation.RangeValidator<float>(new Validation.ValidationSpec<float>(0.0f, 100.0f));
+                    trace.DiffAmPm = diffAmPm;
 
                     GetDataBeforeMemMath getData = new GetDataBeforeMemMath(trace);
                     getData.ChannelComponents = appObj;
