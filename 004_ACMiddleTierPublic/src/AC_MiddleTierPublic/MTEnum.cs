@@ -8723,7 +8723,7 @@ namespace AC_MiddleTierPublic
 	        /// </summary>
 	        MEASTRL_MAX_COUNT,		// maximum # of measurement params
 	        MEASURE_ALL_PARAMS,
-            W_OVER_R_AB = 62,
+            W_OVER_R_AB = MEASTRL_MEAS_A1A2B1B2,
         };
 
         public enum MXPFileType
@@ -10245,8 +10245,8 @@ namespace AC_MiddleTierPublic
             Vesuvius_6800B,
             kATN,
             Artemis,
-            B2500,
-            Calibration_Kit_Scenario,
+            B2500 = Krakatoa,
+            Calibration_Kit_Scenario = 89,
             E5063BST_051,
             E5070B,
             E5080,
@@ -11057,8 +11057,8 @@ namespace AC_MiddleTierPublic
             FwdA_1_Ratio,
             FwdA_2_Ratio,
             G_R2A2,
-            LocalMask,
-            MeasParam,
+            LocalMask = Clear,
+            MeasParam = 1210,
             NumDenom1,
             NumberTraces,
             PORT1_SRC,
@@ -14125,8 +14125,8 @@ namespace AC_MiddleTierPublic
             LinearIndexBasedSegmentedSweep, 	
             PowerSweepSweptFreq,
             Power,
-            Frequency,
-            Segment,
+            Frequency = LinearFrequencySweep,
+            Segment = 8,
             ListSwept,
             CW,
             Discrete,
@@ -14223,8 +14223,8 @@ namespace AC_MiddleTierPublic
             CwTimeArb,
             DAC_SWEEP,
             DacCalFreq,
-            FREQ_LIST,
-            Fixed,
+            FREQ_LIST = LinearFrequencySweep,
+            Fixed = 106,
             FomFrequency,
             FreqMM,
             FreqOffset,

@@ -18,7 +18,14 @@ namespace AC_MiddleTier.Impl
 
         internal static ushort ConvertMTMeasParamToAppropriateBit(MTEnum.MTMeasParam param, bool isExternalTestSetOn)
         {
-            ushort bits = ReceiverBits(param.ToString());
+            // A measurement may stand under several names (W_OVER_R_AB is A1A2B1B2): the
+            // receivers come from its MEASTRL_MEAS_ name.
+            ushort bits = 0;
+            foreach (string name in Enum.GetNames(typeof(MTEnum.MTMeasParam)))
+            {
+                if (bits == 0 && param.Equals(Enum.Parse(typeof(MTEnum.MTMeasParam), name)))
+                    bits = ReceiverBits(name);
+            }
             return isExternalTestSetOn ? bits : (ushort)(bits & TwoPortReceivers);
         }
 

@@ -8,7 +8,8 @@ using AC_MiddleTier.Impl.Validation;
 namespace AC_MiddleTier.Impl.PostProcessing
 {
     /// <summary>
-    /// The first block of an application's chain: the channel's averaging. Point-by-point
+    /// The first block of an application's chain: the shown traces' responses from the receiver
+    /// data, then the channel's averaging. Point-by-point
     /// averaging is done by the DSP as it measures (the settings reach it through the action
     /// class); sweep-by-sweep averaging is done here on the raw S-parameter tables: each new
     /// sweep's point moves the running average by 1/k of its difference, k being the number of
@@ -176,6 +177,19 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         public override void PerformProcessing()
         {
+            // The shown traces' responses are computed from the channel's receiver data first.
+            ITraceCollection traces = TraceCollection;
+            if (traces != null)
+            {
+                foreach (ITrace trace in traces)
+                {
+                    Response response = trace.IsDisplay ? trace.Response as Response : null;
+                    if (response != null)
+                    {
+                        response.Calculate();
+                    }
+                }
+            }
             if (!averagingIsOn || type == MTEnum.AveragingTypeEnum.PointByPoint
                 || type == MTEnum.AveragingTypeEnum.Point)
             {

@@ -45,8 +45,8 @@ namespace AC_MiddleTier.Impl.StateMachine
         }
 
         /// <summary>
-        /// Parses the channel's next block of measured data and runs the application's
-        /// post-processing on it.
+        /// Parses the channel's next block of measured data and runs the application on it (its
+        /// processing parameters from the block, then its post-processing chain).
         /// </summary>
         internal static void ProcessChannelData(ChannelEnum ch, StateController stateController)
         {
@@ -57,7 +57,7 @@ namespace AC_MiddleTier.Impl.StateMachine
                 return;
             }
             stateController.SysCtrl.HamClass.ParseSingleChannelData(channel,
-                new PostProcessingDelegate(app.PostProcessingController.Execute));
+                new PostProcessingDelegate(app.Run));
         }
 
         /// <summary>
