@@ -112,7 +112,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         /// <summary>
         /// The upper (real, magnitude) and lower (imaginary, phase) halves under their several
-        /// names; any other kind of value gets a list of its own, sized to the point count.
+        /// names; a one-value format (log or linear magnitude, phase) is the upper half. Any other
+        /// kind of value gets a list of its own, sized to the point count.
         /// </summary>
         public List<float> this[MTEnum.FinalDataEnum key]
         {
@@ -127,6 +128,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     case MTEnum.FinalDataEnum.UpperData:
                     case MTEnum.FinalDataEnum.UpperFinalData:
                     case MTEnum.FinalDataEnum.FINALDATA_FIRST:
+                    case MTEnum.FinalDataEnum.LOGMAG:
+                    case MTEnum.FinalDataEnum.LinMag:
+                    case MTEnum.FinalDataEnum.Phase:
                         return this.realValues;
                     case MTEnum.FinalDataEnum.Imag:
                     case MTEnum.FinalDataEnum.ImagValue:

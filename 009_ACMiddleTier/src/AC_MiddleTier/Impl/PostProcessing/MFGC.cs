@@ -225,12 +225,22 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         public override void PerformProcessing()
         {
-            if (!isOn || parentTrace == null)
+            if (parentTrace == null)
                 return;
+            List<FloatComplex> data = parentTrace.InOutDataAfterMFGC;
+            if (!isOn)
+            {
+                // Without MFGC the trace's data goes on to the blocks after it as it is.
+                List<FloatComplex> input = parentTrace.InOutData;
+                lock (data)
+                {
+                    int end = Math.Min(StopProcessIndex, Math.Min(input.Count, data.Count) - 1);
+                    for (int k = Math.Max(0, StartProcessIndex); k <= end; k++)
+                        data[k] = input[k];
+                }
+                return;
+            }
             CalculateResults();
-            List<FloatComplex> data = parentTrace.InOutData;
-            if (data == null)
-                return;
             int last = Math.Min(Math.Min(StopProcessIndex, data.Count - 1), upperResult.Count - 1);
             for (int k = Math.Max(0, StartProcessIndex); k <= last; k++)
             {
