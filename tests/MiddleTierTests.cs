@@ -47,10 +47,11 @@ namespace VnaTests
         }
 
         [Fact]
-        public void SystemControlInSimulationSetsTheSweep()
+        public void SweepOfChannel1InSimulationYieldsSParameters()
         {
             Assert.True(sysCtrl.IsSimulationMode);
-            var sweep = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.LinearFrequencySweep.Frequency;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            var sweep = app.LinearFrequencySweep.Frequency;
             sweep.ConfigureStartStopFreq(1e9, 3e9);
             sweep.NumPoints = 101;
             Assert.Equal(1e9, sweep.StartFreq);
@@ -68,6 +69,26 @@ namespace VnaTests
             Assert.Equal(101, sweep.FrequencyList.Length);
             Assert.Equal(1e9, sweep.FrequencyList[0]);
             Assert.Equal(3e9, sweep.FrequencyList[100]);
+
+            // The simulated receivers (A1F.TXT, B1F.TXT: b1/a1 of magnitude 0.1) come back through
+            // the middle tier as the S11 trace in log magnitude: -20 dB at each of the 101 points.
+            ITrace trace = app.TraceCollection.ActiveTrace;
+            Assert.Equal(MTEnum.ResponseEnum.S11, trace.TraceResponseName);
+            Predicate<float> s11dB = v => Math.Abs(v + 20f) < 0.01f;
+            for (int i = 0; i < 100 && !(trace.FinalData.Count == 101 && trace.FinalData.RealValues.TrueForAll(s11dB)); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(101, trace.FinalData.Count);
+            Assert.All(trace.FinalData.RealValues, v => Assert.InRange(v, -20.01f, -19.99f));
+        }
+
+        [Fact]
+        public void StartFrequencyAboveStopIsHeldBelowTheStop()
+        {
+            var sweep = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.LinearFrequencySweep.Frequency;
+            sweep.ConfigureStartStopFreq(1e9, 3e9);
+            sweep.StartFreq = 4e9;
+            Assert.Equal(3e9, sweep.StopFreq);
+            Assert.Equal(3e9 - 10, sweep.StartFreq);
         }
 
         [Fact]
