@@ -543,6 +543,7 @@ namespace AC_Ham
                     revB2 = appFolderName + "\\B2R.TXT";
 
                     difTestClass = new DifTestClass(SystemMode.DIF_SINGLE_CHANNEL_NODE_MODE);
+                    difTestClass.CreateYodaBridge(hamConfig.DataSource, SystemMode.DIF_SINGLE_CHANNEL_NODE_MODE);
                     difTestClass.ImportTraceData(testDataFile, fwdA1, fwdB1, fwdB2, DspConst.PORT_NUM_TYPE.PORT_1);
                     difTestClass.ImportTraceData(revA2, revA2, revB1, revB2, DspConst.PORT_NUM_TYPE.PORT_2);
                     difTestClass.ImportTraceData(testDataFile, fwdA1, fwdB1, fwdB2, DspConst.PORT_NUM_TYPE.PORT_3);
@@ -748,6 +749,7 @@ namespace AC_Ham
 
 
                     difTestClass = new DifTestClass(SystemMode.DIF_ONEPORT_MODE);
+                    difTestClass.CreateYodaBridge(hamConfig.DataSource, SystemMode.DIF_ONEPORT_MODE);
                     difTestClass.ImportTraceData(testDataFile, fwdA1, fwdB1, fwdB2, DspConst.PORT_NUM_TYPE.PORT_1);
 
                     //Unused paths empty string to null them out so measurements don't occur on them                    

@@ -44,7 +44,7 @@ namespace AC_MiddleTier.Impl
             mask = flg;
         }
         /// <summary>
-        /// Despite its name, this sets the mask to the LocalMask pattern instead of zeroing it.
+        /// Sets the mask to the LocalMask pattern, which has no bits set.
         /// </summary>
         public void ClearField()
         {
