@@ -3,7 +3,9 @@
  * uses it and mapped onto user32.dll with a <dllmap> in that exe's .config.
  *
  * FindWindow finds no window: a console or form title is no top-level Windows window here.
- * ShowWindow then has no window to show or hide and reports that it was not visible before. */
+ * ShowWindow then has no window to show or hide and reports that it was not visible before.
+ * SetClassLong (007 sets the window class icon) has no Windows window class to change: it answers 0,
+ * no previous value. */
 #include <stddef.h>
 
 void *FindWindow(const char *lpClassName, const char *lpWindowName)
@@ -17,5 +19,13 @@ int ShowWindow(void *hWnd, int nCmdShow)
 {
     (void)hWnd;
     (void)nCmdShow;
+    return 0;
+}
+
+int SetClassLong(void *hWnd, int nIndex, int dwNewLong)
+{
+    (void)hWnd;
+    (void)nIndex;
+    (void)dwNewLong;
     return 0;
 }
