@@ -396,7 +396,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             this.MultiStandardsStandard.ShortRefFreq = 0;
             this.MultiStandardsStandard.Size = new System.Drawing.Size(335, 173);
             this.MultiStandardsStandard.StandardNum = ((uint)(1u));
-            this.MultiStandardsStandard.StandardSelection = AC_MiddleTierPublic.MTEnum.GeneralizedBStandardType.Line;
+            this.MultiStandardsStandard.StandardSelection = AC_MiddleTierPublic.MTEnum.GeneralizedBStandardType.S1P;
             this.MultiStandardsStandard.TabIndex = 32;
             // 
             // line2GrpBox

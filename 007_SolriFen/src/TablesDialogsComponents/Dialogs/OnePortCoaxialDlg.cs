@@ -235,6 +235,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs {
             // A one-port calibration measures no thru.
             selectDirGrpBox.Visible = false;
             calALoadTypeGrpBox.Visible = false;
+            // The one-port layouts (the microstrip, SSST and broadband variants) order and place the
+            // note and the port boxes on the scrolling panel itself: they move there, where they stood.
+            foreach (Control c in new Control[] { generalNote, port1GroupBox, port2GroupBox, port3GroupBox, port4GroupBox }) {
+                c.Location = new System.Drawing.Point(c.Left + c.Parent.Left, c.Top + c.Parent.Top);
+                scrollablePanel.Controls.Add(c);
+            }
+            testPortGroupBox.Visible = false;
             GroupBox[] boxes = { port1GroupBox, port2GroupBox, port3GroupBox, port4GroupBox };
             Panel[] panels = new Panel[4];
             for (int i = 0; i < 4; i++) {

@@ -14,7 +14,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 	/// </summary>
 	public class OnePortTwoPortCoaxialDlg : SolriFen.TablesDialogsComponents.Dialogs.BaseRFCalDialogControl2
 	{
-		private SolriFen.TablesDialogsComponents.Dialogs.IOnePortCalObjCollection collObj= new SolriFen.TablesDialogsComponents.Dialogs.OnePortCalObjCollection(AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1);
+		private SolriFen.TablesDialogsComponents.Dialogs.IOnePortCalObjCollection collObj= new SolriFen.TablesDialogsComponents.Dialogs.OnePortCalObjCollection(AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2);
 		protected SolriFen.TablesDialogsComponents.Dialogs.ConnectorList Connector;
 		public SolriFen.TablesDialogsComponents.Dialogs.IOnePortCalObjCollection CollObj
 		{get{return collObj;} set{collObj=value;}}

@@ -27,10 +27,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         protected Button applyButton;
 
         /// <summary>
-        /// One entry per test port, indexed by PortNumberEnum Zero to Three, used for the port
+        /// One entry per test port, indexed by PortNumberEnum Port1 to Port4, used for the port
         /// connector labels.
         /// </summary>
-        private IOnePortCalObjCollection collObj = new OnePortCalObjCollection(PortNumberEnum.Three);//this is the list of user selection in the form
+        private IOnePortCalObjCollection collObj = new OnePortCalObjCollection(PortNumberEnum.Port4);//this is the list of user selection in the form
         public IOnePortCalObjCollection CollObj
         {
             set { collObj = value; }
@@ -78,7 +78,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// Port most recently checked for Cal A. updateCalACheckMark never unchecks it, so the
         /// user's last two picks survive.
         /// </summary>
-        private PortNumberEnum lastCheckedPort = PortNumberEnum.Zero;
+        private PortNumberEnum lastCheckedPort = PortNumberEnum.Port1;
         private CheckBox calBCheckBox;
         private RadioButton calB1P2PRSel;
         private RadioButton calB1P2PFSel;
@@ -208,9 +208,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // Seeds ports 1 and 2 to match the designer. InitializeComponent sets those boxes
             // Checked before CalAPortCheckBox_CheckedChanged is attached, so the handler never
             // records them.
-            checkedPorts = new PortList(PortNumberEnum.Three);
-            checkedPorts[PortNumberEnum.Zero] = true;
-            checkedPorts[PortNumberEnum.One] = true;
+            checkedPorts = new PortList(PortNumberEnum.Port4);
+            checkedPorts[PortNumberEnum.Port1] = true;
+            checkedPorts[PortNumberEnum.Port2] = true;
             refImpedanceLabel.Text = "Ref Impedance (" + Terminator.GreekOmega + ")";
             calAImpedanceLO.Text = "Line Impedance (" + Terminator.GreekOmega + ")";
             calBImpedanceLO.Text = "Line Impedance (" + Terminator.GreekOmega + ")";
@@ -365,21 +365,21 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
         protected virtual void updateTestPort1ConnectorLabel()
         {
-            updateTestPortConnectorLabel(CollObj[PortNumberEnum.Zero]);
+            updateTestPortConnectorLabel(CollObj[PortNumberEnum.Port1]);
         }
         protected virtual void updateTestPort2ConnectorLabel()
         {
-            updateTestPortConnectorLabel(CollObj[PortNumberEnum.One]);
+            updateTestPortConnectorLabel(CollObj[PortNumberEnum.Port2]);
         }
 
         protected virtual void updateTestPort3ConnectorLabel()
         {
-            updateTestPortConnectorLabel(CollObj[PortNumberEnum.Two]);
+            updateTestPortConnectorLabel(CollObj[PortNumberEnum.Port3]);
         }
 
         protected virtual void updateTestPort4ConnectorLabel()
         {
-            updateTestPortConnectorLabel(CollObj[PortNumberEnum.Three]);
+            updateTestPortConnectorLabel(CollObj[PortNumberEnum.Port4]);
         }
 
         private void updateMTSOLX()
@@ -580,21 +580,21 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void SetAppropriatePort()
         {
             TransmissionPort calAPortVar = TransmissionPort.parameterS21;
-            if (checkedPorts[PortNumberEnum.Zero])
+            if (checkedPorts[PortNumberEnum.Port1])
             {
-                if (checkedPorts[PortNumberEnum.One])
+                if (checkedPorts[PortNumberEnum.Port2])
                 {
                     calAPortVar = TransmissionPort.parameterS21;
                 }
                 else
                 {
-                    if (checkedPorts[PortNumberEnum.Two])
+                    if (checkedPorts[PortNumberEnum.Port3])
                     {
                         calAPortVar = TransmissionPort.parameterS31;
                     }
                     else
                     {
-                        if (checkedPorts[PortNumberEnum.Three])
+                        if (checkedPorts[PortNumberEnum.Port4])
                         {
                             calAPortVar = TransmissionPort.parameterS41;
                         }
@@ -603,20 +603,20 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             else
             {
-                if (checkedPorts[PortNumberEnum.One])
+                if (checkedPorts[PortNumberEnum.Port2])
                 {
-                    if (checkedPorts[PortNumberEnum.Two])
+                    if (checkedPorts[PortNumberEnum.Port3])
                         calAPortVar = TransmissionPort.parameterS32;
                     else
                     {
-                        if (checkedPorts[PortNumberEnum.Three]) calAPortVar = TransmissionPort.parameterS42;
+                        if (checkedPorts[PortNumberEnum.Port4]) calAPortVar = TransmissionPort.parameterS42;
                     }
                 }
                 else
                 {
-                    if (checkedPorts[PortNumberEnum.Two])
+                    if (checkedPorts[PortNumberEnum.Port3])
                     {
-                        if (checkedPorts[PortNumberEnum.Three]) calAPortVar = TransmissionPort.parameterS43;
+                        if (checkedPorts[PortNumberEnum.Port4]) calAPortVar = TransmissionPort.parameterS43;
                     }
                 }
             }
@@ -837,7 +837,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void updateCalAPortFromCheckMark()//wehne you check or uncheck a box, this function will update the port selection
         {
             int checkCnt = 0;
-            for (PortNumberEnum i = 0; i <= PortNumberEnum.Three; i++)
+            for (PortNumberEnum i = 0; i <= PortNumberEnum.Port4; i++)
             {
                 if (checkedPorts[i]) checkCnt++;
                 if (checkCnt > 2) break;
@@ -854,7 +854,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             int checkCnt = 0;
             PortNumberEnum i;
-            for (i = 0; i <= PortNumberEnum.Three; i++)
+            for (i = 0; i <= PortNumberEnum.Port4; i++)
             {
                 if (checkedPorts[i]) checkCnt++;
                 if (checkCnt > 2) break;
@@ -862,7 +862,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
             if (checkCnt > 2)
             {
-                for (i = 0; i <= PortNumberEnum.Three; i++)
+                for (i = 0; i <= PortNumberEnum.Port4; i++)
                 {
                     if (checkedPorts[i] && i != p && i != lastCheckedPort) //uncheck this ports only
                     {
@@ -871,16 +871,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         checkedPorts[i] = false;
                         switch (i)
                         {
-                            case PortNumberEnum.Zero:
+                            case PortNumberEnum.Port1:
                                 p1CalACheckBox.Checked = false;
                                 break;
-                            case PortNumberEnum.One:
+                            case PortNumberEnum.Port2:
                                 p2CalACheckBox.Checked = false;
                                 break;
-                            case PortNumberEnum.Two:
+                            case PortNumberEnum.Port3:
                                 p3CalACheckBox.Checked = false;
                                 break;
-                            case PortNumberEnum.Three:
+                            case PortNumberEnum.Port4:
                                 p4CalACheckBox.Checked = false;
                                 break;
                         }
@@ -908,24 +908,24 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             if (insideCheckChangeRoutine) return;
             insideCheckChangeRoutine = true;
-            PortNumberEnum p = PortNumberEnum.Zero;
+            PortNumberEnum p = PortNumberEnum.Port1;
             bool p_checked = false;
             switch (((CheckBox)sender).Name)
             {
                 case "p1CalACheckBox":
-                    p = PortNumberEnum.Zero;
+                    p = PortNumberEnum.Port1;
                     p_checked = p1CalACheckBox.Checked;
                     break;
                 case "p2CalACheckBox":
-                    p = PortNumberEnum.One;
+                    p = PortNumberEnum.Port2;
                     p_checked = p2CalACheckBox.Checked;
                     break;
                 case "p3CalACheckBox":
-                    p = PortNumberEnum.Two;
+                    p = PortNumberEnum.Port3;
                     p_checked = p3CalACheckBox.Checked;
                     break;
                 case "p4CalACheckBox":
-                    p = PortNumberEnum.Three;
+                    p = PortNumberEnum.Port4;
                     p_checked = p4CalACheckBox.Checked;
                     break;
             }

@@ -166,15 +166,11 @@ namespace AC_MiddleTier.Impl
             switch (key)
             {
                 case MTEnum.PortNumberEnum.Port1:
-                case MTEnum.PortNumberEnum.PortOne:
                 case MTEnum.PortNumberEnum.PortNum1:
-                case MTEnum.PortNumberEnum.TestPort1:
                 case MTEnum.PortNumberEnum.PortNumber1:
                     return 0;
                 case MTEnum.PortNumberEnum.Port2:
-                case MTEnum.PortNumberEnum.PortTwo:
                 case MTEnum.PortNumberEnum.PortNum2:
-                case MTEnum.PortNumberEnum.TestPort2:
                     return 1;
                 default:
                     return (int)key;
