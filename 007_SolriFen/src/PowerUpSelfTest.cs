@@ -59,7 +59,11 @@ namespace SolriFen
             // started only from UpdateFinalTestStatus.
             Timer = new System.Timers.Timer(3000);
             Timer.Elapsed += new ElapsedEventHandler(Timer_Elapsed);
-            
+
+            // Load starts the self test through the same 10 ms one-shot delay as the other
+            // constructor.
+            startTimer = new System.Timers.Timer(10);
+            startTimer.Elapsed += new ElapsedEventHandler(Timer_StartEvent);
         }
 
         public PowerUpSelfTest(ISelfTest selfTest, string swVersion, string dspVersion, string dspVersionLabel)

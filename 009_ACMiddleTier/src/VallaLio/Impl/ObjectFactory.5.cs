@@ -151,8 +151,9 @@ namespace AC_MiddleTier.Impl
                 }
 
                 // Mustard gets no Trigger object from this chain, because it appears in neither
-                // branch.
+                // branch. The driver families (Krakatoa, KittyHawk, ONEPort) get the plain Trigger.
                 if (m_ValleNor == MTEnum.ValleNor.Oslo ||
+                    m_ValleNor == MTEnum.ValleNor.Krakatoa || m_ValleNor == MTEnum.ValleNor.ONEPort ||
                     m_ValleNor == MTEnum.ValleNor.KittyHawk ||
                     m_ValleNor == MTEnum.ValleNor.Vesuvius)
 
