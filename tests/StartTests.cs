@@ -16,9 +16,13 @@ namespace VnaTests
     /// (PerformAndReport): the factory's system control for the chosen model, started, then the
     /// display controller, the table and dialog controller and the soft-key menu controller. The GUI
     /// logs through BrireZo's ManagedEventLog, so the test gets a Mono local event-log store with the
-    /// installed logs, as PalTests does.
+    /// installed logs, as PalTests does. It runs alone: the fixture places the shared data files, and
+    /// the store is set for the whole process.
     /// </summary>
-    [Collection("EventLog")]
+    [CollectionDefinition("Start", DisableParallelization = true)]
+    public class StartCollection { }
+
+    [Collection("Start")]
     public class StartTests : IClassFixture<SimulatedInstrumentFixture>, IDisposable
     {
         private readonly ISystemControl sysCtrl;
