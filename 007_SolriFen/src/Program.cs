@@ -131,6 +131,14 @@ namespace SolriFen
             }
 
 
+            // The application mutex: held while the program runs and closed on shutdown
+            // (MainForm.ProcessShutDownNoDialog); a second start finds it taken.
+            bool firstInstance;
+            m = new System.Threading.Mutex(true, "SolriFen", out firstInstance);
+            if (!firstInstance)
+                throw new AC_MiddleTierPublic.VNAException.VNASystemException(AC_MiddleTierPublic.VNAException.ExceptionEnum.InstrumentStartedTwice,
+                    "The application is already running.", "Instrument started twice.");
+
             if (args.Length == 0)
             {
                 app = new MainForm();
