@@ -305,6 +305,12 @@ namespace AC_MiddleTier.Impl
                 // Post processing must be done last
                 CreateTRPostProcessingObjects(chanNum, trSparam, cComps, rawChannelDataCollection);
 
+                // Each trace's memory setup over the application's memories
+                foreach (Trace trace in trSparam.TraceCollection)
+                {
+                    trace.MemoryConfiguration = new TraceMemoryConfiguration(trace, trSparam.MemoryCollection);
+                }
+
                 trSparam.Averaging = trSparam.SparameterProcessing;
 
                 appConfig.Averaging         = trSparam.Averaging;
