@@ -4,20 +4,11 @@ using Xunit;
 namespace VnaTests
 {
     /// <summary>
-    /// The bridge makes a system control of its own beside the fixture's: its tests run alone,
-    /// after the classes that run in parallel.
-    /// </summary>
-    [CollectionDefinition("Bridge", DisableParallelization = true)]
-    public class BridgeCollection
-    {
-    }
-
-    /// <summary>
     /// The automation bridge through KBridgeCom's entry points, as the native driver calls them, on
     /// the simulated instrument (the fixture places its data files before the bridge reads them).
     /// </summary>
-    [Collection("Bridge")]
-    public class BridgeTests : IClassFixture<SimulatedInstrumentFixture>
+    [Collection("Simulated instrument")]
+    public class BridgeTests
     {
         public BridgeTests(SimulatedInstrumentFixture fixture)
         {

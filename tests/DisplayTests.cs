@@ -10,8 +10,8 @@ using NationalInstruments.UI.WindowsForms;
 using PulseGraphUI;
 using Xunit;
 
-// The simulated instrument is one system control per process: test classes that reach it through
-// SimulatedInstrumentFixture (MiddleTierTests, MarkerTableTests) must not build or drive it side by side.
+// The simulated instrument is one system control per process (the "Simulated instrument" collection),
+// and the event-log store and the message queues are process-wide: the test classes run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace VnaTests
@@ -147,9 +147,10 @@ namespace VnaTests
 
     /// <summary>
     /// The marker table as MainForm feeds it (the system control's channels and marker controller),
-    /// on the simulated instrument, with known final data on the active trace.
+    /// on the simulated instrument's swept S11 trace (-20 dB at each point, from the simulated receivers).
     /// </summary>
-    public class MarkerTableTests : IClassFixture<SimulatedInstrumentFixture>
+    [Collection("Simulated instrument")]
+    public class MarkerTableTests
     {
         private readonly ISystemControl sysCtrl;
 
@@ -159,10 +160,10 @@ namespace VnaTests
         }
 
         /// <summary>
-        /// Sweeps 1-3 GHz on the active channel, holds it, and gives its active trace the final
-        /// data -0.5 times the point number through the trace's own setter; runs the check with marker 1.
+        /// Sweeps 1-3 GHz in 101 points on the active channel until its active trace holds the
+        /// swept data, holds the channel, and runs the check with marker 1.
         /// </summary>
-        private void WithKnownTrace(Action<AC_MiddleTierPublic.Sweep.IFrequencySweep, IMarker> check)
+        private void WithSweptTrace(Action<AC_MiddleTierPublic.Sweep.IFrequencySweep, IMarker> check)
         {
             sysCtrl.StartSystem();
             sysCtrl.InitializationPhase = false;
@@ -171,20 +172,13 @@ namespace VnaTests
             sweep.ConfigureStartStopFreq(1e9, 3e9);
             sweep.NumPoints = 101;
             channel.CurrentApplication.Commit();
-            sysCtrl.CheckSystemAndActiveChanLocalActionAndWait(channel.ChannelNumber);
-            sysCtrl.HoldSetup[channel.ChannelNumber].HoldChannel();
             AC_MiddleTierPublic.ITrace trace = channel.CurrentApplication.TraceCollection.ActiveTrace;
+            for (int i = 0; i < 100 && !(sweep.FreqList.Count == 101 && trace.FinalData.Count == 101 && trace.FinalData.RealValues.TrueForAll(v => Math.Abs(v + 20f) < 0.01f)); i++)
+                System.Threading.Thread.Sleep(100);
+            sysCtrl.HoldSetup[channel.ChannelNumber].HoldChannel();
             IMarker marker = trace.MarkerCollection[MTEnum.MarkerEnum.Mkr1];
             try
             {
-                int points = trace.InOutDataAfterMFGC.Count;
-                // A sweep sizes the final data to its points; none has run on the held channel.
-                if (trace.FinalData.NumPoints < points)
-                    trace.FinalData.NumPoints = points;
-                float[] data = new float[2 * points];
-                for (int i = 0; i < points; i++)
-                    data[2 * i] = -0.5f * i;
-                trace.SetTraceFinalData(data);
                 check(sweep, marker);
             }
             finally
@@ -203,16 +197,16 @@ namespace VnaTests
         [Fact]
         public void MarkerOnAKnownPointListsThatPointsStimulusAndResponse()
         {
-            WithKnownTrace((sweep, marker) =>
+            WithSweptTrace((sweep, marker) =>
             {
                 var table = new MarkerTable { ChannelCollection = sysCtrl.ChannelCollection, MkrTable = sysCtrl.MarkerController };
                 Assert.Empty(Lines(table));
 
                 marker.MarkerPosition = sweep.FreqList[10];
                 Assert.Equal(10f, marker.MarkerDataPointValue);
-                Assert.Equal(-5f, marker.UpperMarkerValue);
+                Assert.InRange(marker.UpperMarkerValue, -20.01f, -19.99f);
                 string line = Assert.Single(Lines(table));
-                Assert.Contains(UnitConversion.GetAppropDisplayValueAndUnitsTrimZero(sweep.FreqList[10], Terminator.TerminatorType.HzTerm) + " -5 ", line);
+                Assert.Contains(UnitConversion.GetAppropDisplayValueAndUnitsTrimZero(sweep.FreqList[10], Terminator.TerminatorType.HzTerm) + " -20", line);
 
                 marker.IsOn = false;
                 Assert.Empty(Lines(table));
@@ -222,13 +216,13 @@ namespace VnaTests
         [Fact]
         public void MarkerPlacedPastTheStopReadsTheLastPoint()
         {
-            WithKnownTrace((sweep, marker) =>
+            WithSweptTrace((sweep, marker) =>
             {
                 marker.MarkerPosition = 9e9;
                 int last = sweep.FrequencyList.Length - 1;
                 Assert.Equal(last, marker.MarkerDataPointValue);
                 Assert.Equal(sweep.StopFreq, marker.MarkerPosition);
-                Assert.Equal(-0.5f * last, marker.UpperMarkerValue);
+                Assert.InRange(marker.UpperMarkerValue, -20.01f, -19.99f);
             });
         }
     }

@@ -37,7 +37,14 @@ namespace VnaTests
         }
     }
 
-    public class MiddleTierTests : IClassFixture<SimulatedInstrumentFixture>
+    /// <summary>The test classes that drive the one simulated instrument.</summary>
+    [CollectionDefinition("Simulated instrument")]
+    public class SimulatedInstrumentCollection : ICollectionFixture<SimulatedInstrumentFixture>
+    {
+    }
+
+    [Collection("Simulated instrument")]
+    public class MiddleTierTests
     {
         private readonly ISystemControl sysCtrl;
 

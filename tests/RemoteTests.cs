@@ -6,18 +6,12 @@ using Xunit;
 
 namespace VnaTests
 {
-    // The system control is shared with MiddleTierTests: this class runs alone.
-    [CollectionDefinition("Remote", DisableParallelization = true)]
-    public class RemoteCollection
-    {
-    }
-
     /// <summary>
     /// Remote commands over the instrument's TCP port, the GPIB side joined to the simulated
     /// system control as MainForm joins it (CSManagedGpib.InitCSGpib).
     /// </summary>
-    [Collection("Remote")]
-    public class RemoteTests : IClassFixture<SimulatedInstrumentFixture>
+    [Collection("Simulated instrument")]
+    public class RemoteTests
     {
         private static CManagedGpib gpib;
         private readonly ISystemControl sysCtrl;

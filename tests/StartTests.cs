@@ -16,14 +16,10 @@ namespace VnaTests
     /// (PerformAndReport): the factory's system control for the chosen model, started, then the
     /// display controller, the table and dialog controller and the soft-key menu controller. The GUI
     /// logs through BrireZo's ManagedEventLog, so the test gets a Mono local event-log store with the
-    /// installed logs, as PalTests does. It runs alone: the fixture places the shared data files, and
-    /// the store is set for the whole process.
+    /// installed logs, as PalTests does. The store is set for the whole process.
     /// </summary>
-    [CollectionDefinition("Start", DisableParallelization = true)]
-    public class StartCollection { }
-
-    [Collection("Start")]
-    public class StartTests : IClassFixture<SimulatedInstrumentFixture>, IDisposable
+    [Collection("Simulated instrument")]
+    public class StartTests : IDisposable
     {
         private readonly ISystemControl sysCtrl;
         private readonly string previous = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
