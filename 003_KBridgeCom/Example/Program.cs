@@ -6,8 +6,8 @@ namespace KBridgeCom
     /// <summary>
     /// The bridge example: the native driver's part, one KBridgeCom entry point a step, on the
     /// simulated instrument (HamConfig.xml with useSimulatedData true, see the README). It opens a
-    /// session, sets a sweep, reads its frequency list back, triggers it, reads the S-parameter data
-    /// back and closes the session.
+    /// session, sets a sweep and the second trace's response (S21), reads the frequency list back,
+    /// triggers the sweep, waits for it, reads the S11 data back and closes the session.
     /// </summary>
     internal static unsafe class Program
     {
@@ -31,6 +31,7 @@ namespace KBridgeCom
                 Check("SetStopFrequency 3 GHz", Module1.SetStopFrequency(session, 3e9));
                 Check("SetNumberOfFrequencyPoints", Module1.SetNumberOfFrequencyPoints(session, points));
                 Check("SetIFBW 10 kHz", Module1.SetIFBW(session, (uint)NativeDriverWrapper.enumIFBandwidth.ae10kHz));
+                Check("SetResponseXY S21", Module1.SetResponseXY(session, 1, 2, 1, 1));
 
                 double[] freqs = new double[points];
                 uint count = points;
@@ -48,7 +49,7 @@ namespace KBridgeCom
                 fixed (float* p = data)
                     Check("GetSparameterData", Module1.GetSparameterData(session, 0, (int)NIVNA_DataType.UNFORMATTED, p, (uint)data.Length));
                 for (int i = 0; i < points; i += 25)
-                    Console.WriteLine("point {0,3}: {1,12:G6} {2,12:G6}j", i, data[2 * i], data[2 * i + 1]);
+                    Console.WriteLine("S11 point {0,3}: {1,12:G6} {2,12:G6}j", i, data[2 * i], data[2 * i + 1]);
                 return 0;
             }
             catch (InvalidOperationException e)

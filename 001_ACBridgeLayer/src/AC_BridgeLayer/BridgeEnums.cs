@@ -57,8 +57,8 @@ namespace AC_BridgeLayer
 
     public enum NIVNA_DataType
     {
-        FORMATTED = 0,
-        UNFORMATTED = 1
+        UNFORMATTED = 0,
+        FORMATTED = 1
     }
 
     public enum CAL_LRX_DEVICE_TYPE

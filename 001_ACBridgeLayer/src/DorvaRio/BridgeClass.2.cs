@@ -57,12 +57,12 @@ namespace AC_BridgeLayer
                     throw new VNAArgumentException(ExceptionEnum.BAD_PARAM, "size too small", "Bad Parameter");
                 }
 
-                // The table defaults to unformatted; formatted is chosen only when the caller
-                // asked for it.
-                SparamTableEnum choice = SparamTableEnum.UNFORMATTEDFIRST;
+                // The table defaults to unformatted (the first S-parameter's raw ratios); formatted
+                // (its post-processed data) is chosen only when the caller asked for it.
+                SparamTableEnum choice = SparamTableEnum.RawS11;
                 if (dataType == (int)NIVNA_DataType.FORMATTED)
                 {
-                    choice = SparamTableEnum.FORMATTEDFIRST;
+                    choice = SparamTableEnum.PostProcessS11;
                 }
 
                 // An isolation response reads from its own pair of tables instead of the general

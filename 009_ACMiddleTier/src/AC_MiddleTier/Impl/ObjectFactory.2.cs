@@ -315,6 +315,8 @@ namespace AC_MiddleTier.Impl
 
                 appConfig.Averaging         = trSparam.Averaging;
                 cComps.AveragingControl     = trSparam.Averaging;
+                // Every model's traces queue their S-parameter processing here on a response change.
+                chPostProcessingCollection[chanNum].TrProcessingObjects.SParameter = trSparam.SparameterProcessing;
 
                 if (m_ValleNor == MTEnum.ValleNor.Vesuvius ||
                     m_ValleNor == MTEnum.ValleNor.Tweety)

@@ -3938,12 +3938,12 @@ namespace AC_MiddleTier.Impl.ActionClass
         public void ResetChannelInSyncWithDSP()
         {
             // Locks on the strLock field so calls on this object serialize. Sync checking is
-            // turned on only for a dongle-begin hold.
+            // turned on for every hold but a dongle-begin hold.
             lock (this.strLock)
             {
                 if (ChannelComponents.PostProcessingParam != null)
                 {
-                    if (SysCtrl.HoldSetup[ChannelNumber].Function == MTEnum.HoldFunctionEnum.DongleBegin)
+                    if (SysCtrl.HoldSetup[ChannelNumber].Function != MTEnum.HoldFunctionEnum.DongleBegin)
                     {
                         ChannelComponents.PostProcessingParam.CheckSynchronized = true;
                         ChannelComponents.PostProcessingParam.SynchronizeDisplay = false;
