@@ -1,3 +1,4 @@
+using System;
 using KBridgeCom;
 using Xunit;
 
@@ -15,7 +16,7 @@ namespace VnaTests
         }
 
         [Fact]
-        public unsafe void SessionSetsTheSweepAndReadsItBack()
+        public unsafe void SessionSetsASweepAndReadsTheSweptS11()
         {
             uint session = 0;
             Assert.Equal(0, Module1.Initialize(0, 1, 0, &session));
@@ -32,6 +33,18 @@ namespace VnaTests
                 Assert.Equal(101u, count);
                 Assert.Equal(1e9, freqs[0]);
                 Assert.Equal(3e9, freqs[100]);
+
+                // A sweep, its completion, then S11 as swept (b1/a1 of magnitude 0.1).
+                Assert.Equal(0, Module1.PrepareForSingleSweep(session));
+                Assert.Equal(0, Module1.RestartSweepAndInformComplete(session, 1));
+                ushort complete = 0;
+                Assert.Equal(0, Module1.GetSweepCompleteFlag(session, 10000, &complete));
+                Assert.Equal(1, complete);
+                float[] data = new float[2 * 101];
+                fixed (float* p = data)
+                    Assert.Equal(0, Module1.GetSparameterData(session, 0, (int)AC_BridgeLayer.NIVNA_DataType.UNFORMATTED, p, (uint)data.Length));
+                for (int i = 0; i < 101; i++)
+                    Assert.InRange(Math.Sqrt(data[2 * i] * data[2 * i] + data[2 * i + 1] * data[2 * i + 1]), 0.099, 0.101);
             }
             finally
             {
