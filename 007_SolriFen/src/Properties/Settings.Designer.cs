@@ -111,7 +111,7 @@ namespace SolriFen.Properties {
         }
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool UseFinalData {
             get {
                 return ((bool)(this["UseFinalData"]));
