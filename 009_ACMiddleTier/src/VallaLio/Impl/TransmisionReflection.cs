@@ -126,7 +126,7 @@ namespace AC_MiddleTier.Impl
 			{
 				switch ( this.SweepType )
 				{
-					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.Continuous:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearFrequencySweep:
 					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.HoldFrequency:
 					{
 						return this.LinearFrequencySweep.Frequency.StartFreq;
@@ -174,7 +174,7 @@ namespace AC_MiddleTier.Impl
 			{
 				switch ( this.SweepType )
 				{
-					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.Continuous:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearFrequencySweep:
 					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.HoldFrequency:
 					{
 						return this.LinearFrequencySweep.Frequency.StopFreq;
