@@ -935,7 +935,7 @@ namespace AC_MiddleTier.Impl
 		{
 			get
 			{
-				return responseCollection[ MTEnum.ResponseEnum.MixedModeSdd ];
+				return responseCollection[ MTEnum.ResponseEnum.MixedMode ];
 			}
 		}
 
