@@ -669,6 +669,9 @@ namespace AC_MiddleTier.Impl
             // The aux channel has no application of its own, so its commit goes through Channel1.
             if (chanNum == MTEnum.ChannelEnum.AuxChannel)
                 chanNum = MTEnum.ChannelEnum.Channel1;
+            // The power-on self test commits the active channel by this selector.
+            if (chanNum == MTEnum.ChannelEnum.ActiveChannel)
+                chanNum = this.channelCollection.ActiveChannelNumber;
 
             // Each busy wait runs only when that level has a local action on and is busy. It gives
             // up after NIOS_READ_TIMEOUT milliseconds.
