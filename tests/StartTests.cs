@@ -60,6 +60,18 @@ namespace VnaTests
             Assert.NotEmpty(display.DisplayControls);
             Assert.Same(channels[MTEnum.ChannelEnum.ChannelA], display.DisplayControls[0].MTChannel);
 
+            // A sweep completes: the channel's display trace shows the swept S11 of the simulated
+            // receivers (-20 dB at each point), as the start's commit makes the sweep run.
+            sysCtrl.InitializationPhase = false;
+            channels.ActiveChannel.CurrentApplication.Commit();
+            IFinalData shown = display.DisplayControls[0].DisplayChannel.TraceCollection.ActiveTrace.TraceData;
+            int points = channels.ActiveChannel.CurrentApplication.LinearFrequencySweep.Frequency.NumPoints;
+            Predicate<float> s11dB = v => Math.Abs(v + 20f) < 0.01f;
+            for (int i = 0; i < 100 && !(shown != null && shown.Count == points && shown.RealValues.TrueForAll(s11dB)); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(points, shown.Count);
+            Assert.All(shown.RealValues, v => Assert.InRange(v, -20.01f, -19.99f));
+
             // Every dialog is built up front, as the start does.
             var tables = new TableDialogController(factory);
             tables.DisplayController = display;
