@@ -27,6 +27,9 @@ namespace AC_MiddleTier.Impl
                 foreach (string file in files)
                 {
                     string full = Path.GetFullPath(file);
+                    // The archive being written (it may stand in the folder) is no entry of itself.
+                    if (string.Equals(full, Path.GetFullPath(zipFilePath), StringComparison.OrdinalIgnoreCase))
+                        continue;
                     string entryName = full.StartsWith(root, StringComparison.OrdinalIgnoreCase) ? full.Substring(root.Length) : Path.GetFileName(full);
                     archive.CreateEntryFromFile(full, entryName.Replace(Path.DirectorySeparatorChar, '/'));
                 }
