@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 
 using AC_MiddleTierPublic;
 
@@ -9,10 +10,17 @@ namespace AC_MiddleTier.Impl
     /// trigger mode, types and rules and the trigger output enable of TriggerEnhanced, which
     /// holds them in full.
     /// </summary>
+    [Serializable]
     internal class Trigger : TriggerEnhanced
     {
         public Trigger(SystemControl sysControl)
             : base(sysControl)
+        {
+        }
+
+        /// <summary>A saved setup's trigger, as TriggerEnhanced reads it back.</summary>
+        protected Trigger(SerializationInfo info, StreamingContext context)
+            : base(info, context)
         {
         }
     }
