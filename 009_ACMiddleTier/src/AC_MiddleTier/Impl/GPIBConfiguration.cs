@@ -10,6 +10,7 @@ namespace AC_MiddleTier.Impl
     /// the instrument drives. The power meter and counter addresses go to the hardware with the
     /// system measurement config.
     /// </summary>
+    [Serializable]
     internal class GPIBConfiguration : MTObjectsWithSystemControl, IGPIBConfiguration
     {
         private const int DefaultSystemGPIBAddress = 6;
@@ -28,15 +29,25 @@ namespace AC_MiddleTier.Impl
         private int broadbandPowerMeterAddress = DefaultPowerMeterAddress;
         private IExternalSrcCollection extSources;
 
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<int>> SystemGPIBAddressChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<int>> DedicatedGPIBAddressChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<int>> PowerMeterAddressChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<int>> FrequencyCounterAddressChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<int>> ExtTestSetAddressChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<MTEnum.RemoteLanguageSel>> RemoteLanguageSelectionChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<int>> HFPowerMeterAddressChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<int>> DBandPowerMeterAddressChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<int>> GBandPowerMeterAddressChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<int>> BroadbandPowerMeterAddressChangeEvent;
 
         public GPIBConfiguration(ISystemControl sysCtrl)
