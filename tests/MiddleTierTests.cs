@@ -71,7 +71,7 @@ namespace VnaTests
             sysCtrl.StartSystem();
             sysCtrl.InitializationPhase = false;
             sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.Commit();
-            for (int i = 0; i < 100 && sweep.FreqList.Count == 0; i++)
+            for (int i = 0; i < 100 && sweep.FreqList.Count != 101; i++)
                 System.Threading.Thread.Sleep(100);
             Assert.Equal(101, sweep.FrequencyList.Length);
             Assert.Equal(1e9, sweep.FrequencyList[0]);
