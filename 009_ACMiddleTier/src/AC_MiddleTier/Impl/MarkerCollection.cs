@@ -23,6 +23,7 @@ namespace AC_MiddleTier.Impl
         private MarkerCollectionHelper helper;
         private readonly MTEnum.ChannelEnum chanNum;
         private readonly MarkerSearchRange sharedSearchRange;
+        [NonSerialized]
         private readonly ActiveMarkerSearchRange activeSearchRange;
         private MTEnum.MarkerEnum activeMarkerNum = MTEnum.MarkerEnum.None;
         private MTEnum.MarkerTypeEnum markerType = MTEnum.MarkerTypeEnum.Frequency;

@@ -10,12 +10,14 @@ namespace AC_MiddleTier.Impl
     /// marker table is shown. A channel's applications share its ChanMarker, so the markers an
     /// application reaches (AppMrkrList) are those its traces' marker collections register in.
     /// </summary>
+    [Serializable]
     internal class MarkerController : IMarkerController
     {
         private bool markerTable;
         private List<IChanMarker> chanMarkers = new List<IChanMarker>();
         private Dictionary<MTEnum.ApplicationEnum, List<IChanMarker>> appMrkrList = new Dictionary<MTEnum.ApplicationEnum, List<IChanMarker>>();
 
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<bool>> MarkerTableChangeEvent;
 
         /// <summary>
