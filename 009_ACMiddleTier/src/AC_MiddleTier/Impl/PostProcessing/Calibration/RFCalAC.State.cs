@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Threading;
 
 using AC_MiddleTierPublic;
@@ -269,6 +270,12 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             this.maxPorts = maxPorts;
             this.savedSourcePwr = new float[maxPorts];
             this.isSourcePwrSaved = new bool[maxPorts];
+        }
+
+        /// <summary>A saved calibrator's auto cal (AutoCal), as RFCalBase reads it back.</summary>
+        protected RFCalAC(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
         }
 
         /// <summary>The calibrator of the channel this calibration belongs to.</summary>

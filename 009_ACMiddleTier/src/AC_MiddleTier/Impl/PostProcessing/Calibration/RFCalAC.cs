@@ -13,6 +13,7 @@ using static AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
+    [Serializable]
     internal partial class RFCalAC : RFCalBase, IACCal, IRFCalBase, ISmartCal, ISerializable
     {
         /// <summary>
