@@ -112,7 +112,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         /// <summary>
         /// The upper (real, magnitude) and lower (imaginary, phase) halves under their several
-        /// names; a one-value format (log or linear magnitude, phase) is the upper half. Any other
+        /// names (a circular format's x and y too); a one-value format (log or linear magnitude,
+        /// phase) is the upper half. Any other
         /// kind of value gets a list of its own, sized to the point count.
         /// </summary>
         public List<float> this[MTEnum.FinalDataEnum key]
@@ -131,6 +132,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     case MTEnum.FinalDataEnum.LOGMAG:
                     case MTEnum.FinalDataEnum.LinMag:
                     case MTEnum.FinalDataEnum.Phase:
+                    case MTEnum.FinalDataEnum.ValuesInX:
                         return this.realValues;
                     case MTEnum.FinalDataEnum.Imag:
                     case MTEnum.FinalDataEnum.ImagValue:
@@ -139,6 +141,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     case MTEnum.FinalDataEnum.LowerData:
                     case MTEnum.FinalDataEnum.LowerFinalData:
                     case MTEnum.FinalDataEnum.FINALDATA_SECOND:
+                    case MTEnum.FinalDataEnum.ValuesInY:
                         return this.imagValues;
                     case MTEnum.FinalDataEnum.ConjugateSquare:
                         return this.conjugateSquare;

@@ -81,7 +81,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         /// <summary>
         /// Rescales the imaginary values already in FinalData into capacitance or inductance, in
-        /// place and over the processed index range. Any graph type other than Farad or Henry
+        /// place and over the processed index range. Any graph type other than Inductance or Capacitance
         /// leaves the values untouched, and only the stored index range is updated.
         /// </summary>
         private void PerformLCConversion(MTEnum.GraphTypeEnum tpGraph)
@@ -94,7 +94,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 int stopIndex = StopProcessIndex;
                 List<double> frequencies = ChannelComponents.FrequencyList;
                 bool linear = DisplayDataErrorWarning();
-                if (tpGraph == MTEnum.GraphTypeEnum.Farad)
+                if (tpGraph == MTEnum.GraphTypeEnum.Inductance)
                 {
                     double deltaW;
                     for (int i = startIndex; i <= stopIndex; i++)
@@ -114,7 +114,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         }
                     }
                 }
-                else if (tpGraph == MTEnum.GraphTypeEnum.Henry)
+                else if (tpGraph == MTEnum.GraphTypeEnum.Capacitance)
                 {
                     for (int i = startIndex; i <= stopIndex; i++)
                     {
@@ -165,7 +165,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                     // For the Magnitude graph the real slot holds |Z|. Worked example: Z = 30+40j
                     // gives 50. In every case the imaginary slot keeps the reactance.
-                    if (GraphType == MTEnum.GraphTypeEnum.Magnitude)
+                    if (GraphType == MTEnum.GraphTypeEnum.ImpedanceMagnitude)
                     {
                         realValues[i] = NMathFunctions.Sqrt(temp.Real * temp.Real + temp.Imag * temp.Imag);
                     }
@@ -212,7 +212,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     temp = (IntMTConstants.OneComplex + rawData[i]) / (IntMTConstants.OneComplex - rawData[i]) * traceImpedance;
                     imagValues[i] = temp.Imag;
 
-                    if (GraphType == MTEnum.GraphTypeEnum.Magnitude)
+                    if (GraphType == MTEnum.GraphTypeEnum.ImpedanceMagnitude)
                     {
                         realValues[i] = NMathFunctions.Sqrt(temp.Real * temp.Real + temp.Imag * temp.Imag);
                     }
@@ -249,7 +249,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 List<double> frequencies = ChannelComponents.FrequencyList;
                 bool linear = DisplayDataErrorWarning();
-                if (tpGraph == MTEnum.GraphTypeEnum.Farad)
+                if (tpGraph == MTEnum.GraphTypeEnum.Inductance)
                 {
                     double deltaW;
                     for (int i = startIndex; i <= stopIndex; i++)
@@ -263,7 +263,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         }
                     }
                 }
-                else if (tpGraph == MTEnum.GraphTypeEnum.Henry)
+                else if (tpGraph == MTEnum.GraphTypeEnum.Capacitance)
                 {
                     for (int i = startIndex; i <= stopIndex; i++)
                     {
@@ -308,7 +308,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     realValues[i] = temp.Real;
                     imagValues[i] = temp.Imag;
 
-                    if (GraphType == MTEnum.GraphTypeEnum.Magnitude)
+                    if (GraphType == MTEnum.GraphTypeEnum.ImpedanceMagnitude)
                     {
                         realValues[i] = NMathFunctions.Sqrt(temp.Real * temp.Real + temp.Imag * temp.Imag);
                     }

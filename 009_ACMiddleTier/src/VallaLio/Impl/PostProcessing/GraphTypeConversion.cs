@@ -297,7 +297,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
 			switch(GraphType)
 			{
-				case MTEnum.GraphTypeEnum.LOGMAGPHASE:
+				case MTEnum.GraphTypeEnum.LogMagAndPhase:
 					PerformLogMagPhaseConversion();
 					break;
 				case MTEnum.GraphTypeEnum.LOGMAG:
@@ -306,13 +306,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
 				case MTEnum.GraphTypeEnum.PHASE:
 					PerformPhaseConversion();
 					break;
-				case MTEnum.GraphTypeEnum.DELAY:
+				case MTEnum.GraphTypeEnum.GroupDelay:
 					PerformGroupDelayConversion();
 					break;
 				case MTEnum.GraphTypeEnum.LINMAG:
 					PerformLinMagConversion();
 					break;
-				case MTEnum.GraphTypeEnum.LINMAGPHASE:
+				case MTEnum.GraphTypeEnum.LinMagAndPhase:
 					PerformLinMagAndPhaseConversion();
 					break;
 				case MTEnum.GraphTypeEnum.SWR:
@@ -321,50 +321,50 @@ namespace AC_MiddleTier.Impl.PostProcessing
 				case MTEnum.GraphTypeEnum.REAL:
 					PerformRealConversion();
 					break;
-				case MTEnum.GraphTypeEnum.IMAGINARY:
+				case MTEnum.GraphTypeEnum.Imag:
 					PerformImagConversion();
 					break;
-				case MTEnum.GraphTypeEnum.REALIMAG:
+				case MTEnum.GraphTypeEnum.RealAndImag:
 					PerformRealAndImagConversion();
 					break;
-				case MTEnum.GraphTypeEnum.POLAR:
-				case MTEnum.GraphTypeEnum.HEADROOM:
+				case MTEnum.GraphTypeEnum.PowerOut:
+				case MTEnum.GraphTypeEnum.PowerIn:
 					PerformPowerOutConversion();
 					break;
-				case MTEnum.GraphTypeEnum.ADMITREFL:
-				case MTEnum.GraphTypeEnum.ADMITLOSSLESS:
-				case MTEnum.GraphTypeEnum.ADMITEQUIVILENTDEPTH:
-				case MTEnum.GraphTypeEnum.ADMITPARALLELINDUCTANCE:
+				case MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+				case MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
+				case MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
+				case MTEnum.GraphTypeEnum.SmithAdmittance:
 					PerformSmithAdmittanceRealImagConversion();
 					break;
-				case MTEnum.GraphTypeEnum.IMPREFL:
-				case MTEnum.GraphTypeEnum.IMPLOSSLESS:
-				case MTEnum.GraphTypeEnum.IMPEUQIVLENTDEPTH:
-				case MTEnum.GraphTypeEnum.IMPSERIESINDUCTANCE:
+				case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+				case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+				case MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+				case MTEnum.GraphTypeEnum.SmithImpedance:
 					PerformSmithImpedanceRealImagConversion();
 					break;
-				case MTEnum.GraphTypeEnum.REFLIMPEDANCE:
-				case MTEnum.GraphTypeEnum.RETURNLOSS:
-				case MTEnum.GraphTypeEnum.REFLCOEFF:
-				case MTEnum.GraphTypeEnum.REFLEQUIVILENTDEPTH:
-				case MTEnum.GraphTypeEnum.REFLPARALLELINDUCTANCE:
-				case MTEnum.GraphTypeEnum.REFLSERIESINDUCTANCE:
+				case MTEnum.GraphTypeEnum.ImpedanceReal:
+				case MTEnum.GraphTypeEnum.ImpedanceImaginary:
+				case MTEnum.GraphTypeEnum.ImpedanceMagnitude:
+				case MTEnum.GraphTypeEnum.ImpedanceRealImag:
+				case MTEnum.GraphTypeEnum.Inductance:
+				case MTEnum.GraphTypeEnum.Capacitance:
 					PerformImpedanceConversion();
-					if(GraphType == MTEnum.GraphTypeEnum.REFLPARALLELINDUCTANCE)
+					if(GraphType == MTEnum.GraphTypeEnum.Inductance)
 					{
-						PerformLCConversion(MTEnum.GraphTypeEnum.REFLPARALLELINDUCTANCE);
+						PerformLCConversion(MTEnum.GraphTypeEnum.Inductance);
 					}
-					if(GraphType == MTEnum.GraphTypeEnum.REFLSERIESINDUCTANCE)
+					if(GraphType == MTEnum.GraphTypeEnum.Capacitance)
 					{
-						PerformLCConversion(MTEnum.GraphTypeEnum.REFLSERIESINDUCTANCE);
+						PerformLCConversion(MTEnum.GraphTypeEnum.Capacitance);
 					}
 					break;
-				case MTEnum.GraphTypeEnum.UNWRAPPEDPHASE:
-				case MTEnum.GraphTypeEnum.POLARLOGPHASE:
+				case MTEnum.GraphTypeEnum.LogPolar:
+				case MTEnum.GraphTypeEnum.LogPolarRealImag:
 					PerformLogPolarConversion();
 					break;
-				case MTEnum.GraphTypeEnum.LINPOLARLINPHASE:
-				case MTEnum.GraphTypeEnum.UNWRAPPEDLINPHASE:
+				case MTEnum.GraphTypeEnum.LinearPolar:
+				case MTEnum.GraphTypeEnum.LinearPolarRealImag:
 					PerformLinPolarConversion();
 					break;
 			}
@@ -395,7 +395,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 			{
 				switch(GraphType)
 				{
-					case MTEnum.GraphTypeEnum.LOGMAGPHASE:
+					case MTEnum.GraphTypeEnum.LogMagAndPhase:
 						PerformMemoryLogMagPhaseConversion();
 						break;
 					case MTEnum.GraphTypeEnum.LOGMAG:
@@ -404,13 +404,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
 					case MTEnum.GraphTypeEnum.PHASE:
 						PerformMemoryPhaseConversion();
 						break;
-					case MTEnum.GraphTypeEnum.DELAY:
+					case MTEnum.GraphTypeEnum.GroupDelay:
 						PerformMemoryGroupDelayConversion();
 						break;
 					case MTEnum.GraphTypeEnum.LINMAG:
 						PerformMemoryLinMagConversion();
 						break;
-					case MTEnum.GraphTypeEnum.LINMAGPHASE:
+					case MTEnum.GraphTypeEnum.LinMagAndPhase:
 						PerformMemoryLinMagAndPhaseConversion();
 						break;
 					case MTEnum.GraphTypeEnum.SWR:
@@ -419,50 +419,50 @@ namespace AC_MiddleTier.Impl.PostProcessing
 					case MTEnum.GraphTypeEnum.REAL:
 						PerformMemoryRealConversion();
 						break;
-					case MTEnum.GraphTypeEnum.IMAGINARY:
+					case MTEnum.GraphTypeEnum.Imag:
 						PerformMemoryImagConversion();
 						break;
-					case MTEnum.GraphTypeEnum.REALIMAG:
+					case MTEnum.GraphTypeEnum.RealAndImag:
 						PerformMemoryRealAndImagConversion();
 						break;
-					case MTEnum.GraphTypeEnum.POLAR:
-					case MTEnum.GraphTypeEnum.HEADROOM:
+					case MTEnum.GraphTypeEnum.PowerOut:
+					case MTEnum.GraphTypeEnum.PowerIn:
 						PerformMemoryPowerOutConversion();
 						break;
-					case MTEnum.GraphTypeEnum.ADMITREFL:
-					case MTEnum.GraphTypeEnum.ADMITLOSSLESS:
-					case MTEnum.GraphTypeEnum.ADMITEQUIVILENTDEPTH:
-					case MTEnum.GraphTypeEnum.ADMITPARALLELINDUCTANCE:
+					case MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+					case MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
+					case MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
+					case MTEnum.GraphTypeEnum.SmithAdmittance:
 						PerformMemorySmithAdmittanceRealImagConversion();
 						break;
-					case MTEnum.GraphTypeEnum.IMPREFL:
-					case MTEnum.GraphTypeEnum.IMPLOSSLESS:
-					case MTEnum.GraphTypeEnum.IMPEUQIVLENTDEPTH:
-					case MTEnum.GraphTypeEnum.IMPSERIESINDUCTANCE:
+					case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+					case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+					case MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+					case MTEnum.GraphTypeEnum.SmithImpedance:
 						PerformMemorySmithImpedanceRealImagConversion();
 						break;
-					case MTEnum.GraphTypeEnum.REFLIMPEDANCE:
-					case MTEnum.GraphTypeEnum.RETURNLOSS:
-					case MTEnum.GraphTypeEnum.REFLCOEFF:
-					case MTEnum.GraphTypeEnum.REFLEQUIVILENTDEPTH:
-					case MTEnum.GraphTypeEnum.REFLPARALLELINDUCTANCE:
-					case MTEnum.GraphTypeEnum.REFLSERIESINDUCTANCE:
+					case MTEnum.GraphTypeEnum.ImpedanceReal:
+					case MTEnum.GraphTypeEnum.ImpedanceImaginary:
+					case MTEnum.GraphTypeEnum.ImpedanceMagnitude:
+					case MTEnum.GraphTypeEnum.ImpedanceRealImag:
+					case MTEnum.GraphTypeEnum.Inductance:
+					case MTEnum.GraphTypeEnum.Capacitance:
 						PerformMemoryImpedanceConversion();
-						if(GraphType == MTEnum.GraphTypeEnum.REFLPARALLELINDUCTANCE)
+						if(GraphType == MTEnum.GraphTypeEnum.Inductance)
 						{
-							PerformMemoryLCConversion(MTEnum.GraphTypeEnum.REFLPARALLELINDUCTANCE);
+							PerformMemoryLCConversion(MTEnum.GraphTypeEnum.Inductance);
 						}
-						if(GraphType == MTEnum.GraphTypeEnum.REFLSERIESINDUCTANCE)
+						if(GraphType == MTEnum.GraphTypeEnum.Capacitance)
 						{
-							PerformMemoryLCConversion(MTEnum.GraphTypeEnum.REFLSERIESINDUCTANCE);
+							PerformMemoryLCConversion(MTEnum.GraphTypeEnum.Capacitance);
 						}
 						break;
-					case MTEnum.GraphTypeEnum.UNWRAPPEDPHASE:
-					case MTEnum.GraphTypeEnum.POLARLOGPHASE:
+					case MTEnum.GraphTypeEnum.LogPolar:
+					case MTEnum.GraphTypeEnum.LogPolarRealImag:
 						PerformMemoryLogPolarConversion();
 						break;
-					case MTEnum.GraphTypeEnum.LINPOLARLINPHASE:
-					case MTEnum.GraphTypeEnum.UNWRAPPEDLINPHASE:
+					case MTEnum.GraphTypeEnum.LinearPolar:
+					case MTEnum.GraphTypeEnum.LinearPolarRealImag:
 						PerformMemoryLinPolarConversion();
 						break;
 				}
