@@ -147,8 +147,8 @@ namespace AC_MiddleTier.Impl
         /// Copies the active graph type's cached scale onto the graph types that share its plot, so
         /// single and stacked views stay in step. A single-plot type keeps its scale in its upper
         /// factors. The lower half of a stacked type is therefore written into the single type's
-        /// upper factors, and the reverse. Example: with PHASE active, LOGMAGPHASE and
-        /// GROUPDELAYPAR get it as their lower scale. Graph types without a case are left alone.
+        /// upper factors, and the reverse. Example: with Phase active, LogMagAndPhase and
+        /// LinMagAndPhase get it as their lower scale. Graph types without a case are left alone.
         /// </summary>
         private void SetUpperLowerIfNeeded()
         {
@@ -157,32 +157,32 @@ namespace AC_MiddleTier.Impl
             switch (traceGraphType)
             {
                 case MTEnum.GraphTypeEnum.LOGMAG:
-                    (scaleFactors[MTEnum.GraphTypeEnum.LOGMAGPHASE] as ScaleFactor).SetUpperScaleFactors(refLine, resolution, refValue);
+                    (scaleFactors[MTEnum.GraphTypeEnum.LogMagAndPhase] as ScaleFactor).SetUpperScaleFactors(refLine, resolution, refValue);
                     break;
-                case MTEnum.GraphTypeEnum.LOGMAGPHASE:
+                case MTEnum.GraphTypeEnum.LogMagAndPhase:
                     (scaleFactors[MTEnum.GraphTypeEnum.LOGMAG] as ScaleFactor).SetUpperScaleFactors(refLine, resolution, refValue);
                     (scaleFactors[MTEnum.GraphTypeEnum.PHASE] as ScaleFactor).SetUpperScaleFactors(lowerRefLine, lowerResolution, lowerRefValue);
                     break;
                 case MTEnum.GraphTypeEnum.PHASE:
-                    (scaleFactors[MTEnum.GraphTypeEnum.LOGMAGPHASE] as ScaleFactor).SetLowerScaleFactors(refLine, resolution, refValue);
-                    (scaleFactors[MTEnum.GraphTypeEnum.GROUPDELAYPAR] as ScaleFactor).SetLowerScaleFactors(refLine, resolution, refValue);
+                    (scaleFactors[MTEnum.GraphTypeEnum.LogMagAndPhase] as ScaleFactor).SetLowerScaleFactors(refLine, resolution, refValue);
+                    (scaleFactors[MTEnum.GraphTypeEnum.LinMagAndPhase] as ScaleFactor).SetLowerScaleFactors(refLine, resolution, refValue);
                     break;
-                case MTEnum.GraphTypeEnum.GROUPDELAY:
-                    (scaleFactors[MTEnum.GraphTypeEnum.GROUPDELAYPAR] as ScaleFactor).SetUpperScaleFactors(refLine, resolution, refValue);
+                case MTEnum.GraphTypeEnum.LinMag:
+                    (scaleFactors[MTEnum.GraphTypeEnum.LinMagAndPhase] as ScaleFactor).SetUpperScaleFactors(refLine, resolution, refValue);
                     break;
-                case MTEnum.GraphTypeEnum.GROUPDELAYPAR:
-                    (scaleFactors[MTEnum.GraphTypeEnum.GROUPDELAY] as ScaleFactor).SetUpperScaleFactors(refLine, resolution, refValue);
+                case MTEnum.GraphTypeEnum.LinMagAndPhase:
+                    (scaleFactors[MTEnum.GraphTypeEnum.LinMag] as ScaleFactor).SetUpperScaleFactors(refLine, resolution, refValue);
                     (scaleFactors[MTEnum.GraphTypeEnum.PHASE] as ScaleFactor).SetUpperScaleFactors(lowerRefLine, lowerResolution, lowerRefValue);
                     break;
-                case MTEnum.GraphTypeEnum.COMPRESSION:
-                    (scaleFactors[MTEnum.GraphTypeEnum.COMPRESSION_SWR] as ScaleFactor).SetUpperScaleFactors(refLine, resolution, refValue);
+                case MTEnum.GraphTypeEnum.Real:
+                    (scaleFactors[MTEnum.GraphTypeEnum.RealAndImag] as ScaleFactor).SetUpperScaleFactors(refLine, resolution, refValue);
                     break;
-                case MTEnum.GraphTypeEnum.SWR:
-                    (scaleFactors[MTEnum.GraphTypeEnum.COMPRESSION_SWR] as ScaleFactor).SetLowerScaleFactors(refLine, resolution, refValue);
+                case MTEnum.GraphTypeEnum.Imag:
+                    (scaleFactors[MTEnum.GraphTypeEnum.RealAndImag] as ScaleFactor).SetLowerScaleFactors(refLine, resolution, refValue);
                     break;
-                case MTEnum.GraphTypeEnum.COMPRESSION_SWR:
-                    (scaleFactors[MTEnum.GraphTypeEnum.COMPRESSION] as ScaleFactor).SetUpperScaleFactors(refLine, resolution, refValue);
-                    (scaleFactors[MTEnum.GraphTypeEnum.SWR] as ScaleFactor).SetUpperScaleFactors(lowerRefLine, lowerResolution, lowerRefValue);
+                case MTEnum.GraphTypeEnum.RealAndImag:
+                    (scaleFactors[MTEnum.GraphTypeEnum.Real] as ScaleFactor).SetUpperScaleFactors(refLine, resolution, refValue);
+                    (scaleFactors[MTEnum.GraphTypeEnum.Imag] as ScaleFactor).SetUpperScaleFactors(lowerRefLine, lowerResolution, lowerRefValue);
                     break;
             }
         }
@@ -479,34 +479,34 @@ namespace AC_MiddleTier.Impl
                 }
 
                 // Written straight into the factors, so the setters' mirroring, events and
-                // REAL/IMAG coupling do not run for these values.
-                scaleFactors[MTEnum.GraphTypeEnum.SWR].Resolution = 1.0f;
-                scaleFactors[MTEnum.GraphTypeEnum.SWR].LowerResolution = 1.0f;
-                scaleFactors[MTEnum.GraphTypeEnum.COMPRESSION].Resolution = 1.0f;
-                scaleFactors[MTEnum.GraphTypeEnum.COMPRESSION].LowerResolution = 1.0f;
-                scaleFactors[MTEnum.GraphTypeEnum.COMPRESSION_SWR].Resolution = 1.0f;
-                scaleFactors[MTEnum.GraphTypeEnum.COMPRESSION_SWR].LowerResolution = 1.0f;
+                // linear polar coupling do not run for these values.
+                scaleFactors[MTEnum.GraphTypeEnum.Imag].Resolution = 1.0f;
+                scaleFactors[MTEnum.GraphTypeEnum.Imag].LowerResolution = 1.0f;
+                scaleFactors[MTEnum.GraphTypeEnum.Real].Resolution = 1.0f;
+                scaleFactors[MTEnum.GraphTypeEnum.Real].LowerResolution = 1.0f;
+                scaleFactors[MTEnum.GraphTypeEnum.RealAndImag].Resolution = 1.0f;
+                scaleFactors[MTEnum.GraphTypeEnum.RealAndImag].LowerResolution = 1.0f;
 
                 scaleFactors[MTEnum.GraphTypeEnum.PHASE].Resolution = 45.0f;
                 scaleFactors[MTEnum.GraphTypeEnum.PHASE].LowerResolution = 45.0f;
-                scaleFactors[MTEnum.GraphTypeEnum.LOGMAGPHASE].LowerResolution = 45.0f;
-                scaleFactors[MTEnum.GraphTypeEnum.GROUPDELAYPAR].LowerResolution = 45.0f;
+                scaleFactors[MTEnum.GraphTypeEnum.LogMagAndPhase].LowerResolution = 45.0f;
+                scaleFactors[MTEnum.GraphTypeEnum.LinMagAndPhase].LowerResolution = 45.0f;
 
 
                 
-                // IMAG reference 5 with resolution 1 keeps reference = 5 × resolution.
-                scaleFactors[MTEnum.GraphTypeEnum.REAL].ReferenceValue = 5.0f;
-                scaleFactors[MTEnum.GraphTypeEnum.IMAG].ReferenceValue = 5.0f;
-                scaleFactors[MTEnum.GraphTypeEnum.IMAG].Resolution = 1.0f;
+                // Linear polar reference 5 with resolution 1 keeps reference = 5 × resolution.
+                scaleFactors[MTEnum.GraphTypeEnum.LinearPolar].ReferenceValue = 5.0f;
+                scaleFactors[MTEnum.GraphTypeEnum.LinearPolarRealImag].ReferenceValue = 5.0f;
+                scaleFactors[MTEnum.GraphTypeEnum.LinearPolarRealImag].Resolution = 1.0f;
 
-                // make real_imag = 1E-06 resolution
-                scaleFactors[MTEnum.GraphTypeEnum.REAL_IMAG].Resolution = 1e-06f;
+                // group delay 1E-06 s, inductance 1E-09 H and capacitance 1E-12 F per division
+                scaleFactors[MTEnum.GraphTypeEnum.GroupDelay].Resolution = 1e-06f;
                 
-                scaleFactors[MTEnum.GraphTypeEnum.REAL_IMAG].LowerResolution = 1e-06f;
-                scaleFactors[MTEnum.GraphTypeEnum.INVERSEPOA].Resolution = 1e-09f;
-                scaleFactors[MTEnum.GraphTypeEnum.INVERSEPOA].LowerResolution = 1e-09f;
-                scaleFactors[MTEnum.GraphTypeEnum.INVERSEIOA].Resolution = 1e-12f;
-                scaleFactors[MTEnum.GraphTypeEnum.INVERSEIOA].LowerResolution = 1e-12f;
+                scaleFactors[MTEnum.GraphTypeEnum.GroupDelay].LowerResolution = 1e-06f;
+                scaleFactors[MTEnum.GraphTypeEnum.Inductance].Resolution = 1e-09f;
+                scaleFactors[MTEnum.GraphTypeEnum.Inductance].LowerResolution = 1e-09f;
+                scaleFactors[MTEnum.GraphTypeEnum.Capacitance].Resolution = 1e-12f;
+                scaleFactors[MTEnum.GraphTypeEnum.Capacitance].LowerResolution = 1e-12f;
                 
                 
                 // Only the resolution is re-read from the factors, and for the parent trace's
@@ -561,12 +561,12 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// Only REAL and IMAG count here, not REAL_IMAG.
+        /// Only the two linear polar types count here, not the log polar ones.
         /// </summary>
         private bool IsLinearPolar(MTEnum.GraphTypeEnum type)
         {
            bool isLinearPolar= false;               
-           if (type == MTEnum.GraphTypeEnum.IMAG || type == MTEnum.GraphTypeEnum.REAL)
+           if (type == MTEnum.GraphTypeEnum.LinearPolarRealImag || type == MTEnum.GraphTypeEnum.LinearPolar)
                isLinearPolar =  true;
            return isLinearPolar;
         }
@@ -575,7 +575,7 @@ namespace AC_MiddleTier.Impl
         {
             if (IsLinearPolar(traceGraphType))
             {
-                // REAL and IMAG tie the reference value to five divisions. Example: resolution 0.2
+                // The linear polar types tie the reference value to five divisions. Example: resolution 0.2
                 // gives reference 1.0. The factor is written directly, so the ReferenceValue
                 // setter's validation, mirroring and event are bypassed. This method raises its
                 // own event instead.
@@ -630,7 +630,7 @@ namespace AC_MiddleTier.Impl
                     // the requested one.
                     this.resolution = scaleFactors[TraceGraphType].Resolution;
                     // Must run before SetUpperLowerIfNeeded so the mirrored reference value is the
-                    // recomputed one. For REAL and IMAG, listeners therefore get the reference
+                    // recomputed one. For the linear polar types, listeners therefore get the reference
                     // value event before the resolution event.
                     HandleResolutionChange(this.resolution);
                     SetUpperLowerIfNeeded();
