@@ -1389,9 +1389,9 @@ namespace AC_MiddleTier.Impl {
         }
         #endregion
 
-        /// <summary>The channel drives the true-mode stimulus (its TMS mode is not off).</summary>
+        /// <summary>The channel drives the true-mode stimulus (it has one, and its TMS mode is not off).</summary>
         public bool IsInTMSDrive {
-            get { return this.TransmisionReflection.TrueModeStimulus.TMSMode != MTEnum.TMSState.Off; }
+            get { return this.TransmisionReflection.TrueModeStimulus != null && this.TransmisionReflection.TrueModeStimulus.TMSMode != MTEnum.TMSState.Off; }
         }
 
         /// <summary>The channel asks the DSP for coherent true-mode stimulus sweeps.</summary>

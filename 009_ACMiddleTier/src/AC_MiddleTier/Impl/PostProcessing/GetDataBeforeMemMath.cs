@@ -8,7 +8,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
     /// <summary>
     /// Keeps the trace's processed data as it stands just before the trace math: the block
     /// copies the working data of the points just processed into the trace's DataBeforeMemMath
-    /// buffer, which the memory math and "data to memory" read.
+    /// buffer, which the memory math and "data to memory" read. After "data to memory" (the trace's
+    /// memory trace to regenerate, its raw memory not just recalled) the same points become the
+    /// active memory's data.
     /// </summary>
     [Serializable]
     internal class GetDataBeforeMemMath : PostProcessingControlBase
@@ -32,6 +34,19 @@ namespace AC_MiddleTier.Impl.PostProcessing
             {
                 beforeMath[i] = data[i];
             }
+            if (parentTrace.RegenerateMemoryTrace && !parentTrace.DoNotOverrideRawMemory)
+            {
+                List<FloatComplex> memory = parentTrace.MemoryInOutBuf;
+                List<FloatComplex> raw = parentTrace.MemoryRawBuf;
+                lock (memory)
+                {
+                    for (int i = start; i <= Math.Min(stop, Math.Min(memory.Count, raw.Count) - 1); i++)
+                    {
+                        memory[i] = raw[i] = data[i];
+                    }
+                }
+            }
+            parentTrace.DoNotOverrideRawMemory = false;
         }
     }
 }
