@@ -12,8 +12,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
     /// Group delay, on while the trace shows the group delay graph type: the phase slope
     /// -dphi/(2 pi df) over a centred aperture of SmoothingAperturePercentage percent of the
     /// trace's points (at least one step; narrowed symmetrically at the ends), the phase unwrapped
-    /// point to point. The result, in seconds, replaces the working data (real part), which the
-    /// graph type conversion shows. The complex input is kept in GroupDelayBuffer.
+    /// point to point. The result, in seconds, replaces the working data after MFGC (real part),
+    /// which the graph type conversion shows. The complex input is kept in GroupDelayBuffer.
     /// </summary>
     [Serializable]
     internal class GroupDelay : PostProcessingControlBase, IGroupDelay
@@ -138,7 +138,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             int stop = StopProcessIndex;
             displayStart = start;
             displayStop = stop;
-            List<FloatComplex> data = parentTrace.InOutData;
+            List<FloatComplex> data = parentTrace.InOutDataAfterMFGC;
             List<double> freqs = ChannelComponents.FrequencyList;
             if (!isOn || data == null || freqs == null || start < 0 || stop < start
                 || stop >= data.Count || stop >= freqs.Count)
