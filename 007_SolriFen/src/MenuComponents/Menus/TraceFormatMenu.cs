@@ -130,14 +130,14 @@ namespace SolriFen.MenuComponents.Menus
 		/// </summary>
 		private AC_MiddleTierPublic.MTEnum.GraphTypeEnum GetLinearPolarType()
 		{
-			MTEnum.GraphTypeEnum type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinPolarRealImag;
+			MTEnum.GraphTypeEnum type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag;
 			switch (linearPolarType)
 			{
 				case GUIEnum.LinearPolarType.LinPhase:
-					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinPolarPhase;
+					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar;
 					break;
 				case GUIEnum.LinearPolarType.RealImag:
-					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinPolarRealImag;
+					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag;
 					break;
 			}
 			return type;
@@ -160,11 +160,11 @@ namespace SolriFen.MenuComponents.Menus
 		}
 		private AC_MiddleTierPublic.MTEnum.GraphTypeEnum GetLogPolarType()
 		{
-			MTEnum.GraphTypeEnum type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinPolarRealImag;
+			MTEnum.GraphTypeEnum type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag;
 			switch (logPolarType)
 			{
 				case GUIEnum.LogPolarType.LogPhase:
-					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolarPhase;
+					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolar;
 					break;
 				case GUIEnum.LogPolarType.RealImag:
 					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolarRealImag;
@@ -185,49 +185,49 @@ namespace SolriFen.MenuComponents.Menus
 			}
 		}
 		/// <summary>
-		/// RealImag gives SmithImped, and Impedance gives SmithZ. Any other SmithType, such as
-		/// Admittance, falls back to SmithImped.
+		/// RealImag gives SmithImpedanceRealImag, and Impedance gives SmithImpedance. Any other SmithType, such as
+		/// Admittance, falls back to SmithImpedanceRealImag.
 		/// </summary>
 		private AC_MiddleTierPublic.MTEnum.GraphTypeEnum GetSmithImpedType()
 		{
-			MTEnum.GraphTypeEnum type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImped;
+			MTEnum.GraphTypeEnum type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceRealImag;
 			switch (smithTypeImpedance)
 			{
 				case GUIEnum.SmithType.RealImag:
-					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImped;
+					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceRealImag;
 					break;
 				case GUIEnum.SmithType.LinPhase:
-					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithLinPhase;
+					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLinPhase;
 					break;
 				case GUIEnum.SmithType.LogPhase:
-					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithLogPhase;
+					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLogPhase;
 					break;
                 case GUIEnum.SmithType.Impedance:
-                    type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithZ;
+                    type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedance;
                     break;
 			}
 			return type;
 		}
 		/// <summary>
-		/// RealImag gives SmithAdmit, and Admittance gives SmithY. Any other SmithType, such as
-		/// Impedance, falls back to SmithAdmit.
+		/// RealImag gives SmithAdmittanceRealImag, and Admittance gives SmithAdmittance. Any other SmithType, such as
+		/// Impedance, falls back to SmithAdmittanceRealImag.
 		/// </summary>
 		private AC_MiddleTierPublic.MTEnum.GraphTypeEnum GetSmithAdmittanceType()
 		{
-			MTEnum.GraphTypeEnum type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmit;
+			MTEnum.GraphTypeEnum type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceRealImag;
 			switch (smithTypeAdmittance)
 			{
 				case GUIEnum.SmithType.RealImag:
-					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmit;
+					type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceRealImag;
 					break;
 				case GUIEnum.SmithType.LinPhase:
-					type = MTEnum.GraphTypeEnum.SmithAdmitLinPhase;
+					type = MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase;
 					break;
 				case GUIEnum.SmithType.LogPhase:
-					type = MTEnum.GraphTypeEnum.SmithAdmitLogPhase;
+					type = MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase;
 					break;
                 case GUIEnum.SmithType.Admittance:
-                    type = MTEnum.GraphTypeEnum.SmithY;
+                    type = MTEnum.GraphTypeEnum.SmithAdmittance;
                     break;
 			}
 			return type;
@@ -274,20 +274,20 @@ namespace SolriFen.MenuComponents.Menus
 		/// </summary>
 		private AC_MiddleTierPublic.MTEnum.GraphTypeEnum GetImpedanceType()
 		{
-			MTEnum.GraphTypeEnum type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Magnitude;
+			MTEnum.GraphTypeEnum type = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceMagnitude;
 			switch (impedanceType)
 			{
 				case GUIEnum.ImpedanceGraphType.Imaginary:
-					type = MTEnum.GraphTypeEnum.Imaginary_S11;
+					type = MTEnum.GraphTypeEnum.ImpedanceImaginary;
 					break;
 				case GUIEnum.ImpedanceGraphType.Magnitude:
-					type = MTEnum.GraphTypeEnum.Magnitude;
+					type = MTEnum.GraphTypeEnum.ImpedanceMagnitude;
 					break;
 				case GUIEnum.ImpedanceGraphType.Real:
-					type = MTEnum.GraphTypeEnum.Real_S11;
+					type = MTEnum.GraphTypeEnum.ImpedanceReal;
 					break;
 				case GUIEnum.ImpedanceGraphType.RealImaginary:
-					type = MTEnum.GraphTypeEnum.RealImaginary;
+					type = MTEnum.GraphTypeEnum.ImpedanceRealImag;
 					break;
 				case GUIEnum.ImpedanceGraphType.Inductance:
 					type = MTEnum.GraphTypeEnum.Inductance;
@@ -349,16 +349,16 @@ namespace SolriFen.MenuComponents.Menus
 				case MTEnum.GraphTypeEnum.GroupDelay:
 					groupDelaySel.ActiveItem = true;
 					break;
-				case MTEnum.GraphTypeEnum.Imaginary:
+				case MTEnum.GraphTypeEnum.Imag:
 					imaginarySel.ActiveItem = true;
 					break;
-				case MTEnum.GraphTypeEnum.Linear:
+				case MTEnum.GraphTypeEnum.LinMag:
 					linearMagSel.ActiveItem = true;
 					break;
-				case MTEnum.GraphTypeEnum.LinearMagAndPhase:
+				case MTEnum.GraphTypeEnum.LinMagAndPhase:
 					linearMagAndPhaseSel.ActiveItem = true;
 					break;
-				case MTEnum.GraphTypeEnum.Log:
+				case MTEnum.GraphTypeEnum.LogMag:
 					logMagSel.ActiveItem = true;
 					break;
 				case MTEnum.GraphTypeEnum.LogMagAndPhase:
@@ -367,15 +367,15 @@ namespace SolriFen.MenuComponents.Menus
 				case MTEnum.GraphTypeEnum.Phase:
 					phaseSel.ActiveItem = true;
 					break;
-				case MTEnum.GraphTypeEnum.LinPolarPhase:
+				case MTEnum.GraphTypeEnum.LinearPolar:
 					linearPolarSel.ActiveItem = true;
 					linear = GUIEnum.LinearPolarType.LinPhase;
 					break;
-				case MTEnum.GraphTypeEnum.LogPolarPhase:
+				case MTEnum.GraphTypeEnum.LogPolar:
 					logPolarSel.ActiveItem = true;
 					log = GUIEnum.LogPolarType.LogPhase;
 					break;
-				case MTEnum.GraphTypeEnum.LinPolarRealImag:
+				case MTEnum.GraphTypeEnum.LinearPolarRealImag:
 					linearPolarSel.ActiveItem = true;
 					linear = GUIEnum.LinearPolarType.RealImag;
 					break;
@@ -392,57 +392,57 @@ namespace SolriFen.MenuComponents.Menus
 				case MTEnum.GraphTypeEnum.Real:
 					realSel.ActiveItem = true;
 					break;
-				case MTEnum.GraphTypeEnum.RealImag:
+				case MTEnum.GraphTypeEnum.RealAndImag:
 					realAndImagSel.ActiveItem = true;
 					break;
-                case MTEnum.GraphTypeEnum.SmithAdmit:
+                case MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
 					smithAdmittanceSel.ActiveItem = true;
 					tmpAdm = GUIEnum.SmithType.RealImag;
 					break;
-				case MTEnum.GraphTypeEnum.SmithAdmitLinPhase:
+				case MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
 					smithAdmittanceSel.ActiveItem = true;
 					tmpAdm = GUIEnum.SmithType.LinPhase;
 					break;
-				case MTEnum.GraphTypeEnum.SmithAdmitLogPhase:
+				case MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
 					smithAdmittanceSel.ActiveItem = true;
 					tmpAdm = GUIEnum.SmithType.LogPhase;
 					break;
-				case MTEnum.GraphTypeEnum.SmithY:
+				case MTEnum.GraphTypeEnum.SmithAdmittance:
 					smithAdmittanceSel.ActiveItem = true;
 					tmpAdm = GUIEnum.SmithType.Admittance;
 					break;
-				case MTEnum.GraphTypeEnum.SmithLinPhase:
+				case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
 					smithImpedSel.ActiveItem = true;
 					tmpImp = GUIEnum.SmithType.LinPhase;
 					break;
-                case MTEnum.GraphTypeEnum.SmithLogPhase:
+                case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
 					smithImpedSel.ActiveItem = true;
 					tmpImp = GUIEnum.SmithType.LogPhase;
 					break;
-                case MTEnum.GraphTypeEnum.SmithImped:
+                case MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
 					smithImpedSel.ActiveItem = true;
 					tmpImp = GUIEnum.SmithType.RealImag;
 					break;
-                case MTEnum.GraphTypeEnum.SmithZ:
+                case MTEnum.GraphTypeEnum.SmithImpedance:
 					smithImpedSel.ActiveItem = true;
 					tmpImp = GUIEnum.SmithType.Impedance;
 					break;
-				case MTEnum.GraphTypeEnum.StandingWaveRatio:
+				case MTEnum.GraphTypeEnum.Swr:
 					swrSel.ActiveItem = true;
 					break;
-				case MTEnum.GraphTypeEnum.Imaginary_S11:
+				case MTEnum.GraphTypeEnum.ImpedanceImaginary:
 					impedanceSel.ActiveItem = true;
 					impedance = GUIEnum.ImpedanceGraphType.Imaginary;
 					break;
-				case MTEnum.GraphTypeEnum.Magnitude:
+				case MTEnum.GraphTypeEnum.ImpedanceMagnitude:
 					impedanceSel.ActiveItem = true;
 					impedance = GUIEnum.ImpedanceGraphType.Magnitude;
 					break;
-				case MTEnum.GraphTypeEnum.Real_S11:
+				case MTEnum.GraphTypeEnum.ImpedanceReal:
 					impedanceSel.ActiveItem = true;
 					impedance = GUIEnum.ImpedanceGraphType.Real;
 					break;
-				case MTEnum.GraphTypeEnum.RealImaginary:
+				case MTEnum.GraphTypeEnum.ImpedanceRealImag:
 					impedanceSel.ActiveItem = true;
 					impedance = GUIEnum.ImpedanceGraphType.RealImaginary;
 					break;
@@ -550,11 +550,11 @@ namespace SolriFen.MenuComponents.Menus
 				{
 					case "logMagSel":
 						logMagSel.ActiveItem = true;
-						menuSelection = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Log;
+						menuSelection = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMag;
 						break;
 					case "linearMagSel":
 						linearMagSel.ActiveItem = true;
-						menuSelection = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Linear;
+						menuSelection = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMag;
 						break;
 					case "phaseSel":
 						phaseSel.ActiveItem = true;
@@ -566,11 +566,11 @@ namespace SolriFen.MenuComponents.Menus
 						break;
 					case "imaginarySel":
 						imaginarySel.ActiveItem = true;
-						menuSelection = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Imaginary;
+						menuSelection = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Imag;
 						break;
 					case "swrSel":
 						swrSel.ActiveItem = true;
-						menuSelection = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.StandingWaveRatio;
+						menuSelection = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Swr;
 						break;
 					case "logMagAndPhaseSel":
 						logMagAndPhaseSel.ActiveItem = true;
@@ -578,11 +578,11 @@ namespace SolriFen.MenuComponents.Menus
 						break;
 					case "linearMagAndPhaseSel":
 						linearMagAndPhaseSel.ActiveItem = true;
-						menuSelection = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearMagAndPhase;
+						menuSelection = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMagAndPhase;
 						break;
 					case "realAndImagSel":
 						realAndImagSel.ActiveItem = true;
-						menuSelection = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealImag;
+						menuSelection = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealAndImag;
 						break;
 					case "groupDelaySel":
 						groupDelaySel.ActiveItem = true;
