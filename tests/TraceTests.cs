@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AC_MiddleTierPublic;
+using Xunit;
+
+namespace VnaTests
+{
+    /// <summary>
+    /// The trace jobs of the Trace and Display menus on the simulated instrument's swept data
+    /// (1-3 GHz, 101 points): each test does what the menu item does to the active trace (the
+    /// response, the format, data to memory and the view, the math) and reads the trace's final
+    /// data. The simulated receivers give S11 = b1/a1 = 0.1 at -18 degrees a point and
+    /// S21 = b2/a1 = 0.8 at -7.2 degrees a point.
+    /// </summary>
+    [Collection("Simulated instrument")]
+    public class TraceTests
+    {
+        private readonly ISystemControl sysCtrl;
+
+        public TraceTests(SimulatedInstrumentFixture fixture)
+        {
+            sysCtrl = fixture.SysCtrl;
+        }
+
+        /// <summary>The phase in (-180, 180] degrees.</summary>
+        private static double Wrap(double degrees)
+        {
+            double wrapped = degrees - 360 * Math.Round(degrees / 360);
+            return wrapped <= -180 ? wrapped + 360 : wrapped;
+        }
+
+        /// <summary>
+        /// Sweeps the active channel, runs the job on its active trace and waits until the final
+        /// data's upper (or lower) half holds the expected value at every point; the trace goes
+        /// back to S11 in log magnitude, data only.
+        /// </summary>
+        private void Check(Action<ITrace> job, Func<int, double> expected, double tolerance, bool lower = false)
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            var sweep = app.LinearFrequencySweep.Frequency;
+            sweep.ConfigureStartStopFreq(1e9, 3e9);
+            sweep.NumPoints = 101;
+            ITrace trace = app.TraceCollection.ActiveTrace;
+            try
+            {
+                job(trace);
+                app.Commit();
+                Func<List<float>> values = () => lower ? trace.FinalData.ImagValue : trace.FinalData.RealValues;
+                Func<bool> done = () => trace.FinalData.Count == 101 && Enumerable.Range(0, 101).All(i => Math.Abs(values()[i] - expected(i)) <= tolerance);
+                for (int i = 0; i < 100 && !done(); i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal(101, trace.FinalData.Count);
+                Assert.All(Enumerable.Range(0, 101), i => Assert.InRange(values()[i], expected(i) - tolerance, expected(i) + tolerance));
+            }
+            finally
+            {
+                trace.ViewTraceMode = MTEnum.ViewTraceEnum.Data;
+                trace.GraphType = MTEnum.GraphTypeEnum.LogMag;
+                trace.SetResponse(MTEnum.ResponseEnum.S11);
+                app.Commit();
+            }
+        }
+
+        [Fact]
+        public void ResponseS21ShowsTheSimulatedTransmission()
+        {
+            Check(trace =>
+            {
+                trace.SetResponse(MTEnum.ResponseEnum.S21);
+                Assert.Equal(MTEnum.ResponseEnum.S21, trace.TraceResponseName);
+            }, i => 20 * Math.Log10(0.8), 0.01);
+        }
+
+        [Fact]
+        public void PhaseFormatOfS11FollowsTheReceiversPhase()
+        {
+            Check(trace => trace.GraphType = MTEnum.GraphTypeEnum.Phase, i => Wrap(-18.0 * i), 0.05);
+        }
+
+        [Fact]
+        public void LogMagAndPhaseFormatHoldsThePhaseInItsLowerHalf()
+        {
+            Check(trace => trace.GraphType = MTEnum.GraphTypeEnum.LogMagAndPhase, i => Wrap(-18.0 * i), 0.05, true);
+        }
+
+        [Fact]
+        public void RealAndSmithFormatsHoldTheReflectionCoefficient()
+        {
+            Check(trace => trace.GraphType = MTEnum.GraphTypeEnum.Real, i => 0.1 * Math.Cos(-18.0 * i * Math.PI / 180), 1e-4);
+            Check(trace => trace.GraphType = MTEnum.GraphTypeEnum.SmithImpedance, i => 0.1 * Math.Sin(-18.0 * i * Math.PI / 180), 1e-4, true);
+        }
+
+        [Fact]
+        public void DataPlusMemoryIsTheSweptS11Doubled()
+        {
+            // Data to memory, then the data and memory math view with Add: 0.1 + 0.1 at each
+            // point, -13.98 dB (the data alone is -20 dB).
+            Check(trace =>
+            {
+                trace.StoreTraceToMemory();
+                Assert.True(trace.MemoryTraceAvailable);
+                trace.TraceMath.DataMemOperationType = MTEnum.MathOperationEnum.Add;
+                trace.ViewTraceMode = MTEnum.ViewTraceEnum.DataMemoryMath;
+            }, i => 20 * Math.Log10(0.2), 0.01);
+        }
+
+        [Fact]
+        public void ScaleFollowsTheFormatAndRefusesAResolutionOutOfRange()
+        {
+            ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
+            trace.Scaling.Resolution = 5;
+            trace.Scaling.ReferenceValue = -20;
+            trace.Scaling.ReferenceLine = 4;
+            try
+            {
+                trace.GraphType = MTEnum.GraphTypeEnum.Real;
+                trace.Scaling.Resolution = 0.02f;
+                Assert.Equal(0.02f, trace.Scaling.Resolution);
+                trace.GraphType = MTEnum.GraphTypeEnum.LogMag;
+                Assert.Equal(5, trace.Scaling.Resolution);
+                Assert.Equal(-20, trace.Scaling.ReferenceValue);
+                Assert.Equal(4, trace.Scaling.ReferenceLine);
+                Assert.Throws<AC_MiddleTierPublic.VNAException.VNAArgumentException>(() => trace.Scaling.Resolution = 0);
+                Assert.Equal(5, trace.Scaling.Resolution);
+            }
+            finally
+            {
+                trace.GraphType = MTEnum.GraphTypeEnum.LogMag;
+                trace.Scaling.Resolution = 10;
+                trace.Scaling.ReferenceValue = 0;
+                trace.Scaling.ReferenceLine = 5;
+            }
+        }
+    }
+}
