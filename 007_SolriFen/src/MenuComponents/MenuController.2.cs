@@ -31,7 +31,7 @@ namespace SolriFen.MenuComponents
         {
             // The model decides which class sits behind each of the six shared marker names. Only
             // one branch runs, so each name gets exactly one menu in this call.
-            if (SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.PNAX)
+            if (SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.Vesuvius)
             {
                 markerMenu = new Menus.MarkerMenu();
                 CreateDefaultMenuObject(markerMenu, "MarkerMenu", "Markers1Menu", GUIEnum.FrontPanelKeys.Marker);
@@ -88,7 +88,7 @@ namespace SolriFen.MenuComponents
             }
             else
             {
-                // Any model other than PNAX or the three Krakatoa-family models falls through to
+                // Any model other than Vesuvius or the three Krakatoa-family models falls through to
                 // the VectorStar menus, including models added to the enum later.
                 markerMenuVectorStar = new VectorStarMenus.MarkerMenuVectorStar();
                 CreateDefaultMenuObject(markerMenuVectorStar, "MarkerMenu", "Markers1Menu", GUIEnum.FrontPanelKeys.Marker);

@@ -23,7 +23,7 @@ namespace SolriFen.MenuComponents
                 CreateDefaultMenuObject(responseParamMenu, "ResponseParamMenu", m_bIsMultiPortMode ? "UserDefinedMenu_4PortVNA" : "UserDefinedMenu", GUIEnum.FrontPanelKeys.Response);
                 menuCollections.Add("ResponseParamMenu", responseParamMenu);
             }
-            else if ((SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.Vesuvius) || (SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.BroadBand) || (SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.GeneralPurpose))
+            else if ((SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.Krakatoa) || (SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.BroadBand) || (SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.GeneralPurpose))
             {
                 // The Krakatoa response menu takes the model as an argument, so one class serves
                 // all three models in this branch.
@@ -63,11 +63,11 @@ namespace SolriFen.MenuComponents
                 menuCollections.Add("ResponseParamMenu", responseParamMenuVectorStar);
             }
 
-            // This condition is true only for models outside the SCPIIPHarmonicVector, Vesuvius,
+            // This condition is true only for models outside the SCPIIPHarmonicVector, Krakatoa,
             // BroadBand and GeneralPurpose group. Those are the same models that took the
             // VectorStar branch above. The external analog inputs and ResponseMenuTr2 are
             // therefore registered only for them.
-            if (SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.SCPIIPHarmonicVector && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.Vesuvius && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.BroadBand && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.GeneralPurpose)
+            if (SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.SCPIIPHarmonicVector && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.Krakatoa && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.BroadBand && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.GeneralPurpose)
             {
                 externalAnalogIn1Menu = new Menus.ExternalAnalogIn1Menu();
                 CreateDefaultMenuObject(externalAnalogIn1Menu, "ExternalAnalogIn1Menu", m_bIsMultiPortMode ? "ExtAnalogIn1Menu_4PortVNA" : "ExtAnalogIn1Menu", GUIEnum.FrontPanelKeys.Response);
@@ -107,7 +107,7 @@ namespace SolriFen.MenuComponents
         /// </summary>
         private void CreateExternalSrcObjects()
         {
-            if (SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.SCPIIPHarmonicVector && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.Vesuvius && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.BroadBand && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.GeneralPurpose)
+            if (SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.SCPIIPHarmonicVector && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.Krakatoa && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.BroadBand && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.GeneralPurpose)
             {
                 // These menus are spread across the Application, Power and System keys rather than
                 // one key. Each one appears under the key passed here.
@@ -154,7 +154,7 @@ namespace SolriFen.MenuComponents
             // The Krakatoa branch covers the same three models as in CreateResponseObjects. Its
             // main, diagnostics and system menus take the configuration, diagnostics and model
             // from SystemControl.
-            if (SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.Vesuvius || SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.BroadBand || SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.GeneralPurpose)
+            if (SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.Krakatoa || SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.BroadBand || SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.GeneralPurpose)
             {
                 mainMenuKrakatoa = new KrakatoaMenus.MainMenuKrakatoa(SystemControl.Configuration);
                 // The main menu is registered with FrontPanelKeys.None, so it is not bound to any
@@ -261,7 +261,7 @@ namespace SolriFen.MenuComponents
 
             // This condition matches the one at line 52, so these menus exist only for the models
             // that took the VectorStar branch above.
-            if (SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.SCPIIPHarmonicVector && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.Vesuvius && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.BroadBand && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.GeneralPurpose)
+            if (SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.SCPIIPHarmonicVector && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.Krakatoa && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.BroadBand && SystemControl.ValleNor != AC_MiddleTierPublic.MTEnum.ValleNor.GeneralPurpose)
             {
                 systemRearPanelMenu = new Menus.SystemRearPanelMenu();
                 CreateDefaultMenuObject(systemRearPanelMenu, "SystemRearPanelMenu", "RearPanelOutMenu", GUIEnum.FrontPanelKeys.System);
@@ -306,9 +306,9 @@ namespace SolriFen.MenuComponents
             // here.
             if (InstrumentType == GUIEnum.InstrumentType.VesuviusT)
             {
-                // Vesuvius and BroadBand get the Krakatoa troubleshooting menu under its own key,
+                // Krakatoa and BroadBand get the Krakatoa troubleshooting menu under its own key,
                 // "TroubleshootingMenuKrakatoa", plus the analog monitor lines menu.
-                if ((SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.Vesuvius) || (SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.BroadBand))
+                if ((SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.Krakatoa) || (SystemControl.ValleNor == AC_MiddleTierPublic.MTEnum.ValleNor.BroadBand))
                 {
                     troubleshootingMenuKrakatoa = new KrakatoaMenus.TroubleshootingMenuKrakatoa();
                     CreateDefaultMenuObject(troubleshootingMenuKrakatoa, "TroubleshootingMenuKrakatoa", "Missing Menu", GUIEnum.FrontPanelKeys.System);
@@ -321,7 +321,7 @@ namespace SolriFen.MenuComponents
                 else
                 {
                     // This path reuses the generic troubleshooting menu and its
-                    // "TroubleshootingMenu" key. It is reached for every model except Vesuvius and
+                    // "TroubleshootingMenu" key. It is reached for every model except Krakatoa and
                     // BroadBand, including GeneralPurpose.
                     troubleshootingMenu = new Menus.TroubleshootingMenu();
                     CreateDefaultMenuObject(troubleshootingMenu, "TroubleshootingMenu", "Missing Menu", GUIEnum.FrontPanelKeys.System);

@@ -417,9 +417,9 @@ namespace SolriFen.MenuComponents
             set { nextActiveMenuName = value; }
         }
         #region Events
-        public event EventHandler HideMenuEvent;
-        public event EventHandler MenuItemClicked;
-        public event EventHandler MenuChanged;
+        public event EventHandler HideMenuEvent { add { ah += value; } remove { ah -= value; } }
+        public event EventHandler MenuItemClicked { add { ai += value; } remove { ai -= value; } }
+        public event EventHandler MenuChanged { add { aj += value; } remove { aj -= value; } }
         #endregion
     }
 }
