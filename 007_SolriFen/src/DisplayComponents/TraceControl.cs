@@ -66,17 +66,17 @@ namespace SolriFen.DisplayComponents
             switch (type)
             {
                 case MTEnum.GraphTypeEnum.SmithAdmittance:
-                case MTEnum.GraphTypeEnum.SmithAdmittanceInverse:
-                case MTEnum.GraphTypeEnum.SmithAdmittanceInverse_R:
-                case MTEnum.GraphTypeEnum.SmithAdmittanceR:
+                case MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+                case MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
+                case MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
 
                     smithType = MTEnum.SmithType.Admittance;
                     ifSmith = true;
                     break;
-                case MTEnum.GraphTypeEnum.Smith:
-                case MTEnum.GraphTypeEnum.SmithInverse:
-                case MTEnum.GraphTypeEnum.SmithInverse_R:
-                case MTEnum.GraphTypeEnum.SmithR:
+                case MTEnum.GraphTypeEnum.SmithImpedance:
+                case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                case MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
                     smithType = MTEnum.SmithType.Impedance;
                     ifSmith = true;
                     break;
@@ -391,10 +391,10 @@ namespace SolriFen.DisplayComponents
                 set {
                     // Mixed-mode responses reuse one object, so the equality test alone would miss
                     // a change; MIX always passes through and rebuilds the label.
-                    if (responseName != value || value == MTEnum.ResponseEnum.MIX) // because mixed mode response object is the same object so we can't detect whether there is chagne, so have to hack it here by using "OR"
+                    if (responseName != value || value == MTEnum.ResponseEnum.MixedMode) // because mixed mode response object is the same object so we can't detect whether there is chagne, so have to hack it here by using "OR"
                     {
                         responseName = value;
-                        if (MTTrace.Response.ParamName == MTEnum.ResponseEnum.MIX)
+                        if (MTTrace.Response.ParamName == MTEnum.ResponseEnum.MixedMode)
                         {
                             this.DisplayTrace.TraceInfoString.Sparam = GetMixedModeLabel(MTTrace.MixedMode);
                         }
@@ -746,7 +746,7 @@ namespace SolriFen.DisplayComponents
           /// </summary>
           void MixedMode_ResponseTypeChangedEvent(object sender, OneParamEventArg<MTEnum.MixedModeEnum> e)
           {
-              if (currentResponse.ParamName == MTEnum.ResponseEnum.MIX)
+              if (currentResponse.ParamName == MTEnum.ResponseEnum.MixedMode)
               {
                   UpdateResponseString();
               }
@@ -754,7 +754,7 @@ namespace SolriFen.DisplayComponents
 
           void mtTrace_UpdateMixedModePortEvent(object sender, EventArgs e)
           {
-              if (currentResponse.ParamName == MTEnum.ResponseEnum.MIX)
+              if (currentResponse.ParamName == MTEnum.ResponseEnum.MixedMode)
               {
                   UpdateResponseString();
               }
@@ -971,7 +971,7 @@ namespace SolriFen.DisplayComponents
 
               private void UpdateResponseString()
               {
-                if (MTTrace.Response.ParamName == MTEnum.ResponseEnum.MIX)
+                if (MTTrace.Response.ParamName == MTEnum.ResponseEnum.MixedMode)
                   {
                       DisplayTrace.TraceInfoString.Sparam = GetMixedModeLabel(MTTrace.MixedMode);
                   }
@@ -1253,8 +1253,8 @@ namespace SolriFen.DisplayComponents
                 string temp = "RefLvl: ";
                 switch (graphType)
                 {
-                    case MTEnum.GraphTypeEnum.GainM:
-                    case MTEnum.GraphTypeEnum.GainP:
+                    case MTEnum.GraphTypeEnum.PowerIn:
+                    case MTEnum.GraphTypeEnum.PowerOut:
                         // Gain reference levels carry no unit, but their resolution is shown in
                         // dB.
                         temp += getAppropriateRefLvlString(Terminator.TerminatorType.EMPTY, lvl);
@@ -1264,9 +1264,9 @@ namespace SolriFen.DisplayComponents
                         break;
                     case MTEnum.GraphTypeEnum.SWR:
                     case MTEnum.GraphTypeEnum.LinearM: 
-                    case MTEnum.GraphTypeEnum.Imaginary:
-                    case MTEnum.GraphTypeEnum.LinSweepP:
-                    case MTEnum.GraphTypeEnum.LinSweepM:
+                    case MTEnum.GraphTypeEnum.Imag:
+                    case MTEnum.GraphTypeEnum.LinearPolar:
+                    case MTEnum.GraphTypeEnum.LinearPolarRealImag:
                         temp += getAppropriateRefLvlString(Terminator.TerminatorType.LINEAR, lvl);
                         break;
                     case MTEnum.GraphTypeEnum.Real:
@@ -1276,7 +1276,7 @@ namespace SolriFen.DisplayComponents
                         temp += getAppropriateRefLvlString(Terminator.TerminatorType.LINEAR, lvl);
                         temp = temp + "," + getAppropriateRefLvlString(Terminator.TerminatorType.DEGREES, lvl2);
                         break;
-                    case MTEnum.GraphTypeEnum.RealAndImaginary:
+                    case MTEnum.GraphTypeEnum.RealAndImag:
                         temp += getAppropriateRefLvlString(GetAppropRealGraphtypeTerminator(), lvl);
                         temp = temp + "," + getAppropriateRefLvlString(Terminator.TerminatorType.LINEAR, lvl2);
                         break;
@@ -1285,31 +1285,31 @@ namespace SolriFen.DisplayComponents
                         temp = temp + "," + getAppropriateRefLvlString(Terminator.TerminatorType.DEGREES, lvl2);
                         break;
                     case MTEnum.GraphTypeEnum.LogM:
-                    case MTEnum.GraphTypeEnum.AmplitudeM:
-                    case MTEnum.GraphTypeEnum.LogSweepM:
-                    case MTEnum.GraphTypeEnum.LogSweepP:
+                    case MTEnum.GraphTypeEnum.AmAm:
+                    case MTEnum.GraphTypeEnum.LogPolar:
+                    case MTEnum.GraphTypeEnum.LogPolarRealImag:
                         temp += getAppropriateRefLvlString(Terminator.TerminatorType.dB, lvl);
                         break;
                     case MTEnum.GraphTypeEnum.Phase:
-                    case MTEnum.GraphTypeEnum.AmplitudeP:
+                    case MTEnum.GraphTypeEnum.AmPm:
                         temp += getAppropriateRefLvlString(Terminator.TerminatorType.DEGREES, lvl);
                         break;
-                    case MTEnum.GraphTypeEnum.Smith:
-                    case MTEnum.GraphTypeEnum.SmithInverse:
-                    case MTEnum.GraphTypeEnum.SmithInverse_R:
-                    case MTEnum.GraphTypeEnum.SmithR:
+                    case MTEnum.GraphTypeEnum.SmithImpedance:
+                    case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                    case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                    case MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
                     case MTEnum.GraphTypeEnum.SmithAdmittance:
-                    case MTEnum.GraphTypeEnum.SmithAdmittanceInverse:
-                    case MTEnum.GraphTypeEnum.SmithAdmittanceInverse_R:
-                    case MTEnum.GraphTypeEnum.SmithAdmittanceR:
+                    case MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+                    case MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
+                    case MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
                         // Smith charts have no reference level, so the whole "RefLvl:" text is
                         // replaced by a single space.
                         temp = " ";
                         break;
 
                     case MTEnum.GraphTypeEnum.Impedance_Real:
-                    case MTEnum.GraphTypeEnum.Impedance_Imag:
-                    case MTEnum.GraphTypeEnum.Impedance_Mag:
+                    case MTEnum.GraphTypeEnum.ImpedanceImaginary:
+                    case MTEnum.GraphTypeEnum.ImpedanceMagnitude:
                     case MTEnum.GraphTypeEnum.Impedance_RealImag:
                         temp += getAppropriateRefLvlString(Terminator.TerminatorType.IMPEDANCE, lvl);
                         break;
@@ -1347,8 +1347,8 @@ namespace SolriFen.DisplayComponents
                  Terminator.TerminatorType tmType, float lvl, MTEnum.GraphTypeEnum graphType)
               {
                   double roundLvl = 0;
-                  if (graphType == MTEnum.GraphTypeEnum.LinSweepP ||
-                    graphType == MTEnum.GraphTypeEnum.LinSweepM)
+                  if (graphType == MTEnum.GraphTypeEnum.LinearPolar ||
+                    graphType == MTEnum.GraphTypeEnum.LinearPolarRealImag)
                   {
                       roundLvl = Math.Round(lvl, 9);
                   }
@@ -1396,16 +1396,16 @@ namespace SolriFen.DisplayComponents
             switch (graphType)
             {
 
-              case MTEnum.GraphTypeEnum.Smith:
-              case MTEnum.GraphTypeEnum.SmithR:
-              case MTEnum.GraphTypeEnum.SmithInverse:
-              case MTEnum.GraphTypeEnum.SmithInverse_R:
+              case MTEnum.GraphTypeEnum.SmithImpedance:
+              case MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+              case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+              case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
                 temp += getAppropriateSmithScaling(MTTrace.Scaling.SmithImpedanceScaling);
                 break;
               case MTEnum.GraphTypeEnum.SmithAdmittance:
-              case MTEnum.GraphTypeEnum.SmithAdmittanceR:
-              case MTEnum.GraphTypeEnum.SmithAdmittanceInverse:
-              case MTEnum.GraphTypeEnum.SmithAdmittanceInverse_R:
+              case MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
+              case MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+              case MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
                 temp += getAppropriateSmithScaling(MTTrace.Scaling.SmithAdmittanceScaling);
                 break;
               default:
@@ -1421,8 +1421,8 @@ namespace SolriFen.DisplayComponents
 
                 switch (graphType)
                 {
-                    case MTEnum.GraphTypeEnum.GainM:
-                    case MTEnum.GraphTypeEnum.GainP:
+                    case MTEnum.GraphTypeEnum.PowerIn:
+                    case MTEnum.GraphTypeEnum.PowerOut:
                         temp += getAppropriateResolString(Terminator.TerminatorType.dB, lvl);
                         break;
                     case MTEnum.GraphTypeEnum.GroupDelay:
@@ -1432,15 +1432,15 @@ namespace SolriFen.DisplayComponents
                         break;
                     case MTEnum.GraphTypeEnum.SWR:
                     case MTEnum.GraphTypeEnum.LinearM: 
-                    case MTEnum.GraphTypeEnum.Imaginary:
-                    case MTEnum.GraphTypeEnum.LinSweepP:
-                    case MTEnum.GraphTypeEnum.LinSweepM:
+                    case MTEnum.GraphTypeEnum.Imag:
+                    case MTEnum.GraphTypeEnum.LinearPolar:
+                    case MTEnum.GraphTypeEnum.LinearPolarRealImag:
                         temp += getAppropriateResolString(Terminator.TerminatorType.LINEAR, lvl);
                         break;
                     case MTEnum.GraphTypeEnum.Real:
                         temp += getAppropriateResolString(GetAppropRealGraphtypeTerminator(), lvl);
                         break;
-                    case MTEnum.GraphTypeEnum.RealAndImaginary:
+                    case MTEnum.GraphTypeEnum.RealAndImag:
                         temp += getAppropriateResolString(GetAppropRealGraphtypeTerminator(), lvl);
                         temp = temp + "," + getAppropriateResolString(Terminator.TerminatorType.LINEAR, lvl2);
                         break;
@@ -1449,9 +1449,9 @@ namespace SolriFen.DisplayComponents
                         temp = temp + "," + getAppropriateResolString(Terminator.TerminatorType.DEGREES, lvl2);
                         break;
                     case MTEnum.GraphTypeEnum.LogM:
-                    case MTEnum.GraphTypeEnum.AmplitudeM:
-                    case MTEnum.GraphTypeEnum.LogSweepM:
-                    case MTEnum.GraphTypeEnum.LogSweepP:
+                    case MTEnum.GraphTypeEnum.AmAm:
+                    case MTEnum.GraphTypeEnum.LogPolar:
+                    case MTEnum.GraphTypeEnum.LogPolarRealImag:
                         temp += getAppropriateResolString(Terminator.TerminatorType.dB, lvl);
                         break;
                     case MTEnum.GraphTypeEnum.LogMAndPhase:
@@ -1459,24 +1459,24 @@ namespace SolriFen.DisplayComponents
                         temp = temp + "," + getAppropriateResolString(Terminator.TerminatorType.DEGREES, lvl2);
                         break;
                     case MTEnum.GraphTypeEnum.Phase:
-                    case MTEnum.GraphTypeEnum.AmplitudeP:
+                    case MTEnum.GraphTypeEnum.AmPm:
                         temp += getAppropriateResolString(Terminator.TerminatorType.DEGREES, lvl);
                         break;
-                    case MTEnum.GraphTypeEnum.Smith:
-                    case MTEnum.GraphTypeEnum.SmithInverse:
-                    case MTEnum.GraphTypeEnum.SmithInverse_R:
-                    case MTEnum.GraphTypeEnum.SmithR:
+                    case MTEnum.GraphTypeEnum.SmithImpedance:
+                    case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                    case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                    case MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
                     case MTEnum.GraphTypeEnum.SmithAdmittance:
-                    case MTEnum.GraphTypeEnum.SmithAdmittanceInverse:
-                    case MTEnum.GraphTypeEnum.SmithAdmittanceInverse_R:
-                    case MTEnum.GraphTypeEnum.SmithAdmittanceR:
+                    case MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+                    case MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
+                    case MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
                         // On Smith charts the whole text is replaced by "Scaling: ..." read from
                         // the middle tier, so the lvl and lvl2 arguments are ignored.
                         temp = GetSmithScalingString(graphType);
                         break; 
                     case MTEnum.GraphTypeEnum.Impedance_Real:
-                    case MTEnum.GraphTypeEnum.Impedance_Imag:
-                    case MTEnum.GraphTypeEnum.Impedance_Mag:
+                    case MTEnum.GraphTypeEnum.ImpedanceImaginary:
+                    case MTEnum.GraphTypeEnum.ImpedanceMagnitude:
                         temp += getAppropriateResolString(Terminator.TerminatorType.IMPEDANCE, lvl);
                         break;
                     case MTEnum.GraphTypeEnum.Impedance_RealImag:
@@ -1504,16 +1504,16 @@ namespace SolriFen.DisplayComponents
                 string temp = "LogM";
                 switch (graphType)
                 {
-                    case MTEnum.GraphTypeEnum.AmplitudeM:
+                    case MTEnum.GraphTypeEnum.AmAm:
                         temp = "AmAm";
                         break;
-                    case MTEnum.GraphTypeEnum.AmplitudeP:
+                    case MTEnum.GraphTypeEnum.AmPm:
                         temp = "AmPm";
                         break;
                     case MTEnum.GraphTypeEnum.GroupDelay:
                         temp = "Grp Dly";
                         break;
-                    case MTEnum.GraphTypeEnum.Imaginary:
+                    case MTEnum.GraphTypeEnum.Imag:
                         temp = "Imag";
                         break;
                     case MTEnum.GraphTypeEnum.LinearM:
@@ -1531,40 +1531,40 @@ namespace SolriFen.DisplayComponents
                     case MTEnum.GraphTypeEnum.Phase:
                         temp = "Phase";
                         break;
-                    case MTEnum.GraphTypeEnum.LinSweepP:
+                    case MTEnum.GraphTypeEnum.LinearPolar:
                         temp = "Lin Pol";
                         break;
-                    case MTEnum.GraphTypeEnum.LogSweepM:
+                    case MTEnum.GraphTypeEnum.LogPolar:
                         temp = "Log Pol";
                         break;
-                    case MTEnum.GraphTypeEnum.LogSweepP:
+                    case MTEnum.GraphTypeEnum.LogPolarRealImag:
                         temp = "Log Pol,RI";
                         break;
-                    case MTEnum.GraphTypeEnum.LinSweepM:
+                    case MTEnum.GraphTypeEnum.LinearPolarRealImag:
                         temp = "Lin Pol,RI";
                         break;
-                    case MTEnum.GraphTypeEnum.GainM:
+                    case MTEnum.GraphTypeEnum.PowerIn:
                         temp = "Pwr In";
                         break;
-                    case MTEnum.GraphTypeEnum.GainP:
+                    case MTEnum.GraphTypeEnum.PowerOut:
                         temp = "Pwr Out";
                         break;
                     case MTEnum.GraphTypeEnum.Real:
                         temp = "Real";
                         break;
-                    case MTEnum.GraphTypeEnum.RealAndImaginary:
+                    case MTEnum.GraphTypeEnum.RealAndImag:
                         temp = "R+I";
                         break;
                     case MTEnum.GraphTypeEnum.SmithAdmittance:
-                    case MTEnum.GraphTypeEnum.SmithAdmittanceR:
-                    case MTEnum.GraphTypeEnum.SmithAdmittanceInverse:
-                    case MTEnum.GraphTypeEnum.SmithAdmittanceInverse_R:
+                    case MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
+                    case MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+                    case MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
                         temp = "Smith Admitt.";
                         break;
-                    case MTEnum.GraphTypeEnum.Smith:
-                    case MTEnum.GraphTypeEnum.SmithR:
-                    case MTEnum.GraphTypeEnum.SmithInverse:
-                    case MTEnum.GraphTypeEnum.SmithInverse_R:
+                    case MTEnum.GraphTypeEnum.SmithImpedance:
+                    case MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+                    case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                    case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
                         temp = "Smith";
                         break;
                     case MTEnum.GraphTypeEnum.SWR:
@@ -1576,10 +1576,10 @@ namespace SolriFen.DisplayComponents
                     case MTEnum.GraphTypeEnum.Impedance_RealImag:
                         temp = "Imped. R+I";
                         break;
-                    case MTEnum.GraphTypeEnum.Impedance_Imag:
+                    case MTEnum.GraphTypeEnum.ImpedanceImaginary:
                         temp = "Imped. Imag";
                         break;
-                    case MTEnum.GraphTypeEnum.Impedance_Mag:
+                    case MTEnum.GraphTypeEnum.ImpedanceMagnitude:
                         temp = "Imped. Mag";
                         break;
                     case MTEnum.GraphTypeEnum.Inductance:
@@ -1611,7 +1611,7 @@ namespace SolriFen.DisplayComponents
             string temp = "";
             switch (viewTrace)
             {
-              case MTEnum.ViewTraceEnum.Data_MEM:
+              case MTEnum.ViewTraceEnum.DataMemoryMath:
                 temp = "[";
                 // The "[" just assigned is overwritten; the opening bracket comes from
                 // GetDataMemOpString. An operation that is not listed gives an unbalanced "]".
@@ -1629,7 +1629,7 @@ namespace SolriFen.DisplayComponents
               case MTEnum.ViewTraceEnum.Memory:
                 temp = "[M]";
                 break;
-              case MTEnum.ViewTraceEnum.Both:
+              case MTEnum.ViewTraceEnum.DataAndMemory:
                 temp = "[D&M";
                 if (conversionMode)
                 {
@@ -1788,16 +1788,16 @@ namespace SolriFen.DisplayComponents
             string temp = "S11";
             switch (response.ParamName)
             {
-              case MTEnum.ResponseEnum.A:
+              case MTEnum.ResponseEnum.S11:
                 temp = "S11";
                 break;
-              case MTEnum.ResponseEnum.B:
+              case MTEnum.ResponseEnum.S12:
                 temp = "S12";
                 break;
-              case MTEnum.ResponseEnum.C:
+              case MTEnum.ResponseEnum.S21:
                 temp = "S21";
                 break;
-              case MTEnum.ResponseEnum.D:
+              case MTEnum.ResponseEnum.S22:
                 temp = "S22";
                 break;
               case MTEnum.ResponseEnum.DC1:
@@ -1806,7 +1806,7 @@ namespace SolriFen.DisplayComponents
               case MTEnum.ResponseEnum.DC2:
                 temp = "Ext.In [DC2|" + GetDrivingPortString(response.DrivingPort) + "]";
                 break;
-              case MTEnum.ResponseEnum.USER:
+              case MTEnum.ResponseEnum.UserDefined:
                 // User responses show as "[numerator/denominator|port]", for example "[A/1|P1]"
                 // when the denominator is CONSTANT.
                 temp = "[" + GetProperString(response.Numerator) + "/" + GetProperString(response.Denominator) + "|" + GetDrivingPortString(response.DrivingPort) + "]";
@@ -1847,7 +1847,7 @@ namespace SolriFen.DisplayComponents
               case MTEnum.ResponseEnum.S44:
                 temp = "S44";
                 break;
-              case MTEnum.ResponseEnum.MIX:
+              case MTEnum.ResponseEnum.MixedMode:
                 temp = "Mixed-Mode";
                 break;
               default:
@@ -1874,16 +1874,16 @@ namespace SolriFen.DisplayComponents
                 string temp = "";
                 switch (paramName)
                 {
-                    case MTEnum.ResponseEnum.A:
-                    case MTEnum.ResponseEnum.D:
+                    case MTEnum.ResponseEnum.S11:
+                    case MTEnum.ResponseEnum.S22:
                     case MTEnum.ResponseEnum.S33:
                     case MTEnum.ResponseEnum.S44:
                         temp = "Refl";
                         break;
-                    case MTEnum.ResponseEnum.USER:
+                    case MTEnum.ResponseEnum.UserDefined:
                     case MTEnum.ResponseEnum.DC1:
                     case MTEnum.ResponseEnum.DC2:
-                    case MTEnum.ResponseEnum.MIX:
+                    case MTEnum.ResponseEnum.MixedMode:
                         temp = "";
                         break;
                     default:
