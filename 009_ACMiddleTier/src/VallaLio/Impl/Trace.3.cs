@@ -511,7 +511,9 @@ namespace AC_MiddleTier.Impl
                 {
                     return "SPA" + ((int)(this.TraceNum) + 1) + " ";
                 }
-                return this.TraceNum.ToString();
+                // Tr1..Tr16 by number: the trace enum's other spellings share its values, so its
+                // name is not one of them for sure.
+                return "Tr" + ((int)(this.TraceNum) + 1);
             }
         }
         #endregion
