@@ -68,6 +68,8 @@ namespace AC_DisplayControl
         private MTEnum.TraceEnum largestTraceNumber = MTEnum.TraceEnum.Tr1;
         private bool traceMax;
         private bool active;
+        private string painted = "";
+        private readonly Timer refresh = new Timer { Interval = 250 };
 
         public ChannelControl(MTEnum.ChannelEnum channelId)
         {
@@ -77,6 +79,26 @@ namespace AC_DisplayControl
             ChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.R1C1;
             DoubleBuffered = true;
             traces.OnActive += (sender, e) => Invalidate();
+            // The renderer redraws the annotations each frame; here the GUI's trace controllers
+            // change their texts in place, so a shown channel repaints when the texts differ from
+            // the ones it last drew whole.
+            refresh.Tick += (sender, e) => { if (Visible && Annotations() != painted) Invalidate(); };
+            refresh.Start();
+        }
+
+        private string Annotations()
+        {
+            var text = new System.Text.StringBuilder(ChannelInfo.ToString()).Append(ChannelTitle).Append(SwpTime);
+            for (int i = 0; i < traces.Count; i++)
+                text.Append('|').Append(traces[i].TraceName).Append(' ').Append(traces[i].TraceInfoString);
+            return text.ToString();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                refresh.Dispose();
+            base.Dispose(disposing);
         }
 
         /// <summary>Raised when the channel's tool strip is clicked, for the GUI's menus.</summary>
@@ -159,6 +181,10 @@ namespace AC_DisplayControl
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            // A partial repaint (another window uncovering part of the channel) leaves the
+            // annotations as they were drawn before.
+            if (e.ClipRectangle.Contains(ClientRectangle))
+                painted = Annotations();
             Graphics g = e.Graphics;
             using (Pen border = new Pen(active ? Color.White : Color.Gray))
             {
