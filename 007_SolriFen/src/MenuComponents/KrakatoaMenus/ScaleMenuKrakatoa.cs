@@ -1175,7 +1175,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             // noise. For example, 0.1f becomes 0.100000001490116 and rounds back to 0.1 at 6
             // places. Group delay keeps 13 places so picosecond steps survive: 1.5e-12 stays
             // 1.5e-12, while anything below 5e-14 becomes 0.
-            if (graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar || graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarWithMarkers) {
+            if (graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar || graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag) {
                 resolutionDoubleVal = System.Math.Round((double)resolution, 9);
             }
             // bug fix - GUIP-733
@@ -1320,7 +1320,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
 
             // Same rounding table as in updateLocalVariables; the two must change together or the
             // field shows different digits depending on which path set it.
-            if (graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar || graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarWithMarkers)
+            if (graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar || graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag)
                 resolutionDoubleVal = System.Math.Round((double)resolution, 9);
             else if (graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.GroupDelay)
                 resolutionDoubleVal = System.Math.Round((double)resolution, 13);  // bug fix - GUIP-733
@@ -1574,7 +1574,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             switch (type) {
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMag:
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolarWithMarkers:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolarRealImag:
                     referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.GainOrLossABS;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AmplitudeDivision;
@@ -1586,18 +1586,18 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PhaseDegree;
                     resolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearMag:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMag:
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Imag:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartAdmittance:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittancePolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.FixedAdmittancePolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartAdmittanceWithMarkers:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartImpedance:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedancePolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.FixedImpedancePolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartImpedanceWithMarkers:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittance:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedance:
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarWithMarkers:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag:
                     referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ratio;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ratio;
@@ -1615,20 +1615,20 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ratio;
                     resolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AmplitudeOut:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AmplitudeIn:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerOut:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerIn:
                     referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Power;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AmplitudeDivision;
                     resolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexPolar:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AmAm:
                     referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.GainOrLossABS;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AmplitudeDivision;
                     resolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.NegComplexPolar:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AmPm:
                     referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PhaseDegree;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PhaseDegree;
@@ -1640,7 +1640,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Time;
                     resolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexLinReIm:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealAndImag:
                     referenceValuePE.TerminatorType = realTermType;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     resolutionPE.TerminatorType = realTermType;
@@ -1673,10 +1673,10 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     lowerResolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PhaseDegree;
                     lowerResolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ResistReact:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.inverseResistReact:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ConductiveSusceptance:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.inverseConductiveSusceptance:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceReal:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceImaginary:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceMagnitude:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceRealImag:
                     referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Impedance;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Impedance;
@@ -1705,7 +1705,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             // Only Real and ComplexLinReIm take their units from the response and system state, so
             // other types are left alone. Only the terminator type changes here; the prefix stays
             // as it was.
-            if (GraphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Real || GraphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexLinReIm) {
+            if (GraphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Real || GraphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealAndImag) {
                 AC_MiddleTierPublic.Utilities.Terminator.TerminatorType realTermType = GetAppropRealGraphtypeTerminator();
 
                 referenceValuePE.TerminatorType = realTermType;
@@ -1868,17 +1868,17 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
         bool isSmith(ref AC_MiddleTierPublic.MTEnum.SmithType type) {
             bool retval = false;
             switch (GraphType) {
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartAdmittance:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittancePolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.FixedAdmittancePolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartAdmittanceWithMarkers:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittance:
                     type = AC_MiddleTierPublic.MTEnum.SmithType.Admittance;
                     retval = true;
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartImpedance:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedancePolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.FixedImpedancePolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartImpedanceWithMarkers:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedance:
                     type = AC_MiddleTierPublic.MTEnum.SmithType.Impedance;
                     retval = true;
                     break;
@@ -1896,16 +1896,16 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             // selection text.
             if (enable) {
                 switch (GraphType) {
-                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartAdmittance:
-                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittancePolar:
-                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.FixedAdmittancePolar:
-                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartAdmittanceWithMarkers:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittance:
                         SmithScaling = ActiveTrace.Scaling.SmithAdmittanceScaling;
                         break;
-                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartImpedance:
-                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedancePolar:
-                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.FixedImpedancePolar:
-                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartImpedanceWithMarkers:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedance:
                         SmithScaling = ActiveTrace.Scaling.SmithImpedanceScaling;
                         break;
                 }
@@ -1921,13 +1921,13 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             bool isPolar = false;
 
             switch (GraphType) {
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexPolar:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AmAm:
                     upperLabel.Text = "----AM AM----";
                     clearPhaseOffset(true, PhaseOffSet.All);
                     clearLowerRect(true);
                     SetSmithZoomVisible(false);
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.NegComplexPolar:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AmPm:
                     upperLabel.Text = "----AM PM----";
                     clearPhaseOffset(true, PhaseOffSet.All);
                     clearLowerRect(true);
@@ -1945,7 +1945,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     clearPhaseOffset(true, PhaseOffSet.All);
                     SetSmithZoomVisible(false);
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearMag:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMag:
                     upperLabel.Text = "----Lin Mag----";
                     clearLowerRect(true);
                     clearPhaseOffset(true, PhaseOffSet.All);
@@ -1978,7 +1978,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     SetSmithZoomVisible(false);
                     break;
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarWithMarkers:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag:
                     upperLabel.Text = "---Linear Polar---";
                     clearLowerRect(true);
                     clearPhaseOffset(false, PhaseOffSet.Upper);
@@ -1987,7 +1987,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     SetSmithZoomVisible(false);
                     break;
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolarWithMarkers:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolarRealImag:
                     upperLabel.Text = "---Log Polar---";
                     clearLowerRect(true);
                     clearPhaseOffset(false, PhaseOffSet.Upper);
@@ -1995,13 +1995,13 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     isPolar = true;
                     SetSmithZoomVisible(false);
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AmplitudeIn:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerIn:
                     upperLabel.Text = "----Power In----";
                     clearLowerRect(true);
                     clearPhaseOffset(true, PhaseOffSet.All);
                     SetSmithZoomVisible(false);
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AmplitudeOut:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerOut:
                     upperLabel.Text = "----Power Out----";
                     clearLowerRect(true);
                     clearPhaseOffset(true, PhaseOffSet.All);
@@ -2013,7 +2013,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     clearPhaseOffset(true, PhaseOffSet.All);
                     SetSmithZoomVisible(false);
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexLinReIm:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealAndImag:
                     upperLabel.Text = "----Real----";
                     lowerLabel.Text = "----Imaginary----";
                     // clearLowerRect(false) shows the lower wrap offset and wrap setup, and the
@@ -2023,20 +2023,20 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     clearPhaseOffset(true, PhaseOffSet.All);
                     SetSmithZoomVisible(false);
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartAdmittance:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittancePolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.FixedAdmittancePolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartAdmittanceWithMarkers:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittance:
                     upperLabel.Text = "--Smith Admitt.--";
                     clearLowerRect(true);
                     clearPhaseOffset(false, PhaseOffSet.Upper);
                     SetSmithZoomVisible(true);
                     isCircular = true;
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartImpedance:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedancePolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.FixedImpedancePolar:
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithChartImpedanceWithMarkers:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedance:
                     upperLabel.Text = "--Smith Imped.--";
                     clearLowerRect(true);
                     clearPhaseOffset(false, PhaseOffSet.Upper);
@@ -2049,25 +2049,25 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     clearPhaseOffset(true, PhaseOffSet.All);
                     SetSmithZoomVisible(false);
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ConductiveSusceptance:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceMagnitude:
                     upperLabel.Text = "----Impedance Imag----";
                     clearLowerRect(true);
                     clearPhaseOffset(true, PhaseOffSet.All);
                     SetSmithZoomVisible(false);
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ResistReact:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceReal:
                     upperLabel.Text = "----Impedance Mag----";
                     clearLowerRect(true);
                     clearPhaseOffset(true, PhaseOffSet.All);
                     SetSmithZoomVisible(false);
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.inverseResistReact:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceImaginary:
                     upperLabel.Text = "----Impedance Real----";
                     clearLowerRect(true);
                     clearPhaseOffset(true, PhaseOffSet.All);
                     SetSmithZoomVisible(false);
                     break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.inverseConductiveSusceptance:
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceRealImag:
                     upperLabel.Text = "----Impedance Real----";
                     lowerLabel.Text = "----Impedance Imag----";
                     // Same order as ComplexLinReIm: the lower group is shown first, then its wrap

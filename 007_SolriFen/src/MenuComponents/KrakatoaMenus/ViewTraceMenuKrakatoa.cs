@@ -142,7 +142,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>
         /// These defaults hold until updateLocalVariables runs from SubscribeEvents.
         /// </summary>
-        private ViewTraceEnum viewTraceType = ViewTraceEnum.ViewTrace_DataOnly;
+        private ViewTraceEnum viewTraceType = ViewTraceEnum.Data;
         bool memoryTraceAvailable = false;
         bool traceMathAvailable = false;
 
@@ -170,30 +170,30 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         }
 
         /// <summary>
-        /// The store-math item is enabled only for ViewTrace_DataByMem. An enum value not listed
+        /// The store-math item is enabled only for DataMemoryMath. An enum value not listed
         /// here leaves every item unchanged.
         /// </summary>
         private void SetViewTrace(ViewTraceEnum type)
         {
             switch (type)
             {
-                case (ViewTraceEnum.ViewTrace_DataOnly):
+                case (ViewTraceEnum.Data):
                     viewTraceDataSel.ActiveItem = true;
                     storeDataMemMathToMemoryFunc.Enabled = false;
                     break;
-                case (ViewTraceEnum.ViewTrace_DataAndMemory):
+                case (ViewTraceEnum.DataAndMemory):
                     viewTraceDataAndMemSel.ActiveItem = true;
                     storeDataMemMathToMemoryFunc.Enabled = false;
                     break;
-                case (ViewTraceEnum.ViewTrace_DataByMem):
+                case (ViewTraceEnum.DataMemoryMath):
                     viewTraceMemMathSel.ActiveItem = true;
                     storeDataMemMathToMemoryFunc.Enabled = true;
                     break;
-                case (ViewTraceEnum.ViewTrace_MemoryOnly):
+                case (ViewTraceEnum.Memory):
                     viewTraceMemorySel.ActiveItem = true;
                     storeDataMemMathToMemoryFunc.Enabled = false;
                     break;
-                case (ViewTraceEnum.ViewTrace_Off):
+                case (ViewTraceEnum.Off):
                     viewTraceOffSel.ActiveItem = true;
                     storeDataMemMathToMemoryFunc.Enabled = false;
                     break;
@@ -373,7 +373,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 switch (name)
                 {
                     case "viewTraceDataSel":
-                        type = ViewTraceEnum.ViewTrace_DataOnly;
+                        type = ViewTraceEnum.Data;
                         
                         // The radio highlight is set locally before the mode is pushed to the
                         // trace, so it does not wait for ViewTraceModeChangeEvent.
@@ -381,25 +381,25 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                         ActiveTrace.ViewTraceMode = type;
                         break;
                     case "viewTraceDataAndMemSel":
-                        type = ViewTraceEnum.ViewTrace_DataAndMemory;
+                        type = ViewTraceEnum.DataAndMemory;
                         
                         viewTraceDataAndMemSel.ActiveItem = true;
                         ActiveTrace.ViewTraceMode = type;
                         break;
                     case "viewTraceMemMathSel":
-                        type = ViewTraceEnum.ViewTrace_DataByMem;
+                        type = ViewTraceEnum.DataMemoryMath;
                         
                         viewTraceMemMathSel.ActiveItem = true;
                         ActiveTrace.ViewTraceMode = type;
                         break;
                     case "viewTraceMemorySel":
-                        type = ViewTraceEnum.ViewTrace_MemoryOnly;
+                        type = ViewTraceEnum.Memory;
                         
                         viewTraceMemorySel.ActiveItem = true;
                         ActiveTrace.ViewTraceMode = type;
                         break;
                     case "viewTraceOffSel":
-                        type = ViewTraceEnum.ViewTrace_Off;
+                        type = ViewTraceEnum.Off;
                         
                         viewTraceOffSel.ActiveItem = true;
                         ActiveTrace.ViewTraceMode = type;
