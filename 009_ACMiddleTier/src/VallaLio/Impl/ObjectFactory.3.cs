@@ -268,7 +268,7 @@ namespace AC_MiddleTier.Impl
                                     new Validation.ValidationSpec<float>(1E-05f, 1000f));
                                 break;
 
-                            case MTEnum.GraphTypeEnum.LinearMagnitude:
+                            case MTEnum.GraphTypeEnum.LinMagAndPhase:
                                 newSF.ResolutionValidator =
                                     new Validation.RangeValidator<float>(
                                     new Validation.ValidationSpec<float>(0.001f, 1000f));
@@ -277,7 +277,7 @@ namespace AC_MiddleTier.Impl
                                     new Validation.ValidationSpec<float>(0.01f, 1E+06f));
                                 break;
 
-                            case MTEnum.GraphTypeEnum.SWR:
+                            case MTEnum.GraphTypeEnum.Phase:
                                 newSF.ResolutionValidator =
                                     new Validation.RangeValidator<float>(
                                     new Validation.ValidationSpec<float>(0.01f, 1E+06f));
@@ -286,7 +286,7 @@ namespace AC_MiddleTier.Impl
                                     new Validation.ValidationSpec<float>(0.01f, 1E+06f));
                                 break;
 
-                            case MTEnum.GraphTypeEnum.LogMagnitude:
+                            case MTEnum.GraphTypeEnum.LogMagAndPhase:
                                 newSF.ResolutionValidator =
                                     new Validation.RangeValidator<float>(
                                     new Validation.ValidationSpec<float>(1E-05f, 1E+06f));
@@ -295,8 +295,8 @@ namespace AC_MiddleTier.Impl
                                     new Validation.ValidationSpec<float>(0.01f, 1E+06f));
                                 break;
 
-                            case MTEnum.GraphTypeEnum.ParallelCapacitance:
-                            case MTEnum.GraphTypeEnum.SeriesCapacitance:
+                            case MTEnum.GraphTypeEnum.LinearPolar:
+                            case MTEnum.GraphTypeEnum.LinearPolarRealImag:
                                 newSF.ResolutionValidator =
                                     new Validation.RangeValidator<float>(
                                     new Validation.ValidationSpec<float>(2E-09f, 1E+06f));
@@ -315,7 +315,7 @@ namespace AC_MiddleTier.Impl
                                     new Validation.ValidationSpec<float>(1E-05f, 1000f));
                                 break;
 
-                            case MTEnum.GraphTypeEnum.ResistanceGraph:
+                            case MTEnum.GraphTypeEnum.GroupDelay:
                                 newSF.ResolutionValidator =
                                     new Validation.RangeValidator<float>(
                                     new Validation.ValidationSpec<float>(1E-13f, 1E+09f));
@@ -324,7 +324,7 @@ namespace AC_MiddleTier.Impl
                                     new Validation.ValidationSpec<float>(1E-13f, 1E+09f));
                                 break;
 
-                            case MTEnum.GraphTypeEnum.ReactanceGraph:
+                            case MTEnum.GraphTypeEnum.Inductance:
                                 newSF.ResolutionValidator =
                                     new Validation.RangeValidator<float>(
                                     new Validation.ValidationSpec<float>(1E-15f, 1E+09f));
@@ -333,7 +333,7 @@ namespace AC_MiddleTier.Impl
                                     new Validation.ValidationSpec<float>(1E-15f, 1E+09f));
                                 break;
 
-                            case MTEnum.GraphTypeEnum.ConjugatedImpedance:
+                            case MTEnum.GraphTypeEnum.Capacitance:
                                 newSF.ResolutionValidator =
                                     new Validation.RangeValidator<float>(
                                     new Validation.ValidationSpec<float>(1E-15f, 1E+09f));
@@ -352,13 +352,13 @@ namespace AC_MiddleTier.Impl
                                     new Validation.ValidationSpec<float>(1E-05f, 1E+06f));
                                 break;
                         }
-                        // Only the capacitance graphs get a positive reference range starting at
+                        // Only the linear polar graphs get a positive reference range starting at
                         // 1E-08; every other type allows -999.99 to 999.99. The default reference
-                        // value of 5 set below lies inside the capacitance range.
+                        // value of 5 set below lies inside the linear polar range.
                         switch (i)
                         {
-                            case MTEnum.GraphTypeEnum.ParallelCapacitance:
-                            case MTEnum.GraphTypeEnum.SeriesCapacitance:
+                            case MTEnum.GraphTypeEnum.LinearPolar:
+                            case MTEnum.GraphTypeEnum.LinearPolarRealImag:
                                 newSF.RefValueValidator =
                                     new Validation.RangeValidator<float>(
                                     new Validation.ValidationSpec<float>(
@@ -393,33 +393,33 @@ namespace AC_MiddleTier.Impl
                     }
                     
                     // These defaults are set after the validators are in place. Each chosen value
-                    // lies inside its type's own limits; for example SWR allows 0.01 to 1E+06,
+                    // lies inside its type's own limits; for example phase allows 0.01 to 1E+06,
                     // which includes 45.
-                    scaleFactor[MTEnum.GraphTypeEnum.SWR].Resolution = 45f;
-                    scaleFactor[MTEnum.GraphTypeEnum.SWR].LowerResolution = 45f;
+                    scaleFactor[MTEnum.GraphTypeEnum.Phase].Resolution = 45f;
+                    scaleFactor[MTEnum.GraphTypeEnum.Phase].LowerResolution = 45f;
 
-                    scaleFactor[MTEnum.GraphTypeEnum.LogMagnitude].LowerResolution = 45f;
-                    scaleFactor[MTEnum.GraphTypeEnum.LinearMagnitude].LowerResolution = 45f;
+                    scaleFactor[MTEnum.GraphTypeEnum.LogMagAndPhase].LowerResolution = 45f;
+                    scaleFactor[MTEnum.GraphTypeEnum.LinMagAndPhase].LowerResolution = 45f;
                         
-                    scaleFactor[MTEnum.GraphTypeEnum.TimeDomain1].Resolution = 1;
-                    scaleFactor[MTEnum.GraphTypeEnum.TimeDomain2].Resolution = 1;
-                    scaleFactor[MTEnum.GraphTypeEnum.TimeDomain1].LowerResolution = 1;
-                    scaleFactor[MTEnum.GraphTypeEnum.TimeDomain2].LowerResolution = 1;
+                    scaleFactor[MTEnum.GraphTypeEnum.Real].Resolution = 1;
+                    scaleFactor[MTEnum.GraphTypeEnum.Imag].Resolution = 1;
+                    scaleFactor[MTEnum.GraphTypeEnum.Real].LowerResolution = 1;
+                    scaleFactor[MTEnum.GraphTypeEnum.Imag].LowerResolution = 1;
 
-                    scaleFactor[MTEnum.GraphTypeEnum.GroupDelay].Resolution = 1;
-                    scaleFactor[MTEnum.GraphTypeEnum.GroupDelay].LowerResolution = 1;
+                    scaleFactor[MTEnum.GraphTypeEnum.RealAndImag].Resolution = 1;
+                    scaleFactor[MTEnum.GraphTypeEnum.RealAndImag].LowerResolution = 1;
 
-                    scaleFactor[MTEnum.GraphTypeEnum.ParallelCapacitance].ReferenceValue = 5f;
-                    scaleFactor[MTEnum.GraphTypeEnum.SeriesCapacitance].ReferenceValue = 5f;
+                    scaleFactor[MTEnum.GraphTypeEnum.LinearPolar].ReferenceValue = 5f;
+                    scaleFactor[MTEnum.GraphTypeEnum.LinearPolarRealImag].ReferenceValue = 5f;
 
-                    // Resistance, reactance and conjugated impedance defaults sit at 1E-06, 1E-09
+                    // Group delay, inductance and capacitance defaults sit at 1E-06, 1E-09
                     // and 1E-12, each above that type's lower limit of 1E-13 or 1E-15.
-                    scaleFactor[MTEnum.GraphTypeEnum.ResistanceGraph].Resolution = 1E-06f;
-                    scaleFactor[MTEnum.GraphTypeEnum.ResistanceGraph].LowerResolution = 1E-06f;
-                    scaleFactor[MTEnum.GraphTypeEnum.ReactanceGraph].Resolution = 1E-09f;
-                    scaleFactor[MTEnum.GraphTypeEnum.ReactanceGraph].LowerResolution = 1E-09f;                   
-                    scaleFactor[MTEnum.GraphTypeEnum.ConjugatedImpedance].Resolution = 1E-12f;
-                    scaleFactor[MTEnum.GraphTypeEnum.ConjugatedImpedance].LowerResolution = 1E-12f;
+                    scaleFactor[MTEnum.GraphTypeEnum.GroupDelay].Resolution = 1E-06f;
+                    scaleFactor[MTEnum.GraphTypeEnum.GroupDelay].LowerResolution = 1E-06f;
+                    scaleFactor[MTEnum.GraphTypeEnum.Inductance].Resolution = 1E-09f;
+                    scaleFactor[MTEnum.GraphTypeEnum.Inductance].LowerResolution = 1E-09f;                   
+                    scaleFactor[MTEnum.GraphTypeEnum.Capacitance].Resolution = 1E-12f;
+                    scaleFactor[MTEnum.GraphTypeEnum.Capacitance].LowerResolution = 1E-12f;
                     
                     scaling.ScaleFactors = scaleFactor;
                     // The phase offset is limited to one full turn in either direction, from -360
