@@ -831,7 +831,7 @@ namespace SolriFen.DisplayComponents
               {
                   // Distance labels use metres; every other unit falls back to picoseconds.
                   if (type == MTEnum.TDDisplayUnitEnum.Distance) return Terminator.TerminatorType.LengthMeter;
-                  return Terminator.TerminatorType.TIME_PS;
+                  return Terminator.TerminatorType.TimeUnit;
               }
 
               internal void ConvertTDRangeToAppropUnit()
@@ -1260,7 +1260,7 @@ namespace SolriFen.DisplayComponents
                         temp += getAppropriateRefLvlString(Terminator.TerminatorType.EMPTY, lvl);
                         break;
                     case MTEnum.GraphTypeEnum.GroupDelay:
-                        temp += getAppropriateRefLvlString(Terminator.TerminatorType.TIME_PS, lvl);
+                        temp += getAppropriateRefLvlString(Terminator.TerminatorType.TimeUnit, lvl);
                         break;
                     case MTEnum.GraphTypeEnum.SWR:
                     case MTEnum.GraphTypeEnum.LinearM: 
@@ -1314,10 +1314,10 @@ namespace SolriFen.DisplayComponents
                         temp += getAppropriateRefLvlString(Terminator.TerminatorType.IMPEDANCE, lvl);
                         break;
                     case MTEnum.GraphTypeEnum.Inductance:
-                        temp += getAppropriateRefLvlString(Terminator.TerminatorType.INDUCTANCE_PH, lvl);
+                        temp += getAppropriateRefLvlString(Terminator.TerminatorType.HenryUnit, lvl);
                         break;
                     case MTEnum.GraphTypeEnum.Capacitance:
-                        temp += getAppropriateRefLvlString(Terminator.TerminatorType.CAPACIT_PF, lvl);
+                        temp += getAppropriateRefLvlString(Terminator.TerminatorType.FaradUnit, lvl);
                         break;
                     default:
                         break;
@@ -1428,7 +1428,7 @@ namespace SolriFen.DisplayComponents
                     case MTEnum.GraphTypeEnum.GroupDelay:
                         // Only group delay uses the rounding overload; the linear sweep types are
                         // sent to the overload that does no rounding.
-                        temp += getAppropriateResolString(Terminator.TerminatorType.TIME_PS, lvl, graphType);
+                        temp += getAppropriateResolString(Terminator.TerminatorType.TimeUnit, lvl, graphType);
                         break;
                     case MTEnum.GraphTypeEnum.SWR:
                     case MTEnum.GraphTypeEnum.LinearM: 
@@ -1484,10 +1484,10 @@ namespace SolriFen.DisplayComponents
                         temp = temp + "," + getAppropriateResolString(Terminator.TerminatorType.IMPEDANCE, lvl2);
                         break;
                     case MTEnum.GraphTypeEnum.Inductance:
-                        temp += getAppropriateResolString(Terminator.TerminatorType.INDUCTANCE_PH, lvl);
+                        temp += getAppropriateResolString(Terminator.TerminatorType.HenryUnit, lvl);
                         break;
                     case MTEnum.GraphTypeEnum.Capacitance:
-                        temp += getAppropriateResolString(Terminator.TerminatorType.CAPACIT_PF, lvl);
+                        temp += getAppropriateResolString(Terminator.TerminatorType.FaradUnit, lvl);
                         break;
                     default:
                         break;
