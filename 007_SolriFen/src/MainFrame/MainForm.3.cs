@@ -618,6 +618,10 @@ namespace SolriFen.MainFrame
                 Program.m.Close();
 
             }
+            // The main window closes first, so its FormClosing (the middle tier's shutdown, which
+            // waits for pending finalizers) runs outside Application.Exit: Mono raises FormClosing
+            // there while holding its form list, which a dropped form's finalizer waits for.
+            Close();
             // Exit application
             Application.Exit();
         }
