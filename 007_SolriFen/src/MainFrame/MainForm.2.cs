@@ -119,8 +119,9 @@ namespace SolriFen.MainFrame
                                 // tell this exit was started by a server request.
                                 m_MsgQueueShutDownInProgress = true;
 
-                                //Shutdown Application
-                                ProcessShutDownNoDialog(false);
+                                //Shutdown Application, on the window's thread: this handler runs on the
+                                //queue's receive thread, where Mono's Close does not wait for the window
+                                BeginInvoke(new MethodInvoker(delegate { ProcessShutDownNoDialog(false); }));
                                 break;
                         }
                         return;
