@@ -346,7 +346,7 @@ namespace AC_MiddleTier.Impl
         {
             bool bIsDefaultPresetRequred = true;
 
-            if (m_ValleNor == MTEnum.ValleNor.Mustang ||
+            if (m_ValleNor == MTEnum.ValleNor.Krakatoa ||
                 m_ValleNor == MTEnum.ValleNor.KittyHawk ||
                 m_ValleNor == MTEnum.ValleNor.Vesuvius ||
                 m_ValleNor == MTEnum.ValleNor.Oslo)

@@ -827,9 +827,9 @@ namespace AC_MiddleTier.Impl
                         this.DefaultSetup();
                     }
                     else if (m_ValleNor == MTEnum.ValleNor.MPlus || m_ValleNor == MTEnum.ValleNor.EMinus
-                        || m_ValleNor == MTEnum.ValleNor.VMinus)
+                        || m_ValleNor == MTEnum.ValleNor.Krakatoa)
                     { 
-                        // For MPlus, EMinus and VMinus, a preset file is recalled only when one
+                        // For MPlus, EMinus and Krakatoa, a preset file is recalled only when one
                         // exists and the type is neither HW_PRESET nor PREVIOUS_PRESET.
                         if (File.Exists(IntMTConstants.PresetSetupFilePath))
                         {
