@@ -78,7 +78,7 @@ namespace AC_MiddleTier.Impl
                 MtELWrapper.WriteErrorToEventLog("Exception caught when trying to default MS in defaultSetup() routine during Preset.", e);
             }
             MtELWrapper.WriteInfoToEventLog("Setting AppConfigType DefaultSetup.");
-            app.AppConfigType = AppConfigType.OneChannelOneWindow;
+            app.AppConfigType = AppConfigType.Standard;
             MtELWrapper.WriteInfoToEventLog("After AppConfigType DefaultSetup.");
             if (ValleNor == ValleNor.ValleNorMobius ||
                 (ValleNor == ValleNor.NIVNA_5048))
