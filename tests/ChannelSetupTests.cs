@@ -1,0 +1,39 @@
+using System;
+using System.IO;
+using AC_MiddleTier;
+using AC_MiddleTierPublic;
+using Xunit;
+
+namespace VnaTests
+{
+    /// <summary>
+    /// The channel and sweep setup of the simulated model, through the program's own pieces as
+    /// MainForm joins them: the start's setup (the factory's DeserializeSetup), and the setup jobs.
+    /// </summary>
+    [Collection("Simulated instrument")]
+    public class ChannelSetupTests
+    {
+        private readonly ISystemControl sysCtrl;
+
+        public ChannelSetupTests(SimulatedInstrumentFixture fixture)
+        {
+            sysCtrl = fixture.SysCtrl;
+        }
+
+        [Fact]
+        public void StartPresetsTheChannelSetupOfTheModel()
+        {
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            app.LinearFrequencySweep.Frequency.NumPoints = 51;
+            app.IFBWVal = 10000;
+            // With no preset file yet, the start's setup applies the model's defaults and keeps
+            // them as the preset file.
+            File.Delete(IntMTConstants.PresetSetupFilePath);
+            RootFactory.Instance.GetFactory("").DeserializeSetup(sysCtrl);
+            Assert.Equal(1000, app.IFBWVal);
+            Assert.Equal(201, app.LinearFrequencySweep.Frequency.NumPoints);
+            Assert.Equal(10, sysCtrl.ChannelCollection.ActiveChannel.NumberOfDivision);
+            Assert.True(File.Exists(IntMTConstants.PresetSetupFilePath));
+        }
+    }
+}
