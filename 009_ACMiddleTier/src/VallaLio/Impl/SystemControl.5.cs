@@ -238,7 +238,7 @@ namespace AC_MiddleTier.Impl
             {
                 AC_MiddleTierPublic.IApplication transRefl = channelCollection[ch].TransmisionReflection;
                 transRefl.PostProcessingPriority = PostProcessingTypeEnum.SParamFirst;
-                transRefl.GroupDelayPriority = GroupDelayOrderTypeEnum.PhaseBeforeDelay;		
+                transRefl.GroupDelayPriority = GroupDelayOrderTypeEnum.GroupDelayAfterSmoothing;		
             }
             catch (Exception e)
             {
