@@ -32,8 +32,19 @@ namespace VnaTests
             RootFactory.Instance.GetFactory("").DeserializeSetup(sysCtrl);
             Assert.Equal(1000, app.IFBWVal);
             Assert.Equal(201, app.LinearFrequencySweep.Frequency.NumPoints);
+            Assert.Equal(MTEnum.SweepTypeEnum.LinearFrequencySweep, app.SweepType);
             Assert.Equal(10, sysCtrl.ChannelCollection.ActiveChannel.NumberOfDivision);
             Assert.True(File.Exists(IntMTConstants.PresetSetupFilePath));
+
+            // The sweep that follows has the preset's 201 points in channel 1's S11 trace.
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            app.Commit();
+            ITrace trace = app.TraceCollection.ActiveTrace;
+            for (int i = 0; i < 100 && trace.FinalData.Count != 201; i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(MTEnum.ResponseEnum.S11, trace.TraceResponseName);
+            Assert.Equal(201, trace.FinalData.Count);
         }
     }
 }
