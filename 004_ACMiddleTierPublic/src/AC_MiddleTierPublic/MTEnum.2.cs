@@ -3303,8 +3303,8 @@ namespace AC_MiddleTierPublic
 
         public enum PointMultiplier
         {
-            FourPoint,
-            ThirtyPoint,
+            FourPoint = 4,
+            ThirtyPoint = 30,
         }
 
         public enum PoleEnum
