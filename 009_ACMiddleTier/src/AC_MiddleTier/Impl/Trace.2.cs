@@ -31,10 +31,10 @@ namespace AC_MiddleTier.Impl
             try
             {
                 // Fallback values for traces that the per-trace tables leave untouched. Without an
-                // external test set, traces after the fourth keep S11 and LogMagnitude here and
+                // external test set, traces after the fourth keep S11 and log magnitude here and
                 // are hidden.
                 MTEnum.ResponseEnum response = MTEnum.ResponseEnum.S11;
-                MTEnum.GraphTypeEnum graph = MTEnum.GraphTypeEnum.LogMagnitude;
+                MTEnum.GraphTypeEnum graph = MTEnum.GraphTypeEnum.LogMag;
 
                 #region Initialize trace defaults 
 
@@ -259,29 +259,29 @@ namespace AC_MiddleTier.Impl
         /// <param name="isDisplay">Display or hide the trace.</param>
         private void defaultTrace(ref MTEnum.ResponseEnum res, ref MTEnum.GraphTypeEnum graphT, ref bool isDisplay)
         {
-            // Traces one to four get S11, S12, S21 and S22. The reflection traces use Polar and
-            // the transmission traces use LogMagnitude. Any other trace keeps the caller's
+            // Traces one to four get S11, S12, S21 and S22. The reflection traces use the Smith chart and
+            // the transmission traces use log magnitude. Any other trace keeps the caller's
             // response and graph and is hidden.
             switch (this.traceNum)
             {
                 case MTEnum.TraceEnum.First:
                     res = MTEnum.ResponseEnum.S11;
-                    graphT = MTEnum.GraphTypeEnum.Polar;
+                    graphT = MTEnum.GraphTypeEnum.SmithImpedance;
                     isDisplay = true;
                     break;
                 case MTEnum.TraceEnum.Second:
                     res = MTEnum.ResponseEnum.S12;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     isDisplay = true;
                     break;
                 case MTEnum.TraceEnum.Third:
                     res = MTEnum.ResponseEnum.S21;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     isDisplay = true;
                     break;
                 case MTEnum.TraceEnum.Fourth:
                     res = MTEnum.ResponseEnum.S22;
-                    graphT = MTEnum.GraphTypeEnum.Polar;
+                    graphT = MTEnum.GraphTypeEnum.SmithImpedance;
                     isDisplay = true;
                     break;
                 default:
@@ -299,89 +299,89 @@ namespace AC_MiddleTier.Impl
         private void defaultTraceWithExtTestSet(ref MTEnum.ResponseEnum res, ref MTEnum.GraphTypeEnum graphT, ref bool isDisplay)
         {
             // This has the same first four traces as defaultTrace. Traces five to sixteen cover
-            // the rest of the 4x4 S matrix in row order, all hidden. S33 and S44 use Polar, like
+            // the rest of the 4x4 S matrix in row order, all hidden. S33 and S44 use the Smith chart, like
             // the other reflection terms.
             switch (this.traceNum)
             {
                 case MTEnum.TraceEnum.First:
                     res = MTEnum.ResponseEnum.S11;
-                    graphT = MTEnum.GraphTypeEnum.Polar;
+                    graphT = MTEnum.GraphTypeEnum.SmithImpedance;
                     isDisplay = true;
                     break;
                 case MTEnum.TraceEnum.Second:
                     res = MTEnum.ResponseEnum.S12;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     isDisplay = true;
                     break;
                 case MTEnum.TraceEnum.Third:
                     res = MTEnum.ResponseEnum.S21;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     isDisplay = true;
                     break;
                 case MTEnum.TraceEnum.Fourth:
                     res = MTEnum.ResponseEnum.S22;
-                    graphT = MTEnum.GraphTypeEnum.Polar;
+                    graphT = MTEnum.GraphTypeEnum.SmithImpedance;
                     isDisplay = true;
                     break;
                 case MTEnum.TraceEnum.Fifth:
                     res = MTEnum.ResponseEnum.S13;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     break;
                 case MTEnum.TraceEnum.Sixth:
                     res = MTEnum.ResponseEnum.S14;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     break;
                 case MTEnum.TraceEnum.Seventh:
                     res = MTEnum.ResponseEnum.S23;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     break;
                 case MTEnum.TraceEnum.Eight:
                     res = MTEnum.ResponseEnum.S24;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     break;
                 case MTEnum.TraceEnum.Nineth:
                     res = MTEnum.ResponseEnum.S31;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     break;
                 case MTEnum.TraceEnum.Tenth:
                     res = MTEnum.ResponseEnum.S32;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     break;
                 case MTEnum.TraceEnum.Eleventh:
                     res = MTEnum.ResponseEnum.S33;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.Polar;
+                    graphT = MTEnum.GraphTypeEnum.SmithImpedance;
                     break;
                 case MTEnum.TraceEnum.Twelvth:
                     res = MTEnum.ResponseEnum.S34;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     break;
                 case MTEnum.TraceEnum.Thirteenth:
                     res = MTEnum.ResponseEnum.S41;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     break;
                 case MTEnum.TraceEnum.Fourteenth:
                     res = MTEnum.ResponseEnum.S42;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     break;
                 case MTEnum.TraceEnum.Fifteenth:
                     res = MTEnum.ResponseEnum.S43;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.LogMagnitude;
+                    graphT = MTEnum.GraphTypeEnum.LogMag;
                     break;
                 case MTEnum.TraceEnum.Sixteenth:
                     res = MTEnum.ResponseEnum.S44;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.Polar;
+                    graphT = MTEnum.GraphTypeEnum.SmithImpedance;
                     // There is no default branch, so a trace outside First to Sixteenth leaves
                     // res, graphT and isDisplay unchanged.
                     break;
