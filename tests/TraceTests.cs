@@ -1,7 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using AC_MiddleTier;
 using AC_MiddleTierPublic;
+using SolriFen.DisplayComponents;
+using SolriFen.MenuComponents;
+using SolriFen.TablesDialogsComponents;
+using SolriFen.TextBoxComponents;
 using Xunit;
 
 namespace VnaTests
@@ -14,13 +22,75 @@ namespace VnaTests
     /// S21 = b2/a1 = 0.8 at -7.2 degrees a point.
     /// </summary>
     [Collection("Simulated instrument")]
-    public class TraceTests
+    public class TraceTests : IDisposable
     {
         private readonly ISystemControl sysCtrl;
+        private readonly string previous = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
+        private readonly string store = Path.Combine(Path.GetTempPath(), "vna-eventlog-" + Guid.NewGuid().ToString("N"));
 
         public TraceTests(SimulatedInstrumentFixture fixture)
         {
             sysCtrl = fixture.SysCtrl;
+            Directory.CreateDirectory(store);
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + store);
+            EventLog.CreateEventSource("InstrumentDebug", "Molly");
+            EventLog.CreateEventSource("ShockLineDebug", "ShockLine46500");
+        }
+
+        public void Dispose()
+        {
+            typeof(BrireZo.ManagedEventLog).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", previous);
+            try { Directory.Delete(store, true); } catch (IOException) { }
+        }
+
+        /// <summary>The display and the soft-key menus as MainForm joins them (see StartTests).</summary>
+        private MenuController Menus(out DisplayController display)
+        {
+            IObjectFactory factory = RootFactory.Instance.GetFactory("");
+            display = new DisplayController(factory);
+            display.MTChannels = sysCtrl.ChannelCollection;
+            display.SystemControl = sysCtrl;
+            display.DisplayChannels = new AC_DisplayControl.VnaDisplayControl();
+            display.Init(sysCtrl.Configuration.MaxChannelAvailable);
+            var tables = new TableDialogController(factory);
+            tables.DisplayController = display;
+            tables.Channels = sysCtrl.ChannelCollection;
+            tables.TableControl = new TableController(factory);
+            tables.DialogControl.SystemControl = sysCtrl;
+            tables.TableControl.SystemControl = sysCtrl;
+            tables.InitializeController();
+            var menus = new MenuController(factory);
+            typeof(MenuController).GetProperty("DisplayController", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(menus, display);
+            menus.SystemControl = sysCtrl;
+            menus.Channels = sysCtrl.ChannelCollection;
+            menus.TableDialogController = tables;
+            menus.NumericTextBoxStrip = new TextBoxToolStrip();
+            menus.InitializeController();
+            return menus;
+        }
+
+        /// <summary>Clicks the soft key of that name in the menu.</summary>
+        private static void Click(Control menu, string item)
+        {
+            // A menu takes the active channel and trace when it is shown.
+            menu.Visible = false;
+            menu.Visible = true;
+            ToolStrip strip = Strips(menu).First(s => s.Items.ContainsKey(item));
+            // A click on the strip reaches its ItemClicked handlers (Mono's PerformClick does not).
+            typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(strip, new object[] { new ToolStripItemClickedEventArgs(strip.Items[item]) });
+        }
+
+        private static IEnumerable<ToolStrip> Strips(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is ToolStrip)
+                    yield return (ToolStrip)child;
+                foreach (ToolStrip inner in Strips(child))
+                    yield return inner;
+            }
         }
 
         /// <summary>The phase in (-180, 180] degrees.</summary>
@@ -65,12 +135,16 @@ namespace VnaTests
         }
 
         [Fact]
-        public void ResponseS21ShowsTheSimulatedTransmission()
+        public void ResponseMenuS21ShowsTheSimulatedTransmission()
         {
+            DisplayController display;
+            MenuController menus = Menus(out display);
             Check(trace =>
             {
-                trace.SetResponse(MTEnum.ResponseEnum.S21);
+                Click((Control)menus["ResponseMenuTr"], "s21Sel");
                 Assert.Equal(MTEnum.ResponseEnum.S21, trace.TraceResponseName);
+                AC_DisplayControl.TraceInfo info = display.DisplayControls[0].DisplayChannel.TraceCollection.ActiveTrace.TraceInfoString;
+                Assert.Equal("S21 Trans LogM", info.Sparam + " " + info.Reflection + " " + info.GraphType);
             }, i => 20 * Math.Log10(0.8), 0.01);
         }
 
