@@ -360,7 +360,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             this.resolutionPE.SubMenuName = null;
             this.resolutionPE.TableName = null;
             this.resolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
-            this.resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AmplitudeDivision;
+            this.resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit;
             this.resolutionPE.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.resolutionPE.TrailingString = "/Div";
             this.resolutionPE.NumericValueChanged += new System.EventHandler(this.resolutionPE_NumericValueChanged);
@@ -419,7 +419,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             this.referenceValuePE.SubMenuName = null;
             this.referenceValuePE.TableName = null;
             this.referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
-            this.referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.GainOrLossABS;
+            this.referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit;
             this.referenceValuePE.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.referenceValuePE.TrailingString = "";
             this.referenceValuePE.NumericValueChanged += new System.EventHandler(this.referenceValuePE_NumericValueChanged);
@@ -715,7 +715,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             this.lowerResolutionPE.SubMenuName = null;
             this.lowerResolutionPE.TableName = null;
             this.lowerResolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
-            this.lowerResolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.GainOrLossABS;
+            this.lowerResolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit;
             this.lowerResolutionPE.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.lowerResolutionPE.TrailingString = "/Div";
             this.lowerResolutionPE.NumericValueChanged += new System.EventHandler(this.lowerResolutionPE_NumericValueChanged);
@@ -774,7 +774,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             this.lowerReferenceValuePE.SubMenuName = null;
             this.lowerReferenceValuePE.TableName = null;
             this.lowerReferenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
-            this.lowerReferenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.GainOrLossABS;
+            this.lowerReferenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit;
             this.lowerReferenceValuePE.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.lowerReferenceValuePE.TrailingString = "";
             this.lowerReferenceValuePE.NumericValueChanged += new System.EventHandler(this.lowerReferenceValuePE_NumericValueChanged);
@@ -1575,9 +1575,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMag:
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolar:
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolarRealImag:
-                    referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.GainOrLossABS;
+                    referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
-                    resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AmplitudeDivision;
+                    resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit;
                     resolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Phase:
@@ -1619,13 +1619,13 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerIn:
                     referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Power;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
-                    resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AmplitudeDivision;
+                    resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit;
                     resolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AmAm:
-                    referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.GainOrLossABS;
+                    referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
-                    resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AmplitudeDivision;
+                    resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit;
                     resolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AmPm:
@@ -1652,9 +1652,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     lowerResolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagAndPhase:
-                    referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.GainOrLossABS;
+                    referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
-                    resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.AmplitudeDivision;
+                    resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PowerUnit;
                     resolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
 
                     lowerReferenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.PhaseDegree;
@@ -1687,15 +1687,15 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                     lowerResolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Inductance:
-                    referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.InductanceNano;
+                    referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.HenryUnit;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
-                    resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.InductanceNano;
+                    resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.HenryUnit;
                     resolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Capacitance:
-                    referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.CapacitanceNano;
+                    referenceValuePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FaradUnit;
                     referenceValuePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
-                    resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.CapacitanceNano;
+                    resolutionPE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.FaradUnit;
                     resolutionPE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.Unity;
                     break;
             }
