@@ -12,14 +12,28 @@ namespace AC_DisplayControl
     /// </summary>
     public class ChannelInfoType
     {
-        public string ApplicationType { get; set; } = "";
-        public string StartCenter { get; set; } = "";
-        public string StopSpan { get; set; } = "";
-        public string IfBw { get; set; } = "";
-        public string AdditionalProcessing { get; set; } = "";
-        public string OperationMode { get; set; } = "";
-        public string CalOnOff { get; set; } = "";
+        private string applicationType = "", startCenter = "", stopSpan = "", ifBw = "", additionalProcessing = "", operationMode = "", calOnOff = "";
+
+        /// <summary>Raised when a text changes, so the channel draws its status line again.</summary>
+        public event EventHandler Changed;
+
+        public string ApplicationType { get { return applicationType; } set { Set(ref applicationType, value); } }
+        public string StartCenter { get { return startCenter; } set { Set(ref startCenter, value); } }
+        public string StopSpan { get { return stopSpan; } set { Set(ref stopSpan, value); } }
+        public string IfBw { get { return ifBw; } set { Set(ref ifBw, value); } }
+        public string AdditionalProcessing { get { return additionalProcessing; } set { Set(ref additionalProcessing, value); } }
+        public string OperationMode { get { return operationMode; } set { Set(ref operationMode, value); } }
+        public string CalOnOff { get { return calOnOff; } set { Set(ref calOnOff, value); } }
         public Color CalOnOffBkgColor { get; set; } = Color.White;
+
+        private void Set(ref string field, string value)
+        {
+            if (field != value)
+            {
+                field = value;
+                Changed?.Invoke(this, EventArgs.Empty);
+            }
+        }
 
         public override string ToString()
         {
@@ -85,7 +99,17 @@ namespace AC_DisplayControl
 #pragma warning restore 67
 
         public MTEnum.ChannelEnum ChannelId { get; set; }
-        public ChannelInfoType ChannelInfo { get; set; }
+        private ChannelInfoType channelInfo;
+        public ChannelInfoType ChannelInfo
+        {
+            get { return channelInfo; }
+            set
+            {
+                channelInfo = value;
+                // The middle tier's events set the texts on their own threads.
+                channelInfo.Changed += (sender, e) => { if (IsHandleCreated) BeginInvoke((Action)Invalidate); };
+            }
+        }
         public string ChannelTitle { get; set; } = "";
         public string SwpTime { get; set; } = "";
         public bool IsChannelTitleOn { get; set; }
