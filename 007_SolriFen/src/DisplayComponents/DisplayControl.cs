@@ -2010,12 +2010,16 @@ namespace SolriFen.DisplayComponents
             // The handler is detached from the old active trace before the number changes, and
             // attached to the new one afterwards. Reversing the order would leave the old trace
             // still driving the status.
-            TraceController.ActiveTrace.
+            // As in InitializeTraceControl, the status handler is moved only when the active
+            // trace number falls inside the created controls.
+            if (TraceController.ActiveTraceNum < (MTEnum.TraceEnum)TraceController.Count)
+                TraceController.ActiveTrace.
                            UpdateChannelStatusEventForActiveTrace -=
                            new EventHandler(
                            ActiveTrace_UpdateChannelStatusEventForActiveTrace);
             TraceController.ActiveTraceNum = tmp.ParamValue;
-            TraceController.ActiveTrace.
+            if (TraceController.ActiveTraceNum < (MTEnum.TraceEnum)TraceController.Count)
+                TraceController.ActiveTrace.
                             UpdateChannelStatusEventForActiveTrace +=
                             new EventHandler(
                             ActiveTrace_UpdateChannelStatusEventForActiveTrace);
