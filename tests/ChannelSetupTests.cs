@@ -1,7 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.VNAException;
+using SolriFen.DisplayComponents;
 using Xunit;
 
 namespace VnaTests
@@ -11,40 +14,102 @@ namespace VnaTests
     /// MainForm joins them: the start's setup (the factory's DeserializeSetup), and the setup jobs.
     /// </summary>
     [Collection("Simulated instrument")]
-    public class ChannelSetupTests
+    public class ChannelSetupTests : IDisposable
     {
         private readonly ISystemControl sysCtrl;
+        private readonly string previous = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
+        private readonly string store = Path.Combine(Path.GetTempPath(), "vna-eventlog-" + Guid.NewGuid().ToString("N"));
 
         public ChannelSetupTests(SimulatedInstrumentFixture fixture)
         {
             sysCtrl = fixture.SysCtrl;
+            // The GUI's display pieces log through BrireZo's event log, as in StartTests.
+            Directory.CreateDirectory(store);
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + store);
+            EventLog.CreateEventSource("InstrumentDebug", "Molly");
+            EventLog.CreateEventSource("ShockLineDebug", "ShockLine46500");
+        }
+
+        public void Dispose()
+        {
+            typeof(BrireZo.ManagedEventLog).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", previous);
+            try { Directory.Delete(store, true); } catch (IOException) { }
         }
 
         [Fact]
         public void StartPresetsTheChannelSetupOfTheModel()
         {
-            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            // Channel 2: no display of the tests is subscribed to it (MainForm presets before its
+            // display exists).
+            IApplication app = sysCtrl.ChannelCollection[MTEnum.ChannelEnum.Channel2].CurrentApplication;
             app.LinearFrequencySweep.Frequency.NumPoints = 51;
             app.IFBWVal = 10000;
-            // With no preset file yet, the start's setup applies the model's defaults and keeps
-            // them as the preset file.
+            // The first start (no default or preset setup file yet) applies the model's defaults
+            // and keeps them as the preset file.
+            File.Delete(IntMTConstants.DefaultSetupFilePath);
             File.Delete(IntMTConstants.PresetSetupFilePath);
             RootFactory.Instance.GetFactory("").DeserializeSetup(sysCtrl);
             Assert.Equal(1000, app.IFBWVal);
             Assert.Equal(201, app.LinearFrequencySweep.Frequency.NumPoints);
             Assert.Equal(MTEnum.SweepTypeEnum.LinearFrequencySweep, app.SweepType);
-            Assert.Equal(10, sysCtrl.ChannelCollection.ActiveChannel.NumberOfDivision);
+            Assert.Equal(10, sysCtrl.ChannelCollection[MTEnum.ChannelEnum.Channel2].NumberOfDivision);
             Assert.True(File.Exists(IntMTConstants.PresetSetupFilePath));
+        }
 
-            // The sweep that follows has the preset's 201 points in channel 1's S11 trace.
+        [Fact]
+        public void NewPointCountResweepsChannel1WithThatManyPoints()
+        {
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
             sysCtrl.StartSystem();
             sysCtrl.InitializationPhase = false;
+            app.LinearFrequencySweep.Frequency.NumPoints = 51;
             app.Commit();
             ITrace trace = app.TraceCollection.ActiveTrace;
-            for (int i = 0; i < 100 && trace.FinalData.Count != 201; i++)
+            for (int i = 0; i < 100 && trace.FinalData.Count != 51; i++)
                 System.Threading.Thread.Sleep(100);
             Assert.Equal(MTEnum.ResponseEnum.S11, trace.TraceResponseName);
-            Assert.Equal(201, trace.FinalData.Count);
+            Assert.Equal(51, trace.FinalData.Count);
+        }
+
+        [Fact]
+        public void AveragingAndIFBandwidthShowInTheChannelStatusLine()
+        {
+            var display = new DisplayController(RootFactory.Instance.GetFactory(""));
+            display.MTChannels = sysCtrl.ChannelCollection;
+            display.SystemControl = sysCtrl;
+            display.DisplayChannels = new AC_DisplayControl.VnaDisplayControl();
+            display.Init(sysCtrl.Configuration.MaxChannelAvailable);
+            AC_DisplayControl.ChannelInfoType status = display.DisplayControls[0].DisplayChannel.ChannelInfo;
+            bool redrawn = false;
+            status.Changed += (sender, e) => redrawn = true;
+
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            app.IFBWVal = 1000;
+            app.Averaging.AveragingFactor = 16;
+            app.Averaging.AveragingIsOn = true;
+            Assert.Equal("IFBW 1 kHz", status.IfBw);
+            Assert.StartsWith("Avg ", status.AdditionalProcessing);
+            Assert.EndsWith("/16", status.AdditionalProcessing);
+            Assert.True(redrawn);
+            app.Averaging.AveragingIsOn = false;
+            Assert.Equal("Avg OFF", status.AdditionalProcessing);
+        }
+
+        [Fact]
+        public void SetupValuesPastTheirLimitsAreRefusedOrHeld()
+        {
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            var sweep = app.LinearFrequencySweep.Frequency;
+            sweep.NumPoints = 101;
+            Assert.Throws<VNAArgumentException>(() => sweep.NumPoints = 1000000);
+            Assert.Equal(101, sweep.NumPoints);
+            app.IFBWVal = 1000;
+            Assert.Throws<VNAArgumentException>(() => app.IFBWVal = 1e9);
+            Assert.Equal(1000, app.IFBWVal);
+            app.Averaging.AveragingFactor = 16;
+            Assert.Throws<VNAArgumentException>(() => app.Averaging.AveragingFactor = 1000000);
+            Assert.Equal(16, app.Averaging.AveragingFactor);
         }
     }
 }
