@@ -273,6 +273,9 @@ namespace SolriFen.MainFrame
 		{
 			ToolStrip bar = mainToolBar;
 			bar.Visible = !bar.Visible;
+			// The content below moves with the toolbar panel (Mono's container does not lay out again
+			// on its own when the panel grows back).
+			displayToolStripContainer.PerformLayout();
 		}
 
 		private void customizeToolBar()
