@@ -324,8 +324,9 @@ namespace SolriFen.MainFrame
                     }
                     else
                     {
-                        // so as to continue supporting ?f1
-                        this.HelpState = (this.browseHelpMenuItem.Checked) ? HELPSTATE.SHOW : HELPSTATE.HIDE;
+                        // so as to continue supporting ?f1. HelpState is the state the help controller
+                        // toggles from (as the Help key sets it): HIDE shows the help panel.
+                        this.HelpState = (this.browseHelpMenuItem.Checked) ? HELPSTATE.HIDE : HELPSTATE.SHOW;
                     }
                     
 
