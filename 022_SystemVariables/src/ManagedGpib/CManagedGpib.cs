@@ -70,15 +70,26 @@ namespace ManagedGpib
         }
 
         /// <summary>
-        /// Moves the command port. The same port keeps the listener as it is.
+        /// Moves the command port. The same port keeps the listener as it is. A port that another
+        /// program holds is refused: the old port is served again and reported back to the setup.
         /// </summary>
         public void ChangeIPPort(int newport)
         {
             if (newport != tcpPort || listener == null)
             {
+                int oldport = tcpPort;
                 tcpPort = newport;
                 StopListening();
-                StartListening();
+                try
+                {
+                    StartListening();
+                }
+                catch (SocketException)
+                {
+                    tcpPort = oldport;
+                    StartListening();
+                    UpdateTCPPort();
+                }
             }
         }
 

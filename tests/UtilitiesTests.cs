@@ -1,0 +1,89 @@
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using AC_MiddleTierPublic;
+using SolriFen.MainFrame;
+using Xunit;
+
+namespace VnaTests
+{
+    /// <summary>
+    /// Utilities > System's remote interface setup: the network and GPIB setup of the simulated
+    /// system control, followed by the GPIB side as MainForm joins it (CSManagedGpib.InitCSGpib).
+    /// </summary>
+    [Collection("Simulated instrument")]
+    public class UtilitiesTests
+    {
+        private readonly ISystemControl sysCtrl;
+
+        public UtilitiesTests(SimulatedInstrumentFixture fixture)
+        {
+            sysCtrl = fixture.SysCtrl;
+        }
+
+        private static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        private static string Ask(int port, string query)
+        {
+            using (TcpClient client = new TcpClient("127.0.0.1", port))
+            using (NetworkStream stream = client.GetStream())
+            using (StreamReader reader = new StreamReader(stream))
+            using (StreamWriter writer = new StreamWriter(stream))
+            {
+                writer.NewLine = "\n";
+                writer.AutoFlush = true;
+                writer.WriteLine(query);
+                return reader.ReadLine();
+            }
+        }
+
+        [Fact]
+        public void RemoteInterfaceFollowsTcpPortAndLanguageAndRefusesAPortInUse()
+        {
+            int original = sysCtrl.NetworkSetup.TcpPort;
+            int first = FreePort();
+            sysCtrl.NetworkSetup.TcpPort = first;
+            CSManagedGpib gpib = new CSManagedGpib();
+            gpib.InitCSGpib(sysCtrl);
+            try
+            {
+                int second = FreePort();
+                sysCtrl.NetworkSetup.TcpPort = second;
+                Assert.Equal("1", Ask(second, "*OPC?"));
+                Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", first));
+
+                // A port another program holds: the setup comes back to the port still served.
+                TcpListener other = new TcpListener(IPAddress.Loopback, 0);
+                other.Start();
+                try
+                {
+                    sysCtrl.NetworkSetup.TcpPort = ((IPEndPoint)other.LocalEndpoint).Port;
+                    Assert.Equal(second, sysCtrl.NetworkSetup.TcpPort);
+                    Assert.Equal("1", Ask(second, "*OPC?"));
+                }
+                finally
+                {
+                    other.Stop();
+                }
+
+                // Another parser language has no native SENSe commands.
+                sysCtrl.GpibSetup.Language = MTEnum.RemoteLanguageSel.HP8510;
+                Assert.Equal("-113,\"Undefined header\"", Ask(second, ":SENS1:FREQ:STAR?;:SYST:ERR?"));
+            }
+            finally
+            {
+                sysCtrl.GpibSetup.Language = MTEnum.RemoteLanguageSel.Native;
+                sysCtrl.NetworkSetup.TCPPortChangedEvent -= gpib.IPPortChange;
+                sysCtrl.NetworkSetup.TCPPortUpdateRequestedEvent -= gpib.UpdateTCPPort;
+                sysCtrl.NetworkSetup.TcpPort = original;
+            }
+        }
+    }
+}
