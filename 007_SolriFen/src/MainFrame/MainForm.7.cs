@@ -34,6 +34,14 @@ namespace SolriFen.MainFrame
             {
                 try
                 {
+                    // The front panel is disabled with every key lit while the controllers are
+                    // built; the hooking below enables it.
+                    if (Settings.Default.CreateFrontPanel)
+                    {
+                        keyBoardFilter = new FrontPanelKeyboardFilter(this);
+                        keyBoardFilter.DisableFrontPanel(true);
+                        keyBoardFilter.SetBackLight(GUIEnum.FrontPanelKeys.All);
+                    }
                 }
                 catch (Exception obj)
                 {
