@@ -75,6 +75,15 @@ namespace SolriFen.TextBoxComponents
         }
 
         /// <summary>
+        /// The box keeps its own size in the entry strip (Mono sizes a user control by its docked
+        /// children, which gave the hosted box no width).
+        /// </summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            return Size;
+        }
+
+        /// <summary>
         /// The small step, taken by the up-down control's own buttons and the knob.
         /// </summary>
         public decimal SmallIncrement
