@@ -876,6 +876,17 @@ namespace SolriFen.TextBoxComponents
         }
 
         /// <summary>
+        /// Return commits the typed text, as the framework's up-down base does on Windows (Mono's
+        /// leaves it to the control).
+        /// </summary>
+        protected override void OnTextBoxKeyDown(object source, KeyEventArgs e)
+        {
+            base.OnTextBoxKeyDown(source, e);
+            if (e.KeyCode == Keys.Return && UserEdit)
+                ValidateEditText();
+        }
+
+        /// <summary>
         /// Handle the character after key pressed on textbox
         /// </summary>
         protected override void OnTextBoxKeyPress(object source, KeyPressEventArgs e)
