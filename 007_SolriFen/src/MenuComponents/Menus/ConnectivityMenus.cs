@@ -538,7 +538,7 @@ namespace SolriFen.MenuComponents.Menus
             this.TCPPortNumSel.SubMenuName = null;
             this.TCPPortNumSel.TableName = null;
             this.TCPPortNumSel.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.eoTSPNone;
-            this.TCPPortNumSel.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.eoTNoneNoMnemonic;
+            this.TCPPortNumSel.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.None;
             this.TCPPortNumSel.Text = "TCP Port Number";
             this.TCPPortNumSel.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.TCPPortNumSel.TrailingString = "";
