@@ -2,7 +2,9 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using AC_MiddleTierPublic;
+using System.Windows.Forms;
 using SolriFen.MainFrame;
+using SolriFen.TablesDialogsComponents.Dialogs;
 using Xunit;
 
 namespace VnaTests
@@ -83,6 +85,34 @@ namespace VnaTests
                 sysCtrl.NetworkSetup.TCPPortChangedEvent -= gpib.IPPortChange;
                 sysCtrl.NetworkSetup.TCPPortUpdateRequestedEvent -= gpib.UpdateTCPPort;
                 sysCtrl.NetworkSetup.TcpPort = original;
+            }
+        }
+
+        [Fact]
+        public void CustomizedToolbarIsSavedToToolBarContentXmlAndRestored()
+        {
+            // Utilities > Customize Toolbar's dialog builds (its icon list comes from its resources).
+            new ToolBarCust().Dispose();
+
+            ToolBarContentProvider saved = new ToolBarContentProvider(new ToolStrip(), sysCtrl.Configuration);
+            saved.CreateToolBarButtons();
+            ToolBarItems current = saved.GetCurrentItems();
+            saved.GetAllItems().Add(current.Item("Marker"));
+            current.Remove("Marker");
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            try
+            {
+                saved.SerializeToolBarItems(saved, path);
+                ToolBarContentProvider restored = new ToolBarContentProvider(new ToolStrip(), sysCtrl.Configuration);
+                restored.DeserializeToolBarItems(restored, path);
+                restored.CreateToolBarButtons();
+                Assert.Equal(current.Count, restored.GetCurrentItems().Count);
+                Assert.Equal(-1, restored.GetCurrentItems().IndexOf("Marker"));
+                Assert.NotEqual(-1, restored.GetAllItems().IndexOf("Marker"));
+            }
+            finally
+            {
+                File.Delete(path);
             }
         }
     }
