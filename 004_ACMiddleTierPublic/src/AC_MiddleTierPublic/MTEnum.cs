@@ -1469,7 +1469,6 @@ namespace AC_MiddleTierPublic
             BROADBAND,
             FourPortSSLT,
             FourPortSSST,
-            IF_CORRECTION,
             LRR,
             LRX4,
             NoReversMatch,
@@ -1792,7 +1791,6 @@ namespace AC_MiddleTierPublic
             UnNormTransmission,
             UnknownThru,
             UseSaved,
-            XSOL,
             XSOLT,
             YF_M26_MSI_MSSS_CAL,
             calMethod12T,
@@ -1824,6 +1822,8 @@ namespace AC_MiddleTierPublic
             NONE = None,
             UserDefined = USER_DEFINED,
             mTRL = MTRL,
+            IF_CORRECTION = SOLT,
+            XSOL = SOLT,
         };
 
         public enum CalMode
@@ -2119,9 +2119,6 @@ namespace AC_MiddleTierPublic
             Port2341,
             Port2431,
             Port3421,
-            Rel123Port,
-            S1234Port,
-            S12Port,
             Second_Fourth,
             Second_Third,
             SwpPortAlc,
@@ -2222,10 +2219,6 @@ namespace AC_MiddleTierPublic
             RESPONSE,
             RESPONSEA,
             RESPONSEB,
-            Rel234Port,
-            S1Port,
-            S34Port,
-            S4Port,
             Second_Third_Fourth,
             SolXMicrostrip,
             TE12,
@@ -2328,6 +2321,13 @@ namespace AC_MiddleTierPublic
             Port_3 = Port3,
             Port_34 = Port34,
             Port_4 = Port4,
+            S1Port = Port1,
+            S4Port = Port4,
+            S12Port = Port12,
+            S34Port = Port34,
+            Rel123Port = Port123,
+            Rel234Port = Port234,
+            S1234Port = Port1234,
             CalPort_34 = Calport34,
             CalPort1 = CalPort_1,
             CalPort13 = Calport13,
@@ -2639,12 +2639,10 @@ namespace AC_MiddleTierPublic
             MixerGainReverse,
             MixerMatch,
             Unassigned = 9999,
-            OnePort = 10000,
             FourPort,
             Cal1ThruN,
             ThreePort,
             TwoPort,
-            CalT,
             ONE_PORT_CAL_REFLECTION_ONLY,
             S12,
             S21,
@@ -2840,7 +2838,6 @@ namespace AC_MiddleTierPublic
             S22,
             SEVENTERM,
             SODDT_8term,
-            SOL,
             SOLT_One_Four,
             SOLT_One_Three,
             SOLT_One_Two,
@@ -3678,6 +3675,9 @@ namespace AC_MiddleTierPublic
             Two_Port = TwoPort,
             TypeA = TYPE_A,
             TypeC = TYPE_C,
+            OnePort = FullOnePort,
+            CalT = FullOnePort,
+            SOL = FullOnePort,
         };
 
         public enum CalTypeSubSet 
@@ -8507,9 +8507,7 @@ namespace AC_MiddleTierPublic
         {
             BroadBandFixedLoad, 
             SlidingLoad,
-            Fixed = 2,
             Broadband,
-            Sliding,
             SlidingLoadType,
             AbsoluteBroad,
             BroadBandLoad,
@@ -8529,6 +8527,8 @@ namespace AC_MiddleTierPublic
             None = NONE,
             sliding_load = SlidingLoad,
             SEPERATEPORTLOAD = Single + 1,
+            Fixed = BroadBandFixedLoad,
+            Sliding = SlidingLoad,
         };
 
         public enum LowHighCalBand
@@ -11163,7 +11163,6 @@ namespace AC_MiddleTierPublic
             PortNum4,
             TestPort2 = Port2,
             PortNum3 = 19,
-            NOT_USED,
             PortA,
             PORT_NOT_AVAILABLE,
             PortNumber1,
@@ -11323,7 +11322,6 @@ namespace AC_MiddleTierPublic
             TSP1,
             TSP2,
             UNKNOWN,
-            UNSPECIFIED,
             _0,
             _1,
             ePort16,
@@ -11409,6 +11407,8 @@ namespace AC_MiddleTierPublic
             PP_Port2 = Port2,
             PP_Port3 = Port3,
             PP_Port4 = Port4,
+            NOT_USED = FortyEightPorts,
+            UNSPECIFIED = EightPorts,
         };
 
         public enum PortOrientation
