@@ -495,6 +495,8 @@ namespace AC_MiddleTier.Impl
                 RFCalCoefficientCollection coefficientsCollection =
                     new RFCalCoefficientCollection(trApp.ChannelNumber, appObj);
                 rfCal.CoefficientsCollection = coefficientsCollection;
+                // The cal's coefficient table, under the names the cal init and 018's cal read it
+                appObj.RFCalCoefficientsTable = appObj.RFCalNonInterpolativeCoefficientsTable = coefficientsCollection;
 
                 //Create InterpolativeCoefficientCollection object
                 RFCalCoefficientCollection interpolativeCoefficientsCollection =
