@@ -3283,8 +3283,8 @@ namespace AC_MiddleTierPublic
 
         public enum PointMultiplier
         {
-            FourPoint,
-            ThirtyPoint,
+            FourPoint = 4,
+            ThirtyPoint = 30,
         }
 
         public enum PoleEnum
