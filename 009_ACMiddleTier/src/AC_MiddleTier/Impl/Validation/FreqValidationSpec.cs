@@ -7,6 +7,11 @@ namespace AC_MiddleTier.Impl.Validation
     [Serializable]
     class FreqValidationSpec : ValidationSpec<double>
     {
+        protected FreqValidationSpec(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+        }
+
         public FreqValidationSpec(double min, double max)
             : base(min, max)
         {

@@ -166,7 +166,7 @@ namespace AC_MiddleTier.Impl.Validation
         /// MaxTS and MinTS are not stored, so after deserialization they hold default(T). A missing
         /// key throws, and the error is logged and rethrown.
         /// </summary>
-        private ValidationSpec(SerializationInfo info, StreamingContext context)
+        protected ValidationSpec(SerializationInfo info, StreamingContext context)
         {
             try
             {
