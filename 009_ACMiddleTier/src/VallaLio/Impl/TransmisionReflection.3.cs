@@ -300,14 +300,28 @@ namespace AC_MiddleTier.Impl
             }
         }
         /// <summary>
-        /// Maps each SparamSXPEnum to the SparamTableEnum of the same name, which indexes the
-        /// s-parameter collection. A value not listed falls back to SD2D1.
+        /// Maps each SparamSXPEnum to the SparamTableEnum that holds its post-processed data (the
+        /// mixed-mode ones to the table of the same name), which indexes the s-parameter
+        /// collection. A value not listed falls back to SD2D1.
         /// </summary>
         internal SparamTableEnum GetAppropriatePostProcessParam(SparamSXPEnum val)
         {
             SparamTableEnum spTableEnum = SparamTableEnum.SD2D1;
             switch (val)
             {
+                // The single-ended ones: the tables the factory binds each S-parameter response to.
+                case SparamSXPEnum.S11:
+                    spTableEnum = SparamTableEnum.PostProcessS11;
+                    break;
+                case SparamSXPEnum.S12:
+                    spTableEnum = SparamTableEnum.PostProcessS21;
+                    break;
+                case SparamSXPEnum.S21:
+                    spTableEnum = SparamTableEnum.PostProcessS12;
+                    break;
+                case SparamSXPEnum.S22:
+                    spTableEnum = SparamTableEnum.PostProcessS22;
+                    break;
                 case SparamSXPEnum.SD1D1:
                     spTableEnum = SparamTableEnum.SD1D1;
                     break;
