@@ -3,6 +3,7 @@ using VNAException = AC_MiddleTierPublic.VNAException;
 namespace SolriFen.TablesDialogsComponents
 {
     using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.Windows.Forms;
     using System.Runtime.InteropServices;
@@ -22,7 +23,7 @@ namespace SolriFen.TablesDialogsComponents
         #region private methods
 
         /// <summary>
-        /// Saves the chosen setup kind to a temp file on C:, then checks that the drive of
+        /// Saves the chosen setup kind to a temp file in the temp folder, then checks that the drive of
         /// strUserFileName has at least that many bytes free. Returns true straight away for UNC
         /// paths. Returns false, after showing a message, when space is short or the temp save
         /// throws.
@@ -37,11 +38,11 @@ namespace SolriFen.TablesDialogsComponents
                 // Create a temp file to make sure there's enough available disk space to save
                 // the setup file before using the users file name.
 
-                string userTempFile = @"C:\Temp\tempfile.tmp";
-                bool folderExists = System.IO.Directory.Exists(@"C:\Temp\");
+                string userTempFile = Path.GetTempPath() + "tempfile.tmp";
+                bool folderExists = System.IO.Directory.Exists(Path.GetTempPath());
                 if (!folderExists)
                 {
-                    System.IO.Directory.CreateDirectory(@"C:\Temp\");
+                    System.IO.Directory.CreateDirectory(Path.GetTempPath());
                 }
 
                 // Filter indexes follow the save dialog's order: 1 channel setup and cal, 2
@@ -174,11 +175,11 @@ namespace SolriFen.TablesDialogsComponents
                 // Create a temp file to make sure there's enough available disk space to save
                 // the setup file before using the users file name.
 
-                string userTempFile = @"C:\Temp\tempfile.txt";
-                bool folderExists = System.IO.Directory.Exists(@"C:\Temp\");
+                string userTempFile = Path.GetTempPath() + "tempfile.txt";
+                bool folderExists = System.IO.Directory.Exists(Path.GetTempPath());
                 if (!folderExists)
                 {
-                    System.IO.Directory.CreateDirectory(@"C:\Temp\");
+                    System.IO.Directory.CreateDirectory(Path.GetTempPath());
                 }
                 switch (filterindex)
                 {
@@ -446,6 +447,65 @@ namespace SolriFen.TablesDialogsComponents
                     //Close KeyBoard
                     OnScreenKeyBoardWrapper.Instance.CloseKeyBoard();
                 }
+            }
+        }
+
+        /// <summary>
+        /// Data save: the save dialog offers the kinds CheckAvailableDiskSpaceForData writes (S3P and
+        /// S4P only with the external ports test set on, as the data recall does); the chosen one is
+        /// checked for space, then written to the user's file. bFileMenuNotDropDown is true from the
+        /// File soft-key menu, false from the top drop-down menu.
+        /// </summary>
+        private void handleSaveDataDialog(bool bFileMenuNotDropDown)
+        {
+            List<SaveDataFilterType> types = new List<SaveDataFilterType>();
+            types.Add(SaveDataFilterType.S1P);
+            types.Add(SaveDataFilterType.S2P);
+            this.saveDialog.Filter = "Active Channel S1P (*.s1p)|*.s1p|Active Channel S2P (*.s2p)|*.s2p";
+            if (SystemControl.Configuration.IsExternalPortsTestSetOn)
+            {
+                types.Add(SaveDataFilterType.S3P);
+                types.Add(SaveDataFilterType.S4P);
+                this.saveDialog.Filter += "|Active Channel S3P (*.s3p)|*.s3p|Active Channel S4P (*.s4p)|*.s4p";
+            }
+            types.AddRange(new SaveDataFilterType[] { SaveDataFilterType.CSV, SaveDataFilterType.TXT, SaveDataFilterType.BMP, SaveDataFilterType.PNG, SaveDataFilterType.JPEG,
+                SaveDataFilterType.TDFTrace, SaveDataFilterType.TDUTrace, SaveDataFilterType.TDFMemoryTrace, SaveDataFilterType.TDUMemoryTrace });
+            this.saveDialog.Filter += "|Active Channel CSV (*.csv)|*.csv|Active Channel Text (*.txt)|*.txt|Screen Image (*.bmp)|*.bmp|Screen Image (*.png)|*.png|Screen Image (*.jpg)|*.jpg" +
+                "|Formatted Active Trace (*.tdf)|*.tdf|Unformatted Active Trace (*.tdu)|*.tdu|Formatted Active Trace Memory (*.tdf)|*.tdf|Unformatted Active Trace Memory (*.tdu)|*.tdu";
+            this.saveDialog.Title = "Save Data";
+            this.saveDialog.FilterIndex = 1;
+            this.saveDialog.RestoreDirectory = false;
+            this.saveDialog.FileName = SynthesizeFileName(true, DataPath, "DataFile#");
+            if (this.saveDialog.ShowDialog() != DialogResult.OK)
+                return;
+            string fileName = this.saveDialog.FileName;
+            SaveDataFilterType type = types[this.saveDialog.FilterIndex - 1];
+            IApplication app = this.Channels.ActiveChannel.CurrentApplication;
+            try
+            {
+                if (!this.CheckAvailableDiskSpaceForData(fileName, type, bFileMenuNotDropDown))
+                    return;
+                switch (type)
+                {
+                    case SaveDataFilterType.TXT: app.SaveTXTFile(fileName, true); break;
+                    case SaveDataFilterType.S1P: app.SaveSXPFile(fileName, MTEnum.SXPFileType.S1P); break;
+                    case SaveDataFilterType.S2P: app.SaveS2PFile(fileName); break;
+                    case SaveDataFilterType.S3P: app.SaveSXPFile(fileName, MTEnum.SXPFileType.S3P); break;
+                    case SaveDataFilterType.S4P: app.SaveSXPFile(fileName, MTEnum.SXPFileType.S4P); break;
+                    case SaveDataFilterType.CSV: app.SaveTXTFile(fileName, MTEnum.TXTformat.CSV); break;
+                    case SaveDataFilterType.BMP: app.SaveBMPFile(fileName); break;
+                    case SaveDataFilterType.PNG: app.SavePNGFile(fileName); break;
+                    case SaveDataFilterType.JPEG: app.SaveJPGFile(fileName); break;
+                    case SaveDataFilterType.TDFTrace: app.TraceCollection.ActiveTrace.SaveTraceFormattedData(fileName, true, false); break;
+                    case SaveDataFilterType.TDUTrace: app.TraceCollection.ActiveTrace.SaveTraceUnFormattedData(fileName, true, false); break;
+                    case SaveDataFilterType.TDFMemoryTrace: app.TraceCollection.ActiveTrace.SaveTraceFormattedData(fileName, true, true); break;
+                    case SaveDataFilterType.TDUMemoryTrace: app.TraceCollection.ActiveTrace.SaveTraceUnFormattedData(fileName, true, true); break;
+                }
+            }
+            catch (Exception ex)
+            {
+                WriteErrorToEventLog("Error in Saving file.", ex);
+                MessageBox.Show("Saving file was unsuccessful.", "Unsuccesful Saving.", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -811,13 +871,13 @@ namespace SolriFen.TablesDialogsComponents
         }
 
         /// <summary>
-        /// Writes the current screen image to DataPath, as the image save does when it is not
-        /// opened from the File menu; the File menu takes it when it opens, and the active
-        /// application's SaveBMP/PNG/JPGFile then writes that image.
+        /// Writes the current screen image to the Temp folder's image.bmp, which the active
+        /// application's SaveBMP/PNG/JPGFile and the print page read; the File menu takes it when it
+        /// opens, before the menu covers the screen.
         /// </summary>
         public void CreateMeasurementSnapshot()
         {
-            MainFrame.MainForm.write_bitmap(this.DataPath, !SystemControl.MarkerController.MarkerTable);
+            MainFrame.MainForm.write_bitmap(SystemControl.SystemPath.DefaultData + @"\Temp\image.bmp", !SystemControl.MarkerController.MarkerTable);
         }
     }
 }

@@ -41,6 +41,10 @@ namespace SolriFen.TablesDialogsComponents
                 case "RecallDataDialog":
                     OpenRecallDialog(SaveRecallType.Data);
                     return;
+                case "SaveDataDialog":
+                case "FileMenuSaveDataDialog":
+                    handleSaveDataDialog(name == "FileMenuSaveDataDialog");
+                    return;
             }
             if (!DialogCollection.ContainsKey(name))
                 return;
