@@ -19,20 +19,20 @@ namespace SolriFen.MenuComponents.Menus
     {
         public enum EVENTSUBSCRIPTIONSTATE { Subscribe, Unsubscribe, Unassigned }
         
-        private SubRMenuItem chanMaxFunc;
-        private ToolStripSeparator chanMaxFuncSeparator;
-        private SubRMenuItem chanNextFunc;
-        private ToolStripSeparator chanNextFuncSeparator;
-        private SubRMenuItem chanPreviousFunc;
-        private ToolStripSeparator chanPreviousFuncSeparator;
-        private ToolStripSeparator allocateChanSubSeparator;
+        protected SubRMenuItem chanMaxFunc;
+        protected ToolStripSeparator chanMaxFuncSeparator;
+        protected SubRMenuItem chanNextFunc;
+        protected ToolStripSeparator chanNextFuncSeparator;
+        protected SubRMenuItem chanPreviousFunc;
+        protected ToolStripSeparator chanPreviousFuncSeparator;
+        protected ToolStripSeparator allocateChanSubSeparator;
         private GroupSeparator channelFuncSeparator;
-        private SubRMenuItem allocateChanSub;
+        protected SubRMenuItem allocateChanSub;
         private NumericRMenuItem numChanPE;
 
         private Timer chNumDelayTimer = null;
-        private GroupSeparator layoutGrpSeparator;
-        private System.Windows.Forms.GroupBox NoteFor100KGrpBox;
+        protected GroupSeparator layoutGrpSeparator;
+        protected System.Windows.Forms.GroupBox NoteFor100KGrpBox;
         private System.Windows.Forms.TextBox Note100K;
         private System.ComponentModel.IContainer components = null;
 
@@ -251,7 +251,7 @@ namespace SolriFen.MenuComponents.Menus
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponent()
+        protected virtual void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ChannelMenu));
             this.chanMaxFunc = new SubRMenuItem();

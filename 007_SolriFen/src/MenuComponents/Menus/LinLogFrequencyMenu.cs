@@ -16,34 +16,34 @@ namespace SolriFen.MenuComponents.Menus
 	public class LinLogFrequencyMenu : BaseMenuControl
 	{
 		//MenuComponents
-        private NumericRMenuItem startFreqPE;
+        protected NumericRMenuItem startFreqPE;
         private ToolStripSeparator startFreqPESeparator;
-        private NumericRMenuItem stopFreqPE;
+        protected NumericRMenuItem stopFreqPE;
         private ToolStripSeparator stopFreqPESeparator;
-        private NumericRMenuItem centerFreqPE;
+        protected NumericRMenuItem centerFreqPE;
         private ToolStripSeparator centerFreqPESeparator;
-        private NumericRMenuItem spanFreqPE;
+        protected NumericRMenuItem spanFreqPE;
         private ToolStripSeparator spanFreqPESeparator;
         private GroupSeparator freqRelatedGroupSeparator;
 
-        private NumericRMenuItem dataPointPE;
+        protected NumericRMenuItem dataPointPE;
         private ToolStripSeparator dataPointPESeparator;
         private GroupSeparator dataPointGroupSeparator;
 
-        private ToggleRMenuItem cwModeTO;
+        protected ToggleRMenuItem cwModeTO;
         private ToolStripSeparator cwModeTOSeparator;
-        private NumericRMenuItem cwFreqPE;
+        protected NumericRMenuItem cwFreqPE;
         private ToolStripSeparator cwFreqPESeparator;
         private GroupSeparator cwRelatedGroupSeparator;
 
-        private NumericRMenuItem stepSizeLO;
+        protected NumericRMenuItem stepSizeLO;
 		private ToolStripSeparator stepSizeLOSeparator;
         private SelectionRMenuItem logSweepStepSizeLO;
           
         //MenuComponents
 
 		//Store Value
-		private bool cwMode = false;
+		protected bool cwMode = false;
         private bool subscribeEvent = false;
         private MTEnum.SweepTypeEnum sweepType = MTEnum.SweepTypeEnum.Linear;
         private System.ComponentModel.IContainer components = null;
@@ -113,7 +113,7 @@ namespace SolriFen.MenuComponents.Menus
         /// Reacts only to a real change of CW state. It swaps the shown point count to the count of
         /// the new mode and passes it to the active display.
         /// </summary>
-        private void CwMode_CwModeEvent(object sender, ThreeParamEventArgs<bool> args)
+        protected virtual void CwMode_CwModeEvent(object sender, ThreeParamEventArgs<bool> args)
         {   
             
             if (!cwMode.Equals(args.ParamValue))
@@ -137,7 +137,7 @@ namespace SolriFen.MenuComponents.Menus
             
         }
 
-        private void CwMode_CwFrequencyEvent(object sender, ThreeParamEventArgs<double> e)
+        protected virtual void CwMode_CwFrequencyEvent(object sender, ThreeParamEventArgs<double> e)
         {
             cwFreqPE.DNumericVal = e.ParamValue;
             UpdateTextBox("cwFreqPE");
@@ -147,7 +147,7 @@ namespace SolriFen.MenuComponents.Menus
         /// A CW point count is shown only in CW mode. Outside it, dataPointPE holds the normal
         /// sweep count.
         /// </summary>
-        private void CwMode_CwNumPointsEvent(object sender, ThreeParamEventArgs<int> e)
+        protected virtual void CwMode_CwNumPointsEvent(object sender, ThreeParamEventArgs<int> e)
         {
             if (cwMode)
             {
@@ -157,7 +157,7 @@ namespace SolriFen.MenuComponents.Menus
         }
         #endregion CW
 
-        private void Frequency_FrequencySweepEvent(object sender, SweepRangeEventArgs<double> e)
+        protected virtual void Frequency_FrequencySweepEvent(object sender, SweepRangeEventArgs<double> e)
         {
             startFreqPE.DNumericVal = e.Start;
             stopFreqPE.DNumericVal = e.Stop;
@@ -180,7 +180,7 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>
         /// A sweep point count is shown only outside CW mode, for the same reason.
         /// </summary>
-        private void Frequency_FrequencySweepNumPointsEvent(object sender, ThreeParamEventArgs<int> e)
+        protected virtual void Frequency_FrequencySweepNumPointsEvent(object sender, ThreeParamEventArgs<int> e)
         {
             if (!cwMode)
             {
@@ -198,7 +198,7 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        private void Frequency_StepSizeEvent(object sender, ThreeParamEventArgs<double> e)
+        protected virtual void Frequency_StepSizeEvent(object sender, ThreeParamEventArgs<double> e)
         {
             stepSizeLO.DNumericVal = e.ParamValue;
         }
@@ -208,7 +208,7 @@ namespace SolriFen.MenuComponents.Menus
 		/// spin or page input asks the engine for its next count up or down instead of using the
 		/// control's value.
 		/// </summary>
-		private void numPointSelection_NumericValueChanged(object sender, EventArgs e)
+		protected virtual void numPointSelection_NumericValueChanged(object sender, EventArgs e)
 		{
 			//A new number of data point has been selected
 			try
@@ -652,7 +652,7 @@ namespace SolriFen.MenuComponents.Menus
         /// The order in AddRange is the display order. The two step size items share a slot, and
         /// GetCorrectFreqMenu keeps only one of them visible.
         /// </summary>
-        private void InitializeComponent()
+        protected virtual void InitializeComponent()
         {
             this.startFreqPE = new NumericRMenuItem();
             this.startFreqPESeparator = new System.Windows.Forms.ToolStripSeparator();

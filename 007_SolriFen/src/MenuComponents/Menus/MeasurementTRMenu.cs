@@ -14,37 +14,37 @@ namespace SolriFen.MenuComponents.Menus
     public class MeasurementTRMenu : BaseMenuControl
     {
         #region Member fields
-        private SubRMenuItem postProcessingOrderSub;
-        private ToolStripSeparator postProcessingOrderSubSeparator;
-        private ToolStripSeparator edeTOSeparator;
-        private SelectionRMenuItem impedTransformSubSel;
-        private ToolStripSeparator impedTransfromSubSelSeparator;
-        private ToggleRMenuItem balanceDiffTO;
-        private ToolStripSeparator balanceDiffTOSeparator;
-        private SubRMenuItem referencePlaneSub;
-        private ToolStripSeparator referencePlaneSubSeparator;
-        private GroupSeparator TOFuncSeparator;
-        private SubRMenuItem EditEdeSub;
-        private ToolStripSeparator editEdeSubSeparator;
-        private ToggleRMenuItem edeTO;
-        private GroupSeparator lineTypeGrpSeparator;
-        private SelectionRMenuItem dielectricSub;
-        private ToolStripSeparator dielectricSubSeparator;
-        private SelectionRMenuItem lineTypeSub;
-        private ToolStripSeparator lineTypeSubSeparator;
-        private SelectionRMenuItem nonCoaxialDielectricVal;
+        protected SubRMenuItem postProcessingOrderSub;
+        protected ToolStripSeparator postProcessingOrderSubSeparator;
+        protected ToolStripSeparator edeTOSeparator;
+        protected SelectionRMenuItem impedTransformSubSel;
+        protected ToolStripSeparator impedTransfromSubSelSeparator;
+        protected ToggleRMenuItem balanceDiffTO;
+        protected ToolStripSeparator balanceDiffTOSeparator;
+        protected SubRMenuItem referencePlaneSub;
+        protected ToolStripSeparator referencePlaneSubSeparator;
+        protected GroupSeparator TOFuncSeparator;
+        protected SubRMenuItem EditEdeSub;
+        protected ToolStripSeparator editEdeSubSeparator;
+        protected ToggleRMenuItem edeTO;
+        protected GroupSeparator lineTypeGrpSeparator;
+        protected SelectionRMenuItem dielectricSub;
+        protected ToolStripSeparator dielectricSubSeparator;
+        protected SelectionRMenuItem lineTypeSub;
+        protected ToolStripSeparator lineTypeSubSeparator;
+        protected SelectionRMenuItem nonCoaxialDielectricVal;
         /// <summary>
         /// This holds the last state reported by the embedding/de-embedding mode event.
         /// </summary>
         private bool edeFlag;
         private bool impedTransformationFlag;
-        private SubRMenuItem tempBalancedDifferential;
+        protected SubRMenuItem tempBalancedDifferential;
         private System.ComponentModel.IContainer components = null;
 
         // NWA 1624, Ease of use: samplerBounce
-        private ToggleRMenuItem samplerBounceTO;
-        private ToolStripSeparator samplerBounceTOSeparator;
-        private GroupSeparator samplerBounceGrpSeparator;
+        protected ToggleRMenuItem samplerBounceTO;
+        protected ToolStripSeparator samplerBounceTOSeparator;
+        protected GroupSeparator samplerBounceGrpSeparator;
         private bool samplerBounce = false;
         /// <summary>
         /// Setting this only mirrors the state onto samplerBounceTO. Selection2 is the "ON" side
@@ -434,7 +434,7 @@ namespace SolriFen.MenuComponents.Menus
         }
         #endregion
         #region Designer generated code
-        private void InitializeComponent()
+        protected virtual void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MeasurementTRMenu));
             this.postProcessingOrderSub = new SolriFen.MenuComponents.SubRMenuItem();

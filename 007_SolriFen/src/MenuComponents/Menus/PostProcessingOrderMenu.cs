@@ -239,7 +239,7 @@ namespace SolriFen.MenuComponents.Menus
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponent()
+        protected virtual void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PostProcessingOrderMenu));
             this.impedanceRefPlane = new SolriFen.MenuComponents.SubRMenuItem();
@@ -429,17 +429,17 @@ namespace SolriFen.MenuComponents.Menus
 
         #endregion
 
-        private SolriFen.MenuComponents.SubRMenuItem impedanceRefPlane;
-        private System.Windows.Forms.ToolStripSeparator impedanceRefPlaneSeparator;
-        private SolriFen.MenuComponents.SubRMenuItem refPlaneImpedance;
-        private System.Windows.Forms.ToolStripSeparator refPlaneImpedanceSeparator;
-        private SolriFen.MenuComponents.GroupSeparator traceGrpSeparator;
+        protected SolriFen.MenuComponents.SubRMenuItem impedanceRefPlane;
+        protected System.Windows.Forms.ToolStripSeparator impedanceRefPlaneSeparator;
+        protected SolriFen.MenuComponents.SubRMenuItem refPlaneImpedance;
+        protected System.Windows.Forms.ToolStripSeparator refPlaneImpedanceSeparator;
+        protected SolriFen.MenuComponents.GroupSeparator traceGrpSeparator;
         private SolriFen.MenuComponents.SubRMenuItem traceMathBeforeGrpDelay;
         private System.Windows.Forms.ToolStripSeparator traceMathBeforeGrpDelaySeparator;
         private SolriFen.MenuComponents.SubRMenuItem groupDelayBeforeTraceMath;
         private System.Windows.Forms.ToolStripSeparator groupDelayBeforeTraceMathSeparator;
-        private SolriFen.MenuComponents.MenuLabel refPlaneOrderLbl;
-        private System.Windows.Forms.ToolStripSeparator refPlaneOrderLblSeparator;
+        protected SolriFen.MenuComponents.MenuLabel refPlaneOrderLbl;
+        protected System.Windows.Forms.ToolStripSeparator refPlaneOrderLblSeparator;
         private SolriFen.MenuComponents.MenuLabel groupDelayOrderLbl;
         private System.Windows.Forms.ToolStripSeparator groupDelayOrderLblSeparator;
     }

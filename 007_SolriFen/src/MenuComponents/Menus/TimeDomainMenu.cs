@@ -540,7 +540,7 @@ namespace SolriFen.MenuComponents.Menus
             base.Dispose(disposing);
         }
 
-        private void InitializeComponent()
+        protected virtual void InitializeComponent()
         {
             this.displayTypeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.displayTypeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -1009,10 +1009,10 @@ namespace SolriFen.MenuComponents.Menus
         private ToggleRMenuItem displayTypeTO;
         private ToolStripSeparator displayTypeTOSeparator;
         private GroupSeparator startTimeDomainSelGroup;
-        private SubRMenuItem freqWTimeGateSel;
-        private ToolStripSeparator freqWTimeGateSelSeparator;
-        private SubRMenuItem timeLowPassSel;
-        private ToolStripSeparator timeLowPassSelSeparator;
+        protected SubRMenuItem freqWTimeGateSel;
+        protected ToolStripSeparator freqWTimeGateSelSeparator;
+        protected SubRMenuItem timeLowPassSel;
+        protected ToolStripSeparator timeLowPassSelSeparator;
         private SubRMenuItem timeBandPassSel;
         private ToolStripSeparator timeBandPassSelSeparator;
         private GroupSeparator endTimeDomainSelGroup;

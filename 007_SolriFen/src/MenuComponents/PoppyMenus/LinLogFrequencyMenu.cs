@@ -6,6 +6,7 @@ using SolriFen.MenuComponents.Menus;
 using SolriFen.Events;
 
 using AC_MiddleTierPublic;
+using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace SolriFen.MenuComponents.PoppyMenus {
     public class LinLogFrequencyMenu : SolriFen.MenuComponents.Menus.LinLogFrequencyMenu {
