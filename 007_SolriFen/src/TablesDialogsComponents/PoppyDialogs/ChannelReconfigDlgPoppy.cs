@@ -455,3 +455,25 @@ namespace SolriFen.TablesDialogsComponents.PoppyDialogs
         }
     }
 }
+
+namespace SolriFen.TablesDialogsComponents.PoppyDialogs
+{
+    /// <summary>
+    /// The reconfigure table's list view: with LockColumnSize its columns keep the widths the
+    /// form gives them.
+    /// </summary>
+    public class FixColumnListView : System.Windows.Forms.ListView
+    {
+        public bool LockColumnSize { get; set; }
+
+        protected override void OnColumnWidthChanging(System.Windows.Forms.ColumnWidthChangingEventArgs e)
+        {
+            if (LockColumnSize)
+            {
+                e.Cancel = true;
+                e.NewWidth = Columns[e.ColumnIndex].Width;
+            }
+            base.OnColumnWidthChanging(e);
+        }
+    }
+}
