@@ -14,6 +14,15 @@ public class GUIConstants
         /// </summary>
         public const int MaxMenuDigits = 6;
         /// <summary>
+        /// Hertz in a gigahertz: the broadband cal dialogs show the breakpoint in GHz.
+        /// </summary>
+        public const double OneGigaHz = 1e9;
+        /// <summary>
+        /// The recommendation note under the broadband cal dialogs' breakpoint frequency (the text
+        /// their designers give the label).
+        /// </summary>
+        public const string BroadbandCalBreakPointNote = "Note: 67GHz recommended for 374xx and  80GHz recommended for MA25300A";
+        /// <summary>
         /// Counts 25 IF bandwidth steps but the table holds 24, so stepping clamps to the shorter
         /// of the two lengths.
         /// </summary>

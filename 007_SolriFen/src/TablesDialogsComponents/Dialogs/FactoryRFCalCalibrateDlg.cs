@@ -159,7 +159,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private System.Windows.Forms.GroupBox gpThru;
         private System.Windows.Forms.CheckBox thru34CheckBox;
         private System.Windows.Forms.Button measureThru34;
-        private System.Windows.Forms.Panel plConfigB;
+        protected System.Windows.Forms.Panel plConfigB;
         private System.Windows.Forms.CheckBox thru24CheckBox;
         private System.Windows.Forms.Button measureThru24;
         private System.Windows.Forms.CheckBox thru23CheckBox;
@@ -615,7 +615,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// This list is filled once in the constructor with the Thru controls that involve port 3
         /// or 4.
         /// </summary>
-        private List<Control> lstConfigBThru = new List<Control>();
+        protected List<Control> lstConfigBThru = new List<Control>();
         private IContainer components = null;
         /// <summary>
         /// Initializes a new instance of the <see cref="FactoryRFCalCalibrateDlg" /> class.
@@ -1311,7 +1311,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// current layout. That lets this be called repeatedly and switch in either direction
         /// without the sizes drifting.
         /// </summary>
-        private void ShowFullLayout(bool bShow)
+        protected virtual void ShowFullLayout(bool bShow)
         {
             int nFormHeight = bShow ? this.FourPortFrmHeight : this.TwoPortFrmHeight;
             int nBtnLocY = bShow ? this.FourPortBtnLocY : this.TwoPortBtnLocY;

@@ -6,7 +6,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// The four-port dialog always shows configuration B, whatever the base layout logic
         /// decides.
         /// </summary>
-        protected override void ShowFullLayout()
+        protected override void ShowFullLayout(bool bShow)
         {
             //Force the config B controls visible
             plConfigB.Visible = true;

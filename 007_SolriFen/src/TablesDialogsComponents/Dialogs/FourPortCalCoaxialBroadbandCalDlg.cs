@@ -31,18 +31,18 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         #region Mid Tier/GUI Update
 
-        protected override void UpdateMTVariables()
+        protected override void updateMTVariables()
         {
-            base.UpdateMTVariables();
+            base.updateMTVariables();
             // Rounding happens before the read so the value stored is the one shown.
             HelperClass.PerformNeededRounding(BreakpointFreqNumericUpDown);
             // GHz to Hz, e.g. 67 becomes 6.7e10.
             MTCalibrator.BroadbandCalParams.CalSubSets[MTEnum.CalNum.A].BreakPointFreq = Convert.ToDouble(BreakpointFreqNumericUpDown.Value) * 1e9;
         }
 
-        protected override void UpdateThisForm()
+        protected override void updateThisForm()
         {
-            base.UpdateThisForm();
+            base.updateThisForm();
             // Hz back to GHz, e.g. 8e10 shows as 80; assigning a value outside the control's
             // Minimum/Maximum throws ArgumentOutOfRangeException.
             BreakpointFreqNumericUpDown.Value = Convert.ToDecimal(MTCalibrator.BroadbandCalParams.CalSubSets[MTEnum.CalNum.A].BreakPointFreq / 1e9);

@@ -202,9 +202,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
         #endregion
 
-        protected override void UpdateMTVariables()
+        protected override void updateMTVariables()
         {
-            base.UpdateMTVariables();
+            base.updateMTVariables();
 
             // Round first so the stored frequency matches what the control shows.
             HelperClass.PerformNeededRounding(BreakpointFreqNumericUpDownPort1);
@@ -219,10 +219,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 Convert.ToDouble(BreakpointFreqNumericUpDownPort2.Value) * 1e9;
         }
 
-        protected override void UpdateThisForm()
+        protected override void updateThisForm()
         {
             // MUST BE CALLED FIRST
-            base.UpdateThisForm();
+            base.updateThisForm();
             // Hz is converted back to GHz. A value outside the control's Minimum and Maximum makes
             // the Value setter throw ArgumentOutOfRangeException.
             BreakpointFreqNumericUpDownPort1.Value =

@@ -40,13 +40,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		#endregion 
 
 		private System.Windows.Forms.Label p2SelectLoadTypeLO;
-		private System.Windows.Forms.Panel p2SelectBBLoadPanel;
+		protected System.Windows.Forms.Panel p2SelectBBLoadPanel;
 		private System.Windows.Forms.RadioButton p2Load2;
 		private System.Windows.Forms.RadioButton p2Load1;
 		private System.Windows.Forms.Label p2SelectBBTypeLO;
 		private System.Windows.Forms.RadioButton p2SlidingLoad;
 		private System.Windows.Forms.RadioButton p2BBLoad;
-		private System.Windows.Forms.Panel p1SelectBBLoadPanel;
+		protected System.Windows.Forms.Panel p1SelectBBLoadPanel;
 		private System.Windows.Forms.RadioButton p1Load2;
 		private System.Windows.Forms.RadioButton p1Load1;
 		private System.Windows.Forms.Label p1SelectBBLoadLO;
@@ -694,7 +694,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		/// <summary>
 		/// Disabling the panel also disables every control inside it.
 		/// </summary>
-		private void testPort1CheckBox_CheckedChanged(object sender, System.EventArgs e)
+		protected virtual void testPort1CheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(testPort1CheckBox.Checked)
 				port1Panel.Enabled=true;
@@ -702,7 +702,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 				port1Panel.Enabled=false;
 		}
 
-		private void testPort2CheckBox_CheckedChanged(object sender, System.EventArgs e)
+		protected virtual void testPort2CheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(testPort2CheckBox.Checked)
 				port2Panel.Enabled=true;

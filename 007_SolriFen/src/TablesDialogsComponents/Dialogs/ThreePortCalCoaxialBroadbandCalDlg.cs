@@ -13,9 +13,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
 
         #region Protected functions
-        protected override void UpdateMTVariables()
+        protected override void updateMTVariables()
         {
-            base.UpdateMTVariables();
+            base.updateMTVariables();
 
             // Rounds the control before its Value is read, so the stored frequency matches what is
             // shown.
@@ -26,9 +26,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         Convert.ToDouble(BreakpointFreqNumericUpDown.Value) * 1e9;
         }
 
-        protected override void UpdateThisForm()
+        protected override void updateThisForm()
         {
-            base.UpdateThisForm();
+            base.updateThisForm();
             // Converts Hz back to GHz. A stored value outside the control's Minimum and Maximum
             // makes the Value setter throw.
             BreakpointFreqNumericUpDown.Value = Convert.ToDecimal(

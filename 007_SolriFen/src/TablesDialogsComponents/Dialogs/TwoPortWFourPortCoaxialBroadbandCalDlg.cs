@@ -43,11 +43,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// <summary>
         /// Update variables of MTCalibrator.CalParams based on user input
         /// </summary>
-        protected override void UpdateMTVariables()
+        protected override void updateMTVariables()
         {
             // The base values are written first; the breakpoints are then stored per cal set, A as
-            // Primary and B as Revb.
-            base.UpdateMTVariables();
+            // CalA and B as CalB.
+            base.updateMTVariables();
             // Round the completely edited value
             HelperClass.PerformNeededRounding(BreakpointFreqNumericUpDownA);
             // Rounds the typed text to the control's nine decimal places before Value is read, so
@@ -55,21 +55,21 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             HelperClass.PerformNeededRounding(BreakpointFreqNumericUpDownB);
 
             // GHz on screen, Hz in the model: 67 entered becomes 6.7e10 when OneGigaHz is 1e9.
-            MTCalibrator.BroadbandCalParams.CalSubSets[MiddleTier.MTEnum.CalNum.Primary].BreakPointFreq = Convert.ToDouble(BreakpointFreqNumericUpDownA.Value) * GUIConstants.OneGigaHz;
-            MTCalibrator.BroadbandCalParams.CalSubSets[MiddleTier.MTEnum.CalNum.Revb].BreakPointFreq = Convert.ToDouble(BreakpointFreqNumericUpDownB.Value) * GUIConstants.OneGigaHz;
+            MTCalibrator.BroadbandCalParams.CalSubSets[MiddleTier.MTEnum.CalNum.CalA].BreakPointFreq = Convert.ToDouble(BreakpointFreqNumericUpDownA.Value) * GUIConstants.OneGigaHz;
+            MTCalibrator.BroadbandCalParams.CalSubSets[MiddleTier.MTEnum.CalNum.CalB].BreakPointFreq = Convert.ToDouble(BreakpointFreqNumericUpDownB.Value) * GUIConstants.OneGigaHz;
         }
         /// <summary>
         /// Update controls with values from the MTCalibrator.BroadbandCalParams structure
         /// </summary>
-        protected override void UpdateThisForm()
+        protected override void updateThisForm()
         {
-            base.UpdateThisForm();
+            base.updateThisForm();
             // NumericUpDown throws if Value lies outside Minimum..Maximum, so a stored breakpoint
             // above the control's range fails here.
-            BreakpointFreqNumericUpDownA.Value = Convert.ToDecimal(MTCalibrator.BroadbandCalParams.CalSubSets[MiddleTier.MTEnum.CalNum.Primary].BreakPointFreq/GUIConstants.OneGigaHz);
+            BreakpointFreqNumericUpDownA.Value = Convert.ToDecimal(MTCalibrator.BroadbandCalParams.CalSubSets[MiddleTier.MTEnum.CalNum.CalA].BreakPointFreq/GUIConstants.OneGigaHz);
             // Cal B is loaded even when disabled, so its stored breakpoint survives a round trip
             // unchanged.
-            BreakpointFreqNumericUpDownB.Value = Convert.ToDecimal(MTCalibrator.BroadbandCalParams.CalSubSets[MiddleTier.MTEnum.CalNum.Revb].BreakPointFreq/GUIConstants.OneGigaHz);
+            BreakpointFreqNumericUpDownB.Value = Convert.ToDecimal(MTCalibrator.BroadbandCalParams.CalSubSets[MiddleTier.MTEnum.CalNum.CalB].BreakPointFreq/GUIConstants.OneGigaHz);
             // Make sure the visibility of break point freq controls is as per user cal type
             HandleBreakPointFreqCalBVisibility();
         }
@@ -89,7 +89,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         /// <summary>
         /// Only enables or disables cal B's group; the control stays visible, and its value is
-        /// still written by UpdateMTVariables.
+        /// still written by updateMTVariables.
         /// </summary>
         private void HandleBreakPointFreqCalBVisibility()
         {

@@ -1876,7 +1876,15 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// <summary>
         /// When unused, the whole Cal B panel is disabled and its port groups are switched off.
         /// </summary>
-        private void calBCheckBox_CheckedChanged( object sender, EventArgs e )
+        /// <summary>
+        /// Whether cal B is used (its check box).
+        /// </summary>
+        protected bool IsCalBEnabled
+        {
+            get { return this.calBCheckBox.Checked; }
+        }
+
+        protected virtual void calBCheckBox_CheckedChanged( object sender, EventArgs e )
         {
             if( this.calBCheckBox.Checked )
                 this.calBPanel.Enabled = true;

@@ -408,7 +408,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		/// copy throws, the standards before it have already been pointed at their new files, and
 		/// the rest keep their old names.
 		/// </summary>
-		protected override bool LoadS1PDataIntoTheAppropriateCalStandard(List<IS1PAttribute> s1pItems)
+		protected bool LoadS1PDataIntoTheAppropriateCalStandard(List<IS1PAttribute> s1pItems)
 		{
 			bool success = true;
 			try
