@@ -618,7 +618,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 string strNewFileName = string.Empty;
                 // The model keeps the path of the local copy, not the user's source path.
                 MTCalibrator.CreateLocalS1PCopy(strFileName, portNum.ToString(), SelectedPort.ToString() + "Match",
-                                                out strNewFileName);
+                                                ref strNewFileName);
 
                 LoadMatch.S1PFileName = strNewFileName;
 
