@@ -84,8 +84,9 @@ namespace SolriFen.MenuComponents
             // Recomputed on every paint, so image or size changes show up without a separate
             // layout call.
             ComputeImageAndTextLayout();
-            ToolStripItemImageRenderEventArgs ie = new ToolStripItemImageRenderEventArgs(e.Graphics, this, imageRect);
-            // Requires an Owner, and draws through that owner's renderer.
+            ToolStripItemImageRenderEventArgs ie = new ToolStripItemImageRenderEventArgs(e.Graphics, this, Image, imageRect);
+            // Requires an Owner, and draws through that owner's renderer. The item's image is
+            // handed over (Mono's three-argument form leaves it null).
             Owner.Renderer.DrawItemImage(ie);
 
         }
