@@ -40,8 +40,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		#region Controls
 
 		private Label InfoMsgLabel;
-        private GroupBox HarmCalSetupGroupBox;
-        private GroupBox CalDetailsGroupBox;
+        protected GroupBox HarmCalSetupGroupBox;
+        protected GroupBox CalDetailsGroupBox;
 		
 		private Button btnPerformCal;
 
@@ -54,24 +54,24 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		private Label calMethodLabel;
 		private Label CalSetupLabel;
 		private RadioButton autoCalRadioButton;
-		private RadioButton manualCalRadioButton;
-		private RadioButton wvLTypeRadioButton;
+		protected RadioButton manualCalRadioButton;
+		protected RadioButton wvLTypeRadioButton;
 		private RadioButton coaxLTypeRadioButton;
-		private RadioButton lrMethodRadioButton;
+		protected RadioButton lrMethodRadioButton;
 		private RadioButton soMethodRadioButton;
         private Button btnEditCalParams;
         private CheckBox editStop;
         private CheckBox editPoints;
         private CheckBox editStart;
-        private GroupBox groupBox2;
-        private GroupBox groupBox1;
-        private GroupBox groupBox3;
+        protected GroupBox groupBox2;
+        protected GroupBox groupBox1;
+        protected GroupBox groupBox3;
         private SpinGroup startFreqSpinGroup;
         private SpinGroup pointsSpinGroup;
         private SpinGroup IFBWSpinGroup;
         private SpinGroup stopFreqSpinGroup;
         private Label manCalOpLabel;
-        private ComboBox calOpComboBox;
+        protected ComboBox calOpComboBox;
         private Button cancelBtn;
         private Button applyBtn;
         #endregion Controls
@@ -81,6 +81,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		public TDHarmonicCal(AC_MiddleTierPublic.ISystemControl sysCtrl)
 		{
 			DoInit();
+		}
+
+		/// <summary>
+		/// The form without a system control (the constructor above does not keep it).
+		/// </summary>
+		public TDHarmonicCal() : this(null)
+		{
 		}
 
 		#region Inits controller
@@ -421,6 +428,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		/// <summary>
 		/// Set Data To MiddleTier
 		/// </summary>
+		/// <summary>
+		/// Writes the form to the middle tier and tells whether it was taken; this form refuses
+		/// nothing, so errMsg is left as it is.
+		/// </summary>
+		protected bool SetDataToMT(ref string errMsg)
+		{
+			SetDataToMT();
+			return true;
+		}
+
 		private void SetDataToMT()
 		{
 		
@@ -598,7 +615,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
 
 
-        private string GetEditCalParamDialogName()
+        protected virtual string GetEditCalParamDialogName()
 		{
 			string dialogName = "";
 			// Auto Cal
@@ -1042,7 +1059,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             InitLRL();
         }
-        private void InitLRL()
+        protected virtual void InitLRL()
         {
             // The 2.5 GHz model also disables LRL/LRM and forces SOLT/SOLR.
             if ((calOpComboBox.Text == "1-PORT") || (SystemControl != null && SystemControl.ValleNor == ValleNor.VNA_2DOT5GHZ))//LRL not valid for 1-port calibrations
@@ -1056,7 +1073,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
         }
 
-		private void btnPerformCal_Click(object sender, EventArgs e)					
+		protected virtual void btnPerformCal_Click(object sender, EventArgs e)					
 		{
 			// Settings are written first so the calibration menus open on the new values.
 			SetDataToMT();
@@ -1171,6 +1188,15 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		/// </summary>
 		private void manualCalRadioButton_CheckedChanged(object sender, EventArgs e)
 		{
+			UpdateCalop();
+		}
+
+		/// <summary>
+		/// The cal operation list for the cal mode (the handler above); a form whose list is
+		/// bound to a data source overrides it.
+		/// </summary>
+		protected virtual void UpdateCalop()
+		{
 			if (!manualCalRadioButton.Checked)
 			{
 				if (calOpComboBox.Items.IndexOf("Transmission") > 0)
@@ -1200,7 +1226,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		/// Rebuilds the list from isExt and the cal mode. Auto without the external test set offers
 		/// only 1-PORT and 2-PORT. 3-PORT appears only in manual mode with it.
 		/// </summary>
-		private void InitCalOP()
+		protected virtual void InitCalOP()
 		{
 			calOpComboBox.Items.Clear();
             calOpComboBox.Items.Add("1-PORT");
