@@ -85,8 +85,8 @@ namespace SolriFen.MenuComponents
             // layout call.
             ComputeImageAndTextLayout();
             ToolStripItemImageRenderEventArgs ie = new ToolStripItemImageRenderEventArgs(e.Graphics, this, Image, imageRect);
-            // Requires an Owner, and draws through that owner's renderer. The item's image is handed
-            // in (Mono's three-argument form leaves it null, and the renderer throws).
+            // Requires an Owner, and draws through that owner's renderer. The item's image is
+            // handed over (Mono's three-argument form leaves it null).
             Owner.Renderer.DrawItemImage(ie);
 
         }
