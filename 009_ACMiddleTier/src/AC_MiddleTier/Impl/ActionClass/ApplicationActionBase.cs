@@ -1102,7 +1102,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 int totalNumPoints = numpoint;
                 // May adjust both the total point count and the step, so the adjusted values are
                 // what get passed on.
-                ActionHelper.FindLogStepSize(start, stop, numSteps, ref totalNumPoints, ref step);
+                ActionHelper.FindStepSize(start, stop, numSteps, ref totalNumPoints, ref step);
 
                 //Make it have 5 more points. Otherwise, it will crash because the FreqList doesn't have extra points
                 lock (ChannelComponents.ChannelSynObject)
@@ -1124,7 +1124,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         createFreq = false;
                 }
                 if (createFreq)
-                    ActionHelper.CalculateLogPositionalList(totalNumPoints, numpoint, start, stop, step, freqList);
+                    ActionHelper.CalculatePositionalList(totalNumPoints, numpoint, start, stop, step, freqList);
 
                 // The stored step is 0 while CW is on, because there is no sweep.
                 if (this.IsCwOn)
