@@ -168,6 +168,13 @@ namespace VnaTests
         }
 
         [Fact]
+        public void GroupDelayOfS11IsItsPhaseSlope()
+        {
+            // 18 degrees a 20 MHz step: 2.5 ns.
+            Check(trace => trace.GraphType = MTEnum.GraphTypeEnum.GroupDelay, i => 2.5e-9, 1e-11);
+        }
+
+        [Fact]
         public void DataPlusMemoryIsTheSweptS11Doubled()
         {
             // Data to memory, then the data and memory math view with Add: 0.1 + 0.1 at each
