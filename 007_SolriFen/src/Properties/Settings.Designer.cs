@@ -23,7 +23,7 @@ namespace SolriFen.Properties {
         }
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool ShowSplash {
             get {
                 return ((bool)(this["ShowSplash"]));
