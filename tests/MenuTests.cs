@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AC_MiddleTier;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
+using SolriFen;
+using SolriFen.DisplayComponents;
+using SolriFen.Events;
+using SolriFen.MenuComponents;
+using SolriFen.TablesDialogsComponents;
+using SolriFen.TextBoxComponents;
+using Xunit;
+
+namespace VnaTests
+{
+    /// <summary>
+    /// The soft-key menus of the simulated model, as MainForm builds them (PerformAndReport): the
+    /// display controller, the table and dialog controller, then the menu controller with the
+    /// model's system control. Logs go to a Mono local event-log store, as in StartTests.
+    /// </summary>
+    [Collection("Simulated instrument")]
+    public class MenuTests : IDisposable
+    {
+        private readonly ISystemControl sysCtrl;
+        private readonly MenuController menus;
+        private readonly DisplayController display;
+        private readonly string previous = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
+        private readonly string store = Path.Combine(Path.GetTempPath(), "vna-eventlog-" + Guid.NewGuid().ToString("N"));
+
+        public MenuTests(SimulatedInstrumentFixture fixture)
+        {
+            sysCtrl = fixture.SysCtrl;
+            Directory.CreateDirectory(store);
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + store);
+            EventLog.CreateEventSource("InstrumentDebug", "Molly");
+            EventLog.CreateEventSource("ShockLineDebug", "ShockLine46500");
+
+            IObjectFactory factory = RootFactory.Instance.GetFactory("");
+            sysCtrl.StartSystem();
+            display = new DisplayController(factory);
+            display.MTChannels = sysCtrl.ChannelCollection;
+            display.SystemControl = sysCtrl;
+            display.DisplayChannels = new AC_DisplayControl.VnaDisplayControl();
+            display.Init(sysCtrl.Configuration.MaxChannelAvailable);
+            var tables = new TableDialogController(factory);
+            tables.DisplayController = display;
+            tables.Channels = sysCtrl.ChannelCollection;
+            tables.TableControl = new TableController(factory);
+            tables.DialogControl.SystemControl = sysCtrl;
+            tables.TableControl.SystemControl = sysCtrl;
+            tables.InitializeController();
+            menus = new MenuController(factory);
+            typeof(MenuController).GetProperty("DisplayController", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(menus, display);
+            menus.SystemControl = sysCtrl;
+            menus.Channels = sysCtrl.ChannelCollection;
+            menus.TableDialogController = tables;
+            menus.NumericTextBoxStrip = new TextBoxToolStrip();
+            menus.InitializeController();
+            menus.MenuChanged += (sender, e) => { };
+        }
+
+        public void Dispose()
+        {
+            typeof(BrireZo.ManagedEventLog).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", previous);
+            try { Directory.Delete(store, true); } catch (IOException) { }
+        }
+
+        private static IEnumerable<BaseRMenuItem> Items(IMenu menu)
+        {
+            return ((BaseMenuControl)menu).rMenuStrip.Items.OfType<BaseRMenuItem>();
+        }
+
+        /// <summary>A click on a soft key, as the menu's strip raises it for a mouse click.</summary>
+        private static void Click(IMenu menu, BaseRMenuItem item)
+        {
+            typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(((BaseMenuControl)menu).rMenuStrip, new object[] { new ToolStripItemClickedEventArgs(item) });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The Main Menu's soft keys and the soft keys of the menus they open, as the user sees them:
+        /// every name a shown item switches to is a registered menu, and the click opens it.
+        /// </summary>
+        [Fact]
+        public void EveryMenuAShownItemSwitchesToIsRegisteredAndOpens()
+        {
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                var missing = new List<string>();
+                List<BaseRMenuItem> mainItems = Items(menus.MenuCollection["MainMenu"]).Where(i => i.Visible && i.ShowHasSubMenu && !string.IsNullOrEmpty(i.SubMenuName)).ToList();
+                Assert.NotEmpty(mainItems);
+                foreach (BaseRMenuItem main in mainItems)
+                {
+                    menus.ChangeActiveMenu("MainMenu");
+                    if (!menus.MenuCollection.ContainsKey(main.SubMenuName))
+                    {
+                        missing.Add("MainMenu > " + main.ParamLabel + ": " + main.SubMenuName);
+                        continue;
+                    }
+                    Click(menus.MenuCollection["MainMenu"], main);
+                    IMenu sub = menus.MenuCollection[main.SubMenuName];
+                    Assert.True(((Control)sub).Visible, main.SubMenuName + " did not open");
+                    foreach (BaseRMenuItem item in Items(sub))
+                        if (item.Visible && item.ShowHasSubMenu && !string.IsNullOrEmpty(item.SubMenuName) && !menus.MenuCollection.ContainsKey(item.SubMenuName))
+                            missing.Add(main.SubMenuName + " > " + item.ParamLabel + ": " + item.SubMenuName);
+                }
+                Assert.True(missing.Count == 0, string.Join("\n", missing));
+            }
+        }
+
+        [Fact]
+        public void StartEnteredThroughTheFrequencyMenuReachesChannelOnesSweep()
+        {
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                BaseRMenuItem frequency = Items(menus.MenuCollection["MainMenu"]).First(i => i.ParamLabel == "Frequency");
+                Click(menus.MenuCollection["MainMenu"], frequency);
+                Assert.Equal(frequency.SubMenuName, menus.MenuCollection.First(m => ((Control)m.Value).Visible).Key);
+                var start = (NumericRMenuItem)Items(menus.MenuCollection[frequency.SubMenuName]).First(i => i.ParamLabel == "Start");
+                Click(menus.MenuCollection[frequency.SubMenuName], start);
+                start.TextBoxValueChanged(new NumericItemEvent(2m, Terminator.TerminatorPrefix.Giga));
+                Assert.Equal("Start 2 GHz", display.DisplayControls[0].DisplayChannel.ChannelInfo.StartCenter);
+                Assert.Equal(2e9, sysCtrl.ChannelCollection[MTEnum.ChannelEnum.ChannelA].CurrentApplication.LinearFrequencySweep.Frequency.StartFreq);
+            }
+        }
+    }
+}
