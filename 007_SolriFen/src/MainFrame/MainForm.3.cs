@@ -1043,6 +1043,34 @@ namespace SolriFen.MainFrame
                     }
                     break;
 
+                case "calibrateMenuTopMenuItem":
+                    try
+                    {
+                        if (menuIsNotDisplay)
+                            HideMenu(false);
+
+                        menuController.ChangeActiveMenu("RFCalCalibrateMenu");
+                    }
+                    catch (Exception ex)
+                    {
+                        WriteErrorToEventLog("Unexpected exception occurs in MainForm DropDownMenuItem_Click calibrateMenuTopMenuItem " + ex.Message);
+                    }
+                    break;
+
+                case "multipleSourceTopMenuItem":
+                    try
+                    {
+                        if (menuIsNotDisplay)
+                            HideMenu(false);
+
+                        menuController.ChangeActiveMenu("MultipleSourceSetupMenu");
+                    }
+                    catch (Exception ex)
+                    {
+                        WriteErrorToEventLog("Unexpected exception occurs in MainForm DropDownMenuItem_Click multipleSourceTopMenuItem " + ex.Message);
+                    }
+                    break;
+
                 case "systemTopMenuItem":
                     try
                     {
