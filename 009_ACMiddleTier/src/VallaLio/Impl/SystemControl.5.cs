@@ -78,7 +78,7 @@ namespace AC_MiddleTier.Impl
                 MtELWrapper.WriteErrorToEventLog("Exception caught when trying to default MS in defaultSetup() routine during Preset.", e);
             }
             MtELWrapper.WriteInfoToEventLog("Setting AppConfigType DefaultSetup.");
-            app.AppConfigType = AppConfigType.OneChannelOneWindow;
+            app.AppConfigType = AppConfigType.Standard;
             MtELWrapper.WriteInfoToEventLog("After AppConfigType DefaultSetup.");
             if (ValleNor == ValleNor.ValleNorMobius ||
                 (ValleNor == ValleNor.NIVNA_5048))
@@ -238,7 +238,7 @@ namespace AC_MiddleTier.Impl
             {
                 AC_MiddleTierPublic.IApplication transRefl = channelCollection[ch].TransmisionReflection;
                 transRefl.PostProcessingPriority = PostProcessingTypeEnum.SParamFirst;
-                transRefl.GroupDelayPriority = GroupDelayOrderTypeEnum.PhaseBeforeDelay;		
+                transRefl.GroupDelayPriority = GroupDelayOrderTypeEnum.GroupDelayAfterSmoothing;		
             }
             catch (Exception e)
             {
