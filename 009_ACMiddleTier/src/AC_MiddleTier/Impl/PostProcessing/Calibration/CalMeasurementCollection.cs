@@ -42,10 +42,11 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             }
         }
 
-        // Only the ports the enum names (Port1..Port4 and their pairs) get an entry.
+        // Only the ports the enum names (Port1..Port4 and their pairs) get an entry; the name is looked up,
+        // as a value with aliases prints under any of its names.
         private void AddPort(CalPort port, string name)
         {
-            if (Enum.IsDefined(typeof(CalPort), port) && port.ToString() == name)
+            if (Enum.IsDefined(typeof(CalPort), name) && (CalPort)Enum.Parse(typeof(CalPort), name) == port)
             {
                 measurement[port] = new CalMeasurementState();
             }
