@@ -307,14 +307,14 @@ namespace SolriFen.MenuComponents
         protected virtual void SetDoneFunc(bool done) { }
 
         /// <summary>
-        /// Done: the calibrator computes the error coefficients from the measurements, and the
-        /// menu returns to the calibration menu.
+        /// Done: the cal is complete; the calibrator computes the error coefficients from the
+        /// measurements and turns the correction on, and the menu returns to the calibration menu.
         /// </summary>
         protected virtual void SetCalComplete()
         {
             try
             {
-                MTCalibrator.CalculateCoefficients();
+                MTCalibrator.CalComplete = true;
                 changeMenu("RFCalTRMenu", false);
             }
             catch (Exception ex)
