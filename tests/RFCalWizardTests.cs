@@ -1,0 +1,74 @@
+using System;
+using System.Threading;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing;
+using Xunit;
+
+namespace VnaTests
+{
+    /// <summary>
+    /// The one-port RF cal as the Calibration menus run it (Manual Cal, One-Port: the calibrator's
+    /// cal type, each standard measured on port 1, Done) on the simulated instrument.
+    /// </summary>
+    [Collection("Simulated instrument")]
+    public class RFCalWizardTests
+    {
+        private readonly ISystemControl sysCtrl;
+
+        public RFCalWizardTests(SimulatedInstrumentFixture fixture)
+        {
+            sysCtrl = fixture.SysCtrl;
+        }
+
+        [Fact]
+        public void OnePortCalMeasuresEachStandardOnTheSimulatedInstrumentAndTurnsTheCorrectionOn()
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            app.Commit();
+            ITrace trace = app.TraceCollection.ActiveTrace;
+            int points = app.LinearFrequencySweep.Frequency.NumPoints;
+            for (int i = 0; i < 100 && trace.FinalData.Count != points; i++)
+                Thread.Sleep(100);
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            cal.CalType = MTEnum.CalType.OnePort;
+            cal.PortSelection = MTEnum.CalPort.S1Port;
+            Assert.False(cal.CompleteNeededMeasurement);
+
+            // Each step sets the standard, the menu commits, the next sweep's data is the standard's.
+            var steps = new Tuple<Action<MTEnum.PortNumberEnum>, MTEnum.CalMeasurementType>[] {
+                Tuple.Create<Action<MTEnum.PortNumberEnum>, MTEnum.CalMeasurementType>(cal.MeasureOpen, MTEnum.CalMeasurementType.Open),
+                Tuple.Create<Action<MTEnum.PortNumberEnum>, MTEnum.CalMeasurementType>(cal.MeasureShort, MTEnum.CalMeasurementType.Short1),
+                Tuple.Create<Action<MTEnum.PortNumberEnum>, MTEnum.CalMeasurementType>(cal.MeasureLoad, MTEnum.CalMeasurementType.Load) };
+            foreach (var step in steps)
+            {
+                step.Item1(MTEnum.PortNumberEnum.Port1);
+                app.Commit();
+                for (int i = 0; i < 100 && !cal.MeasurementsCompletedTable[step.Item2].Measurement[MTEnum.CalPort.Port1].IsDone; i++)
+                    Thread.Sleep(100);
+                Assert.True(cal.MeasurementsCompletedTable[step.Item2].Measurement[MTEnum.CalPort.Port1].IsDone, step.Item2.ToString());
+            }
+            Assert.True(cal.CompleteNeededMeasurement);
+
+            // Done: 018 computes the one-port cal from the three standards and the correction turns on.
+            cal.CalComplete = true;
+            try
+            {
+            Assert.True(cal.CalStatus);
+            Assert.Equal(MTEnum.CalType.FullOnePort, cal.ExistingCal.CalType);
+            // Every standard read the same simulated receivers, so 018 solves no error term and
+            // keeps the identity: the corrected S11 is the raw one, -20 dB at each point.
+            app.Commit();
+            Thread.Sleep(1000);
+            Assert.Equal(points, trace.FinalData.Count);
+            Assert.All(trace.FinalData.RealValues, v => Assert.InRange(v, -20.01f, -19.99f));
+            }
+            finally
+            {
+                // the channel's calibrator back to its default (no cal) for the other tests
+                cal.SetToDefault();
+            }
+        }
+    }
+}
