@@ -1875,7 +1875,6 @@ namespace AC_MiddleTierPublic
             CalSelect_1,
             Config2,
             Full,
-            LM1OrLMA,
             NA,
             OneFour,
             OneOne,
@@ -1933,6 +1932,7 @@ namespace AC_MiddleTierPublic
             CalNum_2 = CAL_NUM_2,
             Cal_1 = Cal1,
             Cal_2 = Cal2,
+            LM1OrLMA = CalA,
         };
 
         /// <summary>
@@ -8507,9 +8507,7 @@ namespace AC_MiddleTierPublic
         {
             BroadBandFixedLoad, 
             SlidingLoad,
-            Broadband,
             SlidingLoadType,
-            AbsoluteBroad,
             BroadBandLoad,
             BroadBandLoadType,
             CALLOADTYPE_BROADBAND,
@@ -8529,6 +8527,8 @@ namespace AC_MiddleTierPublic
             SEPERATEPORTLOAD = Single + 1,
             Fixed = BroadBandFixedLoad,
             Sliding = SlidingLoad,
+            AbsoluteBroad = BroadBandFixedLoad,
+            Broadband = BroadBandFixedLoad,
         };
 
         public enum LowHighCalBand
@@ -15329,7 +15329,6 @@ namespace AC_MiddleTierPublic
             S23,
             Tran12,
             ONETHREE,
-            Ports12,
             S14,
             S24,
             S34,
@@ -15350,11 +15349,6 @@ namespace AC_MiddleTierPublic
             PORT5,
             PORT6,
             Port3Port4,
-            Ports13,
-            Ports14,
-            Ports23,
-            Ports24,
-            Ports34,
             Second_Fourth,
             Second_Third,
             Third_Fourth,
@@ -15381,12 +15375,6 @@ namespace AC_MiddleTierPublic
             S42,
             S43,
             TF12,
-            TRANSMISSION_PORT_12,
-            TRANSMISSION_PORT_13,
-            TRANSMISSION_PORT_14,
-            TRANSMISSION_PORT_23,
-            TRANSMISSION_PORT_24,
-            TRANSMISSION_PORT_34,
             TWOTHREE,
             TransmitPort14,
             A1B2P12,
@@ -15566,6 +15554,18 @@ namespace AC_MiddleTierPublic
             THREEFOUR = Three_Four,
             TransmissionPort12 = TRANSMISSION_PORT_12,
             port2 = PORT2,
+            Ports12 = Port12,
+            TRANSMISSION_PORT_12 = Port12,
+            Ports13 = Port13,
+            TRANSMISSION_PORT_13 = Port13,
+            Ports14 = Port14,
+            TRANSMISSION_PORT_14 = Port14,
+            Ports23 = Port23,
+            TRANSMISSION_PORT_23 = Port23,
+            Ports24 = Port24,
+            TRANSMISSION_PORT_24 = Port24,
+            Ports34 = Port34,
+            TRANSMISSION_PORT_34 = Port34,
         };
 
         public enum TriggerCategory
