@@ -1077,7 +1077,9 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
                 default:
                     if (sslt) return Enum.GetValues(typeof(SSLTCoaxialConnectorId));
                     if (ssst) return Enum.GetValues(typeof(SSSTCoaxialConnectorId));
-                    return Enum.GetValues(typeof(SOLXCoaxialConnectorId));
+                    // the factory kits; the connector list adds the user kits after them
+                    return Array.FindAll((SOLXCoaxialConnectorId[])Enum.GetValues(typeof(SOLXCoaxialConnectorId)),
+                        id => id < SOLXCoaxialConnectorId.SOLX_Coaxial_User0);
             }
         }
 
