@@ -259,14 +259,14 @@ namespace AC_MiddleTier.Impl
         /// <param name="isDisplay">Display or hide the trace.</param>
         private void defaultTrace(ref MTEnum.ResponseEnum res, ref MTEnum.GraphTypeEnum graphT, ref bool isDisplay)
         {
-            // Traces one to four get S11, S12, S21 and S22. The reflection traces use the Smith chart and
+            // Traces one to four get S11, S12, S21 and S22. The reflection traces use the linear polar chart and
             // the transmission traces use log magnitude. Any other trace keeps the caller's
             // response and graph and is hidden.
             switch (this.traceNum)
             {
                 case MTEnum.TraceEnum.First:
                     res = MTEnum.ResponseEnum.S11;
-                    graphT = MTEnum.GraphTypeEnum.SmithImpedance;
+                    graphT = MTEnum.GraphTypeEnum.LinearPolar;
                     isDisplay = true;
                     break;
                 case MTEnum.TraceEnum.Second:
@@ -281,7 +281,7 @@ namespace AC_MiddleTier.Impl
                     break;
                 case MTEnum.TraceEnum.Fourth:
                     res = MTEnum.ResponseEnum.S22;
-                    graphT = MTEnum.GraphTypeEnum.SmithImpedance;
+                    graphT = MTEnum.GraphTypeEnum.LinearPolar;
                     isDisplay = true;
                     break;
                 default:
@@ -305,7 +305,7 @@ namespace AC_MiddleTier.Impl
             {
                 case MTEnum.TraceEnum.First:
                     res = MTEnum.ResponseEnum.S11;
-                    graphT = MTEnum.GraphTypeEnum.SmithImpedance;
+                    graphT = MTEnum.GraphTypeEnum.LinearPolar;
                     isDisplay = true;
                     break;
                 case MTEnum.TraceEnum.Second:
@@ -320,7 +320,7 @@ namespace AC_MiddleTier.Impl
                     break;
                 case MTEnum.TraceEnum.Fourth:
                     res = MTEnum.ResponseEnum.S22;
-                    graphT = MTEnum.GraphTypeEnum.SmithImpedance;
+                    graphT = MTEnum.GraphTypeEnum.LinearPolar;
                     isDisplay = true;
                     break;
                 case MTEnum.TraceEnum.Fifth:
@@ -356,7 +356,7 @@ namespace AC_MiddleTier.Impl
                 case MTEnum.TraceEnum.Eleventh:
                     res = MTEnum.ResponseEnum.S33;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.SmithImpedance;
+                    graphT = MTEnum.GraphTypeEnum.LinearPolar;
                     break;
                 case MTEnum.TraceEnum.Twelvth:
                     res = MTEnum.ResponseEnum.S34;
@@ -381,7 +381,7 @@ namespace AC_MiddleTier.Impl
                 case MTEnum.TraceEnum.Sixteenth:
                     res = MTEnum.ResponseEnum.S44;
                     isDisplay = false;
-                    graphT = MTEnum.GraphTypeEnum.SmithImpedance;
+                    graphT = MTEnum.GraphTypeEnum.LinearPolar;
                     // There is no default branch, so a trace outside First to Sixteenth leaves
                     // res, graphT and isDisplay unchanged.
                     break;
