@@ -14,7 +14,7 @@ namespace AC_MiddleTier.Impl
     /// constructor.
     /// </summary>
     [Serializable()]
-    internal class TriggerEnhanced : MTObjectsWithSystemControl, ITrigger
+    internal class TriggerEnhanced : MTObjectsWithSystemControl, ITrigger, ISerializable
     {
         private MTEnum.TriggerType manualType = MTEnum.TriggerType.Immediate;
         private MTEnum.TriggerType externalType = MTEnum.TriggerType.Immediate;

@@ -28,18 +28,29 @@ namespace AC_MiddleTier.Impl
         private readonly Dictionary<MTEnum.PortNumberEnum, MTEnum.PortNumberEnum> s4pPortsAssignment;
         private readonly Dictionary<MTEnum.S3PPortEnum, IDictionary<MTEnum.PortNumberPlacement, MTEnum.PortNumberEnum>> s3pPortsAssignment;
 
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<bool>> IsS2PSwapPortEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<bool>> SaveGatedDataChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<bool>> SaveSmoothingDataChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<bool>> SaveTraceMathDataChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<MTEnum.SnPInterpolationType>> SnPInterpolationTypeChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<TwoParamEventArgs<bool, double>> PassivityParameterChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<TwoParamEventArgs<bool, double>> CausalityParameterChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<TwoParamEventArgs<bool, double>> PassivityFirstParameterChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<double>> ToleranceParameterChangeEvent;
         /// <summary>Raised when the S4P port assignment has been rewritten (TriggerS4PPortEvent).</summary>
+        [field: NonSerialized]
         public event EventHandler S4PPortAssignmentChangeEvent;
         /// <summary>Raised when an S3P setup's port assignment has been rewritten (TriggerS3PPortEvent).</summary>
+        [field: NonSerialized]
         public event EventHandler<OneParamEventArg<MTEnum.S3PPortEnum>> S3PPortAssignmentChangeEvent;
 
         public SnPSetups(ISystemControl sysCtrl)

@@ -144,7 +144,7 @@ namespace AC_MiddleTier.Impl
 
                 switch (savedConvMode)
                 {
-                    case ConvMode.LogMagPhase:
+                    case ConvMode.LinMagPhase:
                         // The option line names the unit, the parameter type, the value format and
                         // the 50 ohm reference. It is written whether or not the optional header
                         // is on, and must agree with the pair format buildsxx produces for the
@@ -158,7 +158,7 @@ namespace AC_MiddleTier.Impl
                             sw.WriteLine("!\t\t   SC2D1M          SC2D1A     SC2D2M           SC2D2A      SC2C1M        SC2C1A      SC2C2M          SC2C2A        ");
                         }
                         break;
-                    case ConvMode.LinMagPhase:
+                    case ConvMode.LogMagPhase:
                         sw.WriteLine("# " + freqMode + " S DB R 50.0");
                         if (saveOptionalHeaderInfo)
                         {
@@ -301,7 +301,7 @@ namespace AC_MiddleTier.Impl
         }
         /// <summary>
         /// Maps each SparamSXPEnum to the SparamTableEnum that holds its post-processed data (the
-        /// mixed-mode ones to the table of the same name), which indexes the s-parameter
+        /// other ports' ones to the table of the same name), which indexes the s-parameter
         /// collection. A value not listed falls back to SD2D1.
         /// </summary>
         internal SparamTableEnum GetAppropriatePostProcessParam(SparamSXPEnum val)
@@ -309,7 +309,9 @@ namespace AC_MiddleTier.Impl
             SparamTableEnum spTableEnum = SparamTableEnum.SD2D1;
             switch (val)
             {
-                // The single-ended ones: the tables the factory binds each S-parameter response to.
+                // The single-ended ones, and the two-port pair's names in the SxP writers (SD1D1 is
+                // S11, SD1D2 S12, SD2D1 S21, SD2D2 S22): the tables the factory binds each
+                // S-parameter response to.
                 case SparamSXPEnum.S11:
                     spTableEnum = SparamTableEnum.PostProcessS11;
                     break;
@@ -323,10 +325,10 @@ namespace AC_MiddleTier.Impl
                     spTableEnum = SparamTableEnum.PostProcessS22;
                     break;
                 case SparamSXPEnum.SD1D1:
-                    spTableEnum = SparamTableEnum.SD1D1;
+                    spTableEnum = SparamTableEnum.PostProcessS11;
                     break;
                 case SparamSXPEnum.SD1D2:
-                    spTableEnum = SparamTableEnum.SD1D2;
+                    spTableEnum = SparamTableEnum.PostProcessS21;
                     break;
                 case SparamSXPEnum.SD1C1:
                     spTableEnum = SparamTableEnum.SD1C1;
@@ -335,10 +337,10 @@ namespace AC_MiddleTier.Impl
                     spTableEnum = SparamTableEnum.SD1C2;
                     break;
                 case SparamSXPEnum.SD2D1:
-                    spTableEnum = SparamTableEnum.SD2D1;
+                    spTableEnum = SparamTableEnum.PostProcessS12;
                     break;
                 case SparamSXPEnum.SD2D2:
-                    spTableEnum = SparamTableEnum.SD2D2;
+                    spTableEnum = SparamTableEnum.PostProcessS22;
                     break;
                 case SparamSXPEnum.SD2C1:
                     spTableEnum = SparamTableEnum.SD2C1;
@@ -546,14 +548,14 @@ namespace AC_MiddleTier.Impl
                 string xxa = "A";
                 switch (savedConvMode)
                 {
-                    case ConvMode.LogMagPhase:
+                    case ConvMode.LinMagPhase:
                         sw.WriteLine("# " + freqMode + " S MA R 50.0");
                         if (saveOptionalHeaderInfo){
                             xxm = "M            ";
                             xxa = "A       ";
                         }
                         break;
-                    case ConvMode.LinMagPhase:
+                    case ConvMode.LogMagPhase:
                         sw.WriteLine("# " + freqMode + " S DB R 50.0");
                         if (saveOptionalHeaderInfo)
                         {

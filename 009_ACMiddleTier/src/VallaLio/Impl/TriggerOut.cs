@@ -6,7 +6,7 @@ using AC_MiddleTierPublic;
 namespace AC_MiddleTier.Impl
 {
     [Serializable]
-    internal class TriggerOut : MTObjectsWithSystemControl, ITriggerOut
+    internal class TriggerOut : MTObjectsWithSystemControl, ITriggerOut, ISerializable
     {
         /// <summary>
         /// Defaults match SetToDefault; they are only sent to the hardware when that method or a

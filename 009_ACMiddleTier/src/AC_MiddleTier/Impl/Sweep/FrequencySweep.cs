@@ -31,12 +31,19 @@ namespace AC_MiddleTier.Impl.Sweep
         [NonSerialized]
         private IIActionClass actionClass;
 
+        [field: NonSerialized]
         public event EventHandler<SweepRangeEventArgs<double>> FrequencySweepEvent;
+        [field: NonSerialized]
         public event EventHandler<ThreeParamEventArgs<double>> StepSizeEvent;
+        [field: NonSerialized]
         public event EventHandler<ThreeParamEventArgs<int>> FrequencySweepNumPointsEvent;
+        [field: NonSerialized]
         public event EventHandler<ThreeParamEventArgs<bool>> IsHarmonicSweepChangeEvent;
+        [field: NonSerialized]
         public event EventHandler<ThreeParamEventArgs<double>> CwFrequencyEvent;
+        [field: NonSerialized]
         public event EventHandler<ThreeParamEventArgs<int>> CwNumPointsEvent;
+        [field: NonSerialized]
         public event EventHandler<ThreeParamEventArgs<bool>> CwModeEvent;
 
         public FrequencySweep(double minFreq, double maxFreq)
@@ -554,6 +561,7 @@ namespace AC_MiddleTier.Impl.Sweep
         }
 
         private int noiseFigureRMSNumPoints = 1;
+        [field: NonSerialized]
         public event EventHandler<ThreeParamEventArgs<int>> NoiseFigureRMSNumPointsEvent;
 
         /// <summary>
