@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using AC_MiddleTierPublic;
+using Xunit;
+
+namespace VnaTests
+{
+    /// <summary>
+    /// The File menu's jobs through the middle-tier calls its save and recall handlers make
+    /// (DialogController: handleSaveSetupDialog, handleRecallSetupDialog, the data save).
+    /// </summary>
+    [Collection("Simulated instrument")]
+    public class FileTests : IDisposable
+    {
+        private readonly ISystemControl sysCtrl;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "vna-files-" + Guid.NewGuid().ToString("N"));
+
+        public FileTests(SimulatedInstrumentFixture fixture)
+        {
+            sysCtrl = fixture.SysCtrl;
+            Directory.CreateDirectory(folder);
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        [Fact]
+        public void SetupSaveThenRecallBringsTheSweepBack()
+        {
+            sysCtrl.StartSystem();
+            IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;
+            var sweep = channel.CurrentApplication.LinearFrequencySweep.Frequency;
+            sweep.ConfigureStartStopFreq(1e9, 3e9);
+            sweep.NumPoints = 101;
+            // Nothing gives this model an IF bandwidth at start (its preset has no branch), and a
+            // recalled bandwidth of 0 is refused, so the user sets one first.
+            channel.CurrentApplication.IFBWVal = 1000;
+            string file = Path.Combine(folder, "setup.stx");
+            channel.SaveChannelSetup(file);
+            Assert.True(File.Exists(file));
+
+            sweep.StartFreq = 2e9;
+            channel.RecallChannelSetup(file);
+            sweep = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.LinearFrequencySweep.Frequency;
+            Assert.Equal(1e9, sweep.StartFreq);
+            Assert.Equal(3e9, sweep.StopFreq);
+            Assert.Equal(101, sweep.NumPoints);
+        }
+
+        [Fact]
+        public void TouchstoneSaveHoldsTheSweptS11()
+        {
+            sysCtrl.StartSystem();
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            var sweep = app.LinearFrequencySweep.Frequency;
+            sweep.ConfigureStartStopFreq(1e9, 3e9);
+            sweep.NumPoints = 101;
+            sysCtrl.InitializationPhase = false;
+            app.Commit();
+            ITrace trace = app.TraceCollection.ActiveTrace;
+            for (int i = 0; i < 100 && !(trace.FinalData.Count == 101 && trace.FinalData.RealValues.TrueForAll(v => Math.Abs(v + 20f) < 0.01f)); i++)
+                System.Threading.Thread.Sleep(100);
+            string file = Path.Combine(folder, "data.s1p");
+            app.SaveSXPFile(file, MTEnum.SXPFileType.S1P);
+            // Comment lines start with '!'; the option line ('#') says the values are magnitude and
+            // angle (the system's default S-parameter format); one data line a point.
+            string[] lines = File.ReadAllLines(file);
+            Assert.Contains(lines, l => l.StartsWith("#") && l.Contains(" S MA R 50.0"));
+            string[] data = Array.FindAll(lines, l => l.Trim().Length > 0 && !l.StartsWith("!") && !l.StartsWith("#"));
+            Assert.Equal(101, data.Length);
+            foreach (string line in data)
+            {
+                string[] v = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal(3, v.Length);
+                Assert.InRange(double.Parse(v[1], System.Globalization.CultureInfo.InvariantCulture), 0.0999, 0.1001);
+            }
+        }
+    }
+}
