@@ -40,6 +40,7 @@ namespace AC_MiddleTier.Impl
         new ITestSetControl TestSetControl { get; set; }
         new AC_MiddleTierPublic.IAveraging AveragingControl { get; set; }
         new IGainRanging GainRanging { get; set; }
+        new ISnPSetups SnPSetups { get; set; }
         new IExtAnalogOut ExtAnalogOut { get; set; }
         new IReferencePlane ReferencePlane { get; set; }
         new IEmbeddingDeembedding EmbeddingDeembedding { get; set; }

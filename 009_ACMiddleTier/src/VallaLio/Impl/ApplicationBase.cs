@@ -216,6 +216,7 @@ namespace AC_MiddleTier.Impl
 			this.ChannelComponents.GainRanging = this.GainRanging;
 			this.MXPSetups = new MXPSetups(this.ChannelComponents.SysControl);
 			this.SnPSetups = new SnPSetups(this.ChannelComponents.SysControl);
+			this.ChannelComponents.SnPSetups = this.SnPSetups;
 			
 		}//constructor
 
