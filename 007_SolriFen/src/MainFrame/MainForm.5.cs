@@ -1064,7 +1064,9 @@ namespace SolriFen.MainFrame
             else
             {
                 PrintDelegateHandler delPrint = new PrintDelegateHandler(this.PrintPrinterGraphics);
-                IAsyncResult result = delPrint.BeginInvoke(null, null);
+                // Posted to the window's thread, where the print dialog and the print status
+                // window are forms that can open; the call still returns without waiting.
+                IAsyncResult result = this.BeginInvoke(delPrint);
             }
         }
 

@@ -110,14 +110,14 @@ namespace SolriFen.MenuComponents.Menus
 			}
 		}
 		/// <summary>
-		/// Returns without waiting. It prints in portrait whatever image.bmp last held, since no
-		/// new capture is written here.
+		/// Returns without waiting: the print runs on the window's thread, where its dialogs open. It
+		/// prints in portrait whatever image.bmp last held, since no new capture is written here.
 		/// </summary>
 		internal void PrintProc()
 		{
 	
 			MainFrame.PrintDelegateHandler printHandler = new MainFrame.PrintDelegateHandler(this.PrintPrinterGraphics);
-			IAsyncResult ar = printHandler.BeginInvoke(null, null);
+			IAsyncResult ar = this.BeginInvoke(printHandler);
 	
 		}
 
