@@ -2539,7 +2539,6 @@ namespace AC_MiddleTierPublic
             None,
             NotComplete,
             NotPerformedAllInvalid,
-            PASS_CAL,
             PowerMeterError,
             Removed,
             Unknown,
@@ -2572,7 +2571,6 @@ namespace AC_MiddleTierPublic
             Concatenating,
             ConfigFileMissing,
             ControllerStateError,
-            FAIL_CAL,
             Failure,
             NOT_RUN,
             NoError,
@@ -2597,6 +2595,8 @@ namespace AC_MiddleTierPublic
             POWERMETERNOTRESPONDING = PowerMeterNotResponding,
             SUCCEED = Succeed,
             failed = Failed,
+            PASS_CAL = Pass,
+            FAIL_CAL = Fail,
         };
 
         public enum CalSweepConfigurationCalStatus

@@ -511,9 +511,13 @@ namespace SolriFen.Properties {
             }
         }
         
+        /// <summary>
+        /// The splash picture that the power-up self test and progress windows size themselves to:
+        /// blank, at the power-up self test's design size (its progress bar stands at y = 248).
+        /// </summary>
         internal static Bitmap SplashScreen_small_edit8 {
             get {
-                return Blank();
+                return new Bitmap(516, 344);
             }
         }
         

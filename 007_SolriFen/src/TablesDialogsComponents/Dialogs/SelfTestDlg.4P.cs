@@ -31,7 +31,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// lines are built.
         /// </summary>
         private MTEnum.SelfTestNameEnumKrakatoa testNameEnum;
-        private MTEnum.CalStatus testResult = MTEnum.CalStatus.Success;
+        private MTEnum.CalStatus testResult = MTEnum.CalStatus.Pass;
         private string testName = "";
         private double testValue = 0;
         private double testValue2 = 0;
@@ -209,7 +209,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         //----------------------------------------------------------------------
         private void UpdateFinalTestStatus()
         {
-            if (testResult == MTEnum.CalStatus.Success)
+            if (testResult == MTEnum.CalStatus.Pass)
             {
                 lbFinalTestStatus.ForeColor = Color.Green;
                 lbFinalTestStatus.Text = "Self Test Passed";
@@ -238,9 +238,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         //----------------------------------------------------------------------
         private void UpdateSelfTestMessage(ListView lvTestResults)
         {
-            // Only Failure shows as failed here, while the final status counts anything other than
-            // Success as failed.
-            if (testResult == MTEnum.CalStatus.Failure)
+            // Only Fail shows as failed here, while the final status counts anything other than
+            // Pass as failed.
+            if (testResult == MTEnum.CalStatus.Fail)
             {
                 testResultStr = "Test Failed.";
                 resultColor = Color.Red;
