@@ -73,6 +73,23 @@ namespace VnaTests
         }
 
         [Fact]
+        public void UnitlessEntryTypedWithReturnReachesTheMenuItem()
+        {
+            // # of Points (Points) and Port 1 Power (Commit) have no unit string to strip.
+            foreach (var typed in new[] { Tuple.Create(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Points, "51", 51m),
+                                          Tuple.Create(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Commit, "-5", -5m) })
+            {
+                var entry = new SolriFen.TextBoxComponents.NumericUpDown { TMType = typed.Item1, Minimum = -100, Maximum = 100001 };
+                decimal got = 0;
+                entry.ValueChanged += (sender, e) => got = entry.Value;
+                entry.Text = typed.Item2;
+                typeof(SolriFen.TextBoxComponents.NumericUpDown).GetMethod("OnTextBoxKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(entry, new object[] { entry, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Return) });
+                Assert.Equal(typed.Item3, got);
+            }
+        }
+
+        [Fact]
         public void AveragingAndIFBandwidthShowInTheChannelStatusLine()
         {
             var display = new DisplayController(RootFactory.Instance.GetFactory(""));

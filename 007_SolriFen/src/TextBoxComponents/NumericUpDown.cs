@@ -2132,7 +2132,7 @@ namespace SolriFen.TextBoxComponents
                 {
                     // The number is taken as shown, not rescaled to the new prefix. "5 MHz"
                     // re-read after a change to KILO gives 5, not 5000.
-                    if (TMType != TerminatorType.NONE)
+                    if (TMType != TerminatorType.NONE && Terminator.TerminatorTypeString[(int)TMType] != "")
                     {
                         units = Text.Replace(Terminator.TerminatorPrefixString[(int)prevTerminatorPrefix] +
                             Terminator.TerminatorTypeString[(int)TMType], "").Trim() ;
@@ -2147,7 +2147,8 @@ namespace SolriFen.TextBoxComponents
                 {
                     // Without a terminator type no units are appended to the value.
                     // For dB/div the text is also validated as the resolution step.
-                    if (TMType != TerminatorType.NONE && TMType != TerminatorType.POWER_DBDIV)
+                    // A unitless type (# of Points) has no unit to strip either.
+                    if (TMType != TerminatorType.NONE && TMType != TerminatorType.POWER_DBDIV && Terminator.TerminatorTypeString[(int)TMType] != "")
                     {
                         units = Text.Replace(Terminator.TerminatorPrefixString[(int)terminatorPrefix] + 
                             Terminator.TerminatorTypeString[(int)TMType], "").Trim();
