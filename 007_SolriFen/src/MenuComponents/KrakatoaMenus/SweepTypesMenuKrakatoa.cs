@@ -157,9 +157,10 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 		{
 			AC_MiddleTierPublic.MTEnum.ApplicationEnum tmp = this.ActiveChannel.ApplicationType;
 
-			// Segmented and log sweeps are allowed only in SNA_VNA_SCENARIO. Linear frequency and
+			// Segmented and log sweeps are allowed only in the S-parameter application
+			// (TransmissionReflection, as the frequency menus name it). Linear frequency and
 			// power items are not touched here.
-			if (tmp != AC_MiddleTierPublic.MTEnum.ApplicationEnum.SNA_VNA_SCENARIO)
+			if (tmp != AC_MiddleTierPublic.MTEnum.ApplicationEnum.TransmissionReflection)
 			{
 				linearFreqBasedSegmentedSweepSel.Enabled = false;
 				linearIndexBasedSegmentedSweepSel.Enabled = false;
