@@ -191,7 +191,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
             }
             if (!averagingIsOn || type == MTEnum.AveragingTypeEnum.PointByPoint
-                || type == MTEnum.AveragingTypeEnum.Point)
+                || type == MTEnum.AveragingTypeEnum.Point || type == MTEnum.AveragingTypeEnum.PerPoint)
             {
                 return;
             }
@@ -243,6 +243,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 if (AveragingCountEvent != null)
                 {
                     AveragingCountEvent(this, new ThreeParamEventArgs<int>(averagingSweepCount, ChanNum, ActionClass.AppName));
+                }
+                // The channel's status line ("Avg n/16") is rebuilt on this event only.
+                if (UpdateAveragingParamsEvent != null)
+                {
+                    UpdateAveragingParamsEvent(this, EventArgs.Empty);
                 }
             }
         }
