@@ -161,7 +161,7 @@ namespace SolriFen.MenuComponents.Menus
                     appTypeStdardSelection.ActiveItem = true;
                     break;
 
-                case MTEnum.AppConfigType.MultSource:
+                case MTEnum.AppConfigType.MultipleSource:
                     appTypeMSSelection.RadioSelected = true;
                     appTypeMSSelection.ActiveItem = true;
                     break;
@@ -223,7 +223,7 @@ namespace SolriFen.MenuComponents.Menus
 
                     case "appTypeMSSelection":
                         appTypeMSSelection.ActiveItem = true;
-                        newType = MTEnum.AppConfigType.MultSource;
+                        newType = MTEnum.AppConfigType.MultipleSource;
                         break;
 
                     case "appTypeMixerSelection":
