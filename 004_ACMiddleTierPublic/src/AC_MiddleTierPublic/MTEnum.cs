@@ -8763,8 +8763,6 @@ namespace AC_MiddleTierPublic
             Collection,
             Marker1 = 14,
             Marker4,
-            DeltaRefMarker,
-            Ref,
             Marker2,
             Marker3,
             FiveMarker,
@@ -8867,6 +8865,9 @@ namespace AC_MiddleTierPublic
             NONE = None,
             DELTA_REF = DELTAREF,
             DeltaRef = DELTAREF,
+            /// <summary>The reference marker that a collection holds (DeltaRef): one marker under three names.</summary>
+            DeltaRefMarker = DELTAREF,
+            Ref = DELTAREF,
             REF_MARKER = RefMarker,
             Unknown = UNKNOWN,
         };

@@ -1,0 +1,129 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AC_MiddleTier;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
+using SolriFen;
+using SolriFen.DisplayComponents;
+using SolriFen.Events;
+using SolriFen.MenuComponents;
+using SolriFen.TablesDialogsComponents;
+using SolriFen.TextBoxComponents;
+using Xunit;
+
+namespace VnaTests
+{
+    /// <summary>
+    /// Markers, marker search and functions, limit and ripple lines as the soft keys drive them: the
+    /// menu controller built as MainForm builds it (see StartTests), a soft key's click or a value
+    /// typed into it, down to the active trace's markers and limits on the simulated swept S11.
+    /// </summary>
+    [Collection("Simulated instrument")]
+    public class MarkerLimitTests : IDisposable
+    {
+        private readonly ISystemControl sysCtrl;
+        private readonly MenuController menus;
+        private readonly IChannel channel;
+        private readonly ITrace trace;
+        private readonly string previous = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
+        private readonly string store = Path.Combine(Path.GetTempPath(), "vna-eventlog-" + Guid.NewGuid().ToString("N"));
+
+        public MarkerLimitTests(SimulatedInstrumentFixture fixture)
+        {
+            sysCtrl = fixture.SysCtrl;
+            Directory.CreateDirectory(store);
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + store);
+            EventLog.CreateEventSource("InstrumentDebug", "Molly");
+            EventLog.CreateEventSource("ShockLineDebug", "ShockLine46500");
+            IObjectFactory factory = RootFactory.Instance.GetFactory("");
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IChannelCollection channels = sysCtrl.ChannelCollection;
+            var display = new DisplayController(factory);
+            display.MTChannels = channels;
+            display.SystemControl = sysCtrl;
+            display.DisplayChannels = new AC_DisplayControl.VnaDisplayControl();
+            display.Init(sysCtrl.Configuration.MaxChannelAvailable);
+            var tables = new TableDialogController(factory);
+            tables.DisplayController = display;
+            tables.Channels = channels;
+            tables.TableControl = new TableController(factory);
+            tables.DialogControl.SystemControl = sysCtrl;
+            tables.TableControl.SystemControl = sysCtrl;
+            tables.InitializeController();
+            menus = new MenuController(factory);
+            typeof(MenuController).GetProperty("DisplayController", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(menus, display);
+            menus.SystemControl = sysCtrl;
+            menus.Channels = channels;
+            menus.TableDialogController = tables;
+            menus.NumericTextBoxStrip = new TextBoxToolStrip();
+            menus.InitializeController();
+            // MainForm listens for menu changes (help topics).
+            menus.MenuChanged += (s, e) => { };
+
+            // 1-3 GHz in 101 points, swept until the active trace holds the data, then held.
+            channel = channels.ActiveChannel;
+            var sweep = channel.CurrentApplication.LinearFrequencySweep.Frequency;
+            sweep.ConfigureStartStopFreq(1e9, 3e9);
+            sweep.NumPoints = 101;
+            channel.CurrentApplication.Commit();
+            trace = channel.CurrentApplication.TraceCollection.ActiveTrace;
+            for (int i = 0; i < 100 && !(sweep.FreqList.Count == 101 && trace.FinalData.Count == 101 && trace.FinalData.RealValues.TrueForAll(v => Math.Abs(v + 20f) < 0.01f)); i++)
+                System.Threading.Thread.Sleep(100);
+            sysCtrl.HoldSetup[channel.ChannelNumber].HoldChannel();
+        }
+
+        public void Dispose()
+        {
+            trace.MarkerCollection.SetAllMarkerOnOrOff(false);
+            sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
+            menus.Dispose();
+            typeof(BrireZo.ManagedEventLog).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", previous);
+            try { Directory.Delete(store, true); } catch (IOException) { }
+        }
+
+        /// <summary>Shows the named menu as a soft key's switch does and returns its item.</summary>
+        private T Item<T>(string menu, string item) where T : ToolStripItem
+        {
+            menus.ChangeActiveMenu(menu);
+            var m = (BaseMenuControl)menus[menu];
+            return (T)m.Controls.Find("rMenuStrip", true).Cast<ToolStrip>().Single().Items[item];
+        }
+
+        /// <summary>A soft key's click, as its strip hands it to the menu.</summary>
+        private void Click(string menu, ToolStripItem item)
+        {
+            typeof(BaseMenuControl).GetMethod("rMenuStrip_ItemClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(menus[menu], new object[] { item.Owner, new ToolStripItemClickedEventArgs(item) });
+        }
+
+        /// <summary>A value typed into a numeric soft key and committed with Return.</summary>
+        private static void Type(NumericRMenuItem item, double value)
+        {
+            item.TextBoxValueChanged(new NumericItemEvent((decimal)value, Terminator.TerminatorPrefix.None));
+        }
+
+        [Fact]
+        public void MarkerSoftKeysPlaceMarkersByFrequency()
+        {
+            var sweep = channel.CurrentApplication.LinearFrequencySweep.Frequency;
+            var m1 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE");
+            Click("MarkerMenu", m1);
+            IMarker marker = trace.MarkerCollection[MTEnum.MarkerEnum.Mkr1];
+            Assert.True(marker.IsOn);
+            Type(m1, 2e9);
+            Assert.Equal(2e9, marker.MarkerPosition);
+            Assert.InRange(marker.UpperMarkerValue, -20.01f, -19.99f);
+            // Past the stop frequency: the marker stays on the last point.
+            Type(m1, 9e9);
+            Assert.Equal(sweep.StopFreq, marker.MarkerPosition);
+            // The reference marker's soft key: the delta reference marker goes on.
+            Click("MarkerMenu", Item<MarkerRMenuItem>("MarkerMenu", "mrkrRefPE"));
+            Assert.True(trace.MarkerCollection.DeltaRefMarker.IsOn);
+        }
+    }
+}
