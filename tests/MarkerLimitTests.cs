@@ -125,5 +125,29 @@ namespace VnaTests
             Click("MarkerMenu", Item<MarkerRMenuItem>("MarkerMenu", "mrkrRefPE"));
             Assert.True(trace.MarkerCollection.DeltaRefMarker.IsOn);
         }
+
+        [Fact]
+        public void MarkerSearchSoftKeysMoveTheMarkerToThePointFound()
+        {
+            // The swept S11 is -20 dB at each point to a few parts in a million: the search finds
+            // the point of the held data's largest and smallest value.
+            var data = trace.FinalData.RealValues;
+            var m1 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE");
+            Click("MarkerMenu", m1);
+            IMarker marker = trace.MarkerCollection[MTEnum.MarkerEnum.Mkr1];
+            var found = new System.Collections.Generic.Dictionary<string, float> {
+                { "maxSearchSelection", data.IndexOf(data.Max()) }, { "minSearchSelection", data.IndexOf(data.Min()) } };
+            Assert.NotEqual(found["maxSearchSelection"], found["minSearchSelection"]);
+            foreach (string search in found.Keys)
+            {
+                Type(m1, 2e9);
+                Assert.NotEqual(found[search], marker.MarkerDataPointValue);
+                Click("MarkerSearchMenu", Item<ToolStripItem>("MarkerSearchMenu", search));
+                Assert.Equal(found[search], marker.MarkerDataPointValue);
+                Assert.InRange(marker.UpperMarkerValue, -20.01f, -19.99f);
+                menus.ChangeActiveMenu("MarkerMenu");
+            }
+            Assert.Equal(MTEnum.MarkerSearchType.Min, marker.MarkerSearch.SearchType);
+        }
     }
 }

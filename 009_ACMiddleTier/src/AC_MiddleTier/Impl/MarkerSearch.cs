@@ -33,6 +33,10 @@ namespace AC_MiddleTier.Impl
             set
             {
                 searchType = value;
+                // Maximum and minimum move the marker at once; peak and target run through
+                // MarkerPeak/MarkerTarget.Search, which set their direction first.
+                if (marker.IsOn && (value == MTEnum.MarkerSearchType.Max || value == MTEnum.MarkerSearchType.Min))
+                    marker.PerformSearch();
                 if (SearchTypeChangeEvent != null)
                 {
                     SearchTypeChangeEvent(this, new MarkerEventArgs<MTEnum.MarkerSearchType>(value, marker.MarkerNum, marker.IsActive, marker.ChanNum, MTEnum.ApplicationEnum.Network, marker));
