@@ -149,5 +149,21 @@ namespace VnaTests
             }
             Assert.Equal(MTEnum.MarkerSearchType.Min, marker.MarkerSearch.SearchType);
         }
+
+        [Fact]
+        public void MarkerFunctionSoftKeysGiveTheSweepTheMarkersFrequency()
+        {
+            var sweep = channel.CurrentApplication.LinearFrequencySweep.Frequency;
+            var m1 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE");
+            Click("MarkerMenu", m1);
+            Type(m1, 2.5e9);
+            Click("MarkerFunctionMenu", Item<ToolStripItem>("MarkerFunctionMenu", "stopToMkrFunc"));
+            Assert.Equal(2.5e9, sweep.StopFreq);
+            Assert.Equal(1e9, sweep.StartFreq);
+            Type(Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE"), 1.5e9);
+            Click("MarkerFunctionMenu", Item<ToolStripItem>("MarkerFunctionMenu", "startToMkrFunc"));
+            Assert.Equal(1.5e9, sweep.StartFreq);
+            Assert.Equal(2.5e9, sweep.StopFreq);
+        }
     }
 }

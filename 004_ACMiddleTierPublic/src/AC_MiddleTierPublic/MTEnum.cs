@@ -8974,7 +8974,6 @@ namespace AC_MiddleTierPublic
             Imag,
             Mag,
             MagSquared,
-            Normal,
             NotMarker,
             Real,
             ScalarCWFrequency,
@@ -8986,10 +8985,8 @@ namespace AC_MiddleTierPublic
             DualStop,
             GroupDelay,
             Linear,
-            LinearFrequency,
             MTB,
             MTC,
-            MagVsFrequency,
             MixerCal,
             PhaseCenter,
             Table,
@@ -9005,7 +9002,6 @@ namespace AC_MiddleTierPublic
             ImpMarker,
             MTDac,
             MTLinearTrace,
-            MTNormal,
             Marker,
             None,
             OFF,
@@ -9029,7 +9025,6 @@ namespace AC_MiddleTierPublic
             EVM,
             EVM_WITH_MAGNITUDE_ERROR,
             EWSweep,
-            FreqMarker,
             Group,
             Impedance,
             InverseDistance,
@@ -9056,6 +9051,12 @@ namespace AC_MiddleTierPublic
             TIME = Time,
             mtNormal = MTNormal,
             DISTANCE = Distance,
+            /// <summary>Other names of the frequency marker (magnitude against frequency), the type a frequency sweep's markers have.</summary>
+            Normal = Frequency,
+            MTNormal = Frequency,
+            LinearFrequency = Frequency,
+            FreqMarker = Frequency,
+            MagVsFrequency = Frequency,
         }; 
         
         public enum MathOperationEnum

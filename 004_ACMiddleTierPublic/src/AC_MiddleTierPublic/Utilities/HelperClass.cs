@@ -524,8 +524,6 @@ namespace AC_MiddleTierPublic.Utilities
             switch (markerType)
             {
                 case MTEnum.MarkerTypeEnum.Frequency:
-                case MTEnum.MarkerTypeEnum.LinearFrequency:
-                case MTEnum.MarkerTypeEnum.MagVsFrequency:
                 case MTEnum.MarkerTypeEnum.CWFreq:
                 case MTEnum.MarkerTypeEnum.ScalarCWFrequency:
                     terminator = Terminator.TerminatorType.FreqUnit;
