@@ -165,5 +165,49 @@ namespace VnaTests
             Assert.Equal(1.5e9, sweep.StartFreq);
             Assert.Equal(2.5e9, sweep.StopFreq);
         }
+
+        [Fact]
+        public void LimitSoftKeysTestTheSweptDataAgainstTheSegment()
+        {
+            var results = new System.Collections.Generic.List<bool>();
+            EventHandler<TwoParamEventArgs<bool, System.Collections.Generic.List<MTEnum.ChannelEnum>>> onResult = (s, e) => { lock (results) results.Add(e.Arg1); };
+            Func<bool, bool> reported = pass =>
+            {
+                lock (results) results.Clear();
+                for (int i = 0; i < 100; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    lock (results) if (results.Contains(pass)) return true;
+                }
+                return false;
+            };
+            sysCtrl.SystemLimitController.LimitTestResult += onResult;
+            ILimitController limits = trace.LimitController;
+            try
+            {
+                Click("EditLimitLineMenu", Item<ToolStripItem>("EditLimitLineMenu", "addLimitFunc"));
+                ILimitSegment segment = limits.LimitCollection[limits.LimitCollection.Count - 1];
+                segment.TestType = MTEnum.LimitTestType.Upper;
+                segment.Y1 = segment.Y2 = -30f;
+                channel.CurrentApplication.Commit();
+                var test = Item<ToggleRMenuItem>("LimitMenu", "limitTestTO");
+                test.ToggleValue = GUIEnum.ToggleSel.Selection2;
+                typeof(SolriFen.MenuComponents.KrakatoaMenus.LimitMenuKrakatoa).GetMethod("limitTestTO_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(menus["LimitMenu"], new object[] { test, EventArgs.Empty });
+                Assert.True(limits.IsTesting);
+                sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
+                // -20 dB over an upper limit of -30 dB fails, under -10 dB passes.
+                Assert.True(reported(false));
+                segment.Y1 = segment.Y2 = -10f;
+                channel.CurrentApplication.Commit();
+                Assert.True(reported(true));
+            }
+            finally
+            {
+                sysCtrl.SystemLimitController.LimitTestResult -= onResult;
+                limits.TestOff();
+                limits.ClearAll();
+            }
+        }
     }
 }
