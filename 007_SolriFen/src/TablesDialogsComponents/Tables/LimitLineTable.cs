@@ -59,6 +59,10 @@ namespace SolriFen.TablesDialogsComponents.Tables
 
         private void LimitController_LimitSegmentUpdated(object sender, ThreeParamEventArgs<ILimitSegment> e)
         {
+            // A cell's own edit already shows its value: refilling the grid under the edit made
+            // the grid's next cell move run past the rows (Return after an entry threw).
+            if (doNotUpdateMT)
+                return;
             if (InvokeRequired)
                 BeginInvoke(new MethodInvoker(updateLocalVariables));
             else
@@ -143,6 +147,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
                 return;
             try
             {
+                doNotUpdateMT = true;
                 ILimitSegment s = limitController.LimitCollection[e.RowIndex];
                 object value = limitLineDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                 switch (e.ColumnIndex)
@@ -161,6 +166,10 @@ namespace SolriFen.TablesDialogsComponents.Tables
                 // An entry that does not parse is shown again as the segment holds it.
                 WriteErrorToEventLog("Exception caught in limitLineDataGridView_CellValueChanged of LimitLineTable.", ex);
                 BeginInvoke(new MethodInvoker(updateLocalVariables));
+            }
+            finally
+            {
+                doNotUpdateMT = false;
             }
         }
 
