@@ -12,14 +12,28 @@ namespace AC_DisplayControl
     /// </summary>
     public class ChannelInfoType
     {
-        public string ApplicationType { get; set; } = "";
-        public string StartCenter { get; set; } = "";
-        public string StopSpan { get; set; } = "";
-        public string IfBw { get; set; } = "";
-        public string AdditionalProcessing { get; set; } = "";
-        public string OperationMode { get; set; } = "";
-        public string CalOnOff { get; set; } = "";
+        private string applicationType = "", startCenter = "", stopSpan = "", ifBw = "", additionalProcessing = "", operationMode = "", calOnOff = "";
+
+        /// <summary>Raised when a text changes, so the channel draws its status line again.</summary>
+        public event EventHandler Changed;
+
+        public string ApplicationType { get { return applicationType; } set { Set(ref applicationType, value); } }
+        public string StartCenter { get { return startCenter; } set { Set(ref startCenter, value); } }
+        public string StopSpan { get { return stopSpan; } set { Set(ref stopSpan, value); } }
+        public string IfBw { get { return ifBw; } set { Set(ref ifBw, value); } }
+        public string AdditionalProcessing { get { return additionalProcessing; } set { Set(ref additionalProcessing, value); } }
+        public string OperationMode { get { return operationMode; } set { Set(ref operationMode, value); } }
+        public string CalOnOff { get { return calOnOff; } set { Set(ref calOnOff, value); } }
         public Color CalOnOffBkgColor { get; set; } = Color.White;
+
+        private void Set(ref string field, string value)
+        {
+            if (field != value)
+            {
+                field = value;
+                Changed?.Invoke(this, EventArgs.Empty);
+            }
+        }
 
         public override string ToString()
         {
@@ -68,6 +82,8 @@ namespace AC_DisplayControl
         private MTEnum.TraceEnum largestTraceNumber = MTEnum.TraceEnum.Tr1;
         private bool traceMax;
         private bool active;
+        private string painted = "";
+        private readonly Timer refresh = new Timer { Interval = 250 };
 
         public ChannelControl(MTEnum.ChannelEnum channelId)
         {
@@ -77,6 +93,26 @@ namespace AC_DisplayControl
             ChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.R1C1;
             DoubleBuffered = true;
             traces.OnActive += (sender, e) => Invalidate();
+            // The renderer redraws the annotations each frame; here the GUI's trace controllers
+            // change their texts in place, so a shown channel repaints when the texts differ from
+            // the ones it last drew whole.
+            refresh.Tick += (sender, e) => { if (Visible && Annotations() != painted) Invalidate(); };
+            refresh.Start();
+        }
+
+        private string Annotations()
+        {
+            var text = new System.Text.StringBuilder(ChannelInfo.ToString()).Append(ChannelTitle).Append(SwpTime);
+            for (int i = 0; i < traces.Count; i++)
+                text.Append('|').Append(traces[i].TraceName).Append(' ').Append(traces[i].TraceInfoString);
+            return text.ToString();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                refresh.Dispose();
+            base.Dispose(disposing);
         }
 
         /// <summary>Raised when the channel's tool strip is clicked, for the GUI's menus.</summary>
@@ -85,7 +121,17 @@ namespace AC_DisplayControl
 #pragma warning restore 67
 
         public MTEnum.ChannelEnum ChannelId { get; set; }
-        public ChannelInfoType ChannelInfo { get; set; }
+        private ChannelInfoType channelInfo;
+        public ChannelInfoType ChannelInfo
+        {
+            get { return channelInfo; }
+            set
+            {
+                channelInfo = value;
+                // The middle tier's events set the texts on their own threads.
+                channelInfo.Changed += (sender, e) => { if (IsHandleCreated) BeginInvoke((Action)Invalidate); };
+            }
+        }
         public string ChannelTitle { get; set; } = "";
         public string SwpTime { get; set; } = "";
         public bool IsChannelTitleOn { get; set; }
@@ -159,6 +205,10 @@ namespace AC_DisplayControl
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            // A partial repaint (another window uncovering part of the channel) leaves the
+            // annotations as they were drawn before.
+            if (e.ClipRectangle.Contains(ClientRectangle))
+                painted = Annotations();
             Graphics g = e.Graphics;
             using (Pen border = new Pen(active ? Color.White : Color.Gray))
             {

@@ -320,22 +320,39 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             MICROSTRIPKITID_10MIL = TenMil,
         }
 
+        /// <summary>
+        /// The coaxial SOLX kits, SOLX_Coaxial_2_4mm to SOLX_Coaxial_User7 (the kit collection's range), the
+        /// user kits last; the other names after them are no kit of the collection.
+        /// </summary>
         public enum SOLXCoaxialConnectorId
         {
+            SOLX_Coaxial_2_4mm,
             W1,
-            CoaxUserDefined1,
-            CoaxUserDefined8,
-            Mm3_5,
-            Apc7,
             CoaxFactory1_85mm,
             CoaxFactory2_4mm,
             CoaxFactory7mm,
             CoaxFactoryPC292,
+            CoaxUserDefined1,
+            CoaxUserDefined2,
+            CoaxUserDefined3,
+            CoaxUserDefined4,
+            CoaxUserDefined5,
+            CoaxUserDefined6,
+            CoaxUserDefined7,
+            CoaxUserDefined8,
+            SOLX_Coaxial_User0 = CoaxUserDefined1,
+            SOLX_Coaxial_User1 = CoaxUserDefined2,
+            SOLX_Coaxial_User2 = CoaxUserDefined3,
+            SOLX_Coaxial_User3 = CoaxUserDefined4,
+            SOLX_Coaxial_User4 = CoaxUserDefined5,
+            SOLX_Coaxial_User5 = CoaxUserDefined6,
+            SOLX_Coaxial_User6 = CoaxUserDefined7,
+            SOLX_Coaxial_User7 = CoaxUserDefined8,
+            Mm3_5,
+            Apc7,
             Mm1_0,
             Mm2_4,
             Mm3_5_UserDefined,
-            SOLX_Coaxial_User0,
-            SOLX_Coaxial_User7,
             Apc7_UserDefined,
             CK1,
             Mm1_0_UserDefined,
@@ -348,15 +365,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             UserDefined8,
             APC_2_4_Male,
             BNC,
-            CoaxUserDefined2,
-            CoaxUserDefined3,
-            CoaxUserDefined4,
-            CoaxUserDefined5,
-            CoaxUserDefined6,
-            CoaxUserDefined7,
             GPC7,
             KType,
-            SOLX_Coaxial_2_4mm,
             Unknown,
             APC2poin4,
             APC3poin5,
@@ -1067,7 +1077,9 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
                 default:
                     if (sslt) return Enum.GetValues(typeof(SSLTCoaxialConnectorId));
                     if (ssst) return Enum.GetValues(typeof(SSSTCoaxialConnectorId));
-                    return Enum.GetValues(typeof(SOLXCoaxialConnectorId));
+                    // the factory kits; the connector list adds the user kits after them
+                    return Array.FindAll((SOLXCoaxialConnectorId[])Enum.GetValues(typeof(SOLXCoaxialConnectorId)),
+                        id => id < SOLXCoaxialConnectorId.SOLX_Coaxial_User0);
             }
         }
 
