@@ -128,13 +128,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
         private void PerformLimitDetection()
         {
             ParentTrace.LimitController.ProcessLimit(parentTrace.FinalData);
-            // At the end of a sweep the system's limit and ripple tests gather each channel's
-            // result and report it (pass/fail sign, rear panel output).
+            // At the end of a sweep the system's limit test gathers each channel's result and
+            // reports it (pass/fail sign, rear panel output).
             if (CheckIfEndSweep())
-            {
                 ((SystemLimitController)SysCtrl.SystemLimitController).ProcessLimit(SysCtrl.ChannelCollection);
-                ((SystemRippleLimitController)SysCtrl.SystemRippleLimitController).ProcessLimit(SysCtrl.ChannelCollection);
-            }
         }
 
 
