@@ -77,5 +77,29 @@ namespace VnaTests
                 Assert.InRange(double.Parse(v[1], System.Globalization.CultureInfo.InvariantCulture), 0.0999, 0.1001);
             }
         }
+
+        [Fact]
+        public void CsvSaveHoldsTheSweptLogMagnitude()
+        {
+            sysCtrl.StartSystem();
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            var sweep = app.LinearFrequencySweep.Frequency;
+            sweep.ConfigureStartStopFreq(1e9, 3e9);
+            sweep.NumPoints = 101;
+            sysCtrl.InitializationPhase = false;
+            app.Commit();
+            ITrace trace = app.TraceCollection.ActiveTrace;
+            for (int i = 0; i < 100 && !(trace.FinalData.Count == 101 && trace.FinalData.RealValues.TrueForAll(v => Math.Abs(v + 20f) < 0.01f)); i++)
+                System.Threading.Thread.Sleep(100);
+            string file = Path.Combine(folder, "data.csv");
+            // The File menu's CSV save (DialogController) writes through this call.
+            app.SaveTXTFile(file, MTEnum.TXTformat.CSV);
+            string[] lines = File.ReadAllLines(file);
+            string[] data = Array.FindAll(lines, l => l.Length > 0 && char.IsDigit(l[0]));
+            Assert.Equal(101, data.Length);
+            // Point, frequency, then the log magnitude of the first (S11) trace.
+            foreach (string line in data)
+                Assert.InRange(double.Parse(line.Split(',')[2], System.Globalization.CultureInfo.InvariantCulture), -20.01, -19.99);
+        }
     }
 }

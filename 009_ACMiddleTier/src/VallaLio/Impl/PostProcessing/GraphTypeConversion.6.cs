@@ -984,6 +984,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     {
                         switch (GraphType)
                         {
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMag:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearMagnitude:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagnitude:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SWR:
