@@ -425,8 +425,9 @@ namespace AC_MiddleTier.Impl
 		}
 
 		/// <summary>
-		/// Maps a displayed count to its single-group layout. Counts with no layout of their own,
-		/// and counts above 16, fall to the 16-channel layout.
+		/// Maps a displayed count to its single-group layout, the first of that count in the channel
+		/// layout menu (4 channels: R2C2, the split the remote side names in SYSVars). Counts with no layout of their own, and counts above 16,
+		/// fall to the 16-channel layout.
 		/// </summary>
 		private ChannelSubChannelLayoutEnum findProperLayout(int num)
 		{
@@ -438,28 +439,28 @@ namespace AC_MiddleTier.Impl
 					layout = ChannelSubChannelLayoutEnum._1Ch_1ChSg_1Div;
 					break;
 				case 2:
-					layout = ChannelSubChannelLayoutEnum._2Ch_1ChSg_1Div;
+					layout = ChannelSubChannelLayoutEnum.R1C2;
 					break;
 				case 3:
-					layout = ChannelSubChannelLayoutEnum._3Ch_1ChSg_1Div;
+					layout = ChannelSubChannelLayoutEnum.R1C3;
 					break;
 				case 4:
-					layout = ChannelSubChannelLayoutEnum._4Ch_1ChSg_1Div;
+					layout = ChannelSubChannelLayoutEnum.R2C2;
 					break;
 				case 6:
-					layout = ChannelSubChannelLayoutEnum._6Ch_1ChSg_1Div;
+					layout = ChannelSubChannelLayoutEnum.R2C3;
 					break;
 				case 8:
-					layout = ChannelSubChannelLayoutEnum._8Ch_1ChSg_1Div;
+					layout = ChannelSubChannelLayoutEnum.R2C4;
 					break;
 				case 9:
 					layout = ChannelSubChannelLayoutEnum._9Ch_1ChSg_1Div;
 					break;
 				case 10:
-					layout = ChannelSubChannelLayoutEnum._10Ch_1ChSg_1Div;
+					layout = ChannelSubChannelLayoutEnum.R5C2;
 					break;
 				case 12:
-					layout = ChannelSubChannelLayoutEnum._12Ch_1ChSg_1Div;
+					layout = ChannelSubChannelLayoutEnum.R4C3;
 					break;
 				case 16:
 					layout = ChannelSubChannelLayoutEnum._16Ch_1ChSg_1Div;
@@ -487,6 +488,8 @@ namespace AC_MiddleTier.Impl
 					break;
 					//2
 				case ChannelSubChannelLayoutEnum._1Ch_2ChSgl_2Div:
+				case ChannelSubChannelLayoutEnum.R1C2:
+				case ChannelSubChannelLayoutEnum.R2C1:
 				case ChannelSubChannelLayoutEnum._2Ch_1ChSg_1Div:
 					numChan = 2;
 					break;
@@ -495,6 +498,12 @@ namespace AC_MiddleTier.Impl
 				case ChannelSubChannelLayoutEnum._1Ch_3ChSg_3Div_VTF:
 				case ChannelSubChannelLayoutEnum._2Ch_3ChSg_2Div:
 				case ChannelSubChannelLayoutEnum._2Ch_3ChSg_2Div_VTF:
+				case ChannelSubChannelLayoutEnum.R1C3:
+				case ChannelSubChannelLayoutEnum.R3C1:
+				case ChannelSubChannelLayoutEnum.R2C2C1:
+				case ChannelSubChannelLayoutEnum.R2C1C2:
+				case ChannelSubChannelLayoutEnum.C2R2R1:
+				case ChannelSubChannelLayoutEnum.C2R1R2:
 				case ChannelSubChannelLayoutEnum._3Ch_1ChSg_1Div:
 				case ChannelSubChannelLayoutEnum._3Ch_3ChSg_1Div_VTF:
 					numChan = 3;
@@ -502,16 +511,23 @@ namespace AC_MiddleTier.Impl
 					//4
 				case ChannelSubChannelLayoutEnum._1Ch_4ChSg_4Div:
 				case ChannelSubChannelLayoutEnum._2Ch_4ChSg_2Div:
+				case ChannelSubChannelLayoutEnum.R1C4:
+				case ChannelSubChannelLayoutEnum.R4C1:
+				case ChannelSubChannelLayoutEnum.R2C2:
 				case ChannelSubChannelLayoutEnum._4Ch_1ChSg_1Div:
 					numChan = 4;
 					break;
 					//6
 				case ChannelSubChannelLayoutEnum._3Ch_6ChSg_2Div:
+				case ChannelSubChannelLayoutEnum.R2C3:
+				case ChannelSubChannelLayoutEnum.R3C2:
 				case ChannelSubChannelLayoutEnum._6Ch_1ChSg_1Div:
 					numChan = 6;
 					break;
 					//8
 				case ChannelSubChannelLayoutEnum._4Ch_8ChSg_2Div:
+				case ChannelSubChannelLayoutEnum.R2C4:
+				case ChannelSubChannelLayoutEnum.R4C2:
 				case ChannelSubChannelLayoutEnum._8Ch_1ChSg_1Div:
 					numChan = 8;
 					break;
@@ -521,11 +537,15 @@ namespace AC_MiddleTier.Impl
 					break;
 					//10
 				case ChannelSubChannelLayoutEnum._5Ch_10ChSg_2Div:
+				case ChannelSubChannelLayoutEnum.R5C2:
+				case ChannelSubChannelLayoutEnum.R2C5:
 				case ChannelSubChannelLayoutEnum._10Ch_1ChSg_1Div:
 					numChan = 10;
 					break;
 					//12
 				case ChannelSubChannelLayoutEnum._6Ch_12ChSg_2Div:
+				case ChannelSubChannelLayoutEnum.R4C3:
+				case ChannelSubChannelLayoutEnum.R3C4:
 				case ChannelSubChannelLayoutEnum._12Ch_1ChSg_1Div:
 					numChan = 12;
 					break;
@@ -593,6 +613,8 @@ namespace AC_MiddleTier.Impl
 					// channel, so later Validate calls on ActiveChannelNumber respect the layout.
 					ActiveChannelNumberValidator.ValidationSpec.Max = validMax;
 					break;
+				case ChannelSubChannelLayoutEnum.R1C2:
+				case ChannelSubChannelLayoutEnum.R2C1:
 				case ChannelSubChannelLayoutEnum._2Ch_1ChSg_1Div:
 				case ChannelSubChannelLayoutEnum._1Ch_2ChSgl_2Div:
 					((IIChannel)ChannelList[0]).IsDisplay = true;
@@ -606,6 +628,12 @@ namespace AC_MiddleTier.Impl
 				case ChannelSubChannelLayoutEnum._1Ch_3ChSg_3Div_VTF:
 				case ChannelSubChannelLayoutEnum._2Ch_3ChSg_2Div:
 				case ChannelSubChannelLayoutEnum._2Ch_3ChSg_2Div_VTF:
+				case ChannelSubChannelLayoutEnum.R1C3:
+				case ChannelSubChannelLayoutEnum.R3C1:
+				case ChannelSubChannelLayoutEnum.R2C2C1:
+				case ChannelSubChannelLayoutEnum.R2C1C2:
+				case ChannelSubChannelLayoutEnum.C2R2R1:
+				case ChannelSubChannelLayoutEnum.C2R1R2:
 				case ChannelSubChannelLayoutEnum._3Ch_1ChSg_1Div:
 				case ChannelSubChannelLayoutEnum._3Ch_3ChSg_1Div_VTF:
 					((IIChannel)ChannelList[0]).IsDisplay = true;
@@ -618,6 +646,9 @@ namespace AC_MiddleTier.Impl
 					break;
 				case ChannelSubChannelLayoutEnum._1Ch_4ChSg_4Div:
 				case ChannelSubChannelLayoutEnum._2Ch_4ChSg_2Div:
+				case ChannelSubChannelLayoutEnum.R1C4:
+				case ChannelSubChannelLayoutEnum.R4C1:
+				case ChannelSubChannelLayoutEnum.R2C2:
 				case ChannelSubChannelLayoutEnum._4Ch_1ChSg_1Div:
 					((IIChannel)ChannelList[0]).IsDisplay = true;
 					((IIChannel)ChannelList[1]).IsDisplay = true;
@@ -629,6 +660,8 @@ namespace AC_MiddleTier.Impl
 					ActiveChannelNumberValidator.ValidationSpec.Max = validMax;
 					break;
 				case ChannelSubChannelLayoutEnum._3Ch_6ChSg_2Div:
+				case ChannelSubChannelLayoutEnum.R2C3:
+				case ChannelSubChannelLayoutEnum.R3C2:
 				case ChannelSubChannelLayoutEnum._6Ch_1ChSg_1Div:
 					((IIChannel)ChannelList[0]).IsDisplay = true;
 					((IIChannel)ChannelList[1]).IsDisplay = true;
@@ -642,6 +675,8 @@ namespace AC_MiddleTier.Impl
 					ActiveChannelNumberValidator.ValidationSpec.Max = validMax;
 					break;
 				case ChannelSubChannelLayoutEnum._4Ch_8ChSg_2Div:
+				case ChannelSubChannelLayoutEnum.R2C4:
+				case ChannelSubChannelLayoutEnum.R4C2:
 				case ChannelSubChannelLayoutEnum._8Ch_1ChSg_1Div:
 					((IIChannel)ChannelList[0]).IsDisplay = true;
 					((IIChannel)ChannelList[1]).IsDisplay = true;
@@ -672,6 +707,8 @@ namespace AC_MiddleTier.Impl
 					ActiveChannelNumberValidator.ValidationSpec.Max = validMax;
 					break;
 				case ChannelSubChannelLayoutEnum._5Ch_10ChSg_2Div:
+				case ChannelSubChannelLayoutEnum.R5C2:
+				case ChannelSubChannelLayoutEnum.R2C5:
 				case ChannelSubChannelLayoutEnum._10Ch_1ChSg_1Div:
 					((IIChannel)ChannelList[0]).IsDisplay = true;
 					((IIChannel)ChannelList[1]).IsDisplay = true;
@@ -689,6 +726,8 @@ namespace AC_MiddleTier.Impl
 					ActiveChannelNumberValidator.ValidationSpec.Max = validMax;
 					break;
 				case ChannelSubChannelLayoutEnum._6Ch_12ChSg_2Div:
+				case ChannelSubChannelLayoutEnum.R4C3:
+				case ChannelSubChannelLayoutEnum.R3C4:
 				case ChannelSubChannelLayoutEnum._12Ch_1ChSg_1Div:
 					((IIChannel)ChannelList[0]).IsDisplay = true;
 					((IIChannel)ChannelList[1]).IsDisplay = true;
