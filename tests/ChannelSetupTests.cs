@@ -106,11 +106,37 @@ namespace VnaTests
             app.Averaging.AveragingFactor = 16;
             app.Averaging.AveragingIsOn = true;
             Assert.Equal("IFBW 1 kHz", status.IfBw);
+            // Point averaging (the start's type) shows the factor, sweep averaging its progress.
+            Assert.Equal("Avg 16", status.AdditionalProcessing);
+            app.Averaging.Type = MTEnum.AveragingTypeEnum.PerSweep;
             Assert.StartsWith("Avg ", status.AdditionalProcessing);
             Assert.EndsWith("/16", status.AdditionalProcessing);
+            app.Averaging.Type = MTEnum.AveragingTypeEnum.PerPoint;
             Assert.True(redrawn);
             app.Averaging.AveragingIsOn = false;
             Assert.Equal("Avg OFF", status.AdditionalProcessing);
+        }
+
+        [Fact]
+        public void TwoChannelsAreShownInTwoPanes()
+        {
+            IChannelCollection channels = sysCtrl.ChannelCollection;
+            var area = new System.Drawing.Rectangle(0, 0, 400, 300);
+            try
+            {
+                channels.NumOfDisplayChannels = 2;
+                Assert.Equal(2, AC_DisplayControl.VnaDisplayControl.PaneRectangles(channels.ChannelLayout, area).Length);
+                channels.ActiveChannelNumber = MTEnum.ChannelEnum.Channel2;
+                channels.NumOfDisplayChannels = 1;
+                // The Chan. Layout menu's other two-channel layout.
+                channels.ChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.R2C1;
+                Assert.Equal(2, channels.NumOfDisplayChannels);
+                Assert.Equal(2, AC_DisplayControl.VnaDisplayControl.PaneRectangles(channels.ChannelLayout, area).Length);
+            }
+            finally
+            {
+                channels.NumOfDisplayChannels = 1;
+            }
         }
 
         [Fact]
