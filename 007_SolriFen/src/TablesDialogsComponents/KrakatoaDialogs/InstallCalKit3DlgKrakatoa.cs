@@ -396,7 +396,6 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                         switch (CalMethod)
                         {
                             case MTEnum.CalMethod.SOLX:
-                            case MTEnum.CalMethod.SOLR:
                                 CalKitManager.readSingleXMLFile(filename, calKitNamePE.Text, MTEnum.LineType.Coax, MTEnum.CalMethod.SOLX, (CalKitConst.ConnetorId)connectorIdLocation, true);
                                 break;
                             case MTEnum.CalMethod.SSLT:
