@@ -8524,7 +8524,7 @@ namespace AC_MiddleTierPublic
             Broad_Band = Broadband,
             None = NONE,
             sliding_load = SlidingLoad,
-            SEPERATEPORTLOAD = Single + 1,
+            SEPERATEPORTLOAD = BroadBandFixedLoad,
             Fixed = BroadBandFixedLoad,
             Sliding = SlidingLoad,
             AbsoluteBroad = BroadBandFixedLoad,
