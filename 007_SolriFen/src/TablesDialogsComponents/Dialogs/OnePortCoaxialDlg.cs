@@ -298,6 +298,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs {
             }
         }
 
+        /// <summary>
+        /// The one-port setup keeps the port the one-port menu selected: the base's full n-port
+        /// selection (1,2,3,4) is the four-port setup's.
+        /// </summary>
+        protected override void updateMTVariables() {
+            MTEnum.CalPort port = MTCalibrator.PortSelection;
+            base.updateMTVariables();
+            MTCalibrator.PortSelection = port;
+        }
+
         private void loadTypeChanged(int port) {
             CollObj[ports[port]].LoadType = slidingLoadSels[port].Checked ? MTEnum.LoadType.SlidingLoad : MTEnum.LoadType.Broadband;
         }
