@@ -70,5 +70,27 @@ namespace VnaTests
                 cal.SetToDefault();
             }
         }
-    }
+    
+        [Fact]
+        public void OnePortCalFromTheDefaultSetupNeedsItsStandards()
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            cal.SetToDefault();
+            try
+            {
+                // The default setup's method is SOLR: the open was refused as a wrong port selection.
+                Assert.Equal(MTEnum.CalMethod.SOLR, cal.CalMethod);
+                cal.CalType = MTEnum.CalType.OnePort;
+                cal.PortSelection = MTEnum.CalPort.S1Port;
+                cal.MeasureOpen(MTEnum.PortNumberEnum.Port1);
+                Assert.False(cal.CompleteNeededMeasurement);
+            }
+            finally
+            {
+                cal.SetToDefault();
+            }
+        }
+}
 }
