@@ -70,7 +70,8 @@ namespace VnaTests
             for (int i = 0; i < 100 && !(shown != null && shown.Count == points && shown.RealValues.TrueForAll(s11dB)); i++)
                 System.Threading.Thread.Sleep(100);
             Assert.Equal(points, shown.Count);
-            Assert.All(shown.RealValues, v => Assert.InRange(v, -20.01f, -19.99f));
+            // A snapshot: the sweep thread refills the list while it is read.
+            Assert.All(shown.RealValues.ToArray(), v => Assert.InRange(v, -20.01f, -19.99f));
 
             // Every dialog is built up front, as the start does.
             var tables = new TableDialogController(factory);
