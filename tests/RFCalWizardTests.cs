@@ -66,7 +66,9 @@ namespace VnaTests
             }
             finally
             {
-                // the channel's calibrator back to its default (no cal) for the other tests
+                // correction off as the user turns it off (it widens the sweep limits back from the
+                // cal's range), then the channel's calibrator back to its default for the other tests
+                cal.CalStatus = false;
                 cal.SetToDefault();
             }
         }

@@ -157,8 +157,7 @@ namespace AC_MiddleTier.Impl
                 PostProcessingParam postProcessingParamObj =
                 new PostProcessingParam(chanNum, sysControlObj);
                 appObj.PostProcessingParam = postProcessingParamObj;
-                //Create Embedding Object
-                if ((m_ValleNor == ValleNor.NI_PNAX) || (m_ValleNor == ValleNor.NI_PNAL) || (m_ValleNor == ValleNor.NI_UNITY))
+                //Create Embedding Object (every model: the cal's correction-off path reads its IsOn)
                 {
                     trApp.EmbeddingDeembedding =
                     new EmbeddingDeembedding(trApp.AppActionClass);
