@@ -30,7 +30,7 @@ namespace AC_MiddleTier.Impl.Sweep
         protected List<int> freqIndex = new List<int>();
         protected List<int> fullFreqIndex = new List<int>();
         protected int totalActiveNumPoints;
-        private readonly List<IFrequencySweepSegment> segments = new List<IFrequencySweepSegment>();
+        private List<IFrequencySweepSegment> segments = new List<IFrequencySweepSegment>();
         private int totalNumPoints;
         private int totalDisplayPoints;
         private bool isDiscrete;
@@ -65,7 +65,8 @@ namespace AC_MiddleTier.Impl.Sweep
             stopFreq = info.GetDouble("StopFreq");
             totalNumPoints = info.GetInt32("TotalNumPoints");
             isDiscrete = info.GetBoolean("IsDiscrete");
-            segments.AddRange((List<IFrequencySweepSegment>)info.GetValue("Segments", typeof(List<IFrequencySweepSegment>)));
+            // the list itself: its elements are filled in after this constructor (a copy held nulls)
+            segments = (List<IFrequencySweepSegment>)info.GetValue("Segments", typeof(List<IFrequencySweepSegment>));
             NeedToGenerateFreqList = true;
         }
 
