@@ -454,10 +454,7 @@ namespace SolriFen.TablesDialogsComponents.PoppyDialogs
             this.ResumeLayout(false);
         }
     }
-}
 
-namespace SolriFen.TablesDialogsComponents.PoppyDialogs
-{
     /// <summary>
     /// The reconfigure table's list view: with LockColumnSize its columns keep the widths the
     /// form gives them.
