@@ -123,6 +123,7 @@ namespace SolriFen.TextBoxComponents
             {
                 if (keypadDlg == null || keypadDlg.IsDisposed)
                     keypadDlg = new KeyPadDialog(this);
+                keypadDlg.AddUnits(upDownCtrl.TMType);
                 if (!keypadDlg.Visible)
                     keypadDlg.Show(FindForm());
             }
