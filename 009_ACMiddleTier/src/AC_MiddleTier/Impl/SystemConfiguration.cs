@@ -2016,6 +2016,7 @@ namespace AC_MiddleTier.Impl
             if (this.SysCtrl.IsSimulationMode)
             {
                 this.IsExternalPortsTestSetOn = simulate;
+                this.AllocateAdditionalMPMemory();
             }
         }
                 

@@ -268,12 +268,13 @@ namespace AC_MiddleTier.Impl
         //VESUVIUS
         internal override void Allocate4PortsParams()
         {
-            // Four-port storage is allocated only with the external test set on; otherwise nothing
-            // changes.
+            // Four-port storage, the channel data's per-port DSP parameters included, is allocated
+            // only with the external test set on; otherwise nothing changes.
             if (SysConfig.IsExternalPortsTestSetOn)
             {
                 ((SparamDataCollection)SparamBuffer).Allocate4PortParams();
                 ((TraceCollection)TraceCollection).Allocate4PortParams();
+                ChannelComponents.ChannelData.DspParams = new DSPParamsList(SysConfig.MaxPortsAvailableWithExtTestSetIntVal);
                 // The flexible calibration gets 4-port storage only for this ValleNor value.
                 if (SysCtrl.ValleNor == ValleNor.Vesuvius)
                 {
