@@ -63,6 +63,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             base.OnVisibleChanged(e);
             if (Visible && Channels != null)
             {
+                // The active channel's application, as the SnP setup dialog takes it.
+                CurrentApp = Channels.ActiveChannel.CurrentApplication;
                 IMXPSetups setups = CurrentApp.MXPSetups;
                 select(m2pPair1Sel, setups.M2PSetup.Pair1);
                 select(m3pPair1Sel, setups.M3PSetup.Pair1);
