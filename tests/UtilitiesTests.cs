@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -114,6 +115,27 @@ namespace VnaTests
             {
                 File.Delete(path);
             }
+        }
+
+        [Fact]
+        public void MnPFilesSetupShowsAndTakesTheActiveApplicationsPortPair()
+        {
+            // Utilities > System > Setup > Misc. Setup > MnP Files Setup (offered with the
+            // external test set on).
+            IMXPSetups setups = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.MXPSetups;
+            MTEnum.MixedModePortPairEnum before = setups.M2PSetup.Pair1;
+            System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (MXPSetupDlg dlg = new MXPSetupDlg())
+            {
+                dlg.Channels = sysCtrl.ChannelCollection;
+                dlg.Show();
+                ComboBox pair = (ComboBox)typeof(MXPSetupDlg).GetField("m2pPair1Sel", own).GetValue(dlg);
+                Assert.Equal(before, Enum.Parse(typeof(MTEnum.MixedModePortPairEnum), (string)pair.SelectedItem));
+                pair.SelectedItem = "ThreeFour";
+                ((Button)typeof(MXPSetupDlg).GetField("okButton", own).GetValue(dlg)).PerformClick();
+            }
+            Assert.Equal(MTEnum.MixedModePortPairEnum.ThreeFour, setups.M2PSetup.Pair1);
+            setups.M2PSetup.Pair1 = before;
         }
     }
 }
