@@ -15115,11 +15115,11 @@ namespace AC_MiddleTierPublic
             EXTREF,
             External_Locked,
             External_Unlocked,
-            INT,
             User,
             EXTERNAL = External,
             Backplane = BackPlane,
             INTERNAL = Internal,
+            INT = Internal,
         };
         
         public enum TenMhzCalTypeEnum
