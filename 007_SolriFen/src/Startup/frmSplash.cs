@@ -47,6 +47,8 @@ namespace SolriFen.Startup
                 return;
             base.Show();
             Refresh();
+            foreach (Control label in Controls)
+                label.Refresh();
             serving = true;
             while (!closeRequested)
             {
@@ -71,7 +73,7 @@ namespace SolriFen.Startup
             Label label = type == LabelType.SWVersion ? swVersionLabel : type == LabelType.DSPVersion ? dspVersionLabel : statusLabel;
             if (serving && InvokeRequired)
             {
-                updates.Enqueue(() => { label.Text = text; Refresh(); });
+                updates.Enqueue(() => { label.Text = text; label.Refresh(); });
                 updatesPending.Set();
                 return;
             }
