@@ -10,7 +10,7 @@ namespace SolriFen.MenuComponents.Menus
     {
         private ILinearPowerCalibration linearPowerCal;
         private IFlatTestPortCalibration flatPowerCal;
-        private PortNumberEnum port = PortNumberEnum.PortNum1;
+        private PortNumberEnum port = PortNumberEnum.Port1;
         private bool isFreqSweep = true;
 
         public PerformPowerCalMenu()

@@ -95,14 +95,14 @@ namespace SolriFen.MenuComponents.Menus
             string retVal = "";
             switch (type)
             {
-                case MTEnum.SweepTypeEnum.Lin:
+                case MTEnum.SweepTypeEnum.LinearFrequencySweep:
                 case MTEnum.SweepTypeEnum.Log:
                 case MTEnum.SweepTypeEnum.Arbitrary:
                     retVal = "LinLogFrequencyMenu";
                     retVal = CheckIFSingleCW();
                     break;
 
-                case MTEnum.SweepTypeEnum.SegmentSweep:
+                case MTEnum.SweepTypeEnum.LinearFreqBasedSegmentedSweep:
                     retVal = "LinSegSweepFrequencyMenu";
                     break;
 
@@ -110,7 +110,7 @@ namespace SolriFen.MenuComponents.Menus
                     retVal = "LinIndexedSegSweepFrequencyMenu";
                     break;
 
-                case MTEnum.SweepTypeEnum.Power:
+                case MTEnum.SweepTypeEnum.PowerSweep:
                     retVal = "PowerSweepFrequencyMenu";
                     break;
             }

@@ -153,7 +153,7 @@ namespace SolriFen.MenuComponents.Menus
             this.calKitSub.ShowChecked = false;
             this.calKitSub.ShowHasSubMenu = true;
             this.calKitSub.Size = new System.Drawing.Size(180, 65);
-            this.calKitSub.SubMenuName = "RFCalCalKitMenu";
+            this.calKitSub.SubMenuName = "CalKitMenu";
             this.calKitSub.TableName = null;
             this.calKitSub.Text = "Cal Kit";
             this.calKitSub.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
