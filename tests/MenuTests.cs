@@ -116,6 +116,22 @@ namespace VnaTests
             }
         }
 
+        /// <summary>
+        /// Menus that read the calibrator's autocal configs, the power sweep's port powers and the
+        /// sweep type by the keys those collections hold open without an exception.
+        /// </summary>
+        [Fact]
+        public void MenusReadingCollectionsByTheirKeysOpen()
+        {
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                foreach (string name in new[] { "SmartCalUtilMenu", "PerformPowerCalMenu", "PowerSweepFrequencyMenu" })
+                    Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu(name));
+            }
+        }
+
         [Fact]
         public void StartEnteredThroughTheFrequencyMenuReachesChannelOnesSweep()
         {
