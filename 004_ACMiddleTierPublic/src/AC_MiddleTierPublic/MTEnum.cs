@@ -15534,7 +15534,7 @@ namespace AC_MiddleTierPublic
             PORT_1_4 = Port14,
             PORT_2_3 = Port23,
             PORT_3_4 = Port34,
-            Port2 = PORT2,
+            Port2 = Port12,
             port34 = Port34,
             One_Three = ONETHREE,
             Port1 = PORT1,
