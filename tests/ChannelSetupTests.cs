@@ -140,6 +140,28 @@ namespace VnaTests
         }
 
         [Fact]
+        public void SecondChannelsStatusLineFollowsItsStart()
+        {
+            IChannelCollection channels = sysCtrl.ChannelCollection;
+            var display = new DisplayController(RootFactory.Instance.GetFactory(""));
+            display.MTChannels = channels;
+            display.SystemControl = sysCtrl;
+            display.DisplayChannels = new AC_DisplayControl.VnaDisplayControl();
+            display.Init(sysCtrl.Configuration.MaxChannelAvailable);
+            try
+            {
+                channels.NumOfDisplayChannels = 1;
+                channels.NumOfDisplayChannels = 2;
+                channels[MTEnum.ChannelEnum.Channel2].CurrentApplication.LinearFrequencySweep.Frequency.StartFreq = 2e9;
+                Assert.Contains("2 GHz", display.DisplayControls[1].DisplayChannel.ChannelInfo.StartCenter);
+            }
+            finally
+            {
+                channels.NumOfDisplayChannels = 1;
+            }
+        }
+
+        [Fact]
         public void SetupValuesPastTheirLimitsAreRefusedOrHeld()
         {
             IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;

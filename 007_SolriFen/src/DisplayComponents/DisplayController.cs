@@ -463,7 +463,7 @@ namespace SolriFen.DisplayComponents
                         channelLayout = value;
                         this.DisplayChannels.ChannelLayout = value;
 
-                        int newMaxDisplayChannel = GUIConstants.GetMaxChannelsDisplay(value);
+                        int newMaxDisplayChannel = this.MTChannels.NumOfDisplayChannels;
 
                         // Only the channels in the range [old count, new count) change
                         // subscription. For example, going from 4 to 9 visible channels subscribes
