@@ -143,11 +143,7 @@ namespace VnaTests
         public void SecondChannelsStatusLineFollowsItsStart()
         {
             IChannelCollection channels = sysCtrl.ChannelCollection;
-            var display = new DisplayController(RootFactory.Instance.GetFactory(""));
-            display.MTChannels = channels;
-            display.SystemControl = sysCtrl;
-            display.DisplayChannels = new AC_DisplayControl.VnaDisplayControl();
-            display.Init(sysCtrl.Configuration.MaxChannelAvailable);
+            DisplayController display = NewDisplay();
             try
             {
                 channels.NumOfDisplayChannels = 1;
@@ -159,6 +155,49 @@ namespace VnaTests
             {
                 channels.NumOfDisplayChannels = 1;
             }
+        }
+
+        [Fact]
+        public void LogSweepRangeIsItsStartAndStop()
+        {
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            try
+            {
+                app.SweepType = MTEnum.SweepTypeEnum.LogFrequencySweep;
+                Assert.Equal(app.LinearFrequencySweep.Frequency.StartFreq, app.StartRange);
+                Assert.Equal(app.LinearFrequencySweep.Frequency.StopFreq, app.StopRange);
+            }
+            finally
+            {
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+            }
+        }
+
+        [Fact]
+        public void PowerSweepStatusLineShowsPortPowerInDBm()
+        {
+            DisplayController display = NewDisplay();
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            try
+            {
+                // The Sweep Types menu's Power Sweep (CW Freq).
+                app.SweepType = MTEnum.SweepTypeEnum.LINEAR_POWER;
+                Assert.Matches(@"Eff\. Pwr .* dBm  @ ", display.DisplayControls[0].DisplayChannel.ChannelInfo.StartCenter);
+            }
+            finally
+            {
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+            }
+        }
+
+        private DisplayController NewDisplay()
+        {
+            var display = new DisplayController(RootFactory.Instance.GetFactory(""));
+            display.MTChannels = sysCtrl.ChannelCollection;
+            display.SystemControl = sysCtrl;
+            display.DisplayChannels = new AC_DisplayControl.VnaDisplayControl();
+            display.Init(sysCtrl.Configuration.MaxChannelAvailable);
+            return display;
         }
 
         [Fact]

@@ -127,6 +127,7 @@ namespace AC_MiddleTier.Impl
 				switch ( this.SweepType )
 				{
 					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearFrequencySweep:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LogFrequencySweep:
 					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.HoldFrequency:
 					{
 						return this.LinearFrequencySweep.Frequency.StartFreq;
@@ -175,6 +176,7 @@ namespace AC_MiddleTier.Impl
 				switch ( this.SweepType )
 				{
 					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearFrequencySweep:
+					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LogFrequencySweep:
 					case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.HoldFrequency:
 					{
 						return this.LinearFrequencySweep.Frequency.StopFreq;
