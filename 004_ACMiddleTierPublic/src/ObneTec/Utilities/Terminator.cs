@@ -201,7 +201,7 @@ namespace AC_MiddleTierPublic.Utilities
             Time = TimeUnit,
             HERTZ = FreqUnit,
             NONE = None,
-            POWER = PowerUnit,
+            POWER = AbsolutePowerUnit,
             Distance = DistanceUnit,
             FREQUENCY = FreqUnit,
             MagdBm = AbsolutePowerUnit,
