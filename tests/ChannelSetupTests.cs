@@ -190,6 +190,26 @@ namespace VnaTests
             }
         }
 
+        [Fact]
+        public void SegmentedSweepWithAnAddedSegmentSweepsItsSegments()
+        {
+            IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;
+            IApplication app = channel.CurrentApplication;
+            AC_MiddleTierPublic.Sweep.IFreqBasedSegmentedSweep segments = channel.TransmisionReflection.LinearSegmentedSweep.FreqBased;
+            try
+            {
+                // The segment table's Add, then the Sweep Types menu's Segmented Sweep (Freq-based).
+                Assert.Equal(MTEnum.VariableSpanTypeEnum.StartStop, segments.AddSegment().VariableSpanType);
+                app.SweepType = MTEnum.SweepTypeEnum.SEGMENTED_FREQUENCY;
+                Assert.Equal(segments.DisplayStartFreq, app.StartRange);
+                Assert.Equal(MTEnum.SegSweepType.FreqBased, channel.HorizontalSweepType);
+            }
+            finally
+            {
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+            }
+        }
+
         private DisplayController NewDisplay()
         {
             var display = new DisplayController(RootFactory.Instance.GetFactory(""));

@@ -20,7 +20,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
         protected const string BLANKED_FREQUENCY = "XXXXXX";
 
         private static IChannelCollection channels;
-        private ISystemControl systemControl;
+        private static ISystemControl systemControl;
         private IApplication currentApp;
         private IChannel activeChannel;
         private MTEnum.ChannelEnum activeChanNum;
