@@ -140,6 +140,87 @@ namespace VnaTests
         }
 
         [Fact]
+        public void SecondChannelsStatusLineFollowsItsStart()
+        {
+            IChannelCollection channels = sysCtrl.ChannelCollection;
+            DisplayController display = NewDisplay();
+            try
+            {
+                channels.NumOfDisplayChannels = 1;
+                channels.NumOfDisplayChannels = 2;
+                channels[MTEnum.ChannelEnum.Channel2].CurrentApplication.LinearFrequencySweep.Frequency.StartFreq = 2e9;
+                Assert.Contains("2 GHz", display.DisplayControls[1].DisplayChannel.ChannelInfo.StartCenter);
+            }
+            finally
+            {
+                channels.NumOfDisplayChannels = 1;
+            }
+        }
+
+        [Fact]
+        public void LogSweepRangeIsItsStartAndStop()
+        {
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            try
+            {
+                app.SweepType = MTEnum.SweepTypeEnum.LogFrequencySweep;
+                Assert.Equal(app.LinearFrequencySweep.Frequency.StartFreq, app.StartRange);
+                Assert.Equal(app.LinearFrequencySweep.Frequency.StopFreq, app.StopRange);
+            }
+            finally
+            {
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+            }
+        }
+
+        [Fact]
+        public void PowerSweepStatusLineShowsPortPowerInDBm()
+        {
+            DisplayController display = NewDisplay();
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            try
+            {
+                // The Sweep Types menu's Power Sweep (CW Freq).
+                app.SweepType = MTEnum.SweepTypeEnum.LINEAR_POWER;
+                Assert.Matches(@"Eff\. Pwr .* dBm  @ ", display.DisplayControls[0].DisplayChannel.ChannelInfo.StartCenter);
+            }
+            finally
+            {
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+            }
+        }
+
+        [Fact]
+        public void SegmentedSweepWithAnAddedSegmentSweepsItsSegments()
+        {
+            IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;
+            IApplication app = channel.CurrentApplication;
+            AC_MiddleTierPublic.Sweep.IFreqBasedSegmentedSweep segments = channel.TransmisionReflection.LinearSegmentedSweep.FreqBased;
+            try
+            {
+                // The segment table's Add, then the Sweep Types menu's Segmented Sweep (Freq-based).
+                Assert.Equal(MTEnum.VariableSpanTypeEnum.StartStop, segments.AddSegment().VariableSpanType);
+                app.SweepType = MTEnum.SweepTypeEnum.SEGMENTED_FREQUENCY;
+                Assert.Equal(segments.DisplayStartFreq, app.StartRange);
+                Assert.Equal(MTEnum.SegSweepType.FreqBased, channel.HorizontalSweepType);
+            }
+            finally
+            {
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+            }
+        }
+
+        private DisplayController NewDisplay()
+        {
+            var display = new DisplayController(RootFactory.Instance.GetFactory(""));
+            display.MTChannels = sysCtrl.ChannelCollection;
+            display.SystemControl = sysCtrl;
+            display.DisplayChannels = new AC_DisplayControl.VnaDisplayControl();
+            display.Init(sysCtrl.Configuration.MaxChannelAvailable);
+            return display;
+        }
+
+        [Fact]
         public void SetupValuesPastTheirLimitsAreRefusedOrHeld()
         {
             IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
