@@ -94,5 +94,43 @@ namespace VnaTests
                 cal.SetToDefault();
             }
         }
+
+        [Fact]
+        public void TwoPortCalMeasuresBothPortsAndTheThruThenTurnsTheCorrectionOn()
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            app.Commit();
+            for (int i = 0; i < 100 && app.TraceCollection.ActiveTrace.FinalData.Count != app.LinearFrequencySweep.Frequency.NumPoints; i++)
+                Thread.Sleep(100);
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            cal.CalType = MTEnum.CalType.TwoPort;
+            cal.PortSelection = MTEnum.CalPort.S12Port;
+            try
+            {
+                // Menu's Port 1 / Port 2 reflective devices (open, short, load), then Thru/Recip.
+                foreach (MTEnum.PortNumberEnum port in new[] { MTEnum.PortNumberEnum.Port1, MTEnum.PortNumberEnum.Port2 })
+                    foreach (Action<MTEnum.PortNumberEnum> measure in new Action<MTEnum.PortNumberEnum>[] { cal.MeasureOpen, cal.MeasureShort, cal.MeasureLoad })
+                    {
+                        measure(port);
+                        app.Commit();
+                        Thread.Sleep(1500);
+                    }
+                Assert.False(cal.CompleteNeededMeasurement);
+                cal.MeasureTransmission(MTEnum.TransmissionPort.PORT_1_2);
+                app.Commit();
+                for (int i = 0; i < 100 && !cal.CompleteNeededMeasurement; i++)
+                    Thread.Sleep(100);
+                Assert.True(cal.CompleteNeededMeasurement, "thru");
+                cal.CalComplete = true;
+                Assert.True(cal.CalStatus, "done");
+            }
+            finally
+            {
+                cal.CalStatus = false;
+                cal.SetToDefault();
+            }
+        }
 }
 }

@@ -1090,7 +1090,6 @@ namespace AC_MiddleTierPublic
             ReverseThrough,
             Standard,
             Standard_Reciprocal,
-            ThroughDone,
             ThroughForS2P,
             TransmissionReciprocal,
             CAL_ISOLATION,
@@ -1393,6 +1392,7 @@ namespace AC_MiddleTierPublic
             Port1SlidingLoad5Done = SlidingLoad5,
             Port1SlidingLoad6Done = SlidingLoad6,
             Load1 = Load,
+            ThroughDone = Thru,
         };
 
         /// <summary>
@@ -1426,10 +1426,6 @@ namespace AC_MiddleTierPublic
             E1072A_UF,
             VEE_SSL,
             VEE_SSS,
-            Coaxial_SSL_SST,
-            Coaxial_SSS_SST,
-            Coaxial_SOLX,
-            Coaxial_SOLX_SOLT,
             E1072A_F,
             SSS,
             second_tier,
@@ -1827,6 +1823,10 @@ namespace AC_MiddleTierPublic
             mTRL = MTRL,
             IF_CORRECTION = SOLT,
             XSOL = SOLT,
+            Coaxial_SOLX = SOLX,
+            Coaxial_SOLX_SOLT = SOLT,
+            Coaxial_SSL_SST = SSLT,
+            Coaxial_SSS_SST = SSST,
         };
 
         public enum CalMode
@@ -1862,7 +1862,6 @@ namespace AC_MiddleTierPublic
             myCalNum2,
             Second,
             TX_CalNum,
-            Cal2TwoPort,
             myCalNum1,
             CAL_NUM_1,
             N1,
@@ -1874,7 +1873,6 @@ namespace AC_MiddleTierPublic
             _1,
             CAL_NUM_2,
             CAL_ONE,
-            Cal1TwoPort,
             CalSelect_1,
             Config2,
             Full,
@@ -1936,6 +1934,8 @@ namespace AC_MiddleTierPublic
             Cal_1 = Cal1,
             Cal_2 = Cal2,
             LM1OrLMA = CalA,
+            Cal1TwoPort = CalA,
+            Cal2TwoPort = CalB,
         };
 
         /// <summary>
@@ -2002,7 +2002,6 @@ namespace AC_MiddleTierPublic
             Ports24,
             Ports34,
             P1234,
-            Transmission12,
             G,
             H,
             I,
@@ -2031,16 +2030,6 @@ namespace AC_MiddleTierPublic
             Port1_Port2,
             TL1,
             TL2,
-            Thru12,
-            Thru13,
-            Thru14,
-            Thru23,
-            Thru24,
-            Thru34,
-            Transmission13,
-            Transmission14,
-            Transmission23,
-            Transmission24,
             Unassigned,
             ALL_PORTS,
             A_1,
@@ -2124,7 +2113,6 @@ namespace AC_MiddleTierPublic
             TWO_WAY_24,
             TWO_WAY_34,
             Third_Fourth,
-            Transmission34,
             USERDEFINEDENHACEDRESPONSECALPORT,
             XYW,
             XZW,
@@ -2406,6 +2394,18 @@ namespace AC_MiddleTierPublic
             EX23 = Port23,
             ED4 = Port24,
             EX14 = Port34,
+            Thru12 = Port12,
+            Thru13 = Port13,
+            Thru14 = Port14,
+            Thru23 = Port23,
+            Thru24 = Port24,
+            Thru34 = Port34,
+            Transmission12 = Port12,
+            Transmission13 = Port13,
+            Transmission14 = Port14,
+            Transmission23 = Port23,
+            Transmission24 = Port24,
+            Transmission34 = Port34,
         };
 
         public enum CalStandardModel
@@ -2643,7 +2643,6 @@ namespace AC_MiddleTierPublic
             MixerMatch,
             Unassigned = 9999,
             FourPort,
-            Cal1ThruN,
             ThreePort,
             TwoPort,
             ONE_PORT_CAL_REFLECTION_ONLY,
@@ -2843,7 +2842,6 @@ namespace AC_MiddleTierPublic
             SODDT_8term,
             SOLT_One_Four,
             SOLT_One_Three,
-            SOLT_One_Two,
             SPECTRAL2,
             SPECTRAL3,
             SPECTRAL4,
@@ -2952,7 +2950,6 @@ namespace AC_MiddleTierPublic
             FourPortQuadRevWithIsolationRev,
             FullNPortRelativeReceiverCalibration,
             FullOnePath_E,
-            FullTwoPortPlusOvr,
             FwdRevTrans,
             HYBRID_NOR,
             Hybrid12T3P,
@@ -3681,6 +3678,9 @@ namespace AC_MiddleTierPublic
             CalT = FullOnePort,
             SOL = FullOnePort,
             TRLThru = FullOnePort,
+            Cal1ThruN = TwoPort,
+            SOLT_One_Two = TwoPort,
+            FullTwoPortPlusOvr = TwoPort,
         };
 
         public enum CalTypeSubSet 
@@ -11146,14 +11146,14 @@ namespace AC_MiddleTierPublic
         }
 
         /// <summary>
-        /// TwoPort and Port3 are both 2, so the same number reads as either name. After them Port4
-        /// = 3, AllPort = 4 and None = 5.
+        /// TwoPort is Port2, as the port pairs of the RF cal name it (Port12 is OnePort, TwoPort).
+        /// After them Port4 = 3, AllPort = 4 and None = 5.
         /// </summary>
         public enum PortNumberEnum
         {
 	        Port1,	//0
 	        Port2,	//1
-	        TwoPort = 2,
+	        TwoPort = Port2,
 	        Port3 = 2,	//2
 	        Port4,	//3
 	        AllPort,	//4
@@ -11181,17 +11181,14 @@ namespace AC_MiddleTierPublic
             NotAssigned,
             PortX,
             PortY,
-            FourPort,
             P2,
             PortB,
             PortNumber2,
             PortNumberTwo_portnumberenum,
             External,
-            OnePort,
             PortC,
             PortNumberOne_portnumberenum,
             P1,
-            ThreePort,
             First,
             Fourth,
             OFF,
@@ -11215,7 +11212,6 @@ namespace AC_MiddleTierPublic
             Zero,
             BOTH,
             P4,
-            instrPort1,
             EXT3,
             ExternalSourcePort,
             INVALID,
@@ -11237,7 +11233,6 @@ namespace AC_MiddleTierPublic
             _1_A = 83,
             _4_D,
             eNotDefined,
-            instrPort2,
             ALL,
             Int0,
             NoPort,
@@ -11418,6 +11413,11 @@ namespace AC_MiddleTierPublic
             PP_Port4 = Port4,
             NOT_USED = FortyEightPorts,
             UNSPECIFIED = EightPorts,
+            OnePort = Port1,
+            ThreePort = Port3,
+            FourPort = Port4,
+            instrPort1 = Port1,
+            instrPort2 = Port2,
         };
 
         public enum PortOrientation
@@ -15291,7 +15291,6 @@ namespace AC_MiddleTierPublic
             Port24 = 24, 
             Port34 = 34, 
             Unassigned,
-            Transmission12 = 36,
             S21,
             XY,
             THROUGH,
@@ -15305,20 +15304,9 @@ namespace AC_MiddleTierPublic
             P23,
             P24,
             Thru = Port12,
-            Thru12 = 50,
-            P14,
+            P14 = 51,
             P34,
-            Transmission13,
-            Transmission14,
-            Transmission23,
-            Transmission24,
-            Transmission34,
-            Thru34,
             RefRcvA,
-            Thru13,
-            Thru14,
-            Thru23,
-            Thru24,
             AB,
             TransmissionThru,
             S12,
@@ -15443,9 +15431,6 @@ namespace AC_MiddleTierPublic
             CD,
             CalPort12,
             DUT_T2T1,
-            Four_One,
-            Four_Three,
-            Four_Two,
             Magnitude,
             P35,
             Pn_13,
@@ -15479,8 +15464,6 @@ namespace AC_MiddleTierPublic
             T34,
             TRANSMISSION_12_21,
             TRANSMISSION_13_31,
-            Three_One,
-            Three_Two,
             Trans13,
             Trans24,
             TransPort_12,
@@ -15498,7 +15481,6 @@ namespace AC_MiddleTierPublic
             TrnsfrPort23,
             TrnsfrPort24,
             TrnsfrPort34,
-            Two_One,
             UNDEFINED,
             UnSelected,
             setNB0,
@@ -15575,6 +15557,24 @@ namespace AC_MiddleTierPublic
             TRANSMISSION_PORT_24 = Port24,
             Ports34 = Port34,
             TRANSMISSION_PORT_34 = Port34,
+            Two_One = Port12,
+            Three_One = Port13,
+            Four_One = Port14,
+            Three_Two = Port23,
+            Four_Two = Port24,
+            Four_Three = Port34,
+            Thru12 = Port12,
+            Thru13 = Port13,
+            Thru14 = Port14,
+            Thru23 = Port23,
+            Thru24 = Port24,
+            Thru34 = Port34,
+            Transmission12 = Port12,
+            Transmission13 = Port13,
+            Transmission14 = Port14,
+            Transmission23 = Port23,
+            Transmission24 = Port24,
+            Transmission34 = Port34,
         };
 
         public enum TriggerCategory
@@ -15943,7 +15943,6 @@ namespace AC_MiddleTierPublic
             OnePathTwoPortReverse,
             Port1Thru,
             Port2Thru,
-            SOLT,
             Twoport,
             FULL,
             OneCalandThru,
@@ -16005,6 +16004,7 @@ namespace AC_MiddleTierPublic
             ONEPATH_TWO_PORT_FORWARD = OnePathTwoPortForward,
             ONEPATH_TWO_PORT_REVERSE = OnePathTwoPortReverse,
             TWO_PORT = Twoport,
+            SOLT = FullTwoPort,
         };
 
         public enum UpdateFirmwareStatus

@@ -37,7 +37,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 case CalType.TwoPort:
                 case CalType.ThreePort:
                 case CalType.FourPort:
-                case CalType.Cal1ThruN:
                     return true;
                 default:
                     return false;
