@@ -376,16 +376,16 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         this.ClearCalMeasurementComplete();
                         this.CalActionNeeded.SetOff(CalActionBitField.ActionFlag.ClearCalMeasurementTable);
                     }
-                    if (this.CalActionNeeded.AnyOn(CalActionBitField.ActionFlag.ConfigureBitsNeeded))
-                    {
-                        this.SetNeededBits(this.MainCalType, this.CalMethod);
-                        this.CalActionNeeded.SetOff(CalActionBitField.ActionFlag.ConfigureBitsNeeded);
-                    }
                     if (this.CalActionNeeded.AnyOn(CalActionBitField.ActionFlag.ClearBitNeededFlags))
                     {
                         this.measurementNeededBitField.ClearAllFields();
                         this.transMeasurementNeededBitField.ClearAllFields();
                         this.CalActionNeeded.SetOff(CalActionBitField.ActionFlag.ClearBitNeededFlags);
+                    }
+                    if (this.CalActionNeeded.AnyOn(CalActionBitField.ActionFlag.ConfigureBitsNeeded))
+                    {
+                        this.SetNeededBits(this.MainCalType, this.CalMethod);
+                        this.CalActionNeeded.SetOff(CalActionBitField.ActionFlag.ConfigureBitsNeeded);
                     }
                     if (this.CalActionNeeded.AnyOn(CalActionBitField.ActionFlag.ClearTransmissionPorts))
                     {
