@@ -8292,10 +8292,8 @@ namespace AC_MiddleTierPublic
             Waveguide,
 	        Microstrip,
 	        NonDispersive,
-            Coax = 5,
             Stripline,
             Single,
-            GroundedCoplanarWaveguide,
             Both,
             COAX_50,
             CoaxOld3Port,
@@ -8385,6 +8383,8 @@ namespace AC_MiddleTierPublic
             Nondispersive = NonDispersive,
             STRIP_LINE = Stripline,
             coax = Coax,
+            Coax = Coaxial,
+            GroundedCoplanarWaveguide = NonDispersive,
         };
 
         public enum LineTypeParameters
