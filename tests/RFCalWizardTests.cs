@@ -132,5 +132,36 @@ namespace VnaTests
                 cal.SetToDefault();
             }
         }
+
+        [Fact]
+        public void TransmissionResponseCalMeasuresTheThruThenTurnsTheCorrectionOn()
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            app.Commit();
+            for (int i = 0; i < 100 && app.TraceCollection.ActiveTrace.FinalData.Count != app.LinearFrequencySweep.Frequency.NumPoints; i++)
+                Thread.Sleep(100);
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            // Manual Cal > Transmission Freq. Response, then its Thru.
+            cal.CalType = MTEnum.CalType.NormFRe;
+            cal.TransmissionPorts[MTEnum.TransmissionPort.S12Direction].UseReciprocal = false;
+            try
+            {
+                Assert.False(cal.CompleteNeededMeasurement);
+                cal.MeasureTransmission(MTEnum.TransmissionPort.PORT_1_2);
+                app.Commit();
+                for (int i = 0; i < 100 && !cal.CompleteNeededMeasurement; i++)
+                    Thread.Sleep(100);
+                Assert.True(cal.CompleteNeededMeasurement, "thru");
+                cal.CalComplete = true;
+                Assert.True(cal.CalStatus, "done");
+            }
+            finally
+            {
+                cal.CalStatus = false;
+                cal.SetToDefault();
+            }
+        }
 }
 }

@@ -2730,7 +2730,6 @@ namespace AC_MiddleTierPublic
             CAL17,
             Cal2PortAnyCombo,
             Cal4Port,
-            CalNonPort,
             CalTransFreqTal,
             CalUnratioed,
             FULLONEPORT_1_PATH_1_PORT,
@@ -2817,7 +2816,6 @@ namespace AC_MiddleTierPublic
             LRX4_Thru12,
             LRX4_Thru24,
             LRX4_Tricube,
-            MixedNNN,
             MixedNmN,
             MixedNmNm,
             ONE_PORT_CAL_BOTH_REFL_TRAN,
@@ -3085,7 +3083,6 @@ namespace AC_MiddleTierPublic
             TransFreqQuadCal1,
             TransFreqReponse_E,
             TransmissionFrequencyResponseWithPorts,
-            Transmission_Response,
             Transmission_Response_1,
             Transmission_Response_2,
             TwoPort3,
@@ -3272,7 +3269,6 @@ namespace AC_MiddleTierPublic
             LRX_FOUR_PORT,
             LRX_TRANS_ONLY,
             LRX_TUNE_LO,
-            LinearB,
             LinearC,
             LinearD,
             LinearMixer,
@@ -3681,6 +3677,10 @@ namespace AC_MiddleTierPublic
             Cal1ThruN = TwoPort,
             SOLT_One_Two = TwoPort,
             FullTwoPortPlusOvr = TwoPort,
+            MixedNNN = NormFRe,
+            LinearB = NormFRe,
+            Transmission_Response = NormFRe,
+            CalNonPort = NormFRe,
         };
 
         public enum CalTypeSubSet 
@@ -15455,7 +15455,6 @@ namespace AC_MiddleTierPublic
             Port_DReceive,
             Port_XReceive,
             Port_YReceive,
-            S12Direction,
             T13,
             T14,
             T1_IJ,
@@ -15575,6 +15574,7 @@ namespace AC_MiddleTierPublic
             Transmission23 = Port23,
             Transmission24 = Port24,
             Transmission34 = Port34,
+            S12Direction = Port12,
         };
 
         public enum TriggerCategory
