@@ -15314,7 +15314,6 @@ namespace AC_MiddleTierPublic
             parameterS21,
             Microstrip_THRU,
             NdxTransmissionPort1,
-            PORT1,
             Port1Port3,
             Port1Port4,
             Port2Port3,
@@ -15340,11 +15339,6 @@ namespace AC_MiddleTierPublic
             NdxTransmissionPort4,
             NdxTransmissionPort5,
             NdxTransmissionPort6,
-            PORT2,
-            PORT3,
-            PORT4,
-            PORT5,
-            PORT6,
             Port3Port4,
             Second_Fourth,
             Second_Third,
@@ -15575,6 +15569,12 @@ namespace AC_MiddleTierPublic
             Transmission24 = Port24,
             Transmission34 = Port34,
             S12Direction = Port12,
+            PORT1 = Port12,
+            PORT2 = Port13,
+            PORT3 = Port14,
+            PORT4 = Port23,
+            PORT5 = Port24,
+            PORT6 = Port34,
         };
 
         public enum TriggerCategory
