@@ -94,15 +94,15 @@ namespace AC_DisplayControl
             DoubleBuffered = true;
             traces.OnActive += (sender, e) => Invalidate();
             // The renderer redraws the annotations each frame; here the GUI's trace controllers
-            // change their texts in place, so a shown channel repaints when the texts differ from
-            // the ones it last drew whole.
+            // change their texts in place, so a shown channel repaints when the texts or its trace layout differ
+            // from the ones it last drew whole.
             refresh.Tick += (sender, e) => { if (Visible && Annotations() != painted) Invalidate(); };
             refresh.Start();
         }
 
         private string Annotations()
         {
-            var text = new System.Text.StringBuilder(ChannelInfo.ToString()).Append(ChannelTitle).Append(SwpTime);
+            var text = new System.Text.StringBuilder(ChannelInfo.ToString()).Append(ChannelTitle).Append(SwpTime).Append(ChannelLayout);
             for (int i = 0; i < traces.Count; i++)
                 text.Append('|').Append(traces[i].TraceName).Append(' ').Append(traces[i].TraceInfoString);
             return text.ToString();
