@@ -338,34 +338,34 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Group_Delay:
 											type1 = "Group Delay";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Imaginary:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Imag:
 											type1 = "Imaginary";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Linear:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMag:
 											type1 = "Linear Mag";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Lin_Mag_Phase:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMagAndPhase:
 											type1 = "Lin Mag+Phase";
 											break;
 										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Log_Mag:
 											type1 = "Log Mag";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Log_Phase:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagAndPhase:
 											type1 = "Log Mag+Phase";
 											break;
 										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Phase:
 											type1 = "Phase";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Polar_Linear:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar:
 											type1 = "Linear Polar";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Polar_Log_Mag:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolar:
 											type1 = "Log Polar";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Polar_LogMag_Phase:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolarRealImag:
 											type1 = "Log Polar[R+I]";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Polar_Lin_Mag_Phase:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag:
 											type1 = "Lin Polar[R+I]";
 											break;
 										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Power_In:
@@ -377,43 +377,43 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Real:
 											type1 = "Real";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Real_Imag:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealAndImag:
 											type1 = "Real+Imag";
 											break;
 										// All four admittance Smith variants share one label, so
 										// the label alone does not tell them apart. The impedance
 										// group below works the same way.
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Smith_ADMIT_IMAG:
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Smith_ADMIT_LIN:
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Smith_ADMIT_LOG:
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Smith_ADMIT_RIMAG:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittance:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
 											type1 = "Smith Admitt.";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Smith_IMP_IMAG:
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Smith_IMP_LIN:
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Smith_IMP_LOG:
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Smith_IMP_RIMAG:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedance:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
 											type1 = "Smith Imped.";
 											break;
 										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SWR:
 											type1 = "SWR";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Type_Impedance_Imag:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceImaginary:
 											type1 = "Imped. Imag";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Type_Impedance_Mag:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceMagnitude:
 											type1 = "Imped. Mag";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Type_Impedance_Real:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceReal:
 											type1 = "Imped. Real";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Type_Impedance_RealImag:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ImpedanceRealImag:
 											type1 = "Imped. R+I";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Type_Inductance:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Inductance:
 											type1 = "Inductance";
 											break;
-										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Type_Capacitance:
+										case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Capacitance:
 											type1 = "Capacitance";
 											break;
 											
