@@ -157,6 +157,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 switch (GraphType)
                 {
                     case MTEnum.GraphTypeEnum.LogMag:
+                    case MTEnum.GraphTypeEnum.Phase:
                     case MTEnum.GraphTypeEnum.SWR:
                     case MTEnum.GraphTypeEnum.Q:
                     case MTEnum.GraphTypeEnum.InvQ:

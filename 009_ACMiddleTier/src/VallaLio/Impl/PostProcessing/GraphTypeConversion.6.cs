@@ -675,6 +675,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 {
                     // Formats that plot only the real array fill upperValue only.
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Phase:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearMagnitude:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagnitude:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SWR:
