@@ -182,8 +182,14 @@ namespace SolriFen.TablesDialogsComponents.Tables
 
         private void limitLineDataGridView_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
+            // The segment-updated event this raises must not refill the grid under the cell the
+            // user just entered (the refill moved the current cell to the row's State column).
             if (!doNotUpdateMT && limitController != null && e.RowIndex >= 0)
-                limitController.ActiveLimitSegmentNum = e.RowIndex;
+            {
+                doNotUpdateMT = true;
+                try { limitController.ActiveLimitSegmentNum = e.RowIndex; }
+                finally { doNotUpdateMT = false; }
+            }
         }
 
         private void InitializeComponent()
