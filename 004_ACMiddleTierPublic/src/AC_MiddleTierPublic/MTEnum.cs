@@ -8257,11 +8257,14 @@ namespace AC_MiddleTierPublic
             Off = 3,
             On,
             INACTIVE,
-            Min,
-            Mirror,
+            /// <summary>Min and Max are the lower and upper limit tests (a segment tests its own
+            /// type under these names, the limit helpers and the limit table under Lower and Upper);
+            /// the members after them keep their numbers.</summary>
+            Min = Lower,
+            Mirror = 7,
             FailInside,
-            Max,
-            CentreValueLower,
+            Max = Upper,
+            CentreValueLower = 10,
             CentreValueUpper,
             FailOutside,
             LowerLine,
