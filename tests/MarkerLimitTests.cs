@@ -26,6 +26,7 @@ namespace VnaTests
     {
         private readonly ISystemControl sysCtrl;
         private readonly MenuController menus;
+        private readonly TableDialogController tables;
         private readonly IChannel channel;
         private readonly ITrace trace;
         private readonly string previous = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
@@ -47,7 +48,7 @@ namespace VnaTests
             display.SystemControl = sysCtrl;
             display.DisplayChannels = new AC_DisplayControl.VnaDisplayControl();
             display.Init(sysCtrl.Configuration.MaxChannelAvailable);
-            var tables = new TableDialogController(factory);
+            tables = new TableDialogController(factory);
             tables.DisplayController = display;
             tables.Channels = channels;
             tables.TableControl = new TableController(factory);
@@ -151,6 +152,56 @@ namespace VnaTests
         }
 
         [Fact]
+        public void MarkerSearchInPhaseFormatFindsTheLargestPhase()
+        {
+            // S11's phase steps -18 degrees a point, wrapped: the points differ, unlike its magnitude.
+            trace.GraphType = MTEnum.GraphTypeEnum.Phase;
+            try
+            {
+                sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
+                for (int i = 0; i < 100 && !(trace.FinalData.Count == 101 && trace.FinalData.RealValues.Max() > 100f); i++)
+                    System.Threading.Thread.Sleep(100);
+                sysCtrl.HoldSetup[channel.ChannelNumber].HoldChannel();
+                System.Threading.Thread.Sleep(500);
+                var data = trace.FinalData.RealValues;
+                var m1 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE");
+                Click("MarkerMenu", m1);
+                Type(m1, 2e9);
+                IMarker marker = trace.MarkerCollection[MTEnum.MarkerEnum.Mkr1];
+                Click("MarkerSearchMenu", Item<ToolStripItem>("MarkerSearchMenu", "maxSearchSelection"));
+                Assert.Equal(data.IndexOf(data.Max()), marker.MarkerDataPointValue);
+                Assert.InRange(marker.UpperMarkerValue, data.Max() - 0.01f, data.Max() + 0.01f);
+            }
+            finally
+            {
+                trace.GraphType = MTEnum.GraphTypeEnum.LogMag;
+            }
+        }
+
+        [Fact]
+        public void LimitTableCellEditReachesTheSegment()
+        {
+            ILimitController limits = trace.LimitController;
+            try
+            {
+                Click("EditLimitLineMenu", Item<ToolStripItem>("EditLimitLineMenu", "addLimitFunc"));
+                var table = (Control)tables.TableControl["LimitLineTable"];
+                table.Visible = true;
+                var grid = (DataGridView)table.Controls.Find("limitLineDataGridView", true).Single();
+                int row = limits.LimitCollection.Count - 1;
+                // Entering a Begin Response cell keeps it current for the entry typed into it.
+                grid.CurrentCell = grid.Rows[row].Cells[4];
+                Assert.Equal(4, grid.CurrentCell.ColumnIndex);
+                grid.CurrentCell.Value = "-30";
+                Assert.Equal(-30f, limits.LimitCollection[row].Y1);
+            }
+            finally
+            {
+                limits.ClearAll();
+            }
+        }
+
+        [Fact]
         public void MarkerFunctionSoftKeysGiveTheSweepTheMarkersFrequency()
         {
             var sweep = channel.CurrentApplication.LinearFrequencySweep.Frequency;
@@ -187,7 +238,7 @@ namespace VnaTests
             {
                 Click("EditLimitLineMenu", Item<ToolStripItem>("EditLimitLineMenu", "addLimitFunc"));
                 ILimitSegment segment = limits.LimitCollection[limits.LimitCollection.Count - 1];
-                segment.TestType = MTEnum.LimitTestType.Upper;
+                // The added segment keeps its own type, Max: the upper limit test.
                 segment.Y1 = segment.Y2 = -30f;
                 channel.CurrentApplication.Commit();
                 var test = Item<ToggleRMenuItem>("LimitMenu", "limitTestTO");

@@ -149,6 +149,29 @@ namespace VnaTests
         }
 
         [Fact]
+        public void DisplayMenuNamesTheActiveTracesFormat()
+        {
+            DisplayController display;
+            MenuController menus = Menus(out display);
+            ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
+            try
+            {
+                trace.GraphType = MTEnum.GraphTypeEnum.LinearPolar;
+                Control menu = (Control)menus["DisplayMenu"];
+                menu.Visible = false;
+                menu.Visible = true;
+                var format = (SelectionRMenuItem)Strips(menu).First(x => x.Items.ContainsKey("formatSubSel")).Items["formatSubSel"];
+                Assert.Equal("Linear Polar", format.Selection);
+                trace.GraphType = MTEnum.GraphTypeEnum.Imag;
+                Assert.Equal("Imaginary", format.Selection);
+            }
+            finally
+            {
+                trace.GraphType = MTEnum.GraphTypeEnum.LogMag;
+            }
+        }
+
+        [Fact]
         public void PhaseFormatOfS11FollowsTheReceiversPhase()
         {
             Check(trace => trace.GraphType = MTEnum.GraphTypeEnum.Phase, i => Wrap(-18.0 * i), 0.05);
