@@ -185,6 +185,7 @@ namespace AC_DisplayControl
     public class DisplayTraceCollection : ITraceCollection
     {
         private readonly List<Trace> traces = new List<Trace>();
+        private readonly List<Trace> made = new List<Trace>();
 
         private readonly IChannel channel;
 
@@ -214,7 +215,12 @@ namespace AC_DisplayControl
         /// <summary>Adds or drops traces at the end so that the collection holds count traces.</summary>
         internal void SetCount(int count)
         {
-            while (traces.Count < count) traces.Add(new Trace((MTEnum.TraceEnum)traces.Count) { ChannelController = channel });
+            // A trace shown again is the one shown before (its trace control still writes to it).
+            while (traces.Count < count)
+            {
+                if (made.Count == traces.Count) made.Add(new Trace((MTEnum.TraceEnum)traces.Count) { ChannelController = channel });
+                traces.Add(made[traces.Count]);
+            }
             if (traces.Count > count) traces.RemoveRange(count, traces.Count - count);
             if ((int)ActiveTraceNum >= count) ActiveTraceNum = MTEnum.TraceEnum.Tr1;
         }

@@ -1611,6 +1611,10 @@ namespace SolriFen.DisplayComponents
                         }
                         largestTraceId = value;
                         displayChannel.LargestTraceNumber = largestTraceId;
+                        // Traces shown for the first time get their trace controls, as the first
+                        // ones got theirs in InitializeTraceControl.
+                        for (int i = TraceController == null ? int.MaxValue : TraceController.Count; i < TraceCollection.Count; i++)
+                            AddTraceControl((MTEnum.TraceEnum)i);
                     }
                 }
                 catch (Exception ex)
@@ -1937,6 +1941,26 @@ namespace SolriFen.DisplayComponents
             }
         }
 
+        private void AddTraceControl(MTEnum.TraceEnum i)
+        {
+            // One trace control is created for every display trace, paired with the
+            // application trace of the same index.
+            TraceControl tc = new TraceControl(i, this, m_objectFactory);
+            tc.DisplayTrace = TraceCollection[i];
+            tc.MTTrace = MTChannel.CurrentApplication.TraceCollection[i];
+            // Trace data and limits are bound directly to the middle tier's final data
+            // only when the UseFinalData setting is on.
+            if (SolriFen.Properties.Settings.Default.UseFinalData)
+            {
+                tc.DisplayTrace.TraceData = tc.MTTrace.FinalData;
+                tc.DisplayTrace.LimitController = tc.MTTrace.LimitController;
+            }
+
+            tc.CreateTraceInfo();
+            tc.InitDisplayTrace();
+            TraceController.TraceControls.Add(tc);
+        }
+
         /// <summary>
         /// Initialized TraceControl
         /// Make sure DisplayChannel is attahced to MTChannel before calling this method
@@ -1954,22 +1978,7 @@ namespace SolriFen.DisplayComponents
                 for (MTEnum.TraceEnum i = MTEnum.TraceEnum.Trace1;
                                       i < (MTEnum.TraceEnum)TraceCollection.Count; ++i)
                 {
-                    // One trace control is created for every display trace, paired with the
-                    // application trace of the same index.
-                    TraceControl tc = new TraceControl(i, this, m_objectFactory);
-                    tc.DisplayTrace = TraceCollection[i];
-                    tc.MTTrace = MTChannel.CurrentApplication.TraceCollection[i];
-                    // Trace data and limits are bound directly to the middle tier's final data
-                    // only when the UseFinalData setting is on.
-                    if (SolriFen.Properties.Settings.Default.UseFinalData)
-                    {
-                        tc.DisplayTrace.TraceData = tc.MTTrace.FinalData;
-                        tc.DisplayTrace.LimitController = tc.MTTrace.LimitController;
-                    }
-                    
-                    tc.CreateTraceInfo();
-                    tc.InitDisplayTrace();
-                    TraceController.TraceControls.Add(tc);
+                    AddTraceControl(i);
                 }
 
                 TraceController.DisplayTraceCollection = TraceCollection;
