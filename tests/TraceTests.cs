@@ -172,6 +172,28 @@ namespace VnaTests
         }
 
         [Fact]
+        public void TraceLayoutShowsEachTraceInItsPane()
+        {
+            DisplayController display;
+            MenuController menus = Menus(out display);
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            int traces = app.TraceCollection.NumberOfDisplayTrace;
+            try
+            {
+                app.TraceCollection.NumberOfDisplayTrace = 3;
+                Click((Control)menus["TraceLayoutMenu"], "R1C3Selection");
+                var channel = (AC_DisplayControl.ChannelControl)display.DisplayControls[0].DisplayChannel;
+                Assert.Equal(3, channel.TracePanes().Length);
+                Assert.Equal(new[] { "Tr1", "Tr2", "Tr3" }, Enumerable.Range(0, 3).Select(i => channel.TraceCollection[i].TraceName));
+            }
+            finally
+            {
+                app.SubChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.R1C1;
+                app.TraceCollection.NumberOfDisplayTrace = traces;
+            }
+        }
+
+        [Fact]
         public void PhaseFormatOfS11FollowsTheReceiversPhase()
         {
             Check(trace => trace.GraphType = MTEnum.GraphTypeEnum.Phase, i => Wrap(-18.0 * i), 0.05);
