@@ -123,44 +123,44 @@ namespace SolriFen.MenuComponents.Menus
         
         /// <summary>
         /// Any type not listed falls back to "LogMag". The four polar types share one label, and so
-        /// do each group of three Smith types.
+        /// do the four Smith admittance and the four Smith impedance types.
         /// </summary>
         private string GetProperGraphLabel(MTEnum.GraphTypeEnum type)
         {
             string res = "LogMag";
             switch (type)
             {
-                case MTEnum.GraphTypeEnum.AmplitudeAmplitude:
+                case MTEnum.GraphTypeEnum.AmAm:
                     res = "Am-Am";
                     break;
-                case MTEnum.GraphTypeEnum.AmplitudePhase:
+                case MTEnum.GraphTypeEnum.AmPm:
                     res = "Am-Pm";
                     break;
                 case MTEnum.GraphTypeEnum.GroupDelay:
                     res = "Grp.Delay";
                     break;
-                case MTEnum.GraphTypeEnum.Imaginary:
+                case MTEnum.GraphTypeEnum.Imag:
                     res = "Imag";
                     break;
-                case MTEnum.GraphTypeEnum.LinearMagnitude:
+                case MTEnum.GraphTypeEnum.LinMag:
                     res = "LinMag";
                     break;
-                case MTEnum.GraphTypeEnum.LinearMagnitude_Phase:
+                case MTEnum.GraphTypeEnum.LinMagAndPhase:
                     res = "LinMag+Phase";
                     break;
-                case MTEnum.GraphTypeEnum.LogMagnitude:
+                case MTEnum.GraphTypeEnum.LogMag:
                     res = "LogMag";
                     break;
-                case MTEnum.GraphTypeEnum.LogMagnitude_Phase:
+                case MTEnum.GraphTypeEnum.LogMagAndPhase:
                     res = "LogMag+Phase";
                     break;
                 case MTEnum.GraphTypeEnum.Phase:
                     res = "Phase";
                     break;
-                case MTEnum.GraphTypeEnum.PolarImpedanceRad:
-                case MTEnum.GraphTypeEnum.PolarImpedanceRlIm:
-                case MTEnum.GraphTypeEnum.PolarLinMagnitude_Phase:
-                case MTEnum.GraphTypeEnum.PolarLogMagnitude_Phase:
+                case MTEnum.GraphTypeEnum.LinearPolar:
+                case MTEnum.GraphTypeEnum.LinearPolarRealImag:
+                case MTEnum.GraphTypeEnum.LogPolar:
+                case MTEnum.GraphTypeEnum.LogPolarRealImag:
                     res = "Polar";
                     break;
                 case MTEnum.GraphTypeEnum.PowerIn:
@@ -172,17 +172,19 @@ namespace SolriFen.MenuComponents.Menus
                 case MTEnum.GraphTypeEnum.Real:
                     res = "Real";
                     break;
-                case MTEnum.GraphTypeEnum.RealImaginary:
+                case MTEnum.GraphTypeEnum.RealAndImag:
                     res = "Real+Imag";
                     break;
                 case MTEnum.GraphTypeEnum.SmithAdmittance:
-                case MTEnum.GraphTypeEnum.SmithAdmittanceForLoad:
-                case MTEnum.GraphTypeEnum.SmithAdmittanceForLoadPhaseToGnd:
+                case MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
+                case MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
+                case MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
                     res = "Smith Admitt.";
                     break;
                 case MTEnum.GraphTypeEnum.SmithImpedance:
-                case MTEnum.GraphTypeEnum.SmithImpedanceForLoad:
-                case MTEnum.GraphTypeEnum.SmithImpedanceForLoadPhaseToGnd:
+                case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                case MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
                     res = "Smith Imped.";
                     break;
                 case MTEnum.GraphTypeEnum.Swr:
