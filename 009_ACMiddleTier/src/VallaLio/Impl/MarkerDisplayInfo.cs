@@ -20,13 +20,14 @@ namespace AC_MiddleTier.Impl
             ParentMrkr = parent;
             m_ValleNor = enumValleNor;
             // Eight- and four-marker models show only the trace number; every other model prefixes
-            // the channel number as well.
+            // the channel number as well. The trace is Tr1..Tr16 by number: the trace enum's other
+            // spellings share its values, so its name is not one of them for sure.
             if (m_ValleNor == MTEnum.ValleNor.NIVNAEightMarkerModel)
-                chanTraceString = ParentMrkr.Parent.TraceNum.ToString() + " ";
+                chanTraceString = "Tr" + ((int)ParentMrkr.Parent.TraceNum + 1) + " ";
             else if (m_ValleNor == MTEnum.ValleNor.NIVNAFourMarkerModel)
-                chanTraceString = ParentMrkr.Parent.TraceNum.ToString() + " ";
+                chanTraceString = "Tr" + ((int)ParentMrkr.Parent.TraceNum + 1) + " ";
             else
-                chanTraceString = ParentMrkr.Parent.ChanNum.ToString() + " " + ParentMrkr.Parent.TraceNum.ToString() + " ";
+                chanTraceString = ParentMrkr.Parent.ChanNum.ToString() + " " + "Tr" + ((int)ParentMrkr.Parent.TraceNum + 1) + " ";
             string mrkrNum = HelperFunctions.GetMarkerNumString(ParentMrkr.MarkerNum);
             // The padding after the colon is part of the column layout in the table line; the
             // reference label uses one fewer space to absorb the "-R" suffix.
