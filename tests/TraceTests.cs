@@ -194,6 +194,27 @@ namespace VnaTests
         }
 
         [Fact]
+        public void SmoothingAveragesS11OverItsAperture()
+        {
+            // 10 % of 101 points: 10 points, five either side (fewer at the ends); S11 turns
+            // -18 degrees a point, so the mean of n points has 0.1 sin(9n)/(n sin 9) magnitude.
+            Func<int, double> expected = i =>
+            {
+                int n = 2 * Math.Min(5, Math.Min(i, 100 - i)) + 1;
+                return 20 * Math.Log10(0.1 * Math.Abs(Math.Sin(n * 9 * Math.PI / 180) / (n * Math.Sin(9 * Math.PI / 180))));
+            };
+            ITrace smoothed = null;
+            try
+            {
+                Check(trace => { smoothed = trace; trace.Smoothing.Percentage = 10; trace.Smoothing.IsOn = true; }, expected, 0.05);
+            }
+            finally
+            {
+                smoothed.Smoothing.IsOn = false;
+            }
+        }
+
+        [Fact]
         public void PhaseFormatOfS11FollowsTheReceiversPhase()
         {
             Check(trace => trace.GraphType = MTEnum.GraphTypeEnum.Phase, i => Wrap(-18.0 * i), 0.05);
