@@ -149,6 +149,72 @@ namespace VnaTests
         }
 
         [Fact]
+        public void DisplayMenuNamesTheActiveTracesFormat()
+        {
+            DisplayController display;
+            MenuController menus = Menus(out display);
+            ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
+            try
+            {
+                trace.GraphType = MTEnum.GraphTypeEnum.LinearPolar;
+                Control menu = (Control)menus["DisplayMenu"];
+                menu.Visible = false;
+                menu.Visible = true;
+                var format = (SelectionRMenuItem)Strips(menu).First(x => x.Items.ContainsKey("formatSubSel")).Items["formatSubSel"];
+                Assert.Equal("Linear Polar", format.Selection);
+                trace.GraphType = MTEnum.GraphTypeEnum.Imag;
+                Assert.Equal("Imaginary", format.Selection);
+            }
+            finally
+            {
+                trace.GraphType = MTEnum.GraphTypeEnum.LogMag;
+            }
+        }
+
+        [Fact]
+        public void TraceLayoutShowsEachTraceInItsPane()
+        {
+            DisplayController display;
+            MenuController menus = Menus(out display);
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            int traces = app.TraceCollection.NumberOfDisplayTrace;
+            try
+            {
+                app.TraceCollection.NumberOfDisplayTrace = 3;
+                Click((Control)menus["TraceLayoutMenu"], "R1C3Selection");
+                var channel = (AC_DisplayControl.ChannelControl)display.DisplayControls[0].DisplayChannel;
+                Assert.Equal(3, channel.TracePanes().Length);
+                Assert.Equal(new[] { "Tr1", "Tr2", "Tr3" }, Enumerable.Range(0, 3).Select(i => channel.TraceCollection[i].TraceName));
+            }
+            finally
+            {
+                app.SubChannelLayout = MTEnum.ChannelSubChannelLayoutEnum.R1C1;
+                app.TraceCollection.NumberOfDisplayTrace = traces;
+            }
+        }
+
+        [Fact]
+        public void SmoothingAveragesS11OverItsAperture()
+        {
+            // 10 % of 101 points: 10 points, five either side (fewer at the ends); S11 turns
+            // -18 degrees a point, so the mean of n points has 0.1 sin(9n)/(n sin 9) magnitude.
+            Func<int, double> expected = i =>
+            {
+                int n = 2 * Math.Min(5, Math.Min(i, 100 - i)) + 1;
+                return 20 * Math.Log10(0.1 * Math.Abs(Math.Sin(n * 9 * Math.PI / 180) / (n * Math.Sin(9 * Math.PI / 180))));
+            };
+            ITrace smoothed = null;
+            try
+            {
+                Check(trace => { smoothed = trace; trace.Smoothing.Percentage = 10; trace.Smoothing.IsOn = true; }, expected, 0.05);
+            }
+            finally
+            {
+                smoothed.Smoothing.IsOn = false;
+            }
+        }
+
+        [Fact]
         public void PhaseFormatOfS11FollowsTheReceiversPhase()
         {
             Check(trace => trace.GraphType = MTEnum.GraphTypeEnum.Phase, i => Wrap(-18.0 * i), 0.05);
