@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.VNAException;
@@ -54,7 +55,8 @@ namespace VnaTests
             Assert.Equal(201, app.LinearFrequencySweep.Frequency.NumPoints);
             Assert.Equal(MTEnum.SweepTypeEnum.LinearFrequencySweep, app.SweepType);
             Assert.Equal(10, sysCtrl.ChannelCollection[MTEnum.ChannelEnum.Channel2].NumberOfDivision);
-            Assert.True(File.Exists(IntMTConstants.PresetSetupFilePath));
+            // The event log says why, where the preset's save failed.
+            Assert.True(File.Exists(IntMTConstants.PresetSetupFilePath), string.Join("\n", Directory.GetFiles(store, "*.log", SearchOption.AllDirectories).Select(File.ReadAllText)));
         }
 
         [Fact]
