@@ -101,5 +101,37 @@ namespace VnaTests
             foreach (string line in data)
                 Assert.InRange(double.Parse(line.Split(',')[2], System.Globalization.CultureInfo.InvariantCulture), -20.01, -19.99);
         }
+
+        [Fact]
+        public void CsvSaveHoldsThePolarS11()
+        {
+            sysCtrl.StartSystem();
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            var sweep = app.LinearFrequencySweep.Frequency;
+            sweep.ConfigureStartStopFreq(1e9, 3e9);
+            sweep.NumPoints = 101;
+            sysCtrl.InitializationPhase = false;
+            app.Commit();
+            ITrace trace = app.TraceCollection.ActiveTrace;
+            trace.GraphType = MTEnum.GraphTypeEnum.LinearPolar;
+            try
+            {
+                for (int i = 0; i < 100 && trace.InOutData.Count != 101; i++)
+                    System.Threading.Thread.Sleep(100);
+                string file = Path.Combine(folder, "polar.csv");
+                app.SaveTXTFile(file, MTEnum.TXTformat.CSV);
+                string[] lines = File.ReadAllLines(file);
+                Assert.Contains(lines, l => l.Contains("POLAR.LIN.PHASE"));
+                string[] data = Array.FindAll(lines, l => l.Length > 0 && char.IsDigit(l[0]));
+                Assert.Equal(101, data.Length);
+                // Point, frequency, then the S11 trace's linear magnitude and phase.
+                foreach (string line in data)
+                    Assert.InRange(double.Parse(line.Split(',')[2], System.Globalization.CultureInfo.InvariantCulture), 0.0999, 0.1001);
+            }
+            finally
+            {
+                trace.GraphType = MTEnum.GraphTypeEnum.LogMag;
+            }
+        }
     }
 }

@@ -123,7 +123,7 @@ namespace AC_MiddleTier.Impl
                     dither = GraphDither.First;
                     break;
                 // Both polar linear types produce the same columns and label.
-                case GraphTypeEnum.PolarLinMag:
+                case GraphTypeEnum.LinearPolar:
                 case GraphTypeEnum.PolarLinPhase:
                     numelements = 2;
                     firstpad = 14;
@@ -136,7 +136,7 @@ namespace AC_MiddleTier.Impl
                     dither = GraphDither.Both;
                     break;
                 // Both polar log types produce the same columns and label.
-                case GraphTypeEnum.PolarLogMag:
+                case GraphTypeEnum.LogPolar:
                 case GraphTypeEnum.PolarLogPhase:
                     numelements = 2;
                     firstpad = 14;

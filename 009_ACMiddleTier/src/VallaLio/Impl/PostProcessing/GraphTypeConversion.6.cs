@@ -1021,6 +1021,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                 lowerValue = dataBuff.ImagValue[(int)index];
                                 break;
 
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPhase:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
                                 upperValue = GetLinMagValue(index, dataBuff, useMemData);
@@ -1028,6 +1029,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                                 break;
 
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolar:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPhase:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
                                 upperValue = GetLogMagValue(index, dataBuff, useMemData);
