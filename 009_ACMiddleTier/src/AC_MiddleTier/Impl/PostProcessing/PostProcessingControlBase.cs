@@ -231,7 +231,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         {
             AddToProcessQueue();
             if (regenerateFromZero)
-                this.ActionClass.LocalAction.SetOn(ActionBitField.Flag.RegeneratePCFromZero);
+                this.ActionClass.ActionFlag.SetOn(ActionBitField.Flag.RegeneratePCFromZero);
         }
     }
 }
