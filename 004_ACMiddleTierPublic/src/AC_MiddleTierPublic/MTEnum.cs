@@ -643,7 +643,7 @@ namespace AC_MiddleTierPublic
             STANDARD = Standard,
             MODULAR = Modular,
             MULTIPLESOURCE = MultipleSource,
-            Normal = NORMAL,
+            Normal = Standard,
             Simultaneous = SIMULTANEOUS,
             MULT_SOURCE = MultSource,
             NONE = None,
