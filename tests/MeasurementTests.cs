@@ -30,5 +30,37 @@ namespace VnaTests
             Assert.ThrowsAny<Exception>(() => app.AppConfigType = MTEnum.AppConfigType.MultipleSource);
             Assert.Equal(MTEnum.AppConfigType.Standard, app.AppConfigType);
         }
+
+        [Fact]
+        public void ReferencePlanePhaseOffsetTurnsTheS11Phase()
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            app.Commit();
+            ITrace trace = app.TraceCollection.ActiveTrace;
+            for (int i = 0; i < 100 && trace.InOutData.Count == 0; i++)
+                System.Threading.Thread.Sleep(100);
+            System.Threading.Thread.Sleep(500);
+            double before = Math.Atan2(trace.InOutData[0].Imag, trace.InOutData[0].Real) * 180 / Math.PI;
+            // The Measurement > Reference Plane menu's Phase Offset entry for port 1; S11 turns by it twice (there and back).
+            app.ReferencePlane.ReferencePortCollection[MTEnum.PortNumberEnum.Port1].PhaseOffset = 45f;
+            app.Commit();
+            try
+            {
+                double turned = 0;
+                for (int i = 0; i < 50 && Math.Abs(turned - 90) > 0.1; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    turned = (Math.Atan2(trace.InOutData[0].Imag, trace.InOutData[0].Real) * 180 / Math.PI - before + 360) % 360;
+                }
+                Assert.InRange(turned, 89.9, 90.1);
+            }
+            finally
+            {
+                app.ReferencePlane.ReferencePortCollection[MTEnum.PortNumberEnum.Port1].PhaseOffset = 0f;
+                app.Commit();
+            }
+        }
     }
 }

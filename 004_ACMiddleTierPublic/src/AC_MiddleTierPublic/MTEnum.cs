@@ -11463,16 +11463,18 @@ namespace AC_MiddleTierPublic
         {
 	        ImpedTransRefPlane, 
             RefPlaneImpedTransform,
-            PostProcO1 = 2,
-            ERROR_CORRECTION,
-            ImpTransBeforeRef,
-            Imped2RefPlaneTransform,
-            RefPlane2ImpedTransform,
-            SParamFirst,
-            ImpedanceTransformation,
-            PostProcO2,
-            RefBeforeImpTrans,
-            ReferencePlane,
+            // The other names of the two orders: the block named last in a pair, or the
+            // ordinal, runs after the other (SParamFirst and ERROR_CORRECTION are the default).
+            PostProcO1 = ImpedTransRefPlane,
+            ERROR_CORRECTION = ImpedTransRefPlane,
+            ImpTransBeforeRef = ImpedTransRefPlane,
+            Imped2RefPlaneTransform = ImpedTransRefPlane,
+            RefPlane2ImpedTransform = RefPlaneImpedTransform,
+            SParamFirst = ImpedTransRefPlane,
+            ImpedanceTransformation = RefPlaneImpedTransform,
+            PostProcO2 = RefPlaneImpedTransform,
+            RefBeforeImpTrans = RefPlaneImpedTransform,
+            ReferencePlane = ImpedTransRefPlane,
         };
 
         public enum PowerCalType

@@ -53,6 +53,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         public ReferencePlane(IIActionClass action)
             : base(action)
         {
+            base.IsOn = true;
         }
 
         protected ReferencePlane(SerializationInfo info, StreamingContext context)
@@ -259,10 +260,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
             get { return ChannelComponents.TraceCollection; }
         }
 
-        /// <summary>Preset: coax air line, port selection, all ports and traces cleared, off.</summary>
+        /// <summary>Preset: coax air line, port selection, all ports and traces cleared (no rotation), on.</summary>
         internal void SetToDefault()
         {
-            base.IsOn = false;
+            base.IsOn = true;
             dielectricType = DielectricEnum.Air;
             otherValue = DEFAULT_DIELECTRIC;
             lineType = LineType.Coaxial;
@@ -416,23 +417,24 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 CallRotationSet();
                 rot = rotation;
             }
-            int ports = Math.Min(rot.Length, 4);
-            for (int i = 0; i < ports; i++)
+            // Each shown S-parameter measured in this pass (its driving port is the current one)
+            // is rotated once in its post-processed table.
+            HashSet<List<FloatComplex>> done = new HashSet<List<FloatComplex>>();
+            foreach (ITrace trace in TraceCollection)
             {
-                for (int j = 0; j < ports; j++)
+                SParameter sp = trace.IsDisplay ? trace.Response as SParameter : null;
+                if (sp == null || sp.DrivingPort != ProcessingParams.CurrentDrivingPort || sp.PostProcessDataInterface == null)
+                    continue;
+                string name = sp.ParamName.ToString();
+                int i = name[1] - '1', j = name[2] - '1';
+                List<FloatComplex> buf = sp.PostProcessDataInterface.DataBuffer;
+                if (i < 0 || j < 0 || i >= rot.Length || j >= rot.Length || buf == null || !done.Add(buf))
+                    continue;
+                int last = Math.Min(StopProcessIndex, Math.Min(buf.Count, rot[i].Length) - 1);
+                for (int k = Math.Max(0, StartProcessIndex); k <= last; k++)
                 {
-                    SparamTableEnum key;
-                    if (!Enum.TryParse("S" + (i + 1) + (j + 1) + "P", out key))
-                        continue;
-                    List<FloatComplex> buf = ChannelComponents.SparamData[key].DataBuffer;
-                    if (buf == null)
-                        continue;
-                    int last = Math.Min(StopProcessIndex, Math.Min(buf.Count, rot[i].Length) - 1);
-                    for (int k = Math.Max(0, StartProcessIndex); k <= last; k++)
-                    {
-                        Complex v = new Complex(buf[k].Real, buf[k].Imag) * rot[i][k] * rot[j][k];
-                        buf[k] = new FloatComplex((float)v.Real, (float)v.Imaginary);
-                    }
+                    Complex v = new Complex(buf[k].Real, buf[k].Imag) * rot[i][k] * rot[j][k];
+                    buf[k] = new FloatComplex((float)v.Real, (float)v.Imaginary);
                 }
             }
         }

@@ -35,7 +35,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
             if (this.parentTrace == null || this.parentTrace.Response == null)
                 return;
 
-            List<FloatComplex> source = this.parentTrace.Response.DataBuffer;
+            // An S-parameter's corrected data is its post-processed table (its DataBuffer is the raw one).
+            SParameter sParameter = this.parentTrace.Response as SParameter;
+            List<FloatComplex> source = sParameter != null ? sParameter.PostProcessDataInterface.DataBuffer : this.parentTrace.Response.DataBuffer;
             List<FloatComplex> target = this.parentTrace.InOutData;
             if (source == null || target == null)
                 return;
