@@ -158,7 +158,7 @@ namespace AC_MiddleTierPublic.Utilities
             OSValue,
             PICO,
             Pecless,
-            PhaseOffset,
+            PhaseOffset = AngleUnit,
             Points,
             RETURN,
             RLTerm,

@@ -425,8 +425,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 SParameter sp = trace.IsDisplay ? trace.Response as SParameter : null;
                 if (sp == null || sp.DrivingPort != ProcessingParams.CurrentDrivingPort || sp.PostProcessDataInterface == null)
                     continue;
-                string name = sp.ParamName.ToString();
-                int i = name[1] - '1', j = name[2] - '1';
+                // The measured port is the numerator's receiver (b1 .. b4), the other the driving port.
+                int i = Array.IndexOf(new[] { ParamDefEnum.B1, ParamDefEnum.B2, ParamDefEnum.B3, ParamDefEnum.B4 }, sp.Numerator);
+                int j = (int)sp.DrivingPort;
                 List<FloatComplex> buf = sp.PostProcessDataInterface.DataBuffer;
                 if (i < 0 || j < 0 || i >= rot.Length || j >= rot.Length || buf == null || !done.Add(buf))
                     continue;
