@@ -166,7 +166,7 @@ namespace AC_MiddleTierPublic.Utilities
             ReflectionCoefficient,
             SecDelay,
             Significand,
-            Sweep,
+            Sweep = TimeUnit,
             SwrTerm,
             TENTOTHENINTH,
             TERM_T_MILLI,
