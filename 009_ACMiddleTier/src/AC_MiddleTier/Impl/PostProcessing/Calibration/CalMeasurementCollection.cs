@@ -16,9 +16,9 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     }
 
     /// <summary>
-    /// The completion states of one measurement type, one entry per cal port of the channel:
-    /// every single port and every port pair up to numPorts, all not done at the start, so
-    /// lookups by any port or pair of the channel find their key.
+    /// The completion states of one measurement type: every single port and every port pair of
+    /// the four ports an external test set gives (more if numPorts says so), all not done at the
+    /// start; the perform menus (thru update, isolation, hybrid) read all six pairs on any model.
     /// </summary>
     [Serializable]
     internal class CalMeasurementCollection : ICalMeasurementCollection
@@ -29,6 +29,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         public CalMeasurementCollection(CalMeasurementType type, int numPorts)
         {
             this.type = type;
+            numPorts = Math.Max(numPorts, AC_MiddleTierPublic.MTConstants.MaxPortsAvailableWithExtTestSetIntVal);
             for (int i = 1; i <= numPorts; i++)
             {
                 AddPort((CalPort)(i - 1), "Port" + i);
