@@ -76,27 +76,27 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         public bool useAutoSense
         {
             get { return m_useAutoSense; }
-            set { m_useAutoSense = value; RaiseChanged(useAutoSenseEvent); }
+            set { SetAndRaise(ref m_useAutoSense, value, useAutoSenseEvent); }
         }
         public bool ACBoxBackwards
         {
             get { return m_ACBoxBackwards; }
-            set { m_ACBoxBackwards = value; RaiseChanged(ACBoxBackwardsEvent); }
+            set { SetAndRaise(ref m_ACBoxBackwards, value, ACBoxBackwardsEvent); }
         }
         public bool AdapterToLeft
         {
             get { return m_AdapterToLeft; }
-            set { m_AdapterToLeft = value; RaiseChanged(AdapterToLeftEvent); }
+            set { SetAndRaise(ref m_AdapterToLeft, value, AdapterToLeftEvent); }
         }
         public bool useTrueThru
         {
             get { return m_useTrueThru; }
-            set { m_useTrueThru = value; RaiseChanged(useTrueThruEvent); }
+            set { SetAndRaise(ref m_useTrueThru, value, useTrueThruEvent); }
         }
         public bool isAdapterRemoval
         {
             get { return m_isAdapterRemoval; }
-            set { m_isAdapterRemoval = value; RaiseChanged(isAdapterRemovalEvent); }
+            set { SetAndRaise(ref m_isAdapterRemoval, value, isAdapterRemovalEvent); }
         }
         public double adapterLength
         {
@@ -186,12 +186,23 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             acSwitches.SerialClose();
         }
 
-        private void RaiseChanged(EventHandler handler)
+        private void RaiseChanged(EventHandler handler, EventArgs args = null)
         {
             if (handler != null)
             {
-                handler(this, EventArgs.Empty);
+                handler(this, args ?? EventArgs.Empty);
             }
+        }
+
+        // An on/off setting tells its change with the new value in ThreeParamEventArgs<bool>, as the
+        // AutoCal menus read it; the menus set these settings from their own handlers, so only a
+        // change is told.
+        private void SetAndRaise(ref bool field, bool value, EventHandler handler)
+        {
+            if (field == value)
+                return;
+            field = value;
+            RaiseChanged(handler, new ThreeParamEventArgs<bool>(value));
         }
         #endregion
 
