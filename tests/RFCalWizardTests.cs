@@ -163,5 +163,18 @@ namespace VnaTests
                 cal.SetToDefault();
             }
         }
+
+        // The thru update, isolation and hybrid menus read all six port pairs of the completed table
+        // on this two-port model too (KeyNotFound 'ET31' when it held only 1, 2 and 1-2).
+        [Fact]
+        public void CompletedTableHoldsEveryPortPairForThePerformMenus()
+        {
+            sysCtrl.StartSystem();
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            cal.CalType = MTEnum.CalType.TwoPort;
+            foreach (MTEnum.CalPort pair in new[] { MTEnum.CalPort.Port12, MTEnum.CalPort.Port13, MTEnum.CalPort.Port14,
+                                                    MTEnum.CalPort.Port23, MTEnum.CalPort.Port24, MTEnum.CalPort.Port34 })
+                Assert.False(cal.MeasurementsCompletedTable[MTEnum.CalMeasurementType.CAL_MEAS_ISOLATION].Measurement[pair].IsDone, pair.ToString());
+        }
 }
 }
