@@ -179,6 +179,31 @@ namespace VnaTests
         }
 
         [Fact]
+        public void MarkerReadoutInLinearPolarShowsMagnitudeAndPhase()
+        {
+            // The power-up format of S11: the readout is its linear magnitude 0.1 and its phase.
+            trace.GraphType = MTEnum.GraphTypeEnum.LinearPolar;
+            try
+            {
+                sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
+                for (int i = 0; i < 100 && !(trace.FinalData.Count == 101 && trace.FinalData.RealValues.TrueForAll(v => Math.Abs(v - 0.1f) < 0.001f)); i++)
+                    System.Threading.Thread.Sleep(100);
+                sysCtrl.HoldSetup[channel.ChannelNumber].HoldChannel();
+                var m1 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE");
+                Click("MarkerMenu", m1);
+                Type(m1, 2e9);
+                IMarker marker = trace.MarkerCollection[MTEnum.MarkerEnum.Mkr1];
+                Assert.InRange(marker.UpperMarkerValue, 0.099f, 0.101f);
+                Assert.Matches(@"^(99\.9\d*|100) m$", marker.MarkerDisplayInfo.UpperReadoutString);
+                Assert.Equal(marker.LowerMarkerValue.ToString("0.##") + "°", marker.MarkerDisplayInfo.LowerReadoutString);
+            }
+            finally
+            {
+                trace.GraphType = MTEnum.GraphTypeEnum.LogMag;
+            }
+        }
+
+        [Fact]
         public void LimitTableCellEditReachesTheSegment()
         {
             ILimitController limits = trace.LimitController;

@@ -146,8 +146,9 @@ namespace AC_MiddleTierPublic.Utilities
             Loss,
             MARKER_TYPE,
             MHz,
-            MagRef,
-            ManualLeveling,
+            /// <summary>The reflection magnitude of the circular readouts: unitless, as Mag.</summary>
+            MagRef = UnitLessUnit,
+            ManualLeveling = 150,
             NO_NUMBERS_ENTRY,
             NO_TERM_ENTRY,
             NS,

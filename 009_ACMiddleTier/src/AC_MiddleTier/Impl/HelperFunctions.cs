@@ -856,6 +856,18 @@ namespace AC_MiddleTier.Impl
             TerminatorType tmType = TerminatorType.Mag;
             switch (graphType)
             {
+                case MTEnum.GraphTypeEnum.LogMag:
+                    tmType = TerminatorType.PowerUnit;
+                    break;
+                case MTEnum.GraphTypeEnum.Phase:
+                    tmType = TerminatorType.Phase;
+                    break;
+                case MTEnum.GraphTypeEnum.GroupDelay:
+                    tmType = TerminatorType.TimeUnit;
+                    break;
+                case MTEnum.GraphTypeEnum.Imag:
+                    useUpper = false;
+                    break;
                 case MTEnum.GraphTypeEnum.CircularRLIN:
                 case MTEnum.GraphTypeEnum.CircularRLOG:
                     tmType = TerminatorType.MagLin;
@@ -913,6 +925,7 @@ namespace AC_MiddleTier.Impl
                 case MTEnum.GraphTypeEnum.RectangularPhase:case MTEnum.GraphTypeEnum.CircularRQ:
                 case MTEnum.GraphTypeEnum.CircularPAEPct:case MTEnum.GraphTypeEnum.CircularRSmith:
                 case MTEnum.GraphTypeEnum.CircularJHat:case MTEnum.GraphTypeEnum.CircularKCStar:
+                case MTEnum.GraphTypeEnum.Imag:
                     {
                         useUpper = false;
                         break;
@@ -937,6 +950,12 @@ namespace AC_MiddleTier.Impl
 
             switch (graphType)
             {
+                case MTEnum.GraphTypeEnum.LogMagAndPhase:
+                    upper = TerminatorType.PowerUnit;
+                    break;
+                case MTEnum.GraphTypeEnum.RealAndImag:
+                    lower = TerminatorType.Mag;
+                    break;
                 case MTEnum.GraphTypeEnum.CircularPAEDe:
                     upper = TerminatorType.MagdBm;
                     lower = TerminatorType.Phase;
@@ -966,11 +985,28 @@ namespace AC_MiddleTier.Impl
         /// <param name="lower"></param>
         public static void GetYAxisUnitPerCircularGraphType(MTEnum.GraphTypeEnum graphType, ref TerminatorType upper, ref TerminatorType lower)
         {
-            // Graph types not listed below keep MagRef over Phase.
+            // Graph types not listed below keep MagRef (unitless) over Phase.
             upper = TerminatorType.MagRef;
             lower = TerminatorType.Phase;
             switch (graphType)
             {
+                case MTEnum.GraphTypeEnum.SmithImpedance:
+                    upper = lower = TerminatorType.OhmUnit;
+                    break;
+                case MTEnum.GraphTypeEnum.SmithAdmittance:
+                    upper = lower = TerminatorType.SiemensUnit;
+                    break;
+                case MTEnum.GraphTypeEnum.LogPolar:
+                case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                case MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
+                    upper = TerminatorType.PowerUnit;
+                    break;
+                case MTEnum.GraphTypeEnum.LinearPolarRealImag:
+                case MTEnum.GraphTypeEnum.LogPolarRealImag:
+                case MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+                case MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
+                    lower = TerminatorType.Mag;
+                    break;
                 case MTEnum.GraphTypeEnum.CircularJHatNBarMIL_Coupled_37:
                     upper = TerminatorType.Mag;
                     lower = TerminatorType.Phase;

@@ -400,11 +400,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 switch (GraphType)
                 {
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Admittance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittance:
                         GetSmithAdmittanceMrkr((int)lowerIndex, ref upper1, ref lower1, dataBuff, useMem);
                         GetSmithAdmittanceMrkr((int)upperIndex, ref upper2, ref lower2, dataBuff, useMem);
                         break;
 
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Impedance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedance:
                         GetSmithImpedanceMrkr((int)lowerIndex, ref upper1, ref lower1, dataBuff, useMem);
                         GetSmithImpedanceMrkr((int)upperIndex, ref upper2, ref lower2, dataBuff, useMem);
                         break;
@@ -422,10 +424,12 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 switch (GraphType)
                 {
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Admittance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittance:
                         GetSmithAdmittanceMrkr(0, ref upper1, ref lower1, dataBuff, useMem);
                         break;
 
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Impedance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedance:
                         GetSmithImpedanceMrkr(0, ref upper1, ref lower1, dataBuff, useMem);
                         break;
                 }
@@ -687,6 +691,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ReflectionZ0:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerK:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Real:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.GroupDelay:
                         upperValue = GetInterpolatedMrkrValue(index, dataBuff.RealValues);
                         break;
 
@@ -698,6 +705,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Capacitance:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AngleofPowerK:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0Phase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Imag:
                         lowerValue = GetInterpolatedMrkrValue(index, dataBuff.ImagValue);
                         break;
 
@@ -717,12 +725,20 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPhase:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMagAndPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
                         upperValue = GetLinMagInterpolatedValue(index, dataBuff, useMemData);
                         lowerValue = GetPhaseInterpolatedValue(index, dataBuff, useMemData);
                         break;
 
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPhase:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolar:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagAndPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
                         upperValue = GetLogMagInterpolatedValue(index, dataBuff, useMemData);
                         lowerValue = GetPhaseInterpolatedValue(index, dataBuff, useMemData);
                         break;
@@ -732,12 +748,19 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossTangent:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.CPermittivity:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossFactor:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealAndImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolarRealImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
                         upperValue = GetRealInterpolatedValue(index, dataBuff, useMemData);
                         lowerValue = GetImagInterpolatedValue(index, dataBuff, useMemData);
                         break;
 
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Admittance:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Impedance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedance:
                         GetInterpolatedSmithMrkrValue(index, dataBuff, ref upperValue, ref lowerValue, useMemData);
                         break;
                 }
@@ -793,6 +816,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ReflectionZ0:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerK:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Real:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.GroupDelay:
                         rtnVal = GetInterpolatedMrkrValue(index, dataBuff.RealValues);
                         break;
 
@@ -804,6 +830,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Capacitance:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AngleofPowerK:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0Phase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Imag:
                         rtnVal = GetInterpolatedMrkrValue(index, dataBuff.ImagValue);
                         break;
 
@@ -820,11 +847,19 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPhase:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMagAndPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
                         rtnVal = GetLinMagInterpolatedValue(index, dataBuff, useMemData);
                         break;
 
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPhase:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolar:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagAndPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
                         rtnVal = GetLogMagInterpolatedValue(index, dataBuff, useMemData);
                         break;
 
@@ -833,11 +868,18 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossTangent:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.CPermittivity:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossFactor:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealAndImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolarRealImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
                         rtnVal = GetRealInterpolatedValue(index, dataBuff, useMemData);
                         break;
 
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Admittance:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Impedance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedance:
                         GetInterpolatedSmithMrkrValue(index, dataBuff, ref rtnVal, ref lowerValue, useMemData);
                         break;
                 }
@@ -893,6 +935,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ReflectionZ0:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerK:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Real:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.GroupDelay:
                         upperValue = dataBuff.RealValues[(int)index];
                         break;
 
@@ -902,6 +947,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Capacitance:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AngleofPowerK:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0Phase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Imag:
                         upperValue = dataBuff.ImagValue[(int)index];
                         break;
 
@@ -920,11 +966,19 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPhase:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMagAndPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
                         upperValue = GetLinMagValue(index, dataBuff, useMemData);
                         break;
 
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPhase:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolar:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagAndPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
                         upperValue = GetLogMagValue(index, dataBuff, useMemData);
                         break;
 
@@ -932,10 +986,17 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossTangent:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.CPermittivity:
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossFactor:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealAndImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolarRealImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
                         upperValue = GetRealValue(index, dataBuff, useMemData);
                         break;
 
                     case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Impedance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittance:
+                    case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedance:
                         GetSmithImpedanceMrkr(index, ref upperValue, ref lowerValue, dataBuff, useMemData);
                         break;
 
@@ -997,6 +1058,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ReflectionZ0:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.PowerK:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMag:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Real:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.GroupDelay:
                                 // Single-value real formats also return the imaginary sample in
                                 // lowerValue here, unlike the interpolating readers.
                                 upperValue = dataBuff.RealValues[(int)index];
@@ -1009,6 +1073,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Capacitance:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.AngleofPowerK:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.ComplexZ0Phase:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Imag:
                                 lowerValue = dataBuff.ImagValue[(int)index];
                                 break;
 
@@ -1024,6 +1089,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPhase:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMagAndPhase:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
                                 upperValue = GetLinMagValue(index, dataBuff, useMemData);
                                 lowerValue = GetPhaseValue(index, dataBuff, useMemData);
 
@@ -1031,6 +1100,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPhase:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolar:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagAndPhase:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
                                 upperValue = GetLogMagValue(index, dataBuff, useMemData);
                                 lowerValue = GetPhaseValue(index, dataBuff, useMemData);
                                 break;
@@ -1039,11 +1112,18 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossTangent:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.CPermittivity:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LossFactor:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.RealAndImag:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolarRealImag:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
                                 upperValue = GetRealValue(index, dataBuff, useMemData);
                                 lowerValue = GetImagValue(index, dataBuff, useMemData);
                                 break;
 
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Impedance:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittance:
+                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedance:
                                 GetSmithImpedanceMrkr(index, ref upperValue, ref lowerValue, dataBuff, useMemData);
                                 break;
 
