@@ -98,12 +98,19 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             // buffer reads.
                             case MTEnum.GraphTypeEnum.LogMag_and_Phase:
                             case MTEnum.GraphTypeEnum.Normalized_LogMag_and_Phase:
+                            case MTEnum.GraphTypeEnum.LinearPolar:
+                            case MTEnum.GraphTypeEnum.LinMagAndPhase:
+                            case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                            case MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
                                 upperValue = GetLinMagValue(index, finalData, isMemoryData);
                                 lowerValue = GetPhaseValue(index, finalData, isMemoryData);
                                 break;
 
                             case MTEnum.GraphTypeEnum.SWR_and_Phase:
                             case MTEnum.GraphTypeEnum.Normalized_SWR_and_Phase:
+                            case MTEnum.GraphTypeEnum.LogPolar:
+                            case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
+                            case MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
                                 upperValue = GetLogMagValue(index, finalData, isMemoryData);
                                 lowerValue = GetPhaseValue(index, finalData, isMemoryData);
                                 break;
@@ -112,6 +119,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             case MTEnum.GraphTypeEnum.Normalized_Polar:
                             case MTEnum.GraphTypeEnum.Normalized_Smith_Admit:
                             case MTEnum.GraphTypeEnum.Real_and_Imag:
+                            case MTEnum.GraphTypeEnum.LinearPolarRealImag:
+                            case MTEnum.GraphTypeEnum.LogPolarRealImag:
+                            case MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
+                            case MTEnum.GraphTypeEnum.SmithAdmittanceRealImag:
                                 upperValue = GetRealValue(index, finalData, isMemoryData);
                                 lowerValue = GetImagValue(index, finalData, isMemoryData);
                                 break;
@@ -119,10 +130,12 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             // Smith impedance and admittance markers fill both values through
                             // dedicated helpers.
                             case MTEnum.GraphTypeEnum.Smith_Imp:
+                            case MTEnum.GraphTypeEnum.SmithImpedance:
                                 GetSmithImpedanceMrkr(index, ref upperValue, ref lowerValue, finalData, isMemoryData);
                                 break;
 
                             case MTEnum.GraphTypeEnum.Smith_Admit:
+                            case MTEnum.GraphTypeEnum.SmithAdmittance:
                                 GetSmithAdmittanceMrkr(index, ref upperValue, ref lowerValue, finalData, isMemoryData);
                                 break;
                         }
