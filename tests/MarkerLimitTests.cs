@@ -163,13 +163,14 @@ namespace VnaTests
                     System.Threading.Thread.Sleep(100);
                 sysCtrl.HoldSetup[channel.ChannelNumber].HoldChannel();
                 System.Threading.Thread.Sleep(500);
-                var data = trace.FinalData.RealValues;
                 var m1 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE");
                 Click("MarkerMenu", m1);
                 Type(m1, 2e9);
                 IMarker marker = trace.MarkerCollection[MTEnum.MarkerEnum.Mkr1];
                 Click("MarkerSearchMenu", Item<ToolStripItem>("MarkerSearchMenu", "maxSearchSelection"));
-                Assert.Equal(data.IndexOf(data.Max()), marker.MarkerDataPointValue);
+                // The wrapped phase peaks every 20 points: the marker stands on a point of the largest phase.
+                var data = trace.FinalData.RealValues;
+                Assert.InRange(data[(int)marker.MarkerDataPointValue], data.Max() - 0.01f, data.Max() + 0.01f);
                 Assert.InRange(marker.UpperMarkerValue, data.Max() - 0.01f, data.Max() + 0.01f);
             }
             finally

@@ -1090,7 +1090,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPhase:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLinearPhase:
-                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinMagAndPhase:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
@@ -1102,7 +1101,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolar:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPhase:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.UnwrapLogPhase:
-                            case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogPolar:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LogMagAndPhase:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
                             case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
