@@ -11553,12 +11553,12 @@ namespace AC_MiddleTierPublic
             Default,	//0							
 	        LastSetup,	//1
 	        UserSavedSetup,	//2
-            Last = 3,
-            User,
-            LastStateSetup,
-            UserSavedSetupFile,
-            FactoryDefaultSetup,
-            HardShutDownMode,
+            Last = LastSetup,
+            User = UserSavedSetup,
+            LastStateSetup = LastSetup,
+            UserSavedSetupFile = UserSavedSetup,
+            FactoryDefaultSetup = Default,
+            HardShutDownMode = 8,
         }
         
         public enum PowerSweepGainCompress
@@ -11573,11 +11573,11 @@ namespace AC_MiddleTierPublic
             UserSavedSetup, 
             Default0,
             HW_PRESET = 3,
-            FactoryDefault,
-            Last,
-            SaveState,
-            Saved,
-            OptPwrMtr,
+            FactoryDefault = Default,
+            Last = 5,
+            SaveState = UserSavedSetup,
+            Saved = UserSavedSetup,
+            OptPwrMtr = 8,
             PwrMtr,
             RestoreLastStateDefault,
             NOSAVE,
