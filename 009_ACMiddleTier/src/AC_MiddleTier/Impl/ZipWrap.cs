@@ -27,8 +27,9 @@ namespace AC_MiddleTier.Impl
                 foreach (string file in files)
                 {
                     string full = Path.GetFullPath(file);
-                    // The archive being written (it may stand in the folder) is no entry of itself.
-                    if (string.Equals(full, Path.GetFullPath(zipFilePath), StringComparison.OrdinalIgnoreCase))
+                    // The archives standing in the folder (the one being written, the preset, default and
+                    // last setups) are no entries: recalling one would overwrite the archive being read.
+                    if (full.EndsWith(".zip", StringComparison.OrdinalIgnoreCase))
                         continue;
                     string entryName = full.StartsWith(root, StringComparison.OrdinalIgnoreCase) ? full.Substring(root.Length) : Path.GetFileName(full);
                     archive.CreateEntryFromFile(full, entryName.Replace(Path.DirectorySeparatorChar, '/'));
