@@ -133,6 +133,8 @@ namespace AC_MiddleTier.Impl
                     TraceMathOperation traceMathOperation = new TraceMathOperation(trace) {ChannelComponents = appObj};
 
                     trace.MathOperation = traceMathOperation;
+                    // the trace's equation starts as the trace itself (a recall sets it from the clone's)
+                    trace.EquationEditorParser = new EquationEditorParser(trace.TraceNum.ToString(), trace.TraceNum, chanNum);
 
                     TraceConversion traceConversion = new TraceConversion(trace.TraceNum, actionClass, trace)
                                                           {ChannelComponents = appObj};

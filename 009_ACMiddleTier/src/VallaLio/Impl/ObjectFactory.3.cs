@@ -150,6 +150,8 @@ namespace AC_MiddleTier.Impl
                     // new one, so math and the trace see the same memory data.
                     tMath.MemoryInOutBuf = trace.MemoryInOutBuf;  
                     trace.MathOperation = tMath;
+                    // the trace's equation starts as the trace itself (a recall sets it from the clone's)
+                    trace.EquationEditorParser = new EquationEditorParser(trace.TraceNum.ToString(), trace.TraceNum, chanNum);
 
                     // creating the Conversion block
                     TraceConversion convCompens = new TraceConversion(
