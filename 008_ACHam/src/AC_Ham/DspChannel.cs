@@ -4,6 +4,7 @@ namespace AC_Ham
     using RalleRa;
     using System;
     using System.Runtime.InteropServices;
+    using System.Threading;
 
     /// <summary>
     /// One DSP measurement channel, as the family factories and channel collections build it: on
@@ -23,14 +24,36 @@ namespace AC_Ham
         private int stopIndex;
         private int sweepCount;
         private DspConst.APP_STATE measurementType;
+        private Timer sweepTimer;
+        private bool stopped;
+
+        /// <summary>
+        /// The simulated channel's DSP: like the board, it sweeps on by itself until held; a
+        /// single-sweep hold lets one more sweep run first. Its other calls take no effect.
+        /// </summary>
+        private class SimulatedExec : Mobius_USB_Interface_KittyHawk.MockDSPExec, IDspExec
+        {
+            /// <summary>The sweeps still to run before the hold: -1 sweeping on, 0 held.</summary>
+            public int SweepsLeft = -1;
+
+            public new void Hold(DspConst.HOLD_FUNCTION value)
+            {
+                SweepsLeft = value == DspConst.HOLD_FUNCTION.SINGLE_AND_HOLD_PER_DISP_CHAN || value == DspConst.HOLD_FUNCTION.SINGLE_AND_HOLD_ALL_DISP_CHAN ? 1 : 0;
+            }
+
+            public new void UnHold(DspConst.UNHOLD_FUNCTION value)
+            {
+                SweepsLeft = -1;
+            }
+        }
 
         /// <summary>
         /// The simulated channel: no board behind it, so its configuration and execution calls go
-        /// to the project's no-hardware implementations (which accept every call without effect),
-        /// and it has no query interface.
+        /// to the project's no-hardware implementations (which accept every call without effect,
+        /// but hold and unhold, which its own DSP keeps), and it has no query interface.
         /// </summary>
         public DspChannel(DspConst.CHANNEL_TYPE channelNumber, IDif dif)
-            : this(channelNumber, Mobius_USB_Interface_KittyHawk.MockDspConfig.Instance, Mobius_USB_Interface_KittyHawk.MockDSPExec.Instance, null, dif)
+            : this(channelNumber, Mobius_USB_Interface_KittyHawk.MockDspConfig.Instance, new SimulatedExec(), null, dif)
         {
         }
 
@@ -99,15 +122,19 @@ namespace AC_Ham
 
         /// <summary>
         /// Starts the channel's next sweep. The simulated instrument answers at once with the
-        /// channel's trace data (one message per measured port); the instrument's DIF is started.
+        /// channel's trace data (one message per measured port) and, as the board does, sweeps
+        /// on by itself until held or stopped; the instrument's DIF is started.
         /// </summary>
         public void StartSweep()
         {
-            DifTestClass simulated = dif as DifTestClass;
-            if (simulated != null)
+            if (dif is DifTestClass)
             {
-                sweepCount++;
-                simulated.SimulateSweep(channelNumber, (uint)startIndex, (uint)stopIndex, (uint)sweepCount);
+                stopped = false;
+                SimulateSweep(null);
+                if (sweepTimer == null)
+                {
+                    sweepTimer = new Timer(SimulateSweep, null, 250, 250);
+                }
             }
             else if (dif != null)
             {
@@ -115,9 +142,31 @@ namespace AC_Ham
             }
         }
 
+        private void SimulateSweep(object state)
+        {
+            SimulatedExec simulatedExec = execute as SimulatedExec;
+            lock (dif)
+            {
+                if (stopped || (simulatedExec != null && simulatedExec.SweepsLeft == 0))
+                {
+                    return;
+                }
+                if (simulatedExec != null && simulatedExec.SweepsLeft > 0)
+                {
+                    simulatedExec.SweepsLeft--;
+                }
+                sweepCount++;
+                ((DifTestClass)dif).SimulateSweep(channelNumber, (uint)startIndex, (uint)stopIndex, (uint)sweepCount);
+            }
+        }
+
         public void StopSweep()
         {
-            if (dif != null && !(dif is DifTestClass))
+            if (dif is DifTestClass)
+            {
+                stopped = true;
+            }
+            else if (dif != null)
             {
                 dif.Stop();
             }
