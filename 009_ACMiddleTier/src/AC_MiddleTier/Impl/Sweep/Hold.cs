@@ -387,8 +387,9 @@ namespace AC_MiddleTier.Impl.Sweep
 				}
 				else
 				{
-					// No change for Nu and Tange3 
-					this.ActionClass.ActionFlag.SetOn(ActionBitField.Flag.SendUnHoldSweep|ActionBitField.Flag.ClearDataBuffer);
+					// The restart goes with the unhold, as on the other families: the Krakatoa
+					// action class sends the unhold only together with a start.
+					this.ActionClass.ActionFlag.SetOn(ActionBitField.Flag.SendStartSweep|ActionBitField.Flag.SendUnHoldSweep|ActionBitField.Flag.ClearDataBuffer);
 				}
 				this.ActionClass.SettingChanges();
 			}
