@@ -73,6 +73,45 @@ namespace VnaTests
         }
 
         [Fact]
+        public void HoldStopsTheSweepsAndSingleSweepRunsOne()
+        {
+            IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;
+            IApplication app = channel.CurrentApplication;
+            IAveraging averaging = app.Averaging;
+            MTEnum.AveragingTypeEnum type = averaging.Type;
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            averaging.AveragingFactor = 500;
+            averaging.Type = MTEnum.AveragingTypeEnum.PerSweep;
+            averaging.AveragingIsOn = true;
+            app.Commit();
+            Func<int> countAfterAWhile = () => { System.Threading.Thread.Sleep(1500); return averaging.AveragingSweepCount; };
+            try
+            {
+                int sweeping = countAfterAWhile();
+                Assert.True(countAfterAWhile() > sweeping);
+                // The Hold Functions menu: Hold, Single Sweep & Hold, Sweep (each item commits).
+                channel.Hold.HoldChannel();
+                app.Commit();
+                int held = countAfterAWhile();
+                Assert.Equal(held, countAfterAWhile());
+                channel.Hold.SingleSweepHoldChannel();
+                app.Commit();
+                int single = countAfterAWhile();
+                Assert.True(single > held);
+                Assert.Equal(single, countAfterAWhile());
+                channel.Hold.RestartSweep();
+                app.Commit();
+                Assert.True(countAfterAWhile() > single);
+            }
+            finally
+            {
+                averaging.AveragingIsOn = false;
+                averaging.Type = type;
+            }
+        }
+
+        [Fact]
         public void UnitlessEntryTypedWithReturnReachesTheMenuItem()
         {
             // # of Points (Points) and Port 1 Power (Commit) have no unit string to strip.

@@ -247,6 +247,7 @@ namespace VnaTests
                     .Invoke(menus["LimitMenu"], new object[] { test, EventArgs.Empty });
                 Assert.True(limits.IsTesting);
                 sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
+                channel.CurrentApplication.Commit();
                 // -20 dB over an upper limit of -30 dB fails, under -10 dB passes.
                 Assert.True(reported(false));
                 segment.Y1 = segment.Y2 = -10f;
