@@ -185,6 +185,7 @@ namespace VnaTests
             {
                 marker.IsOn = false;
                 sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
+                channel.CurrentApplication.Commit();
             }
         }
 

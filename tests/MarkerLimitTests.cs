@@ -81,6 +81,7 @@ namespace VnaTests
         {
             trace.MarkerCollection.SetAllMarkerOnOrOff(false);
             sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
+            channel.CurrentApplication.Commit();
             menus.Dispose();
             typeof(BrireZo.ManagedEventLog).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", previous);
@@ -159,6 +160,7 @@ namespace VnaTests
             try
             {
                 sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
+                channel.CurrentApplication.Commit();
                 for (int i = 0; i < 100 && !(trace.FinalData.Count == 101 && trace.FinalData.RealValues.Max() > 100f); i++)
                     System.Threading.Thread.Sleep(100);
                 sysCtrl.HoldSetup[channel.ChannelNumber].HoldChannel();
@@ -187,6 +189,7 @@ namespace VnaTests
             try
             {
                 sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
+                channel.CurrentApplication.Commit();
                 for (int i = 0; i < 100 && !(trace.FinalData.Count == 101 && trace.FinalData.RealValues.TrueForAll(v => Math.Abs(v - 0.1f) < 0.001f)); i++)
                     System.Threading.Thread.Sleep(100);
                 sysCtrl.HoldSetup[channel.ChannelNumber].HoldChannel();

@@ -20,6 +20,8 @@ namespace VnaTests
             new WinMessageQueue(StatusQueue).PurgeQueue();
             Trace.Listeners.Add(new CollectingListener(Traces));
             Machine = new StateMachine();
+            // The daemon's service poll is a foreground thread that keeps its process alive; the test host must end.
+            ((System.Threading.Thread)typeof(StateMachine).GetField("controlThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Machine)).IsBackground = true;
             Machine.StateEvent += (s, e) => States.Add((StateEventArgs)e);
         }
 
