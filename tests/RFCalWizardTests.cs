@@ -20,6 +20,24 @@ namespace VnaTests
             sysCtrl = fixture.SysCtrl;
         }
 
+        // Cal Kit > Create/Edit Kit: each entry of the coax SOLX list opens the kit whose label it shows
+        // (the list's positions decode to the kit ids the middle tier's kits are numbered by).
+        [Fact]
+        public void EachCoaxCalKitListEntryDecodesToTheKitItShows()
+        {
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            var list = new SolriFen.TablesDialogsComponents.Dialogs.ConnectorList { MTCalibrator = cal, LineType = MTEnum.LineType.Coax, CalMethod = MTEnum.CalMethod.SOLX };
+            list.getCorrectConnectorType();
+            for (int i = 0; i < list.ConnectorType.Length; i++)
+            {
+                var kit = cal.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(list.DecodeCoaxSOLX(i))];
+                Assert.NotNull(kit);
+                string label = list.ConnectorSex == MTEnum.ConnectorSex.Male ? kit.MaleModel.Label
+                    : list.ConnectorSex == MTEnum.ConnectorSex.Female ? kit.FemaleModel.Label : kit.Label;
+                Assert.Equal(list.ConnectorType[i], label);
+            }
+        }
+
         [Fact]
         public void OnePortCalMeasuresEachStandardOnTheSimulatedInstrumentAndTurnsTheCorrectionOn()
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace AC_MiddleTierPublic.PostProcessing.Calibration
 {
@@ -322,16 +323,24 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
 
         /// <summary>
         /// The coaxial SOLX kits, SOLX_Coaxial_2_4mm to SOLX_Coaxial_User7 (the kit collection's range), the
-        /// user kits last; the other names after them are no kit of the collection.
+        /// factory kits in the connector list's order (ConnectorList.DecodeCoaxSOLX), the user kits last;
+        /// the other names after them are no kit of the collection.
         /// </summary>
         public enum SOLXCoaxialConnectorId
         {
-            SOLX_Coaxial_2_4mm,
-            W1,
-            CoaxFactory1_85mm,
-            CoaxFactory2_4mm,
-            CoaxFactory7mm,
             CoaxFactoryPC292,
+            CoaxFactory2_4mm,
+            CoaxFactory1_85mm,
+            CoaxFactory7mm,
+            CoaxFactorySMA20,
+            CoaxFactorySMA20Spd,
+            CoaxFactorySMA20Swd,
+            CoaxFactoryTNC50,
+            CoaxFactoryTypeN50,
+            CoaxFactoryKit,
+            CoaxFactory3_5mm,
+            CoaxFactoryTypeN75,
+            CoaxFactory7_16,
             CoaxUserDefined1,
             CoaxUserDefined2,
             CoaxUserDefined3,
@@ -340,6 +349,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             CoaxUserDefined6,
             CoaxUserDefined7,
             CoaxUserDefined8,
+            SOLX_Coaxial_2_4mm = CoaxFactoryPC292,
             SOLX_Coaxial_User0 = CoaxUserDefined1,
             SOLX_Coaxial_User1 = CoaxUserDefined2,
             SOLX_Coaxial_User2 = CoaxUserDefined3,
@@ -348,6 +358,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             SOLX_Coaxial_User5 = CoaxUserDefined6,
             SOLX_Coaxial_User6 = CoaxUserDefined7,
             SOLX_Coaxial_User7 = CoaxUserDefined8,
+            W1,
             Mm3_5,
             Apc7,
             Mm1_0,
@@ -377,7 +388,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             CK6,
             CK7,
             CK8,
-            CoaxFactoryKit,
             F,
             GPC3P5Kit,
             GPC7Kit,
@@ -422,9 +432,30 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             N_type = NType,
         }
 
+        /// <summary>The coaxial kits carry their SOLXCoaxialConnectorId numbers (the kits are cast by number).</summary>
         public enum SOLXConnectorId
         {
+            CoaxFactoryPC292,
+            CoaxFactory2_4mm,
             CoaxFactory1_85mm,
+            CoaxFactory7mm,
+            CoaxFactorySMA20,
+            CoaxFactorySMA20Spd,
+            CoaxFactorySMA20Swd,
+            CoaxFactoryTNC50,
+            CoaxFactoryTypeN50,
+            CoaxFactoryKit,
+            CoaxFactory3_5mm,
+            CoaxFactoryTypeN75,
+            CoaxFactory7_16,
+            CoaxUserDefined1,
+            CoaxUserDefined2,
+            CoaxUserDefined3,
+            CoaxUserDefined4,
+            CoaxUserDefined5,
+            CoaxUserDefined6,
+            CoaxUserDefined7,
+            CoaxUserDefined8,
             Methodm3_5mm,
             SMA,
             APC3_5_Male,
@@ -445,26 +476,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             TCALMRE3,
             TCalibration,
             TypeN75F,
-            CoaxFactory2_4mm,
-            CoaxFactory3_5mm,
-            CoaxFactory7_16,
-            CoaxFactory7mm,
-            CoaxFactoryKit,
-            CoaxFactoryPC292,
-            CoaxFactorySMA20,
-            CoaxFactorySMA20Spd,
-            CoaxFactorySMA20Swd,
-            CoaxFactoryTNC50,
-            CoaxFactoryTypeN50,
-            CoaxFactoryTypeN75,
-            CoaxUserDefined1,
-            CoaxUserDefined2,
-            CoaxUserDefined3,
-            CoaxUserDefined4,
-            CoaxUserDefined5,
-            CoaxUserDefined6,
-            CoaxUserDefined7,
-            CoaxUserDefined8,
             K_Connector,
             Male2_4MM,
             MicrostripRIUserDefined2,
@@ -1077,9 +1088,9 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
                 default:
                     if (sslt) return Enum.GetValues(typeof(SSLTCoaxialConnectorId));
                     if (ssst) return Enum.GetValues(typeof(SSSTCoaxialConnectorId));
-                    // the factory kits; the connector list adds the user kits after them
+                    // the factory kits, each once (an alias repeats its value); the connector list adds the user kits after them
                     return Array.FindAll((SOLXCoaxialConnectorId[])Enum.GetValues(typeof(SOLXCoaxialConnectorId)),
-                        id => id < SOLXCoaxialConnectorId.SOLX_Coaxial_User0);
+                        id => id < SOLXCoaxialConnectorId.SOLX_Coaxial_User0).Distinct().ToArray();
             }
         }
 
