@@ -38,6 +38,15 @@ namespace VnaTests
             }
         }
 
+        // AutoCal Setup's Cal Type row shows "Full Two Port" for the two-port sub-set the calibrator
+        // sets up (it read "1 Path 2-Port()" while FULL was another value than FullTwoPort).
+        [Fact]
+        public void TheCalibratorsTwoPortSubSetReadsAsFullForTheAutoCalSetup()
+        {
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            Assert.Equal(MTEnum.TwoPortCalType.FULL, cal.TwoPortCalSubSet[MTEnum.CalNum.POS0].CalType);
+        }
+
         [Fact]
         public void OnePortCalMeasuresEachStandardOnTheSimulatedInstrumentAndTurnsTheCorrectionOn()
         {
