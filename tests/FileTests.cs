@@ -63,9 +63,11 @@ namespace VnaTests
             for (int i = 0; i < 100 && !(trace.FinalData.Count == 101 && trace.FinalData.RealValues.TrueForAll(v => Math.Abs(v + 20f) < 0.01f)); i++)
                 System.Threading.Thread.Sleep(100);
             string file = Path.Combine(folder, "data.s1p");
+            // The format Utilities > Preset sets (SystemControl's reset).
+            sysCtrl.SparamConvMode = MTEnum.ConvMode.MXY;
             app.SaveSXPFile(file, MTEnum.SXPFileType.S1P);
             // Comment lines start with '!'; the option line ('#') says the values are magnitude and
-            // angle (the system's default S-parameter format); one data line a point.
+            // angle (the system's default S-parameter format, the preset's too); one data line a point.
             string[] lines = File.ReadAllLines(file);
             Assert.Contains(lines, l => l.StartsWith("#") && l.Contains(" S MA R 50.0"));
             string[] data = Array.FindAll(lines, l => l.Trim().Length > 0 && !l.StartsWith("!") && !l.StartsWith("#"));

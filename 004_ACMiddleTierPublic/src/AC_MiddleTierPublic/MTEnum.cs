@@ -4212,7 +4212,7 @@ namespace AC_MiddleTierPublic
             LogMagPha = LogMagPhase,
             UnLog_Mag_Phase = MagPhase,
             MAG_LIN = MagPhase,
-            MXY = 13,
+            MXY = MagPhase,
             MagLog = LogMagPhase,
             ReIm = RealImag,
             RealImg = RealImag,
