@@ -38,7 +38,10 @@ namespace VnaTests
             // recalled bandwidth of 0 is refused, so the user sets one first.
             channel.CurrentApplication.IFBWVal = 1000;
             string file = Path.Combine(folder, "setup.stx");
-            channel.SaveChannelSetup(file);
+            // The Hold Functions menu (a window, not serializable) listens to the channel's hold.
+            channel.Hold.HoldFunctionEvent += OnHoldFunction;
+            try { channel.SaveChannelSetup(file); }
+            finally { channel.Hold.HoldFunctionEvent -= OnHoldFunction; }
             Assert.True(File.Exists(file));
 
             sweep.StartFreq = 2e9;
@@ -48,6 +51,8 @@ namespace VnaTests
             Assert.Equal(3e9, sweep.StopFreq);
             Assert.Equal(101, sweep.NumPoints);
         }
+
+        private void OnHoldFunction(object sender, EventArgs e) { }
 
         [Fact]
         public void TouchstoneSaveHoldsTheSweptS11()

@@ -22,7 +22,7 @@ namespace AC_MiddleTier.Impl.Sweep
 	/// must see a sweep restart before an end-of-sweep event can move it to hold.
 	/// </summary>
 	[Serializable]
-	internal class Hold: MTObjectsWithSystemControl, AC_MiddleTierPublic.Sweep.IHold
+	internal class Hold: MTObjectsWithSystemControl, AC_MiddleTierPublic.Sweep.IHold, ISerializable
 	{
 		#region Event Definitions
 		private EventHandler holdFunctionD;
