@@ -38,7 +38,10 @@ namespace VnaTests
             // recalled bandwidth of 0 is refused, so the user sets one first.
             channel.CurrentApplication.IFBWVal = 1000;
             string file = Path.Combine(folder, "setup.stx");
-            channel.SaveChannelSetup(file);
+            // The Hold Functions menu (a window, not serializable) listens to the channel's hold.
+            channel.Hold.HoldFunctionEvent += OnHoldFunction;
+            try { channel.SaveChannelSetup(file); }
+            finally { channel.Hold.HoldFunctionEvent -= OnHoldFunction; }
             Assert.True(File.Exists(file));
 
             sweep.StartFreq = 2e9;
@@ -48,6 +51,8 @@ namespace VnaTests
             Assert.Equal(3e9, sweep.StopFreq);
             Assert.Equal(101, sweep.NumPoints);
         }
+
+        private void OnHoldFunction(object sender, EventArgs e) { }
 
         [Fact]
         public void TouchstoneSaveHoldsTheSweptS11()
@@ -63,9 +68,11 @@ namespace VnaTests
             for (int i = 0; i < 100 && !(trace.FinalData.Count == 101 && trace.FinalData.RealValues.TrueForAll(v => Math.Abs(v + 20f) < 0.01f)); i++)
                 System.Threading.Thread.Sleep(100);
             string file = Path.Combine(folder, "data.s1p");
+            // The format Utilities > Preset sets (SystemControl's reset).
+            sysCtrl.SparamConvMode = MTEnum.ConvMode.MXY;
             app.SaveSXPFile(file, MTEnum.SXPFileType.S1P);
             // Comment lines start with '!'; the option line ('#') says the values are magnitude and
-            // angle (the system's default S-parameter format); one data line a point.
+            // angle (the system's default S-parameter format, the preset's too); one data line a point.
             string[] lines = File.ReadAllLines(file);
             Assert.Contains(lines, l => l.StartsWith("#") && l.Contains(" S MA R 50.0"));
             string[] data = Array.FindAll(lines, l => l.Trim().Length > 0 && !l.StartsWith("!") && !l.StartsWith("#"));
