@@ -11663,12 +11663,12 @@ namespace AC_MiddleTierPublic
 	        UnCorrected,		
             Corrected,		
             PartiallyCorrected,
-            NoCorrection = 3,
-            CAL_ERROR,
-            CorrectionApplied,
-            EMPTY,
-            ErrorCorrectionApplied,
-            CAL_CORRECTED,
+            NoCorrection = EMPTY,
+            CAL_ERROR = 4,
+            CorrectionApplied = CAL_CORRECTED,
+            EMPTY = 6,
+            ErrorCorrectionApplied = CAL_ERROR,
+            CAL_CORRECTED = 8,
         };
 
         public enum RFCalibrationType
