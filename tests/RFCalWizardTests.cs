@@ -164,6 +164,38 @@ namespace VnaTests
             }
         }
 
+        [Fact]
+        public void ReflectionResponseCalMeasuresItsStandardThenTurnsTheCorrectionOn()
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            app.Commit();
+            for (int i = 0; i < 100 && app.TraceCollection.ActiveTrace.FinalData.Count != app.LinearFrequencySweep.Frequency.NumPoints; i++)
+                Thread.Sleep(100);
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            // Manual Cal > 1-Port Cal (port 1), then Reflection Freq. Response, its Port 1 Short.
+            cal.CalType = MTEnum.CalType.OnePort;
+            cal.PortSelection = MTEnum.CalPort.S1Port;
+            cal.CalType = MTEnum.CalType.RFCOneRefl;
+            try
+            {
+                cal.MeasureShort(MTEnum.PortNumberEnum.Port1);
+                app.Commit();
+                for (int i = 0; i < 100 && !cal.CompleteNeededMeasurement; i++)
+                    Thread.Sleep(100);
+                Assert.True(cal.CompleteNeededMeasurement, "short");
+                cal.CalComplete = true;
+                Assert.True(cal.CalStatus, "done");
+                Assert.Equal(MTEnum.RFCalApplyStatusEnum.CorrectionApplied, cal.CalCorrectedStatus);
+            }
+            finally
+            {
+                cal.CalStatus = false;
+                cal.SetToDefault();
+            }
+        }
+
         // The thru update, isolation and hybrid menus read all six port pairs of the completed table
         // on this two-port model too (KeyNotFound 'ET31' when it held only 1, 2 and 1-2).
         [Fact]
