@@ -196,6 +196,33 @@ namespace VnaTests
             }
         }
 
+        [Fact]
+        public void IsolationMeasuredOnThePairIsMarkedDone()
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            app.Commit();
+            for (int i = 0; i < 100 && app.TraceCollection.ActiveTrace.FinalData.Count != app.LinearFrequencySweep.Frequency.NumPoints; i++)
+                Thread.Sleep(100);
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            cal.CalType = MTEnum.CalType.TwoPort;
+            cal.PortSelection = MTEnum.CalPort.S12Port;
+            try
+            {
+                cal.MeasureIsolation(MTEnum.TransmissionPort.Transmission12);
+                app.Commit();
+                var isolation = cal.MeasurementsCompletedTable[MTEnum.CalMeasurementType.CAL_MEAS_ISOLATION].Measurement;
+                for (int i = 0; i < 100 && !isolation[MTEnum.CalPort.Transmission12].IsDone; i++)
+                    Thread.Sleep(100);
+                Assert.True(isolation[MTEnum.CalPort.Transmission12].IsDone);
+            }
+            finally
+            {
+                cal.SetToDefault();
+            }
+        }
+
         // The thru update, isolation and hybrid menus read all six port pairs of the completed table
         // on this two-port model too (KeyNotFound 'ET31' when it held only 1, 2 and 1-2).
         [Fact]
