@@ -223,6 +223,49 @@ namespace VnaTests
             }
         }
 
+        [Fact]
+        public void ThruUpdateAfterTheTwoPortCalMeasuresTheThruThenDoneAppliesIt()
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            app.Commit();
+            for (int i = 0; i < 100 && app.TraceCollection.ActiveTrace.FinalData.Count != app.LinearFrequencySweep.Frequency.NumPoints; i++)
+                Thread.Sleep(100);
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            cal.CalType = MTEnum.CalType.TwoPort;
+            cal.PortSelection = MTEnum.CalPort.S12Port;
+            try
+            {
+                foreach (MTEnum.PortNumberEnum port in new[] { MTEnum.PortNumberEnum.Port1, MTEnum.PortNumberEnum.Port2 })
+                    foreach (Action<MTEnum.PortNumberEnum> measure in new Action<MTEnum.PortNumberEnum>[] { cal.MeasureOpen, cal.MeasureShort, cal.MeasureLoad })
+                    {
+                        measure(port);
+                        app.Commit();
+                        Thread.Sleep(1500);
+                    }
+                cal.MeasureTransmission(MTEnum.TransmissionPort.PORT_1_2);
+                app.Commit();
+                for (int i = 0; i < 100 && !cal.CompleteNeededMeasurement; i++)
+                    Thread.Sleep(100);
+                cal.CalComplete = true;
+                Assert.True(cal.AllowThruUpdate(), "cal");
+                // Calibration > Thru Update > Thru 1-2: Done is enabled once the thru is measured.
+                cal.MeasureThruUpdate(MTEnum.TransmissionPort.PORT1);
+                app.Commit();
+                for (int i = 0; i < 100 && !cal.CompleteNeededMeasurement; i++)
+                    Thread.Sleep(100);
+                Assert.True(cal.CompleteNeededMeasurement, "thru");
+                cal.CalComplete = true;
+                Assert.True(cal.CalStatus, "done");
+            }
+            finally
+            {
+                cal.CalStatus = false;
+                cal.SetToDefault();
+            }
+        }
+
         // The thru update, isolation and hybrid menus read all six port pairs of the completed table
         // on this two-port model too (KeyNotFound 'ET31' when it held only 1, 2 and 1-2).
         [Fact]
