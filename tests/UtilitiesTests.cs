@@ -137,5 +137,29 @@ namespace VnaTests
             Assert.Equal(MTEnum.MixedModePortPairEnum.ThreeFour, setups.M2PSetup.Pair1);
             setups.M2PSetup.Pair1 = before;
         }
+
+        [Fact]
+        public void TraceTakesThePointCountWithTheSimulatedTestSet()
+        {
+            // SimulateExtTestSet (the 4-port model): the test set comes on after the channels were
+            // made, and the sweep must still size the trace to the new point count.
+            sysCtrl.StartSystem();
+            sysCtrl.Configuration.SetExtTestSetSimulateVar(true);
+            try
+            {
+                IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+                app.LinearFrequencySweep.Frequency.NumPoints = 51;
+                sysCtrl.InitializationPhase = false;
+                app.Commit();
+                ITrace trace = app.TraceCollection.ActiveTrace;
+                for (int i = 0; i < 100 && trace.FinalData.Count != 51; i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal(51, trace.FinalData.Count);
+            }
+            finally
+            {
+                sysCtrl.Configuration.SetExtTestSetSimulateVar(false);
+            }
+        }
     }
 }

@@ -11,6 +11,7 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.VNAException;
 using AC_MiddleTier.Impl.PostProcessing.Calibration;
+using AC_MiddleTier.Impl.Validation;
 
 using CenterSpace.NMath.Core;
 using CenterSpace.NMath.Core;
@@ -275,6 +276,29 @@ namespace AC_MiddleTier.Impl
                 ((SparamDataCollection)SparamBuffer).Allocate4PortParams();
                 ((TraceCollection)TraceCollection).Allocate4PortParams();
                 ChannelComponents.ChannelData.DspParams = new DSPParamsList(SysConfig.MaxPortsAvailableWithExtTestSetIntVal);
+                // The test set's ports get their source powers and power sweep powers as the factory
+                // made the first two (the measurement config reads all four ports).
+                IIHardwareCalController hwCal = (IIHardwareCalController)SysCtrl.Diagnostics.HardwareCal;
+                PortPowerCollection pp = (PortPowerCollection)LinearFrequencySweep.PortPowerCollection;
+                PowerSweepPortPowerCollection sp = (PowerSweepPortPowerCollection)linearPowerSweep.PowerSweepPortPowerCollection;
+                PowerSweepPortPower p2 = (PowerSweepPortPower)sp.PortPowers[1];
+                for (PortNumberEnum i = (PortNumberEnum)pp.PortPowers.Count; (int)i < SysConfig.MaxPortsAvailableWithExtTestSetIntVal; i++)
+                    pp.PortPowers.Add(new PortPower(i, pp) { ActionClass = AppActionClass, FlatTestPort = new FlatTestPortCalibration(hwCal, i, ChannelNumber) });
+                for (PortNumberEnum i = (PortNumberEnum)sp.PortPowers.Count; (int)i < SysConfig.MaxPortsAvailableWithExtTestSetIntVal; i++)
+                {
+                    PowerSweepPortPower port = new PowerSweepPortPower(i, sp) { ActionClass = AppActionClass,
+                        StartPowerValidator = new StartPowerValidator(p2.StartPowerValidator.ValidationSpec, i), StopPowerValidator = new StopPowerValidator(p2.StopPowerValidator.ValidationSpec, i),
+                        StepSizeValidator = new StepSizePowerValidator(p2.StepSizeValidator.ValidationSpec, i), SinglePowerValidator = new SinglePowerValidator(p2.SinglePowerValidator.ValidationSpec, i),
+                        PowerOffsetValidator = new PowerOffsetPowerValidator(p2.PowerOffsetValidator.ValidationSpec, i),
+                        LinearPowerCal = new LinearPowerCal(hwCal, i, ChannelNumber, SysConfig.MinSrcPower) };
+                    foreach (PowerValidator v in new[] { port.StartPowerValidator, port.StopPowerValidator, port.StepSizeValidator, port.PowerOffsetValidator })
+                        v.ChannelObjects = p2.StartPowerValidator.ChannelObjects;
+                    sp.PortPowers.Add(port);
+                    port.SetRange(p2.StartPower, p2.StopPower, p2.StepSize, p2.PowerOffset);
+                }
+                foreach (AC_MiddleTierPublic.Sweep.ISegmentedSweep sweep in new[] { (AC_MiddleTierPublic.Sweep.ISegmentedSweep)LinearSegmentedSweep.FreqBased, (AC_MiddleTierPublic.Sweep.ISegmentedSweep)LinearSegmentedSweep.IndexBased })
+                    foreach (AC_MiddleTierPublic.Sweep.IFrequencySweepSegment segment in sweep.Segments)
+                        ((Sweep.SegPortPowerCollection)segment.PowerCollections).Allocate4PortParams(SysConfig.MaxPortsAvailableWithExtTestSetIntVal);
                 // The flexible calibration gets 4-port storage only for this ValleNor value.
                 if (SysCtrl.ValleNor == ValleNor.Vesuvius)
                 {

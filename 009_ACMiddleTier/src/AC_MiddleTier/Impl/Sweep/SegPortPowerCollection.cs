@@ -45,6 +45,13 @@ namespace AC_MiddleTier.Impl.Sweep
                 portPowers.Add(new SegPortPower((MTEnum.PortNumberEnum)i, this));
         }
 
+        /// <summary>The ports an external test set adds, as the constructor makes them.</summary>
+        internal void Allocate4PortParams(int maxPorts)
+        {
+            for (int i = portPowers.Count; i < maxPorts; i++)
+                portPowers.Add(new SegPortPower((MTEnum.PortNumberEnum)i, this));
+        }
+
         /// <summary>
         /// A segment of a channel: the limits and the starting powers are the channel's own port
         /// powers.
