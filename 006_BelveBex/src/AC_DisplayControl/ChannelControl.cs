@@ -94,7 +94,7 @@ namespace AC_DisplayControl
             DoubleBuffered = true;
             traces.OnActive += (sender, e) => Invalidate();
             // The renderer redraws the annotations each frame; here the GUI's trace controllers
-            // change their texts in place, so a shown channel repaints when the texts or its trace layout differ
+            // change their texts in place, so a shown channel repaints when the texts, the title mode or its trace layout differ
             // from the ones it last drew whole.
             refresh.Tick += (sender, e) => { if (Visible && Annotations() != painted) Invalidate(); };
             refresh.Start();
@@ -102,7 +102,7 @@ namespace AC_DisplayControl
 
         private string Annotations()
         {
-            var text = new System.Text.StringBuilder(ChannelInfo.ToString()).Append(ChannelTitle).Append(SwpTime).Append(ChannelLayout);
+            var text = new System.Text.StringBuilder(ChannelInfo.ToString()).Append(IsChannelTitleOn).Append(ChannelTitle).Append(SwpTime).Append(ChannelLayout);
             for (int i = 0; i < traces.Count; i++)
                 text.Append('|').Append(traces[i].TraceName).Append(' ').Append(traces[i].TraceInfoString);
             return text.ToString();
