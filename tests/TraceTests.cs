@@ -255,6 +255,26 @@ namespace VnaTests
         }
 
         [Fact]
+        public void SmithAnnotationNamesTheScalingTheScaleMenuSets()
+        {
+            DisplayController display;
+            Menus(out display);
+            ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
+            try
+            {
+                trace.GraphType = MTEnum.GraphTypeEnum.SmithImpedance;
+                Assert.Equal("Scaling: 0 dB", display.DisplayControls[0].DisplayChannel.TraceCollection.ActiveTrace.TraceInfoString.ScaleDivision);
+                trace.Scaling.SmithImpedanceScaling = MTEnum.SmithChartScaling.Minus10dB;
+                Assert.Equal("Scaling: -10 dB", display.DisplayControls[0].DisplayChannel.TraceCollection.ActiveTrace.TraceInfoString.ScaleDivision);
+            }
+            finally
+            {
+                trace.Scaling.SmithImpedanceScaling = MTEnum.SmithChartScaling.Normal;
+                trace.GraphType = MTEnum.GraphTypeEnum.LogMag;
+            }
+        }
+
+        [Fact]
         public void ScaleFollowsTheFormatAndRefusesAResolutionOutOfRange()
         {
             ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
