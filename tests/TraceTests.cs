@@ -275,6 +275,23 @@ namespace VnaTests
         }
 
         [Fact]
+        public void TraceColourChangeReachesTheDisplayedTrace()
+        {
+            DisplayController display;
+            Menus(out display);
+            ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
+            try
+            {
+                sysCtrl.ColorConfig.TraceColors[(int)trace.TraceNum].TraceNormal = System.Drawing.Color.Red;
+                Assert.Equal(System.Drawing.Color.Red, display.DisplayControls[0].DisplayChannel.TraceCollection.ActiveTrace.Color);
+            }
+            finally
+            {
+                sysCtrl.ColorConfig.ResetColorToDefault();
+            }
+        }
+
+        [Fact]
         public void ScaleFollowsTheFormatAndRefusesAResolutionOutOfRange()
         {
             ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;

@@ -94,8 +94,8 @@ namespace AC_DisplayControl
             DoubleBuffered = true;
             traces.OnActive += (sender, e) => Invalidate();
             // The renderer redraws the annotations each frame; here the GUI's trace controllers
-            // change their texts in place, so a shown channel repaints when the texts or its trace layout differ
-            // from the ones it last drew whole.
+            // change their texts and colours in place, so a shown channel repaints when the texts, colours or its
+            // trace layout differ from the ones it last drew whole.
             refresh.Tick += (sender, e) => { if (Visible && Annotations() != painted) Invalidate(); };
             refresh.Start();
         }
@@ -104,7 +104,7 @@ namespace AC_DisplayControl
         {
             var text = new System.Text.StringBuilder(ChannelInfo.ToString()).Append(ChannelTitle).Append(SwpTime).Append(ChannelLayout);
             for (int i = 0; i < traces.Count; i++)
-                text.Append('|').Append(traces[i].TraceName).Append(' ').Append(traces[i].TraceInfoString);
+                text.Append('|').Append(traces[i].TraceName).Append(' ').Append(traces[i].TraceInfoString).Append(traces[i].Color.ToArgb());
             return text.ToString();
         }
 

@@ -15,12 +15,7 @@ namespace AC_MiddleTier.Impl
     [Serializable]
     internal class SystemColorConfig : ISystemColorConfig
     {
-        private static readonly Color[] DefaultTraceColors =
-        {
-            Color.Yellow, Color.Cyan, Color.Magenta, Color.Lime, Color.Orange, Color.DodgerBlue,
-            Color.HotPink, Color.SpringGreen, Color.Gold, Color.Turquoise, Color.Violet, Color.GreenYellow,
-            Color.Coral, Color.SkyBlue, Color.Orchid, Color.LightGreen
-        };
+        private static readonly Color[] DefaultTraceColors = IntMTConstants.TraceColor;
 
         private bool isInvertColor;
         private Color backgroundNormal, backgroundInvert;
@@ -85,6 +80,8 @@ namespace AC_MiddleTier.Impl
                 {
                     isInvertColor = value;
                     ApplyLimitLineColor();
+                    for (int i = 0; i < (int)MTEnum.TraceEnum.TraceMax; i++)
+                        ApplyTraceColor(i);
                     if (IsInvertColorChangeEvent != null)
                         IsInvertColorChangeEvent(this, new OneParamEventArg<bool>(value));
                 }
@@ -246,12 +243,14 @@ namespace AC_MiddleTier.Impl
 
         internal void InformParentTraceNormalChange(Color color, int traceNum)
         {
+            ApplyTraceColor(traceNum);
             if (TraceNormalChangeEvent != null)
                 TraceNormalChangeEvent(this, new TwoParamEventArgs<Color, int>(color, traceNum));
         }
 
         internal void InformParentTraceInvertChange(Color color, int traceNum)
         {
+            ApplyTraceColor(traceNum);
             if (TraceInvertChangeEvent != null)
                 TraceInvertChangeEvent(this, new TwoParamEventArgs<Color, int>(color, traceNum));
         }
@@ -308,6 +307,23 @@ namespace AC_MiddleTier.Impl
             SystemLimitController sysLimit = sysCtrl != null ? sysCtrl.SystemLimitController as SystemLimitController : null;
             if (sysLimit != null)
                 sysLimit.LimitLineColor = isInvertColor ? limitLineInvert : limitLineNormal;
+        }
+
+        /// <summary>
+        /// A trace is drawn, and its annotation written, in its colour of the scheme in use: the
+        /// trace of that number on every channel takes it (the display follows the trace's colour
+        /// event).
+        /// </summary>
+        private void ApplyTraceColor(int traceNum)
+        {
+            if (sysCtrl == null || sysCtrl.ChannelCollection == null || traceColors == null || traceColors[traceNum] == null)
+                return;
+            Color color = isInvertColor ? traceColors[traceNum].TraceInvert : traceColors[traceNum].TraceNormal;
+            foreach (IChannel channel in sysCtrl.ChannelCollection)
+                foreach (IApplication application in channel.ApplicationObjects.Values)
+                    foreach (ITrace trace in application.TraceCollection)
+                        if ((int)trace.TraceNum == traceNum)
+                            trace.Color = color;
         }
 
         /// <summary>
