@@ -292,6 +292,15 @@ namespace VnaTests
         }
 
         [Fact]
+        public void APresetTraceViewsItsData()
+        {
+            // Channel 2's fourth trace: no other test uses it.
+            ITrace trace = sysCtrl.ChannelCollection[MTEnum.ChannelEnum.Channel2].CurrentApplication.TraceCollection[MTEnum.TraceEnum.Tr4];
+            trace.GetType().GetMethod("SetToDefault", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(trace, null);
+            Assert.Equal(MTEnum.ViewTraceEnum.Data, trace.ViewTraceMode);
+        }
+
+        [Fact]
         public void ScaleFollowsTheFormatAndRefusesAResolutionOutOfRange()
         {
             ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
