@@ -255,6 +255,52 @@ namespace VnaTests
         }
 
         [Fact]
+        public void SmithAnnotationNamesTheScalingTheScaleMenuSets()
+        {
+            DisplayController display;
+            Menus(out display);
+            ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
+            try
+            {
+                trace.GraphType = MTEnum.GraphTypeEnum.SmithImpedance;
+                Assert.Equal("Scaling: 0 dB", display.DisplayControls[0].DisplayChannel.TraceCollection.ActiveTrace.TraceInfoString.ScaleDivision);
+                trace.Scaling.SmithImpedanceScaling = MTEnum.SmithChartScaling.Minus10dB;
+                Assert.Equal("Scaling: -10 dB", display.DisplayControls[0].DisplayChannel.TraceCollection.ActiveTrace.TraceInfoString.ScaleDivision);
+            }
+            finally
+            {
+                trace.Scaling.SmithImpedanceScaling = MTEnum.SmithChartScaling.Normal;
+                trace.GraphType = MTEnum.GraphTypeEnum.LogMag;
+            }
+        }
+
+        [Fact]
+        public void TraceColourChangeReachesTheDisplayedTrace()
+        {
+            DisplayController display;
+            Menus(out display);
+            ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
+            try
+            {
+                sysCtrl.ColorConfig.TraceColors[(int)trace.TraceNum].TraceNormal = System.Drawing.Color.Red;
+                Assert.Equal(System.Drawing.Color.Red, display.DisplayControls[0].DisplayChannel.TraceCollection.ActiveTrace.Color);
+            }
+            finally
+            {
+                sysCtrl.ColorConfig.ResetColorToDefault();
+            }
+        }
+
+        [Fact]
+        public void APresetTraceViewsItsData()
+        {
+            // Channel 2's fourth trace: no other test uses it.
+            ITrace trace = sysCtrl.ChannelCollection[MTEnum.ChannelEnum.Channel2].CurrentApplication.TraceCollection[MTEnum.TraceEnum.Tr4];
+            trace.GetType().GetMethod("SetToDefault", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(trace, null);
+            Assert.Equal(MTEnum.ViewTraceEnum.Data, trace.ViewTraceMode);
+        }
+
+        [Fact]
         public void ScaleFollowsTheFormatAndRefusesAResolutionOutOfRange()
         {
             ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
