@@ -326,16 +326,16 @@ namespace SolriFen.MenuComponents.Menus
             
                     currentMenu = "LinLogFreqPowerMenu";
                     break;
-                case MTEnum.SweepTypeEnum.ListFrequencySweep:
+                case MTEnum.SweepTypeEnum.PowerSweep:
                 case MTEnum.SweepTypeEnum.SegmentFrequencySweep:
 
-                    // Choosing a menu for list and segment sweeps also shows source cal and hides
+                    // Choosing a menu for power sweeps also shows source cal and hides
                     // receiver cal on this menu.
                     linearCalSub.Visible = true;
                     linearCalSubSeparator.Visible = true;
                     rcvrCalSub.Visible = false;
 
-                    // A calibration holding exactly one power point sends list and segment sweeps
+                    // A calibration holding exactly one power point sends power sweeps
                     // to the single-power menu; any other point count, or no calibration, stays on
                     // this menu.
                     if (MTCalibrator.CalStatus && MTCalibrator.ExistingCal.PowerSweepSetup.NumPoints == 1)

@@ -224,6 +224,7 @@ namespace AC_MiddleTier.Impl
             if (PowerSweepRangeEvent != null)
                 PowerSweepRangeEvent(this, new PowerSweepEventArgs(port.PortNum, port.StartPower, port.StopPower,
                     port.EffStartPower, port.EffStopPower, port.StepSize, ChanNum, AppName));
+            InformClientOfUpdateEvent();
         }
 
         /// <summary>
