@@ -621,13 +621,13 @@ namespace SolriFen.MenuComponents.Menus
 						stepSizeLO.Visible = true;
 					}
 					break;
-				case MTEnum.SweepTypeEnum.LinearSegment:
+				case MTEnum.SweepTypeEnum.LinearFreqBasedSegmentedSweep:
 					menuName = "LinSegSweepFrequencyMenu";
 					break;
-				case MTEnum.SweepTypeEnum.IndexedSegmentList:
+				case MTEnum.SweepTypeEnum.LinearIndexBasedSegmentedSweep:
 					menuName = "LinIndexedSegSweepFrequencyMenu";
 					break;
-				case MTEnum.SweepTypeEnum.Power:
+				case MTEnum.SweepTypeEnum.PowerSweep:
 					menuName = "PowerSweepFrequencyMenu";
 					break;
 			}
