@@ -149,5 +149,37 @@ namespace VnaTests
                 Assert.Equal(2e9, sysCtrl.ChannelCollection[MTEnum.ChannelEnum.ChannelA].CurrentApplication.LinearFrequencySweep.Frequency.StartFreq);
             }
         }
+
+        [Fact]
+        public void PowerKeyInAPowerSweepOpensItsMenuAndTheStartReachesTheChannel()
+        {
+            IChannel channel = sysCtrl.ChannelCollection[MTEnum.ChannelEnum.ChannelA];
+            IPowerSweepPortPower port = channel.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection[MTEnum.PortNumberEnum.Port_1];
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                // The Sweep Types menu's Power Sweep (CW Freq), then the Main Menu's Power.
+                channel.CurrentApplication.SweepType = MTEnum.SweepTypeEnum.LINEAR_POWER;
+                try
+                {
+                    BaseRMenuItem power = Items(menus.MenuCollection["MainMenu"]).First(i => i.ParamLabel == "Power");
+                    Click(menus.MenuCollection["MainMenu"], power);
+                    Assert.Equal("PowerSweepPowerMenu", menus.MenuCollection.First(m => ((Control)m.Value).Visible).Key);
+                    string status = display.DisplayControls[0].DisplayChannel.ChannelInfo.StartCenter;
+                    float newStart = port.StartPower == -10f ? -20f : -10f;
+                    var start = (NumericRMenuItem)Items(menus.MenuCollection["PowerSweepPowerMenu"]).First(i => i.ParamLabel == "Start ");
+                    Assert.Equal((double)port.StartPower, start.DNumericVal);
+                    Click(menus.MenuCollection["PowerSweepPowerMenu"], start);
+                    start.TextBoxValueChanged(new NumericItemEvent((decimal)newStart, Terminator.TerminatorPrefix.NoPrefix));
+                    Assert.Equal(newStart, port.StartPower);
+                    Assert.NotEqual(status, display.DisplayControls[0].DisplayChannel.ChannelInfo.StartCenter);
+                }
+                finally
+                {
+                    channel.CurrentApplication.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                }
+            }
+        }
     }
 }
