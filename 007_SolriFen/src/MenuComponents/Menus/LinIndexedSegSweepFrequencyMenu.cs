@@ -76,9 +76,9 @@ namespace SolriFen.MenuComponents.Menus
             {
                 case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinSegIndex:
                     return this.MenuName;
-                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinSegSwept:
+                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearFreqBasedSegmentedSweep:
                     return "LinSegSweepFrequencyMenu";
-                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.PowerSwept:
+                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.PowerSweep:
                     return "PowerSweepFrequencyMenu";
                 default:
                     return "LinLogFrequencyMenu";

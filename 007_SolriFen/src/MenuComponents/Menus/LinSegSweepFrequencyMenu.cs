@@ -228,21 +228,21 @@ namespace SolriFen.MenuComponents.Menus
             string menuName = "";
             switch (type)
             {
-                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinSwpFreqMode_LIN:
-                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinSwpFreqMode_LOG:
+                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearFrequencySweep:
+                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LogFrequencySweep:
                 case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinSwpFreqMode_IF:
                     menuName = "LinLogFrequencyMenu";
                     // For linear, log and IF sweeps the menu depends on the CW check, which
                     // replaces the name set above.
                     menuName = CheckIFSingleCW();
                     break;
-                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinSegSwept:
+                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearFreqBasedSegmentedSweep:
                     menuName = "LinSegSweepFrequencyMenu";
                     break; 
                 case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinSegIndex:
                     menuName = "LinIndexedSegSweepFrequencyMenu";
                     break;
-                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.PowerSwept:
+                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.PowerSweep:
                     menuName = "PowerSweepFrequencyMenu";
                     break;
             }
