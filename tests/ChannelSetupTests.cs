@@ -251,6 +251,34 @@ namespace VnaTests
             }
         }
 
+        [Fact]
+        public void SegmentTableEditsReachTheStatusLineAndTheSegmentList()
+        {
+            DisplayController display = NewDisplay();
+            IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;
+            IApplication app = channel.CurrentApplication;
+            AC_MiddleTierPublic.Sweep.IFreqBasedSegmentedSweep segments = channel.TransmisionReflection.LinearSegmentedSweep.FreqBased;
+            try
+            {
+                app.SweepType = MTEnum.SweepTypeEnum.SEGMENTED_FREQUENCY;
+                string stop = display.DisplayControls[0].DisplayChannel.ChannelInfo.StopSpan;
+                // Add widens the range to the new last segment; the status line follows.
+                AC_MiddleTierPublic.Sweep.IFrequencySweepSegment added = segments.AddSegment();
+                Assert.NotEqual(stop, display.DisplayControls[0].DisplayChannel.ChannelInfo.StopSpan);
+                // A new F2 past the range leaves the segment's second point out of the sweep.
+                int shown = ((AC_MiddleTierPublic.Sweep.ISegmentedSweep)segments).TotalDisplayPoints;
+                added.StopFreq = added.StopFreq + 1e9;
+                app.Commit();
+                for (int i = 0; i < 50 && ((AC_MiddleTierPublic.Sweep.ISegmentedSweep)segments).TotalDisplayPoints == shown; i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal(shown - 1, ((AC_MiddleTierPublic.Sweep.ISegmentedSweep)segments).TotalDisplayPoints);
+            }
+            finally
+            {
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+            }
+        }
+
         private DisplayController NewDisplay()
         {
             var display = new DisplayController(RootFactory.Instance.GetFactory(""));

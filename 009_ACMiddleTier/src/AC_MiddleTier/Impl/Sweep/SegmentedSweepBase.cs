@@ -221,7 +221,8 @@ namespace AC_MiddleTier.Impl.Sweep
         /// <summary>
         /// Rebuilds the frequency list from the segments in order, the full index of every point
         /// and the display index of the points of active segments, each ended by -1; then fits the
-        /// range to the new list and keeps only the display points inside it.
+        /// range to the new list (a range that moved raises UpdateRangeEvent) and keeps only the
+        /// display points inside it.
         /// </summary>
         internal void GenerateSegFreqList()
         {
@@ -253,12 +254,15 @@ namespace AC_MiddleTier.Impl.Sweep
             freqIndex = displayIndex;
             totalActiveNumPoints = displayStart;
 
+            double oldStart = startFreq, oldStop = stopFreq;
             ComputeNewStartStop();
             RemoveUnneededItemFromFreqIndex();
             if (UpdateAllListEvent != null)
                 UpdateAllListEvent(this, EventArgs.Empty);
             TotalNumPoints = totalNumPoints;
             TotalDisplayPoints = Math.Max(0, freqIndex.Count - 1);
+            if ((startFreq != oldStart || stopFreq != oldStop) && UpdateRangeEvent != null)
+                UpdateRangeEvent(this, EventArgs.Empty);
         }
 
         /// <summary>A discrete list: every point is shown; newList ends with an unused end entry.</summary>
@@ -281,6 +285,8 @@ namespace AC_MiddleTier.Impl.Sweep
         /// <summary>Has the action class act on a change and tells listeners which segment changed.</summary>
         internal void InformClientOfChange(IFrequencySweepSegment seg, bool informDSP, ActionBitField.Flag flag, bool updateAll)
         {
+            if (seg != null)
+                NeedToGenerateFreqList = true;
             if (informDSP && ChannelComponents != null && ActionClass != null)
             {
                 ActionClass.ActionFlag.SetOn(flag);
