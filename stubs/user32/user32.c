@@ -5,9 +5,7 @@
  * FindWindow finds no window: a console or form title is no top-level Windows window here.
  * ShowWindow then has no window to show or hide and reports that it was not visible before.
  * SetClassLong (007 sets the window class icon) has no Windows window class to change: it answers 0,
- * no previous value.
- * RegisterHotKey (007's front-panel keyboard filter) registers no system-wide hot key: X11 has no Windows hot
- * keys and sends no WM_HOTKEY, so it answers FALSE; UnregisterHotKey then has none to remove. */
+ * no previous value. (007's hot keys are kept by HotKeyService.cs beside this file.) */
 #include <stddef.h>
 
 void *FindWindow(const char *lpClassName, const char *lpWindowName)
@@ -29,21 +27,5 @@ int SetClassLong(void *hWnd, int nIndex, int dwNewLong)
     (void)hWnd;
     (void)nIndex;
     (void)dwNewLong;
-    return 0;
-}
-
-int RegisterHotKey(void *hWnd, int id, unsigned int fsModifiers, unsigned int vk)
-{
-    (void)hWnd;
-    (void)id;
-    (void)fsModifiers;
-    (void)vk;
-    return 0;
-}
-
-int UnregisterHotKey(void *hWnd, int id)
-{
-    (void)hWnd;
-    (void)id;
     return 0;
 }
