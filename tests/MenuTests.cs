@@ -149,5 +149,30 @@ namespace VnaTests
                 Assert.Equal(2e9, sysCtrl.ChannelCollection[MTEnum.ChannelEnum.ChannelA].CurrentApplication.LinearFrequencySweep.Frequency.StartFreq);
             }
         }
-    }
+            [Fact]
+        public void ReferencePlaneDistanceEntryShowsItsDistanceAndTime()
+        {
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu("ReferencePlaneMenu"));
+                List<BaseRMenuItem> items = Items(menus.MenuCollection["ReferencePlaneMenu"]).ToList();
+                var distance = (NumericRMenuItem)items.First(i => i.ParamLabel == "Distance");
+                var time = (NumericRMenuItem)items.First(i => i.ParamLabel == "Time");
+                var port1 = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.ReferencePlane.ReferencePortCollection[MTEnum.PortNumberEnum.Port1];
+                try
+                {
+                    distance.TextBoxValueChanged(new NumericItemEvent(1m, Terminator.TerminatorPrefix.Centi));
+                    Assert.Equal(0.01, port1.Distance, 9);
+                    Assert.Equal(1, distance.DNumericVal, 3);      // 1 cm
+                    Assert.Equal(33.367, time.DNumericVal, 3);     // 33.367 ps in air
+                }
+                finally
+                {
+                    port1.Time = 0;
+                }
+            }
+        }
+}
 }

@@ -258,13 +258,13 @@ namespace SolriFen.MenuComponents
         #region RMenuItem Private Methods
 
         /// <summary>
-        /// Time values are shown as a distance, using the current dielectric value. Every other
-        /// type passes through unchanged.
+        /// A distance item is given a time and shows it as a distance, using the current dielectric
+        /// value. Every other type passes through unchanged.
         /// </summary>
         private double GetAppropDisplayUnit(double timeVal)
         {
             double unit = timeVal;
-            if (TerminatorType == Terminator.TerminatorType.Time)
+            if (TerminatorType == Terminator.TerminatorType.Distance)
             {
                 unit = UnitConversion.ConvertTimeToDistanceMKS(timeVal, dielectricVal);
             }
@@ -374,12 +374,12 @@ namespace SolriFen.MenuComponents
             }
             set
             {
-                // An equal value does nothing. For Time items, the stored value is pushed back
+                // An equal value does nothing. For distance items, the stored value is pushed back
                 // through DNumericVal so the text is rebuilt with the new dielectric.
                 if (value != dielectricVal)
                 {
                     dielectricVal = value;
-                    if (TerminatorType == Terminator.TerminatorType.Time)
+                    if (TerminatorType == Terminator.TerminatorType.Distance)
                     {
                         DNumericVal = this.textBoxArgs.DNumericValue;
                     }
@@ -562,8 +562,8 @@ namespace SolriFen.MenuComponents
             }
             set
             {
-                // Time input is converted to a distance before prefix scaling.
-                if (TerminatorType == Terminator.TerminatorType.Time)
+                // A distance item's time input is converted to a distance before prefix scaling.
+                if (TerminatorType == Terminator.TerminatorType.Distance)
                 {
                     value = GetAppropDisplayUnit(value);
                 }
