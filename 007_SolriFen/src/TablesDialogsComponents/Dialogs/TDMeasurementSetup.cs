@@ -1127,7 +1127,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         if (RetBtn.Enabled && RetBtn.Checked)
                             return RetBtn;
                     }
-                    ctl = box.GetNextControl(RetBtn, true);
+                    ctl = box.GetNextControl(ctl, true);
                 }
             } catch (Exception) { }
             return RetBtn;
