@@ -396,55 +396,55 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 ITrace tr = CurrentApp.TraceCollection[TrNum];
                 if (tr != null) {
                     switch (tr.Response.ParamName) {
-                        case MTEnum.ResponseEnum.RE_S11:
+                        case MTEnum.ResponseEnum.S11:
                             panels[TrNum].btnS11.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S12:
+                        case MTEnum.ResponseEnum.S12:
                             panels[TrNum].btnS12.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S21:
+                        case MTEnum.ResponseEnum.S21:
                             panels[TrNum].btnS21.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S22:
+                        case MTEnum.ResponseEnum.S22:
                             panels[TrNum].btnS22.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S33:
+                        case MTEnum.ResponseEnum.S33:
                             panels[TrNum].btnS33.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S44:
+                        case MTEnum.ResponseEnum.S44:
                             panels[TrNum].btnS44.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S13:
+                        case MTEnum.ResponseEnum.S13:
                             panels[TrNum].btnS13.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S31:
+                        case MTEnum.ResponseEnum.S31:
                             panels[TrNum].btnS31.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S14:
+                        case MTEnum.ResponseEnum.S14:
                             panels[TrNum].btnS14.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S41:
+                        case MTEnum.ResponseEnum.S41:
                             panels[TrNum].btnS41.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S23:
+                        case MTEnum.ResponseEnum.S23:
                             panels[TrNum].btnS23.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S32:
+                        case MTEnum.ResponseEnum.S32:
                             panels[TrNum].btnS32.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S24:
+                        case MTEnum.ResponseEnum.S24:
                             panels[TrNum].btnS24.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S42:
+                        case MTEnum.ResponseEnum.S42:
                             panels[TrNum].btnS42.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S34:
+                        case MTEnum.ResponseEnum.S34:
                             panels[TrNum].btnS34.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_S43:
+                        case MTEnum.ResponseEnum.S43:
                             panels[TrNum].btnS43.Checked = true;
                             break;
-                        case MTEnum.ResponseEnum.RE_MIXED_MODE:
+                        case MTEnum.ResponseEnum.MixedMode:
                             switch (tr.MixedMode.ResponseType) {
                                 case MTEnum.MixedModeEnum.MIXEDMODE_SDD11:
                                     panels[TrNum].btnSD1D1.Checked = true;
@@ -566,56 +566,56 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         }
                         // The mixed-mode type is written before the response is switched to mixed
                         // mode, so the switch takes the type just set.
-                        tr.SetResponse(MTEnum.ResponseEnum.RE_MIXED_MODE);
+                        tr.SetResponse(MTEnum.ResponseEnum.MixedMode);
                     } else {
                         switch (rbtnCheckedResp.Text) {
                             case ("S11"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S11);
+                                tr.SetResponse(MTEnum.ResponseEnum.S11);
                                 break;
                             case ("S12"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S12);
+                                tr.SetResponse(MTEnum.ResponseEnum.S12);
                                 break;
                             case ("S21"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S21);
+                                tr.SetResponse(MTEnum.ResponseEnum.S21);
                                 break;
                             case ("S22"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S22);
+                                tr.SetResponse(MTEnum.ResponseEnum.S22);
                                 break;
                             case ("S33"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S33);
+                                tr.SetResponse(MTEnum.ResponseEnum.S33);
                                 break;
                             case ("S44"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S44);
+                                tr.SetResponse(MTEnum.ResponseEnum.S44);
                                 break;
                             case ("S13"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S13);
+                                tr.SetResponse(MTEnum.ResponseEnum.S13);
                                 break;
                             case ("S31"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S31);
+                                tr.SetResponse(MTEnum.ResponseEnum.S31);
                                 break;
                             case ("S14"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S14);
+                                tr.SetResponse(MTEnum.ResponseEnum.S14);
                                 break;
                             case ("S41"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S41);
+                                tr.SetResponse(MTEnum.ResponseEnum.S41);
                                 break;
                             case ("S24"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S24);
+                                tr.SetResponse(MTEnum.ResponseEnum.S24);
                                 break;
                             case ("S42"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S42);
+                                tr.SetResponse(MTEnum.ResponseEnum.S42);
                                 break;
                             case ("S23"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S23);
+                                tr.SetResponse(MTEnum.ResponseEnum.S23);
                                 break;
                             case ("S32"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S32);
+                                tr.SetResponse(MTEnum.ResponseEnum.S32);
                                 break;
                             case ("S34"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S34);
+                                tr.SetResponse(MTEnum.ResponseEnum.S34);
                                 break;
                             case ("S43"):
-                                tr.SetResponse(MTEnum.ResponseEnum.RE_S43);
+                                tr.SetResponse(MTEnum.ResponseEnum.S43);
                                 break;
                         }
                     }
