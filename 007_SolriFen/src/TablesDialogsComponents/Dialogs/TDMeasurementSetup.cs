@@ -630,67 +630,67 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 ITrace tr = CurrentApp.TraceCollection[TrNum];
                 if (tr != null) {
                     switch (tr.GraphType) {
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_LOGMAG:
+                        case MTEnum.GraphTypeEnum.LogMag:
                             panels[TrNum].btnLogMag.Checked = true;
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_LINMAG:
+                        case MTEnum.GraphTypeEnum.LinMag:
                             panels[TrNum].btnLinMag.Checked = true;
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_PHASE:
+                        case MTEnum.GraphTypeEnum.Phase:
                             panels[TrNum].btnPhase.Checked = true;
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_REAL:
+                        case MTEnum.GraphTypeEnum.Real:
                             panels[TrNum].btnReal.Checked = true;
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_IMAG:
+                        case MTEnum.GraphTypeEnum.Imag:
                             panels[TrNum].btnImag.Checked = true;
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_VSWR:
+                        case MTEnum.GraphTypeEnum.Swr:
                             panels[TrNum].btnVSWR.Checked = true;
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_IMP_IMAG:
+                        case MTEnum.GraphTypeEnum.ImpedanceImaginary:
                             panels[TrNum].btnImpedance.Checked = true;
                             // Impedance and Smith formats share one button each. The sub-type is
                             // carried in the dropdown text, which UpdateTraceFormat reads back
                             // with the same strings.
                             panels[TrNum].impedanceDDown.Text = "Imaginary";
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_IMP_MAG:
+                        case MTEnum.GraphTypeEnum.ImpedanceMagnitude:
                             panels[TrNum].btnImpedance.Checked = true;
                             panels[TrNum].impedanceDDown.Text = "Magnitude";
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_IMP_REAL:
+                        case MTEnum.GraphTypeEnum.ImpedanceReal:
                             panels[TrNum].btnImpedance.Checked = true;
                             panels[TrNum].impedanceDDown.Text = "Real";
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_IMP_REALIMG:
+                        case MTEnum.GraphTypeEnum.ImpedanceRealImag:
                             panels[TrNum].btnImpedance.Checked = true;
                             panels[TrNum].impedanceDDown.Text = "Real&Imaginary";
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_SMITH_IMP:
+                        case MTEnum.GraphTypeEnum.SmithImpedance:
                             panels[TrNum].btnSmith.Checked = true;
                             panels[TrNum].smithDDown.Text = "Impedance";
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_SMITH_LINPHASE:
+                        case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
                             panels[TrNum].btnSmith.Checked = true;
                             panels[TrNum].smithDDown.Text = "Lin/Phase";
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_SMITH_LOGPHASE:
+                        case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
                             panels[TrNum].btnSmith.Checked = true;
                             panels[TrNum].smithDDown.Text = "Log/Phase";
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_SMITH_REALIMG:
+                        case MTEnum.GraphTypeEnum.SmithImpedanceRealImag:
                             panels[TrNum].btnSmith.Checked = true;
                             panels[TrNum].smithDDown.Text = "Real/Imag";
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_GROUPDELAY:
+                        case MTEnum.GraphTypeEnum.GroupDelay:
                             panels[TrNum].btnGroupDelay.Checked = true;
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_IMP_INDUCTANCE:
+                        case MTEnum.GraphTypeEnum.Inductance:
                             panels[TrNum].btnImpedance.Checked = true;
                             panels[TrNum].impedanceDDown.Text = "Inductance";
                             break;
-                        case MTEnum.GraphTypeEnum.GRAPH_TYPE_IMP_CAPACITANCE:
+                        case MTEnum.GraphTypeEnum.Capacitance:
                             panels[TrNum].btnImpedance.Checked = true;
                             panels[TrNum].impedanceDDown.Text = "Capacitance";
                             break;
@@ -708,45 +708,45 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 if (tr != null && rbtnCheckedFormat != null) {
                     switch (rbtnCheckedFormat.Text) {
                         case ("Log Mag"):
-                            tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_LOGMAG;
+                            tr.GraphType = MTEnum.GraphTypeEnum.LogMag;
                             break;
                         case ("Lin Mag"):
-                            tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_LINMAG;
+                            tr.GraphType = MTEnum.GraphTypeEnum.LinMag;
                             break;
                         case ("Phase"):
-                            tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_PHASE;
+                            tr.GraphType = MTEnum.GraphTypeEnum.Phase;
                             break;
                         case ("Real"):
-                            tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_REAL;
+                            tr.GraphType = MTEnum.GraphTypeEnum.Real;
                             break;
                         case ("Imaginary"):
-                            tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_IMAG;
+                            tr.GraphType = MTEnum.GraphTypeEnum.Imag;
                             break;
                         case ("VSWR"):
-                            tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_VSWR;
+                            tr.GraphType = MTEnum.GraphTypeEnum.Swr;
                             break;
                         case ("Group Delay"):
-                            tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_GROUPDELAY;
+                            tr.GraphType = MTEnum.GraphTypeEnum.GroupDelay;
                             break;
                         case ("Impedance"):
                             switch (panels[TrNum].impedanceDDown.Text) {
                                 case ("Imaginary"):
-                                    tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_IMP_IMAG;
+                                    tr.GraphType = MTEnum.GraphTypeEnum.ImpedanceImaginary;
                                     break;
                                 case ("Magnitude"):
-                                    tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_IMP_MAG;
+                                    tr.GraphType = MTEnum.GraphTypeEnum.ImpedanceMagnitude;
                                     break;
                                 case ("Real"):
-                                    tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_IMP_REAL;
+                                    tr.GraphType = MTEnum.GraphTypeEnum.ImpedanceReal;
                                     break;
                                 case ("Real&Imaginary"):
-                                    tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_IMP_REALIMG;
+                                    tr.GraphType = MTEnum.GraphTypeEnum.ImpedanceRealImag;
                                     break;
                                 case ("Inductance"):
-                                    tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_IMP_INDUCTANCE;
+                                    tr.GraphType = MTEnum.GraphTypeEnum.Inductance;
                                     break;
                                 case ("Capacitance"):
-                                    tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_IMP_CAPACITANCE;
+                                    tr.GraphType = MTEnum.GraphTypeEnum.Capacitance;
                                     break;
                             }
                             break;
@@ -755,13 +755,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         // format is written.
                         case ("Smith(R+X j)"):
                             switch (panels[TrNum].smithDDown.Text) {
-                                case ("Impedance"): tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_SMITH_IMP;
+                                case ("Impedance"): tr.GraphType = MTEnum.GraphTypeEnum.SmithImpedance;
                                     break;
-                                case ("Lin/Phase"): tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_SMITH_LINPHASE;
+                                case ("Lin/Phase"): tr.GraphType = MTEnum.GraphTypeEnum.SmithImpedanceLinPhase;
                                     break;
-                                case ("Log/Phase"): tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_SMITH_LOGPHASE;
+                                case ("Log/Phase"): tr.GraphType = MTEnum.GraphTypeEnum.SmithImpedanceLogPhase;
                                     break;
-                                case ("Real/Imag"): tr.GraphType = MTEnum.GraphTypeEnum.GRAPH_TYPE_SMITH_REALIMG;
+                                case ("Real/Imag"): tr.GraphType = MTEnum.GraphTypeEnum.SmithImpedanceRealImag;
                                     break;
                             }
                             break;
