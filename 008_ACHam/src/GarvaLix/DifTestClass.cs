@@ -29,10 +29,24 @@ namespace AC_Ham
 
         private Dictionary<DspConst.PORT_NUM_TYPE, PortData> ports = new Dictionary<DspConst.PORT_NUM_TYPE, PortData>();
         private bool running;
+        private bool cleanedUp;
 
         public DifTestClass(SystemMode systemMode)
             : base(systemMode)
         {
+        }
+
+        /// <summary>
+        /// Once cleaned up (the factory's cleanup at exit) it sends no more sweeps; the simulated
+        /// channels' sweep timers take the same lock on it.
+        /// </summary>
+        protected override void Dispose(bool e)
+        {
+            lock (this)
+            {
+                cleanedUp = true;
+                base.Dispose(e);
+            }
         }
 
         public bool IsRunning
@@ -138,6 +152,10 @@ namespace AC_Ham
             if (stopIndex < startIndex)
             {
                 throw new ArgumentOutOfRangeException("stopIndex", "The sweep's stop index is below its start index.");
+            }
+            if (cleanedUp)
+            {
+                return;
             }
             List<DspConst.PORT_NUM_TYPE> measured = new List<DspConst.PORT_NUM_TYPE>(ports.Keys);
             measured.Sort();
