@@ -47,6 +47,16 @@ namespace VnaTests
             Assert.Equal(MTEnum.TwoPortCalType.FULL, cal.TwoPortCalSubSet[MTEnum.CalNum.POS0].CalType);
         }
 
+        // Manual Cal > 1-Port Cal straight from the start: the default setup's port 1 is flagged as used,
+        // so the menu shows Port 1's reflective devices (no flag was set until a 2-Port Cal moved the port).
+        [Fact]
+        public void TheDefaultCalSetupFlagsItsPortAsUsed()
+        {
+            IRFCalibrator cal = sysCtrl.ChannelCollection[MTEnum.ChannelEnum.Channel3].TransmisionReflection.RFCalibrator;
+            Assert.Equal(MTEnum.CalPort.S1Port, cal.PortSelection);
+            Assert.True(cal.IsPortUsedInCal[MTEnum.PortNumberEnum.Port1]);
+        }
+
         [Fact]
         public void OnePortCalMeasuresEachStandardOnTheSimulatedInstrumentAndTurnsTheCorrectionOn()
         {

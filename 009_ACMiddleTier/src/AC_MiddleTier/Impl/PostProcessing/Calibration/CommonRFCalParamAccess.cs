@@ -333,6 +333,10 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 mainCalType = CalType.CalT;
                 PortSelection = CalPort.PORT_1;
             }
+            else
+            {
+                PortSelection = portSelection;
+            }
             loadTypes = new LoadTypeSubSetCollection(CalNum.CalD, this);
             // Port count: 1 on the dual model, 4 with the external ports test set, 2 otherwise.
             if (SysCtrl.ValleNor == ValleNor.VNA_3GHz_Dual)
