@@ -57,6 +57,15 @@ namespace VnaTests
             Assert.True(cal.IsPortUsedInCal[MTEnum.PortNumberEnum.Port1]);
         }
 
+        // Reflection Freq. Response > Port 1: the ports' default response standard is the menu's Short
+        // row, the standard the calibrator needs (Open, Short and Short 1-3 all showed).
+        [Fact]
+        public void TheDefaultResponseStandardIsTheMenusShort()
+        {
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            Assert.Equal(MTEnum.ResponseCalType.SHORTONLY, cal.SolxParams.PortConnectors[MTEnum.PortNumberEnum.Port1].ResponseType);
+        }
+
         [Fact]
         public void OnePortCalMeasuresEachStandardOnTheSimulatedInstrumentAndTurnsTheCorrectionOn()
         {

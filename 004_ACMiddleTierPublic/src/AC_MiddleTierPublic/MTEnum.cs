@@ -11787,14 +11787,14 @@ namespace AC_MiddleTierPublic
             NonInsertable,
             OPENONLY,
             OnePortFlush,
-            SHORTONLY,
-            TwoPortFlush,
+            SHORTONLY = Short,   // the Reflection Response menu's name for the short
+            TwoPortFlush = 26,
             ec_Response_Cal_Short,
             ec_Response_Cal_Short1,
             ec_Response_Cal_Short2,
             ec_Response_Cal_Short3,
-            Basic,
-            INJECTION,
+            Basic = Short,   // the ports' default response standard, which the calibrator measures as the short
+            INJECTION = 32,
             LINE,
             Load,
             MATCH,
