@@ -82,6 +82,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             foreach (CalMeasurementType type in new CalMeasurementType[] {
                 CalMeasurementType.OffsetShort1, CalMeasurementType.OffsetShort2,
                 CalMeasurementType.Load, CalMeasurementType.Load2, CalMeasurementType.Load3,
+                CalMeasurementType.SlidingLoad1, CalMeasurementType.SlidingLoad2, CalMeasurementType.SlidingLoad3,
+                CalMeasurementType.SlidingLoad4, CalMeasurementType.SlidingLoad5, CalMeasurementType.SlidingLoad6,
                 CalMeasurementType.Isolation, CalMeasurementType.Transmission })
             {
                 this.MeasurementsCompleted.Add(type, new CalMeasurementCollection(type, numPorts));
