@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.PostProcessing;
 using SolriFen;
 using SolriFen.DisplayComponents;
 using SolriFen.Events;
@@ -147,6 +148,38 @@ namespace VnaTests
                 start.TextBoxValueChanged(new NumericItemEvent(2m, Terminator.TerminatorPrefix.Giga));
                 Assert.Equal("Start 2 GHz", display.DisplayControls[0].DisplayChannel.ChannelInfo.StartCenter);
                 Assert.Equal(2e9, sysCtrl.ChannelCollection[MTEnum.ChannelEnum.ChannelA].CurrentApplication.LinearFrequencySweep.Frequency.StartFreq);
+            }
+        }
+
+        /// <summary>
+        /// The LRX menus (LRL/LRM) and the sliding-load menu read the calibrator's LRX parameters
+        /// and completed tables; they open for the running model.
+        /// </summary>
+        [Fact]
+        public void LrxAndSlidingLoadMenusOpen()
+        {
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+                MTEnum.LoadType load = cal.LoadTypeCollection[MTEnum.PortNumberEnum.Port1].LoadType;
+                try
+                {
+                    cal.CalMethod = MTEnum.CalMethod.LRX;
+                    foreach (string name in new[] { "RFCalPerformLRXReflectiveMenu", "RFCalPerformLRXLineMatchMenu" })
+                        Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu(name));
+                    menus.ChangeActiveMenu("MainMenu");
+                    cal.CalMethod = MTEnum.CalMethod.SOLR;
+                    cal.LoadTypeCollection[MTEnum.PortNumberEnum.Port1].LoadType = MTEnum.LoadType.SlidingLoad;
+                    Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu("RFCalPerformSlidingLoadMenu"));
+                }
+                finally
+                {
+                    menus.ChangeActiveMenu("MainMenu");
+                    cal.CalMethod = MTEnum.CalMethod.SOLR;
+                    cal.LoadTypeCollection[MTEnum.PortNumberEnum.Port1].LoadType = load;
+                }
             }
         }
     }

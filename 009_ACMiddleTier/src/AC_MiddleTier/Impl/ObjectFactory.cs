@@ -443,7 +443,8 @@ namespace AC_MiddleTier.Impl
                         new NetworkExtraction(commonRFCalParamAccessObj);
                     rfCal.NtwkExtraction = networkExtractionObj;
                 }
-                else if (gValleNorInternal == ValleNor.NI_PNAL)
+                else if (gValleNorInternal == ValleNor.NI_PNAL || gValleNorInternal == ValleNor.Krakatoa
+                    || gValleNorInternal == ValleNor.KittyHawk || gValleNorInternal == ValleNor.ONEPort)
                 {
                     //Create RFCalSSLT param access
                     RFCalSSLT rfCalSSLTParamAccessObj =

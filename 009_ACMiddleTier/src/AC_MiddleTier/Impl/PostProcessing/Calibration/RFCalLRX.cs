@@ -204,6 +204,9 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             foreach (CalMeasurementType type in new CalMeasurementType[] {
                 CalMeasurementType.Device1Line, CalMeasurementType.Device2Line,
                 CalMeasurementType.Device3Line, CalMeasurementType.Device4Line,
+                CalMeasurementType.Device1Match, CalMeasurementType.Device2Match,
+                CalMeasurementType.Device3Match, CalMeasurementType.Device4Match,
+                CalMeasurementType.Open, CalMeasurementType.Short1,
                 CalMeasurementType.Isolation, CalMeasurementType.Transmission })
             {
                 this.MeasurementsCompleted.Add(type, new CalMeasurementCollection(type, numPorts));
