@@ -669,16 +669,13 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             userDefine1,
         }
 
+        /// <summary>
+        /// The coaxial SSLT kits, N_type to BSMA_f (the kit collection's range): the one factory kit,
+        /// then the user kits, numbered as SSLTConnectorId and the connector list (DecodeCoaxSSL) number them.
+        /// </summary>
         public enum SSLTCoaxialConnectorId
         {
-            BSMA_f,
             N_type,
-            CoaxUserDefined1,
-            CoaxUserDefined8,
-            UserDefined8,
-            SSLT,
-            SSLT1MM,
-            SSLT_Coaxial_2_4mm,
             UserDefined1,
             UserDefined2,
             UserDefined3,
@@ -686,23 +683,30 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             UserDefined5,
             UserDefined6,
             UserDefined7,
+            UserDefined8,
+            SSLT1MM,
+            BSMA_f = UserDefined8,
+            CoaxUserDefined1 = UserDefined1,
+            CoaxUserDefined8 = UserDefined8,
+            SSLT = N_type,
+            SSLT_Coaxial_2_4mm = N_type,
         }
 
+        /// <summary>The coaxial kits carry their SSLTCoaxialConnectorId numbers (the kits are cast by number).</summary>
         public enum SSLTConnectorId
         {
             CoaxFactoryPC292,
-            A10Mto2_4mmF_Coax,
             CoaxUserDefined1,
-            CoaxUserDefined8,
-            MicrostripUserDefined1,
-            A35mm_Microstrip,
-            APC3_5_Male,
             CoaxUserDefined2,
             CoaxUserDefined3,
             CoaxUserDefined4,
             CoaxUserDefined5,
             CoaxUserDefined6,
             CoaxUserDefined7,
+            CoaxUserDefined8,
+            MicrostripUserDefined1,
+            A35mm_Microstrip,
+            APC3_5_Male,
             MicrostripUserDefined2,
             MicrostripUserDefined3,
             MicrostripUserDefined4,
@@ -716,8 +720,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             User,
             UserDefined1,
             V2_4mm_Microstrip,
-            W1,
-            BNC,
+            W1 = CoaxFactoryPC292,
+            BNC = V2_4mm_Microstrip + 1,
             C432,
             C432Ext,
             CK2,
@@ -772,6 +776,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             WG26,
             USER_DEFINED_1 = UserDefined1,
             user = User,
+            A10Mto2_4mmF_Coax = CoaxFactoryPC292,
         }
 
         public enum SSLTMicrostripConnectorId
@@ -858,18 +863,13 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         }
 
         /// <summary>
-        /// The coaxial SSST kits, SSST_Coaxial_2_4mm to SSST_Coaxial_User7 (the kit collection's range), the
-        /// user kits last; SSSTConnectorId holds each of them under the same number.
+        /// The coaxial SSST kits, SSST_Coaxial_2_4mm to SSST_Coaxial_User7 (the kit collection's range): the
+        /// one factory kit, then the user kits, as the connector list (DecodeCoaxSSS) numbers them;
+        /// SSSTConnectorId holds each of them under the same number.
         /// </summary>
         public enum SSSTCoaxialConnectorId
         {
             SSST_Coaxial_2_4mm,
-            W1,
-            W1shortened,
-            S,
-            T,
-            U,
-            CoaxFactoryPC292,
             CoaxUserDefined1,
             CoaxUserDefined2,
             CoaxUserDefined3,
@@ -878,6 +878,12 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             CoaxUserDefined6,
             CoaxUserDefined7,
             CoaxUserDefined8,
+            S,
+            T,
+            U,
+            W1 = SSST_Coaxial_2_4mm,
+            W1shortened = SSST_Coaxial_2_4mm,
+            CoaxFactoryPC292 = SSST_Coaxial_2_4mm,
             SSST_Coaxial_User0 = CoaxUserDefined1,
             SSST_Coaxial_User1 = CoaxUserDefined2,
             SSST_Coaxial_User2 = CoaxUserDefined3,
@@ -1086,8 +1092,9 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
                     if (ssst) return Enum.GetValues(typeof(SSSTMicrostripConnectorId));
                     return Enum.GetValues(typeof(SOLXMicrostripConnectorId));
                 default:
-                    if (sslt) return Enum.GetValues(typeof(SSLTCoaxialConnectorId));
-                    if (ssst) return Enum.GetValues(typeof(SSSTCoaxialConnectorId));
+                    // SSLT/SSST: the factory kit; the connector list adds the user kits after it
+                    if (sslt) return new[] { SSLTCoaxialConnectorId.N_type };
+                    if (ssst) return new[] { SSSTCoaxialConnectorId.SSST_Coaxial_2_4mm };
                     // the factory kits, each once (an alias repeats its value); the connector list adds the user kits after them
                     return Array.FindAll((SOLXCoaxialConnectorId[])Enum.GetValues(typeof(SOLXCoaxialConnectorId)),
                         id => id < SOLXCoaxialConnectorId.SOLX_Coaxial_User0).Distinct().ToArray();
