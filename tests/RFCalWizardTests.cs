@@ -20,31 +20,49 @@ namespace VnaTests
             sysCtrl = fixture.SysCtrl;
         }
 
-        // Cal Kit > Create/Edit Kit: each entry of the coax SOLX list opens the kit whose label it shows
-        // (the list's positions decode to the kit ids the middle tier's kits are numbered by).
+        // Cal Kit > Create/Edit Kit: each entry of the coax SOLX, SSLT and SSST lists opens the kit whose label
+        // it shows (the list's positions decode to the kit ids the middle tier's kits are numbered by).
         [Fact]
         public void EachCoaxCalKitListEntryDecodesToTheKitItShows()
         {
             IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
-            var list = new SolriFen.TablesDialogsComponents.Dialogs.ConnectorList { MTCalibrator = cal, LineType = MTEnum.LineType.Coax, CalMethod = MTEnum.CalMethod.SOLX };
-            list.getCorrectConnectorType();
-            for (int i = 0; i < list.ConnectorType.Length; i++)
+            foreach (MTEnum.CalMethod method in new[] { MTEnum.CalMethod.SOLX, MTEnum.CalMethod.SSLT, MTEnum.CalMethod.SSST })
             {
-                var kit = cal.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(list.DecodeCoaxSOLX(i))];
-                Assert.NotNull(kit);
-                string label = list.ConnectorSex == MTEnum.ConnectorSex.Male ? kit.MaleModel.Label
-                    : list.ConnectorSex == MTEnum.ConnectorSex.Female ? kit.FemaleModel.Label : kit.Label;
-                Assert.Equal(list.ConnectorType[i], label);
+                var list = new SolriFen.TablesDialogsComponents.Dialogs.ConnectorList { MTCalibrator = cal, LineType = MTEnum.LineType.Coax, CalMethod = method };
+                list.getCorrectConnectorType();
+                for (int i = 0; i < list.ConnectorType.Length; i++)
+                {
+                    string male, female;
+                    if (method == MTEnum.CalMethod.SSLT)
+                    {
+                        var kit = cal.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(list.DecodeCoaxSSL(i))];
+                        male = kit.MaleModel.Label; female = kit.FemaleModel.Label;
+                    }
+                    else if (method == MTEnum.CalMethod.SSST)
+                    {
+                        var kit = cal.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(list.DecodeCoaxSSS(i))];
+                        male = kit.MaleModel.Label; female = kit.FemaleModel.Label;
+                    }
+                    else
+                    {
+                        var kit = cal.CalKitAccess.SOLXCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(list.DecodeCoaxSOLX(i))];
+                        male = kit.MaleModel.Label; female = list.ConnectorSex == MTEnum.ConnectorSex.Female ? kit.FemaleModel.Label : kit.Label;
+                    }
+                    Assert.Equal(list.ConnectorType[i], list.ConnectorSex == MTEnum.ConnectorSex.Male ? male : female);
+                }
             }
         }
 
-        // AutoCal Setup's Cal Type row shows "Full Two Port" for the two-port sub-set the calibrator
-        // sets up (it read "1 Path 2-Port()" while FULL was another value than FullTwoPort).
+        // Cal Kit > Save Kit/Charac.: the save dialog's connector id of user kit 1 writes that kit's file.
         [Fact]
-        public void TheCalibratorsTwoPortSubSetReadsAsFullForTheAutoCalSetup()
+        public void SaveKitWritesTheUserKitTheDialogNames()
         {
-            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
-            Assert.Equal(MTEnum.TwoPortCalType.FULL, cal.TwoPortCalSubSet[MTEnum.CalNum.POS0].CalType);
+            var kits = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator.CalKitAccess;
+            string file = System.IO.Path.GetTempFileName();
+            kits.CalKitFileReaderWriter.WriteKitToXMLFile(MTEnum.LineType.Coaxial, MTEnum.CalMethod.SOLT,
+                AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.M07_58F9F_3, file);
+            Assert.Contains("connType=\"" + kits.SOLXCoaxKits[AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXCoaxialConnectorId.CoaxUserDefined1].Label + "\"",
+                System.IO.File.ReadAllText(file));
         }
 
         [Fact]

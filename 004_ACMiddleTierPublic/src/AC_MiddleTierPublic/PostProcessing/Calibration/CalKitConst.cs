@@ -48,20 +48,16 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             notDefined,
         }
 
+        /// <summary>
+        /// The kit file connector ids; Lightning, CK2 to CK8 are the user kits 1-8 (the save dialogs name them
+        /// W10_Rev2 to WR62, M07_58F9F_3 to LRL_LRM), numbered from 14 on as the kit install (InstallCalKit3) counts them.
+        /// </summary>
         public enum ConnetorId
         {
-            Lightning,
             Mm3_5,
             SMA,
             W1,
             Apc7_UserDefined,
-            CK2,
-            CK3,
-            CK4,
-            CK5,
-            CK6,
-            CK7,
-            CK8,
             ID_N50_f,
             Mm1_0_UserDefined,
             Mm1_85,
@@ -70,8 +66,15 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Mm2_9,
             Mm2_9_UserDefined,
             Mm3_5_UserDefined,
-            UserDefine,
             VISIBLE,
+            Lightning = 14,
+            CK2,
+            CK3,
+            CK4,
+            CK5,
+            CK6,
+            CK7,
+            CK8,
             KType,
             NType,
             ThreePointFive,
@@ -85,14 +88,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             TOSLN50,
             TwoPointFour,
             VType,
-            W10_Rev2,
-            W11,
-            W12,
-            WR28,
-            WR34,
-            WR42,
-            WR51,
-            WR62,
             C_Coarse_220,
             ID_10ODL_f,
             ID_12ODL_f,
@@ -102,12 +97,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             ID_4ODL_f,
             ID_6ODL_f,
             ID_8ODL_f,
-            M07_58F9F_2,
-            M07_58F9F_3,
-            M07_58F9F_4,
-            M07_58F9F_5,
-            M07_58F9F_6,
-            M07_58F9F_7,
             MilCompliant1p85mm_220,
             NType75,
             PC3p5shift,
@@ -196,7 +185,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             KOWCNshift,
             KOWCp24,
             K_716_137,
-            LRL_LRM,
             MAX,
             Male_14mm,
             Male_7mm,
@@ -272,6 +260,22 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Waveguide_12SSLT,
             _2_4mm,
             APC_7 = Apc7,
+            W10_Rev2 = Lightning,
+            W11 = CK2,
+            W12 = CK3,
+            WR28 = CK4,
+            WR34 = CK5,
+            WR42 = CK6,
+            WR51 = CK7,
+            WR62 = CK8,
+            M07_58F9F_3 = Lightning,
+            M07_58F9F_2 = CK2,
+            M07_58F9F_5 = CK3,
+            M07_58F9F_6 = CK4,
+            M07_58F9F_7 = CK5,
+            M07_58F9F_4 = CK6,
+            LRL_LRM = CK8,
+            UserDefine = CK7,
         }
 
         public enum LRXWaveGuideKitId
@@ -365,7 +369,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Mm2_4,
             Mm3_5_UserDefined,
             Apc7_UserDefined,
-            CK1,
             Mm1_0_UserDefined,
             Mm1_85,
             Mm1_85_UserDefined,
@@ -381,13 +384,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Unknown,
             APC2poin4,
             APC3poin5,
-            CK2,
-            CK3,
-            CK4,
-            CK5,
-            CK6,
-            CK7,
-            CK8,
             F,
             GPC3P5Kit,
             GPC7Kit,
@@ -430,6 +426,14 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             VConnKit,
             APC7 = Apc7,
             N_type = NType,
+            CK1 = CoaxUserDefined1,
+            CK2 = CoaxUserDefined2,
+            CK3 = CoaxUserDefined3,
+            CK4 = CoaxUserDefined4,
+            CK5 = CoaxUserDefined5,
+            CK6 = CoaxUserDefined6,
+            CK7 = CoaxUserDefined7,
+            CK8 = CoaxUserDefined8,
         }
 
         /// <summary>The coaxial kits carry their SOLXCoaxialConnectorId numbers (the kits are cast by number).</summary>
@@ -494,13 +498,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             APC3p5,
             APC_3_5,
             APC_7,
-            CK2,
-            CK3,
-            CK4,
-            CK5,
-            CK6,
-            CK7,
-            CK8,
             CONNECTOR_COAX2POINT4MM,
             C_Coarse_220,
             Custom0,
@@ -556,14 +553,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             KI3C5MM_Sim,
             KType,
             K_716_137,
-            LRL_LRM,
-            Lightning,
-            M07_58F9F_2,
-            M07_58F9F_3,
-            M07_58F9F_4,
-            M07_58F9F_5,
-            M07_58F9F_6,
-            M07_58F9F_7,
             MECH_SOLT_2_4_mm,
             Male14MM,
             Male3_5MM,
@@ -611,15 +600,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Unknown,
             User11M,
             User14F,
-            UserDefine,
-            VESUVIUS_W10,
-            VESUVIUS_W11,
-            VESUVIUS_W12,
-            VESUVIUS_WR28,
-            VESUVIUS_WR34,
-            VESUVIUS_WR42,
-            VESUVIUS_WR51,
-            VESUVIUS_WR62,
             VISIBLE,
             VType,
             W1,
@@ -630,6 +610,30 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             USER_DEFINED_1 = UserDefined1,
             User = USER,
             user = USER,
+            Lightning = CoaxUserDefined1,
+            CK2 = CoaxUserDefined2,
+            CK3 = CoaxUserDefined3,
+            CK4 = CoaxUserDefined4,
+            CK5 = CoaxUserDefined5,
+            CK6 = CoaxUserDefined6,
+            CK7 = CoaxUserDefined7,
+            CK8 = CoaxUserDefined8,
+            VESUVIUS_W10 = CoaxUserDefined1,
+            VESUVIUS_W11 = CoaxUserDefined2,
+            VESUVIUS_W12 = CoaxUserDefined3,
+            VESUVIUS_WR28 = CoaxUserDefined4,
+            VESUVIUS_WR34 = CoaxUserDefined5,
+            VESUVIUS_WR42 = CoaxUserDefined6,
+            VESUVIUS_WR51 = CoaxUserDefined7,
+            VESUVIUS_WR62 = CoaxUserDefined8,
+            M07_58F9F_3 = CoaxUserDefined1,
+            M07_58F9F_2 = CoaxUserDefined2,
+            M07_58F9F_5 = CoaxUserDefined3,
+            M07_58F9F_6 = CoaxUserDefined4,
+            M07_58F9F_7 = CoaxUserDefined5,
+            M07_58F9F_4 = CoaxUserDefined6,
+            UserDefine = CoaxUserDefined7,
+            LRL_LRM = CoaxUserDefined8,
         }
 
         public enum SOLXMicrostripConnectorId
@@ -688,7 +692,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             BSMA_f = UserDefined8,
             CoaxUserDefined1 = UserDefined1,
             CoaxUserDefined8 = UserDefined8,
-            SSLT = N_type,
+            SSLT = UserDefined1,
             SSLT_Coaxial_2_4mm = N_type,
         }
 
@@ -724,13 +728,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             BNC = V2_4mm_Microstrip + 1,
             C432,
             C432Ext,
-            CK2,
-            CK3,
-            CK4,
-            CK5,
-            CK6,
-            CK7,
-            CK8,
             C_Coarse,
             Connector1,
             DEFAULT_SSLT_2_4_mm,
@@ -757,7 +754,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Other_Ind,
             RENDALOR_MMG_3_5mm,
             SMA_Metric,
-            SSLT,
             SSLT_3_5MM_MALE,
             TEST_PORT,
             TWO_4mm,
@@ -766,17 +762,25 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Unknown,
             UserDefine,
             VISIBLE,
-            WG11,
-            WG12,
-            WG14,
-            WG18,
-            WG20,
-            WG22,
-            WG24,
-            WG26,
             USER_DEFINED_1 = UserDefined1,
             user = User,
             A10Mto2_4mmF_Coax = CoaxFactoryPC292,
+            SSLT = CoaxUserDefined1,
+            CK2 = CoaxUserDefined2,
+            CK3 = CoaxUserDefined3,
+            CK4 = CoaxUserDefined4,
+            CK5 = CoaxUserDefined5,
+            CK6 = CoaxUserDefined6,
+            CK7 = CoaxUserDefined7,
+            CK8 = CoaxUserDefined8,
+            WG12 = CoaxUserDefined1,
+            WG11 = CoaxUserDefined2,
+            WG14 = CoaxUserDefined3,
+            WG18 = CoaxUserDefined4,
+            WG20 = CoaxUserDefined5,
+            WG22 = CoaxUserDefined6,
+            WG24 = CoaxUserDefined7,
+            WG26 = CoaxUserDefined8,
         }
 
         public enum SSLTMicrostripConnectorId
@@ -941,21 +945,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             User,
             lrm,
             BLANK,
-            CK2,
-            CK3,
-            CK4,
-            CK5,
-            CK6,
-            CK7,
-            CK8,
-            COU_12,
-            COU_14,
-            COU_16,
-            COU_18,
-            COU_20,
-            COU_22,
-            COU_24,
-            COU_26,
             C_Coarse,
             Custom,
             Empty,
@@ -982,7 +971,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             NONE,
             N_2_92_mm,
             Other_Ind,
-            SSST,
             SSST_3_5MM_MALE,
             SSST_Microstrip,
             Sma,
@@ -1000,6 +988,22 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             USER_DEFINED_1 = USER_DEFINED1,
             Unknown = UNKNOWN,
             user = User,
+            SSST = CoaxUserDefined1,
+            CK2 = CoaxUserDefined2,
+            CK3 = CoaxUserDefined3,
+            CK4 = CoaxUserDefined4,
+            CK5 = CoaxUserDefined5,
+            CK6 = CoaxUserDefined6,
+            CK7 = CoaxUserDefined7,
+            CK8 = CoaxUserDefined8,
+            COU_12 = CoaxUserDefined1,
+            COU_14 = CoaxUserDefined2,
+            COU_16 = CoaxUserDefined3,
+            COU_18 = CoaxUserDefined4,
+            COU_20 = CoaxUserDefined5,
+            COU_22 = CoaxUserDefined6,
+            COU_24 = CoaxUserDefined7,
+            COU_26 = CoaxUserDefined8,
         }
 
         public enum SSSTMicrostripConnectorId
@@ -1064,6 +1068,9 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         public static readonly string[] SSSLTKitName = KitNames(typeof(SSLTConnectorId), typeof(SSSTConnectorId),
             typeof(SSLTCoaxialConnectorId), typeof(SSSTCoaxialConnectorId), typeof(SSLTMicrostripConnectorId), typeof(SSSTMicrostripConnectorId));
 
+        /// <summary>Labels of the SOLX kits, indexed by the kit id's value.</summary>
+        public static readonly string[] SOLXKitName = KitNames(typeof(SOLXConnectorId));
+
         /// <summary>Labels of the waveguide kits, indexed by the kit id's value.</summary>
         public static readonly string[] WaveGuideKitName = KitNames(typeof(LRXWaveGuideKitId), typeof(SOLXWaveGuideKitId),
             typeof(SSLTWaveGuideKitId), typeof(SSSTWaveGuideKitId));
@@ -1107,15 +1114,15 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         }
 
         /// <summary>
-        /// A name table covering every value of the given id enums: the first member name of each
-        /// value, with underscores shown as spaces.
+        /// A name table covering every value of the given id enums: the first declared member name of
+        /// each value (an alias names its value after it), with underscores shown as spaces.
         /// </summary>
         private static string[] KitNames(params Type[] idTypes)
         {
             SortedDictionary<int, string> names = new SortedDictionary<int, string>();
             foreach (Type t in idTypes)
             {
-                foreach (string n in Enum.GetNames(t))
+                foreach (string n in t.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).Select(field => field.Name))
                 {
                     int v = (int)Enum.Parse(t, n);
                     if (!names.ContainsKey(v)) names[v] = n.Replace('_', ' ');

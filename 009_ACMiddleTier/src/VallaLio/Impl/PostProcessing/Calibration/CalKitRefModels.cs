@@ -275,7 +275,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             : base(kitAccess)
         {
             kitId = id;
-            Label = id.ToString().Replace('_', ' ');
+            Label = CalKitConst.SOLXKitName[(int)id];
             femaleModel = new SOLXRefModel(Label, MTEnum.ConnectorSex.Female);
             maleModel = new SOLXRefModel(Label, MTEnum.ConnectorSex.Male);
         }
