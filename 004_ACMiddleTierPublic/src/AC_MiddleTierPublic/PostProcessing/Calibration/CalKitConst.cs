@@ -50,7 +50,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
 
         /// <summary>
         /// The kit file connector ids; Lightning, CK2 to CK8 are the user kits 1-8 (the save dialogs name them
-        /// W10_Rev2 to WR62, M07_58F9F_3 to LRL_LRM), numbered from 14 on as the kit install (InstallCalKit3) counts them.
+        /// W10_Rev2 to WR62, M07_58F9F_3 to LRL_LRM), numbered from 16 on as the kit install (InstallCalKit3DlgKrakatoa) counts them.
         /// </summary>
         public enum ConnetorId
         {
@@ -67,7 +67,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Mm2_9_UserDefined,
             Mm3_5_UserDefined,
             VISIBLE,
-            Lightning = 14,
+            Lightning = 16,
             CK2,
             CK3,
             CK4,
