@@ -328,7 +328,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// <summary>
         /// The coaxial SOLX kits, SOLX_Coaxial_2_4mm to SOLX_Coaxial_User7 (the kit collection's range), the
         /// factory kits in the connector list's order (ConnectorList.DecodeCoaxSOLX), the user kits last;
-        /// the other names after them are no kit of the collection.
+        /// W1, N_type and SOLX_Coaxial_Type_N_Female name the first kit, which shares its W1 model with the
+        /// SSLT/SSST factory kits; the other names after them are no kit of the collection.
         /// </summary>
         public enum SOLXCoaxialConnectorId
         {
@@ -362,8 +363,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             SOLX_Coaxial_User5 = CoaxUserDefined6,
             SOLX_Coaxial_User6 = CoaxUserDefined7,
             SOLX_Coaxial_User7 = CoaxUserDefined8,
-            W1,
-            Mm3_5,
+            W1 = SOLX_Coaxial_2_4mm,
+            Mm3_5 = CoaxUserDefined8 + 2,
             Apc7,
             Mm1_0,
             Mm2_4,
@@ -402,8 +403,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             SMB,
             SOLX,
             SOLX1MM,
-            SOLX_Coaxial_Type_N_Female,
-            SSMA,
+            SOLX_Coaxial_Type_N_Female = SOLX_Coaxial_2_4mm,
+            SSMA = SOLX1MM + 2,
             SevenSixteenKit,
             TNC,
             TNCKit,
@@ -425,7 +426,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             UserDefined7,
             VConnKit,
             APC7 = Apc7,
-            N_type = NType,
+            N_type = SOLX_Coaxial_2_4mm,
             CK1 = CoaxUserDefined1,
             CK2 = CoaxUserDefined2,
             CK3 = CoaxUserDefined3,
