@@ -48,20 +48,16 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             notDefined,
         }
 
+        /// <summary>
+        /// The kit file connector ids; Lightning, CK2 to CK8 are the user kits 1-8 (the save dialogs name them
+        /// W10_Rev2 to WR62, M07_58F9F_3 to LRL_LRM), numbered from 16 on as the kit install (InstallCalKit3DlgKrakatoa) counts them.
+        /// </summary>
         public enum ConnetorId
         {
-            Lightning,
             Mm3_5,
             SMA,
             W1,
             Apc7_UserDefined,
-            CK2,
-            CK3,
-            CK4,
-            CK5,
-            CK6,
-            CK7,
-            CK8,
             ID_N50_f,
             Mm1_0_UserDefined,
             Mm1_85,
@@ -70,8 +66,15 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Mm2_9,
             Mm2_9_UserDefined,
             Mm3_5_UserDefined,
-            UserDefine,
             VISIBLE,
+            Lightning = 16,
+            CK2,
+            CK3,
+            CK4,
+            CK5,
+            CK6,
+            CK7,
+            CK8,
             KType,
             NType,
             ThreePointFive,
@@ -85,14 +88,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             TOSLN50,
             TwoPointFour,
             VType,
-            W10_Rev2,
-            W11,
-            W12,
-            WR28,
-            WR34,
-            WR42,
-            WR51,
-            WR62,
             C_Coarse_220,
             ID_10ODL_f,
             ID_12ODL_f,
@@ -102,12 +97,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             ID_4ODL_f,
             ID_6ODL_f,
             ID_8ODL_f,
-            M07_58F9F_2,
-            M07_58F9F_3,
-            M07_58F9F_4,
-            M07_58F9F_5,
-            M07_58F9F_6,
-            M07_58F9F_7,
             MilCompliant1p85mm_220,
             NType75,
             PC3p5shift,
@@ -196,7 +185,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             KOWCNshift,
             KOWCp24,
             K_716_137,
-            LRL_LRM,
             MAX,
             Male_14mm,
             Male_7mm,
@@ -272,6 +260,22 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Waveguide_12SSLT,
             _2_4mm,
             APC_7 = Apc7,
+            W10_Rev2 = Lightning,
+            W11 = CK2,
+            W12 = CK3,
+            WR28 = CK4,
+            WR34 = CK5,
+            WR42 = CK6,
+            WR51 = CK7,
+            WR62 = CK8,
+            M07_58F9F_3 = Lightning,
+            M07_58F9F_2 = CK2,
+            M07_58F9F_5 = CK3,
+            M07_58F9F_6 = CK4,
+            M07_58F9F_7 = CK5,
+            M07_58F9F_4 = CK6,
+            LRL_LRM = CK8,
+            UserDefine = CK7,
         }
 
         public enum LRXWaveGuideKitId
@@ -324,7 +328,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// <summary>
         /// The coaxial SOLX kits, SOLX_Coaxial_2_4mm to SOLX_Coaxial_User7 (the kit collection's range), the
         /// factory kits in the connector list's order (ConnectorList.DecodeCoaxSOLX), the user kits last;
-        /// the other names after them are no kit of the collection.
+        /// W1, N_type and SOLX_Coaxial_Type_N_Female name the first kit, which shares its W1 model with the
+        /// SSLT/SSST factory kits; the other names after them are no kit of the collection.
         /// </summary>
         public enum SOLXCoaxialConnectorId
         {
@@ -358,14 +363,13 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             SOLX_Coaxial_User5 = CoaxUserDefined6,
             SOLX_Coaxial_User6 = CoaxUserDefined7,
             SOLX_Coaxial_User7 = CoaxUserDefined8,
-            W1,
-            Mm3_5,
+            W1 = SOLX_Coaxial_2_4mm,
+            Mm3_5 = CoaxUserDefined8 + 2,
             Apc7,
             Mm1_0,
             Mm2_4,
             Mm3_5_UserDefined,
             Apc7_UserDefined,
-            CK1,
             Mm1_0_UserDefined,
             Mm1_85,
             Mm1_85_UserDefined,
@@ -381,13 +385,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Unknown,
             APC2poin4,
             APC3poin5,
-            CK2,
-            CK3,
-            CK4,
-            CK5,
-            CK6,
-            CK7,
-            CK8,
             F,
             GPC3P5Kit,
             GPC7Kit,
@@ -406,8 +403,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             SMB,
             SOLX,
             SOLX1MM,
-            SOLX_Coaxial_Type_N_Female,
-            SSMA,
+            SOLX_Coaxial_Type_N_Female = SOLX_Coaxial_2_4mm,
+            SSMA = SOLX1MM + 2,
             SevenSixteenKit,
             TNC,
             TNCKit,
@@ -429,7 +426,15 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             UserDefined7,
             VConnKit,
             APC7 = Apc7,
-            N_type = NType,
+            N_type = SOLX_Coaxial_2_4mm,
+            CK1 = CoaxUserDefined1,
+            CK2 = CoaxUserDefined2,
+            CK3 = CoaxUserDefined3,
+            CK4 = CoaxUserDefined4,
+            CK5 = CoaxUserDefined5,
+            CK6 = CoaxUserDefined6,
+            CK7 = CoaxUserDefined7,
+            CK8 = CoaxUserDefined8,
         }
 
         /// <summary>The coaxial kits carry their SOLXCoaxialConnectorId numbers (the kits are cast by number).</summary>
@@ -494,13 +499,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             APC3p5,
             APC_3_5,
             APC_7,
-            CK2,
-            CK3,
-            CK4,
-            CK5,
-            CK6,
-            CK7,
-            CK8,
             CONNECTOR_COAX2POINT4MM,
             C_Coarse_220,
             Custom0,
@@ -556,14 +554,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             KI3C5MM_Sim,
             KType,
             K_716_137,
-            LRL_LRM,
-            Lightning,
-            M07_58F9F_2,
-            M07_58F9F_3,
-            M07_58F9F_4,
-            M07_58F9F_5,
-            M07_58F9F_6,
-            M07_58F9F_7,
             MECH_SOLT_2_4_mm,
             Male14MM,
             Male3_5MM,
@@ -611,15 +601,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Unknown,
             User11M,
             User14F,
-            UserDefine,
-            VESUVIUS_W10,
-            VESUVIUS_W11,
-            VESUVIUS_W12,
-            VESUVIUS_WR28,
-            VESUVIUS_WR34,
-            VESUVIUS_WR42,
-            VESUVIUS_WR51,
-            VESUVIUS_WR62,
             VISIBLE,
             VType,
             W1,
@@ -630,6 +611,30 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             USER_DEFINED_1 = UserDefined1,
             User = USER,
             user = USER,
+            Lightning = CoaxUserDefined1,
+            CK2 = CoaxUserDefined2,
+            CK3 = CoaxUserDefined3,
+            CK4 = CoaxUserDefined4,
+            CK5 = CoaxUserDefined5,
+            CK6 = CoaxUserDefined6,
+            CK7 = CoaxUserDefined7,
+            CK8 = CoaxUserDefined8,
+            VESUVIUS_W10 = CoaxUserDefined1,
+            VESUVIUS_W11 = CoaxUserDefined2,
+            VESUVIUS_W12 = CoaxUserDefined3,
+            VESUVIUS_WR28 = CoaxUserDefined4,
+            VESUVIUS_WR34 = CoaxUserDefined5,
+            VESUVIUS_WR42 = CoaxUserDefined6,
+            VESUVIUS_WR51 = CoaxUserDefined7,
+            VESUVIUS_WR62 = CoaxUserDefined8,
+            M07_58F9F_3 = CoaxUserDefined1,
+            M07_58F9F_2 = CoaxUserDefined2,
+            M07_58F9F_5 = CoaxUserDefined3,
+            M07_58F9F_6 = CoaxUserDefined4,
+            M07_58F9F_7 = CoaxUserDefined5,
+            M07_58F9F_4 = CoaxUserDefined6,
+            UserDefine = CoaxUserDefined7,
+            LRL_LRM = CoaxUserDefined8,
         }
 
         public enum SOLXMicrostripConnectorId
@@ -669,16 +674,13 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             userDefine1,
         }
 
+        /// <summary>
+        /// The coaxial SSLT kits, N_type to BSMA_f (the kit collection's range): the one factory kit,
+        /// then the user kits, numbered as SSLTConnectorId and the connector list (DecodeCoaxSSL) number them.
+        /// </summary>
         public enum SSLTCoaxialConnectorId
         {
-            BSMA_f,
             N_type,
-            CoaxUserDefined1,
-            CoaxUserDefined8,
-            UserDefined8,
-            SSLT,
-            SSLT1MM,
-            SSLT_Coaxial_2_4mm,
             UserDefined1,
             UserDefined2,
             UserDefined3,
@@ -686,23 +688,30 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             UserDefined5,
             UserDefined6,
             UserDefined7,
+            UserDefined8,
+            SSLT1MM,
+            BSMA_f = UserDefined8,
+            CoaxUserDefined1 = UserDefined1,
+            CoaxUserDefined8 = UserDefined8,
+            SSLT = UserDefined1,
+            SSLT_Coaxial_2_4mm = N_type,
         }
 
+        /// <summary>The coaxial kits carry their SSLTCoaxialConnectorId numbers (the kits are cast by number).</summary>
         public enum SSLTConnectorId
         {
             CoaxFactoryPC292,
-            A10Mto2_4mmF_Coax,
             CoaxUserDefined1,
-            CoaxUserDefined8,
-            MicrostripUserDefined1,
-            A35mm_Microstrip,
-            APC3_5_Male,
             CoaxUserDefined2,
             CoaxUserDefined3,
             CoaxUserDefined4,
             CoaxUserDefined5,
             CoaxUserDefined6,
             CoaxUserDefined7,
+            CoaxUserDefined8,
+            MicrostripUserDefined1,
+            A35mm_Microstrip,
+            APC3_5_Male,
             MicrostripUserDefined2,
             MicrostripUserDefined3,
             MicrostripUserDefined4,
@@ -716,17 +725,10 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             User,
             UserDefined1,
             V2_4mm_Microstrip,
-            W1,
-            BNC,
+            W1 = CoaxFactoryPC292,
+            BNC = V2_4mm_Microstrip + 1,
             C432,
             C432Ext,
-            CK2,
-            CK3,
-            CK4,
-            CK5,
-            CK6,
-            CK7,
-            CK8,
             C_Coarse,
             Connector1,
             DEFAULT_SSLT_2_4_mm,
@@ -753,7 +755,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Other_Ind,
             RENDALOR_MMG_3_5mm,
             SMA_Metric,
-            SSLT,
             SSLT_3_5MM_MALE,
             TEST_PORT,
             TWO_4mm,
@@ -762,16 +763,25 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Unknown,
             UserDefine,
             VISIBLE,
-            WG11,
-            WG12,
-            WG14,
-            WG18,
-            WG20,
-            WG22,
-            WG24,
-            WG26,
             USER_DEFINED_1 = UserDefined1,
             user = User,
+            A10Mto2_4mmF_Coax = CoaxFactoryPC292,
+            SSLT = CoaxUserDefined1,
+            CK2 = CoaxUserDefined2,
+            CK3 = CoaxUserDefined3,
+            CK4 = CoaxUserDefined4,
+            CK5 = CoaxUserDefined5,
+            CK6 = CoaxUserDefined6,
+            CK7 = CoaxUserDefined7,
+            CK8 = CoaxUserDefined8,
+            WG12 = CoaxUserDefined1,
+            WG11 = CoaxUserDefined2,
+            WG14 = CoaxUserDefined3,
+            WG18 = CoaxUserDefined4,
+            WG20 = CoaxUserDefined5,
+            WG22 = CoaxUserDefined6,
+            WG24 = CoaxUserDefined7,
+            WG26 = CoaxUserDefined8,
         }
 
         public enum SSLTMicrostripConnectorId
@@ -858,18 +868,13 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         }
 
         /// <summary>
-        /// The coaxial SSST kits, SSST_Coaxial_2_4mm to SSST_Coaxial_User7 (the kit collection's range), the
-        /// user kits last; SSSTConnectorId holds each of them under the same number.
+        /// The coaxial SSST kits, SSST_Coaxial_2_4mm to SSST_Coaxial_User7 (the kit collection's range): the
+        /// one factory kit, then the user kits, as the connector list (DecodeCoaxSSS) numbers them;
+        /// SSSTConnectorId holds each of them under the same number.
         /// </summary>
         public enum SSSTCoaxialConnectorId
         {
             SSST_Coaxial_2_4mm,
-            W1,
-            W1shortened,
-            S,
-            T,
-            U,
-            CoaxFactoryPC292,
             CoaxUserDefined1,
             CoaxUserDefined2,
             CoaxUserDefined3,
@@ -878,6 +883,12 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             CoaxUserDefined6,
             CoaxUserDefined7,
             CoaxUserDefined8,
+            S,
+            T,
+            U,
+            W1 = SSST_Coaxial_2_4mm,
+            W1shortened = SSST_Coaxial_2_4mm,
+            CoaxFactoryPC292 = SSST_Coaxial_2_4mm,
             SSST_Coaxial_User0 = CoaxUserDefined1,
             SSST_Coaxial_User1 = CoaxUserDefined2,
             SSST_Coaxial_User2 = CoaxUserDefined3,
@@ -935,21 +946,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             User,
             lrm,
             BLANK,
-            CK2,
-            CK3,
-            CK4,
-            CK5,
-            CK6,
-            CK7,
-            CK8,
-            COU_12,
-            COU_14,
-            COU_16,
-            COU_18,
-            COU_20,
-            COU_22,
-            COU_24,
-            COU_26,
             C_Coarse,
             Custom,
             Empty,
@@ -976,7 +972,6 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             NONE,
             N_2_92_mm,
             Other_Ind,
-            SSST,
             SSST_3_5MM_MALE,
             SSST_Microstrip,
             Sma,
@@ -994,6 +989,22 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             USER_DEFINED_1 = USER_DEFINED1,
             Unknown = UNKNOWN,
             user = User,
+            SSST = CoaxUserDefined1,
+            CK2 = CoaxUserDefined2,
+            CK3 = CoaxUserDefined3,
+            CK4 = CoaxUserDefined4,
+            CK5 = CoaxUserDefined5,
+            CK6 = CoaxUserDefined6,
+            CK7 = CoaxUserDefined7,
+            CK8 = CoaxUserDefined8,
+            COU_12 = CoaxUserDefined1,
+            COU_14 = CoaxUserDefined2,
+            COU_16 = CoaxUserDefined3,
+            COU_18 = CoaxUserDefined4,
+            COU_20 = CoaxUserDefined5,
+            COU_22 = CoaxUserDefined6,
+            COU_24 = CoaxUserDefined7,
+            COU_26 = CoaxUserDefined8,
         }
 
         public enum SSSTMicrostripConnectorId
@@ -1058,6 +1069,9 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         public static readonly string[] SSSLTKitName = KitNames(typeof(SSLTConnectorId), typeof(SSSTConnectorId),
             typeof(SSLTCoaxialConnectorId), typeof(SSSTCoaxialConnectorId), typeof(SSLTMicrostripConnectorId), typeof(SSSTMicrostripConnectorId));
 
+        /// <summary>Labels of the SOLX kits, indexed by the kit id's value.</summary>
+        public static readonly string[] SOLXKitName = KitNames(typeof(SOLXConnectorId));
+
         /// <summary>Labels of the waveguide kits, indexed by the kit id's value.</summary>
         public static readonly string[] WaveGuideKitName = KitNames(typeof(LRXWaveGuideKitId), typeof(SOLXWaveGuideKitId),
             typeof(SSLTWaveGuideKitId), typeof(SSSTWaveGuideKitId));
@@ -1086,8 +1100,9 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
                     if (ssst) return Enum.GetValues(typeof(SSSTMicrostripConnectorId));
                     return Enum.GetValues(typeof(SOLXMicrostripConnectorId));
                 default:
-                    if (sslt) return Enum.GetValues(typeof(SSLTCoaxialConnectorId));
-                    if (ssst) return Enum.GetValues(typeof(SSSTCoaxialConnectorId));
+                    // SSLT/SSST: the factory kit; the connector list adds the user kits after it
+                    if (sslt) return new[] { SSLTCoaxialConnectorId.N_type };
+                    if (ssst) return new[] { SSSTCoaxialConnectorId.SSST_Coaxial_2_4mm };
                     // the factory kits, each once (an alias repeats its value); the connector list adds the user kits after them
                     return Array.FindAll((SOLXCoaxialConnectorId[])Enum.GetValues(typeof(SOLXCoaxialConnectorId)),
                         id => id < SOLXCoaxialConnectorId.SOLX_Coaxial_User0).Distinct().ToArray();
@@ -1100,15 +1115,15 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         }
 
         /// <summary>
-        /// A name table covering every value of the given id enums: the first member name of each
-        /// value, with underscores shown as spaces.
+        /// A name table covering every value of the given id enums: the first declared member name of
+        /// each value (an alias names its value after it), with underscores shown as spaces.
         /// </summary>
         private static string[] KitNames(params Type[] idTypes)
         {
             SortedDictionary<int, string> names = new SortedDictionary<int, string>();
             foreach (Type t in idTypes)
             {
-                foreach (string n in Enum.GetNames(t))
+                foreach (string n in t.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).Select(field => field.Name))
                 {
                     int v = (int)Enum.Parse(t, n);
                     if (!names.ContainsKey(v)) names[v] = n.Replace('_', ' ');
