@@ -129,18 +129,18 @@ namespace AC_MiddleTier.Impl
             set
             {
                 double result = ifbwVal;
+                MTEnum.IFBWEnum step = ifbw;
                 try
                 {
                     if (IFBWValValidator != null)
-                        IFBWValValidator.Validate(value, ref result);
+                        IFBWValValidator.Validate(value, ref result, ref step);
                     else
                         result = value;
                 }
                 finally
                 {
                     ifbwVal = result;
-                    if (IFBWValValidator != null)
-                        ifbw = IFBWValValidator.IfbwEnum;
+                    ifbw = step;
                 }
             }
         }
