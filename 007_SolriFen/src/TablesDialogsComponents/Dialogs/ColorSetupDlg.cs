@@ -12,7 +12,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     /// colour config says) for the background, graticule, limit lines, markers, gain compression
     /// indicator and each data and memory trace. A change is written to the colour config, which
     /// raises the change events MainForm hands back here (update*) to refresh the dialog's copy;
-    /// applyColor loads a whole set and paints the display background.
+    /// applyColor loads a whole set and paints the display background, and its text in the marker
+    /// colour.
     /// </summary>
     public class ColorSetupDlg : BaseDialogControl
     {
@@ -49,7 +50,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         /// <summary>
         /// Loads every colour of the normal (false) or inverted (true) set into the dialog and
-        /// paints the display background.
+        /// paints the display background and text.
         /// </summary>
         public void applyColor(bool isInvert, VnaDisplayControl display)
         {
@@ -58,6 +59,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             updateGraticule(isInvert);
             updateLimitLine(isInvert);
             updateMarker(isInvert);
+            if (display != null)
+                display.ForeColor = elementColors[(int)Element.Marker];
             updateGCIndicator(isInvert);
             for (int i = 0; i < numTraces; i++)
             {
