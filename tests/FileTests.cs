@@ -93,6 +93,7 @@ namespace VnaTests
             var sweep = app.LinearFrequencySweep.Frequency;
             sweep.ConfigureStartStopFreq(1e9, 3e9);
             sweep.NumPoints = 101;
+            app.IFBWVal = 1000;
             sysCtrl.InitializationPhase = false;
             app.Commit();
             ITrace trace = app.TraceCollection.ActiveTrace;
@@ -102,6 +103,7 @@ namespace VnaTests
             // The File menu's CSV save (DialogController) writes through this call.
             app.SaveTXTFile(file, MTEnum.TXTformat.CSV);
             string[] lines = File.ReadAllLines(file);
+            Assert.Contains("!IF.BANDWIDTH: 1KHZ", lines);
             string[] data = Array.FindAll(lines, l => l.Length > 0 && char.IsDigit(l[0]));
             Assert.Equal(101, data.Length);
             // Point, frequency, then the log magnitude of the first (S11) trace.

@@ -130,18 +130,13 @@ namespace AC_MiddleTier.Impl
             {
                 double result = ifbwVal;
                 MTEnum.IFBWEnum step = ifbw;
-                try
-                {
-                    if (IFBWValValidator != null)
-                        IFBWValValidator.Validate(value, ref result, ref step);
-                    else
-                        result = value;
-                }
-                finally
-                {
-                    ifbwVal = result;
-                    ifbw = step;
-                }
+                // A value the validator refuses (it throws) leaves the bandwidth as it was.
+                if (IFBWValValidator != null)
+                    IFBWValValidator.Validate(value, ref result, ref step);
+                else
+                    result = value;
+                ifbwVal = result;
+                ifbw = step;
             }
         }
 
