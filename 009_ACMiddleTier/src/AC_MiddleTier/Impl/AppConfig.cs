@@ -129,19 +129,14 @@ namespace AC_MiddleTier.Impl
             set
             {
                 double result = ifbwVal;
-                try
-                {
-                    if (IFBWValValidator != null)
-                        IFBWValValidator.Validate(value, ref result);
-                    else
-                        result = value;
-                }
-                finally
-                {
-                    ifbwVal = result;
-                    if (IFBWValValidator != null)
-                        ifbw = IFBWValValidator.IfbwEnum;
-                }
+                MTEnum.IFBWEnum step = ifbw;
+                // A value the validator refuses (it throws) leaves the bandwidth as it was.
+                if (IFBWValValidator != null)
+                    IFBWValValidator.Validate(value, ref result, ref step);
+                else
+                    result = value;
+                ifbwVal = result;
+                ifbw = step;
             }
         }
 
