@@ -476,6 +476,11 @@ namespace AC_MiddleTier.Impl
                         commonRFCalParamAccessObj);
                     rfCal.SSSTParams = rfCalSSSTParamAccessObj;
                 }
+                else // the driver families: their Cal Options menu offers manual adapter removal and network extraction
+                {
+                    rfCal.ManualAdapterRemoval = new ManualAdapterRemoval(commonRFCalParamAccessObj);
+                    rfCal.NtwkExtraction = new NetworkExtraction(commonRFCalParamAccessObj);
+                }
                 // For NI_PNAX and NI_PNA this replaces the LRX params set in the first branch with
                 // a fresh instance that also has CommonRFStructures set; the earlier instance is
                 // dropped.
@@ -506,8 +511,8 @@ namespace AC_MiddleTier.Impl
 
                 // For NI_PNAL and NI_UNITY this adds adapter removal, cal merge, network
                 // extraction, flexible and hybrid cal. NI_PNAX and NI_PNA get adapter removal and
-                // network extraction in the branch above instead, and other models get none of
-                // these.
+                // network extraction in the branch above instead, and the driver families get
+                // those two only.
                 if (gValleNorInternal == ValleNor.NI_PNAL || gValleNorInternal == ValleNor.NI_UNITY)
                 {
                     //Create Manual adapter removal object
