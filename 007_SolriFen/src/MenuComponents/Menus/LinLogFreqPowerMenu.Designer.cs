@@ -242,7 +242,8 @@ namespace SolriFen.MenuComponents.Menus
             {
                 case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.Lin_Frequency:
                 case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.Log_Frequency:
-                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.SegmentSweep:
+                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearFreqBasedSegmentedSweep:
+                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearIndexBasedSegmentedSweep:
                 case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.ListSweep:
                     menuName = "LinLogFreqPowerMenu";
                     break;
