@@ -57,6 +57,15 @@ namespace VnaTests
             Assert.True(cal.IsPortUsedInCal[MTEnum.PortNumberEnum.Port1]);
         }
 
+        // The channel status line reads UNCORR from the start: an untouched channel's calibrator reports no
+        // correction (it reported UnCorrected, which the status line shows as nothing, until a Cal Status change).
+        [Fact]
+        public void AnUntouchedChannelsCalibratorReportsNoCorrection()
+        {
+            IRFCalibrator cal = sysCtrl.ChannelCollection[MTEnum.ChannelEnum.Ch4].TransmisionReflection.RFCalibrator;
+            Assert.Equal(MTEnum.RFCalApplyStatusEnum.NoCorrection, cal.CalCorrectedStatus);
+        }
+
         // Reflection Freq. Response > Port 1: the ports' default response standard is the menu's Short
         // row, the standard the calibrator needs (Open, Short and Short 1-3 all showed).
         [Fact]

@@ -727,6 +727,7 @@ namespace AC_MiddleTier.Impl
                 {
                     rf.RecallCalSetup(true);
                 }
+                rf.SetCalCorrectedStatus();
             }
             catch (VNAArgumentOutOfRangeException exSave)
             {

@@ -517,6 +517,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 ISystemConfiguration configuration = action.ChannelComponents.SysControl.Configuration;
                 calExist = false;
                 applyCal = false;
+                calCorrectedStatus = RFCalApplyStatusEnum.EMPTY;
                 isSimulatedCal = false;
                 measurementCompleteBitField = new CalMeasurementBitFieldCollection(configuration.MaxPortsAvailableWithExtTestSetIntVal);
                 measurementNeededBitField = new CalMeasurementBitFieldCollection(configuration.MaxPortsAvailableWithExtTestSetIntVal);
