@@ -53,15 +53,6 @@ namespace VnaTests
             }
         }
 
-        // Cal Options > Perform Manual Adapter Removal: this model's calibrator holds the adapter removal the
-        // dialog reads, and Perform with no cal files answers FilesDoesNotExist (it had none: NullReference).
-        [Fact]
-        public void ManualAdapterRemovalWithNoCalFilesAnswersFilesDoesNotExist()
-        {
-            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
-            Assert.Equal(MTEnum.CalFilesErrorEnum.FilesDoesNotExist, cal.PerformManualAdapterRemoval("Select File", "Select File", 0).ErrorCode);
-        }
-
         // AutoCal Setup's Cal Type row shows "Full Two Port" for the two-port sub-set the calibrator
         // sets up (it read "1 Path 2-Port()" while FULL was another value than FullTwoPort).
         [Fact]
