@@ -347,8 +347,12 @@ namespace AC_MiddleTier.Impl
                 commonRFCalParamAccessObj.CalFactory =
                     new CalFactory(appObj);
                 // The channel's own cal module (frequency map, interpolation, time domain) for
-                // when no calibration is in use; sized by the channel when the frequencies change.
-                appObj.BaseCalModule = new CalSOLT { ChannelAccessPoint = appObj };
+                // when no calibration is in use; sized by the channel when the frequencies change,
+                // and given its two ports by init (a recalled cal's status reaches it before the
+                // recalled cal is built).
+                appObj.BaseCalModule = new CalSOLT();
+                appObj.BaseCalModule.init(1);
+                appObj.BaseCalModule.ChannelAccessPoint = appObj;
 
                 //If factory cal is to be recalled
                 if (trApp.ChannelNumber == ChannelEnum.CHANNEL1)
