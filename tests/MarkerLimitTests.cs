@@ -26,6 +26,7 @@ namespace VnaTests
     {
         private readonly ISystemControl sysCtrl;
         private readonly MenuController menus;
+        private readonly DisplayController display;
         private readonly TableDialogController tables;
         private readonly IChannel channel;
         private readonly ITrace trace;
@@ -43,7 +44,7 @@ namespace VnaTests
             sysCtrl.StartSystem();
             sysCtrl.InitializationPhase = false;
             IChannelCollection channels = sysCtrl.ChannelCollection;
-            var display = new DisplayController(factory);
+            display = new DisplayController(factory);
             display.MTChannels = channels;
             display.SystemControl = sysCtrl;
             display.DisplayChannels = new AC_DisplayControl.VnaDisplayControl();
@@ -83,6 +84,7 @@ namespace VnaTests
             sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
             channel.CurrentApplication.Commit();
             menus.Dispose();
+            display.Dispose();
             typeof(BrireZo.ManagedEventLog).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", previous);
             try { Directory.Delete(store, true); } catch (IOException) { }

@@ -66,6 +66,9 @@ namespace VnaTests
 
         public void Dispose()
         {
+            // The instrument sweeps on: the menus and display of this test leave its events.
+            menus.Dispose();
+            display.Dispose();
             typeof(BrireZo.ManagedEventLog).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", previous);
             try { Directory.Delete(store, true); } catch (IOException) { }

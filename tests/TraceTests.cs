@@ -27,6 +27,7 @@ namespace VnaTests
         private readonly ISystemControl sysCtrl;
         private readonly string previous = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
         private readonly string store = Path.Combine(Path.GetTempPath(), "vna-eventlog-" + Guid.NewGuid().ToString("N"));
+        private readonly List<IDisposable> builtPieces = new List<IDisposable>();
 
         public TraceTests(SimulatedInstrumentFixture fixture)
         {
@@ -39,6 +40,9 @@ namespace VnaTests
 
         public void Dispose()
         {
+            // The instrument sweeps on: the menus and displays of this test leave its events.
+            foreach (IDisposable built in builtPieces)
+                built.Dispose();
             typeof(BrireZo.ManagedEventLog).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", previous);
             try { Directory.Delete(store, true); } catch (IOException) { }
@@ -67,6 +71,8 @@ namespace VnaTests
             menus.TableDialogController = tables;
             menus.NumericTextBoxStrip = new TextBoxToolStrip();
             menus.InitializeController();
+            builtPieces.Add(menus);
+            builtPieces.Add(display);
             return menus;
         }
 

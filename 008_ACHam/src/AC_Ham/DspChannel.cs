@@ -133,7 +133,7 @@ namespace AC_Ham
                 SimulateSweep(null);
                 if (sweepTimer == null)
                 {
-                    sweepTimer = new Timer(SimulateSweep, null, 250, 250);
+                    sweepTimer = new Timer(SimulateSweep, null, 250, Timeout.Infinite);
                 }
             }
             else if (dif != null)
@@ -147,16 +147,20 @@ namespace AC_Ham
             SimulatedExec simulatedExec = execute as SimulatedExec;
             lock (dif)
             {
-                if (stopped || (simulatedExec != null && simulatedExec.SweepsLeft == 0))
+                if (!stopped && (simulatedExec == null || simulatedExec.SweepsLeft != 0))
                 {
-                    return;
+                    if (simulatedExec != null && simulatedExec.SweepsLeft > 0)
+                    {
+                        simulatedExec.SweepsLeft--;
+                    }
+                    sweepCount++;
+                    ((DifTestClass)dif).SimulateSweep(channelNumber, (uint)startIndex, (uint)stopIndex, (uint)sweepCount);
                 }
-                if (simulatedExec != null && simulatedExec.SweepsLeft > 0)
-                {
-                    simulatedExec.SweepsLeft--;
-                }
-                sweepCount++;
-                ((DifTestClass)dif).SimulateSweep(channelNumber, (uint)startIndex, (uint)stopIndex, (uint)sweepCount);
+            }
+            // The next sweep is timed from the end of this one, so sweeps never pile up behind a slow one.
+            if (sweepTimer != null)
+            {
+                sweepTimer.Change(250, Timeout.Infinite);
             }
         }
 
