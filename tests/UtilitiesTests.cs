@@ -161,5 +161,24 @@ namespace VnaTests
                 sysCtrl.Configuration.SetExtTestSetSimulateVar(false);
             }
         }
+
+        [Fact]
+        public void PowerSweepReadsTheTestSetPortsWithTheSimulatedTestSet()
+        {
+            // With the simulated test set the Power menu offers ports 3 and 4: their effective
+            // power reads the port's attenuator in the system ports.
+            sysCtrl.Configuration.SetExtTestSetSimulateVar(true);
+            try
+            {
+                IPowerSweepPortPower port4 = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication
+                    .LinearPowerSweep.PowerSweepPortPowerCollection[MTEnum.PortNumberEnum.Port4];
+                int atten = sysCtrl.SystemPortCollection[MTEnum.PortNumberEnum.Port4].Attenuation.TestAttenuator;
+                Assert.Equal(port4.StartPower + port4.PowerOffset - atten, port4.EffStartPower);
+            }
+            finally
+            {
+                sysCtrl.Configuration.SetExtTestSetSimulateVar(false);
+            }
+        }
     }
 }

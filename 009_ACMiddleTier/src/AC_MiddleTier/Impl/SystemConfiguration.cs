@@ -2016,6 +2016,11 @@ namespace AC_MiddleTier.Impl
             if (this.SysCtrl.IsSimulationMode)
             {
                 this.IsExternalPortsTestSetOn = simulate;
+                // The test set's ports get their system ports as the factory makes them with the
+                // test set on (it made two here: the power menus read ports 3 and 4 through them).
+                System.Collections.Generic.List<ISystemPort> ports = ((SystemPortCollection)SysCtrl.SystemPortCollection).SystemPorts;
+                for (MTEnum.PortNumberEnum i = (MTEnum.PortNumberEnum)ports.Count; simulate && (int)i < MaxPortsAvailableWithExtTestSetIntVal; i++)
+                    ports.Add(new SystemPort(i) { Attenuation = new Attenuation(i, SysCtrl) { AttenuatorValidator = ((Attenuation)ports[0].Attenuation).AttenuatorValidator } });
                 this.AllocateAdditionalMPMemory();
             }
         }
