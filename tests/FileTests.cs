@@ -55,6 +55,24 @@ namespace VnaTests
         private void OnHoldFunction(object sender, EventArgs e) { }
 
         [Fact]
+        public void SetupSavedWhileHeldRecallsHeld()
+        {
+            sysCtrl.StartSystem();
+            IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;
+            channel.CurrentApplication.IFBWVal = 1000;
+            string file = Path.Combine(folder, "held.stx");
+            // Hold Functions: Hold, Save Setup, Continue, Recall Setup.
+            channel.Hold.HoldChannel();
+            channel.SaveChannelSetup(file);
+            channel.Hold.RestartSweep();
+            channel.RecallChannelSetup(file);
+            AC_MiddleTierPublic.Sweep.IHold hold = sysCtrl.ChannelCollection.ActiveChannel.Hold;
+            // HOLD is what the Hold Functions menu reads to mark its Hold item.
+            try { Assert.Equal(MTEnum.HoldFunctionEnum.HOLD, hold.Function); }
+            finally { hold.ContinueChannel(); channel.CurrentApplication.Commit(); }
+        }
+
+        [Fact]
         public void TouchstoneSaveHoldsTheSweptS11()
         {
             sysCtrl.StartSystem();
