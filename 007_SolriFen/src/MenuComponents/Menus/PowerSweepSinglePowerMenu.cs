@@ -133,8 +133,8 @@ namespace SolriFen.MenuComponents.Menus
                     menu = "LinLogFreqPowerMenu";
                     break;
                 case MTEnum.SweepTypeEnum.CW:
-                case MTEnum.SweepTypeEnum.CWTime:                    
-                    // CW sweeps use this menu only while calibration is on and the calibrated
+                case MTEnum.SweepTypeEnum.PowerSweep:
+                    // Power sweeps use this menu only while calibration is on and the calibrated
                     // power sweep has exactly one point.
                     if (MTCalibrator.CalStatus && 
                         MTCalibrator.ExistingCal.PowerSweepSetup.NumPoints == 1)
