@@ -74,6 +74,23 @@ namespace VnaTests
                 System.IO.File.ReadAllText(file));
         }
 
+        // Cal Kit > Save Kit/Charac. of a factory kit (the save dialog's name N50M), then Load Kit/Charac. of that file
+        // into user kit 8 as the load dialog installs a SOLT/R kit: the edited coefficient comes back (the save failed
+        // and the load answered "CalMethod Not Supported").
+        [Fact]
+        public void LoadKitReadsBackTheFactoryKitSaveKitWrote()
+        {
+            var kits = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator.CalKitAccess;
+            var user = kits.SOLXCoaxKits[AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXCoaxialConnectorId.CoaxUserDefined8];
+            kits.SOLXCoaxKits[AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXCoaxialConnectorId.CoaxFactoryTypeN50].MaleModel.OpenModel.Capacitance0 = 2.5e-14;
+            string file = System.IO.Path.GetTempFileName();
+            kits.CalKitFileReaderWriter.WriteKitToXMLFile(MTEnum.LineType.Coaxial, MTEnum.CalMethod.SOLT,
+                AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.N50M, file);
+            kits.CalKitFileReaderWriter.readSingleXMLFile(file, user.Label, MTEnum.LineType.Coax, MTEnum.CalMethod.SOLX,
+                AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.CK8, user.InUse);
+            Assert.Equal(2.5e-14, user.MaleModel.OpenModel.Capacitance0);
+        }
+
         // Manual Cal > 1-Port Cal straight from the start: the default setup's port 1 is flagged as used,
         // so the menu shows Port 1's reflective devices (no flag was set until a 2-Port Cal moved the port).
         [Fact]

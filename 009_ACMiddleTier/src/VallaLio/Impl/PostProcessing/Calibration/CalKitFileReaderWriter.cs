@@ -366,6 +366,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                         switch (calMethod)
                         {
                             case CalMethod.SOLT:
+                            case CalMethod.SOLX:
                             case CalMethod.TRL:
                                 {
                                     SOLXConnectorId SOLXId = decodeConnectorIdSOLX(connectorId);
