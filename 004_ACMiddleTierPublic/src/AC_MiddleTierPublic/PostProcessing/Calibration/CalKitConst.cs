@@ -89,7 +89,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             TOSLN50,
             TwoPointFour,
             VType,
-            C_Coarse_220 = TOSLN50,
+            C_Coarse_220 = SevenMM,
             ID_10ODL_f = 38,
             ID_12ODL_f,
             ID_13ODL_f,
@@ -191,7 +191,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Male_7mm,
             Male_SMA,
             MicroStripST = TNC,
-            Mini95FF50 = SevenMM,
+            Mini95FF50 = TOSLN50,
             Mini95MM50 = SMA,
             N50F = W1,
             N50Ohm = 142,
@@ -330,7 +330,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// The coaxial SOLX kits, SOLX_Coaxial_2_4mm to SOLX_Coaxial_User7 (the kit collection's range), the
         /// factory kits in the connector list's order (ConnectorList.DecodeCoaxSOLX), the user kits last;
         /// W1, N_type and SOLX_Coaxial_Type_N_Female name the first kit, which shares its W1 model with the
-        /// SSLT/SSST factory kits; the other names after them are no kit of the collection.
+        /// SSLT/SSST factory kits; SMA, KType, NType, TNC, TOSLK50, TOSLN50 and ThreePointFive are the kit file's names of
+        /// factory kits (as in SOLXConnectorId); the other names after them are no kit of the collection.
         /// </summary>
         public enum SOLXCoaxialConnectorId
         {
@@ -377,13 +378,13 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Mm2_4_UserDefined,
             Mm2_9,
             Mm2_9_UserDefined,
-            SMA,
-            UserDefined8,
+            SMA = CoaxFactorySMA20,
+            UserDefined8 = 35,
             APC_2_4_Male,
             BNC,
             GPC7,
-            KType,
-            Unknown,
+            KType = CoaxFactorySMA20Spd,
+            Unknown = 40,
             APC2poin4,
             APC3poin5,
             F,
@@ -394,8 +395,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             N,
             NConn75Kit,
             NConnKit,
-            NType,
-            Num,
+            NType = CoaxFactoryTypeN50,
+            Num = 52,
             PC2poin4,
             PC3poin5,
             PC7,
@@ -407,14 +408,14 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             SOLX_Coaxial_Type_N_Female = SOLX_Coaxial_2_4mm,
             SSMA = SOLX1MM + 2,
             SevenSixteenKit,
-            TNC,
-            TNCKit,
-            TOSLK50,
-            TOSLK50Kit,
-            TOSLN50,
-            TOSLNKit,
-            ThreePointFive,
-            TwoPointFourKit,
+            TNC = CoaxFactoryTNC50,
+            TNCKit = 65,
+            TOSLK50 = CoaxFactorySMA20Swd,
+            TOSLK50Kit = 67,
+            TOSLN50 = CoaxFactory7mm,
+            TOSLNKit = 69,
+            ThreePointFive = CoaxFactory3_5mm,
+            TwoPointFourKit = 71,
             USER_DEFINED_10,
             USER_DEFINED_11,
             USER_DEFINED_9,
@@ -441,8 +442,9 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// <summary>
         /// The coaxial kits carry their SOLXCoaxialConnectorId numbers (the kits are cast by number). The save dialog's
         /// factory names and the kit file's factory connectors name the CoaxFactory kits: by connector where the name tells
-        /// it (N-Conn, N-Conn(75), 7/16, 3.5 mm, 1.85 mm/V, 2.4 mm, GPC-7, SMA, TNC; the first kit saves as the W1 file
-        /// of SOLXCoaxialConnectorId.W1), the rest in order.
+        /// it (N-Conn, N-Conn(75), 7/16, 3.5 mm, 1.85 mm/V, 2.4 mm, SMA, TNC; the first kit saves as the W1 file of
+        /// SOLXCoaxialConnectorId.W1, SevenMM, the one-section (sexless) file, is CoaxFactoryKit, the kit the lists show
+        /// as one entry), the rest in order.
         /// </summary>
         public enum SOLXConnectorId
         {
@@ -483,7 +485,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             Methodm3_5mm_UserDefined,
             MicrostripRIUserDefined1,
             SOLT_SMA_M,
-            SevenMM = CoaxFactory7mm,
+            SevenMM = CoaxFactoryKit,
             TCALMRE3 = 38,
             TCalibration,
             TypeN75F,
@@ -592,7 +594,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
             SolxItem1 = 143,
             TNC = CoaxFactoryTNC50,
             TOSLK50 = CoaxFactorySMA20Swd,
-            TOSLN50 = CoaxFactoryKit,
+            TOSLN50 = CoaxFactory7mm,
             TOSM54 = 147,
             TRL,
             TUserDefine,
