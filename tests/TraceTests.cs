@@ -261,6 +261,24 @@ namespace VnaTests
         }
 
         [Fact]
+        public void DisplayMenuNamesTheMemoryViewsTheViewTraceMenuSets()
+        {
+            DisplayController display;
+            MenuController menus = Menus(out display);
+            Check(trace =>
+            {
+                trace.StoreTraceToMemory();
+                Control menu = (Control)menus["DisplayMenu"];
+                menu.Visible = true;
+                var view = (SelectionRMenuItem)Strips(menu).First(x => x.Items.ContainsKey("viewTraceSubSel")).Items["viewTraceSubSel"];
+                trace.ViewTraceMode = MTEnum.ViewTraceEnum.DataMemoryMath;
+                Assert.Equal("DataMemMath", view.Selection);
+                trace.ViewTraceMode = MTEnum.ViewTraceEnum.DataAndMemory;
+                Assert.Equal("Data && Mem", view.Selection);
+            }, i => -20, 0.01);
+        }
+
+        [Fact]
         public void SmithAnnotationNamesTheScalingTheScaleMenuSets()
         {
             DisplayController display;

@@ -16112,7 +16112,8 @@ namespace AC_MiddleTierPublic
             IntraTraceMath, //4
             Off, //5
             DataAndMemoryToWindow = 6,
-            DataMEMMath,
+            /// <summary>The data (op) memory view the View Trace menus set, under the name the trace's math memory slot, its store and the display menus read.</summary>
+            DataMEMMath = DataMemoryMath,
             /// <summary>The data-only view under the names the reset, memory and recall code use.</summary>
             Normal = Data,
             dataOnly = Data,
@@ -16129,12 +16130,12 @@ namespace AC_MiddleTierPublic
             ViewTrace_DataByMem,
             ViewTrace_MemoryOnly,
             ViewTrace_Off,
-            memoryOnly,
-            Active,
+            memoryOnly = Memory,
+            Active = 24,
             DataAndMem,
             DataFileDiv,
-            Data_MEM,
-            DisplayData,
+            Data_MEM = DataAndMemory,
+            DisplayData = 28,
             FileDATA,
             Fine = Data,
             Freeze = 31,
@@ -16146,9 +16147,10 @@ namespace AC_MiddleTierPublic
             OnlyTrace = Data,
             SINGLE_TRACE_VIEW = 38,
             TRACE_MATH,
-            Tr1,
-            Tr1AndMemory,
-            Tr1Only,
+            /// <summary>The data, data and memory, and memory views under the names the display's trace (Tr1, Tr1AndMemory, MemoryOnly) and the Display menu (Data_Mem) read.</summary>
+            Tr1 = Data,
+            Tr1AndMemory = DataAndMemory,
+            Tr1Only = 42,
             Trace,
             TraceAndMemory,
             TraceMathMemory,

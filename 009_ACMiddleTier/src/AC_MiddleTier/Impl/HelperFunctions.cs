@@ -3097,7 +3097,6 @@ namespace AC_MiddleTier.Impl
                 case MTEnum.ViewTraceEnum.DataAndMemory:
                 case MTEnum.ViewTraceEnum.DataMemoryMath:
                 case MTEnum.ViewTraceEnum.DataAndMemoryToWindow:
-                case MTEnum.ViewTraceEnum.DataMEMMath:
                 case MTEnum.ViewTraceEnum.DataOverMemory:
                 case MTEnum.ViewTraceEnum.MemoryOverData:
                 case MTEnum.ViewTraceEnum.Both:
@@ -3105,13 +3104,10 @@ namespace AC_MiddleTier.Impl
                 case MTEnum.ViewTraceEnum.ViewTrace_DataAndMemory:
                 case MTEnum.ViewTraceEnum.ViewTrace_DataByMem:
                 case MTEnum.ViewTraceEnum.ViewTrace_MemoryOnly:
-                case MTEnum.ViewTraceEnum.memoryOnly:
                 case MTEnum.ViewTraceEnum.DataAndMem:
-                case MTEnum.ViewTraceEnum.Data_MEM:
                 case MTEnum.ViewTraceEnum.MemOnly:
                 case MTEnum.ViewTraceEnum.MemoryMath:
                 case MTEnum.ViewTraceEnum.OnlyMemory:
-                case MTEnum.ViewTraceEnum.Tr1AndMemory:
                 case MTEnum.ViewTraceEnum.TraceAndMemory:
                 case MTEnum.ViewTraceEnum.TraceMathMemory:
                     return true;
