@@ -279,6 +279,26 @@ namespace VnaTests
         }
 
         [Fact]
+        public void InterTraceMathMenuNamesTheTracesOperation()
+        {
+            DisplayController display;
+            MenuController menus = Menus(out display);
+            ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
+            try
+            {
+                trace.IntraTrace.IntraTraceOperationType = MTEnum.MathOperationEnum.ADD;
+                Control menu = (Control)menus["IntraTraceOperationMenu"];
+                menu.Visible = false;
+                menu.Visible = true;
+                Assert.Equal("Op1 + Op2", ((SelectionRMenuItem)Strips(menu).First(x => x.Items.ContainsKey("operationSub")).Items["operationSub"]).Selection);
+            }
+            finally
+            {
+                trace.IntraTrace.IntraTraceOperationType = MTEnum.MathOperationEnum.Divide;
+            }
+        }
+
+        [Fact]
         public void SmithAnnotationNamesTheScalingTheScaleMenuSets()
         {
             DisplayController display;

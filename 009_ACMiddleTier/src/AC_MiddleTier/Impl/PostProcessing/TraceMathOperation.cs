@@ -105,22 +105,12 @@ namespace AC_MiddleTier.Impl.PostProcessing
             switch (op)
             {
                 case MTEnum.MathOperationEnum.Add:
-                case MTEnum.MathOperationEnum.Plus:
-                case MTEnum.MathOperationEnum.sum:
                     return data + memory;
                 case MTEnum.MathOperationEnum.Subtract:
-                case MTEnum.MathOperationEnum.DataMinusMemory:
-                case MTEnum.MathOperationEnum.Minus:
-                case MTEnum.MathOperationEnum.Subtraction:
-                case MTEnum.MathOperationEnum.SUB:
                     return data - memory;
                 case MTEnum.MathOperationEnum.Multiply:
-                case MTEnum.MathOperationEnum.Mult:
-                case MTEnum.MathOperationEnum.Multiplication:
                     return data * memory;
                 case MTEnum.MathOperationEnum.Divide:
-                case MTEnum.MathOperationEnum.Div:
-                case MTEnum.MathOperationEnum.Division:
                     return data / memory;
                 default:
                     return data;
