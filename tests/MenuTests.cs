@@ -243,5 +243,38 @@ namespace VnaTests
                 }
             }
         }
+
+        /// <summary>
+        /// Manual Cal > 2-Port Cal > Modify Cal Setup > Edit Cal Params names the two-port SOLT/SOLR
+        /// dialog of this model (no test set), and the dialog controller holds it.
+        /// </summary>
+        [Fact]
+        public void EditCalParamsOfAManualTwoPortCalNamesTheRegisteredTwoPortDialog()
+        {
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+                MTEnum.CalType type = cal.CalType;
+                try
+                {
+                    cal.CalType = MTEnum.CalType.TwoPort;
+                    cal.CalMethod = MTEnum.CalMethod.SOLR;
+                    Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu("RFCalModifyCalSetupMenu"));
+                    object menu = menus.MenuCollection["RFCalModifyCalSetupMenu"];
+                    const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    object menuType = menu.GetType().GetProperty("CalMenuType", flags).GetValue(menu);
+                    string name = (string)typeof(BaseRFCal).GetMethod("GetCorrectDialogName", flags).Invoke(menu, new[] { menuType });
+                    Assert.Equal("TwoPortWTwoPortCoaxialDlgKrakatoa", name);
+                    Assert.True(menus.TableDialogController.DialogControl.DialogCollection.ContainsKey(name));
+                }
+                finally
+                {
+                    menus.ChangeActiveMenu("MainMenu");
+                    cal.CalType = type;
+                }
+            }
+        }
     }
 }
