@@ -14367,7 +14367,7 @@ namespace AC_MiddleTierPublic
             SegmentIndexBased = LinearIndexBasedSegmentedSweep,
             SegmentalSweptFreq = LinearFreqBasedSegmentedSweep,
             SegmentalSweptIndex = LinearIndexBasedSegmentedSweep,
-            POWER = Power,
+            POWER = PowerSweep,
             POWER_SWEEP = PowerSweep,
             Cw = CW,
             LINEAR = LinearFrequencySweep,
