@@ -295,6 +295,39 @@ namespace VnaTests
             }
         }
 
+        // Power Sweep (CW Freq), Reflection Freq. Response > Port 1 Short: the standard completes (it never did
+        // while the sweep's point count was read under another name of the power sweep, 0 points).
+        [Fact]
+        public void ReflectionResponseShortCompletesInAPowerSweep()
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            app.SweepType = MTEnum.SweepTypeEnum.PowerSweep;
+            app.Commit();
+            for (int i = 0; i < 100 && app.TraceCollection.ActiveTrace.FinalData.Count != app.LinearPowerSweep.NumPoints; i++)
+                Thread.Sleep(100);
+            try
+            {
+                cal.CalType = MTEnum.CalType.OnePort;
+                cal.PortSelection = MTEnum.CalPort.S1Port;
+                cal.CalType = MTEnum.CalType.RFCOneRefl;
+                cal.MeasureShort(MTEnum.PortNumberEnum.Port1);
+                app.Commit();
+                for (int i = 0; i < 100 && !cal.CompleteNeededMeasurement; i++)
+                    Thread.Sleep(100);
+                Assert.True(cal.CompleteNeededMeasurement);
+            }
+            finally
+            {
+                cal.CalStatus = false;
+                cal.SetToDefault();
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                app.Commit();
+            }
+        }
+
         [Fact]
         public void IsolationMeasuredOnThePairIsMarkedDone()
         {
