@@ -177,6 +177,10 @@ namespace VnaTests
         {
             sysCtrl.StartSystem();
             sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            app.Commit();
+            for (int i = 0; i < 100 && app.TraceCollection.ActiveTrace.FinalData.Count != app.LinearFrequencySweep.Frequency.NumPoints; i++)
+                Thread.Sleep(100);
             IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
             cal.SetToDefault();
             try
