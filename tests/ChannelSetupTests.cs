@@ -199,6 +199,32 @@ namespace VnaTests
         }
 
         [Fact]
+        public void SecondChannelSweepsWithItsOwnPointCount()
+        {
+            IChannelCollection channels = sysCtrl.ChannelCollection;
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            try
+            {
+                // # of Channels 2, Chan. Next, then # of Points on channel 2 (each commits).
+                channels.NumOfDisplayChannels = 2;
+                channels.ActiveChannelNumber = MTEnum.ChannelEnum.Channel2;
+                IApplication app = channels.ActiveChannel.CurrentApplication;
+                app.LinearFrequencySweep.Frequency.NumPoints = 101;
+                app.Commit();
+                ITrace trace = app.TraceCollection.ActiveTrace;
+                for (int i = 0; i < 100 && trace.FinalData.Count != 101; i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal(101, trace.FinalData.Count);
+            }
+            finally
+            {
+                channels.ActiveChannelNumber = MTEnum.ChannelEnum.Channel1;
+                channels.NumOfDisplayChannels = 1;
+            }
+        }
+
+        [Fact]
         public void LogSweepRangeIsItsStartAndStop()
         {
             IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;

@@ -175,7 +175,9 @@ namespace Mobius_USB_Interface_Krakatoa
         {
             DeviceIdx = devIdx;
             useFakeMeasData = FakeMeasData;
-            return DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_RegisterDevice(devIdx) == DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK;
+            bool registered = DriverWrapper_Krakatoa.KrakatoaDriverWrapper.WD_Driver_RegisterDevice(devIdx) == DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK;
+            m_ChannelsSupported = _ChannelsSupported;
+            return registered;
         }
 
         public bool UnregisterDevice()
@@ -195,6 +197,9 @@ namespace Mobius_USB_Interface_Krakatoa
         public void Subscribe(BackgroundWorker obj, bool yodaBridge)
         {
             backgroundWorker = obj;
+            // With no board as the source (the simulation), the filter holds the channels that
+            // SystemConfiguration.MaxChannelAvailable offers the simulated instrument.
+            if (!yodaBridge) m_ChannelsSupported = true;
         }
 
         /// <summary>
