@@ -795,7 +795,8 @@ namespace SolriFen.MainFrame
         /// </summary>
         private void updateActiveChannel()
         {
-            this.activeChannelLabel.Text = ActiveChannel.ToString();
+            // ChannelEnum has other names for each channel: the label takes its first, Ch1..Ch16.
+            this.activeChannelLabel.Text = "Ch" + ((int)ActiveChannel + 1);
         }
 
         /// <summary>
