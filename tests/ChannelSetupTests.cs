@@ -131,6 +131,22 @@ namespace VnaTests
         }
 
         [Fact]
+        public void NextValueTypedAfterTheEntryIsRewrittenUnchangedReachesTheMenuItem()
+        {
+            // Choosing the Span key again rewrites the entry with the text it holds; the number
+            // typed next is still an edit (Span 4 GHz, then 6 GHz).
+            var entry = new SolriFen.TextBoxComponents.NumericUpDown { TMType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Points, Minimum = 1, Maximum = 100001 };
+            decimal got = 0;
+            entry.ValueChanged += (sender, e) => got = entry.Value;
+            entry.Value = 51;
+            entry.Value = 51;
+            entry.Controls.OfType<System.Windows.Forms.TextBox>().Single().Text = "401";
+            typeof(SolriFen.TextBoxComponents.NumericUpDown).GetMethod("OnTextBoxKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(entry, new object[] { entry, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Return) });
+            Assert.Equal(401m, got);
+        }
+
+        [Fact]
         public void AveragingAndIFBandwidthShowInTheChannelStatusLine()
         {
             var display = new DisplayController(RootFactory.Instance.GetFactory(""));

@@ -348,6 +348,9 @@ namespace SolriFen.TextBoxComponents
 		    set
 		    {
 			    base.Text = value;
+			    // Written text, changed or not, leaves ChangingText clear, as the framework's UpDownBase does on
+			    // Windows (Mono's keeps it set when the text stays the same: the next typed number was no edit).
+			    ChangingText = false;
 		    }
 	    }
 
