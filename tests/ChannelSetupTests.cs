@@ -100,7 +100,8 @@ namespace VnaTests
                 channel.Hold.SingleSweepHoldChannel();
                 app.Commit();
                 int single = countAfterAWhile();
-                Assert.True(single > held);
+                // One sweep, counted once for all the blocks of its driving ports.
+                Assert.Equal(held + 1, single);
                 Assert.Equal(single, countAfterAWhile());
                 channel.Hold.RestartSweep();
                 app.Commit();

@@ -13,8 +13,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
     /// averaging is done by the DSP as it measures (the settings reach it through the action
     /// class); sweep-by-sweep averaging is done here on the raw S-parameter tables: each new
     /// sweep's point moves the running average by 1/k of its difference, k being the number of
-    /// sweeps averaged so far up to the averaging factor. The count goes up when a sweep's last
-    /// point has been processed, and restarts when averaging, its factor or its type changes.
+    /// sweeps averaged so far up to the averaging factor. The count goes up once a sweep, when its
+    /// last point has been processed, and restarts when averaging, its factor or its type changes.
     /// </summary>
     [Serializable]
     internal class SParameterProcessing : PostProcessingControlBase, AC_MiddleTierPublic.IAveraging
@@ -31,6 +31,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
         private int averagingFactor = 1;
         private MTEnum.AveragingTypeEnum type = MTEnum.AveragingTypeEnum.PointByPoint;
         private int averagingSweepCount;
+        [NonSerialized]
+        private uint averagedSweep;
+        [NonSerialized]
+        private int averagedStop = -1;
         [NonSerialized]
         private Dictionary<MTEnum.SparamTableEnum, List<FloatComplex>> averages;
         [NonSerialized]
@@ -202,6 +206,16 @@ namespace AC_MiddleTier.Impl.PostProcessing
             {
                 return;
             }
+            // Each driving port of a sweep brings a block of the same points: a sweep is averaged
+            // and counted once, on the first block that brings its points.
+            ChannelData channelData = ChannelComponents.ChannelData;
+            uint sweep = channelData.DspParams[channelData.RefChannel].MtSweepCount;
+            if (sweep == averagedSweep && start <= averagedStop)
+            {
+                return;
+            }
+            averagedSweep = sweep;
+            averagedStop = stop;
             if (averages == null)
             {
                 averages = new Dictionary<MTEnum.SparamTableEnum, List<FloatComplex>>();
