@@ -275,6 +275,30 @@ namespace VnaTests
         }
 
         [Fact]
+        public void PowerSweepStatusLineFollowsSinglePowerModeOnAndOff()
+        {
+            DisplayController display = NewDisplay();
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            IPowerSweepPortPower port = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection[MTEnum.PortNumberEnum.Port_1];
+            try
+            {
+                // Power > Other Setup: Single Power Mode ON at -7 dBm, then OFF.
+                app.SweepType = MTEnum.SweepTypeEnum.LINEAR_POWER;
+                port.IsSinglePowerOn = true;
+                port.SinglePowerValue = -7;
+                Assert.Matches(@"Eff\. Single Power Mode +-7 dBm", display.DisplayControls[0].DisplayChannel.ChannelInfo.StartCenter);
+                port.IsSinglePowerOn = false;
+                Assert.Matches(@"Eff\. Pwr .* dBm  @ ", display.DisplayControls[0].DisplayChannel.ChannelInfo.StartCenter);
+            }
+            finally
+            {
+                port.IsSinglePowerOn = false;
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                display.Dispose();
+            }
+        }
+
+        [Fact]
         public void SegmentedSweepWithAnAddedSegmentSweepsItsSegments()
         {
             IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;

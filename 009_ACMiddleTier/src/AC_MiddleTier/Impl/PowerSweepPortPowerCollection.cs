@@ -250,6 +250,7 @@ namespace AC_MiddleTier.Impl
         {
             if (SinglePowerModeChangedEvent != null)
                 SinglePowerModeChangedEvent(this, new PortRelatedParamEventArgs<bool>(port.IsSinglePowerOn, ChanNum, AppName, port.PortNum));
+            InformClientOfUpdateEvent();
         }
 
         internal void OnSinglePowerValueChanged(PowerSweepPortPower port)
