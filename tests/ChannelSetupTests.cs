@@ -299,6 +299,28 @@ namespace VnaTests
         }
 
         [Fact]
+        public void PowerSweepPointCountGivesThePortsTheirNewStep()
+        {
+            AC_MiddleTierPublic.Sweep.ILinearPowerSweep sweep = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearPowerSweep;
+            IPowerSweepPortPower port = sweep.PowerSweepPortPowerCollection[MTEnum.PortNumberEnum.Port_1];
+            int points = sweep.NumPoints;
+            float shown = 0;
+            EventHandler<PortRelatedParamEventArgs<float>> step = (sender, e) => { if (e.PortNumber == MTEnum.PortNumberEnum.Port_1) shown = e.ParamValue; };
+            sweep.PowerSweepPortPowerCollection.StepSizeChangedEvent += step;
+            try
+            {
+                // The Power menu's Power Points, as its Step Size entry hears of it.
+                sweep.NumPoints = points == 25 ? 41 : 25;
+                Assert.Equal((port.StopPower - port.StartPower) / (sweep.NumPoints - 1), shown, 3);
+            }
+            finally
+            {
+                sweep.PowerSweepPortPowerCollection.StepSizeChangedEvent -= step;
+                sweep.NumPoints = points;
+            }
+        }
+
+        [Fact]
         public void SegmentedSweepWithAnAddedSegmentSweepsItsSegments()
         {
             IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;

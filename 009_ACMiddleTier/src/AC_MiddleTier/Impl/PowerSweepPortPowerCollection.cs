@@ -150,12 +150,17 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// Rebuilds every port's power list (after the number of points or the frequency changed).
+        /// Rebuilds every port's power list (after the number of points or the frequency changed);
+        /// the clients get each port's step, which follows the number of points.
         /// </summary>
         internal void GeneratePowerLists()
         {
             foreach (IPowerSweepPortPower port in portPowers)
+            {
                 ((PowerSweepPortPower)port).GeneratePowerList();
+                if (StepSizeChangedEvent != null)
+                    StepSizeChangedEvent(this, new PortRelatedParamEventArgs<float>(port.StepSize, ChanNum, AppName, port.PortNum));
+            }
         }
 
         internal void SetValidatorSpec(float min, float max)
