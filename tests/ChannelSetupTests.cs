@@ -275,6 +275,52 @@ namespace VnaTests
         }
 
         [Fact]
+        public void PowerSweepStatusLineFollowsSinglePowerModeOnAndOff()
+        {
+            DisplayController display = NewDisplay();
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            IPowerSweepPortPower port = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection[MTEnum.PortNumberEnum.Port_1];
+            try
+            {
+                // Power > Other Setup: Single Power Mode ON at -7 dBm, then OFF.
+                app.SweepType = MTEnum.SweepTypeEnum.LINEAR_POWER;
+                port.IsSinglePowerOn = true;
+                port.SinglePowerValue = -7;
+                Assert.Matches(@"Eff\. Single Power Mode +-7 dBm", display.DisplayControls[0].DisplayChannel.ChannelInfo.StartCenter);
+                port.IsSinglePowerOn = false;
+                Assert.Matches(@"Eff\. Pwr .* dBm  @ ", display.DisplayControls[0].DisplayChannel.ChannelInfo.StartCenter);
+            }
+            finally
+            {
+                port.IsSinglePowerOn = false;
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                display.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PowerSweepPointCountGivesThePortsTheirNewStep()
+        {
+            AC_MiddleTierPublic.Sweep.ILinearPowerSweep sweep = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearPowerSweep;
+            IPowerSweepPortPower port = sweep.PowerSweepPortPowerCollection[MTEnum.PortNumberEnum.Port_1];
+            int points = sweep.NumPoints;
+            float shown = 0;
+            EventHandler<PortRelatedParamEventArgs<float>> step = (sender, e) => { if (e.PortNumber == MTEnum.PortNumberEnum.Port_1) shown = e.ParamValue; };
+            sweep.PowerSweepPortPowerCollection.StepSizeChangedEvent += step;
+            try
+            {
+                // The Power menu's Power Points, as its Step Size entry hears of it.
+                sweep.NumPoints = points == 25 ? 41 : 25;
+                Assert.Equal((port.StopPower - port.StartPower) / (sweep.NumPoints - 1), shown, 3);
+            }
+            finally
+            {
+                sweep.PowerSweepPortPowerCollection.StepSizeChangedEvent -= step;
+                sweep.NumPoints = points;
+            }
+        }
+
+        [Fact]
         public void SegmentedSweepWithAnAddedSegmentSweepsItsSegments()
         {
             IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;
