@@ -221,8 +221,8 @@ namespace AC_MiddleTier.Impl.Sweep
         /// <summary>
         /// Rebuilds the frequency list from the segments in order, the full index of every point
         /// and the display index of the points of active segments, each ended by -1; then fits the
-        /// range to the new list (a range that moved raises UpdateRangeEvent) and keeps only the
-        /// display points inside it.
+        /// range to the new list (a range or a display point count that moved raises UpdateRangeEvent:
+        /// the index-based range is the display points') and keeps only the display points inside it.
         /// </summary>
         internal void GenerateSegFreqList()
         {
@@ -255,13 +255,14 @@ namespace AC_MiddleTier.Impl.Sweep
             totalActiveNumPoints = displayStart;
 
             double oldStart = startFreq, oldStop = stopFreq;
+            int oldShown = totalDisplayPoints;
             ComputeNewStartStop();
             RemoveUnneededItemFromFreqIndex();
             if (UpdateAllListEvent != null)
                 UpdateAllListEvent(this, EventArgs.Empty);
             TotalNumPoints = totalNumPoints;
             TotalDisplayPoints = Math.Max(0, freqIndex.Count - 1);
-            if ((startFreq != oldStart || stopFreq != oldStop) && UpdateRangeEvent != null)
+            if ((startFreq != oldStart || stopFreq != oldStop || totalDisplayPoints != oldShown) && UpdateRangeEvent != null)
                 UpdateRangeEvent(this, EventArgs.Empty);
         }
 
