@@ -477,10 +477,6 @@ namespace SolriFen.MenuComponents.Menus
                         isUsingIndexBase = true;
                     }
                     break;
-                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.Power:
-                        isUsingIndexBase = true;
-                        markerType = MTEnum.MarkerTypeEnum.Index;
-                    break;
                 case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.Segmented:
                         if (ActiveChannel.HorizontalSweepType == MTEnum.SegSweepType.SameSegSweep)
                         {

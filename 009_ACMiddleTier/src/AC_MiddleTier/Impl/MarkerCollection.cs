@@ -427,7 +427,6 @@ namespace AC_MiddleTier.Impl
             {
                 case MTEnum.SweepTypeEnum.PowerSweep:
                 case MTEnum.SweepTypeEnum.PowerSweepSweptFreq:
-                case MTEnum.SweepTypeEnum.Power:
                     return MTEnum.MarkerTypeEnum.Power;
                 case MTEnum.SweepTypeEnum.LinearIndexBasedSegmentedSweep:
                     return MTEnum.MarkerTypeEnum.IndexBased;

@@ -677,7 +677,6 @@ namespace AC_MiddleTier.Impl
                 case SweepTypeEnum.Linear:
                 case SweepTypeEnum.Log:
                 case SweepTypeEnum.Segment:
-                case SweepTypeEnum.Power:
                 case SweepTypeEnum.Cw:
                     stopPoint = ((ISweep)ChannelComponent.LinearFrequencySweep).Stop;
                     switch (LimitTestDataType)
@@ -710,7 +709,6 @@ namespace AC_MiddleTier.Impl
                 case SweepTypeEnum.Linear:
                 case SweepTypeEnum.Log:
                 case SweepTypeEnum.Segment:
-                case SweepTypeEnum.Power:
                 case SweepTypeEnum.Cw:
                     startPoint = ((ISweep)ChannelComponent.LinearFrequencySweep).Start;
 
@@ -1723,8 +1721,6 @@ namespace AC_MiddleTier.Impl
                             {
                                 ret = LimitTestDataTypeEnum.Frequency;
                             }
-                            break;
-                        case SweepTypeEnum.Power:
                             break;
                         case SweepTypeEnum.PowerSweep:
                             ret = LimitTestDataTypeEnum.Power;

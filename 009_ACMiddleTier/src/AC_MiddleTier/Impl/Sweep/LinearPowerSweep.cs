@@ -116,9 +116,11 @@ namespace AC_MiddleTier.Impl.Sweep
                         frequencyUsed = result;
                         if (defaultFrequencyUsed == null)
                             defaultFrequencyUsed = frequencyUsed;
-                        // The above-54 GHz powers apply from that frequency on.
+                        // The above-54 GHz powers apply from that frequency on; the clients
+                        // show the effective range at the new frequency.
                         GeneratePowerFreqList();
                         UpdatePowerList();
+                        (powerSweepPortPowerCollection as PowerSweepPortPowerCollection)?.InformClientOfUpdateEvent();
                         RaiseActions(FrequencyUsedValidator != null ? FrequencyUsedValidator.ValidationSpec.ActionNeeded : ActionBitField.Flag.UpdateFreqList);
                         if (PowerSweepFrequencyUseChangedEvent != null)
                             PowerSweepFrequencyUseChangedEvent(this, new ThreeParamEventArgs<double>(frequencyUsed, ChanNum, AppName));

@@ -660,7 +660,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
             switch (ChannelSweepType)
             {
                 case SweepTypeEnum.Freq:
-                case SweepTypeEnum.Index:
                 case SweepTypeEnum.Time:
                     // CW mode ignores the configured point count and calibrates a single point.
                     if (ChannelComponents.LinearFrequencySweep.CwMode.IsCwOn == true)
