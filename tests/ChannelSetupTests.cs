@@ -279,6 +279,86 @@ namespace VnaTests
             }
         }
 
+        [Fact]
+        public void IndexBasedSegmentAddReachesTheStatusLine()
+        {
+            DisplayController display = NewDisplay();
+            IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;
+            IApplication app = channel.CurrentApplication;
+            try
+            {
+                // Segmented Sweep (Index-based), then the Index Base Setup table's Add: the stop
+                // index moves to the new segment's last point.
+                app.SweepType = MTEnum.SweepTypeEnum.INDEX_BASED_SEGMENTED;
+                string stop = display.DisplayControls[0].DisplayChannel.ChannelInfo.StopSpan;
+                channel.TransmisionReflection.LinearSegmentedSweep.IndexBased.AddSegment();
+                Assert.NotEqual(stop, display.DisplayControls[0].DisplayChannel.ChannelInfo.StopSpan);
+            }
+            finally
+            {
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                display.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PowerSweepRunsAtTheCwFrequencyTheFreqMenuSets()
+        {
+            DisplayController display = NewDisplay();
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            double before = app.LinearPowerSweep.FrequencyUsed, start = 0, stop = 0;
+            try
+            {
+                // Power Sweep (CW Freq), then the power sweep's Freq menu: 1 GHz.
+                app.SweepType = MTEnum.SweepTypeEnum.LINEAR_POWER;
+                app.LinearPowerSweep.FrequencyUsed = 1e9;
+                Assert.Contains("@ 1 GHz", display.DisplayControls[0].DisplayChannel.ChannelInfo.StartCenter);
+                app.GetAppropriateStartStopFreq(ref start, ref stop);
+                Assert.Equal(1e9, start);
+            }
+            finally
+            {
+                app.LinearPowerSweep.FrequencyUsed = before;
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                display.Dispose();
+            }
+        }
+
+        [Fact]
+        public void OnePortCalInAnIndexBasedSweepIsAnIndexBasedCal()
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            AC_MiddleTierPublic.PostProcessing.IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            app.SweepType = MTEnum.SweepTypeEnum.INDEX_BASED_SEGMENTED;
+            try
+            {
+                // Calibration > Manual Cal > 1-Port Cal: Open, Short, Load, then Done.
+                cal.CalType = MTEnum.CalType.OnePort;
+                cal.PortSelection = MTEnum.CalPort.S1Port;
+                var measures = new Action<MTEnum.PortNumberEnum>[] { cal.MeasureOpen, cal.MeasureShort, cal.MeasureLoad };
+                var standards = new[] { MTEnum.CalMeasurementType.Open, MTEnum.CalMeasurementType.Short1, MTEnum.CalMeasurementType.Load };
+                for (int s = 0; s < 3; s++)
+                {
+                    measures[s](MTEnum.PortNumberEnum.Port1);
+                    app.Commit();
+                    for (int i = 0; i < 100 && !cal.MeasurementsCompletedTable[standards[s]].Measurement[MTEnum.CalPort.Port1].IsDone; i++)
+                        System.Threading.Thread.Sleep(100);
+                }
+                Assert.True(cal.CompleteNeededMeasurement);
+                cal.CalComplete = true;
+                Assert.Equal(MTEnum.SweepTypeEnum.LinearIndexBasedSegmentedSweep, cal.ExistingCal.CalSweepType);
+            }
+            finally
+            {
+                cal.CalStatus = false;
+                cal.SetToDefault();
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                app.Commit();
+            }
+        }
+
         private DisplayController NewDisplay()
         {
             var display = new DisplayController(RootFactory.Instance.GetFactory(""));
