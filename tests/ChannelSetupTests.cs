@@ -327,14 +327,33 @@ namespace VnaTests
         [Fact]
         public void OnePortCalInAnIndexBasedSweepIsAnIndexBasedCal()
         {
+            var segments = (AC_MiddleTierPublic.Sweep.ISegmentedSweep)sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearSegmentedSweep.IndexBased;
+            Assert.Equal(MTEnum.SweepTypeEnum.LinearIndexBasedSegmentedSweep, OnePortCalIn(MTEnum.SweepTypeEnum.INDEX_BASED_SEGMENTED, () => segments.TotalDisplayPoints));
+        }
+
+        [Fact]
+        public void OnePortCalInALogSweepCompletes()
+        {
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            Assert.Equal(MTEnum.SweepTypeEnum.LogFrequencySweep, OnePortCalIn(MTEnum.SweepTypeEnum.LOG_FREQUENCY, () => app.LinearFrequencySweep.Frequency.NumPoints));
+        }
+
+        /// <summary>
+        /// The Sweep Types menu's type and its first sweep, then Calibration > Manual Cal > 1-Port
+        /// Cal: Open, Short, Load and Done; gives the sweep type the cal was made in.
+        /// </summary>
+        private MTEnum.SweepTypeEnum OnePortCalIn(MTEnum.SweepTypeEnum type, Func<int> points)
+        {
             sysCtrl.StartSystem();
             sysCtrl.InitializationPhase = false;
             IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
             AC_MiddleTierPublic.PostProcessing.IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
-            app.SweepType = MTEnum.SweepTypeEnum.INDEX_BASED_SEGMENTED;
+            app.SweepType = type;
+            app.Commit();
+            for (int i = 0; i < 100 && app.TraceCollection.ActiveTrace.FinalData.Count != points(); i++)
+                System.Threading.Thread.Sleep(100);
             try
             {
-                // Calibration > Manual Cal > 1-Port Cal: Open, Short, Load, then Done.
                 cal.CalType = MTEnum.CalType.OnePort;
                 cal.PortSelection = MTEnum.CalPort.S1Port;
                 var measures = new Action<MTEnum.PortNumberEnum>[] { cal.MeasureOpen, cal.MeasureShort, cal.MeasureLoad };
@@ -348,7 +367,7 @@ namespace VnaTests
                 }
                 Assert.True(cal.CompleteNeededMeasurement);
                 cal.CalComplete = true;
-                Assert.Equal(MTEnum.SweepTypeEnum.LinearIndexBasedSegmentedSweep, cal.ExistingCal.CalSweepType);
+                return cal.ExistingCal.CalSweepType;
             }
             finally
             {

@@ -660,6 +660,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             switch (ChannelSweepType)
             {
                 case SweepTypeEnum.Freq:
+                case SweepTypeEnum.LogFrequencySweep:
                 case SweepTypeEnum.Time:
                     // CW mode ignores the configured point count and calibrates a single point.
                     if (ChannelComponents.LinearFrequencySweep.CwMode.IsCwOn == true)
