@@ -368,6 +368,105 @@ namespace VnaTests
             }
         }
 
+        [Fact]
+        public void IndexBasedSegmentAddReachesTheStatusLine()
+        {
+            DisplayController display = NewDisplay();
+            IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;
+            IApplication app = channel.CurrentApplication;
+            try
+            {
+                // Segmented Sweep (Index-based), then the Index Base Setup table's Add: the stop
+                // index moves to the new segment's last point.
+                app.SweepType = MTEnum.SweepTypeEnum.INDEX_BASED_SEGMENTED;
+                string stop = display.DisplayControls[0].DisplayChannel.ChannelInfo.StopSpan;
+                channel.TransmisionReflection.LinearSegmentedSweep.IndexBased.AddSegment();
+                Assert.NotEqual(stop, display.DisplayControls[0].DisplayChannel.ChannelInfo.StopSpan);
+            }
+            finally
+            {
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                display.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PowerSweepRunsAtTheCwFrequencyTheFreqMenuSets()
+        {
+            DisplayController display = NewDisplay();
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            double before = app.LinearPowerSweep.FrequencyUsed, start = 0, stop = 0;
+            try
+            {
+                // Power Sweep (CW Freq), then the power sweep's Freq menu: 1 GHz.
+                app.SweepType = MTEnum.SweepTypeEnum.LINEAR_POWER;
+                app.LinearPowerSweep.FrequencyUsed = 1e9;
+                Assert.Contains("@ 1 GHz", display.DisplayControls[0].DisplayChannel.ChannelInfo.StartCenter);
+                app.GetAppropriateStartStopFreq(ref start, ref stop);
+                Assert.Equal(1e9, start);
+            }
+            finally
+            {
+                app.LinearPowerSweep.FrequencyUsed = before;
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                display.Dispose();
+            }
+        }
+
+        [Fact]
+        public void OnePortCalInAnIndexBasedSweepIsAnIndexBasedCal()
+        {
+            var segments = (AC_MiddleTierPublic.Sweep.ISegmentedSweep)sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearSegmentedSweep.IndexBased;
+            Assert.Equal(MTEnum.SweepTypeEnum.LinearIndexBasedSegmentedSweep, OnePortCalIn(MTEnum.SweepTypeEnum.INDEX_BASED_SEGMENTED, () => segments.TotalDisplayPoints));
+        }
+
+        [Fact]
+        public void OnePortCalInALogSweepCompletes()
+        {
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            Assert.Equal(MTEnum.SweepTypeEnum.LogFrequencySweep, OnePortCalIn(MTEnum.SweepTypeEnum.LOG_FREQUENCY, () => app.LinearFrequencySweep.Frequency.NumPoints));
+        }
+
+        /// <summary>
+        /// The Sweep Types menu's type and its first sweep, then Calibration > Manual Cal > 1-Port
+        /// Cal: Open, Short, Load and Done; gives the sweep type the cal was made in.
+        /// </summary>
+        private MTEnum.SweepTypeEnum OnePortCalIn(MTEnum.SweepTypeEnum type, Func<int> points)
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            AC_MiddleTierPublic.PostProcessing.IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            app.SweepType = type;
+            app.Commit();
+            for (int i = 0; i < 100 && app.TraceCollection.ActiveTrace.FinalData.Count != points(); i++)
+                System.Threading.Thread.Sleep(100);
+            try
+            {
+                cal.CalType = MTEnum.CalType.OnePort;
+                cal.PortSelection = MTEnum.CalPort.S1Port;
+                var measures = new Action<MTEnum.PortNumberEnum>[] { cal.MeasureOpen, cal.MeasureShort, cal.MeasureLoad };
+                var standards = new[] { MTEnum.CalMeasurementType.Open, MTEnum.CalMeasurementType.Short1, MTEnum.CalMeasurementType.Load };
+                for (int s = 0; s < 3; s++)
+                {
+                    measures[s](MTEnum.PortNumberEnum.Port1);
+                    app.Commit();
+                    for (int i = 0; i < 100 && !cal.MeasurementsCompletedTable[standards[s]].Measurement[MTEnum.CalPort.Port1].IsDone; i++)
+                        System.Threading.Thread.Sleep(100);
+                }
+                Assert.True(cal.CompleteNeededMeasurement);
+                cal.CalComplete = true;
+                return cal.ExistingCal.CalSweepType;
+            }
+            finally
+            {
+                cal.CalStatus = false;
+                cal.SetToDefault();
+                app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                app.Commit();
+            }
+        }
+
         private DisplayController NewDisplay()
         {
             var display = new DisplayController(RootFactory.Instance.GetFactory(""));
