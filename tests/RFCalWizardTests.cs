@@ -300,7 +300,8 @@ namespace VnaTests
         }
 
         // Power Sweep (CW Freq), Reflection Freq. Response > Port 1 Short: the standard completes (it never did
-        // while the sweep's point count was read under another name of the power sweep, 0 points).
+        // while the sweep's point count was read under another name of the power sweep, 0 points), and Done keeps
+        // the sweep's points (the cal counted 1 point and cut the sweep to it).
         [Fact]
         public void ReflectionResponseShortCompletesInAPowerSweep()
         {
@@ -322,6 +323,9 @@ namespace VnaTests
                 for (int i = 0; i < 100 && !cal.CompleteNeededMeasurement; i++)
                     Thread.Sleep(100);
                 Assert.True(cal.CompleteNeededMeasurement);
+                int points = app.LinearPowerSweep.NumPoints;
+                cal.CalComplete = true;
+                Assert.Equal(points, app.LinearPowerSweep.NumPoints);
             }
             finally
             {

@@ -682,7 +682,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 case SweepTypeEnum.SegmentIndex:
                     numPoints = this.ChannelComponents.LinearSegmentedSweep.IndexBased.TotalDisplayPoints;
                     break;
-                case SweepTypeEnum.Power:
+                case SweepTypeEnum.PowerSweep:
                     numPoints = this.ChannelComponents.LinearPowerSweep.NumPoints;
                     break;
             }
