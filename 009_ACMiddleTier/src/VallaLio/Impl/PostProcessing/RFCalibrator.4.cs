@@ -682,7 +682,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 case SweepTypeEnum.SegmentIndex:
                     numPoints = this.ChannelComponents.LinearSegmentedSweep.IndexBased.TotalDisplayPoints;
                     break;
-                case SweepTypeEnum.PowerSweep:
+                case SweepTypeEnum.Power:
                     numPoints = this.ChannelComponents.LinearPowerSweep.NumPoints;
                     break;
             }
