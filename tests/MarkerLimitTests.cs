@@ -242,6 +242,9 @@ namespace VnaTests
             Click("MarkerFunctionMenu", Item<ToolStripItem>("MarkerFunctionMenu", "stopToMkrFunc"));
             Assert.Equal(2.5e9, sweep.StopFreq);
             Assert.Equal(1e9, sweep.StartFreq);
+            // The new stop's frequency list is built as the channel takes the change, as a user sees it swept.
+            for (int i = 0; i < 100 && sweep.FreqList[sweep.FreqList.Count - 1] != 2.5e9; i++)
+                System.Threading.Thread.Sleep(100);
             Type(Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE"), 1.5e9);
             Click("MarkerFunctionMenu", Item<ToolStripItem>("MarkerFunctionMenu", "startToMkrFunc"));
             Assert.Equal(1.5e9, sweep.StartFreq);
