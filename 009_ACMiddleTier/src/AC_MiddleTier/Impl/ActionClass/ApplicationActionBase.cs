@@ -1086,8 +1086,9 @@ namespace AC_MiddleTier.Impl.ActionClass
             }
 
             // Special Case : Normal Sweeptype
-            else if (this.AppConfiguration.ActiveSweepType == MTEnum.SweepTypeEnum.Frequency)
+            else if (this.AppConfiguration.ActiveSweepType == MTEnum.SweepTypeEnum.Frequency || this.AppConfiguration.ActiveSweepType == MTEnum.SweepTypeEnum.LogFrequencySweep)
             {
+                bool isLog = this.AppConfiguration.ActiveSweepType == MTEnum.SweepTypeEnum.LogFrequencySweep;
                 // Required for Interchannel coupling (IIP2 and IM3)
                 datapo = Datapoints;
 
@@ -1102,7 +1103,8 @@ namespace AC_MiddleTier.Impl.ActionClass
                 int totalNumPoints = numpoint;
                 // May adjust both the total point count and the step, so the adjusted values are
                 // what get passed on.
-                ActionHelper.FindStepSize(start, stop, numSteps, ref totalNumPoints, ref step);
+                if (isLog) ActionHelper.FindLogStepSize(start, stop, numSteps, ref totalNumPoints, ref step);
+                else ActionHelper.FindStepSize(start, stop, numSteps, ref totalNumPoints, ref step);
 
                 //Make it have 5 more points. Otherwise, it will crash because the FreqList doesn't have extra points
                 lock (ChannelComponents.ChannelSynObject)
@@ -1123,7 +1125,9 @@ namespace AC_MiddleTier.Impl.ActionClass
                     if (start == freqList[0] && stop == freqList[numpoint - 1])
                         createFreq = false;
                 }
-                if (createFreq)
+                if (createFreq && isLog)
+                    ActionHelper.CalculateLogPositionalList(totalNumPoints, numpoint, start, stop, step, freqList);
+                else if (createFreq)
                     ActionHelper.CalculatePositionalList(totalNumPoints, numpoint, start, stop, step, freqList);
 
                 // The stored step is 0 while CW is on, because there is no sweep.
