@@ -245,15 +245,29 @@ namespace VnaTests
         public void LogSweepRangeIsItsStartAndStop()
         {
             IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            var sweep = app.LinearFrequencySweep.Frequency;
+            double start = sweep.StartFreq, stop = sweep.StopFreq;
+            int points = sweep.NumPoints;
             try
             {
                 app.SweepType = MTEnum.SweepTypeEnum.LogFrequencySweep;
                 Assert.Equal(app.LinearFrequencySweep.Frequency.StartFreq, app.StartRange);
                 Assert.Equal(app.LinearFrequencySweep.Frequency.StopFreq, app.StopRange);
+                // The channel's list is log spaced: 100 MHz to 20 GHz over 11 points has sqrt(2) GHz in the middle.
+                sysCtrl.StartSystem();
+                sysCtrl.InitializationPhase = false;
+                sweep.StartFreq = 100e6; sweep.StopFreq = 20e9; sweep.NumPoints = 11;
+                app.Commit();
+                double[] list = app.LinearFrequencySweep.FrequencyList;
+                for (int i = 0; i < 50 && (list.Length != 11 || list[10] != 20e9); i++, list = app.LinearFrequencySweep.FrequencyList)
+                    System.Threading.Thread.Sleep(100);
+                Assert.InRange(list[5], 1.4142e9, 1.4143e9);
             }
             finally
             {
                 app.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                sweep.StartFreq = start; sweep.StopFreq = stop; sweep.NumPoints = points;
+                app.Commit();
             }
         }
 
