@@ -53,6 +53,24 @@ namespace VnaTests
             }
         }
 
+        // Create/Edit Kit, Load S1P from file twice for one standard: the second file replaces the kit's copy (under
+        // MONO_IOMAP the delete's File.Exists missed the first copy, and the copy threw "File already exists").
+        [Fact]
+        public void LoadingAStandardsS1PAgainReplacesItsCopy()
+        {
+            string src = System.IO.Path.GetTempFileName();
+            System.IO.Directory.CreateDirectory("C:/RendalorVNA/Data");
+            var dlg = new SolriFen.TablesDialogsComponents.Dialogs.UserDefineOpenDlg { SystemControl = sysCtrl };
+            var copy = typeof(SolriFen.TablesDialogsComponents.Dialogs.BaseCalKitDialogControl).GetMethod("CreateLocalS1PCopy",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            object[] args = { src, "TestKit", MTEnum.CalMeasurementType.Open, null };
+            copy.Invoke(dlg, args);
+            System.IO.File.WriteAllText(src, "2");
+            copy.Invoke(dlg, args);
+            Assert.Equal("2", System.IO.File.ReadAllText((string)args[3]));
+            System.IO.File.Delete(((string)args[3]).Replace('\\', '/'));
+        }
+
         // AutoCal Setup's Cal Type row shows "Full Two Port" for the two-port sub-set the calibrator
         // sets up (it read "1 Path 2-Port()" while FULL was another value than FullTwoPort).
         [Fact]

@@ -269,8 +269,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             GetS1PFileName(calStandard, strLabel, out strFileNameOnly);
             string strFileNameFull = strDesinationFilePath + strFileNameOnly;
 
-            // File.Copy below does not overwrite, so an existing target must be removed first. A
-            // failed delete is only logged, and the copy then throws.
+            // An earlier copy is removed first; a failed delete is only logged. The copy also
+            // overwrites, as under Mono the delete's File.Exists does not see the copy there.
             try
             {
                 AC_MiddleTierPublic.Utilities.HelperClass.DeleteFile(strFileNameFull);
@@ -283,7 +283,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // Exceptions propagate to LaunchSXPFileOpenDialog, which logs them. S1PFileName is
             // assigned only after this succeeds, so a failed copy leaves the recorded path
             // unchanged.
-            System.IO.File.Copy( strFileName, strFileNameFull);
+            System.IO.File.Copy( strFileName, strFileNameFull, true);
 
             strTargetFileName = strFileNameFull;
         }
