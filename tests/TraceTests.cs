@@ -299,6 +299,33 @@ namespace VnaTests
         }
 
         [Fact]
+        public void InterTraceMathMenuOnGivesTr1OverTr2AndOffRestoresIt()
+        {
+            DisplayController display;
+            MenuController menus = Menus(out display);
+            ITraceCollection traces = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection;
+            int shown = traces.NumberOfDisplayTrace;
+            MTEnum.ResponseEnum response = traces[1].TraceResponseName;
+            Control menu = (Control)menus["IntraTraceOperationMenu"];
+            var onOff = (ToggleRMenuItem)Strips(menu).First(x => x.Items.ContainsKey("intraTraceTO")).Items["intraTraceTO"];
+            try
+            {
+                traces.NumberOfDisplayTrace = 2;
+                traces[1].SetResponse(MTEnum.ResponseEnum.S21);
+                traces.ActiveTraceNum = MTEnum.TraceEnum.Tr1;
+                // Operand 1 Tr1 (0.1) / Operand 2 Tr2 (0.8): -18.06 dB; OFF: S11's -20 dB again.
+                Check(trace => { menu.Visible = false; menu.Visible = true; onOff.OnClickEvent(); }, i => 20 * Math.Log10(0.1 / 0.8), 0.01);
+                Check(trace => onOff.OnClickEvent(), i => -20, 0.01);
+            }
+            finally
+            {
+                traces.ActiveTrace.IntraTrace.IntraTraceIsOn = false;
+                traces[1].SetResponse(response);
+                traces.NumberOfDisplayTrace = shown;
+            }
+        }
+
+        [Fact]
         public void SmithAnnotationNamesTheScalingTheScaleMenuSets()
         {
             DisplayController display;

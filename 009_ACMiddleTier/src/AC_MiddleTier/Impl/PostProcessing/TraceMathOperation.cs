@@ -8,7 +8,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
 {
     /// <summary>
     /// The trace's data-with-memory block: while the trace views a math mode, each processed data
-    /// point becomes data (op) memory, the memory point taken from the trace's memory buffer.
+    /// point becomes data (op) memory, the memory point taken from the trace's memory buffer; then,
+    /// while inter-trace math is on, it becomes Operand1's point (op) Operand2's point.
     /// It runs after the data before memory math is captured and before the graph type conversion.
     /// </summary>
     [Serializable]
@@ -119,15 +120,42 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         public override void PerformProcessing()
         {
-            if (!IsOn || traceMathDataMode == MTEnum.TraceMathDataModeEnum.OFF || parentTrace == null || memoryInOutBuf == null)
+            if (parentTrace == null)
                 return;
             List<FloatComplex> data = parentTrace.InOutDataAfterMFGC;
-            lock (data)
+            if (IsOn && traceMathDataMode != MTEnum.TraceMathDataModeEnum.OFF && memoryInOutBuf != null)
             {
-                int stop = Math.Min(StopProcessIndex, Math.Min(data.Count, memoryInOutBuf.Count) - 1);
-                for (int i = StartProcessIndex; i <= stop; i++)
-                    data[i] = Apply(dataMemOperationType, data[i], memoryInOutBuf[i]);
+                lock (data)
+                {
+                    int stop = Math.Min(StopProcessIndex, Math.Min(data.Count, memoryInOutBuf.Count) - 1);
+                    for (int i = StartProcessIndex; i <= stop; i++)
+                        data[i] = Apply(dataMemOperationType, data[i], memoryInOutBuf[i]);
+                }
             }
+            if (intraTraceIsOn)
+            {
+                // Operand1 (op) Operand2, after this trace's own data/memory math
+                List<FloatComplex> op1 = OperandData(operand1, operand1DataType);
+                List<FloatComplex> op2 = OperandData(operand2, operand2DataType);
+                lock (data)
+                {
+                    int stop = Math.Min(StopProcessIndex, Math.Min(data.Count, Math.Min(op1.Count, op2.Count)) - 1);
+                    for (int i = StartProcessIndex; i <= stop; i++)
+                        data[i] = Apply(intraTraceOperationType, op1[i], op2[i]);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The operand trace's points on this channel: its data before its data/memory math
+        /// (Data) or after it (DataMemMath).
+        /// </summary>
+        private List<FloatComplex> OperandData(MTEnum.TraceEnum trace, MTEnum.IntraTraceDataUsageTypeEnum type)
+        {
+            ITrace t = ChannelComponents.TraceCollection[(int)trace];
+            if (type == MTEnum.IntraTraceDataUsageTypeEnum.Data)
+                return t.TracePostProcessingDataBuffers[MTEnum.TraceDataBuffEnum.DataBeforeMemMath];
+            return t.InOutDataAfterMFGC;
         }
 
         // The trace's intra-trace op settings (Operand1 (op) Operand2, from data or memory): each
