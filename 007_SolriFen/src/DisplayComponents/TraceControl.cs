@@ -1671,8 +1671,9 @@ namespace SolriFen.DisplayComponents
 
           private string GetIntrTraceOperandAndDataUseString(MTEnum.TraceEnum op, MTEnum.IntraTraceDataUsageTypeEnum usage)
           {
-            string temp = op.ToString();
-            // A memory operand gets an "M" suffix, for example Trc2 becomes "Trc2M".
+            // Tr1..Tr16 by number: the trace enum's other spellings share its values.
+            string temp = "Tr" + ((int)op + 1);
+            // A memory operand gets an "M" suffix, for example Tr2 becomes "Tr2M".
             if (usage == MTEnum.IntraTraceDataUsageTypeEnum.Memory)
               temp += "M";
             return temp;            
