@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Windows.Forms;
 using AC_MiddleTierPublic;
+using SolriFen.TablesDialogsComponents.Dialogs;
 using Xunit;
 
 namespace VnaTests
@@ -53,6 +56,31 @@ namespace VnaTests
         }
 
         private void OnHoldFunction(object sender, EventArgs e) { }
+
+        [Fact]
+        public void EasyTestSetupStepRecallsASavedSetupIntoTheActiveChannel()
+        {
+            sysCtrl.StartSystem();
+            IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;
+            channel.CurrentApplication.LinearFrequencySweep.Frequency.ConfigureStartStopFreq(1e9, 3e9);
+            channel.CurrentApplication.IFBWVal = 1000;
+            string setup = Path.Combine(folder, "setup.chx"), ett = Path.Combine(folder, "setup.ett");
+            channel.SaveChannelSetupAndCal(setup);
+            channel.CurrentApplication.LinearFrequencySweep.Frequency.StartFreq = 2e9;
+            File.WriteAllText(ett, "<Rendalor><Frost><Steps><Step><Title>Setup</Title><Setup_File>" +
+                Convert.ToBase64String(File.ReadAllBytes(setup)) + "</Setup_File><Setup_File_Ext>chx</Setup_File_Ext></Step></Steps></Frost></Rendalor>");
+            // The README's start lines, in the current folder (where the program makes C:\RendalorVNA).
+            Process.Start(new ProcessStartInfo("sh", @"-c ""mkdir -p C:/RendalorVNA/Temp 'C:\RendalorVNA' && for e in chx stx cha sta; do ln -sf ../C:/RendalorVNA/Temp/setupEasyTest.$e 'C:\RendalorVNA/Temp\setupEasyTest.'$e; done""") { UseShellExecute = false }).WaitForExit();
+            // No main window to place the dialog by: pinned, the step runs again (Redo Step).
+            System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (EasyTest dlg = new EasyTest(null, ett, sysCtrl, sysCtrl.ChannelCollection))
+            {
+                dlg.Show();
+                ((CheckBox)typeof(EasyTest).GetField("pinBtn", own).GetValue(dlg)).Checked = true;
+                ((Button)typeof(EasyTest).GetField("redoBtn", own).GetValue(dlg)).PerformClick();
+            }
+            Assert.Equal(1e9, sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.LinearFrequencySweep.Frequency.StartFreq);
+        }
 
         [Fact]
         public void SetupSavedWhileHeldRecallsHeld()
