@@ -233,6 +233,17 @@ namespace VnaTests
         }
 
         [Fact]
+        public void MarkerUpdatesLeaveTheStatisticsDisplayAsSet()
+        {
+            var m1 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE");
+            Click("MarkerMenu", m1);
+            var stats = Item<ToggleRMenuItem>("MarkerSetupMenu", "statisticsTO");
+            // A marker update (in the program: each sweep, on the sweep's thread) must not touch the soft key.
+            Type(m1, 2e9);
+            Assert.Equal(GUIEnum.ToggleSel.Selection1, stats.ToggleValue);
+        }
+
+        [Fact]
         public void MarkerFunctionSoftKeysGiveTheSweepTheMarkersFrequency()
         {
             var sweep = channel.CurrentApplication.LinearFrequencySweep.Frequency;

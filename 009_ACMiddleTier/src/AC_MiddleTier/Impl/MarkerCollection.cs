@@ -216,14 +216,14 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// The statistics are of the active marker's trace data; they are shown only while the
-        /// trace has them.
+        /// The active marker and the delta reference bound the statistics' range: while the
+        /// statistics are shown, they are recomputed when one of them is updated.
         /// </summary>
         public void UpdateStatisticInfoIfNeeded(MTEnum.MarkerEnum markerNum)
         {
-            if (StatisticInfo != null && (markerNum == activeMarkerNum || markerNum == MTEnum.MarkerEnum.DeltaRef))
+            if (StatisticInfo != null && StatisticInfo.IsStatisticDisplay && (markerNum == activeMarkerNum || markerNum == MTEnum.MarkerEnum.DeltaRef))
             {
-                Raise(IsStatisticDisplayChangeEvent, true);
+                ((PostProcessing.Statistics)StatisticInfo).UpdateStatistic();
             }
         }
 
