@@ -466,6 +466,8 @@ namespace AC_MiddleTier.Impl
                         new RFCalLRX(4,
                         commonRFCalParamAccessObj);
                     rfCal.LRXParams = rfCalLRXParamAccessObj;
+                    // the correction of every non-s2VNA model reads the flexible cal (RFCalibrator.ApplyCalibration)
+                    rfCal.FlexibleCal = new FlexCal(commonRFCalParamAccessObj);
                 }
                 else if (gValleNorInternal == ValleNor.NI_UNITY)
                 {
