@@ -661,6 +661,7 @@ namespace AC_MiddleTier.Impl
                     rf.SSLTParams = refRf.SSLTParams;
                     rf.SSSTParams = refRf.SSSTParams;
                     rf.ACParams = refRf.ACParams;
+                    rf.FlexibleCal = refRf.FlexibleCal; // the correction reads it (RFCalibrator.ApplyCalibration)
                     
                     //Phase 1 uses Intf calibration
                     if (sysCtrl.ValleNor == ValleNor.QUAD)
