@@ -432,7 +432,7 @@ namespace Rendalor.Calibration
             FloatComplex p11, p12, p21, p22, numer22, numer12, numer21, numer11, denom;
             int indexed = 0;
             int lastindex = srtindex + npoints;
-            double length = ChannelAccessPoint.TrCalibrator.ExistingCal.TransmissionPorts[TransmissionPort.C3].Length;
+            double length = ChannelAccessPoint.TrCalibrator.ExistingCal.TransmissionPorts[TransmissionPort.PORT1_2].Length;
             ICommonRFCalParams d = ChannelAccessPoint.TrCalibrator.ExistingCal;
             LineType l = ChannelAccessPoint.TrCalibrator.ExistingCal.LineType;
             if (l == LineType.Microstrip)

@@ -3062,6 +3062,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             try
             {
                 calMethod = param.CalMethod;
+                transmissionPorts = param.TransmissionPorts;
                 calType = param.CalType;
                 ChannelComponents = param.ChannelComponents;
                 SetMainCalType(calType, param.SysConfig.IsExternalPortsTestSetOn);
