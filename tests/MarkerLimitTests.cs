@@ -251,8 +251,11 @@ namespace VnaTests
             Assert.Equal(2.5e9, sweep.StopFreq);
         }
 
-        [Fact]
-        public void LimitSoftKeysTestTheSweptDataAgainstTheSegment()
+        // corrected: with a 1-port cal on channel 1 (Manual Cal > 1-Port Cal: Open, Short, Load, Done).
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void LimitSoftKeysTestTheSweptDataAgainstTheSegment(bool corrected)
         {
             var results = new System.Collections.Generic.List<bool>();
             EventHandler<TwoParamEventArgs<bool, System.Collections.Generic.List<MTEnum.ChannelEnum>>> onResult = (s, e) => { lock (results) results.Add(e.Arg1); };
@@ -268,6 +271,7 @@ namespace VnaTests
             };
             sysCtrl.SystemLimitController.LimitTestResult += onResult;
             ILimitController limits = trace.LimitController;
+            AC_MiddleTierPublic.PostProcessing.IRFCalibrator cal = channel.TransmisionReflection.RFCalibrator;
             try
             {
                 Click("EditLimitLineMenu", Item<ToolStripItem>("EditLimitLineMenu", "addLimitFunc"));
@@ -282,9 +286,26 @@ namespace VnaTests
                 Assert.True(limits.IsTesting);
                 sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
                 channel.CurrentApplication.Commit();
-                // -20 dB over an upper limit of -30 dB fails, under -10 dB passes.
+                if (corrected)
+                {
+                    cal.CalType = MTEnum.CalType.OnePort;
+                    cal.PortSelection = MTEnum.CalPort.S1Port;
+                    var standards = new[] { MTEnum.CalMeasurementType.Open, MTEnum.CalMeasurementType.Short1, MTEnum.CalMeasurementType.Load };
+                    var measures = new Action<MTEnum.PortNumberEnum>[] { cal.MeasureOpen, cal.MeasureShort, cal.MeasureLoad };
+                    for (int s = 0; s < 3; s++)
+                    {
+                        measures[s](MTEnum.PortNumberEnum.Port1);
+                        channel.CurrentApplication.Commit();
+                        for (int i = 0; i < 100 && !cal.MeasurementsCompletedTable[standards[s]].Measurement[MTEnum.CalPort.Port1].IsDone; i++)
+                            System.Threading.Thread.Sleep(100);
+                    }
+                    cal.CalComplete = true;
+                    channel.CurrentApplication.Commit();
+                    Assert.True(cal.CalStatus);
+                }
+                // The data (-20 dB, or corrected the DUT read as the load: 0 dB) over an upper limit of -30 dB fails, under 10 dB passes.
                 Assert.True(reported(false));
-                segment.Y1 = segment.Y2 = -10f;
+                segment.Y1 = segment.Y2 = 10f;
                 channel.CurrentApplication.Commit();
                 Assert.True(reported(true));
             }
@@ -293,6 +314,11 @@ namespace VnaTests
                 sysCtrl.SystemLimitController.LimitTestResult -= onResult;
                 limits.TestOff();
                 limits.ClearAll();
+                if (corrected)
+                {
+                    cal.CalStatus = false;
+                    cal.SetToDefault();
+                }
             }
         }
     }

@@ -156,12 +156,12 @@ namespace VnaTests
             {
             Assert.True(cal.CalStatus);
             Assert.Equal(MTEnum.CalType.FullOnePort, cal.ExistingCal.CalType);
-            // Every standard read the same simulated receivers, so 018 solves no error term and
-            // keeps the identity: the corrected S11 is the raw one, -20 dB at each point.
+            // Every standard read the same simulated receivers, so the DUT reads as the load: the
+            // corrected S11 is a perfect match (-Infinity dB), which the log mag shows as 0 at each point.
             app.Commit();
             Thread.Sleep(1000);
             Assert.Equal(points, trace.FinalData.Count);
-            Assert.All(trace.FinalData.RealValues, v => Assert.InRange(v, -20.01f, -19.99f));
+            Assert.All(trace.FinalData.RealValues, v => Assert.Equal(0f, v));
             }
             finally
             {
