@@ -143,6 +143,29 @@ namespace VnaTests
             Assert.Equal(1, restored);
             Assert.Equal(new[] { new Rectangle(0, 0, 200, 300), new Rectangle(200, 0, 200, 300) }, Shown(display));
         }
+
+        [Fact]
+        public void OnePaneShowsTheAnnotationOfEachTraceUnlessTraceMax()
+        {
+            using (var channel = new ChannelControl(MTEnum.ChannelEnum.Ch1) { Size = new Size(300, 100), BackColor = Color.Black })
+            using (var bitmap = new Bitmap(300, 100))
+            {
+                channel.LargestTraceNumber = MTEnum.TraceEnum.Tr2;
+                channel.TraceCollection[1].TraceName = "Tr2";
+                channel.TraceCollection[1].Color = Color.Lime;
+                Func<bool> tr2Shown = () =>
+                {
+                    channel.DrawToBitmap(bitmap, new Rectangle(0, 0, 300, 100));
+                    for (int x = 0; x < 300; x++)
+                        for (int y = 0; y < 100; y++)
+                            if (bitmap.GetPixel(x, y) is Color c && c.G > 100 && c.R < 50) return true;
+                    return false;
+                };
+                Assert.True(tr2Shown());
+                channel.SetTraceMax();
+                Assert.False(tr2Shown());
+            }
+        }
     }
 
     /// <summary>

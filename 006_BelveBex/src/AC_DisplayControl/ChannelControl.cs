@@ -217,12 +217,16 @@ namespace AC_DisplayControl
                 {
                     Rectangle r = panes[i];
                     g.DrawRectangle(border, r.X, r.Y, r.Width - 1, r.Height - 1);
-                    int trace = traceMax ? (int)traces.ActiveTraceNum : i;
-                    if (trace < traces.Count)
+                    // A pane overlays every trace in turn (with more traces than panes, pane i
+                    // holds i, i + panes, ...): one annotation line each, as a sub-channel's strip.
+                    int line = 0;
+                    for (int trace = i; trace < traces.Count; trace += panes.Length)
                     {
+                        if (traceMax && trace != (int)traces.ActiveTraceNum)
+                            continue;
                         ITrace t = traces[trace];
                         using (Brush b = new SolidBrush(t.Color.IsEmpty ? Color.Yellow : t.Color))
-                            g.DrawString(t.TraceName + " " + t.TraceInfoString, Font, b, r.X + 2, r.Y + 2);
+                            g.DrawString(t.TraceName + " " + t.TraceInfoString, Font, b, r.X + 2, r.Y + 2 + Font.Height * line++);
                     }
                 }
             }
