@@ -462,7 +462,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 		{
 			try
 			{
-				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Line, HelperFunctions.ConvertPortNumToCalPort(port)));
+				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Short2, HelperFunctions.ConvertPortNumToCalPort(port)));
 				CheckSetupSaved();
 				InternalActiveCal.MeasureOffsetShort2(port);
 			}
@@ -476,7 +476,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 		{
 			try
 			{
-				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Match, HelperFunctions.ConvertPortNumToCalPort(port)));
+				ValidateProperPort(port, DetermineBitToSet(CalMeasurementType.Short3, HelperFunctions.ConvertPortNumToCalPort(port)));
 				CheckSetupSaved();
 				InternalActiveCal.MeasureOffsetShort3(port);
 			}
