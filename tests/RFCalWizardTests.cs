@@ -191,6 +191,43 @@ namespace VnaTests
         }
     
         [Fact]
+        public void OnePortSSSTCalMeasuresItsThreeShortsThenTurnsTheCorrectionOn()
+        {
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            app.Commit();
+            for (int i = 0; i < 100 && app.TraceCollection.ActiveTrace.FinalData.Count != app.LinearFrequencySweep.Frequency.NumPoints; i++)
+                Thread.Sleep(100);
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            cal.CalMethod = MTEnum.CalMethod.SSST;
+            cal.CalType = MTEnum.CalType.OnePort;
+            cal.PortSelection = MTEnum.CalPort.S1Port;
+            try
+            {
+                // Short 1, 2 and 3 as Port 1 Reflective Devices measures them, then Done.
+                var shorts = new Action<MTEnum.PortNumberEnum>[] { cal.MeasureOffsetShort1, cal.MeasureOffsetShort2, cal.MeasureOffsetShort3 };
+                for (int s = 0; s < 3; s++)
+                {
+                    Thread.Sleep(500); // at a user's pace between standards
+                    shorts[s](MTEnum.PortNumberEnum.Port1);
+                    app.Commit();
+                    var done = cal.MeasurementsCompletedTable[MTEnum.CalMeasurementType.Short1 + s].Measurement[MTEnum.CalPort.Port1];
+                    for (int i = 0; i < 100 && !done.IsDone; i++)
+                        Thread.Sleep(100);
+                    Assert.True(done.IsDone, "Short" + (s + 1));
+                }
+                cal.CalComplete = true;
+                Assert.True(cal.CalStatus);
+            }
+            finally
+            {
+                cal.CalStatus = false;
+                cal.SetToDefault();
+            }
+        }
+
+        [Fact]
         public void OnePortCalFromTheDefaultSetupNeedsItsStandards()
         {
             sysCtrl.StartSystem();
