@@ -639,7 +639,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         public MTS1PData(string filename)
         {
             Int32 linenum = 0;
-            if (File.Exists(filename))
+            if (File.Exists(Path.GetFullPath(filename)))
             {
                 freqlist = new List<double>();
                 list = new Dictionary<MTEnum.SparamSXPEnum, List<FloatComplex>>();
