@@ -179,7 +179,7 @@ namespace VnaTests
             app.Commit();
             Thread.Sleep(1000);
             Assert.Equal(points, trace.FinalData.Count);
-            Assert.All(trace.FinalData.RealValues, v => Assert.Equal(0f, v));
+            Assert.All(trace.FinalData.RealValues.ToArray(), v => Assert.Equal(0f, v));
             }
             finally
             {

@@ -45,7 +45,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 if (path != s1pDataPath)
                 {
                     s1pDataPath = path;
-                    s1pData = path.Length > 0 && File.Exists(Path.GetFullPath(path)) ? new MTS1PData(path) : null;
+                    s1pData = !string.IsNullOrEmpty(path) && File.Exists(Path.GetFullPath(path)) ? new MTS1PData(path) : null;
                 }
                 return s1pData;
             }
