@@ -60,7 +60,8 @@ namespace VnaTests
         {
             string src = System.IO.Path.GetTempFileName();
             System.IO.Directory.CreateDirectory("C:/RendalorVNA/Data");
-            var dlg = new SolriFen.TablesDialogsComponents.Dialogs.UserDefineOpenDlg { SystemControl = sysCtrl };
+            using (var dlg = new SolriFen.TablesDialogsComponents.Dialogs.UserDefineOpenDlg { SystemControl = sysCtrl })
+            {
             var copy = typeof(SolriFen.TablesDialogsComponents.Dialogs.BaseCalKitDialogControl).GetMethod("CreateLocalS1PCopy",
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             object[] args = { src, "TestKit", MTEnum.CalMeasurementType.Open, null };
@@ -69,6 +70,7 @@ namespace VnaTests
             copy.Invoke(dlg, args);
             Assert.Equal("2", System.IO.File.ReadAllText((string)args[3]));
             System.IO.File.Delete(((string)args[3]).Replace('\\', '/'));
+            }
         }
 
         // AutoCal Setup's Cal Type row shows "Full Two Port" for the two-port sub-set the calibrator
