@@ -1631,8 +1631,8 @@ namespace AC_BridgeLayer
         }
 
         /// <summary>
-        /// Estimates the band break-point in GHz from the line lengths in mm. Returns -1 only when
-        /// the session object is null. The caller treats -1 as failure.
+        /// Estimates the band break-point in GHz from the line lengths in mm. Returns -1 when the
+        /// session object is null or the result is not finite. The caller treats -1 as failure.
         /// </summary>
         private double CalculateBandBreakPointFrequency(ISessionObj sessionObject)
         {
@@ -1718,7 +1718,7 @@ namespace AC_BridgeLayer
 
                     // With only band 2 defined, the result is 25 / (3 * difference). Example: a 5
                     // mm difference gives 25/15 = 1.667 GHz. A zero difference divides by zero and
-                    // gives infinity, not -1.
+                    // gives infinity, which is reported as -1 below.
                     breakPointFrequency = 25 / omega;
 
                 }
@@ -1728,6 +1728,11 @@ namespace AC_BridgeLayer
                 // CenterFreq is in Hz and is converted to GHz here so this branch returns the same
                 // unit as the line-based branches.
                 breakPointFrequency = sessionObject.TRApp.LinearFrequencySweep.Frequency.CenterFreq / 1e9; //Hz to GHz conversion;
+            }
+
+            if (double.IsInfinity(breakPointFrequency) || double.IsNaN(breakPointFrequency))
+            {
+                return -1;
             }
 
             // Rounds to 9 decimal places of GHz, which is 1 Hz resolution once the caller
