@@ -171,7 +171,14 @@ namespace AC_BridgeLayer
                 }
                 finally
                 {
-                    SessionList[sessionId].SendCommit();
+                    try
+                    {
+                        SessionList[sessionId].SendCommit();
+                    }
+                    catch (Exception e)
+                    {
+                        errorCode = HandleException(e);
+                    }
                 }
             }
             return errorCode;
@@ -713,6 +720,8 @@ namespace AC_BridgeLayer
                             case CalType.EightTerm:
                             case CalType.NoCal:
                             case CalType.OpenShortLoad:
+                            case CalType.OneCal:
+                            case CalType.OneCalandThru:
                                 retCalType = rfCalibrator.ExistingCal.CalType;
                                 break;
                             case CalType.FullTwoPort:
@@ -1142,6 +1151,7 @@ namespace AC_BridgeLayer
           }
           catch (Exception)
           {
+              throw;
           }
 
       }
