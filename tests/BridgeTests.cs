@@ -58,5 +58,16 @@ namespace VnaTests
             // 1102: the bridge's SessionNotFound status.
             Assert.Equal(1102, Module1.SetStartFrequency(12345, 1e9));
         }
+
+        [Fact]
+        public void UnknownSessionIsAnsweredSessionNotFoundBySettersThatCommit()
+        {
+            Assert.Equal(1102, Module1.ReadTemperature(12345));
+            Assert.Equal(1102, Module1.SetHighSensitivity(12345, 1));
+            Assert.Equal(1102, Module1.SetTimeDomainType(12345, 1, 0));
+            // Setters without a session check of their own answer the failed lookup with 1101.
+            Assert.Equal(1101, Module1.SetMarkerMode(12345, 0));
+            Assert.Equal(1101, Module1.SetAutoCalAutoSense(12345, 1));
+        }
     }
 }

@@ -59,7 +59,7 @@ namespace AC_BridgeLayer
             {
                 // Runs after both success and failure, so partial changes made before an exception
                 // are still committed to the instrument.
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             // This is the handler's status, or the mapped exception status if the handler threw.
@@ -103,7 +103,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -141,7 +141,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -178,7 +178,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -214,7 +214,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -252,7 +252,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -291,7 +291,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -330,7 +330,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -368,7 +368,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -407,7 +407,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -448,7 +448,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -487,7 +487,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -527,7 +527,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -566,7 +566,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -604,7 +604,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -640,7 +640,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -676,7 +676,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -721,7 +721,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -767,7 +767,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -805,7 +805,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -842,7 +842,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -881,7 +881,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -920,7 +920,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -970,7 +970,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1008,7 +1008,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1051,7 +1051,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1094,7 +1094,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1133,7 +1133,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1172,7 +1172,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1211,7 +1211,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1250,7 +1250,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1289,7 +1289,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1328,7 +1328,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1386,7 +1386,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1425,7 +1425,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1469,7 +1469,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1510,7 +1510,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1549,7 +1549,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1589,7 +1589,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1627,7 +1627,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1667,7 +1667,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1705,7 +1705,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1742,7 +1742,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1779,7 +1779,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1817,7 +1817,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1898,7 +1898,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1973,7 +1973,7 @@ namespace AC_BridgeLayer
             {
                 // Uses the same non-waiting commit as PerformFrequencySweepPowerCalibration
                 // instead of SendCommit.
-                SessionList[sessionId].SendCommitWithoutWaiting(1);
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommitWithoutWaiting(1);
             }
 
             return status;
@@ -2023,7 +2023,7 @@ namespace AC_BridgeLayer
                 // This call and the instruction-string query send SendCommitWithoutWaiting(1)
                 // instead of SendCommit, so the commit here does not block the way the other calls
                 // do.
-                SessionList[sessionId].SendCommitWithoutWaiting(1);
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommitWithoutWaiting(1);
             }
 
             return status;
@@ -2150,7 +2150,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2190,7 +2190,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2245,7 +2245,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2285,7 +2285,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2325,7 +2325,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2365,7 +2365,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2403,7 +2403,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2441,7 +2441,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2478,7 +2478,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2516,7 +2516,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2553,7 +2553,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2591,7 +2591,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2629,7 +2629,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2669,7 +2669,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2706,7 +2706,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -2746,7 +2746,7 @@ namespace AC_BridgeLayer
             }//catch block
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;

@@ -110,9 +110,11 @@ namespace AC_BridgeLayer
         {
             UInt32 status = RETURN_SUCCESS;
             NIVNAProduct productName = NIVNAProduct.Unassigned;
+            bool sessionValid = false;
             try
             {
                 status = ValidateSession(sessionId, out productName);
+                sessionValid = (status == RETURN_SUCCESS);
                 // Product is checked before status. These three models return 1007 even when
                 // ValidateSession has failed, and return from inside the try before any setter
                 // runs. The finally block below still commits.
@@ -130,9 +132,10 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                // Commit runs even after a failed validation, and it indexes SessionList with the
-                // raw sessionId. An unknown id can therefore throw from the finally block itself.
-                SessionList[sessionId].SendCommit();
+                // Commit runs only once validation has passed, so an unknown id never reaches
+                // SessionList here.
+                if (sessionValid)
+                    SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -238,11 +241,13 @@ namespace AC_BridgeLayer
         {
             UInt32 status = RETURN_SUCCESS;
             NIVNAProduct productName = NIVNAProduct.Unassigned;
+            bool sessionValid = false;
 
             try
             {
 
                 status = ValidateSession(sessionId, out productName);
+                sessionValid = (status == RETURN_SUCCESS);
                 // The reading is kept in SystemControl for GetLastReadTemperature to pick up
                 // later. Only Krakatoa reads it, but the commit in finally runs for every product.
                 if (status == RETURN_SUCCESS && productName == NIVNAProduct.Krakatoa)
@@ -257,9 +262,9 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                // Commit runs even when validation fails, and an invalid sessionId can throw here,
-                // outside the catch.
-                SessionList[sessionId].SendCommit();
+                // Commit runs only when validation has passed.
+                if (sessionValid)
+                    SessionList[sessionId].SendCommit();
             }
             return status;
         }

@@ -87,9 +87,8 @@ namespace AC_BridgeLayer
             finally
             {
                 // The commit sits in finally, so it runs even when the helper returns an error
-                // code or throws. Note that SessionList is indexed again here, outside the try, so
-                // an exception at this point is not converted to a status.
-                this.SessionList[sessionId].SendCommit();
+                // code or throws.
+                if (this.SessionList.ContainsKey(sessionId)) this.SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -113,7 +112,7 @@ namespace AC_BridgeLayer
             {
                 // A commit is sent after a read as well. Every get and set in this class outside
                 // the RF power region behaves the same way.
-                this.SessionList[sessionId].SendCommit();
+                if (this.SessionList.ContainsKey(sessionId)) this.SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -211,7 +210,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -233,7 +232,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -254,7 +253,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -275,7 +274,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -299,7 +298,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -320,7 +319,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -342,7 +341,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -363,7 +362,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -385,7 +384,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -406,7 +405,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -430,7 +429,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -453,7 +452,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -475,7 +474,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -496,7 +495,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -517,7 +516,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -539,7 +538,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -561,7 +560,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -583,7 +582,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -604,7 +603,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -622,7 +621,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -644,7 +643,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -662,7 +661,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -684,7 +683,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -702,7 +701,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -723,7 +722,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -741,7 +740,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -764,7 +763,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -785,7 +784,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -807,7 +806,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -828,7 +827,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -849,7 +848,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -871,7 +870,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -892,7 +891,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -913,7 +912,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -935,7 +934,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -956,7 +955,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -977,7 +976,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -998,7 +997,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1019,7 +1018,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1040,7 +1039,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1062,7 +1061,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1083,7 +1082,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1104,7 +1103,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1125,7 +1124,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1143,7 +1142,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1161,7 +1160,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1179,7 +1178,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1197,7 +1196,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1215,7 +1214,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1233,7 +1232,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1255,7 +1254,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1276,7 +1275,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -1297,7 +1296,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }

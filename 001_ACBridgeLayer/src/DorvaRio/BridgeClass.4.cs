@@ -352,8 +352,7 @@ namespace AC_BridgeLayer
             try
             {
                 // SessionList is indexed without a prior ValidateSession call here. An unknown id
-                // raises an exception, which is handled in catch, and it is raised again from
-                // SendCommit in finally.
+                // raises an exception, which is handled in catch.
                 status = PowerSweepPowerCal.Instance().SetCWFrequencyPowerCalibrationPort(this, SessionList[sessionId], sessionId, portNumber);
 
             }
@@ -364,7 +363,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -385,7 +384,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -405,7 +404,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -424,7 +423,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -444,7 +443,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -464,7 +463,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -491,7 +490,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -512,7 +511,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -540,7 +539,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -561,7 +560,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -579,7 +578,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -597,7 +596,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -617,7 +616,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -637,7 +636,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -656,7 +655,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
 
@@ -676,7 +675,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -696,7 +695,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -716,7 +715,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -735,7 +734,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -758,7 +757,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -778,7 +777,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -796,7 +795,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -815,7 +814,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -833,7 +832,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -851,7 +850,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -870,7 +869,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -889,7 +888,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -909,7 +908,7 @@ namespace AC_BridgeLayer
 
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -927,7 +926,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -946,7 +945,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -964,7 +963,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -983,7 +982,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return status;
         }
@@ -1011,7 +1010,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1030,7 +1029,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1051,7 +1050,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1070,7 +1069,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1089,7 +1088,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1108,7 +1107,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1127,7 +1126,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1146,7 +1145,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1165,7 +1164,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1184,7 +1183,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1203,7 +1202,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1222,7 +1221,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1241,7 +1240,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1260,7 +1259,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1281,7 +1280,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1300,7 +1299,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;

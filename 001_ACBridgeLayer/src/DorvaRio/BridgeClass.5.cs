@@ -37,7 +37,7 @@ namespace AC_BridgeLayer
             {
                 // This runs on success and on failure alike, so anything the helper changed before
                 // throwing is still committed.
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -58,7 +58,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -83,7 +83,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -105,7 +105,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -131,7 +131,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -153,7 +153,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -183,7 +183,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -247,7 +247,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -272,7 +272,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -294,7 +294,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -316,7 +316,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -338,7 +338,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -360,7 +360,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -382,7 +382,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -404,7 +404,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -426,7 +426,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -448,7 +448,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -470,7 +470,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -492,7 +492,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -514,7 +514,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -536,7 +536,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -558,7 +558,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -580,7 +580,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -602,7 +602,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -624,7 +624,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -646,7 +646,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -668,7 +668,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -690,7 +690,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -712,7 +712,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -734,7 +734,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -756,7 +756,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -778,7 +778,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -800,7 +800,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -822,7 +822,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -844,7 +844,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -866,7 +866,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -888,7 +888,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -910,7 +910,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -932,7 +932,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -958,7 +958,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -980,7 +980,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1006,7 +1006,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1032,7 +1032,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1054,7 +1054,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1076,7 +1076,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1102,7 +1102,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1127,7 +1127,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1160,7 +1160,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1186,7 +1186,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1216,7 +1216,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1244,7 +1244,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1273,7 +1273,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1348,7 +1348,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1370,7 +1370,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1393,7 +1393,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1419,7 +1419,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1441,7 +1441,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1463,7 +1463,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1485,7 +1485,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1511,7 +1511,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -1537,7 +1537,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
 
             return status;

@@ -39,9 +39,8 @@ namespace AC_BridgeLayer
             {
                 // The commit is sent whether the call succeeded, failed or threw, so settings
                 // staged before a failure are still pushed to the session. Its result is discarded
-                // so that it cannot overwrite the status being returned. If the session id is
-                // unknown, this lookup throws again from the finally block.
-                SessionList[sessionId].SendCommit();
+                // so that it cannot overwrite the status being returned.
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -71,7 +70,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -89,7 +88,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -125,7 +124,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -143,7 +142,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -161,7 +160,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -179,7 +178,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -197,7 +196,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -220,7 +219,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -238,7 +237,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -256,7 +255,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -274,7 +273,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -292,7 +291,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -310,7 +309,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -328,7 +327,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -346,7 +345,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -364,7 +363,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -382,7 +381,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -400,7 +399,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -418,7 +417,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -447,7 +446,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -465,7 +464,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -494,7 +493,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -512,7 +511,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -530,7 +529,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -548,7 +547,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -566,7 +565,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -842,7 +841,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -862,7 +861,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -882,7 +881,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -902,7 +901,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -922,7 +921,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
@@ -942,7 +941,7 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (SessionList.ContainsKey(sessionId)) SessionList[sessionId].SendCommit();
             }
             return retVal;
         }
