@@ -689,9 +689,11 @@ namespace AC_BridgeLayer
         return errVal; // Skipping implementation for KH/OP.
       }
 
+      bool validSession = false;
       try
       {
         errVal = ValidateSession(sessionId);
+        validSession = errVal == Error.Noerr;
 
         if (errVal == Error.Noerr)
           sessionList[sessionId].SystemControl.ReadTriggerReadyFlag();
@@ -702,10 +704,9 @@ namespace AC_BridgeLayer
       }
       finally
       {
-        // The commit runs in the finally block, so it is attempted even when validation failed. An
-        // unknown session id makes this lookup throw out of the method instead of returning an
-        // error code.
-        SessionList[sessionId].SendCommit();
+        // The commit runs in the finally block once the session has been validated.
+        if (validSession)
+          SessionList[sessionId].SendCommit();
       }
 
       return errVal;
@@ -757,9 +758,10 @@ namespace AC_BridgeLayer
       uint timeDomainType)
     {
       TraceEnum traceEnumVal;
-      // Validation happens before the try, so a failure skips the set but still reaches the commit
-      // in finally.
+      // Validation happens before the try, so a failure skips both the set and the commit in
+      // finally.
       uint returnVal = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnumVal);
+      bool validated = returnVal == Error.Noerr;
 
       try
       {
@@ -786,9 +788,9 @@ namespace AC_BridgeLayer
       }
       finally
       {
-        // Commit runs in finally even when the type was rejected; an invalid session id makes this
-        // lookup throw out of the method.
-        SessionList[sessionId].SendCommit();
+        // Commit runs in finally even when the type was rejected, once validation has passed.
+        if (validated)
+          SessionList[sessionId].SendCommit();
       }
 
       return returnVal;
@@ -829,6 +831,7 @@ namespace AC_BridgeLayer
     {
       TraceEnum traceEnumVal;
       uint returnVal = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnumVal);
+      bool validated = returnVal == Error.Noerr;
 
       try
       {
@@ -853,7 +856,8 @@ namespace AC_BridgeLayer
       }
       finally
       {
-        SessionList[sessionId].SendCommit();
+        if (validated)
+          SessionList[sessionId].SendCommit();
       }
       return returnVal;
     }
@@ -894,6 +898,7 @@ namespace AC_BridgeLayer
     {
       TraceEnum traceEnumVal;
       uint returnVal = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnumVal);
+      bool validated = returnVal == Error.Noerr;
 
       try
       {
@@ -919,12 +924,14 @@ namespace AC_BridgeLayer
       finally
       {
         // Recompute and commit run in finally, so they happen even when the trip definition was
-        // rejected or validation failed. If validation failed, traceEnumVal may not name a valid
-        // trace and this lookup can throw out of the method.
-        if (bCompute)
-          sessionList[sessionId].TraceCollection[traceEnumVal].TimeDomain.RecomputeTimeDomainData();
+        // rejected, once validation has passed.
+        if (validated)
+        {
+          if (bCompute)
+            sessionList[sessionId].TraceCollection[traceEnumVal].TimeDomain.RecomputeTimeDomainData();
 
-        SessionList[sessionId].SendCommit();
+          SessionList[sessionId].SendCommit();
+        }
       }
       return returnVal;
     }
@@ -1023,6 +1030,7 @@ namespace AC_BridgeLayer
       double startVal = 0;
       TraceEnum traceEnumVal;
       uint returnVal = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnumVal);
+      bool validated = returnVal == Error.Noerr;
 
       try
       {
@@ -1046,12 +1054,13 @@ namespace AC_BridgeLayer
       }
       finally
       {
-        // Same ordering as the other setters: recompute then commit always run, even after a
-        // rejected value.
-        if (bCompute)
+        // Same ordering as the other setters: once validation has passed, recompute then commit
+        // run, even after a rejected value.
+        if (validated && bCompute)
           sessionList[sessionId].TraceCollection[traceEnumVal].TimeDomain.RecomputeTimeDomainData();
 
-        SessionList[sessionId].SendCommit();
+        if (validated)
+          SessionList[sessionId].SendCommit();
       }
       return returnVal;
 
@@ -1220,6 +1229,7 @@ namespace AC_BridgeLayer
       double stopVal = 0;
       TraceEnum traceEnumVal;
       uint returnVal = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnumVal);
+      bool validated = returnVal == Error.Noerr;
 
       try
       {
@@ -1241,10 +1251,11 @@ namespace AC_BridgeLayer
       }
       finally
       {
-        if (bCompute)
+        if (validated && bCompute)
           sessionList[sessionId].TraceCollection[traceEnumVal].TimeDomain.RecomputeTimeDomainData();
 
-        SessionList[sessionId].SendCommit();
+        if (validated)
+          SessionList[sessionId].SendCommit();
       }
       return returnVal;
     }
@@ -1291,6 +1302,7 @@ namespace AC_BridgeLayer
       double centerVal = 0;
       TraceEnum traceEnumVal;
       uint returnVal = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnumVal);
+      bool validated = returnVal == Error.Noerr;
 
       try
       {
@@ -1314,10 +1326,11 @@ namespace AC_BridgeLayer
       }
       finally
       {
-        if (bCompute)
+        if (validated && bCompute)
           sessionList[sessionId].TraceCollection[traceEnumVal].TimeDomain.RecomputeTimeDomainData();
 
-        SessionList[sessionId].SendCommit();
+        if (validated)
+          SessionList[sessionId].SendCommit();
       }
       return returnVal;
     }    
