@@ -123,10 +123,8 @@ namespace AC_BridgeLayer
         }
 
         /// <summary>
-        /// Looks up keys 0 to Count - 1 by index, so it assumes the list's keys form an unbroken
-        /// run from 0. If a key in that range is missing, the dictionary indexer throws
-        /// KeyNotFoundException. On an empty list the loop does not run, and the method returns
-        /// false.
+        /// Scans every entry in the list, whatever its key, so gaps in the keys are allowed. On an
+        /// empty list the loop does not run, and the method returns false.
         /// </summary>
         private bool DoesDeviceExistInCollection(IDeviceInfo devInfo)
         {
@@ -134,9 +132,9 @@ namespace AC_BridgeLayer
 
             // The loop does not stop at the first match. A duplicate UniqueId gives the same
             // result, but the whole list is always scanned.
-            for (uint i = 0; i < DeviceInfoList.Count; i++)
+            foreach (IDeviceInfo existingInfo in DeviceInfoList.Values)
             {
-                if (DeviceInfoList[i].UniqueId == devInfo.UniqueId)
+                if (existingInfo.UniqueId == devInfo.UniqueId)
                 {
                     deviceExists = true;
                 }
