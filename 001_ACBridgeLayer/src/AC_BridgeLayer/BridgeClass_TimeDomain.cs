@@ -35,6 +35,7 @@ namespace AC_BridgeLayer
         {
             MTEnum.TraceEnum t = MTEnum.TraceEnum.Red;
             uint ret = ValidateSessionTraceForTimeDomain (sessionId, traceNum, out t);
+            bool validated = (ret == 0);
             try {
                 if (ret == 0) {
                     sessionList [sessionId].TraceCollection [t].TimeDomain.GateSetup.KaiserBesselBeta = kaisserBesselBetaVal;
@@ -44,13 +45,15 @@ namespace AC_BridgeLayer
             } catch (Exception e) {
                 ret = this.HandleException (e);
             } finally {
-                // The recompute and commit sit in finally, so they run even when validation failed
-                // or the setter threw. On a bad sessionId or trace they index sessionList with
-                // unvalidated input, and any exception from them escapes this method uncaught.
-                if (bCompute) {
-                    sessionList [sessionId].TraceCollection [t].TimeDomain.RecomputeTimeDomainData ();
+                // The recompute and commit sit in finally, so they run even when the setter threw.
+                // They are skipped when validation failed, since sessionId and trace are then
+                // unchecked.
+                if (validated) {
+                    if (bCompute) {
+                        sessionList [sessionId].TraceCollection [t].TimeDomain.RecomputeTimeDomainData ();
+                    }
+                    this.SessionList [sessionId].SendCommit ();
                 }
-                this.SessionList [sessionId].SendCommit ();
             }
 
             return ret;
@@ -77,6 +80,7 @@ namespace AC_BridgeLayer
         {
             MTEnum.TraceEnum t = MTEnum.TraceEnum.Red;
             uint ret = ValidateSessionTraceForTimeDomain (sessionId, traceNum, out t);
+            bool validated = (ret == 0);
             try {
                 if (ret == 0) {
                     sessionList [sessionId].TraceCollection [t].TimeDomain.GateSetup.DolphChebyShevGamma = dolphchebyshevGamma;
@@ -86,10 +90,12 @@ namespace AC_BridgeLayer
             } catch (Exception e) {
                 ret = this.HandleException (e);
             } finally {
-                if (bCompute) {
-                    sessionList [sessionId].TraceCollection [t].TimeDomain.RecomputeTimeDomainData ();
+                if (validated) {
+                    if (bCompute) {
+                        sessionList [sessionId].TraceCollection [t].TimeDomain.RecomputeTimeDomainData ();
+                    }
+                    this.SessionList [sessionId].SendCommit ();
                 }
-                this.SessionList [sessionId].SendCommit ();
             }
 
             return ret;
@@ -117,6 +123,7 @@ namespace AC_BridgeLayer
         {
             MTEnum.TraceEnum t = MTEnum.TraceEnum.Red;
             uint ret = ValidateSessionTraceForTimeDomain (sessionId, traceNum, out t);
+            bool validated = (ret == 0);
             try {
                 if (ret == 0) {
                     // Off is only a starting value. It is overwritten when the conversion succeeds
@@ -135,10 +142,12 @@ namespace AC_BridgeLayer
             } catch (Exception e) {
                 ret = this.HandleException (e);
             } finally {
-                if (bCompute) {
-                    sessionList [sessionId].TraceCollection [t].TimeDomain.RecomputeTimeDomainData ();
+                if (validated) {
+                    if (bCompute) {
+                        sessionList [sessionId].TraceCollection [t].TimeDomain.RecomputeTimeDomainData ();
+                    }
+                    this.SessionList [sessionId].SendCommit ();
                 }
-                this.SessionList [sessionId].SendCommit ();
             }
 
             return ret;
@@ -165,6 +174,7 @@ namespace AC_BridgeLayer
         {
             MTEnum.TraceEnum t = MTEnum.TraceEnum.Red;
             uint ret = ValidateSessionTraceForTimeDomain (sessionId, traceNum, out t);
+            bool validated = (ret == 0);
             try {
                 if (ret == 0) {
                     sessionList [sessionId].TraceCollection [t].TimeDomain.GateSetup.Notch = notch;
@@ -174,10 +184,12 @@ namespace AC_BridgeLayer
             } catch (Exception e) {
                 ret = this.HandleException (e);
             } finally {
-                if (bCompute) {
-                    sessionList [sessionId].TraceCollection [t].TimeDomain.RecomputeTimeDomainData ();
+                if (validated) {
+                    if (bCompute) {
+                        sessionList [sessionId].TraceCollection [t].TimeDomain.RecomputeTimeDomainData ();
+                    }
+                    this.SessionList [sessionId].SendCommit ();
                 }
-                this.SessionList [sessionId].SendCommit ();
             }
 
             return ret;
@@ -442,6 +454,7 @@ namespace AC_BridgeLayer
         {
             MTEnum.TraceEnum t = MTEnum.TraceEnum.Red;
             uint ret = ValidateSessionTraceForTimeDomain (sessionId, traceNum, out t);
+            bool validated = (ret == 0);
             try {
                 if (ret == 0) {
                     if (bCompute) {
@@ -458,9 +471,10 @@ namespace AC_BridgeLayer
             } catch (Exception e) {
                 ret = this.HandleException (e);
             } finally {
-                // Runs even when validation failed. With an invalid sessionId, this indexing
-                // throws out of the method.
-                this.SessionList [sessionId].SendCommit ();
+                // Runs even when the recompute threw, but only once validation has passed.
+                if (validated) {
+                    this.SessionList [sessionId].SendCommit ();
+                }
             }
 
             return ret;
