@@ -443,7 +443,8 @@ namespace AC_BridgeLayer
 
         /// <summary>
         /// Adds an S2P-file circuit. The pending circuit is reset first, so values staged earlier
-        /// by setters are discarded and the circuit carries only the id, type and file path.
+        /// by setters are discarded and the circuit carries only the id, type, file path and any
+        /// staged swap-port assignment.
         /// </summary>
         public UInt32 LoadEmbeddingDeEmbeddingS2PFile(IBridgeClass bridge, ISessionObj sessionObject, UInt32 sessionId, int circuitId, string s2pFileNameWithPath)
         {
@@ -461,8 +462,10 @@ namespace AC_BridgeLayer
                 if (status == (uint)ERROR_CODES.NO_ERROR)
                 {
                     // Reset discards any staged values before a fresh blank circuit is taken.
+                    bool swapPort = (null != EmbedDeEmbedCicuit) && EmbedDeEmbedCicuit.IsSwapPort;
                     EmbedDeEmbedCicuit = null;
                     CreateEmbedDeEmbedCircuitClassObjectifNull(sessionObject);  
+                    EmbedDeEmbedCicuit.IsSwapPort = swapPort;
 
                     if (circuitId != EmbedDeEmbedCicuit.CircuitId)
                     {
@@ -486,9 +489,9 @@ namespace AC_BridgeLayer
         } 
 
         /// <summary>
-        /// Stages port swapping on the pending circuit. The S2P Load method resets the pending
-        /// circuit before adding, so this value has to be applied to the pending circuit after a
-        /// Load for it to reach a committed circuit.
+        /// Stages port swapping on the pending circuit, which the S2P Load method carries over to
+        /// the circuit it adds. If an S2P circuit with this id is already committed, the value is
+        /// applied to that circuit instead.
         /// </summary>
         public UInt32 SetEmbeddingDeEmbeddingS2PFileSwapPortAssignment(IBridgeClass bridge, ISessionObj sessionObject, UInt32 sessionId, int circuitId, bool swapPortAssignment)
         {
@@ -504,6 +507,13 @@ namespace AC_BridgeLayer
                 }
                 if (status == (uint)ERROR_CODES.NO_ERROR)
                 {
+                    AC_MiddleTierPublic.PostProcessing.IEdeCircuit committedCircuit = null;
+                    if (GetEdemCircuit(sessionObject, circuitId, ref committedCircuit) &&
+                        committedCircuit.CircuitType == AC_MiddleTierPublic.MTEnum.CircuitType.S2P)
+                    {
+                        committedCircuit.IsSwapPort = swapPortAssignment;
+                        return status;
+                    }
                     CreateEmbedDeEmbedCircuitClassObjectifNull(sessionObject);
                     if (circuitId != EmbedDeEmbedCicuit.CircuitId)
                     {
@@ -534,13 +544,7 @@ namespace AC_BridgeLayer
                 }
                 if (status == (uint)ERROR_CODES.NO_ERROR)
                 {
-                    // This checks the pending-circuit field, not the local copy. When nothing is
-                    // staged the call returns INVALID_ARGS before the committed list is searched.
-                    if (null == this.EmbedDeEmbedCicuit)
-                    {
-                        status = (uint)ERROR_CODES.INVALID_ARGS;
-                    }
-                    else if (GetEdemCircuit(sessionObject, circuitId, ref EmbedDeEmbedCicuit) == false)
+                    if (GetEdemCircuit(sessionObject, circuitId, ref EmbedDeEmbedCicuit) == false)
                     {
                         status = (uint)ERROR_CODES.DEEMBEDDING_FAILED_TO_GET_CIRCUIT;
                     }
