@@ -16,9 +16,10 @@ namespace AC_BridgeLayer
             get { return errorCode; }
         }
         public NotApplicableException(string str)
+            : base(str)
         {
-            // The text is kept in a private field and not handed to the base Exception, so Message
-            // does not return it.
+            // The text is kept in a private field and also handed to the base Exception, so Message
+            // returns it.
             strMessage = str;
         }
 
