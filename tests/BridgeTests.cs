@@ -69,5 +69,22 @@ namespace VnaTests
             Assert.Equal(1101, Module1.SetMarkerMode(12345, 0));
             Assert.Equal(1101, Module1.SetAutoCalAutoSense(12345, 1));
         }
+
+        [Fact]
+        public unsafe void ANewSessionReportsRFPowerNotMinimized()
+        {
+            uint session = 0;
+            Assert.Equal(0, Module1.Initialize(0, 1, 0, &session));
+            try
+            {
+                bool minimized = true;
+                Assert.Equal(0u, Module1.GetBridgeClass().GetMinimizeRFPowerState(session, ref minimized));
+                Assert.False(minimized);
+            }
+            finally
+            {
+                Module1.ShutDownApp(session);
+            }
+        }
     }
 }

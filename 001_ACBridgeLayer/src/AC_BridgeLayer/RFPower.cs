@@ -79,8 +79,8 @@ namespace AC_BridgeLayer
         }
 
         /// <summary>
-        /// bMinimize is written straight to SourcesActive with no inversion, so true here stores
-        /// SourcesActive as true.
+        /// bMinimize is written inverted to SourcesActive, so true here stores
+        /// SourcesActive as false.
         /// </summary>
         public uint SetMinimizeRFPowerState(IBridgeClass bridge, ISessionObj sessionObject,
             uint sessionId, bool bMinimize)
@@ -96,7 +96,7 @@ namespace AC_BridgeLayer
                     return ((uint)AC_BridgeLayer.ReturnVal.RC.INVALID_SESSION_ID);
                 if (rc == (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS)
                 {
-                    sessionObject.SystemControl.SourcesActive = bMinimize;
+                    sessionObject.SystemControl.SourcesActive = !bMinimize;
                 }
             }
             catch (Exception)
@@ -108,7 +108,7 @@ namespace AC_BridgeLayer
         }
 
         /// <summary>
-        /// Returns SourcesActive as the minimize state with the same direct mapping as the setter;
+        /// Returns the inverse of SourcesActive as the minimize state, matching the setter;
         /// bMinimize is unchanged on failure.
         /// </summary>
         public uint GetMinimizeRFPowerState(IBridgeClass bridge, ISessionObj sessionObject,
@@ -125,7 +125,7 @@ namespace AC_BridgeLayer
                     return ((uint)AC_BridgeLayer.ReturnVal.RC.INVALID_SESSION_ID);
                 if (rc == (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS)
                 {
-                    bMinimize = sessionObject.SystemControl.SourcesActive;
+                    bMinimize = !sessionObject.SystemControl.SourcesActive;
                 }
             }
             catch (Exception)
