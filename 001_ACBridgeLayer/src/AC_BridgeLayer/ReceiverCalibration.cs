@@ -539,8 +539,8 @@ namespace AC_BridgeLayer
         }
 
         /// <summary>
-        /// Writes the calibration to strFilename. Existence is checked only on the PORT3
-        /// coefficients, whichever port was calibrated; if neither test nor reference data exists
+        /// Writes the calibration to strFilename. Existence is checked on the coefficients of the
+        /// currently selected receiver port; if neither test nor reference data exists
         /// there, NO_POWER_CAL_EXISTANCE is returned and nothing is written.
         /// </summary>
         public uint SaveReceiverCalibration(IBridgeClass bridge, ISessionObj sessionObject, uint sessionId,
@@ -559,6 +559,7 @@ namespace AC_BridgeLayer
                     return ((uint)AC_BridgeLayer.ReturnVal.RC.INVALID_SESSION_ID);
                 if (rc == (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS)
                 {
+                    pnum = ((AC_MiddleTierPublic.IApplication)sessionObject.TRApp).RcvrCalModule.ReceiverPortSelected;
                     if ((((AC_MiddleTierPublic.IApplication)sessionObject.TRApp).RcvrCalModule.RcvrCalCoeffPorts[pnum].TestRcvrCal.IsCalExist == true) ||
                      (((AC_MiddleTierPublic.IApplication)sessionObject.TRApp).RcvrCalModule.RcvrCalCoeffPorts[pnum].RefRcvrCal.IsCalExist == true))
                     {
