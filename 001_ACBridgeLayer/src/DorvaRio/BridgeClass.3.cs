@@ -52,8 +52,8 @@ namespace AC_BridgeLayer
         }
 
         /// <summary>
-        /// Span arrives in the client's display unit and is stored as time. The recompute and
-        /// commit in the finally block run whatever the outcome, including a failed validation or a
+        /// Span arrives in the client's display unit and is stored as time. Once validation passes,
+        /// the recompute and commit in the finally block run whatever the outcome, including a
         /// caught exception.
         /// </summary>
         public uint SetTimeDomainRangeSetupSpan(uint sessionId, uint traceNum, double span, bool bCompute)
@@ -61,6 +61,7 @@ namespace AC_BridgeLayer
             double val;
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
 
             try
             {
@@ -86,13 +87,16 @@ namespace AC_BridgeLayer
             finally
             {
                 // Recompute only on request, so a client can change several settings and recompute
-                // once. Commit always runs, so even partial changes are published.
-                if (bCompute)
+                // once. Commit runs whenever validation passed, so even partial changes are published.
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                {
+                    SessionList[sessionId].SendCommit();
+                }
 
             }
 
@@ -142,6 +146,7 @@ namespace AC_BridgeLayer
         {
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
 
             try
             {
@@ -176,12 +181,13 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                if (bCompute)
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -228,6 +234,7 @@ namespace AC_BridgeLayer
            
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
 
             try
             {
@@ -249,12 +256,13 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                if (bCompute)
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -297,6 +305,7 @@ namespace AC_BridgeLayer
 
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
 
             try
             {
@@ -320,12 +329,13 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                if (bCompute)
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -434,6 +444,7 @@ namespace AC_BridgeLayer
 
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
             try
             {
                 if (ErrorCode.SUCCESS == status)
@@ -454,12 +465,13 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                if (bCompute)
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -501,6 +513,7 @@ namespace AC_BridgeLayer
         {
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
 
             try
             {
@@ -534,12 +547,13 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                if (bCompute)
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -581,6 +595,7 @@ namespace AC_BridgeLayer
         {
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
 
             try
             {
@@ -618,12 +633,13 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                if (bCompute)
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -672,6 +688,7 @@ namespace AC_BridgeLayer
             
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
             try
             {
                 if (ErrorCode.SUCCESS == status)
@@ -693,7 +710,8 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
             }
 
             return status;
@@ -703,6 +721,7 @@ namespace AC_BridgeLayer
         {
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
             try
             {
                 if (ErrorCode.SUCCESS == status)
@@ -722,7 +741,8 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -759,6 +779,7 @@ namespace AC_BridgeLayer
         {
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
             try
             {
                 if (ErrorCode.SUCCESS == status)
@@ -778,7 +799,8 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -819,6 +841,7 @@ namespace AC_BridgeLayer
         {
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
             try
             {
                 if (ErrorCode.SUCCESS == status)
@@ -850,12 +873,13 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                if (bCompute)
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -914,6 +938,7 @@ namespace AC_BridgeLayer
             double val;
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
             try
             {
                 if (ErrorCode.SUCCESS == status)
@@ -940,12 +965,13 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                if (bCompute)
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -998,6 +1024,7 @@ namespace AC_BridgeLayer
             double val;
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
             try
             {
                 if (ErrorCode.SUCCESS == status)
@@ -1022,12 +1049,13 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                if (bCompute)
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -1079,6 +1107,7 @@ namespace AC_BridgeLayer
             double val;
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
             try
             {
                 if (ErrorCode.SUCCESS == status)
@@ -1103,12 +1132,13 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                if (bCompute)
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -1160,6 +1190,7 @@ namespace AC_BridgeLayer
             double val;
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
             try
             {
                 if (ErrorCode.SUCCESS == status)
@@ -1184,12 +1215,13 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                if (bCompute)
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
@@ -1242,6 +1274,7 @@ namespace AC_BridgeLayer
 
             TraceEnum traceEnum;
             uint status = ValidateSessionTraceForTimeDomain(sessionId, traceNum, out traceEnum);
+            bool bValid = (ErrorCode.SUCCESS == status);
 
             try
             {
@@ -1273,12 +1306,13 @@ namespace AC_BridgeLayer
             }
             finally
             {
-                if (bCompute)
+                if (bValid && bCompute)
                 {
                     sessionList[sessionId].TraceCollection[traceEnum].TimeDomain.RecomputeTimeDomainData();
                 }
 
-                SessionList[sessionId].SendCommit();
+                if (bValid)
+                    SessionList[sessionId].SendCommit();
 
             }
 
