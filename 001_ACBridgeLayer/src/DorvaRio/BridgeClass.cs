@@ -329,7 +329,7 @@ namespace AC_BridgeLayer
                 }
                 catch (Exception ex)
                 {
-                    HandleException(ex);
+                    errorCodes = HandleException(ex);
                 }
             }
             return errorCodes;
@@ -1047,7 +1047,7 @@ namespace AC_BridgeLayer
                 }
                 catch (Exception ex)
                 {
-                    HandleException(ex);
+                    errorCodes = HandleException(ex);
                 }
             }
 
@@ -1071,7 +1071,7 @@ namespace AC_BridgeLayer
                 }
                 catch (Exception ex)
                 {
-                    HandleException(ex);
+                    errorCodes = HandleException(ex);
                 }
             }
 
