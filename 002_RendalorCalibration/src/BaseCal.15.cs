@@ -72,8 +72,7 @@ namespace Rendalor.Calibration
         protected void setupSlidingLoad()
         {
             // The buffer holds NPoints * NPorts * m_SlidingLoadPositions points. The port 2 views
-            // start at block 6, so they fit inside the buffer only when m_SlidingLoadPositions is
-            // at most 6.
+            // start at block m_SlidingLoadPositions, right after the port 1 views.
             setupSpace(out m_SlidingLoadData, (NPoints * NPorts * m_SlidingLoadPositions));
             setupPointers(out L1S, m_SlidingLoadPositions);
             setupPointers(out L2S, m_SlidingLoadPositions);
@@ -81,12 +80,12 @@ namespace Rendalor.Calibration
             for (int i = 0; i < m_SlidingLoadPositions; i++)
             {
                 // NMath Range ends are inclusive. With NPoints = 201 and i = 0, L1S1 covers points
-                // 0..200 and L2S1 covers points 1206..1406.
+                // 0..200 and, with six slide positions, L2S1 covers points 1206..1406.
                 L1S[i] = m_SlidingLoadData[new Range((i * NPoints), ((i + 1) * NPoints) - 1)];
                 // Hashtable.Add throws on a duplicate key, so this method may run only once after
                 // setupData clears m_HashTable.
                 m_HashTable.Add("L1S" + (i + 1).ToString(), L1S[i]);
-                L2S[i] = m_SlidingLoadData[new Range(((i + 6) * NPoints), ((i + 7) * NPoints) - 1)];
+                L2S[i] = m_SlidingLoadData[new Range(((i + m_SlidingLoadPositions) * NPoints), ((i + m_SlidingLoadPositions + 1) * NPoints) - 1)];
                 m_HashTable.Add("L2S" + (i + 1).ToString(), L2S[i]);
                 // A slide-position name is added only when its base load standard is already
                 // listed, and never twice.
@@ -120,7 +119,7 @@ namespace Rendalor.Calibration
             {
                 L1SX[i] = m_SlidingLoadData[new Range((i * NPoints), ((i + 1) * NPoints) - 1)];
                 m_HashTable.Add("L1SX" + (i + 1).ToString(), L1SX[i]);
-                L2SX[i] = m_SlidingLoadData[new Range(((i + 6) * NPoints), ((i + 7) * NPoints) - 1)];
+                L2SX[i] = m_SlidingLoadData[new Range(((i + m_SlidingLoadPositions) * NPoints), ((i + m_SlidingLoadPositions + 1) * NPoints) - 1)];
                 m_HashTable.Add("L2SX" + (i + 1).ToString(), L2SX[i]);
                 // Names are added only for the mixer-match load standards "L1X"/"L2X" and are
                 // never duplicated.
@@ -142,11 +141,11 @@ namespace Rendalor.Calibration
         }
         /// <summary>
         /// Sliding-load setup for more than two ports. It registers four position sets,
-        /// "L1S&lt;n&gt;" to "L4S&lt;n&gt;", over one buffer sized by NPorts.
+        /// "L1S&lt;n&gt;" to "L4S&lt;n&gt;", over one buffer sized for at least four ports.
         /// </summary>
         protected void setupSlidingLoad4()
         {
-            setupSpace(out m_SlidingLoadData, (NPoints * NPorts * m_SlidingLoadPositions));
+            setupSpace(out m_SlidingLoadData, (NPoints * Math.Max(NPorts, 4) * m_SlidingLoadPositions));
             setupPointers(out L1S, m_SlidingLoadPositions);
             setupPointers(out L2S, m_SlidingLoadPositions);
             setupPointers(out L3S, m_SlidingLoadPositions);
@@ -156,11 +155,11 @@ namespace Rendalor.Calibration
             {
                 L1S[i] = m_SlidingLoadData[new Range((i * NPoints), ((i + 1) * NPoints) - 1)];
                 m_HashTable.Add("L1S" + (i + 1).ToString(), L1S[i]);
-                L2S[i] = m_SlidingLoadData[new Range(((i + 6) * NPoints), ((i + 7) * NPoints) - 1)];
+                L2S[i] = m_SlidingLoadData[new Range(((i + m_SlidingLoadPositions) * NPoints), ((i + m_SlidingLoadPositions + 1) * NPoints) - 1)];
                 m_HashTable.Add("L2S" + (i + 1).ToString(), L2S[i]);
-                L3S[i] = m_SlidingLoadData[new Range(((i + 6) * NPoints), ((i + 7) * NPoints) - 1)];
+                L3S[i] = m_SlidingLoadData[new Range(((i + 2 * m_SlidingLoadPositions) * NPoints), ((i + 2 * m_SlidingLoadPositions + 1) * NPoints) - 1)];
                 m_HashTable.Add("L3S" + (i + 1).ToString(), L3S[i]);
-                L4S[i] = m_SlidingLoadData[new Range(((i + 6) * NPoints), ((i + 7) * NPoints) - 1)];
+                L4S[i] = m_SlidingLoadData[new Range(((i + 3 * m_SlidingLoadPositions) * NPoints), ((i + 3 * m_SlidingLoadPositions + 1) * NPoints) - 1)];
                 m_HashTable.Add("L4S" + (i + 1).ToString(), L4S[i]);
 
                 // Each port's slide names are added only when that port's base load standard is
