@@ -686,9 +686,9 @@ namespace Rendalor.Calibration
                 {
                     j = m_freqMap[i];
 
-                    // S11c and S22c are read at the mapped slot j, not at the point index i.
-                    FloatComplex Gam21 = 1 - OCX[4][j] * S22c[j];
-                    FloatComplex Gam11 = 1 - OCX[1][j] * S11c[j];
+                    // S11c and S22c are read at the point index i, not at the mapped slot j.
+                    FloatComplex Gam21 = 1 - OCX[4][j] * S22c[i];
+                    FloatComplex Gam11 = 1 - OCX[1][j] * S11c[i];
 
                     Smnx = Smnr[i] / OCX[ETmn][j] * Gam21 * Gam11;
 
@@ -701,8 +701,8 @@ namespace Rendalor.Calibration
                 {
                     j = m_freqMap[i];
 
-                    FloatComplex Gam12 = 1 - OCX[10][j] * S11c[j];
-                    FloatComplex Gam22 = 1 - OCX[7][j] * S22c[j];
+                    FloatComplex Gam12 = 1 - OCX[10][j] * S11c[i];
+                    FloatComplex Gam22 = 1 - OCX[7][j] * S22c[i];
 
                     Smnx = Smnr[i] / OCX[ETmn][j] * Gam12 * Gam22;
 
