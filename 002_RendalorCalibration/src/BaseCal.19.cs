@@ -38,7 +38,7 @@ namespace Rendalor.Calibration
             ParamDefEnum chk1 = channelAccessPoint.TraceCollection[myTrace].Response.Numerator;
             ParamDefEnum chk2 = channelAccessPoint.TraceCollection[myTrace].Response.Denominator;
 
-            // For coax the dielectric is not applied to the length here. Microstrip and waveguide
+            // For coax the dielectric is applied to the length below. Microstrip and waveguide
             // instead fold their dielectric into the scaled frequency below.
             RpDiel1 = myRefPlane.DielectricVal;
             DoubleVector cutoffPhase = new DoubleVector(numCutoffPts);
@@ -91,6 +91,10 @@ namespace Rendalor.Calibration
             // 1e9), that is Light_Speed / 4e9. The sign is flipped because a longer line gives a
             // more negative phase.
             result = -avgPhase * Light_Speed / (2 * Math.PI * myCutoffFreq[0]);
+            if (linetype != LineType.Microstrip && linetype != LineType.Waveguide)
+            {
+                result /= Math.Sqrt(RpDiel1);
+            }
 
             // Reflection-type responses see the line twice, going out and coming back. For those
             // the one-way length is half the round-trip length.

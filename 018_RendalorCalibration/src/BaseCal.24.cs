@@ -263,6 +263,8 @@ namespace Rendalor.Calibration
             // A CW trace has no frequency slope, so length comes from the mean phase at one
             // frequency: d = -phase*c/(2*pi*f). Example: -pi/2 rad at 1 GHz gives about 0.075 m.
             dist = -meanAng * Light_Speed / (2.0 * Math.PI) / fList[0];
+            if ((LineType)myRefPlane.LineType != LineType.Microstrip && (LineType)myRefPlane.LineType != LineType.WaveGuide)
+                dist /= Math.Sqrt(RpDiel1);
             dist = GetAppropriateDistanceForAutoLengthBasedOnResponse(myTrace, dist);
 			return dist;
 		}
