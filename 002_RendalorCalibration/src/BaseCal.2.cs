@@ -481,8 +481,8 @@ namespace Rendalor.Calibration
                             CalPort.Mask = (ushort)keys6[i];
                             CalType type = myCalTypes[keys6[i]];
                             // SINGLE1PORT and 1STandTRM both take the SXY one-port path at PORTN.
-                            // Both transmission directions are corrected as first transmission on
-                            // Syx.
+                            // Each transmission direction is corrected on its own quad buffer with
+                            // its own terms.
                             if (type == CalType.CalTypeSINGLE1PORT || type == CalType.CalType1STandTRM)
                             {
                                 Snnr = SXYr;
@@ -491,9 +491,11 @@ namespace Rendalor.Calibration
                             }
                             else if (type == CalType.CalType1STtransmission || type == CalType.CalType2NDtransmission)
                             {
-                                Smnr = (Syxr);
-                                Smnc = (Syxc);
-                                rf_TransFreq_correction_q(CalType.CalType1STtransmission, p1_index, p1_vector_length);
+                                init_Quad((CalPortBit)CalPort.Mask);
+                                init_Quad_SP((CalPortBit)CalPort.Mask);
+                                Smnr = (type == CalType.CalType1STtransmission) ? (Syxr) : (Sxyr);
+                                Smnc = (type == CalType.CalType1STtransmission) ? (Syxc) : (Sxyc);
+                                rf_TransFreq_correction_q(type, p1_index, p1_vector_length);
                             }
                         }
                         break;
