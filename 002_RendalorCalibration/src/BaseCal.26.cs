@@ -819,7 +819,7 @@ namespace Rendalor.Calibration
         {
             // The loop copies entries from the channel's FrequencyList into the caller's list. It
             // appends to whatever the list already holds and never clears it first.
-            for (int x = 0; x < this.channelAccessPoint.FrequencyList.Count - 1; x++)
+            for (int x = 0; x < this.channelAccessPoint.FrequencyList.Count; x++)
             {
                 myFreqList.Add(this.channelAccessPoint.FrequencyList[x]);
             }
