@@ -557,8 +557,8 @@ namespace Rendalor.Calibration
         /// <summary>
         /// This is the response-calibration variant, and it covers only S33, S34, S43 and S44.
         /// Reflection here drops the source-match term, so only directivity and tracking are
-        /// removed. Unlike the method above, it has no power-sweep branch: every point is always
-        /// looked up through m_freqMap[count].
+        /// removed. As in the method above, a power sweep looks every point up at the single
+        /// sweep frequency.
         /// </summary>
         private void rf_FactoryCorrection_ResponseCal_AdditionalTerms(MTEnum.ResponseEnum sptype, int srtindex, int npoints)
         {
@@ -582,8 +582,8 @@ namespace Rendalor.Calibration
 
                     for (int count = srt_edtindex; count < end_edtindex; count++)
                     {
-                        // The index comes from m_freqMap[count] even during a power sweep.
-                        index = m_freqMap[count];
+                        // In a power sweep every point shares the single sweep frequency.
+                        index = (channelAccessPoint.ActiveSweepType == MTEnum.SweepTypeEnum.PowerSweep) ? m_freqMap[channelAccessPoint.PostProcessingParam.PwrSwpFreqIndex] : m_freqMap[count];
                         edfr = channelAccessPoint.FrequencyList[index];
 
                         int cajabin = getCajaBin(edfr);
@@ -604,7 +604,7 @@ namespace Rendalor.Calibration
 
                     for (int count = srt_edtindex; count < end_edtindex; count++)
                     {
-                        index = m_freqMap[count];
+                        index = (channelAccessPoint.ActiveSweepType == MTEnum.SweepTypeEnum.PowerSweep) ? m_freqMap[channelAccessPoint.PostProcessingParam.PwrSwpFreqIndex] : m_freqMap[count];
                         edfr = channelAccessPoint.FrequencyList[index];
 
                         int cajabin = getCajaBin(edfr);
@@ -621,7 +621,7 @@ namespace Rendalor.Calibration
 
                     for (int count = srt_edtindex; count < end_edtindex; count++)
                     {
-                        index = m_freqMap[count];
+                        index = (channelAccessPoint.ActiveSweepType == MTEnum.SweepTypeEnum.PowerSweep) ? m_freqMap[channelAccessPoint.PostProcessingParam.PwrSwpFreqIndex] : m_freqMap[count];
                         edfr = channelAccessPoint.FrequencyList[index];
 
                         int cajabin = getCajaBin(edfr);
@@ -638,7 +638,7 @@ namespace Rendalor.Calibration
 
                     for (int count = srt_edtindex; count < end_edtindex; count++)
                     {
-                        index = m_freqMap[count];
+                        index = (channelAccessPoint.ActiveSweepType == MTEnum.SweepTypeEnum.PowerSweep) ? m_freqMap[channelAccessPoint.PostProcessingParam.PwrSwpFreqIndex] : m_freqMap[count];
                         edfr = channelAccessPoint.FrequencyList[index];
 
                         int cajabin = getCajaBin(edfr);
