@@ -468,11 +468,11 @@ namespace Rendalor.Calibration
 
         /// <summary>
         /// sets up static error terms for RF Factory.  Uses general cubic spline technique.
-        /// This creates 31 cubic splines, one for each errorterm.
+        /// This creates 32 cubic splines, one for each errorterm.
         /// The splined errorterms are stored in a smag and sphase cubic spline
         /// Error Terms: ED3, ET33, ET43, ED4, ET44, ET34, EP3s, EP4s, EP2L, EX21, EP1L, EX12,
         /// ET31, ET32, ET13, ET23, EP3L, EX31, EX32, EX13, EX23, ET14, ET41, ET24, ET42,
-        /// EX14, EX24, EX34, EX41, EX42, EX43.
+        /// EP4L, EX14, EX24, EX34, EX41, EX42, EX43.
         /// </summary>
         /// <param name="fc_freq">x-axis, list of frequencies</param>
         /// <param name="fc_et33">frequency dependent complex et33 in RF Factory</param>
@@ -587,9 +587,9 @@ namespace Rendalor.Calibration
             interpSplineRFFactoryBuckets(fc_freq, fc_et41, 30, 0.05);
             interpSplineRFFactoryBuckets(fc_freq, fc_et24, 31, 0.05);
 
-            // Index 33 is never filled by this method, so the count stays at the 31 splines named
-            // in the summary.
+            // Index 33 holds EP4L, so the count matches the 32 splines named in the summary.
             interpSplineRFFactoryBuckets(fc_freq, fc_et42, 32, 0.05);
+            interpSplineRFFactoryBuckets(fc_freq, fc_ep4l, 33, 0.05);
 
             interpSplineRFFactoryBuckets(fc_freq, fc_ex14, 34, 0.05);
             interpSplineRFFactoryBuckets(fc_freq, fc_ex24, 35, 0.05);
