@@ -665,7 +665,7 @@ ref int displayStart, ref int displayStop, int myStart, int myStop, int nPts, in
             }
             for (int i = 0; i <= myStart; i++)
             {
-                myBuffer.Add(myInBuffer[myStart - i]);
+                myBuffer.Add(myInBuffer[i]);
             }
             smoothStartFlag[myTrace] = false;
         }

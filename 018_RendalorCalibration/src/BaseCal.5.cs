@@ -813,7 +813,7 @@ namespace Rendalor.Calibration
                 int endOffset = nPts - maxDisplay;
 
                 // Up to and including the centre, the buffer is rebuilt from the mirrored prime
-                // plus in[myStart] down to in[0], and output restarts at 0.
+                // plus in[0] up to in[myStart], and output restarts at 0.
                 if (myStart <= c)
                 {
                     smoothStartFlag[myTrace] = true;
@@ -826,7 +826,7 @@ namespace Rendalor.Calibration
                     }
                     for (int i = 0; i <= myStart; i++)
                     {
-                        myBuffer.Add(myInBuffer[myStart - i]);
+                        myBuffer.Add(myInBuffer[i]);
                     }
                     smoothStartFlag[myTrace] = false;
 
