@@ -75,10 +75,10 @@ namespace Rendalor.Calibration
                int start = displayStart;
                for (int pt = myStart; pt <= myStop; pt++)
                {
-                   // New samples are only appended while the window is short and pt is before the
-                   // last point. The last point is never added here, so the tail loop below
-                   // supplies the remaining window entries.
-                   if (myBuffer.Count < nWindow && pt < nPts - 1)
+                   // New samples are only appended while the window is short and pt is within the
+                   // sweep. The last point is added here too, and the tail loop below supplies the
+                   // mirrored window entries beyond it.
+                   if (myBuffer.Count < nWindow && pt < nPts)
                   {
                      myBuffer.Add(myInBuffer[pt]);
                   }

@@ -993,7 +993,7 @@ namespace Rendalor.Calibration
                     int i = displayStart;
                     for (int n = myStart; n <= myStop; n++)
                     {
-                        if (myBuffer.Count < nWindow && n < nPts - 1)
+                        if (myBuffer.Count < nWindow && n < nPts)
                             myBuffer.Add(myInBuffer[n]);
                         if (myBuffer.Count == nWindow)
                         {
