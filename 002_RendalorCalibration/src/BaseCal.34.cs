@@ -321,7 +321,7 @@ namespace Rendalor.Calibration
                     OCX[6][index] = (OCX[6][index] - floatComplex4 * s11c[i]) / floatComplex6;
                     OCX[7][index] = (s22c[i] - floatComplex5 * OCX[7][index]) / floatComplex6;
                     OCX[8][index] = s21c[i] * s12c[i] * OCX[8][index] / (floatComplex6 * floatComplex6);
-                    OCX[9][index] = s21c[i] * s21b[i] * OCX[9][index] / ((1f - s11b[i] * OCX[7][index]) * (1f - s22c[i] * OCX[10][index]));
+                    OCX[9][index] = s21c[i] * s21b[i] * OCX[9][index] / ((1f - s11c[i] * OCX[7][index]) * (1f - s22b[i] * OCX[10][index]));
                     OCX[10][index] = s11b[i] + s21b[i] * s12b[i] * OCX[10][index] / (1f - s22b[i] * OCX[10][index]);
                 }
             }

@@ -90,7 +90,7 @@ namespace Rendalor.Calibration
 				OCX[8][n] = pt_s21_data[i] * pt_s12_data[i] * OCX[8][n] / (temp6 * temp6);		
 				// Mirrors the OCX[3] line: it reads the updated OCX[7] and the previous OCX[10].
 				// OCX[10] is rewritten only on the next line.
-				OCX[9][n] = pt_s21_data[i] * s21_data[i] * OCX[9][n] / ((1.0f - s11_data[i] * OCX[7][n]) * (1.0f - pt_s22_data[i] * OCX[10][n]));		   			
+				OCX[9][n] = pt_s21_data[i] * s21_data[i] * OCX[9][n] / ((1.0f - pt_s11_data[i] * OCX[7][n]) * (1.0f - s22_data[i] * OCX[10][n]));		   			
 				OCX[10][n] = s11_data[i] + s21_data[i] * s12_data[i] * OCX[10][n] / (1.0f - s22_data[i] * OCX[10][n]); 	
 			}	
 		}	
@@ -135,7 +135,7 @@ namespace Rendalor.Calibration
 				OCX[6][n] = ( OCX[6][n] - temp4 * pt_s11_data[i] ) / temp6;
 				OCX[7][n] = (pt_s22_data[i] - temp5 * OCX[7][n] ) / temp6;
 				OCX[8][n] = pt_s21_data[i] * pt_s12_data[i] * OCX[8][n] / (temp6 * temp6);		
-				OCX[9][n] = pt_s21_data[i] * s21_data[i] * OCX[9][n] / ((1.0f - s11_data[i] * OCX[7][n]) * (1.0f - pt_s22_data[i] * OCX[10][n]));		   			
+				OCX[9][n] = pt_s21_data[i] * s21_data[i] * OCX[9][n] / ((1.0f - pt_s11_data[i] * OCX[7][n]) * (1.0f - s22_data[i] * OCX[10][n]));		   			
 				OCX[10][n] = s11_data[i] + s21_data[i] * s12_data[i] * OCX[10][n] / (1.0f - s22_data[i] * OCX[10][n]); 	
 			}	
 		}	

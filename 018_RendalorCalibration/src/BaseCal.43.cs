@@ -48,7 +48,7 @@ namespace Rendalor.Calibration
                     OCX[8][index] = (s21c[i] * s12c[i] * OCX[8][index]) / (f * f);
                     // As with line 39, this reads the new OCX[7] from line 46 and the old
                     // OCX[EP1L] before line 49 overwrites it.
-                    OCX[9][index] = (s21c[i] * s21b[i] * OCX[9][index]) / ((1f - s11b[i] * OCX[7][index]) * (1f - s22c[i] * OCX[EP1L][index]));
+                    OCX[9][index] = (s21c[i] * s21b[i] * OCX[9][index]) / ((1f - s11c[i] * OCX[7][index]) * (1f - s22b[i] * OCX[EP1L][index]));
                     // This block pairs fixture b with OCX[EP1L], while the block above pairs
                     // fixture c with OCX[4]. The two ports' load terms take opposite fixtures.
                     OCX[EP1L][index] = s11b[i] + (s21b[i] * s12b[i] * OCX[EP1L][index]) / (1f - s22b[i] * OCX[EP1L][index]);
@@ -357,7 +357,7 @@ namespace Rendalor.Calibration
                 OCX[6][index] = (OCX[6][index] - a_c * s11b[i]) / f;
                 OCX[7][index] = (s22b[i] - b_c * OCX[7][index]) / f;
                 OCX[8][index] = (s21b[i] * s12b[i] * OCX[8][index]) / (f * f);
-                OCX[9][index] = (s21b[i] * s21a[i] * OCX[9][index]) / ((1f - s11a[i] * OCX[7][index]) * (1f - s22b[i] * OCX[EP1L][index]));
+                OCX[9][index] = (s21b[i] * s21a[i] * OCX[9][index]) / ((1f - s11b[i] * OCX[7][index]) * (1f - s22a[i] * OCX[EP1L][index]));
                 OCX[EP1L][index] = s11a[i] + (s21a[i] * s12a[i] * OCX[EP1L][index]) / (1f - s22a[i] * OCX[EP1L][index]);
             }
         }
@@ -404,7 +404,7 @@ namespace Rendalor.Calibration
                 OCX[6][index] = (OCX[6][index] - a_c * s11c[i]) / f;
                 OCX[7][index] = (s22c[i] - b_c * OCX[7][index]) / f;
                 OCX[8][index] = (s21c[i] * s12c[i] * OCX[8][index]) / (f * f);
-                OCX[9][index] = (s21c[i] * s21b[i] * OCX[9][index]) / ((1f - s11b[i] * OCX[7][index]) * (1f - s22c[i] * OCX[EP1L][index]));
+                OCX[9][index] = (s21c[i] * s21b[i] * OCX[9][index]) / ((1f - s11c[i] * OCX[7][index]) * (1f - s22b[i] * OCX[EP1L][index]));
                 OCX[EP1L][index] = s11b[i] + (s21b[i] * s12b[i] * OCX[EP1L][index]) / (1f - s22b[i] * OCX[EP1L][index]);
 
             }
