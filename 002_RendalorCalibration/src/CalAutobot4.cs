@@ -185,6 +185,7 @@ namespace Rendalor.Calibration
             myCalMethods2.Clear();
 
             // true thru or not
+            myTrueThru.Clear();
             myTrueThru.Add(CalPortBit.PORTS1 | CalPortBit.PORTS2, false);
             myTrueThru.Add(CalPortBit.PORTS1 | CalPortBit.PORTS3, false);
             myTrueThru.Add(CalPortBit.PORTS1 | CalPortBit.PORTS4, false);
