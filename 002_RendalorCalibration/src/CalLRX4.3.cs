@@ -842,8 +842,8 @@ namespace Rendalor.Calibration
             }
             else if (calMethod == MTEnum.CalMethod.ALRM)
             {
-                // In this variant ALRM maps to Perform_12TCal_ALRM_1 in both bands.
-                Perform_12TCal_ALRM_1(0, NPoints, 1);
+                // In this variant ALRM maps to Perform_12TCal_ALRM in both bands.
+                Perform_12TCal_ALRM(0, NPoints, 1);
             }
 
 
@@ -863,7 +863,7 @@ namespace Rendalor.Calibration
                 }
                 else if (calMethod2 == MTEnum.CalMethod.ALRM)
                 {
-                    Perform_12TCal_ALRM_1(brkindx, NPoints, 2);
+                    Perform_12TCal_ALRM(brkindx, NPoints, 2);
                 }
             }
 
