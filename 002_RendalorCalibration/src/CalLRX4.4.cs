@@ -344,7 +344,7 @@ namespace Rendalor.Calibration
             Tb = Cx * (DoubleComplexVector) sData[TiZ] * (DoubleComplexVector) OCX[EPxL];
             // After this multiply, Tb is the thru's reflection contribution at Z. Subtracting it
             // from TZZ leaves the directivity EDZ.
-            Tb = Tb * dlayzC_C; //now Cx is G, term needed below for ETZZ
+            Tb = Tb * PlusMinusDlayzC; //now Cx is G, term needed below for ETZZ
             Tc = (DoubleComplexVector) sData[TZZ] - Tb;
             for (int i = 0; i < NPoints; i++)
                 OCX[EDZ][i] = new FloatComplex(Tc[i].Real, Tc[i].Imag);

@@ -642,8 +642,8 @@ namespace Rendalor.Calibration
             
                 // phi = OCX.eTZi / OCX.eTxx
                 TmpComplexVector2 = (DoubleComplexVector)(OCX[ETZi] / OCX[ETxx]);
-                // OCX.eDZ = sData(TZZ) - phi * sData(TiZ) * OCX.ePxL * Exp_2mA
-                TmpComplexVector1 = TmpComplexVector2 * (DoubleComplexVector)sData[TiZ] * (DoubleComplexVector)OCX[EPxL] * Exp_2mA;
+                // OCX.eDZ = sData(TZZ) - phi * sData(TiZ) * OCX.ePxL * Exp_Z
+                TmpComplexVector1 = TmpComplexVector2 * (DoubleComplexVector)sData[TiZ] * (DoubleComplexVector)OCX[EPxL] * Exp_Z;
                 // The order is fixed: EPZL feeds ETZi, ETZi feeds phi, and phi feeds EDZ. Each
                 // term is written into OCX before the next line reads it back.
                 TmpComplexVector3 = (DoubleComplexVector)sData[TZZ] - TmpComplexVector1;
