@@ -25,7 +25,7 @@ namespace Rendalor.Calibration
             // mod1 stays Match unless the band's reflection type is Use2PortOSL.
             if (ChannelAccessPoint != null)
             {
-                if (ChannelAccessPoint.TrCalibrator.LRXParams.Band1ReflectionTypeToUse == MTEnum.LRXReflectionTypeUse.Use2PortOSL)
+                if (band != 2 && ChannelAccessPoint.TrCalibrator.LRXParams.Band1ReflectionTypeToUse == MTEnum.LRXReflectionTypeUse.Use2PortOSL)
                 {
                     mod1 = ChannelAccessPoint.TrCalibrator.LRXParams.LRXDevice[MTEnum.LRXDevicesNum.One].MatchModel.MatchUseInALRM;
                 }
@@ -50,7 +50,7 @@ namespace Rendalor.Calibration
             // band 1's indices and stores nothing at the end.
             if (band == 2)
             {
-                if (ChannelAccessPoint.TrCalibrator.LRXParams.Band2ReflectionTypeToUse == MTEnum.LRXReflectionTypeUse.Use2PortOSL)
+                if (ChannelAccessPoint != null && ChannelAccessPoint.TrCalibrator.LRXParams.Band2ReflectionTypeToUse == MTEnum.LRXReflectionTypeUse.Use2PortOSL)
                 {
                     mod1 = ChannelAccessPoint.TrCalibrator.LRXParams.LRXDevice[MTEnum.LRXDevicesNum.Three].MatchModel.MatchUseInALRM;
                 }
@@ -298,9 +298,9 @@ namespace Rendalor.Calibration
 
                         sumsq = 0.0;
 
-                        // This loop reads every point 0..NPoints-1, while Xi1s, Xi2s, C3n and
-                        // Cone0 were filled only for start..stop.
-                        for (h = 0; h < NPoints; h++)
+                        // This loop reads only the points start..stop, where Xi1s, Xi2s, C3n and
+                        // Cone0 were filled.
+                        for (h = start; h < stop; h++)
                         {
                             // Only points above 5 GHz enter the cost.
                             if (Freq[h] > 5.0E+9)
