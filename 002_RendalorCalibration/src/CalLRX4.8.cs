@@ -54,7 +54,7 @@ namespace Rendalor.Calibration
 
             if (band == 2)  // Band 2
             {
-                if (ChannelAccessPoint.TrCalibrator.LRXParams.Band2ReflectionTypeToUse == MTEnum.LRXReflectionTypeUse.ALRMPorts)
+                if (ChannelAccessPoint != null && ChannelAccessPoint.TrCalibrator.LRXParams.Band2ReflectionTypeToUse == MTEnum.LRXReflectionTypeUse.ALRMPorts)
                 {
                     ALRMmatchType = ChannelAccessPoint.TrCalibrator.LRXParams.LRXDevice[MTEnum.LRXDevicesNum.Band2Port2].MatchModel.MatchUseInALRM;
 
