@@ -188,10 +188,10 @@ namespace Rendalor.Calibration
             {
                 nd1[nda] = -5e-12 + init_delay + nda * 1e-13;
                 rix = 0;
-                // The cost covers the whole sweep from index 9, not start..stop, and uses Freq,
-                // not FreqAdj. With NPoints of 9 or fewer every sum is 0 and the first candidate
+                // The cost covers start..stop from index 9 onward, and uses Freq,
+                // not FreqAdj. With stop of 9 or fewer every sum is 0 and the first candidate
                 // wins.
-                for (int k = 9; k < NPoints; k++)
+                for (int k = Math.Max(start, 9); k < stop; k++)
                 {
                     Z = new DoubleComplex(RefZoinf, 2 * 3.141592653589793 * Freq[k] * nd1[nda]);
                     Z = Z / RefZoinf;
