@@ -301,7 +301,7 @@ namespace Rendalor.Calibration
                     LLx = LL1; LLy = LL2;
                     Lyy = L22; Lxx = L11; Lxy = L12; Lyx = L21; LAxBx = T14A1B1; LAyBy = T24A2B2;
                     LLyy = LL22; LLxx = LL11; LLxy = LL12; LLyx = LL21; LLAxBx = T14A1B1; LLAyBy = T24A2B2;
-                    LLLyy = LL1333; LLLxx = LL1311; LLLxy = LL13; LLLyx = LL31; LLLAxBx = LL13A1B1; LLLAyBy = LL13A3B3;
+                    LLLyy = LLL22; LLLxx = LLL11; LLLxy = LLL12; LLLyx = LLL21; LLLAxBx = T14A1B1; LLLAyBy = T24A2B2;
                     Sx = S1; Sy = S2;
                     Ox = O1; Oy = O2;
                     break;
@@ -537,7 +537,7 @@ namespace Rendalor.Calibration
                     LLy = LL4;
                     Lyy = L3444; Lxx = L3433; Lxy = L34; Lyx = L43; LAxBx = 0; LAyBy = 0;
                     LLyy = LL3444; LLxx = LL3433; LLxy = LL34; LLyx = LL43; LLAxBx = 0; LLAyBy = 0;
-                    LLLyy = LL3444; LLLxx = LL3433; LLLxy = LL34; LLLyx = LL43; LLLAxBx = 0; LLLAyBy = 0;
+                    LLLyy = LLL3444; LLLxx = LLL3433; LLLxy = LLL34; LLLyx = LLL43; LLLAxBx = 0; LLLAyBy = 0;
                     Sx = S3; Sy = S4;
                     Ox = O3; Oy = O4;
                     break;
