@@ -251,7 +251,7 @@ namespace Rendalor.Calibration
       writeNEStandard("AEPNS", A_original[ErrorTerms.ERR_DEF_E_RMTCH].DataValue, A_original.FrequencyList);
       writeNEStandard("AETNN", A_original[ErrorTerms.ERR_DEF_R_FWD].DataValue, A_original.FrequencyList);
       for (int i = 1; i <= MAX_NUM_PORTS; i++)
-        writeNEStandard("ET" + i.ToString() + "N", A_original[ErrorTerms.ERR_DEF_R_FWD + i].DataValue, A_original.FrequencyList);
+        writeNEStandard("AET" + i.ToString() + "N", A_original[ErrorTerms.ERR_DEF_R_FWD + i].DataValue, A_original.FrequencyList);
       writeNEStandard("BEDN", B_new[ErrorTerms.ERR_DEF_E_DIR].DataValue, B_new.FrequencyList);
       writeNEStandard("BEPNS", B_new[ErrorTerms.ERR_DEF_E_RMTCH].DataValue, B_new.FrequencyList);
       writeNEStandard("BETNN", B_new[ErrorTerms.ERR_DEF_R_FWD].DataValue, B_new.FrequencyList);
@@ -791,7 +791,10 @@ namespace Rendalor.Calibration
       m_aliasTable.Add("EPNS", "OC2");
       m_aliasTable.Add("ETNN", "OC3");
       for (i = 1; i <= MAX_NUM_PORTS; i++)
+      {
         m_aliasTable.Add("ET" + i.ToString() + "Y", "OC" + (i + 3).ToString());
+        m_aliasTable.Add("ET" + i.ToString() + "N", "OC" + (i + 3).ToString());
+      }
 
       // Identity map, where each point uses its own frequency index.
       m_freqMap = new int[NPoints];
