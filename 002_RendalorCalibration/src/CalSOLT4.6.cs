@@ -57,8 +57,8 @@ namespace Rendalor.Calibration
                 }
                 else if (eLineType == MTEnum.LineType.WAVEGUIDE)
                 {
-                    WaveGuideDataIn(MTEnum.LineTypeParameters.CUTOFF_FREQUENCY, RefP.WaveGuideParams.Dielectric);
-                    WaveGuideDataIn(MTEnum.LineTypeParameters.DIELECTRIC, RefP.WaveGuideParams.CutOffFrequency);
+                    WaveGuideDataIn(MTEnum.LineTypeParameters.CUTOFF_FREQUENCY, RefP.WaveGuideParams.CutOffFrequency);
+                    WaveGuideDataIn(MTEnum.LineTypeParameters.DIELECTRIC, RefP.WaveGuideParams.Dielectric);
                     // adjustWGFreq rewrites iFreqL in place, and the result is copied below.
                     adjustWGFreq(iFreqL);
                     for (int i = 0; i < NPoints; i++)
@@ -399,7 +399,7 @@ namespace Rendalor.Calibration
             {
                 case MTEnum.CalType.THRU_12_Q:               
                     // The check runs on the port selection of subset B.
-                    CalPort.Mask = (ushort)ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.B].PortSelection;
+                    CalPort.Mask = (ushort)BaseCal.ConvertTransmissionPortToCalPort(ChannelAccessPoint.TrCalibrator.TwoPortCalSubSet[MTEnum.CalNum.B].PortSelection);
                     status = Perform_12TAssurance_quad((MTEnum.CalPortBit)CalPort.Mask);
                     break;
                 case MTEnum.CalType.TWOPORT_FULLMATRIX:
@@ -458,9 +458,12 @@ namespace Rendalor.Calibration
                     }
                     break;
                 case MTEnum.CalType.SOLR:
-                    // Only the port 2 result is returned, because it overwrites the port 1 result.
+                    // Both ports are checked, and a failure on either port is returned.
                     status = Perform1PAssurance(1);
-                    status = Perform1PAssurance(2);
+                    if (Perform1PAssurance(2) == MTEnum.CalStatus.ASSURANCE_FAILED)
+                    {
+                        status = MTEnum.CalStatus.ASSURANCE_FAILED;
+                    }
                     break;
                 case MTEnum.CalType.FULLONEPORT_1_PATH_1_PORT:
                     status = Perform1PAssurance(1);

@@ -612,7 +612,9 @@ namespace Rendalor.Calibration
                     break;
                 case MTEnum.CalType.calTransmission:    
                     stat = Perform1PAssurance(1); 
-                    stat = Perform1PAssurance(2); 
+                    MTEnum.CalStatus stat2 = Perform1PAssurance(2); 
+                    if (stat == MTEnum.CalStatus.Success)
+                        stat = stat2;
                     break;
                 case MTEnum.CalType.calReflection1:     
                     stat = Perform1PAssurance(1);
