@@ -144,6 +144,18 @@ namespace VnaTests
         }
 
         [Fact]
+        public void FourPortSoltCalCanBeInitializedAgain()
+        {
+            BaseCal cal = new CalFactory().orderCal(MTEnum.CalMethod.SOLT1, MTEnum.CalType.FULL_S4P);
+            Assert.Equal("CalSOLT4", cal.GetType().Name);
+            cal.init(N);
+            // a second init on the same cal object, as for a new sweep, sets it up afresh
+            cal.init(N);
+            cal.DataIn("FREQ", Freq);
+            cal.setupData_2();
+        }
+
+        [Fact]
         public void OnePortCalWithoutOpenAndShortLeavesThePortUncorrected()
         {
             BaseCal cal = OrderOnePortCal();

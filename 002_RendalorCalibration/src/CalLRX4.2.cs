@@ -258,8 +258,10 @@ namespace Rendalor.Calibration
             this.addPortMethod2((CalPortBit) 6, CalMethod.second_tier);
             this.addPortMethod2((CalPortBit) 10, CalMethod.second_tier);
             this.addPortMethod2((CalPortBit) 12, CalMethod.second_tier);
-            // myShort, myShort2, myRefPlane and myTrueThru are not cleared here. Their Add calls
-            // throw if a pair key is already present, so these tables must be empty on entry.
+            this.myShort.Clear();
+            this.myShort2.Clear();
+            this.myRefPlane.Clear();
+            this.myTrueThru.Clear();
             this.myShort.Add((CalPortBit) 3, true);
             this.myShort.Add((CalPortBit) 5, true);
             this.myShort.Add((CalPortBit) 9, true);

@@ -131,6 +131,7 @@ namespace Rendalor.Calibration
             myCalTypes.Clear();
             myCalMethods.Clear();
             myCalMethods2.Clear();
+            myTrueThru.Clear();
             myTrueThru.Add(MTEnum.CalPortBit.PORTS_12, false);
             myTrueThru.Add(MTEnum.CalPortBit.PORTS_13, false);
             myTrueThru.Add(MTEnum.CalPortBit.PORTS_14, false);

@@ -54,8 +54,7 @@ namespace Rendalor.Calibration
 
             Rotate_init();          // device data is initialized to zeros
 
-            // Add throws on a duplicate key, so this method must run only once per instance and on
-            // a table without these keys.
+            m_CustomHashTable.Clear();
             m_CustomHashTable.Add("W1_1", (double)2);
             m_CustomHashTable.Add("W2_1", (double)1);
             m_CustomHashTable.Add("W3_1", (double)1);

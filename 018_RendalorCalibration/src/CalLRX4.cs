@@ -653,9 +653,8 @@ namespace Rendalor.Calibration
             ADET = new CenterSpace.NMath.Core.FloatComplexMatrix(4, 4);
             ADET1 = new CenterSpace.NMath.Core.FloatComplexMatrix(3, 3);
 
-            // The thru-length, port and type collections are cleared before being refilled, so
-            // repeated init calls do not raise duplicate-key errors for these dictionaries.
-            // myRefPlane and myTrueThru are not cleared here.
+            // Every collection is cleared before being refilled, so repeated init calls do not
+            // raise duplicate-key errors.
             myThruPorts.Clear();
             myThruLength.Clear();
             // Every pair starts at a thru length of zero until it is set elsewhere.
@@ -677,6 +676,7 @@ namespace Rendalor.Calibration
             this.addPortMethod(MTEnum.CalPort.PORT_34, MTEnum.CalMethod.LRX4);
 
             // Each pair defaults to a front-panel reference plane and a non-true thru.
+            myRefPlane.Clear();
             myRefPlane.Add(MTEnum.CalPort.PORT_12, MTEnum.LRXRefPlaneLocation.FRONT_PANEL);
             myRefPlane.Add(MTEnum.CalPort.PORT_13, MTEnum.LRXRefPlaneLocation.FRONT_PANEL);
             myRefPlane.Add(MTEnum.CalPort.PORT_14, MTEnum.LRXRefPlaneLocation.FRONT_PANEL);
@@ -684,6 +684,7 @@ namespace Rendalor.Calibration
             myRefPlane.Add(MTEnum.CalPort.PORT_24, MTEnum.LRXRefPlaneLocation.FRONT_PANEL);
             myRefPlane.Add(MTEnum.CalPort.PORT_34, MTEnum.LRXRefPlaneLocation.FRONT_PANEL);
 
+            myTrueThru.Clear();
             myTrueThru.Add(MTEnum.CalPort.PORT_12, false);
             myTrueThru.Add(MTEnum.CalPort.PORT_13, false);
             myTrueThru.Add(MTEnum.CalPort.PORT_14, false);

@@ -222,6 +222,7 @@ namespace Rendalor.Calibration
 				myThruLength.Add(CalPort.CP34, 0);
 				myCalPorts.Clear();
 				myCalTypes.Clear();
+				myTrueThru.Clear();
 				myTrueThru.Add(CalPort.CP12, false);
 				myTrueThru.Add(CalPort.CP13, false);
 				myTrueThru.Add(CalPort.CP14, false);

@@ -539,12 +539,14 @@ namespace Rendalor.Calibration
                 addPortMethod(MTEnum.CalPort.CAL_PORT_23, MTEnum.CalMethod.SOLT);
                 addPortMethod(MTEnum.CalPort.CAL_PORT_24, MTEnum.CalMethod.SOLT);
                 addPortMethod(MTEnum.CalPort.CAL_PORT_34, MTEnum.CalMethod.SOLT);
+                myRefPlane.Clear();
                 myRefPlane.Add(MTEnum.CalPort.CAL_PORT_12, MTEnum.LRXRefPlaneLocation.Port);
                 myRefPlane.Add(MTEnum.CalPort.CAL_PORT_13, MTEnum.LRXRefPlaneLocation.Port);
                 myRefPlane.Add(MTEnum.CalPort.CAL_PORT_14, MTEnum.LRXRefPlaneLocation.Port);
                 myRefPlane.Add(MTEnum.CalPort.CAL_PORT_23, MTEnum.LRXRefPlaneLocation.Port);
                 myRefPlane.Add(MTEnum.CalPort.CAL_PORT_24, MTEnum.LRXRefPlaneLocation.Port);
                 myRefPlane.Add(MTEnum.CalPort.CAL_PORT_34, MTEnum.LRXRefPlaneLocation.Port);
+                myTrueThru.Clear();
                 myTrueThru.Add(MTEnum.CalPort.CAL_PORT_12, false);
                 myTrueThru.Add(MTEnum.CalPort.CAL_PORT_13, false);
                 myTrueThru.Add(MTEnum.CalPort.CAL_PORT_14, false);

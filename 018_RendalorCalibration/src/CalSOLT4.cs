@@ -214,6 +214,7 @@ namespace Rendalor.Calibration
             PortCalMethod.Clear();
 
             // Every port pair starts with its thru marked as not a true thru.
+            myTrueThru.Clear();
             myTrueThru.Add(MTEnum.CalPort.Ports12, false);
             myTrueThru.Add(MTEnum.CalPort.Ports13, false);
             myTrueThru.Add(MTEnum.CalPort.Ports14, false);
@@ -222,6 +223,7 @@ namespace Rendalor.Calibration
             myTrueThru.Add(MTEnum.CalPort.Ports34, false);
 
             // Every port pair starts with no internal reciprocal thru.
+            myInternalReciprocal.Clear();
             myInternalReciprocal.Add(MTEnum.CalPort.Ports12, false);
             myInternalReciprocal.Add(MTEnum.CalPort.Ports13, false);
             myInternalReciprocal.Add(MTEnum.CalPort.Ports14, false);

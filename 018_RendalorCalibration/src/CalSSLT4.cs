@@ -244,8 +244,8 @@ namespace Rendalor.Calibration
             ADET = new FloatComplexMatrix(4, 4);
             ADET1 = new FloatComplexMatrix(3, 3);
 
-            // myThruLength is cleared before the six pairs are added. myTrueThru is not cleared,
-            // so a second initCommon on the same object would throw on a duplicate key.
+            // Each table is cleared before its six pairs are added, so initCommon can run again on
+            // the same object.
             myThruPorts.Clear();
             myThruLength.Clear();
             myThruLength.Add(MTEnum.CalPort.port12, 0.0);
@@ -257,6 +257,7 @@ namespace Rendalor.Calibration
             myCalPorts.Clear();
             myCalTypes.Clear();
 
+            myTrueThru.Clear();
             myTrueThru.Add(MTEnum.CalPort.port12, false);
             myTrueThru.Add(MTEnum.CalPort.port13, false);
             myTrueThru.Add(MTEnum.CalPort.port14, false);

@@ -66,8 +66,8 @@ namespace Rendalor.Calibration
 			Rotate_init();
 			// W1..W8 are row divisors for the L, O, S, LL, LLL, TL, TLL, TLLL standards. A suffix
 			// of _1 or _2 selects the fit phase. A non-zero AUTOWEIGHT switches on per-frequency
-			// ranking in Phase 2. Add throws if a key already exists, so this runs once per
-			// instance.
+			// ranking in Phase 2.
+			m_CustomHashTable.Clear();
 			m_CustomHashTable.Add("W1_1", 2.0);
 			m_CustomHashTable.Add("W2_1", 1.0);
 			m_CustomHashTable.Add("W3_1", 1.0);
@@ -87,12 +87,14 @@ namespace Rendalor.Calibration
 			m_CustomHashTable.Add("AUTOWEIGHT", 1.0);
 			ifreqbinTS = new List<int>(npts);
 			initListLoad(ifreqbinTS, npts);
+			myTrueThru.Clear();
 			myTrueThru.Add(AC_MiddleTierPublic.MTEnum.CalPort.PORT12, false);
 			myTrueThru.Add(AC_MiddleTierPublic.MTEnum.CalPort.PORT13, false);
 			myTrueThru.Add(AC_MiddleTierPublic.MTEnum.CalPort.PORT14, false);
 			myTrueThru.Add(AC_MiddleTierPublic.MTEnum.CalPort.PORT23, false);
 			myTrueThru.Add(AC_MiddleTierPublic.MTEnum.CalPort.PORT24, false);
 			myTrueThru.Add(AC_MiddleTierPublic.MTEnum.CalPort.PORT34, false);
+			myInternalReciprocal.Clear();
 			myInternalReciprocal.Add(AC_MiddleTierPublic.MTEnum.CalPort.PORT12, false);
 			myInternalReciprocal.Add(AC_MiddleTierPublic.MTEnum.CalPort.PORT13, false);
 			myInternalReciprocal.Add(AC_MiddleTierPublic.MTEnum.CalPort.PORT14, false);

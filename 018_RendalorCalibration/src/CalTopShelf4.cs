@@ -153,6 +153,7 @@ namespace Rendalor.Calibration
             // update HashTable data
             Rotate_init();
             // set default error weightings
+            m_CustomHashTable.Clear();
             m_CustomHashTable.Add("W1_1", 2.0);
             m_CustomHashTable.Add("W2_1", 1.0);
             m_CustomHashTable.Add("W3_1", 1.0);
@@ -182,6 +183,7 @@ namespace Rendalor.Calibration
 
             // Every port pair must have an entry, because the thru solvers index
             // myTrueThru[thisPort] directly. A missing pair would throw instead of reading false.
+            myTrueThru.Clear();
             myTrueThru.Add(CalPort.CalPort_12, false);
             myTrueThru.Add(CalPort.CalPort_13, false);
             myTrueThru.Add(CalPort.CalPort_14, false);
@@ -189,6 +191,7 @@ namespace Rendalor.Calibration
             myTrueThru.Add(CalPort.CalPort_24, false);
             myTrueThru.Add(CalPort.CalPort_34, false);
 
+            myInternalReciprocal.Clear();
             myInternalReciprocal.Add(CalPort.CalPort_12, false);
             myInternalReciprocal.Add(CalPort.CalPort_13, false);
             myInternalReciprocal.Add(CalPort.CalPort_14, false);
