@@ -407,6 +407,13 @@ namespace Rendalor.Calibration
 				ETx = OCX[8];
 			}
 
+			if(port != freqListPort)  // keep the port's own OCX's
+			{
+				EDx = new NMath.Core.FloatComplexVector(NPoints);
+				ERx = new NMath.Core.FloatComplexVector(NPoints);
+				ETx = new NMath.Core.FloatComplexVector(NPoints);
+			}
+
 			GammaL = sData[ll];
 			GammaO = sData[oo];
 			GammaS = sData[ss];
@@ -434,15 +441,6 @@ namespace Rendalor.Calibration
 				
 				try
 				{
-					// With differing ports nothing is solved; NewDataIn is called for every point
-					// with the still-zero OCX vectors.
-					if(port != freqListPort)  // don't calculate
-					{
-						NewDataIn("EDx", ref EDx);
-						NewDataIn("EPxS", ref ERx);
-						NewDataIn("ETxx", ref ETx);
-					}
-					else
 					{
 						NMath.Core.FloatComplexLUFact LuFact = new NMath.Core.FloatComplexLUFact (M);
 						X = LuFact.Solve(Y);
@@ -461,6 +459,13 @@ namespace Rendalor.Calibration
 					EDx[ii] = GammaL[ii];
 					ex = exx;
 				}
+			}
+
+			if(port != freqListPort)  // for convert port1 to port 2 and visa versa
+			{
+				NewDataIn("EDx", ref EDx);
+				NewDataIn("EPxS", ref ERx);
+				NewDataIn("ETxx", ref ETx);
 			}
 		}
 		/// <summary>
