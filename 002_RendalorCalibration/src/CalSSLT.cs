@@ -169,15 +169,15 @@ namespace Rendalor.Calibration
 			// for reduced point computation on fixed freqs when using OCX.  NAppPoints are used to compute the OCX.  NPoints
 			// are used to cover the spectrum for computing MAG/PH values later and doing cal on the fixed freqs.
 			int start = 0;
-			int end = 12;
-			// Blocks of NPoints: 12 for standards, then 4 raw and 4 corrected S-parameters;
-			// allData must hold at least 20*NPoints values.
+			int end = 16;
+			// Blocks of NPoints: 16 for standards, then 4 raw and 4 corrected S-parameters;
+			// allData must hold at least 24*NPoints values.
 			m_AllData = allData[new NMathCore.Range(start*NPoints,end*NPoints-1)];
-			start = 12;
-			end = 16;
-			m_RawS = allData[new NMathCore.Range(start*NPoints,end*NPoints-1)];
 			start = 16;
 			end = 20;
+			m_RawS = allData[new NMathCore.Range(start*NPoints,end*NPoints-1)];
+			start = 20;
+			end = 24;
 			m_CorrS = allData[new NMathCore.Range(start*NPoints,end*NPoints-1)];
 
 			m_Freq = new List<double> ();

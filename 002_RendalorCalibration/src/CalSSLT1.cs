@@ -140,19 +140,19 @@ namespace Rendalor.Calibration
             NAppPoints = nPts;
 
             int i = 0;
-            int j = 12;
+            int j = 20;
 
-            // Layout of allData in blocks of nPts: blocks 0-11 are the raw standards, 12-15 raw
-            // S-parameters, 16-19 corrected ones. With 101 points that is 0-1211, 1212-1615 and
-            // 1616-2019, so allData needs at least 20 * nPts points.
+            // Layout of allData in blocks of nPts: blocks 0-19 are the raw standards, 20-23 raw
+            // S-parameters, 24-27 corrected ones. With 101 points that is 0-2019, 2020-2423 and
+            // 2424-2827, so allData needs at least 28 * nPts points.
             m_AllData = allData[new Range(i * NPoints, ((j * NPoints) - 1))];
 
-            i = 12;
-            j = 16;
+            i = 20;
+            j = 24;
             m_RawS = allData[new Range(i * NPoints, ((j * NPoints) - 1))];
 
-            i = 16;
-            j = 20;
+            i = 24;
+            j = 28;
             m_CorrS = allData[new Range(i * NPoints, ((j * NPoints) - 1))];
 
             //copying inFreq array to FLoatComplexZVector format*/

@@ -216,19 +216,19 @@ namespace Rendalor.Calibration
             int start;
             int end;
 
-            // The file data is laid out as 20 blocks of NPoints: blocks 0-11 are cal data, 12-15
-            // raw S-parameters, 16-19 corrected S-parameters. allData must hold at least 20 * nPts
+            // The file data is laid out as 24 blocks of NPoints: blocks 0-15 are cal data, 16-19
+            // raw S-parameters, 20-23 corrected S-parameters. allData must hold at least 24 * nPts
             // values.
             start = 0;
-            end = 12;
-            m_AllData = allData[new Range(start * NPoints, end * NPoints - 1)];
-
-            start = 12;
             end = 16;
-            m_RawS = allData[new Range(start * NPoints, end * NPoints - 1)];
+            m_AllData = allData[new Range(start * NPoints, end * NPoints - 1)];
 
             start = 16;
             end = 20;
+            m_RawS = allData[new Range(start * NPoints, end * NPoints - 1)];
+
+            start = 20;
+            end = 24;
             m_CorrS = allData[new Range(start * NPoints, end * NPoints - 1)];
 
 
