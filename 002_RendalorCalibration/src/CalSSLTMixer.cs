@@ -339,10 +339,10 @@ namespace Rendalor.Calibration
             }
 
             // Closed-form two-short solution once EDx is known: with e = EDx, EPxS = (ssModel(rS -
-            // e) - sModel(rSS - e)) / (ssModel sModel (rSS - rS)).
+            // e) - sModel(rSS - e)) / (ssModel sModel (rS - rSS)).
             TempComplexVector2 = ssModel * (rawS - edx);
             TempComplexVector1 = sModel * (rawSS - edx);
-            TempComplexVector3 = ssModel * sModel * (rawSS - rawS);
+            TempComplexVector3 = ssModel * sModel * (rawS - rawSS);
 
             for (int i = 0; i < NPoints; i++)
             {
@@ -361,8 +361,8 @@ namespace Rendalor.Calibration
                     // TC2 = 1 - gmodel * PERP
                     TempComplexVector2[i] = 1.0f - sModel[i] * epxs[i];
 
-                    // TC1 = (rSS - EDx) * TC2
-                    TempComplexVector1[i] = (rawSS[i] - edx[i]) * TempComplexVector2[i];
+                    // TC1 = (rS - EDx) * TC2
+                    TempComplexVector1[i] = (rawS[i] - edx[i]) * TempComplexVector2[i];
 
                     // ETxx = TC1/gmodel
                     etxx[i] = TempComplexVector1[i] / sModel[i];
@@ -508,6 +508,14 @@ namespace Rendalor.Calibration
                 epxs = OCX[7];
                 etxx = OCX[8];
             }
+            // When the frequency list belongs to the other port, results go into fresh vectors so
+            // OCX keeps the terms from this port's own list.
+            if (port != freqListPort)
+            {
+                edx = new FloatComplexVector(NPoints);
+                epxs = new FloatComplexVector(NPoints);
+                etxx = new FloatComplexVector(NPoints);
+            }
             rawl = sData[lNum];
             rawss = sData[ssNum];
             raws = sData[sNum];
@@ -552,28 +560,15 @@ namespace Rendalor.Calibration
 
                 try
                 {
-                    // In the cross-frequency case no solve is done; the OCX vectors as they stand
-                    // are handed to NewDataIn on every point.
-                    if (port != freqListPort)
-                    {
-                        // Copy Errors From 1Port Cal to Ports not in the Frequency List
-             
-                        NewDataIn("EDx", ref edx);
-                        NewDataIn("EPxS", ref epxs);
-                        NewDataIn("ETxx", ref etxx);
-                        
-                        
-                    }
-                    else
-                    {
-                        FloatComplexLUFact lu = new FloatComplexLUFact(a);
-                        x = lu.Solve(b);
+                    // The system is solved at every point; in the cross-frequency case the
+                    // results are handed to NewDataIn once all points are done.
+                    FloatComplexLUFact lu = new FloatComplexLUFact(a);
+                    x = lu.Solve(b);
 
-                        edx[i] = x[0];
-                        epxs[i] = x[1];
-                        // offset
-                        etxx[i] = (epxs[i] * edx[i]) - x[2];
-                    }
+                    edx[i] = x[0];
+                    epxs[i] = x[1];
+                    // offset
+                    etxx[i] = (epxs[i] * edx[i]) - x[2];
                 }
                 // If Matrix is Singular ... 
                 catch (Exception e)
@@ -585,6 +580,13 @@ namespace Rendalor.Calibration
 
                 }
 
+            }
+            if (port != freqListPort)
+            {
+                // Copy Errors From 1Port Cal to Ports not in the Frequency List
+                NewDataIn("EDx", ref edx);
+                NewDataIn("EPxS", ref epxs);
+                NewDataIn("ETxx", ref etxx);
             }
         }
 

@@ -383,7 +383,7 @@ namespace Rendalor.Calibration
             // Compute error terms taking into account load mismatch
             G10Load = gammaA * (M4B - E01Thru);
             E10LoadMinus = gammaB * (GammaA - E01Thru);
-            E10LoadDenom = gammaA * gammaB * (GammaA - M4B);
+            E10LoadDenom = gammaA * gammaB * (M4B - GammaA);
 
             // Each point solves for source match (E11Thru) and then the tracking term (E10Load)
             // from two shorts of known reflection, gammaA and gammaB.
@@ -396,7 +396,7 @@ namespace Rendalor.Calibration
                     E10LoadPlus[k] = (G10Load[k] - E10LoadMinus[k]) / (E10LoadDenom[k]);
                     E11Thru[k] = (E10LoadPlus[k]);
                     G10Load[k] = 1 - (gammaB[k] * E11Thru[k]);
-                    E10LoadPlus[k] = (GammaA[k] - E01Thru[k]) * G10Load[k];
+                    E10LoadPlus[k] = (M4B[k] - E01Thru[k]) * G10Load[k];
                     E10Load[k] = E10LoadPlus[k] / gammaB[k];
                 }
                 else
