@@ -1885,7 +1885,36 @@ namespace KBridgeCom
 		{
 			string instruction2 = null;
 			instruction2 = new string(instruction);
-			return (int)KBridgeCom.Module1.GetBridgeClass().GetCWFrequencyPowerCalibrationInstructionString(sessionId, ref instruction2);
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetCWFrequencyPowerCalibrationInstructionString(sessionId, ref instruction2);
+			CopyToAnsiBuffer(instruction2, instruction);
+			return result;
+		}
+
+		/// <summary>
+		/// Writes the string into the caller's buffer as a null-terminated byte string in the
+		/// system default code page.
+		/// </summary>
+		private static unsafe void CopyToAnsiBuffer(string value, sbyte* buffer)
+		{
+			IntPtr ansi = Marshal.StringToHGlobalAnsi(value);
+			if (ansi == IntPtr.Zero)
+			{
+				return;
+			}
+			try
+			{
+				sbyte* src = (sbyte*)ansi.ToPointer();
+				int i = 0;
+				do
+				{
+					buffer[i] = src[i];
+				}
+				while (src[i++] != 0);
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(ansi);
+			}
 		}
 
 		internal static int ApplyCWFrequencyPowerCalibration(uint sessionId, short portNumber, ushort applyCal)
@@ -2107,7 +2136,9 @@ namespace KBridgeCom
 		{
 			string calInstructions2 = null;
 			calInstructions2 = new string(calInstructions);
-			return (int)KBridgeCom.Module1.GetBridgeClass().GetAdapterRemovalCalibrationInstructions(sessionId, ref calInstructions2);
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetAdapterRemovalCalibrationInstructions(sessionId, ref calInstructions2);
+			CopyToAnsiBuffer(calInstructions2, calInstructions);
+			return result;
 		}
 
 		/// <summary>
@@ -2559,7 +2590,9 @@ namespace KBridgeCom
 		{
 			string instructionString2 = null;
 			instructionString2 = new string(instructionString);
-			return (int)KBridgeCom.Module1.GetBridgeClass().GetFrequencySweepPowerCalibrationInstructionString(sessionId, ref instructionString2);
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetFrequencySweepPowerCalibrationInstructionString(sessionId, ref instructionString2);
+			CopyToAnsiBuffer(instructionString2, instructionString);
+			return result;
 		}
 
 		internal static int PerformFrequencySweepPowerCalibration(uint sessionId, short portNumber)
@@ -2789,9 +2822,9 @@ namespace KBridgeCom
 		internal static unsafe int RecallReceiverCalibration(uint sessionId, sbyte* strFileName)
 		{
 			string strFileName2 = new string(strFileName);
-			// This entry point forwards to the bridge's SaveReceiverCalibration with the supplied
+			// This entry point forwards to the bridge's RecallReceiverCalibration with the supplied
 			// file name.
-			return (int)KBridgeCom.Module1.GetBridgeClass().SaveReceiverCalibration(sessionId, strFileName2);
+			return (int)KBridgeCom.Module1.GetBridgeClass().RecallReceiverCalibration(sessionId, strFileName2);
 		}
 
 		internal static int ApplyReceiverCalibrationToSParameters(uint sessionId, ushort bApply)
