@@ -12589,7 +12589,7 @@ namespace AC_MiddleTierPublic
             FREQ_SWEEP_BAND19,
             PORT1_POWERCAL_AVAILABILITY,
             PORT2_POWERCAL_AVAILABILITY,
-            LAST_SELFTEST_NAME = PORT1_POWERCAL_AVAILABILITY
+            LAST_SELFTEST_NAME = PORT2_POWERCAL_AVAILABILITY
         };
 
         public enum SelfTestNameEnumKrakatoa
