@@ -36,6 +36,13 @@ namespace VnaTests
         }
 
         [Fact]
+        public void AValueRoundedToAWholeNumberKeepsItsZeros()
+        {
+            Assert.Equal("100 ns", UnitConversion.GetAppropDisplayValueAndUnitsTrimZeroAppendWDecimal(99.6e-9, Terminator.TerminatorType.TimeUnit, 0));
+            Assert.Equal("100", HelperClass.GetFreqString(99.6, Terminator.TerminatorType.FreqUnit, out _, true, false));
+        }
+
+        [Fact]
         public void EnteredValueConvertsToBaseUnits()
         {
             Assert.Equal(2.5e9, UnitConversion.ConvertToMKSUnit(2.5, Terminator.TerminatorType.FreqUnit, Terminator.TerminatorPrefix.Giga));

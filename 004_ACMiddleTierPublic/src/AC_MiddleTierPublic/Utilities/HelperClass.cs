@@ -597,7 +597,9 @@ namespace AC_MiddleTierPublic.Utilities
                 NumberFormatInfo nfi = new NumberFormatInfo();
                 nfi.NumberDecimalDigits = UnitConversion.GetCorrectFreqDecimals(prefix);
                 nfi.NumberGroupSeparator = "";
-                freqStr = converted.ToString("N", nfi).TrimEnd('0').TrimEnd('.');
+                freqStr = converted.ToString("N", nfi);
+                if (freqStr.Contains("."))
+                    freqStr = freqStr.TrimEnd('0').TrimEnd('.');
             }
             return freqStr;
         }

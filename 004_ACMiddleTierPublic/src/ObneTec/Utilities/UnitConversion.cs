@@ -763,7 +763,6 @@ namespace AC_MiddleTierPublic.Utilities
                 case MTEnum.GraphTypeEnum.LogMagAndPhase:
                 case MTEnum.GraphTypeEnum.SmithAdmittanceLogPhase:
                 case MTEnum.GraphTypeEnum.SmithImpedanceLogPhase:
-                case MTEnum.GraphTypeEnum.LinMagAndPhase: 
                     upperTerminator = Terminator.TerminatorType.PowerUnit;
                     lowerTerminator = Terminator.TerminatorType.AngleUnit;
                     break;
@@ -796,6 +795,7 @@ namespace AC_MiddleTierPublic.Utilities
 
                 case MTEnum.GraphTypeEnum.SmithAdmittanceLinPhase:
                 case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
+                case MTEnum.GraphTypeEnum.LinMagAndPhase:
                     upperTerminator = Terminator.TerminatorType.UnitLessUnit;
                     lowerTerminator = Terminator.TerminatorType.AngleUnit;
                     break;
@@ -1525,9 +1525,12 @@ namespace AC_MiddleTierPublic.Utilities
                 str = newVal.ToString("N", i);
                 // Trailing zeros are trimmed, and then a bare trailing "." is removed. Example:
                 // "12.500" becomes "12.5", and "3.000" becomes "3". The TrimEnd('0') only runs
-                // when the default string has a ".", so integers like "100" are not trimmed down
+                // when the formatted string has a ".", so integers like "100" are not trimmed down
                 // to "1".
-                str = str.TrimEnd('0');
+                if (str.Contains("."))
+                {
+                    str = str.TrimEnd('0');
+                }
                 if (str.EndsWith("."))
                 {
                     str = str.Trim('.');
@@ -1584,7 +1587,10 @@ namespace AC_MiddleTierPublic.Utilities
                 {
                     str = Convert.ToDecimal(newVal).ToString("N", i);
                 }
-                str = str.TrimEnd('0');
+                if (str.Contains("."))
+                {
+                    str = str.TrimEnd('0');
+                }
                 if (str.EndsWith("."))
                 {
                     str = str.Trim('.');
@@ -1625,7 +1631,10 @@ namespace AC_MiddleTierPublic.Utilities
                 System.Globalization.NumberFormatInfo i = new System.Globalization.NumberFormatInfo();
                 i.NumberDecimalDigits = places;
                 str = newVal.ToString("N", i);
-                str = str.TrimEnd('0');
+                if (str.Contains("."))
+                {
+                    str = str.TrimEnd('0');
+                }
                 if (str.EndsWith("."))
                 {
                     str = str.Trim('.');

@@ -360,7 +360,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                     // "1,234.500" and then "1,234.5". A new NumberFormatInfo is
                     // culture-independent, so the point and comma do not follow the user's
                     // culture.
-                    fstr = freq.ToString("N", nf).TrimEnd('0');
+                    fstr = freq.ToString("N", nf);
+                    if (fstr.Contains("."))
+                        fstr = fstr.TrimEnd('0');
                     // A value whose decimals were all zeros leaves a bare point, so "2.000"
                     // becomes "2." and then "2".
                     if (fstr.EndsWith("."))

@@ -125,7 +125,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     // "N" adds group separators and pads to the chosen decimals, and trailing
                     // zeros are then cut. With 3 decimals, 1234.5 becomes "1,234.500" and then
                     // "1,234.5".
-                    retStr = numBER.ToString("N", myNumFormat).TrimEnd('0');
+                    retStr = numBER.ToString("N", myNumFormat);
+                    if (retStr.Contains("."))
+                        retStr = retStr.TrimEnd('0');
 
                     // All decimals were zeros, e.g. "1.000" becomes "1.", which becomes "1".
                     if (retStr.EndsWith("."))

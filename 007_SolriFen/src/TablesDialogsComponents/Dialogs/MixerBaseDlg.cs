@@ -1136,7 +1136,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     // The "N" format uses this NumberFormatInfo's default group separator, so
                     // large values get thousands separators.
                     returnStr = m.ToString("N", nfi);
-                    returnStr = returnStr.TrimEnd('0');
+                    if (returnStr.Contains("."))
+                        returnStr = returnStr.TrimEnd('0');
                     // Trim removes the dot left over once all decimals were zeros, so "2." becomes
                     // "2".
                     if (returnStr.EndsWith("."))

@@ -441,7 +441,7 @@ namespace AC_MiddleTier.Impl
                NumberFormatInfo nfi = new NumberFormatInfo();
                nfi.NumberDecimalDigits = UnitConversion.GetCorrectFreqDecimals(code);
                freqStr = convertedVal.ToString("N", nfi);
-               freqStr = freqStr.TrimEnd('0');
+               if (freqStr.Contains(".")) freqStr = freqStr.TrimEnd('0');
                // Trim removes the dot from both ends of the string. For a value like "2." only the
                // trailing dot is actually present.
                if (freqStr.EndsWith(".")) freqStr = freqStr.Trim('.');
