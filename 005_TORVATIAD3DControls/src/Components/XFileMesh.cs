@@ -68,7 +68,8 @@ namespace TORVATIA.D3DControls.Components
 					mediaPath = mediaPath.Substring(0, mediaPath.Length-1);
 				// This changes the process-wide current directory, so later relative paths
 				// anywhere in the application resolve against the media folder.
-				Directory.SetCurrentDirectory(mediaFolder = mediaPath);
+				xFile = Path.GetFullPath(xFile);
+				Directory.SetCurrentDirectory(mediaFolder = Path.GetFullPath(mediaPath.Length > 0 ? mediaPath : "."));
 
 				// The file is searched for in this order: as given, by file name in the media
 				// folder, in the parent of the media folder, then in the assembly directory. For

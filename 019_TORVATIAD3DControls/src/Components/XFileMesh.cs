@@ -75,7 +75,8 @@ namespace TORVATIA.D3DControls.Components
                 }
                 // set the current folder to the media folder
                 // because the extended information contains only file names without paths
-                Directory.SetCurrentDirectory(mediaFolder = mediaPath);
+                xFile = Path.GetFullPath(xFile);
+                Directory.SetCurrentDirectory(mediaFolder = Path.GetFullPath(mediaPath.Length > 0 ? mediaPath : "."));
                 // check for file without a path
                 if (File.Exists(xFile) == true)
                 {
