@@ -94,6 +94,9 @@ namespace TORVATIA.D3DControls
 			{
 				if(!Util.IsDesignMode)
 				{
+					int now = System.Environment.TickCount;
+					this.elapsedTime = now - this.lastSceneTime;
+					this.lastSceneTime = now;
 					// processIndex persists across calls. If a pass breaks early, the next pass
 					// resumes at the following control, so every control gets its turn.
 					for(int i=0; i<ControlList.Count; i++)
@@ -610,9 +613,12 @@ namespace TORVATIA.D3DControls
 				// the device for every control, and format settings on later controls have no
 				// effect otherwise.
 				if(d3dDevice == null || !d3dInitialized || forceInitialize)
+				{
 					//this method determines the formats and relevant params for the 
 					//d3d device and calls the method to build the d3d device.
 					InitD3D();
+					swapChain = null;
+				}
 				ConfigSwapChain();
 				//since we are not disposing the devices
 				//we have to reset the lights(and the ambients).
