@@ -899,6 +899,7 @@ namespace AC_DisplayControl
             // the sweep calls for it.
             Graticule = new LinearGraticule(Scaling);
             DataTrace = new OrderBasedDrawingTrace(this.Scaling, dataEnum, hostTrace.Color, true);
+            currentSegmentType = AC_MiddleTierPublic.MTEnum.SegSweepType.OrderBased;
             DataTrace.ShowCursor();
             doDrawGrids = this.DrawNothing;
             doDrawDataTrace = this.DrawLinearTrace;
