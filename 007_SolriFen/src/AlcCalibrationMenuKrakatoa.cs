@@ -103,15 +103,21 @@ namespace KrakatoaMenus
             {
             }
 
-            // This check runs on both subscribe and unsubscribe. Ports 3 and 4 are only ever
-            // hidden here; they stay visible through their designer defaults when the external
-            // test set is on.
+            // This check runs on both subscribe and unsubscribe. Ports 3 and 4 are hidden here
+            // when the external test set is off and shown again when it is on.
             if (!SystemControl.Configuration.IsExternalPortsTestSetOn)
             {
                 this.port3ALCCalFunc.Visible = false;
                 this.port3ALCCalFuncSeparator.Visible = false;
                 this.port4ALCCalFunc.Visible = false;
                 this.port4ALCCalFuncSeparator.Visible = false;
+            }
+            else
+            {
+                this.port3ALCCalFunc.Visible = true;
+                this.port3ALCCalFuncSeparator.Visible = true;
+                this.port4ALCCalFunc.Visible = true;
+                this.port4ALCCalFuncSeparator.Visible = true;
             }
         }
         #endregion
