@@ -141,9 +141,9 @@ namespace SolriFen
                 var result = false;
                 try
                 {
-                    // New forms are created for all_chans and not for the active channel number,
-                    // yet the active channel's view count is raised.
-                    newForm = new DetachedForm(MTEnum.ChannelEnum.all_chans);
+                    // New forms are created for the active channel number, whose view count is
+                    // raised.
+                    newForm = new DetachedForm(Channels.ActiveChannel.ChannelNumber);
                     newForm.Show();
 
                     // A form that failed to initialize is not tracked; the finally block closes
@@ -328,7 +328,7 @@ namespace SolriFen
             try
             {
                 // Only forms whose ChannelId equals the given channel are updated; forms made by
-                // CreateDetachWindow carry all_chans.
+                // CreateDetachWindow carry the active channel number.
                 foreach (DetachedForm form in detachedForms.Where(item => item.ChannelId == channelId))
                 {
                     form.SetNewLayout(layout);
