@@ -314,10 +314,12 @@ namespace SolriFen
         }
 
         /// <summary>
-        /// Requires a live display controller; called on close and before every rebuild.
+        /// Does nothing when there is no display controller; called on close and before every rebuild.
         /// </summary>
         private void CleanUpDisplayController()
         {
+            if (displayController == null)
+                return;
             displayController.DisplayChannels.UnSetParent();
             displayController.MTChannels.ActiveChannelChangeEvent -= new EventHandler(MTChannels_ActiveChannelChangeEvent);
             displayController.Dispose();
