@@ -2654,9 +2654,10 @@ namespace SolriFen.DisplayComponents
         {
             try
             {
-                // CurrentApp is refreshed from the channel first, so both subscribing and
-                // unsubscribing act on the application the channel currently holds.
-                CurrentApp = mtChannel.CurrentApplication;
+                // CurrentApp is refreshed from the channel only when subscribing. Unsubscribing
+                // acts on the application that was subscribed to before.
+                if (subscribe)
+                    CurrentApp = mtChannel.CurrentApplication;
                 SubscribeAppEvents(subscribe);
                 SubscribeTREvents(subscribe);
 
