@@ -481,6 +481,13 @@ namespace VnaTests
             }
         }
 
+        [Fact]
+        public void ADisplayControllerDisposedBeforeItsInitLeavesQuietly()
+        {
+            // As a detached view does when its start failed.
+            new DisplayController(RootFactory.Instance.GetFactory("")).Dispose();
+        }
+
         private DisplayController NewDisplay()
         {
             var display = new DisplayController(RootFactory.Instance.GetFactory(""));

@@ -173,12 +173,21 @@ namespace SolriFen.DisplayComponents
 
                 // The handlers are removed before the references are nulled, so no event from the
                 // middle tier reaches a disposed controller.
-                DisplayChannels.ChannelCollection.OnActive -= new EventHandler(DisplayChannel_OnActive);
-                MTChannels.ActiveChannelChangeEvent -= new EventHandler(MTChannels_ActiveChannelChangeEvent);
-                MTChannels.ChannelLayoutEvent -= new EventHandler(MTChannels_ChannelLayoutEvent);
-                this.SystemControl.DisplayFrequencyLabelEvent -= new EventHandler<OneParamEventArg<bool>>(SystemControl_DisplayFrequencyLabelEvent);
-                this.SystemControl.RecallRequestedEventHandle -= new EventHandler<OneParamEventArg<MTEnum.ChannelEnum>>(SystemControl_RecallRequestedEventHandle);
-                this.SystemControl.TDOptionChangedEvent -= new EventHandler<OneParamEventArg<bool>>(SystemControl_TDOptionChangedEvent);
+                if (DisplayChannels != null && DisplayChannels.ChannelCollection != null)
+                {
+                    DisplayChannels.ChannelCollection.OnActive -= new EventHandler(DisplayChannel_OnActive);
+                }
+                if (MTChannels != null)
+                {
+                    MTChannels.ActiveChannelChangeEvent -= new EventHandler(MTChannels_ActiveChannelChangeEvent);
+                    MTChannels.ChannelLayoutEvent -= new EventHandler(MTChannels_ChannelLayoutEvent);
+                }
+                if (this.SystemControl != null)
+                {
+                    this.SystemControl.DisplayFrequencyLabelEvent -= new EventHandler<OneParamEventArg<bool>>(SystemControl_DisplayFrequencyLabelEvent);
+                    this.SystemControl.RecallRequestedEventHandle -= new EventHandler<OneParamEventArg<MTEnum.ChannelEnum>>(SystemControl_RecallRequestedEventHandle);
+                    this.SystemControl.TDOptionChangedEvent -= new EventHandler<OneParamEventArg<bool>>(SystemControl_TDOptionChangedEvent);
+                }
 
                 foreach (DisplayControl displayControl in this.displayControls)
                 {
