@@ -158,8 +158,8 @@ namespace SolriFen.Events
             Label = label;
             SwitchMenu = switchMenu;
             subMenuName = subName;
-            ShowTable = false;
-            this.tableName = "";
+            ShowTable = showTable;
+            this.tableName = tableName;
         }
         /// <summary>
         /// Label is not assigned here, so it stays null rather than "". The same is true in the
@@ -197,7 +197,7 @@ namespace SolriFen.Events
         }
 
         /// <summary>
-        /// The only overload that sets ShowTable and TableName from its arguments.
+        /// One of the two overloads that set ShowTable and TableName from their arguments.
         /// </summary>
         public RMenuItemEventArg(bool showText, bool switchMenu, string subName, bool showTable, string tableName)
         {
