@@ -544,17 +544,17 @@ namespace SolriFen
             if (disableFP)
                 return;
 
-            // Select is used here as a "no direction" marker: nothing is raised unless a KeyEvent
-            // subscriber exists, even though the event raised is KnobEvent.
+            // Select is used here as a "no direction" marker: nothing is raised unless a KnobEvent
+            // subscriber exists.
             KnobDirectionEnum knobEnum = KnobDirectionEnum.Select;
             if (this.turnKnobDirection == TurnKnobConstants.TurnKnobConstants_TURN_RIGHT)
             {
-                if (KeyEvent != null)
+                if (KnobEvent != null)
                     knobEnum = KnobDirectionEnum.Foward;
             }
             else
             {
-                if (KeyEvent != null)
+                if (KnobEvent != null)
                     knobEnum = KnobDirectionEnum.Backward;
             }
             if (knobEnum != KnobDirectionEnum.Select)
