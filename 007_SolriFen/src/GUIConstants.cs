@@ -116,7 +116,7 @@ public class GUIConstants
                 case AC_MiddleTierPublic.MTEnum.ChannelSubChannelLayoutEnum.FourByTwoSpan: numMax = 8; break;
                 case AC_MiddleTierPublic.MTEnum.ChannelSubChannelLayoutEnum.ThreeByThreeSpan: numMax = 9; break;
                 case AC_MiddleTierPublic.MTEnum.ChannelSubChannelLayoutEnum.TwoByThreeSpan:
-                case AC_MiddleTierPublic.MTEnum.ChannelSubChannelLayoutEnum.TwoByThree: numMax = 10; break;
+                case AC_MiddleTierPublic.MTEnum.ChannelSubChannelLayoutEnum.TwoByThree: numMax = 6; break;
                 case AC_MiddleTierPublic.MTEnum.ChannelSubChannelLayoutEnum.FourByThreeSpan:
                 case AC_MiddleTierPublic.MTEnum.ChannelSubChannelLayoutEnum.FourByThree: numMax = 12; break;
                 case AC_MiddleTierPublic.MTEnum.ChannelSubChannelLayoutEnum.FourByFourSpan: numMax = 16; break;
