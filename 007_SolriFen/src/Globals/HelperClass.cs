@@ -356,9 +356,8 @@ namespace SolriFen.Globals
         {
             string selectStr = "LinLogFrequencyMenu";
 
-            // The pulse result can be overwritten by the if/else at 331: its else branch sets the
-            // single-CW menu again when a CW calibration exists, and otherwise keeps what the
-            // pulse block chose.
+            // The pulse result is kept as chosen; the branches below apply only to other
+            // measurement types.
             if (ch.ApplicationMeasurementType == ApplicationMeasurementEnum.PulseMeasure)
             {
                 if (ch.TransmisionReflection.RFCalibrator.CalStatus && ch.TransmisionReflection.RFCalibrator.ExistingCal.CwMode)
@@ -382,7 +381,7 @@ namespace SolriFen.Globals
             }
             // Fast CW needs its advanced setup object; without it the else branch applies the
             // plain calibration rule.
-            if (ch.ApplicationMeasurementType == ApplicationMeasurementEnum.FastCWMeasure && ch.CurrentApplication.AdvancedFastCWSetup != null)
+            else if (ch.ApplicationMeasurementType == ApplicationMeasurementEnum.FastCWMeasure && ch.CurrentApplication.AdvancedFastCWSetup != null)
             {
                 if (ch.TransmisionReflection.RFCalibrator.CalStatus && ch.TransmisionReflection.RFCalibrator.ExistingCal.CwMode)
                 {
