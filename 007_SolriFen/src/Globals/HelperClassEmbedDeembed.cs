@@ -606,7 +606,7 @@ namespace SolriFen.Globals
         /// <summary>
         /// Restores the form's selections from a table row. All spaces are removed first, so the
         /// port cases are matched in their space-free forms, such as "Port1-2(and3-4)". The file
-        /// name in field 4 also loses any spaces it had. Exceptions are logged and swallowed, so
+        /// name in field 4 is taken from the row with its spaces kept. Exceptions are logged and swallowed, so
         /// the ref values set before a failure stay set.
         /// </summary>
         public static void DecodeTableItemString(string itemString, ref int vnaPortConfigSelectedIndex, int portIndex,
@@ -620,6 +620,7 @@ namespace SolriFen.Globals
             tempString = tempString.Replace("\r\n", "");
             tempString = tempString.Replace("Odd:", "");
             tempString = tempString.Replace("Even:", "");
+            string[] spacedDecode = tempString.Split(new char[] { ',', '\n', '\r' });
             tempString = tempString.Replace(" ", "");
             string[] itemDecode = tempString.Split(new char[] { ',', '\n', '\r' });
 
@@ -700,7 +701,7 @@ namespace SolriFen.Globals
                 {
                     case "S2P_File":
                         S2PFileRadioButtonChecked = true;
-                        s2PFileTBText = itemDecode[4];
+                        s2PFileTBText = spacedDecode[4].Trim();
                         // Five fields mean the ", Swap Ports" suffix was not written, so swapping
                         // is off.
                         if (itemDecode.Length == 5)
@@ -714,7 +715,7 @@ namespace SolriFen.Globals
                         break;
                     case "S4P_File":
                         s4pFileSelectionChecked = true;
-                        s4pFileNameTxtBoxText = itemDecode[4];
+                        s4pFileNameTxtBoxText = spacedDecode[4].Trim();
                         break;
                 }
             }
@@ -1124,35 +1125,35 @@ namespace SolriFen.Globals
             {
                 // Loss is shown per millimetre but held per metre, so the shown value is
                 // multiplied by 1000 again. For example "0.2dB/mm" becomes 200.
-                trimUnitString = Convert.ToDouble(tempString.Remove(tempString.Length - 5)) * 1000;
+                trimUnitString = Convert.ToDouble(tempString.Remove(tempString.Length - 5), CultureInfo.InvariantCulture) * 1000;
             }
             else if (tempString.Contains("pF"))
             {
-                trimUnitString = Convert.ToDouble(tempString.Remove(tempString.Length - 2)) / 1e12;
+                trimUnitString = Convert.ToDouble(tempString.Remove(tempString.Length - 2), CultureInfo.InvariantCulture) / 1e12;
             }
             else if (tempString.Contains("nH"))
             {
-                trimUnitString = Convert.ToDouble(tempString.Remove(tempString.Length - 2)) / 1e9;
+                trimUnitString = Convert.ToDouble(tempString.Remove(tempString.Length - 2), CultureInfo.InvariantCulture) / 1e9;
             }
             else if (tempString.Contains("mm"))
             {
-                trimUnitString = Convert.ToDouble(tempString.Remove(tempString.Length - 2)) / 1000;
+                trimUnitString = Convert.ToDouble(tempString.Remove(tempString.Length - 2), CultureInfo.InvariantCulture) / 1000;
             }
             else if (tempString.Contains(AC_MiddleTierPublic.Utilities.Terminator.GreekOmega))
             {
                 // Removes only one character, the omega sign that follows the impedance or
                 // resistance number.
-                trimUnitString = Convert.ToDouble(tempString.Remove(tempString.Length - 1));
+                trimUnitString = Convert.ToDouble(tempString.Remove(tempString.Length - 1), CultureInfo.InvariantCulture);
             }
             else if (tempString.Contains("GHz"))
             {
                 // Undoes the division by 1e9 used when writing. For example "2.5GHz" becomes
                 // 2.5e9.
-                trimUnitString = Convert.ToDouble(tempString.Remove(tempString.Length - 3)) * 1e9;
+                trimUnitString = Convert.ToDouble(tempString.Remove(tempString.Length - 3), CultureInfo.InvariantCulture) * 1e9;
             }
             else
             {
-                trimUnitString = Convert.ToDouble(tempString);
+                trimUnitString = Convert.ToDouble(tempString, CultureInfo.InvariantCulture);
             }
             return trimUnitString;
         }
