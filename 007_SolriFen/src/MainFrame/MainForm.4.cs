@@ -609,6 +609,11 @@ namespace SolriFen.MainFrame
 		/// </summary>
 		private void DisplayLinearPowerCalInitiatedViaGpib()
 		{
+			if( InvokeRequired )
+			{
+				this.BeginInvoke( new MethodInvoker( DisplayLinearPowerCalInitiatedViaGpib ) );
+				return;
+			}
 			try
 			{
 				String name = "LinearPwrCalRemoteDialog";
