@@ -857,6 +857,7 @@ namespace SolriFen.MainFrame
                 }
 
                 // Other info types leave the previous icon in place.
+                Image oldImage = systemMessageLabel.Image;
                 switch (InfoTypeMsg)
                 {
                     case MTEnum.DisplayInfoType.ErrorMessage:
@@ -869,6 +870,8 @@ namespace SolriFen.MainFrame
                         systemMessageLabel.Image = SystemIcons.Warning.ToBitmap();
                         break;
                 }
+                if (oldImage != null && oldImage != systemMessageLabel.Image)
+                    oldImage.Dispose();
             }
         }
 
