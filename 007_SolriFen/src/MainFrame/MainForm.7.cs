@@ -897,6 +897,7 @@ namespace SolriFen.MainFrame
             btn_OnScreenKeyboard.Enabled = false;
 
             m_keyBoard = System.Diagnostics.Process.Start("C:\\WINDOWS\\system32\\osk.exe");
+            m_keyBoard.SynchronizingObject = this;
             m_keyBoard.EnableRaisingEvents = true;
             m_keyBoard.Exited += new EventHandler(m_keyBoard_Exited);
 
