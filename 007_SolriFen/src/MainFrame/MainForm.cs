@@ -582,7 +582,7 @@ namespace SolriFen.MainFrame
                         // Exactly two Krakatoa-type devices are treated as one 4-port pair. Any
                         // other count turns 4-port mode off, even if simulation selection set it
                         // earlier.
-                        m_Enable4Port = (2 == numPCIDevices) ? 1 : 0;
+                        m_Enable4Port = (2 == iDevindex) ? 1 : 0;
                     }
 
 
@@ -634,7 +634,7 @@ namespace SolriFen.MainFrame
 
                         IDeviceInfo deviceInfo = null;
                         if (0 == m_Enable4Port)
-                            deviceInfo = (iOnePortppex == 0 && iDvindex == 0) ? enumDeviceDlg.GetDeviceSelected(0) : enumDeviceDlg.GetDeviceSelected(uiDeviceId);
+                            deviceInfo = enumDeviceDlg.GetDeviceSelected(uiDeviceId);
                         else
                             deviceInfo = enumDeviceDlg.GetDeviceSelected(1);
 
