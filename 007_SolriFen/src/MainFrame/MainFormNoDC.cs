@@ -1435,14 +1435,15 @@ namespace SolriFen.MainFrame
                     // GDI source-copy operation.
                     WinAPI.BitBlt(dc2, 0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height, dc1, 0, 0, 0x00CC0020);
 				}else{
-                    // Otherwise only the display panel is copied, starting at the split
-                    // container's location, and the inverting GDI source-copy operation flips its
-                    // colours in the captured image.
+                    // Otherwise only the display panel is copied, starting at the panel's
+                    // position in the form's client area, and the inverting GDI source-copy
+                    // operation flips its colours in the captured image.
+                    Point panelOrigin = this.PointToClient(displayDialogSplitContainer.Panel1.PointToScreen(Point.Empty));
                     WinAPI.BitBlt(dc2, 0, 0, displayDialogSplitContainer.Panel1.Width, 
 										   displayDialogSplitContainer.Panel1.Height, 
 										   dc1, 
-										   displayDialogSplitContainer.Location.X, 
-										   displayDialogSplitContainer.Location.Y, 
+										   panelOrigin.X, 
+										   panelOrigin.Y, 
                                            0x00330008);
 				}
 				// Each device context must be released on its own Graphics before that Graphics is

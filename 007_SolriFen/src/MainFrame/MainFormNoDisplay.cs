@@ -664,10 +664,12 @@ namespace SolriFen.MainFrame
                 else
                 {
                     // Copies only the display panel of the split container, taking the source from
-                    // the container's location, and writes every pixel inverted. The print
-                    // therefore reverses the black display background and the colors drawn on it.
+                    // the panel's position in the form's client area, and writes every pixel
+                    // inverted. The print therefore reverses the black display background and the
+                    // colors drawn on it.
+                    Point panelOrigin = this.PointToClient(this.displayDialogSplitContainer.Panel1.PointToScreen(Point.Empty));
                     WinAPI.BitBlt(memoryDC, 0, 0, this.displayDialogSplitContainer.Panel1.Width, this.displayDialogSplitContainer.Panel1.Height,
-                        screenDC, this.displayDialogSplitContainer.Location.X, this.displayDialogSplitContainer.Location.Y, NOTSRCCOPY);
+                        screenDC, panelOrigin.X, panelOrigin.Y, NOTSRCCOPY);
                 }
                 // Each device context has to be released before its Graphics object can draw
                 // again. If BitBlt throws, the catch below runs instead and these handles stay
