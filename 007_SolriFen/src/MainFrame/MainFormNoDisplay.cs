@@ -431,10 +431,16 @@ namespace SolriFen.MainFrame
                 case (GUIEnum.FrontPanelKeys.System):
                     menuController.ChangeActiveMenu("SystemMenu");
                     break;
-                // Unlike the Preset menu item, the front-panel Preset key does not commit
-                // afterwards.
+                // Like the Preset menu item, the front-panel Preset key commits afterwards.
                 case (GUIEnum.FrontPanelKeys.Preset):
-                    DefaultSetup();
+                    try
+                    {
+                        DefaultSetup();
+                    }
+                    finally
+                    {
+                        this.Channels.ActiveChannel.CurrentApplication.Commit();
+                    }
                     break;
                 case (GUIEnum.FrontPanelKeys.Frequency):
                     menuController.ChangeActiveMenu("LinLogFrequencyMenu");
