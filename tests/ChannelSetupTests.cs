@@ -148,6 +148,20 @@ namespace VnaTests
         }
 
         [Fact]
+        public void HoldingTheEntrysUpButtonRepeatsItsStep()
+        {
+            var spin = new SolriFen.TextBoxComponents.RepeatSpinButton();
+            var up = spin.Controls.OfType<SolriFen.MainTextBoxComponents.RepeatButton>().Single(b => b.Text == "\u25B2");
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            typeof(SolriFen.MainTextBoxComponents.RepeatButton).GetMethod("RepeatButton_MouseDown", flags)
+                .Invoke(up, new object[] { up, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 5, 5, 0) });
+            var tick = typeof(SolriFen.MainTextBoxComponents.RepeatButton).GetMethod("timer_Tick", flags);
+            tick.Invoke(up, new object[] { up, EventArgs.Empty });
+            tick.Invoke(up, new object[] { up, EventArgs.Empty });
+            Assert.Equal(2m, spin.Value);
+        }
+
+        [Fact]
         public void AveragingAndIFBandwidthShowInTheChannelStatusLine()
         {
             var display = new DisplayController(RootFactory.Instance.GetFactory(""));

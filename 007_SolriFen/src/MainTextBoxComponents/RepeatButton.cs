@@ -14,10 +14,9 @@ namespace SolriFen.MainTextBoxComponents
         private Timer timer;
 
         /// <summary>
-        /// Starts at 0 because only the RepeatDelay setter clamps. If it is never set, the first
-        /// tick assigns Interval 0, which Timer rejects.
+        /// Starts at the RepeatDelay lower bound, so the first tick always assigns a valid Interval.
         /// </summary>
-        private int repeatDelay = 0;
+        private int repeatDelay = 50;
 
         public bool RotateText
         {
@@ -46,8 +45,8 @@ namespace SolriFen.MainTextBoxComponents
         }
         private bool mouseDown = false;		// flag to verify if button was pressed
         /// <summary>
-        /// Set on the first timer-driven click and never cleared. After that, a normal click fires
-        /// only while mouseDown is true.
+        /// Set on the first timer-driven click. It suppresses the click that follows the release,
+        /// and is cleared then or on the next mouse press.
         /// </summary>
         private bool clickOnce = false;
         private int initialDelay = 100;
@@ -77,6 +76,8 @@ namespace SolriFen.MainTextBoxComponents
         {
             if (!clickOnce || mouseDown)
                 base.OnClick(e);
+            else
+                clickOnce = false;
         }
         #endregion Overridden Methods
 
@@ -89,6 +90,7 @@ namespace SolriFen.MainTextBoxComponents
             // Only the mouse starts repeating. Keyboard activation does not.
             timer.Enabled = true;
             mouseDown = true;
+            clickOnce = false;
         }
 
         private void RepeatButton_MouseUp(object sender, MouseEventArgs e)
