@@ -40,6 +40,7 @@ namespace SolriFen
             // 20 ms ticks; count runs 0..100 and wraps, so one sweep is 101 ticks, about 2 s. Only
             // this constructor creates the timer, so the parameterless one leaves it null.
             this.Timer = new Timer(20.0);
+            this.Timer.SynchronizingObject = this;
             this.Timer.Elapsed += new System.Timers.ElapsedEventHandler(Timer_Elapsed);
 
         }
