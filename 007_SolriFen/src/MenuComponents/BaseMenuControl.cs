@@ -1571,8 +1571,8 @@ namespace SolriFen.MenuComponents
                         int i = count;
                         if (i >= OrderedListOfMenuItems.Count - 1)
                         {
-                            PreviousItem = CurrentItem;
-                            NextItem = (BaseRMenuItem)OrderedListOfMenuItems[1];
+                            PreviousItem = (BaseRMenuItem)OrderedListOfMenuItems[count - 1];
+                            NextItem = CurrentItem;
                         }
                         else
                         {
