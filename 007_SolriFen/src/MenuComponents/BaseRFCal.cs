@@ -127,9 +127,9 @@ namespace SolriFen.MenuComponents
         protected override void SubscribeEvents(bool subscribe)
         {
             base.SubscribeEvents(subscribe);
-            // The calibrator is fetched again here instead of reusing the stored one. Both the
-            // subscribe and the unsubscribe branch act on whichever calibrator the active channel
-            // holds at the time of this call.
+            // The calibrator is fetched again here instead of reusing the stored one. The subscribe
+            // branch attaches to whichever calibrator the active channel holds at the time of this
+            // call; the unsubscribe branch detaches from the calibrator this menu subscribed to.
             MTCalibrator = Channels.ActiveChannel.TransmisionReflection.RFCalibrator;
             
             if (subscribe)
@@ -138,6 +138,7 @@ namespace SolriFen.MenuComponents
                 // attached. The menu then starts from the current settings and does not wait for
                 // the next change event.
                 updateBaseLocalVariables();
+                subscribedCalibrator = MTCalibrator;
                 
                 MTCalibrator.LineTypeEvent += new EventHandler(calibrator_LineTypeEvent);
                 MTCalibrator.CalMethodEvent += new EventHandler(calibrator_CalMethodEvent);
@@ -150,11 +151,13 @@ namespace SolriFen.MenuComponents
             {
                 // Removing a newly built delegate still detaches the earlier one, because delegate
                 // equality compares the target instance and the method, not the delegate object.
-                MTCalibrator.LineTypeEvent -= new EventHandler(calibrator_LineTypeEvent);
-                MTCalibrator.CalMethodEvent -= new EventHandler(calibrator_CalMethodEvent);
-                MTCalibrator.CalTypeEvent -= new EventHandler(calibrator_CalTypeEvent);
-                MTCalibrator.CalPortSelectionEvent -= new EventHandler(MTCalibrator_CalPortSelectionEvent);
-                MTCalibrator.LoadTypeEvent -= new EventHandler(MTCalibrator_LoadTypeEvent);
+                IRFCalibrator oldCalibrator = subscribedCalibrator ?? MTCalibrator;
+                oldCalibrator.LineTypeEvent -= new EventHandler(calibrator_LineTypeEvent);
+                oldCalibrator.CalMethodEvent -= new EventHandler(calibrator_CalMethodEvent);
+                oldCalibrator.CalTypeEvent -= new EventHandler(calibrator_CalTypeEvent);
+                oldCalibrator.CalPortSelectionEvent -= new EventHandler(MTCalibrator_CalPortSelectionEvent);
+                oldCalibrator.LoadTypeEvent -= new EventHandler(MTCalibrator_LoadTypeEvent);
+                subscribedCalibrator = null;
                 
                 
                 
@@ -168,13 +171,14 @@ namespace SolriFen.MenuComponents
         protected override void SubscribeEventsWithoutActiveTrace(bool subscribe)
         {
             base.SubscribeEventsWithoutActiveTrace(subscribe);
-            // Same as in SubscribeEvents: the handlers are attached to or removed from the active
-            // channel's calibrator as it is at this moment.
+            // Same as in SubscribeEvents: the handlers are attached to the active channel's
+            // calibrator as it is at this moment, and removed from the one they were attached to.
             MTCalibrator = Channels.ActiveChannel.TransmisionReflection.RFCalibrator;
 
             if (subscribe)
             {
                 updateBaseLocalVariables();
+                subscribedCalibratorWithoutTrace = MTCalibrator;
 
                 MTCalibrator.LineTypeEvent += new EventHandler(calibrator_LineTypeEvent);
                 MTCalibrator.CalMethodEvent += new EventHandler(calibrator_CalMethodEvent);
@@ -185,11 +189,13 @@ namespace SolriFen.MenuComponents
             }
             else
             {
-                MTCalibrator.LineTypeEvent -= new EventHandler(calibrator_LineTypeEvent);
-                MTCalibrator.CalMethodEvent -= new EventHandler(calibrator_CalMethodEvent);
-                MTCalibrator.CalTypeEvent -= new EventHandler(calibrator_CalTypeEvent);
-                MTCalibrator.CalPortSelectionEvent -= new EventHandler(MTCalibrator_CalPortSelectionEvent);
-                MTCalibrator.LoadTypeEvent -= new EventHandler(MTCalibrator_LoadTypeEvent);
+                IRFCalibrator oldCalibrator = subscribedCalibratorWithoutTrace ?? MTCalibrator;
+                oldCalibrator.LineTypeEvent -= new EventHandler(calibrator_LineTypeEvent);
+                oldCalibrator.CalMethodEvent -= new EventHandler(calibrator_CalMethodEvent);
+                oldCalibrator.CalTypeEvent -= new EventHandler(calibrator_CalTypeEvent);
+                oldCalibrator.CalPortSelectionEvent -= new EventHandler(MTCalibrator_CalPortSelectionEvent);
+                oldCalibrator.LoadTypeEvent -= new EventHandler(MTCalibrator_LoadTypeEvent);
+                subscribedCalibratorWithoutTrace = null;
 
 
 
@@ -832,6 +838,8 @@ namespace SolriFen.MenuComponents
         /// SubscribeEventsWithoutActiveTrace call, whether subscribing or unsubscribing.
         /// </summary>
         private static IRFCalibrator calibrator;
+        private IRFCalibrator subscribedCalibrator;
+        private IRFCalibrator subscribedCalibratorWithoutTrace;
         private static GUIEnum.CalPerformMenuType menuType;
         private static CalPort portSelection;
         private System.ComponentModel.IContainer components = null;
