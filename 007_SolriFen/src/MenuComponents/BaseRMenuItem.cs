@@ -130,7 +130,7 @@ namespace SolriFen.MenuComponents
                                         // Groups are matched by name within the same parent only.
                                         // Items with the same name on another strip are not
                                         // affected.
-                                        if (bsItem.isRadioSelected && bsItem.radioGroupName.CompareTo(groupName) == 0)
+                                        if (bsItem.isRadioSelected && string.Compare(bsItem.radioGroupName, groupName) == 0)
                                         { 
                                             bsItem.isRadioSelected = false;
                                             bsItem.NeedRedraw = true;
