@@ -36,6 +36,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
  
         private MTEnum.ValleNor m_ValleNor;
         MarqueProgress progressDlg = null;
+        private ManualResetEvent progressShown = new ManualResetEvent(false);
 
         private System.Windows.Forms.OpenFileDialog recallDialog;
         private SubRMenuItem troubleshootingSub;
@@ -189,7 +190,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             {
                 // The click handler is reused as the event handler, so a raised event gets the
                 // same warning and upgrade flow as a menu click. SubscribeEvents(false) removes
-                // this handler, and SubscribeEvents(true) does not add it back.
+                // this handler, and SubscribeEvents(true) adds it back.
                 Diagnostics.UpgradeEepromEvent += new EventHandler(upgradeEepromSel_Click);
             }
 
@@ -239,11 +240,30 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 // progressDlg is assigned here on the worker thread. The CloseForm and Visible
                 // calls in HandleRecall depend on this assignment having happened.
                 progressDlg = new MarqueProgress(recallMsg, strCaption);
+                progressDlg.Shown += delegate { progressShown.Set(); };
                 progressDlg.ShowDialog();
             }
             catch (Exception ex)
             {
+                progressShown.Set();
                 WriteErrorToEventLog("Exception caught in SystemUtility() of upgrading firmware.", ex);
+            }
+        }
+
+        /// <summary>
+        /// Waits until the progress dialog of the current run is shown, then closes it on its own thread.
+        /// </summary>
+        private void CloseProgressDialog()
+        {
+            progressShown.WaitOne();
+            MarqueProgress dlg = progressDlg;
+            if (dlg != null && dlg.IsHandleCreated && !dlg.IsDisposed)
+            {
+                dlg.Invoke((MethodInvoker)delegate
+                {
+                    if (dlg.Visible)
+                        dlg.CloseForm();
+                });
             }
         }
 
@@ -307,6 +327,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 }
 
                 // Start the thread.
+                progressDlg = null;
+                progressShown.Reset();
                 result = handleShowProgress.BeginInvoke(null, null);
 
                 // Update the firmware chosen.
@@ -355,7 +377,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                             // Closed before the result box is shown. The shared close and report
                             // code below is skipped by the return, so this branch does both
                             // itself.
-                            progressDlg.CloseForm();
+                            CloseProgressDialog();
                            
 
                             // If status success, show that FPGA success dialog box,
@@ -376,7 +398,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                         {
                             // The first call failed, so the dialog is closed and failure is
                             // reported without trying index 0.
-                            progressDlg.CloseForm();
+                            CloseProgressDialog();
                             ShowUnsuccesfullFirmwareUpgrade("Updating FPGA Unsuccessful.");
 
                         }
@@ -399,7 +421,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 // Check for status.
                 status = SystemControl.GetLastUpdateFirmwareStatus(); //cfmends;1907
                 // The progress dialog is closed before the result box appears.
-                progressDlg.CloseForm();
+                CloseProgressDialog();
 
                 // Only FAILURE counts as failure. Every other status value leads to the success
                 // message.
@@ -436,17 +458,16 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             }
             catch (VNAException.VNASystemException ex)
             {
-                // This runs on the BeginInvoke worker thread. The rethrow is captured by the
-                // asynchronous call and only surfaces through EndInvoke, which the click handlers
-                // here do not call.
-                MessageBox.Show(this,ex.Message);
-                throw ex;
+                // This runs on the BeginInvoke worker thread, so the dialog is closed, the
+                // message has no owner window and the error is logged here.
+                CloseProgressDialog();
+                MessageBox.Show(ex.Message);
+                WriteErrorToEventLog("Error in HandleRecall of upgrading firmware.", ex);
             }
             catch (Exception ex)
             {
                 // The Visible check skips closing a dialog that has already closed.
-                if(progressDlg.Visible)
-                    progressDlg.CloseForm();
+                CloseProgressDialog();
                 WriteErrorToEventLog("Error in HandleRecall of upgrading firmware.", ex);
             }
             finally
@@ -964,6 +985,11 @@ MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
                 updateLocalVariables();
 
                 SystemControl.Diagnostics.TroubleShooting.InTroubleShootingModeChange += new EventHandler<OneParamEventArg<bool>>(TroubleShooting_InTroubleShootingModeChange);
+                if (m_ValleNor == MTEnum.ValleNor.MODEL_N4247A)
+                {
+                    SystemControl.Diagnostics.UpgradeEepromEvent -= new EventHandler(upgradeEepromSel_Click);
+                    SystemControl.Diagnostics.UpgradeEepromEvent += new EventHandler(upgradeEepromSel_Click);
+                }
                 Channels[0].ChannelStateChangeEvent += new EventHandler<ThreeParamEventArgs<MTEnum.ChannelStateEnum>>(DiagnosticsMenuKrakatoa_ChannelStateChangeEvent);
                 CurrentApp.SweepTime.SweepDelayTypeEvent += new EventHandler<ThreeParamEventArgs<MTEnum.SweepDelayType>>(SweepTime_SweepDelayTypeEvent);
             }
