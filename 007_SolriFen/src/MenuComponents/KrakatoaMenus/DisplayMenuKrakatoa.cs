@@ -217,7 +217,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 			formatSubSel.Selection = GetProperGraphLabel(graphType);
 			ViewTraceMode = ActiveTrace.ViewTraceMode;
 			IntraTraceOpMode= ActiveTrace.IntraTrace.IntraTraceIsOn;
-			ConversionMode = ActiveTrace.TraceConversion.ConversionMode;
+			if(ActiveTrace.TraceConversion != null)
+				ConversionMode = ActiveTrace.TraceConversion.ConversionMode;
 			// Without the time domain option, or on the ENAD model, the domain item and its
 			// separator are hidden and its value is not read.
 			if(SystemControl.Configuration.OptionsAvailable.TimeDomain_002 && SystemControl.ValleNor != MTEnum.ValleNor.ENAD)

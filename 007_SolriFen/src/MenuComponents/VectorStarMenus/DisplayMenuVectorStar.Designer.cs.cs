@@ -250,7 +250,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
       if (IsVesuvius ==false)
       {
-        ConversionMode = ActiveTrace.TraceConversion.ConversionMode;
+        if (ActiveTrace.TraceConversion != null)
+          ConversionMode = ActiveTrace.TraceConversion.ConversionMode;
         IntraTraceOpMode = ActiveTrace.IntraTrace.IntraTraceIsOn;
         updateGainCompressionEn();
       }
