@@ -202,9 +202,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                         LimitController.ClearAll();
                         break;
                     case "saveLimitFunc":
-                        // Any exception from saving is dropped here, so the outer handlers only
-                        // report failures from the other items. The on-screen keyboard is closed
-                        // whether or not the save worked.
+                        // Any exception from saving is shown to the user here. The on-screen
+                        // keyboard is closed whether or not the save worked.
                         try
                         {
                             DisplayOnScreenKeyboard();
@@ -224,7 +223,10 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception error)
+                        {
+                            MessageBox.Show(this, error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        }
                         finally
                         {
                             CloseOnScreenKeyboard();

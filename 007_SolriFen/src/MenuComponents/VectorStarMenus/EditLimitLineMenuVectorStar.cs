@@ -214,8 +214,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                                 this.LimitController.SaveLimit(this.saveFileDialog1.FileName);
                             }
                         }
-                        catch (Exception)
+                        catch (Exception saveEx)
                         {
+                            MessageBox.Show(this, saveEx.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         finally
                         {
