@@ -234,7 +234,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                                 LimitController.SaveLimit(saveFileDialog1.FileName);
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception exc) { MessageBox.Show(this, exc.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                         finally { CloseOnScreenKeyboard(); }
                         break;
 
