@@ -118,13 +118,20 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 			}
 
             // Runs on unsubscribe as well as subscribe. Each port item and its separator are
-            // hidden together so no separator is left on its own.
+            // hidden or shown together so no separator is left on its own.
             if (!(this.SystemControl.Configuration.IsExternalPortsTestSetOn))
             {
                 port3LOCalFunc.Visible = false;
                 port3LOCalFuncSeparator.Visible = false;
                 port4LOCalFunc.Visible = false;
                 port4LOCalFuncSeparator.Visible = false;
+            }
+            else
+            {
+                port3LOCalFunc.Visible = true;
+                port3LOCalFuncSeparator.Visible = true;
+                port4LOCalFunc.Visible = true;
+                port4LOCalFuncSeparator.Visible = true;
             }
 
 		}
