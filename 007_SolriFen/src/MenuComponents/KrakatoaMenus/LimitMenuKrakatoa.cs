@@ -19,6 +19,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         #region PrivateData
         private System.ComponentModel.IContainer components = null;
+        private ILimitController subscribedLimitController = null;
         #endregion //  PrivateData
 
         #region Constructor
@@ -57,14 +58,14 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             if (subscribe)
             {
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent += new EventHandler(TraceCollection_ActiveTraceChangeEvent);
-                // This handler and the one at 374 attach to the controller of the trace active at
-                // subscribe time; the removals at 381 and 385 detach from whichever trace is
-                // active at that later moment.
-                LimitController.LimitTestStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                // These controller handlers attach to the controller of the trace active at
+                // subscribe time, which is kept so the removals detach from the same controller.
+                subscribedLimitController = LimitController;
+                subscribedLimitController.LimitTestStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
                 SystemControl.SystemLimitController.ShowFailSignStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(SystemLimitController_ShowFailSignStateChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputOnOffChanged += new EventHandler<TwoParamEventArgs<bool, object>>(RearPanelOutput_RearPanelOutputOnOffChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputPolarityChanged += new EventHandler<TwoParamEventArgs<OutputPolarityEnum, object>>(RearPanelOutput_RearPanelOutputPolarityChanged);
-                LimitController.LimitLineIsShowingChanged += new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController.LimitLineIsShowingChanged += new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
 
                 // Reading state after subscribing means a change arriving in between still
                 // triggers a refresh through its handler.
@@ -75,11 +76,14 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 // Removing with a new delegate works because delegates compare equal when target
                 // and method match.
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent -= new EventHandler(TraceCollection_ActiveTraceChangeEvent);
-                LimitController.LimitTestStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                if (subscribedLimitController != null)
+                    subscribedLimitController.LimitTestStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
                 SystemControl.SystemLimitController.ShowFailSignStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(SystemLimitController_ShowFailSignStateChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputOnOffChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(RearPanelOutput_RearPanelOutputOnOffChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputPolarityChanged -= new EventHandler<TwoParamEventArgs<OutputPolarityEnum, object>>(RearPanelOutput_RearPanelOutputPolarityChanged);
-                LimitController.LimitLineIsShowingChanged -= new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                if (subscribedLimitController != null)
+                    subscribedLimitController.LimitLineIsShowingChanged -= new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController = null;
             }
         }
 
@@ -114,6 +118,14 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         void TraceCollection_ActiveTraceChangeEvent(object sender, EventArgs e)
         {
+            if (subscribedLimitController != null)
+            {
+                subscribedLimitController.LimitTestStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                subscribedLimitController.LimitLineIsShowingChanged -= new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController = LimitController;
+                subscribedLimitController.LimitTestStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                subscribedLimitController.LimitLineIsShowingChanged += new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+            }
             updateLimitLineOnOff();
             updateLimitTestOnOff(); 
         }

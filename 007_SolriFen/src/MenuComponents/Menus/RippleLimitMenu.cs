@@ -18,6 +18,8 @@ namespace SolriFen.MenuComponents.Menus
             get { return CurrentApp.TraceCollection.ActiveTrace.RippleLimitController; }
         }
 
+        private IRippleLimitController subscribedLimitController;
+
         /// <summary>
         /// Last ripple value written to formatSubSel. ActiveTrace_RippleValueEvent compares against
         /// it.
@@ -94,11 +96,12 @@ namespace SolriFen.MenuComponents.Menus
             {
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent += new EventHandler(TraceCollection_ActiveTraceChangeEvent);
                 ActiveTrace.RippleValueEvent += new EventHandler<ThreeParamEventArgs<MTEnum.RippleValueEnum>>(ActiveTrace_RippleValueEvent);
-                RippleLimitController.LimitTestStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                subscribedLimitController = RippleLimitController;
+                subscribedLimitController.LimitTestStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
                 SystemControl.SystemRippleLimitController.ShowFailSignStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(SystemLimitController_ShowFailSignStateChanged);
                 SystemControl.SystemRippleLimitController.RearPanelOutput.RearPanelOutputOnOffChanged += new EventHandler<TwoParamEventArgs<bool, object>>(RearPanelOutput_RearPanelOutputOnOffChanged);
                 SystemControl.SystemRippleLimitController.RearPanelOutput.RearPanelOutputPolarityChanged += new EventHandler<TwoParamEventArgs<OutputPolarityEnum, object>>(RearPanelOutput_RearPanelOutputPolarityChanged);
-                RippleLimitController.LimitLineIsShowingChanged += new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController.LimitLineIsShowingChanged += new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
 
 
                 // The refresh runs after the handlers are attached, so the toggles show the
@@ -111,11 +114,14 @@ namespace SolriFen.MenuComponents.Menus
                 // they have the same target and method.
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent -= new EventHandler(TraceCollection_ActiveTraceChangeEvent);
                 ActiveTrace.RippleValueEvent -= new EventHandler<ThreeParamEventArgs<MTEnum.RippleValueEnum>>(ActiveTrace_RippleValueEvent);
-                RippleLimitController.LimitTestStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                if (subscribedLimitController != null)
+                    subscribedLimitController.LimitTestStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
                 SystemControl.SystemRippleLimitController.ShowFailSignStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(SystemLimitController_ShowFailSignStateChanged);
                 SystemControl.SystemRippleLimitController.RearPanelOutput.RearPanelOutputOnOffChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(RearPanelOutput_RearPanelOutputOnOffChanged);
                 SystemControl.SystemRippleLimitController.RearPanelOutput.RearPanelOutputPolarityChanged -= new EventHandler<TwoParamEventArgs<OutputPolarityEnum, object>>(RearPanelOutput_RearPanelOutputPolarityChanged);
-                RippleLimitController.LimitLineIsShowingChanged -= new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                if (subscribedLimitController != null)
+                    subscribedLimitController.LimitLineIsShowingChanged -= new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController = null;
             }
         }
         #endregion
@@ -153,6 +159,14 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void TraceCollection_ActiveTraceChangeEvent(object sender, EventArgs e)
         {
+            if (subscribedLimitController != null)
+            {
+                subscribedLimitController.LimitTestStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                subscribedLimitController.LimitLineIsShowingChanged -= new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController = RippleLimitController;
+                subscribedLimitController.LimitTestStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                subscribedLimitController.LimitLineIsShowingChanged += new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+            }
             updateLimitLineOnOff();
             updateLimitTestOnOff();
         }

@@ -43,6 +43,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             get { return CurrentApp.TraceCollection.ActiveTrace.LimitController; }
         }
 
+        private ILimitController subscribedLimitController;
+
         #region Windows Form Designer generated code
 
         private System.ComponentModel.IContainer components = null;
@@ -93,11 +95,12 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 // of active trace has to trigger a refresh of those toggles.
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent += new EventHandler(TraceCollection_ActiveTraceChangeEvent);
 
-                LimitController.LimitTestStateChanged += new EventHandler<TwoParamEventArgs<bool, Object>>(LimitController_LimitTestStateChanged);
+                subscribedLimitController = LimitController;
+                subscribedLimitController.LimitTestStateChanged += new EventHandler<TwoParamEventArgs<bool, Object>>(LimitController_LimitTestStateChanged);
                 SystemControl.SystemLimitController.ShowFailSignStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(SystemLimitController_ShowFailSignStateChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputOnOffChanged += new EventHandler<TwoParamEventArgs<bool, object>>(RearPanelOutput_RearPanelOutputOnOffChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputPolarityChanged += new EventHandler<TwoParamEventArgs<OutputPolarityEnum, object>>(RearPanelOutput_RearPanelOutputPolarityChanged);
-                LimitController.LimitLineIsShowingChanged += new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController.LimitLineIsShowingChanged += new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
 
                 // Refresh after subscribing so the toggles match current state when the menu
                 // becomes active.
@@ -109,12 +112,15 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 // compare equal when their target and method match.
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent -= new EventHandler(TraceCollection_ActiveTraceChangeEvent);
 
-                // This removes the handlers from the controller of the trace that is active now.
-                LimitController.LimitTestStateChanged -= new EventHandler<TwoParamEventArgs<bool, Object>>(LimitController_LimitTestStateChanged);
+                // This removes the handlers from the controller they were attached to.
+                if (subscribedLimitController != null)
+                    subscribedLimitController.LimitTestStateChanged -= new EventHandler<TwoParamEventArgs<bool, Object>>(LimitController_LimitTestStateChanged);
                 SystemControl.SystemLimitController.ShowFailSignStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(SystemLimitController_ShowFailSignStateChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputOnOffChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(RearPanelOutput_RearPanelOutputOnOffChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputPolarityChanged -= new EventHandler<TwoParamEventArgs<OutputPolarityEnum, object>>(RearPanelOutput_RearPanelOutputPolarityChanged);
-                LimitController.LimitLineIsShowingChanged -= new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                if (subscribedLimitController != null)
+                    subscribedLimitController.LimitLineIsShowingChanged -= new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController = null;
 
             }
         }
@@ -145,6 +151,14 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         void TraceCollection_ActiveTraceChangeEvent(object sender, EventArgs e)
         {
+            if (subscribedLimitController != null)
+            {
+                subscribedLimitController.LimitTestStateChanged -= new EventHandler<TwoParamEventArgs<bool, Object>>(LimitController_LimitTestStateChanged);
+                subscribedLimitController.LimitLineIsShowingChanged -= new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController = LimitController;
+                subscribedLimitController.LimitTestStateChanged += new EventHandler<TwoParamEventArgs<bool, Object>>(LimitController_LimitTestStateChanged);
+                subscribedLimitController.LimitLineIsShowingChanged += new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+            }
             updateLimitLineOnOff();
             updateLimitTestOnOff();
         }
