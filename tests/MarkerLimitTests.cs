@@ -233,6 +233,22 @@ namespace VnaTests
         }
 
         [Fact]
+        public void MarkerPickedWhileOffLeavesTheOtherRowsInactive()
+        {
+            var m1 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE");
+            var m2 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr2PE");
+            Click("MarkerMenu", m1);
+            Click("MarkerMenu", m2);
+            // Marker 3, still off, is made the active marker through the trace's marker collection.
+            trace.MarkerCollection.ActiveMarkerNum = MTEnum.MarkerEnum.Mkr3;
+            Assert.False(m2.IsActive);
+            // Marker 2's soft key then picks marker 2 again, and leaves it on.
+            Click("MarkerMenu", m2);
+            Assert.True(trace.MarkerCollection[MTEnum.MarkerEnum.Mkr2].IsOn);
+            Assert.Equal(MTEnum.MarkerEnum.Mkr2, trace.MarkerCollection.ActiveMarkerNum);
+        }
+
+        [Fact]
         public void MarkerUpdatesLeaveTheStatisticsDisplayAsSet()
         {
             var m1 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE");

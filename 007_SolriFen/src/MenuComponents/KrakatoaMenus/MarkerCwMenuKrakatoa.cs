@@ -449,9 +449,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         {
             base.SubscribeEvents(subscribe);
 
-            // The cached collection is re-read from the active trace on every call, including the
-            // unsubscribe call, and UnsubscribeIfNeeded detaches from whatever this field holds at
-            // that moment.
+            // Handlers are removed from the collection they were attached to before the cached
+            // collection is re-read from the active trace, which happens on every call.
+            UnsubscribeIfNeeded();
             MarkerCollection = ActiveTrace.MarkerCollection;
             // This writes the field, not the MarkerType property, so the setter's menu hand-off
             // and terminator reset do not run here. Only PhaseCenter and GroupDelay keep this menu
@@ -537,6 +537,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 else
                     eItem = GetDeltaRefWorkingMrkr(num);
                 
+                mrkr1PE.IsActive = mrkr2PE.IsActive = mrkr3PE.IsActive = mrkr4PE.IsActive = mrkrRefPE.IsActive =
+                    refMrkr1PE.IsActive = refMrkr2PE.IsActive = refMrkr3PE.IsActive = refMrkr4PE.IsActive = false;
                 eItem.IsActive = true;
                 ActiveMarker = MarkerCollection.ActiveMarker;
 

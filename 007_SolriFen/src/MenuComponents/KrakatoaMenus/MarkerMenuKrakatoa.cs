@@ -599,6 +599,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                     tempMrk = GetDeltaRefWorkingMrkr(num);
 
 
+                mrkr1PE.IsActive = mrkr2PE.IsActive = mrkr3PE.IsActive = mrkr4PE.IsActive = mrkrRefPE.IsActive =
+                    refMrkr1PE.IsActive = refMrkr2PE.IsActive = refMrkr3PE.IsActive = refMrkr4PE.IsActive = false;
                 tempMrk.IsActive = true;
                 ActiveMarker = MarkerCollection.ActiveMarker;
                 if (tempMrk.IsOn)

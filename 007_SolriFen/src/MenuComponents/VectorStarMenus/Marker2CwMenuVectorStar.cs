@@ -639,6 +639,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 else
                     mrkr = this.GetDeltaRefWorkingMrkr(num);
 
+                mrkr5PE.IsActive = mrkr6PE.IsActive = mrkr7PE.IsActive = mrkr8PE.IsActive = mrkr9PE.IsActive = mrkr10PE.IsActive =
+                    mrkr11PE.IsActive = mrkr12PE.IsActive = refMrkr5PE.IsActive = refMrkr6PE.IsActive = refMrkr7PE.IsActive =
+                    refMrkr8PE.IsActive = refMrkr9PE.IsActive = refMrkr10PE.IsActive = refMrkr11PE.IsActive = refMrkr12PE.IsActive = false;
                 mrkr.IsActive = true;
                 ActiveMarker = MarkerCollection.ActiveMarker;
 

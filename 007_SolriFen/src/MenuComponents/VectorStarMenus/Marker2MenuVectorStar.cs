@@ -477,6 +477,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 {
                     menuItem = GetDeltaRefWorkingMrkr(num);
                 }
+                mrkr5PE.IsActive = mrkr6PE.IsActive = mrkr7PE.IsActive = mrkr8PE.IsActive = mrkr9PE.IsActive = mrkr10PE.IsActive =
+                    mrkr11PE.IsActive = mrkr12PE.IsActive = refMrkr5PE.IsActive = refMrkr6PE.IsActive = refMrkr7PE.IsActive =
+                    refMrkr8PE.IsActive = refMrkr9PE.IsActive = refMrkr10PE.IsActive = refMrkr11PE.IsActive = refMrkr12PE.IsActive = false;
                 menuItem.IsActive = true;
                 this.ActiveMarker = MarkerCollection.ActiveMarker;
                 // Only an item that is on is handed to HandleNumericClick, so an active marker

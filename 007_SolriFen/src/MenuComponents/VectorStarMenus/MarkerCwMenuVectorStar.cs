@@ -532,6 +532,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 else
                     mrkr = GetDeltaRefWorkingMrkr(num);
 
+                mrkr1PE.IsActive = mrkr2PE.IsActive = mrkr3PE.IsActive = mrkr4PE.IsActive = mrkrRefPE.IsActive =
+                    refMrkr1PE.IsActive = refMrkr2PE.IsActive = refMrkr3PE.IsActive = refMrkr4PE.IsActive = false;
                 mrkr.IsActive = true;
 
                 ActiveMarker = MarkerCollection.ActiveMarker;

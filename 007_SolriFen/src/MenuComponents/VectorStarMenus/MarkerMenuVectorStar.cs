@@ -668,6 +668,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 {
                     workingMrkr = GetDeltaRefWorkingMrkr(num);
                 }
+                mrkr1PE.IsActive = mrkr2PE.IsActive = mrkr3PE.IsActive = mrkr4PE.IsActive = mrkrRefPE.IsActive =
+                    refMrkr1PE.IsActive = refMrkr2PE.IsActive = refMrkr3PE.IsActive = refMrkr4PE.IsActive = false;
                 workingMrkr.IsActive = true;
                 ActiveMarker = MarkerCollection.ActiveMarker;
                 if (workingMrkr.IsOn)
