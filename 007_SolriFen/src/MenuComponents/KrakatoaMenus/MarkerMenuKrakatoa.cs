@@ -511,6 +511,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         protected override void SubscribeEvents(bool subscribe)
         {
             base.SubscribeEvents(subscribe);
+            UnsubscribeIfNeeded();
             MarkerCollection = ActiveTrace.MarkerCollection;
             markerType = MarkerCollection.MarkerType;
             // Keep this special case for Marker CW
