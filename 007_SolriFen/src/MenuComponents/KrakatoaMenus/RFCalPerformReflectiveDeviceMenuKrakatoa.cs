@@ -149,13 +149,14 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         /// <summary>
         /// Maps the calibration type to the dialog of the matching full-port menu type. Calibration
-        /// types other than the five listed return an empty string.
+        /// types other than the six listed return an empty string.
         /// </summary>
         private string GetCorrectDialogName()
         {
             string dialogName = "";
             switch (CalType)
             {
+                case MTEnum.CalType.ONEPORTNORMAL:
                 case MTEnum.CalType.ONEPORTSPARAM:
                     dialogName = GetCorrectDialogName(GUIEnum.CalPerformMenuType.FullOnePort);
                     break;
