@@ -200,6 +200,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         {
             // Queries the calibrator again rather than reading the event arguments.
             AllowThruUpdate = TrApp.RFCalibrator.AllowThruUpdate();
+            if (inTroubleshooting)
+                thruUpdateSub.Enabled = false;
         }
 
         private void RFCalibrator_CalStatusEvent(object sender, AC_MiddleTierPublic.ThreeParamEventArgs<bool> e)

@@ -145,6 +145,8 @@ namespace SolriFen.MenuComponents.Menus
         {
            // The event arguments are ignored and the calibrator is asked again.
            AllowThruUpdate = TrApp.RFCalibrator.AllowThruUpdate();
+           if (inTroubleshooting)
+               thruUpdateSub.Enabled = false;
         }
 
         private void RFCalibrator_CalStatusEvent(object sender, AC_MiddleTierPublic.ThreeParamEventArgs<bool> e)

@@ -169,6 +169,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             // The event arguments are not used; the permission is queried again from the
             // calibrator.
             AllowThruUpdate = TrApp.RFCalibrator.AllowThruUpdate();
+            if (inTroubleshooting)
+                thruUpdateSub.Enabled = false;
         }
 
         private void RFCalibrator_CalStatusEvent(object sender,
