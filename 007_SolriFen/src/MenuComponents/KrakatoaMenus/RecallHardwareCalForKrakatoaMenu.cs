@@ -77,6 +77,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         // Showing the message box
         private void ShowUnsuccesfullRecall(String infoStr)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<String>(ShowUnsuccesfullRecall), infoStr);
+                return;
+            }
             MessageBox.Show(this, infoStr, "Recalled Unsuccessful!", MessageBoxButtons.OK, MessageBoxIcon.Stop);
         }
 
@@ -223,7 +228,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             }
             catch (VNAException.VNASystemException ex)
             {
-                MessageBox.Show(this, ex.Message);
+                MessageBox.Show(ex.Message);
             }
             catch (Exception ex)
             {
