@@ -20,7 +20,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         private MTEnum.PortNumberEnum drivingPort;
         /// <summary>
         /// Setting the property also moves the toggle and the port radio items. Writing the backing
-        /// field directly, as the driving-port event handler does, skips that.
+        /// field directly skips that.
         /// </summary>
         private MTEnum.PortNumberEnum DrivingPort
         {
@@ -346,8 +346,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         protected override void SubscribeEvents(bool subscribe)
         {
             base.SubscribeEvents(subscribe);
-            // usrDefine is re-read from the active trace on every call. The unsubscribe in this
-            // same call therefore acts on the response read here.
+            // Handlers are removed from the response they were attached to before usrDefine is
+            // re-read from the active trace, which happens on every call.
+            UnsubscribeIfNeeded();
             usrDefine = ActiveTrace.Response;
 
             if (subscribe)
@@ -382,8 +383,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         }
 
         /// <summary>
-        /// Only the toggle is updated here, not the radio items. Every port other than Port1,
-        /// including Port3 and Port4, shows as Selection2.
+        /// The toggle and the radio items are updated here. On the toggle, every port other than
+        /// Port1, including Port3 and Port4, shows as Selection2.
         /// </summary>
         private void usrDefine_ResponseDrivingPortEvent(object sender, System.EventArgs e)
         {
@@ -394,7 +395,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
             if (drivingPort != oneParamEventArg.Arg1)
             {
-                drivingPort = oneParamEventArg.Arg1;
+                DrivingPort = oneParamEventArg.Arg1;
                 if (drivingPort == MTEnum.PortNumberEnum.Port1)
                     drivingPortTO.ToggleValue = GUIEnum.ToggleSel.Selection1;
                 else
