@@ -40,6 +40,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         private System.ComponentModel.IContainer components = null;
 
+        // The ripple limit controller that the per-trace handlers are attached to.
+        private IRippleLimitController subscribedLimitController;
+
         public RippleLimitMenuKrakatoa()
         {
             InitializeComponent();
@@ -81,13 +84,14 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             {
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent += new EventHandler(TraceCollection_ActiveTraceChangeEvent);
                 // Attaches to the controller of the trace active now. A later active-trace change
-                // does not move this subscription.
-                RippleLimitController.LimitTestStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                // moves this subscription to the new trace's controller.
+                subscribedLimitController = RippleLimitController;
+                subscribedLimitController.LimitTestStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
                 SystemControl.SystemLimitController.ShowFailSignStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(SystemLimitController_ShowFailSignStateChanged);
                 SystemControl.SystemLimitController.LimitBeepStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(SystemLimitController_LimitBeepStateChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputOnOffChanged += new EventHandler<TwoParamEventArgs<bool, object>>(RearPanelOutput_RearPanelOutputOnOffChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputPolarityChanged += new EventHandler<TwoParamEventArgs<OutputPolarityEnum, object>>(RearPanelOutput_RearPanelOutputPolarityChanged);
-                RippleLimitController.LimitLineIsShowingChanged +=new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController.LimitLineIsShowingChanged +=new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
                 // Runs after the handlers are attached, so a state change between the two steps
                 // still reaches the toggles.
                 updateLocalVariables();
@@ -97,12 +101,15 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 // A new delegate removes the earlier one because delegates compare equal by target
                 // and method.
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent -= new EventHandler(TraceCollection_ActiveTraceChangeEvent);
-                RippleLimitController.LimitTestStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                if (subscribedLimitController != null)
+                    subscribedLimitController.LimitTestStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
                 SystemControl.SystemLimitController.ShowFailSignStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(SystemLimitController_ShowFailSignStateChanged);
                 SystemControl.SystemLimitController.LimitBeepStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(SystemLimitController_LimitBeepStateChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputOnOffChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(RearPanelOutput_RearPanelOutputOnOffChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputPolarityChanged -= new EventHandler<TwoParamEventArgs<OutputPolarityEnum, object>>(RearPanelOutput_RearPanelOutputPolarityChanged);
-                RippleLimitController.LimitLineIsShowingChanged -= new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                if (subscribedLimitController != null)
+                    subscribedLimitController.LimitLineIsShowingChanged -= new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController = null;
             }
         }
 
@@ -142,6 +149,15 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         private void TraceCollection_ActiveTraceChangeEvent(object sender, EventArgs e)
         {
+            IRippleLimitController active = RippleLimitController;
+            if (subscribedLimitController != null && active != subscribedLimitController)
+            {
+                subscribedLimitController.LimitTestStateChanged -= new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                subscribedLimitController.LimitLineIsShowingChanged -= new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController = active;
+                subscribedLimitController.LimitTestStateChanged += new EventHandler<TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                subscribedLimitController.LimitLineIsShowingChanged += new EventHandler<OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+            }
             updateLimitLineOnOff();
             updateLimitTestOnOff();
         }
