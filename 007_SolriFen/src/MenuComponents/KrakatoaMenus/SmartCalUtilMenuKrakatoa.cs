@@ -447,6 +447,15 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
           }
         }
 
+        private void CloseProgressBar(IAsyncResult result)
+        {
+            // Waits until the progress thread has created the dialog's window, or has ended without one.
+            while ((progressDlg == null || !progressDlg.IsHandleCreated) && !result.IsCompleted)
+                System.Threading.Thread.Sleep(10);
+            if (progressDlg != null)
+                progressDlg.CloseForm();
+        }
+
         private void loadFileFunc_Click(object sender, EventArgs e)
         {
          if (!System.IO.Directory.Exists(DataPath))
@@ -470,11 +479,15 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 // The front panel stays disabled while the file is parsed and sent to the module.
                 SystemControl.DisableFrontPanel(true);
                 ShowProgressDelegateHandler pgbarDel = new ShowProgressDelegateHandler(ShowProgressBar);                
+                progressDlg = null;
                 IAsyncResult result = pgbarDel.BeginInvoke(null, null);
                 // The file is parsed locally first. Only a file that parses is uploaded to the
                 // module.
                 if (!SystemControl.Characterization.LoadCharacterizationFile(openFileDialog1.FileName))
                 {
+                    CloseProgressBar(result);
+                    SystemControl.DisableFrontPanel(false);
+                    sCal.AutobotCloseConnections();
                     MessageBox.Show(this, "Fail to read. You may have a corrupted file.", "Read Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
@@ -483,7 +496,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                     if (uploadSuccess)
                         uploadSuccess = sCal.UploadCharFile(openFileDialog1.FileName) ;
                     
-                    progressDlg.CloseForm();
+                    CloseProgressBar(result);
 
                     SystemControl.DisableFrontPanel(false);
                     // The module connection opened above is closed here once the upload has
