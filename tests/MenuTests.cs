@@ -276,5 +276,34 @@ namespace VnaTests
                 }
             }
         }
+
+        /// <summary>
+        /// Display > Trace Format > Smith (R+jX) on a trace shown in Log Mag: picking a readout
+        /// writes that Smith format to the trace.
+        /// </summary>
+        [Fact]
+        public void SmithReadoutPickedOnALogMagTraceSetsItsSmithFormat()
+        {
+            ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
+            MTEnum.GraphTypeEnum before = trace.GraphType;
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                trace.GraphType = MTEnum.GraphTypeEnum.LogMag;
+                try
+                {
+                    Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu("SmithImpedMenu"));
+                    IMenu smith = menus.MenuCollection["SmithImpedMenu"];
+                    Click(smith, Items(smith).First(i => i.Name == "smithRealImagSel"));
+                    Assert.Equal(MTEnum.GraphTypeEnum.SmithRealImag, trace.GraphType);
+                }
+                finally
+                {
+                    menus.ChangeActiveMenu("MainMenu");
+                    trace.GraphType = before;
+                }
+            }
+        }
     }
 }

@@ -39,8 +39,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         private System.Windows.Forms.ToolStripSeparator InductCapacitMrkTOSeparator;
 
         /// <summary>
-        /// This tracks the last readout seen on the trace. HandleSubClick compares against it to
-        /// decide whether the trace needs writing.
+        /// This tracks the last readout seen on the trace and drives the highlighted radio item.
         /// </summary>
         private GUIEnum.SmithType smithType = GUIEnum.SmithType.Impedance;
 
@@ -186,7 +185,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             {
                 try
                 {
-                    AC_MiddleTierPublic.MTEnum.GraphTypeEnum curType = ConvertSmithToGraph(this.smithType);
+                    AC_MiddleTierPublic.MTEnum.GraphTypeEnum curType = this.ActiveTrace.GraphType;
                     // Only the four readout radio items are matched by their designer Name; any
                     // other name leaves curType equal to the current mode, so nothing is written
                     // to the trace below.
@@ -207,9 +206,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                         default:
                             break;
                     }
-                    // The trace is written only when the choice differs from the current mode.
+                    // The trace is written only when the choice differs from the trace's graph type.
                     // Picking the already selected readout just commits and closes the menu.
-                    if (curType != ConvertSmithToGraph(this.smithType))
+                    if (curType != this.ActiveTrace.GraphType)
                     {
                         this.ActiveTrace.GraphType = curType;
                     }

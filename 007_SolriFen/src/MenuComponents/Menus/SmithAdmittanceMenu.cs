@@ -242,15 +242,12 @@ namespace SolriFen.MenuComponents.Menus
             {
                 try
                 {
-                    // smithType is not changed in this method. It only changes when the trace
-                    // raises GraphTypeEvent and the GraphType setter calls CheckForSmith. Until
-                    // that event arrives, the comparison below is made against the old type.
                     MTEnum.GraphTypeEnum smithGraph;
 
-                    // Since we only set a new GraphType value if the smithType
-                    // value has changed, we first need to determine a known state
-                    // for the current smithType
-                    smithGraph = ConvertSmithToGraph(smithType);
+                    // Since we only set a new GraphType value if the graph type
+                    // has changed, we first need to determine a known state
+                    // for the trace's current graph type
+                    smithGraph = ActiveTrace.GraphType;
 
                     // The names matched here must equal the designer's Name strings for the four
                     // radio items. A name that matches none leaves smithGraph equal to the current
@@ -277,7 +274,7 @@ namespace SolriFen.MenuComponents.Menus
 
                     // do a 'compare' between the two graphs, to ensure that the graph doesn't get auto-redrawn
                     // when it's already there
-                    if (smithGraph != ConvertSmithToGraph(smithType))
+                    if (smithGraph != ActiveTrace.GraphType)
                     {
                         // If the graphs just changed, we need to set the new
                         // graph on the base control

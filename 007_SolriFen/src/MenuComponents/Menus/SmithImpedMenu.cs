@@ -170,7 +170,7 @@ namespace SolriFen.MenuComponents.Menus
                 {
                     // This starts from the current selection, so an item name not listed below
                     // leaves the graph type as it is and nothing is written to the trace.
-                    MTEnum.GraphTypeEnum graph = ConvertSmithToGraph(smithType);
+                    MTEnum.GraphTypeEnum graph = this.ActiveTrace.GraphType;
 
                     string itemName = item.Name;
                     // These strings must match the Name values set in InitializeComponent. A
@@ -193,7 +193,7 @@ namespace SolriFen.MenuComponents.Menus
 
                     // The trace is written only on a real change, so picking the already-selected
                     // readout sends nothing to the trace.
-                    if (graph != ConvertSmithToGraph(smithType))
+                    if (graph != this.ActiveTrace.GraphType)
                         this.ActiveTrace.GraphType = graph;
                 }
                 catch (Exception e)

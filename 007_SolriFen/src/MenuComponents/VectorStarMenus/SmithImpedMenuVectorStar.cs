@@ -154,7 +154,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 {
                     // Starts from the current readout, so a radio item whose name matches no case
                     // leaves graph equal to it and nothing is written.
-                    MTEnum.GraphTypeEnum graph = ConvertSmithToGraph(smithType);
+                    MTEnum.GraphTypeEnum graph = ActiveTrace.GraphType;
 
                     switch (item.Name)
                     {
@@ -172,9 +172,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                             break;
                     }
                     // Write to the trace only when the selection differs from the current readout,
-                    // so re-picking the active item leaves the trace untouched. smithType is kept
-                    // current by CheckForSmith.
-                    if (graph != ConvertSmithToGraph(smithType)) ActiveTrace.GraphType = graph;
+                    // so re-picking the active item leaves the trace untouched.
+                    if (graph != ActiveTrace.GraphType) ActiveTrace.GraphType = graph;
                 }
                 catch (Exception ce)
                 {
