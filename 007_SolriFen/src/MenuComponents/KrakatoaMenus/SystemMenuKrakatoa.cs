@@ -46,6 +46,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// through CloseForm.
         /// </summary>
         private MarqueProgress progressDlg = null;
+        private System.Threading.ManualResetEvent progressShown = new System.Threading.ManualResetEvent(false);
 
         internal delegate void ShowProgressDelegateHandler();
         internal delegate void HandleRecallDelegateHandler();
@@ -250,6 +251,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
             if (subscribe)
             {
+                SystemControl.Diagnostics.UpgradeFpgaEvent -= new EventHandler(upgradeFpgaSel_Click);
+                SystemControl.Diagnostics.UpgradeFpgaEvent += new EventHandler(upgradeFpgaSel_Click);
 
                 SystemControl.Diagnostics.TroubleShooting.InTroubleShootingModeChange += new
                EventHandler<OneParamEventArg<bool>>(TroubleShooting_InTroubleShootingModeChange);
@@ -389,12 +392,14 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 }
 
                 progressDlg = new MarqueProgress(recallMsg, titleStr);
+                progressDlg.Shown += delegate { progressShown.Set(); };
 
                 // ShowDialog blocks the thread that runs it until HandleRecall calls CloseForm.
                 progressDlg.ShowDialog();
             }
             catch (Exception excep)
             {
+                progressShown.Set();
                 WriteErrorToEventLog("Exception caught in SystemUtility() of " +
                     "upgrading firmware.", excep);
             }
@@ -428,7 +433,10 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                     // BeginInvoke runs ShowProgressBar on a thread-pool thread. Its modal progress
                     // dialog stays up there while this thread blocks in UpdateFirmware, and
                     // CloseForm below ends it.
+                    progressDlg = null;
+                    progressShown.Reset();
                     IAsyncResult r = Recall3.BeginInvoke(null, null);
+                    progressShown.WaitOne();
 
                     if (firmwareType == MTEnum.FirmwareType.Firmware)
                     {
@@ -484,6 +492,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                             }
                             else
                             {
+                                progressDlg.CloseForm();
                                 ShowUnsuccesfullFirmwareUpgrade("Updating FPGA Unsuccessful.");
                                 return;
                             }
@@ -526,9 +535,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 }
                 catch (VNAException.VNASystemException e)
                 {
+                    if (progressDlg != null && progressDlg.Visible) progressDlg.CloseForm();
+                    // The message is shown here only.
                     MessageBox.Show(this, e.Message);
-                    // The message is shown here and the exception then goes on to the caller.
-                    throw e;
                 }
                 catch (Exception excep)
                 {
@@ -830,7 +839,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                         if (this.InvokeRequired)
                         {
                             HandleRecallDelegateHandler handler = new HandleRecallDelegateHandler(this.HandleRecall);
-                            IAsyncResult HandleRecallInvoked = handler.BeginInvoke(null, null);
+                            IAsyncResult HandleRecallInvoked = this.BeginInvoke(handler);
                         }
                         else HandleRecall();
 
