@@ -277,6 +277,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 // Subscribes before the refresh below, so a change raised in between still reaches
                 // the handler.
                 ActiveTrace.TraceMath.DataMemOperationTypeEvent += new EventHandler(TraceMath_DataMemOperationTypeEvent);
+                ActiveTrace.IntraTrace.IntraTraceOperationTypeChangedEvent += IntraTrace_IntraTraceOperationTypeChangedEvent;
+                ActiveTrace.IntraTrace.Operand1ChangedEvent += IntraTrace_Operand1ChangedEvent;
+                ActiveTrace.IntraTrace.Operand2ChangedEvent += IntraTrace_Operand2ChangedEvent;
                 // Pulls the current state once on subscribe, because the handler only reports
                 // later changes.
                 updateLocalVariables();
@@ -286,6 +289,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 // A new delegate for the same method on this instance compares equal, so this
                 // removes the one added above.
                 ActiveTrace.TraceMath.DataMemOperationTypeEvent -= new EventHandler(TraceMath_DataMemOperationTypeEvent);
+                ActiveTrace.IntraTrace.IntraTraceOperationTypeChangedEvent -= IntraTrace_IntraTraceOperationTypeChangedEvent;
+                ActiveTrace.IntraTrace.Operand1ChangedEvent -= IntraTrace_Operand1ChangedEvent;
+                ActiveTrace.IntraTrace.Operand2ChangedEvent -= IntraTrace_Operand2ChangedEvent;
             }
         }
 
