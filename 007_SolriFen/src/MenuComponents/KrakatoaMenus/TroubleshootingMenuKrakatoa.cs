@@ -234,7 +234,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                         // updateLocalVariables or the change event.
                         CurrentApp.GainRanging.AutoGainRangingEnabled = true;
                         AutoGainRangingK.RadioSelected = true;
-                        CurrentApp.GainRanging.GainRangingMode = MTEnum.GainRangingModeEnum.GainRangingModeEnum_Normal;
+                        CurrentApp.GainRanging.GainRangingMode = MTEnum.GainRangingModeEnum.GainRangingModeEnum_Auto;
 
                         A1PE.Enabled = false;
                         A2PE.Enabled = false;
