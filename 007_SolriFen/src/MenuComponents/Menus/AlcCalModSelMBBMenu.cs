@@ -77,9 +77,9 @@ namespace SolriFen.MenuComponents.Menus
                     }
                 case MTEnum.ModularBBModule.ModularBBExtreme:
                     {
-                        // ModuleString keeps whatever value it had before, because no Standard
-                        // label is assigned in this case.
+                        // ModuleString carries the Standard label in this case.
                         this.StdFunc.RadioSelected = true;
+                        ModuleString = "Standard";
                         break;
                     }
                 // Any module type without its own case shows as 125 GHz Capable.
