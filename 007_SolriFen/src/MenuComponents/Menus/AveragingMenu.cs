@@ -41,7 +41,7 @@ namespace SolriFen.MenuComponents.Menus
                 {
                     case SweepTypeEnum.PhaseLockedLCA:
                     case SweepTypeEnum.InternalMixer:
-                        this.disableEnableAveragingBaseOnSweepType(true);
+                        this.disableEnableAveragingBaseOnSweepType(false);
                         break;
                     default:
                         this.disableEnableAveragingBaseOnSweepType(true);
