@@ -58,7 +58,9 @@ namespace SolriFen.MenuComponents.Menus
 			// Vesuvius and X-Trans only supports SC21, with S11, S12, S22 and mixed-mode responses not available.
 			if (IsVesuvius)
 			{
-				// Only S11 and S21 remain visible in this branch.
+				// Only S21 remains visible in this branch.
+				s11Sel.Visible = false;
+				s11SelSeparator.Visible = false;
 				balancedDifferentialSel.Visible = false;
 				balancedDifferentialSelSeparator.Visible = false;
 				s22Sel.Visible = false;
