@@ -99,13 +99,14 @@ namespace SolriFen.MenuComponents.Menus
         #region private methods
         private void updateMenuItems()
         {
-            // The port handler is attached only while this field is still null.
+            // The port handler is attached each time the menu is shown, once only.
             // NetworkInterfaceMenu_Leave detaches it.
             if (null == m_iNetworkConfiguration)
             {
                 m_iNetworkConfiguration = SystemControl.NetworkSetup;
-                m_iNetworkConfiguration.TCPPortChangedEvent += new EventHandler<AC_MiddleTierPublic.OneParamEventArg<int>>(m_iNetworkConfiguration_TCPPortChangedEvent);
             }
+            m_iNetworkConfiguration.TCPPortChangedEvent -= new EventHandler<AC_MiddleTierPublic.OneParamEventArg<int>>(m_iNetworkConfiguration_TCPPortChangedEvent);
+            m_iNetworkConfiguration.TCPPortChangedEvent += new EventHandler<AC_MiddleTierPublic.OneParamEventArg<int>>(m_iNetworkConfiguration_TCPPortChangedEvent);
 
             // This method never writes TCPPortNumSel itself; the shown value arrives through
             // TCPPortChangedEvent.
