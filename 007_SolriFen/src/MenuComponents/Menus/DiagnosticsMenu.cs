@@ -106,6 +106,12 @@ namespace SolriFen.MenuComponents.Menus
         /// <param name="infoStr">String that contains the infomation about the firmware.</param>
         private void ShowUnsuccesfullFirmwareUpgrade(string infoStr)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<string>(this.ShowUnsuccesfullFirmwareUpgrade), infoStr);
+                return;
+            }
+
             MessageBox.Show(this, infoStr, "Firmware Update Unsuccessful!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
@@ -115,6 +121,12 @@ namespace SolriFen.MenuComponents.Menus
         /// <param name="infoStr">Firmware upgrade message string.</param>
         private void ShowSuccesfullFirmwareUpgrade(string infoStr)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<string>(this.ShowSuccesfullFirmwareUpgrade), infoStr);
+                return;
+            }
+
             MessageBox.Show(this, infoStr, "Firmware Update Completed.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
@@ -134,12 +146,29 @@ namespace SolriFen.MenuComponents.Menus
                 }
 
                 this.progressDlg = new MarqueProgress(this.recallMsg, title);
+                this.progressDlg.Shown += delegate { this.progressShown.Set(); };
                 this.progressDlg.ShowDialog();
             }
             catch (Exception ex)
             {
+                this.progressShown.Set();
                 this.WriteErrorToEventLog("Exception caught in SystemUtility() of upgrading firmware.", ex);
             }
+        }
+
+        /// <summary>
+        /// Waits until the progress dialog is shown and closes it on its own thread.
+        /// </summary>
+        private void CloseProgressDialog()
+        {
+            this.progressShown.WaitOne();
+            MarqueProgress dlg = this.progressDlg;
+            if (dlg != null && dlg.IsHandleCreated)
+            {
+                dlg.BeginInvoke((MethodInvoker)delegate { dlg.CloseForm(); });
+            }
+
+            this.progressDlg = null;
         }
 
         /// <summary>
@@ -169,6 +198,8 @@ namespace SolriFen.MenuComponents.Menus
                 // BeginInvoke runs ShowProgressBar on a thread-pool thread, because ShowDialog
                 // blocks until the dialog closes. This thread goes on with the update and later
                 // closes that dialog itself.
+                this.progressDlg = null;
+                this.progressShown.Reset();
                 IAsyncResult r = showDelegate.BeginInvoke(null, null);
                 if (this.firmwareType == MTEnum.FirmwareType.NiosLoader)
                 {
@@ -187,7 +218,7 @@ namespace SolriFen.MenuComponents.Menus
 
                 // The progress dialog is closed before the outcome box is shown, on both the
                 // success and the failure path.
-                this.progressDlg.CloseForm();
+                this.CloseProgressDialog();
                 // Only Abort counts as failure. Any other status from GetLastUpdateFirmwareStatus,
                 // including Waiting, is reported as success.
                 if (status == MTEnum.UpdateFirmwareStatus.Abort)
@@ -217,17 +248,23 @@ namespace SolriFen.MenuComponents.Menus
             {
                 // A system exception is shown to the user and then rethrown. Any other exception
                 // is only written to the event log.
-                MessageBox.Show(this, systemException.Message);
+                this.CloseProgressDialog();
+                if (this.InvokeRequired)
+                {
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show(this, systemException.Message); });
+                }
+                else
+                {
+                    MessageBox.Show(this, systemException.Message);
+                }
+
                 throw systemException;
             }
             catch (Exception ex)
             {
                 // If the update throws while the progress dialog is still open, close it so the
                 // modal marquee does not stay on screen.
-                if (this.progressDlg.Visible)
-                {
-                    this.progressDlg.CloseForm();
-                }
+                this.CloseProgressDialog();
 
                 this.WriteErrorToEventLog("Error in HandleRecall of upgrading firmware.", ex);
             }
@@ -236,6 +273,7 @@ namespace SolriFen.MenuComponents.Menus
                 // SendCommit is set again here so that it also happens when the update throws
                 // before the earlier assignment.
                 this.SendCommit = true;
+                this.updateRunning = false;
             }
         }
 
@@ -410,6 +448,11 @@ namespace SolriFen.MenuComponents.Menus
         {
             try
             {
+                if (this.updateRunning)
+                {
+                    return;
+                }
+
                 // firmwareType is set first because DisplayWarningMessage, HandleRecall and
                 // ShowProgressBar all branch on it.
                 this.firmwareType = MTEnum.FirmwareType.NiosLoader;
@@ -427,6 +470,7 @@ namespace SolriFen.MenuComponents.Menus
                         HandleRecallDelegateHandler handleRecallDelegate = new HandleRecallDelegateHandler(this.HandleRecall);
                         // The update runs off the UI thread, so this click returns at once.
                         // HandleRecall reports success or failure with its own message boxes.
+                        this.updateRunning = true;
                         IAsyncResult r = handleRecallDelegate.BeginInvoke(null, null);
                     }
                 }
@@ -464,6 +508,11 @@ namespace SolriFen.MenuComponents.Menus
         {
             try
             {
+                if (this.updateRunning)
+                {
+                    return;
+                }
+
                 // NiosUser selects the FPGA branch in DisplayWarningMessage, HandleRecall and
                 // ShowProgressBar.
                 this.firmwareType = MTEnum.FirmwareType.NiosUser;
@@ -484,6 +533,7 @@ namespace SolriFen.MenuComponents.Menus
                     if (retVal)
                     {
                         HandleRecallDelegateHandler handleRecallDelegate = new HandleRecallDelegateHandler(this.HandleRecall);
+                        this.updateRunning = true;
                         IAsyncResult r = handleRecallDelegate.BeginInvoke(null, null);
                     }
                 }
@@ -609,6 +659,16 @@ namespace SolriFen.MenuComponents.Menus
         /// displays progress bar for update
         /// </summary>
         private MarqueProgress progressDlg = null;
+
+        /// <summary>
+        /// signalled once the progress dialog is shown, or could not be shown
+        /// </summary>
+        private System.Threading.ManualResetEvent progressShown = new System.Threading.ManualResetEvent(false);
+
+        /// <summary>
+        /// true while an update is in progress
+        /// </summary>
+        private volatile bool updateRunning = false;
 
         /// <summary>
         /// sweep delay type value

@@ -24,6 +24,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         string fpgaFile = "";
         string optionFile = "";
         MarqueProgress progressDlg = null;
+        // signalled once the progress dialog is shown, or could not be shown
+        System.Threading.ManualResetEvent progressShown = new System.Threading.ManualResetEvent(false);
+        // true while an update is in progress
+        volatile bool updateRunning = false;
 
         private OpenFileDialog recallDialog;
         private SubRMenuItem troubleshootingSub;
@@ -304,11 +308,21 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
         private void ShowUnsuccesfullFirmwareUpgrade(string infoStr)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<string>(ShowUnsuccesfullFirmwareUpgrade), infoStr);
+                return;
+            }
             MessageBox.Show(this, infoStr, "Firmware Update Unsuccessful!", MessageBoxButtons.OK,MessageBoxIcon.Hand);
         }
 
         private void ShowSuccesfullFirmwareUpgrade(string infoStr)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<string>(ShowSuccesfullFirmwareUpgrade), infoStr);
+                return;
+            }
             MessageBox.Show(this, infoStr, "Firmware Update Completed.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
@@ -324,12 +338,28 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                     label = "Updating FPGA";
                 }
                 progressDlg = new MarqueProgress(recallMsg, label);
+                progressDlg.Shown += delegate { progressShown.Set(); };
                 progressDlg.ShowDialog();
             }
             catch (Exception ex)
             {
+                progressShown.Set();
                 WriteErrorToEventLog("Exception caught in SystemUtility() of upgrading firmware.", ex);
             }
+        }
+
+        /// <summary>
+        /// Waits until the progress dialog is shown and closes it on its own thread.
+        /// </summary>
+        private void CloseProgressDialog()
+        {
+            progressShown.WaitOne();
+            MarqueProgress dlg = progressDlg;
+            if (dlg != null && dlg.IsHandleCreated)
+            {
+                dlg.BeginInvoke((MethodInvoker)delegate { dlg.CloseForm(); });
+            }
+            progressDlg = null;
         }
 
         /// <summary>
@@ -357,6 +387,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 // The progress dialog is shown on its own thread-pool thread, so its modal
                 // ShowDialog loop does not hold up the update call below. It is closed through
                 // progressDlg once the status has been read.
+                progressDlg = null;
+                progressShown.Reset();
                 System.IAsyncResult result = showProgDel.BeginInvoke(null, null);
 
                 if (firmwareType == MTEnum.FirmwareType.NIOS)
@@ -373,7 +405,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 SendCommit = true;
                 status = SystemControl.GetLastUpdateFirmwareStatus();
 
-                progressDlg.CloseForm();
+                CloseProgressDialog();
 
                 // Only the Failed status counts as failure; any other status, including the
                 // initial 0, is reported as success.
@@ -404,18 +436,27 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             {
                 // System exceptions are shown to the user and then rethrown, unlike other
                 // exceptions, which are only logged after the progress dialog is closed.
-                MessageBox.Show(this, ex.Message);
+                CloseProgressDialog();
+                if (InvokeRequired)
+                {
+                    Invoke((MethodInvoker)delegate { MessageBox.Show(this, ex.Message); });
+                }
+                else
+                {
+                    MessageBox.Show(this, ex.Message);
+                }
                 throw ex;
             }
             catch (Exception ex)
             {
-                if (progressDlg.Visible) progressDlg.CloseForm();
+                CloseProgressDialog();
 
                 WriteErrorToEventLog("Error in HandleRecall of upgrading firmware.", ex);
             }
             finally
             {
                 SendCommit = true;
+                updateRunning = false;
             }
         }
 
@@ -563,6 +604,11 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         {
             try
             {
+                if (updateRunning)
+                {
+                    return;
+                }
+
                 // firmwareType must be set first, because DisplayWarningMessage and HandleRecall
                 // both choose their text and update call from it.
                 firmwareType = MTEnum.FirmwareType.NIOS;
@@ -578,6 +624,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                     if (success)
                     {
                       HandleRecallDelegateHandler recDel = new HandleRecallDelegateHandler(this.HandleRecall);
+                      updateRunning = true;
                       System.IAsyncResult result1 = recDel.BeginInvoke(null, null);
                     }
                 }
@@ -607,6 +654,11 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         {
             try
             {
+                if (updateRunning)
+                {
+                    return;
+                }
+
                 // Set before the warning, because the warning text, the progress label and the
                 // UpdateFirmware overload all depend on it.
                 firmwareType = MTEnum.FirmwareType.FPGA;
@@ -625,6 +677,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                     if (success)
                     {
                         HandleRecallDelegateHandler recDel = new HandleRecallDelegateHandler(this.HandleRecall);
+                        updateRunning = true;
                         System.IAsyncResult result1 = recDel.BeginInvoke(null, null);
                     }
                 }
