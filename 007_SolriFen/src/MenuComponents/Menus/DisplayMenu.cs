@@ -213,7 +213,7 @@ namespace SolriFen.MenuComponents.Menus
             displayAreaSetupSub.ParamLabel = "Display Area" + Environment.NewLine + "Setup";
 
             // Conversion, inter-trace math and the impedance group start hidden. Gain compression
-            // also starts hidden until a sweep type change event arrives.
+            // also starts hidden until the menu subscribes or a sweep type change event arrives.
             intraTraceOpSub.Visible         = false;
             intraTraceOpSubSeparator.Visible = false;
             conversionSub.Visible           = false;
@@ -261,6 +261,7 @@ namespace SolriFen.MenuComponents.Menus
                 timeDomainSub.Visible = false;
                 timeDomainSubSeparator.Visible = false;
             }
+            updateGainCompressionEn();
             base.updateLocalVariables();
         }
 
@@ -350,8 +351,8 @@ namespace SolriFen.MenuComponents.Menus
          #region EventHandlers 
         void TransmisionReflection_SweepTypeChangeEvent(object sender, ThreeParamEventArgs<SweepTypeEnum> e)
         {
-            // This is the only shown path that updates gain compression visibility after
-            // construction. updateLocalVariables does not call it.
+            // This path and updateLocalVariables update gain compression visibility after
+            // construction.
             updateGainCompressionEn();
         }
 
