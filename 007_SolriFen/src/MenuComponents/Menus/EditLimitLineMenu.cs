@@ -171,15 +171,16 @@ namespace SolriFen.MenuComponents.Menus
                                 saveFileDialog1.FilterIndex = 1;
                                 saveFileDialog1.OverwritePrompt = true;
                                 // Any result other than Cancel saves. Exceptions in this case are
-                                // swallowed by the empty catch, so they never reach the message
-                                // boxes below.
+                                // shown to the user by the catch below, so they never reach the
+                                // message boxes further down.
                                 if (saveFileDialog1.ShowDialog() != DialogResult.Cancel)
                                 {   
                                     LimitController.SaveLimit(saveFileDialog1.FileName);
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception saveEx)
                             {
+                                MessageBox.Show(this, saveEx.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             }
                             finally
                             {
