@@ -198,8 +198,8 @@ namespace SolriFen.MenuComponents.Menus
                         this.LimitController.ClearAll();
                         break;
                     case "saveLimitFunc":
-                        // Every exception from the save path is caught here, so the outer message
-                        // boxes never show for a save. The finally still closes the keyboard.
+                        // Every exception from the save path is caught here and shown in a message
+                        // box. The finally still closes the keyboard.
                         try
                         {
                             DisplayOnScreenKeyboard();
@@ -216,7 +216,12 @@ namespace SolriFen.MenuComponents.Menus
                                 this.LimitController.SaveLimit(this.saveFileDialog1.FileName);
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(this, ex.Message, "",
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Error);
+                        }
                         finally
                         {
                             CloseOnScreenKeyboard();
