@@ -56,22 +56,22 @@ namespace SolriFen.MenuComponents.Menus
                     oneMegaHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.K200:
-                    twoHundredKiloHertzSel.RadioSelected = true;
+                    if (twoHundredKiloHertzSel != null) twoHundredKiloHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.H200:
-                    twoHundredHertzSel.RadioSelected = true;
+                    if (twoHundredHertzSel != null) twoHundredHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.K20:
-                    twentyKiloHertzSel.RadioSelected = true;
+                    if (twentyKiloHertzSel != null) twentyKiloHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.H20:
-                    twentyHertzSel.RadioSelected = true;
+                    if (twentyHertzSel != null) twentyHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.K2:
-                    twoKiloHertzSel.RadioSelected = true;
+                    if (twoKiloHertzSel != null) twoKiloHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.H2:
-                    twoHertzSel.RadioSelected = true;
+                    if (twoHertzSel != null) twoHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.H300:
                     threeHundredHertzSel.RadioSelected = true;
@@ -92,40 +92,40 @@ namespace SolriFen.MenuComponents.Menus
                     threeKiloHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.H500:
-                    fiveHundredHertzSel.RadioSelected = true;
+                    if (fiveHundredHertzSel != null) fiveHundredHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.K500:
-                    fiveHundredKiloHertzSel.RadioSelected = true;
+                    if (fiveHundredKiloHertzSel != null) fiveHundredKiloHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.H50:
-                    fiftyHertzSel.RadioSelected = true;
+                    if (fiftyHertzSel != null) fiftyHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.K50:
-                    fiftyKiloHertzSel.RadioSelected = true;
+                    if (fiftyKiloHertzSel != null) fiftyKiloHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.H5:
-                    fiveHertzSel.RadioSelected = true;
+                    if (fiveHertzSel != null) fiveHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.K5:
-                    fiveKiloHertzSel.RadioSelected = true;
+                    if (fiveKiloHertzSel != null) fiveKiloHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.H700:
-                    sevenHundredHertzSel.RadioSelected = true;
+                    if (sevenHundredHertzSel != null) sevenHundredHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.K700:
-                    sevenHundredKiloHertzSel.RadioSelected = true;
+                    if (sevenHundredKiloHertzSel != null) sevenHundredKiloHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.H70:
-                    seventyHertzSel.RadioSelected = true;
+                    if (seventyHertzSel != null) seventyHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.K70:
-                    seventyKiloHertzSel.RadioSelected = true;
+                    if (seventyKiloHertzSel != null) seventyKiloHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.H7:
-                    sevenHertzSel.RadioSelected = true;
+                    if (sevenHertzSel != null) sevenHertzSel.RadioSelected = true;
                     break;
                 case MTEnum.IFBWEnum.K7:
-                    sevenKiloHertzSel.RadioSelected = true;
+                    if (sevenKiloHertzSel != null) sevenKiloHertzSel.RadioSelected = true;
                     break;
             }// SWITCH
         }// SetIFBW
