@@ -134,6 +134,7 @@ namespace SolriFen.MenuComponents.Menus
                     currentModeImage.Image = SolriFen.Properties.Resources.SpectViewMenu;
                     break;
                 case IMDSweepModeEnum.sweptDelta:
+                    sel = "Swept Delta";
                     currentModeImage.Image = global::SolriFen.Properties.Resources.swept_delta_animation;
                     break;
                 case IMDSweepModeEnum.sweptPower:
@@ -157,8 +158,8 @@ namespace SolriFen.MenuComponents.Menus
         }
 
         /// <summary>
-        /// Visibility depends on each item's Tag matching the enum name of the sweep mode, compared
-        /// as text. Items with a null Tag, such as the tone powers, the toggles and the mode items,
+        /// Visibility depends on each item's Tag being a prefix of the enum name of the sweep mode,
+        /// compared as text ignoring case. Items with a null Tag, such as the tone powers, the toggles and the mode items,
         /// are never hidden here. A Tag that matches no enum name hides its item in every mode.
         /// </summary>
         private void updateVisibleButtons()
@@ -168,7 +169,7 @@ namespace SolriFen.MenuComponents.Menus
             {
                 if (item.Tag != null)
                 {
-                    if (item.Tag.ToString() != appMode)
+                    if (!appMode.StartsWith(item.Tag.ToString(), StringComparison.OrdinalIgnoreCase))
                         item.Visible = false;
                     else
                         item.Visible = true;
