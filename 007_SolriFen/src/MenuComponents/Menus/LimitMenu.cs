@@ -34,9 +34,13 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         new System.ComponentModel.IContainer components = null;
         /// <summary>
+        /// The controller that currently holds this menu's LimitController handlers.
+        /// </summary>
+        private AC_MiddleTierPublic.ILimitController subscribedLimitController;
+        /// <summary>
         /// Resolves through the active trace on every access, so two reads can reach different
-        /// controllers once the active trace changes. Subscribing and unsubscribing both go through
-        /// it.
+        /// controllers once the active trace changes. The controller holding the handlers is kept
+        /// in subscribedLimitController.
         /// </summary>
         public AC_MiddleTierPublic.ILimitController LimitController
         {
@@ -80,12 +84,13 @@ namespace SolriFen.MenuComponents.Menus
             {
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent += new EventHandler(TraceCollection_ActiveTraceChangeEvent);
                 // These LimitController handlers attach to the controller of whichever trace is
-                // active at this moment.
-                LimitController.LimitTestStateChanged += new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                // active at this moment, and move when the active trace changes.
+                subscribedLimitController = LimitController;
+                subscribedLimitController.LimitTestStateChanged += new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
                 SystemControl.SystemLimitController.ShowFailSignStateChanged += new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<bool, object>>(SystemLimitController_ShowFailSignStateChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputOnOffChanged += new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<bool, object>>(RearPanelOutput_RearPanelOutputOnOffChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputPolarityChanged += new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<AC_MiddleTierPublic.OutputPolarityEnum, object>>(RearPanelOutput_RearPanelOutputPolarityChanged);
-                LimitController.LimitLineIsShowingChanged += new EventHandler<AC_MiddleTierPublic.OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController.LimitLineIsShowingChanged += new EventHandler<AC_MiddleTierPublic.OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
                 // Refreshes only after the handlers are attached, so the toggles match instrument
                 // state when the menu appears.
                 updateLocalVariables();
@@ -95,11 +100,11 @@ namespace SolriFen.MenuComponents.Menus
                 // Each new delegate equals the one added earlier, because it has the same target
                 // and method. That is why removal works without keeping a reference.
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent -= new EventHandler(TraceCollection_ActiveTraceChangeEvent);
-                LimitController.LimitTestStateChanged -= new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                subscribedLimitController.LimitTestStateChanged -= new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
                 SystemControl.SystemLimitController.ShowFailSignStateChanged -= new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<bool, object>>(SystemLimitController_ShowFailSignStateChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputOnOffChanged -= new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<bool, object>>(RearPanelOutput_RearPanelOutputOnOffChanged);
                 SystemControl.SystemLimitController.RearPanelOutput.RearPanelOutputPolarityChanged -= new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<AC_MiddleTierPublic.OutputPolarityEnum, object>>(RearPanelOutput_RearPanelOutputPolarityChanged);
-                LimitController.LimitLineIsShowingChanged -= new EventHandler<AC_MiddleTierPublic.OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+                subscribedLimitController.LimitLineIsShowingChanged -= new EventHandler<AC_MiddleTierPublic.OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
             }
         }
 
@@ -135,6 +140,14 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         void TraceCollection_ActiveTraceChangeEvent(object sender, EventArgs e)
         {
+            if (subscribedLimitController != null)
+            {
+                subscribedLimitController.LimitTestStateChanged -= new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+                subscribedLimitController.LimitLineIsShowingChanged -= new EventHandler<AC_MiddleTierPublic.OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
+            }
+            subscribedLimitController = LimitController;
+            subscribedLimitController.LimitTestStateChanged += new EventHandler<AC_MiddleTierPublic.TwoParamEventArgs<bool, object>>(LimitController_LimitTestStateChanged);
+            subscribedLimitController.LimitLineIsShowingChanged += new EventHandler<AC_MiddleTierPublic.OneParamEventArg<bool>>(LimitController_LimitLineIsShowingChanged);
             updateLimitLineOnOff();
             updateLimitTestOnOff();
         }
