@@ -187,15 +187,10 @@ namespace SolriFen.MenuComponents.Menus
                     P4EffectivePower = CurrentApp.LinearFrequencySweep.PortPowerCollection[port].EffectivePower;
                     break;
                 case AC_MiddleTierPublic.MTEnum.PortNumberEnum.All_Ports:
-                    P1SrcPower = CurrentApp.LinearFrequencySweep.PortPowerCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1].SourcePower;
-                    P1EffectivePower = CurrentApp.LinearFrequencySweep.PortPowerCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1].EffectivePower;
-                    P2SrcPower = CurrentApp.LinearFrequencySweep.PortPowerCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2].SourcePower;
-                    P2EffectivePower = CurrentApp.LinearFrequencySweep.PortPowerCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2].EffectivePower;
-
-                    P3SrcPower = CurrentApp.LinearFrequencySweep.PortPowerCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2].SourcePower;
-                    P3EffectivePower = CurrentApp.LinearFrequencySweep.PortPowerCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2].EffectivePower;
-                    P4SrcPower = CurrentApp.LinearFrequencySweep.PortPowerCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2].SourcePower;
-                    P4EffectivePower = CurrentApp.LinearFrequencySweep.PortPowerCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2].EffectivePower;
+                    foreach (AC_MiddleTierPublic.IPortPower portPower in CurrentApp.LinearFrequencySweep.PortPowerCollection)
+                    {
+                        updatePortPower(portPower.PortNum);
+                    }
 
                     break;
             }
@@ -375,7 +370,7 @@ namespace SolriFen.MenuComponents.Menus
             try
             {
                 SolriFen.Events.NumericItemEvent numericValue = (SolriFen.Events.NumericItemEvent)(object)e;
-                CurrentApp.LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.Port2].SourcePower = (float)numericValue.NumericVal;
+                CurrentApp.LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.Port3].SourcePower = (float)numericValue.NumericVal;
             }
             catch(Exception ex)
             {
@@ -392,7 +387,7 @@ namespace SolriFen.MenuComponents.Menus
             try
             {
                 SolriFen.Events.NumericItemEvent numericValue = (SolriFen.Events.NumericItemEvent)(object)e;
-                CurrentApp.LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.Port2].SourcePower = (float)numericValue.NumericVal;
+                CurrentApp.LinearFrequencySweep.PortPowerCollection[MTEnum.PortNumberEnum.Port4].SourcePower = (float)numericValue.NumericVal;
             }
             catch(Exception ex)
             {
@@ -881,7 +876,7 @@ namespace SolriFen.MenuComponents.Menus
             port3PowerPE.Text = "Port 3 Power";
             port3PowerPE.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             port3PowerPE.TrailingString = "";
-            port3PowerPE.Click += new System.EventHandler(port3PowerPE_NumericValueChanged);
+            port3PowerPE.NumericValueChanged += new System.EventHandler(port3PowerPE_NumericValueChanged);
             // 
             // port3EffectivePowerLO
             // 
@@ -969,7 +964,7 @@ namespace SolriFen.MenuComponents.Menus
             port4PowerPE.Text = "Port 4 Power";
             port4PowerPE.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             port4PowerPE.TrailingString = "";
-            port4PowerPE.Click += new System.EventHandler(port4PowerPE_NumericValueChanged);
+            port4PowerPE.NumericValueChanged += new System.EventHandler(port4PowerPE_NumericValueChanged);
             // 
             // port4PowerPESeparator
             // 
