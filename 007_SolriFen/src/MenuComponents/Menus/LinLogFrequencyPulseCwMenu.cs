@@ -174,6 +174,7 @@ namespace SolriFen.MenuComponents.Menus{
             
             // The stored count comes from the middle tier, not from the spinner, so the displayed
             // text is refreshed to match it.
+            dataPointPE.DNumericVal = CurrentApp.LinearFrequencySweep.Frequency.NumPoints;
             UpdateTextBox();
           }
           else
