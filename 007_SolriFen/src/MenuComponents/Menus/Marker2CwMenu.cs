@@ -166,6 +166,8 @@ namespace SolriFen.MenuComponents.Menus
             {
                 if (markerType != value)
                 {
+                    if (value != MarkerTypeEnum.LinearFrequency && value != MarkerTypeEnum.SegmentedFrequency)
+                        UnsubscribeIfNeeded();
                     markerType = value;
 
                     // Only a real change acts. Linear and segmented frequency stay and retune the
@@ -548,6 +550,9 @@ namespace SolriFen.MenuComponents.Menus
                 else
                     mrkr = GetDeltaRefWorkingMrkr(num);
 
+                mrkr5PE.IsActive = mrkr6PE.IsActive = mrkr7PE.IsActive = mrkr8PE.IsActive = mrkr9PE.IsActive = mrkr10PE.IsActive =
+                    mrkr11PE.IsActive = mrkr12PE.IsActive = refMrkr5PE.IsActive = refMrkr6PE.IsActive = refMrkr7PE.IsActive =
+                    refMrkr8PE.IsActive = refMrkr9PE.IsActive = refMrkr10PE.IsActive = refMrkr11PE.IsActive = refMrkr12PE.IsActive = false;
                 mrkr.IsActive = true;
                 this.ActiveMarker = this.MarkerCollection.ActiveMarker;
 
@@ -616,9 +621,12 @@ namespace SolriFen.MenuComponents.Menus
                 mrkr = GetWorkingMrkr(num);
             else
                 mrkr = GetDeltaRefWorkingMrkr(num);
-            mrkr.IsOn = on;
+            if (CheckIfActiveMrkInMenu(num))
+            {
+                mrkr.IsOn = on;
 
-            mrkr.IsActive = isActive;
+                mrkr.IsActive = isActive;
+            }
             // Positions are refreshed only when the changed marker is active or no marker is on at
             // all, and only items 5 and 6 are refreshed.
             if (isActive || !AnyMarkerOn)
