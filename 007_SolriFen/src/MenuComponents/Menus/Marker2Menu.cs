@@ -532,8 +532,8 @@ namespace SolriFen.MenuComponents.Menus
 
         /// <summary>
         /// MarkerCollection is refreshed from ActiveTrace on every call, for subscribe and
-        /// unsubscribe alike. The switch reads the cached markerType field, not the collection's
-        /// current type.
+        /// unsubscribe alike. The switch reads the collection's current type, not the cached
+        /// markerType field.
         /// </summary>
         protected override void SubscribeEvents(bool subscribe)
         {
@@ -542,7 +542,8 @@ namespace SolriFen.MenuComponents.Menus
             MarkerCollection = this.ActiveTrace.MarkerCollection;
             if (subscribe)
             {
-                switch (markerType)
+                UnsubscribeIfNeeded();
+                switch (MarkerCollection.MarkerType)
                 {
                     case AC_MiddleTierPublic.MTEnum.MarkerTypeEnum.mtContinuousWave:
                     case AC_MiddleTierPublic.MTEnum.MarkerTypeEnum.mtPhaseTime:
@@ -568,13 +569,13 @@ namespace SolriFen.MenuComponents.Menus
                        
                         MarkerCollection[AC_MiddleTierPublic.MTEnum.MarkerEnum.mkRef].MarkerIsOnEvent += new EventHandler<MarkerEventArgs<bool>>(Marker2Menu_RefMarkerIsOnEvent);
                         MarkerCollection.IsAnyMarkerOnChangeEvent += new EventHandler<ThreeParamEventArgs<bool>>(MarkerCollection_IsAnyMarkerOnChangeEvent);
-                        // Loads current state only after handlers are attached, so a change that
-                        // arrives in between is not lost.
-                        updateLocalVariables();
-
                         //the logic in the switch case will be run twice the menu is clicked, this is unnecessary
                         //so we need a boolean to track if we've already subscribed to the event
                         this.subscribeEvent = true;
+
+                        // Loads current state only after handlers are attached, so a change that
+                        // arrives in between is not lost.
+                        updateLocalVariables();
                         break;
                 }
                
@@ -627,6 +628,9 @@ namespace SolriFen.MenuComponents.Menus
                     mkr = this.GetWorkingMrkr(num);
                 else
                     mkr = this.GetDeltaRefWorkingMrkr(num);
+                mrkr5PE.IsActive = mrkr6PE.IsActive = mrkr7PE.IsActive = mrkr8PE.IsActive = mrkr9PE.IsActive = mrkr10PE.IsActive =
+                    mrkr11PE.IsActive = mrkr12PE.IsActive = refMrkr5PE.IsActive = refMrkr6PE.IsActive = refMrkr7PE.IsActive =
+                    refMrkr8PE.IsActive = refMrkr9PE.IsActive = refMrkr10PE.IsActive = refMrkr11PE.IsActive = refMrkr12PE.IsActive = false;
                 mkr.IsActive = true;
                 ActiveMarker = MarkerCollection.ActiveMarker;
                 if ( mkr.IsOn )
@@ -690,8 +694,11 @@ namespace SolriFen.MenuComponents.Menus
                 mkr = this.GetWorkingMrkr(num);
             else
                 mkr = this.GetDeltaRefWorkingMrkr(num);
-            mkr.IsOn = on;
-            mkr.IsActive = isActive;
+            if (CheckIfActiveMrkInMenu(num))
+            {
+                mkr.IsOn = on;
+                mkr.IsActive = isActive;
+            }
             if (isActive || !AnyMarkerOn)
             {
                 if (!RefMode)
