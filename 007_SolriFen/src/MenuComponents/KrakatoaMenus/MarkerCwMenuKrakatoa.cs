@@ -1007,7 +1007,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             this.moreMarkerSub.ShowChecked = false;
             this.moreMarkerSub.ShowHasSubMenu = true;
             this.moreMarkerSub.Size = new System.Drawing.Size(198, 58);
-            this.moreMarkerSub.SubMenuName = "Marker2Menu";
+            this.moreMarkerSub.SubMenuName = "Marker2CwMenu";
             this.moreMarkerSub.TableName = null;
             this.moreMarkerSub.Text = "More Markers";
             this.moreMarkerSub.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;

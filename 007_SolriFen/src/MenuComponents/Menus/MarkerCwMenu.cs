@@ -478,6 +478,7 @@ namespace SolriFen.MenuComponents.Menus
             base.SubscribeEvents(subscribe);
             
             // This subscribes to the specific menu's collection events
+            UnsubscribeIfNeeded();
             MarkerCollection = ActiveTrace.MarkerCollection;
             // The field is written directly, bypassing the MarkerType setter, so no menu switch
             // happens here. The switch below does the routing instead.
@@ -568,6 +569,8 @@ namespace SolriFen.MenuComponents.Menus
                 else
                     markerItem = GetDeltaRefWorkingMrkr(num);
                 
+                mrkr1PE.IsActive = mrkr2PE.IsActive = mrkr3PE.IsActive = mrkr4PE.IsActive = mrkrRefPE.IsActive =
+                    refMrkr1PE.IsActive = refMrkr2PE.IsActive = refMrkr3PE.IsActive = refMrkr4PE.IsActive = false;
                 markerItem.IsActive = true;
                
                 ActiveMarker = MarkerCollection.ActiveMarker;
@@ -1036,7 +1039,7 @@ namespace SolriFen.MenuComponents.Menus
             this.moreMarkerSub.ShowChecked = false;
             this.moreMarkerSub.ShowHasSubMenu = true;
             this.moreMarkerSub.Size = new System.Drawing.Size(198, 58);
-            this.moreMarkerSub.SubMenuName = "Marker2Menu";
+            this.moreMarkerSub.SubMenuName = "Marker2CwMenu";
             this.moreMarkerSub.TableName = null;
             this.moreMarkerSub.Text = "More Markers";
             this.moreMarkerSub.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
