@@ -39,6 +39,7 @@ namespace SolriFen.MenuComponents.Menus
         private MTEnum.MarkerLocation displayReadoutPos = MTEnum.MarkerLocation.UpperLeft;
         private float riseFallTimeHighPercentage;
         private float riseFallTimeLowPercentage;
+        private MethodInvoker detachEyeEvents;
         public float RiseFallTimeHighPercentage
         {
             get { return riseFallTimeHighPercentage; }
@@ -173,16 +174,7 @@ namespace SolriFen.MenuComponents.Menus
                 // block.
                 if (ActiveTrace.EyeDiagramOptionAvailable)
                 { 
-                    ActiveTrace.EyeDiagram.EyeDiagramIsOnChangedEvent += 
-                        new EventHandler<TwoParamEventArgs<bool, MTEnum.TDModeEnum>>(EyeDiagram_EyeDiagramIsOnChangedEvent);
-                    ActiveTrace.EyeDiagram.ActiveEyeStatisticInfo.IsAmplitudeStatisticDisplayChangeEvent +=
-                        new EventHandler<OneParamEventArg<bool>>(EyeStatisticInfo_IsAmplitudeStatisticDisplayChangeEvent);
-                    ActiveTrace.EyeDiagram.ActiveEyeStatisticInfo.IsTimeStatisticDisplayChangeEvent += 
-                        new EventHandler<OneParamEventArg<bool>>(EyeStatisticInfo_IsTimeStatisticDisplayChangeEvent);
-                    ActiveTrace.EyeDiagram.ActiveEyeStatisticInfo.EyeMarkerLocationChangeEvent += 
-                        new EventHandler<MarkerEventArgs<MTEnum.MarkerLocation>>(EyeStatisticInfo_EyeMarkerLocationChangeEvent);
-                    ActiveTrace.EyeDiagram.EyeStatisticInfo.RiseFallTimeDefinitionChangeEvent +=
-                        new EventHandler<TwoParamEventArgs<float, float>>(EyeStatisticInfo_RiseFallTimeDefinitionChangeEvent);
+                    AttachEyeEvents();
 					// Refresh happens after subscribing, so a model change arriving between the
 					// read and the subscribe is still delivered to the handlers.
 					updateLocalVariables();
@@ -208,6 +200,34 @@ namespace SolriFen.MenuComponents.Menus
                         new EventHandler<TwoParamEventArgs<float, float>>(EyeStatisticInfo_RiseFallTimeDefinitionChangeEvent);
                 }
             }
+        }
+
+        private void AttachEyeEvents()
+        {
+            var eyeDiagram = ActiveTrace.EyeDiagram;
+            eyeDiagram.EyeDiagramIsOnChangedEvent += 
+                new EventHandler<TwoParamEventArgs<bool, MTEnum.TDModeEnum>>(EyeDiagram_EyeDiagramIsOnChangedEvent);
+            eyeDiagram.ActiveEyeStatisticInfo.IsAmplitudeStatisticDisplayChangeEvent +=
+                new EventHandler<OneParamEventArg<bool>>(EyeStatisticInfo_IsAmplitudeStatisticDisplayChangeEvent);
+            eyeDiagram.ActiveEyeStatisticInfo.IsTimeStatisticDisplayChangeEvent += 
+                new EventHandler<OneParamEventArg<bool>>(EyeStatisticInfo_IsTimeStatisticDisplayChangeEvent);
+            eyeDiagram.ActiveEyeStatisticInfo.EyeMarkerLocationChangeEvent += 
+                new EventHandler<MarkerEventArgs<MTEnum.MarkerLocation>>(EyeStatisticInfo_EyeMarkerLocationChangeEvent);
+            eyeDiagram.EyeStatisticInfo.RiseFallTimeDefinitionChangeEvent +=
+                new EventHandler<TwoParamEventArgs<float, float>>(EyeStatisticInfo_RiseFallTimeDefinitionChangeEvent);
+            detachEyeEvents = delegate
+            {
+                eyeDiagram.EyeDiagramIsOnChangedEvent -=
+                    new EventHandler<TwoParamEventArgs<bool, MTEnum.TDModeEnum>>(EyeDiagram_EyeDiagramIsOnChangedEvent);
+                eyeDiagram.ActiveEyeStatisticInfo.IsAmplitudeStatisticDisplayChangeEvent -=
+                    new EventHandler<OneParamEventArg<bool>>(EyeStatisticInfo_IsAmplitudeStatisticDisplayChangeEvent);
+                eyeDiagram.ActiveEyeStatisticInfo.IsTimeStatisticDisplayChangeEvent -=
+                    new EventHandler<OneParamEventArg<bool>>(EyeStatisticInfo_IsTimeStatisticDisplayChangeEvent);
+                eyeDiagram.ActiveEyeStatisticInfo.EyeMarkerLocationChangeEvent -=
+                    new EventHandler<MarkerEventArgs<MTEnum.MarkerLocation>>(EyeStatisticInfo_EyeMarkerLocationChangeEvent);
+                eyeDiagram.EyeStatisticInfo.RiseFallTimeDefinitionChangeEvent -=
+                    new EventHandler<TwoParamEventArgs<float, float>>(EyeStatisticInfo_RiseFallTimeDefinitionChangeEvent);
+            };
         }
 
         void EyeStatisticInfo_RiseFallTimeDefinitionChangeEvent(object sender, TwoParamEventArgs<float, float> e)
@@ -249,11 +269,21 @@ namespace SolriFen.MenuComponents.Menus
             // This cast assumes the active trace event always sends ThreeParamEventArgs of
             // TraceEnum; any other EventArgs throws InvalidCastException here.
             ThreeParamEventArgs<MTEnum.TraceEnum> tArgs = (ThreeParamEventArgs<MTEnum.TraceEnum>)e;
+            if (detachEyeEvents != null)
+            {
+                detachEyeEvents();
+                detachEyeEvents = null;
+            }
             // When the newly active trace has the eye diagram off, this menu has nothing to show
             // and control goes back to the marker menu.
             if (CurrentApp.TraceCollection[tArgs.ParamValue].EyeDiagramOn == false)
             { 
                 sMenuCntrller.ChangeActiveMenu("MarkerMenu");
+            }
+            else if (ActiveTrace.EyeDiagramOptionAvailable)
+            {
+                AttachEyeEvents();
+                updateLocalVariables();
             }
         }
 
