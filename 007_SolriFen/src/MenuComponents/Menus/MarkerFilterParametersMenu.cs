@@ -268,12 +268,13 @@ namespace SolriFen.MenuComponents.Menus
             set
             {
                 activeMrkNum = value;
-                // Only the loss value and the include flag are refreshed on a marker switch. The
-                // shape factors come from updateLocalVariables or the bandwidth setup event.
+                // The loss value, the shape factors and the include flag are refreshed on a marker switch.
                 if (MarkerCollection.ActiveMarker != null)
                 {
                     ActiveMarker = MarkerCollection.ActiveMarker;
                     BWValue = ActiveMarker.BandwidthParameters.DefinedValue;
+                    LowShapeFactor = ActiveMarker.BandwidthParameters.LowShapeFactor;
+                    HighShapeFactor = ActiveMarker.BandwidthParameters.HighShapeFactor;
                     IncludeShapeFactor = ActiveMarker.BandwidthParameters.IncludeShapeFactorInSearch;
                 }
             }

@@ -373,6 +373,8 @@ namespace SolriFen.MenuComponents.Menus
                 {
                     ActiveMarker = MarkerCollection.ActiveMarker;
                     NotchValue = ActiveMarker.NotchParameters.DefinedValue;
+                    LowShapeFactor = ActiveMarker.NotchParameters.LowShapeFactor;
+                    HighShapeFactor = ActiveMarker.NotchParameters.HighShapeFactor;
                     IncludeShapeFactor = ActiveMarker.NotchParameters.IncludeShapeFactorInSearch;
                 }
 
