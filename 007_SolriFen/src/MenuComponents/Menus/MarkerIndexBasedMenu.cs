@@ -549,6 +549,12 @@ namespace SolriFen.MenuComponents.Menus
                 else
                     tempMrkr = GetDeltaRefWorkingMrkr(num);
 
+                for (MarkerEnum m = MarkerEnum.Marker1; m <= MarkerEnum.Marker4; m++)
+                {
+                    GetWorkingMrkr(m).IsActive = false;
+                    GetDeltaRefWorkingMrkr(m).IsActive = false;
+                }
+                mrkrRefPE.IsActive = false;
                 tempMrkr.IsActive = true;
                 ActiveMarker = MarkerCollection.ActiveMarker;
                 if (tempMrkr.IsOn)
