@@ -26,6 +26,7 @@ namespace SolriFen.MenuComponents.Menus
         /// Stays 1 until updateLocalVariables recomputes it from the sweep's point count.
         /// </summary>
         int nPageIncrementFactor = 1;  //10% by default 
+        int defaultDecimalPlaces = 0;
 
         private AC_MiddleTierPublic.MTEnum.SegSweepType HorizontalSweepType
         {
@@ -167,11 +168,15 @@ namespace SolriFen.MenuComponents.Menus
 
             string preceeding = "";
             // Only Dac gets a prefix and zero decimal places. Every other type resets the prefix
-            // to empty.
+            // to empty and restores the initial decimal places.
             if (markerType == MTEnum.MarkerTypeEnum.Dac)
             {
                 preceeding = "Dac# ";
                 AssignDecimalPlaces(0);
+            }
+            else
+            {
+                AssignDecimalPlaces(defaultDecimalPlaces);
             }
             AssignPreceedingString(preceeding);
 
@@ -192,6 +197,7 @@ namespace SolriFen.MenuComponents.Menus
             : base()
         {
             InitializeComponent();
+            defaultDecimalPlaces = (int)mrkr1PE.DecimalPlaces;
             refMode = false;
             // The menu starts with the absolute rows visible. The real mode is applied when
             // updateLocalVariables runs.
@@ -578,6 +584,8 @@ namespace SolriFen.MenuComponents.Menus
                 else
                     item = GetDeltaRefWorkingMrkr(num);
 
+                mrkr1PE.IsActive = mrkr2PE.IsActive = mrkr3PE.IsActive = mrkr4PE.IsActive = mrkrRefPE.IsActive =
+                    refMrkr1PE.IsActive = refMrkr2PE.IsActive = refMrkr3PE.IsActive = refMrkr4PE.IsActive = false;
                 item.IsActive = true;
                 ActiveMarker = MarkerCollection.ActiveMarker;                
                 // Only a marker that is on gets the numeric click. An off marker is just marked
