@@ -366,9 +366,8 @@ namespace SolriFen.MenuComponents.Menus
             {
                 activeMrkNum = value;
 
-                // If the collection reports no active marker, the previously held ActiveMarker is
-                // kept. Only the notch value and the include flag are refreshed here. The shape
-                // factors are refreshed in updateLocalVariables and the setup-change handler.
+                // If the collection reports no active marker, ActiveMarker falls back to the
+                // REFERENCE marker, whose values the menu shows.
                 if (MarkerCollection.ActiveMarker != null)
                 {
                     ActiveMarker = MarkerCollection.ActiveMarker;
@@ -377,6 +376,8 @@ namespace SolriFen.MenuComponents.Menus
                     HighShapeFactor = ActiveMarker.NotchParameters.HighShapeFactor;
                     IncludeShapeFactor = ActiveMarker.NotchParameters.IncludeShapeFactorInSearch;
                 }
+                else
+                    ActiveMarker = MarkerCollection[MTEnum.MarkerEnum.REFERENCE];
 
             }
 
