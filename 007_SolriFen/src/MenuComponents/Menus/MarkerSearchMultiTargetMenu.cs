@@ -31,7 +31,7 @@ namespace SolriFen.MenuComponents.Menus {
         private IMarkerCollection mrkrCollection = null;
         private double targetVal = 0;
         private g.TransitionEnum transition = g.TransitionEnum.Both;
-        private g.GraphTypeEnum graphType = g.GraphTypeEnum.Electrical_Length;
+        private g.GraphTypeEnum graphType = g.GraphTypeEnum.Phase;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -260,8 +260,7 @@ namespace SolriFen.MenuComponents.Menus {
             get { return graphType; }
             set {
                 // Only a real change reassigns the terminator. The field starts as
-                // Electrical_Length, so a first trace of that type keeps the designer's degree
-                // terminator.
+                // Phase, which matches the designer's degree terminator.
                 if (graphType != value) {
                     graphType = value;
                     // Graph type events may arrive off the UI thread; BeginInvoke queues the
