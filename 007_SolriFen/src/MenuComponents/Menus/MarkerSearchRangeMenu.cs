@@ -10,6 +10,7 @@ namespace SolriFen.MenuComponents.Menus
     {
         IMarkerCollection mrkrCollection = null;
         IMarker activeMarker = null;
+        IChanMarker subscribedChanMarkers = null;
 
         bool refMode = false;
         bool anyMarkerOn = false;
@@ -53,10 +54,11 @@ namespace SolriFen.MenuComponents.Menus
 	      {
  		        base.SubscribeEvents(subscribe);
 
-                // The collection is re-read from the active trace on every call, and SearchRange
+                // The collection is re-read from the active trace when subscribing, and SearchRange
                 // reads through it, so this has to come before any SearchRange access in either
                 // branch.
-                MarkerCollection    = this.ActiveTrace.MarkerCollection;
+                if (subscribe || MarkerCollection == null)
+                    MarkerCollection    = this.ActiveTrace.MarkerCollection;
                 // Setting this also caches the collection's active marker when one exists.
                 ActiveMrkNum        = MarkerCollection.ActiveMarkerNum;
 
@@ -70,7 +72,8 @@ namespace SolriFen.MenuComponents.Menus
                     this.SearchRange.SearchRangeChangeEvent         += new EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.MarkerSearchRangeEnum>>(SearchRange_SearchRangeChangeEvent);
                     this.SearchRange.MouseDownEvent                 += new EventHandler<OneParamEventArg<AC_MiddleTierPublic.MTEnum.MarkerSearchRangeEnum>>(SearchRange_MouseDownEvent);
                     
-                    this.ChannelMarkers.CoupleMarkerSearchRangeChangeEvent += new EventHandler<ThreeParamEventArgs<bool>>(ChannelMarkers_CoupleMarkerSearchRangeChangeEvent);
+                    subscribedChanMarkers = this.ChannelMarkers;
+                    subscribedChanMarkers.CoupleMarkerSearchRangeChangeEvent += new EventHandler<ThreeParamEventArgs<bool>>(ChannelMarkers_CoupleMarkerSearchRangeChangeEvent);
 
                     // Pull the current state once after subscribing, so the menu does not show
                     // stale values until the first change event arrives.
@@ -85,7 +88,7 @@ namespace SolriFen.MenuComponents.Menus
                     MarkerCollection.MarkerTypeChangeEvent          -= new EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.MarkerTypeEnum>>(this.MarkerCollection_MarkerTypeChangeEvent);
 
                     this.SearchRange.ApplySearchRangeChangeEvent    -= new EventHandler<ThreeParamEventArgs<bool>>(SearchRange_ApplySearchRangeChangeEvent);
-                    this.ChannelMarkers.CoupleMarkerSearchRangeChangeEvent -= new EventHandler<ThreeParamEventArgs<bool>>(ChannelMarkers_CoupleMarkerSearchRangeChangeEvent);
+                    (subscribedChanMarkers ?? this.ChannelMarkers).CoupleMarkerSearchRangeChangeEvent -= new EventHandler<ThreeParamEventArgs<bool>>(ChannelMarkers_CoupleMarkerSearchRangeChangeEvent);
                     this.SearchRange.SearchRangeChangeEvent         -= new EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.MarkerSearchRangeEnum>>(SearchRange_SearchRangeChangeEvent);
                     this.SearchRange.MouseDownEvent                 -= new EventHandler<OneParamEventArg<AC_MiddleTierPublic.MTEnum.MarkerSearchRangeEnum>>(SearchRange_MouseDownEvent);
                 }
@@ -462,6 +465,8 @@ namespace SolriFen.MenuComponents.Menus
                     break;
 
                 default:
+                    if (this.MarkerType == MTEnum.MarkerTypeEnum.Time)
+                        valToSend = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertTimeToDistanceMKS(valToSend, this.CurrentApp.ReferencePlane.DielectricVal);
                     this.SearchRange.StartPosition = valToSend;
                     break;
             }
@@ -479,6 +484,8 @@ namespace SolriFen.MenuComponents.Menus
                     break;
 
                 default:
+                    if (this.MarkerType == MTEnum.MarkerTypeEnum.Time)
+                        valToSend = AC_MiddleTierPublic.Utilities.UnitConversion.ConvertTimeToDistanceMKS(valToSend, this.CurrentApp.ReferencePlane.DielectricVal);
                     this.SearchRange.StopPosition = valToSend;
                     break;
             }
