@@ -41,7 +41,7 @@ namespace SolriFen.MenuComponents.Menus
         SubRMenuItem bothTransitionSel;
         private System.Windows.Forms.ToolStripSeparator bothTransitionSelSeparator;
         GroupSeparator targetRelatedGrpSeparator;
-        MTEnum.GraphTypeEnum graphType = MTEnum.GraphTypeEnum.PHAS;
+        MTEnum.GraphTypeEnum graphType = MTEnum.GraphTypeEnum.MLOG;
         private IContainer components = null;
 
         public MarkerSearchTargetMenu()
