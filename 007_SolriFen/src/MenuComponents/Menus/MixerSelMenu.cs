@@ -113,7 +113,7 @@ namespace SolriFen.MenuComponents.Menus
             }
             else
             {
-                rMenuStrip.Enabled = true;
+                rMenuStrip.Enabled = !inTroubleshootingMode;
             }
             base.updateLocalVariables();
         }

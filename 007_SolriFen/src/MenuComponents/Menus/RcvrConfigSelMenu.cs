@@ -216,7 +216,7 @@ namespace SolriFen.MenuComponents.Menus
             // item tapped if a change was refused.
             SetParam(CurrentApp.AppConfigType);
             // The setter enables or disables the whole strip, and the mixer calibration check
-            // below then sets rMenuStrip.Enabled again.
+            // below keeps it disabled during a mixer RF cal.
             InTroubleshootingMode = InTroubleShooting;
 
             // When and RF Calibration is occuring on a Mixer Cal. Tab, make sure that we cannot be at this menu.
@@ -227,7 +227,7 @@ namespace SolriFen.MenuComponents.Menus
             }
             else
             {
-                rMenuStrip.Enabled = true;
+                rMenuStrip.Enabled = !inTroubleshootingMode;
             }
             base.updateLocalVariables();
         }

@@ -260,8 +260,8 @@ namespace SolriFen.MenuComponents.Menus
 
             updateLabels();
 
-            // This may disable the whole strip, but the cal-state check below sets Enabled again,
-            // so that check decides the final state.
+            // This may disable the whole strip, and the cal-state check below keeps it disabled
+            // during a mixer RF cal.
             InTroubleshootingMode = InTroubleShooting;
           
             //don't allow user to open this menu when s11 or s22 is in cal state.  If an open or short is in the process of being measured it 
@@ -272,7 +272,7 @@ namespace SolriFen.MenuComponents.Menus
             }
             else
             {
-                rMenuStrip.Enabled = true;
+                rMenuStrip.Enabled = !inTroubleshootingMode;
             }
             
             // Called last so the base refresh runs after this menu's own enable states and labels
