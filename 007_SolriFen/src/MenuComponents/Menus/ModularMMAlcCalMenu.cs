@@ -928,10 +928,12 @@ namespace SolriFen.MenuComponents.Menus
 					ShowErrorMessage();
 				}
 
-				// If LoadCal returns before ShowProgressBar has created the dialog, progressDlg is
-				// still null here; the resulting exception falls into the general catch, which
-				// shows the error message as if the recall had failed.
-				progressDlg.Close();
+				// LoadCal may return before ShowProgressBar has shown the dialog, so wait until it is
+				// showing or the progress thread has ended, then close it through CloseForm.
+				while(!result.IsCompleted && (progressDlg == null || !progressDlg.Visible))
+					System.Threading.Thread.Sleep(1);
+				if(progressDlg != null && progressDlg.Visible)
+					progressDlg.CloseForm();
 			}
 			catch(VNASystemException)
 			{
@@ -940,7 +942,7 @@ namespace SolriFen.MenuComponents.Menus
 			catch(Exception)
 			{		
 				ShowErrorMessage();
-				if(progressDlg.Visible) 
+				if(progressDlg != null && progressDlg.Visible) 
 					progressDlg.CloseForm();
 			}
 			finally
