@@ -265,9 +265,9 @@ namespace SolriFen.MenuComponents.Menus
             {
                 GUIEnum.ToggleSel eventType = ((ToggleRMenuItem)sender).ToggleValue;
                 if (eventType == GUIEnum.ToggleSel.Selection1)
-                    CurrentApp.AppConfigType = AC_MiddleTierPublic.MTEnum.AppConfigType.CW;
+                    CurrentApp.AppConfigType = AC_MiddleTierPublic.MTEnum.AppConfigType.Standard;
                 else
-                    CurrentApp.AppConfigType = AC_MiddleTierPublic.MTEnum.AppConfigType.Pulsed;
+                    CurrentApp.AppConfigType = AC_MiddleTierPublic.MTEnum.AppConfigType.MultipleSource;
             }
             catch (Exception ex)
             {
