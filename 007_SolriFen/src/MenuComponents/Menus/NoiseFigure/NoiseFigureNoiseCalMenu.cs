@@ -421,12 +421,11 @@ namespace SolriFen.MenuComponents.Menus.NoiseFigure
         {
             if (NFCollection.CombinerData != null)
             {
-                // All three indexer reads happen before the ContainsKey checks. If CombinerData is
-                // a plain dictionary missing any of these keys, the reads throw before the checks
-                // are reached.
-                ICombinerData vnaB1Data = NFCollection.CombinerData[DiffNoiseFigureCombinerData.Noise_Vna_B1];
-                ICombinerData swappedData = NFCollection.CombinerData[DiffNoiseFigureCombinerData.Noise_Recorded_Swapped];
-                ICombinerData vnaB2Data = NFCollection.CombinerData[DiffNoiseFigureCombinerData.Noise_Vna_B2];
+                // Each indexer read is guarded by ContainsKey, so a missing key leaves its data
+                // null and the checks below short-circuit before using it.
+                ICombinerData vnaB1Data = NFCollection.CombinerData.ContainsKey(DiffNoiseFigureCombinerData.Noise_Vna_B1) ? NFCollection.CombinerData[DiffNoiseFigureCombinerData.Noise_Vna_B1] : null;
+                ICombinerData swappedData = NFCollection.CombinerData.ContainsKey(DiffNoiseFigureCombinerData.Noise_Recorded_Swapped) ? NFCollection.CombinerData[DiffNoiseFigureCombinerData.Noise_Recorded_Swapped] : null;
+                ICombinerData vnaB2Data = NFCollection.CombinerData.ContainsKey(DiffNoiseFigureCombinerData.Noise_Vna_B2) ? NFCollection.CombinerData[DiffNoiseFigureCombinerData.Noise_Vna_B2] : null;
 
                 // An item is checked only when its data exists, has a cal, and is applied. When
                 // CombinerData is null, the check marks keep their previous state.
