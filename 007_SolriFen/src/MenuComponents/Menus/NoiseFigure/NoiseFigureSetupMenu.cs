@@ -1206,8 +1206,8 @@ namespace SolriFen.MenuComponents.Menus.NoiseFigure
             this.MainDUTmodeTO.TableName = null;
             this.MainDUTmodeTO.Text = "Main DUT Mode";
             this.MainDUTmodeTO.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
-            this.MainDUTmodeTO.ToggleSel1 = "Common";
-            this.MainDUTmodeTO.ToggleSel2 = "Differential";
+            this.MainDUTmodeTO.ToggleSel1 = "Differential";
+            this.MainDUTmodeTO.ToggleSel2 = "Common";
             this.MainDUTmodeTO.ToggleType = SolriFen.GUIEnum.ToggleType.OnOff;
             this.MainDUTmodeTO.ToggleValue = SolriFen.GUIEnum.ToggleSel.Selection1;
             this.MainDUTmodeTO.Click += new System.EventHandler(this.MainDUTmodeTO_Click);
