@@ -154,6 +154,33 @@ namespace VnaTests
             }
         }
 
+        /// <summary>The flatness cal's Target Power keeps the hundredths the user enters.</summary>
+        [Fact]
+        public void FlatnessCalTargetPowerKeepsTheHundredthsEntered()
+        {
+            var ports = sysCtrl.ChannelCollection[MTEnum.ChannelEnum.ChannelA].CurrentApplication.LinearFrequencySweep.PortPowerCollection;
+            var flatTestPort = ports[ports.CurrentPortNum].FlatTestPort;
+            float before = flatTestPort.TargetPower;
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                try
+                {
+                    Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu("PerformFlatnessCalMenu"));
+                    IMenu menu = menus.MenuCollection["PerformFlatnessCalMenu"];
+                    var target = (NumericRMenuItem)Items(menu).First(i => i.ParamLabel == "Target Power ");
+                    Click(menu, target);
+                    target.TextBoxValueChanged(new NumericItemEvent(-2.25m, Terminator.TerminatorPrefix.NoPrefix));
+                    Assert.Equal(-2.25f, flatTestPort.TargetPower);
+                }
+                finally
+                {
+                    flatTestPort.TargetPower = before;
+                }
+            }
+        }
+
         [Fact]
         public void PowerKeyInAPowerSweepOpensItsMenuAndTheStartReachesTheChannel()
         {

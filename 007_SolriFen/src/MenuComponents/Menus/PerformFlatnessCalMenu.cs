@@ -271,10 +271,9 @@ namespace SolriFen.MenuComponents.Menus
             try
             {
                 NumericItemEvent nie = (NumericItemEvent)(EventArgs)e;
-                // Convert.ToInt16 rounds a decimal to the nearest even integer, so 2.5 becomes 2
-                // and 3.5 becomes 4. Any hundredths entered are dropped. The control's range of
-                // -10000 to 10000 fits in Int16.
-                FlatTestPort.TargetPower = Convert.ToInt16(nie.NumericVal);
+                // Convert.ToSingle keeps the hundredths entered in the control. The control's range of
+                // -10000 to 10000 fits in a float.
+                FlatTestPort.TargetPower = Convert.ToSingle(nie.NumericVal);
             }
             catch (Exception ex)
             {
