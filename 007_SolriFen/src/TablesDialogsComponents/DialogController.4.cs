@@ -529,6 +529,17 @@ namespace SolriFen.TablesDialogsComponents
         }
 
         /// <summary>
+        /// Waits until the progress thread has created the dialog's window, or has ended without
+        /// one, then closes that dialog.
+        /// </summary>
+        private void CloseProgressBar(System.IAsyncResult result)
+        {
+            while ((progressDlg == null || !progressDlg.IsHandleCreated) && !result.IsCompleted)
+                System.Threading.Thread.Sleep(10);
+            if (progressDlg != null) progressDlg.CloseForm();
+        }
+
+        /// <summary>
         /// The handler built here is never invoked in this method. Setup recall uses its own
         /// delegate instead.
         /// </summary>
@@ -753,6 +764,8 @@ namespace SolriFen.TablesDialogsComponents
                     // BeginInvoke on a delegate runs ShowProgressBar on a thread pool thread, so
                     // the recall below is not held up by the modal progress dialog.
                     ShowProgressDelegateHandler progressDelegate = new ShowProgressDelegateHandler(ShowProgressBar);
+                    System.IAsyncResult progressResult = null;
+                    this.progressDlg = null;
                     try
                     {
                         if (this.recallDialog.FilterIndex == 1)
@@ -762,35 +775,35 @@ namespace SolriFen.TablesDialogsComponents
                             this.recallMsg = "Recalling Active Channel Setup && Cal";
                             // Started only after recallMsg is set, because ShowProgressBar reads
                             // the field when it builds the form.
-                            progressDelegate.BeginInvoke(null, null);
+                            progressResult = progressDelegate.BeginInvoke(null, null);
 
                             this.Channels.ActiveChannel.RecallChannelSetupAndCal(this.recallDialog.FileName);
                         }
                         else if (this.recallDialog.FilterIndex == 2)
                         {
                             this.recallMsg = "Recalling Active Channel Setup";
-                            progressDelegate.BeginInvoke(null, null);
+                            progressResult = progressDelegate.BeginInvoke(null, null);
                             this.Channels.ActiveChannel.RecallChannelSetup(this.recallDialog.FileName);
                         }
                         else if (this.recallDialog.FilterIndex == 3)
                         {
                             this.recallMsg = "Recalling All Channels Setup && Cal";
-                            progressDelegate.BeginInvoke(null, null);
+                            progressResult = progressDelegate.BeginInvoke(null, null);
                             this.SystemControl.RecallAllChannelSetupAndCal(this.recallDialog.FileName);
                         }
                         else if (recallDialog.FilterIndex == 4)
                         {
                             this.recallMsg = "Recalling All Channels Setup";
-                            progressDelegate.BeginInvoke(null, null);
+                            progressResult = progressDelegate.BeginInvoke(null, null);
                             this.SystemControl.RecallAllChannelSetup(this.recallDialog.FileName);
                         }
                         // With a filter index outside 1 to 4, no progress dialog was started in
-                        // this call. The close then acts on whatever progressDlg already holds.
-                        this.progressDlg.CloseForm();
+                        // this call, and none is closed.
+                        if (progressResult != null) { CloseProgressBar(progressResult); }
                     }
                     catch (VNAException.VNASystemException vnaExp)
                     {
-                        if (this.progressDlg.Visible) { this.progressDlg.CloseForm(); }
+                        if (progressResult != null) { CloseProgressBar(progressResult); }
                         DialogResult result;
                         // Only these two error codes show a message. Any other VNASystemException
                         // closes the progress dialog and is otherwise dropped without a message or
@@ -811,7 +824,7 @@ namespace SolriFen.TablesDialogsComponents
                         DialogResult result;
                         // Closing is wrapped separately so that a failure to close does not stop
                         // the error message and log below.
-                        try { if (this.progressDlg.Visible) { this.progressDlg.CloseForm(); } }
+                        try { if (progressResult != null) { CloseProgressBar(progressResult); } }
                         catch (Exception exce) { result = MessageBox.Show(exce.Message, "Error in Recalling file. Can't close progress bar.",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Error); }
                         result = MessageBox.Show(ex.Message, "Error in Recalling file.",

@@ -56,6 +56,8 @@ namespace SolriFen.TablesDialogsComponents
                     // BeginInvoke runs ShowProgressBar asynchronously, so the recall below runs on
                     // this thread while the progress display starts.
                     showProgressBarDlgt = new ShowProgressDelegateHandler(ShowProgressBar);
+                    IAsyncResult progressResult = null;
+                    progressDlg = null;
 
                     try
                     {
@@ -65,7 +67,7 @@ namespace SolriFen.TablesDialogsComponents
                             // recallMsg is set before the progress display is started in each
                             // branch.
                             recallMsg = "Recalling Active Channel Setup && Cal";
-                            showProgressBarDlgt.BeginInvoke(null, null);
+                            progressResult = showProgressBarDlgt.BeginInvoke(null, null);
 
                             Channels.ActiveChannel.RecallChannelSetupAndCal(recallDialog.FileName);
                             //Active Channel Setup
@@ -73,7 +75,7 @@ namespace SolriFen.TablesDialogsComponents
                         else if (recallDialog.FilterIndex == 2)
                         {
                             recallMsg = "Recalling Active Channel Setup";
-                            showProgressBarDlgt.BeginInvoke(null, null);
+                            progressResult = showProgressBarDlgt.BeginInvoke(null, null);
 
                             Channels.ActiveChannel.RecallChannelSetup(recallDialog.FileName);
                         }
@@ -81,7 +83,7 @@ namespace SolriFen.TablesDialogsComponents
                         if (recallDialog.FilterIndex == 3)
                         {
                             recallMsg = "Recalling All Channel Setup && Cal";
-                            showProgressBarDlgt.BeginInvoke(null, null);
+                            progressResult = showProgressBarDlgt.BeginInvoke(null, null);
 
                             SystemControl.RecallAllChannelSetupAndCal(recallDialog.FileName);
                         }
@@ -89,7 +91,7 @@ namespace SolriFen.TablesDialogsComponents
                         else if (recallDialog.FilterIndex == 4)
                         {
                             recallMsg = "Recalling All Channel Setup";
-                            showProgressBarDlgt.BeginInvoke(null, null);
+                            progressResult = showProgressBarDlgt.BeginInvoke(null, null);
 
                             SystemControl.RecallAllChannelSetup(recallDialog.FileName);
                         }
@@ -97,22 +99,23 @@ namespace SolriFen.TablesDialogsComponents
                         else if (recallDialog.FilterIndex == 5)
                         {
                             recallMsg = "Recalling Cal File";
-                            showProgressBarDlgt.BeginInvoke(null, null);
+                            progressResult = showProgressBarDlgt.BeginInvoke(null, null);
    
                             Channels.ActiveChannel.TransmisionReflection.RFCalibrator.RecallCal(recallDialog.FileName);
                         }
 
                         // Only reached on success. The catch handlers close the progress dialog
-                        // themselves when it is still visible.
-                        progressDlg.CloseForm();
+                        // themselves.
+                        if (progressResult != null)
+                            CloseProgressBar(progressResult);
 
                     }
                     catch (AC_MiddleTierPublic.VNAException.VNASystemException except)
                     {
                         // Only IncompatibleVersion and MemoryAlloc show a message box. Other error
                         // codes of this exception end here with nothing shown or logged.
-                        if (progressDlg.Visible)
-                            progressDlg.CloseForm();
+                        if (progressResult != null)
+                            CloseProgressBar(progressResult);
                         
                         if (except.ErrorCode == AC_MiddleTierPublic.VNAException.ExceptionEnum.IncompatibleVersion)
                         {
@@ -132,8 +135,8 @@ namespace SolriFen.TablesDialogsComponents
                         // the recall error is still shown and logged afterwards.
                         try
                         {
-                            if (progressDlg.Visible)
-                                progressDlg.CloseForm();
+                            if (progressResult != null)
+                                CloseProgressBar(progressResult);
                         }
                         catch (Exception exProgress)
                         {

@@ -156,6 +156,9 @@ namespace SolriFen.MenuComponents.Menus
 
         private MarqueProgress progressDlg = null;
 
+        // Set once the progress dialog is shown, or once showing it has failed.
+        private System.Threading.ManualResetEvent progressShown = new System.Threading.ManualResetEvent(false);
+
         /// <summary>
         /// Required designer variable.
         /// </summary>
@@ -182,6 +185,8 @@ namespace SolriFen.MenuComponents.Menus
         protected override void updateLocalVariables()
         {
             base.updateLocalVariables();
+
+            bool wasFreqSweep = isFreqSweep;
 
             switch (CurrentApp.SweepType)
             {
@@ -220,6 +225,14 @@ namespace SolriFen.MenuComponents.Menus
                     updateIsLinearCalButton();
                     updateLinearCalOn();
                     break;
+            }
+
+            if (isFreqSweep != wasFreqSweep)
+            {
+                isFreqSweep = wasFreqSweep;
+                SubscribePortEvents(false, portNum);
+                isFreqSweep = !wasFreqSweep;
+                SubscribePortEvents(true, portNum);
             }
 
             // Re-read on every refresh so the Perform Rcvr. Cal item matches the current mode even
@@ -515,12 +528,14 @@ namespace SolriFen.MenuComponents.Menus
             try
             {
                 progressDlg = new MarqueProgress(recallMsg, "Recalling File");
+                progressDlg.Shown += delegate { progressShown.Set(); };
                 progressDlg.ShowDialog();
 
             }
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in ShowProgressBar() of RecallFlatTestPowerCalMenu.", ex);
+                progressShown.Set();
             }
         }                     
 
@@ -570,11 +585,21 @@ namespace SolriFen.MenuComponents.Menus
                         // ShowDialog. Meanwhile the load below runs on the UI thread. recallMsg
                         // must be set before this call, because the dialog takes its text when it
                         // is constructed.
+                        progressDlg = null;
+                        progressShown.Reset();
                         AR = showDelegate.BeginInvoke(null, null);
-                        result = CurrentApp.LinearFrequencySweep.PortPowerCollection.LoadFlatnessCal(openFileDialog1.FileName);
-                        // The dialog is closed from this thread once the load returns, whether or
-                        // not it succeeded.
-                        progressDlg.CloseForm();
+                        try
+                        {
+                            result = CurrentApp.LinearFrequencySweep.PortPowerCollection.LoadFlatnessCal(openFileDialog1.FileName);
+                        }
+                        finally
+                        {
+                            // The dialog is closed from this thread once the load returns, whether or
+                            // not it succeeded.
+                            progressShown.WaitOne();
+                            if (progressDlg != null)
+                                progressDlg.CloseForm();
+                        }
 
                         // A false result means the file was read but rejected. A thrown exception
                         // is logged instead and shows no message box.
@@ -586,9 +611,19 @@ namespace SolriFen.MenuComponents.Menus
                     else
                     {
                         recallMsg = "Recalling Linear Cal In Progress...";
+                        progressDlg = null;
+                        progressShown.Reset();
                         AR = showDelegate.BeginInvoke(null, null);
-                        result = ActiveChannel.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection.LoadLinearCal(openFileDialog1.FileName);
-                        progressDlg.CloseForm();
+                        try
+                        {
+                            result = ActiveChannel.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection.LoadLinearCal(openFileDialog1.FileName);
+                        }
+                        finally
+                        {
+                            progressShown.WaitOne();
+                            if (progressDlg != null)
+                                progressDlg.CloseForm();
+                        }
 
                         if (!result)
                         {

@@ -900,6 +900,16 @@ namespace SolriFen.MenuComponents.Menus
                 WriteErrorToEventLog("Exception caught in ShowProgressBar() of RecallPowerCalMenu.", exc);
             }
         }
+
+        /// <summary>
+        /// Waits until the progress thread has created the dialog's window, or has ended without one.
+        /// </summary>
+        private void CloseProgressBar(IAsyncResult result)
+        {
+            while ((progressDlg == null || !progressDlg.IsHandleCreated) && !result.IsCompleted)
+                Thread.Sleep(10);
+            if (progressDlg != null) { progressDlg.CloseForm(); }
+        }
     
       private void loadPowerCalFunc_Click(object sender, EventArgs e)
       {
@@ -922,6 +932,8 @@ namespace SolriFen.MenuComponents.Menus
           }
 
           openFileDialog1.FilterIndex = 1;
+          IAsyncResult result = null;
+          progressDlg = null;
 
           try
           {
@@ -931,7 +943,7 @@ namespace SolriFen.MenuComponents.Menus
                   recallMsg = "Recalling Power Cal In Progress...";
                   // BeginInvoke runs ShowProgressBar on a thread-pool thread. The modal progress
                   // dialog lives there while the load below runs on the UI thread.
-                  IAsyncResult result = showDel.BeginInvoke(null, null);
+                  result = showDel.BeginInvoke(null, null);
 
                   bool recall;
                   if (IsFreqSweep || IsSegmentedSweep)
@@ -942,11 +954,7 @@ namespace SolriFen.MenuComponents.Menus
                   {
                       recall = PowerSweepPortPowerCol.LoadLinearCal(openFileDialog1.FileName);
                   }
-                  Thread.Sleep(100);
-
-                  // progressDlg is assigned on the pool thread, so this check covers the case
-                  // where the dialog has not been created yet.
-                  if (progressDlg != null) { progressDlg.CloseForm(); }
+                  CloseProgressBar(result);
 
                   // A false return from the load gets the same message as a thrown exception.
                   if (!recall)
@@ -958,13 +966,13 @@ namespace SolriFen.MenuComponents.Menus
         catch (AC_MiddleTierPublic.VNAException.VNAArgumentException vecpt)
         {
             WriteErrorToEventLog(vecpt.Message);
-			if (progressDlg != null) { progressDlg.CloseForm(); }
+			if (result != null) { CloseProgressBar(result); }
             System.Windows.Forms.MessageBox.Show( this, "Power Cal Recalled Invalid.", "Recalled Unsuccessful!" , System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
         }
         catch (Exception exc)
           {
               WriteErrorToEventLog(exc.Message);
-              if (progressDlg != null) { progressDlg.CloseForm(); }
+              if (result != null) { CloseProgressBar(result); }
               System.Windows.Forms.MessageBox.Show( this, "Power Cal Recalled Invalid.", "Recalled Unsuccessful!" , System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
           }
           finally

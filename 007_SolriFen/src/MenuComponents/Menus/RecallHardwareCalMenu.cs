@@ -161,6 +161,12 @@ namespace SolriFen.MenuComponents.Menus {
         WriteErrorToEventLog( "Exception caught in ShowProgressBar() of RecallHardwareCalMenu.", exc );
       }
     }
+    private void CloseProgressBar( System.IAsyncResult result ) {
+      // Waits until the progress thread has created the dialog's window, or has ended without one.
+      while( ( progressDlg == null || !progressDlg.IsHandleCreated ) && !result.IsCompleted )
+        System.Threading.Thread.Sleep( 10 );
+      if( progressDlg != null ) progressDlg.CloseForm();
+    }
     internal delegate void HandleRecallDelegateHandler();
     /// <summary>
     /// Runs on a thread-pool thread started by HandleSubClick, so it reads the CalType and pathName
@@ -169,9 +175,10 @@ namespace SolriFen.MenuComponents.Menus {
     /// returns.
     /// </summary>
     private void HandleRecall() {
+      System.IAsyncResult result = null;
+      progressDlg = null;
       try {
         bool success = false;
-        System.IAsyncResult result;
 
         ShowProgressDelegateHandler delegateHandler = new ShowProgressDelegateHandler( ShowProgressBar );
 
@@ -183,7 +190,7 @@ namespace SolriFen.MenuComponents.Menus {
             recallMsg = "Recalling Ten Mhz Cal In Progress...";
             result = delegateHandler.BeginInvoke( null, null );
             success = SystemControl.Diagnostics.HardwareCal.TenMHzCal.LoadCal( pathName );   
-            progressDlg.CloseForm();
+            CloseProgressBar( result );
             if( !success ) {
               ShowUnsuccesfullRecall( "TenMHz Cal Recalled Invalid." );
             }
@@ -194,7 +201,7 @@ namespace SolriFen.MenuComponents.Menus {
             recallMsg = "Recalling Pretune Cal In Progress...";
             result = delegateHandler.BeginInvoke( null, null );
             success = SystemControl.Diagnostics.HardwareCal.SourceCal.LoadCal( pathName );  
-            progressDlg.CloseForm();
+            CloseProgressBar( result );
             if( !success ) {
               ShowUnsuccesfullRecall( "Pretune Cal Recalled Invalid." );
             } 
@@ -206,7 +213,7 @@ namespace SolriFen.MenuComponents.Menus {
             result = delegateHandler.BeginInvoke( null, null );
             // Only the calibration for internal source One is loaded.
             success = SystemControl.Diagnostics.HardwareCal.LoCals[IntSrcEnum.One].LoadCal( pathName ); 
-            progressDlg.CloseForm();
+            CloseProgressBar( result );
             if( !success ) {
               ShowUnsuccesfullRecall( "LO Cal Recalled Invalid." );
             } 
@@ -217,7 +224,7 @@ namespace SolriFen.MenuComponents.Menus {
             recallMsg = "Recalling AnalogIn Cal In Progress...";
             result = delegateHandler.BeginInvoke( null, null );
             success = SystemControl.Diagnostics.HardwareCal.AnalogInCal.LoadCal( pathName ); 
-            progressDlg.CloseForm();
+            CloseProgressBar( result );
             if( !success ) {
               ShowUnsuccesfullRecall( "AnalogIn Cal Recalled Invalid." );
             } 
@@ -228,7 +235,7 @@ namespace SolriFen.MenuComponents.Menus {
             recallMsg = "Recalling ALC Cal In Progress...";
             result = delegateHandler.BeginInvoke( null, null );
             success = SystemControl.Diagnostics.HardwareCal.AlcCal.LoadCal( pathName );
-            progressDlg.CloseForm();
+            CloseProgressBar( result );
             if( !success ) {
               ShowUnsuccesfullRecall( "ALC Cal Recalled Invalid." );
             } 
@@ -246,7 +253,7 @@ namespace SolriFen.MenuComponents.Menus {
             recallMsg = "Recalling SQM Power Cal In Progress...";
             result = delegateHandler.BeginInvoke( null, null );
             success = SystemControl.Diagnostics.HardwareCal.SQMPowerCals[IntSrcEnum.One].LoadCal( pathName );
-            progressDlg.Close();
+            CloseProgressBar( result );
             if( !success ) {
               ShowUnsuccesfullRecall( "SQM Power Cal Recalled Invalid." );
             }
@@ -259,7 +266,7 @@ namespace SolriFen.MenuComponents.Menus {
             // The All case hands a single file to LoadAllHWCal rather than calling the individual
             // loaders.
             success = SystemControl.Diagnostics.HardwareCal.LoadAllHWCal( pathName ); 
-            progressDlg.CloseForm();
+            CloseProgressBar( result );
             if( !success ) {
               ShowUnsuccesfullRecall( "All HW. Cal Recalled Invalid." );
             } 
@@ -270,7 +277,7 @@ namespace SolriFen.MenuComponents.Menus {
             recallMsg = "Recalling Modular-BB LO Cal In Progress...";
             result = delegateHandler.BeginInvoke( null, null );
             success = SystemControl.Diagnostics.HardwareCal.ModularBBLoCal.LoadCal( pathName ); 
-            progressDlg.Close();
+            CloseProgressBar( result );
             if( !success ) {
               ShowUnsuccesfullRecall( "Modular-BB LO Cal Recalled Invalid." );
             }
@@ -281,7 +288,7 @@ namespace SolriFen.MenuComponents.Menus {
             recallMsg = "Recalling Modular-BB Alc Cal In Progress...";
             result = delegateHandler.BeginInvoke( null, null );
             success = SystemControl.Diagnostics.HardwareCal.ModularBBAlcCal.LoadCal( pathName );
-            progressDlg.Close();
+            CloseProgressBar( result );
             if( !success ) {
               ShowUnsuccesfullRecall( "Modular-BB Alc Cal Recalled Invalid." );
             }
@@ -290,11 +297,11 @@ namespace SolriFen.MenuComponents.Menus {
         } // switch
       } // try
       catch( VNASystemException exc ) {
-        if( calType == HardwareCalEnum.ALC ) progressDlg.CloseForm();
+        if( result != null ) CloseProgressBar( result );
         MessageBox.Show( this, exc.Message );
       } // catch          
       catch( Exception exc ) {
-        if( progressDlg.Visible ) progressDlg.CloseForm();
+        if( result != null ) CloseProgressBar( result );
         WriteErrorToEventLog("Error in HandleRecall of RecallHardwareCalMenu.", exc);
       } //catch
       finally {

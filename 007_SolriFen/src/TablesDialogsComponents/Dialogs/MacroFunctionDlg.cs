@@ -237,6 +237,15 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
         }
         /// <summary>
+        /// Waits until the progress thread has created the dialog's window, or has ended without one.
+        /// </summary>
+        void CloseProgressBar(IAsyncResult asyncProgress)
+        {
+            while ((progressDlg == null || !progressDlg.IsHandleCreated) && !asyncProgress.IsCompleted)
+                Thread.Sleep(10);
+            if (progressDlg != null) progressDlg.CloseForm();
+        }
+        /// <summary>
         /// True for every sweep type except CW_POINT and POWER_SWEEP, which use linear (.ppc) cals.
         /// It depends on CurrentApp, which SubscribeEvents sets.
         /// </summary>
@@ -499,6 +508,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // keeps a result left over from an earlier load from producing a warning.
             RFCombinerCalFileTagMismatch = MTEnum.MismatchLevelEnum.MATCH;
             recallMsg = "Recalling Cal into " + port.ToString() + " in Progress...";
+            IAsyncResult asyncProgress = null;
+            progressDlg = null;
             try
             {
                 if (port == MTEnum.PortNumberEnum.PORT_1) { File = editP1UserPowerCal; }
@@ -509,7 +520,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
                 bool res;
                 ShowProgressDelegateHandler progressPbarHandler = this.ShowProgressBar;
-                IAsyncResult asyncProgress;
 
                 ext = Path.GetExtension(File);
                 // The extension comparison is case-sensitive. For example, "CAL.FPC" matches
@@ -528,7 +538,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     // here on the UI thread.
                     asyncProgress = progressPbarHandler.BeginInvoke(null, null);
                     res = MTFreqSweep.PortPowerCollection.LoadFlatnessCal(File);
-                    progressDlg.CloseForm();
+                    CloseProgressBar(asyncProgress);
 
                     if (!res)
                     {
@@ -548,7 +558,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     }
                     asyncProgress = progressPbarHandler.BeginInvoke(null, null);
                     res = MTPowerSweep.PowerSweepPortPowerCollection.LoadLinearCal(File);
-                    progressDlg.CloseForm();
+                    CloseProgressBar(asyncProgress);
                     if (!res)
                     {
                         System.Windows.Forms.MessageBox.Show(this, "Linear Cal Recall Invalid.",
@@ -559,7 +569,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (Exception ex)
             {
-                if (progressDlg.Visible) progressDlg.CloseForm();
+                if (asyncProgress != null) CloseProgressBar(asyncProgress);
                 WriteErrorToEventLog(ex.Message);
             }
             finally
@@ -690,7 +700,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             bool retVal = false;
             ShowProgressDelegateHandler progressPbarHandler = this.ShowProgressBar;
-            IAsyncResult asyncProgress;
+            IAsyncResult asyncProgress = null;
+            progressDlg = null;
 
             try
             {
@@ -698,7 +709,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 recallMsg = "Recalling ALC Base Cal In Progress...";
                 asyncProgress = progressPbarHandler.BeginInvoke(null, null);
                 retVal = SystemControl.Diagnostics.HardwareCal.ModularBBStdAlcCal.LoadCal(editALCBase3739Cal);
-                progressDlg.Close();
+                CloseProgressBar(asyncProgress);
 
                 if (!retVal)
                 {
@@ -708,7 +719,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (Exception ex)
             {
-                if (progressDlg.Visible) progressDlg.CloseForm();
+                if (asyncProgress != null) CloseProgressBar(asyncProgress);
                 WriteErrorToEventLog("Error in HandleRecall of RecallHardwareCalMenu.", ex);
             }
             finally
@@ -848,7 +859,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (System.Exception ex)
             {
-                if (progressDlg.Visible) progressDlg.CloseForm();
                 WriteErrorToEventLog("Error in LOSrcLoad " + ex.Message);
             }
             return retVal;
@@ -863,7 +873,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             string File = "";
             bool retVal = false;
             ShowProgressDelegateHandler progressPbarHandler = this.ShowProgressBar;
-            IAsyncResult asyncProgress;
+            IAsyncResult asyncProgress = null;
+            progressDlg = null;
 
             try
             {
@@ -889,7 +900,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             finally
             {
-                if ((progressDlg != null) && (progressDlg.Visible)) progressDlg.CloseForm();
+                if (asyncProgress != null) CloseProgressBar(asyncProgress);
                 SendCommit = true;
             }
             return retVal;
