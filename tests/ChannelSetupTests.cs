@@ -150,15 +150,19 @@ namespace VnaTests
         [Fact]
         public void HoldingTheEntrysUpButtonRepeatsItsStep()
         {
-            var spin = new SolriFen.TextBoxComponents.RepeatSpinButton();
-            var up = spin.Controls.OfType<SolriFen.MainTextBoxComponents.RepeatButton>().Single(b => b.Text == "\u25B2");
-            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            typeof(SolriFen.MainTextBoxComponents.RepeatButton).GetMethod("RepeatButton_MouseDown", flags)
-                .Invoke(up, new object[] { up, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 5, 5, 0) });
-            var tick = typeof(SolriFen.MainTextBoxComponents.RepeatButton).GetMethod("timer_Tick", flags);
-            tick.Invoke(up, new object[] { up, EventArgs.Empty });
-            tick.Invoke(up, new object[] { up, EventArgs.Empty });
-            Assert.Equal(2m, spin.Value);
+            using (var spin = new SolriFen.TextBoxComponents.RepeatSpinButton())
+            {
+                var up = spin.Controls.OfType<SolriFen.MainTextBoxComponents.RepeatButton>().Single(b => b.Text == "\u25B2");
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                var mouse = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 5, 5, 0);
+                typeof(SolriFen.MainTextBoxComponents.RepeatButton).GetMethod("RepeatButton_MouseDown", flags).Invoke(up, new object[] { up, mouse });
+                var tick = typeof(SolriFen.MainTextBoxComponents.RepeatButton).GetMethod("timer_Tick", flags);
+                tick.Invoke(up, new object[] { up, EventArgs.Empty });
+                tick.Invoke(up, new object[] { up, EventArgs.Empty });
+                Assert.Equal(2m, spin.Value);
+                // Released, as the user lets go: the repeat timer stops.
+                typeof(SolriFen.MainTextBoxComponents.RepeatButton).GetMethod("RepeatButton_MouseUp", flags).Invoke(up, new object[] { up, mouse });
+            }
         }
 
         [Fact]

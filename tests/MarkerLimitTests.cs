@@ -88,6 +88,10 @@ namespace VnaTests
             typeof(BrireZo.ManagedEventLog).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", previous);
             try { Directory.Delete(store, true); } catch (IOException) { }
+            // The finalizer frees what the test left (its controls' fonts) now, while no other
+            // thread draws: libgdiplus can free a font twice beside another thread's font calls.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>Shows the named menu as a soft key's switch does and returns its item.</summary>

@@ -43,6 +43,10 @@ namespace VnaTests
             // The instrument sweeps on: the menus and displays of this test leave its events.
             foreach (IDisposable built in builtPieces)
                 built.Dispose();
+            // The finalizer frees what the test left (its controls' fonts) now, while no other
+            // thread draws: libgdiplus can free a font twice beside another thread's font calls.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             typeof(BrireZo.ManagedEventLog).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", previous);
             try { Directory.Delete(store, true); } catch (IOException) { }
