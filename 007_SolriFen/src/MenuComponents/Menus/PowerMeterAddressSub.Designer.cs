@@ -211,7 +211,7 @@ namespace SolriFen.MenuComponents.Menus
             this.DBandPowerMeterAddressPE.ActiveItem = false;
             this.DBandPowerMeterAddressPE.AutoSize = false;
             this.DBandPowerMeterAddressPE.DecimalPlaces = 0;
-            this.DBandPowerMeterAddressPE.DecimalPlacesStr = "NO";
+            this.DBandPowerMeterAddressPE.DecimalPlacesStr = "N0";
             this.DBandPowerMeterAddressPE.DielectricVal = 1.000649D;
             this.DBandPowerMeterAddressPE.DNumericVal = 17D;
             this.DBandPowerMeterAddressPE.HasAssociatedTable = false;
