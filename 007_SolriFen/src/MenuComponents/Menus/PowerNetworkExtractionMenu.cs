@@ -10,6 +10,7 @@ namespace SolriFen.MenuComponents.Menus
         private string nwFilePathEmbed = "";
         private string nwFilePathDeEmbed = "";
         private OpenFileDialog nwExtractOpenFileDlg = null;
+        private INetworkExtractPowerCal subscribedPowerCal = null;
         /// <summary>
         /// Static, so the folder the user last picked is shared by every instance of this menu and
         /// kept between openings.
@@ -92,6 +93,7 @@ namespace SolriFen.MenuComponents.Menus
                 this.NWExtPowerCal.UpdateNetExtDeembedOnChangeEvent += new System.EventHandler<OneParamEventArg<bool>>(NWExtPowerCal_UpdateNetExtDeembedOnChangeEvent);
                 this.NWExtPowerCal.UpdateEmbedFilePathChangeEvent += new System.EventHandler(NWExtPowerCal_UpdateEmbedFilePathChangeEvent);
                 this.NWExtPowerCal.UpdateDeembedFilePathChangeEvent += new System.EventHandler(NWExtPowerCal_UpdateDeembedFilePathChangeEvent);
+                subscribedPowerCal = this.NWExtPowerCal;
 
                 this.CurrentApp.SweepTypeChangeEvent += new System.EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.SweepTypeEnum>>(CurrentApp_SweepTypeChangeEvent);
                 SubscribePortEvents(subscribe, this.PortNum);
@@ -103,10 +105,7 @@ namespace SolriFen.MenuComponents.Menus
                 this.NWExtractionEmbedTO.Click -= new System.EventHandler(this.NWExtractionEmbedTO_Click);
                 this.NWExtractionDeembedTO.Click -= new System.EventHandler(this.NWExtractionDeembedTO_Click);
 
-                this.NWExtPowerCal.UpdateNetExtEmbedOnChangeEvent -= new System.EventHandler<OneParamEventArg<bool>>(NWExtPowerCal_UpdateNetExtEmbedOnChangeEvent);
-                this.NWExtPowerCal.UpdateNetExtDeembedOnChangeEvent -= new System.EventHandler<OneParamEventArg<bool>>(NWExtPowerCal_UpdateNetExtDeembedOnChangeEvent);
-                this.NWExtPowerCal.UpdateEmbedFilePathChangeEvent -= new System.EventHandler(NWExtPowerCal_UpdateEmbedFilePathChangeEvent);
-                this.NWExtPowerCal.UpdateDeembedFilePathChangeEvent -= new System.EventHandler(NWExtPowerCal_UpdateDeembedFilePathChangeEvent);                
+                MoveCalEvents(null);
                 
                 this.CurrentApp.SweepTypeChangeEvent -= new System.EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.SweepTypeEnum>>(CurrentApp_SweepTypeChangeEvent);
                 SubscribePortEvents(subscribe, this.PortNum);
@@ -168,11 +167,13 @@ namespace SolriFen.MenuComponents.Menus
 
         private void PowerSweepPortPowerCollection_CurrentPortChangeEvent(object sender, ThreeParamEventArgs<MTEnum.PortNumberEnum> e)
         {
+            MoveCalEvents(NWExtPowerCal);
             updateLocalVariables();
         }
 
         private void PortPowerCollection_CurrentPortChangeEvent(object sender, ThreeParamEventArgs<MTEnum.PortNumberEnum> e)
         {
+            MoveCalEvents(NWExtPowerCal);
             updateLocalVariables();
         }
 
@@ -200,7 +201,32 @@ namespace SolriFen.MenuComponents.Menus
 
         private void CurrentApp_SweepTypeChangeEvent(object sender, ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.SweepTypeEnum> e)
         {
+            MoveCalEvents(NWExtPowerCal);
             updateLocalVariables();
+        }
+
+        private void MoveCalEvents(INetworkExtractPowerCal newCal)
+        {
+            if (newCal != null && newCal == subscribedPowerCal)
+                return;
+
+            if (subscribedPowerCal != null)
+            {
+                subscribedPowerCal.UpdateNetExtEmbedOnChangeEvent -= new System.EventHandler<OneParamEventArg<bool>>(NWExtPowerCal_UpdateNetExtEmbedOnChangeEvent);
+                subscribedPowerCal.UpdateNetExtDeembedOnChangeEvent -= new System.EventHandler<OneParamEventArg<bool>>(NWExtPowerCal_UpdateNetExtDeembedOnChangeEvent);
+                subscribedPowerCal.UpdateEmbedFilePathChangeEvent -= new System.EventHandler(NWExtPowerCal_UpdateEmbedFilePathChangeEvent);
+                subscribedPowerCal.UpdateDeembedFilePathChangeEvent -= new System.EventHandler(NWExtPowerCal_UpdateDeembedFilePathChangeEvent);
+            }
+
+            subscribedPowerCal = newCal;
+
+            if (newCal != null)
+            {
+                newCal.UpdateNetExtEmbedOnChangeEvent += new System.EventHandler<OneParamEventArg<bool>>(NWExtPowerCal_UpdateNetExtEmbedOnChangeEvent);
+                newCal.UpdateNetExtDeembedOnChangeEvent += new System.EventHandler<OneParamEventArg<bool>>(NWExtPowerCal_UpdateNetExtDeembedOnChangeEvent);
+                newCal.UpdateEmbedFilePathChangeEvent += new System.EventHandler(NWExtPowerCal_UpdateEmbedFilePathChangeEvent);
+                newCal.UpdateDeembedFilePathChangeEvent += new System.EventHandler(NWExtPowerCal_UpdateDeembedFilePathChangeEvent);
+            }
         }
 
         /// <summary>
