@@ -169,8 +169,11 @@ namespace SolriFen.MenuComponents.Menus
 	
 			if (typeSelected)
 				if (!SystemControl.SetUserdefPowerOnFile(pathName))
+				{
 					MessageBox.Show(this, "The selected setup file is not valid for this device.", "", 
 						MessageBoxButtons.OK, MessageBoxIcon.Stop);
+					typeSelected = false;
+				}
 	
 			return typeSelected;
 		}
