@@ -179,6 +179,11 @@ namespace SolriFen.MenuComponents.Menus
                 case MTEnum.SweepTypeEnum.ListSweep:
                 case MTEnum.SweepTypeEnum.CWSweep:
                     PrevMenuName = "LinLogFreqPowerMenu";
+
+                    this.applySlopeTO.Visible = true;
+                    this.applySlopeTOSeparator.Visible = true;
+                    this.slopePE.Visible = true;
+                    this.slopePESeparator.Visible = true;
                     
                     this.portSelectionTO.Visible = false;
                     this.portSelectionSub.Visible = false;
