@@ -312,6 +312,7 @@ namespace SolriFen.MenuComponents.Menus
             {
 
                 this.WriteErrorToEventLog("Error in recalling.", ff);
+                returnVal = false;
             }
 
             return returnVal;
