@@ -175,6 +175,8 @@ namespace SolriFen.MenuComponents.Menus
                 MTCalibrator.ACParams.useTrueThruEvent -= new EventHandler(ACParams_useTrueThruEvent);
                 MTCalibrator.ACParams.PercentCompleteChangeEvent -=
                     new EventHandler<TwoParamEventArgs<MTEnum.ACEnum, Int32>>(ACParams_PercentCompleteChangeEvent);
+                MTCalibrator.ACParams.MessageDisplayRequestToGUI -=
+                    new EventHandler<TwoParamEventArgs<MTEnum.ACEnum, String>>(ACParams_MessageDisplayRequestToGUI);
 
                 SubscribeAutoCalBackgroundWorkerEvents(false);
                 // Leaving the menu always clears the RF cal state and commits.
@@ -285,15 +287,18 @@ namespace SolriFen.MenuComponents.Menus
         //Update cal progress and error messages
         private void ACParams_PercentCompleteChangeEvent(object sender, TwoParamEventArgs<AC_MiddleTierPublic.MTEnum.ACEnum, Int32> e)
         {
-            this.errorMessage = e.Arg1;
+            MTEnum.ACEnum code = e.Arg1;
             // The progress event can be raised off the UI thread, and updateDialogs shows message
             // boxes and changes dialogs, so it is queued onto the UI thread with BeginInvoke. The
-            // code is kept in a field because updateDialogs takes no arguments; it reads whatever
-            // value the field holds at the moment it runs.
+            // code is kept in a field because updateDialogs takes no arguments; each queued call
+            // stores its own code in the field just before updateDialogs runs.
             if (this.InvokeRequired)
-                this.BeginInvoke(new MethodInvoker(updateDialogs));
+                this.BeginInvoke(new MethodInvoker(delegate { this.errorMessage = code; updateDialogs(); }));
             else
+            {
+                this.errorMessage = code;
                 updateDialogs();
+            }
         }
 
         /// <summary>
@@ -1038,6 +1043,17 @@ namespace SolriFen.MenuComponents.Menus
             {
                 case MTEnum.CalType.FourPort:
                 case MTEnum.CalType.FullTwoPort:
+                    {
+                        IAutoCalParams moduleB = AutocalConfig[MTEnum.CalXConfig.Calibration2];
+                        MTEnum.PortNumberEnum tranPortA = MTEnum.PortNumberEnum.Port1, tranPortB = MTEnum.PortNumberEnum.Port2;
+                        HelperClass.GetPortEnumPairFromTransmissionPort(ref tranPortA, ref tranPortB, moduleB.ActiveTransmissionPort);
+                        string strPortA = GetAppropPort(tranPortA);
+                        string strPortB = GetAppropPort(tranPortB);
+                        if (!moduleB.GetACBoxBackwards((MTEnum.CalPort)moduleB.ActiveTransmissionPort))
+                            strMessage = strMessage + "Left=" + strPortA + ";Right=" + strPortB + " for CalB, and click OK to proceed.";
+                        else
+                            strMessage = strMessage + "Left=" + strPortB + ";Right=" + strPortA + " for CalB, and click OK to proceed.";
+                    }
                     break;
                 case MTEnum.CalType.OnePort:
                     // The prompt names the lowest port in the selection: Port234 and Port24 give
