@@ -658,6 +658,12 @@ namespace SolriFen.MenuComponents.Menus
                     new System.EventHandler<ThreeParamEventArgs<bool>>(RFCalibrator_IsolationMeasuredChangeEvent);
                 CurrentApp.SweepTypeChangeEvent +=
                     new System.EventHandler<ThreeParamEventArgs<MTEnum.SweepTypeEnum>>(CurrentApp_SweepTypeChangeEvent);
+                TrApp.RFCalibrator.FlexibleCal.InputMethodChangedEvent +=
+                    new System.EventHandler<ThreeParamEventArgs<MTEnum.FlexCalMethodEnum>>(FlexibleCal_InputMethodChangedEvent);
+                TrApp.RFCalibrator.FlexibleCal.IsOnChangedEvent +=
+                    new System.EventHandler<ThreeParamEventArgs<bool>>(FlexibleCal_IsOnChangedEvent);
+                TrApp.RFCalibrator.FlexibleCal.AllowToBeTurnedOnChangeEvent +=
+                    new System.EventHandler<ThreeParamEventArgs<bool>>(FlexibleCal_AllowToBeTurnedOnChangeEvent);
                 // State is read after the handlers are attached, so a change raised in between is
                 // not lost.
                 updateLocalVariables();
@@ -676,6 +682,12 @@ namespace SolriFen.MenuComponents.Menus
                     new System.EventHandler<ThreeParamEventArgs<bool>>(RFCalibrator_IsolationMeasuredChangeEvent);
                 CurrentApp.SweepTypeChangeEvent -=
                     new System.EventHandler<ThreeParamEventArgs<MTEnum.SweepTypeEnum>>(CurrentApp_SweepTypeChangeEvent);
+                TrApp.RFCalibrator.FlexibleCal.InputMethodChangedEvent -=
+                    new System.EventHandler<ThreeParamEventArgs<MTEnum.FlexCalMethodEnum>>(FlexibleCal_InputMethodChangedEvent);
+                TrApp.RFCalibrator.FlexibleCal.IsOnChangedEvent -=
+                    new System.EventHandler<ThreeParamEventArgs<bool>>(FlexibleCal_IsOnChangedEvent);
+                TrApp.RFCalibrator.FlexibleCal.AllowToBeTurnedOnChangeEvent -=
+                    new System.EventHandler<ThreeParamEventArgs<bool>>(FlexibleCal_AllowToBeTurnedOnChangeEvent);
             }
         }
 
