@@ -414,7 +414,7 @@ namespace SolriFen.MenuComponents.Menus
             bool LRFlag = false;
             if (CalMethod == AC_MiddleTierPublic.MTEnum.CalMethod.LRR ||
                 CalMethod == AC_MiddleTierPublic.MTEnum.CalMethod.LRM ||
-                    CalMethod == AC_MiddleTierPublic.MTEnum.CalMethod.LRR)
+                    CalMethod == AC_MiddleTierPublic.MTEnum.CalMethod.FourPortLRXSmart)
             {
                 LRFlag = true;
             }
@@ -441,17 +441,18 @@ namespace SolriFen.MenuComponents.Menus
         private void SetupOneCalOnlyALRM(AC_MiddleTierPublic.PostProcessing.Calibration.ILRXSubSet sub)
         {
             System.Windows.Forms.DialogResult returnResult = System.Windows.Forms.DialogResult.None;
+            AC_MiddleTierPublic.MTEnum.CalNum calNum = (sub == MTCalibrator.LRXParams.LRXSubSetCollections[AC_MiddleTierPublic.MTEnum.CalNum.CalB]) ? AC_MiddleTierPublic.MTEnum.CalNum.CalB : AC_MiddleTierPublic.MTEnum.CalNum.CalA;
 
             if (sub.NumALRMBands > 0)
             {
                 if (sub.NumALRMBands > 1)
                 {
-                    ((ALRMTwoBandsMatchInfoDlg)TableDialogController.DialogControl.DialogCollection["ALRMTwoBandsMatchInfoDialog"]).SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum.CalA);
+                    ((ALRMTwoBandsMatchInfoDlg)TableDialogController.DialogControl.DialogCollection["ALRMTwoBandsMatchInfoDialog"]).SetCalNum(calNum);
                     returnResult = TableDialogController.DisplayDlgAndGetResult("ALRMTwoBandsMatchInfoDialog");
                 }
                 else
                 {
-                    ((ALRMMatchInfoDlg)TableDialogController.DialogControl.DialogCollection["ALRMMatchInfoDialog"]).SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum.CalA);
+                    ((ALRMMatchInfoDlg)TableDialogController.DialogControl.DialogCollection["ALRMMatchInfoDialog"]).SetCalNum(calNum);
                     returnResult = TableDialogController.DisplayDlgAndGetResult("ALRMMatchInfoDialog");
                 }
             }
