@@ -120,7 +120,7 @@ namespace SolriFen.MenuComponents.Menus
                         break;
 
                     case "twelveTermCalSub":
-                        this.MTCalibrator.CalType = MTEnum.CalType.ThruWithResp_E;
+                        this.MTCalibrator.CalType = MTEnum.CalType.FullTwoPort_E;
                         break;
                          
                     case "reflectionBothPortsSub":
