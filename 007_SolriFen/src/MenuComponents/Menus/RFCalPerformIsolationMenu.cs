@@ -207,8 +207,8 @@ namespace SolriFen.MenuComponents.Menus
       }
 
       /// <summary>
-      /// Reacts only to isolation results and only ever sets marks. Clearing is left to
-      /// HandleSubClick and SetMeasureComplete.
+      /// Reacts only to isolation results and sets each mark to the reported done state.
+      /// HandleSubClick and SetMeasureComplete also clear marks.
       /// </summary>
       private void SetIsolationCheckMark(CalMeasurementType type, bool done, GUIEnum.GUIPort port)
       {
@@ -219,23 +219,23 @@ namespace SolriFen.MenuComponents.Menus
                   // Both items for the 1-2 pair are marked so the hidden thruFunc stays in step
                   // with thru1Func.
                   case GUIEnum.GUIPort.Transmission12:
-                      this.thruFunc.ShowChecked = true;
-                      this.thru1Func.ShowChecked = true;
+                      this.thruFunc.ShowChecked = done;
+                      this.thru1Func.ShowChecked = done;
                       break;
                   case GUIEnum.GUIPort.Transmission13:
-                      this.thru2Func.ShowChecked = true;
+                      this.thru2Func.ShowChecked = done;
                       break;
                   case GUIEnum.GUIPort.Transmission14:
-                      this.thru3Func.ShowChecked = true;
+                      this.thru3Func.ShowChecked = done;
                       break;
                   case GUIEnum.GUIPort.Transmission23:
-                      this.thru4Func.ShowChecked = true;
+                      this.thru4Func.ShowChecked = done;
                       break;
                   case GUIEnum.GUIPort.Transmission24:
-                      this.thru5Func.ShowChecked = true;
+                      this.thru5Func.ShowChecked = done;
                       break;
                   case GUIEnum.GUIPort.Transmission34:
-                      this.thru6Func.ShowChecked = true;
+                      this.thru6Func.ShowChecked = done;
                       break;
                   default:
                       break;
