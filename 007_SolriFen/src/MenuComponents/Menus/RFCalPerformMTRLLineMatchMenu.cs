@@ -360,11 +360,13 @@ namespace SolriFen.MenuComponents.Menus
 
         private void mtrlParams_NumLineChangedEvent(object sender, EventArgs e)
         {
-            ThreeParamEventArgs<short> args = (ThreeParamEventArgs<short>)e;
+            TwoParamEventArgs<short, MTEnum.CalNum> args = (TwoParamEventArgs<short, MTEnum.CalNum>)e;
             // The local count and the model are both updated, so the visibility check uses the new
-            // count on the next refresh.
-            numLines = args.ParamValue;
-            MTRLParams.NumLines = args.ParamValue;
+            // count on the next refresh. The model raises this event on every set, so it is written
+            // only when it differs.
+            numLines = args.Arg1;
+            if (MTRLParams.NumLines != args.Arg1)
+                MTRLParams.NumLines = args.Arg1;
         }
 
         // used for Measurement on Right Clicked
