@@ -249,53 +249,53 @@ namespace SolriFen.MenuComponents.Menus
                         // Set...Complete methods ticks it again. If the measurement throws, the
                         // tick stays cleared.
                         portXOpenFunc.ShowChecked = false;
-                        // The port passed here is the fixed enum value, not the PortX property
-                        // that updatePortXLabel uses to number the label.
-                        MTCalibrator.MeasureOpen(MTEnum.PortNumberEnum.PortX);
+                        // The port passed here is the PortX property that updatePortXLabel uses
+                        // to number the label.
+                        MTCalibrator.MeasureOpen(PortX);
                         break;
                     case "portXShortFunc":
                         portXShortFunc.ShowChecked = false;
-                        MTCalibrator.MeasureShort(MTEnum.PortNumberEnum.PortX);
+                        MTCalibrator.MeasureShort(PortX);
                         break;
                     case "portXShort1Func":
                         portXShort1Func.ShowChecked = false;
-                        MTCalibrator.MeasureOffsetShort1(MTEnum.PortNumberEnum.PortX);
+                        MTCalibrator.MeasureOffsetShort1(PortX);
                         break;
                     case "portXShort2Func":
                         portXShort2Func.ShowChecked = false;
-                        MTCalibrator.MeasureOffsetShort2(MTEnum.PortNumberEnum.PortX);
+                        MTCalibrator.MeasureOffsetShort2(PortX);
                         break;
                     case "portXShort3Func":
                         portXShort3Func.ShowChecked = false;
-                        MTCalibrator.MeasureOffsetShort3(MTEnum.PortNumberEnum.PortX);
+                        MTCalibrator.MeasureOffsetShort3(PortX);
                         break;
                     case "portXLoadFunc":
                         portXLoadFunc.ShowChecked = false;
-                        MTCalibrator.MeasureLoad(MTEnum.PortNumberEnum.PortX);
+                        MTCalibrator.MeasureLoad(PortX);
                         break;
                     case "portYOpenFunc":
                         portYOpenFunc.ShowChecked = false;
-                        MTCalibrator.MeasureOpen(MTEnum.PortNumberEnum.PortY);
+                        MTCalibrator.MeasureOpen(PortY);
                         break;
                     case "portYShortFunc":
                         portYShortFunc.ShowChecked = false;
-                        MTCalibrator.MeasureShort(MTEnum.PortNumberEnum.PortY);
+                        MTCalibrator.MeasureShort(PortY);
                         break;
                     case "portYShort1Func":
                         portYShort1Func.ShowChecked = false;
-                        MTCalibrator.MeasureOffsetShort1(MTEnum.PortNumberEnum.PortY);
+                        MTCalibrator.MeasureOffsetShort1(PortY);
                         break;
                     case "portYShort2Func":
                         portYShort2Func.ShowChecked = false;
-                        MTCalibrator.MeasureOffsetShort2(MTEnum.PortNumberEnum.PortY);
+                        MTCalibrator.MeasureOffsetShort2(PortY);
                         break;
                     case "portYShort3Func":
                         portYShort3Func.ShowChecked = false;
-                        MTCalibrator.MeasureOffsetShort3(MTEnum.PortNumberEnum.PortY);
+                        MTCalibrator.MeasureOffsetShort3(PortY);
                         break;
                     case "portYLoadFunc":
                         portYLoadFunc.ShowChecked = false;
-                        MTCalibrator.MeasureLoad(MTEnum.PortNumberEnum.PortY);
+                        MTCalibrator.MeasureLoad(PortY);
                         break;
 
                     // SetCalComplete runs whether or not doneFunc is enabled. Only the enabled

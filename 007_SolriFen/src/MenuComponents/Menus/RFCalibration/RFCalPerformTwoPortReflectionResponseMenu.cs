@@ -152,62 +152,62 @@ namespace SolriFen.MenuComponents.Menus.RFCalibration
                         // left to SetSOLXComplete, SetSSLTComplete, SetSSSTComplete or
                         // SetMeasureComplete.
                         this.portXOpenFunc.ShowChecked = false;
-                        this.MTCalibrator.MeasureOpen(MTEnum.PortNumberEnum.PortX);
+                        this.MTCalibrator.MeasureOpen(this.PortX);
                         break;
 
                     case "portXShortFunc":
                         this.portXShortFunc.ShowChecked = false;
-                        this.MTCalibrator.MeasureShort(MTEnum.PortNumberEnum.PortX);
+                        this.MTCalibrator.MeasureShort(this.PortX);
                         break;
 
                     case "portXShort1Func":
                         this.portXShort1Func.ShowChecked = false;
-                        this.MTCalibrator.MeasureOffsetShort1(MTEnum.PortNumberEnum.PortX);
+                        this.MTCalibrator.MeasureOffsetShort1(this.PortX);
                         break;
 
                     case "portXShort2Func":
                         this.portXShort2Func.ShowChecked = false;
-                        this.MTCalibrator.MeasureOffsetShort2(MTEnum.PortNumberEnum.PortX);
+                        this.MTCalibrator.MeasureOffsetShort2(this.PortX);
                         break;
 
                     case "portXShort3Func":
                         this.portXShort3Func.ShowChecked = false;
-                        this.MTCalibrator.MeasureOffsetShort3(MTEnum.PortNumberEnum.PortX);
+                        this.MTCalibrator.MeasureOffsetShort3(this.PortX);
                         break;
 
                     case "portXLoadFunc":
                         this.portXLoadFunc.ShowChecked = false;
-                        this.MTCalibrator.MeasureLoad(MTEnum.PortNumberEnum.PortX);
+                        this.MTCalibrator.MeasureLoad(this.PortX);
                         break;
 
                     case "portYOpenFunc":
                         this.portYOpenFunc.ShowChecked = false;
-                        this.MTCalibrator.MeasureOpen(MTEnum.PortNumberEnum.PortY);
+                        this.MTCalibrator.MeasureOpen(this.PortY);
                         break;
 
                     case "portYShortFunc":
                         this.portYShortFunc.ShowChecked = false;
-                        this.MTCalibrator.MeasureShort(MTEnum.PortNumberEnum.PortY);
+                        this.MTCalibrator.MeasureShort(this.PortY);
                         break;
 
                     case "portYShort1Func":
                         this.portYShort1Func.ShowChecked = false;
-                        this.MTCalibrator.MeasureOffsetShort1(MTEnum.PortNumberEnum.PortY);
+                        this.MTCalibrator.MeasureOffsetShort1(this.PortY);
                         break;
 
                     case "portYShort2Func":
                         this.portYShort2Func.ShowChecked = false;
-                        this.MTCalibrator.MeasureOffsetShort2(MTEnum.PortNumberEnum.PortY);
+                        this.MTCalibrator.MeasureOffsetShort2(this.PortY);
                         break;
 
                     case "portYShort3Func":
                         this.portYShort3Func.ShowChecked = false;
-                        this.MTCalibrator.MeasureOffsetShort3(MTEnum.PortNumberEnum.PortY);
+                        this.MTCalibrator.MeasureOffsetShort3(this.PortY);
                         break;
 
                     case "portYLoadFunc":
                         this.portYLoadFunc.ShowChecked = false;
-                        this.MTCalibrator.MeasureLoad(MTEnum.PortNumberEnum.PortY);
+                        this.MTCalibrator.MeasureLoad(this.PortY);
                         break;
 
                     case "doneFunc":
