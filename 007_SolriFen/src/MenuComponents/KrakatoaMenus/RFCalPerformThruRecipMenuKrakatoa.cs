@@ -435,13 +435,13 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         }
 
         /// <summary>
-        /// Only THRU and RECIP measurements set a mark. A matching call always sets the mark to
-        /// true, whatever done holds, and marks are cleared only in HandleSubClick and
+        /// Only THRU and RECIP measurements set a mark. A matching call sets the mark to true
+        /// only when done, and marks are cleared only in HandleSubClick and
         /// SetMeasureComplete.
         /// </summary>
         private void SetThruCheckMark(MTEnum.CalMeasurementType type,bool done , GUIEnum.GUIPort port)
         {
-            if ((type == MTEnum.CalMeasurementType.THRU) || (type == MTEnum.CalMeasurementType.RECIP))
+            if (done && ((type == MTEnum.CalMeasurementType.THRU) || (type == MTEnum.CalMeasurementType.RECIP)))
             {
                 switch (port)
                 {
@@ -474,7 +474,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         private void SetThruCheckMark(MTEnum.CalMeasurementType type, bool done, MTEnum.CalPort port)
         {
-            if ((type == MTEnum.CalMeasurementType.THRU) || (type == MTEnum.CalMeasurementType.RECIP))
+            if (done && ((type == MTEnum.CalMeasurementType.THRU) || (type == MTEnum.CalMeasurementType.RECIP)))
             {
                 switch (port)
                 {

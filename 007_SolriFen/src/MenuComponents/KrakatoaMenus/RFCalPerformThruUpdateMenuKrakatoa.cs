@@ -541,7 +541,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         {
             // Only thru and reciprocal results tick an item; any other measurement type is
             // ignored. This path only ever sets ticks and never clears them.
-            if ((type == MTEnum.CalMeasurementType.THRU ||
+            if (done && (type == MTEnum.CalMeasurementType.THRU ||
                 type == MTEnum.CalMeasurementType.RECIPROCAL))
             {
                 // Only the six two-port transmission paths map to an item; any other port value
@@ -576,7 +576,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         private void SetThruCheckMark(MTEnum.CalMeasurementType type, bool done, MTEnum.CalPort port)
         {
-            if ((type == MTEnum.CalMeasurementType.THRU ||
+            if (done && (type == MTEnum.CalMeasurementType.THRU ||
                 type == MTEnum.CalMeasurementType.RECIPROCAL))
             {
                 switch (port)

@@ -400,7 +400,7 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void SetThruCheckMark(CalMeasurementType type, bool done, GUIEnum.GUIPort port)
         {
-            if (type == CalMeasurementType.THRUCAL || type == CalMeasurementType.RECIPROCALCAL)
+            if (done && (type == CalMeasurementType.THRUCAL || type == CalMeasurementType.RECIPROCALCAL))
             {
                 switch (port)
                 {
@@ -438,7 +438,7 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void SetThruCheckMark(CalMeasurementType type, bool done, CalPort port)
         {
-            if (type == CalMeasurementType.THRUCAL || type == CalMeasurementType.RECIPROCALCAL)
+            if (done && (type == CalMeasurementType.THRUCAL || type == CalMeasurementType.RECIPROCALCAL))
             {
                 switch (port)
                 {

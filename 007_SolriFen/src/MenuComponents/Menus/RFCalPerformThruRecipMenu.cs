@@ -346,7 +346,7 @@ namespace SolriFen.MenuComponents.Menus {
         /// are ignored, as are ports outside the six pairs.
         /// </summary>
         private void SetThruCheckMark(MTEnum.CalMeasurementType type, bool done, GUIEnum.GUIPort port) {
-            if (type == MTEnum.CalMeasurementType.Transmission || type == MTEnum.CalMeasurementType.TransmissionReciprocal) {
+            if (done && (type == MTEnum.CalMeasurementType.Transmission || type == MTEnum.CalMeasurementType.TransmissionReciprocal)) {
                 switch (port) {
                     case GUIEnum.GUIPort.Transmission12:
                         thruFunc.ShowChecked = true;
@@ -375,7 +375,7 @@ namespace SolriFen.MenuComponents.Menus {
         /// Same mapping as the GUIPort overload, keyed by calibration port for the LRX path.
         /// </summary>
         private void SetThruCheckMark(MTEnum.CalMeasurementType type, bool done, MTEnum.CalPort port) {
-            if (type == MTEnum.CalMeasurementType.Transmission || type == MTEnum.CalMeasurementType.TransmissionReciprocal) {
+            if (done && (type == MTEnum.CalMeasurementType.Transmission || type == MTEnum.CalMeasurementType.TransmissionReciprocal)) {
                 switch (port) {
                     case MTEnum.CalPort.P12:
                         thruFunc.ShowChecked = true;

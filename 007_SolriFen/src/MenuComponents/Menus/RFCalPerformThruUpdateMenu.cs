@@ -563,7 +563,7 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void SetThruCheckMark(MTEnum.CalMeasurementType type, bool done, GUIEnum.GUIPort port)
         {
-            if (type == MTEnum.CalMeasurementType.ForwardThrough || type == MTEnum.CalMeasurementType.ReverseThrough)
+            if (done && (type == MTEnum.CalMeasurementType.ForwardThrough || type == MTEnum.CalMeasurementType.ReverseThrough))
             {
                 switch (port)
                 {
@@ -597,7 +597,7 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void SetThruCheckMark(MTEnum.CalMeasurementType type, bool done, MTEnum.CalPort port)
         {
-            if (type == MTEnum.CalMeasurementType.ForwardThrough || type == MTEnum.CalMeasurementType.ReverseThrough)
+            if (done && (type == MTEnum.CalMeasurementType.ForwardThrough || type == MTEnum.CalMeasurementType.ReverseThrough))
             {
                 switch (port)
                 {

@@ -530,7 +530,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void SetThruCheckMark(MTEnum.CalMeasurementType type, bool done, GUIEnum.GUIPort port)
         {
-            if (type == MTEnum.CalMeasurementType.THRU || type == MTEnum.CalMeasurementType.RECIPROCAL)
+            if (done && (type == MTEnum.CalMeasurementType.THRU || type == MTEnum.CalMeasurementType.RECIPROCAL))
             {
                 switch (port)
                 {
@@ -565,7 +565,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void SetThruCheckMark(MTEnum.CalMeasurementType type, bool done, MTEnum.CalPort port)
         {
-            if (type == MTEnum.CalMeasurementType.THRU || type == MTEnum.CalMeasurementType.RECIPROCAL)
+            if (done && (type == MTEnum.CalMeasurementType.THRU || type == MTEnum.CalMeasurementType.RECIPROCAL))
             {
                 switch (port)
                 {
