@@ -120,10 +120,12 @@ namespace SolriFen.MenuComponents.Menus.RFCalibration
 
         private void SetItemsVisible()
         {
-            // Requires SystemControl to be set. m_ValleNor is fixed at construction, so once the
-            // 2-port item is hidden it stays hidden, even if the test set is later turned on.
+            // Requires SystemControl to be set. The 2-port item is hidden only while the test
+            // set is off and m_ValleNor is _2OptStdPort; turning the test set on shows it again.
             if (this.SystemControl.Configuration.IsExternalPortsTestSetOn)
             {
+                this.twoPortCalSel.Visible = true;
+                this.twoPortCalSelSeparator.Visible = true;
                 this.fourPortCalSel.Visible = true;
                 this.fourPortCalSelSeparator.Visible = true;
             }
