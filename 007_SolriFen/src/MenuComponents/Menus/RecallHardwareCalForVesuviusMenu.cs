@@ -77,6 +77,11 @@ namespace SolriFen.MenuComponents.Menus
 
         private void ShowUnsuccesfullRecall(string infoStr)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<string>(ShowUnsuccesfullRecall), infoStr);
+                return;
+            }
             MessageBox.Show(this, infoStr,
                 "Recalled Unsuccessful!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
@@ -164,7 +169,8 @@ namespace SolriFen.MenuComponents.Menus
             }
             catch (VNASystemException vnaEx)
             {
-                MessageBox.Show(this, vnaEx.Message);
+                string vnaMsg = vnaEx.Message;
+                Invoke((MethodInvoker)delegate { MessageBox.Show(this, vnaMsg); });
             }
             catch (Exception ex)
             {

@@ -69,6 +69,10 @@ namespace SolriFen.MenuComponents.Menus {
     /// Stop-icon box used whenever a loader returns false.
     /// </summary>
     private void ShowUnsuccesfullRecall( string infoStr ){
+      if( InvokeRequired ) {
+        Invoke( new Action<string>( ShowUnsuccesfullRecall ), infoStr );
+        return;
+      }
       MessageBox.Show( this, infoStr, "Recalled Unsuccessful!", 
         MessageBoxButtons.OK, MessageBoxIcon.Stop );
     }
@@ -298,7 +302,7 @@ namespace SolriFen.MenuComponents.Menus {
       } // try
       catch( VNASystemException exc ) {
         if( result != null ) CloseProgressBar( result );
-        MessageBox.Show( this, exc.Message );
+        Invoke( (MethodInvoker)delegate { MessageBox.Show( this, exc.Message ); } );
       } // catch          
       catch( Exception exc ) {
         if( result != null ) CloseProgressBar( result );
