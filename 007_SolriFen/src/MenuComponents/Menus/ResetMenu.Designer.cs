@@ -108,7 +108,7 @@ namespace SolriFen.MenuComponents.Menus
             // ResetMenu
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.MenuName = "HiDistortionMeasMenu";
+            this.MenuName = "ResetMenu";
             this.Name = "ResetMenu";
             this.rMenuStrip.ResumeLayout(false);
             this.rMenuStrip.PerformLayout();
