@@ -300,9 +300,9 @@ namespace SolriFen.MenuComponents.Menus
         protected override void SubscribeEvents(bool subscribe)
         {
             base.SubscribeEvents(subscribe);
-            // The response is re-read from the active trace on every call, including the
-            // unsubscribe path, so the removal below acts on whichever response is active at that
-            // moment.
+            // Any earlier subscription is removed from the response it was made on, and then the
+            // response is re-read from the active trace on every call.
+            UnsubscribeIfNeeded();
             usrDefine = ActiveTrace.Response;
             if (subscribe)
             {
