@@ -146,10 +146,12 @@ namespace SolriFen.MenuComponents.Menus
                 {
                     // A rejected mode is shown to the user as "Not Allowed". Any other exception
                     // is only written to the console.
+                    SetRippleValue(rippleValue);
                     MessageBox.Show(this, vnae.Message, "Not Allowed", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (Exception exc)
                 {
+                    SetRippleValue(rippleValue);
                     Console.WriteLine(exc.Message);
 
                 }
