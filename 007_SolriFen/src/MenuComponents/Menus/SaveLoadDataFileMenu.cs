@@ -100,18 +100,18 @@ namespace SolriFen.MenuComponents.Menus
                         openFileDialog1.Filter = "MutipleFreqTable Files (.mft)|*.mft|SingleFreqTable Files (*.sft)|*.sft|All Files|*.*";
                         if (openFileDialog1.ShowDialog() != DialogResult.Cancel)
                         {
-                            // FilterIndex is the filter the user left selected, not the chosen
-                            // file's extension. Index 1 loads a full .mft table and index 2 loads
-                            // a single .sft table. "All Files" (3) loads nothing and shows no
+                            // The chosen file's extension decides the load, whatever filter is
+                            // selected. A .mft file loads a full table and a .sft file loads
+                            // a single table. Any other extension loads nothing and shows no
                             // message.
-                            if (openFileDialog1.FilterIndex == 1)
+                            if (string.Equals(Path.GetExtension(openFileDialog1.FileName), ".mft", StringComparison.OrdinalIgnoreCase))
                             {
                                 if (FreqTableCtrl.LoadEntireFreqTableFileToHardware(openFileDialog1.FileName) == false)
                                 {
                                     MessageBox.Show(this, "Fail to Load Frequency Table", "", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 }
                             }
-                            if (openFileDialog1.FilterIndex == 2)
+                            if (string.Equals(Path.GetExtension(openFileDialog1.FileName), ".sft", StringComparison.OrdinalIgnoreCase))
                             {
                                 if (FreqTableCtrl.LoadIndividualFreqTableFileToHardware(openFileDialog1.FileName) == false)
                                 {
