@@ -905,18 +905,18 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>
         /// Clears the lower rectangular items from view
         /// </summary>
-        /// <param name="clear">Not used</param>
+        /// <param name="clear">True to hide the lower scale items, false to show them</param>
         private void clearLowerRect(bool clear)
         {
-            this.lowerLabel.Visible = false;
-            this.lowerLabelSeparator.Visible = false;
-            this.lowerReferenceLinePE.Visible = false;
-            this.lowerReferenceLinePESeparator.Visible = false;
-            this.lowerReferenceValuePE.Visible = false;
-            this.lowerReferenceValuePESeparator.Visible = false;
-            this.lowerResolutionPE.Visible = false;
-            this.lowerResolutionPESeparator.Visible = false;
-            this.lowerScaleGrpSeparator.Visible = false;
+            this.lowerLabel.Visible = !clear;
+            this.lowerLabelSeparator.Visible = !clear;
+            this.lowerReferenceLinePE.Visible = !clear;
+            this.lowerReferenceLinePESeparator.Visible = !clear;
+            this.lowerReferenceValuePE.Visible = !clear;
+            this.lowerReferenceValuePESeparator.Visible = !clear;
+            this.lowerResolutionPE.Visible = !clear;
+            this.lowerResolutionPESeparator.Visible = !clear;
+            this.lowerScaleGrpSeparator.Visible = !clear;
             this.lowerPhaseOffsetPE.Visible = false;
             this.lowerPhaseOffsetPESeparator.Visible = false;
             this.lowerWrapSetupSub.Visible = false;//added 6.03
