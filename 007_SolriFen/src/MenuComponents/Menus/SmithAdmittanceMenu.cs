@@ -97,10 +97,10 @@ namespace SolriFen.MenuComponents.Menus
             Title = "Smith Admitt.";
 
             // This must follow InitializeComponent, because the selector items do not exist before
-            // it runs. It replaces the Admittance start value and the designer's Admittance radio
+            // it runs. It restates the Admittance start value and the designer's Admittance radio
             // selection, until the trace's own graph type is applied.
-            smithType = GUIEnum.SmithType.RealImag;
-            smithRealImagSel.RadioSelected = true;
+            smithType = GUIEnum.SmithType.Admittance;
+            smithAdmittanceSel.RadioSelected = true;
         }
 
         /// <summary>
