@@ -117,9 +117,9 @@ namespace SolriFen.MenuComponents.Menus
 
         protected override void updateLocalVariables()
         {
-            // Troubleshooting disables the whole menu strip, but the calibration check below then
-            // sets Enabled again. The last assignment wins, so outside calibration the strip is
-            // re-enabled even while troubleshooting.
+            // Troubleshooting disables the whole menu strip, and the calibration check below then
+            // sets Enabled again. Outside calibration the strip stays disabled while
+            // troubleshooting.
             InTroubleshootingMode = base.InTroubleShooting;
 
             // This must stay after the troubleshooting assignment. Moving it earlier would let the
@@ -130,7 +130,7 @@ namespace SolriFen.MenuComponents.Menus
             }
             else
             {
-                rMenuStrip.Enabled = true;
+                rMenuStrip.Enabled = !InTroubleshootingMode;
             }
 
             // Assigning through the properties, not the fields, also syncs the toggle, the
