@@ -163,7 +163,7 @@ namespace SolriFen.MenuComponents.Menus
 		}
 
 		/// <summary>
-		/// Only these two items follow option 062. The port 1 source and port 2 test items are
+		/// Only these two items follow option 062. The port 1 source and port 2 source items are
 		/// never changed here and keep their designer state.
 		/// </summary>
 		private void SetVisibleItems()
@@ -171,12 +171,12 @@ namespace SolriFen.MenuComponents.Menus
 			if(Option62Available() == true)
 			{
 				p1TestAttenuatorPE.Enabled = true;
-				p2SourceAttenuatorPE.Enabled = true;
+				p2TestAttenuatorPE.Enabled = true;
 			}
 			else
 			{
 				p1TestAttenuatorPE.Enabled = false;
-				p2SourceAttenuatorPE.Enabled = false;		
+				p2TestAttenuatorPE.Enabled = false;		
 			}
 		}
 		
