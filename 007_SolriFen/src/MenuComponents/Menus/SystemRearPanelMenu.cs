@@ -66,7 +66,13 @@ namespace SolriFen.MenuComponents.Menus
 
         private void Channels_ActiveChannelChangeEvent(object sender, EventArgs e)
         {
+            ExtAnalogOut.AnalogOutChangeEvent -= new EventHandler(ExtAnalogOut_AnalogOutChangeEvent);
+            ExtAnalogOut.AnalogOutModeChangeEvent -= new EventHandler(ExtAnalogOut_AnalogOutModeChangeEvent);
             ExtAnalogOut = Channels.ActiveChannel.ExtAnalogOut;
+            updateOutputONOFF();
+            updateOutputMode();
+            ExtAnalogOut.AnalogOutChangeEvent += new EventHandler(ExtAnalogOut_AnalogOutChangeEvent);
+            ExtAnalogOut.AnalogOutModeChangeEvent += new EventHandler(ExtAnalogOut_AnalogOutModeChangeEvent);
         }
 
         private void ExtAnalogOut_AnalogOutModeChangeEvent(object sender, EventArgs e)
