@@ -593,6 +593,7 @@ namespace SolriFen.MenuComponents.Menus
             stopPhaseSweepPE.DNumericVal = TrApp.TrueModeStimulus.LinearPhaseSweep.StopPhase;
             refToPortSelectionSub.Selection = TrApp.TrueModeStimulus.RefPortNum.ToString();
             powerOffsetPE.DNumericVal = TrApp.TrueModeStimulus.PowerOffset;
+            UpdateTextBox();
         }
 
         /// <summary>
