@@ -256,9 +256,15 @@ namespace SolriFen.MenuComponents.Menus
                 // The guard covers only entry into troubleshooting mode. Unsubscribing does not
                 // raise it.
                 this.InSubscribe = true;
-                //// This object is active, so we can start trouble-shooting modes
-                this.SetInTroubleShootingMode(true);
-                this.InSubscribe = false;
+                try
+                {
+                    //// This object is active, so we can start trouble-shooting modes
+                    this.SetInTroubleShootingMode(true);
+                }
+                finally
+                {
+                    this.InSubscribe = false;
+                }
             }
             else
             {
