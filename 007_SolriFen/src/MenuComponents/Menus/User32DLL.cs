@@ -11,7 +11,7 @@ namespace SolriFen.MenuComponents.Menus
         /// wCount is in milliseconds. The setting applies to the whole system, not just this
         /// application.
         /// </summary>
-        [DllImport("User32.dll", EntryPoint = "SetDoubleClickTime", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("User32.dll", EntryPoint = "SetDoubleClickTime", CallingConvention = CallingConvention.StdCall)]
         public extern static bool SetDoubleClickTime(int wCount);
 
     }
