@@ -217,15 +217,19 @@ namespace SolriFen.MenuComponents.Menus
                 if (SystemControl.Configuration.IsExternalPortsTestSetOn)
                 {
                     a3Sel.Visible = true;
+                    a3Sel.Enabled = true;
                     a3SelSeparator.Visible = true;
 
                     a4Sel.Visible = true;
+                    a4Sel.Enabled = true;
                     a4SelSeparator.Visible = true;
 
                     b3Sel.Visible = true;
+                    b3Sel.Enabled = true;
                     b3SelSeparator.Visible = true;
 
                     b4Sel.Visible = true;
+                    b4Sel.Enabled = true;
                     b4SelSeparator.Visible = true;
                 }
                 else
