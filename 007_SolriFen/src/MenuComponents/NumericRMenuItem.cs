@@ -77,7 +77,7 @@ namespace SolriFen.MenuComponents
             {
                 // A decimal keeps its scale, so 2.0m prints as "2.0" and takes this branch. The
                 // trimming below then turns it into "2".
-                if (numericVal.ToString().Contains("."))
+                if (numericVal.ToString(CultureInfo.InvariantCulture).Contains("."))
                 {
                     if(TerminatorType == Terminator.TerminatorType.None)
                         nfi.NumberDecimalDigits = this.DecimalPlaces;
