@@ -23,11 +23,14 @@ namespace SolriFen.MenuComponents.PoppyMenus   {
 
 		private MarqueProgress progressDlg = null;
 
+		private System.Threading.ManualResetEvent progressShown = new System.Threading.ManualResetEvent(false);
+
 		public RFCalPerformThruRecipMenuPoppy()
         {
 			InitializeComponent();
 
             progressDlg = new MarqueProgress("Calibrating Thru...", "Calibrating");
+            progressDlg.Shown += delegate { progressShown.Set(); };
 		}
 
 		/// <summary>
@@ -68,6 +71,7 @@ namespace SolriFen.MenuComponents.PoppyMenus   {
             catch (System.Exception exception)
             {
                 WriteErrorToEventLog("Exception caught in ShowProgressBar() of RFCalPerformThruRecipMenuPoppy.", exception);
+                progressShown.Set();
             }
         }
 
@@ -90,7 +94,9 @@ namespace SolriFen.MenuComponents.PoppyMenus   {
                     ShowProgressDelegateHandler workerDelegate = new ShowProgressDelegateHandler(this.ShowProgressBar);
                     // The async result is never waited on. The dialog is closed through CloseForm
                     // when the measurement finishes or fails.
+                    progressShown.Reset();
                     IAsyncResult callBackResult = workerDelegate.BeginInvoke(null, null);
+                    progressShown.WaitOne();
                  }
                                 
                 item.ShowChecked = false;
