@@ -142,7 +142,7 @@ namespace SolriFen.MenuComponents.PoppyMenus {
                 string checkMenu = GetCorrectResponseMenu(ActiveTrace.Response.ParamName);
                 // Listens for receiver changes only when this menu is the one that fits the
                 // trace's current response.
-                if (checkMenu.CompareTo(this.MenuName) == 0) {
+                if (checkMenu.CompareTo("ResponseMenuTr2") == 0) {
                     response.ResponseReceiverPortEvent += 
                         new System.EventHandler(response_ReceiverPortEvent);
                 }
@@ -161,7 +161,7 @@ namespace SolriFen.MenuComponents.PoppyMenus {
             if ((this.responseEnum != e.ParamValue) || (e.ParamValue == ResponseEnum.TRANSMISSION_SXY)) {
                 this.responseEnum = e.ParamValue;
                 string checkMenu = GetCorrectResponseMenu(e.ParamValue);
-                if (checkMenu.CompareTo(this.MenuName) == 0)
+                if (checkMenu.CompareTo("ResponseMenuTr2") == 0)
                     SetResponse(ActiveTrace.SXY.ReceiverPort);
             }
         }
