@@ -739,11 +739,11 @@ namespace SolriFen.MenuComponents
                 sweepType = value;
 
                 // CW time sweeps lock the interpolation toggle. Any other sweep type enables it
-                // again, even if pulse mode disabled it earlier, until updateLocalVariables runs.
+                // again, unless the active channel is in pulsed non-PIP mode.
                 if (sweepType == MTEnum.SweepTypeEnum.SWEPT_CW_TIME)
                     calInterpolationTO.Enabled = false;
                 else
-                    calInterpolationTO.Enabled = true;
+                    calInterpolationTO.Enabled = !ActiveChannel.IsInPulseNonPIP;
             }
         }
 
@@ -1296,7 +1296,7 @@ namespace SolriFen.MenuComponents
             if (ActiveChannel.IsInPulseNonPIP)
                 calInterpolationTO.Enabled = false;// force off only non PIP mode when in non PIP mode. In PIP, interpolation is supported.
             else
-                calInterpolationTO.Enabled = true;
+                calInterpolationTO.Enabled = sweepType != MTEnum.SweepTypeEnum.SWEPT_CW_TIME;
             DispCalData = TrApp.RFCalibrator.DisplayCalData;
             UpdateOnRevSweep = TrApp.RFCalibrator.UpdateOnlyOnRevSweepWithFullCal;
 
