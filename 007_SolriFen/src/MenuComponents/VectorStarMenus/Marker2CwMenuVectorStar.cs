@@ -487,8 +487,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             // intialize mark5 to mark12
             MTEnum.MarkerEnum top = MTEnum.MarkerEnum.MrkRef;
             if (this.IsVesuvius)
-                top = MTEnum.MarkerEnum.Mrk6;
-            // Covers Mrk5 up to but not including MrkRef, or up to but not including Mrk6 when
+                top = MTEnum.MarkerEnum.Mrk7;
+            // Covers Mrk5 up to but not including MrkRef, or up to but not including Mrk7 when
             // IsVesuvius is set.
             for (MTEnum.MarkerEnum m = MTEnum.MarkerEnum.Mrk5; m < top; ++m)
             {
@@ -561,7 +561,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                         MarkerCollection.MarkerTypeChangeEvent += new EventHandler<ThreeParamEventArgs<MarkerTypeEnum>>(MarkerCollection_MarkerTypeChangeEvent);
                         MTEnum.MarkerEnum lastMrk = MTEnum.MarkerEnum.MrkRef;
                         if (this.IsVesuvius)
-                            lastMrk = MTEnum.MarkerEnum.Mrk6;
+                            lastMrk = MTEnum.MarkerEnum.Mrk7;
                         for (MTEnum.MarkerEnum i = MTEnum.MarkerEnum.Mrk5; i < lastMrk; ++i)
                         {
                             MarkerCollection[i].MarkerIsOnEvent += new EventHandler<MarkerEventArgs<bool>>(Marker2Menu_MarkerIsOnEvent);
@@ -609,7 +609,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 MarkerCollection.MarkerTypeChangeEvent -= new EventHandler<ThreeParamEventArgs<MarkerTypeEnum>>(MarkerCollection_MarkerTypeChangeEvent);
                 MTEnum.MarkerEnum lastMrk = MTEnum.MarkerEnum.MrkRef;
                 if (this.IsVesuvius)
-                    lastMrk = MTEnum.MarkerEnum.Mrk6;
+                    lastMrk = MTEnum.MarkerEnum.Mrk7;
                 for (MTEnum.MarkerEnum i = MTEnum.MarkerEnum.Mrk5; i < lastMrk; ++i)
                 {
                     MarkerCollection[i].MarkerIsOnEvent -= new EventHandler<MarkerEventArgs<bool>>(Marker2Menu_MarkerIsOnEvent);
@@ -629,7 +629,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         {
             MTEnum.MarkerEnum top = MTEnum.MarkerEnum.MrkRef;
             if (this.IsVesuvius)
-                top = MTEnum.MarkerEnum.Mrk6;
+                top = MTEnum.MarkerEnum.Mrk7;
             if (num >= MTEnum.MarkerEnum.Mrk5 &&
                 num < top)
             {
@@ -1018,13 +1018,21 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         }
 
         /// <summary>
-        /// The reference marker's on state drives delta mode. RefMode is set first so
-        /// HandleMarkerOnEvent looks up the item in the newly visible set.
+        /// The reference marker's on state drives delta mode. No item in this menu stands for the
+        /// reference marker, so only the mode and the positions of the visible set are refreshed.
         /// </summary>
         private void Marker2Menu_RefMarkerIsOnEvent(object sender, MarkerEventArgs<bool> args)
         {
             RefMode = args.ParamValue;
-            this.HandleMarkerOnEvent(args.MarkerNum, args.IsActive, args.ParamValue);
+            if (args.IsActive || !AnyMarkerOn)
+            {
+                if (!RefMode)
+                    this.UpdateAllMarkerPosition();
+                else
+                    this.UpdateAllMarkerRefPosition();
+
+                this.UpdateTextBox();
+            }
         }
 
         /// <summary>
