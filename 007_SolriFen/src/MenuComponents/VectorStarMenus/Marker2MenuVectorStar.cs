@@ -418,8 +418,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
                         // State is read after the handlers are attached, so a change that arrives
                         // between the two steps still reaches the menu.
-                        updateLocalVariables();
                         subscribeEvent = true;
+                        updateLocalVariables();
                         break;
                 }
             }
@@ -872,9 +872,13 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             if (markerType == MTEnum.MarkerTypeEnum.Dac)
             {
                 pr = "Dac# ";
-                // Dac values are shown as whole numbers. This is the only place here that sets the
+                // Dac values are shown as whole numbers. Other types return to the designer's
                 // decimal places.
                 AssignDecimalPlaces(0);
+            }
+            else
+            {
+                AssignDecimalPlaces(9);
             }
             this.AssignPreceedingString(pr);
             // Every MarkerRMenuItem in the strip gets the terminator, hidden ones included. This
@@ -1124,7 +1128,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             // RefMode is set first so that HandleMarkerOnEvent looks up the item in the set that
             // is now shown.
             this.RefMode = args.ParamValue;
-            HandleMarkerOnEvent(args.MarkerNum, args.IsActive, args.ParamValue);
+            if (CheckIfActiveMrkInMenu(args.MarkerNum))
+                HandleMarkerOnEvent(args.MarkerNum, args.IsActive, args.ParamValue);
+            else
+                UpdateTextBox();
 
         }
 
