@@ -446,6 +446,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         {
             base.SubscribeEvents(subscribe);
 
+            UnsubscribeIfNeeded();
             MarkerCollection = ActiveTrace.MarkerCollection;
             // The field is written directly rather than through MarkerType, so no menu change or
             // terminator update happens here. The switch below does the routing.
