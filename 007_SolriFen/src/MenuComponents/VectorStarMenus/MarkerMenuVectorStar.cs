@@ -324,11 +324,15 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             //Decimal place handling
             string prStr = "";
             // Only Dac markers get a prefix and whole-number display. Every other type clears the
-            // prefix but keeps the current decimal places.
+            // prefix and gets the designer default of nine decimal places.
             if (markerType == MarkerTypeEnum.Dac)
             {
                 prStr = "Dac# ";
                 AssignDecimalPlaces(0);
+            }
+            else
+            {
+                AssignDecimalPlaces(9);
             }
 
             AssignPreceedingString(prStr);
