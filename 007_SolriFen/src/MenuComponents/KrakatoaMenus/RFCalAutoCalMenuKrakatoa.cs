@@ -617,7 +617,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// </summary>
         void m_TriggerAutocalWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            bool bInit = (bool)e.Result;
+            bool bInit = e.Error == null && !e.Cancelled && (bool)e.Result;
             if (bInit)
             {
 

@@ -503,7 +503,7 @@ namespace SolriFen.MenuComponents.Menus
             // Result holds BeginCalibration's outcome, or false when it threw VNASystemException.
             // True opens the abort dialog and suppresses the missing-module warning; false leaves
             // the RF cal state and logs the failure.
-            bool bWorkerStatus = (bool)e.Result;
+            bool bWorkerStatus = e.Error == null && !e.Cancelled && (bool)e.Result;
             if (bWorkerStatus)
             {
                 TableDialogController.ChangeDialog("AutoCalAbortDialog");

@@ -204,6 +204,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 if (MTCalibrator.CalType != MTEnum.CalType.ONE_PORT_CAL_REFLECTION_ONLY ) MTCalibrator.ACParams.isAdapterRemovalEvent -= new EventHandler(ACParams_isAdapterRemovalEvent);
                 MTCalibrator.ACParams.useTrueThruEvent -= new EventHandler(ACParams_useTrueThruEvent);
                 MTCalibrator.ACParams.PercentCompleteChangeEvent -= new EventHandler<TwoParamEventArgs<MTEnum.ACEnum, int>>(ACParams_PercentCompleteChangeEvent);
+                MTCalibrator.ACParams.MessageDisplayRequestToGUI -= new EventHandler<TwoParamEventArgs<MTEnum.ACEnum, string>>(ACParams_MessageDisplayRequestToGUI);
 
                 SubscribeAutoCalBackgroundWorkerEvents(false);
 
@@ -529,8 +530,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         void m_TriggerAutocalWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The worker thread sets Result on both the normal path and the VNASystemException
-            // path. If DoWork was cancelled or threw anything else, reading Result throws.
-            bool result = (bool)e.Result;            
+            // path. If DoWork was cancelled or threw anything else, the result is taken as false.
+            bool result = (e.Error == null && !e.Cancelled) ? (bool)e.Result : false;            
 
             // On success the abort dialog is shown and later "module not detected" reports are
             // muted. On failure RF cal state is cleared so the instrument does not stay in
