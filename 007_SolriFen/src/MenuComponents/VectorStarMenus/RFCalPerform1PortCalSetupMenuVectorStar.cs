@@ -553,7 +553,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 }
                 else
                 {
-                    ((SolriFen.TablesDialogsComponents.Dialogs.ALRMTwoBandsMatchInfoDlg)TableDialogController.DialogControl.DialogCollection["ALRMMatchInfoDialog"]).SetCalNum(MTEnum.CalNum.CalA);
+                    ((SolriFen.TablesDialogsComponents.Dialogs.ALRMMatchInfoDlg)TableDialogController.DialogControl.DialogCollection["ALRMMatchInfoDialog"]).SetCalNum(MTEnum.CalNum.CalA);
                     result = TableDialogController.DisplayDlgAndGetResult("ALRMMatchInfoDialog");
                 }
             }
