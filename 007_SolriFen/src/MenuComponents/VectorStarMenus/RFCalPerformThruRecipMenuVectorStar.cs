@@ -470,7 +470,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 		}
 
 		/// <summary>
-		/// Only sets marks and never clears them. Measurement types other than Standard and
+		/// Sets each mark to the done flag. Measurement types other than Standard and
 		/// Standard_Reciprocal are ignored. Clearing happens in HandleSubClick and
 		/// SetMeasureComplete.
 		/// </summary>
@@ -481,23 +481,23 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 				switch (port)
 				{
 					case GUIEnum.GUIPort.Transmission12:
-						thruFunc.ShowChecked = true;
-						thru1Func.ShowChecked = true;
+						thruFunc.ShowChecked = done;
+						thru1Func.ShowChecked = done;
 						break;
 					case GUIEnum.GUIPort.Transmission13:
-						thru2Func.ShowChecked = true;
+						thru2Func.ShowChecked = done;
 						break;
 					case GUIEnum.GUIPort.Transmission14:
-						thru3Func.ShowChecked = true;
+						thru3Func.ShowChecked = done;
 						break;
 					case GUIEnum.GUIPort.Transmission23:
-						thru4Func.ShowChecked = true;
+						thru4Func.ShowChecked = done;
 						break;
 					case GUIEnum.GUIPort.Transmission24:
-						thru5Func.ShowChecked = true;
+						thru5Func.ShowChecked = done;
 						break;
 					case GUIEnum.GUIPort.Transmission34:
-						thru6Func.ShowChecked = true;
+						thru6Func.ShowChecked = done;
 						break;
 				}
 			}
@@ -514,23 +514,23 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 				switch (port)
 				{
 					case MTEnum.CalPort.Port12:
-						thruFunc.ShowChecked = true;
-						thru1Func.ShowChecked = true;
+						thruFunc.ShowChecked = done;
+						thru1Func.ShowChecked = done;
 						break;
 					case MTEnum.CalPort.Port13:
-						thru2Func.ShowChecked = true;
+						thru2Func.ShowChecked = done;
 						break;
 					case MTEnum.CalPort.Port14:
-						thru3Func.ShowChecked = true;
+						thru3Func.ShowChecked = done;
 						break;
 					case MTEnum.CalPort.Port23:
-						thru4Func.ShowChecked = true;
+						thru4Func.ShowChecked = done;
 						break;
 					case MTEnum.CalPort.Port24:
-						thru5Func.ShowChecked = true;
+						thru5Func.ShowChecked = done;
 						break;
 					case MTEnum.CalPort.Port34:
-						thru6Func.ShowChecked = true;
+						thru6Func.ShowChecked = done;
 						break;
 				}
 			}
