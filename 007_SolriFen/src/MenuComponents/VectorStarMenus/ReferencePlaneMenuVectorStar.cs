@@ -40,7 +40,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
         private void updateTimeDistance(MTEnum.PortNumberEnum port)
         {
-            distancePE.DNumericVal = RefPlane.ReferencePortCollection[port].Time;            
+            distancePE.DNumericVal = RefPlane.ReferencePortCollection[port].Distance;            
             timePE.DNumericVal = RefPlane.ReferencePortCollection[port].Time;
             UpdateTextBox();
         }
