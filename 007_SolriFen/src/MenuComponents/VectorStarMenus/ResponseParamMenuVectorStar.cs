@@ -338,8 +338,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         {
             base.SubscribeEvents(subscribe);
             // usrDefine is replaced with the active trace's response on every call, including
-            // unsubscribe. UnsubscribeIfNeeded therefore detaches from whatever response is
-            // current at that moment.
+            // unsubscribe. Handlers are first detached from the response they were attached to.
+            UnsubscribeIfNeeded();
             usrDefine = ActiveTrace.Response;
             if (subscribe)
             {
@@ -385,7 +385,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
            // toggle in its second position.
            if (drivingPort != param.Arg1)
            {
-            drivingPort = param.Arg1;
+            DrivingPort = param.Arg1;
                if (drivingPort == MTEnum.PortNumberEnum.Port1)
                    drivingPortTO.ToggleValue = ToggleSel.Selection1;
                else
