@@ -263,6 +263,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             // Reads the active trace before the base class refresh, so the labels are current by
             // the time that refresh ends.
             updateOperation();
+            TimeDomainMode = ActiveTrace.TimeDomainIsApply;
             base.updateLocalVariables();
         }
         /// <summary>
@@ -280,6 +281,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 ActiveTrace.IntraTrace.IntraTraceOperationTypeChangedEvent += IntraTrace_IntraTraceOperationTypeChangedEvent;
                 ActiveTrace.IntraTrace.Operand1ChangedEvent += IntraTrace_Operand1ChangedEvent;
                 ActiveTrace.IntraTrace.Operand2ChangedEvent += IntraTrace_Operand2ChangedEvent;
+                if (SystemControl.Configuration.OptionsAvailable.TimeDomain_002)
+                    ActiveTrace.TimeDomain.TimeDomainIsOnChangedEvent += TimeDomain_TimeDomainIsOnChangedEvent;
                 // Pulls the current state once on subscribe, because the handler only reports
                 // later changes.
                 updateLocalVariables();
@@ -292,6 +295,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 ActiveTrace.IntraTrace.IntraTraceOperationTypeChangedEvent -= IntraTrace_IntraTraceOperationTypeChangedEvent;
                 ActiveTrace.IntraTrace.Operand1ChangedEvent -= IntraTrace_Operand1ChangedEvent;
                 ActiveTrace.IntraTrace.Operand2ChangedEvent -= IntraTrace_Operand2ChangedEvent;
+                if (SystemControl.Configuration.OptionsAvailable.TimeDomain_002)
+                    ActiveTrace.TimeDomain.TimeDomainIsOnChangedEvent -= TimeDomain_TimeDomainIsOnChangedEvent;
             }
         }
 

@@ -264,6 +264,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                                                                                                   (IntraTrace_Operand2ChangedEvent);
                     ActiveTrace.TraceConversion.ConversionModeChangedEvent +=
                                                  new EventHandler(TraceConversion_ConversionModeChangedEvent);
+                    if (SystemControl.Configuration.OptionsAvailable.TimeDomain_002)
+                        ActiveTrace.TimeDomain.TimeDomainIsOnChangedEvent +=
+                                                 new EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<bool>>(TimeDomain_TimeDomainIsOnChangedEvent);
                     ActiveTrace.IntraTrace.IntraTraceOperationTypeChangedEvent +=
                                                     new EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.MathOperationEnum>>
                                                                                           (IntraTrace_IntraTraceOperationTypeChangedEvent);
@@ -293,6 +296,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                                                                                           (IntraTrace_IntraTraceOperationTypeChangedEvent);
                     ActiveTrace.TraceConversion.ConversionModeChangedEvent -=
                                                  new EventHandler(TraceConversion_ConversionModeChangedEvent);
+                    if (SystemControl.Configuration.OptionsAvailable.TimeDomain_002)
+                        ActiveTrace.TimeDomain.TimeDomainIsOnChangedEvent -=
+                                                 new EventHandler<AC_MiddleTierPublic.ThreeParamEventArgs<bool>>(TimeDomain_TimeDomainIsOnChangedEvent);
                 }
             }
         }
