@@ -184,22 +184,52 @@ namespace SolriFen.Options_Framework
             {
                 case MTEnum.Model.S6424A:
                     m_ModelType = Constants.VectorStarModelType.MS4642A;
-                    cmbVectorStarModel.SelectedItem = MTEnum.Model.S6424A.ToString();
+                    SetSelectedItem(m_ModelType);
                     cmbVectorStarModel.Enabled = false;
                     break;
                 case MTEnum.Model.S6440A:
                     m_ModelType = Constants.VectorStarModelType.MS4644A;
-                    cmbVectorStarModel.SelectedItem = MTEnum.Model.S6440A.ToString();
+                    SetSelectedItem(m_ModelType);
                     cmbVectorStarModel.Enabled = false;
                     break;
                 case MTEnum.Model.S6464A:
                     m_ModelType = Constants.VectorStarModelType.MS4645A;
-                    cmbVectorStarModel.SelectedItem = MTEnum.Model.S6464A.ToString();
+                    SetSelectedItem(m_ModelType);
                     cmbVectorStarModel.Enabled = false;
                     break;
                 case MTEnum.Model.S6423C61IS:
                     m_ModelType = Constants.VectorStarModelType.MS4647A;
                     cmbVectorStarModel.SelectedItem = MTEnum.Model.S6423C61IS.ToString();
+                    cmbVectorStarModel.Enabled = false;
+                    break;
+                case MTEnum.Model.S6423C611L:
+                    m_ModelType = Constants.VectorStarModelType.MS4614A;
+                    SetSelectedItem(m_ModelType);
+                    cmbVectorStarModel.Enabled = false;
+                    break;
+                case MTEnum.Model.S6425:
+                    m_ModelType = Constants.VectorStarModelType.MS4616A;
+                    SetSelectedItem(m_ModelType);
+                    cmbVectorStarModel.Enabled = false;
+                    break;
+                case MTEnum.Model.S6427:
+                    m_ModelType = Constants.VectorStarModelType.S810E;
+                    SetSelectedItem(m_ModelType);
+                    cmbVectorStarModel.Enabled = false;
+                    break;
+                case MTEnum.Model.S6436:
+                    m_ModelType = Constants.VectorStarModelType.S840E;
+                    SetSelectedItem(m_ModelType);
+                    cmbVectorStarModel.Enabled = false;
+                    break;
+                case MTEnum.Model.S6437:
+                    m_ModelType = Constants.VectorStarModelType.SM6441;
+                    SetSelectedItem(m_ModelType);
+                    cmbVectorStarModel.Enabled = false;
+                    break;
+                case MTEnum.Model.S6629A:
+                    m_ModelType = Constants.VectorStarModelType.SM6441_08;
+                    SetSelectedItem(m_ModelType);
                     cmbVectorStarModel.Enabled = false;
                     break;
                 case MTEnum.Model.NI_BASED_ANALYZER:
