@@ -73,7 +73,9 @@ namespace SolriFen
             this.ControlBox = false;
             Font sp = new Font("Tahoma", 9.75f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.selfTestLBL.Font = sp;
+            this.softwareVersionLbl.Text += " " + swVersion;
             this.dspVersionLbl.Font = sp;
+            this.dspVersionLbl.Text = dspVersionLabel + " " + dspVersion;
 
             SelfTest = selfTest;
             tstNameLbl.Text = DiagnosticConstants.SelfTestString[0];
@@ -242,7 +244,11 @@ namespace SolriFen
         void selfTest_PwrUpPercentageCompleteChangeEvent(object sender, OneParamEventArg<float> e)
         {
             // Convert.ToInt16 rounds half to even, so 12.5 becomes 12 and 13.5 becomes 14.
-            this.smoothProgressBar.Percentage = Convert.ToInt16(e.Arg1);
+            short percentage = Convert.ToInt16(e.Arg1);
+            if (this.InvokeRequired)
+                this.BeginInvoke(new MethodInvoker(delegate { this.smoothProgressBar.Percentage = percentage; }));
+            else
+                this.smoothProgressBar.Percentage = percentage;
         }
 
         private void PowerUpSelfTest_FormClosed(object sender, FormClosedEventArgs e)
