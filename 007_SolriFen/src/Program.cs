@@ -34,10 +34,9 @@ namespace SolriFen
             try
             {
                 string exeFile = "osk.exe";
-                // The environment variable is not expanded by ProcessStartInfo; the plain file
-                // name is what lets Process.Start find the executable through the system search
-                // path.
-                string path = "%SystemRoot%\\System32";
+                // The environment variable is expanded before use; the plain file name is what
+                // lets Process.Start find the executable through the system search path.
+                string path = Environment.ExpandEnvironmentVariables("%SystemRoot%\\System32");
                 ProcessStartInfo startInfo = new ProcessStartInfo
                 {
                     WorkingDirectory = path,
@@ -119,11 +118,15 @@ namespace SolriFen
 
             //Close if OSK is still running
             Process[] oskProcesses = Process.GetProcessesByName("osk");
-            // Closes any keyboard left over from an earlier run and waits for it to exit. The loop
-            // has no timeout, so a keyboard process that ignores the close request blocks startup.
+            // Closes any keyboard left over from an earlier run and waits for it to exit. A
+            // keyboard process that has not exited a second after the close request is killed.
             foreach (Process osk in oskProcesses)
             {
                 osk.CloseMainWindow();
+                if (!osk.WaitForExit(1000))
+                {
+                    osk.Kill();
+                }
                 while (!osk.HasExited)
                 {
                     Thread.Sleep(1);
@@ -178,14 +181,26 @@ namespace SolriFen
             {
                 HandleDirectXIssue(ve, app);
             }
+            else
+            {
+                BrireZo.ManagedEventLog.GetInstance().WriteErrorFromSource(
+                        BrireZo.ManagedEventLog.LogSources.SolriFenApp,
+                         String.Format("Application exit due to {0}", ve.ToString()));
+            }
         }
         catch (Exception e)
         {
-            // Only DirectX or D3DControls failures are handled here. Any other exception ends Main
-            // silently.
+            // Only DirectX or D3DControls failures are handled here. Any other exception is logged
+            // before Main ends.
             if (e.Source == "Microsoft.DirectX.Direct3D" || e.Source == "D3DControls")
             {
                 HandleDirectXIssue(e, app);
+            }
+            else
+            {
+                BrireZo.ManagedEventLog.GetInstance().WriteErrorFromSource(
+                        BrireZo.ManagedEventLog.LogSources.SolriFenApp,
+                         String.Format("Application exit due to {0}", e.ToString()));
             }
         }
     }
