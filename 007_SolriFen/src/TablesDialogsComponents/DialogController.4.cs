@@ -805,9 +805,8 @@ namespace SolriFen.TablesDialogsComponents
                     {
                         if (progressResult != null) { CloseProgressBar(progressResult); }
                         DialogResult result;
-                        // Only these two error codes show a message. Any other VNASystemException
-                        // closes the progress dialog and is otherwise dropped without a message or
-                        // log entry.
+                        // These two error codes get their own titled message. Any other
+                        // VNASystemException is logged and shown with a generic title.
                         if (vnaExp.ErrorCode == VNAException.ExceptionEnum.IncompatibleVersionException)
                         {
                             result = MessageBox.Show(vnaExp.Message, "Incompatible Version",
@@ -816,6 +815,12 @@ namespace SolriFen.TablesDialogsComponents
                         else if (vnaExp.ErrorCode == VNAException.ExceptionEnum.OutOfMemory)
                         {
                             result = MessageBox.Show(vnaExp.Message, "Out of Memory",
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
+                        else
+                        {
+                            WriteErrorToEventLog("Error in Recalling file.", vnaExp);
+                            result = MessageBox.Show(vnaExp.Message, "Error in Recalling file.",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
