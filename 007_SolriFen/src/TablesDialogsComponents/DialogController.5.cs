@@ -112,8 +112,8 @@ namespace SolriFen.TablesDialogsComponents
                     }
                     catch (AC_MiddleTierPublic.VNAException.VNASystemException except)
                     {
-                        // Only IncompatibleVersion and MemoryAlloc show a message box. Other error
-                        // codes of this exception end here with nothing shown or logged.
+                        // IncompatibleVersion and MemoryAlloc show their own message box. Other error
+                        // codes of this exception are shown and logged as a general recall error.
                         if (progressResult != null)
                             CloseProgressBar(progressResult);
                         
@@ -126,6 +126,12 @@ namespace SolriFen.TablesDialogsComponents
                         {
                             DialogResult errDlgResult = MessageBox.Show(except.Message,"Out of Memory", 
                                                                    MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        }
+                        else
+                        {
+                            DialogResult errDlgResult = MessageBox.Show(except.Message, "Error in Recalling file.",
+                                                                   MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                            WriteErrorToEventLog("Error in Recalling file.", except);
                         }
 
                     }
