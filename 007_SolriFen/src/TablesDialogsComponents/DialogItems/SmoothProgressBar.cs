@@ -176,7 +176,7 @@ namespace SolriFen.TablesDialogsComponents.DialogItems
         public int Percentage
         {
             get { return percentage; }
-            set { percentage = value; Redraw(); }
+            set { if (value < Minimum || value > Maximum) throw new ArgumentOutOfRangeException("value"); percentage = value; Redraw(); }
         }
 
         /// <summary>
