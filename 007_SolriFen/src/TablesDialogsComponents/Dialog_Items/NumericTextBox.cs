@@ -39,8 +39,8 @@ namespace SolriFen.TablesDialogsComponents.Dialog_Items
 
         /// <summary>
         /// Each key is judged alone, not by its place in the text, so text such as "1-2" can be
-        /// typed and TryParse on leave settles it. Separators come from the current culture, while
-        /// parsing uses the invariant culture.
+        /// typed and TryParse on leave settles it. Separators come from the current culture, and
+        /// parsing uses the current culture too.
         /// </summary>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
@@ -99,7 +99,7 @@ namespace SolriFen.TablesDialogsComponents.Dialog_Items
                 // outputs 0 on failure.
                 if (value.CompareTo("") != 0)
                 {
-                    Double.TryParse(this.Text, NumberStyles.Any, CultureInfo.InvariantCulture, out numValue);
+                    Double.TryParse(this.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out numValue);
                 }
             }
         }
@@ -111,7 +111,7 @@ namespace SolriFen.TablesDialogsComponents.Dialog_Items
                 numValue = 0.0;
             else
             {
-                Double.TryParse(this.Text, NumberStyles.Any, CultureInfo.InvariantCulture, out numValue);
+                Double.TryParse(this.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out numValue);
             }
             // Order matters: the zero bump runs first, then the maximum, then the minimum. With
             // Minimum 0 and Maximum 10, "0" gives 1 and "25" gives 10, while Text still shows what
