@@ -79,6 +79,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
         private void GlobalImpTransfPortPairConfigSetupDlg_portPairResistChangeEvent(object sender, ThreeParamEventArgs<MTEnum.ImpedancePortPair, MTEnum.ImpedanceMode, double> e)
         {
+            if (!IsActivePortPair(e.Arg1))
+                return;
             // Assigning Value outside the box range of ±99,999,999 throws
             // ArgumentOutOfRangeException, and casting NaN or infinity to decimal throws
             // OverflowException. Neither is caught here, so the exception reaches whoever raised
@@ -87,9 +89,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // The parity of the pair's integer value picks the row of boxes. Even values go to the
             // 12_13_14 boxes and odd values to the 34_24_23 boxes. Pair1, Pair3 and Pair5 must
             // therefore have even values and Pair2, Pair4 and Pair6 odd values, or live updates
-            // land in a different row than the one PopulateReactiveAndResistiveBoxes fills. The
-            // active configuration is not checked, so an event from any configuration's pair
-            // writes into these boxes.
+            // land in a different row than the one PopulateReactiveAndResistiveBoxes fills. Events
+            // from pairs outside the active configuration are ignored above.
             if ((int)e.Arg1 % 2 == 0)
             {
                 if (e.Arg2 == MTEnum.ImpedanceMode.Differential)
@@ -115,6 +116,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
         private void GlobalImpTransfPortPairConfigSetupDlg_portPairReactChangeEvent(object sender, ThreeParamEventArgs<MTEnum.ImpedancePortPair, MTEnum.ImpedanceMode, double> e)
         {
+            if (!IsActivePortPair(e.Arg1))
+                return;
             decimal react = (decimal)HelperClass.RoundOffNumberForOhms(e.Arg3);
             // Same parity rule as the resistive handler: even pair values go to the 12_13_14 boxes
             // and odd values to the 34_24_23 boxes.
@@ -139,6 +142,20 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     common34_24_23React.Value = react;
                 }
+            }
+        }
+        private bool IsActivePortPair(MTEnum.ImpedancePortPair pair)
+        {
+            switch (impedanceTransformation.PortConfigurations.ActivePortConfiguration)
+            {
+                case MTEnum.ImpedancePortConfiguration.Config12_34:
+                    return pair == MTEnum.ImpedancePortPair.Pair1 || pair == MTEnum.ImpedancePortPair.Pair2;
+                case MTEnum.ImpedancePortConfiguration.Config13_24:
+                    return pair == MTEnum.ImpedancePortPair.Pair3 || pair == MTEnum.ImpedancePortPair.Pair4;
+                case MTEnum.ImpedancePortConfiguration.Config14_23:
+                    return pair == MTEnum.ImpedancePortPair.Pair5 || pair == MTEnum.ImpedancePortPair.Pair6;
+                default:
+                    return false;
             }
         }
         #region Methods
