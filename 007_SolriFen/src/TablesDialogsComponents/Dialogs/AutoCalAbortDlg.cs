@@ -127,6 +127,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // Progress and the assurance message start fresh on every show.
                 calProgressBar.Value = 0;
                 this.assuranceMessage = "";
+                this.assuranceResult = false;
                 // The title depends on IsCalibration, so IsCalibration must be set before the
                 // dialog becomes visible.
                 this.inCalibration(true);
