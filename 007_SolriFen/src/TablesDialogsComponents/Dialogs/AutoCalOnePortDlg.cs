@@ -349,6 +349,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             System.Windows.Forms.RadioButton port2PortA = FindRadioBtnValue(plPort2.Controls, (int)CalA.GetACPortMapping(AC_MiddleTierPublic.MTEnum.PortNumberEnum.PORT2));
             if (port2PortA != null)
                 port2PortA.Checked = true;
+
+            System.Windows.Forms.RadioButton port3PortA = FindRadioBtnValue(plPort3.Controls, (int)CalA.GetACPortMapping(AC_MiddleTierPublic.MTEnum.PortNumberEnum.PORT3));
+            if (port3PortA != null)
+                port3PortA.Checked = true;
+
+            System.Windows.Forms.RadioButton port4PortA = FindRadioBtnValue(plPort4.Controls, (int)CalA.GetACPortMapping(AC_MiddleTierPublic.MTEnum.PortNumberEnum.PORT4));
+            if (port4PortA != null)
+                port4PortA.Checked = true;
    
         }
         #endregion
