@@ -129,15 +129,21 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         readByte = (char)port.ReadChar();
                         if (readByte == '%')
                         {
-                            // Reads only the characters already buffered, with no wait. If
-                            // BytesToRead is over 9 the call throws and the catch returns the
-                            // empty result. Fewer characters leave the rest of the array as NUL
-                            // characters, which end up in the string.
-                            port.Read(serialnum, 0, port.BytesToRead);
-                            // A leading NUL means nothing was read, so no entry is created.
-                            if (serialnum[0] != 0)
+                            // Reads until the array is full or the device stops sending. Only the
+                            // characters actually received end up in the string.
+                            int count = 0;
+                            try
                             {
-                                result = new KeyValuePair<string, string>("COM2", new string(serialnum));
+                                while (count < serialnum.Length)
+                                    count += port.Read(serialnum, count, serialnum.Length - count);
+                            }
+                            catch (TimeoutException)
+                            {
+                            }
+                            // A leading NUL means nothing was read, so no entry is created.
+                            if (count > 0 && serialnum[0] != 0)
+                            {
+                                result = new KeyValuePair<string, string>("COM2", new string(serialnum, 0, count));
                             }
                         }
                     }
@@ -186,6 +192,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             // The OK button is disabled when the list is empty, so a selected item is normally
             // present and the cast succeeds.
+            if (AutoCalList.SelectedItem == null)
+                return;
             result = (KeyValuePair<string, string>)AutoCalList.SelectedItem;
             // Setting DialogResult closes a modally shown dialog. Result stays default on Cancel.
             this.DialogResult = DialogResult.OK;
