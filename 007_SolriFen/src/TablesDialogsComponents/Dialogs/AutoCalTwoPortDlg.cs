@@ -954,10 +954,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs{
                     rbPY = FindRadioBtnValue(ctrlsY, (int)ACcfg.GetACPortMapping(PortNumberEnum.PORT4));
                 break;
             }  
-            // Checking a mapping button here raises rbCalPort_CheckedChanged, which also moves the
-            // other panel. A button that is already checked raises nothing.
-            if (rbPX != null) rbPX.Checked = true;
-            if (rbPY != null) rbPY.Checked = true;
+            // rbCalPort_CheckedChanged is detached while a stored mapping button is checked here,
+            // so the other panel is not moved.
+            EventHandler handler = new EventHandler(rbCalPort_CheckedChanged);
+            if (rbPX != null) { rbPX.CheckedChanged -= handler; rbPX.Checked = true; rbPX.CheckedChanged += handler; }
+            if (rbPY != null) { rbPY.CheckedChanged -= handler; rbPY.Checked = true; rbPY.CheckedChanged += handler; }
+            this.rbUnChecked = null;
             // Adapter port labels are refreshed only when both stored mappings matched a button.
             if (rbPX != null && rbPY != null ) {
                 SetAdapterRemovalSel(rbPX, rbPY, CalXConfig);

@@ -400,27 +400,26 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
             rbP2_ACPortB.Text = smatrCal.Is2PortSmartCal ? "Port A" : "Port B";
             rbP2_ACPortC.Text = smatrCal.Is2PortSmartCal ? "Port B" : "Port C";
 
-            // Setting Checked on a button that is already checked raises no CheckedChanged, so the
-            // port handler would not fill the adapter removal labels. In that case they are filled
-            // directly. The same reasoning applies to the kit buttons below.
+            // The port handlers are detached while the stored buttons are checked, so the other
+            // panel is not moved; the adapter removal labels are filled directly. The kit buttons
+            // below fill theirs directly when already checked, as they raise no CheckedChanged.
             bool found = false;
             RadioButton rb1 = FindRadioBtnValue(plPort1.Controls, (int)CalA.GetACPortMapping(PortNumberEnum.PORT_NUMBER_1));
+            EventHandler handler1 = new EventHandler(rbP1_ACPort_CheckedChanged);
             if (rb1 != null)
             {
-                if (rb1.Checked)
-                    found = true;
-                else
-                    rb1.Checked = true;
+                found = true;
+                rb1.CheckedChanged -= handler1; rb1.Checked = true; rb1.CheckedChanged += handler1;
             }
 
             RadioButton rb2 = FindRadioBtnValue(plPort2.Controls, (int)CalA.GetACPortMapping(PortNumberEnum.PORT_NUMBER_2));
+            EventHandler handler2 = new EventHandler(rbP2_ACPort_CheckedChanged);
             if (rb2 != null)
             {
-                if (rb2.Checked)
-                    found = true;
-                else
-                    rb2.Checked = true;
+                found = true;
+                rb2.CheckedChanged -= handler2; rb2.Checked = true; rb2.CheckedChanged += handler2;
             }
+            rbUnChecked = null;
 
             if (found)
                 SetAdapterRemovalSel(rb1, rb2);
