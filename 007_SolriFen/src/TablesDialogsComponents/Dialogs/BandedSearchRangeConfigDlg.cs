@@ -149,12 +149,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     CurrentApp = Channels.ActiveChannel.CurrentApplication;
                     activeTrace = CurrentApp.TraceCollection.ActiveTrace;
                     textboxNumericSender.NumericValueChanged += new EventHandler(textboxNumericSender_NumericValueChanged);
-                    // This sets activeDomain, which the subscription below depends on.
-                    // UnsubscribeToEvents must see the same domain, or the handler stays attached.
+                    // This sets activeDomain and activeSearchRange, which the subscription below depends on.
+                    // UnsubscribeToEvents must see the same collection, or the handler stays attached.
                     updateLocalVariables();
 
                     //Subscribe Event
-                    MTSearchRanges[activeDomain].SearchRangeChangeEvent += new EventHandler<TwoParamEventArgs<BandedSearchRangeEnum, BandedSearchRangeDomainEnum>>(BandedSearchRangeConfigDlg_SearchRangeChangeEvent);
+                    activeSearchRange.SearchRangeChangeEvent += new EventHandler<TwoParamEventArgs<BandedSearchRangeEnum, BandedSearchRangeDomainEnum>>(BandedSearchRangeConfigDlg_SearchRangeChangeEvent);
                     activeTrace.MarkerCollection.SearchRange.SearchRangeChangeEvent += new EventHandler<ThreeParamEventArgs<MarkerSearchRangeEnum>>(SearchRange_SearchRangeChangeEvent);
                     // Each of the twelve markers is watched, so edits made elsewhere refresh that
                     // marker's row.
@@ -183,7 +183,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             textboxNumericSender.NumericValueChanged -= new EventHandler(textboxNumericSender_NumericValueChanged);
             // A new delegate with the same target and method removes the earlier subscription,
             // because delegates compare by target and method.
-            MTSearchRanges[activeDomain].SearchRangeChangeEvent -= new EventHandler<TwoParamEventArgs<BandedSearchRangeEnum, BandedSearchRangeDomainEnum>>(BandedSearchRangeConfigDlg_SearchRangeChangeEvent);
+            activeSearchRange.SearchRangeChangeEvent -= new EventHandler<TwoParamEventArgs<BandedSearchRangeEnum, BandedSearchRangeDomainEnum>>(BandedSearchRangeConfigDlg_SearchRangeChangeEvent);
             activeTrace.MarkerCollection.SearchRange.SearchRangeChangeEvent -= new EventHandler<ThreeParamEventArgs<MarkerSearchRangeEnum>>(SearchRange_SearchRangeChangeEvent);
             for (MarkerEnum markerNum = MarkerEnum.MARKER1; markerNum <= MarkerEnum.MARKER12; markerNum++)
             {
@@ -222,7 +222,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             // Only ranges in the domain shown here are redrawn. Changes in other domains are
             // ignored.
-            if (activeDomain == e.Arg2)
+            if (activeDomain == e.Arg2 || sender == activeSearchRange)
             {
                 // Row 0 is the trace range, so banded range n sits at row n+1. For example, RANGE1
                 // (0) updates row 1.
@@ -271,8 +271,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     case 0:
                         row.Cells[BandedDataGridHelper.ColRangeNum].Value = TraceStr;
-                        row.Cells[BandedDataGridHelper.ColStartRange].Value = GetAppropriateRangeString(MarkerColl.SearchRange.StartPosition, terminator, true);
-                        row.Cells[BandedDataGridHelper.ColStopRange].Value = GetAppropriateRangeString(MarkerColl.SearchRange.StopPosition, terminator, true);
+                        if (activeDomain == BandedSearchRangeDomainEnum.SEGMENTED)
+                        {
+                            row.Cells[BandedDataGridHelper.ColStartRange].Value = GetAppropriateRangeString(MarkerColl.SearchRange.StartDataPointValue, terminator, true);
+                            row.Cells[BandedDataGridHelper.ColStopRange].Value = GetAppropriateRangeString(MarkerColl.SearchRange.StopDataPointValue, terminator, true);
+                        }
+                        else
+                        {
+                            row.Cells[BandedDataGridHelper.ColStartRange].Value = GetAppropriateRangeString(MarkerColl.SearchRange.StartPosition, terminator, true);
+                            row.Cells[BandedDataGridHelper.ColStopRange].Value = GetAppropriateRangeString(MarkerColl.SearchRange.StopPosition, terminator, true);
+                        }
                         // The trace row is coloured orange to set it apart from the channel
                         // ranges.
                         row.DefaultCellStyle.BackColor = Color.Orange;
@@ -1060,6 +1068,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     if (dValRight >= dValLeft || dValRight + stepSize > dValLeft) //if should sub stepsize to get left.
                     {
                         dNewVal = dValRight + stepSize;
+                        if (ActiveTraceDomain == MarkerTypeEnum.DISTANCE)
+                        {
+                            dNewVal = GetAppropriateTimePositionFromDistancePosition(dNewVal);
+                        }
                         SearchRangeGridView.Rows[row].Cells[col + 1].Value = GetAppropriateRangeString(dNewVal, terminator, true);
                     }
                 }
@@ -1077,6 +1089,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         if (leftRet < 0)
                         {
                             leftRet = 0;
+                        }
+                        if (ActiveTraceDomain == MarkerTypeEnum.DISTANCE)
+                        {
+                            leftRet = GetAppropriateTimePositionFromDistancePosition(leftRet);
                         }
                         SearchRangeGridView.Rows[row].Cells[col - 1].Value =GetAppropriateRangeString(leftRet, terminator, true);
                     }
