@@ -178,7 +178,15 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             
             if (e.StatusType == DspStatusType.GlobalIdd)
             {
-                MessageBox.Show(this, e.Msg + ".  Calibration will be terminated.", "Out Of Range", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MethodInvoker showError = delegate { MessageBox.Show(this, e.Msg + ".  Calibration will be terminated.", "Out Of Range", MessageBoxButtons.OK, MessageBoxIcon.Error); };
+                if (InvokeRequired)
+                {
+                    Invoke(showError);
+                }
+                else
+                {
+                    showError();
+                }
             }
             else
             {

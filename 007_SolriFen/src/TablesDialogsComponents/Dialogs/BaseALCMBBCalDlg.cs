@@ -160,7 +160,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (e.StatusType == MTEnum.DspStatusType.Error)
             {
                 //in some cases, we just have to stop calibration and display error to let user know
-                MessageBox.Show(this, e.Msg + ".  Calibration will be terminated.", "Out Of Range", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                string errorMsg = e.Msg;
+                MethodInvoker showError = delegate { MessageBox.Show(this, errorMsg + ".  Calibration will be terminated.", "Out Of Range", MessageBoxButtons.OK, MessageBoxIcon.Error); };
+                if (this.InvokeRequired == true)
+                {
+                    this.Invoke(showError);
+                }
+                else
+                    showError();
             }
             else
             {
@@ -377,7 +384,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     // ContinueNextStep resumes the calibration once the user has confirmed the
                     // hardware change.
-                    SystemControl.Diagnostics.HardwareCal.AlcCal.ContinueNextStep();
+                    SystemControl.Diagnostics.HardwareCal.ModularBBAlcCal.ContinueNextStep();
                 }
             }
             else
@@ -388,7 +395,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
                     if (result == DialogResult.OK)
                     {
-                        SystemControl.Diagnostics.HardwareCal.AlcCal.ContinueNextStep();
+                        SystemControl.Diagnostics.HardwareCal.ModularBBAlcCal.ContinueNextStep();
                     }
                 }
                 else
@@ -410,7 +417,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
                     if (result == DialogResult.OK)
                     {
-                        SystemControl.Diagnostics.HardwareCal.AlcCal.ContinueNextStep();
+                        SystemControl.Diagnostics.HardwareCal.ModularBBAlcCal.ContinueNextStep();
                     }
                 }
             }
