@@ -133,7 +133,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             if (e.StatusType == MTEnum.DspStatusType.CalCanNotFinishOutOfRange)
             {
-                MessageBox.Show(this, e.Msg + ".  Calibration will be terminated.", "Out Of Range", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MethodInvoker showOutOfRange = delegate { MessageBox.Show(this, e.Msg + ".  Calibration will be terminated.", "Out Of Range", MessageBoxButtons.OK, MessageBoxIcon.Error); };
+                if (this.InvokeRequired)
+                    this.Invoke(showOutOfRange);
+                else
+                    showOutOfRange();
             }
             else
             {
@@ -497,6 +501,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     {
                         calWeight[0] = (double)individualCalWeight[0] / 3.0;
                         calWeight[1] = (double)individualCalWeight[1] / 3.0;
+                        calWeight[2] = (double)individualCalWeight[0] / 3.0;
                         maxNumCal = 3;
                     }
                     else if (NumRepeatPort == 4)
