@@ -53,6 +53,26 @@ namespace VnaTests
             }
         }
 
+        // Load S1P of the standard's own local copy (the file chosen is the copy in the data folder): the file stays.
+        [Fact]
+        public void LoadingAStandardsOwnCopyKeepsIt()
+        {
+            string src = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(src, "1");
+            System.IO.Directory.CreateDirectory("C:/RendalorVNA/Data");
+            using (var dlg = new SolriFen.TablesDialogsComponents.Dialogs.UserDefineOpenDlg { SystemControl = sysCtrl })
+            {
+                var copy = typeof(SolriFen.TablesDialogsComponents.Dialogs.BaseCalKitDialogControl).GetMethod("CreateLocalS1PCopy",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                object[] args = { src, "OwnCopyKit", MTEnum.CalMeasurementType.Short, null };
+                copy.Invoke(dlg, args);
+                args[0] = args[3];
+                copy.Invoke(dlg, args);
+                Assert.Equal("1", System.IO.File.ReadAllText((string)args[3]));
+                System.IO.File.Delete(((string)args[3]).Replace('\\', '/'));
+            }
+        }
+
         // Create/Edit Kit, Load S1P from file twice for one standard: the second file replaces the kit's copy (under
         // MONO_IOMAP the delete's File.Exists missed the first copy, and the copy threw "File already exists").
         [Fact]

@@ -269,6 +269,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             GetS1PFileName(calStandard, strLabel, out strFileNameOnly);
             string strFileNameFull = strDesinationFilePath + strFileNameOnly;
 
+            // The chosen file already is the local copy, so it is kept as it is.
+            if (string.Compare(System.IO.Path.GetFullPath(strFileName), System.IO.Path.GetFullPath(strFileNameFull), StringComparison.OrdinalIgnoreCase) == 0)
+            {
+                strTargetFileName = strFileNameFull;
+                return;
+            }
+
             // An earlier copy is removed first; a failed delete is only logged. The copy also
             // overwrites, as under Mono the delete's File.Exists does not see the copy there.
             try
