@@ -557,6 +557,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     case MTEnum.HardwareCalEnum.IF_Filter:
                         this.HardwareCal.IFFilterCal.AbortCal();
                         break;
+                    case MTEnum.HardwareCalEnum.VCO:
+                        this.HardwareCal.VCOCal.AbortCal();
+                        break;
                 }
             }
             catch (AC_MiddleTierPublic.VNAException.VNASystemException vnaException)
