@@ -91,6 +91,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // Handlers are removed from the calibrator captured when the panel was shown, even
                 // if the active channel has changed since. A new delegate to the same method and
                 // target matches the one added.
+                if (this.MTCalibrator == null)
+                    return;
                 this.MTCalibrator.LineTypeEvent -= new EventHandler(calibrator_LineTypeEvent);
                 this.MTCalibrator.CalMethodEvent -= new EventHandler(calibrator_CalMethodEvent); //<2.0>
                 this.MTCalibrator.LoadTypeEvent -= new EventHandler(MTCalibrator_LoadTypeEvent); //<2.0>
