@@ -53,6 +53,17 @@ namespace VnaTests
             }
         }
 
+        // Cal Kit list of an SSLT coax cal: the first user-defined entry follows the factory kit's male and female labels.
+        [Fact]
+        public void TheSSLTCoaxUserKitsStartAfterTheFactoryKitsPair()
+        {
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            var list = new SolriFen.TablesDialogsComponents.Dialogs.ConnectorList { MTCalibrator = cal, LineType = MTEnum.LineType.Coax, CalMethod = MTEnum.CalMethod.SSLT };
+            list.getCorrectConnectorType();
+            Assert.Equal(cal.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTCoaxialConnectorId.CoaxUserDefined1].MaleModel.Label,
+                list.ConnectorType[list.UserDefineStartIndex()]);
+        }
+
         // Load S1P of the standard's own local copy (the file chosen is the copy in the data folder): the file stays.
         [Fact]
         public void LoadingAStandardsOwnCopyKeepsIt()

@@ -69,9 +69,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 #region V2.0 - enable all line types
                 case MTEnum.LineType.Coax:
                 case MTEnum.LineType.Twin:
-                    // Coax and twin lists hold a male and a female label per connector. For
-                    // example, 3 supported connectors give 3 * 2 - 1 = 5.
-                    starIndex = (GetSupportedConnectorsCount() * 2) - 1;   //1 male, 1 female.
+                    // Coax and twin lists hold a male and a female label per connector, except the
+                    // single SOLX factory kit label. For example, 3 supported SOLX connectors give
+                    // 3 * 2 - 1 = 5, and 3 SSLT or SSST connectors give 3 * 2 = 6.
+                    starIndex = (GetSupportedConnectorsCount() * 2) - (((CalMethod == MTEnum.CalMethod.SSLT) || (CalMethod == MTEnum.CalMethod.SSST)) ? 0 : 1);   //1 male, 1 female.
                     // A count of 0 would give -1, so the result is clamped to 0.
                     if (starIndex < 0) starIndex = 0;  //protection, should not be negative.
                     break;
