@@ -90,9 +90,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             // Rename and Unlink start disabled and are enabled only when the slot already has
             // previous menus, meaning it is linked. The current name is then preloaded for
-            // editing. This needs selectedCustomIcon to be set, which holds only when selectedKey
-            // is in customIconList.
-            if (selectedCustomIcon.PrevMenus.Count > 0)
+            // editing. selectedCustomIcon is set only when selectedKey is in customIconList;
+            // otherwise the buttons stay disabled.
+            if (selectedCustomIcon != null && selectedCustomIcon.PrevMenus.Count > 0)
             {
                 renameButton.Enabled = true;
                 unlinkButton.Enabled = true;
