@@ -1338,18 +1338,26 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 if ((rcvrChannel == NetworkExtraction.DiffNoiseFigureRcvrChannelEnum.chan_VNAB1 && NoiseFigure.EmbedVNAB1s2pSParams != null)
                     || (rcvrChannel == NetworkExtraction.DiffNoiseFigureRcvrChannelEnum.chan_VNAB2 && NoiseFigure.NetworkEmbedSParams != null))
                 {
-                    embedSnPFile1NameText.Text = NoiseFigure.StrNoiseFigureEmbedNetworkPath;
+                    NWPathEmbedFile1 = (rcvrChannel == NetworkExtraction.DiffNoiseFigureRcvrChannelEnum.chan_VNAB1) ? NoiseFigure.EmbedNetworkVNAB1Path : NoiseFigure.StrNoiseFigureEmbedNetworkPath;
+                    embedSnPFile1NameText.Text = NWPathEmbedFile1;
                 }
                 else
+                {
+                    NWPathEmbedFile1 = "";
                     embedSnPFile1NameText.Text = "Select File";
+                }
 
                 if ((rcvrChannel == NetworkExtraction.DiffNoiseFigureRcvrChannelEnum.chan_VNAB1 && NoiseFigure.DeembedVNAB1s2pSParams != null)
                     || (rcvrChannel == NetworkExtraction.DiffNoiseFigureRcvrChannelEnum.chan_VNAB2 && NoiseFigure.NetworkDeembedSParams != null))
                 {
-                    deembedSnPFile1NameText.Text = NoiseFigure.StrNoiseFigureNetworkPath;
+                    NWPathDeEmbedFile1 = (rcvrChannel == NetworkExtraction.DiffNoiseFigureRcvrChannelEnum.chan_VNAB1) ? NoiseFigure.NetworkVNAB1Path : NoiseFigure.StrNoiseFigureNetworkPath;
+                    deembedSnPFile1NameText.Text = NWPathDeEmbedFile1;
                 }
                 else
+                {
+                    NWPathDeEmbedFile1 = "";
                     deembedSnPFile1NameText.Text = "Select File";
+                }
             }
         }
 		#endregion Event methods
