@@ -645,11 +645,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             try
             {  
-                // The three characters after the first '.' in the whole path choose the recall
+                // The three characters after the first '.' in the file name choose the recall
                 // kind. An unknown extension recalls nothing and raises no error. If fewer than
                 // three characters follow the dot, Substring throws and the catch below reports
                 // it.
-                string fileS = FileName.Substring(FileName.IndexOf('.') + 1, 3);
+                string nameOnly = Path.GetFileName(FileName);
+                string fileS = nameOnly.Substring(nameOnly.IndexOf('.') + 1, 3);
 
                 switch (fileS)
                 {
