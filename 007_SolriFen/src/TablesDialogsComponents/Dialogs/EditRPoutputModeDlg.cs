@@ -109,9 +109,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
 		private void Channels_ActiveChannelChangeEvent(object sender, EventArgs e)
 		{
-			// Only the reference is replaced here. The controls keep the values loaded from the
-			// previous channel until the dialog is shown again.
-			ExtAnalogOut = Channels.ActiveChannel.ExtAnalogOut;
+			// Handlers are detached from the previous channel's object, then attached to the new
+			// channel's object, and the controls are reloaded from the new channel.
+			SubscribeEvents(false);
+			SubscribeEvents(true);
 		}
 
         private void ExtAnalogOut_StopVChangeEvent(object sender, EventArgs e)
