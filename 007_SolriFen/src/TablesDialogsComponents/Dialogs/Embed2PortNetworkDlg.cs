@@ -777,6 +777,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         private void clearAllButton_Click(object sender, EventArgs e)
         {
+            isModifyItem = false;
             embedDeembedTabelListView.Items.Clear();
             enableApplyDisableModDelete(true);
         }
@@ -914,7 +915,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         break;
                     case "S2P_File":
                         ec.CircuitType = CircuitType.File_SParameters;
-                        ec.S2PFileSpec = lines[3];
+                        ec.S2PFileSpec = lines[3].Trim();
                         if (lines[4].Trim() == "True")
                         {
                             ec.IsSwapPort = true;
