@@ -788,7 +788,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         private void deleteNetworkButton_Click(object sender, EventArgs e)
         {
-            embedDeembedTabelListView.Items.RemoveAt(embedDeembedTabelListView.SelectedItems[0].Index);
+            int deleteIndex = embedDeembedTabelListView.SelectedItems[0].Index;
+            embedDeembedTabelListView.Items.RemoveAt(deleteIndex);
+            if (isModifyItem && deleteIndex < itemIndexToModify)
+                itemIndexToModify--;
+            else if (deleteIndex == itemIndexToModify)
+                isModifyItem = false;
             enableApplyDisableModDelete(true);
         }
 

@@ -1083,7 +1083,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void deleteNetworkButton_Click(object sender, EventArgs e)
         {
             // Delete is enabled only while a row is selected, so SelectedItems[0] exists.
-            embedDeembedTabelListView.Items.RemoveAt(embedDeembedTabelListView.SelectedItems[0].Index);
+            int deleteIndex = embedDeembedTabelListView.SelectedItems[0].Index;
+            embedDeembedTabelListView.Items.RemoveAt(deleteIndex);
+            if (isModifyItem && deleteIndex < itemIndexToModify)
+                itemIndexToModify--;
+            else if (deleteIndex == itemIndexToModify)
+                isModifyItem = false;
             enableApplyDisableModDelete(true);
         }
 
@@ -1260,6 +1265,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 switch (str)
                 {
                     case "LC_Circuit":
+                    case "L(S)-C(P)":
+                    case "L(P)-C(S)":
+                    case "C(S)-L(P)":
+                    case "C(P)-L(S)":
                         str = sItems[3].Trim();
                         switch (str)
                         {
@@ -1296,7 +1305,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         break;
                     case "S2P_File":
                         ec.CircuitType = CircuitType.S2P_File;
-                        ec.S2PFileSpec = sItems[4];
+                        ec.S2PFileSpec = sItems[4].Trim();
                         if (sItems[5].Trim() == "True")
                             ec.IsSwapPort = true;
                         else
@@ -1304,7 +1313,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         break;
                     case "S4P_File":
                         ec.CircuitType = CircuitType.S4P_File;
-                        ec.S4PFileSpec = sItems[4];
+                        ec.S4PFileSpec = sItems[4].Trim();
                         ec.S4PPortsAssignment[PortNumberEnum.PORT1] = GetAppropriatePortAssign(sItems[5]);
                         ec.S4PPortsAssignment[PortNumberEnum.PORT2] = GetAppropriatePortAssign(sItems[6]);
                         ec.S4PPortsAssignment[PortNumberEnum.PORT3] = GetAppropriatePortAssign(sItems[7]);
@@ -1877,7 +1886,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                             if (checkEndofPage(j,e))
                             {
                                 skipGroup2Header = true;
-                                skipGroup1 = true;
+                                skipGroup1 = true; skipGroup3 = true; skipGroup4 = true;
+                                skipGroup5 = true; skipGroup6 = true; skipGroup7 = true;
+                                skipGroup8 = true; skipGroup9 = true; skipGroup10 = true;
                                 break;
                             }
                         if (j == (embedDeembedTabelListView.Groups[1].Items.Count + headerOffset - 1))
@@ -2178,7 +2189,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                             skipGroup10Header = true;
                             skipGroup1 = true; skipGroup2 = true; skipGroup3 = true;
                             skipGroup4 = true; skipGroup5 = true; skipGroup6 = true;
-                            skipGroup7 = true; skipGroup9 = true;
+                            skipGroup7 = true; skipGroup8 = true; skipGroup9 = true;
                         }
                     }
                     
@@ -2205,7 +2216,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     }
                 }
                 
-                skipGroup2 = false;
+                // Groups after the last one that ran over a page have not started yet, so they are
+                // cleared for the next page; earlier groups are finished and stay skipped.
+                bool notStarted = !skipGroup10Header; if (notStarted) skipGroup10 = false;
+                notStarted &= !skipGroup9Header; if (notStarted) skipGroup9 = false;
+                notStarted &= !skipGroup8Header; if (notStarted) skipGroup8 = false;
+                notStarted &= !skipGroup7Header; if (notStarted) skipGroup7 = false;
+                notStarted &= !skipGroup6Header; if (notStarted) skipGroup6 = false;
+                notStarted &= !skipGroup5Header; if (notStarted) skipGroup5 = false;
+                notStarted &= !skipGroup4Header; if (notStarted) skipGroup4 = false;
+                notStarted &= !skipGroup3Header; if (notStarted) skipGroup3 = false;
+                notStarted &= !skipGroup2Header; if (notStarted) skipGroup2 = false;
             }
             catch (Exception xx)
             {
