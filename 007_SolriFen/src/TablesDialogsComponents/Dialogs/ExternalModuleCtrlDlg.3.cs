@@ -87,12 +87,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 if (modularMMModuleType.Checked || broadbandModuleType.Checked)
                     ModuleType = MTEnum.ExtModuleCtrlType.Off;
             }
-            // Broadband needs both external sources Ext1 and Ext2 active. This decides broadband's
-            // final Enabled state and overrides the IMD step above. The note label explains why it
+            // Broadband needs both external sources Ext1 and Ext2 active. It stays disabled while
+            // the IMD view is on, as set above. The note label explains why it
             // is disabled.
             if (Channels.ActiveChannel.ExternalSrcControl[MTEnum.ExtSrcEnum.Ext1].IsActive && Channels.ActiveChannel.ExternalSrcControl[MTEnum.ExtSrcEnum.Ext2].IsActive)
             {
-                broadbandModuleType.Enabled = true;
+                broadbandModuleType.Enabled = !(CurrentApp.IMDViewSetup != null && CurrentApp.IMDViewSetup.IsOn);
                 bbDisabledNote.Visible = false;
             }
             else
@@ -592,10 +592,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
                 MsControl.DefineBands.ExtModRFVNALevelingUsage = this.VNALevelingUsage;
 
-                // Unlike updateForm, this uses the full band count here, with no reduction for
-                // continuous mode.
+                // As in updateForm, continuous mode has only one 'auxbit' object for all bands.
                 int numBands = defineBands.NumBands;
                 int numBandsSource = CurrentApp.MultipleSource.NumBands;
+                if (CurrentApp.MultipleSource.ControlFormat == MTEnum.ControlFormatState.Continuous)
+                {
+                    numBands = 1;
+                    numBandsSource = 1;
+                }
                 foreach (KeyValuePair<int, CheckBox> pair in bbSelections)
                 {
                     if (pair.Key < numBandsSource)
