@@ -170,8 +170,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             if (hideCloseBtn)
             {
-                closeBtn.Visible = true;
+                closeBtn.Visible = false;
                 closeBtn.Enabled = false;
+                abortCalBtn.Visible = true;
+                abortCalBtn.Enabled = true;
             }
             else
             {
@@ -265,7 +267,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void performRcvrCalBtn_Click(object sender, EventArgs e)
         {
             // The buttons are disabled before PerformCal so a second start cannot be clicked while
-            // it runs. If PerformCal throws, they stay disabled until a state event arrives.
+            // it runs. If PerformCal throws, they return to the start-ready layout.
             try
             {
                 performRcvrCalBtn.Enabled = false;
@@ -277,6 +279,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in performCal_Click of FactoryPhaseCalCalibrateDlg.", ex);
+                SetDialogEnableState(EnableState.Idle);
             }
             finally
             {
