@@ -644,9 +644,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // In two-port mode the Thru box moves up to where the Port 3/4 panel starts, which is
             // 214 in the designer layout.
             this.TwoPortThruLocY = plConfigB.Location.Y;
-            // The buttons move up by the same half Thru height. With the designer values that is
-            // 403 - 77 = 326, against 563 in four-port mode.
-            this.TwoPortBtnLocY = this.gpThru.Location.Y - this.TwoPortThruHeight;
+            // The buttons move up by the same amount the form shrinks. With the designer values
+            // that is 563 - 260 = 303, against 563 in four-port mode.
+            this.TwoPortBtnLocY = this.doneBtn.Location.Y - plConfigB.Height - this.TwoPortThruHeight;
             // These are the Thru controls that involve port 3 or 4. They sit inside gpThru rather
             // than plConfigB, so hiding the panel alone would leave them showing.
             lstConfigBThru.AddRange(new Control[] { this.measureThru13, this.thru13CheckBox, this.measureThru14, this.thru14CheckBox, this.measureThru23, this.thru23CheckBox, this.measureThru24, this.thru24CheckBox, this.measureThru34, this.thru34CheckBox });
@@ -904,7 +904,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         private void SetMeasureComplete(CalMeasurementEventArgs args)
         {
-            // A measurement result is the only thing that re-enables the dialog after a measure
+            // A measurement result re-enables the dialog after a successful measure
             // click. Until it arrives, every button, Abort included, stays disabled.
             DisableEnableSelf(true);
             UpdateStatusLabel(Color.Green, "");
@@ -1060,8 +1060,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             try
             {
-                // The whole dialog is disabled for the duration of the measurement. Only the
-                // CalMeasureTableEvent handler turns it back on.
+                // The whole dialog is disabled for the duration of the measurement. The
+                // CalMeasureTableEvent handler turns it back on, or the catch below if the call fails.
                 DisableEnableSelf(false);
                 UpdateStatusLabel(Color.Green, "Measuring Port1 Short. Please Wait...");
                 RfCal.MeasureShort(MTEnum.PortNumberEnum.PORT_1);
@@ -1069,6 +1069,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureShortOpenP1_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -1087,6 +1088,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureOpenP1_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -1105,6 +1107,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureLoadP1_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -1125,6 +1128,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureShortP2_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -1145,6 +1149,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureOpenP2_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -1163,6 +1168,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureLoadP2_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -1274,6 +1280,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureThru_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -1397,6 +1404,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureLoadP2_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -1417,6 +1425,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureThru_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
