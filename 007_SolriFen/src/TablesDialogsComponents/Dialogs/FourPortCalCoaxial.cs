@@ -472,9 +472,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (thru23Check.Checked) thruCnt++;
             if (thru24Check.Checked) thruCnt++;
             if (thru34Check.Checked) thruCnt++;
-            // Only the count of checked thrus is tested, out of six. For example, 12, 13 and 14
-            // gives 3 and passes, while 12 and 34 gives 2 and is rejected.
+            // At least three of the six thrus must be checked, and every port must take part in
+            // one. For example, 12, 13 and 14 passes, while 12, 13 and 23 leaves port 4 out.
             if (thruCnt < 3)
+                isValid = false;
+            if (!(thru12Check.Checked || thru13Check.Checked || thru14Check.Checked)
+                || !(thru12Check.Checked || thru23Check.Checked || thru24Check.Checked)
+                || !(thru13Check.Checked || thru23Check.Checked || thru34Check.Checked)
+                || !(thru14Check.Checked || thru24Check.Checked || thru34Check.Checked))
                 isValid = false;
 
             return isValid;
