@@ -557,8 +557,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 Decimal tempMin = 0;
 
-                // Only index 0 takes the device 3 length. Both "Use device 1" and any other index
-                // fall back to the device 1 length.
+                // Only index 0 takes the device 3 length. "Use device 1" takes the device 1 length
+                // and "Use device 2" the device 2 length.
                 switch (this.device3TypeSelCalA.SelectedIndex)
                 {
                     case 0:
@@ -568,7 +568,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         tempMin = device1LineLengthCalAPE.Value;
                         break;
                     default:
-                        tempMin = device1LineLengthCalAPE.Value;
+                        tempMin = device2LineLengthCalAPE.Value;
                         break;
                 }
                 // A zero delta (equal lengths) makes the later divisions yield double infinity
@@ -633,7 +633,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         tempMin = device1LineLengthCalBPE.Value;
                         break;
                     default:
-                        tempMin = device1LineLengthCalBPE.Value;
+                        tempMin = device2LineLengthCalBPE.Value;
                         break;
                 }
 
