@@ -236,7 +236,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 					}
 					else if (2 == this.device3TypeSelCalA.SelectedIndex)
 					{
-						this.device1LineLengthCalAPE.Value = this.device2LineLengthCalAPE.Value;
+						this.device3LineLengthCalAPE.Value = this.device2LineLengthCalAPE.Value;
 					}
 					
 					if (this.device4LineLengthCalAPE.Visible)
@@ -269,7 +269,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 						}
 						else if (2 == this.device3TypeSelCalB.SelectedIndex)
 						{
-							this.device1LineLengthCalBPE.Value = this.device2LineLengthCalBPE.Value;
+							this.device3LineLengthCalBPE.Value = this.device2LineLengthCalBPE.Value;
 						}
 					
 						if (this.device4LineLengthCalBPE.Visible)

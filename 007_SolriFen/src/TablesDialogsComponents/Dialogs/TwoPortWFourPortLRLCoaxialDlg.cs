@@ -731,11 +731,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                             device3LineLengthCalAPE.Value = device1LineLengthCalAPE.Value;
 							break;
                         }
-                        // Index 2, a delay line, writes the device 2 length into the thru line
-                        // field.
+                        // Index 2, "Use device 2", takes the device 2 length.
                         case 2:
                         {
-                            device1LineLengthCalAPE.Value = device2LineLengthCalAPE.Value;
+                            device3LineLengthCalAPE.Value = device2LineLengthCalAPE.Value;
 							break;
                         }
                     }
@@ -774,7 +773,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 							}
 							case 2:
 							{
-								device1LineLengthCalBPE.Value = device2LineLengthCalBPE.Value;
+								device3LineLengthCalBPE.Value = device2LineLengthCalBPE.Value;
 								break;
 							}
 						}
