@@ -1016,9 +1016,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Error in loadCalKit " + ex.Message);
-                // The exception is logged and then rethrown to the click handler's caller. Unlike
-                // save, this method shows no message box.
-                throw;
+                // The exception is logged and then shown to the user in a message box, as in save.
+                MessageBox.Show(this, "Error Occured " + ex.Message, "mTRL Cal", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -3400,7 +3400,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Error in loadCalKit in ThreePortTRLCoaxial" + ex.Message);
-                throw;
+                MessageBox.Show(this, "Error Occured " + ex.Message, "TRL Cal", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }

@@ -459,9 +459,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception err)
             {
                 WriteErrorToEventLog("Error in loadCalKit in TwoPortCalSetupTRLDlg " + err.Message);
-                // The error is logged and then rethrown to the caller, unlike save, which reports
-                // the error to the user and swallows it.
-                throw;
+                MessageBox.Show(this, "Error Occured: " + err.Message, "TRL Cal", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -804,8 +804,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Error in loadCalKit " + ex.Message);
-                // Load errors are logged and rethrown, so the caller sees them.
-                throw;
+                MessageBox.Show(this, "Error Occured " + ex.Message, "mTRL Cal", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

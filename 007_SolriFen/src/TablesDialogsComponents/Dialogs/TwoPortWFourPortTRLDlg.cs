@@ -2029,9 +2029,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception e)
             {
                 WriteErrorToEventLog("Error in loadCalKit in TwoPortWFourPortTRLDlg" + e.Message);
-                // Rethrown, so the load button's click handler gets the exception with no message
-                // box.
-                throw;
+                MessageBox.Show(this, "Error Occured: " + e.Message, "TRL Cal", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void saveCalButton_Click(object sender, System.EventArgs e)
