@@ -851,8 +851,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 dielectricPE.Value = Convert.ToDecimal(CurrentApp.ReferencePlane.DielectricVal);
             else if (LineType == MTEnum.LineType.Microstrip)
             {
-                dielectricPE.Value = Convert.ToDecimal(CurrentApp.ReferencePlane.MicroStripParams.EffectiveDielectric);
                 MicrostripKitId = MTCalibrator.MicrostripKitId;
+                dielectricPE.Value = Convert.ToDecimal(CurrentApp.ReferencePlane.MicroStripParams.EffectiveDielectric);
             }
 
             else if (LineType == MTEnum.LineType.Waveguide)
@@ -1250,9 +1250,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Error in loadCalKit in FourPortCalTRLDlg" + ex.Message);
-                // Load errors are rethrown after logging, unlike save errors, which are shown to
-                // the user here.
-                throw;
+                // Load errors are shown to the user after logging, as save errors are.
+                MessageBox.Show(this, "Error Occured " + ex.Message, "TRL Cal", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

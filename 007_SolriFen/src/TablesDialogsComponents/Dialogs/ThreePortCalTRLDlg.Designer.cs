@@ -2842,8 +2842,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 dielectricPE.Value = Convert.ToDecimal(CurrentApp.ReferencePlane.DielectricVal);
             else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.microstrip)
             {
-                dielectricPE.Value = Convert.ToDecimal(CurrentApp.ReferencePlane.MicroStripParams.EffectiveDielectric);
                 MicrostripKitId = MTCalibrator.MicrostripKitId;
+                dielectricPE.Value = Convert.ToDecimal(CurrentApp.ReferencePlane.MicroStripParams.EffectiveDielectric);
             }
             else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.waveguide)
             {

@@ -261,7 +261,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
             this.Text = "Two Port Cal Setup" + NameOfDialog();
 
-            UpdateMTSubstrateParams();
             this.kitTextBox.Text = trxParams.LRXSubSetCollections[CalNum.One].LastLoadedCAlKitName;
 
             double start;
@@ -319,6 +318,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 EffectiveLengthNote.Visible = false;
             }
             #endregion
+
+            // Set after the kit list is rebuilt, whose selection change would put the kit default.
+            UpdateMTSubstrateParams();
 
             // The table is filled with the dielectric value already set above. For waveguide this
             // means the stored dielectric is set before the table converts any lengths.

@@ -1676,8 +1676,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 dielectricPE.Value = Convert.ToDecimal(CurrentApp.ReferencePlane.DielectricVal);
             else if (LineType == LineType.MICROSTRIP)
             {
-                dielectricPE.Value = Convert.ToDecimal(CurrentApp.ReferencePlane.MicroStripParams.EffectiveDielectric);
                 MicrostripKitId = MTCalibrator.MicrostripKitId;
+                dielectricPE.Value = Convert.ToDecimal(CurrentApp.ReferencePlane.MicroStripParams.EffectiveDielectric);
             }
             else if (LineType == LineType.WAVEGUIDE)
             {
