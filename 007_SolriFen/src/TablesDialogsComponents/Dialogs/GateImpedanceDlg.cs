@@ -321,12 +321,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     double mks = UnitConversion.ConvertTimeToDistanceMKS(gate.Start, CurrentApp.ReferencePlane.DielectricVal);
                     double timeInCur = UnitConversion.ConvertToCurrentUnit(mks, Terminator.TerminatorType.Distance, out unit);
                     ConvertDistanceToMm(ref timeInCur, unit);
-                    gateStartNumUpDown.Text = timeInCur.ToString(CultureInfo.InvariantCulture);
+                    gateStartNumUpDown.Text = timeInCur.ToString(CultureInfo.CurrentCulture);
 
                     mks = UnitConversion.ConvertTimeToDistanceMKS(gate.Stop, CurrentApp.ReferencePlane.DielectricVal);
                     timeInCur = UnitConversion.ConvertToCurrentUnit(mks, Terminator.TerminatorType.Distance, out unit);
                     ConvertDistanceToMm(ref timeInCur, unit);
-                    gateStopNumUpDown.Text = timeInCur.ToString(CultureInfo.InvariantCulture);
+                    gateStopNumUpDown.Text = timeInCur.ToString(CultureInfo.CurrentCulture);
                 }
                 else
                 {
@@ -334,10 +334,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     // ConvertTimeToNs brings it back to nanoseconds to match the label.
                     double inNsec = UnitConversion.ConvertToCurrentUnit(gate.Start, Terminator.TerminatorType.Time, out unit);
                     ConvertTimeToNs(ref inNsec, unit);
-                    gateStartNumUpDown.Text = inNsec.ToString(CultureInfo.InvariantCulture);
+                    gateStartNumUpDown.Text = inNsec.ToString(CultureInfo.CurrentCulture);
                     inNsec = UnitConversion.ConvertToCurrentUnit(gate.Stop, Terminator.TerminatorType.Time, out unit);
                     ConvertTimeToNs(ref inNsec, unit);
-                    gateStopNumUpDown.Text = inNsec.ToString(CultureInfo.InvariantCulture);
+                    gateStopNumUpDown.Text = inNsec.ToString(CultureInfo.CurrentCulture);
                 }
             }
         }
@@ -469,12 +469,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     double mks = UnitConversion.ConvertTimeToDistanceMKS(gate.Start, CurrentApp.ReferencePlane.DielectricVal);
                     double timeInCur = UnitConversion.ConvertToCurrentUnit(mks, Terminator.TerminatorType.Distance, out unit);
                     ConvertDistanceToMm(ref timeInCur, unit);
-                    gateStartNumUpDown.Text = timeInCur.ToString(CultureInfo.InvariantCulture);
+                    gateStartNumUpDown.Text = timeInCur.ToString(CultureInfo.CurrentCulture);
 
                     mks = UnitConversion.ConvertTimeToDistanceMKS(gate.Stop, CurrentApp.ReferencePlane.DielectricVal);
                     timeInCur = UnitConversion.ConvertToCurrentUnit(mks, Terminator.TerminatorType.Distance, out unit);
                     ConvertDistanceToMm(ref timeInCur, unit);
-                    gateStopNumUpDown.Text = timeInCur.ToString(CultureInfo.InvariantCulture);
+                    gateStopNumUpDown.Text = timeInCur.ToString(CultureInfo.CurrentCulture);
                 }
                 else
                 {
@@ -483,10 +483,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     lossLbl.Text = "Loss (dB/ns)";
                     double inNsec = UnitConversion.ConvertToCurrentUnit(gate.Start, Terminator.TerminatorType.Time, out unit);
                     ConvertTimeToNs(ref inNsec, unit);
-                    gateStartNumUpDown.Text = inNsec.ToString(CultureInfo.InvariantCulture);
+                    gateStartNumUpDown.Text = inNsec.ToString(CultureInfo.CurrentCulture);
                     inNsec = UnitConversion.ConvertToCurrentUnit(gate.Stop, Terminator.TerminatorType.Time, out unit);
                     ConvertTimeToNs(ref inNsec, unit);
-                    gateStopNumUpDown.Text = inNsec.ToString(CultureInfo.InvariantCulture);
+                    gateStopNumUpDown.Text = inNsec.ToString(CultureInfo.CurrentCulture);
                 }
                 
                 LossInDBPerNSorDBPerMM = gate.LossSetup.Loss;
@@ -787,8 +787,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // the model before Stop is read from it.
                 inUpdatingMTInProcess = true;
                 // The model is told that several gate variables are about to change together. This
-                // flag is cleared only on the success path, so an exception leaves it set on the
-                // gate.
+                // flag is cleared in the finally block, whether or not the update succeeds.
                 gate.UpdatingMultipeGateVariables = true;
 
                 UpdateGateStartParams(false);
@@ -797,7 +796,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // the property returns Hz, so 1.5 in the control becomes 1.5e9 Hz.
                 gate.LossSetup.RefFrequency = ReferenceFrequencyInHz;
                 SetLoss();
-                gate.UpdatingMultipeGateVariables = false;
             }
             catch (VNAArgumentOutOfRangeException outOfRange)
             {
@@ -815,6 +813,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             finally
             {
+                gate.UpdatingMultipeGateVariables = false;
                 inUpdatingMTInProcess = false;
             }
             // A commit is flagged even when the update fails with an exception.
