@@ -597,11 +597,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
                     if (TurnMultipleSourceOff())
                     {
+                        decimal keptStart = currentStart;
+                        decimal keptStop = currentStop;
+                        decimal keptPoints = currentPoints;
                         CurrentApp.AppConfigType = MTEnum.AppConfigType.SINGLE_SOURCE_PULSE;
-                        // This reloads the limits for the single-source setup and overwrites the
-                        // stored start, stop and point values with the defaults before they are
-                        // applied.
+                        // This reloads the limits for the single-source setup; the stored start,
+                        // stop and point values are kept and then applied.
                         UpdateBaseLocalVariables();
+                        currentStart = keptStart;
+                        currentStop = keptStop;
+                        currentPoints = keptPoints;
                     }
 
                     SetHarmonicSweepParams();
