@@ -506,5 +506,28 @@ namespace VnaTests
                                                     MTEnum.CalPort.Port23, MTEnum.CalPort.Port24, MTEnum.CalPort.Port34 })
                 Assert.False(cal.MeasurementsCompletedTable[MTEnum.CalMeasurementType.CAL_MEAS_ISOLATION].Measurement[pair].IsDone, pair.ToString());
         }
+
+        // Four-port TRL setup, port pair 3-4: each thru button names the path between the ports its
+        // row and column labels show (X, Y, Z, W read 4, 3, 2, 1, so every thru named another pair).
+        [Fact]
+        public void EachThruOfPortPairThreeFourJoinsThePortsItsLabelsShow()
+        {
+            Type t = typeof(SolriFen.TablesDialogsComponents.Dialogs.ConnectorList).Assembly.GetType(
+                "SolriFen.TablesDialogsComponents.Dialogs.HelperClassForMTRLAndLRL+LRLAndMTRLCollectionObjects");
+            var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            object o = Activator.CreateInstance(t, true);
+            var c = new System.Collections.Generic.Dictionary<string, System.Windows.Forms.Control>();
+            foreach (string n in new[] { "portXLabel", "portYLabel", "portZLabel", "portWLabel", "thruXWInfo", "thruXZInfo", "thruYWInfo", "thruYZInfo" })
+                t.GetField(n, own).SetValue(o, c[n] = n.StartsWith("thru") ? (System.Windows.Forms.Control)new System.Windows.Forms.Button() : new System.Windows.Forms.Label());
+            t.GetMethod("UpdateIndividualPort", own).Invoke(o, new object[] { MTEnum.TransmissionPort.Port34 });
+            t.GetMethod("UpdateThruPorts", own).Invoke(o, new object[] { MTEnum.TransmissionPort.Port34 });
+            foreach (string p in new[] { "XW", "XZ", "YW", "YZ" })
+            {
+                string a = c["port" + p[0] + "Label"].Text.Substring(5), b = c["port" + p[1] + "Label"].Text.Substring(5), thru = c["thru" + p + "Info"].Text;
+                Assert.True(thru == "Port " + a + "-" + b || thru == "Port " + b + "-" + a, p + ": " + thru);
+            }
+            foreach (var ctl in c.Values)
+                ctl.Dispose();
+        }
 }
 }

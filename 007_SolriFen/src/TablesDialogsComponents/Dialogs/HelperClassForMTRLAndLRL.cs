@@ -301,10 +301,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         }
                         break;
                     case TransmissionPort.Port34:
-                        XPort = PortNumberEnum.Four;
-                        YPort = PortNumberEnum.Three;
-                        ZPort = PortNumberEnum.Two;
-                        WPort = PortNumberEnum.One;
+                        XPort = PortNumberEnum.Three;
+                        YPort = PortNumberEnum.Four;
+                        ZPort = PortNumberEnum.One;
+                        WPort = PortNumberEnum.Two;
                         break;
                 }
             }
