@@ -376,13 +376,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (System.IO.IOException ex)
             {
-                // I/O errors are shown to the user. Any other exception goes only to the event
-                // log.
+                // I/O errors are shown in a box. Any other exception is logged and shown in the
+                // status line.
+                this.Enabled = true;
                 MessageBox.Show(this, ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
                 this.WriteErrorToEventLog(ex);
+                this.ErrMsg = MTEnum.HybridCalInputStatus.EXCEPTION;
+                this.UpdateStatusLabel();
             }
             finally
             {
