@@ -997,8 +997,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         break;
                      }
             }
-            // This is the one place that re-enables the dialog after performHybridCal_Click
-            // disables it.
+            // This re-enables the dialog after performHybridCal_Click disables it; that method's
+            // finally block also re-enables it if the call throws.
             this.Enabled = true;
             this.Invalidate();
         }
@@ -1061,9 +1061,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 tline.DielectricType = DielectricSel;
                 tline.OtherDielectricVal = Convert.ToDouble(this.TDielectricPE.Value);
                 toolStripStatusLabel.Text = "Please Wait, Setting up hybrid cal setup in Progress...";
-                // The dialog is disabled while the calibration runs and only UpdateStatusLabel
-                // turns it back on. If the call throws, neither catch re-enables it, so the dialog
-                // stays disabled after an exception.
+                // The dialog is disabled while the calibration runs. UpdateStatusLabel turns it
+                // back on, and the finally block does so if the call throws.
                 this.Enabled = false;
                 // Both recall paths are passed as they stand, empty or not; the calibrator's
                 // status code, not this dialog, decides whether the files are usable, and
@@ -1092,6 +1091,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 // SendCommit is set whether the calibration succeeded, failed or threw.
                 this.SendCommit = true;
+                this.Enabled = true;
             }
         }
 
