@@ -778,10 +778,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (IOException ex)
             {
                 MessageBox.Show(this, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.toolStripStatusLabel.ForeColor = System.Drawing.Color.Red;
+                this.toolStripStatusLabel.Text = "Setup failed.";
+                this.Enabled = true;
             }
             catch (Exception ex)
             {
                 WriteErrorToEventLog(ex);
+                this.toolStripStatusLabel.ForeColor = System.Drawing.Color.Red;
+                this.toolStripStatusLabel.Text = "Setup failed.";
+                this.Enabled = true;
             }
             finally
             {
@@ -1422,10 +1428,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 this.thruXWBtn.Text = GetAppropriateThruPortLabel(value);
             }
         }
-        private TransmissionPort xz = TransmissionPort.XW;
-        private TransmissionPort xw = TransmissionPort.XZ;
-        private TransmissionPort yz = TransmissionPort.YW;
-        private TransmissionPort yw = TransmissionPort.YZ;
+        private TransmissionPort xz = TransmissionPort.XZ;
+        private TransmissionPort xw = TransmissionPort.XW;
+        private TransmissionPort yz = TransmissionPort.YZ;
+        private TransmissionPort yw = TransmissionPort.YW;
         private TransmissionPort xy = TransmissionPort.XY;
         private TransmissionPort wz = TransmissionPort.WZ;
         private TransmissionPort XzPort
