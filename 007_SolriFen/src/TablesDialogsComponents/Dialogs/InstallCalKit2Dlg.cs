@@ -194,12 +194,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			}
 			catch (AC_MiddleTierPublic.VNAException.VNAArgumentException vaex)
 			{
-				// Argument errors are shown to the user; any other failure is only logged.
+				// Argument errors are shown to the user; any other failure is logged and shown.
 				MessageBox.Show(this, vaex.Message, "Read Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			catch (System.Exception ex)
 			{
 				WriteErrorToEventLog(ex.Message);
+				MessageBox.Show(this, ex.Message, "Read Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 
 		}
