@@ -323,9 +323,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (Exception msgEx)
             {
-                // Only VNAArgumentException reaches the user; any other failure is only written to
-                // the event log.
+                // Any other failure is written to the event log and also shown to the user.
                 this.WriteErrorToEventLog(msgEx.Message);
+                MessageBox.Show(this, msgEx.Message, "Read Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
