@@ -793,6 +793,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // this handler.
                 WriteErrorToEventLog("Exception caught in applyResponseClick of MFGCMixedModeFourPortDlg.", ex);
             }
+            finally
+            {
+                inSendingToMT = false;
+            }
         }
 
         private System.ComponentModel.IContainer components = null;
