@@ -257,9 +257,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             IMixerSignalSetup lSignalToUse = null;
             bool bDigitizer = CurrentApp.AppAccessPoint.IsCwDigitizerApp;
           
-            // In a frequency sweep, or in the CW digitizer app, the Swept option is disabled on
-            // all three panels.
-            if (SweepType == SweepTypeEnum.Frequency || bDigitizer)
+            // In a stepped sweep, or in the CW digitizer app, the Swept option is disabled on all
+            // three panels, as in the dialog without a B side.
+            if (SweepType == SweepTypeEnum.Stepped || bDigitizer)
             {
                 rSweptSel.Enabled = false;
                 lSweptSel.Enabled = false;
