@@ -285,14 +285,19 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             
             MTEnum.MixerMode mode = MTEnum.MixerMode.AUTO;
 
-            // Modes are read as if the sweep were Swept. Anything other than CW, including Auto,
-            // checks Swept, so Auto is never restored here.
+            // Modes are read as if the sweep were Swept. CW checks Fixed, Auto checks Auto and
+            // anything else checks Swept.
             mode = GetAppropriateMixerMode(rSignal, MTEnum.SweepTypeEnum.Swept);
             switch (mode)
             {
                 case MTEnum.MixerMode.CW:
                     {
                         rFixedSel.Checked = true;
+                        break;
+                    }
+                case MTEnum.MixerMode.AUTO:
+                    {
+                        rAutoSel.Checked = true;
                         break;
                     }
                 default:
@@ -308,6 +313,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 case MTEnum.MixerMode.CW:
                     {
                         lFixedSel.Checked = true;
+                        break;
+                    }
+                case MTEnum.MixerMode.AUTO:
+                    {
+                        lAutoSel.Checked = true;
                         break;
                     }
                 default:
@@ -628,7 +638,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 // Auto needs both input ports to be set. With either one on SLP, the equations
                 // have too little data to solve.
-                if (RPortSelection == MTEnum.MixerPortSelection.SLP || BPortSelection == MTEnum.MixerPortSelection.SLP)
+                if (RPortSelection == MTEnum.MixerPortSelection.SLP || LPortSelection == MTEnum.MixerPortSelection.SLP)
                 {
 
                     retVal = false;
