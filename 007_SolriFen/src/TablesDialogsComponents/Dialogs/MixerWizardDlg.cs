@@ -1963,7 +1963,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     EnableModularBB = true;
                     ModularBandCfg = m;
 
-                    defineMixerWizard.EnableModularBB = false;
+                    defineMixerWizard.EnableModularBB = true;
+                    defineMixerWizard.ModularBandCfg = m;
                     SystemControl.MixerController.InactiveMixerWizard.EnableModularBB = true;
                     SystemControl.MixerController.InactiveMixerWizard.ModularBandCfg = GetAppropriateModBBSelection(modBBSel.SelectedIndex);
 
