@@ -24,11 +24,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             get { return Channels.ActiveChannel.CurrentApplication.TestSet; }
         }
 
+        /// <summary>
+        /// Test set whose events are currently subscribed.
+        /// </summary>
+        private ITestSetControl subscribedTestSet;
+
         void SubscribeEvents(bool subscribe)
         {
             if (subscribe)
             {
                 this.CurrentApp = Channels.ActiveChannel.CurrentApplication;
+                subscribedTestSet = TestSetControl;
                 updateLocalVariables();
                 updateSourceEqnEn();
 
@@ -44,15 +50,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             else
             {
-                TestSetControl.BandStartFreqChangeEvent -= new EventHandler<ThreeParamEventArgs<double>>(TestSetControl_BandStartFreqChangeEvent);
-                TestSetControl.BandStopFreqChangeEvent -= new EventHandler<ThreeParamEventArgs<double>>(TestSetControl_BandStopFreqChangeEvent);
+                ITestSetControl testSet = subscribedTestSet ?? TestSetControl;
+                testSet.BandStartFreqChangeEvent -= new EventHandler<ThreeParamEventArgs<double>>(TestSetControl_BandStartFreqChangeEvent);
+                testSet.BandStopFreqChangeEvent -= new EventHandler<ThreeParamEventArgs<double>>(TestSetControl_BandStopFreqChangeEvent);
 
-                TestSetControl.RFMultChangeEvent -= new EventHandler<ThreeParamEventArgs<int>>(TestSetControl_RFMultChangeEvent);
-                TestSetControl.RFDivChangeEvent -= new EventHandler<ThreeParamEventArgs<int>>(TestSetControl_RFDivChangeEvent);
-                TestSetControl.LOMultChangeEvent -= new EventHandler<ThreeParamEventArgs<int>>(TestSetControl_LOMultChangeEvent);
-                TestSetControl.LODivChangeEvent -= new EventHandler<ThreeParamEventArgs<int>>(TestSetControl_LODivChangeEvent);
+                testSet.RFMultChangeEvent -= new EventHandler<ThreeParamEventArgs<int>>(TestSetControl_RFMultChangeEvent);
+                testSet.RFDivChangeEvent -= new EventHandler<ThreeParamEventArgs<int>>(TestSetControl_RFDivChangeEvent);
+                testSet.LOMultChangeEvent -= new EventHandler<ThreeParamEventArgs<int>>(TestSetControl_LOMultChangeEvent);
+                testSet.LODivChangeEvent -= new EventHandler<ThreeParamEventArgs<int>>(TestSetControl_LODivChangeEvent);
 
-                TestSetControl.AppTypeChangeEvent -= new EventHandler<ThreeParamEventArgs<bool>>(TestSetControl_AppTypeChangeEvent);
+                testSet.AppTypeChangeEvent -= new EventHandler<ThreeParamEventArgs<bool>>(TestSetControl_AppTypeChangeEvent);
             }
         }
         void TestSetControl_AppTypeChangeEvent(object sender, ThreeParamEventArgs<bool> e)
