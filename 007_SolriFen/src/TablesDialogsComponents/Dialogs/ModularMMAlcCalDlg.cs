@@ -778,6 +778,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         private void UpdateModuleTextBox()
         {
+            moduleTypeTxtBox.Text = "";
+            modulePwrTxtBox.Text = "";
+            pwrToSend = 0;
             if ((ModSetup as IExternalModuleTestBandSetup).IsVDI)
             {
                 switch ((ModSetup as IExternalModuleTestBandSetup).VDIBandId)
