@@ -988,6 +988,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 // This runs on every path, including a cancelled save or a caught exception.
                 SendCommit = true;                
+                this.Enabled = true;
             }
         }
 
