@@ -1056,11 +1056,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
             catch (IOException err) //if something bad happens while writing the file
             {
+                this.Enabled = true;
+                this.toolStripStatusLabel.ForeColor = Color.Red;
+                this.toolStripStatusLabel.Text = "Ntwk Extraction failed.";
                 MessageBox.Show(this, err.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
                 this.WriteErrorToEventLog(ex);
+                this.Enabled = true;
+                this.toolStripStatusLabel.ForeColor = Color.Red;
+                this.toolStripStatusLabel.Text = "Ntwk Extraction failed.";
             }
             finally
             {
@@ -1114,6 +1120,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 this.WriteErrorToEventLog(ex);
+                this.Enabled = true;
+                this.toolStripStatusLabel.ForeColor = Color.Red;
+                this.toolStripStatusLabel.Text = "Save File failed.";
+                MessageBox.Show(this, "File(s) could not be saved.", "Fail.", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
