@@ -2354,8 +2354,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 				}
 				toolStripStatusLabel.ForeColor = Color.Blue;
 				toolStripStatusLabel.Text = "Please Wait, taking measurement and Ntwk Extraction calculation in Progress...";
-				// The dialog is disabled while the extraction blocks. UpdateStatusLabel always
-				// re-enables it, whatever the outcome.
+				// The dialog is disabled while the extraction blocks. UpdateStatusLabel re-enables
+				// it, and the catch blocks do so when the extraction throws.
 				Enabled = false;
 				ErrMsg = HandlePerform();
 				if (InvokeRequired)
@@ -2365,10 +2365,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			}
 			catch (System.IO.IOException ex)
 			{
+				Enabled = true;
 				MessageBox.Show (this ,ex.Message , "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			catch (System.Exception ex)
 			{
+				Enabled = true;
 				WriteErrorToEventLog(ex);
 			}
 			finally
