@@ -991,10 +991,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch(System.IO.IOException ioex)
             {
+                Enabled = true;
                 MessageBox.Show(this, ioex.Message,"",MessageBoxButtons.OK,MessageBoxIcon.Error);
             }
             catch (Exception err)
             {
+                Enabled = true;
                 WriteErrorToEventLog(err);
             }
             finally
