@@ -732,6 +732,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 activeMultiStandardSetup.MeasurementStatusEvent -= activeMultiStandardSetup_MeasurementStatusEvent;
                 activeMultiStandardSetup.ReflectSetup.S1PModel.FilePathChangedEvent -= ReflectSetup_FilePathChangeEvent;
 
+                MultiStandardsStandard.MeasureButtonClicked -= MultiStandardsStandard_MeasureButtonClicked;
+                MultiStandardsStandard.StandardSelectionChanged -= MultiStandardsStandard_StandardSelectionChanged;
+
                 // Line handlers are detached through the shared helper, which UpdateMT also uses.
                 UnsubscribeLineThruSelections();
             }
@@ -1443,10 +1446,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (IOException ex)
             {
+                this.Enabled = true;
                 MessageBox.Show(this, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
+                this.Enabled = true;
                 WriteErrorToEventLog(ex);
             }
             finally
@@ -1489,6 +1494,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (Exception ex)
             {
+                this.Enabled = true;
                 WriteErrorToEventLog(ex);
             }
             finally
