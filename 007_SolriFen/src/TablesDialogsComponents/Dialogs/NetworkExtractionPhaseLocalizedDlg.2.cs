@@ -165,10 +165,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 MixedModeSelectionComboBox.SelectedIndex = mixedModePatternList.IndexOfKey(oldMixedModeSelection);
             }
 
-            // The panel is hidden on every path, including after the Differential Network setup
-            // above, so the combo box contents are prepared even though the panel is not shown
-            // here.
-            MixedModePanel.Visible = false;
+            // The panel is shown only for a Differential Network extraction, the one type whose
+            // combo box contents are prepared above.
+            MixedModePanel.Visible =
+                (extractionType == MTEnum.PhaseLocalizedNtwkExtractionType.DifferentialNetwork);
         }
 
         private MTEnum.MixedModePattern GetMixedModeSelection()
