@@ -110,7 +110,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 toolStripStatusLabel.ForeColor = Color.Blue;
                 toolStripStatusLabel.Text = "Please Wait, Ntwk Extraction calculation in Progress...";
                 // The form stays disabled here. It is re-enabled elsewhere, for example by the
-                // measurement status handler, so an early exception can leave it disabled.
+                // measurement status handler, and by the catch blocks when an exception is thrown.
                 this.Enabled = false;
 
                 // The status returned by HandlePerform is stored before the label is refreshed,
@@ -125,13 +125,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (IOException ex)
             {
+                this.Enabled = true;
                 MessageBox.Show(this, ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception exception)
             {
-                // Any exception other than an I/O one is only logged, and the user sees no message
-                // for it.
+                // Any exception other than an I/O one is logged, shown to the user, and the form is
+                // enabled again.
                 WriteErrorToEventLog(exception);
+                this.Enabled = true;
+                MessageBox.Show(this, exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
