@@ -175,12 +175,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 case AC_MiddleTierPublic.MTEnum.CalMethod.SOLR_UserSelectCoef:
                     SOLXId = SOLXport[PortSelection].Connector.ConnectorType;
                     connectorSel.Text = Connector.EncodeMicrostripSOLX(SOLXId);
-                    BBLoadSelectionSel.Text = SOLXport[PortSelection].LoadSelection.ToString();
+                    BBLoadSelectionSel.SelectedIndex = SOLXport[PortSelection].LoadSelection == AC_MiddleTierPublic.MTEnum.LoadSelection.LoadP1 ? 0 : 1;
                     break;
                 case AC_MiddleTierPublic.MTEnum.CalMethod.SSL_UserSelectCoef:
                     SSLTId = SSLTport[PortSelection].Connector.ConnectorType;
                     connectorSel.Text = Connector.EncodeMicrostripSSL(SSLTId);
-                    BBLoadSelectionSel.Text = SSLTport[PortSelection].LoadSelection.ToString();
+                    BBLoadSelectionSel.SelectedIndex = SSLTport[PortSelection].LoadSelection == AC_MiddleTierPublic.MTEnum.LoadSelection.LoadP1 ? 0 : 1;
                     break;
             }
         }
