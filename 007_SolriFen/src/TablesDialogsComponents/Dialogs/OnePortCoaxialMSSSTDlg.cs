@@ -230,7 +230,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
       bool port1 = false, port2 = false, port3 = false, port4 = false;
       int numberOfPortsUsed = 0;
       // Indexing port3 and port4 relies on collObj having been created with four entries. The
-      // checkboxes are read even when they are hidden.
+      // port3 and port4 checkboxes are read only when the external test set is on.
       if (collObj[PortNumberEnum.port1].TestPortCheckBox.Checked)
       {
         port1 = true;
@@ -241,12 +241,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         port2 = true;
         numberOfPortsUsed++;
       }
-      if (collObj[PortNumberEnum.port3].TestPortCheckBox.Checked)
+      bool isExternalPortsTestSetOn = SystemControl.Configuration.IsExternalPortsTestSetOn;
+      if (isExternalPortsTestSetOn && collObj[PortNumberEnum.port3].TestPortCheckBox.Checked)
       {
         port3 = true;
         numberOfPortsUsed++;
       }
-      if (collObj[PortNumberEnum.port4].TestPortCheckBox.Checked)
+      if (isExternalPortsTestSetOn && collObj[PortNumberEnum.port4].TestPortCheckBox.Checked)
       {
         port4 = true;
         numberOfPortsUsed++;
