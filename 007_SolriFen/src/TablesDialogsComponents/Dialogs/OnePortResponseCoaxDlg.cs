@@ -429,6 +429,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         switch (CalMethod)
                         {
                             case MTEnum.CalMethod.OnePortSOLX:
+                            case MTEnum.CalMethod.Reflection:
                                 ((UserDefineShortDlg)DialogCollections[subDialogName]).ConnectorSOLXId = SOLXId;
                                 break;
                             case MTEnum.CalMethod.OnePortSSLT:
