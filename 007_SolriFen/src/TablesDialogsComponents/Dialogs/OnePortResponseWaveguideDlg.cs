@@ -253,6 +253,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         switch (CalMethod)
                         {
                             case MTEnum.CalMethod.SOLT:
+                            case MTEnum.CalMethod.SSST:
                                 ((SolriFen.TablesDialogsComponents.Dialogs.UserDefineWaveguideShortDlg)
                                     (DialogCollections[subDialogName])).SOLXWaveguideId = SOLXWaveguideId;
                                 break;
