@@ -239,10 +239,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     port4Btn.Visible = false;
                 }
             }
-            // AuxModuleBtn uses the same slot as port3Btn (26, 94). When the aux module is
-            // present, Src2Port1Btn is hidden because it may have been moved into that slot.
+            // AuxModuleBtn uses the port3Btn slot (26, 94), or the Src2Port1Btn slot (26, 156)
+            // while port3Btn is shown. When the aux module is present, Src2Port1Btn is hidden
+            // because it may be in the slot AuxModuleBtn takes.
             if (Channels.ActiveChannel.CurrentApplication.CheckForAuxModule())
             {
+                // Visible reads false until the dialog is shown, so port3Btn's state is derived.
+                bool port3Shown = this.SystemControl.Configuration.IsExternalPortsTestSetOn && !(isRFCombinerEnabled && removePortsNotInUse);
+                AuxModuleBtn.Location = port3Shown ? new System.Drawing.Point(26, 156) : new System.Drawing.Point(26, 94);
                 AuxModuleBtn.Visible = true;
                 Src2Port1Btn.Visible = false;
             }
