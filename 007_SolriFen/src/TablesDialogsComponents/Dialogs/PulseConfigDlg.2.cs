@@ -131,9 +131,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     Close();
                 }
             }
-            catch (Exception) 
-            {	
-                	
+            catch (Exception ex)
+            {
+                this.Enabled = true;
+                MessageBox.Show(this, ex.Message, "Invalid Setup", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
