@@ -201,9 +201,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 if (mActiveTextBox.Name.CompareTo("burstNumPE") == 0)
                 {
-                    // The burst count is taken from the raw double in the event, not from the
-                    // converted value.
-                    ActivePGSetup.BurstSetupVal.Num = Convert.ToUInt32(NumericItemEvent.DNumericVal);
+                    // The burst count is taken from the converted value, limited to 1..65535
+                    // above.
+                    ActivePGSetup.BurstSetupVal.Num = Convert.ToUInt32(value);
                     update = true;
                 }
                 else if (mActiveTextBox.Name.CompareTo("burstPeriodPE") == 0)
