@@ -372,29 +372,34 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     AddNetwork(3);
                     break;
                 case NtwkExtractionType.MultiStandardG2:
-                    // The file name box is set before the AddNetwork calls, so both 4-port
-                    // networks are built from file 0; file 1 is only placed in the box afterwards.
+                    // The first 4-port network is built from file 0 and the second from file 1;
+                    // file 1 is left in the box afterwards.
                     s4pFileNameTxtBox.Text = NtwkExtraction.CurrentFileNames[0];
                     switch (NtwkExtraction.MultiStandardTypeG.DominantPathV2)
                     {
                         case MultiStandardDominantPath.Ports13:
                             AddNetwork(HelperClassEmbedDeembed.GetVNA4PortConfigIndex(EDEPortNum.r13));
+                            s4pFileNameTxtBox.Text = NtwkExtraction.CurrentFileNames[1];
                             AddNetwork(HelperClassEmbedDeembed.GetVNA4PortConfigIndex(EDEPortNum.r24));
                             break;
                         case MultiStandardDominantPath.Ports2431:
                             AddNetwork(HelperClassEmbedDeembed.GetVNA4PortConfigIndex(EDEPortNum.r14));
+                            s4pFileNameTxtBox.Text = NtwkExtraction.CurrentFileNames[1];
                             AddNetwork(HelperClassEmbedDeembed.GetVNA4PortConfigIndex(EDEPortNum.r23));
                             break;
                         case MultiStandardDominantPath.Ports31:
                             AddNetwork(HelperClassEmbedDeembed.GetVNA4PortConfigIndex(EDEPortNum.r12));
+                            s4pFileNameTxtBox.Text = NtwkExtraction.CurrentFileNames[1];
                             AddNetwork(HelperClassEmbedDeembed.GetVNA4PortConfigIndex(EDEPortNum.r34));
                             break;
                         case MultiStandardDominantPath.Ports1342:
                             AddNetwork(HelperClassEmbedDeembed.GetVNA4PortConfigIndex(EDEPortNum.r1432));
+                            s4pFileNameTxtBox.Text = NtwkExtraction.CurrentFileNames[1];
                             AddNetwork(HelperClassEmbedDeembed.GetVNA4PortConfigIndex(EDEPortNum.r2341));
                             break;
                         case MultiStandardDominantPath.Ports42:
                             AddNetwork(HelperClassEmbedDeembed.GetVNA4PortConfigIndex(EDEPortNum.r1243));
+                            s4pFileNameTxtBox.Text = NtwkExtraction.CurrentFileNames[1];
                             AddNetwork(HelperClassEmbedDeembed.GetVNA4PortConfigIndex(EDEPortNum.r3421));
                             break;
                     }
