@@ -230,7 +230,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.TwoPortCal
                 if (this.useRecommendValueRadioButton.Checked)
                 {
                     decimal recommendedValue;
-                    decimal.TryParse(this.bandBreakPtValueTextBox.Text, out recommendedValue);
+                    decimal.TryParse(this.bandBreakPtValueTextBox.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out recommendedValue);
                     if (recommendedValue != (decimal)(0.0))
                     {
                         return recommendedValue;
@@ -377,7 +377,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.TwoPortCal
                     this.defineOwnValuePE.Value = Convert.ToDecimal(this.BPFreqOnLoad);
                     
                         
-                        this.bandBreakPtValueTextBox.Text = breakpoint.ToString("F99").TrimEnd('0').TrimEnd('.');
+                        this.bandBreakPtValueTextBox.Text = breakpoint.ToString("F99", CultureInfo.InvariantCulture).TrimEnd('0').TrimEnd('.');
                     
                 }//else
             }
