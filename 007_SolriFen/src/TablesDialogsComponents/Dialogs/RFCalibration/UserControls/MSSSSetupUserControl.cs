@@ -195,7 +195,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls
             }
             DataGridView dgv = (DataGridView)sender;
 
-            if (dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn &&
+            if (e.RowIndex >= 0 && dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn &&
                 ShortsDefGridView.Columns[e.ColumnIndex].Name == MSSSDataGridHelper.StandardInfoCol)
             {
                 // Non-waveguide rows use the connector id to choose a dialog, and waveguide rows
@@ -236,6 +236,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls
                             index = "StandardInfoLstOffsetShortDlg";
                             ((StandardInfoLstOffsetShortDlg)dialogCollections[index]).SSSTConnectorId = connectorId;
                             ((StandardInfoLstOffsetShortDlg)dialogCollections[index]).Sex = sex;
+                            result = ((StandardInfoLstOffsetShortDlg)dialogCollections[index]).ShowDialog();
                         }
                         else
                         {
