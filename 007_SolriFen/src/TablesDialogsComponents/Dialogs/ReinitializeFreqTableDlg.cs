@@ -94,6 +94,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             try
             {
+                initializeSourceDataGridView.Rows.Clear();
                 initializeSourceDataGridView.Rows.Add(NumWordsMax);
                 initializeSourceDataGridView.RowHeadersWidth = 50;
 
@@ -182,33 +183,31 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     for (int i = 0; i < NumWordsMax; i++)
                     {
-                        // int.Parse limits the decimal-to-hex direction to 2147483647. Larger
-                        // values, which the hex-to-decimal direction can produce through UInt32,
-                        // raise the conversion error. Cells converted before a failure keep their
-                        // new text.
-                        tempString = int.Parse(initializeSourceDataGridView.Rows[i].Cells[0].Value.ToString()).ToString("X");
+                        // UInt32.Parse covers the same range as the hex-to-decimal direction.
+                        // Cells converted before a failure keep their new text.
+                        tempString = UInt32.Parse(initializeSourceDataGridView.Rows[i].Cells[0].Value.ToString()).ToString("X");
                         initializeSourceDataGridView.Rows[i].Cells[0].Value = tempString;
 
-                        tempString = int.Parse(initializeSourceDataGridView.Rows[i].Cells[3].Value.ToString()).ToString("X");
+                        tempString = UInt32.Parse(initializeSourceDataGridView.Rows[i].Cells[3].Value.ToString()).ToString("X");
                         initializeSourceDataGridView.Rows[i].Cells[3].Value = tempString;
 
-                        tempString = int.Parse(initializeSourceDataGridView.Rows[i].Cells[6].Value.ToString()).ToString("X");
+                        tempString = UInt32.Parse(initializeSourceDataGridView.Rows[i].Cells[6].Value.ToString()).ToString("X");
                         initializeSourceDataGridView.Rows[i].Cells[6].Value = tempString;
                     }
                     for (int i = 0; i < NumWordsStep2; i++)
                     {
-                        tempString = int.Parse(initializeSourceDataGridView.Rows[i].Cells[1].Value.ToString()).ToString("X");
+                        tempString = UInt32.Parse(initializeSourceDataGridView.Rows[i].Cells[1].Value.ToString()).ToString("X");
                         initializeSourceDataGridView.Rows[i].Cells[1].Value = tempString;
 
-                        tempString = int.Parse(initializeSourceDataGridView.Rows[i].Cells[4].Value.ToString()).ToString("X");
+                        tempString = UInt32.Parse(initializeSourceDataGridView.Rows[i].Cells[4].Value.ToString()).ToString("X");
                         initializeSourceDataGridView.Rows[i].Cells[4].Value = tempString;
                     }
                     for (int i = 0; i < NumWordsStep3; i++)
                     {
-                        tempString = int.Parse(initializeSourceDataGridView.Rows[i].Cells[2].Value.ToString()).ToString("X");
+                        tempString = UInt32.Parse(initializeSourceDataGridView.Rows[i].Cells[2].Value.ToString()).ToString("X");
                         initializeSourceDataGridView.Rows[i].Cells[2].Value = tempString;
 
-                        tempString = int.Parse(initializeSourceDataGridView.Rows[i].Cells[5].Value.ToString()).ToString("X");
+                        tempString = UInt32.Parse(initializeSourceDataGridView.Rows[i].Cells[5].Value.ToString()).ToString("X");
                         initializeSourceDataGridView.Rows[i].Cells[5].Value = tempString;
                     }
                 }
@@ -552,17 +551,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // Reached only if every cell parsed. A parse failure skips the hardware write, but
                 // the table entries assigned before it stay changed in SrcIniCtrl.
                 SrcIniCtrl.WriteTableToHardware();
+                // Set only once the table reached the hardware.
+                SendCommit = true;
 
             }
             catch (System.Exception ex)
             {
+                MessageBox.Show(this, "System fails to convert data.", "Data Format Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 WriteErrorToEventLog(ex.Message);
             }
             finally
             {
-                // Runs after success and failure alike, so SendCommit is set even when nothing
-                // reached the hardware.
-                SendCommit = true;
             }
         }
 
