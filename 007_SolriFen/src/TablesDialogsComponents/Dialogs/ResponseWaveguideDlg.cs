@@ -259,8 +259,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         (DialogCollections[subDialogName] as UserDefineWaveguideShortDlg).ResponseType = Type;
                         switch (CalMethod)
                         {
-                            // Only SOLT is listed here, so under SOLR the short dialog gets no kit
-                            // id.
+                            // SOLR and SOLT share the SOLX kit id.
+                            case MTEnum.CalMethod.SOLR:
                             case MTEnum.CalMethod.SOLT:
                                 (DialogCollections[subDialogName] as UserDefineWaveguideShortDlg).SOLXWaveguideId = SOLXWaveguideId;
                                 break;
