@@ -44,10 +44,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
             lineTypeSel.Items.Clear();
             lineTypeSel.Items.AddRange(LineTCalM.LineTypeList());
-            // Moving the index from -1 to 0 raises SelectedIndexChanged, so LineType and CalMethod
-            // are re-derived from entry 0 and the kit list is rebuilt before the combo is
-            // disabled. An empty LineTypeList throws here.
-            lineTypeSel.SelectedIndex = 0;
+            // The entry matching the current line type is selected with SelectedIndexChanged
+            // detached, so LineType and CalMethod are kept; the kit list is rebuilt below.
+            // An empty LineTypeList throws here.
+            int sel = 0;
+            for (int i = 0; i < lineTypeSel.Items.Count; i++)
+            {
+                if (LineTCalM.DecodeLineType(i) == LineType) { sel = i; break; }
+            }
+            lineTypeSel.SelectedIndexChanged -= lineTypeSel_SelectedIndexChanged;
+            lineTypeSel.SelectedIndex = sel;
+            lineTypeSel.SelectedIndexChanged += lineTypeSel_SelectedIndexChanged;
             lineTypeSel.DropDownStyle = ComboBoxStyle.Simple;
             lineTypeSel.Enabled = false;
      
@@ -214,10 +221,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                             for (int i = 0; i < calKitcheckedListBox.CheckedIndices.Count; i++)
                             {
                                 int n = calKitcheckedListBox.CheckedIndices[i];
-                                // Non-dispersive positions are decoded through the Connector
-                                // waveguide decoder and address the waveguide SSLT kits.
-                                SSLTWaveguideId = Connector.DecodeWaveguideSSL(n);
-                                MTCalibrator.CalKitAccess.SSLTWaveGuideKits[SSLTWaveguideId].RestoreFactoryCoef();
+                                // Non-dispersive positions list the coaxial kits, so they are
+                                // decoded as coaxial SSLT kits.
+                                SSLTId = saveList.DecodeCoaxSSL(n);
+                                MTCalibrator.CalKitAccess.SSLTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(SSLTId)].RestoreFactoryCoef();
                             }
                         }
                         break;
