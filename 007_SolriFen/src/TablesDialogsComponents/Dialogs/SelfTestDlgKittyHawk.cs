@@ -478,6 +478,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 this.WriteErrorToEventLog(ex.Message);
+                allowAbort(false);
             }
             finally
             {

@@ -426,6 +426,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog(ex.Message);
+                allowAbort(false);
             }
             finally
             {
