@@ -374,6 +374,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             else
             {
                 curString = subStr;
+                idx = maxLength;
             }
 
             char[] sub = new char[OriginStr.Length - idx];

@@ -278,6 +278,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             else
             {
                 specStr = stopName;
+                demarcsPos = maxLength;
             }
 
             char[] resdName = new char[OriginStr.Length - demarcsPos];
