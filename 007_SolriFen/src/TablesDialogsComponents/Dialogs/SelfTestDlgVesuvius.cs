@@ -140,10 +140,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         private void UpdateFinalTestStatus()
         {
+            AC_MiddleTierPublic.MTEnum.CalStatus finalResult = testResult;
             foreach (KeyValuePair<MTEnum.SelfTestNameEnum, AC_MiddleTierPublic.SelfTestEventArgs> testsResult in SelfTest.SelfTestsResults.SelfTests)
             {
                 WriteEachIndividualTest(testsResult.Value);
             }
+            testResult = finalResult;
             // Print hte pass/fail message
             
             ListViewItem onelntmp = new ListViewItem();
@@ -365,6 +367,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 selftestMessageListView.Items.Clear();
                 SelfTest.Perform(MTEnum.SelfTestType.FULL);
                 startButton.Enabled = false;
+                allowAbort(true);
 
             }
             catch (Exception ex)
@@ -374,7 +377,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             finally
             {
                 SendCommit = true;
-                allowAbort(true);
             }
 
         }
