@@ -222,7 +222,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             set
             {
-                snpFilePathsLocation[0] = value;
+                if (snpFilePathsLocation.Count == 0)
+                {
+                    snpFilePathsLocation.Add(value);
+                }
+                else
+                {
+                    snpFilePathsLocation[0] = value;
+                }
                 File1LocationTextBox.Text = value;
             }
         }
@@ -602,12 +609,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 Trace.WriteLine("SequenctialExtraction Subscribe events clicked.");
                 // The application and calibrator are fetched again from the active channel on
-                // every call, because the active channel may have changed since the dialog was
+                // every subscribe, because the active channel may have changed since the dialog was
                 // last shown.
-                CurrentApp = Channels.ActiveChannel.CurrentApplication;
-                MTcalibrator = Channels.ActiveChannel.TransmisionReflection.RFCalibrator;
                 if (subscribe)
                 {
+                    CurrentApp = Channels.ActiveChannel.CurrentApplication;
+                    MTcalibrator = Channels.ActiveChannel.TransmisionReflection.RFCalibrator;
                     toolStripStatusLabel.Text = " ";
                     extractPanel.Visible = true;
                     savePanel.Visible = false;
@@ -617,7 +624,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     UpdateBaseLocalVariables();
            
                 }
-                else
+                else if (MTcalibrator != null)
                 {
                     SequentialExtraction.ChangeParamStatusEvent -= SequentialExtraction_ChangeParamStatusEvent;
                 }
@@ -901,10 +908,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (IOException ie)
             {
+                Enabled = true;
                 MessageBox.Show(this, ie.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             catch (Exception ex)
             {
+                Enabled = true;
                 WriteErrorToEventLog(ex);
             }
             finally
