@@ -395,12 +395,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // not a read of the radio buttons at apply time.
                 CurrentApp.SnPSetups.InterpolationType = interpolationMode;
                 CurrentApp.SnPSetups.IsS2PPortSwapping = S2PSwapPorts;
-            }
-            catch (Exception) { }
-            finally
-            {
                 SendCommit = true;
                 this.Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
         private void UpdateInterpolationSelection()
