@@ -85,6 +85,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void updateLocalVariables()
         {
             //Set Freq
+            double cwFreq = CurrentApp.LinearFrequencySweep.CwMode.CwFrequency;
             enterCWFreq.Maximum = Convert.ToDecimal(SystemControl.Configuration.HighSrcFreq / 1e6);
             // The bounds must be set before Value is assigned below, because NumericUpDown throws
             // for a Value outside Minimum..Maximum. Hz to MHz: 6e9 becomes 6000.
@@ -92,7 +93,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
             // Segmented sweeps have no single point spacing, so the spin step is a flat 1 MHz.
             if ((CurrentApp.SweepType == MTEnum.SweepTypeEnum.SegmentedFrequencyList) ||
-                (CurrentApp.SweepType == MTEnum.SweepTypeEnum.SegmentedFrequencyListPlot))
+                (CurrentApp.SweepType == MTEnum.SweepTypeEnum.SegmentedFrequencyListPlot) ||
+                (CurrentApp.LinearFrequencySweep.Frequency.NumPoints < 2))
             {
                 enterCWFreq.Increment = 1;
             }
@@ -106,7 +108,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 enterCWFreq.Increment = Convert.ToDecimal(increment / 1e6);
 
             }
-            enterCWFreq.Value = Convert.ToDecimal(CurrentApp.LinearFrequencySweep.CwMode.CwFrequency / 1e6);
+            enterCWFreq.Value = Convert.ToDecimal(cwFreq / 1e6);
 
             // The gain mode and port start from the values last stored in ALCVerifyControl.
             if (ALCVerifyControl.EnableFixedGain)
