@@ -86,12 +86,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             MTEnum.PortNumberEnum portuse = MTEnum.PortNumberEnum.Port1;
             //Not fix gain mode - not used for this kind of verification
             bool fixGainMode = false;
-            // This combo box allows typed text, so SelectedIndex can be -1. Any index other than 0
-            // selects Port2.
+            // This combo box allows typed text, so SelectedIndex can be -1. Index 0 or typed text "1"
+            // selects Port1; anything else selects Port2.
             try
             {
                 // Get port target value and name
-                if (selectPortSel.SelectedIndex == 0)
+                if (selectPortSel.SelectedIndex == 0 ||
+                    (selectPortSel.SelectedIndex == -1 && selectPortSel.Text.Trim() == "1"))
                 {
                     portuse = MTEnum.PortNumberEnum.Port1;
                 }
