@@ -714,6 +714,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // If no case matches, empty strings are passed on to ShowS1PFileContent.
             string s1pFileFullPath = string.Empty;
             string calDevice = string.Empty;
+            if (model == null)
+            {
+                return;
+            }
             // Dispatch is on the button's Name string, so these cases must match the Name values
             // set in InitializeComponent. A renamed button falls through and leaves both strings
             // empty.
