@@ -540,6 +540,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             string fileName=string.Empty;
             string deviceName = string.Empty;
+            if (model == null)
+                return;
             // All four view buttons share this handler and are told apart by their Name string, so
             // renaming a button in the designer makes its click fall through the switch with an
             // empty file name.
