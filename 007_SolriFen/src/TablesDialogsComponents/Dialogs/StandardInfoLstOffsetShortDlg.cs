@@ -238,40 +238,40 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 					// The load button is shared by SOLT/R and SSLT. For any other method, filename
 					// stays empty while the header is still "BB Load".
 					if (CalMethod == AC_MiddleTierPublic.MTEnum.CalMethod.Solt || CalMethod == AC_MiddleTierPublic.MTEnum.CalMethod.Solr) {
-						filename = solxModel.LoadModel1.S1PFileName;
+						filename = solxModel != null ? solxModel.LoadModel1.S1PFileName : string.Empty;
 					}
 					else if (CalMethod == AC_MiddleTierPublic.MTEnum.CalMethod.Ssl)
 					{
-						filename = ssltModel.LoadModel1.S1PFileName;
+						filename = ssltModel != null ? ssltModel.LoadModel1.S1PFileName : string.Empty;
 					}
 					groupBoxHeader = "BB Load";
 					break;
 				case "solxOpenViewS1PButton":
-					filename = solxModel.OpenModel.S1PFileName;
+					filename = solxModel != null ? solxModel.OpenModel.S1PFileName : string.Empty;
 					groupBoxHeader = "Open";
 					break;
 				case "solxShortViewS1PButton":
-					filename = solxModel.ShortModel.S1PFileName;
+					filename = solxModel != null ? solxModel.ShortModel.S1PFileName : string.Empty;
 					groupBoxHeader = "Short";
 					break;
 				case "ssltShort1ViewS1PButton":
-					filename = ssltModel.ShortsModel[0].S1PFileName;
+					filename = ssltModel != null ? ssltModel.ShortsModel[0].S1PFileName : string.Empty;
 					groupBoxHeader = "Offset Short 1";
 					break;
 				case "ssltShort2ViewS1PButton":
-					filename = ssltModel.ShortsModel[1].S1PFileName;
+					filename = ssltModel != null ? ssltModel.ShortsModel[1].S1PFileName : string.Empty;
 					groupBoxHeader = "Offset Short 2";
 					break;
 				case "ssstShort1ViewS1PButton":
-					filename = ssstModel.ShortsModel[0].S1PFileName;
+					filename = ssstModel != null ? ssstModel.ShortsModel[0].S1PFileName : string.Empty;
 					groupBoxHeader = "Offset Short 1";
 					break;
 				case "ssstShort2ViewS1PButton":
-					filename = ssstModel.ShortsModel[1].S1PFileName;
+					filename = ssstModel != null ? ssstModel.ShortsModel[1].S1PFileName : string.Empty;
 					groupBoxHeader = "Offset Short 2";
 					break;
 				case "ssstShort3ViewS1PButton":
-					filename = ssstModel.ShortsModel[2].S1PFileName;
+					filename = ssstModel != null ? ssstModel.ShortsModel[2].S1PFileName : string.Empty;
 					groupBoxHeader = "Offset Short 3";
 					break;
 				default:
