@@ -579,15 +579,20 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
 
         /// <summary>
-        /// Only acts on a 4-port system. The current button values are snapshotted first so a
-        /// rejected configuration can be rolled back.
+        /// Only acts on a 4-port system. The saved ports of the current layout are snapshotted
+        /// first so a rejected configuration can be rolled back.
         /// </summary>
         protected void Update4PortSelection(bool forceAllTraces)
         {
-            MTEnum.PortNumberEnum tempPortIVal = PortIVal;
-            MTEnum.PortNumberEnum tempPortJVal = PortJVal;
-            MTEnum.PortNumberEnum tempPortXVal = PortXVal;
-            MTEnum.PortNumberEnum tempPortYVal = PortYVal;
+            IPortSetup appliedSetup = TwoDiffSetup;
+            if (MixedModeType == MTEnum.MixedModeType.MixedModeUnBalToBal)
+                appliedSetup = TwoSingletonSetup;
+            else if (MixedModeType == MTEnum.MixedModeType.MixedMode1Diff0Single)
+                appliedSetup = OneSingletonSetup;
+            MTEnum.PortNumberEnum tempPortIVal = appliedSetup.PortI;
+            MTEnum.PortNumberEnum tempPortJVal = appliedSetup.PortJ;
+            MTEnum.PortNumberEnum tempPortXVal = appliedSetup.PortX;
+            MTEnum.PortNumberEnum tempPortYVal = appliedSetup.PortY;
             if (SystemControl.Configuration.IsExternalPortsTestSetOn)
             {
                 // Applied first, because the calibration check reads the port configuration from
@@ -600,8 +605,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     // Set everything back to the current Port Seting if the Port Cofiguration is bad.
                     PortIVal = tempPortIVal;
                     PortJVal = tempPortJVal;
-                    PortXVal = tempPortXVal;
-                    PortYVal = tempPortYVal;
+                    if (MixedModeType == MTEnum.MixedModeType.MixedMode1Diff0Single)
+                        PortXValAlt = tempPortXVal;
+                    else
+                    {
+                        PortXVal = tempPortXVal;
+                        PortYVal = tempPortYVal;
+                    }
                     // Re-apply the restored ports so the traces match the buttons again.
                     HandleDonePortConfig(forceAllTraces);
                 }
