@@ -217,6 +217,34 @@ namespace VnaTests
             }
         }
 
+        /// <summary>Opening the power cal menu in a power sweep keeps the power sweep's own port.</summary>
+        [Fact]
+        public void PowerCalMenuOpenedInAPowerSweepKeepsItsPort()
+        {
+            IChannel channel = sysCtrl.ChannelCollection[MTEnum.ChannelEnum.ChannelA];
+            var powerPorts = channel.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection;
+            var freqPorts = channel.CurrentApplication.LinearFrequencySweep.PortPowerCollection;
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                channel.CurrentApplication.SweepType = MTEnum.SweepTypeEnum.LINEAR_POWER;
+                try
+                {
+                    freqPorts.CurrentPortNum = MTEnum.PortNumberEnum.Port1;
+                    powerPorts.CurrentPortNum = MTEnum.PortNumberEnum.Port2;
+                    Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu("PowerLinearFlatnessCalibrationMenu"));
+                    Assert.Equal(MTEnum.PortNumberEnum.Port2, powerPorts.CurrentPortNum);
+                }
+                finally
+                {
+                    menus.ChangeActiveMenu("MainMenu");
+                    powerPorts.CurrentPortNum = MTEnum.PortNumberEnum.Port1;
+                    channel.CurrentApplication.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                }
+            }
+        }
+
         [Fact]
         public void ReferencePlaneDistanceEntryShowsItsDistanceAndTime()
         {

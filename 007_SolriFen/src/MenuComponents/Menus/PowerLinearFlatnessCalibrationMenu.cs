@@ -448,7 +448,8 @@ namespace SolriFen.MenuComponents.Menus
                     break;
                 case MTEnum.SweepTypeEnum.PowerSweep:
                 default:
-                    isFreqSweep = true;
+                    isFreqSweep = false;
+                    isSegmentedSweep = false;
                     break;
           }
 
@@ -841,8 +842,8 @@ namespace SolriFen.MenuComponents.Menus
               {
                   saveFileDialog1.Filter = "FreqSweepPowerCal Files (*.fpc) |*.fpc";
                   // The suggested name is the channel number, an underscore, the port enum name
-                  // and ".xml". For example, channel 1 on port Two gives "1_Two.xml".
-                  saveFileDialog1.FileName = activeChanNum.ToString() + "_" + PortNum.ToString() + ".xml";
+                  // and ".fpc". For example, channel 1 on port Two gives "1_Two.fpc".
+                  saveFileDialog1.FileName = activeChanNum.ToString() + "_" + PortNum.ToString() + ".fpc";
                   // Any result other than Cancel saves to the chosen name.
                   if (saveFileDialog1.ShowDialog() != DialogResult.Cancel)
                   {
@@ -853,7 +854,7 @@ namespace SolriFen.MenuComponents.Menus
               else
               {
                   saveFileDialog1.Filter = "PowerSweepPowerCal Files (*.ppc) |*.ppc";
-                  saveFileDialog1.FileName = activeChanNum.ToString() + "_" + PortNum.ToString() + ".xml";
+                  saveFileDialog1.FileName = activeChanNum.ToString() + "_" + PortNum.ToString() + ".ppc";
                   if (saveFileDialog1.ShowDialog() != DialogResult.Cancel)
                   {
                       LinearPowerCal.SaveCal(saveFileDialog1.FileName);
