@@ -434,8 +434,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             }
             catch (AC_MiddleTierPublic.VNAException.VNASystemException ex)
             {
-                // System exceptions are shown to the user and then rethrown, unlike other
-                // exceptions, which are only logged after the progress dialog is closed.
+                // System exceptions are shown to the user and then logged; other exceptions are
+                // only logged. Both close the progress dialog first.
                 CloseProgressDialog();
                 if (InvokeRequired)
                 {
@@ -445,7 +445,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                 {
                     MessageBox.Show(this, ex.Message);
                 }
-                throw ex;
+                WriteErrorToEventLog("Error in HandleRecall of upgrading firmware.", ex);
             }
             catch (Exception ex)
             {
