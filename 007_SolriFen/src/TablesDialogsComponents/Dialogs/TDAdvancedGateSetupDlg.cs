@@ -231,21 +231,21 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         protected void SubscribeEvents(bool subscribe)
         {
-            // Both subscribing and unsubscribing read the gate again from whatever trace is active
-            // at that moment.
-            CurrentApp = Channels.ActiveChannel.CurrentApplication;
-            this.TimeDomainSetup = ActiveTrace.TimeDomain;
-            this.Range = this.TimeDomainSetup.RangeSetup;
-            this.Gate = this.TimeDomainSetup.GateSetup;
+            // Subscribing reads the gate again from whatever trace is active at that moment;
+            // unsubscribing uses the gate that was subscribed to.
             if (subscribe == true)
             {
+                CurrentApp = Channels.ActiveChannel.CurrentApplication;
+                this.TimeDomainSetup = ActiveTrace.TimeDomain;
+                this.Range = this.TimeDomainSetup.RangeSetup;
+                this.Gate = this.TimeDomainSetup.GateSetup;
                 toolStripStatusLabel.Text = " ";
 
                 Gate.KaiserBetaChangedEvent += new EventHandler<ThreeParamEventArgs<double>>(Gate_KaiserBetaChangedEvent);
                 Gate.DolphChebyshevGammaChangedEvent += new EventHandler<ThreeParamEventArgs<double>>(Gate_DolphChebyshevGammaChangedEvent);
                 updateBaseLocalVariables();
             }
-            else
+            else if (Gate != null)
             {
                 // A new delegate on the same method and instance compares equal, so this removes
                 // the handler added earlier.

@@ -249,24 +249,22 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// <param name="subscribe">Pass true to subscribe.</param>
         protected void SubscribeEvents(bool subscribe)
         {
-            // CurrentApp must be set before ActiveTrace is read on the next line. All four
-            // references are resolved again on every call, so each call acts on the active
-            // channel's active trace at that moment.
-            CurrentApp = Channels.ActiveChannel.CurrentApplication;
-            TimeDomainSetup = ActiveTrace.TimeDomain;
-            Range = TimeDomainSetup.RangeSetup;
-            Gate = TimeDomainSetup.GateSetup;
+            // Subscribing resolves the references again from the active channel's active trace
+            // (CurrentApp before ActiveTrace); unsubscribing uses the range that was subscribed to.
             if (subscribe)
             {
                 toolStripStatusLabel.Text = " ";
                 CurrentApp = Channels.ActiveChannel.CurrentApplication;
+                TimeDomainSetup = ActiveTrace.TimeDomain;
+                Range = TimeDomainSetup.RangeSetup;
+                Gate = TimeDomainSetup.GateSetup;
                 Range.KaiserBetaChangedEvent += new EventHandler<ThreeParamEventArgs<double>>(Range_KaiserBetaChangedEvent);
                 Range.DolphChebyshevGammaChangedEvent += new EventHandler<ThreeParamEventArgs<double>>(Range_DolphChebyshevGammaChangedEvent);
                 // Runs after the handlers are attached, so the fields are reloaded from Range each
                 // time the dialog is shown.
                 updateBaseLocalVariables();
             }
-            else
+            else if (Range != null)
             {
                 // A new delegate for the same method and instance compares equal, so this removes
                 // the handler added when subscribing.
