@@ -1145,9 +1145,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                                 dialogName = "FourPortCalMenu_4PortVNA";
                                 break;
                             case "Transmission":
-                                // Without the external test set the type is S21_4Port, with it
-                                // S21.
-                                Channels.ActiveChannel.TransmisionReflection.RFCalibrator.CalType = isExt ? CalType.S21 : CalType.S21_4Port;
+                                // Without the external test set the type is S21, with it
+                                // S21_4Port.
+                                Channels.ActiveChannel.TransmisionReflection.RFCalibrator.CalType = isExt ? CalType.S21_4Port : CalType.S21;
                                 dialogName = isExt ? "TransResponseMenu_4PortVNA" : "TransResponseMenu";
                                 break;
                             case "Reflection":
