@@ -7,8 +7,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         #region data members
 
         /// <summary>
-        /// Kept only in this dialog. It is written to the calibrator in updateMTVariables but never
-        /// read back from it here, so it holds the last user choice.
+        /// It is written to the calibrator in updateMTVariables and read back from it in
+        /// updateThisForm, so it follows the calibrator's current kit.
         /// </summary>
         AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.MicrostripKitId MicrostripKitId =
             AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.MicrostripKitId.TenMil;
@@ -57,6 +57,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             Connector.MTCalibrator = MTCalibrator;
             Connector.LineType = LineType;
             Connector.CalMethod = CalMethod;
+            MicrostripKitId = MTCalibrator.MicrostripKitId;
 
             base.updateThisForm();
             updateConnectorInfo();
