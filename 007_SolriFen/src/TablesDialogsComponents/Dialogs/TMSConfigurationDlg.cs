@@ -102,11 +102,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         protected void SubscribeEvents(bool subscribe)
         {
             // The channel's current application and transmission/reflection objects are fetched
-            // again on every call. If the active channel changed while the dialog was visible, the
-            // unsubscribe below detaches from the new objects rather than the ones first
-            // subscribed to.
-            CurrentApp = Channels.ActiveChannel.CurrentApplication;
-            TrReflection = Channels.ActiveChannel.TransmisionReflection;
+            // when subscribing. The unsubscribe below detaches from the objects that were
+            // subscribed to, even if the active channel changed while the dialog was visible.
+            if (subscribe || CurrentApp == null || TrReflection == null)
+            {
+                CurrentApp = Channels.ActiveChannel.CurrentApplication;
+                TrReflection = Channels.ActiveChannel.TransmisionReflection;
+            }
 
             if (subscribe)
             {
