@@ -215,6 +215,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		private bool ValidateLineLength()
 		{
 			bool validEntries = false;
+			int origIndex = this.tabCtrllor.SelectedIndex;
+			this.tabCtrllor.SelectedIndex = 0;
 			
 			if (this.device2LineLengthCalAPE.Visible)
 			{
@@ -251,6 +253,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			
 			if (!validEntries)
 			{
+				this.tabCtrllor.SelectedIndex = 1;
 				if (this.device2LineLengthCalBPE.Visible)
 				{
 					if (this.device1LineLengthCalBPE.Value == this.device2LineLengthCalBPE.Value)
@@ -283,6 +286,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 				}
 			}
 			
+			this.tabCtrllor.SelectedIndex = origIndex;
 			return validEntries;
 		}
 		

@@ -565,9 +565,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			}
 			catch (Exception e2)
 			{
-				// The exception is only logged and not passed on, so a failure part way leaves
-				// earlier writes in place and the caller still sees success.
+				// The exception is logged and passed on; a failure part way leaves earlier writes
+				// in place.
 				WriteErrorToEventLog("Error in updating TwoPortWFourPortlRLCoaxial params: " + e2.Message);
+				throw;
 			}
 			finally // Here so the MTCalibrator.Commit is always sent
 			{
@@ -618,6 +619,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		private bool ValidateLineLength()
 		{
 			bool duplicates = false;
+			int currentTab = tabCtrllor.SelectedIndex;
+			tabCtrllor.SelectedIndex = 0;
 			// Checking the params of CalA, check the line length of the 2nd Device
 			if (device2LineLengthCalAPE.Visible)
 			{
@@ -656,6 +659,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
 			if (!duplicates)
 			{
+				tabCtrllor.SelectedIndex = 1;
 				// Checking the params of CalB if CalA had values that were fine
 				if (device2LineLengthCalBPE.Visible)
 				{
@@ -688,6 +692,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 					}
 				}
 			}
+			tabCtrllor.SelectedIndex = currentTab;
 			return duplicates;
 		}
 
