@@ -369,7 +369,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             
 				if (device3TypeSelSingleton.SelectedIndex == 0)
 				{
-					calc3 = device4LineLengthCalSPE.Value;
+					calc3 = device3LineLenghtB2PESingleton.Value;
 				}
 				else if (device3TypeSelSingleton.SelectedIndex == 1)
 				{
@@ -380,7 +380,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 					calc3 = device1LineLengthCalSPE.Value;
 				}
 				// delta2 is the gap between device 4 and the chosen device 3 length. Picking "Use
-				// new line" sets calc3 to device 4's own length, so delta2 becomes zero.
+				// new line" sets calc3 to the length entered for device 3.
 				double delta2 = Convert.ToDouble(Math.Abs(device4LineLengthCalSPE.Value - calc3));
 
 				if (device2TypeSelSingleton.SelectedIndex == 0)
@@ -441,7 +441,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             
 				if (device3TypeSelCalA.SelectedIndex == 0)
 				{
-					calc3 = device4LineLengthCalAPE.Value;
+					calc3 = device3LineLengthCalAPE.Value;
 				}
 				else if (device3TypeSelCalA.SelectedIndex == 1)
 				{
@@ -496,7 +496,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             
 				if (device3TypeSelCalB.SelectedIndex == 0)
 				{
-					calc3 = device4LineLengthCalBPE.Value;
+					calc3 = device3LineLengthCalBPE.Value;
 				}
 				else if (device3TypeSelCalB.SelectedIndex == 1)
 				{
