@@ -683,14 +683,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		{
 			ILRXSubSet lrxSubSet = GetAppropLRXSubSet(MTEnum.CalNum.CalA);
 			// With one band, the band 2 panels for both CalA and the singleton are hidden. The
-			// else branch only re-shows the CalA one.
+			// else branch re-shows both.
 			if (lrxSubSet.NumBands == 1)
 			{
 				band2PanelCalA.Visible = false;
 				band2PanelSingleton.Visible = false;
 			}
 			else
+			{
 				band2PanelCalA.Visible = true;
+				band2PanelSingleton.Visible = true;
+			}
 	
 			if (lrxSubSet.RefPlaneLocation == MTEnum.LRXRefPlaneLocation.AtEnd)
 			{	
