@@ -2423,7 +2423,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         break;
                     case AC_MiddleTierPublic.MTEnum.CalNum.CalB:
                         if (shortOffsetLengthCalBPE.Visible) trxSubSet.ReflectComponent.ShortLike.OffsetLength = Convert.ToDouble(shortOffsetLengthCalBPE.Value) / 1000;
-                        if (openOffsetLengthCalBPE.Visible) trxSubSet.ReflectComponent.OpenLike.OffsetLength = Convert.ToDouble(openOffsetLengthCalBPE.Value) / 1000;
+                        if (openOffsetLengthPECAlB.Visible) trxSubSet.ReflectComponent.OpenLike.OffsetLength = Convert.ToDouble(openOffsetLengthPECAlB.Value) / 1000;
                         trxSubSet.ReflectComponent.EnforcedPassivity = passivityCheckBoxCalB.Checked;
                         break;
                     default: throw new ArgumentException("Incorrect argument passed to method: updateNonBandRelatedParamsbyCal in 3-port TRL");
@@ -2455,7 +2455,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     MTCalibrator.TRXParams.LRXSubSetCollections.SetCalBPortForThreePortTwoLRL(CalBPort);
                     if (isSave)
                     {
+                        tabCtrllor.SelectedIndex = calNum == AC_MiddleTierPublic.MTEnum.CalNum.CalB ? 1 : 0;
                         UpdateTRXParamsbyCal(false, calNum);
+                        tabCtrllor.SelectedIndex = calTypetemp;
                     }
                     else
                     {
@@ -2600,7 +2602,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 trlBandDefTableControlCal.UpdateLineSpecificParams += trlBandDefTableControl_UpdateLineSpecificParams;
 
 
-                trlBandDefTableControlCal.UpdateLineSpecificParams += trlBandDefTableControl_UpdateLineSpecificParams;
+                trlBandDefTableControlCalB.UpdateLineSpecificParams += trlBandDefTableControl_UpdateLineSpecificParams;
 
                 MTCalibrator.RefImpedanceEvent += MTCalibrator_RefImpedanceEvent;
                 for (var type = AC_MiddleTierPublic.MTEnum.CalNum.CalA; type <= AC_MiddleTierPublic.MTEnum.CalNum.CalB; type++)
@@ -2638,7 +2640,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 trlBandDefTableControlCal.UpdateLineSpecificParams -= trlBandDefTableControl_UpdateLineSpecificParams;
 
 
-                trlBandDefTableControlCal.UpdateLineSpecificParams -= trlBandDefTableControl_UpdateLineSpecificParams;
+                trlBandDefTableControlCalB.UpdateLineSpecificParams -= trlBandDefTableControl_UpdateLineSpecificParams;
 
                 MTCalibrator.RefImpedanceEvent -= MTCalibrator_RefImpedanceEvent;
                 for (var type = AC_MiddleTierPublic.MTEnum.CalNum.CalA; type <= AC_MiddleTierPublic.MTEnum.CalNum.CalB; type++)
@@ -2996,7 +2998,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 case AC_MiddleTierPublic.MTEnum.CalNum.CalB:
                     kitNameBTextBox.Text = trxSubSet.LastLoadedCAlKitName;
                     shortOffsetLengthCalBPE.Value = Convert.ToDecimal(trxSubSet.ReflectComponent.ShortLike.OffsetLength * 1000);
-                    openOffsetLengthCalBPE.Value = Convert.ToDecimal(trxSubSet.ReflectComponent.OpenLike.OffsetLength * 1000);
+                    openOffsetLengthPECAlB.Value = Convert.ToDecimal(trxSubSet.ReflectComponent.OpenLike.OffsetLength * 1000);
                     passivityCheckBoxCalB.Checked = trxSubSet.ReflectComponent.EnforcedPassivity;
                     break;
 
@@ -3042,7 +3044,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             MethodInvoker mtd = delegate
             {
-                commonFunctions.UpdateOpenOffsetLength(e.Arg1, e.Arg2, openOffsetLengthCalAPE, openOffsetLengthCalBPE);
+                commonFunctions.UpdateOpenOffsetLength(e.Arg1, e.Arg2, openOffsetLengthCalAPE, openOffsetLengthPECAlB);
             };
             Invoke(mtd);
         }
