@@ -1196,10 +1196,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // I/O failures are shown to the user. Every other exception is only written to the
                 // event log.
                 MessageBox.Show(this, ioe.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Enabled = true;
             }
             catch (Exception exc)
             {
                 WriteErrorToEventLog(exc);
+                this.Enabled = true;
             }
             finally
             {
@@ -1261,6 +1263,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception exc)
             {
                 WriteErrorToEventLog(exc);
+                this.Enabled = true;
+                MessageBox.Show(this, exc.Message, "Fail.", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
