@@ -232,12 +232,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     dacNumPE.Value = lastPerformedDACNum;
                 }
+                else
+                {
+                    handlCalStatusEvent();
+                }
                 WriteErrorToEventLog(vae.Message);
             }
             catch (Exception exc)
             {
                 doNotUpdateMT = false;
                 MessageBox.Show("Failed to change the DAC Number");
+                handlCalStatusEvent();
                 WriteErrorToEventLog(exc.Message);
             }
             finally

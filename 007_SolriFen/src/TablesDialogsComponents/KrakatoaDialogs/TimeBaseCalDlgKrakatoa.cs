@@ -318,18 +318,24 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                     // without a message box.
                     dacNumPE.Value = lastPerformedDACNum;
                 }
+                else
+                {
+                    handlCalStatusEvent();
+                }
                 WriteErrorToEventLog(argEx.Message);
             }
             catch (AC_MiddleTierPublic.VNAException.VNASystemException vnaException)
             {
                 doNotUpdateMT = false;
                 MessageBox.Show("Failed to change the DAC Number");
+                handlCalStatusEvent();
                 WriteErrorToEventLog(vnaException.Message);
             }
             catch (Exception ex)
             {
                 doNotUpdateMT = false;
                 MessageBox.Show("Failed to change the DAC Number");
+                handlCalStatusEvent();
                 WriteErrorToEventLog(ex.Message);
             }
             finally
