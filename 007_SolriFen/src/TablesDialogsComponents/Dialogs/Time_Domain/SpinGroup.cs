@@ -252,8 +252,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
             double value = InVal;
 
             // With MKS set, InVal is read in the currently selected prefix and converted to base
-            // units for the range check only. Minimum and Maximum are in base units.
+            // units before the range check. Minimum and Maximum are in base units.
             decimal tempVal = MKS ? UnitConversion.ConvertToMKSUnitRtnDec(numericUpDown.TerminatorPrefix, Convert.ToDecimal(value), UnitType) :  Convert.ToDecimal(value);
+            if (MKS) value = Convert.ToDouble(tempVal);
             // A clamped value is in base units. ConvertToCurrentUnit then picks a display prefix
             // for it.
             if (tempVal > Maximum) value = Convert.ToDouble(Maximum);
@@ -275,6 +276,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
 
             // Same steps as the double overload, but with no double round trip.
             decimal tempVal = MKS ? UnitConversion.ConvertToMKSUnitRtnDec(numericUpDown.TerminatorPrefix,value, UnitType) : value;
+            value = tempVal;
             if (tempVal > Maximum) value = Maximum;
             if (tempVal < Minimum) value = Minimum;
 
