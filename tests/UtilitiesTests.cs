@@ -118,6 +118,34 @@ namespace VnaTests
         }
 
         [Fact]
+        public void CustomizeToolbarListFollowsTheToolbarWhenTheTopOrBottomRowMovesWithOthers()
+        {
+            ToolBarContentProvider provider = new ToolBarContentProvider(new ToolStrip(), sysCtrl.Configuration);
+            provider.CreateToolBarButtons();
+            MainForm main = (MainForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MainForm));
+            System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (ToolBarCust dlg = new ToolBarCust(provider, main))
+            {
+                dlg.Show();
+                ListView list = (ListView)typeof(ToolBarCust).GetField("currentIconlistView", own).GetValue(dlg);
+                // Rows 0 and 2 up: row 0 stays, row 2 goes to 1; then the last row and the one
+                // two above it down.
+                foreach (string button in new[] { "moveUpButton", "moveDownButton" })
+                {
+                    list.SelectedIndices.Clear();
+                    int first = button == "moveUpButton" ? 0 : list.Items.Count - 3;
+                    list.Items[first].Selected = true;
+                    list.Items[first + 2].Selected = true;
+                    ((Button)typeof(ToolBarCust).GetField(button, own).GetValue(dlg)).PerformClick();
+                    ToolBarItems current = provider.GetCurrentItems();
+                    Assert.Equal(current.Count, list.Items.Count);
+                    for (int i = 0; i < current.Count; i++)
+                        Assert.Equal(current.Item(i).Text, list.Items[i].Text);
+                }
+            }
+        }
+
+        [Fact]
         public void MnPFilesSetupShowsAndTakesTheActiveApplicationsPortPair()
         {
             // Utilities > System > Setup > Misc. Setup > MnP Files Setup (offered with the

@@ -168,11 +168,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
       /// <summary>
       /// Rebuilds the view by appending fresh rows after the old ones, selecting among the fresh
-      /// rows, then removing the old ones. Skipped when row 0 is selected.
+      /// rows, then removing the old ones. Skipped when no selected row moves.
       /// </summary>
       private void RefreshUpOrder()
       {
-         if(selectedIndex[0] > 0){
+         if(selectedIndex[selectedLength-1] > selectedLength-1){
             currentIconlistView.LargeImageList = m_pMainFrame.largeIconImageList; 
 
             foreach (ToolStripButton btn in m_currentItems)
@@ -184,8 +184,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
              // all lie past the old rows, so the first selectedLength entries of selectedIndex
              // still hold the old indices.
              for(int i=0; i< selectedLength; i++){
-               currentIconlistView.Items[toolBarLength - 1 + selectedIndex[i]].Selected = true;
-               currentIconlistView.Items[toolBarLength - 1 +selectedIndex[i]].Focused = true;
+               // A row packed at the top stays, so its fresh copy is toolBarLength + s.
+               currentIconlistView.Items[toolBarLength - 1 + selectedIndex[i] + (selectedIndex[i] == i ? 1 : 0)].Selected = true;
+               currentIconlistView.Items[toolBarLength - 1 + selectedIndex[i] + (selectedIndex[i] == i ? 1 : 0)].Focused = true;
             }
             // Each RemoveAt(0) shifts the remaining rows down, so this drops exactly the old rows.
             for(int i =0; i < toolBarLength; i++)
@@ -198,8 +199,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
       private void RefreshDownOrder()
       {
-         // Skipped when the bottom selected row is already the last row.
-         if(selectedIndex[selectedLength-1] < toolBarLength -1){
+         // Skipped when every selected row is already packed at the end.
+         if(selectedIndex[0] < toolBarLength - selectedLength){
             currentIconlistView.LargeImageList = m_pMainFrame.largeIconImageList; 
 
             foreach (ToolStripButton btn in m_currentItems)
@@ -209,8 +210,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
              for(int i=0; i< selectedLength; i++){
                // toolBarLength + s + 1 is the fresh copy of the row below old row s. Example: with
                // 5 rows, s = 2 gives 8, which becomes row 3 after removal.
-               currentIconlistView.Items[toolBarLength + selectedIndex[i]+1].Selected = true;
-               currentIconlistView.Items[toolBarLength + selectedIndex[i]+1].Focused = true;
+               // A row packed at the end stays, so its fresh copy is toolBarLength + s.
+               currentIconlistView.Items[toolBarLength + selectedIndex[i] + (selectedIndex[i] - i < toolBarLength - selectedLength ? 1 : 0)].Selected = true;
+               currentIconlistView.Items[toolBarLength + selectedIndex[i] + (selectedIndex[i] - i < toolBarLength - selectedLength ? 1 : 0)].Focused = true;
             }
             for(int i =0; i < toolBarLength; i++)
             {
