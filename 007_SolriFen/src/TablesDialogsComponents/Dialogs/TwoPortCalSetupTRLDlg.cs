@@ -303,10 +303,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 DisplayWaveguideItems(true);
                 UpdateEffectiveLengthNote();
 
-                // Stored cutoff is in Hz and the field shows GHz, so 6.5e9 Hz appears as 6.5.
-                waveguideCutoffFreqPE.Value = Convert.ToDecimal(MTCalibrator.TRXParams.WaveGuideParams.CutOffFreq / 1e+9);
+                // Stored cutoff is in Hz and the field shows GHz, so 6.5e9 Hz appears as 6.5. A
+                // restore keeps the defaults that restoreDefaultBtn_Click has just put in.
+                if (trxParams == TRXParams)
+                {
+                    waveguideCutoffFreqPE.Value = Convert.ToDecimal(trxParams.WaveGuideParams.CutOffFreq / 1e+9);
 
-                dielectricPE.Value = Convert.ToDecimal(MTCalibrator.TRXParams.WaveGuideParams.Dieletric);
+                    dielectricPE.Value = Convert.ToDecimal(trxParams.WaveGuideParams.Dieletric);
+                }
             }
             else
             {
