@@ -311,10 +311,15 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (VNAArgumentException ex)
             {
+                Enabled = true;
+                toolStripStatusLabel.Text = string.Empty;
                 MessageBox.Show(this, ex.Message);
             }
             catch (Exception ex)
             {
+                Enabled = true;
+                toolStripStatusLabel.ForeColor = Color.Red;
+                toolStripStatusLabel.Text = "OE measurement failed.";
                 WriteErrorToEventLog(ex);
             }
         }
