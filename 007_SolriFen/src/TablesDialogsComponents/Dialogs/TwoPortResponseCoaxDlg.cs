@@ -401,6 +401,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                             switch (CalMethod)
                             {
                                 case CalMethod.E1072A_UF:
+                                case CalMethod.E1072A_F:
                                     ((UserDefineShortDlg)DialogCollections[subDialogName]).ConnectorSOLXId = SOLXId;
                                     break;
                                 case CalMethod.VEE_SSL:
@@ -472,6 +473,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                             switch (CalMethod)
                             {
                                 case CalMethod.E1072A_UF:
+                                case CalMethod.E1072A_F:
                                     ((UserDefineShortDlg)DialogCollections[subDialogName]).ConnectorSOLXId = SOLX2Id;
                                     break;
                                 case CalMethod.VEE_SSL:
