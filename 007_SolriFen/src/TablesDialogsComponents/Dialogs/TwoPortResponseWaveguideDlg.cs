@@ -304,6 +304,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         switch (CalMethod)
                         {
                             case AC_MiddleTierPublic.MTEnum.CalMethod.SOLT:
+                            case AC_MiddleTierPublic.MTEnum.CalMethod.SOLR:
                                 ((UserDefineWaveguideShortDlg)DialogCollections[subDialogName]).SOLXWaveguideId = SOLXWaveguideId;
                                 break;
                             case AC_MiddleTierPublic.MTEnum.CalMethod.SSLT:
