@@ -622,7 +622,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// <summary>
         /// Both calibrations are written here. The Cal B pass runs only when its check box is
         /// ticked, so an unticked Cal B keeps whatever values it held before. Failures are logged
-        /// but not rethrown, so the caller cannot tell a partial update from a full one.
+        /// and passed to the caller, and no commit is requested for a partial update.
         /// </summary>
         protected virtual void updateLRXParams()
         {
@@ -641,16 +641,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     updateLRXParamsCalB();
                 }
                 tabCtrllor.SelectedTab = temp;
+                // The commit flag is raised only once both updates have completed.
+                SendCommit = true;
             }
             catch (Exception excep)
             {
                 WriteErrorToEventLog("Error in updating TwoPortWFourPortlRLCoaxial params: "+excep.Message);
-            }
-            finally
-            {
-                // The commit flag is raised even when an update threw, so a commit is requested
-                // with whatever values were written before the failure.
-                SendCommit = true;
+                throw;
             }
         }
 
@@ -665,15 +662,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 MTCalibrator.RefImpedance = Convert.ToDouble(refImpedancePE.Value);
                 updateLRXParams();
                 updateMTPortSelection();
-
+                SendCommit = true;
             }
             catch (Exception excep)
             {
                 WriteErrorToEventLog("Error in updating response params: "+excep.Message);
-            }
-            finally
-            {
-                SendCommit = true;
             }
         }
 
