@@ -511,7 +511,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         break;
                 }
 
-                // Only Load1 checks a radio here. Any other selection leaves the radios in their
+                // Only Load1 and Load2 check a radio here. Any other selection leaves the radios in their
                 // current state.
                 switch (t.PortSelection)
                 {
@@ -520,12 +520,20 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         {
                             this.p1Load1.Checked = true;
                         }
+                        else if (t.LoadSelection == MTEnum.LoadSelection.Load2)
+                        {
+                            this.p1Load2.Checked = true;
+                        }
 
                         break;
                     case MTEnum.PortNumberEnum.TestPort2:
                         if (t.LoadSelection == MTEnum.LoadSelection.Load1)
                         {
                             this.p2Load1.Checked = true;
+                        }
+                        else if (t.LoadSelection == MTEnum.LoadSelection.Load2)
+                        {
+                            this.p2Load2.Checked = true;
                         }
 
                         break;
@@ -716,6 +724,21 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     }
 
                     this.MTCalibrator.RefImpedance = Convert.ToDouble(this.refImpedancePE.Value);
+
+                    // Copies each port's checked load radio into its CollObj entry.
+                    foreach (IOnePortCalObj r in this.CollObj)
+                    {
+                        RadioButton load1 = r.PortSelection == MTEnum.PortNumberEnum.TestPort2 ? this.p2Load1 : this.p1Load1;
+                        RadioButton load2 = r.PortSelection == MTEnum.PortNumberEnum.TestPort2 ? this.p2Load2 : this.p1Load2;
+                        if (load1.Checked)
+                        {
+                            r.LoadSelection = MTEnum.LoadSelection.Load1;
+                        }
+                        else if (load2.Checked)
+                        {
+                            r.LoadSelection = MTEnum.LoadSelection.Load2;
+                        }
+                    }
 
                     // Cal methods other than these three write no connector data.
                     switch (this.CalMethod)

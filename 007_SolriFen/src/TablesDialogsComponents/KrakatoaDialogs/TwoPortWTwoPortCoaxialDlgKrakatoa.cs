@@ -457,6 +457,11 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 
                 MTCalibrator.RefImpedance = Convert.ToDouble(refImpedancePE.Value);
 
+                // Each port's checked load radio goes into its port object.
+                foreach (IOnePortCalObj r in CollObj)
+                    r.LoadSelection = (r.PortSelection == MTEnum.PortNumberEnum.port2 ? p2Load2 : p1Load2).Checked
+                        ? MTEnum.LoadSelection.Load2 : MTEnum.LoadSelection.Load1;
+
                 switch (CalMethod)
                 {
                     case MTEnum.CalMethod.TOSL_SOLX:

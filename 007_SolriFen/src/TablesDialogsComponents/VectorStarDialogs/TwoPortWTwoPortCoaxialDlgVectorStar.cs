@@ -461,6 +461,11 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
 
                 MTCalibrator.RefImpedance = Convert.ToDouble(refImpedancePE.Value);
 
+                // Each port's checked load radio goes into its entry.
+                foreach (var c in CollObj)
+                    c.LoadSelection = (c.PortSelection == PortNumberEnum.Test_Port2 ? p2Load2 : p1Load2).Checked
+                        ? LoadSelection.Load2 : LoadSelection.Load1;
+
                 // Only the connector table for the current CalMethod is written; the others are
                 // left unchanged.
                 switch (CalMethod)
