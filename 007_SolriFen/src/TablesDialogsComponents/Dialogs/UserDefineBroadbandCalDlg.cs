@@ -859,13 +859,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 					}
 				}
 
-				// These are cleared whatever the outcome above. A dialog left open after a failed
-				// label check loses any unapplied polynomial edits.
-				PolyLoad1Dlg = null;
-				PolyLoad2Dlg = null;
+				// These are cleared only once the update above has accepted the dialog. A dialog
+				// left open keeps its polynomial edits.
+				if (DialogResult == DialogResult.OK)
+				{
+					PolyLoad1Dlg = null;
+					PolyLoad2Dlg = null;
 
-				PolyLoad1 = null;
-				PolyLoad2 = null;
+					PolyLoad1 = null;
+					PolyLoad2 = null;
+				}
 			}
 		}
 
