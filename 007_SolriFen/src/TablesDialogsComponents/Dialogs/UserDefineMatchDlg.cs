@@ -264,8 +264,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			updateThisForm();
 			PolyLoad1Dlg = null;
 			PolyLoad2Dlg = null;
-			PolyLoad1 = null;
-			PolyLoad2 = null;
+			PolyLoad1 = new PolyLoad(Matches[MTEnum.PortNumberEnum.Port1]);
+			PolyLoad2 = new PolyLoad(Matches[MTEnum.PortNumberEnum.Port2]);
 		}
 
 
