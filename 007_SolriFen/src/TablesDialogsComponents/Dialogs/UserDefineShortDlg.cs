@@ -108,8 +108,15 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// <summary>Get the short model</summary>
         public AC_MiddleTierPublic.PostProcessing.Calibration.IShortModel Short
         {
-            // This reads modelSOLX, which getModel fills only for SOLT and UNK_THRU.
-            get { return modelSOLX.ShortModel; }
+            // SSLT and SSST edit the offset short at Index; modelSOLX is filled only for SOLT and
+            // UNK_THRU.
+            get
+            {
+                if (CalMethod == AC_MiddleTierPublic.MTEnum.CalMethod.SSLT
+                    || CalMethod == AC_MiddleTierPublic.MTEnum.CalMethod.SSST)
+                    return Shorts[Index];
+                return modelSOLX.ShortModel;
+            }
         }
 
         /// <summary>Get the offset shorts models</summary>
