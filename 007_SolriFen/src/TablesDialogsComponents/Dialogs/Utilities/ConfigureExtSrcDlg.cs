@@ -97,8 +97,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Utilities
 
         /// <summary>
         /// Writes the control values, not the Src fields. Once one call throws, the later sources
-        /// are skipped and the exception is discarded. When the dialog is shown modally, the OK
-        /// DialogResult closes it either way.
+        /// are skipped, the error is shown and the dialog stays open so Apply can be retried.
         /// </summary>
         private void doneBtn_Click(object sender, EventArgs e)
         {
@@ -109,7 +108,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Utilities
                 gpib.SetExternalSrcAddress(MTEnum.ExtSrcEnum.ExtSource3, Convert.ToInt32(extSrc3PE.Value));
                 gpib.SetExternalSrcAddress(MTEnum.ExtSrcEnum.ExtSource4, Convert.ToInt32(extSrc4PE.Value));
             }
-            catch (Exception){ }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.DialogResult = DialogResult.None;
+            }
         }
 
         protected override void Dispose(bool disposing)
