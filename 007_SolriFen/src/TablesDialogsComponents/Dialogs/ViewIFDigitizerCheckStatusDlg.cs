@@ -200,6 +200,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void printBtn_Click(object sender, EventArgs e)
         {
 
+            printDialog.Document = printDocument;
             if (printDialog.ShowDialog() == DialogResult.OK)
                 printDocument.Print();
         }

@@ -153,6 +153,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         #region DrawProperty
         private void printBtn_Click(object sender, EventArgs e)
         {
+            printDialog.Document = printDocument;
             if (printDialog.ShowDialog() == DialogResult.OK)
                 printDocument.Print();
     
