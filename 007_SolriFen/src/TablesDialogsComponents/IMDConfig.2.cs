@@ -821,6 +821,7 @@ namespace SolriFen.TablesDialogsComponents
             }
             else if (IsExtSrcandIsNotAvailable(tone2Src, false))
             {
+                tone1SourceSel.SelectedValue = tone1Src;
                 tone2SourceSel.SelectedIndex = 1;
             }
             else
