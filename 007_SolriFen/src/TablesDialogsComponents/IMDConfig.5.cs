@@ -396,11 +396,12 @@ namespace SolriFen.TablesDialogsComponents
             if ((decimal)IntrinsicChVal < minFreq || (decimal)IntrinsicChVal > maxFreq)
             {
                 ((TextBox)sender).ForeColor = Color.Red;
-                ((TextBox)sender).Text = "Out of Range";
+                RefreshSrcToolTip.SetToolTip((TextBox)sender, "Out of Range");
             }
             else
             {
                 ((TextBox)sender).ForeColor = Color.Black;
+                RefreshSrcToolTip.SetToolTip((TextBox)sender, string.Empty);
             }
         }
 
