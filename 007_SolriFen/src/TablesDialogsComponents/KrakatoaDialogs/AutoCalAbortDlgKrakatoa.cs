@@ -96,11 +96,11 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                 // event can turn it on.
                 if (MTCalibrator.ACParams.useAutoSense && IsCalibration)
                 {
-                    abortButton.Enabled = false;
+                    abortButton.Enabled = abortButton_Enabled = false;
                 }
                 else
                 {
-                    abortButton.Enabled = true;
+                    abortButton.Enabled = abortButton_Enabled = true;
                 }
                 ACCal.PercentCompleteChangeEvent += new EventHandler<TwoParamEventArgs<ACEnum, int>>(ACCal_PercentCompleteChangeEvent);
                 ((AutoCalModuleOrientationDlg)DialogCollections["AutoCalModuleOrientDialog"]).ChangeDialogResult += new EventHandler<OneParamEventArg<DialogResult>>(AutoCalAbortDlgKrakatoa_ChangeDialogResult);
