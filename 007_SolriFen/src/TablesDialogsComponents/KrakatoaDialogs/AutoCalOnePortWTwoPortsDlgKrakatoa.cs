@@ -229,6 +229,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                 if (SystemControl.ValleNor == MTEnum.ValleNor.ZNRS_200)  // #162:Disable 2-ports CAL for N1,N2/Q2
                 {
                     port2Check.Visible = false;
+                    port2Check.Checked = false;
                     port1Check.Checked = true;
                     port1Check.Enabled = false;
 
@@ -267,11 +268,17 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
             rbP2_ACPortC.Text = iSmartCal.Is2PortSmartCal ? "Port B" : "Port C";
 
             RadioButton rb = FindRadioBtnValue(plPort1.Controls, (int)CalA.GetACPortMapping(MTEnum.PortNumberEnum.PORT_1));
-            if (rb != null)
+            RadioButton rbOld = FindCheckedRadioBtn(plPort1.Controls);
+            if (rb != null && rbOld != null && rb != rbOld)
+                SelOtherPort(plPort1, rbOld.Name, rb.Name, new EventHandler(rbP1_ACPort_CheckedChanged));
+            else if (rb != null)
                 rb.Checked = true;
 
             rb = FindRadioBtnValue(plPort2.Controls, (int)CalA.GetACPortMapping(MTEnum.PortNumberEnum.PORT_2));
-            if (rb != null)
+            rbOld = FindCheckedRadioBtn(plPort2.Controls);
+            if (rb != null && rbOld != null && rb != rbOld)
+                SelOtherPort(plPort2, rbOld.Name, rb.Name, new EventHandler(rbP2_ACPort_CheckedChanged));
+            else if (rb != null)
                 rb.Checked = true;
         }
 
