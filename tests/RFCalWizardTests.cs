@@ -529,5 +529,21 @@ namespace VnaTests
             foreach (var ctl in c.Values)
                 ctl.Dispose();
         }
+
+        // AutoCal 2-Port Cal > Modify Cal Setup, SmartCal port mapping (ports 1 B, 2 C): port 1 on the free Port A
+        // leaves port 2 on C (it was moved to B); port 1 on port 2's C then moves port 2 to the A port 1 gave up.
+        [Fact]
+        public void MappingPortOneToAFreeSmartCalPortKeepsPortTwo()
+        {
+            using (var dlg = new SolriFen.TablesDialogsComponents.KrakatoaDialogs.AutoCalTwoPortWTwoPortsDlgKrakatoa())
+            {
+                Func<string, System.Windows.Forms.RadioButton> rb = n => (System.Windows.Forms.RadioButton)dlg.GetType().GetField(n,
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dlg);
+                rb("rbP1_ACPortA").Checked = true;
+                Assert.True(rb("rbP2_ACPortC").Checked);
+                rb("rbP1_ACPortC").Checked = true;
+                Assert.True(rb("rbP2_ACPortA").Checked);
+            }
+        }
 }
 }

@@ -1046,6 +1046,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs{
         {
             RadioButton rbCh = (RadioButton)pl.Controls[rbC];
             RadioButton rbUn = (RadioButton)pl.Controls[rbUnC];
+            if (!rbCh.Checked) return;
             rbCh.CheckedChanged -= handler;
             rbUn.CheckedChanged -= handler;
             rbCh.Checked = false;
@@ -1057,8 +1058,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs{
         /// Keeps a calibration's two Port Mapping panels from mapping to the same letter by
         /// swapping them. It depends on WinForms unchecking the old sibling before the new button
         /// reports Checked. So the else branch has already stored that sibling in rbUnChecked when
-        /// the checked branch runs. Example: X on B and Y on C; picking X = D stores the B button,
-        /// and the Y panel then takes B, giving X = D and Y = B.
+        /// the checked branch runs. Example: X on B and Y on C; picking X = C stores the B button,
+        /// and the Y panel then takes B, giving X = C and Y = B. Picking X = D leaves Y on C.
         /// </summary>
         private void rbCalPort_CheckedChanged(object sender, EventArgs e) {
             if (!(sender is RadioButton)) return;
@@ -1066,24 +1067,23 @@ namespace SolriFen.TablesDialogsComponents.Dialogs{
             if (rbCur.Checked){
                 if (rbCur.Parent == null || !(rbCur.Parent is Panel)) return;
                 if (rbCur.Parent == plCalAPortX || rbCur.Parent == plCalAPortY){
-                    // After the swap the pair holds exactly the letters of rbCur and the
-                    // just-unchecked button, so those two label the adapter port choices.
-                    SetAdapterRemovalSel(rbCur, this.rbUnChecked, CalXConfig.CALA);
                     if (rbCur.Parent == plCalAPortX)
                         SelOtherPort(plCalAPortY, rbCur.Name.Replace("PX", "PY"), rbUnChecked.Name.Replace("PX", "PY"), 
                             new EventHandler(rbCalPort_CheckedChanged));
                     else
                         SelOtherPort(plCalAPortX, rbCur.Name.Replace("PY", "PX"), rbUnChecked.Name.Replace("PY", "PX"), 
                             new EventHandler(rbCalPort_CheckedChanged));
+                    // After the swap the two checked buttons label the adapter port choices.
+                    SetAdapterRemovalSel(rbCur, FindCheckedRadioBtn((rbCur.Parent == plCalAPortX ? plCalAPortY : plCalAPortX).Controls), CalXConfig.CALA);
                 }
                 else if (rbCur.Parent == plCalBPortX || rbCur.Parent == plCalBPortY) {
-                    SetAdapterRemovalSel(rbCur, this.rbUnChecked, CalXConfig.CALB);
                     if (rbCur.Parent == plCalBPortX)
                         SelOtherPort(plCalBPortY, rbCur.Name.Replace("PX", "PY"), rbUnChecked.Name.Replace("PX", "PY"), 
                             new EventHandler(rbCalPort_CheckedChanged));
                     else
                         SelOtherPort(plCalBPortX, rbCur.Name.Replace("PY", "PX"), rbUnChecked.Name.Replace("PY", "PX"), 
                             new EventHandler(rbCalPort_CheckedChanged));
+                    SetAdapterRemovalSel(rbCur, FindCheckedRadioBtn((rbCur.Parent == plCalBPortX ? plCalBPortY : plCalBPortX).Controls), CalXConfig.CALB);
                 }
                 // Cleared after the swap because SelOtherPort unchecks a third button in the other
                 // panel while that button's handler is still attached. Without this, that button

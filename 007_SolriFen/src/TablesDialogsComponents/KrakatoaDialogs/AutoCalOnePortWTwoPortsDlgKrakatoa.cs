@@ -514,6 +514,8 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
         {
             RadioButton rbC2 = (RadioButton)pl.Controls[rbC];
             RadioButton rbUnC2 = (RadioButton)pl.Controls[rbUnC];
+            if (!rbC2.Checked)
+                return;
 
             // Removing a new EventHandler works because delegates to the same target and method
             // compare equal.
@@ -532,8 +534,8 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
             RadioButton rb = (RadioButton)sender;
             if (rb.Checked)
             {
-                // Swap rule: a port-1 choice takes the matching port-2 button's letter, and port 2
-                // takes the letter port 1 gave up. Example: port 1 on B, port 2 on C; picking C
+                // Swap rule: only when port 2 holds the letter port 1 picks, port 2 takes the
+                // letter port 1 gave up. Example: port 1 on B, port 2 on C; picking C
                 // for port 1 unchecks rbP1_ACPortB first (stored in rbUnChecked), then calls
                 // SelOtherPort(plPort2, "rbP2_ACPortC", "rbP2_ACPortB"), so port 2 moves to B.
                 SelOtherPort(plPort2, rb.Name.Replace("1", "2"), rbUnChecked.Name.Replace("1", "2"), new EventHandler(rbP2_ACPort_CheckedChanged));

@@ -556,6 +556,8 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
         {
             RadioButton rbCheck = (RadioButton)pl.Controls[rbC];
             RadioButton rbUnCheck = (RadioButton)pl.Controls[rbUnC];
+            if (!rbCheck.Checked)
+                return;
 
             rbCheck.CheckedChanged -= handler;
             rbUnCheck.CheckedChanged -= handler;
@@ -575,14 +577,13 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
             RadioButton rbC = (RadioButton)sender;
             if (rbC.Checked)
             {
-                SetAdapterRemovalSel(rbC, rbUnChecked);
-
                 // Mirror the choice onto the port 2 panel by name, e.g.
                 // "rbP1_ACPortB".Replace("1", "2") gives "rbP2_ACPortB". This relies on the digit
                 // 1 appearing only in the panel prefix. Removing a freshly created delegate still
                 // works because delegates compare equal by target and method.
                 SelOtherPort(plPort2, rbC.Name.Replace("1", "2"), rbUnChecked.Name.Replace("1", "2"),
                     new EventHandler(rbP2_ACPort_CheckedChanged));
+                SetAdapterRemovalSel(rbC, FindCheckedRadioBtn(plPort2.Controls));
 
                 rbUnChecked = null;
             }
@@ -600,10 +601,9 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
             RadioButton rbC = (RadioButton)sender;
             if (rbC.Checked)
             {
-                SetAdapterRemovalSel(rbC, rbUnChecked);
-
                 SelOtherPort(plPort1, rbC.Name.Replace("2", "1"), rbUnChecked.Name.Replace("2", "1"), 
                     new EventHandler(rbP1_ACPort_CheckedChanged));
+                SetAdapterRemovalSel(rbC, FindCheckedRadioBtn(plPort1.Controls));
 
                 rbUnChecked = null;
             }
