@@ -545,5 +545,24 @@ namespace VnaTests
                 Assert.True(rb("rbP2_ACPortA").Checked);
             }
         }
+
+        // Cal Kit > Create/Edit Kit, a user kit renamed in its editor: the rebuilt list keeps that kit selected (the
+        // list's first standard was selected, and Display then opened that one).
+        [Fact]
+        public void TheCalKitListKeepsTheEditedUserKitSelected()
+        {
+            using (var dlg = new SolriFen.TablesDialogsComponents.KrakatoaDialogs.CalKitInfoDlgKrakatoa { SystemControl = sysCtrl })
+            {
+                var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                typeof(SolriFen.TablesDialogsComponents.Dialogs.BaseManageCalKitDialogControl).GetProperty("MTCalibrator", own)
+                    .SetValue(dlg, sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator);
+                dlg.GetType().GetMethod("updateThisForm", own).Invoke(dlg, null);
+                var kits = (System.Windows.Forms.ComboBox)dlg.GetType().GetField("selectCalKitComboBox", own).GetValue(dlg);
+                kits.SelectedIndex = kits.Items.Count - 1;
+                string edited = kits.Text;
+                dlg.GetType().GetMethod("CalKitInfoDlgKrakatoa_ValueChangedEvent", own).Invoke(dlg, new object[] { dlg, null });
+                Assert.Equal(edited, kits.Text);
+            }
+        }
 }
 }

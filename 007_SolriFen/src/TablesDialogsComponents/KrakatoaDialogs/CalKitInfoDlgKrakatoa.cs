@@ -108,6 +108,14 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
         /// </summary>
         private void CalKitInfoDlgKrakatoa_ValueChangedEvent(object sender, SolriFen.Events.ValueChangedEventArg e)
         {
+            // Rebuilding the list selects index 0, which overwrites the ids and sex, so they are kept first.
+            var savedSOLXId = SOLXId;
+            var savedSSLTId = SSLTId;
+            var savedSSSTId = SSSTId;
+            var savedSOLXWaveguideId = SOLXWaveguideId;
+            var savedSSLTWaveguideId = SSLTWaveguideId;
+            var savedSSSTWaveguideId = SSSTWaveguideId;
+            var savedAo = ao;
             updateConnectorInfo();
             switch (LineType)
             {
@@ -117,13 +125,13 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                     {
                         case MTEnum.CalMethod.Coaxial_SOLX:
                         case MTEnum.CalMethod.Coaxial_SOLX_SOLT:
-                            selectCalKitComboBox.Text = Connector.EncodeCoaxSOLX(SOLXId, ao);
+                            selectCalKitComboBox.Text = Connector.EncodeCoaxSOLX(savedSOLXId, savedAo);
                             break;
                         case MTEnum.CalMethod.Coaxial_SSL_SST:
-                            selectCalKitComboBox.Text = Connector.EncodeCoaxSSL(SSLTId, ao);
+                            selectCalKitComboBox.Text = Connector.EncodeCoaxSSL(savedSSLTId, savedAo);
                             break;
                         case MTEnum.CalMethod.Coaxial_SSS_SST:
-                            selectCalKitComboBox.Text = Connector.EncodeCoaxSSS(SSSTId, ao);
+                            selectCalKitComboBox.Text = Connector.EncodeCoaxSSS(savedSSSTId, savedAo);
                             break;
                     }
                     break;
@@ -132,13 +140,13 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                     {
                         case MTEnum.CalMethod.Coaxial_SOLX:
                         case MTEnum.CalMethod.Coaxial_SOLX_SOLT:
-                            selectCalKitComboBox.Text = Connector.EncodeMicrostripSOLX(SOLXId);
+                            selectCalKitComboBox.Text = Connector.EncodeMicrostripSOLX(savedSOLXId);
                             break;
                         case MTEnum.CalMethod.Coaxial_SSL_SST:
-                            selectCalKitComboBox.Text = Connector.EncodeMicrostripSSL(SSLTId);
+                            selectCalKitComboBox.Text = Connector.EncodeMicrostripSSL(savedSSLTId);
                             break;
                         case MTEnum.CalMethod.Coaxial_SSS_SST:
-                            selectCalKitComboBox.Text = Connector.EncodeMicrostripSSS(SSSTId);
+                            selectCalKitComboBox.Text = Connector.EncodeMicrostripSSS(savedSSSTId);
                             break;
                     }
                     break;
@@ -147,13 +155,13 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                     {
                         case MTEnum.CalMethod.Coaxial_SOLX:
                         case MTEnum.CalMethod.Coaxial_SOLX_SOLT:
-                            selectCalKitComboBox.Text = Connector.EncodeWaveguideSOLX(SOLXWaveguideId);
+                            selectCalKitComboBox.Text = Connector.EncodeWaveguideSOLX(savedSOLXWaveguideId);
                             break;
                         case MTEnum.CalMethod.Coaxial_SSL_SST:
-                            selectCalKitComboBox.Text = Connector.EncodeWaveguideSSL(SSLTWaveguideId);
+                            selectCalKitComboBox.Text = Connector.EncodeWaveguideSSL(savedSSLTWaveguideId);
                             break;
                         case MTEnum.CalMethod.Coaxial_SSS_SST:
-                            selectCalKitComboBox.Text = Connector.EncodeWaveguideSSS(SSSTWaveguideId);
+                            selectCalKitComboBox.Text = Connector.EncodeWaveguideSSS(savedSSSTWaveguideId);
                             break;
                     }
                     break;
