@@ -92,11 +92,11 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                         calkitRadioButton.Checked = true;
                         break;
                     case GUIEnum.CalKitSelectionType.Auto:
-                        autoCalCharRadioButton.Enabled = false;
-                        autoCalCharRadioButton.Checked = false;
+                        autoCalCharRadioButton.Enabled = true;
+                        autoCalCharRadioButton.Checked = true;
 
                         calkitRadioButton.Enabled = false;
-                        calkitRadioButton.Checked = true;
+                        calkitRadioButton.Checked = false;
                         break;
                     // Both buttons share selectGroupBox, so checking calkitRadioButton last
                     // unchecks the other, and Cal Kit ends up selected.
@@ -198,10 +198,9 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
         {
             try
             {
-                // filename comes only from the browse dialog, and text typed into fileNamePE is
-                // not read here. If no file was browsed, OK does nothing.
-                if (filename == null)
-                    filename = "";
+                // filename is read from fileNamePE, which a browse also fills. If the box is
+                // empty, OK does nothing.
+                filename = fileNamePE.Text.Trim();
 
                 if (filename != "")//ignore empty filename
                 {

@@ -190,8 +190,6 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
 
             if (openFileDialog1.ShowDialog() != DialogResult.Cancel)
             {
-                // Only this handler sets filename. applyButton_Click reads this field, not text
-                // typed into fileNamePE.
                 filename = openFileDialog1.FileName.Trim();        
                 fileNamePE.Text = filename;
             }
@@ -203,8 +201,9 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
             int pos;
             try
             {
-                // Apply can be clicked before any Browse, and an empty name does nothing.
-                if (filename == null) filename = "";
+                // filename is read from fileNamePE, which a browse also fills. An empty name does
+                // nothing.
+                filename = fileNamePE.Text.Trim();
 
                 if (filename != "")
                 {
