@@ -271,9 +271,9 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 
                             int index;
                             int userDefinedCalKitBegining = 16;
-                            // User-defined kits use 23 - 16 = 7 slots, which become connector ids
-                            // 16 to 22 after the offset below.
-                            int userDefinedCalKitMaxIterm = 23 - userDefinedCalKitBegining;
+                            // User-defined kits use 24 - 16 = 8 slots, which become connector ids
+                            // 16 to 23 after the offset below.
+                            int userDefinedCalKitMaxIterm = 24 - userDefinedCalKitBegining;
                             int tmpAvailIndex = 0;
                             int noCalKit = 255;
 
@@ -310,8 +310,8 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                             // cal kit slots are available, save read file case.
                             else
                             {
-                                // Folds the index into the 7 slots, e.g. 3 gives 3 and then 19,
-                                // and 9 gives 2 and then 18.
+                                // Folds the index into the 8 slots, e.g. 3 gives 3 and then 19,
+                                // and 9 gives 1 and then 17.
                                 index = tmpAvailIndex % userDefinedCalKitMaxIterm;
                             }
 

@@ -337,7 +337,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
             // this variable indicates where to save the user defined connectors
             int userDefinedOffset = 16;
             int connectorIdLocation = 0;
-            int defaultCount = 23 - userDefinedOffset;
+            int defaultCount = 24 - userDefinedOffset;
             int indexToUse = 0;
             int MaxIndex = (int)(255);
             try
