@@ -336,6 +336,36 @@ namespace VnaTests
             }
         }
 
+        [Fact]
+        public void EditCalParamsOfAManualTwoPortCalShowsAndKeepsEachPortsLoad()
+        {
+            // The stored Load 2 of port 1 shows checked; Load 1 picked there is stored on OK.
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            MTEnum.CalType type = cal.CalType;
+            var port1 = cal.SolxParams.PortConnectors[MTEnum.PortNumberEnum.Port1];
+            var dlg = (Form)menus.TableDialogController.DialogControl.DialogCollection["TwoPortWTwoPortCoaxialDlgKrakatoa"];
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            Func<string, RadioButton> radio = field => (RadioButton)dlg.GetType().GetField(field, flags).GetValue(dlg);
+            try
+            {
+                cal.CalType = MTEnum.CalType.TwoPort;
+                cal.CalMethod = MTEnum.CalMethod.SOLR;
+                port1.LoadSelection = MTEnum.LoadSelection.Load2;
+                dlg.Show();
+                Assert.True(radio("p1Load2").Checked);
+                Assert.True(radio("p2Load1").Checked);
+                radio("p1Load1").Checked = true;
+                dlg.GetType().GetMethod("updateMTVariables", flags).Invoke(dlg, null);
+                Assert.Equal(MTEnum.LoadSelection.Load1, port1.LoadSelection);
+            }
+            finally
+            {
+                dlg.Hide();
+                port1.LoadSelection = MTEnum.LoadSelection.Load1;
+                cal.CalType = type;
+            }
+        }
+
         /// <summary>
         /// Display > Trace Format > Smith (R+jX) on a trace shown in Log Mag: picking a readout
         /// writes that Smith format to the trace.

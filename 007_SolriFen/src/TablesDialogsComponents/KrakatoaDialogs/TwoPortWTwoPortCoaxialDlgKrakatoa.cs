@@ -310,11 +310,15 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                 switch (r.PortSelection)
                 {
                     case MTEnum.PortNumberEnum.port1:
-                        if (r.LoadSelection == MTEnum.LoadSelection.BB1)
+                        if (r.LoadSelection == MTEnum.LoadSelection.Load2)
+                            p1Load2.Checked = true;
+                        else
                             p1Load1.Checked = true;
                         break;
                     case MTEnum.PortNumberEnum.port2:
-                        if (r.LoadSelection == MTEnum.LoadSelection.BB1)
+                        if (r.LoadSelection == MTEnum.LoadSelection.Load2)
+                            p2Load2.Checked = true;
+                        else
                             p2Load1.Checked = true;
                         break;
                 }
