@@ -821,14 +821,14 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaTables
                         writetoLatchDataSel.Visible = false;
                         writetoLatchDataPE.Visible = true;
 
-                        // Switching to hex goes through Int16. Values above 32767 throw, the
-                        // exception is logged, and the conversions after it in this block do not
-                        // run.
+                        // Switching to hex goes through UInt16 for the write value, the same range
+                        // the write path accepts, and UInt32 for the read value. A failure is
+                        // logged, and the conversions after it in this block do not run.
                         if (writetoLatchDataSel.Value.ToString() != "")
-                        { writetoLatchDataPE.Text = Convert.ToInt16(writetoLatchDataSel.Value).ToString("X"); }
+                        { writetoLatchDataPE.Text = Convert.ToUInt16(writetoLatchDataSel.Value).ToString("X"); }
 
                         if (readFromLatchDataPE.Text != "")
-                        { readFromLatchDataPE.Text = Convert.ToInt16(readFromLatchData).ToString("X"); }
+                        { readFromLatchDataPE.Text = Convert.ToUInt32(readFromLatchData).ToString("X"); }
                     }
                 }
                 catch (Exception ex)
