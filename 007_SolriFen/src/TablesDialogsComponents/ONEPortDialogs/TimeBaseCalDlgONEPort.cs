@@ -377,7 +377,7 @@ namespace SolriFen.TablesDialogsComponents.ONEPortDialogs
             try
             {
                 // Both buttons stay disabled until the Complete status arrives. A Perform that
-                // throws leaves them disabled.
+                // throws enables them again.
                 disableAllButton();
                 // The frequency is set before Perform so that the cal step uses the value the user
                 // just entered.
@@ -394,11 +394,15 @@ namespace SolriFen.TablesDialogsComponents.ONEPortDialogs
                     freqNumPE.Value = (decimal)(ulong)lastPerformedFreqNum;
                 }
                 WriteErrorToEventLog(vnaArgExcept.Message);
+                nextButton.Enabled = true;
+                abortButton.Enabled = true;
             }
 
             catch (Exception ee)
             {
                 MessageBox.Show("Failed to change the Frequency Number");
+                nextButton.Enabled = true;
+                abortButton.Enabled = true;
                 WriteErrorToEventLog(ee.Message);
             }
             finally
