@@ -84,7 +84,7 @@ namespace SolriFen.TablesDialogsComponents.PoppyDialogs
         }
         private void UpdateAutoSenseUI()
         {
-            if (rbSmartCal.Checked)
+            if (rbSmartCal.Checked || rbSmartCal4P.Checked)
             {
                 autoSenseCheckBox.Enabled = true;
                 // Setting Checked to its current value raises no CheckedChanged, so the handler is
@@ -96,7 +96,7 @@ namespace SolriFen.TablesDialogsComponents.PoppyDialogs
             }
             else
             {
-                // In every mode except SmartCal 2 Port, auto-sense is forced off and disabled.
+                // In every mode except the SmartCal modes, auto-sense is forced off and disabled.
                 autoSenseCheckBox.Checked = false;
                 autoSenseCheckBox.Enabled = false;
             }
