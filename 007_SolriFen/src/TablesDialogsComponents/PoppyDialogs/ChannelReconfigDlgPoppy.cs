@@ -302,6 +302,8 @@ namespace SolriFen.TablesDialogsComponents.PoppyDialogs
 				catch (Exception ex)
                 {
                     WriteErrorToEventLog(ex.Message);
+                    allowAbort(false);
+                    SystemControl.DisableFrontPanel(false);
 				}
 			}
 			finally
