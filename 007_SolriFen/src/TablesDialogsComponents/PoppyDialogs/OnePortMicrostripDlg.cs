@@ -299,10 +299,10 @@ namespace SolriFen.TablesDialogsComponents.PoppyDialogs
 
         #region Windows Form Designer generated code
         /// <summary>
-        /// This is declared virtual, not override, so it hides the inherited InitializeComponent
-        /// instead of overriding it. Calls made through the base type do not reach this layout.
+        /// This overrides the inherited InitializeComponent, so calls made through the base type
+        /// reach this layout.
         /// </summary>
-        virtual protected void InitializeComponent()
+        override protected void InitializeComponent()
 		{
             base.InitializeComponent();
             ((System.ComponentModel.ISupportInitialize)(this.refImpedancePE)).BeginInit();
