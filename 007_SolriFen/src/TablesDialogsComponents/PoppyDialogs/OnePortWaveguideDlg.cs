@@ -88,7 +88,7 @@ namespace SolriFen.TablesDialogsComponents.PoppyDialogs
                         MTCalibrator.SSLTParams.WaveGuideKitId = SSLTWaveguideId;
                         break;
                 }
-                MTEnum.PortNumberEnum portNum= (MTEnum.PortNumberEnum)MTCalibrator.PortSelectionBitField;
+                MTEnum.PortNumberEnum portNum= (MTEnum.PortNumberEnum)(int)Math.Log(MTCalibrator.PortSelection, 2);
 
                 // There are only two radio buttons, so anything not Fixed is written back as
                 // Sliding.
