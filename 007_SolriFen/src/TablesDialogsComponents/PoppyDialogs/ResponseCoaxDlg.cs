@@ -242,7 +242,7 @@ namespace SolriFen.TablesDialogsComponents.PoppyDialogs
                         CalKitConst.SSSTConnectorId sstID = CalKitConst.SSSTConnectorId.APC3_5_Male;
                         getAppropriateSSSTConnectorInfo(p, ref sstID, ref tempConnectorSex, ref responseType);
                         ((StandardInfoTripleOffsetShortDlg)DialogCollections[subDialogName]).ConnectorId = sstID;
-                        ((StandardInfoTripleOffsetShortDlg)DialogCollections[subDialogName]).Sex = ConnectorSex;
+                        ((StandardInfoTripleOffsetShortDlg)DialogCollections[subDialogName]).Sex = tempConnectorSex;
                         break;
                 }  //End switch
             }
