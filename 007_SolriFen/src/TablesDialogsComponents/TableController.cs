@@ -104,7 +104,7 @@ namespace SolriFen.TablesDialogsComponents
     /// </summary>
     private void CreateTables()
     {
-      if ( m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa100 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa2 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa20T )
+      if ( m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa100 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa150 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa2 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa20T )
       {
         tableCollections.Add( "AutoCalInstrucTableKrakatoa", autoCalInstrucTableKrakatoa );
         // Replaces the designer name with the dictionary key, so a table's Name matches the key
@@ -131,7 +131,7 @@ namespace SolriFen.TablesDialogsComponents
 
       if ( m_objectFactory.GetValleNor() != MTEnum.ValleNor.Krakatoa1 )
       {
-        if ( m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa100 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa2 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa20T )
+        if ( m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa100 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa150 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa2 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa20T )
         {
           tableCollections.Add( "SegmentedSweepSetupTableKrakatoa", segmentedSweepSetupTableKrakatoa );
           segmentedSweepSetupTableKrakatoa.Name = "SegmentedSweepSetupTableKrakatoa";
@@ -159,13 +159,13 @@ namespace SolriFen.TablesDialogsComponents
 
       if ( InstrumentType == GUIEnum.InstrumentType.VesuviusT )
       {
-        if ( m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa100 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa2 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa20T )
+        if ( m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa100 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa150 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa2 || m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa20T )
         {
           tableCollections.Add( "ProgramHardwareTableKrakatoa", programHardwareTableKrakatoa );
           programHardwareTableKrakatoa.Name = "ProgramHardwareTableKrakatoa";
           programHardwareTableKrakatoa.Channels = channels;
         }
-        else
+        else if ( m_objectFactory.GetValleNor() == MTEnum.ValleNor.Krakatoa1 )
         {
           tableCollections.Add( "ProgramHardwareTable", programHardwareTable );
           programHardwareTable.Name = "ProgramHardwareTable";
