@@ -195,7 +195,8 @@ namespace SolriFen.TablesDialogsComponents.Tables
             }
 
             // Populate the View with empty information and color the header rows.
-            multiSourceDataGridView.Rows.Add(dicMultiSrcTables[channelNum].Count * numOfSource);
+            if (dicMultiSrcTables[channelNum].Count * numOfSource > 0)
+                multiSourceDataGridView.Rows.Add(dicMultiSrcTables[channelNum].Count * numOfSource);
             for (int i = 0; i < dicMultiSrcTables[channelNum].Count; i++)
             {                
                 // Colours the first row of each band, the one holding the frequencies.
