@@ -202,6 +202,10 @@ namespace SolriFen.TablesDialogsComponents.Tables
                 {
                     WriteErrorToEventLog(ef.Message);
                 }
+                finally
+                {
+                    doNotUpdateMT = false;
+                }
             }
         }
 
@@ -229,6 +233,10 @@ namespace SolriFen.TablesDialogsComponents.Tables
                 catch (Exception ef)
                 {
                     WriteErrorToEventLog(ef.Message);
+                }
+                finally
+                {
+                    doNotUpdateMT = false;
                 }
             }
         }
