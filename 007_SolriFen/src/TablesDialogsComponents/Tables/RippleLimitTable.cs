@@ -328,7 +328,21 @@ namespace SolriFen.TablesDialogsComponents.Tables
 			{
                 // The controller is switched to the new active trace before the layout and rows
                 // are rebuilt from it.
+                LimitController.LimitSegmentUpdated -=
+                    new EventHandler<ThreeParamEventArgs<IRippleLimitSegment>>(LimitController_LimitSegmentUpdated);
+                LimitController.LimitSegmentUpdateAllEvent -=
+                    new EventHandler<ThreeParamEventArgs<IRippleLimitSegment>>(LimitController_LimitSegmentUpdateAllEvent);
                 LimitController = CurrentApp.TraceCollection.ActiveTrace.RippleLimitController;
+                LimitController.LimitSegmentUpdated +=
+                    new EventHandler<ThreeParamEventArgs<IRippleLimitSegment>>(LimitController_LimitSegmentUpdated);
+                LimitController.LimitSegmentUpdateAllEvent +=
+                    new EventHandler<ThreeParamEventArgs<IRippleLimitSegment>>(LimitController_LimitSegmentUpdateAllEvent);
+                // The trace left behind is no longer known, so the handler is removed from all.
+                foreach (ITrace trace in CurrentApp.TraceCollection)
+                    trace.GraphTypeEvent -=
+                        new EventHandler<ThreeParamEventArgs<MTEnum.GraphTypeEnum>>(ActiveTrace_GraphTypeEvent);
+                CurrentApp.TraceCollection.ActiveTrace.GraphTypeEvent +=
+                    new EventHandler<ThreeParamEventArgs<MTEnum.GraphTypeEnum>>(ActiveTrace_GraphTypeEvent);
                 updateTableFormat();
                 // Suppress write-back while the new trace's rows are loaded.
                 doNotUpdateMT = true;
