@@ -47,6 +47,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
         private void MsgShow()
         {
             MessageBox.Show(m_sMessage, m_sCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            GC.KeepAlive(m_tmTimeout);
         }
         private void OnTimerElapse(object state)
         {
