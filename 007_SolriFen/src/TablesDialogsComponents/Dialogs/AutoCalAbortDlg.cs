@@ -222,6 +222,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// <param name="e"><see cref="EventArgs"/>Event arguments</param>
         void ACCal_PercentCompleteChangeEvent(object sender, TwoParamEventArgs<ACEnum, int> e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler<TwoParamEventArgs<ACEnum, int>>(ACCal_PercentCompleteChangeEvent), sender, e);
+                return;
+            }
             string portDescription;
 
             switch (e.Arg1)

@@ -192,6 +192,11 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 
         private void ACCal_PercentCompleteChangeEvent(object sender, TwoParamEventArgs<ACEnum, int> e)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new EventHandler<TwoParamEventArgs<ACEnum, int>>(ACCal_PercentCompleteChangeEvent), sender, e);
+                return;
+            }
             string connectMessage = null;
             // Names the kit in the operator prompts.
             string calType = MTCalibrator.CalMethod == CalMethod.SmartCal ? "SmartCal" : "AutoCal";

@@ -179,6 +179,11 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
 
         void ACCal_PercentCompleteChangeEvent(object sender, TwoParamEventArgs<AC_MiddleTierPublic.MTEnum.ACEnum, int> e)
         {
+            if (InvokeRequired)
+            {
+                this.Invoke(new EventHandler<TwoParamEventArgs<AC_MiddleTierPublic.MTEnum.ACEnum, int>>(ACCal_PercentCompleteChangeEvent), sender, e);
+                return;
+            }
             string theMessage = null;
 
             switch (e.Arg1)
