@@ -59,6 +59,7 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
       if( IsVesuvius && ! IsKrakatoa)
       {
         port1Check.Checked = true;
+        port2Check.Checked = false;
         port2Check.Visible = false;
         portSelectionGrpBox.Enabled = false;
 
@@ -177,7 +178,8 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
       else 
         port1Panel.Enabled = false;
 
-      port2Check.Checked = MTCalibrator.IsPortUsedInCal[MTEnum.PortNumberEnum.PortTwo];
+      port2Check.Checked = !(IsVesuvius && ! IsKrakatoa)
+                           && MTCalibrator.IsPortUsedInCal[MTEnum.PortNumberEnum.PortTwo];
       if ( port2Check.Checked )
         port2Panel.Enabled = true;
       else
