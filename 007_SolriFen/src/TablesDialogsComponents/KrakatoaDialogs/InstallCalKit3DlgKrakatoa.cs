@@ -419,9 +419,10 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
             }
             catch (Exception ex)
             {
-                // Other failures are only logged. The method returns false with no message, so the
-                // dialog stays open without telling the user why.
+                // Other failures are logged and shown. The method returns false, so the dialog
+                // stays open.
                 WriteErrorToEventLog(ex.Message);
+                MessageBox.Show(this, ex.Message, "Read Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             return (connectorUpdated);

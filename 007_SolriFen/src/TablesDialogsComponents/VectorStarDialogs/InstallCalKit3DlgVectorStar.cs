@@ -556,11 +556,12 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
                 if (IsEverythingValid)
                 {
                 	
-                    // The dialog closes with Yes after updateMT returns, even if the user declined
-                    // an overwrite or the load failed.
-                    updateMT(sender, e);
+                    // The dialog closes with Yes only when updateMT loaded the kit.
+                    if (updateMT(sender, e))
+                    {
                    DialogResult = DialogResult.Yes;
                     Close();
+                    }
                 }
             }
         }
@@ -600,7 +601,7 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
             return RetVal;
         }
 
-        private void updateMT(object sender, EventArgs e)
+        private bool updateMT(object sender, EventArgs e)
         {
             int BASE_USER_DEF_INDEX = 14;  // costant
 
@@ -629,7 +630,7 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
                     {
                         // Answering No loads nothing.
                         if (MessageBox.Show("You've exceeded the maximum limit of 8 cal kits allowed by the system. Do you want to overwrite an installed cal kit?", "Information",System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.No)
-                            return;
+                            return false;
 
                         subDialogName = "UserDefineOverwriteDialog";
                         changeDialog_Click(sender, e);
@@ -637,7 +638,7 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
                         // 255 from the overwrite dialog means the user cancelled; nothing is
                         // loaded.
                         if (CalKitAccess.UserDefinedCurrAvailableIndex == UDDO_CANCELLED)
-                            return;
+                            return false;
 
                         currUserDefineIndex = CalKitAccess.UserDefinedCurrAvailableIndex;
                     }
@@ -676,18 +677,20 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
                         break;
                 }
 
-
+                return true;
             }
             catch (VNAArgumentException argEx)
             {
-                // Argument errors are shown to the user; any other failure only goes to the event
-                // log.
+                // Argument errors are shown to the user; any other failure is also written to the
+                // event log.
                 MessageBox.Show(this, argEx.Message, "Read Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             catch (Exception ex)
             {
                 WriteErrorToEventLog(ex.Message);
+                MessageBox.Show(this, ex.Message, "Read Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            return false;
         }
 
         //so load doesn't overwrite an existing label
