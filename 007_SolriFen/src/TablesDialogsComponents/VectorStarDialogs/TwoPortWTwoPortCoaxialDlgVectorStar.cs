@@ -315,10 +315,12 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
                 switch (c.PortSelection)
                 {
                     case PortNumberEnum.Test_Port1:
-                        if (c.LoadSelection == LoadSelection.Load_A) p1Load1.Checked = true;
+                        if (c.LoadSelection == LoadSelection.Load2) p1Load2.Checked = true;
+                        else p1Load1.Checked = true;
                         break;
                     case PortNumberEnum.Test_Port2:
-                        if (c.LoadSelection == LoadSelection.Load_A) p2Load1.Checked = true;
+                        if (c.LoadSelection == LoadSelection.Load2) p2Load2.Checked = true;
+                        else p2Load1.Checked = true;
                         break;
                 }
             }
