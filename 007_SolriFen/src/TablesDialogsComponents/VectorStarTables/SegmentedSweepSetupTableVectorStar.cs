@@ -744,9 +744,9 @@ namespace SolriFen.TablesDialogsComponents.VectorStarTables
 
                 this.segmentSweepDataGridView.Rows[i].Cells[8].Value = FreqBaseSegSweep.Segments[i].PowerCollections[MTEnum.PortNumberEnum.Port1].SrcPower;
 
-                this.segmentSweepDataGridView.Rows[i].Cells[9].Value = FreqBaseSegSweep.Segments[i].PowerCollections[MTEnum.PortNumberEnum.Port0].SrcPower;
+                this.segmentSweepDataGridView.Rows[i].Cells[9].Value = FreqBaseSegSweep.Segments[i].PowerCollections[SystemControl.Configuration.IsExternalPortsTestSetOn ? MTEnum.PortNumberEnum.Port2 : MTEnum.PortNumberEnum.Port0].SrcPower;
 
-                this.segmentSweepDataGridView.Rows[i].Cells[10].Value = FreqBaseSegSweep.Segments[i].PowerCollections[MTEnum.PortNumberEnum.Port1].SrcPower;
+                this.segmentSweepDataGridView.Rows[i].Cells[10].Value = FreqBaseSegSweep.Segments[i].PowerCollections[SystemControl.Configuration.IsExternalPortsTestSetOn ? MTEnum.PortNumberEnum.Port3 : MTEnum.PortNumberEnum.Port1].SrcPower;
 
                 this.segmentSweepDataGridView.Rows[i].Cells[11].Value = FreqBaseSegSweep.Segments[i].AveragingFactor;
             }
@@ -816,9 +816,9 @@ namespace SolriFen.TablesDialogsComponents.VectorStarTables
 
                 this.segmentSweepDataGridView.Rows[i].Cells[8].Value = IndexBaseSegSweep.Segments[i].PowerCollections[MTEnum.PortNumberEnum.Port1].SrcPower;
 
-                this.segmentSweepDataGridView.Rows[i].Cells[9].Value = IndexBaseSegSweep.Segments[i].PowerCollections[MTEnum.PortNumberEnum.Port0].SrcPower;
+                this.segmentSweepDataGridView.Rows[i].Cells[9].Value = IndexBaseSegSweep.Segments[i].PowerCollections[SystemControl.Configuration.IsExternalPortsTestSetOn ? MTEnum.PortNumberEnum.Port2 : MTEnum.PortNumberEnum.Port0].SrcPower;
 
-                this.segmentSweepDataGridView.Rows[i].Cells[10].Value = IndexBaseSegSweep.Segments[i].PowerCollections[MTEnum.PortNumberEnum.Port1].SrcPower;
+                this.segmentSweepDataGridView.Rows[i].Cells[10].Value = IndexBaseSegSweep.Segments[i].PowerCollections[SystemControl.Configuration.IsExternalPortsTestSetOn ? MTEnum.PortNumberEnum.Port3 : MTEnum.PortNumberEnum.Port1].SrcPower;
 
                 this.segmentSweepDataGridView.Rows[i].Cells[11].Value = IndexBaseSegSweep.Segments[i].AveragingFactor;
 
@@ -1232,8 +1232,8 @@ namespace SolriFen.TablesDialogsComponents.VectorStarTables
                             case 6: FreqBaseSegSweep.Segments[e.RowIndex].SegmentIFBW = ConvertToBaseUnits(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[6].Value.ToString()); break;
                             case 7: FreqBaseSegSweep.Segments[e.RowIndex].PowerCollections[MTEnum.PortNumberEnum.Port0].SrcPower = (float)Convert.ToDouble(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[7].Value); break;
                             case 8: FreqBaseSegSweep.Segments[e.RowIndex].PowerCollections[MTEnum.PortNumberEnum.Port1].SrcPower = (float)Convert.ToDouble(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[8].Value); break;
-                            case 9: FreqBaseSegSweep.Segments[e.RowIndex].PowerCollections[MTEnum.PortNumberEnum.Port0].SrcPower = (float)Convert.ToDouble(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[9].Value); break;
-                            case 10:FreqBaseSegSweep.Segments[e.RowIndex].PowerCollections[MTEnum.PortNumberEnum.Port1].SrcPower = (float)Convert.ToDouble(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[10].Value); break;
+                            case 9: FreqBaseSegSweep.Segments[e.RowIndex].PowerCollections[MTEnum.PortNumberEnum.Port2].SrcPower = (float)Convert.ToDouble(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[9].Value); break;
+                            case 10:FreqBaseSegSweep.Segments[e.RowIndex].PowerCollections[MTEnum.PortNumberEnum.Port3].SrcPower = (float)Convert.ToDouble(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[10].Value); break;
                             case 11:FreqBaseSegSweep.Segments[e.RowIndex].AveragingFactor = ConvertToInt(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[11].Value.ToString()); break;
                             default: break;
                         }
@@ -1251,8 +1251,8 @@ namespace SolriFen.TablesDialogsComponents.VectorStarTables
                             case 6: IndexBaseSegSweep.Segments[e.RowIndex].SegmentIFBW = ConvertToBaseUnits(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[6].Value.ToString()); break;
                             case 7: IndexBaseSegSweep.Segments[e.RowIndex].PowerCollections[MTEnum.PortNumberEnum.Port0].SrcPower = (float)Convert.ToDouble(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[7].Value); break;
                             case 8: IndexBaseSegSweep.Segments[e.RowIndex].PowerCollections[MTEnum.PortNumberEnum.Port1].SrcPower = (float)Convert.ToDouble(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[8].Value); break;
-                            case 9: IndexBaseSegSweep.Segments[e.RowIndex].PowerCollections[MTEnum.PortNumberEnum.Port0].SrcPower = (float)Convert.ToDouble(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[9].Value); break;
-                            case 10: IndexBaseSegSweep.Segments[e.RowIndex].PowerCollections[MTEnum.PortNumberEnum.Port1].SrcPower = (float)Convert.ToDouble(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[10].Value); break;
+                            case 9: IndexBaseSegSweep.Segments[e.RowIndex].PowerCollections[MTEnum.PortNumberEnum.Port2].SrcPower = (float)Convert.ToDouble(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[9].Value); break;
+                            case 10: IndexBaseSegSweep.Segments[e.RowIndex].PowerCollections[MTEnum.PortNumberEnum.Port3].SrcPower = (float)Convert.ToDouble(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[10].Value); break;
                             case 11: IndexBaseSegSweep.Segments[e.RowIndex].AveragingFactor = ConvertToInt(this.segmentSweepDataGridView.Rows[e.RowIndex].Cells[11].Value.ToString()); break;
                             default: break;
                         }
