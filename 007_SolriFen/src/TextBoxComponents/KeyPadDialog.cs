@@ -153,7 +153,7 @@ namespace SolriFen.TextBoxComponents
 
 		private void plusBtn_Click(object sender, System.EventArgs e) 
 		{
-			FocusKeyOnParentUpDown("(+)", false);
+			FocusKeyOnParentUpDown("{+}", false);
 		}
 
 		private void btnBksp_Click(object sender, System.EventArgs e) 
@@ -608,6 +608,7 @@ namespace SolriFen.TextBoxComponents
 				case "mH":
 					return TerminatorPrefix.MILLI;
 				case "us":
+				case "um":
 				case "uU":
 				case "uF":
 				case "uH":
