@@ -148,6 +148,24 @@ namespace VnaTests
         }
 
         [Fact]
+        public void NarrowedRangeClampsTheEntrysValueWithoutReportingIt()
+        {
+            // Time Domain's window shape sets Maximum 200 after a Kaiser-Bessel beta of 500, then
+            // the value: the clamp reaches no ValueChanged handler.
+            var entry = new SolriFen.TextBoxComponents.NumericUpDown { Minimum = 0, Maximum = 8000000 };
+            entry.Value = 500;
+            int reported = 0;
+            entry.ValueChanged += (sender, e) => reported++;
+            entry.Maximum = 200;
+            Assert.Equal(200m, entry.Value);
+            entry.Minimum = 100;
+            entry.Value = 50;
+            entry.Minimum = 150;
+            Assert.Equal(150m, entry.Value);
+            Assert.Equal(1, reported);
+        }
+
+        [Fact]
         public void HoldingTheEntrysUpButtonRepeatsItsStep()
         {
             using (var spin = new SolriFen.TextBoxComponents.RepeatSpinButton())

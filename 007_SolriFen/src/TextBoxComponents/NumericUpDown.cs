@@ -313,8 +313,13 @@ namespace SolriFen.TextBoxComponents
 			    // Keeps Minimum no greater than Maximum by pulling Minimum down.
 			    if ( minimumVal > maximumVal )
 				    minimumVal = maximumVal;
-			    if ( value > maximumVal )
-				    value = maximumVal;
+			    // The stored value is clamped without ValueChanged, so a caller that sets the
+			    // range before the value writes nothing in between.
+			    if ( this.value > maximumVal )
+			    {
+				    this.value = maximumVal;
+				    UpdateEditText();
+			    }
 		    }
 	    }
  
@@ -328,8 +333,11 @@ namespace SolriFen.TextBoxComponents
 			    // Keeps Maximum no smaller than Minimum by pushing Maximum up.
 			    if ( maximumVal < minimumVal )
 				    maximumVal = minimumVal;
-			    if ( value < minimumVal )
-				    value = minimumVal;
+			    if ( this.value < minimumVal )
+			    {
+				    this.value = minimumVal;
+				    UpdateEditText();
+			    }
 		    }
 	    }
 
@@ -1033,12 +1041,12 @@ namespace SolriFen.TextBoxComponents
 				ChangingText = true;
                 
                 NumberFormatInfo formatInfo = new NumberFormatInfo();
-                formatInfo.NumberGroupSeparator = ".";
+                formatInfo.NumberGroupSeparator = ",";
                 if (TMType != TerminatorType.NONE)
                 {
                     if (TMType == TerminatorType.POWER_LIN)
                     {
-                        Text = value.ToString(formatString).Trim() + Terminator.TerminatorPrefixString[(int)TerminatorPrefix] + Terminator.TerminatorTypeString[(int)TMType];
+                        Text = value.ToString(formatString, CultureInfo.InvariantCulture).Trim() + Terminator.TerminatorPrefixString[(int)TerminatorPrefix] + Terminator.TerminatorTypeString[(int)TMType];
                     }
                     else
                     {
@@ -2255,7 +2263,7 @@ namespace SolriFen.TextBoxComponents
                     // formats must stay in step with it.
                     if (TMType == TerminatorType.POWER_LIN)
                     {
-                        Text = value.ToString(formatString).Trim() + Terminator.TerminatorPrefixString[(int)TerminatorPrefix] + Terminator.TerminatorTypeString[(int)TMType];
+                        Text = value.ToString(formatString, CultureInfo.InvariantCulture).Trim() + Terminator.TerminatorPrefixString[(int)TerminatorPrefix] + Terminator.TerminatorTypeString[(int)TMType];
                     }
                     else
                     {
@@ -2263,7 +2271,7 @@ namespace SolriFen.TextBoxComponents
                         // A new NumberFormatInfo has invariant settings, so '.' is the decimal
                         // point whatever the thread culture.
                         NumberFormatInfo formatInfo = new NumberFormatInfo();
-                        formatInfo.NumberGroupSeparator = ".";
+                        formatInfo.NumberGroupSeparator = ",";
                         Text = value.ToString(formatString, formatInfo) + " " + Terminator.TerminatorPrefixString[(int)TerminatorPrefix] + Terminator.TerminatorTypeString[(int)TMType];
                     }
                 }
