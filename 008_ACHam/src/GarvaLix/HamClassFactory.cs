@@ -213,6 +213,7 @@ namespace AC_Ham
             }
             else if (hamConfig.DataSource > 0)
             {
+                GetDifClass();
                 Mobius_USB_Interface_Krakatoa.DspConfig config = new Mobius_USB_Interface_Krakatoa.DspConfig(difClass.GetDataFilter());
                 IDspExec exec = new Mobius_USB_Interface_Krakatoa.DspExec(difClass.GetDataFilter(), config);
                 IDspQuery query = new Mobius_USB_Interface_Krakatoa.DspQuery(difClass.GetDataFilter());
@@ -340,6 +341,7 @@ namespace AC_Ham
             }
             else if (hamConfig.DataSource > 0)
             {
+                GetDifClass();
                 Mobius_USB_Interface_Vesuvius.DspConfig config = new Mobius_USB_Interface_Vesuvius.DspConfig(difClass.GetDataFilter());
                 IDspExec exec = new Mobius_USB_Interface_Vesuvius.DspExec(difClass.GetDataFilter(), config);
                 IDspQuery query = new Mobius_USB_Interface_Vesuvius.DspQuery(difClass.GetDataFilter());
@@ -473,6 +475,7 @@ namespace AC_Ham
             }
             else if (hamConfig.DataSource > 0)
             {
+                GetDifClass();
                 Mobius_USB_Interface_KittyHawk.DspConfig config = new Mobius_USB_Interface_KittyHawk.DspConfig(difClass.GetDataFilter());
                 IDspExec exec = new Mobius_USB_Interface_KittyHawk.DspExec(difClass.GetDataFilter(), config);
                 IDspQuery query = new Mobius_USB_Interface_KittyHawk.DspQuery(difClass.GetDataFilter());
@@ -684,6 +687,7 @@ namespace AC_Ham
             }
             else if (hamConfig.DataSource > 0)
             {
+                GetDifClass();
                 Mobius_USB_Interface_ONEPort.DspConfig config = new Mobius_USB_Interface_ONEPort.DspConfig(difClass.GetDataFilter());
                 IDspExec exec = new Mobius_USB_Interface_ONEPort.DspExec(difClass.GetDataFilter(), config);
                 IDspQuery query = new Mobius_USB_Interface_ONEPort.DspQuery(difClass.GetDataFilter());
