@@ -661,7 +661,7 @@ namespace AC_MiddleTier.Impl
         protected void ClampToHighestFreqVal(double HighestFreq, List<double> SweepFreq,
                 FloatComplex HighestFreqSParam, List<FloatComplex> SParamList)
         {
-            List<FloatComplex> SParam = new List<FloatComplex>(SParamList);
+            List<FloatComplex> SParam = SParamList;
 
             for (int i = 0; i < SParamList.Count; i++)
             {
@@ -675,7 +675,7 @@ namespace AC_MiddleTier.Impl
         protected void ClampToLowestFreqVal(double LowestFreq, List<double> SweepFreq,
                 FloatComplex LowestFreqSParam, List<FloatComplex> SParamList)
         {
-            List<FloatComplex> SParam = new List<FloatComplex>(SParamList);
+            List<FloatComplex> SParam = SParamList;
 
             for (int i = 0; i < SParamList.Count; i++)
             {
@@ -712,7 +712,7 @@ namespace AC_MiddleTier.Impl
             }
             set
             {
-                double tempNoiseFigureTemperature = 0;
+                double tempNoiseFigureTemperature = this.noiseFigureTemperature;
                 try
                 {
                     NoiseFigureTemperatureValidator.Validate(value, ref tempNoiseFigureTemperature);
@@ -729,9 +729,8 @@ namespace AC_MiddleTier.Impl
                 {
                     // The finally block runs even when validation throws, so the stored value
                     // changes only if Validate had already written a different value into
-                    // tempNoiseFigureTemperature; otherwise it stays 0, which differs from the
-                    // current value unless that is 0. Listeners are raised only when the stored
-                    // value really changes.
+                    // tempNoiseFigureTemperature; otherwise it keeps the current value.
+                    // Listeners are raised only when the stored value really changes.
                     if (tempNoiseFigureTemperature != this.noiseFigureTemperature)
                     {
                         this.noiseFigureTemperature = tempNoiseFigureTemperature;
