@@ -1722,8 +1722,9 @@ namespace AC_MiddleTier.Impl.ActionClass
 
         /// <summary>
         /// Only KittyHawk and Vesuvius send the measurement config here; other models keep the flag
-        /// set. The KittyHawk-specific updates are cast without a type check, so on Vesuvius that
-        /// cast throws and is logged.
+        /// set. For non-segmented sweeps the KittyHawk-specific updates run only on a KittyHawk
+        /// config; the segmented updates are cast without a type check, so on Vesuvius that cast
+        /// throws and is logged.
         /// </summary>
         public void handleSendMeasConfigAction(ref bool SendStart)
         {
@@ -1742,7 +1743,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                         // For non-segmented sweeps, samples per point and power are only updated
                         // here when expanded segment support is off or a list or index send is
                         // pending.
-                        if (false == SysCtrl.IsExpandedSegSweepSupported || true == LocalAction.AnyOn(ActionBitField.Flag.SendFreqList) || true == LocalAction.AnyOn(ActionBitField.Flag.SendFreqIndex))
+                        if (this.DspChannel.Config is Mobius_USB_Interface_KittyHawk.DspConfig && (false == SysCtrl.IsExpandedSegSweepSupported || true == LocalAction.AnyOn(ActionBitField.Flag.SendFreqList) || true == LocalAction.AnyOn(ActionBitField.Flag.SendFreqIndex)))
                         {
                             ((Mobius_USB_Interface_KittyHawk.DspConfig)DspChannel.Config).UpdateLinearSweepSamplesPerPoint(measConfig, freqIndex, freqList);
                             ((Mobius_USB_Interface_KittyHawk.DspConfig)DspChannel.Config).UpdateLinearPowerLevel(measConfig.power, freqIndex);
@@ -2602,11 +2603,14 @@ namespace AC_MiddleTier.Impl.ActionClass
                 actualStopPosition = ActionHelper.FindClosestPositionalValue(StopFrequency, calFrequencyList, 0);
 
                 // When start and stop snap to the same calibration point, the start is moved back
-                // one so the span keeps at least two points. If that point is index 0, the start
-                // becomes -1 and the list read below fails.
+                // one so the span keeps at least two points. If that point is index 0, the stop is
+                // moved forward one instead.
                 if (actualStartPosition == actualStopPosition)
                 {
-                    actualStartPosition--;
+                    if (actualStartPosition > 0)
+                        actualStartPosition--;
+                    else if (actualStopPosition + 1 < calFrequencyList.Count)
+                        actualStopPosition++;
                 }
 
                 ((CommonRFCalParamAccess)cal.ExistingCal).TempCalPoints = actualStopPosition - actualStartPosition + 1;
