@@ -431,9 +431,9 @@ namespace AC_MiddleTier.Impl
                         defSetup.SetADCFreqWithoutValidation(val);
                         if(!ValidateMinMaxPRI(val))
                         {
-                            // The synch interval is passed as a frequency here, so the define
-                            // setup ends with their roles exchanged.
-                            defSetup.SetSynchFrequencyWithoutValidation(synchInterval);
+                            // The synch interval is copied to the define setup, which also
+                            // derives its frequency from it.
+                            defSetup.SetSynchIntervalWithoutValidation(synchInterval);
                             SystemControl.Instance.InformClientOfDisplayMessage("Synch Interval adjusted due to resolution change.",
                             MTEnum.DisplayInfoType.Info);
 
