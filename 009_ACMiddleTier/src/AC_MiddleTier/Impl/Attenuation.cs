@@ -326,9 +326,9 @@ namespace AC_MiddleTier.Impl
             } 
             set 
             {
-                // Starts at 0 so that if validation throws, the finally block sees 0 and drives
-                // the stored value to 0 before the exception propagates.
-                int changeVar = 0;
+                // Starts at the stored value so that if validation throws, the finally block sees
+                // no change and keeps the stored value before the exception propagates.
+                int changeVar = refAttenuator;
                 try
                 {
                         if (RefAttenValid())
@@ -461,7 +461,7 @@ namespace AC_MiddleTier.Impl
             } 
             set 
             {
-                int changeVar = 0;
+                int changeVar = testAttenuator;
                 try
                 {
                     if (TestAttenValid())
@@ -506,7 +506,7 @@ namespace AC_MiddleTier.Impl
             get { return attenuator3; } 
             set 
             {
-                int changeVar = 0;
+                int changeVar = attenuator3;
                 try
                 {
                     // The internal attenuators accept values only with option 62; otherwise any
@@ -549,7 +549,7 @@ namespace AC_MiddleTier.Impl
             get { return attenuator4; } 
             set 
             {
-                int changeVar = 0;
+                int changeVar = attenuator4;
                 try
                 {
                     if (Options62Available())
