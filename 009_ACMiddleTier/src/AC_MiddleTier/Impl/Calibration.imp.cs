@@ -135,6 +135,10 @@ namespace AC_MiddleTier.Impl
             {
                 MtELWrapper.WriteErrorToServiceLog(this.GenerateFinalResultToLog(status));
             }
+            else
+            {
+                this.LogStatus(MTEnum.CalStatus.PASS);
+            }
 
             this.TestResult = status;
 
