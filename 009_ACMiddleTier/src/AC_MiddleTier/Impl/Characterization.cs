@@ -262,7 +262,7 @@ namespace AC_MiddleTier.Impl
             SignalS22,
             IdleS11,
             IdleS22,
-            AssuS11,
+            AssuS11 = 12,
             AssuS12,
             AssuS21,
             AssuS22
@@ -664,9 +664,8 @@ namespace AC_MiddleTier.Impl
                 }
                 if (result)
                     readcount++;
-                // In the Autobot branch, and again at Thru1.11, result is overwritten by each
-                // getstrelement rather than chained, so a failure in one standard does not stop
-                // the later ones, and the return value reflects only the reads that follow.
+                // Each standard is read only while result is still true, so the first failure
+                // stops the later reads and is kept in the return value.
                 if (moduletype == "Autobot")
                 {
                     if (result)
@@ -675,57 +674,68 @@ namespace AC_MiddleTier.Impl
                         result = convertfloatcomplex(strelement, LoadA);
                     if (result)
                         readcount++;
-                    result = getstrelement(ref fs, ref strelement, "Load.B");
+                    if (result)
+                        result = getstrelement(ref fs, ref strelement, "Load.B");
                     if (result)
                         result = convertfloatcomplex(strelement, LoadB);
                     if (result)
                         readcount++;
-                    result = getstrelement(ref fs, ref strelement, "Load.C");
+                    if (result)
+                        result = getstrelement(ref fs, ref strelement, "Load.C");
                     if (result)
                         result = convertfloatcomplex(strelement, LoadC);
                     if (result)
                         readcount++;
-                    result = getstrelement(ref fs, ref strelement, "Load.D");
+                    if (result)
+                        result = getstrelement(ref fs, ref strelement, "Load.D");
                     if (result)
                         result = convertfloatcomplex(strelement, LoadD);
                     if (result)
                         readcount++;
-                    result = getstrelement(ref fs, ref strelement, "Open.A");
+                    if (result)
+                        result = getstrelement(ref fs, ref strelement, "Open.A");
                     if (result)
                         result = convertfloatcomplex(strelement, OpenA);
                     if (result)
                         readcount++;
-                    result = getstrelement(ref fs, ref strelement, "Open.B");
+                    if (result)
+                        result = getstrelement(ref fs, ref strelement, "Open.B");
                     if (result)
                         result = convertfloatcomplex(strelement, OpenB);
                     if (result)
                         readcount++;
-                    result = getstrelement(ref fs, ref strelement, "Open.C");
+                    if (result)
+                        result = getstrelement(ref fs, ref strelement, "Open.C");
                     if (result)
                         result = convertfloatcomplex(strelement, OpenC);
                     if (result)
                         readcount++;
-                    result = getstrelement(ref fs, ref strelement, "Open.D");
+                    if (result)
+                        result = getstrelement(ref fs, ref strelement, "Open.D");
                     if (result)
                         result = convertfloatcomplex(strelement, OpenD);
                     if (result)
                         readcount++;
-                    result = getstrelement(ref fs, ref strelement, "Short.A");
+                    if (result)
+                        result = getstrelement(ref fs, ref strelement, "Short.A");
                     if (result)
                         result = convertfloatcomplex(strelement, ShortA);
                     if (result)
                         readcount++;
-                    result = getstrelement(ref fs, ref strelement, "Short.B");
+                    if (result)
+                        result = getstrelement(ref fs, ref strelement, "Short.B");
                     if (result)
                         result = convertfloatcomplex(strelement, ShortB);
                     if (result)
                         readcount++;
-                    result = getstrelement(ref fs, ref strelement, "Short.C");
+                    if (result)
+                        result = getstrelement(ref fs, ref strelement, "Short.C");
                     if (result)
                         result = convertfloatcomplex(strelement, ShortC);
                     if (result)
                         readcount++;
-                    result = getstrelement(ref fs, ref strelement, "Short.D");
+                    if (result)
+                        result = getstrelement(ref fs, ref strelement, "Short.D");
                     if (result)
                         result = convertfloatcomplex(strelement, ShortD);
                     if (result)
@@ -770,22 +780,26 @@ namespace AC_MiddleTier.Impl
                     if (result)
                         readcount++;
                 }
-                result = getstrelement(ref fs, ref strelement, "Thru1.11");
+                if (result)
+                    result = getstrelement(ref fs, ref strelement, "Thru1.11");
                 if (result)
                     result = convertfloatcomplex(strelement, Thru111);
                 if (result)
                     readcount++;
-                result = getstrelement(ref fs, ref strelement, "Thru1.12");
+                if (result)
+                    result = getstrelement(ref fs, ref strelement, "Thru1.12");
                 if (result)
                     result = convertfloatcomplex(strelement, Thru112);
                 if (result)
                     readcount++;
-                result = getstrelement(ref fs, ref strelement, "Thru1.21");
+                if (result)
+                    result = getstrelement(ref fs, ref strelement, "Thru1.21");
                 if (result)
                     result = convertfloatcomplex(strelement, Thru121);
                 if (result)
                     readcount++;
-                result = getstrelement(ref fs, ref strelement, "Thru1.22");
+                if (result)
+                    result = getstrelement(ref fs, ref strelement, "Thru1.22");
                 if (result)
                     result = convertfloatcomplex(strelement, Thru122);
                 if (result)
@@ -1051,6 +1065,18 @@ namespace AC_MiddleTier.Impl
             return convert;
         }
 
+        private bool tryreadacd()
+        {
+            try
+            {
+                return readacd();
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
         public bool LoadCharacterizationFile(string filename)
         {
             bool result = true;
@@ -1122,14 +1148,18 @@ namespace AC_MiddleTier.Impl
                 }
                 //* Try to read the new acd File,
                 //* if it fails, then make current the previous selected file (original)
-                if (readacd() == false)
+                if (!result)
                 {
+                    SysCtrl.InformClientOfDisplayMessage("Failed.  Unable to read characterization.", MTEnum.DisplayInfoType.None);
+                }
+                else if (tryreadacd() == false)
+                {
+                    result = false;
                     SysCtrl.InformClientOfDisplayMessage("Failed.  Unable to read characterization.", MTEnum.DisplayInfoType.None);
                     if (File.Exists(backupselectedfile))
                     {
-                        // This copy has no overwrite flag, so it throws when currentacd still
-                        // exists; the exception is then caught below and the result becomes false.
-                        File.Copy(backupselectedfile, currentacd);
+                        // The previous selection overwrites the current file that failed to read.
+                        File.Copy(backupselectedfile, currentacd, true);
                     }
                     else
                     {
@@ -1297,7 +1327,7 @@ namespace AC_MiddleTier.Impl
                 DateTime t = new DateTime();
                 t = DateTime.Now;
 
-                oXmlTextWriter.WriteStartElement("AutoCal.Characterization");
+                oXmlTextWriter.WriteStartElement("Autocal.Characterization");
                 oXmlTextWriter.WriteAttributeString("Date", t.ToShortDateString());
                 oXmlTextWriter.WriteAttributeString("Time", t.ToShortTimeString());
 
@@ -1502,7 +1532,7 @@ namespace AC_MiddleTier.Impl
             wr.WriteString(Environment.NewLine);
             for (int i = 0; i < numpoints; i++)
             {
-                wr.WriteString(Convert.ToString((double)br.ReadInt16() * re[(int)calStd]) + ", " + (Convert.ToString((double)br.ReadInt16() * im[(int)calStd])));
+                wr.WriteString(Convert.ToString((double)br.ReadInt16() * re[(int)calStd], CultureInfo.InvariantCulture) + ", " + (Convert.ToString((double)br.ReadInt16() * im[(int)calStd], CultureInfo.InvariantCulture)));
                 wr.WriteString(Environment.NewLine);
             }
             wr.WriteEndElement();
@@ -1760,7 +1790,7 @@ namespace AC_MiddleTier.Impl
                         writeelement(ref sw, stdname, true);
                         for (int i = 0; i < numpoints; i++)
                         {
-                            sw.WriteLine("{0,0:0.############},{1,0:0.############}", acdsparam[i].Real, acdsparam[i].Imag);
+                            sw.WriteLine(String.Format(CultureInfo.InvariantCulture, "{0,0:0.############},{1,0:0.############}", acdsparam[i].Real, acdsparam[i].Imag));
                         }
                         writeelement(ref sw, stdname, false);
                         sw.Close();
