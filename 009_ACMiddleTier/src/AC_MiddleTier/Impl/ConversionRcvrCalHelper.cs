@@ -464,13 +464,13 @@ namespace AC_MiddleTier.Impl
         {
             if (this.savedPowerSettings != null)
             {
-                // For power sweeps, both the start and the single power are set back from the
-                // saved SourcePower.
+                // For power sweeps, the start and the single power are set back from their
+                // saved values.
                 if (Parent.SweepType == MTEnum.SweepTypeEnum.Power)
                 {
                     PowerSweepPortPowerCollection pwrSweepsport = (PowerSweepPortPowerCollection)accessPt.LinearPowerSweep.PowerSweepPortPowerCollection;
                     pwrSweepsport[drivingPort].StartPower = this.savedPowerSettings.SourcePower;
-                    pwrSweepsport[drivingPort].SinglePowerValue = this.savedPowerSettings.SourcePower;
+                    pwrSweepsport[drivingPort].SinglePowerValue = this.savedPowerSettings.SinglePower;
                     //reset port attn
                     pwrSweepsport[drivingPort].Attenuation.RefAttenuator = this.savedPowerSettings.Attenuator;
                 }
