@@ -289,13 +289,13 @@ namespace AC_MiddleTier.Impl
         {
             // The number of points to drop, based on Port1's count.
             int size = tracePoints[MTEnum.PortNumberEnum.Port1].Count - (int)numPoints;
-            int index = (int)numPoints - 1;
+            int index = (int)numPoints;
 
             for (MTEnum.PortNumberEnum channel = MTEnum.PortNumberEnum.Port1;
                         channel <= MTEnum.PortNumberEnum.Port4; channel++)
             {
-                // RemoveRange starts at numPoints - 1, so one point fewer than numPoints stays.
-                // Example: 401 reduced to 201 leaves 200 points.
+                // RemoveRange starts at numPoints, so exactly numPoints points stay.
+                // Example: 401 reduced to 201 leaves 201 points.
                 tracePoints[channel].RemoveRange(index, size);
                 // Capacity is released only when the helper reports that trimming is worthwhile.
                 if (HelperFunctions.CallTrimExcess<TracePoint>(tracePoints[channel]))
