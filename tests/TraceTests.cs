@@ -376,6 +376,31 @@ namespace VnaTests
         }
 
         [Fact]
+        public void EquationEditorTakesNestedAndTwoOperandFunctions()
+        {
+            IEquationEditorParser parser = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace.EquationEditorParser;
+            string changedTo = null;
+            EventHandler<OneParamEventArg<string>> changed = (sender, e) => changedTo = e.Arg1;
+            parser.EquationChangedEvent += changed;
+            try
+            {
+                foreach (string equation in new[] { "pow(cpx(s11+s21,s12),2)", "atan2(s11,s21)" })
+                {
+                    // Saving the taken equation to its file fails here (no C:\RendalorVNA\Temp).
+                    try { parser.Equation = equation; } catch (Exception) { }
+                    Assert.Equal(equation, parser.Equation);
+                    Assert.Equal(equation, changedTo);
+                }
+                Assert.Equal("atan2", parser.OperationsList[0].Operation);
+                Assert.Equal(2, parser.OperationsList[0].Operands.Count);
+            }
+            finally
+            {
+                parser.EquationChangedEvent -= changed;
+            }
+        }
+
+        [Fact]
         public void ScaleFollowsTheFormatAndRefusesAResolutionOutOfRange()
         {
             ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;

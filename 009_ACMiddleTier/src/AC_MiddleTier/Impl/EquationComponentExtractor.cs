@@ -236,11 +236,17 @@ namespace AC_MiddleTier.Impl
                     string item = equationComponents[currentPos];
                     int numOperands = funcDir.GetNumOperandsRequired(item) - 1;
 
-                    // Here the threshold is "> 1", meaning three or more operands, which is
-                    // stricter than the check in CheckForSubEqnInsideFunction.
-                    if (funcDir.Functions.Contains(item) && numOperands > 1)
+                    // The threshold is "> 0", meaning two or more operands, the same as the check
+                    // in CheckForSubEqnInsideFunction.
+                    if (funcDir.Functions.Contains(item) && numOperands > 0)
                     {
+                        int nestedFuncPos = currentPos;
+                        int countBeforeNested = equationComponents.Count;
                         AddParenthesisInsideFunction(); 
+                        // Inserts made by the nested call move the span end. The operand is then
+                        // checked again from the nested function's name.
+                        funcStopPos += equationComponents.Count - countBeforeNested;
+                        currentPos = nestedFuncPos;
                     }
 
                     int operandStartPos = 0;
