@@ -174,12 +174,13 @@ namespace AC_MiddleTier.Impl
                                     // it sees the final flag when it rebuilds its operation list.
                                     traceOp.OperationListChanged(true);
                                 }
+                                // Stored as typed. The lowercase copy lives in equation, which the
+                                // extractor and validator use. It is set before the event and the
+                                // saved file, so both carry the new equation.
+                                originalEquation = value;
                                 if (EquationChangedEvent != null)
                                 {
-                                    // The event fires before originalEquation takes the new value,
-                                    // so handlers receive the equation that was in effect before
-                                    // this set.
-                                    EquationChangedEvent(this, new AC_MiddleTierPublic.OneParamEventArg<string>(originalEquation));
+                                    EquationChangedEvent(this, new AC_MiddleTierPublic.OneParamEventArg<string>(value));
                                 }
 
                                 // Create Subset databuffers
@@ -206,9 +207,6 @@ namespace AC_MiddleTier.Impl
                                 }
                                 // Persist equation data
                                 WriteXMLFileEquation(TempFileName);
-                                // Stored as typed. The lowercase copy lives in equation, which the
-                                // extractor and validator use.
-                                originalEquation = value;
                             }
                             else
                             {
