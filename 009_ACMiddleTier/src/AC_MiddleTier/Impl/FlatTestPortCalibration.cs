@@ -37,10 +37,7 @@ namespace AC_MiddleTier.Impl
         {
             get
             {
-                if (portPower == null)
-                {
-                    portPower = SysCtrl.ChannelCollection[(int)CurrentChannelPerform].CurrentApplication.LinearFrequencySweep.PortPowerCollection[CurrentPortPerform];
-                }
+                portPower = SysCtrl.ChannelCollection[(int)CurrentChannelPerform].CurrentApplication.LinearFrequencySweep.PortPowerCollection[CurrentPortPerform];
 
                 return portPower;
             }
