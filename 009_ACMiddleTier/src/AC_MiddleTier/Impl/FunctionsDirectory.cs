@@ -64,6 +64,7 @@ namespace AC_MiddleTier.Impl
 			{
 				case "cpx(":
 				case "pow(":
+				case "atan2(":
 					return 2;
 				case "kfactor(":
 				case "mu(":
