@@ -79,6 +79,12 @@ namespace AC_MiddleTier.Impl
         {
             try
             {
+                this.m_ValleNor = RootFactory.Instance.GetFactory("").GetValleNor();
+                this.grChannels = new List<IGainRangingChannel>();
+                for (MTEnum.GainRangingChannelEnum enum2 = MTEnum.GainRangingChannelEnum.PortOne1; enum2 <= MTEnum.GainRangingChannelEnum.Harmonic2; enum2++)
+                {
+                    this.grChannels.Add(new GainRangingChannel(this, enum2, this.m_ValleNor));
+                }
                 try
                 {
                     this.m_Parent = (IIApplicationBase)info.GetValue("ApplicationBase", typeof(IIApplicationBase));
@@ -116,10 +122,9 @@ namespace AC_MiddleTier.Impl
             try
             {
                 info.AddValue("ApplicationBase", this.m_Parent);
-                // The value saved comes from the calibrator rather than m_HighSensitivityMode; if
-                // it fails, the guard swallows the exception and the remaining keys are not
-                // written.
-                info.AddValue("HighSensitivityMode", m_Parent.AppAccessPoint.TrCalibrator.HighSensitivityMode);
+                // The value saved comes from the calibrator when it is available, otherwise from
+                // m_HighSensitivityMode.
+                info.AddValue("HighSensitivityMode", (m_Parent != null && m_Parent.AppAccessPoint != null) ? m_Parent.AppAccessPoint.TrCalibrator.HighSensitivityMode : m_HighSensitivityMode);
                 info.AddValue("AutoGainRanging", this.AutoGainRangingEnabled);
                 info.AddValue("GainRangingMode", this.gainRangingMode);
             }
