@@ -96,6 +96,7 @@ namespace AC_MiddleTier.Impl
             set
             {
                 ushort num = value;
+                bool validated = false;
                 // Writing the value already held does nothing: no event and no config resend.
                 if (this.ifAttenValue != value)
                 {
@@ -106,6 +107,7 @@ namespace AC_MiddleTier.Impl
                             // Validate may hand back an adjusted value in num, and that value is
                             // the one stored.
                             this.IFAttenValidator.Validate((ushort) value, out num);
+                            validated = true;
                         }
                         catch (Exception exception)
                         {
@@ -114,10 +116,13 @@ namespace AC_MiddleTier.Impl
                     }
                     finally
                     {
-                        // This runs even when Validate throws, so num still holds the raw input;
-                        // the parent is notified before the exception reaches the caller.
-                        this.ifAttenValue = num;
-                        this.Parent.FireAttenuatorChangeEvent(this.MeasChannel);
+                        // This runs even when Validate throws, so the value is stored and the
+                        // parent notified only when validation succeeded.
+                        if (validated)
+                        {
+                            this.ifAttenValue = num;
+                            this.Parent.FireAttenuatorChangeEvent(this.MeasChannel);
+                        }
                     }
                 }
             }
@@ -132,13 +137,17 @@ namespace AC_MiddleTier.Impl
             set
             {
                 ushort num = value;
-                // Unlike the attenuator, this has no equality check, so every write raises the
+                // A model without a gain validator (see the constructor) keeps the value: it is
+                // stored before Validate's null reference reaches the caller.
+                bool validated = this.IFGainRangingValidator == null;
+                // Unlike the attenuator, this has no equality check, so every valid write raises the
                 // event and queues a config send.
                 try
                 {
                     try
                     {
                         this.IFGainRangingValidator.Validate((ushort) value, out num);
+                        validated = true;
                     }
                     catch (Exception exception)
                     {
@@ -147,10 +156,13 @@ namespace AC_MiddleTier.Impl
                 }
                 finally
                 {
-                    // Runs on failure as well, storing num, which still holds the raw input if
-                    // Validate threw before setting it.
-                    this.ifGainRangingValue = num;
-                    this.Parent.FireGainRangingChangeEvent(this.MeasChannel);
+                    // Runs on failure as well, so num is stored and the parent notified only
+                    // when validation succeeded or there is no validator.
+                    if (validated)
+                    {
+                        this.ifGainRangingValue = num;
+                        this.Parent.FireGainRangingChangeEvent(this.MeasChannel);
+                    }
                 }
             }
         }
