@@ -422,11 +422,11 @@ namespace AC_MiddleTier.Impl
             isNormS21 = true;
             isSFGCA = false;
             isSFGCT = false;
-            // isSPGCA is cleared before the three flags gated on it, so those three assignments
-            // are ignored by their setters and their fields keep their prior values.
+            // isSPGCA is cleared before the three flags gated on it, so those three fields are
+            // written directly rather than through their gated setters.
             isSPGCA = false;
-            isSPGCT = false;
-            isSPAMPMT = false;
+            isspgct = false;
+            isspampmt = false;
             PrintData = true;
             PrintDate = true;
             PrintEESOF = false;
@@ -465,7 +465,7 @@ namespace AC_MiddleTier.Impl
             gcCorrectionisOK = false;
             closestIndex = 0;
             isFlatCalExist = false;
-            isMFGCT = false;
+            ismfgct = false;
             isAMKR = false;
             isFlatCalExist1 = false;
             isFlatCalExist2 = false;
