@@ -675,11 +675,12 @@ namespace AC_MiddleTier.Impl
                 }
                 else if (activeHardwareCal is IFCal)
                 {
-                    // IF cal and IF filter cal complete through IFCalStatusEvent. The handler is
-                    // attached on every start and is not detached in this class.
+                    // IF cal and IF filter cal complete through IFCalStatusEvent. Any earlier
+                    // attachment is removed before the handler is attached on each start.
                     if (ActiveHardwareCal.ActionClass is SystemAction)
                     {
                         SystemAction sa = ((SystemAction)ActiveHardwareCal.ActionClass);
+                        sa.IFCalStatusEvent -= new EventHandler<OneParamEventArg<MTEnum.CalStatus>>(sysAction_IFCalStatusEvent);
                         sa.IFCalStatusEvent += new EventHandler<OneParamEventArg<MTEnum.CalStatus>>(sysAction_IFCalStatusEvent);
                     }
                     flag = ActionBitField.Flag.SendStartFunction;
@@ -690,6 +691,7 @@ namespace AC_MiddleTier.Impl
                     if (ActiveHardwareCal.ActionClass is SystemAction)
                     {
                         SystemAction sa = ((SystemAction)ActiveHardwareCal.ActionClass);
+                        sa.IFCalStatusEvent -= new EventHandler<OneParamEventArg<MTEnum.CalStatus>>(sysAction_IFCalStatusEvent);
                         sa.IFCalStatusEvent += new EventHandler<OneParamEventArg<MTEnum.CalStatus>>(sysAction_IFCalStatusEvent);
                     }
                     flag = ActionBitField.Flag.DSPStartFunction;
@@ -2055,8 +2057,8 @@ namespace AC_MiddleTier.Impl
                     ((SourceCal)sourceCal).SaveCal(w);
                     w.WriteComment("*********END PRETUNE CAL********");
                 }
-                // Unlike QueryAllCalStatus, this assumes analogInCal is not null.
-                if (analogInCal.CalInfo.CalExist == true)
+                // As in QueryAllCalStatus, analogInCal may be absent and is skipped when null.
+                if (analogInCal != null && analogInCal.CalInfo.CalExist == true)
                 {
                     w.WriteComment("*********START ANALOGIN CAL********");
                     ((AnalogInCal)analogInCal).SaveCal(w);
@@ -2108,7 +2110,7 @@ namespace AC_MiddleTier.Impl
                     ((LoCal)modularBBLOCal).SaveCal(w);
                     w.WriteComment("*********END Modular-BB LO CAL********");
                 }
-                if (modularAlcCal.AnyAlcCalExists())
+                if (modularAlcCal != null && modularAlcCal.AnyAlcCalExists())
                 {
                     w.WriteComment("*********START Modular-BB ALC CAL********");
                     ((AlcCal)ModularBBAlcCal).SaveCal(w);
@@ -2189,7 +2191,8 @@ namespace AC_MiddleTier.Impl
             {
                 while (!done)
                 {
-                    r.Read();
+                    if (!r.Read())
+                        break;
                     switch (r.NodeType)
                     {
 
