@@ -180,9 +180,9 @@ namespace AC_MiddleTier.Impl
             }
             else
             {
-                // For other models the path already ends with the file name, so the trim below
-                // cuts off the file name before the relative path is appended.
-                filePath = System.Windows.Forms.Application.StartupPath + @"\Dependencies\Serialization\HamConfig.xml";
+                // For other models the path ends with a separator, so the trim below drops only
+                // that separator before the relative path is appended.
+                filePath = System.Windows.Forms.Application.StartupPath + @"\";
             }
             int trim = filePath.LastIndexOf(@"\");
             if (trim != -1)
@@ -2344,7 +2344,7 @@ namespace AC_MiddleTier.Impl
                     retStr = "(1:2)";
                     break;
                 case MTEnum.MixedModePortPairEnum.OnlyTwoPortsAvailable_ThreePort_FourPort:
-                    retStr = "(3:2)";
+                    retStr = "(3:4)";
                     break;
                 case MTEnum.MixedModePortPairEnum.TwoPort_FourPort:
                     retStr = "(2:4)";
