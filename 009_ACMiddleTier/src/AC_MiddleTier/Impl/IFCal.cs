@@ -712,9 +712,11 @@ namespace AC_MiddleTier.Impl
                 }
                 catch (Exception ex)
                 {
-                    // Errors are only logged; front panel stays disabled and state stays in
-                    // normalization.
+                    // Errors are logged, then saved settings, the online state and the front panel
+                    // are restored.
                     MtELWrapper.WriteErrorToEventLog("Exception caught in PerformIFNormalization.", ex);
+                    this.RecoverDisplaySetup();
+                    SysCtrl.DisableFrontPanel(false);
                 }
             }
         }
