@@ -627,12 +627,12 @@ namespace AC_MiddleTier.Impl
                     retVal.Imag = BitConverter.ToSingle(dataBuffer, index + 12);
                     break;
                 case ParamDefEnum.a3:
-                    retVal.Real = BitConverter.ToSingle(dataBuffer, index);
-                    retVal.Imag = BitConverter.ToSingle(dataBuffer, index + 4);
+                    retVal.Real = BitConverter.ToSingle(dataBuffer, index + 40);
+                    retVal.Imag = BitConverter.ToSingle(dataBuffer, index + 44);
                     break;
                 case ParamDefEnum.a4:
-                    retVal.Real = BitConverter.ToSingle(dataBuffer, index);
-                    retVal.Imag = BitConverter.ToSingle(dataBuffer, index + 4);
+                    retVal.Real = BitConverter.ToSingle(dataBuffer, index + 48);
+                    retVal.Imag = BitConverter.ToSingle(dataBuffer, index + 52);
                     break;
                 case ParamDefEnum.b1:
                     retVal.Real = BitConverter.ToSingle(dataBuffer, index + 16);
@@ -643,12 +643,12 @@ namespace AC_MiddleTier.Impl
                     retVal.Imag = BitConverter.ToSingle(dataBuffer, index + 28);
                     break;
                 case ParamDefEnum.b3:
-                    retVal.Real = BitConverter.ToSingle(dataBuffer, index + 16);
-                    retVal.Imag = BitConverter.ToSingle(dataBuffer, index + 20);
+                    retVal.Real = BitConverter.ToSingle(dataBuffer, index + 56);
+                    retVal.Imag = BitConverter.ToSingle(dataBuffer, index + 60);
                     break;
                 case ParamDefEnum.b4:
-                    retVal.Real = BitConverter.ToSingle(dataBuffer, index + 16);
-                    retVal.Imag = BitConverter.ToSingle(dataBuffer, index + 20);
+                    retVal.Real = BitConverter.ToSingle(dataBuffer, index + 64);
+                    retVal.Imag = BitConverter.ToSingle(dataBuffer, index + 68);
                     break;
             }
             return retVal;
@@ -673,12 +673,12 @@ namespace AC_MiddleTier.Impl
                     retVal.Imag = tp.a2.imag;
                     break;
                 case ParamDefEnum.a3:
-                    retVal.Real = tp.a1.real;
-                    retVal.Imag = tp.a1.imag;
+                    retVal.Real = tp.a3.real;
+                    retVal.Imag = tp.a3.imag;
                     break;
                 case ParamDefEnum.a4:
-                    retVal.Real = tp.a1.real;
-                    retVal.Imag = tp.a1.imag;
+                    retVal.Real = tp.a4.real;
+                    retVal.Imag = tp.a4.imag;
                     break;
                 case ParamDefEnum.b1:
                     retVal.Real = tp.b1.real;
@@ -689,12 +689,12 @@ namespace AC_MiddleTier.Impl
                     retVal.Imag = tp.b2.imag;
                     break;
                 case ParamDefEnum.b3:
-                    retVal.Real = tp.b1.real;
-                    retVal.Imag = tp.b1.imag;
+                    retVal.Real = tp.b3.real;
+                    retVal.Imag = tp.b3.imag;
                     break;
                 case ParamDefEnum.b4:
-                    retVal.Real = tp.b1.real;
-                    retVal.Imag = tp.b1.imag;
+                    retVal.Real = tp.b4.real;
+                    retVal.Imag = tp.b4.imag;
                     break;
             }
             
@@ -826,7 +826,9 @@ namespace AC_MiddleTier.Impl
                         // Position inside the current sub-buffer. currPoint then advances by one
                         // per stored slot and wraps at 1,000,000 slots.
                         currPoint = CurrentPointIndexToStoreData % 1000000;
-                        for (; i < numPts; i++)
+                        uint passStart = i;
+                        bool rawCopied = false;
+                        for (; i < passStart + numPts; i++)
                         {
                             int j = 0;
                             // insert a Marker value here
@@ -867,10 +869,11 @@ namespace AC_MiddleTier.Impl
                             {
                                 // break out processing...we're increasing load by creating
                                 // a 72 byte struct....
-                                if (i == 0)
+                                if (!rawCopied)
                                 {
                                     // copy the 120 byte header plus 72 bytes per point
-                                    Marshal.Copy((IntPtr)rawData, dataBuffer, 0, (int)(72 * numPts + 120));
+                                    Marshal.Copy((IntPtr)rawData, dataBuffer, 0, (int)(72 * (passStart + numPts) + 120));
+                                    rawCopied = true;
                                 }
 
                                 // Start of point i: the 120-byte header is skipped, then each
@@ -1030,9 +1033,14 @@ namespace AC_MiddleTier.Impl
                             }
                         }
 
+                        if ((newDataSize > 0) && (CollectionStatus == InternalBufferCollectionStatusType.stream) && (currPointCollIndex + numPts < PointsAllowed))
+                        {
+                            // the half is not full yet: keep filling it on the next pass
+                            currPointCollIndex += numPts;
+                        }
                         // Stream data left over after this half is full: publish this half, switch
                         // to the other half and signal before looping.
-                        if ((newDataSize > 0) && (CollectionStatus == InternalBufferCollectionStatusType.stream))
+                        else if ((newDataSize > 0) && (CollectionStatus == InternalBufferCollectionStatusType.stream))
                         {
                             firstPointOfStreamingBuffIsReady = doubleStreamingBuffIndexInUse;
                             doubleStreamingBuffIndexInUse = (doubleStreamingBuffIndexInUse ^ 1);
@@ -1166,7 +1174,8 @@ namespace AC_MiddleTier.Impl
 
                         currPoint = CurrentPointIndexToStoreData % 1000000;
 
-                        for (; i < numPts; i++)
+                        uint passStart = i;
+                        for (; i < passStart + numPts; i++)
                         {
                             int j = 0;
                             
@@ -1398,7 +1407,12 @@ namespace AC_MiddleTier.Impl
                             }
                         }
 
-                        if ((newDataSize > 0) && (CollectionStatus == InternalBufferCollectionStatusType.stream))
+                        if ((newDataSize > 0) && (CollectionStatus == InternalBufferCollectionStatusType.stream) && (currPointCollIndex + numPts < PointsAllowed))
+                        {
+                            // the half is not full yet: keep filling it on the next pass
+                            currPointCollIndex += numPts;
+                        }
+                        else if ((newDataSize > 0) && (CollectionStatus == InternalBufferCollectionStatusType.stream))
                         {
                             firstPointOfStreamingBuffIsReady = doubleStreamingBuffIndexInUse;
                             doubleStreamingBuffIndexInUse = (doubleStreamingBuffIndexInUse ^ 1);
@@ -1456,8 +1470,8 @@ namespace AC_MiddleTier.Impl
                 {
                     b1.Real = BitConverter.ToSingle(dataBuffer, index + 16);
                     b1.Imag = BitConverter.ToSingle(dataBuffer, index + 20);
-                    b2.Real = BitConverter.ToSingle(dataBuffer, index + 24);
-                    b2.Imag = BitConverter.ToSingle(dataBuffer, index + 28);
+                    b2.Real = BitConverter.ToSingle(dataBuffer, index + 56);
+                    b2.Imag = BitConverter.ToSingle(dataBuffer, index + 60);
                 }
             }
             else
