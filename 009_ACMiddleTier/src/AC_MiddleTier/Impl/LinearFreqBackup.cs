@@ -390,12 +390,14 @@ namespace AC_MiddleTier.Impl
                 if (this.segSetupFreqBased.Segments[0].IsDiscrete)
                 {
                     // clone the discrete freq list
-                    int iCount = ((Impl.Sweep.LinearSegSweep)this.ChannelComponents.LinearSegmentedSweep).FreqList.Count - 1;
+                    int iCount = ((Impl.Sweep.LinearSegSweep)this.ChannelComponents.LinearSegmentedSweep).FreqList.Count;
                     this.freqBasedSegSetupDiscreteFreqList =
                         new List<double>(iCount);
                     for (int i = 0; i < iCount; i++)
                         this.freqBasedSegSetupDiscreteFreqList.Add(
                             ((Impl.Sweep.LinearSegSweep)this.ChannelComponents.LinearSegmentedSweep).FreqList[i]);
+                    // terminate the list, as GenerateDiscreteFreqList expects
+                    this.freqBasedSegSetupDiscreteFreqList.Add(-1);
                 }
                 // clone the index based one.
                 segSetupIndexBased = new SegSweepSetup(channelComponents.LinearSegmentedSweep.IndexBased.StartIndex, 

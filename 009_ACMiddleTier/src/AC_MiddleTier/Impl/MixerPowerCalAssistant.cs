@@ -573,18 +573,19 @@ namespace AC_MiddleTier.Impl
         {
             //Note: The current display MaX copy may have a discrete segment and this needs to be stored on the Mixer segmented sweep
             segSetup = new SegSweepSetup(channelComponents.LinearSegmentedSweep.FreqBased.StartFreq, channelComponents.LinearSegmentedSweep.FreqBased.StopFreq, channelComponents.LinearSegmentedSweep.FreqBased.Segments, channelComponents);
-            // The first segment decides whether a discrete list is kept. The last FreqList entry
-            // is left out; for example, a FreqList of 5 entries stores 4 frequencies.
+            // The first segment decides whether a discrete list is kept. Every FreqList entry is
+            // stored, then the -1 that ends the list; for example, 5 entries store 5 frequencies.
             if (segSetup.Segments[0].IsDiscrete)
             {
                 //Save the Discrete Freqlist if there is a discrete segment
-                int discreteCount = ((LinearSegSweep)channelComponents.LinearSegmentedSweep).FreqList.Count - 1;
+                int discreteCount = ((LinearSegSweep)channelComponents.LinearSegmentedSweep).FreqList.Count;
                 freqBasedSegSetupDiscreteFreqList = new List<double>(discreteCount);
 
                 for (int idx = 0; idx < discreteCount; idx++)
                 {
                     freqBasedSegSetupDiscreteFreqList.Add(((LinearSegSweep)this.ChannelComponents.LinearSegmentedSweep).FreqList[idx]);
                 }
+                freqBasedSegSetupDiscreteFreqList.Add(-1);
             }
         }
 
