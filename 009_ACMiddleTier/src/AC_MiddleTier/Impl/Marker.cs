@@ -1326,7 +1326,7 @@ namespace AC_MiddleTier.Impl
             try
             {
                 double centerFreq = 0;
-                // The centre comes from the time range, from half the span of the power sweep, or
+                // The centre comes from the time range, from the midpoint of the power sweep, or
                 // from the frequency sweep. It is then snapped to a whole point. Unlike what the
                 // summary says, this never turns the marker on.
                 if (this.UseTimeList())
@@ -1337,7 +1337,7 @@ namespace AC_MiddleTier.Impl
                 {
                     if (this.Parent.MarkerType == MTEnum.MarkerTypeEnum.MagVsPower)
                     {
-                        centerFreq = System.Math.Abs(this.GetAppropriatePowerSweepPort.EffStopPower-
+                        centerFreq = (this.GetAppropriatePowerSweepPort.EffStopPower +
                                         this.GetAppropriatePowerSweepPort.EffStartPower) / 2;
                     }
                     else
