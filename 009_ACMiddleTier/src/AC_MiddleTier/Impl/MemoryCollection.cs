@@ -16,7 +16,7 @@ namespace AC_MiddleTier.Impl
     {
         private List<IMemory> memoryList;
         private IIApplicationAccessPoint channelComponents;
-        // The App config is set in RecallAllMemoryUnFormattedDataFile()
+        // The App config is set in RecallAllMemoryUnFormattedDataFile() and SaveAllMemoryUnFormattedData()
         protected IICommonAppConfig appConfig;
 
         public MemoryCollection(int maxSize)
@@ -198,8 +198,8 @@ namespace AC_MiddleTier.Impl
             IFBWEnum ifbwEnum = ChannelComponents.ApplicationConfiguration.IFBW;
 
             w.WriteComment(XMLBuildStringHelper.BuildChannel(chanNumenum));
-            // appConfig is only assigned in RecallAllMemoryUnFormattedDataFile, so the header
-            // depends on a recall having run on this instance.
+            // appConfig is assigned by SaveAllMemoryUnFormattedData (or by a recall) before this
+            // runs.
             w.WriteComment(HelperFunctions.BuildApplicationHeader(appConfig.AppName, channelComponents));
 
             if (CalStatus)
@@ -442,6 +442,7 @@ namespace AC_MiddleTier.Impl
                 // This is stored so the optional header and the trace lookups use the channel
                 // passed in by the caller.
                 this.ChannelComponents = channelComponents;
+                this.appConfig = channelComponents.ApplicationConfiguration;
                 TXTformat txtformat = TXTformat.CommaDelim;
 
                 if (tabflag)
