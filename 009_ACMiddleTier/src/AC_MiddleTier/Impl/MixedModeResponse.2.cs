@@ -118,9 +118,10 @@ namespace AC_MiddleTier.Impl
             try
             {
                 ((MixedModePortSetups)portSettings).SetToDefaults();
-                // Resets to the two-differential type even without an external test set; the
-                // ResponseType setter turns it into a valid type for the current configuration.
-                ResponseType = MTEnum.MixedModeEnum.TwoDifferentialM1;
+                // Resets to the default type for the current configuration, as the constructor
+                // does.
+                ResponseType = SystemControl.Instance.Configuration.IsExternalPortsTestSetOn ?
+                    MTEnum.MixedModeEnum.TwoDifferentialM1 : MTEnum.MixedModeEnum.PairOneSingleEndedM1;
                 ((MixedModePortSetup)activeSetup).CalculateBitMask();
             }
             catch (Exception e)

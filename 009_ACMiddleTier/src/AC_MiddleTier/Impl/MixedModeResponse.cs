@@ -81,16 +81,15 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// Resets to SD1D1; without the test set the setter maps that to CDCD and raises an
-        /// argument exception unless a recall is in progress, which the catch here sends to the
-        /// event log.
+        /// Resets to the constructor's starting type: SD1D1 with the test set, CDCD without it.
         /// </summary>
         internal void SetToDefaults()
         {
             try
             {
                 ((MixedModePortSetups)portSettings).SetToDefaults();
-                this.ResponseType = MTEnum.MixedModeEnum.RESP_CCSD1D1;
+                this.ResponseType = this.IsExternalPortsTestSetOn ?
+                    MTEnum.MixedModeEnum.RESP_CCSD1D1 : MTEnum.MixedModeEnum.RESP_CDCD;
             }
             catch (Exception e)
             {
