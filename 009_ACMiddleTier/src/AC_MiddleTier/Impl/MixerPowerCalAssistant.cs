@@ -809,7 +809,7 @@ namespace AC_MiddleTier.Impl
         /// The list is built with points + 1 slots, all starting at 0.0. If StartFreq is above
         /// StopFreq, the positions are computed low to high and then copied in reverse. For
         /// example, pts = 3 with start 3 GHz and stop 1 GHz gives the first three slots from high
-        /// to low, and the last slot keeps whatever the positional list left there. Errors are
+        /// to low, and the last slot holds the -1.0 end marker. Errors are
         /// logged, and freqList may be left partly filled.
         /// </summary>
         private void GenerateFreqList(ref List<double> freqList, Int32 pts, IMixerSignalSetup signal)
@@ -876,6 +876,7 @@ namespace AC_MiddleTier.Impl
                     {
                         ActionHelper.CalculatePositionalList(positions, points, current, index, stepSize, freqList);
                     }
+                    freqList[points] = -1.0;
                 }
             }
             catch (Exception ex)
