@@ -33,6 +33,7 @@ namespace AC_MiddleTier.Impl
 
         private bool commonOffset =true;
         private ModMMAlcCalSetupMode setupMode = ModMMAlcCalSetupMode.CW;
+        private int nextDefaultSlot = 0;
 
         public event EventHandler<OneParamEventArg<ModMMAlcCalSetupMode>> ModMMAlcCalSetupModeChangedEvent;
         #endregion Data Members
@@ -506,6 +507,7 @@ namespace AC_MiddleTier.Impl
                         // 22, 24, 26 and 28 are skipped.
                         nextSegmentToSkip = (totalSegments - (totalSegments - 25)*2);
                     }
+                    this.nextDefaultSlot = 0;
                     for (int i = 0; i < totalSegments; i++)
                     {
                         
@@ -548,7 +550,7 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// The slot written is the segment index itself, not a packed position.
+        /// Kept segments are written to consecutive slots, so skipped segments leave no gaps.
         /// </summary>
         private void SetValuesForDefaultParamsSegmented(IFrequencySweepSegment segment, int segNum, ref int nextSegmentToSkip, float power)
         {
@@ -557,13 +559,13 @@ namespace AC_MiddleTier.Impl
                 if (segment.CwMode)
                 {
                     // CW
-                    freqPwrList[segNum].SetValues(segment.CwFreq, power);
+                    freqPwrList[nextDefaultSlot++].SetValues(segment.CwFreq, power);
                 }
                 else
                 {
                     //Sweep
                     double midInterval = ((segment.StartFreq + segment.StopFreq) / 2.0);
-                    freqPwrList[segNum].SetValues(midInterval, power);
+                    freqPwrList[nextDefaultSlot++].SetValues(midInterval, power);
                 }
             }
             else //Skip
