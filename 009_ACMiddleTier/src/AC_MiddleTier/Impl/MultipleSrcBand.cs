@@ -45,8 +45,8 @@ namespace AC_MiddleTier.Impl
 			msController = parent;
 
 			SystemConfiguration sysConfig = (SystemConfiguration) SysConfig;
-			strtFreq = sysConfig.GetLowSrcFreqFudge();
-			stpFreq = sysConfig.GetHighSrcFreq();
+			strtFreq = clone.strtFreq;
+			stpFreq = clone.stpFreq;
 
 			BuildEquationCollection( true, clone );
 		}
@@ -66,7 +66,7 @@ namespace AC_MiddleTier.Impl
 			this.bandNum = bandNum;
 			
 			SystemConfiguration sysConfig = (SystemConfiguration) SysConfig;
-			this.strtFreq = sysConfig.GetLowSrcFreqFudge();
+			this.strtFreq = strtFreq;
 			this.stpFreq = sysConfig.GetHighSrcFreq();
 
 			BuildEquationCollection( false, null );
@@ -101,8 +101,8 @@ namespace AC_MiddleTier.Impl
 			this.bandNum = bandNum;
 			
 			SystemConfiguration sysConfig = (SystemConfiguration) SysConfig;
-			this.strtFreq = sysConfig.GetLowSrcFreqFudge();
-			this.stpFreq = sysConfig.GetHighSrcFreq();
+			this.strtFreq = strtFreq;
+			this.stpFreq = stopFreq;
 
 			BuildEquationCollection( false, null );
 		}
