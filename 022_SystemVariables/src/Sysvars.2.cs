@@ -199,7 +199,7 @@ public partial class SYSVars
 
         foreach (NetworkInterface Adapter in networkInterfaces)
         {
-            if (Adapter.OperationalStatus == OperationalStatus.Up)
+            if (Adapter.OperationalStatus == OperationalStatus.Up && Adapter.GetIPProperties().UnicastAddresses.Count > 0)
                 if (Adapter.GetIPProperties().UnicastAddresses[0].Address.ToString() != "127.0.0.1")
                     if (Adapter.GetIPProperties().UnicastAddresses[0].Address.ToString() != "::1")
                         return Adapter;

@@ -251,9 +251,9 @@ namespace AC_MiddleTier.Impl
                 foreach (NetworkInterface curr in networkInterfaces)
                 {
                     // Only the first unicast address of each interface is compared against the
-                    // loopback strings, so an interface with none throws and ends the whole search
-                    // with null.
+                    // loopback strings, and an interface with none is skipped.
                     if (curr.OperationalStatus == OperationalStatus.Up &&
+                        curr.GetIPProperties().UnicastAddresses.Count > 0 &&
                         curr.GetIPProperties().UnicastAddresses[0].Address.ToString() != IPv4LoopbackAddress &&
                         curr.GetIPProperties().UnicastAddresses[0].Address.ToString() != IPv6LoopbackAddress)
                     {
