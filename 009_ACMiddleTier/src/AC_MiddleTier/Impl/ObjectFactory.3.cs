@@ -80,8 +80,8 @@ namespace AC_MiddleTier.Impl
 
             SParameter sp12_v = null;
             SParameter sp22_v = null;
-            // S12 and S22 exist only on the 6800B. For the other models both stay null.
-            if (m_ValleNor == MTEnum.ValleNor.Vesuvius_6800B)
+            // S12 and S22 exist only on the 6800B and 3030_FSH3. For the other models both stay null.
+            if (m_ValleNor == MTEnum.ValleNor.Vesuvius_6800B || m_ValleNor == MTEnum.ValleNor.Vesuvius_3030_FSH3)
             {
                sp12_v = new SParameter(chanNum,
                  MTEnum.ParamDefEnum.A,
