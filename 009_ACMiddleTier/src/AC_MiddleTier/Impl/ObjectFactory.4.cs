@@ -383,6 +383,8 @@ namespace AC_MiddleTier.Impl
 
                     (portPowerList[i] as PowerSweepPortPower).StepSizeValidator.ChannelObjects = channelObjects;
 
+                    (portPowerList[i] as PowerSweepPortPower).SinglePowerValidator.ChannelObjects = channelObjects;
+
                     (portPowerList[i] as PowerSweepPortPower).PowerOffsetValidator.ChannelObjects = channelObjects;
                 }
 

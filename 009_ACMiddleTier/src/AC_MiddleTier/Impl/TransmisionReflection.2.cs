@@ -291,7 +291,7 @@ namespace AC_MiddleTier.Impl
                         StepSizeValidator = new StepSizePowerValidator(p2.StepSizeValidator.ValidationSpec, i), SinglePowerValidator = new SinglePowerValidator(p2.SinglePowerValidator.ValidationSpec, i),
                         PowerOffsetValidator = new PowerOffsetPowerValidator(p2.PowerOffsetValidator.ValidationSpec, i),
                         LinearPowerCal = new LinearPowerCal(hwCal, i, ChannelNumber, SysConfig.MinSrcPower) };
-                    foreach (PowerValidator v in new[] { port.StartPowerValidator, port.StopPowerValidator, port.StepSizeValidator, port.PowerOffsetValidator })
+                    foreach (PowerValidator v in new[] { port.StartPowerValidator, port.StopPowerValidator, port.StepSizeValidator, port.SinglePowerValidator, port.PowerOffsetValidator })
                         v.ChannelObjects = p2.StartPowerValidator.ChannelObjects;
                     sp.PortPowers.Add(port);
                     port.SetRange(p2.StartPower, p2.StopPower, p2.StepSize, p2.PowerOffset);
