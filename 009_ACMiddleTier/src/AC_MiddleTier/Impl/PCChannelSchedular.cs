@@ -3091,8 +3091,9 @@ namespace AC_MiddleTier.Impl
             catch (Exception ex)
             {
                 MtELWrapper.WriteInfoToEventLog("Exception in RFCalibrator.CheckNeededAction: ", ex);
-                // "throw ex" resets the stack trace to this method. It also leaves the re-entry
-                // guard set, so later calls return at once.
+                // "throw ex" resets the stack trace to this method. The re-entry guard is
+                // cleared first, so later calls still run.
+                insideCheckedNeededAction = false;
                 throw ex;
             }
         }
