@@ -194,7 +194,7 @@ namespace AC_MiddleTier.Impl
         /// <summary>
         /// Sends any pending hold or unhold command for all DSP channels at once. The guard flag
         /// blocks a nested call from sending the same command twice. After an exception the flag
-        /// stays true, and every later call returns at once.
+        /// is cleared before the exception is passed on.
         /// </summary>
         public void CheckNeededAction()
         {
@@ -232,6 +232,7 @@ namespace AC_MiddleTier.Impl
             }
             catch (Exception ex)
             {
+                insideCheckedNeededAction = false;
                 MtELWrapper.WriteInfoToEventLog("Exception in RFCalibrator.CheckNeededAction: ", ex);
                 throw ex;
             }
