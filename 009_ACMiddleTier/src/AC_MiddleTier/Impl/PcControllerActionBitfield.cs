@@ -128,10 +128,12 @@ namespace AC_MiddleTier.Impl
         /// <param name="flg">Action Flag</param>
         public void SetOn(ActionFlag flg)
         {
-            // The read of Mask and the write back are two separate locked steps, so another thread
-            // can change the flags in between and that change is lost. The same holds for SetOff
-            // and SetToggle.
-            Mask |= (ushort)flg;
+            // The read of Mask and the write back happen under one lock, so no change by another
+            // thread can come in between. The same holds for SetOff and SetToggle.
+            lock (lockObj)
+            {
+                Mask |= (ushort)flg;
+            }
         }
 
         /// <summary>
@@ -142,7 +144,10 @@ namespace AC_MiddleTier.Impl
         /// <param name="flg">Action Flag</param>
         public void SetOn(ushort flg)
         {
-            Mask |= flg;
+            lock (lockObj)
+            {
+                Mask |= flg;
+            }
         }
 
         /// <summary>
@@ -153,7 +158,10 @@ namespace AC_MiddleTier.Impl
         /// <param name="flg">Action Flag</param>
         public void SetOff(ActionFlag flg)
         {
-            Mask &= (ushort)~(ushort)flg;
+            lock (lockObj)
+            {
+                Mask &= (ushort)~(ushort)flg;
+            }
         }
 
         /// <summary>
@@ -164,7 +172,10 @@ namespace AC_MiddleTier.Impl
         /// <param name="flg">Action Flag</param>
         public void SetToggle(ActionFlag flg)
         {
-            Mask ^= (ushort)flg;
+            lock (lockObj)
+            {
+                Mask ^= (ushort)flg;
+            }
         }
 
         /// <summary>
