@@ -149,6 +149,11 @@ namespace AC_MiddleTier.Impl
             // Currently just writing to a file.
             string pathname = PathName;
 
+            if (!Directory.Exists(pathname))
+            {
+                Directory.CreateDirectory(pathname);
+            }
+
             try
             {
                 CalDataSerialization calDataSerialization = new CalDataSerialization();
@@ -470,10 +475,9 @@ namespace AC_MiddleTier.Impl
 
                                     for (int io=0; io<calDataSerialization.portPairList.Count; io++)
                                     {
-                                        // Every port pair gets the value from the second column
-                                        // only, so a multi-column file loads the first phase
-                                        // column into all pairs.
-                                        calDataSerialization.phaseDeltaList[io].Add(Convert.ToDouble(parts[1]));
+                                        // Each port pair gets the value from its own phase column,
+                                        // which follows the frequency column in list order.
+                                        calDataSerialization.phaseDeltaList[io].Add(Convert.ToDouble(parts[io + 1]));
                                     }
                                 }
                             }
@@ -535,9 +539,9 @@ namespace AC_MiddleTier.Impl
                     ix++;
                 }
             }
-            // The count includes skipped negative entries, so with a leading -1 it is one larger
-            // than the number of frequencies stored.
-            freqConfig.numCalPoints = freqList.Count;
+            // The count is the number of frequencies stored; skipped negative entries are not
+            // counted.
+            freqConfig.numCalPoints = ix;
             freqConfig.calValuesGood = 60108;
             return freqConfig;
         }
