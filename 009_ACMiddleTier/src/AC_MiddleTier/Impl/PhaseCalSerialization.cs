@@ -52,10 +52,8 @@ namespace AC_MiddleTier.Impl
             foreach (DspConst.PHASE_CAL_PORT_PAIR_INDEX portPairIndex in portPairList)
             {
                 coefficientListDictionary.Add(portPairIndex, new List<double>());
-                // The port-pair enum value is used as the list position, which is correct only
-                // when the dictionary enumerated its keys in enum order starting at zero;
-                // otherwise data lands on the wrong pair or goes out of range.
-                foreach (Double phaseAsDouble in phaseDeltaList[(int)portPairIndex])
+                // The pair's position in portPairList selects its values in the parallel phaseDeltaList.
+                foreach (Double phaseAsDouble in phaseDeltaList[portPairList.IndexOf(portPairIndex)])
                 {
                     phaseAX = (Double)phaseAsDouble;
                     coefficientListDictionary[portPairIndex].Add(phaseAX);
