@@ -283,9 +283,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
             if ( percentToDeflect > 1 ) percentToDeflect = 1;
             float voltageFromScale = ExtAnalogOut.MinV
                 + (percentToDeflect) * (ExtAnalogOut.MaxV - ExtAnalogOut.MinV);
-            // Maps -10 V..+10 V onto 0..65536; for example 0 V gives 32768 and 5 V gives 49152.
-            // Exactly +10 V gives 65536, one more than a 16-bit code can hold.
+            // Maps -10 V..+10 V onto 0..65535; for example 0 V gives 32768 and 5 V gives 49152.
+            // Exactly +10 V is held at 65535, the top 16-bit code.
             uint digitalValue = (uint)((voltageFromScale / 10 + 1) * 32768);
+            if ( digitalValue > 65535 ) digitalValue = 65535;
 
             return digitalValue;
         }
