@@ -449,6 +449,10 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 // collections stay null.
                 try
                 {
+                    if (calLists == null)
+                    {
+                        calLists = new Dictionary<CalPort, CalType>();
+                    }
                     if (loadTypes == null)
                     {
                         loadTypes = new LoadTypeSubSetCollection(CalNum.CalD, this);
@@ -2358,6 +2362,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                         {
                             useautosense = false;
                         }
+                        return;
                     }
                     if (SysCtrl.ValleNor == ValleNor.HMC)
                     {
