@@ -203,6 +203,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             {
                 this.IsPortUsedInCal = ((ICalPort)clone).IsPortUsedInCal;
                 this.numShorts = clone.NumberOfShorts;
+                this.useMatch = clone.UseMatch;
+                this.useOptimalLength = clone.UseOptimalLength;
                 if (clone.MatchInfo != null)
                     clone.MatchInfo.CreateMemberwiseClone(out match);
 
