@@ -143,6 +143,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         if (clone != null && calPortList != null)
         {
           // A null clone or a null list falls through to a full reset to defaults.
+          swapPortConfig = clone.SwapPortConfig;
           for (int i = 0; i < clone.Count; i++)
           {
             ((MSSSTCalPort)calPortList[i]).InitializeFromClone(clone[i]);
