@@ -300,7 +300,7 @@ namespace Rendalor.Calibration
                 {
                   // The file order is S11, S21, S12, S22, which the writer reproduces. Frequencies
                   // are stored in Hz, so 2.5 with GHZ becomes 2.5e9.
-                  this.FreqList.Add(multit * Convert.ToDouble(splits[0]));
+                  this.FreqList.Add(multit * Convert.ToDouble(splits[0], System.Globalization.CultureInfo.InvariantCulture));
                   this.S11.Add(ConvertSParam(convertmode, splits[1], splits[2]));
                   this.S21.Add(ConvertSParam(convertmode, splits[3], splits[4]));
                   this.S12.Add(ConvertSParam(convertmode, splits[5], splits[6]));
@@ -343,8 +343,8 @@ namespace Rendalor.Calibration
     {
       double retval    = dzero;
       double retval2   = dzero;
-      double val       = Convert.ToDouble(sx);
-      double val2      = Convert.ToDouble(sy);
+      double val       = Convert.ToDouble(sx, System.Globalization.CultureInfo.InvariantCulture);
+      double val2      = Convert.ToDouble(sy, System.Globalization.CultureInfo.InvariantCulture);
       ConvMode mcan    = convmode;
       switch (mcan)
       {

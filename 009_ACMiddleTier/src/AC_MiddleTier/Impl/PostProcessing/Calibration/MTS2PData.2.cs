@@ -319,7 +319,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 
                                 if (Math.Abs(freqmult - 1000000000) > double.Epsilon)
                                 {
-                                    FreqList.Add(freqmult * Convert.ToDouble(split[0]));
+                                    FreqList.Add(freqmult * Convert.ToDouble(split[0], System.Globalization.CultureInfo.InvariantCulture));
                                 }
                                 else
                                 {
@@ -336,7 +336,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                                     }
                                     else
                                     {
-                                        FreqList.Add(freqmult * Convert.ToDouble(split[0]));
+                                        FreqList.Add(freqmult * Convert.ToDouble(split[0], System.Globalization.CultureInfo.InvariantCulture));
                                     }
 
                                 }
@@ -380,8 +380,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             double X = dzero;
             double Y = dzero;
-            double parta = Convert.ToDouble(sx);
-            double partb = Convert.ToDouble(sy);
+            double parta = Convert.ToDouble(sx, System.Globalization.CultureInfo.InvariantCulture);
+            double partb = Convert.ToDouble(sy, System.Globalization.CultureInfo.InvariantCulture);
 
             switch (convmode)
             {

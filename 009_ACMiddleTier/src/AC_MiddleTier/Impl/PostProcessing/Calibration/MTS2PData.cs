@@ -307,7 +307,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                             {
                                 throw (new Exception(""));
                             }
-                            FreqList.Add(convertState * Convert.ToDouble(splits[0]));
+                            FreqList.Add(convertState * Convert.ToDouble(splits[0], System.Globalization.CultureInfo.InvariantCulture));
                             S11.Add(ConvertSParam(convMode, splits[1], splits[2]));
                             S21.Add(ConvertSParam(convMode, splits[3], splits[4]));
                             S12.Add(ConvertSParam(convMode, splits[5], splits[6]));
@@ -348,8 +348,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             double outr = dzero;
             double outi = dzero;
-            double locr = Convert.ToDouble( sx );
-            double loci = Convert.ToDouble( sy );
+            double locr = Convert.ToDouble( sx, System.Globalization.CultureInfo.InvariantCulture );
+            double loci = Convert.ToDouble( sy, System.Globalization.CultureInfo.InvariantCulture );
             switch( convmode )
             {
                 case ConvMode.LogMagPhase:
