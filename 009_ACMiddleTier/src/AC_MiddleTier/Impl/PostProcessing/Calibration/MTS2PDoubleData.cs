@@ -270,7 +270,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                                 // This loader always multiplies by the unit factor and has no
                                 // special handling for nine decimal digits in GHz, so its Hz
                                 // values can differ slightly from the single-precision loader.
-                                FreqList.Add(freqmult * Convert.ToDouble(split[0]));
+                                FreqList.Add(freqmult * Convert.ToDouble(split[0], System.Globalization.CultureInfo.InvariantCulture));
 
                                 // Columns are read in the file order S11, S21, S12, S22.
                                 S11.Add(ConvertSParam(cMode, split[1], split[2]));
@@ -306,8 +306,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             double X = dzero;
             double Y = dzero;
-            double parta = Convert.ToDouble(sx);
-            double partb = Convert.ToDouble(sy);
+            double parta = Convert.ToDouble(sx, System.Globalization.CultureInfo.InvariantCulture);
+            double partb = Convert.ToDouble(sy, System.Globalization.CultureInfo.InvariantCulture);
 
             switch (convmode)
             {
