@@ -138,12 +138,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 BaseCal.interpTSFreq();
                 try
                 {
-                    // A failure while setting standards is only logged; the method still returns
-                    // true, so a partly loaded set of standards can follow.
+                    // A failure while setting standards is logged and makes the method return
+                    // false.
                     SetCharacterizationData();
                 }
                 catch (System.Exception exc)
                 {
+                    bRetVal = false;
                     MtELWrapper.WriteErrorToEventLog("AutoCal: Error in loading up characterization data : " +
                                                          exc.Message);
                 }
