@@ -1324,9 +1324,9 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 				// Each term is split on the frequency list of the port it belongs to. After the
 				// up-converter swap, that can be the RF list or the IF list.
 				List<double> arrFreqList = GetFreqListForErrorTermsForMixerMatch(item.Key, RFRefList, IFRefList);
-				// This is the exclusive stop for the SSST part, so index Count - 1 of that list
-				// keeps the zero it was given at creation.
-				int numPoints = arrFreqList.Count - 1;
+				// This is the exclusive stop for the SSST part, so the SSST part runs through the
+				// last point of that list.
+				int numPoints = arrFreqList.Count;
 				// This uses the same step-back rule as HandleMerge: breakPoint ends as the last
 				// point at or below the break frequency, or -1 if every point lies above it.
 				int breakPoint = AC_MiddleTier.Impl.ActionClass.ActionHelper.FindClosestPositionalValue(calneededListsData.BreakPointFreq, arrFreqList, arrFreqList.Count);
@@ -1700,8 +1700,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 			// Assign those frequency list to the final Cal coefficient.
 			List<double> freqList = ((ChannelAccessPoint)ChannelComponents).ActualFreqListDisplay;
 			finalCalCoeff.CreateFreqList(numPts, freqList);
-			// The value is Count - 1, the exclusive stop for the SSST part of a Both entry.
-			int numPtsLessTwo = freqList.Count - 1;
+			// The value is Count, the exclusive stop for the SSST part of a Both entry.
+			int numPtsLessTwo = freqList.Count;
 
 			// Entries only write their own error terms, so ports from different entries can use
 			// different break points in the same final table.
@@ -1724,8 +1724,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 					}
 					for (int i = 0; i < termsNeeded.Count; i++) {
 						copyErrorTerm(0, breakPoint + 1, termsNeeded[i], soltCoeff, finalCalCoeff);
-						// The upper bound is exclusive and equals freqList.Count - 1, so index
-						// Count - 1 is not copied from either set here.
+						// The upper bound is exclusive and equals freqList.Count, so SSST fills
+						// through the last point.
 						copyErrorTerm(breakPoint + 1, numPtsLessTwo, termsNeeded[i], ssstCoeff, finalCalCoeff);
 					}
 				} else if (calData.BroadbandCalType == MTEnum.BroadbandCalType.SOLT) {
