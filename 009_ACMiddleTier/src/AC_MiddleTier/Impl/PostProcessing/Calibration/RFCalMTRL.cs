@@ -9,6 +9,7 @@ using System.Xml;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 
 namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 {
@@ -1340,9 +1341,9 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             out double newlength0, out double newlength1, out double newlength2, out double newlength3, 
             out double newC0, out double newC1, out double newC2, out double newC3, out double newL0, out double newL1, out double newL2, out double newL3)
         {
-            // The port tag is found by the enum's ToString name. The child elements must follow in
+            // The port tag is found by the name WritePortLoadModel gives it. The child elements must follow in
             // exactly this order, because each search continues from the last one.
-            reader.ReadToFollowing(portID.ToString());   // Read root tag for Port1 or Port2
+            reader.ReadToFollowing(portID == PortNumberEnum.PORT_1 ? "Port1" : "Port2");   // Read root tag for Port1 or Port2
 
             reader.ReadToFollowing("Resistance");
             newResistance = reader.ReadElementContentAsDouble();
@@ -1467,7 +1468,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         /// <summary>
         /// Writes the subset for calNum as an MTRL_CalKit file. The element order here is the order
         /// ReadMTRLFileIntoMT expects, so the two must change together. All numbers are written
-        /// with the current culture's ToString. The reader parses with XML rules, which accept a
+        /// with the invariant culture's ToString. The reader parses with XML rules, which accept a
         /// period as the decimal separator.
         /// </summary>
         private void WriteMTRLFileFromMT(LineType linetype, string filename, string kitname, CalNum calNum)
@@ -1502,11 +1503,11 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             // Writing a file also records its kit name as the subset's last loaded kit name.
             mtrlSubSet.LastLoadedCAlKitName = kitname;
             outdData.WriteElementString("Media", linetype.ToString());
-            outdData.WriteElementString("ReferenceImpedance", ReferenceImpedance.ToString());
+            outdData.WriteElementString("ReferenceImpedance", ReferenceImpedance.ToString(CultureInfo.InvariantCulture));
 
             if (linetype == LineType.Waveguide)
             {
-                outdData.WriteElementString("CutoffFrequency", WaveGuideParams.CutOffFreq.ToString());
+                outdData.WriteElementString("CutoffFrequency", WaveGuideParams.CutOffFreq.ToString(CultureInfo.InvariantCulture));
             }
             else
             {
@@ -1519,12 +1520,12 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             if (linetype == LineType.Microstrip)
             {
                 outdData.WriteElementString("MicrostripDielectric",
-                    this.ActionClass.ChannelComponents.ReferencePlane.MicroStripParams.EffectiveDielectric.ToString());
-                outdData.WriteElementString("DielectricConstant", MicrostripParams.SubstrateDielectric.ToString());
-                outdData.WriteElementString("LineWidth", MicrostripParams.StripWidth.ToString());
-                outdData.WriteElementString("MicrostripImpedance", MicrostripParams.Impedance.ToString());
-                outdData.WriteElementString("Thickness", MicrostripParams.SubstrateThickness.ToString());
-                outdData.WriteElementString("EffectiveDielectric", MicrostripParams.EffectiveDielectric.ToString());
+                    this.ActionClass.ChannelComponents.ReferencePlane.MicroStripParams.EffectiveDielectric.ToString(CultureInfo.InvariantCulture));
+                outdData.WriteElementString("DielectricConstant", MicrostripParams.SubstrateDielectric.ToString(CultureInfo.InvariantCulture));
+                outdData.WriteElementString("LineWidth", MicrostripParams.StripWidth.ToString(CultureInfo.InvariantCulture));
+                outdData.WriteElementString("MicrostripImpedance", MicrostripParams.Impedance.ToString(CultureInfo.InvariantCulture));
+                outdData.WriteElementString("Thickness", MicrostripParams.SubstrateThickness.ToString(CultureInfo.InvariantCulture));
+                outdData.WriteElementString("EffectiveDielectric", MicrostripParams.EffectiveDielectric.ToString(CultureInfo.InvariantCulture));
             }
             else
             {
@@ -1536,11 +1537,11 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 outdData.WriteElementString("Thickness", "1");
                 if ((linetype == LineType.Coaxial) || (linetype == LineType.GroundedCPW))
                 {
-                    tmpStr = this.ActionClass.ChannelComponents.ReferencePlane.DielectricVal.ToString();
+                    tmpStr = this.ActionClass.ChannelComponents.ReferencePlane.DielectricVal.ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    tmpStr = this.WaveGuideParams.Dieletric.ToString();
+                    tmpStr = this.WaveGuideParams.Dieletric.ToString(CultureInfo.InvariantCulture);
                 }
                 outdData.WriteElementString("EffectiveDielectric", tmpStr);
             }
@@ -1649,8 +1650,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             }
 
             tw.WriteElementString("ReflectType", tempStr);
-            tw.WriteElementString("Open-likeOffsetLength", (currMTRLCalSet.ReflectComponent.OpenLike.OffsetLength * 1000).ToString());
-            tw.WriteElementString("Short-likeOffsetLength", (currMTRLCalSet.ReflectComponent.ShortLike.OffsetLength * 1000).ToString());
+            tw.WriteElementString("Open-likeOffsetLength", (currMTRLCalSet.ReflectComponent.OpenLike.OffsetLength * 1000).ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("Short-likeOffsetLength", (currMTRLCalSet.ReflectComponent.ShortLike.OffsetLength * 1000).ToString(CultureInfo.InvariantCulture));
 
             tw.WriteEndElement();
         }
@@ -1667,9 +1668,9 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             // Converts back to the file units: metres to mm, dB/m to dB/mm, Hz to GHz. These are
             // the inverses of ReadLineInfo.
-            tw.WriteElementString("Length", (((ILineReflectCalLineModel)currMTRLDevice[deviceNum].LineModel).Length * 1000).ToString());
-            tw.WriteElementString("Loss", (currMTRLDevice[deviceNum].LineModel.LineLoss / 1000).ToString());
-            tw.WriteElementString("LossFrequency", (currMTRLDevice[deviceNum].LineModel.RefFrequency / 1e9).ToString());
+            tw.WriteElementString("Length", (((ILineReflectCalLineModel)currMTRLDevice[deviceNum].LineModel).Length * 1000).ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("Loss", (currMTRLDevice[deviceNum].LineModel.LineLoss / 1000).ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("LossFrequency", (currMTRLDevice[deviceNum].LineModel.RefFrequency / 1e9).ToString(CultureInfo.InvariantCulture));
         }
 
         private void WriteMatchInfo(IMTRLSubSet currMTRLCalSet, System.Xml.XmlTextWriter tw)
@@ -1684,7 +1685,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                 tw.WriteElementString("UseMatch", "false");
             }
 
-            tw.WriteElementString("MatchThreshold", currMTRLCalSet.MatchModel.ElectricalLineDelta.ToString());
+            tw.WriteElementString("MatchThreshold", currMTRLCalSet.MatchModel.ElectricalLineDelta.ToString(CultureInfo.InvariantCulture));
 
             WritePortLoadModel(PortNumberEnum.PORT_1, currMTRLCalSet, tw);
             WritePortLoadModel(PortNumberEnum.PORT_2, currMTRLCalSet, tw);
@@ -1696,8 +1697,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             string tempStr = "";
 
-            // The element names "Port1" and "Port2" must equal PortNumberEnum.ToString(), because
-            // ReadPortLoadModel searches for portID.ToString(). Ports other than 1 to 4 get an
+            // The element names "Port1" and "Port2" must match the names that ReadPortLoadModel
+            // searches for. Ports other than 1 to 4 get an
             // empty name, which the writer rejects.
             switch (portID)
             {
@@ -1719,20 +1720,20 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 
             ILoadModelCollection loadmodel = currMTRLCalSet.MatchModel.Matches;
 
-            tw.WriteElementString("Resistance", (loadmodel[portID].Resistance).ToString());
-            tw.WriteElementString("Impedance", (loadmodel[portID].LineImped).ToString());
-            tw.WriteElementString("length0", loadmodel[portID].Length.ToString());
-            tw.WriteElementString("length1", loadmodel[portID].Length1.ToString());
-            tw.WriteElementString("length2", loadmodel[portID].Length2.ToString());
-            tw.WriteElementString("length3", loadmodel[portID].Length3.ToString());
-            tw.WriteElementString("C0", loadmodel[portID].Capacitance.ToString());
-            tw.WriteElementString("C1", loadmodel[portID].Capacitance1.ToString());
-            tw.WriteElementString("C2", loadmodel[portID].Capacitance2.ToString());
-            tw.WriteElementString("C3", loadmodel[portID].Capacitance3.ToString());
-            tw.WriteElementString("L0", loadmodel[portID].Inductance0.ToString());
-            tw.WriteElementString("L1", loadmodel[portID].Inductance1.ToString());
-            tw.WriteElementString("L2", loadmodel[portID].Inductance2.ToString());
-            tw.WriteElementString("L3", loadmodel[portID].Inductance3.ToString());
+            tw.WriteElementString("Resistance", (loadmodel[portID].Resistance).ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("Impedance", (loadmodel[portID].LineImped).ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("length0", loadmodel[portID].Length.ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("length1", loadmodel[portID].Length1.ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("length2", loadmodel[portID].Length2.ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("length3", loadmodel[portID].Length3.ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("C0", loadmodel[portID].Capacitance.ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("C1", loadmodel[portID].Capacitance1.ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("C2", loadmodel[portID].Capacitance2.ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("C3", loadmodel[portID].Capacitance3.ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("L0", loadmodel[portID].Inductance0.ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("L1", loadmodel[portID].Inductance1.ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("L2", loadmodel[portID].Inductance2.ToString(CultureInfo.InvariantCulture));
+            tw.WriteElementString("L3", loadmodel[portID].Inductance3.ToString(CultureInfo.InvariantCulture));
 
             tw.WriteEndElement();
         }
