@@ -192,9 +192,9 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         public override AC_MiddleTierPublic.MTEnum.LineType LineType
         {
             get { return base.LineType; } //get the line type.
-            // The assigned value is not stored; the setter runs UpdateConnectors with the line
-            // type returned by the base.
-            set { this.UpdateConnectors(this.LineType); }//set the line type.
+            // The assigned value is stored in the base; the setter then runs UpdateConnectors
+            // with the new line type.
+            set { base.LineType = value; this.UpdateConnectors(this.LineType); }//set the line type.
         }//end of LineType
         #endregion //Public Properties
 
