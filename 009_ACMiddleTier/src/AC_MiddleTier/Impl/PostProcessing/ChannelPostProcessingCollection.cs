@@ -97,9 +97,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         public IIChannelProcessingObjects ActiveProcessingApp
         {
-            // Always returns the TransmissionReflection objects; the value passed to the setter is
-            // stored but never read here.
-            get { return this.ProcessingAppObjects[ApplicationEnum.TransmissionReflection]; }
+            // Returns the objects passed to the setter, or the TransmissionReflection objects if
+            // none have been set.
+            get { return this.activeProcessingApp ?? this.ProcessingAppObjects[ApplicationEnum.TransmissionReflection]; }
             set { this.activeProcessingApp = value; }
         }
 
