@@ -356,7 +356,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
         public void SetSystemControl()
         {
             m_sysCtrl = SysCtrl;
+            IMeasureEO savedMeasureEO = measureEO;
             measureEO = new MeasureEO(SysCtrl, chanNum);
+            if (savedMeasureEO != null)
+                measureEO.InitializeFromClone(savedMeasureEO);
         }
         
         public EOOEMeasurement(ISystemControl systemControl, ChannelEnum chanNum, OpticalCalType opticalType)

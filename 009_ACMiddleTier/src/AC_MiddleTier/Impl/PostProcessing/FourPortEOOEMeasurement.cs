@@ -216,13 +216,16 @@ namespace AC_MiddleTier.Impl.PostProcessing
             this.opticalType = opticalType;
         }
         /// <summary>
-        /// Rebinds to the base class's system control and replaces measureEO, dropping any state
+        /// Rebinds to the base class's system control and replaces measureEO, keeping the state
         /// the previous instance held.
         /// </summary>
         public void SetSystemControl()
         {
             m_sysCtrl = this.SysCtrl;
+            IMeasureEO savedMeasureEO = measureEO;
             measureEO = new MeasureEO(m_sysCtrl, this.chanNum);
+            if (savedMeasureEO != null)
+                measureEO.InitializeFromClone(savedMeasureEO);
         }
 
         private OpticalCalType OpticalType
