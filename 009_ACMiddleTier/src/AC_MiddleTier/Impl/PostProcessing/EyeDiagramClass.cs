@@ -147,8 +147,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
     }
 
     /// <summary>
-    /// Repeats a fixed 20-bit sequence; after the last bit one extra 0 is returned while the index
-    /// wraps back to the start.
+    /// Repeats a fixed 20-bit sequence; after the last bit the index wraps back to the start.
     /// </summary>
     internal class K285PatternClass : Pattern
     {
@@ -168,12 +167,12 @@ namespace AC_MiddleTier.Impl.PostProcessing
         public override float GetNextBit()
         {
             float nextBit = 0f;
-            // The wrap step returns 0 without reading the pattern, so each period is the pattern
-            // length plus one bit.
+            // The index wraps to the start right after the last bit, so each period is exactly the
+            // pattern length.
             if (patternCurrentIndex < patternArray.Length)
             {
                 nextBit = Convert.ToSingle(char.GetNumericValue(patternArray[patternCurrentIndex]));
-                ++patternCurrentIndex;
+                patternCurrentIndex = (patternCurrentIndex + 1) % patternArray.Length;
             }
             else
             {
@@ -213,7 +212,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             if (patternCurrentIndex < patternArray.Length)
             {
                 nextBit = Convert.ToSingle(char.GetNumericValue(patternArray[patternCurrentIndex]));
-                ++patternCurrentIndex;
+                patternCurrentIndex = (patternCurrentIndex + 1) % patternArray.Length;
             }
             else
             {
@@ -242,7 +241,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             if (patternCurrentIndex < patternArray.Length)
             {
                 nextBitPair = eyeParams.UserFixedPattern.Substring(patternCurrentIndex, 2);
-                patternCurrentIndex += 2;
+                patternCurrentIndex = patternCurrentIndex + 2 < patternArray.Length ? patternCurrentIndex + 2 : 0;
             }
             else
             {
@@ -601,17 +600,17 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     else if (newDelAmt < 0d)
                     {
                         //skip n samples and continue placing remaining pulse pattern in new vector including jitter
-                        for (int m = Convert.ToInt32(newDelAmt) + 1; m < 0; m++)
+                        for (int m = Convert.ToInt32(newDelAmt) + 1; m <= 0; m++)
                         {
-                            // For a negative shift the samples just before the edge take the next
-                            // value, so the edge arrives early.
+                            // For a negative shift the samples up to and including the edge take
+                            // the next value, so the edge arrives early.
                             newOutArray_F[m + n] = outputArrayRepeated_F[n + 1];
                         }
                     }
                     else
                     {
                         //delete n samples from repeated ouput vector array and continue filling new array
-                        for (int m = 0; m < Convert.ToInt32(newDelAmt); m++)
+                        for (int m = 0; m <= Convert.ToInt32(newDelAmt); m++)
                         {
                             newOutArray_F[m + n] = outputArrayRepeated_F[n];
                         }
@@ -677,14 +676,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
             if (eyeParams.SignalingFormat == MTEnum.SignalingFormat.NRZ)
             {
                 int i = 0;
-                // The last symbol can spill past vectorSize unless the length is a multiple of
-                // numberOfSamplesInSignal; in that case the index is out of range and GenerateData
-                // returns Fail.
+                // The last symbol is cut short at vectorSize when the length is not a multiple of
+                // numberOfSamplesInSignal.
                 while (i < vectorSize)
                 {
                     //get next bit in data sequence, apply voltage levels, and fill output array with voltage levels
                     getNormalizedBitValue = ScaleLevel(patternObj.GetNextBit(), (eyeParams.LowLevel / 1000.0f), (eyeParams.HighLevel / 1000.0f));
-                    for (int j = 0; j < numberOfSamplesInSignal; j++)
+                    for (int j = 0; j < numberOfSamplesInSignal && j + i < vectorSize; j++)
                     {
                         outputArrayRepeated_F[j + i] = getNormalizedBitValue;
                     }
@@ -698,7 +696,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 {
                     //get next bit pair in data sequence, apply voltage levels, and fill output array with voltage levels
                     getNormalizedBitValue = GetBitPairVoltageLevel(patternObj.GetNextBitPair(), eyeParams);
-                    for (int j = 0; j < numberOfSamplesInSignal; j++)
+                    for (int j = 0; j < numberOfSamplesInSignal && j + i < vectorSize; j++)
                     {
                         outputArrayRepeated_F[j + i] = getNormalizedBitValue;
                     }
