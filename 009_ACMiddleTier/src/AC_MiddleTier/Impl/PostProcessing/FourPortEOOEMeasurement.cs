@@ -211,6 +211,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
         public FourPortEOOEMeasurement(ISystemControl systemControl, ChannelEnum chanNum, OpticalCalType opticalType)
         {
             this.chanNum = chanNum;
+            s4pPortAssignment = new Dictionary<PortNumberEnum, PortNumberEnum>();
+            for (PortNumberEnum portNum = PortNumberEnum.Port1; portNum <= PortNumberEnum.Port4; portNum++)
+            {
+                s4pPortAssignment.Add(portNum, portNum);
+            }
             m_sysCtrl = systemControl;
             measureEO = new MeasureEO(m_sysCtrl, this.chanNum);
             this.opticalType = opticalType;
