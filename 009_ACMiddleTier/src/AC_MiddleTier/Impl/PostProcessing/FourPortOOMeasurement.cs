@@ -446,8 +446,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         protected Rendalor.Calibration.MTS2PData GetS2PData(string s2pFilePath, bool isSwap)
         {
-            // Load errors are swallowed, so callers can receive null and pass it on to
-            // UpdateErrorTerm.
+            // Load errors are passed on to the caller.
             Rendalor.Calibration.MTS2PData s2PData = null;
             try
             {
@@ -464,7 +463,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception)
             {
-                // Do nothing presently.
+                throw;
             }
             return s2PData;
         }
@@ -483,7 +482,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception)
             {
-                // Do nothing presently.
+                throw;
             }
 
             return s3PData;
@@ -503,7 +502,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception)
             {
-                // Do nothing presently.
+                throw;
             }
 
             return s4PData;

@@ -125,8 +125,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         errorCode = EOMeasurementErrorEnum.MessageCalConflict;       // Optical already done
                     }
 
-                        // GetS2PData returns null when the file cannot be read, and that null is
-                        // passed on to UpdateErrorTerm.
+                        // GetS2PData passes a read error on, so no null reaches UpdateErrorTerm.
                         MTS2PData s2pData1 = GetS2PData(EOS2PFilePath, IsEOSwapPort);
 
                         MTS2PData s2pData2 = GetS2PData(OES2PFilePath, IsOESwapPort);
@@ -190,7 +189,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         /// <returns>MTS2P Data class</returns>
         protected MTS2PData GetS2PData(string s2pFilePath, bool isSwap)
         {
-            // Stays null when reading the file fails, because the exception below is swallowed.
+            // Load errors are passed on to the caller.
             MTS2PData s2pData = null;
             try
             {
@@ -209,7 +208,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception)
             {
-                // The error is caught by the parent
+                throw;
             }
             return s2pData;
         }
