@@ -153,9 +153,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             set
             {
-                // This value is written back in the finally block below, whether the range check
-                // passes or throws.
+                // This value is written back in the finally block below, only when the range check
+                // passes.
                 double tempRefImp = referenceImpedance;   // save old value then 
+                bool refAccepted = false;
                 try
                 {
                     // The accepted range is 0.1 to 1e6 inclusive. For example, 0.1 and 1e6 both
@@ -175,6 +176,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                                        "Out of range.");
                     }
                     tempRefImp = value;
+                    refAccepted = true;
                 }
                 catch (VNAArgumentException)
                 {
@@ -182,10 +184,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 finally
                 {
-                    referenceImpedance = tempRefImp;
-                    parent.InformParentToInitTDFunction();
-                    if (ReferenceImpedanceChangedEvent != null)
-                        ReferenceImpedanceChangedEvent(this, new ThreeParamEventArgs<double>(referenceImpedance));
+                    if (refAccepted)
+                    {
+                        referenceImpedance = tempRefImp;
+                        parent.InformParentToInitTDFunction();
+                        if (ReferenceImpedanceChangedEvent != null)
+                            ReferenceImpedanceChangedEvent(this, new ThreeParamEventArgs<double>(referenceImpedance));
+                    }
                 }
             }
         }
@@ -197,9 +202,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             set
             {
-                // This value is written back in the finally block below, whether the range check
-                // passes or throws.
+                // This value is written back in the finally block below, only when the range check
+                // passes.
                 double tempLocalImp = localImpedance;   // save old value then 
+                bool localAccepted = false;
                 try
                 {
                     // The accepted range is 0.1 to 1e6 inclusive, the same as for
@@ -219,6 +225,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                                        "Out of range.");
                     }
                     tempLocalImp = value;
+                    localAccepted = true;
                 }
                 catch (VNAArgumentException)
                 {
@@ -226,10 +233,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 finally
                 {
-                    localImpedance = tempLocalImp;
-                    parent.InformParentToInitTDFunction();
-                    if (LocalImpedanceChangedEvent != null)
-                        LocalImpedanceChangedEvent(this, new ThreeParamEventArgs<double>(localImpedance));
+                    if (localAccepted)
+                    {
+                        localImpedance = tempLocalImp;
+                        parent.InformParentToInitTDFunction();
+                        if (LocalImpedanceChangedEvent != null)
+                            LocalImpedanceChangedEvent(this, new ThreeParamEventArgs<double>(localImpedance));
+                    }
                 }
             }
         }
