@@ -213,6 +213,34 @@ namespace VnaTests
             }
         }
 
+        [Theory]
+        [InlineData(MTEnum.GraphTypeEnum.LogMagAndPhase, -20f)]
+        [InlineData(MTEnum.GraphTypeEnum.LinearPolar, 0.1f)]
+        public void DiscreteMarkerReadsTheFormatsMagnitude(MTEnum.GraphTypeEnum format, float magnitude)
+        {
+            // Marker Setup's mode Discrete: the marker reads its point, in dB for Log Mag and Phase
+            // (S11: -20 dB) and linear for Linear Polar (0.1).
+            trace.GraphType = format;
+            trace.MarkerCollection.IsDiscreteMode = true;
+            try
+            {
+                sysCtrl.HoldSetup[channel.ChannelNumber].ContinueChannel();
+                channel.CurrentApplication.Commit();
+                for (int i = 0; i < 100 && !(trace.FinalData.Count == 101 && trace.FinalData.RealValues.TrueForAll(v => Math.Abs(v - magnitude) < 0.01f)); i++)
+                    System.Threading.Thread.Sleep(100);
+                sysCtrl.HoldSetup[channel.ChannelNumber].HoldChannel();
+                var m1 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE");
+                Click("MarkerMenu", m1);
+                Type(m1, 2e9);
+                Assert.InRange(trace.MarkerCollection[MTEnum.MarkerEnum.Mkr1].UpperMarkerValue, magnitude - 0.001f, magnitude + 0.001f);
+            }
+            finally
+            {
+                trace.MarkerCollection.IsDiscreteMode = false;
+                trace.GraphType = MTEnum.GraphTypeEnum.LogMag;
+            }
+        }
+
         [Fact]
         public void LimitTableCellEditReachesTheSegment()
         {

@@ -96,8 +96,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                             // Combined formats compute each value through helpers, not by direct
                             // buffer reads.
-                            case MTEnum.GraphTypeEnum.LogMag_and_Phase:
-                            case MTEnum.GraphTypeEnum.Normalized_LogMag_and_Phase:
                             case MTEnum.GraphTypeEnum.LinearPolar:
                             case MTEnum.GraphTypeEnum.LinMagAndPhase:
                             case MTEnum.GraphTypeEnum.SmithImpedanceLinPhase:
@@ -106,6 +104,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                 lowerValue = GetPhaseValue(index, finalData, isMemoryData);
                                 break;
 
+                            case MTEnum.GraphTypeEnum.LogMag_and_Phase:
+                            case MTEnum.GraphTypeEnum.Normalized_LogMag_and_Phase:
                             case MTEnum.GraphTypeEnum.SWR_and_Phase:
                             case MTEnum.GraphTypeEnum.Normalized_SWR_and_Phase:
                             case MTEnum.GraphTypeEnum.LogPolar:
