@@ -307,14 +307,16 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
 
         /// <summary>
-        /// The deserialization constructor does not create dutGain, so ResetDUTGain or DUTGain
-        /// users would see null after deserialization unless the base or a later step sets it.
+        /// The deserialization constructor creates dutGain and resets it to unity, as the other
+        /// constructor does.
         /// Unknown entry names are ignored, so older streams that lack a key keep the field
         /// defaults.
         /// </summary>
         protected IMDNormalizationCALModule(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            this.dutGain = new IMDViewData();
+            ResetDUTGain();
             try
             {
                 System.Runtime.Serialization.SerializationInfoEnumerator enu = info.GetEnumerator();
@@ -734,10 +736,14 @@ namespace AC_MiddleTier.Impl.PostProcessing
             MTEnum.PortNumberEnum rcvrPort)
         {
             bool success = true;
+            bool calRunning = this.inNormalizationCALState;
             try
             {
                 MtELWrapper.WriteErrorToEventLog("-------starting PerformCal in IMD Norm cal.");
-                this.calCompleteEvent.Reset();
+                if (!calRunning)
+                {
+                    this.calCompleteEvent.Reset();
+                }
 
                 if (SystemControl.Instance.SystemState != MTEnum.SystemStateEnum.Run)
                 {
@@ -821,14 +827,20 @@ namespace AC_MiddleTier.Impl.PostProcessing
             catch (VNAArgumentException exc)
             {
                 success = false;
-                this.SetCalCompleteEvent();
+                if (!calRunning)
+                {
+                    this.SetCalCompleteEvent();
+                }
                 MtELWrapper.WriteErrorToEventLog("VNA exception thrown in performing IMD Norm cal.", exc);
                 throw exc;
             }
             catch (Exception exc)
             {
                 success = false;
-                this.SetCalCompleteEvent();
+                if (!calRunning)
+                {
+                    this.SetCalCompleteEvent();
+                }
                 MtELWrapper.WriteErrorToEventLog("Exception caught in performing IMD Norm cal.", exc);
             }
             finally
@@ -1063,6 +1075,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         {
                             ((RcvrCal)this.ActiveRcvrCal).CopyRcvrCal(this.tempRcvrCalSaved);
                         }
+                        this.CalExist = this.AnyCalExist();
                         if (isPowSwp)
                         {
                             this.InterpolateRcvrCalDueToFreqChange();
