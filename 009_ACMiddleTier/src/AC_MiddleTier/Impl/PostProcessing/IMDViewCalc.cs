@@ -128,10 +128,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                 if (CurrentResponse.IsDisplay)
                                 {
                                     SortedSet<ReceiverSweepLocation> Response_ReceiverSweepLocations = IMDHelperFunctions.GetReceiverSweepLocations(CurrentResponse);
-                                    // The vector covers only this segment, but it is indexed below
-                                    // by absolute point number. The indexes line up only when
-                                    // StartIndex is 0.
-                                    FloatVector TraceArray = new FloatVector(postProcessingParam.StopIndex - postProcessingParam.StartIndex + 1);
+                                    // The vectors cover the whole sweep, as the power buffers that the
+                                    // helpers return or fill by absolute point number do, so they are
+                                    // indexed below by absolute point number.
+                                    int numPoints = SystemControl.Instance.IMDViewController.DUTIMPowerValues.NumPoints;
+                                    FloatVector TraceArray = new FloatVector(numPoints);
 
                                     // A count of 0, or more than 4, writes nothing, though the
                                     // trigger check below still runs.
@@ -193,11 +194,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                                 {
                                                     case MTEnum.IMDResponseIMTypeEnum.IM:
                                                         {
-                                                            FloatVector ResponseTraceArray = new FloatVector(postProcessingParam.StopIndex - postProcessingParam.StartIndex + 1);
-                                                            FloatVector StimulusTraceArray = new FloatVector(postProcessingParam.StopIndex - postProcessingParam.StartIndex + 1);
+                                                            FloatVector ResponseTraceArray = new FloatVector(numPoints);
+                                                            FloatVector StimulusTraceArray = new FloatVector(numPoints);
                                                             IMDHelperFunctions.GetResponsesPower(ref ResponseTraceArray, CurrentResponse, postProcessingParam.StopIndex - postProcessingParam.StartIndex + 1, Response_ReceiverSweepLocations, postProcessingParam, SystemControl.Instance.IMDViewController.DUTIMPowerValues);
                                                             IMDHelperFunctions.GetStimulusPower(ref StimulusTraceArray, CurrentResponse, postProcessingParam.StopIndex - postProcessingParam.StartIndex + 1, Response_ReceiverSweepLocations, postProcessingParam, SystemControl.Instance.IMDViewController.DUTIMPowerValues);
-                                                            IMDHelperFunctions.GetTracePowerFromResponse_Stimulus(ref TraceArray, ResponseTraceArray, StimulusTraceArray, CurrentResponse, postProcessingParam.StopIndex - postProcessingParam.StartIndex + 1);
+                                                            IMDHelperFunctions.GetTracePowerFromResponse_Stimulus(ref TraceArray, ResponseTraceArray, StimulusTraceArray, CurrentResponse, numPoints);
                                                             for (int point = postProcessingParam.StartIndex; point <= postProcessingParam.StopIndex; point++)
                                                             {
                                                                 RawData[point] = ((float)TraceArray[point]);
@@ -363,13 +364,14 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 RemainingLocations.Add(loc);
             }
 
-            FloatVector ResponseTraceArray = new FloatVector(param.StopIndex - param.StartIndex + 1);
-            FloatVector StimulusTraceArray = new FloatVector(param.StopIndex - param.StartIndex + 1);
+            int numPoints = SystemControl.Instance.IMDViewController.DUTIMPowerValues.NumPoints;
+            FloatVector ResponseTraceArray = new FloatVector(numPoints);
+            FloatVector StimulusTraceArray = new FloatVector(numPoints);
             SortedSet<ReceiverSweepLocation> Response_ReferenceLocations = IMDHelperFunctions.GetReferenceTonesReceiverLocations(CurrentResponse, Response_ReceiverSweepLocations);
             RemainingLocations.ExceptWith(Response_ReferenceLocations);
             IMDHelperFunctions.GetResponsesPower(ref ResponseTraceArray, CurrentResponse, param.StopIndex - param.StartIndex + 1, RemainingLocations, param, SystemControl.Instance.IMDViewController.DUTIMPowerValues);
             IMDHelperFunctions.GetStimulusPower(ref StimulusTraceArray, CurrentResponse, param.StopIndex - param.StartIndex + 1, Response_ReferenceLocations, param, SystemControl.Instance.IMDViewController.DUTIMPowerValues);
-            IMDHelperFunctions.GetTracePowerFromResponse_Stimulus(ref TempArr, ResponseTraceArray, StimulusTraceArray, CurrentResponse, param.StopIndex - param.StartIndex + 1);
+            IMDHelperFunctions.GetTracePowerFromResponse_Stimulus(ref TempArr, ResponseTraceArray, StimulusTraceArray, CurrentResponse, numPoints);
         }
     }
 }
