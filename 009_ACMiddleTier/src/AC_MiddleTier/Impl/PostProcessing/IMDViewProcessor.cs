@@ -257,15 +257,16 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     else
                     {
                         // With wideband analysis on, every tone index goes into the set and the
-                        // count advances on each call, with no power values written in this
-                        // method.
+                        // count advances on the chunk that ends at the last display point, with no
+                        // power values written in this method.
                         foreach (MTEnum.IMDTonesFreqIdx tmepToneIdx in ((ApplyIMDView)ChannelComponents.IMDViewSetup).ToneFreqIdx)
                         { 
                             currentToneIndex.Add(tmepToneIdx);
                         }
                         UpdateToneFreqIdx(currentToneIndex);
 
-                        if (((ApplyIMDView)ChannelComponents.IMDViewSetup).ProcessIMDData)
+                        if (((ApplyIMDView)ChannelComponents.IMDViewSetup).ProcessIMDData &&
+                            processingParams.StopIndex == processingParams.DisplayNumPoints - 1)
                         {
                             IMDSwpCnt++;
                             if (IMDViewProcessorStatusEvent != null && !SweepNeededMeasured)
@@ -385,10 +386,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
             if (tempLst == null || tempLst.Count == 0)
             {
                 // When n is 0 the old value is multiplied by 0, so the stored value becomes the
-                // current reading whatever the port, and that reading is always taken from b2.
+                // current reading of the selected port's receiver.
                 if (ChannelComponents.IMDViewSetup.ResponseSetups[MTEnum.TraceEnum.IMD_Trace].PortSelection==
-                            MTEnum.PortNumberEnum.Port2 ||
-                    avr.AveragingSweepCount == 0)
+                            MTEnum.PortNumberEnum.Port2)
                 {
 
                     for (int ptIdx = processingParams.StartIndex;
