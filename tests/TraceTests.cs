@@ -265,6 +265,20 @@ namespace VnaTests
         }
 
         [Fact]
+        public void FewerPointsKeepAMemoryBuffersFirstValues()
+        {
+            // A trace's memory buffer cut from 5 points to 3 keeps the values of points 0, 1 and 2.
+            var memory = (IFinalData)Activator.CreateInstance(typeof(RootFactory).Assembly.GetType("AC_MiddleTier.Impl.PostProcessing.MemoryData"), MTEnum.TraceBuffEnum.upperBuffer);
+            memory.NumPoints = 5;
+            for (int i = 0; i < 5; i++)
+                memory.RealValues[i] = memory.ImagValue[i] = memory.ConjugateSquare[i] = i;
+            memory.NumPoints = 3;
+            Assert.Equal(new float[] { 0, 1, 2 }, memory.RealValues);
+            Assert.Equal(new float[] { 0, 1, 2 }, memory.ImagValue);
+            Assert.Equal(new float[] { 0, 1, 2 }, memory.ConjugateSquare);
+        }
+
+        [Fact]
         public void DisplayMenuNamesTheMemoryViewsTheViewTraceMenuSets()
         {
             DisplayController display;

@@ -89,8 +89,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
         private void ReducePoints(List<float> list, int points,float val)
         {
             list.Clear();
-            list = null;
-            list = new List<float>();
             for (int i = 0; i < points; i++)
             {
                 list.Add(val);
@@ -129,7 +127,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 else
                 {
                     int count = realValues.Count - points;
-                    int start = points - 1;
+                    int start = points;
                     realValues.RemoveRange(start, count);
                     if (HelperFunctions.CallTrimExcess(realValues))
                     {
@@ -145,7 +143,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 else
                 {
                     int count = imagValues.Count - points;
-                    int start = points - 1;
+                    int start = points;
                     imagValues.RemoveRange(start, count);
                     if (HelperFunctions.CallTrimExcess(imagValues))
                     {
@@ -162,7 +160,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 else
                 {
                     int count = conjugateSquare.Count - points;
-                    int start = points - 1;
+                    int start = points;
                     conjugateSquare.RemoveRange(start, count);
                     if (HelperFunctions.CallTrimExcess(conjugateSquare))
                     {
