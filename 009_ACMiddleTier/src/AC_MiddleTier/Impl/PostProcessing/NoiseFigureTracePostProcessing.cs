@@ -414,7 +414,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             }
                             else
                             {
-                                indIn *= NMathFunctions.Pow(noRcvrCorr, 2);
+                                indIn /= NMathFunctions.Pow(noRcvrCorr, 2);
                             }
                         }
                         if (noiseFigureSetup.GetDeviceCharacterization().IsNetworkEmbedOn)
@@ -442,9 +442,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             }
                             else
                             {
-                                // Embedding divides by |S21|^2, the inverse of the de-embed step
+                                // Embedding multiplies by |S21|^2, the inverse of the de-embed step
                                 // above.
-                                indIn /= NMathFunctions.Pow(noRcvrCorr, 2);
+                                indIn *= NMathFunctions.Pow(noRcvrCorr, 2);
                             }
                         }
 
