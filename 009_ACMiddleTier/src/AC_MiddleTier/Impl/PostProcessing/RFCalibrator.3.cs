@@ -358,7 +358,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         ret = true;
                     }
                 }
-                else
+                else if (this.lrxCal != null)
                 {
                     if (this.CalType == MTEnum.CalType.ThreePortLRL)
                     {
