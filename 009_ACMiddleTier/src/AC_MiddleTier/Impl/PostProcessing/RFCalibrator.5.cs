@@ -71,9 +71,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 // reflection type. Otherwise both reflect standards are required on both ports.
                 if (cal.Band1ReflectionTypeToUse == cal.Band2ReflectionTypeToUse)
                 {
-                    // This test is > 0, while the single-band branch tests >= 0. A shared port of
-                    // 0 therefore falls through to the plain overload here.
-                    if (sharedPortToUse > 0)
+                    // This test is >= 0, the same as in the single-band branch, so a shared port of
+                    // 0 also uses the shared-port overload here.
+                    if (sharedPortToUse >= 0)
                     {
                         SetLRXReflectBitNeededUsingBnd1(portX, portY, cal, sharedPortToUse);
                     }
