@@ -254,7 +254,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
               ISegmentedSweep fileSegments = chan.TransmisionReflection.LinearSegmentedSweep.FreqBased;
               averagingFactor = fileSegments[0].AveragingFactor;
               port1Power = fileSegments[0].PowerCollections[PortNumberEnum.Port1].SrcPower;
-              port2Power = fileSegments[0].PowerCollections[PortNumberEnum.Port1].SrcPower;
+              port2Power = fileSegments[0].PowerCollections[PortNumberEnum.Port2].SrcPower;
               ifbw = fileSegments[0].SegmentIFBW;
             }
             break;
@@ -263,7 +263,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
               ISegmentedSweep fileSegments = chan.TransmisionReflection.LinearSegmentedSweep.IndexBased;
               averagingFactor = fileSegments[0].AveragingFactor;
               port1Power = fileSegments[0].PowerCollections[PortNumberEnum.Port1].SrcPower;
-              port2Power = fileSegments[0].PowerCollections[PortNumberEnum.Port1].SrcPower;
+              port2Power = fileSegments[0].PowerCollections[PortNumberEnum.Port2].SrcPower;
               ifbw = fileSegments[0].SegmentIFBW;
             }
             break;
@@ -285,7 +285,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 chan.CurrentApplication.SweepType == SweepTypeEnum.CwPowerSweep)
             {
               port1Power = chan.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection[PortNumberEnum.Port1].StartPower;
-              port2Power = chan.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection[PortNumberEnum.Port1].StartPower;
+              port2Power = chan.TransmisionReflection.LinearPowerSweep.PowerSweepPortPowerCollection[PortNumberEnum.Port2].StartPower;
             }
             else
             {
@@ -465,6 +465,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
         catch (Exception e)
         {
+          this.InRFCalState = false;
+          applyErrorEnum = CalFilesErrorEnum.OtherFailure;
           MtELWrapper.WriteErrorToEventLog("Error in PerformManualAdapterRemoval", e);
         }
       }
