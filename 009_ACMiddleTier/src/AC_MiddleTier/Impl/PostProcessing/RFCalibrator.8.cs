@@ -162,14 +162,15 @@ namespace AC_MiddleTier.Impl.PostProcessing
             catch (Exception e)
             {
                 // On failure the hybrid cal state is still cleared, so the channel is not left
-                // stuck in hybrid cal. The exception is logged and not rethrown, so callers
-                // continue.
+                // stuck in hybrid cal. The exception is logged and rethrown, so callers do not
+                // continue as if processing succeeded.
                 if (inHybridCal)
                 {
                     inHybridCal = false; //clearing the in hybridCal state
                     ((Calibration.HybridCal)HybridCal).CanMeasureThru = false;
                 }
                 MtELWrapper.WriteErrorToEventLog("Exception caught in processHybridCalCalComplete of RFCalibrator.", e);
+                throw;
             }
             finally
             {

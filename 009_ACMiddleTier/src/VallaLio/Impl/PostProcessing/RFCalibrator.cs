@@ -775,9 +775,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             catch (Exception ex)
             {
-                // Failures here are logged and swallowed. CalComplete's caller still continues
+                // Failures here are logged and rethrown, so CalComplete's caller does not go on
                 // with AssignExistingCal and the status updates.
                 MtELWrapper.WriteErrorToEventLog("Exception caught in processCalComplete of RFCalibrator.", ex);
+                throw;
             }
             finally
             {
