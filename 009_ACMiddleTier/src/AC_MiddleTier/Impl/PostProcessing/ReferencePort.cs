@@ -182,11 +182,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
             set
             {
                 // Time is derived from the new distance before the client is told, so listeners
-                // read a consistent pair. The client is passed the distance here, while the Time
-                // setter passes the time.
+                // read a consistent pair. The client is passed the time here, as in the Time
+                // setter.
                 distance = value;
                 time = GetTimeBaseOnDistance(distance) ;
-                Controller.InformClientOfTimeDistanceChange(port, distance);
+                Controller.InformClientOfTimeDistanceChange(port, time);
             }
         }
 
