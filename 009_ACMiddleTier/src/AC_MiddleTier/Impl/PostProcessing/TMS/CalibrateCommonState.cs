@@ -230,6 +230,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
         /// </summary>
         public void Exit()
         {
+            // Reference Counted
+            SystemControl.Instance.ChannelCollection[this.tmsProcessor.ChanNum].InternalSrcControl.IsBothSRCON = false;
             
         }
 
