@@ -40,11 +40,11 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
         private bool abortTmsProcessing;
 
         // Used in new logic for measuring SCT terms with sweep angle.
-        private static List<double> phaseOffsetList;
+        private List<double> phaseOffsetList;
         private bool phaseOffsetListState;
 
         // Used in new logic for measuring SCT terms with sweep power.
-        private static List<double> powerOffsetList;
+        private List<double> powerOffsetList;
         private bool powerOffsetListState;
 
         private ITMSProcessingState currentState;
@@ -65,7 +65,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
         // This is a dictionary holding TMS databuffers for the 28 terms. For MFGC we will not need to hold on to
         // 28 terms. So we will do the assignment of the objects in this dictionary in MFGCTMSProcessor class.
         // This way both the classes have a reference to this variable.
-        private static IDictionary<TMSTerms, TMSDataBuffer> tmsDataBufferDict;
+        private IDictionary<TMSTerms, TMSDataBuffer> tmsDataBufferDict;
 
        
         #endregion
@@ -78,49 +78,49 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
 
         //Assign and Instantiate TMS DataBuffer objects
         #region "9 x 9 9 x 9 Databuffers" 
-        private static TMSDataBuffer sxx_Singleton;
+        private TMSDataBuffer sxx_Singleton;
         public TMSDataBuffer Sxx_Singleton
         {
             get { return sxx_Singleton; }
         }
 
-        private static TMSDataBuffer sax_Singleton;
+        private TMSDataBuffer sax_Singleton;
         public TMSDataBuffer Sax_Singleton
         {
             get { return sax_Singleton; }
         }
 
-        private static TMSDataBuffer sbx_Singleton;
+        private TMSDataBuffer sbx_Singleton;
         public TMSDataBuffer Sbx_Singleton
         {
             get { return sbx_Singleton; }
         }
 
-        private static TMSDataBuffer syx_Singleton;
+        private TMSDataBuffer syx_Singleton;
         public TMSDataBuffer Syx_Singleton
         {
             get { return syx_Singleton; }
         }
 
-        private static TMSDataBuffer sxy_Singleton;
+        private TMSDataBuffer sxy_Singleton;
         public TMSDataBuffer Sxy_Singleton
         {
             get { return sxy_Singleton; }
         }
 
-        private static TMSDataBuffer say_Singleton;
+        private TMSDataBuffer say_Singleton;
         public TMSDataBuffer Say_Singleton
         {
             get { return say_Singleton; }
         }
 
-        private static TMSDataBuffer sby_Singleton;
+        private TMSDataBuffer sby_Singleton;
         public TMSDataBuffer Sby_Singleton
         {
             get { return sby_Singleton; }
         }
 
-        private static TMSDataBuffer syy_Singleton;
+        private TMSDataBuffer syy_Singleton;
         public TMSDataBuffer Syy_Singleton
         {
             get { return syy_Singleton; }
@@ -129,61 +129,61 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
 
         #region "Forward Ports Individual"
 
-        private static TMSDataBuffer forward_Sxx_Common;
+        private TMSDataBuffer forward_Sxx_Common;
         public TMSDataBuffer Forward_Sxx_Common
         {
             get { return forward_Sxx_Common; }
         }
 
-        private static TMSDataBuffer forward_Syx_Common;
+        private TMSDataBuffer forward_Syx_Common;
         public TMSDataBuffer Forward_Syx_Common
         {
             get { return forward_Syx_Common; }
         }
 
-        private static TMSDataBuffer forward_ThruSax_Common;
+        private TMSDataBuffer forward_ThruSax_Common;
         public TMSDataBuffer Forward_ThruSax_Common
         {
             get { return forward_ThruSax_Common; }
         }
 
-        private static TMSDataBuffer forward_ThruSbx_Common;
+        private TMSDataBuffer forward_ThruSbx_Common;
         public TMSDataBuffer Forward_ThruSbx_Common
         {
             get { return forward_ThruSbx_Common; }
         }
 
-        private static TMSDataBuffer forward_SCT_Common;
+        private TMSDataBuffer forward_SCT_Common;
         public TMSDataBuffer Forward_SCT_Common
         {
             get { return forward_SCT_Common; }
         }
 
-        private static TMSDataBuffer forward_Sxx_Differantial;
+        private TMSDataBuffer forward_Sxx_Differantial;
         public TMSDataBuffer Forward_Sxx_Differantial
         {
             get { return forward_Sxx_Differantial; }
         }
 
-        private static TMSDataBuffer forward_Syx_Differantial;
+        private TMSDataBuffer forward_Syx_Differantial;
         public TMSDataBuffer Forward_Syx_Differantial
         {
             get { return forward_Syx_Differantial; }
         }
 
-        private static TMSDataBuffer forward_ThruSax_Differantial;
+        private TMSDataBuffer forward_ThruSax_Differantial;
         public TMSDataBuffer Forward_ThruSax_Differantial
         {
             get { return forward_ThruSax_Differantial; }
         }
 
-        private static TMSDataBuffer forward_ThruSbx_Differantial;
+        private TMSDataBuffer forward_ThruSbx_Differantial;
         public TMSDataBuffer Forward_ThruSbx_Differantial
         {
             get { return forward_ThruSbx_Differantial; }
         }
 
-        private static TMSDataBuffer forward_SCT_Differential;
+        private TMSDataBuffer forward_SCT_Differential;
         public TMSDataBuffer Forward_SCT_Differential
         {
             get { return forward_SCT_Differential; }
@@ -192,61 +192,61 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
 
         #region "Reverse Ports Individual"
 
-        private static TMSDataBuffer reverse_Sxx_Common;
+        private TMSDataBuffer reverse_Sxx_Common;
         public TMSDataBuffer Reverse_Sxx_Common
         {
             get { return reverse_Sxx_Common; }
         }
 
-        private static TMSDataBuffer reverse_Syx_Common;
+        private TMSDataBuffer reverse_Syx_Common;
         public TMSDataBuffer Reverse_Syx_Common
         {
             get { return reverse_Syx_Common; }
         }
 
-        private static TMSDataBuffer reverse_ThruSax_Common;
+        private TMSDataBuffer reverse_ThruSax_Common;
         public TMSDataBuffer Reverse_ThruSax_Common
         {
             get { return reverse_ThruSax_Common; }
         }
 
-        private static TMSDataBuffer reverse_ThruSbx_Common;
+        private TMSDataBuffer reverse_ThruSbx_Common;
         public TMSDataBuffer Reverse_ThruSbx_Common
         {
             get { return reverse_ThruSbx_Common; }
         }
 
-        private static TMSDataBuffer reverse_SCT_Common;
+        private TMSDataBuffer reverse_SCT_Common;
         public TMSDataBuffer Reverse_SCT_Common
         {
             get { return reverse_SCT_Common; }
         }
 
-        private static TMSDataBuffer reverse_Sxx_Differantial;
+        private TMSDataBuffer reverse_Sxx_Differantial;
         public TMSDataBuffer Reverse_Sxx_Differantial
         {
             get { return reverse_Sxx_Differantial; }
         }
 
-        private static TMSDataBuffer reverse_Syx_Differantial;
+        private TMSDataBuffer reverse_Syx_Differantial;
         public TMSDataBuffer Reverse_Syx_Differantial
         {
             get { return reverse_Syx_Differantial; }
         }
 
-        private static TMSDataBuffer reverse_ThruSax_Differantial;
+        private TMSDataBuffer reverse_ThruSax_Differantial;
         public TMSDataBuffer Reverse_ThruSax_Differantial
         {
             get { return reverse_ThruSax_Differantial; }
         }
 
-        private static TMSDataBuffer reverse_ThruSbx_Differantial;
+        private TMSDataBuffer reverse_ThruSbx_Differantial;
         public TMSDataBuffer Reverse_ThruSbx_Differantial
         {
             get { return reverse_ThruSbx_Differantial; }
         }
 
-        private static TMSDataBuffer reverse_SCT_Differential;
+        private TMSDataBuffer reverse_SCT_Differential;
         public TMSDataBuffer Reverse_SCT_Differential
         {
             get { return reverse_SCT_Differential; }
@@ -258,13 +258,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
         {
             try
             {
-                // tmsDataBufferDict is static and shared by every instance, and Add throws on a
+                // tmsDataBufferDict is kept across calls on this instance, and Add throws on a
                 // duplicate key. A second call without clearing the dictionary fails on its first
                 // Add, the exception is only logged, and no entry after that point is added.
                 if (tmsDataBufferDict == null)
                     tmsDataBufferDict = new Dictionary<TMSTerms, TMSDataBuffer>();
 
-                // Each entry stores the buffer object the static field holds right now. If the
+                // Each entry stores the buffer object the field holds right now. If the
                 // constructor later assigns new buffers to those fields, the dictionary still
                 // points at the old ones until it is filled again.
                 tmsDataBufferDict.Add(TMSTerms.Sxx_Common, forward_Sxx_Common);
@@ -346,8 +346,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
             if (tmsDataBufferDict == null)
                 tmsDataBufferDict = new Dictionary<TMSTerms, TMSDataBuffer>();
 
-            // These buffer fields are static too. A new processor replaces the buffers that are
-            // exposed through the properties of every instance.
+            // These buffer fields belong to this instance. A new processor does not replace the
+            // buffers that are exposed through the properties of another instance.
             forward_Sxx_Common = new TMSDataBuffer(arraySize, TMSTerms.Sxx_Common);
             forward_Sxx_Differantial = new TMSDataBuffer(arraySize, TMSTerms.Sxx_Differential);
 
