@@ -78,8 +78,8 @@ namespace AC_MiddleTier.Impl
                     }
                     else
                     {
-                        // CopyFile swallows copy failures, so the change event below still fires
-                        // when the copy did not happen.
+                        // CopyFile rethrows copy failures, so the change event below fires only
+                        // when the copy happened.
                         CopyFile(value);
                     }
                     if (FileNameChangeEvent != null)
@@ -799,9 +799,10 @@ namespace AC_MiddleTier.Impl
             // Find range !!
             for (int i = 0; i < inputPow.Count - 1; i++)
             {
-                if (index >= inputPow[i] && index <= inputPow[i + 1])
+                if ((index >= inputPow[i] && index <= inputPow[i + 1]) || index < inputPow[0] || i == inputPow.Count - 2)
                 {
-                    // If no segment brackets the index, p1, p2, pIn1 and pIn2 stay 0.
+                    // If no segment brackets the index, the nearest end segment is used: the
+                    // first below the list, the last above it.
                     p1 = inputPow[i]; p2 = inputPow[i + 1];
                     pIn1 = outputPow[i]; pIn2 = outputPow[i + 1];
                     break;
@@ -1067,7 +1068,7 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// Overwrites the channel's copy. Failures are swallowed, and the caller is not informed.
+        /// Overwrites the channel's copy. Failures are passed on to the caller.
         /// </summary>
         private void CopyFile(String currentFileName)
         {
@@ -1078,6 +1079,8 @@ namespace AC_MiddleTier.Impl
                 }
                 catch (Exception ex)
                 {
+                    MtELWrapper.WriteErrorToEventLog("Error copying PowerSweepEde file.", ex);
+                    throw;
                 }
         }
 
