@@ -964,7 +964,7 @@ namespace AC_MiddleTier.Impl
                     {
                         // The start delays are revalidated for the current processing mode. Any
                         // that were corrected are copied to the define copy.
-                        if (p.Value.ValidateStartDelay(this.ProcessingMode) == false)
+                        if (p.Value.ValidateStartDelay(this.ProcessingMode))
                         {
                             Impl.Pulse definePulse = GetDefinePulseSetup();
 
@@ -1055,7 +1055,7 @@ namespace AC_MiddleTier.Impl
                             try
                             {
                                 // SR 8730/9277 A-094HGG / a.08.31A.00.04 : VNA does not respond to GPIB -first time only
-                                if (statusValue.Warnings.Count > 0 && statusValue.Warnings[0] == AC_MiddleTierPublic.MTEnum.PulseWarningStatus.PRI_Adjusted)
+                                if (statusValue.Warnings.Contains(AC_MiddleTierPublic.MTEnum.PulseWarningStatus.PRI_Adjusted))
                                 {
                                     pri  = definePulse.pri;
                                     prf = definePulse.prf;
@@ -2666,7 +2666,7 @@ namespace AC_MiddleTier.Impl
 
             if (value != cProfilingNumPoints)
             {
-                uint validatingVal = 0;
+                uint validatingVal = appNPt;
 
                 try
                 {
