@@ -12,7 +12,7 @@ using RabbitMQ.Client.Exceptions;
 
 namespace System.Messaging
 {
-    public enum MessageQueueErrorCode { IOTimeout = unchecked((int)0xC00E001B) }
+    public enum MessageQueueErrorCode { ServiceNotAvailable = unchecked((int)0xC00E000B), IOTimeout = unchecked((int)0xC00E001B) }
     public enum MessageQueueAccessRights { FullControl = 0x000F003F }
     public enum AccessControlEntryType { Allow = 1 }
 
@@ -67,6 +67,7 @@ namespace System.Messaging
         public IAsyncResult AsyncResult { get; private set; }
     }
 
+    // A lost broker connection is the queue service gone, which MSMQ reports as a MessageQueueException.
     public class MessageQueue
     {
         private static readonly Collections.Generic.Dictionary<string, IConnection> connections = new Collections.Generic.Dictionary<string, IConnection>();
@@ -122,16 +123,21 @@ namespace System.Messaging
         {
             byte[] data = Formatter.Write(obj);
             // Like MSMQ's Send, this returns once the queue holds the message.
-            lock (channel)
+            try
             {
-                channel.BasicPublish("", name, null, data);
-                channel.WaitForConfirmsOrDie();
+                lock (channel)
+                {
+                    channel.BasicPublish("", name, null, data);
+                    channel.WaitForConfirmsOrDie();
+                }
             }
+            catch (OperationInterruptedException) { throw new MessageQueueException(MessageQueueErrorCode.ServiceNotAvailable); }
         }
 
         public void Purge()
         {
-            lock (channel) channel.QueuePurge(name);
+            try { lock (channel) channel.QueuePurge(name); }
+            catch (OperationInterruptedException) { throw new MessageQueueException(MessageQueueErrorCode.ServiceNotAvailable); }
         }
 
         public Message Receive(TimeSpan timeout)
@@ -140,7 +146,8 @@ namespace System.Messaging
             while (true)
             {
                 BasicGetResult r;
-                lock (channel) r = channel.BasicGet(name, true);
+                try { lock (channel) r = channel.BasicGet(name, true); }
+                catch (OperationInterruptedException) { throw new MessageQueueException(MessageQueueErrorCode.ServiceNotAvailable); }
                 if (r != null) return new Message { Data = r.Body.ToArray(), Formatter = Formatter };
                 if (DateTime.UtcNow >= end) throw new MessageQueueException(MessageQueueErrorCode.IOTimeout);
                 Thread.Sleep(20);
