@@ -185,8 +185,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
              // still hold the old indices.
              for(int i=0; i< selectedLength; i++){
                // A row packed at the top stays, so its fresh copy is toolBarLength + s.
-               currentIconlistView.Items[toolBarLength - 1 + selectedIndex[i] + (selectedIndex[i] == i ? 1 : 0)].Selected = true;
-               currentIconlistView.Items[toolBarLength - 1 + selectedIndex[i] + (selectedIndex[i] == i ? 1 : 0)].Focused = true;
+               int row = toolBarLength - 1 + selectedIndex[i] + (selectedIndex[i] == i ? 1 : 0);
+               currentIconlistView.Items[row].Selected = true;
+               currentIconlistView.Items[row].Focused = true;
             }
             // Each RemoveAt(0) shifts the remaining rows down, so this drops exactly the old rows.
             for(int i =0; i < toolBarLength; i++)
@@ -211,8 +212,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                // toolBarLength + s + 1 is the fresh copy of the row below old row s. Example: with
                // 5 rows, s = 2 gives 8, which becomes row 3 after removal.
                // A row packed at the end stays, so its fresh copy is toolBarLength + s.
-               currentIconlistView.Items[toolBarLength + selectedIndex[i] + (selectedIndex[i] - i < toolBarLength - selectedLength ? 1 : 0)].Selected = true;
-               currentIconlistView.Items[toolBarLength + selectedIndex[i] + (selectedIndex[i] - i < toolBarLength - selectedLength ? 1 : 0)].Focused = true;
+               int row = toolBarLength + selectedIndex[i] + (selectedIndex[i] - i < toolBarLength - selectedLength ? 1 : 0);
+               currentIconlistView.Items[row].Selected = true;
+               currentIconlistView.Items[row].Focused = true;
             }
             for(int i =0; i < toolBarLength; i++)
             {
