@@ -661,13 +661,11 @@ namespace AC_MiddleTier.Impl
         protected void ClampToHighestFreqVal(double HighestFreq, List<double> SweepFreq,
                 FloatComplex HighestFreqSParam, List<FloatComplex> SParamList)
         {
-            List<FloatComplex> SParam = SParamList;
-
             for (int i = 0; i < SParamList.Count; i++)
             {
                 if ((SweepFreq[i] - HighestFreq) > double.Epsilon)
                 {
-                    SParam[i] = HighestFreqSParam;
+                    SParamList[i] = HighestFreqSParam;
                 }
             }
         }
@@ -675,13 +673,11 @@ namespace AC_MiddleTier.Impl
         protected void ClampToLowestFreqVal(double LowestFreq, List<double> SweepFreq,
                 FloatComplex LowestFreqSParam, List<FloatComplex> SParamList)
         {
-            List<FloatComplex> SParam = SParamList;
-
             for (int i = 0; i < SParamList.Count; i++)
             {
                 if ((SweepFreq[i] < LowestFreq))
                 {
-                    SParam[i] = LowestFreqSParam;
+                    SParamList[i] = LowestFreqSParam;
                 }
             }
 
