@@ -196,7 +196,6 @@ namespace SolriFen.TablesDialogsComponents.Tables
                 {
                     doNotUpdateMT = true; // prevent unnecessary update from Middle Tier
                     updateTSFreqValue();
-                    doNotUpdateMT = false;
                 }
                 catch (Exception ef)
                 {
@@ -228,7 +227,6 @@ namespace SolriFen.TablesDialogsComponents.Tables
                     doNotUpdateMT = true; // prevent unnecessary update from Middle Tier
                     updateTSFreqValue();
                     updateOtherTableParams();
-                    doNotUpdateMT = false;
                 }
                 catch (Exception ef)
                 {
