@@ -92,7 +92,6 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
                 // Must come before disabling applyButton. Changing Text raises TextChanged, which
                 // enables the button again.
                 fileNamePE.Text = "";
-                filename = "";
                 applyButton.Enabled = false;
                 // Called directly because TextChanged does not fire when the text was already
                 // empty, and the binary note would keep its old visibility.
