@@ -39,14 +39,7 @@ namespace AC_MiddleTier.Impl
             this.actionClass = actionClass;
             this.chanNum = chanNum;
             this.m_Parent = parent;
-            this.grChannels = new List<IGainRangingChannel>();
-            // The indexer uses the enum value as a list index, so this loop must add channels in
-            // enum order starting at PortOne1 with no gaps.
-            for (MTEnum.GainRangingChannelEnum enum2 = MTEnum.GainRangingChannelEnum.PortOne1; enum2 <= MTEnum.GainRangingChannelEnum.Harmonic2; enum2++)
-            {
-                IGainRangingChannel item = new GainRangingChannel(this, enum2, enumValleNor);
-                this.grChannels.Add(item);
-            }
+            CreateChannels();
             if (m_ValleNor == MTEnum.ValleNor.SiNA_F)
             {
                 // On SiNA_F, false is the only value the setter always accepts, because turning
@@ -72,6 +65,21 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
+        /// Builds one channel per GainRangingChannelEnum value for the model in m_ValleNor.
+        /// </summary>
+        private void CreateChannels()
+        {
+            this.grChannels = new List<IGainRangingChannel>();
+            // The indexer uses the enum value as a list index, so this loop must add channels in
+            // enum order starting at PortOne1 with no gaps.
+            for (MTEnum.GainRangingChannelEnum enum2 = MTEnum.GainRangingChannelEnum.PortOne1; enum2 <= MTEnum.GainRangingChannelEnum.Harmonic2; enum2++)
+            {
+                IGainRangingChannel item = new GainRangingChannel(this, enum2, this.m_ValleNor);
+                this.grChannels.Add(item);
+            }
+        }
+
+        /// <summary>
         /// Each read is guarded, so a stream missing a key still loads and simply leaves the
         /// remaining fields at their defaults.
         /// </summary>
@@ -80,11 +88,7 @@ namespace AC_MiddleTier.Impl
             try
             {
                 this.m_ValleNor = RootFactory.Instance.GetFactory("").GetValleNor();
-                this.grChannels = new List<IGainRangingChannel>();
-                for (MTEnum.GainRangingChannelEnum enum2 = MTEnum.GainRangingChannelEnum.PortOne1; enum2 <= MTEnum.GainRangingChannelEnum.Harmonic2; enum2++)
-                {
-                    this.grChannels.Add(new GainRangingChannel(this, enum2, this.m_ValleNor));
-                }
+                CreateChannels();
                 try
                 {
                     this.m_Parent = (IIApplicationBase)info.GetValue("ApplicationBase", typeof(IIApplicationBase));
