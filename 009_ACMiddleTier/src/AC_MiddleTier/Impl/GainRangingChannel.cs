@@ -96,34 +96,23 @@ namespace AC_MiddleTier.Impl
             set
             {
                 ushort num = value;
-                bool validated = false;
                 // Writing the value already held does nothing: no event and no config resend.
                 if (this.ifAttenValue != value)
                 {
                     try
                     {
-                        try
-                        {
-                            // Validate may hand back an adjusted value in num, and that value is
-                            // the one stored.
-                            this.IFAttenValidator.Validate((ushort) value, out num);
-                            validated = true;
-                        }
-                        catch (Exception exception)
-                        {
-                            throw exception;
-                        }
+                        // Validate may hand back an adjusted value in num, and that value is
+                        // the one stored.
+                        this.IFAttenValidator.Validate((ushort) value, out num);
                     }
-                    finally
+                    catch (Exception exception)
                     {
-                        // This runs even when Validate throws, so the value is stored and the
-                        // parent notified only when validation succeeded.
-                        if (validated)
-                        {
-                            this.ifAttenValue = num;
-                            this.Parent.FireAttenuatorChangeEvent(this.MeasChannel);
-                        }
+                        throw exception;
                     }
+                    // Reached only when validation succeeded, so a rejected value is neither
+                    // stored nor notified.
+                    this.ifAttenValue = num;
+                    this.Parent.FireAttenuatorChangeEvent(this.MeasChannel);
                 }
             }
         }
