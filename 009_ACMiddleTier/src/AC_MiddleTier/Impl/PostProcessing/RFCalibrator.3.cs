@@ -358,35 +358,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         ret = true;
                     }
                 }
-                else if (this.lrxCal != null)
-                {
-                    if (this.CalType == MTEnum.CalType.ThreePortLRL)
-                    {
-                        if (this.lrxCal.LRXSubSetCollections.ThreePortCalType == AC_MiddleTierPublic.MTEnum.LRXThreePortCalType.FullBand)
-                        {
-                            if (this.lrxCal != null && this.isSuperLRM(this.lrxCal.LRXSubSetCollections[MTEnum.CalNum.SecondCal]))
-                            {
-                                ret = true;
-                            }
-                        }
-                        else
-                        {
-                            if (this.lrxCal != null && this.lrxCal.LRXSubSetCollections[MTEnum.CalNum.SecondCal].IsUsed)
-                                if (this.isSuperLRM(this.lrxCal.LRXSubSetCollections[MTEnum.CalNum.SecondCal]))
-                                {
-                                    ret = true;
-                                }
-                        }
-                    }
-                    else
-                    {
-                        if (this.lrxCal.LRXSubSetCollections[MTEnum.CalNum.SecondCal].IsUsed)
-                            if (this.isSuperLRM(this.lrxCal.LRXSubSetCollections[MTEnum.CalNum.SecondCal]))
-                            {
-                                ret = true;
-                            }
-                    }
-                }
             }
             return ret;
         }
