@@ -153,45 +153,24 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             set
             {
-                // This value is written back in the finally block below, only when the range check
-                // passes.
-                double tempRefImp = referenceImpedance;   // save old value then 
-                bool refAccepted = false;
-                try
+                // The accepted range is 0.1 to 1e6 inclusive. For example, 0.1 and 1e6 both
+                // pass. A value outside it throws before anything is stored or raised.
+                if (value < 0.1)
                 {
-                    // The accepted range is 0.1 to 1e6 inclusive. For example, 0.1 and 1e6 both
-                    // pass.
-                    if (value < 0.1)
-                    {
-                        tempRefImp = 0;
-                        throw new VNAArgumentException(ExceptionEnum.m_Err_FormatException,
-                                                       "Out of range, must be positive and greater than " + 0.1.ToString(CultureInfo.InvariantCulture),
-                                                       "Out of range.");
-                    }
-                    if (value > 1e6)
-                    {
-                        tempRefImp = 1e6;
-                        throw new VNAArgumentException(ExceptionEnum.m_Err_FormatException,
-                                                       "Out of range, must be less than ." + 1e6.ToString(CultureInfo.InvariantCulture),
-                                                       "Out of range.");
-                    }
-                    tempRefImp = value;
-                    refAccepted = true;
+                    throw new VNAArgumentException(ExceptionEnum.m_Err_FormatException,
+                                                   "Out of range, must be positive and greater than " + 0.1.ToString(CultureInfo.InvariantCulture),
+                                                   "Out of range.");
                 }
-                catch (VNAArgumentException)
+                if (value > 1e6)
                 {
-                    throw;
+                    throw new VNAArgumentException(ExceptionEnum.m_Err_FormatException,
+                                                   "Out of range, must be less than ." + 1e6.ToString(CultureInfo.InvariantCulture),
+                                                   "Out of range.");
                 }
-                finally
-                {
-                    if (refAccepted)
-                    {
-                        referenceImpedance = tempRefImp;
-                        parent.InformParentToInitTDFunction();
-                        if (ReferenceImpedanceChangedEvent != null)
-                            ReferenceImpedanceChangedEvent(this, new ThreeParamEventArgs<double>(referenceImpedance));
-                    }
-                }
+                referenceImpedance = value;
+                parent.InformParentToInitTDFunction();
+                if (ReferenceImpedanceChangedEvent != null)
+                    ReferenceImpedanceChangedEvent(this, new ThreeParamEventArgs<double>(referenceImpedance));
             }
         }
         public double LocalImpedance
@@ -202,45 +181,24 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             set
             {
-                // This value is written back in the finally block below, only when the range check
-                // passes.
-                double tempLocalImp = localImpedance;   // save old value then 
-                bool localAccepted = false;
-                try
+                // The accepted range is 0.1 to 1e6 inclusive, the same as for
+                // ReferenceImpedance.
+                if (value < 0.1)
                 {
-                    // The accepted range is 0.1 to 1e6 inclusive, the same as for
-                    // ReferenceImpedance.
-                    if (value < 0.1)
-                    {
-                        tempLocalImp = 0;
-                        throw new VNAArgumentException(ExceptionEnum.m_Err_FormatException,
-                                                       "Out of range, must be positive and greater than " + 0.1.ToString(CultureInfo.InvariantCulture),
-                                                       "Out of range.");
-                    }
-                    if (value > 1e6)
-                    {
-                        tempLocalImp = 1e6;
-                        throw new VNAArgumentException(ExceptionEnum.m_Err_FormatException,
-                                                       "Out of range, must be less than " + 1e6.ToString(CultureInfo.InvariantCulture),
-                                                       "Out of range.");
-                    }
-                    tempLocalImp = value;
-                    localAccepted = true;
+                    throw new VNAArgumentException(ExceptionEnum.m_Err_FormatException,
+                                                   "Out of range, must be positive and greater than " + 0.1.ToString(CultureInfo.InvariantCulture),
+                                                   "Out of range.");
                 }
-                catch (VNAArgumentException)
+                if (value > 1e6)
                 {
-                    throw;
+                    throw new VNAArgumentException(ExceptionEnum.m_Err_FormatException,
+                                                   "Out of range, must be less than " + 1e6.ToString(CultureInfo.InvariantCulture),
+                                                   "Out of range.");
                 }
-                finally
-                {
-                    if (localAccepted)
-                    {
-                        localImpedance = tempLocalImp;
-                        parent.InformParentToInitTDFunction();
-                        if (LocalImpedanceChangedEvent != null)
-                            LocalImpedanceChangedEvent(this, new ThreeParamEventArgs<double>(localImpedance));
-                    }
-                }
+                localImpedance = value;
+                parent.InformParentToInitTDFunction();
+                if (LocalImpedanceChangedEvent != null)
+                    LocalImpedanceChangedEvent(this, new ThreeParamEventArgs<double>(localImpedance));
             }
         }
         public bool ModifyGate
