@@ -1343,7 +1343,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             // The port tag is found by the name WritePortLoadModel gives it. The child elements must follow in
             // exactly this order, because each search continues from the last one.
-            reader.ReadToFollowing(portID == PortNumberEnum.PORT_1 ? "Port1" : "Port2");   // Read root tag for Port1 or Port2
+            reader.ReadToFollowing(GetPortLoadModelTag(portID));   // Read root tag for Port1 or Port2
 
             reader.ReadToFollowing("Resistance");
             newResistance = reader.ReadElementContentAsDouble();
@@ -1693,13 +1693,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             tw.WriteEndElement();
         }
 
-        private void WritePortLoadModel(PortNumberEnum portID, IMTRLSubSet currMTRLCalSet, System.Xml.XmlTextWriter tw)
+        /// <summary>
+        /// The element name of a port's load model, shared by WritePortLoadModel and
+        /// ReadPortLoadModel. Ports other than 1 to 4 get an empty name, which the writer rejects.
+        /// </summary>
+        private static string GetPortLoadModelTag(PortNumberEnum portID)
         {
             string tempStr = "";
-
-            // The element names "Port1" and "Port2" must match the names that ReadPortLoadModel
-            // searches for. Ports other than 1 to 4 get an
-            // empty name, which the writer rejects.
             switch (portID)
             {
                 case PortNumberEnum.PORT_1:
@@ -1715,8 +1715,12 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     tempStr = "Port4";
                     break;
             }
+            return tempStr;
+        }
 
-            tw.WriteStartElement(tempStr);
+        private void WritePortLoadModel(PortNumberEnum portID, IMTRLSubSet currMTRLCalSet, System.Xml.XmlTextWriter tw)
+        {
+            tw.WriteStartElement(GetPortLoadModelTag(portID));
 
             ILoadModelCollection loadmodel = currMTRLCalSet.MatchModel.Matches;
 
