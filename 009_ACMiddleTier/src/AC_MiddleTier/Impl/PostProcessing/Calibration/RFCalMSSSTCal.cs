@@ -543,11 +543,6 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             // short models.
             if (base.LineType == LineType.Waveguide)
             {
-                // loss and refFreq are declared outside the loop and are reset to 0 for each short.
-                // A kit short whose loss model has no entry for its selection gets 0 for both
-                // values.
-                double loss = 0;
-                double refFreq = 0;
                 // The shorts are read by zero-based index i, but the standard type is chosen with
                 // i+1, so ShortsDefinition[0] loads SSST1 and ShortsDefinition[9] loads SSST10.
                 for (uint i = 0; i < numberOfShorts; i++)
@@ -555,8 +550,10 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     IMSSSTShortConfig shortConfig = _port.ShortsDefinition[i];
                     StdType shortStdType = GetMSSSShortStdTypeGivenIndex(i+1);
                     double offset = 0;
-                    loss = 0;
-                    refFreq = 0;
+                    // loss and refFreq start at 0 for each short, so a kit short whose loss model
+                    // has no entry for its selection gets 0 for both values.
+                    double loss = 0;
+                    double refFreq = 0;
                     if (shortConfig.WaveGuideKitId != CalKitConst.SSSTWaveGuideKitId.Custom)
                     {
                         OffsetShortType shortType = shortConfig.ShortSelection;
