@@ -1700,8 +1700,6 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 			// Assign those frequency list to the final Cal coefficient.
 			List<double> freqList = ((ChannelAccessPoint)ChannelComponents).ActualFreqListDisplay;
 			finalCalCoeff.CreateFreqList(numPts, freqList);
-			// The value is Count, the exclusive stop for the SSST part of a Both entry.
-			int numPtsLessTwo = freqList.Count;
 
 			// Entries only write their own error terms, so ports from different entries can use
 			// different break points in the same final table.
@@ -1726,7 +1724,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 						copyErrorTerm(0, breakPoint + 1, termsNeeded[i], soltCoeff, finalCalCoeff);
 						// The upper bound is exclusive and equals freqList.Count, so SSST fills
 						// through the last point.
-						copyErrorTerm(breakPoint + 1, numPtsLessTwo, termsNeeded[i], ssstCoeff, finalCalCoeff);
+						copyErrorTerm(breakPoint + 1, freqList.Count, termsNeeded[i], ssstCoeff, finalCalCoeff);
 					}
 				} else if (calData.BroadbandCalType == MTEnum.BroadbandCalType.SOLT) {
 					// A single-method entry copies every point from one set; the other set may be
