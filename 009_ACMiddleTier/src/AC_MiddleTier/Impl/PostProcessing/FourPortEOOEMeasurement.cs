@@ -193,29 +193,31 @@ namespace AC_MiddleTier.Impl.PostProcessing
         #endregion
 
         /// <summary>
-        /// Starts with the identity port map, Port1-&gt;Port1 through Port4-&gt;Port4. The loop
-        /// relies on Port1..Port4 being consecutive enum values.
+        /// The identity port map, Port1-&gt;Port1 through Port4-&gt;Port4, that both constructors
+        /// start with. The loop relies on Port1..Port4 being consecutive enum values.
         /// </summary>
+        private static IDictionary<PortNumberEnum, PortNumberEnum> CreateIdentityPortAssignment()
+        {
+            IDictionary<PortNumberEnum, PortNumberEnum> portAssignment = new Dictionary<PortNumberEnum, PortNumberEnum>();
+            for (PortNumberEnum portNum = PortNumberEnum.Port1; portNum <= PortNumberEnum.Port4; portNum++)
+            {
+                portAssignment.Add(portNum, portNum);
+            }
+            return portAssignment;
+        }
+
         public FourPortEOOEMeasurement(IIActionClass action, ChannelEnum chanNum, OpticalCalType opticalType)
             : base(action)
         {
             this.chanNum = chanNum;
-            s4pPortAssignment = new Dictionary<PortNumberEnum, PortNumberEnum>();
-            for (PortNumberEnum portNum = PortNumberEnum.Port1; portNum <= PortNumberEnum.Port4; portNum++)
-            {
-                s4pPortAssignment.Add(portNum, portNum);
-            }
+            s4pPortAssignment = CreateIdentityPortAssignment();
             this.opticalType = opticalType;
         }
 
         public FourPortEOOEMeasurement(ISystemControl systemControl, ChannelEnum chanNum, OpticalCalType opticalType)
         {
             this.chanNum = chanNum;
-            s4pPortAssignment = new Dictionary<PortNumberEnum, PortNumberEnum>();
-            for (PortNumberEnum portNum = PortNumberEnum.Port1; portNum <= PortNumberEnum.Port4; portNum++)
-            {
-                s4pPortAssignment.Add(portNum, portNum);
-            }
+            s4pPortAssignment = CreateIdentityPortAssignment();
             m_sysCtrl = systemControl;
             measureEO = new MeasureEO(m_sysCtrl, this.chanNum);
             this.opticalType = opticalType;
