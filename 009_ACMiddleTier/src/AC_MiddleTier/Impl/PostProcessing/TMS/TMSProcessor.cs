@@ -65,7 +65,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
         // This is a dictionary holding TMS databuffers for the 28 terms. For MFGC we will not need to hold on to
         // 28 terms. So we will do the assignment of the objects in this dictionary in MFGCTMSProcessor class.
         // This way both the classes have a reference to this variable.
-        private IDictionary<TMSTerms, TMSDataBuffer> tmsDataBufferDict;
+        private IDictionary<TMSTerms, TMSDataBuffer> tmsDataBufferDict = new Dictionary<TMSTerms, TMSDataBuffer>();
 
        
         #endregion
@@ -261,8 +261,6 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
                 // tmsDataBufferDict is kept across calls on this instance, and Add throws on a
                 // duplicate key. A second call without clearing the dictionary fails on its first
                 // Add, the exception is only logged, and no entry after that point is added.
-                if (tmsDataBufferDict == null)
-                    tmsDataBufferDict = new Dictionary<TMSTerms, TMSDataBuffer>();
 
                 // Each entry stores the buffer object the field holds right now. If the
                 // constructor later assigns new buffers to those fields, the dictionary still
@@ -340,11 +338,6 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
 
             // Instatie the list used for saving sweep power.
             powerOffsetList = new List<double>(new double[arraySize]);
-
-            // This check is put to have just once instance of this dictionary when a sweep is starter the
-            // second time and more.
-            if (tmsDataBufferDict == null)
-                tmsDataBufferDict = new Dictionary<TMSTerms, TMSDataBuffer>();
 
             // These buffer fields belong to this instance. A new processor does not replace the
             // buffers that are exposed through the properties of another instance.
