@@ -67,7 +67,6 @@ namespace System.Messaging
         public IAsyncResult AsyncResult { get; private set; }
     }
 
-    // A lost broker connection is the queue service gone, which MSMQ reports as a MessageQueueException.
     public class MessageQueue
     {
         private static readonly Collections.Generic.Dictionary<string, IConnection> connections = new Collections.Generic.Dictionary<string, IConnection>();
@@ -119,25 +118,27 @@ namespace System.Messaging
         // The broker's guest user already has full rights on every queue of its virtual host.
         public void SetPermissions(string user, MessageQueueAccessRights rights, AccessControlEntryType type) { }
 
+        // A lost broker connection is the queue service gone, which MSMQ reports as a MessageQueueException.
+        private void OnChannel(Action call)
+        {
+            try { lock (channel) call(); }
+            catch (OperationInterruptedException) { throw new MessageQueueException(MessageQueueErrorCode.ServiceNotAvailable); }
+        }
+
         public void Send(object obj)
         {
             byte[] data = Formatter.Write(obj);
             // Like MSMQ's Send, this returns once the queue holds the message.
-            try
+            OnChannel(delegate ()
             {
-                lock (channel)
-                {
-                    channel.BasicPublish("", name, null, data);
-                    channel.WaitForConfirmsOrDie();
-                }
-            }
-            catch (OperationInterruptedException) { throw new MessageQueueException(MessageQueueErrorCode.ServiceNotAvailable); }
+                channel.BasicPublish("", name, null, data);
+                channel.WaitForConfirmsOrDie();
+            });
         }
 
         public void Purge()
         {
-            try { lock (channel) channel.QueuePurge(name); }
-            catch (OperationInterruptedException) { throw new MessageQueueException(MessageQueueErrorCode.ServiceNotAvailable); }
+            OnChannel(() => channel.QueuePurge(name));
         }
 
         public Message Receive(TimeSpan timeout)
@@ -145,9 +146,8 @@ namespace System.Messaging
             DateTime end = timeout == TimeSpan.MaxValue ? DateTime.MaxValue : DateTime.UtcNow + timeout;
             while (true)
             {
-                BasicGetResult r;
-                try { lock (channel) r = channel.BasicGet(name, true); }
-                catch (OperationInterruptedException) { throw new MessageQueueException(MessageQueueErrorCode.ServiceNotAvailable); }
+                BasicGetResult r = null;
+                OnChannel(() => r = channel.BasicGet(name, true));
                 if (r != null) return new Message { Data = r.Body.ToArray(), Formatter = Formatter };
                 if (DateTime.UtcNow >= end) throw new MessageQueueException(MessageQueueErrorCode.IOTimeout);
                 Thread.Sleep(20);
