@@ -172,16 +172,15 @@ namespace AC_MiddleTier.Impl
 
                 Int32 index_i = 0; // current frequency index (i)
                 Int32 sizeOfFreqList = freqList.Count;
-                // The last element of freqList is never compared against the switches. With a
-                // single element this is -1, so the inner loop never runs and the outer loop exits
-                // at once.
-                Int32 sizeToConsider = freqList.Count - 2;
+                // Every element of freqList, including the last, is compared against the switches.
+                // With a single element this is 0, and that element lies below every switch
+                // scanned, so the outer loop exits after the first switch.
+                Int32 sizeToConsider = freqList.Count - 1;
 
                 for (Int32 index_j = switchListTraversalStartPoint; index_j < switchList.Count; index_j++) // j is the switch frequency index (j)
                 {
-                    // Scanning resumes from index_i, so each element of freqList can mark at most
-                    // one switch. If two switches lie below one element, the second is marked only
-                    // by a later element that also exceeds it.
+                    // Scanning resumes from index_i, so one element of freqList can mark every
+                    // switch that lies below it.
                     for (Int32 i = index_i; i <= sizeToConsider; i++) // Inner loop makes sure each i element is compared with each j (and stops once a switch is hit)
                     {
                         // The comparison is strict: a frequency equal to the switch frequency does
@@ -189,9 +188,9 @@ namespace AC_MiddleTier.Impl
                         if (freqList[i] > switchList[index_j].Frequency) // A switch will be hit
                         {
                             switchList[index_j].Hit = true; // Mark switch as hit
-                            // The next switch is checked starting from the element after the one
-                            // that caused this hit.
-                            index_i = i + 1; // Next i index
+                            // The next switch is checked starting from the same element that
+                            // caused this hit.
+                            index_i = i; // Next i index
 
                             break;
                         }
