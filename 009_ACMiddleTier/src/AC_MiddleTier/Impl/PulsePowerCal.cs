@@ -94,7 +94,8 @@ namespace AC_MiddleTier.Impl
 
                 this.gateStart = clone.GateStart;
                 this.gateStop = clone.GateStop;
-                this.usePulsedPower = clone.UsePulsedPower;
+                PulsePowerCal cal = clone as PulsePowerCal;
+                this.usePulsedPower = cal != null ? cal.usePulsedPower : clone.UsePulsedPower;
             }
             catch (Exception e)
             {
