@@ -371,7 +371,7 @@ namespace AC_MiddleTier.Impl
 				if (FastCWMode == MTEnum.RemoteFastCWMode.LARGE_BUFF_533_KHZ)
 				{
 					MTEnum.PortNumberEnum param = trc.Response.DrivingPort;
-					trc.SetResponse(MTEnum.ResponseEnum.S11);
+					trc.SetResponse(MTEnum.ResponseEnum.USER_DEFINE);
 					trc.UserDefine.Numerator = MTEnum.ParamDefEnum.B1;
 					trc.UserDefine.Denominator = MTEnum.ParamDefEnum.A2;
 				}
