@@ -981,7 +981,7 @@ namespace AC_MiddleTier.Impl
 							lowerFIndex--;
 							if (0 > lowerFIndex && !finished)
 							{
-								lowerFIndex0 = (int)start + 1;
+								lowerFIndex0++;
 								lowerFIndex = lowerFIndex0 - 1;
 								if (lowerFIndex0 <= stop)
 								{
