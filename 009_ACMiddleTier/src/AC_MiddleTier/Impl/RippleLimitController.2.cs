@@ -151,7 +151,8 @@ namespace AC_MiddleTier.Impl {
             }
             System.Diagnostics.Trace.Assert(lowerController.HostTrace != null);
             System.Diagnostics.Trace.Assert(upperController.HostTrace != null);
-            // Only the upper controller receives a segment here.
+            // Both controllers receive a segment; the caller gets the upper one.
+            this.lowerController.AddLimitSegment();
             return this.upperController.AddLimitSegment();
         }
 
