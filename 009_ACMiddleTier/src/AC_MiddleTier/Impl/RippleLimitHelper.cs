@@ -183,8 +183,8 @@ namespace AC_MiddleTier.Impl
                 {
                     // this is a special case where there are only 1 ticks should be
                     // there
-                    System.Drawing.PointF tPt = new System.Drawing.PointF(0.0f, tLineContainer[0].Y);
-                    // In this method the padding point has X = 0, not the X of the existing point.
+                    System.Drawing.PointF tPt = new System.Drawing.PointF(tLineContainer[0].X, tLineContainer[0].Y);
+                    // In this method the padding point has the X of the existing point.
                     tLineContainer.Add(tPt);
                 }
             }
