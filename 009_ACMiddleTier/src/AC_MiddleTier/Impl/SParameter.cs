@@ -360,7 +360,7 @@ namespace AC_MiddleTier.Impl
 
 
         /// <summary>
-        /// b2/a1 averaged over sweeps. This path applies no transmission coefficient.
+        /// b2/a1 averaged over sweeps. The active transmission coefficient may also be applied.
         /// </summary>
         private void GenerateS21WAveraging()
         {
@@ -382,6 +382,11 @@ namespace AC_MiddleTier.Impl
 
                         // Invert the phase if needed
                         this.InvertPhaseIfNeeded(ref val, iL);
+                        // Apply the active transmission correction coefficient
+                        if (SysCtrl.gpibData.gcCorrectionisOK)
+                        {
+                            val = SysCtrl.gpibData.coeffActive * val;
+                        }
                         // Running average (n·old + val)/(n+1). For example, n=1, old=2, val=4
                         // gives 3.
                         this.RawDataInterface.DataBuffer[iL] = this.PostProcessDataInterface.DataBuffer[iL] =
