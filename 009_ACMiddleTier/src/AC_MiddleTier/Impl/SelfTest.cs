@@ -515,6 +515,7 @@ namespace AC_MiddleTier.Impl
 		private void PostProcessingParam_SweepRestartEvent(object sender, EventArgs e)
 		{
 			StartCounting = true;
+			ListenToEndSweepEvent = true;
 		}
 
         private void InitializeSetupBeforeSelfTest()
