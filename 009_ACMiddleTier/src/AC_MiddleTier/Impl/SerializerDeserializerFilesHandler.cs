@@ -2174,7 +2174,7 @@ namespace AC_MiddleTier.Impl
                             tmpExcep = exSave;
                         }
 
-                        if (sysCtrl.ValleNor == ValleNor.NONLINEAR)
+                        if (sysCtrl.ValleNor == ValleNor.QUAD || sysCtrl.ValleNor == ValleNor.HARMONIC || sysCtrl.ValleNor == ValleNor.NONLINEAR)
                         {
                             try
                             {
