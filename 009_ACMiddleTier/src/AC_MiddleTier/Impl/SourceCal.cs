@@ -316,9 +316,9 @@ namespace AC_MiddleTier.Impl
                                     ReadTimeElement(r, ref loadedCal.time_stamp);
                                     break;
                                 case "Coefficients":
-                                    // The result is ignored, so a coefficient parse failure does
-                                    // not make ReadCalDetail return false.
-                                    ReadCoefficientElement(r);
+                                    // A coefficient parse failure makes ReadCalDetail return false.
+                                    if (!ReadCoefficientElement(r))
+                                        bResult = false;
                                     break;
                             }
                             break;
