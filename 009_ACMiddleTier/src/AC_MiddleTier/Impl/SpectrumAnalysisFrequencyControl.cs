@@ -59,6 +59,9 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         protected SpectrumAnalysisFrequencyControl(SerializationInfo info, StreamingContext context)
         {
+            // The maximum of 25000 is replaced in ValidateNumPoints with the configured maximum.
+            NumPointsValidator = new RangeValidator<uint>(new ValidationSpec<uint>(2, 25000));
+
             try
             {
                 foreach (SerializationEntry se in info)
@@ -239,6 +242,9 @@ namespace AC_MiddleTier.Impl
                 try
                 {
                     ValidateNumPoints(value, ref r);
+
+                    if (s != r)
+                        numPoints = r;
                 }
                 catch (Exception)
                 {
@@ -246,10 +252,6 @@ namespace AC_MiddleTier.Impl
                 }
                 finally
                 {
-                    // If validation throws before setting r, r stays 0 and numPoints becomes 0.
-                    if (s != r)
-                        numPoints = r;
-
                     FireUpdateFrequencyEvent();
                 }
             }
