@@ -119,10 +119,10 @@ namespace AC_MiddleTier.Impl
                     phaseSyncEnabled = clone.IsPhaseSynchronizationOn;
                     phaseOffsetValue = clone.PhaseOffsetValue;
 
-                    // Reads the clone's DualDrivingPorts getter, which returns Off unless both
-                    // sources are on and external ports exist, so the stored choice can come
-                    // across as Off.
-                    dualDrivingPorts = clone.DualDrivingPorts;
+                    // Takes the clone's stored choice directly where possible, since the
+                    // DualDrivingPorts getter returns Off unless dual drive is allowed.
+                    SpectrumAnalysisInternalSrcCollection srcClone = clone as SpectrumAnalysisInternalSrcCollection;
+                    dualDrivingPorts = (srcClone != null) ? srcClone.DualDrivingPortIgnoringActiveSrc : clone.DualDrivingPorts;
 
                     if (clone.Count > 0)
                     {
