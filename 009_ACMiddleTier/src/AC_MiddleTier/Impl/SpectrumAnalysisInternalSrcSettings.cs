@@ -136,11 +136,14 @@ namespace AC_MiddleTier.Impl
 
         /// <summary>
         /// parentColl must be a SpectrumAnalysisInternalSrcCollection. If it is null, for example
-        /// after deserialization, this throws.
+        /// after deserialization, no notification is sent.
         /// </summary>
         protected void InformParentOfChange()
         {
-            ((SpectrumAnalysisInternalSrcCollection)parentColl).FireSrcSettingChange(srcNum);
+            if (parentColl != null)
+            {
+                ((SpectrumAnalysisInternalSrcCollection)parentColl).FireSrcSettingChange(srcNum);
+            }
         }
         #endregion
 
