@@ -82,14 +82,15 @@ namespace AC_MiddleTier.Impl.Sweep
 			try
 			{
 				base.GetObjectData(info, context); //give the base class a chance to save its stuff to the portfolio xml doc
-				// A single sweep is not restored as such: it is saved as Off, and the field itself
-				// is changed to Off as a side effect of saving.
-				if(function == HoldFunctionEnum.SingleSweep)
+				// A single sweep is not restored as such: it is saved as Off, while the live field
+				// keeps its value.
+				HoldFunctionEnum savedFunction = function;
+				if(savedFunction == HoldFunctionEnum.SingleSweep)
 				{
-					function = HoldFunctionEnum.Off;
+					savedFunction = HoldFunctionEnum.Off;
 				}
 
-				info.AddValue("Function", function);
+				info.AddValue("Function", savedFunction);
 				info.AddValue("ChanNum", chanNum);
 			}
 			catch( Exception e  )
@@ -127,8 +128,8 @@ namespace AC_MiddleTier.Impl.Sweep
 
 		internal void SetToDefault()
 		{
-			this.Function = HoldFunctionEnum.Off;
 			ContinueChannel();
+			this.Function = HoldFunctionEnum.Off;
 		}
 
 		// Identify when a new sweep is restarted
