@@ -85,10 +85,14 @@ namespace AC_MiddleTier.Impl.Sweep
             try
             {
                 // Deserialization goes to the fields, so the HoldRFEvent handler that the
-                // HoldCondition setter would attach is not attached here.
+                // HoldCondition setter would attach is attached here explicitly.
                 holdList = (List<IHold>)info.GetValue("HoldList", typeof(List<IHold>));
 
                 holdCondition = (IHoldCondition)info.GetValue("HoldCondition", typeof(IHoldCondition));
+                if (holdCondition != null)
+                {
+                    holdCondition.HoldRFEvent += new EventHandler(PostProcessingParam_HoldRFEvent);
+                }
 
                 function = (HoldFunctionEnum)info.GetValue("AllFunction", typeof(HoldFunctionEnum));
             }
