@@ -364,6 +364,10 @@ namespace AC_MiddleTier.Impl
                     // below.
                     if ((SweepTimeMode == MTEnum.SweepTimeType.Seconds) && EnableSweepTime)// PC: cannot discount minDelay here because of when EnableDelayPerPoint enabled, minDelay is considered
                     {
+                        double ifbw = ((AC_MiddleTierPublic.IApplication)this.ActionClass.ISysCtrl.ChannelCollection[this.ActionClass.ChannelNumber].TransmisionReflection).IFBWVal;
+                        int numPts = ((AC_MiddleTierPublic.IApplication)this.ActionClass.ISysCtrl.ChannelCollection[this.ActionClass.ChannelNumber].TransmisionReflection).GetActiveSweepNumPoints();
+                        int nSweepCountNeeded = actionClass.ChannelComponents.PostProcessingParam.ChSweepCountNeeded;
+                        this.sweepTimeValue = (double)numPts * (double)nSweepCountNeeded * (1.0 / ifbw + this.sweepDelay);
                         this.UpdateSweepTime(true, false);
                     }
 
