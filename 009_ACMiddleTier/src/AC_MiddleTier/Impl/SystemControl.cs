@@ -40,6 +40,8 @@ namespace AC_MiddleTier.Impl
             if (!parsingLckErrors)
             {
                 parsingLckErrors = true;
+                try
+                {
 
                 if (e.Arg1.IsAnyError)
                 {
@@ -111,7 +113,11 @@ namespace AC_MiddleTier.Impl
 						}
                     }
                 }
-                parsingLckErrors = false;
+                }
+                finally
+                {
+                    parsingLckErrors = false;
+                }
 			}
 		}
 

@@ -244,10 +244,12 @@ namespace AC_MiddleTier.Impl
             if (isEnableUnlevel)
             {
                 // This guard stops re-entry while a parse is in progress; a lock event that comes
-                // in meanwhile is dropped, not queued. The flag is not reset if parsing throws.
+                // in meanwhile is dropped, not queued.
                 if (!parsingLckErrors)
                 {
                     parsingLckErrors = true;
+                    try
+                    {
                     bool bIssueUnlevelMsg = false;
 
                     string strLockError = string.Empty;
@@ -265,7 +267,11 @@ namespace AC_MiddleTier.Impl
                         AlcUnlevelOccuredEvent(this, new OneParamEventArg<bool>(bIssueUnlevelMsg));
                     if (LockErrEvent != null)
                         LockErrEvent(this, new OneParamEventArg<string>(strLockError));
-                    parsingLckErrors = false;
+                    }
+                    finally
+                    {
+                        parsingLckErrors = false;
+                    }
                 }
             }
         }

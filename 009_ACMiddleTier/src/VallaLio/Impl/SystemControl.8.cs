@@ -838,6 +838,8 @@ namespace AC_MiddleTier.Impl
             if (!parsingLckErrors)
             {
                 parsingLckErrors = true;
+                try
+                {
                 if (e.Arg1.IsAnyError)
                 {
                     if (m_ValleNor == ValleNor.KRAKATOA)
@@ -880,9 +882,11 @@ namespace AC_MiddleTier.Impl
                         }
                     }
                 }
-                // If anything above throws, this reset is skipped and every later lock error is
-                // ignored.
-                parsingLckErrors = false;
+                }
+                finally
+                {
+                    parsingLckErrors = false;
+                }
             }
         }
 
