@@ -230,7 +230,10 @@ namespace AC_MiddleTier.Impl
         {
            
 
-            GenerateHeader("TimeBaseCal", w);
+            string calname = "TenMHzCal";
+            if ((SysCtrl.ValleNor == MTEnum.ValleNor.USB) ||(SysCtrl.ValleNor == MTEnum.ValleNor.USB_2PORT) ||(SysCtrl.ValleNor == MTEnum.ValleNor.ENA) ||(SysCtrl.ValleNor == MTEnum.ValleNor.PXIE))
+                calname = "TimeBaseCal";
+            GenerateHeader(calname, w);
 
             // Version is written as 1; on load it is read and ignored.
             XMLHelper.WriteXMLElementInt("CalVersion", 1, w);
@@ -280,13 +283,13 @@ namespace AC_MiddleTier.Impl
                 savedCal = CreateTenMHzCalStruct();
                 try
                 {
-                    // A failure here is only logged; savedCal then stays the empty struct, and
-                    // callers still write or return it.
+                    // A failure here is logged and passed on to the caller.
                     mobius2.GetTimeBaseCalConfig(ref savedCal);
                 }
                 catch (Exception e)
                 {
                     MtELWrapper.WriteErrorToEventLog(e.Message + ": GetCal in TenMHzCal.cs");
+                    throw;
                 }
             }
         }
@@ -352,12 +355,17 @@ namespace AC_MiddleTier.Impl
                     if (mobius2 != null)
                     {
                         // The sweep is stopped around the hardware read and file write, then
-                        // restarted when needed; if GetCal or the write throws, the restart is
-                        // skipped.
+                        // restarted when needed, even if GetCal or the write throws.
                         mobius2.StopSweep();
-                        GetCal();
-                        ret = GenerateFileToSave(fileName);
-                        mobius2.StartSweepIfNeeded(false);
+                        try
+                        {
+                            GetCal();
+                            ret = GenerateFileToSave(fileName);
+                        }
+                        finally
+                        {
+                            mobius2.StartSweepIfNeeded(false);
+                        }
                     }
                 }
 
@@ -399,7 +407,11 @@ namespace AC_MiddleTier.Impl
             {
                 while (done == false)
                 {
-                    r.Read();
+                    if (!r.Read())
+                    {
+                        ret = false;
+                        break;
+                    }
                     switch (r.NodeType)
                     {
                         case XmlNodeType.Element:
@@ -423,11 +435,13 @@ namespace AC_MiddleTier.Impl
                                         loadedCal.dac = (ushort)r.ReadElementContentAsInt();
                                     break;
                                 case "Temperature":
-                                    // Temperature is read only for the USB models, which are also
+                                    // Temperature is kept only for the USB models, which are also
                                     // the only ones where LogLoadedCal copies it into the cal
                                     // info.
                                     if ((SysCtrl.ValleNor == MTEnum.ValleNor.USB) ||(SysCtrl.ValleNor == MTEnum.ValleNor.USB_2PORT))
                                         loadedCal.TemperatureSensor = (float)r.ReadElementContentAsDecimal();
+                                    else if ((SysCtrl.ValleNor == MTEnum.ValleNor.PXIE) || (SysCtrl.ValleNor == MTEnum.ValleNor.ENA))
+                                        r.ReadElementContentAsDecimal();
                                     break;
                                 default:
                                     break;
@@ -437,7 +451,7 @@ namespace AC_MiddleTier.Impl
                             // The first end tag ends the loop, so the first closing element
                             // reached stops the read, normally the HardwareCal element written by
                             // WriteContentFile. A file whose end comes first makes Read return
-                            // false at EOF and the loop keeps spinning.
+                            // false at EOF, which ends the loop as a failure.
                             done = !done;
                             break;
                         default:
