@@ -810,14 +810,14 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// Only channel 1's hold state is checked. When it is on hold and the response is an
+        /// Only this trace's channel hold state is checked. When it is on hold and the response is an
         /// S-parameter, the held input is copied to the original buffer. Returns true only when
         /// that copy was made.
         /// </summary>
         private bool AssignBufferIfInHold()
         {
             bool ret = false;
-            if (SystemControl.Instance.HoldSetup[MTEnum.ChannelEnum.Chan1].Function == MTEnum.HoldFunctionEnum.ON)
+            if (SystemControl.Instance.HoldSetup[this.ActionClass.ChannelNumber].Function == MTEnum.HoldFunctionEnum.ON)
             {
                 if ((Response is SParameter))
                 {
