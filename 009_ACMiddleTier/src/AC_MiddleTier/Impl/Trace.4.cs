@@ -685,9 +685,9 @@ namespace AC_MiddleTier.Impl
                             {
                                 // The time-domain block is queued only when the option is licensed
                                 // and a TimeDomain object exists.
-                                if (this.TimeDomainOptionsAvailable == true)
+                                if (((Trace)trace).TimeDomainOptionsAvailable == true)
                                 {//only do for params that we know are requiring both ch's of data
-                                    ((Impl.PostProcessing.TimeDomain)this.TimeDomain).AddToProcessQueue(true);
+                                    ((Impl.PostProcessing.TimeDomain)((Trace)trace).TimeDomain).AddToProcessQueue(true);
                                 }
                             }
                         }
