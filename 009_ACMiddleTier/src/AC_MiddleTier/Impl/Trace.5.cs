@@ -607,6 +607,7 @@ namespace AC_MiddleTier.Impl
             
                     Prefix = FormatState.prefixEnum.A;
                     isNegative = false;
+                    resultString = null;
 
                     NextState = BasicFormatState;
 
@@ -620,6 +621,7 @@ namespace AC_MiddleTier.Impl
                 public string FormatString(double rawValue)
                 {
                     Init();
+                    int savedNumberOfCharacter = numberOfCharacter;
                     TestValue = rawValue;
                     bool stop = false;
 
@@ -635,6 +637,7 @@ namespace AC_MiddleTier.Impl
                     if (count >= 20)
                         MtELWrapper.WriteErrorToEventLog("Could not format string correctly for AutoScale Worker, given up after 20 tries.");
 
+                    numberOfCharacter = savedNumberOfCharacter;
                     return resultString;
                 }
             }
@@ -893,11 +896,11 @@ namespace AC_MiddleTier.Impl
                     containDecimalSperator = true;
                 }
 
-                indexOfSperator = resolutionString.IndexOf(secentificFormatIndicator);
+                int indexOfSecentific = resolutionString.IndexOf(secentificFormatIndicator);
                 // A resolution printed in E notation has no usable decimal count. Instead, the
                 // reference is formatted with a prefix, stripped of the prefix letter, rounded,
                 // and scaled back.
-                if (indexOfSperator != -1) // it is secentific format
+                if (indexOfSecentific != -1) // it is secentific format
                 {
                     FormatState.prefixEnum prefixString = FormatState.GetPrefix(rawRefernceValue);
                     double prefixValueDouble = FormatState.prefixValue[(int)prefixString];
@@ -917,7 +920,7 @@ namespace AC_MiddleTier.Impl
 
                     int decimalPlace = GetDecimalPlace(secentificString);
 
-                    float secentificFloat = float.Parse(secentificString, NumberStyles.Any, CultureInfo.InvariantCulture);
+                    float secentificFloat = float.Parse(secentificString, NumberStyles.Any, CultureInfo.CurrentCulture);
 
 
                     // The listed types keep all displayed decimals. The others lose up to 4, down
@@ -958,7 +961,7 @@ namespace AC_MiddleTier.Impl
 
 
                 // The N format adds group separators. NumberStyles.Any lets the parse accept them.
-                string n4 = rawRefernceValue.ToString(string.Format("N{0}", n3));
+                string n4 = rawRefernceValue.ToString(string.Format("N{0}", n3), CultureInfo.InvariantCulture);
 
 
 
@@ -1048,8 +1051,8 @@ namespace AC_MiddleTier.Impl
                     containDecimalSperator = true;
                 }
 
-                indexOfSperator = resolutionString.IndexOf(secentificFormatIndicator);
-                if (indexOfSperator != -1) // it is secentific format
+                int indexOfSecentific = resolutionString.IndexOf(secentificFormatIndicator);
+                if (indexOfSecentific != -1) // it is secentific format
                 {
                     FormatState.prefixEnum prefixString = FormatState.GetPrefix(rawRefernceValue);
                     double prefixValueDouble = FormatState.prefixValue[(int)prefixString];
@@ -1069,7 +1072,7 @@ namespace AC_MiddleTier.Impl
 
                     int decimalPlace = GetDecimalPlace(secentificString);
 
-                    float secentificFloat = float.Parse(secentificString, NumberStyles.Any, CultureInfo.InvariantCulture);
+                    float secentificFloat = float.Parse(secentificString, NumberStyles.Any, CultureInfo.CurrentCulture);
 
 
                     switch (GraphTypeThatAffectsResolution)
@@ -1108,7 +1111,7 @@ namespace AC_MiddleTier.Impl
                 }
 
 
-                string n4 = rawRefernceValue.ToString(string.Format("N{0}", n3));
+                string n4 = rawRefernceValue.ToString(string.Format("N{0}", n3), CultureInfo.InvariantCulture);
 
 
 
