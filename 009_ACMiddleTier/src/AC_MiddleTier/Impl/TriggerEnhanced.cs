@@ -62,7 +62,7 @@ namespace AC_MiddleTier.Impl
         public void SetToDefault()
         {
             TriggerMode = MTEnum.TriggerMode.internalTrigger;
-            if (SysCtrl.ValleNor == MTEnum.ValleNor.Unrecognized)
+            if (SysCtrl.ValleNor != MTEnum.ValleNor.Unrecognized)
             {
                 SetAllInputsImmediate();
                 SetAllOutputsNotExported();
@@ -137,7 +137,7 @@ namespace AC_MiddleTier.Impl
         #region TriggerInterface members
         /// <summary>
         /// Rules for a mode change: in troubleshooting only internal is accepted. While any channel
-        /// is in RF or receiver calibration, moving to internal is refused and moving to external
+        /// is in RF or receiver calibration, moving to external is refused and moving to internal
         /// is allowed. Outside those states, any value is accepted.
         /// </summary>
         public MTEnum.TriggerMode TriggerMode
@@ -158,7 +158,7 @@ namespace AC_MiddleTier.Impl
                         {
                             if (SysCtrl.AnyChannelInRFCalState())
                             {
-                                if (value == MTEnum.TriggerMode.internalTrigger)
+                                if (value != MTEnum.TriggerMode.internalTrigger)
                                 {
                                     throw new VNASystemException(ExceptionEnum.TriggerConfigFail, "Not allowed to change Trigger Mode while in RFCalState.", "Not allowed.");
                                 }
@@ -169,7 +169,7 @@ namespace AC_MiddleTier.Impl
                             }
                             else if (SysCtrl.AnyChannelInRcvrCalState())
                             {
-                                if (value == MTEnum.TriggerMode.internalTrigger)
+                                if (value != MTEnum.TriggerMode.internalTrigger)
                                 {
                                     throw new VNASystemException(ExceptionEnum.TriggerConfigFail, "Not allowed to change Trigger Mode during rcvr cal.", "Not allowed.");
                                 }
@@ -607,12 +607,12 @@ namespace AC_MiddleTier.Impl
 
 
         /// <summary>
-        /// Only acts when the mode is already internal. In that case the set leaves the mode
-        /// unchanged but shows the message and raises TriggerModeChangeEvent.
+        /// Only acts when the mode is not already internal. In that case it shows the message and
+        /// sets the mode to internal.
         /// </summary>
         internal void CheckIfNeedToSetToInternal(bool checkRFState)
         {
-            if (TriggerMode == MTEnum.TriggerMode.internalTrigger)
+            if (TriggerMode != MTEnum.TriggerMode.internalTrigger)
             {
                 if (checkRFState)
                 {
@@ -783,8 +783,8 @@ namespace AC_MiddleTier.Impl
         public bool ValidateTriggerConfigurationbeforeHardwareCommit()
         {
             bool retVal = true;
-            // This reads the field directly, so the map must already exist before this is called.
-            foreach (var item in triggerAssignments)
+            // This reads through the property, so the map is built on first use if needed.
+            foreach (var item in TriggerAssignmentCollection)
             {
                 // A backplane line left as Reserved fails here without being validated. Front
                 // lines and Unrecognized lines are validated whatever their line type, and so is
