@@ -85,14 +85,12 @@ namespace AC_MiddleTier.Impl.Utilities
 
     private void SetMeasurementComplete()
     {
-        // The waiting thread is released before the hold state is restored, so TakeMeasurements
-        // can return while the restore below is still running.
-        performMeasurementAutoEvent.Set();
+        // The waiting thread is released only after the hold state is restored, so TakeMeasurements
+        // returns once the restore below has finished.
        //If gpib in control(listenmode) we leave in remote state
        if( !SystemControl.Instance.GpibInRemote )
        {
-         // The front panel is enabled a second time at the end of this method, so it is enabled
-         // here whether GPIB is in remote or not.
+         // The front panel is enabled only when GPIB is not in remote.
          SystemControl.Instance.DisableFrontPanel(false);
        }
        // The restore runs only when the state differs, which avoids an extra commit when nothing
@@ -113,7 +111,11 @@ namespace AC_MiddleTier.Impl.Utilities
            }
            SystemControl.Instance.ForceCommit(ChanNum);
        }
-        SystemControl.Instance.DisableFrontPanel(false);
+        if( !SystemControl.Instance.GpibInRemote )
+        {
+          SystemControl.Instance.DisableFrontPanel(false);
+        }
+        performMeasurementAutoEvent.Set();
         
     }
 
@@ -280,9 +282,14 @@ namespace AC_MiddleTier.Impl.Utilities
       // The commit must come after subscribing; in the other order the restart event could fire
       // before anyone listens for it.
       SystemControl.Instance.ForceCommit(this.ActionClass.ChannelNumber);
-      // The wait gives up after one hour, and the result is not checked, so a timeout returns just
-      // like a completed measurement.
-      performMeasurementAutoEvent.WaitOne(new TimeSpan(1, 0, 00));
+      // The wait gives up after one hour; on a timeout the sweep handlers are removed and the
+      // hold state and front panel are put back.
+      if (!performMeasurementAutoEvent.WaitOne(new TimeSpan(1, 0, 00)))
+      {
+        ListenToStart = false;
+        ListenForEnd = false;
+        SetMeasurementComplete();
+      }
     }
 
     public void CleanUp()
