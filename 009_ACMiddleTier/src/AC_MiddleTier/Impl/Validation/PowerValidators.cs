@@ -73,8 +73,8 @@ namespace AC_MiddleTier.Impl.Validation
             result = newValue;
             if (newValue > valSpec.Max)
             {
-                if (iPortPower.StopPower == valSpec.Max)
-                    result = valSpec.Max - 1.0f;
+                if (iPortPower.StopPower <= valSpec.Max)
+                    result = iPortPower.StopPower - 1.0f;
                 else
                     result = valSpec.Max;
             }

@@ -36,8 +36,8 @@ namespace AC_MiddleTier.Impl.Validation
 
             if (newValue > valSpec.Max)
             {
-                if (iPortPower.StopPowerAbove54G == valSpec.Max)
-                    result = valSpec.Max - 1.0f;
+                if (iPortPower.StopPowerAbove54G <= valSpec.Max)
+                    result = iPortPower.StopPowerAbove54G - 1.0f;
                 else
                     result = valSpec.Max;
             }
