@@ -119,7 +119,7 @@ namespace AC_MiddleTier.Impl.Validation
                 if (iPortPower.StartPower == valSpec.Min)
                     result = valSpec.Min + 1.0f;
                 else
-                    result = valSpec.Min;
+                    result = Math.Max(valSpec.Min, iPortPower.StartPower + 1.0f);
             }
             else if (newValue < iPortPower.StartPower)
             {

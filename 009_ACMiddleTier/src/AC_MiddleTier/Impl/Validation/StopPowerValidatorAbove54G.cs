@@ -44,7 +44,7 @@ namespace AC_MiddleTier.Impl.Validation
                 if (iPortPower.StartPowerAbove54G == valSpec.Min)
                     result = valSpec.Min + 1.0f;
                 else
-                    result = valSpec.Min;
+                    result = Math.Max(valSpec.Min, iPortPower.StartPowerAbove54G + 1.0f);
             }
             else if (newValue < iPortPower.StartPowerAbove54G)
             {
