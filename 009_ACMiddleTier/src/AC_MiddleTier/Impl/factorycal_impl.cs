@@ -39,8 +39,8 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// A missing or unreadable key is swallowed by the inner catch. RFCal or RcvrCalModule can
-        /// then be null after loading, with nothing logged.
+        /// A missing or unreadable key is passed on by the inner catch and logged by the outer one.
+        /// RFCal or RcvrCalModule can then be null after loading.
         /// </summary>
         protected FactoryCal(SerializationInfo info, StreamingContext context)
         {
@@ -55,6 +55,7 @@ namespace AC_MiddleTier.Impl
                 }
                 catch (Exception e)
                 {
+                    throw;
                 }
             }
             catch(Exception e)
