@@ -312,6 +312,7 @@ namespace AC_MiddleTier.Impl
                     firstpad = 14;
                     secondpad = 0;
                     secondType = NoFormat;
+                    firstType = ExponentialFormat;
                     strgraph = "IMPEDANCE.REAL";
                     firstname = "RESISTANCE";
                     secondname = "";
