@@ -1159,11 +1159,13 @@ namespace AC_MiddleTier.Impl
             offsetHelper.InterpolatedRcvrCalOffsetList = interpRcvrCalOffsetList;
 
             // Writes the interpolated offsets only when Write_DEBUG is set. The stop frequency in
-            // the file name is taken from the second-to-last sweep point, whereas the original
-            // data uses its last point. Both calls index element 0, so an empty sweep list throws
-            // here.
-            WriteRcvrOffsetCoeff("InterRcvrOffset", sweepFrequencyList[0], sweepFrequencyList[sweepFrequencyList.Count - 2],
-                                     sweepFrequencyList, interpRcvrCalOffsetList);
+            // the file name is taken from the last sweep point, as for the original data. The
+            // sweep list is indexed only when debug writing is on and the list is not empty.
+            if (Write_DEBUG && sweepFrequencyList.Count > 0)
+            {
+                WriteRcvrOffsetCoeff("InterRcvrOffset", sweepFrequencyList[0], sweepFrequencyList[sweepFrequencyList.Count - 1],
+                                         sweepFrequencyList, interpRcvrCalOffsetList);
+            }
             WriteRcvrOffsetCoeff("OrigRcvrOffset", offset.FreqList[0], offset.FreqList[offset.FreqList.Count - 1],
                                      offset.FreqList, offset.OffsetList);
 
