@@ -787,7 +787,8 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                 {
                     foreach (ChannelActions channelActions in ActionsCollection.Instance)
                     {
-                        if (channelActions.ActiveAppActionObj.ChannelComponents.FrequencySweep.FreqListReady == true)
+                        if (channelActions.ActiveAppActionObj != null
+                            && channelActions.ActiveAppActionObj.ChannelComponents.FrequencySweep.FreqListReady == true)
                         {
                             RcvrCalModule rcvrCalModule = (RcvrCalModule)channelActions.ActiveAppActionObj.ChannelComponents.RcvrCalModule;
                             rcvrCalModule.InterpolateRcvrCalDueToFreqChange();

@@ -1004,7 +1004,8 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                     {
                         // Only channels whose frequency list is ready get their receiver cal
                         // interpolated.
-                        if (movingActions.ActiveAppActionObj.ChannelComponents.FrequencySweep.FreqListReady)
+                        if (movingActions.ActiveAppActionObj != null
+                            && movingActions.ActiveAppActionObj.ChannelComponents.FrequencySweep.FreqListReady)
                         {
                             (movingActions.ActiveAppActionObj.ChannelComponents.RcvrCalModule as RcvrCalModule).InterpolateRcvrCalDueToFreqChange();
                         }
