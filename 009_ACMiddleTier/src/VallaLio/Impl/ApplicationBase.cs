@@ -1024,7 +1024,7 @@ namespace AC_MiddleTier.Impl
 				}
 				else
 				{
-					if (this.systemControl.Configuration.OptionsAvailable.ReceiverOffset_007)
+					if (this.rcvrOffsetOptionAvail)
 					{
 						return this.multipleSrcControl;
 					}
@@ -1063,7 +1063,7 @@ namespace AC_MiddleTier.Impl
 				}
 				else
 				{
-					if (this.systemControl.Configuration.OptionsAvailable.ReceiverOffset_007)
+					if (this.rcvrOffsetOptionAvail)
 					{
 						return this.testSetControl;
 					}
