@@ -182,7 +182,7 @@ namespace AC_MiddleTier.Impl
         private void InformSearchRangeChangeEvent(MTEnum.MarkerSearchRangeEnum enumToSend)
         {
             // For Internal Applications
-            if (SearchRangeChangeEvent != null)
+            if (SearchRangeChangeEvent != null && accessPoint != null)
                 SearchRangeChangeEvent(this, new ThreeParamEventArgs<MTEnum.MarkerSearchRangeEnum>(enumToSend, ChanNum, AppName));
 
             // Tell the Middle Tier To Tell "Everyone"
