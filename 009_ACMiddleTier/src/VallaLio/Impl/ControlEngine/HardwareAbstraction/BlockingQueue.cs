@@ -52,6 +52,7 @@ namespace AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction
             }
         }
         Exception dummyExceptionBucket;
+        private volatile bool isShutDown = false;
 
         //data
 		protected System.Threading.AutoResetEvent availableEvent = new AutoResetEvent(false);
@@ -275,6 +276,10 @@ namespace AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction
             if(!DoNotWaitForEvent)
             {
                 availableEvent.WaitOne();
+                if (isShutDown)
+                {
+                    availableEvent.Set();
+                }
             }
 			lock(this.SyncRoot)
             {
@@ -327,6 +332,10 @@ namespace AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction
         {
             object o = null;
             availableEvent.WaitOne();
+            if (isShutDown)
+            {
+                availableEvent.Set();
+            }
             lock (this.SyncRoot)
             {
                 if (base.Count > 0)
@@ -351,7 +360,8 @@ namespace AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction
                     base.Clear();
                     // ShutDown empties the queue directly, without going through the overridden
                     // Clear. On an AutoResetEvent one Set releases at most one waiter. That thread
-                    // gets null, and it re-Sets the event only if the hardware still reports data.
+                    // gets null and re-Sets the event, so each waiter wakes the next one.
+                    isShutDown = true;
                     availableEvent.Set();
                 }
             }
