@@ -158,6 +158,7 @@ namespace AC_MiddleTier.Impl
                         // Positions are stored one past the item. Entries later negated by
                         // CheckPoppedItem mark the extra comma for GetErrorPosition.
                         commaPosition.Add(currentPos + 1); // "," commma positions added
+                        numOperands = 0; // a sign right after a comma starts a new argument
                     }
                     equation.Operands.Push(item);
 
