@@ -531,17 +531,17 @@ namespace AC_MiddleTier.Impl
 
                if (    (null != s) && (s.Port != MixerPortSelection.None))
                {
-                   // The LO signal held in s is written under the "IF Cal Range" label, and the IF
-                   // signal held in l is written under the "LO Cal range" label, exactly as the
+                   // The LO signal held in s is written under the "LO Cal range" label, and the IF
+                   // signal held in l is written under the "IF Cal Range" label, exactly as the
                    // code pairs them.
-                   GetFreqString(ref ifcalRange, s);
-                   freqString.AppendLine(ifcalRange);
+                   GetFreqString(ref loCalRange, s);
+                   freqString.AppendLine(loCalRange);
                }
                
                if (    (null != l) && (l.Port != MixerPortSelection.None))
                {
-                   GetFreqString(ref loCalRange, l);
-                   freqString.AppendLine(loCalRange);
+                   GetFreqString(ref ifcalRange, l);
+                   freqString.AppendLine(ifcalRange);
                }
            }
 
