@@ -601,12 +601,15 @@ namespace AC_MiddleTier.Impl
                             else
                             {
                                 // This branch cannot run, because inCalRange is true on entry to
-                                // this block. A failed sweep check skips the whole block and
-                                // returns without throwing or changing the band.
+                                // this block. A failed sweep check is reported by the outer
+                                // else, which throws without changing the band.
                                 throw new VNAException.VNAArgumentException(VNAException.ExceptionEnum.FrequencyOutOfRange,
                                  "Module exceeds limit of sweep or calibration.", "Genrange");
                             }
                         }
+                        else
+                            throw new VNAException.VNAArgumentException(VNAException.ExceptionEnum.FrequencyOutOfRange,
+                             "Module exceeds limit of sweep or calibration.", "Genrange");
                     }
                     else
                     {
@@ -697,6 +700,9 @@ namespace AC_MiddleTier.Impl
                                  "Module exceeds limit of sweep or calibration.", "Genrange");
                             }
                         }
+                        else
+                            throw new VNAException.VNAArgumentException(VNAException.ExceptionEnum.FrequencyOutOfRange,
+                             "Module exceeds limit of sweep or calibration.", "Genrange");
                     }
                     else
                     {
