@@ -684,8 +684,8 @@ namespace AC_MiddleTier.Impl
         /// Starting or stopping a factory cal. Setting the same value twice does nothing. Setting
         /// true saves the two message-suppress flags and then suppresses both. It is only allowed
         /// from the Measure state, or while an automatic IF cal is running, which is aborted first.
-        /// From any other state it throws VNAArgumentException. By then the two flags have already
-        /// been changed and are not put back. Setting false restores the saved flags and returns
+        /// From any other state it throws VNAArgumentException. Before that, the two flags are
+        /// put back to their saved values. Setting false restores the saved flags and returns
         /// the system to Measure. It also unsubscribes from calibrator events and recalls the last
         /// setup. The saved flags are only meaningful if a true set came before.
         /// </summary>
@@ -748,6 +748,8 @@ namespace AC_MiddleTier.Impl
                             }
                             else
                             {
+                                SysCtrl.SuppressStatusMessage = savedSuppressSystemMsg;
+                                SysCtrl.DoNotSendGCSystemMsg = savedSuppressGCMsg;
                                 throw new VNAException.VNAArgumentException(VNAException.ExceptionEnum.VNASystemError,
                                     "Not allow in current state.",
                                     "Not Allowed");
