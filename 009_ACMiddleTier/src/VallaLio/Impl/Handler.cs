@@ -983,13 +983,13 @@ namespace AC_MiddleTier.Impl
 						if (hs.portBState)
 						{
 							// convert to output bits
-							soutBinary = (byte)(out1bIn1b & hs.portBMask);
+							soutBinary = (byte)((out1bIn1b & hs.portBMask) | (hs.portBOut & ~hs.portBMask));
 
 							// set the port
 							result = AIOUSB.DIO_Write8(device, PORTBBYTE, soutBinary);
 							if (result == 0)
 							{
-								if ((byte)(hs.portBOut & hs.portBMask) != soutBinary)
+								if (hs.portBOut != soutBinary)
 									// see if we are changing anything
 									bPushProtect = true;
 
@@ -1060,8 +1060,8 @@ namespace AC_MiddleTier.Impl
 							// flag a write protect (this might need to be removed if it messes up kitty)
 							if (result == 0)
 							{
-								bPushProtect |= (hs.portCDir && (hs.portCOut & 0x0F) == (allBytes[PORTCBYTE] & 0x0F));
-								bPushProtect |= (hs.portDDir && (hs.portDOut & 0x0F) == (allBytes[PORTDBYTE] & 0x0F));
+								bPushProtect |= (hs.portCDir && (hs.portCOut & 0x0F) != (allBytes[PORTCBYTE] & 0x0F));
+								bPushProtect |= (hs.portDDir && (hs.portDOut & 0x0F) != (allBytes[PORTDBYTE] & 0x0F));
 								hs.portCOut = allBytes[PORTCBYTE];
 								hs.portDOut = allBytes[PORTDBYTE];
 							}
@@ -1096,12 +1096,12 @@ namespace AC_MiddleTier.Impl
 							if (result == 0)
 							{
 								// see if we are changing anything
-								bPushProtect |= !((hs.portAOut & allBytes[PORTABYTE]) == 0);
-								bPushProtect |= !((hs.portBOut & soutBinary & hs.portBMask) == 0);
+								bPushProtect |= (hs.portAState && hs.portAOut != allBytes[PORTABYTE]);
+								bPushProtect |= (hs.portBState && hs.portBOut != soutBinary);
 
 								// update the members
 								hs.portAOut = (byte)(out1bIn1b & 0xFF);
-								hs.portBOut = (byte)((out1bIn1b & 0xFF00)>>8);
+								hs.portBOut = hs.portBState ? soutBinary : (byte)((out1bIn1b & 0xFF00)>>8);
 							}
 						}
 						break;
@@ -1289,22 +1289,22 @@ namespace AC_MiddleTier.Impl
 			if (hs.rdyTrgOn && sysCtrl.Trigger.TriggerMode == MTEnum.TriggerMode.EXTERNAL)
 				AIOUSB.DIO_Write1(device, RDYTRGPIN, 1);
 
+			// set the current chan
+			try
+			{
+				// get the chan num from the sweeping post processor
+				PostProcessingParam param = sender as PostProcessingParam;
+				// If sender is not a PostProcessingParam, param is null and this throws. It is
+				// caught, and currentChannel keeps its previous value.
+				currentChannel = param.ChanNum;
+			}
+			catch (Exception)
+			{
+				MtELWrapper.WriteErrorToEventLog("Error in getting channel num (IOH)");
+			}
+
 			if (hs.indexOn)
 			{
-				// set the current chan
-				try
-				{
-					// get the chan num from the sweeping post processor
-					PostProcessingParam param = sender as PostProcessingParam;
-					// If sender is not a PostProcessingParam, param is null and this throws. It is
-					// caught, and currentChannel keeps its previous value.
-					currentChannel = param.ChanNum;
-				}
-				catch (Exception)
-				{
-					MtELWrapper.WriteErrorToEventLog("Error in getting channel num (IOH)");
-				}
-
 				// start the kitty index on first or only chan sweep
 				if (StartedFirstSweep())
 				{
