@@ -287,10 +287,12 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction
             if (ham.HamFactory.IsSimulationMode())
             {
                 //in simulation mode, drop old data.
+                rwLockRawDspData.AcquireWriterLock(-1);
                 if (rawDspDataQueue[(int)channelInex].Count >= 127)
                 {
                     rawDspDataQueue[(int)channelInex].Dequeue();
                 }
+                rwLockRawDspData.ReleaseWriterLock();
                 LockandEnqueue(args, channelInex);
                 HamClass.ChannelEventController.SignalTraceEvent((MTEnum.ChannelEnum)channelInex);
                 return;
