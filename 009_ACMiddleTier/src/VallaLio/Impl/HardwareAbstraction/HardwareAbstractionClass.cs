@@ -476,7 +476,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
                             else {  //2N4
                                 this.PullSingleChannelSequentialData(channel, rawData, ref traceHeader1, ref chData);   //2N4
                             }  //2N4
-                        } catch (ArgumentNullException ) {
+                        } catch (Exception ) {
                             Monitor.Exit(channel.SynObject);
                             return false;
                         }
@@ -1044,7 +1044,9 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
         /// Enqueues first so the event is already present when the signalled waiter runs.
         /// </summary>
         protected void OnDspInfoEvent( object sender, AC_Ham.DspInfoEventArgs eIn ) {
-            DspInfoEventQueue.Enqueue(eIn);
+            lock (dspInfoSyn) {
+                DspInfoEventQueue.Enqueue(eIn);
+            }
             //	Auto reset event, will keep semaphore state as signaled till some single thrad needs to wait on it.
             this.ChannelEventController.SignalDspInfoEvent();
         }
@@ -1079,7 +1081,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
                 eOut.m_Id = (DspConst.DIF_INFO_DISPLAY_ID)pcHdr.m_Id;
                 eOut.m_Status = (DspConst.STATUS_TYPE)pcHdr.m_Status;
                 FireDspInfoEvent(DspAlcVerifyFailInfo, eOut, new AsyncCallback(DspInfoAsAlcVerifyInfoCompleted));
-            } else if (this.IsExternalSrcMsg(pcHdr.m_Status)) {
+            } else if (this.IsExternalSrcMsg(pcHdr.m_Id)) {
                 DspDisplayInfoArgs<DspExtSrcDisplayInfo> eOut = new DspDisplayInfoArgs<DspExtSrcDisplayInfo>();
                 eOut.m_Value = new DspExtSrcDisplayInfo();
                 eOut.m_Value.channelNum = pcHdr.m_channel_Num;
