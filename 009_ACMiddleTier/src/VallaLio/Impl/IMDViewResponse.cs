@@ -278,15 +278,15 @@ namespace AC_MiddleTier.Impl
 
                         case "ReferenceType":
                             {
-                                referenceType = (MTEnum.IMDResponseRefTypeEnum)entry.Value;
+                                referenceType = (Nullable<MTEnum.IMDResponseRefTypeEnum>)entry.Value;
                                 break;
                             }
 
                         case "ReferencePlane":
                             {
-                                // Casting a null entry to the non-nullable enum throws; the catch
-                                // only logs, so later entries are then skipped.
-                                referencePlane = (MTEnum.IMDResponseRefPlaneEnum)entry.Value;
+                                // A null entry casts to a null plane, so later entries are still
+                                // read.
+                                referencePlane = (Nullable<MTEnum.IMDResponseRefPlaneEnum>)entry.Value;
                                 break;
                             }
 
