@@ -265,6 +265,33 @@ namespace VnaTests
         }
 
         [Fact]
+        public void SlopedLimitSegmentIsShiftedAlongItsSlopeToTheSweepEnds()
+        {
+            ILimitController limits = trace.LimitController;
+            try
+            {
+                Click("EditLimitLineMenu", Item<ToolStripItem>("EditLimitLineMenu", "addLimitFunc"));
+                ILimitSegment segment = limits.LimitCollection[limits.LimitCollection.Count - 1];
+                // An upper line from -19 dB at 0.5 GHz to -4 dB at 3 GHz stands at -16 dB at the
+                // sweep's 1 GHz start and at -4 dB at its 3 GHz stop.
+                segment.X2 = 3e9;
+                segment.X1 = 0.5e9;
+                segment.Y1 = -19f;
+                segment.Y2 = -4f;
+                limits.Show();
+                var line = limits.LimitCollection.UpperLimitLines.Single();
+                Assert.Equal(101, line.Count);
+                Assert.InRange(line[0].Y, -16.01f, -15.99f);
+                Assert.InRange(line[100].Y, -4.01f, -3.99f);
+            }
+            finally
+            {
+                limits.Hide();
+                limits.ClearAll();
+            }
+        }
+
+        [Fact]
         public void MarkerPickedWhileOffLeavesTheOtherRowsInactive()
         {
             var m1 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE");

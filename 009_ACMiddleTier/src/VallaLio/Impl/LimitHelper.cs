@@ -270,8 +270,8 @@ namespace AC_MiddleTier.Impl
                                     boundaryPointsBuffer[i] = new PointF(i, tempResultantY);
                                 }
                                 // The step for point i uses the real gap to the next x value. The
-                                // guard keeps i + 1 inside the index map, and the sum stops
-                                // growing near its end.
+                                // guard keeps i + 1 off the index map's closing -1 entry, so the
+                                // last step added is the one to the last point.
                                 if (i + 1 < freqIndexesMidtier.Count - 1)
                                 {
                                     tempFreqDiff = freqOrTimeListMidtier[freqIndexesMidtier[(i + 1)]] - freqOrTimeListMidtier[freqIndexesMidtier[i]];
@@ -432,18 +432,18 @@ namespace AC_MiddleTier.Impl
                 // If they differ then we need to shift the Y start point.
                 double deltaFrequency = startFrequency - segment.X1;
                 // Example: X1 1e9, start 1.5e9, rawStep 1e-8 gives an offset of 5, so Y1 -10
-                // becomes -15 through the branch below.
+                // becomes -5 through the branch below.
                 float yOffsetFromStart = Convert.ToSingle(deltaFrequency * rawStep);
 
-                // If the line is decreasing in frequency, then add to the first limit
-                // if the line is increasing in frequency, then subtract from the first limit.
+                // The offset carries the sign of the slope, so it is added to the first limit
+                // whether the line is decreasing or increasing in frequency.
                 if (rawStep < 0)
                 {
                     resultantY = segment.Y1 + yOffsetFromStart;
                 }
                 else
                 {
-                    resultantY = segment.Y1 - yOffsetFromStart;
+                    resultantY = segment.Y1 + yOffsetFromStart;
                 }
             }
 
@@ -460,18 +460,18 @@ namespace AC_MiddleTier.Impl
                 // If they differ then we need to shift the Y stop point.
                 double deltaFrequency = segment.X2 - stopFrequency;
                 // Example: X2 2e9, stop 1.5e9, rawStep 1e-8 gives an offset of 5, so Y2 -20
-                // becomes -15 through the branch below.
+                // becomes -25 through the branch below.
                 float yOffsetFromStart = Convert.ToSingle(deltaFrequency * rawStep);
 
-                // If the line is increasing in frequency, then add to the stop limit
-                // if the line is decreasing in frequency, then subtract from the stop limit.
+                // The offset carries the sign of the slope, so it is subtracted from the stop limit
+                // whether the line is increasing or decreasing in frequency.
                 if (rawStep < 0)
                 {
                     resultantY = segment.Y2 - yOffsetFromStart;
                 }
                 else
                 {
-                    resultantY = segment.Y2 + yOffsetFromStart;
+                    resultantY = segment.Y2 - yOffsetFromStart;
                 }
             }
 
