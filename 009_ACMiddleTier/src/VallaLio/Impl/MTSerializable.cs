@@ -176,13 +176,26 @@ namespace AC_MiddleTier.Impl
 			{
 				try
 				{
-					// A failure in the base class or in writing VersionNum skips all of the keys
-					// after it. Each later key has its own try, so one failing key does not stop
+					// Each key, and the base class, has its own try, so one failure does not stop
 					// the rest.
-					base.GetObjectData(info, context);
+					try
+					{
+						base.GetObjectData(info, context);
+					}
+					catch (Exception ex)
+					{
+						MtELWrapper.WriteErrorToEventLog("error in GetObjectData of MTSerializable", ex);
+					}
 
 					//*** General Serialization Info
-					info.AddValue("VersionNum", this.GetVersionNum());
+					try
+					{
+						info.AddValue("VersionNum", this.GetVersionNum());
+					}
+					catch (Exception ex)
+					{
+						MtELWrapper.WriteErrorToEventLog("error in GetObjectData of MTSerializable", ex);
+					}
 					try
 					{
 						info.AddValue ("Is100KSetup", this.is100KSetup);
