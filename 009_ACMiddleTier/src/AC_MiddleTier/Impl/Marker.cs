@@ -1022,10 +1022,10 @@ namespace AC_MiddleTier.Impl
             max = myFreqList[myFreqList.Count - 1];
             if (this.Parent.MarkerType == MTEnum.MarkerTypeEnum.MagVsDAC)
             {
-                // For DAC markers both limits come through the frequency index table rather than
-                // IndexList. The method returns here without taking the switch.
-                min = myFreqList[accessPoint.FrequencyIndexes[0]];
-                max = myFreqList[accessPoint.FrequencyIndexes[Parent.ParentTrace.ActionClass.DisplayDatapoints - 1]];
+                // For DAC markers both limits are the DAC list positions themselves. The method
+                // returns here without taking the switch.
+                min = myFreqList[0];
+                max = myFreqList[Parent.ParentTrace.ActionClass.DisplayDatapoints - 1];
                 return;
             }
             switch (parent.MarkerType)

@@ -526,8 +526,8 @@ using AC_MiddleTierPublic;
         }
 
         /// <summary>
-        /// Sets min and max to the first and last display point. The DAC case reads the accessPoint
-        /// field, so AccessPoint must have been read before.
+        /// Sets min and max to the first and last display point. The DAC case reads the DAC list
+        /// positions directly.
         /// </summary>
         internal void GetMaxMinMarkerPosition(ref double max, ref double min) {
             List<double> rangeValueList = this.GetAppropriateListRange();
@@ -536,8 +536,8 @@ using AC_MiddleTierPublic;
 
             if (this.Parent.MarkerType == MTEnum.MarkerTypeEnum.Dac)
             {
-                min = rangeValueList[this.accessPoint.FrequencyIndexes[0]];
-                max = rangeValueList[this.accessPoint.FrequencyIndexes[this.Parent.ParentTrace.ActionClass.DisplayDatapoints - 1]];
+                min = rangeValueList[0];
+                max = rangeValueList[this.Parent.ParentTrace.ActionClass.DisplayDatapoints - 1];
             }
             else{
                 if ((this.parent.MarkerType == MTEnum.MarkerTypeEnum.Time) ||
