@@ -241,11 +241,10 @@ namespace AC_MiddleTier.Impl
                             // mode, while lowerValue may be the delta value.
                             float lcValue = GetLCValue(lowerValue, ParentMrkr.MarkerPosition, graphType);
                             Terminator.TerminatorType lcTm = Terminator.TerminatorType.NHTerm;
-                            // The sign of the reactance picks inductance or capacitance; the two
-                            // reactance graphs use opposite sign conventions, so the test is
-                            // reversed between them.
+                            // The sign of the reactance picks inductance or capacitance; both
+                            // reactance graphs use the same sign convention as GetLCValue.
                             if (graphType == MTEnum.GraphTypeEnum.ImagReactanceGraph)
-                                lcTm = (lowerValue < 0) ? Terminator.TerminatorType.NHTerm : Terminator.TerminatorType.PHTerm;
+                                lcTm = (lowerValue > 0) ? Terminator.TerminatorType.NHTerm : Terminator.TerminatorType.PHTerm;
                             else
                                 lcTm = (lowerValue > 0) ? Terminator.TerminatorType.NHTerm : Terminator.TerminatorType.PHTerm;
                             LCReadoutString = UnitConversion.GetAppropDisplayValueAndUnitsTrimZero(lcValue, lcTm);
