@@ -373,6 +373,10 @@ namespace AC_MiddleTier.Impl
             set
             {
                 isMemTraceAvailable = value;
+                if (MemoryTraceAvailableChangeEvent != null)
+                {
+                    MemoryTraceAvailableChangeEvent(this, new ThreeParamEventArgs<bool>(value));
+                }
             }
         }
 
