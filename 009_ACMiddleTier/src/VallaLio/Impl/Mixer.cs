@@ -1231,8 +1231,9 @@ namespace AC_MiddleTier.Impl
                 config.CanEnabledMixerConversion = canEnableMMC;
                 config.ConversionCalSel = calDirection;
                 // Frequency attributes relate each role to the master sweep. They are only
-                // computed for a frequency sweep; every other type takes the CW branch below.
-                if (SweepType == SweepTypeEnum.Frequency)
+                // computed for a swept or stepped frequency sweep; every other type takes the CW
+                // branch below.
+                if (SweepType == SweepTypeEnum.Frequency || SweepType == SweepTypeEnum.FrequencyStepped)
                 {
                     if (signalType == MixerSignals.LO
                         || signalType == MixerSignals.IF
@@ -1639,10 +1640,15 @@ namespace AC_MiddleTier.Impl
                         try
                         {
                             // Power is set last because it depends on the frequency setup already
-                            // being in place. Its status replaces retVal.
-                            retVal = MixerHelperFunctions.SetupPower(config, ch, dummySwitch,
+                            // being in place. Its status replaces retVal only if no earlier step
+                            // failed.
+                            MixerValidStatus powerStatus = MixerHelperFunctions.SetupPower(config, ch, dummySwitch,
                                 SystemControl.Instance.Configuration.IsExternalPortsTestSetOn,
                                 EnableModularBB);
+                            if (retVal == MixerValidStatus.VALID)
+                            {
+                                retVal = powerStatus;
+                            }
 
                             dutChosen = config.DutChosen;
                         }
