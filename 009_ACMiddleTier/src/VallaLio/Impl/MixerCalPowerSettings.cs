@@ -179,33 +179,38 @@ namespace AC_MiddleTier.Impl
             {                
                 // The raw value is stored first. The finally block below then replaces it with
                 // whatever Validate left in attenToUse.
+                int previousAttenuator = attenuator;
                 attenuator = value;
 
                 //validate for any change.... if there is,
                 //we should't really be change, so rethrow
                 //the exception.
                 int attenToUse = 0;
+                bool rejected = false;
                 try
                 {
-                    // Validate may put a corrected attenuator value into attenToUse. If it throws
-                    // without writing one, attenToUse stays 0, and the finally block stores that
-                    // 0.
+                    // Validate may put a corrected attenuator value into attenToUse. If it rejects
+                    // the value, attenToUse is set back to the previous setting, which the finally
+                    // block stores.
                     attenValidator.Validate(value, ref attenToUse);
                 }
                 catch (VNAArgumentException)
                 {
+                    attenToUse = previousAttenuator;
+                    rejected = true;
                     throw;
                 }
                 finally
                 {
                     // This block runs even when validation throws. The field is then set to
-                    // attenToUse, and the event fires before the exception reaches the caller.
+                    // attenToUse, and the event fires only when the value was not rejected.
                     if (attenToUse != attenuator)
                         attenuator = attenToUse;
 
-                    // Subscribers are told about the change on every set, whether or not the
-                    // stored value actually differs.
-                    FireEventIfNeeded(MixerCalPowerSettingType.Attenuator);
+                    // Subscribers are told about the change on every accepted set, whether or not
+                    // the stored value actually differs.
+                    if (!rejected)
+                        FireEventIfNeeded(MixerCalPowerSettingType.Attenuator);
                 }
             }
 
