@@ -732,6 +732,9 @@ namespace AC_MiddleTier.Impl
                 // check the wizard mode to make sure we don't stepping on other wizard setup                
                 SetWizardInEditMode(true);
 
+                // Holds the first failure met while applying the channels.
+                var _firstFailureStatus = MTEnum.MixerValidStatus.Valid;
+
                 // set dynamic application behavior
                 foreach( KeyValuePair<MTEnum.ChannelEnum , WizardChanHelper> _chanValue in _channelValueUsed )
                 {
@@ -755,10 +758,12 @@ namespace AC_MiddleTier.Impl
 
                         try
                         {
-                            // The status is reassigned for each channel here. A later channel can
-                            // therefore reset a result left by an earlier one, and an exception
+                            // The status is reassigned for each channel here. The first failure is
+                            // kept aside and reported after the loop, and an exception
                             // here leaves the previous status in place.
                             _validateSetupStatus = SetupExtSrc(_chanValue.Value , _chanValue.Key);
+                            if( _validateSetupStatus != MTEnum.MixerValidStatus.Valid && _firstFailureStatus == MTEnum.MixerValidStatus.Valid )
+                                _firstFailureStatus = _validateSetupStatus;
                         }
                         catch (Exception)
                         {
@@ -802,10 +807,14 @@ namespace AC_MiddleTier.Impl
                                 }
 
                                 // A failing mixer band setup marks the frequency range as
-                                // exceeded. Configuration still carries on, and SetupPower below
-                                // reassigns the status.
+                                // exceeded. Configuration still carries on, and the failure is
+                                // kept and reported after the loop.
                                 if (!((MultipleSourceControl)SystemControl.Instance.ChannelCollection[_chanValue.Key].TransmisionReflection.MultipleSource).SetupUpMixerBand(_chanValue.Value))
+                                {
                                     _validateSetupStatus = MTEnum.MixerValidStatus.ExceedRFSourceFrequencyRange;
+                                    if (_firstFailureStatus == MTEnum.MixerValidStatus.Valid)
+                                        _firstFailureStatus = _validateSetupStatus;
+                                }
 
                                 ((Mixer)SystemControl.Instance.ChannelCollection[_chanValue.Key].CurrentApplication.MixerSetup).AllowConversionGainCal = _chanValue.Value.CanEnabledMixerConversion;
 
@@ -895,6 +904,9 @@ namespace AC_MiddleTier.Impl
                         }
                     }
                 } // foreach wizard channel used
+
+                if ( _validateSetupStatus == MTEnum.MixerValidStatus.Valid )
+                    _validateSetupStatus = _firstFailureStatus;
 
                 // mixer wizard setup is complete
                 SetWizardInEditMode(false); 
