@@ -114,6 +114,7 @@ namespace AC_MiddleTier.Impl
           sweepType = clone.SweepType;
           enableModularBB = clone.EnableModularBB;
           enableUpConverter = clone.EnableUpConverter;
+          modularBandCfg = clone.ModularBandCfg;
           startingChannel = clone.StartingChannel;
           // Must be set before the measurements are rebuilt below, because each new measurement is
           // created with the clone's architecture flag.
