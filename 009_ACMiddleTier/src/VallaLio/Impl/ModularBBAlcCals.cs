@@ -879,6 +879,8 @@ namespace AC_MiddleTier.Impl
             {
                 SubscribeCalStatus(false);
                 MtELWrapper.WriteErrorToEventLog("Exception in PerformCal in AlcCal.cs", e);
+                HardwareController.CalInProgress = false;
+                throw;
             }
         }
 
