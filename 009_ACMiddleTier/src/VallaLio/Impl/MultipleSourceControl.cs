@@ -1199,8 +1199,11 @@ namespace AC_MiddleTier.Impl
                 MultipleSrcBand prevBand = (MultipleSrcBand)(this.MSBands[bandToAdd - 1]);
                 MultipleSrcBand aNewBand = new MultipleSrcBand(bandToAdd, this, prevBand.StopFreq + this.MinStepSize);
                 result = ValidateAllSrc(aNewBand);
-                ChannelComponents.InformClientOfDisplayMessage(chanNum, "Not allow to add, Maximum Frequency has been reached.", DisplayInfoType.Information);
-                throw new VNAArgumentException(ExceptionEnum.NotAllowedInPowerSweep, "Maximum Frequency has been reached.", "MultipleSourceControl");
+                if (!result)
+                {
+                    ChannelComponents.InformClientOfDisplayMessage(chanNum, "Not allow to add, Maximum Frequency has been reached.", DisplayInfoType.Information);
+                    throw new VNAArgumentException(ExceptionEnum.NotAllowedInPowerSweep, "Maximum Frequency has been reached.", "MultipleSourceControl");
+                }
             }
             catch (Exception e)
             {
