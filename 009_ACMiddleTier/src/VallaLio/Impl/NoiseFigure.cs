@@ -365,12 +365,16 @@ namespace AC_MiddleTier.Impl
                     ((NoiseFigureDeviceCharacterization)this.deviceCharacterization).ActionClass = ActionClass;
                     // Assigning the paths goes through the property setters. Each non-empty path
                     // is validated, loaded, interpolated and raises NetworkPathChangeHandler, and
-                    // these setters may throw on a bad file. That throw is caught and logged
-                    // below.
-                    StrNoiseFigureNetworkPath = clone.StrNoiseFigureNetworkPath;
-                    StrNoiseFigureEmbedNetworkPath = clone.StrNoiseFigureEmbedNetworkPath;
-                    this.NetworkVNAB1Path = clone.NetworkVNAB1Path;
-                    EmbedNetworkVNAB1Path = clone.EmbedNetworkVNAB1Path;
+                    // these setters may throw on a bad file. Each throw is caught and logged
+                    // here, so the remaining paths are still copied.
+                    try { StrNoiseFigureNetworkPath = clone.StrNoiseFigureNetworkPath; }
+                    catch (Exception ex) { MtELWrapper.WriteErrorToEventLog("Error in InitializeFromClone(NoiseFigureSetup)", ex); }
+                    try { StrNoiseFigureEmbedNetworkPath = clone.StrNoiseFigureEmbedNetworkPath; }
+                    catch (Exception ex) { MtELWrapper.WriteErrorToEventLog("Error in InitializeFromClone(NoiseFigureSetup)", ex); }
+                    try { this.NetworkVNAB1Path = clone.NetworkVNAB1Path; }
+                    catch (Exception ex) { MtELWrapper.WriteErrorToEventLog("Error in InitializeFromClone(NoiseFigureSetup)", ex); }
+                    try { EmbedNetworkVNAB1Path = clone.EmbedNetworkVNAB1Path; }
+                    catch (Exception ex) { MtELWrapper.WriteErrorToEventLog("Error in InitializeFromClone(NoiseFigureSetup)", ex); }
                     // The valid flags are recomputed from the data that was actually loaded, not
                     // copied from the clone.
                     if (IsValidNetworkFilePathDeEmbed())
@@ -413,9 +417,18 @@ namespace AC_MiddleTier.Impl
                 embs3pInterpolated = null;
                 embs3p = null;
                 deembs3p = null;
-                // "Select File" is the placeholder path. The deembed setter takes it without
-                // loading anything, while the other path setters go through their usual load
-                // logic.
+                embB1s2p = null;
+                embB2s2p = null;
+                embB1s2pInterpolated = null;
+                embB2s2pInterpolated = null;
+                EmbedVNAB1s2pSParams = null;
+                deembB1s2p = null;
+                deembB2s2p = null;
+                deembB1s2pInterpolated = null;
+                deembB2s2pInterpolated = null;
+                DeembedVNAB1s2pSParams = null;
+                // "Select File" is the placeholder path. All four path setters take it without
+                // loading anything.
                 StrNoiseFigureNetworkPath = "Select File";
                 StrNoiseFigureEmbedNetworkPath = "Select File";
                 NetworkVNAB1Path = "Select File";
@@ -683,8 +696,13 @@ namespace AC_MiddleTier.Impl
             {  return NetworkPath.NetworkEmbedPathName; }
             set
             {
-                // Unlike the deembed setter, there is no placeholder short-circuit, so "Select
-                // File" goes through GetSnPFileType.
+                // As in the deembed setter, the placeholder is stored without validation or
+                // loading.
+                if (value != null && value.ToLowerInvariant().Equals("select file"))
+                {
+                    NetworkPath.NetworkEmbedPathName = "Select File";
+                    return;
+                }
                 var prevExtension = CurrentEmbedsNpFileExtension[DiffNoiseFigureReceiverTypeEnum.DIFF];
                 try
                 {
@@ -1347,6 +1365,12 @@ namespace AC_MiddleTier.Impl
             }
             set
             {
+                // As in the DIFF setter, the placeholder is stored without validation or loading.
+                if (value != null && value.ToLowerInvariant().Equals("select file"))
+                {
+                    NetworkPath.NetworkVNAB1PathName = "Select File";
+                    return;
+                }
                 // The SE extension is saved so it can be restored if validation throws. Unlike the
                 // DIFF setter, an empty value changes nothing.
                 var prevExtension = CurrentDeembedsNpFileExtension[DiffNoiseFigureReceiverTypeEnum.SE];
@@ -1386,6 +1410,11 @@ namespace AC_MiddleTier.Impl
             {
                 // Embed VNAB1 follows the same flow as the deembed VNAB1 setter, using the SE
                 // embed extension and raising an Embed event.
+                if (value != null && value.ToLowerInvariant().Equals("select file"))
+                {
+                    NetworkPath.NetworkEmbedVNAB1PathName = "Select File";
+                    return;
+                }
                 var prevExtension = CurrentEmbedsNpFileExtension[DiffNoiseFigureReceiverTypeEnum.SE];
                 try
                 {

@@ -238,11 +238,15 @@ namespace AC_MiddleTier.Impl
                     ((NoiseFigureDeviceChar4PortDUT)deviceCharacterization).ActionClass = ActionClass;
 
                     // Path setters run with full validation and file loading, so a bad file in the
-                    // clone throws and lands in the catch below, leaving the copy partly done.
-                    StrNoiseFigureNetworkPath = clone.StrNoiseFigureNetworkPath;
-                    StrNoiseFigureEmbedNetworkPath = clone.StrNoiseFigureEmbedNetworkPath;
-                    NetworkVNAB1Path = clone.NetworkVNAB1Path;
-                    EmbedNetworkVNAB1Path = clone.EmbedNetworkVNAB1Path;
+                    // clone throws. Each throw is logged here, so the rest of the copy still runs.
+                    try { StrNoiseFigureNetworkPath = clone.StrNoiseFigureNetworkPath; }
+                    catch (Exception ex) { MtELWrapper.WriteErrorToEventLog("Error in InitializeFromClone (NoiseFigureDifferential)", ex); }
+                    try { StrNoiseFigureEmbedNetworkPath = clone.StrNoiseFigureEmbedNetworkPath; }
+                    catch (Exception ex) { MtELWrapper.WriteErrorToEventLog("Error in InitializeFromClone (NoiseFigureDifferential)", ex); }
+                    try { NetworkVNAB1Path = clone.NetworkVNAB1Path; }
+                    catch (Exception ex) { MtELWrapper.WriteErrorToEventLog("Error in InitializeFromClone (NoiseFigureDifferential)", ex); }
+                    try { EmbedNetworkVNAB1Path = clone.EmbedNetworkVNAB1Path; }
+                    catch (Exception ex) { MtELWrapper.WriteErrorToEventLog("Error in InitializeFromClone (NoiseFigureDifferential)", ex); }
                     // Embed and de-embed switches are copied after the paths, since setting paths
                     // triggers reloads that depend on the loaded files rather than on these flags.
                     DeviceCharacterization.IsNetworkDeembedOn = clone.DeviceCharacterization.IsNetworkDeembedOn;
