@@ -310,7 +310,7 @@ namespace AC_MiddleTier.Impl
         #endregion
 
         #region Miscellaneous internal access
-        public List<NoiseFigureSParameters> InterpolatedCombinerSParameterList { get { return interpolatedCombinerSParameterList; } }
+        public List<NoiseFigureSParameters> InterpolatedCombinerSParameterList { get { if (NeedToReInterpolateCombinerData) { ReinterpolateCombinerSParameterList(); } return interpolatedCombinerSParameterList; } }
         /// <summary>
         /// Looks the channel up by number each time, so it depends on ChannelComponents being set.
         /// </summary>
