@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -386,7 +387,7 @@ namespace AC_MiddleTier.Impl
                         repParam1 = GetMixedParamMagnitudeValue(MixedParam.Sd2d1, sParamList);
                         repParam2 = GetMixedParamMagnitudeValue(MixedParam.Sd2c1, sParamList);
                         repParam3 = GetMixedParamMagnitudeValue(MixedParam.Sd2d2, sParamList);
-                        retMagSq = repParam1 + repParam2;
+                        retMagSq = (repParam1 + repParam2) * lossBeforeDut;
                     }
                     else
                     {
@@ -401,7 +402,7 @@ namespace AC_MiddleTier.Impl
                         repParam1 = GetMixedParamMagnitudeValue(MixedParam.Sc2c1, sParamList);
                         repParam2 = GetMixedParamMagnitudeValue(MixedParam.Sc2d1, sParamList);
                         repParam3 = GetMixedParamMagnitudeValue(MixedParam.Sc2c2, sParamList);
-                        retMagSq = repParam1 + repParam2;
+                        retMagSq = (repParam1 + repParam2) * lossBeforeDut;
                     }
                     else
                     {
@@ -597,6 +598,7 @@ namespace AC_MiddleTier.Impl
                 {
                     SetDefaultPortAssignment(portsAssignment);
                     MtELWrapper.WriteInfoToServiceLog("Invalid port for .s3p file. Ports will be set to default configuration.");
+                    break;
                 }
 
             }
@@ -862,7 +864,7 @@ namespace AC_MiddleTier.Impl
         internal static void SetDefaultPortAssignment(IDictionary<PortNumberEnum, PortNumberEnum> portsAssignment)
         {
             // The assignment covers Port1 through Port4, each mapped to itself.
-            portsAssignment = new Dictionary<PortNumberEnum, PortNumberEnum>();
+            portsAssignment.Clear();
             for (PortNumberEnum i = PortNumberEnum.Port1; i <= PortNumberEnum.Port4; i++)
                 portsAssignment.Add(i, i);
         }
@@ -1054,13 +1056,13 @@ namespace AC_MiddleTier.Impl
                                 }
 
                                 //freq
-                                freqList.Add(freqMultiplier * (Convert.ToDouble(attrArray[1])));
-                                offset1List.Add(Convert.ToDouble(attrArray[2]));
+                                freqList.Add(freqMultiplier * (Convert.ToDouble(attrArray[1], CultureInfo.InvariantCulture)));
+                                offset1List.Add(Convert.ToDouble(attrArray[2], CultureInfo.InvariantCulture));
                                 if (hasSecondOffset)
                                 {
                                     if (attrArray.Length > 3)
                                     {
-                                        offset2List.Add(Convert.ToDouble(attrArray[3]));
+                                        offset2List.Add(Convert.ToDouble(attrArray[3], CultureInfo.InvariantCulture));
                                     }
                                     else
                                     {
