@@ -42,8 +42,8 @@ namespace AC_MiddleTier.Impl
                 // end in LogStatus or the message repeats twice as often.
                 ifCalMessageTimer.Elapsed += ifCalMessageTimer_Elapsed;
                 CalType = MTEnum.IFCalType.V_1_PORT;
-                // The timer starts before the state check, so a rejected call leaves it running
-                // until LogStatus is called.
+                // The timer starts before the state check, so a rejected call stops it again
+                // before throwing.
                 ifCalMessageTimer.Start();
                 if (SysCtrl.SystemState == MTEnum.SystemStateEnum.SYSTEM_STATE_NORMAL)
                 {
@@ -57,6 +57,8 @@ namespace AC_MiddleTier.Impl
                     }
                     else
                     {
+                        ifCalMessageTimer.Elapsed -= ifCalMessageTimer_Elapsed;
+                        ifCalMessageTimer.Stop();
                         throw new VNAException.VNASystemException(VNAException.ExceptionEnum.BAD_STATE,
                                                                   "IF Cal not allowed in simulation mode.",
                                                                   "Bad state");
@@ -65,6 +67,8 @@ namespace AC_MiddleTier.Impl
                 else
                 {
                     MtELWrapper.WriteErrorToServiceLog("Cannot perform cal in current state");
+                    ifCalMessageTimer.Elapsed -= ifCalMessageTimer_Elapsed;
+                    ifCalMessageTimer.Stop();
                     throw new VNAException.VNASystemException(VNAException.ExceptionEnum.BAD_STATE,
                                                               "Cannot perform cal in current state :" +
                                                               SysCtrl.SystemState.ToString(),
