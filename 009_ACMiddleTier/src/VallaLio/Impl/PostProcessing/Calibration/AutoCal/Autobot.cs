@@ -1026,6 +1026,7 @@ internal FT_STATUS InitAutobot()
     // Configure FTDI Adbus to Multi-Protocol Synchronous Serial Engine
     if ((ftStatus = this.ConfigureMPSSE(ADBUS, SerialProtocol.SPI)) != FT_STATUS.FT_OK)
     {
+        CloseConnections();
         return ftStatus;
     }
 
@@ -1040,6 +1041,7 @@ internal FT_STATUS InitAutobot()
 
     // Test board ID
     if (BoardID == 0) {
+                CloseConnections();
                 return ftStatus = FT_STATUS.FT_OTHER_ERROR;
     }
 
@@ -1048,10 +1050,16 @@ internal FT_STATUS InitAutobot()
 
     // Reset whatever was flashed
     if ((ftStatus = FlashWriteCommand(ADBUS, RESET)) != FT_STATUS.FT_OK)
+    {
+        CloseConnections();
         return ftStatus;
+    }
 
     if ((ftStatus = FlashWriteCommand(ADBUS, CLSR)) != FT_STATUS.FT_OK)
+    {
+        CloseConnections();
         return ftStatus;
+    }
 
     autobotInit = true;
 
@@ -1116,10 +1124,14 @@ private FT_STATUS OpenConnections()
     }
 
     // Exactly four channels are required. Their list order becomes the ADBUS..DDBUS indices, so
-    // the order from the device list matters. Channels already opened are not closed on this path.
+    // the order from the device list matters. Channels already opened are closed on this path.
     if (ftdilist.Count  != 4)
     {
         // Not found the above 4 times
+        foreach (FTDI dev in ftdilist)
+        {
+            dev.Close(bDevRemoved);
+        }
         ftdilist.Clear();
         return FT_STATUS.FT_OTHER_ERROR;
     }
@@ -1136,7 +1148,7 @@ private FT_STATUS OpenConnections()
 /// <returns>FT_STATUS, value of 0 is FT_OK, else error</returns>
 internal FT_STATUS CloseConnections()
 {
-    if (autobotInit == true)
+    if (m_ftdiDevice != null)
     {
         // Close is passed bDevRemoved, which TestAbConnection sets once the module disappears from
         // the device list.
@@ -1783,6 +1795,7 @@ public static bool IsAutobotConnected()
         opcodeBuffer[uiNumBytesToWrite++] = MPSSE_DATA_OUT_NEGATIVE_EDGE_IN_POSITIVE_EDGE;
         // Length 0x0001 + 1 = 2 bytes are read from the converter, matching EXPECTED_AD7694_BYTES.
         opcodeBuffer[uiNumBytesToWrite++] = 0x01;
+        opcodeBuffer[uiNumBytesToWrite++] = 0x00;
         opcodeBuffer[uiNumBytesToWrite++] = 0x00;
         opcodeBuffer[uiNumBytesToWrite++] = 0x00;
 
