@@ -33,7 +33,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 
         /// <summary>
         /// Any error is swallowed, so fields read before the failure stay set and the rest keep
-        /// defaults; the models can be left null.
+        /// defaults; models that could not be read are replaced with new default models.
         /// </summary>
         protected MTRLSingletonSetup(SerializationInfo info, StreamingContext context)
         {
@@ -47,6 +47,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             }
             catch
             { }
+            if (openModel == null) openModel = new OpenModel();
+            if (shortModel == null) shortModel = new ShortModel();
         }
 
         /// <summary>
