@@ -185,7 +185,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         }
 
         /// <summary>
-        /// CalB always gets the complementary pair of ports. For example, 13 on CalA gives 24 on
+        /// CalB, when present, gets the complementary pair of ports. For example, 13 on CalA gives 24 on
         /// CalB, and 14 gives 23. The mapping is symmetric, so 34 maps back to 12.
         /// </summary>
         public void SetCalAPort(MTEnum.TransmissionPort port)
@@ -215,10 +215,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     break;
             }// end switch
 
-            // Writing CalB requires a second subset at index 1; with only CalA present, this
-            // method throws after CalA has already been updated.
+            // CalB is written only when a second subset exists at index 1; with only CalA
+            // present, just CalA is updated.
             this.CalA.PortSelection = tmp1;
-            this.CalB.PortSelection = tmp2;
+            if (this.coll.Count > 1)
+            {
+                this.CalB.PortSelection = tmp2;
+            }
             this.SetOuterPortSelection();
 
         }// end method
