@@ -280,14 +280,14 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                 // For the last N-1 points a full N-point window no longer fits, so the window
                 // shrinks to run from the current point to the end of the trace. Each sum divides
-                // by n, which is one less than the count of terms added.
+                // by n + 1, the count of terms added.
                 for (int If_index = numOfPoints - N + 1; If_index <= numOfPoints - 2; If_index++)
                 {
                     corry = 0;
                     int n = numOfPoints - If_index - 1;
                     for (int j = 0; j <= n; j++)
                     {
-                        corry = corry + channelData.TracePoints[port][If_index + j].b3.Real / (n);
+                        corry = corry + channelData.TracePoints[port][If_index + j].b3.Real / (n + 1);
                     }
                     y_av.Add(corry);
                 }
@@ -422,9 +422,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
             else
             {
                 freqVec = new DoubleVector(ChannelComponents.FrequencyList.ToArray());
-                // The vector is cut by one entry here, so the mean frequency leaves out the last
+                // The vector keeps every entry, so the mean frequency includes the last
                 // point. freqVec[numOfPoint-1] below must still exist after the resize.
-                freqVec.Resize(ChannelComponents.FrequencyList.Count - 1);
+                freqVec.Resize(ChannelComponents.FrequencyList.Count);
             }
      
             avgFreq = NMathFunctions.Mean(freqVec);
