@@ -742,8 +742,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         /// <summary>
         /// Unwraps phase and converts it from radians to degrees into inputBuffer. Each step takes
-        /// the previous wrapped sample plus the difference and shifts the result by one turn when
-        /// it leaves [-pi, pi].
+        /// the previous unwrapped sample plus the difference, shifted by one turn when the
+        /// difference leaves [-pi, pi].
         /// </summary>
         private void PhaseUnwrap(int start, int stop)
         {
@@ -766,12 +766,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
             for (int i = start; i <= stop; ++i)
             {
-                float deltaPhase = workingBuffer[i] - workingBuffer[i - 1];
+                float deltaPhase = workingBuffer[i] - inputPhaseBuffer[i - 1];
+                if (deltaPhase > System.Math.PI)
+                    deltaPhase -= (2.0f * 3.141592653589793238f);
+                else if (deltaPhase < -System.Math.PI)
+                    deltaPhase += (2.0f * 3.141592653589793238f);
                 float newValue = workingBuffer[i - 1] + deltaPhase;
-                if (newValue > System.Math.PI)
-                    newValue = workingBuffer[i - 1] - (2.0f * 3.141592653589793238f) + deltaPhase;
-                else if (newValue < -System.Math.PI)
-                    newValue = workingBuffer[i - 1] + (2.0f * 3.141592653589793238f) + deltaPhase;
+                workingBuffer[i] = newValue;
 
                 inputBuffer[i] = (newValue * (180.0f / 3.141592653589793238f));
             }
