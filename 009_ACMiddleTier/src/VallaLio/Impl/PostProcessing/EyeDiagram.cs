@@ -231,9 +231,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
         {
             get
             {
-                // The size is checked against ApplicationNumPoints but the array is allocated with
-                // CurrentDataPoints. If the two differ, the array is rebuilt on every read.
-                if (this.dutDataArray == null || this.dutDataArray.Length != this.ProcessingParams.ApplicationNumPoints)
+                // The size is checked against CurrentDataPoints, the same count the array is
+                // allocated with, so it is rebuilt only when that count changes.
+                if (this.dutDataArray == null || this.dutDataArray.Length != DataStream.CurrentDataPoints)
                 {
                     this.dutDataArray = new float[DataStream.CurrentDataPoints];
                 }
@@ -1009,10 +1009,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
             // The memory buffer size uses the live EyePlottingPoints but the memory trace's own
             // Persistence.
             int numEyePoints = EyeParams.EyePlottingPoints * ((TraceMemory)parentTrace.MemoryConfiguration.MemorySetup[kvp.Key]).MemoryEyeParams.Persistence;
-            ((TraceMemory)ParentTrace.MemoryConfiguration.MemorySetup[kvp.Key]).MemoryEyeDataAfterGTC.NumPoints = numEyePoints; 
+            ((TraceMemory)parentTrace.MemoryConfiguration.MemorySetup[kvp.Key]).MemoryEyeDataAfterGTC.NumPoints = numEyePoints; 
             List<FloatComplex> dutdata = parentTrace.MemoryConfiguration.MemorySetup[kvp.Key].Memory.MemoryInOutBuff;
             List<FloatComplex> loc = dutdata;
-            List<float> transformedData = ((TraceMemory)ParentTrace.MemoryConfiguration.MemorySetup[kvp.Key]).MemoryEyeDataAfterGTC[MTEnum.FinalDataEnum.YMagnitude];
+            List<float> transformedData = ((TraceMemory)parentTrace.MemoryConfiguration.MemorySetup[kvp.Key]).MemoryEyeDataAfterGTC[MTEnum.FinalDataEnum.YMagnitude];
             lock (loc)
             {
                 try
