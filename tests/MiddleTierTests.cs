@@ -106,5 +106,18 @@ namespace VnaTests
             Assert.Throws<VNAArgumentException>(() => sweep.NumPoints = 1);
             Assert.Equal(51, sweep.NumPoints);
         }
+
+        [Fact]
+        public void EyeDiagramSetupSavesTheSelectedStreamsPatternLength()
+        {
+            // PRBS set to 127, then K28.5 (511) selected: the setup saves 511 with K28.5.
+            var eye = (AC_MiddleTierPublic.PostProcessing.IEyeDiagramParams)Activator.CreateInstance(typeof(RootFactory).Assembly.GetType("AC_MiddleTier.Impl.PostProcessing.EyeDiagramParams"));
+            eye.PatternLength = 127;
+            eye.DataStreamSelection = MTEnum.DataStream.K28p5;
+            var info = new System.Runtime.Serialization.SerializationInfo(eye.GetType(), new System.Runtime.Serialization.FormatterConverter());
+            ((System.Runtime.Serialization.ISerializable)eye).GetObjectData(info, new System.Runtime.Serialization.StreamingContext());
+            Assert.Equal(MTEnum.DataStream.K28p5, (MTEnum.DataStream)info.GetValue("DataStream", typeof(MTEnum.DataStream)));
+            Assert.Equal(511, info.GetInt32("PatternLength"));
+        }
     }
 }

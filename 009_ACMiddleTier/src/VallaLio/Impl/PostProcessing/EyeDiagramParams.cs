@@ -1127,9 +1127,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 info.AddValue("DataStream", dataStreamSelection);
                 info.AddValue("UserFixedPattern", userFixedPattern);
                 info.AddValue("DataRate", dataRate);
-                // This writes the field, not the property. It holds the length of the stream last
-                // read or set, which the PatternLength getter refreshes.
-                info.AddValue("PatternLength", patternLength);
+                // This reads the property, so the length stored for the current stream is written.
+                // The PatternLength getter also refreshes the field.
+                info.AddValue("PatternLength", PatternLength);
                 info.AddValue("RiseTime", riseTime);
                 info.AddValue("FallTime", fallTime);
                 info.AddValue("HighLevel", highLevel);
