@@ -29,7 +29,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         public GateLossSetup(IITimeDomainGate tdParent)
         {
             // Deserialization does not set parent, so it stays null and the Loss and RefFrequency
-            // setters would fail on a restored instance.
+            // setters skip the parent notice on a restored instance.
             this.parent = tdParent;
         }
 
@@ -161,7 +161,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     // notice and the event always happen, even when an exception is on its way
                     // out.
                     loss = locLoss;
-                    parent.InformParentToInitTDFunction();
+                    if (parent != null)
+                    {
+                        parent.InformParentToInitTDFunction();
+                    }
                     if (LossChangedEvent != null)
                     {
                         LossChangedEvent(this, new ThreeParamEventArgs<double>(this.loss)); 
@@ -213,7 +216,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 finally
                 {
                     frequency = locFreq;
-                    parent.InformParentToInitTDFunction();
+                    if (parent != null)
+                    {
+                        parent.InformParentToInitTDFunction();
+                    }
                     if (RefFrequencyChangedEvent != null)
                     {
                         RefFrequencyChangedEvent(this, new  ThreeParamEventArgs<double>(this.frequency));
