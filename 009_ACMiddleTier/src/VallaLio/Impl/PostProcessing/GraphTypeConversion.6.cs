@@ -591,9 +591,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
            if (DataPointReady() == false)
                 return;
 
-            // This clamp truncates, so with 10 points an index of 9.5 stays 9.5 and its ceiling
-            // reaches sample 10. The public entry points below clamp on the ceiling instead.
-            if ((int)index >= ActionClass.DisplayDatapoints)
+            // This clamp uses the ceiling, like the public entry points below, so with 10 points
+            // an index of 9.5 becomes 9 and its ceiling stays within the samples.
+            if ((int)Math.Ceiling(index) >= ActionClass.DisplayDatapoints)
                 index = ActionClass.DisplayDatapoints - 1;
 
             double upperIndex = Math.Ceiling(index);
