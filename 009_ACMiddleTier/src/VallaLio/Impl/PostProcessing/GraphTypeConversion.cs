@@ -720,16 +720,19 @@ namespace AC_MiddleTier.Impl.PostProcessing
 					{
 						unwrap.Add(NMathFunctions.Arg(rawData[i]));
 					}
-					// A chunk that does not start at 0 is unwrapped against tempList, which is
-					// always empty here. Points before start therefore come from the zero padding,
-					// not from earlier chunks.
+					// A chunk that does not start at 0 is unwrapped against the phase values of the
+					// earlier chunks, converted back to radians, so it continues from them.
 					if (start == 0)
 					{
 						tempList = this.unwrap(unwrap, unwrap, start, samples);
 					}
 					else
 					{
-						tempList = this.unwrap(tempList, unwrap, start, samples);
+						for (int i = 0; i < start; i++)
+						{
+							tempList.Add(phaseValues[i] * Math.PI / 180d);
+						}
+						tempList = this.unwrap(tempList, unwrap, start - 1, samples + 1);
 					}
 					// Converts radians to degrees for the points start through stop, which is
 					// samples + 1 points in total.
