@@ -456,7 +456,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 if (numCount < buffer.Count)
                 {
                     int count = buffer.Count - numCount;
-                    int index = numCount - 1;
+                    int index = numCount;
 
                     buffer.RemoveRange(index, count);
                     // Capacity is trimmed only when the helper allows it, so repeated resizes of
@@ -2253,9 +2253,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     cal.SetCharData(ACMT.MTEnum.CalMeasurementType.ThroughDone, ACMT.MTEnum.CalPort.Transmission12,
                         ACMT.MTEnum.ResponseEnum.S11, solX.CharacterizedThru.ThruS11);
                     cal.SetCharData(ACMT.MTEnum.CalMeasurementType.ThroughDone, ACMT.MTEnum.CalPort.Transmission12,
-                        ACMT.MTEnum.ResponseEnum.S21, solX.CharacterizedThru.ThruS12);
+                        ACMT.MTEnum.ResponseEnum.S21, solX.CharacterizedThru.ThruS21);
                     cal.SetCharData(ACMT.MTEnum.CalMeasurementType.ThroughDone, ACMT.MTEnum.CalPort.Transmission12,
-                        ACMT.MTEnum.ResponseEnum.S12, solX.CharacterizedThru.ThruS21);
+                        ACMT.MTEnum.ResponseEnum.S12, solX.CharacterizedThru.ThruS12);
                     cal.SetCharData(ACMT.MTEnum.CalMeasurementType.ThroughDone, ACMT.MTEnum.CalPort.Transmission12,
                         ACMT.MTEnum.ResponseEnum.S22, solX.CharacterizedThru.ThruS22);
                 }
