@@ -35,7 +35,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         {
             if (SysCtrl.ValleNor == ValleNor.E5080)
             {
-                IGainRanging gainRanging = SysCtrl.ChannelCollection[0].CurrentApplication.GainRanging;
+                IGainRanging gainRanging = SysCtrl.ChannelCollection[ChanNum].CurrentApplication.GainRanging;
                 if (InRFCalMeasurementState)
                 {
                     if (RFCalibratorHelper.RequireThruRecip(this.CalType) && QDataValid() &&
