@@ -307,7 +307,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                         {
                                             // Traces whose buffer is shorter than the processing
                                             // range are logged and left uncorrected.
-                                            if (temppar[ii].InOutData.Count >= ProcessingParams.StopIndex)
+                                            if (temppar[ii].InOutData.Count > ProcessingParams.StopIndex)
                                             {
                                                 // The range is inclusive of StopIndex. Each point is
                                                 // written twice: narrowed to FloatComplex into

@@ -588,7 +588,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                 //lock the InOutData, it should not be editable/readable while updating the process
                                 lock (traceCollection[iTrace].InOutData)
                                 {
-                                    if (traceCollection[iTrace].InOutData.Count >= this.ProcessingParams.StopIndex)
+                                    if (traceCollection[iTrace].InOutData.Count > this.ProcessingParams.StopIndex)
                                     {
                                         for (int j = this.ProcessingParams.StartIndex; j <= this.ProcessingParams.StopIndex; ++j)
                                         {
