@@ -577,10 +577,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 ((MarkerPeak)maxMarker.MarkerPeak).LastSearchType = MTEnum.MarkerPeakSearchType.PEAK_NEGATIVE;
                 negPeakSearchOkay = maxMarker.PerformSearchPeak(dataOut, searchItems);
             }
-            // Note the sense here: peakSearchOkay becomes true only when neither the positive nor
-            // the negative PerformSearchPeak call returns true. Every caller treats true as
+            // peakSearchOkay becomes true when either the positive or the negative
+            // PerformSearchPeak call returns true. Every caller treats true as
             // meaning maxIndex is a usable peak for the gate.
-            if ((!posPeakSearchOkay) && (!negPeakSearchOkay))
+            if (posPeakSearchOkay || negPeakSearchOkay)
             {
                 peakSearchOkay = true;
             }
