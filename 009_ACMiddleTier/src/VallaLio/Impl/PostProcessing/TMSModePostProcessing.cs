@@ -57,12 +57,12 @@ namespace AC_MiddleTier.Impl.PostProcessing
         #region Serialzation Initialization
 
         /// <summary>
-        /// Deserialization restores nothing: tmsProcessor and the lock object stay null, and
-        /// PerformProcessing, Abort and the status setter would then fail.
+        /// Deserialization restores no state: tmsProcessor stays null, so PerformProcessing and
+        /// Abort would then fail; the lock object is created anew.
         /// </summary>
         private TMSModePostProcessing(SerializationInfo info, StreamingContext context)
         {
-
+            processingStatusLockObject = new Object();
         }
 
         #endregion
