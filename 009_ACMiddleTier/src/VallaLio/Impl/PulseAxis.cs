@@ -461,10 +461,10 @@ namespace AC_MiddleTier.Impl
             increment = 0.0;
             start = StartVal;
             stop = StopVal;
-            // Unlike GetTimeList there is no guard here, so a point count of 1 divides by zero and
-            // gives a NaN or infinite step. CProfiling's point count is not used.
+            // A point count of 1 keeps a zero step, so the single point is the start value.
+            // CProfiling's point count is not used.
             int npts = nop - 1;
-            increment = (stop - start) / npts;
+            increment = npts > 0 ? (stop - start) / npts : 0.0;
             List<double> list = new List<double>(nop + 1);
             for (int i = 0; i < nop; i++)
             {
@@ -476,8 +476,8 @@ namespace AC_MiddleTier.Impl
             try
             {
                 // The lock is taken on the list being replaced, not the new one, so readers that
-                // lock the old list finish before the swap. Monitor.Enter throws on a null list.
-                Monitor.Enter(lockedList = timeList, ref enter);
+                // lock the old list finish before the swap. With no list yet, the new one is locked.
+                Monitor.Enter(lockedList = timeList ?? list, ref enter);
                 TimeList = list;
             }
             finally
