@@ -390,9 +390,9 @@ namespace AC_MiddleTier.Impl
         {
             if (StopDelayValidator != null)
             {
-                // oldval starts at 0, not at the current stop delay. On a path that never reaches
-                // Validate, the finally block writes 0.
-                double oldval = 0;
+                // oldval starts at the current stop delay. On a path that never reaches
+                // Validate, the finally block keeps the previous stop delay.
+                double oldval = stopDelay;
                 try
                 {
                     SetStopDelayValidationMaxBaseOnResolution();
