@@ -443,6 +443,8 @@ namespace AC_MiddleTier.Impl
 
                 if (DoPostProcessing(processParams))
                 {
+                    SystemControl.Instance.SweepingPort = this.DrivingPort;
+
                     ChannelData channelData = ChannelComponents.ChannelData;
 
                     // StopIndex is inclusive. A range of 0..200 writes 201 points.
