@@ -195,11 +195,11 @@ namespace AC_MiddleTier.Impl
             else
             {
                 int index = 0;
-                foreach (IRippleLimitSegment limitSeg in this.limitCollectioin)
+                foreach (Pair<IRippleLimitSegment, IRippleLimitSegment> limitSeg in this.limitCollectioin)
                 {
-                    if (limitSeg.IsActive)
+                    if (limitSeg.First.IsActive)
                     {
-                        seg = limitSeg as RippleLimitSegment;
+                        seg = limitSeg.First as RippleLimitSegment;
                         ret = true;
                         break;
                     }
@@ -348,7 +348,7 @@ namespace AC_MiddleTier.Impl
                 {
                     this.DeleteSingleSegment(segNum);
                 }
-                if (state)
+                if (state && this.LimitSegments.Count > 0)
                 {
                     this.SetActiveSegment(segNum);
                 }
@@ -968,10 +968,10 @@ namespace AC_MiddleTier.Impl
                     case MtEnum.GraphTypeEnum.Magnitude:
                     case MtEnum.GraphTypeEnum.ToU:
                     case MtEnum.GraphTypeEnum.GROUP_DELAY:
-                        centerValue = GetMedian(hostTrace.FinalData.RealValues, startIndex, stopIndex);
-                        break;
                     case MtEnum.GraphTypeEnum.REAL:
                     case MtEnum.GraphTypeEnum.SMITH:
+                        centerValue = GetMedian(hostTrace.FinalData.RealValues, startIndex, stopIndex);
+                        break;
                     case MtEnum.GraphTypeEnum.IMAGINARY:
                     case MtEnum.GraphTypeEnum.OUROBOROS:
                     case MtEnum.GraphTypeEnum.DMCC:
