@@ -585,7 +585,7 @@ namespace AC_MiddleTier.Impl
             try
             {
                 // if trying to revert back to previous in non-valid case, will throw exception. exception should be displayed by GUI
-                ((SpectrumAnalysisController)SystemControl.Instance.PulseController).RevertBack(this.chanNum);
+                ((SpectrumAnalysisController)SystemControl.Instance.SpectrumAnalysisController).RevertBack(this.chanNum);
             }
             catch (System.Exception sEx)
             {
@@ -957,8 +957,8 @@ namespace AC_MiddleTier.Impl
                         break;
                     int startPt = i * steps;
                     int stopPt = (i + 1) * steps;
-                    if (stopPt >= totalPoints)
-                        stopPt = totalPoints - 1;
+                    if (stopPt > totalPoints)
+                        stopPt = totalPoints;
                     for (int j = startPt; j < stopPt; j++)
                     {
                         dataList.Add(currDrawData);
@@ -1008,8 +1008,8 @@ namespace AC_MiddleTier.Impl
                         break;
                     int startPt = i * steps;
                     int stopPt = (i + 1) * steps;
-                    if (stopPt >= totalPoints)
-                        stopPt = totalPoints - 1;
+                    if (stopPt > totalPoints)
+                        stopPt = totalPoints;
                     for (int j = startPt; j < stopPt; j++)
                     {
                         dataList.Add(currDrawData);
