@@ -452,7 +452,8 @@ namespace AC_MiddleTier.Impl
                         if (IMDView.CreationType == CreationType.IMDUI)
                         {
                             //Update the number of pow/seg if in seg power mode
-                            if (parent.Parent.SweepType == SweepTypeEnum.Segment)
+                            if (parent.Parent.SweepType == SweepTypeEnum.Segment &&
+                                !parent.IsAboveCondorSwitchBandWhenInModBB)
                             {
                                 updateSegmentPower(value);
                             }
@@ -509,7 +510,8 @@ namespace AC_MiddleTier.Impl
                         if (IMDView.CreationType == CreationType.IMDUI)
                         {
                             //Update the number of pow/seg if in seg power mode
-                            if (parent.Parent.SweepType == SweepTypeEnum.Segment)
+                            if (parent.Parent.SweepType == SweepTypeEnum.Segment &&
+                                parent.IsAboveCondorSwitchBandWhenInModBB)
                             {
                                 updateSegmentPower(value);
                             }
