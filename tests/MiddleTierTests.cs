@@ -108,6 +108,21 @@ namespace VnaTests
         }
 
         [Fact]
+        public void ClosingTheStateQueueReleasesAWaitingDequeue()
+        {
+            // The state controller's Stop closes its queue; a thread waiting on the empty queue
+            // returns with nothing.
+            var queue = new AC_MiddleTier.Impl.StateMachine.BlockingQueue();
+            object taken = "none";
+            var waiter = new System.Threading.Thread(() => taken = queue.Dequeue()) { IsBackground = true };
+            waiter.Start();
+            System.Threading.Thread.Sleep(200);
+            queue.Close();
+            Assert.True(waiter.Join(5000), "Dequeue kept waiting after Close");
+            Assert.Null(taken);
+        }
+
+        [Fact]
         public void EyeDiagramSetupSavesTheSelectedStreamsPatternLength()
         {
             // PRBS set to 127, then K28.5 (511) selected: the setup saves 511 with K28.5.

@@ -15,6 +15,7 @@ namespace AC_MiddleTier.Impl.StateMachine
         /// growth are kept only for Clone.
         /// </summary>
         protected float growth = 2.0f; // growth doubles size of queue each time
+        private bool closed = false; // set by Close so waiting consumers return
 
         #region constructors
         public BlockingQueue() : base()
@@ -194,6 +195,7 @@ namespace AC_MiddleTier.Impl.StateMachine
             lock(SyncRoot)
             {
                 base.Clear();
+                closed = true;
                 Monitor.PulseAll(SyncRoot);
             }
         }
@@ -228,15 +230,16 @@ namespace AC_MiddleTier.Impl.StateMachine
         //     The object that is removed from the beginning of the Queue.
         public override object Dequeue()
         {
-            // Blocks with no timeout until an item is present.
+            // Blocks with no timeout until an item is present or the queue is closed.
             object o=null;
 			lock(this.SyncRoot)
             {
                 // This is a loop, not an if, because another thread may take the item before the
                 // woken thread gets the lock back.
-                while(base.Count==0)
+                while(base.Count==0 && !closed)
 					Monitor.Wait(this.SyncRoot);
-                o=base.Dequeue();
+                if(base.Count>0)
+                    o=base.Dequeue();
             }
             return o;
         }
