@@ -822,9 +822,8 @@ namespace AC_MiddleTier.Impl.Sweep
             Segments.Clear();
             int fPts = 0;
 
-            // The clone receives the fixed model VNA2PortK110 rather than the current system
-            // model.
-            HelperFunctions.CloneSegmentList(segSetup.Segments, Segments, SegmentedSweepType, ref fPts, this, ValleNor.VNA2PortK110, ChannelComponents);
+            // The clone receives the current system model.
+            HelperFunctions.CloneSegmentList(segSetup.Segments, Segments, SegmentedSweepType, ref fPts, this, SysCtrl.ValleNor, ChannelComponents);
             this.TotalNumPoints = fPts;
             NeedToGenerateFreqList = true;
             GenerateSegFreqList();
