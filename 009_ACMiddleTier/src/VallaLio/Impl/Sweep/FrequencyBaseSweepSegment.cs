@@ -676,7 +676,7 @@ namespace AC_MiddleTier.Impl.Sweep
           if (dTmp2Double != dTmpDouble)
           {
             // calculate the number of points, then the step size 
-            this.freqNumPoints = (int)(((dTmpDouble - this.startFrequency) / this.stepSize));
+            this.freqNumPoints = (int)(((dTmp2Double - this.startFrequency) / this.stepSize));
           }
         }
 

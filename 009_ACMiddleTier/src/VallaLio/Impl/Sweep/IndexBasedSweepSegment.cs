@@ -380,7 +380,7 @@ namespace AC_MiddleTier.Impl.Sweep
               if (dTmp2Double != dTmpDouble)
               {
                 // calculate the number of points, then the step size 
-                this.FreqNumPoints = Math.Abs(((int)((dTmpDouble - this.startFrequency) / this.stepSize)));
+                this.FreqNumPoints = Math.Abs(((int)((dTmp2Double - this.startFrequency) / this.stepSize)));
               }
             }
 
