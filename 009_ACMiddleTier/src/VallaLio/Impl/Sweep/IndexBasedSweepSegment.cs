@@ -172,7 +172,7 @@ namespace AC_MiddleTier.Impl.Sweep
       }
       else
       {
-        stepSize = value;
+        stepSize = tmp;
       }
 
       if (isNeg)
