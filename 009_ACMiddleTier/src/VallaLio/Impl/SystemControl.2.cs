@@ -391,6 +391,7 @@ namespace AC_MiddleTier.Impl
                 }
                 catch (Exception)
                 {
+                    success = false;
                     MtELWrapper.WriteErrorToEventLog(" Unable to complete the handshake test. The FTDI USB devices are not configured correctly");
                 }
 
