@@ -887,16 +887,16 @@ namespace AC_MiddleTier.Impl
             }
             catch(VNASystemException vnaEx)
             {
-                // Only VNASystemException reaches the caller; rethrowing it this way resets its
+                // VNASystemException reaches the caller; rethrowing it this way resets its
                 // stack trace.
                 throw vnaEx;
             }
             catch (Exception e)
             {
 
-                // Any other failure is kept in a field and not reported, so the caller cannot tell
-                // it from success.
+                // Any other failure is kept in a field and then passed on to the caller.
                 m_DummyExceptionBucket = e;
+                throw;
 
             }
 
