@@ -34,8 +34,8 @@ namespace AC_MiddleTier.Impl
             AC_MiddleTierPublic.MTEnum.ChannelEnum chanNum, string workingPath, string fullFilePathName)
         {
             // Any VNASystemException is rethrown to the caller. Every other exception is stored in
-            // m_DummyExceptionBucket and not passed on, so the caller cannot tell a partial save
-            // from a full one.
+            // m_DummyExceptionBucket and passed on as ERROR_SAVING_SETUP_FILE, so the caller can
+            // tell a partial save from a full one.
             try
             {
                 // Serialize the whole SystemControl object 
@@ -194,12 +194,14 @@ namespace AC_MiddleTier.Impl
             }
             catch (VNASystemException ex)
             {
-                // VNASystemException is rethrown here; all other exceptions are absorbed below.
+                // VNASystemException is rethrown here; all other exceptions are wrapped below.
                 throw ex;
             }
             catch (Exception ex)
             {
                 m_DummyExceptionBucket = ex;
+                throw new VNASystemException(ExceptionEnum.ERROR_SAVING_SETUP_FILE,
+                    ex.Message,ex.Message);
             }
         }
 
