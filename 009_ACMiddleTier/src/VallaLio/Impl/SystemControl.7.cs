@@ -478,8 +478,10 @@ namespace AC_MiddleTier.Impl
                         IDspChannelCollection dspChannelCollection = HamClass.DspChannelCollection;
                         IDspChannel dspChannel = dspChannelCollection.GetChannel(16);
                         // Measurement on channel 16 is stopped for the pass-through and restarted
-                        // at the end of this block. An exception in between skips the restart.
+                        // at the end of this block. An exception in between still restarts it.
                         dspChannel.Execute.Stop(DspConst.STOP_FUNCTION.STOP_ONLY); //by sync read
+                        try
+                        {
 
                         DspConst.PASS_THROUGH_CONFIG passConfig = new DspConst.PASS_THROUGH_CONFIG();
                         passConfig.attr = new DspConst.PASS_THROUGH_ATTRIBUTES();
@@ -519,8 +521,11 @@ namespace AC_MiddleTier.Impl
                             else if (status == DspConst.STATUS_TYPE.BAD_DATA)
                                 successStatus = SuccessFailStatus.Fail;
                         }
-
-                        dspChannel.Execute.Start(DspConst.START_FUNCTION.START);
+                        }
+                        finally
+                        {
+                            dspChannel.Execute.Start(DspConst.START_FUNCTION.START);
+                        }
                     }
                     else
                         successStatus = SuccessFailStatus.Fail;
@@ -529,6 +534,7 @@ namespace AC_MiddleTier.Impl
             catch (System.Exception ex)
             {
                 MtELWrapper.WriteErrorToEventLog("Exception caught in PassThruRead.", ex);
+                successStatus = SuccessFailStatus.Fail;
             }
 
             return successStatus;
@@ -555,6 +561,8 @@ namespace AC_MiddleTier.Impl
                         IDspChannelCollection dspChannelCollection = HamClass.DspChannelCollection;
                         IDspChannel dspChannel = dspChannelCollection.GetChannel(16);
                         dspChannel.Execute.Stop(DspConst.STOP_FUNCTION.STOP_ONLY);
+                        try
+                        {
 
                         DspConst.PASS_THROUGH_CONFIG passConfig = new DspConst.PASS_THROUGH_CONFIG();
                         passConfig.attr = new DspConst.PASS_THROUGH_ATTRIBUTES();
@@ -581,8 +589,11 @@ namespace AC_MiddleTier.Impl
                             if (status == DspConst.STATUS_TYPE.WAIT_FOR_DATA) successStatus = SuccessFailStatus.Success;
                             else if (status == DspConst.STATUS_TYPE.BAD_DATA) successStatus = SuccessFailStatus.Fail;
                         }
-
-                        dspChannel.Execute.Start(DspConst.START_FUNCTION.START);
+                        }
+                        finally
+                        {
+                            dspChannel.Execute.Start(DspConst.START_FUNCTION.START);
+                        }
                     }
                     else
                         successStatus = SuccessFailStatus.Fail;
@@ -590,9 +601,9 @@ namespace AC_MiddleTier.Impl
             }
             catch (System.Exception ex)
             {
-                // Exceptions are logged, not thrown. The returned status is whatever was set
-                // before the failure.
+                // Exceptions are logged, not thrown, and the call reports failure.
                 MtELWrapper.WriteErrorToEventLog("Exception caught in PassThruWrite.", ex);
+                successStatus = SuccessFailStatus.Fail;
             }
 
             return successStatus;
