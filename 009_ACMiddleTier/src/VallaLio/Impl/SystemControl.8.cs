@@ -124,13 +124,14 @@ namespace AC_MiddleTier.Impl
                 catch (System.Exception e)
                 {
                     MtELWrapper.WriteErrorToEventLog("Exception caught in UpdateNIOSFirmware.", e);
+                    throw;
                 }
             }
             #endregion
 
-            // This runs on every path, including a failed file check and models with no branch
-            // here. The event therefore only means the request was handled, not that the firmware
-            // update finished.
+            // This runs on every path that does not throw, including a failed Krakatoa file check
+            // and models with no branch here. The event therefore only means the request was
+            // handled, not that the firmware update finished.
             SendFirmwareUpdateCompleteEvent();
         }
 
@@ -229,6 +230,7 @@ namespace AC_MiddleTier.Impl
                 catch (System.Exception e)
                 {
                     MtELWrapper.WriteErrorToEventLog("Exception caught in UpdateNIOSFirmware.", e);
+                    throw;
                 }
             }
         }
@@ -690,9 +692,11 @@ namespace AC_MiddleTier.Impl
             FileStream backupFile = null;
             StreamWriter backupWriter = null;
 
-            // The log is suspended before the file is opened. An exception while creating or
-            // writing the file skips RestoreLog.
+            // The log is suspended before the file is opened. RestoreLog runs even if creating or
+            // writing the file fails.
             ManagedServiceLog.GetInstance().SuspendLog();
+            try
+            {
 
             // Open file
             backupFile = new FileStream(backupName, FileMode.Create, FileAccess.Write);
@@ -732,8 +736,15 @@ namespace AC_MiddleTier.Impl
                 backupFile.Close();
                 backupFile.Dispose();
             }
-
-            ManagedServiceLog.GetInstance().RestoreLog();
+            }
+            finally
+            {
+                if (backupWriter != null)
+                    backupWriter.Dispose();
+                if (backupFile != null)
+                    backupFile.Dispose();
+                ManagedServiceLog.GetInstance().RestoreLog();
+            }
         }
 
         /// <summary>
