@@ -54,11 +54,11 @@ namespace AC_MiddleTier.Impl
 					finally
 					{
 						// The event is raised from finally, so it also fires on the clamped path.
-						// It carries the requested value, not the stored one. For example, setting
-						// 15 stores 10 but sends 15.
+						// It carries the stored value. For example, setting
+						// 15 stores 10 and sends 10.
 						if (this.TraceThicknessValueChangeEvent != null)
 						{
-							this.TraceThicknessValueChangeEvent(this, new OneParamEventArg<int>(value));
+							this.TraceThicknessValueChangeEvent(this, new OneParamEventArg<int>(this.traceThicknessValue));
 						}
 					}
 				}
