@@ -25,6 +25,7 @@ namespace AC_MiddleTier.Impl
         private bool enableA1B_20DB_L;
         private bool enableA1B_10DB_L;
         private bool enablePLLDAC_SH_RF;
+        private bool enablePLLDAC_SH_LO;
         private bool enableREF_TUNE_SEL1;
         private bool enableDIVA_SW1;
         private bool enableDIV1_DIS;
@@ -139,8 +140,8 @@ namespace AC_MiddleTier.Impl
         }
         public bool EnablePLLDAC_SH_LO
         {
-            get { return enablePLLDAC_SH_RF; }
-            set { enablePLLDAC_SH_RF = value; InformParentUpdateNeeded(); }
+            get { return enablePLLDAC_SH_LO; }
+            set { enablePLLDAC_SH_LO = value; InformParentUpdateNeeded(); }
         }
         public bool EnableDBLR_EN
         {
