@@ -576,7 +576,7 @@ namespace AC_MiddleTier.Impl
             }
             FireTraceMathAvailableEvents();
             trcMemory.Display = true;
-            SystemControl.Instance.ChannelCollection[this.ActionClass.ChannelNumber].CurrentApplication.MemoryCollection[memLocation].InformDependenciesForRawDataStored();
+            SystemControl.Instance.ChannelCollection[this.ActionClass.ChannelNumber].CurrentApplication.MemoryCollection[memLoc].InformDependenciesForRawDataStored();
             ((TraceMemoryConfiguration)MemoryConfiguration).ConfigureMemoryAvailable();
         }
         private bool CheckIfFormattedRecall(AC_MiddleTierPublic.MTEnum.MemoryTraceEnum memTraceLocation)
