@@ -1281,6 +1281,9 @@ namespace AC_MiddleTier.Impl
                 if (GraphType >= MTEnum.GraphTypeEnum.CREATE_CALUIBRATION_PHASE && GraphType <= MTEnum.GraphTypeEnum.CALIBRATION_POWER_SWEEP)
                     return;
 
+                if (GetTraceDataBuffer().Count == 0)
+                    return;
+
                 int nd = SystemControl.Instance.ChannelCollection[ActionClass.ChannelComponents.ChanNum].NumberOfDivision;
 
                 //***************************************

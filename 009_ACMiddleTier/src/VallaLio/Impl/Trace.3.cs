@@ -181,6 +181,7 @@ namespace AC_MiddleTier.Impl
                     
                     // 31 August 2011 changed to check if there is memory data to determine if memory data is valid
                     MemAvail = (this.MemoryConfiguration.MemorySetup[memId].Memory.IsMemValidMemory
+                        && !this.MemoryConfiguration.MemorySetup[memId].MemoryFormattedRecalled
                         && (!((TraceMemory)this.MemoryConfiguration.MemorySetup[memId]).IsEyeData)
                         );
                 }
@@ -955,6 +956,11 @@ namespace AC_MiddleTier.Impl
                 if ((GraphType > MTEnum.GraphTypeEnum.MARKERS_OVERLAY)
                     & (GraphType < MTEnum.GraphTypeEnum.INVALID_GRAPH_TYPE)
                     )
+                {
+                    return;
+                }
+
+                if (GetTraceDataBuffer().Count == 0)
                 {
                     return;
                 }
