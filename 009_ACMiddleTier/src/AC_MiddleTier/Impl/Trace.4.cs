@@ -407,17 +407,15 @@ namespace AC_MiddleTier.Impl
             // The input holds interleaved real/imaginary pairs. An odd trailing float is dropped
             // by the integer division, so 7 floats give 3 points.
             int numPoints = dataIn.Length / 2;
-            try
             {
                 if (numPoints != this.InOutDataAfterMFGC.Count)
                 {
                     throw new VNAArgumentException(ExceptionEnum.WrongNumPoints, "Numpoint does not match", "Wrong NumPoint"); //pvcs note differrent parse file
                 }
             }
-            finally
             {
-                // The finally block writes the points even when the count check has thrown. Pairs
-                // are read as real then imaginary, so 2N floats give N complex points.
+                // The points are written only when the count check has passed. Pairs are read
+                // as real then imaginary, so 2N floats give N complex points.
                 lock (this.InOutDataAfterMFGC)
                 {
                     int startSweepIndex = 0;

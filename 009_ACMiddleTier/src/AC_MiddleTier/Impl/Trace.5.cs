@@ -1351,9 +1351,9 @@ namespace AC_MiddleTier.Impl
                 {
 
 
-                    Scaling.Resolution = Convert.ToSingle(outputScaleItem.scale);
+                    Scaling.LowerResolution = Convert.ToSingle(outputScaleItem.scale);
 
-                    Scaling.ReferenceValue = Convert.ToSingle(outputScaleItem.reference);
+                    Scaling.LowerReferenceValue = Convert.ToSingle(outputScaleItem.reference);
                 }
                 catch (Exception exception)
                 {

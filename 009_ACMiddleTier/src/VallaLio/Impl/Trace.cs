@@ -2578,7 +2578,7 @@ namespace AC_MiddleTier.Impl
     /// </summary>
     public void SetTraceData(List<Single> realBuff, List<Single> imagBuff, int numPonts)
     {
-      int length = numPoints;
+      int length = numPonts;
       try
       {
         if (length != InOutDataAfterMFGC.Count)
@@ -2633,7 +2633,6 @@ namespace AC_MiddleTier.Impl
       {
         throw ex;
       }
-      finally
       {
         int i = 0;
         float real;
@@ -2822,9 +2821,9 @@ namespace AC_MiddleTier.Impl
         {
           foreach (ITrace t in ActionClass.ChannelComponents.TraceCollection)
           {
-            if (t.Response is SParameter && t.Response.ParamName == this.Response.ParamName)
+            if (t.Response is SParameter && t.Response.ParamName == this.Response.ParamName && t.TimeDomain != null)
             {
-              ((TimeDomain)TimeDomain).AddToProcessQueue(true);
+              ((TimeDomain)t.TimeDomain).AddToProcessQueue(true);
             }
           }
         }
@@ -4702,8 +4701,8 @@ namespace AC_MiddleTier.Impl
 
         try
         {
-          this.Scaling.Resolution = System.Convert.ToSingle(finalValue.scale);
-          this.Scaling.ReferenceValue = System.Convert.ToSingle(finalValue.reference);
+          this.Scaling.LowerResolution = System.Convert.ToSingle(finalValue.scale);
+          this.Scaling.LowerReferenceValue = System.Convert.ToSingle(finalValue.reference);
         }
         catch (Exception ex)
         {
