@@ -482,11 +482,11 @@ namespace AC_MiddleTier.Impl
             }
             set
             {
-                int numberOfDispTrace = 0;
+                int numberOfDispTrace = this.numberOfDisplayTrace;
                 try
                 {
                     // The validator writes the value it accepts into numberOfDispTrace through the
-                    // ref argument. That variable starts at 0, and the finally block below applies
+                    // ref argument. That variable starts at the current count, and the finally block below applies
                     // whatever it holds.
                     numberOfTraceValidator.Validate(value, ref numberOfDispTrace);
 
