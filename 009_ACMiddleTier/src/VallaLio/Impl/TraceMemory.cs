@@ -227,7 +227,9 @@ namespace AC_MiddleTier.Impl
                 if (value == false)
                 {
 
+                    bool userSetting = displayUserSetting;
                     Display = false;
+                    displayUserSetting = userSetting;
                     ReassignDominantMemory();
                 }
                 else
