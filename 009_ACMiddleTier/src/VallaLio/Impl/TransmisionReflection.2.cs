@@ -12,8 +12,8 @@ namespace AC_MiddleTier.Impl
         /// <summary>
         /// Writes one channel's mixed-mode data as a 3x3 matrix per frequency point. The optional
         /// "!" header comes first, then the "#" option line, then three text lines per point.
-        /// Exceptions are logged and not rethrown, so the caller is not told about a failure and
-        /// may be left with a partly written file.
+        /// Exceptions are logged and rethrown, so the caller is told about a failure that leaves
+        /// a partly written file.
         /// </summary>
         public void ProcessM3PFile(StreamWriter sw, string fname)
         {
@@ -197,7 +197,7 @@ namespace AC_MiddleTier.Impl
             catch (Exception ex)
             {
                 MtELWrapper.WriteErrorToEventLog("Exception caught in trying to save s3p file.", ex);
-
+                throw;
             }
         }
         /// <summary>
@@ -386,7 +386,7 @@ namespace AC_MiddleTier.Impl
             catch (Exception ex)
             {
                 MtELWrapper.WriteErrorToEventLog("Exception caught in trying to save s3p file.", ex);
-
+                throw;
             }
         }
         
