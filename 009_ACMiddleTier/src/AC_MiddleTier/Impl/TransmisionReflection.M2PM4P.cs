@@ -248,13 +248,13 @@ namespace AC_MiddleTier.Impl {
                 List<int> frequencyIndexes = new List<int>();
                 List<double> freqlistdisplay = new List<double>();
 
-                // In a power sweep, every point shares the single PwrSwpFreqIndex value, so every
+                // In a power sweep, every point shares the display frequency at PwrSwpFreqIndex, so every
                 // row shows the same frequency column.
                 if (this.ChannelComponents.ApplicationConfiguration.IsPowerSweepSweptFreq) {
                     IPostProcessingParam param = this.ChannelComponents.PostProcessingParam;
                     for (int i = 0; i < numPoints; i++) {
                         frequencyIndexes.Add(i);
-                        freqlistdisplay.Add(param.PwrSwpFreqIndex);
+                        freqlistdisplay.Add(this.ChannelComponents.FrequencySweep.FreqListDisplay[param.PwrSwpFreqIndex]);
                     }
                 } else {
                     frequencyIndexes = ChannelComponents.FrequencyIndexes;

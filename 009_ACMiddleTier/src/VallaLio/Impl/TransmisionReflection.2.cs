@@ -24,8 +24,8 @@ namespace AC_MiddleTier.Impl
                 MTEnum.ApplicationEnum CurrApp = ChannelComponents.ApplicationConfiguration.AppName;
                 List<int> FreqIndexes = new List<int>();
                 List<double> FreqList = new List<double>();
-                // In this mode every row gets the same frequency value, PwrSwpFreqIndex cast to
-                // double, so all NumPts rows repeat one frequency.
+                // In this mode every row gets the same frequency value, the display frequency at
+                // PwrSwpFreqIndex, so all NumPts rows repeat one frequency.
                 if (ChannelComponents.ApplicationConfiguration.IsPowerSweepSweptFreq)
                 {
                     IPostProcessingParam tmpNormalPostProcessParam = ChannelComponents.PostProcessingParam;
@@ -33,7 +33,7 @@ namespace AC_MiddleTier.Impl
                     for (int i = 0; i < NumPts; i++)
                     {
                         FreqIndexes.Add((Int32)i);
-                        FreqList.Add((double)(tmpNormalPostProcessParam.PwrSwpFreqIndex));
+                        FreqList.Add(ChannelComponents.FrequencySweep.FreqListDisplay[tmpNormalPostProcessParam.PwrSwpFreqIndex]);
                     }
                 }
                 else
@@ -220,7 +220,7 @@ namespace AC_MiddleTier.Impl
                     for (int i = 0; i < NumPts; i++)
                     {
                         FreqIndexes.Add((Int32)i);
-                        FreqList.Add((double)(tmpNormalPostProcessParam.PwrSwpFreqIndex));
+                        FreqList.Add(ChannelComponents.FrequencySweep.FreqListDisplay[tmpNormalPostProcessParam.PwrSwpFreqIndex]);
                     }
                 }
                 else

@@ -46,10 +46,10 @@ namespace AC_MiddleTier.Impl
                     for (int i = 0; i < numPoints; i++)
                     {
                         indices.Add(i);
-                        // In power-sweep mode every point is written against the one value held in
-                        // PwrSwpFreqIndex, cast to double and scaled like the swept list. All rows
+                        // In power-sweep mode every point is written against the display frequency
+                        // found at PwrSwpFreqIndex, scaled like the swept list. All rows
                         // of the file then share the same frequency.
-                        freqList.Add((double)processingParam.PwrSwpFreqIndex);
+                        freqList.Add(ChannelComponents.FrequencySweep.FreqListDisplay[(int)processingParam.PwrSwpFreqIndex]);
                     }
                 }
 
@@ -398,7 +398,7 @@ namespace AC_MiddleTier.Impl
                 List<int> indices = new List<int>();
                 List<double> freqList = new List<double>();
                 // This follows the same frequency rule as the four-port save. In power-sweep mode
-                // every row gets the fixed PwrSwpFreqIndex value; otherwise the display list is
+                // every row gets the display frequency at PwrSwpFreqIndex; otherwise the display list is
                 // used and must hold numPoints values.
                 if (!ChannelComponents.ApplicationConfiguration.IsPowerSweepSweptFreq)
                 {
@@ -411,7 +411,7 @@ namespace AC_MiddleTier.Impl
                     for (int i = 0; i < numPoints; i++)
                     {
                         indices.Add(i);
-                        freqList.Add((double)processingParam.PwrSwpFreqIndex);
+                        freqList.Add(ChannelComponents.FrequencySweep.FreqListDisplay[(int)processingParam.PwrSwpFreqIndex]);
                     }
                 }
 

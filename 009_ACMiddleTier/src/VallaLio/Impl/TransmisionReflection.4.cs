@@ -38,13 +38,13 @@ namespace AC_MiddleTier.Impl
                 else
                 {
                     AC_MiddleTierPublic.IPostProcessingParam ppParam = ChannelComponents.PostProcessingParam;
-                    // In a power sweep every row gets the same value, PwrSwpFreqIndex, so the
-                    // frequency column stays constant and the points are told apart only by their
-                    // order.
+                    // In a power sweep every row gets the same value, the display frequency at
+                    // PwrSwpFreqIndex, so the frequency column stays constant and the points are
+                    // told apart only by their order.
                     for (int i = 0; i < numFreqPoints; i++)
                     {
                         freqIndexes.Add(i);
-                        frequencies.Add(ppParam.PwrSwpFreqIndex);
+                        frequencies.Add(ChannelComponents.FrequencySweep.FreqListDisplay[ppParam.PwrSwpFreqIndex]);
                     }
                 }
                 AC_MiddleTierPublic.PostProcessing.IRFCalibrator trCal = ChannelComponents.TrCalibrator;
@@ -257,12 +257,12 @@ namespace AC_MiddleTier.Impl
                 else
                 {
                     AC_MiddleTierPublic.IPostProcessingParam ppParam = ChannelComponents.PostProcessingParam;
-                    // Same as the one-port case: in a power sweep every row repeats
-                    // PwrSwpFreqIndex as its frequency.
+                    // Same as the one-port case: in a power sweep every row repeats the
+                    // display frequency at PwrSwpFreqIndex as its frequency.
                     for (int i = 0; i < numFreqPoints; i++)
                     {
                         freqIndexes.Add(i);
-                        frequencies.Add(ppParam.PwrSwpFreqIndex);
+                        frequencies.Add(ChannelComponents.FrequencySweep.FreqListDisplay[ppParam.PwrSwpFreqIndex]);
                     }
                 }
                 AC_MiddleTierPublic.PostProcessing.IRFCalibrator trCal = ChannelComponents.TrCalibrator;

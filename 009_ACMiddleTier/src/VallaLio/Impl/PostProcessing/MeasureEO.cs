@@ -837,8 +837,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         /// <summary>
         /// In a frequency sweep the display list and indexes come from the application. In a power
-        /// sweep every point is at the same frequency, so the list repeats PwrSwpFreqIndex numpts
-        /// times with indexes 0..numpts-1.
+        /// sweep every point is at the same frequency, so the list repeats the display frequency at
+        /// PwrSwpFreqIndex numpts times with indexes 0..numpts-1.
         /// </summary>
         public void GetFreqList(ref List<double> freqlist, ref List<int> freqindex)
         {
@@ -859,7 +859,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             for (int i = 0; i < numpts; i++)
             {
                 freqindex.Add(i);
-                freqlist.Add((double)pp.PwrSwpFreqIndex);
+                freqlist.Add(aap.FrequencySweep.FreqListDisplay[pp.PwrSwpFreqIndex]);
             }
         }
         
