@@ -26,7 +26,7 @@ namespace AC_MiddleTier.Impl
                 List<int> freqindexlist = new List<int>();
                 List<double> freqvals = new List<double>();
                 // In a swept-frequency power sweep every point shares one frequency, so the list
-                // is filled with numpts copies of PwrSwpFreqIndex and indexes 0..numpts-1.
+                // is filled with numpts copies of the frequency at PwrSwpFreqIndex and indexes 0..numpts-1.
                 if (!ChannelComponents.ApplicationConfiguration.IsPowerSweepSweptFreq)
                 {
                     freqindexlist = ChannelComponents.FrequencyIndexes;
@@ -38,9 +38,9 @@ namespace AC_MiddleTier.Impl
                     for (int i = 0; i < numpts; i++)
                     {
                         freqindexlist.Add(i);
-                        // PwrSwpFreqIndex is written as the frequency value itself and scaled like
-                        // any other frequency in the loop below.
-                        freqvals.Add((double)post.PwrSwpFreqIndex);
+                        // The frequency at PwrSwpFreqIndex is written and scaled like any other
+                        // frequency in the loop below.
+                        freqvals.Add(ChannelComponents.FrequencySweep.FreqListDisplay[(int)post.PwrSwpFreqIndex]);
                     }
                 }
 
@@ -247,7 +247,7 @@ namespace AC_MiddleTier.Impl
                     for (int i = 0; i < numpts; i++)
                     {
                         freqindexlist.Add(i);
-                        freqvals.Add((double)post.PwrSwpFreqIndex);
+                        freqvals.Add(ChannelComponents.FrequencySweep.FreqListDisplay[(int)post.PwrSwpFreqIndex]);
                     }
                 }
 
