@@ -524,7 +524,7 @@ namespace AC_MiddleTier.Impl
 			string origin = this.SysCtrl.SystemPath.DefaultData + @"\Temp\image.bmp";
 			// The Bitmap is built outside the try, so a missing or unreadable source image throws
 			// without being logged here.
-			Bitmap bmp = new Bitmap( origin );
+			using ( Bitmap bmp = new Bitmap( origin ) )
 			try
 			{
 				bmp.Save( fileName, ImageFormat.Png );
@@ -542,7 +542,7 @@ namespace AC_MiddleTier.Impl
 			string origin = this.SysCtrl.SystemPath.DefaultData + @"\Temp\image.bmp";
 			// The Bitmap is built outside the try, so a missing or unreadable source image throws
 			// without being logged here.
-			Bitmap bmp = new Bitmap( origin );
+			using ( Bitmap bmp = new Bitmap( origin ) )
 			try
 			{
 				bmp.Save( fileName, ImageFormat.Jpeg );
@@ -757,12 +757,12 @@ namespace AC_MiddleTier.Impl
 				}
 				case AC_MiddleTierPublic.MTEnum.TransmissionPort.TrnsfrPort13:
 				{
-					ret = MTEnum.SparamTableEnum.S32;
+					ret = MTEnum.SparamTableEnum.S13;
 					break;
 				}
 				case AC_MiddleTierPublic.MTEnum.TransmissionPort.TrnsfrPort14:
 				{
-					ret = MTEnum.SparamTableEnum.S42;
+					ret = MTEnum.SparamTableEnum.S14;
 					break;
 				}
 				case AC_MiddleTierPublic.MTEnum.TransmissionPort.TrnsfrPort23:
@@ -772,7 +772,7 @@ namespace AC_MiddleTier.Impl
 				}
 				case AC_MiddleTierPublic.MTEnum.TransmissionPort.TrnsfrPort24:
 				{
-					ret = MTEnum.SparamTableEnum.S43;
+					ret = MTEnum.SparamTableEnum.S24;
 					break;
 				}
 				case AC_MiddleTierPublic.MTEnum.TransmissionPort.TrnsfrPort34:
