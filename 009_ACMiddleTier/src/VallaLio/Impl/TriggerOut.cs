@@ -159,11 +159,11 @@ namespace AC_MiddleTier.Impl
         {
             try
             {
-                // Values are assigned through the public setters, so the availability check, the
-                // change events and the hardware write all apply during deserialization.
-                this.State = info.GetBoolean("State");
-                this.Mode = (MTEnum.TriggerType)info.GetValue("Mode", typeof(MTEnum.TriggerType));
-                this.Polarity = (MTEnum.TriggerOutPolarity)info.GetValue("Polarity", typeof(MTEnum.TriggerOutPolarity));
+                // Values are assigned to the fields directly, so no change events are raised and
+                // nothing is written to the hardware during deserialization.
+                this.m_state = info.GetBoolean("State");
+                this.m_mode = (MTEnum.TriggerType)info.GetValue("Mode", typeof(MTEnum.TriggerType));
+                this.m_polarity = (MTEnum.TriggerOutPolarity)info.GetValue("Polarity", typeof(MTEnum.TriggerOutPolarity));
             }
             catch (Exception e)
             {
