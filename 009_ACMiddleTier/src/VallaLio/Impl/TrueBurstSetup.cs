@@ -23,6 +23,13 @@ namespace AC_MiddleTier.Impl
         protected TrueBurstSetup(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            periodValidator = new AC_MiddleTier.Impl.Validation.PulseTimeValidator(
+                    new AC_MiddleTier.Impl.Validation.ValidationSpec<double>(10E-9, 0.25),
+                    2.5e-9
+                );
+            numBurstValidator = new AC_MiddleTier.Impl.Validation.RangeValidator<uint>(
+                new AC_MiddleTier.Impl.Validation.ValidationSpec<uint>(1, 65535)
+                );
             //Reset the property value using the GetValue method.
             try
             {
