@@ -781,12 +781,11 @@ namespace AC_MiddleTier.Impl.Utilities
                 }
             }
 
-            // This pass does not check IsDisplay, so a hidden input-referred response still adds
-            // the F1 location. The new location is copied from the current maximum, so at least
-            // one displayed response must have added a location.
+            // Only displayed input-referred responses add the F1 location. The new location is
+            // copied from the current maximum, so it is added only when the set is not empty.
             foreach (var response in responses)
             {
-                if ((response.Value.ReferencePlane == IMDResponseRefPlaneEnum.Input))
+                if (response.Value.IsDisplay && ret.Count > 0 && (response.Value.ReferencePlane == IMDResponseRefPlaneEnum.Input))
                 {
                     ReceiverSweepLocation temp = new ReceiverSweepLocation(ret.Max());
                     temp.ReceiverFrequencyArrayIndex = IMDTonesFreqIdx.IMDLowerRefTone_F1;
