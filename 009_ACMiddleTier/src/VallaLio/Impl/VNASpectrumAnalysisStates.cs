@@ -353,7 +353,9 @@ namespace AC_MiddleTier.Impl
             MTEnum.IFBWEnum IFBWEnum = MTEnum.IFBWEnum.Twenty_Thousand_Hertz;
             try
             {
-                SetIFBW(value, ref ifbwVal, ref IFBWEnum);
+                long mappedVal = ifbwVal;
+                SetIFBW(value, ref mappedVal, ref IFBWEnum);
+                ifbwVal = mappedVal;
             }
             catch (Exception)
             {
