@@ -488,6 +488,11 @@ namespace AC_MiddleTier.Impl
                         FloatComplex den = channelData.TracePoints[DrivingPort][i].a1;
                         FloatComplex data = num / den;
                         InvertPhaseIfNeeded(ref data, i);
+                        if (SystemControl.Instance.gpibData.gcCorrectionisOK)
+                        {
+                            //only when gc correction is on and OK
+                            data = SystemControl.Instance.gpibData.coeffActive * data;
+                        }
                         RawDataInterface.DataBuffer[i] =
                             PostProcessDataInterface.DataBuffer[i] =
                             (averaging.AveragingSweepCount *
