@@ -52,8 +52,8 @@ namespace Mobius_USB_Interface
         private bool m_UnleveledSent;
 
         /// <summary>
-        /// Set by Perform when any band fails ValidatePowers. It is never cleared in this class, so
-        /// one failing run stays flagged for later runs on the same instance.
+        /// Set by Perform when any band fails ValidatePowers. It is cleared at the start of each
+        /// run, so a failure only affects the run in which it happened.
         /// </summary>
         private Boolean m_CalFailed;
 
@@ -418,6 +418,7 @@ namespace Mobius_USB_Interface
             try
             {
                 m_AbortCalFlag = false;
+                m_CalFailed = false;
                 ProgressBarCounter = 0;
 
                 // Fixed measurement setup sent once per pass, before any DAC is stepped.
@@ -706,9 +707,8 @@ namespace Mobius_USB_Interface
 
                 PowerMeter.SetFrequency(2.5e9);
                 string strDetPower = PowerMeter.GetPower();
-                // float.Parse uses the current culture, so the meter reply must use that culture's
-                // decimal separator.
-                float fDetPower = float.Parse(strDetPower);
+                // The meter reply is parsed with the invariant culture, like the readings in Perform.
+                float fDetPower = float.Parse(strDetPower, CultureInfo.InvariantCulture);
 
                 // Do some work just to look as if the calibration is being performed.
                 for (int PortCounter = 0; PortCounter <= 10; PortCounter++)
@@ -1534,7 +1534,7 @@ namespace Mobius_USB_Interface
 
                 // get power from the power meter.
                 string strDetPower = PowerMeter.GetPower();
-                power = float.Parse(strDetPower);
+                power = float.Parse(strDetPower, CultureInfo.InvariantCulture);
             }
             catch (Exception e)
             {
@@ -1606,7 +1606,7 @@ namespace Mobius_USB_Interface
                 Thread.Sleep(2500);
                 // get power from the power meter.
                 string strDetPower = PowerMeter.GetPower();
-                power = (float)float.Parse(strDetPower);
+                power = (float)float.Parse(strDetPower, CultureInfo.InvariantCulture);
             }
             catch (Exception e)
             {

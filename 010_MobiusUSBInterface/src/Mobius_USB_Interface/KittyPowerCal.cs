@@ -412,7 +412,7 @@ namespace Mobius_USB_Interface
                 //Hence convert it into power measurement before doing the comparision between readings and target value
 
                 string strReading = _powerMeter.GetPower();
-                reading = float.Parse(strReading);
+                reading = float.Parse(strReading, System.Globalization.CultureInfo.InvariantCulture);
 
                 // A reading below -35 is treated as a lost sensor connection. The counter advances
                 // only for the first five frequencies (i < 5). Only when all five of them read low
@@ -440,7 +440,7 @@ namespace Mobius_USB_Interface
                         _kittyPowerCalHWControl.PrepareForPowerCal(freqList[i], powerLevel, portNumber, powerCalStamp_HW.CalValidFlag);
                         _kittyPowerCalHWControl.SetSingleFrequencyForCal(powerLevel, freqList[i], Math.Abs(currentAtten) * 10, (uint)portNumber);
                         strReading = _powerMeter.GetPower();
-                        reading = float.Parse(strReading);
+                        reading = float.Parse(strReading, System.Globalization.CultureInfo.InvariantCulture);
 
                         pointWithinTolerance.Frequency = freqList[i];
                         pointWithinTolerance.Reading = reading;

@@ -989,8 +989,8 @@ namespace Mobius_USB_Interface
                 // can capture a reading taken before the power has settled.
                 Thread.Sleep(250);
 
-                // The meter returns text, which is parsed with the current culture.
-                a_fPower = float.Parse(PowerMeter.GetPower());
+                // The meter returns text, which is parsed with the invariant culture.
+                a_fPower = float.Parse(PowerMeter.GetPower(), System.Globalization.CultureInfo.InvariantCulture);
             }
 
             catch (Exception excp)

@@ -918,7 +918,7 @@ namespace Mobius_USB_Interface
                     data = this.PowerMeter.GetPower();
                 } while (data == "ERR");
 
-                powerLevel = float.Parse(data);
+                powerLevel = float.Parse(data, System.Globalization.CultureInfo.InvariantCulture);
 
                 if (this.TargetPower != powerLevel)
                 {
