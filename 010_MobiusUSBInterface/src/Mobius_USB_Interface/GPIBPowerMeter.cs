@@ -3,6 +3,7 @@ using System.IO.Ports;
 using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
+using System.Globalization;
 using AC_MiddleTierPublic;
 using static AC_MiddleTierPublic.MTEnum;
 
@@ -124,7 +125,7 @@ namespace Mobius_USB_Interface
             {
                 // Builds the VISA resource string, e.g. address 13 gives "GPIB::13::INSTR".
                 strBuffer = "GPIB::" + a_PowerMeterAddress + "::INSTR";
-                bBuffer = System.Text.Encoding.ASCII.GetBytes(strBuffer);
+                bBuffer = System.Text.Encoding.ASCII.GetBytes(strBuffer + "\0");
                 oBuffer = System.Text.Encoding.ASCII.GetChars(bBuffer);
 
                 // Mode 0 with a 20000 ms open timeout.
@@ -132,6 +133,7 @@ namespace Mobius_USB_Interface
                 if (status != 0)
                 {
                     viClose(m_DefaultRM);
+                    this.m_DefaultRM = 0;
                     return true;
                 }
 
@@ -212,13 +214,12 @@ namespace Mobius_USB_Interface
                             if (this.m_PMChannel == PowerMeterChannel.CHANNEL_A)
                             {
                                 // An input of 2.5e9 Hz gives "CFFRQ A, 2.5 GHZ ". The number uses
-                                // the current culture's ToString, so the decimal separator can
-                                // differ between machines.
-                                aux_buffer = string.Format("CFFRQ A, " + freq_in_ghz.ToString() + " GHZ ");
+                                // the invariant culture, so the decimal separator is always a point.
+                                aux_buffer = string.Format("CFFRQ A, " + freq_in_ghz.ToString(CultureInfo.InvariantCulture) + " GHZ ");
                             }
                             else
                             {
-                                aux_buffer = string.Format("CFFRQ B, " + freq_in_ghz.ToString() + " GHZ ");
+                                aux_buffer = string.Format("CFFRQ B, " + freq_in_ghz.ToString(CultureInfo.InvariantCulture) + " GHZ ");
                             }
                             break;
                         }
@@ -226,11 +227,11 @@ namespace Mobius_USB_Interface
                         {
                             if (this.m_PMChannel == PowerMeterChannel.CHANNEL_A)
                             {
-                                aux_buffer = string.Format("SNCFRQ A, " + freq_in_ghz.ToString() + " GHZ ");
+                                aux_buffer = string.Format("SNCFRQ A, " + freq_in_ghz.ToString(CultureInfo.InvariantCulture) + " GHZ ");
                             }
                             else
                             {
-                                aux_buffer = string.Format("SNCFRQ B, " + freq_in_ghz.ToString() + " GHZ ");
+                                aux_buffer = string.Format("SNCFRQ B, " + freq_in_ghz.ToString(CultureInfo.InvariantCulture) + " GHZ ");
                             }
                             break;
                         }
@@ -240,11 +241,11 @@ namespace Mobius_USB_Interface
                             // example, 500e6 Hz gives "FR 500 MZ ".
                             if (dvalue >= ONE_GIGA_HERTZ)
                             {
-                                aux_buffer = string.Format("FR " + freq_in_ghz.ToString() + " GZ ");
+                                aux_buffer = string.Format("FR " + freq_in_ghz.ToString(CultureInfo.InvariantCulture) + " GZ ");
                             }
                             else
                             {
-                                aux_buffer = string.Format("FR " + freq_in_mhz.ToString() + " MZ ");
+                                aux_buffer = string.Format("FR " + freq_in_mhz.ToString(CultureInfo.InvariantCulture) + " MZ ");
                             }
                             break;
                         }
@@ -678,7 +679,7 @@ namespace Mobius_USB_Interface
                     // Waits 70 ms between each query and its read.
                     Thread.Sleep(70);
                     result = serialPortControl.ReadLine();
-                    power = power + Math.Pow(10, double.Parse(result) / 10);
+                    power = power + Math.Pow(10, double.Parse(result, CultureInfo.InvariantCulture) / 10);
                 }
 
                 power = power / numOfAverages;
