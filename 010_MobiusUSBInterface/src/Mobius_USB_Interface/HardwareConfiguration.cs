@@ -2019,7 +2019,7 @@ namespace Mobius_USB_Interface
                             dataFreqLO.Freq[l_uiCtr] = (multipleSrcEquationData.fReceiverMultiplier / multipleSrcEquationData.fReceiverDivisor) + multipleSrcEquationData.fReceiverOffset;
                             break;
                         case 5:
-                            dataFreqSrc1.Freq[l_uiCtr] = (multipleSrcEquationData.fSrc1Multiplier / multipleSrcEquationData.fSrc1Divisor) + multipleSrcEquationData.fSrc1Offset;
+                            dataFreqSrc1.Freq[l_uiCtr] = (multipleSrcEquationData.fSrc1Multiplier / multipleSrcEquationData.fSrc1Divisor) * multipleSrcEquationData.fSrc1Offset;
                             dataFreqSrc2.Freq[l_uiCtr] = ((multipleSrcEquationData.fSrc2Multiplier / multipleSrcEquationData.fSrc2Divisor) * dataFreq.Freq[l_uiCtr]) + multipleSrcEquationData.fSrc2Offset;
                             dataFreqLO.Freq[l_uiCtr] = (multipleSrcEquationData.fReceiverMultiplier / multipleSrcEquationData.fReceiverDivisor) + multipleSrcEquationData.fReceiverOffset;
                             break;
@@ -2081,10 +2081,8 @@ namespace Mobius_USB_Interface
             Single[][] ActualPower = new Single[2][];
             Single[][] NewActualPower = new Single[2][];
 
-            // SweepType 2 switches on segmented handling, and isSegmentedSweep is never cleared
-            // afterwards within this instance.
-            if (config.SweepType == 2)
-                isSegmentedSweep = true;
+            // SweepType 2 switches on segmented handling; any other sweep type switches it off.
+            isSegmentedSweep = (config.SweepType == 2);
 
             ActualPower[0] = new Single[a_uiNumberOfPoints];
             ActualPower[1] = new Single[a_uiNumberOfPoints];
@@ -3412,6 +3410,9 @@ namespace Mobius_USB_Interface
                     default:
                         break;
                 }
+                SRC_DDSCalcFTW(ref FrequencyList[0].Synth_LO, SrcActiveInactive.Active, 0, IntSourceIdx.LO, ulIFFreq);
+                SetSrcOutSignals(ref FrequencyList[0].Synth_LO, true, SrcActiveInactive.Active, ulIFFreq);
+                FrequencyList[0].Synth_LO.ALC_Mode = 0x01;
 
             }
 
