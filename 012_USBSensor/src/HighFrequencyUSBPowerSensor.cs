@@ -281,9 +281,8 @@ namespace USBSensor
             string readback = "";
             try
             {
-                // The number is formatted with the installed UI culture, so on a comma-decimal
-                // system 1.5 goes out as "1,5".
-                this.Sensor.WriteLine("CHAPERT " + inms.ToString(System.Globalization.CultureInfo.InstalledUICulture));
+                // The number is formatted with the invariant culture, so 1.5 goes out as "1.5".
+                this.Sensor.WriteLine("CHAPERT " + inms.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 readback = this.Sensor.ReadLine();
             }
 
@@ -512,9 +511,9 @@ namespace USBSensor
 
             try
             {
-                // Frequency is formatted with the installed UI culture, so the decimal separator
-                // depends on the machine.
-                Sensor.WriteLine("FREQ " + frequency.ToString(System.Globalization.CultureInfo.InstalledUICulture));
+                // Frequency is formatted with the invariant culture, so the decimal separator is
+                // always a dot.
+                Sensor.WriteLine("FREQ " + frequency.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 CFvalue = Sensor.ReadLine();
             }
             catch
@@ -600,7 +599,7 @@ namespace USBSensor
                     power = response.TrimEnd('\n');
 
                     // Sum it until numOfAverages
-                    sumPower += 10 * Math.Pow(10, (double.Parse(power) / 10));
+                    sumPower += 10 * Math.Pow(10, (double.Parse(power, System.Globalization.CultureInfo.InvariantCulture) / 10));
 
                 }
                 sumPower = sumPower / (10.0 * numOfAverages);

@@ -576,7 +576,7 @@ namespace USBSensor
                         // an arithmetic mean. For example, readings of 0 dBm and 10 dBm become 10
                         // and 100; the factor of 10 is divided out below, so the mean is 5.5 mW
                         // and 10·log10(5.5) gives about 7.4 dBm.
-                        avgRdng += 10.0 * Math.Pow(10.0, double.Parse(strRdng) / 10.0);
+                        avgRdng += 10.0 * Math.Pow(10.0, double.Parse(strRdng, System.Globalization.CultureInfo.InvariantCulture) / 10.0);
                     }
 
                     //Averaging power in mw

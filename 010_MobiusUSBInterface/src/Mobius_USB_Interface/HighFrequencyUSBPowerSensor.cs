@@ -5,6 +5,7 @@ using System.Linq;
 using AC_MiddleTierPublic;
 using VNAException = AC_MiddleTierPublic.VNAException;
 using System.Threading;
+using System.Globalization;
 using HighFrequencyBBUSBSensor;
 
 #endregion
@@ -344,9 +345,8 @@ namespace Mobius_USB_Interface
 
             try
             {
-                // Formatted with the current culture, so the decimal separator depends on the
-                // system locale.
-                Sensor.WriteLine("FREQ " + frequency.ToString());
+                // Formatted with the invariant culture, so the decimal separator is always a dot.
+                Sensor.WriteLine("FREQ " + frequency.ToString(CultureInfo.InvariantCulture));
                 freqResult = Sensor.ReadLine();
             }
             catch
@@ -430,7 +430,7 @@ namespace Mobius_USB_Interface
                     // dBm readings are averaged in linear power, not in dB. The factor 10 here
                     // cancels the 10.0 in the divisor below. For example, 0 dBm and 10 dBm give 1
                     // mW and 10 mW; their mean of 5.5 mW is about 7.4 dBm.
-                    totalPower = totalPower + ((10) * Math.Pow(10, (Double.Parse(tempPowerLevel) / 10.0)));
+                    totalPower = totalPower + ((10) * Math.Pow(10, (Double.Parse(tempPowerLevel, CultureInfo.InvariantCulture) / 10.0)));
                 }
 
                 totalPower = totalPower / (10.0 * numOfAverages);

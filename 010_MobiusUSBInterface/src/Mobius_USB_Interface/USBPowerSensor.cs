@@ -439,7 +439,7 @@ namespace Mobius_USB_Interface
                     serialPortControl.WriteLine("PWR?");
 
                     result = serialPortControl.ReadLine();
-                    power = power + Math.Pow(10, double.Parse(result) / 10);
+                    power = power + Math.Pow(10, double.Parse(result, System.Globalization.CultureInfo.InvariantCulture) / 10);
                 }
 
                 power = power / numOfAverages;
