@@ -361,9 +361,9 @@ namespace Mobius_USB_Interface
                     {
                         if (powerCalStamp_HW.CalValidFlag)
                         {
-                            // Low-level values follow the high-level ones, offset by the
-                            // frequency-list length.
-                            currentAtten = KittyHawkHWLib.FreqListComputation.AttenValues[freqList.Length + i] / 10;
+                            // Low-level values follow the high-level ones, starting at index
+                            // NumberOfCalPoints.
+                            currentAtten = KittyHawkHWLib.FreqListComputation.AttenValues[NumberOfCalPoints + i] / 10;
                         }
                         else
                         {
@@ -388,7 +388,7 @@ namespace Mobius_USB_Interface
                     {
                         if (powerCalStamp_HW.CalValidFlag)
                         {
-                            currentAtten = KittyHawkHWLib.FreqListComputation.AttenValues2[freqList.Length + i] / 10;
+                            currentAtten = KittyHawkHWLib.FreqListComputation.AttenValues2[NumberOfCalPoints + i] / 10;
                         }
                         else
                         {
