@@ -315,7 +315,11 @@ namespace Mobius_USB_Interface
             _kittyPowerCalHWControl.PrepareForPowerCal(freqList[0], powerLevel, portNumber, powerCalStamp_HW.CalValidFlag);
 
 			// Set single frequency for cal at 1MHz on specified cal port with max. attenuation.
-			_kittyPowerCalHWControl.InitForSetSingleFrequencyForCal(powerLevel, (uint)portNumber);
+			if (!_kittyPowerCalHWControl.InitForSetSingleFrequencyForCal(powerLevel, (uint)portNumber))
+			{
+				CalStatus = eStatus.FAIL;
+				return;
+			}
 
             currentAtten = 15.0d;
             nextAtten = 31.0d;

@@ -222,6 +222,7 @@ namespace Mobius_USB_Interface
             }
             catch (Exception)
             {
+                return false;
             }
 
             return true;
