@@ -121,5 +121,28 @@ namespace VnaTests
             Assert.Throws<AC_MiddleTierPublic.VNAException.VNASystemException>(
                 () => manager.SetPowerMeterUsingMeterID(0));
         }
+
+        [Fact]
+        public void SavedLOTableWithFractionalPowerIsRead()
+        {
+            // Rows are saved as "frequencyMHz, hexDAC, power"; a measured power like -9.5 must load.
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lotable_" + Guid.NewGuid().ToString("N") + ".xml");
+            System.IO.File.WriteAllText(path, "<LOCal><LOTable><Index0>1000, A700, -9.5</Index0></LOTable></LOCal>");
+            try
+            {
+                var table = new System.Collections.Generic.List<Mobius_USB_Interface.HardwareConfiguration.FREQ_DAC>();
+                var cal = new Mobius_USB_Interface.LOCalibration(null, null, AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1, 0, 0, table, null);
+                var read = typeof(Mobius_USB_Interface.LOCalibration).GetMethod("GetLOTableConfiguration",
+                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Assert.Equal("Successful", read.Invoke(cal, new object[] { path }).ToString());
+                Assert.Single(table);
+                Assert.Equal(0xA700, table[0].Dac);
+                Assert.Equal(-9.5f, table[0].Power);
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
     }
 }

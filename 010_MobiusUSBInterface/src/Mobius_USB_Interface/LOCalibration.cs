@@ -665,7 +665,7 @@ namespace Mobius_USB_Interface
                                     // The DAC is stored as hex digits without a 0x prefix,
                                     // matching the ToString("X") used when saving.
                                     loFreqAndDacTable.Dac = int.Parse(loFreqAndDACTable[1].Trim(), System.Globalization.NumberStyles.AllowHexSpecifier);
-                                    loFreqAndDacTable.Power = Convert.ToInt32(loFreqAndDACTable[2]);
+                                    loFreqAndDacTable.Power = Convert.ToSingle(loFreqAndDACTable[2].Trim());
                                     m_LOFreqAndDACTable.Add(loFreqAndDacTable);
                                 }
                                 break;
