@@ -303,7 +303,14 @@ namespace Mobius_USB_Interface
                     }
                     else if (localPortNum == HardwareConfiguration.PortNumber.Port2)
                     {
-                        handlePowerCalMeasurementConfiguration(2);
+                        if (PortNumber == MTEnum.PortNumberEnum.Port3 || PortNumber == MTEnum.PortNumberEnum.Port4)
+                        {
+                            handlePowerCalMeasurementConfiguration(Device.DEVICE_TWO, PortNumber, 2);
+                        }
+                        else
+                        {
+                            handlePowerCalMeasurementConfiguration(2);
+                        }
                     }
 
                     float prevFrequencyPowerOffset = 0;
