@@ -144,5 +144,13 @@ namespace VnaTests
                 System.IO.File.Delete(path);
             }
         }
+
+        [Fact]
+        public void PowerSweepCalThatThrowsIsNotReportedAsSuccess()
+        {
+            // No Mobius layer is attached, so the IF calibration step throws.
+            var cal = new Mobius_USB_Interface.PowerCalPowerSweep();
+            Assert.NotEqual(0, cal.Perform());
+        }
     }
 }

@@ -564,7 +564,7 @@ namespace Mobius_USB_Interface
 
         /// <summary>
         /// Runs the IF calibration before the power search. An exception in either is reported as
-        /// BadData, and the method then returns 0.
+        /// BadData, and the method then returns 1.
         /// </summary>
         public override int Perform()
         {
@@ -577,6 +577,7 @@ namespace Mobius_USB_Interface
             }
             catch (Exception)
             {
+                ret = 1;
                 if (this.PowerCalStatusEvent != null)
                     this.PowerCalStatusEvent(this, new AC_MiddleTierPublic.OneParamEventArg<AC_MiddleTierPublic.MTEnum.CalStatus>(AC_MiddleTierPublic.MTEnum.CalStatus.BadData));
             }
@@ -648,10 +649,8 @@ namespace Mobius_USB_Interface
                 //Start Cal Tables
                 c_xmlTextWriter.WriteStartElement("PowerSweepFrequencyAndPowerOffsetTable");
 
-                // The rows follow NumberOfPoints, not NumberOfPowerPoints, so NumberOfPoints must
-                // not exceed the number of entries in CWFrequencyPowerOffsetList, or the indexing
-                // below throws.
-                for (int i = 0; i < this.NumberOfPoints; i++)
+                // One row is written for each entry in CWFrequencyPowerOffsetList.
+                for (int i = 0; i < this.m_CWFrequencyPowerOffsetList.Count; i++)
                 {
                     //Point Index
                     string strIndex = "Index" + i;
