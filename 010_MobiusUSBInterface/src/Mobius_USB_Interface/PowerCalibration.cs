@@ -473,7 +473,8 @@ namespace Mobius_USB_Interface
             retValue = PowerMeter.SetFrequency(tmpFreq);
             retValue = PowerMeter.GetFrequency();
             retValue = PowerMeter.GetPower();
-            float Result = float.Parse(retValue);
+            float Result;
+            float.TryParse(retValue, out Result);
             hardwareconfiguration.ChangePower(hwportnumber, targetPowerInitialGuess, frequency,
                                             alccalpowerdaclist,
                                             alccalfreqoffsetlist,
@@ -514,7 +515,11 @@ namespace Mobius_USB_Interface
                 
             }while (retValue == "ERR");
 
-            powerValue1 = float.Parse(retValue);
+            if (!float.TryParse(retValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out powerValue1))
+            {
+                conv = false;
+                return conv;
+            }
             powerLevelCalculated = powerValue1 - targetPower;
             
             // A 0.1 dB window counts as converged. This same tolerance is used inside the loop, so
@@ -589,7 +594,11 @@ namespace Mobius_USB_Interface
                         }
                     } while (retValue == "ERR");
                     
-                    powerValue1 = float.Parse(retValue);
+                    if (!float.TryParse(retValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out powerValue1))
+                    {
+                        conv = false;
+                        return conv;
+                    }
 
                     // Keeps the measured value closest to target seen so far, expressed relative
                     // to alcPower, so a partial result remains in powerLevelCalibrated.
@@ -658,13 +667,21 @@ namespace Mobius_USB_Interface
                         }
                     } while (retValue == "ERR");
                     
-                    endpower = float.Parse(retValue);
+                    if (!float.TryParse(retValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out endpower))
+                    {
+                        conv = false;
+                        return conv;
+                    }
                     // Fits a straight line through the two (setting, measured) points and solves
                     // it for the setting that should give targetPower. For example, setting -8
                     // reads -9.5 and setting -8.25 reads -9.75, so m = 1, y2 = -1.5 and mu = (-10
                     // + 1.5) / 1 = -8.5. The denominator is -powerLevelCalculated / 2, which is
                     // never zero here because the error was above 0.1 dB to reach this point.
                     m = (endpower - powerValue1) / (offset - powerLevelAlternateGuess);
+                    if (m == 0)
+                    {
+                        break;
+                    }
                     y2 = powerValue1 - (m * powerLevelAlternateGuess);
                     mu = (targetPower - y2) / m;
                     powerLevelAlternateGuess = mu;
