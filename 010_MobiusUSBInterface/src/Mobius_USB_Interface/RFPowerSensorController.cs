@@ -16,6 +16,7 @@ namespace Mobius_USB_Interface
     {
         private String[] _sensorPID = { "PID_FFC9", "PID_FFCE", "PID_FFCB", "PID_FFCF", "PID_738C", "PID_750C" };
         const Int32 NUM_TRIES = 3;
+        private bool _autoDetectionEnabled;
 
         private event SensorDelegateDeclarations.UpdateSensorListDelegate eb;
         public override event SensorDelegateDeclarations.UpdateSensorListDelegate UpdateSensorListEvent
@@ -111,9 +112,13 @@ namespace Mobius_USB_Interface
             try
             {
                 if (_watcher == null)
+                {
                     _watcher = new ManagementEventWatcher(
                         new WqlEventQuery("SELECT * FROM __InstanceCreationEvent WITHIN 1 WHERE TargetInstance ISA 'Win32_SerialPort'"));
+                    _watcher.EventArrived += (s, args) => Arrived(s, args);
+                }
                 _watcher.Start();
+                _autoDetectionEnabled = true;
             }
             catch
             {
@@ -129,6 +134,7 @@ namespace Mobius_USB_Interface
             STATUS status = STATUS.Successful;
             try
             {
+                _autoDetectionEnabled = false;
                 _watcher.Stop();
             }
             catch
@@ -145,7 +151,8 @@ namespace Mobius_USB_Interface
             try
             {
                 List<String> ports = new List<string>();
-                _watcher.Stop();
+                if (_watcher != null)
+                    _watcher.Stop();
                 Thread.Sleep(100); // This is needed or the configuration doesn't correctly detect the presence of the sensor.
 
                 FindSensors(ref ports);
@@ -157,6 +164,11 @@ namespace Mobius_USB_Interface
             {
                 status = STATUS.Fail;
                 throw;
+            }
+            finally
+            {
+                if (_autoDetectionEnabled)
+                    _watcher.Start();
             }
             return status;
         }
@@ -184,6 +196,7 @@ namespace Mobius_USB_Interface
                     using (serialPort = new SerialPort())
                     {
                         serialPort.PortName = port;
+                        serialPort.ReadTimeout = 1000;
                         try
                         {
                             serialPort.Open();
