@@ -493,7 +493,7 @@ namespace USBSensor
             try
             {
                 //Send the command to the sensor.
-                serialPortControl.WriteLine("FREQ " + freqInGHz.ToString());
+                serialPortControl.WriteLine("FREQ " + freqInGHz.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 strReply = serialPortControl.ReadLine();
             }
             catch

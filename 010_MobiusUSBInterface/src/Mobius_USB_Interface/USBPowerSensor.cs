@@ -360,7 +360,7 @@ namespace Mobius_USB_Interface
         }
 
         /// <summary>
-        /// The value is sent as-is with the current culture's ToString. No unit conversion is done
+        /// The value is sent as-is with the invariant culture's ToString. No unit conversion is done
         /// here.
         /// </summary>
         public string SetFrequency(double freqInGHz)
@@ -369,7 +369,7 @@ namespace Mobius_USB_Interface
 
             try
             {
-                serialPortControl.WriteLine("FREQ " + freqInGHz.ToString());
+                serialPortControl.WriteLine("FREQ " + freqInGHz.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 return serialPortControl.ReadLine();
             }
