@@ -30,6 +30,7 @@ namespace Mobius_USB_Interface
         //added privates to detect Available COM Ports
         private ArrayList m_detectedList;
         private ManagementEventWatcher watcher;
+        private bool autoDetectionEnabled;
         public List<string> availablePowerSensors;
 
         #endregion declarations
@@ -92,10 +93,11 @@ namespace Mobius_USB_Interface
                     WqlEventQuery query = new WqlEventQuery("SELECT * FROM __InstanceCreationEvent " + "WITHIN 1 " + "WHERE TargetInstance ISA 'Win32_SerialPort'");
 
                     watcher = new ManagementEventWatcher(query);
+                    watcher.EventArrived += new EventArrivedEventHandler(Arrived);
                 }
-                // Nothing is subscribed to EventArrived here, so starting the watcher does not by
-                // itself trigger a scan.
+                // Arrived is subscribed to EventArrived, so each new serial port triggers a scan.
                 watcher.Start();
+                autoDetectionEnabled = true;
             }
             catch
             {}
@@ -108,6 +110,7 @@ namespace Mobius_USB_Interface
             {
                 // Throws if the watcher was never created; the empty catch swallows that along
                 // with any WMI error.
+                autoDetectionEnabled = false;
                 watcher.Stop();
             }
             catch
@@ -121,9 +124,10 @@ namespace Mobius_USB_Interface
             {
                 ArrayList newADDedportList = new ArrayList();
                 // Stops the watcher before probing so that port changes made while probing do not
-                // start overlapping scans. If the watcher is null this throws and the scan is
-                // skipped quietly.
-                watcher.Stop();
+                // start overlapping scans. It is started again after the scan while auto
+                // detection is enabled.
+                if (watcher != null)
+                    watcher.Stop();
                 // Short pause before asking WMI for the port list.
                 Thread.Sleep(100);
                 newADDedportList = FindSensors();
@@ -133,6 +137,14 @@ namespace Mobius_USB_Interface
             }
             catch
             {
+                // A refresh (no event args) hands the failure to its caller.
+                if (e == null)
+                    throw;
+            }
+            finally
+            {
+                if (autoDetectionEnabled)
+                    watcher.Start();
             }
         }
         private void FindAvailablePorts(ArrayList portList)
@@ -143,6 +155,7 @@ namespace Mobius_USB_Interface
             string deviceSensorInfo;
 
             ArrayList tempList = new ArrayList();
+            Exception firstFailure = null;
             // The detected list is rebuilt on every scan, so the duplicate check below only
             // catches a port listed twice within one scan.
             m_detectedList = new ArrayList();
@@ -164,11 +177,12 @@ namespace Mobius_USB_Interface
             {
                 try
                 {
-                    // Any failure on one port throws out of the loop, so ports after a failing one
-                    // are not probed in this scan.
+                    // A failure on one port is kept and thrown after the loop, so the remaining
+                    // ports are still probed in this scan.
                     using (SerialPort s = new SerialPort())
                     {
                         s.PortName = m_port;
+                        s.ReadTimeout = 1000;
                         try
                         {
                             // If the first open fails, the port is closed and opened once more; a
@@ -235,11 +249,14 @@ namespace Mobius_USB_Interface
                 }
                 catch (Exception e)
                 {
-                    throw new VNAException.VNASystemException(VNAException.ExceptionEnum.HardwareNotResponding, e.ToString(), "Not Available.");
+                    if (firstFailure == null)
+                        firstFailure = new VNAException.VNASystemException(VNAException.ExceptionEnum.HardwareNotResponding, e.ToString(), "Not Available.");
                 }
             }
             tempList.Clear();
             tempList = null;
+            if (firstFailure != null)
+                throw firstFailure;
         }
 
         /// <summary>
