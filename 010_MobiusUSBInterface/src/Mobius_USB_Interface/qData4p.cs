@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using AC_MiddleTierPublic;
@@ -243,6 +244,7 @@ namespace Mobius_USB_Interface
                 {
                     FileStream dStream = new FileStream(pathName, FileMode.Open);
                     BinaryFormatter bFormatter = new BinaryFormatter();
+                    bFormatter.Binder = new qData4pBinder();
                     q4 = (qData4p)bFormatter.Deserialize(dStream);
                     dStream.Close();
                     q4.ReInflateClass(q4.GetNumberOfPoints());  // Put any other classes this requires here.
@@ -262,6 +264,38 @@ namespace Mobius_USB_Interface
         
         protected override void ReInflateClass(Int32 NumberOfPoints)
         {
+        }
+
+        // Limits the types a stored qData4p file may bring in to the application's own types,
+        // primitives, enums, strings, arrays and lists of these.
+        private sealed class qData4pBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type t = Type.GetType(typeName + ", " + assemblyName, true);
+                if (!IsAllowed(t))
+                    throw new SerializationException("Unexpected type in qData4p file: " + t.FullName);
+                return t;
+            }
+
+            private static bool IsAllowed(Type t)
+            {
+                if (t.IsArray)
+                    return IsAllowed(t.GetElementType());
+                if (t.IsGenericType)
+                {
+                    foreach (Type arg in t.GetGenericArguments())
+                        if (!IsAllowed(arg))
+                            return false;
+                    t = t.GetGenericTypeDefinition();
+                    if (t == typeof(List<>))
+                        return true;
+                }
+                if (t.IsPrimitive || t.IsEnum || t == typeof(String) || t == typeof(Decimal) || t == typeof(DateTime))
+                    return true;
+                return t.Assembly == typeof(qData4p).Assembly || t.Assembly == typeof(MTEnum).Assembly
+                    || t.Assembly == typeof(Complex).Assembly || t.Assembly == typeof(MeasureConfigClass).Assembly;
+            }
         }
     }
 }
