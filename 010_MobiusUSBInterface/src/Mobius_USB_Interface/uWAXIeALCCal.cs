@@ -145,9 +145,11 @@ namespace Mobius_USB_Interface
 
             catch (Exception)
             {
+                status = STATUS.Fail;
+                LogCalfailure(_NotApplicableFreq);
             }
-            // Any exception is swallowed and status keeps its last value, so a throw after a
-            // successful step still returns Successful.
+            // Any exception marks the calibration as failed, so a throw after a successful step
+            // returns Fail.
             return status;
         }
 
