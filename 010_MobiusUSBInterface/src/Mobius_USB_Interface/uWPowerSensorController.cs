@@ -279,6 +279,7 @@ namespace Mobius_USB_Interface
 
             catch (Exception)
             {
+                status = STATUS.Fail;
             }
             return status;
         }
