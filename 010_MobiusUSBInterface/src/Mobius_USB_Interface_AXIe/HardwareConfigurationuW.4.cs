@@ -181,7 +181,7 @@ namespace Mobius_USB_Interface_AXIe
                 switch (internalSrcStatus)
                 {
                     case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Active_Source2_Auto:
-                        l_sRec.Synth_Src1_Frwd_DoublePrecision.Freq = (UInt64)(l_dSrc1Freq / l_iSrc1Mult);
+                        l_sRec.Synth_Src1_Frwd_DoublePrecision.Freq = l_dSrc1Freq / l_iSrc1Mult;
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.freq = (UInt64)(l_dSrc1Freq / l_iSrc1Mult);
                         l_sRec.Synth_Src1_Rvrs_DoublePrecision.Freq = l_dSrc1Freq / l_iSrc1Mult;
                         _FrequencyListAXIe[0].Synth_Src1_Rvrs.freq = (UInt64)(l_dSrc1Freq / l_iSrc1Mult);
@@ -209,7 +209,7 @@ namespace Mobius_USB_Interface_AXIe
                             _FrequencyListAXIe[0].Synth_Src2_Frwd.ALC_Mode = 0;
                             _FrequencyListAXIe[0].Synth_Src2_Rvrs.ALC_Mode = 0;
                             _FrequencyListAXIe[0].Synth_Src1_Rvrs.LevelDAC = (UInt16)a_lAlcDacValue[0];
-                            _FrequencyListAXIe[0].Synth_Src1_Rvrs.AlcDac = 0;
+                            _FrequencyListAXIe[0].Synth_Src1_Rvrs.AlcDac = DAC_MAX;
                             _FrequencyListAXIe[0].Synth_Src2_Frwd.AlcDac = 0;
                             _FrequencyListAXIe[0].Synth_Src2_Frwd.LevelDAC = 0;
                             _FrequencyListAXIe[0].Synth_Src1_Frwd.LevelDAC = (UInt16)a_lAlcDacValue[0];
@@ -422,10 +422,10 @@ namespace Mobius_USB_Interface_AXIe
                         _FrequencyListAXIe[0].Synth_Src1_Rvrs.freq = _FrequencyListAXIe[0].Synth_LO.freq;
                         l_sRec.Synth_Src2_Frwd_DoublePrecision.Freq = _FrequencyListAXIe[0].Synth_LO.freq;
                         _FrequencyListAXIe[0].Synth_Src2_Frwd.freq = _FrequencyListAXIe[0].Synth_LO.freq;
-                        // In this case the source-2 reverse frequency is used without dividing by
-                        // the multiplier.
-                        l_sRec.Synth_Src2_Rvrs_DoublePrecision.Freq = l_dSrc2Freq;
-                        _FrequencyListAXIe[0].Synth_Src2_Rvrs.freq = (UInt64)l_dSrc2Freq;
+                        // In this case the source-2 reverse frequency is also divided by the
+                        // source-1 multiplier.
+                        l_sRec.Synth_Src2_Rvrs_DoublePrecision.Freq = l_dSrc2Freq / l_iSrc1Mult;
+                        _FrequencyListAXIe[0].Synth_Src2_Rvrs.freq = (UInt64)(l_dSrc2Freq / l_iSrc1Mult);
                         SRC_DDSCalcFTW(ref _FrequencyListAXIe[0].Synth_Src1_Frwd, SrcActiveInactive.InActive, 0, IntSourceIdx.Src1Fwd, 0, l_sRec);
                         SRC_DDSCalcFTW(ref _FrequencyListAXIe[0].Synth_Src1_Rvrs, SrcActiveInactive.InActive, 0, IntSourceIdx.Src1Rev, 0, l_sRec);
                         SRC_DDSCalcFTW(ref _FrequencyListAXIe[0].Synth_Src2_Frwd, SrcActiveInactive.InActive, 0, IntSourceIdx.Src2Fwd, 0, l_sRec);
