@@ -229,7 +229,7 @@ namespace Mobius_USB_Interface_AXIe
                             _FrequencyListAXIe[0].Synth_Src2_Rvrs.ALC_Mode = 0;
 
                             _FrequencyListAXIe[0].Synth_Src1_Rvrs.LevelDAC = (ushort)SrcLej[0];
-                            _FrequencyListAXIe[0].Synth_Src1_Rvrs.AlcDac = 0;
+                            _FrequencyListAXIe[0].Synth_Src1_Rvrs.AlcDac = DAC_MAX;
                             _FrequencyListAXIe[0].Synth_Src2_Frwd.AlcDac = 0;
                             _FrequencyListAXIe[0].Synth_Src2_Frwd.LevelDAC = 0;
                             _FrequencyListAXIe[0].Synth_Src1_Frwd.LevelDAC = (ushort)SrcLej[0];
@@ -357,13 +357,13 @@ namespace Mobius_USB_Interface_AXIe
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.LevelDAC = (ushort)SrcLej[0];
                         _FrequencyListAXIe[0].Synth_Src1_Frwd.AlcDac = (ushort)SrcLej[0];
 
-                        // These three fields are first cleared, and then the level and ALC DAC are
-                        // reassigned from SrcLej[1]. The ALC_Mode of 0 is kept.
+                        // The three source 1 reverse fields are cleared, and source 2 forward takes
+                        // its level and ALC DAC from SrcLej[1].
                         _FrequencyListAXIe[0].Synth_Src1_Rvrs.LevelDAC = 0;
                         _FrequencyListAXIe[0].Synth_Src1_Rvrs.AlcDac = 0;
                         _FrequencyListAXIe[0].Synth_Src1_Rvrs.ALC_Mode = 0;
-                        _FrequencyListAXIe[0].Synth_Src1_Rvrs.LevelDAC = (ushort)SrcLej[1];
-                        _FrequencyListAXIe[0].Synth_Src1_Rvrs.AlcDac = (ushort)SrcLej[1];
+                        _FrequencyListAXIe[0].Synth_Src2_Frwd.LevelDAC = (ushort)SrcLej[1];
+                        _FrequencyListAXIe[0].Synth_Src2_Frwd.AlcDac = (ushort)SrcLej[1];
 
                         _FrequencyListAXIe[0].Synth_Src2_Rvrs.LevelDAC = (ushort)SrcLej[1];
                         _FrequencyListAXIe[0].Synth_Src2_Rvrs.AlcDac = (ushort)SrcLej[1];
