@@ -104,10 +104,10 @@ namespace Mobius_USB_Interface_Krakatoa
             }
             catch (Exception e)
             {
-                // This overload logs the error and carries on. It still reports load success and
-                // returns true.
+                // This overload logs the error and returns false without reporting load success.
                 BrireZo.ManagedEventLog.GetInstance().WriteErrorFromSource(BrireZo.ManagedEventLog.LogSources.Device,
                         e.Message + ": LoadTimeBaseCalConfig in the DataFilter");
+                return false;
             }
 
             MTEnum.CalStatus calStatus = MTEnum.CalStatus.CAL_STATUS_SQUARE_UP_LOAD_SUCCESS;

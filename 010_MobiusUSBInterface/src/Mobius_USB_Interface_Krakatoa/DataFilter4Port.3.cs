@@ -252,10 +252,9 @@ namespace Mobius_USB_Interface_Krakatoa
 			}
 			catch (Exception e)
 			{
-				// Unlike the 10 MHz overload, a write failure is only logged here. The DONE event
-				// and a true result still follow.
+				// A write failure is logged and returns false without the DONE event.
 				ManagedEventLog.GetInstance().WriteErrorFromSource(ManagedEventLog.LogSources.LOG_MT, e.Message + ": LoadTimeBaseCalConfig in the DataFilter");
-
+				return false;
 			}
 			MTEnum.CalStatus retStatus = MTEnum.CalStatus.CALSTATUS_DONE;
 			//Trigger an event back to the MT.
