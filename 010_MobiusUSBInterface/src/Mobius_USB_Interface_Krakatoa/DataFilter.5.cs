@@ -554,7 +554,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 } while (localQueue.Count < totalNumOfPoints);
 
                 // Fixed before dequeuing, so it still gives the number of points for the header
-                // and buffer sizes after the queue empties.
+                // after the queue empties.
                 measPerPointCount = localQueue.Count;
                 MEASUREMENT_DIRECTION refchannel = MEASUREMENT_DIRECTION.BOTH;
                 Boolean flag = true;
@@ -737,7 +737,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     byte[] test2 = RawSerializeEx(MesPoint_port2);
                     port2.Write(test2, 0, sizeof(TRACE_PER_POINT));
                     // Stops at the sweep's last point even if queued points remain. The sizes
-                    // below still count all of them.
+                    // below count only the points written.
                     if (measPoint.PointNumber == (tmpChannel.TotalNumberOfPoints - 1))
                         break;
                 }
@@ -747,7 +747,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 // not counted in byteCount or m_Segment_Words.
                 UInt32 byteCntoffset = 48;
                 UInt32 totalBytesFortraceHDArray = (UInt32)sizeof(TRACE_HEAD);
-                UInt32 totalBytesFortraceDataArray = (UInt32)((sizeof(TRACE_PER_POINT)) * measPerPointCount);
+                UInt32 totalBytesFortraceDataArray = (UInt32)port1.Length;
                 headerEx.m_channel_Num = (uint)((uint)_MeasureChannel);
                 headerEx.m_Id = 0;
                 headerEx.m_Type = 4;

@@ -862,9 +862,8 @@ namespace Mobius_USB_Interface_Krakatoa
                 }
                 uint msgHeaderSize = 48;
                 uint structSize1 = (uint)sizeof(TRACE_HEAD);
-                // The payload size always counts every pair. If the loop broke early, the tail of
-                // this size is never written by the stream.
-                uint structSize = (uint)(sizeof(TRACE_PER_POINT) * counter);
+                // The payload size counts only the points written to the streams.
+                uint structSize = (uint)mstrM1.Length;
                 pcMsg.m_channel_Num = (uint)_MeasureChannel;
                 pcMsg.m_Id = 0;
                 pcMsg.m_Type = (uint)DspConst.COMMAND_TYPE.DSP_DATA_COMMAND;
