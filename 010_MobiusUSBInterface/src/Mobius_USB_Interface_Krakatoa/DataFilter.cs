@@ -593,14 +593,14 @@ namespace Mobius_USB_Interface_Krakatoa
         /// <returns>(true = successful, false = unsuccessful)</returns>
         public virtual bool SerializeQData(string pathName)
         {
-            // Any serialization failure is swallowed, so this returns true even when no file was
-            // written.
+            // Any serialization failure returns false, so true means the file was written.
             try
             {
                 qDataCls.Serialize(pathName);
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -616,7 +616,7 @@ namespace Mobius_USB_Interface_Krakatoa
         public virtual bool DeserializeQData(string pathName)
         {
             // A failed load leaves the earlier qDataCls and the local arrays as they were, and
-            // still returns true.
+            // returns false.
             try
             {
                 qDataCls = qData.DeSerialize(pathName);
@@ -624,6 +624,7 @@ namespace Mobius_USB_Interface_Krakatoa
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }

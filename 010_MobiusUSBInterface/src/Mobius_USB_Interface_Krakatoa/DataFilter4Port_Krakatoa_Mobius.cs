@@ -79,8 +79,7 @@ namespace Mobius_USB_Interface_Krakatoa
         }
 
         /// <summary>
-        /// This always returns true. Any exception from Serialize is swallowed, so callers cannot
-        /// tell whether the file was written.
+        /// Any exception from Serialize returns false, so true means the file was written.
         /// </summary>
         public override bool SerializeQData(string pathName)
         {
@@ -90,12 +89,13 @@ namespace Mobius_USB_Interface_Krakatoa
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
 
         /// <summary>
-        /// This always returns true. If loading throws, qDataCls and the local arrays keep their
+        /// This returns false if loading throws. qDataCls and the local arrays then keep their
         /// previous contents. If DeSerialize succeeded but AssignQDatatoLocal throws, the class
         /// object is already replaced while the arrays are not.
         /// </summary>
@@ -111,6 +111,7 @@ namespace Mobius_USB_Interface_Krakatoa
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
