@@ -285,7 +285,7 @@ namespace Mobius_USB_Interface_Krakatoa
             Boolean retVal = true;
 
             // Update the DSP bin first
-            retVal = UpdateFirmware(firmwarePath, false);
+            retVal = UpdateFirmwareImpl(deviceId, firmwarePath, false);
 
             if (!retVal)
                 return retVal;
@@ -951,9 +951,9 @@ namespace Mobius_USB_Interface_Krakatoa
                 try
                 {
                     bWriteMessageSuccess = WriteMessage(DeviceIdx, CommandType.CONFIG, MessageType.ISR_SAVE_CURRENT_TIME_BASE_DAC);
-                    // The second result overwrites the first, so only the second device's save
-                    // decides success.
-                    bWriteMessageSuccess = WriteMessage(Device2Idx, CommandType.CONFIG, MessageType.ISR_SAVE_CURRENT_TIME_BASE_DAC);
+                    // Both devices are always asked to save; success needs both saves to
+                    // succeed.
+                    bWriteMessageSuccess = WriteMessage(Device2Idx, CommandType.CONFIG, MessageType.ISR_SAVE_CURRENT_TIME_BASE_DAC) && bWriteMessageSuccess;
                 }
                 catch (Exception)
                 {
