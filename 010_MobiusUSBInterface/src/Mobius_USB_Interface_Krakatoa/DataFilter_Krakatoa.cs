@@ -408,14 +408,15 @@ namespace Mobius_USB_Interface_Krakatoa
                     // items. Those remaining items are dropped with the local queue.
                     if (rawDataFromQueue.PointNumber == channel.TotalNumberOfPoints - 1)
                     {
+                        measCountByFreqCounter -= srcMeasRawDataFifo.Count;
                         break;
                     }
                 }
                 // Six 8-byte header words precede the trace head in each output buffer.
                 UInt32 headByteCount = 8 * 6;
                 UInt32 traceHeadByteCount = (uint)sizeof(TRACE_HEAD);
-                // Data size uses the queued count, not the number of points actually written. If
-                // the loop broke early at the last point, the stream holds fewer bytes than this.
+                // Data size uses the number of points actually written. If the loop broke early
+                // at the last point, the count was reduced by the points left in the queue.
                 UInt32 traceDataByteCount = (uint)(sizeof(TRACE_PER_POINT) * measCountByFreqCounter);
 
                 pcMsgHead.m_channel_Num = (uint)_MeasureChannel;
