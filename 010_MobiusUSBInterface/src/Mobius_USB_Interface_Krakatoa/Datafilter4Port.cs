@@ -479,8 +479,8 @@ namespace Mobius_USB_Interface_Krakatoa
                     }
                 } while (queueData.Count < (tmpCnt*2));
                 #endregion
-                // Number of point pairs. This sizes the trace stop index and the packed point data
-                // below.
+                // Number of point pairs. This sizes the trace stop index and, less any pairs left
+                // unprocessed, the packed point data below.
                 uint diffTraceMeas = (uint)queueData.Count / 2;
                 
 
@@ -729,9 +729,9 @@ namespace Mobius_USB_Interface_Krakatoa
                 uint pcMsgHeadSiz = 0;
                 uint pcPtMemStreamStg2Len = 0;
               
-                // Sized from the pair count, not from the stream length, so an early stop at the
-                // last point still reserves room for diffTraceMeas points.
-                pcPtMemStreamStg2Len = (uint)(sizeof(DspConst.TRACE_PER_POINT) * diffTraceMeas);
+                // Sized from the pairs actually processed, so an early stop at the last point
+                // reserves room only for the points written.
+                pcPtMemStreamStg2Len = (uint)(sizeof(DspConst.TRACE_PER_POINT) * (diffTraceMeas - (uint)queueData.Count / 2));
 
                 // Fixed message header size in bytes. It is counted in the buffer allocation but
                 // not in dataPktSize or m_Segment_Words.
