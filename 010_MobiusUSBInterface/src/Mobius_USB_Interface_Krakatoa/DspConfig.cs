@@ -151,12 +151,12 @@ namespace Mobius_USB_Interface_Krakatoa
         {
             get
             {
-                // For a 4-port unit, the ports 1 and 2 result is overwritten and only ports 3 and
-                // 4 decide the value. The setter ignores writes.
+                // For a 4-port unit, ports 3 and 4 must also be available. The setter ignores
+                // writes.
                 m_alcAvailable = m_Port1ALCAvailable & m_Port2ALCAvailable;
                 if (m_bIs4p)
                 {
-                    m_alcAvailable = m_Port3ALCAvailable & m_Port4ALCAvailable;
+                    m_alcAvailable = m_alcAvailable & m_Port3ALCAvailable & m_Port4ALCAvailable;
                 }
                 return m_alcAvailable;
             }
@@ -691,17 +691,19 @@ namespace Mobius_USB_Interface_Krakatoa
                                               ref Int32 temp, out Int32 size)
          {
              int count = 0;
+             List<Mobius_USB_Interface.HardwareConfiguration.FREQ_BANDS> alcBandList =
+                 ((portNumber == 0) || (portNumber == 1)) ? this.AlcBandList : this.AlcBandListK2;
 
-             if (this.AlcBandList.Count > 0)
+             if (alcBandList.Count > 0)
              {
-                 while (count < this.AlcBandList.Count)
+                 while (count < alcBandList.Count)
                  {
-                     frequency[count] = (Int64)AlcBandList[count].Frequency;
-                     ALCMode[count] = (Int32)AlcBandList[count].ALCMode;
+                     frequency[count] = (Int64)alcBandList[count].Frequency;
+                     ALCMode[count] = (Int32)alcBandList[count].ALCMode;
                      count++;
                  }
 
-                 alcDacLimit = this.AlcBandList[0].AlcDacLimit;
+                 alcDacLimit = alcBandList[0].AlcDacLimit;
 
                  try
                  {
@@ -872,6 +874,8 @@ namespace Mobius_USB_Interface_Krakatoa
          {
              this.ALCCalFrequencyPowerOffsetList.Clear();
              this.ALCCalPowerDacList.Clear();
+             this.ALCCalFrequencyPowerOffsetListK2.Clear();
+             this.ALCCalPowerDacListK2.Clear();
          }
 
          /// <summary>
@@ -1479,7 +1483,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                      while (isParsed == false)
                      {
-                         textReader.Read();
+                         isParsed = !textReader.Read();
 
                          switch (textReader.NodeType)
                          {
@@ -1651,7 +1655,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
         #region ReadALCCalInformationFromTheCRIO
         /// <summary>
-        /// Clears only the first device's ALC lists. The K2 lists are not cleared here. Port 0 and
+        /// Clears the ALC lists of both devices. Port 0 and
         /// port 1 are read in separate try blocks so that a failure on one does not prevent reading
         /// the other.
         /// </summary>
