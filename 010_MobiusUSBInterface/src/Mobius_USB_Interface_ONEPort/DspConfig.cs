@@ -477,9 +477,9 @@ namespace Mobius_USB_Interface_ONEPort
                 }
             }
 
-            // When there is exactly one more value than indexes, a trailing 0 is appended, which
-            // also forces the index lookup below.
-            if (fdx.Index.Length + 1 == sppList.Count)
+            // When there is exactly one more index than values, a trailing 0 is appended for the
+            // -1 marker, which makes the counts equal so the index lookup below is skipped.
+            if (sppList.Count + 1 == fdx.Index.Length)
             {
                 sppList.Add(0);
             }
