@@ -275,6 +275,8 @@ namespace Mobius_USB_Interface_ONEPort
 			{
 				case DspConst.START_FUNCTION.START_AUTO_IF_CAL_STATE:
 					// Kick off the IF Gain calibration.
+					this.mobius2.IFCalStatusEvent -= new EventHandler<TwoParamEventArgs<MTEnum.CalStatus, int>>(df_IFCalStatusEvent);
+					this.mobius2.IFCalStatusEvent += new EventHandler<TwoParamEventArgs<MTEnum.CalStatus, int>>(df_IFCalStatusEvent);
 					if (!this.mobius2.StartIFGainCal())
 					{
 						throw new Exception("Error running IF Gain cal.");
@@ -284,6 +286,8 @@ namespace Mobius_USB_Interface_ONEPort
 				// START_VAC starts the VCO calibration.
 				case DspConst.START_FUNCTION.START_VAC:
 					// Kick off the VCO Auto calibration.
+					this.mobius2.VCOCalStatusEvent -= new EventHandler<TwoParamEventArgs<MTEnum.CalStatus, int>>(df_VCOCalStatusEvent);
+					this.mobius2.VCOCalStatusEvent += new EventHandler<TwoParamEventArgs<MTEnum.CalStatus, int>>(df_VCOCalStatusEvent);
 					if (!this.mobius2.StartVCOCal())	
 					{
 						throw new Exception("Error running IF Gain cal.");
