@@ -251,8 +251,12 @@ namespace Mobius_USB_Interface_ONEPort
                 {
                     pendingStart.Set();
                 }
-                // The thread is not joined; the reference is dropped and the worker finishes on
-                // its own.
+                // The worker is joined, unless this runs on the worker itself, so it has exited
+                // before a later start creates a new one.
+                if (Thread.CurrentThread != PollingUSBThread)
+                {
+                    PollingUSBThread.Join();
+                }
                 PollingUSBThread = null;
             }
         }
@@ -704,9 +708,9 @@ namespace Mobius_USB_Interface_ONEPort
             byte[][] tracePointsInByte;
             uint startByteRawDataIndex = 48;
             uint startByteTraceDescIndex = (uint)(sizeof(DspConst.TRACE_HEAD));
-            // The point data size is the size of one TRACE_PER_POINT times the number of points
-            // read since the last reset.
-            uint startByteTracePointIndex = (uint)(sizeof(DspConst.TRACE_PER_POINT) * TotalMeasurements);
+            // The point data size is the number of point bytes written to the stream since the
+            // last reset.
+            uint startByteTracePointIndex = (uint)forwardTraceStream.Length;
             
             myPcMsgHeader.m_channel_Num = channelIndex;
             myPcMsgHeader.m_Id = 0;
@@ -763,8 +767,8 @@ namespace Mobius_USB_Interface_ONEPort
             {
                 pointData = new PointData();
 
-                // A false result ends this call at once with a null message and 0. Points already
-                // taken from the hardware in this call are dropped.
+                // A false result with no points read ends this call at once with a null message
+                // and 0. Points already taken from the hardware in this call are still processed.
                 if (USBControl.GetDataPoint(ref pointData, this.channelIndex, true))
                 {
                     if (pointData.LockStatus != LockStatusFlags.Locked_no_Lock)
@@ -822,6 +826,10 @@ namespace Mobius_USB_Interface_ONEPort
                 }
                 else
                 {
+                    if (pointsArray.Count > 0)
+                    {
+                        break;
+                    }
                     tracePointsInByteFake = new byte[1][];
                     
                     tracePointsInByteFake[0] = null;
