@@ -181,7 +181,7 @@ namespace Mobius_USB_Interface_Vesuvius
 
             // For example, with FOSC1 = 2100 and defaults 268 and 362, slope is 94/250 = 0.376 and
             // the result is 268 + 100 * 0.376 = 305.6, which rounds to 306.
-            slope = (double)(upperDAC - lowerDAC) / (double)(upper - lower);
+            slope = ((double)upperDAC - (double)lowerDAC) / ((double)upper - (double)lower);
             intercept = lowerDAC - slope * lower;
             *VT1DAC = (uint)(0.5 + (double)FOSC1 * slope + intercept);
 
