@@ -118,13 +118,16 @@ namespace Mobius_USB_Interface_Vesuvius
             }
 
             // The sample count is part of the frequency-list configuration, so a change re-uploads
-            // the last saved list without saving it again. This needs a list already saved by
-            // FrequencyList(FREQ_LIST). The first call with an empty stored list reads an unset
-            // Freq array.
+            // the last saved list without saving it again. Before any list is saved by
+            // FrequencyList(FREQ_LIST), only the new count is stored and used by the next
+            // upload.
             if (numSamples != samplesPerPoint)
             {
                 samplesPerPoint = numSamples;
-                FrequencyList(freqList, false);
+                if (freqList.Freq != null)
+                {
+                    FrequencyList(freqList, false);
+                }
             }
             
             // Only the first entry of the power array is used as the source level.
