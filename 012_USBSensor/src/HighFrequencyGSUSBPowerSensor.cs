@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Management;
 using System.Threading;
@@ -149,9 +150,9 @@ namespace USBSensor
             try
             {
                 // Rounding to 7 places and converting to decimal prints plain digits with no
-                // exponent. For example, 2E-05 is sent as "0.00002". The separator still follows
-                // the current culture.
-                string cmd = "SPAN " + Convert.ToDecimal(Math.Round(span, 7));
+                // exponent. For example, 2E-05 is sent as "0.00002". The separator is always a
+                // period, whatever the current culture.
+                string cmd = "SPAN " + Convert.ToDecimal(Math.Round(span, 7)).ToString(CultureInfo.InvariantCulture);
                 Sensor.WriteLine(cmd);
                 CFvalue = Sensor.ReadLine();
             }
@@ -244,7 +245,7 @@ namespace USBSensor
             try
             {
                 // Formatted the same way as span: rounded to 7 places and printed as a decimal.
-                string cmd = "THRESH " + Convert.ToDecimal(Math.Round(thresh, 7));
+                string cmd = "THRESH " + Convert.ToDecimal(Math.Round(thresh, 7)).ToString(CultureInfo.InvariantCulture);
                 Sensor.WriteLine(cmd);
                 CFvalue = Sensor.ReadLine();
             }
