@@ -15,6 +15,7 @@ namespace USBSensor
     internal class RFPowerSensorController : PowerSensorControllerBase
     {
         private const int NUM_TRIES = 3;
+        private bool _autoDetectionEnabled;
         /// <summary>
         /// Product ids looked for inside a port's PNPDeviceID once its vendor id has matched.
         /// </summary>
@@ -93,8 +94,10 @@ namespace USBSensor
                                 "SELECT * FROM __InstanceCreationEvent " +
                                 "WITHIN 1 " +
                                 "WHERE TargetInstance ISA 'Win32_SerialPort'"));
+                    _watcher.EventArrived += (sender, e) => Arrived();
                 }
                 _watcher.Start();
+                _autoDetectionEnabled = true;
             }
             catch { sts = STATUS.Fail; throw; }
             return sts;
@@ -109,6 +112,7 @@ namespace USBSensor
             STATUS sts = STATUS.Successful;
             try
             {
+                _autoDetectionEnabled = false;
                 _watcher.Stop();
             }
             catch { sts = STATUS.Fail; throw; }
@@ -118,7 +122,7 @@ namespace USBSensor
         #region **** Private Methods ****
         /// <summary>
         /// Stops the watcher before probing so the scan does not run alongside new port events. If
-        /// auto-detection was never enabled, _watcher is null and this throws.
+        /// auto-detection was never enabled, there is no watcher to stop.
         /// </summary>
         private STATUS Arrived()
         {
@@ -127,7 +131,10 @@ namespace USBSensor
             try
             {
                 List<string> portList = new List<string>();
-                _watcher.Stop();
+                if (_watcher != null)
+                {
+                    _watcher.Stop();
+                }
                 Thread.Sleep(100);
                 sts = FindSensors(ref portList);
                 // The status from FindSensors is overwritten; only the detection result is
@@ -137,6 +144,11 @@ namespace USBSensor
                 portList = null;
             }
             catch { sts = STATUS.Fail; throw; }
+            finally
+            {
+                if (_autoDetectionEnabled)
+                    _watcher.Start();
+            }
             return sts;
         }
 
