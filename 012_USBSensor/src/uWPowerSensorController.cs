@@ -189,9 +189,7 @@ namespace USBSensor
                                                                 Sensorparameters.Model);
                         string sensorSerialNumber = GetSensorParameter(idnparams,
                                                                        Sensorparameters.SerialNumber);
-                        // An unknown model string leaves model at its value from the previous
-                        // device, or UnAssigned for the first one, and that value is still
-                        // recorded.
+                        // A device reporting an unknown model string is closed and skipped.
                         switch (sensorModel)
                         {
                             case "MA24330A":
@@ -213,6 +211,10 @@ namespace USBSensor
                             case "MA24218A":
                                 model = SensorModel.MA24218A;
                                 break;
+
+                            default:
+                                _driver.Close();
+                                continue;
                         }
                         // Throws ArgumentException if this model was already recorded, which ends
                         // detection with the driver still open; ResetSensorCollections must clear

@@ -251,8 +251,7 @@ namespace Mobius_USB_Interface
                         string model = GetSensorParameter(str, Sensorparameters.Model);
                         string serial = GetSensorParameter(str, Sensorparameters.SerialNumber);
 
-                        // An unrecognized model leaves sensorModel at the previous device's value,
-                        // or at UnAssigned for the first device.
+                        // A device reporting an unrecognized model is closed and skipped.
                         switch (model)
                         {
                             case "MA24330A":
@@ -264,6 +263,9 @@ namespace Mobius_USB_Interface
                             case "MA24350A":
                                 sensorModel = global::USBSensor.SensorModel.MA24350A;
                                 break;
+                            default:
+                                _driver.Close();
+                                continue;
                         }
                         // Add throws if the model is already present, for example a second sensor
                         // of the same model or a rescan without ResetSensorCollections; the catch
