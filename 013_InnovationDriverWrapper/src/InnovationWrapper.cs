@@ -4,6 +4,7 @@
 #if WIN32  
 
 using System;
+using System.Collections.Generic;
 
 namespace InnovationDriverWrapper
 {
@@ -408,15 +409,21 @@ namespace InnovationDriverWrapper
         [System.Runtime.InteropServices.DllImport("Innovation_DLL_Driver.dll")]
         public static extern unsafe void WD_Inno_SetDataAddress(Byte* address, UInt32 numBuff, UInt32 size);
 
+        private static readonly Dictionary<UInt32, System.Runtime.InteropServices.GCHandle> pinnedDataBuffers = new Dictionary<UInt32, System.Runtime.InteropServices.GCHandle>();
+
         // <summary>
         // Sets TraceMeAdresses to specified array. 
         // </summary>
         public static unsafe void WD_Inno_SetDataAddress(Byte[] address, UInt32 numBuff, UInt32 size)
         {
-            fixed (Byte* ptrAddress = &address[0])
+            System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(address, System.Runtime.InteropServices.GCHandleType.Pinned);
+            WD_Inno_SetDataAddress((Byte*)handle.AddrOfPinnedObject(), numBuff, size);
+            System.Runtime.InteropServices.GCHandle previous;
+            if (pinnedDataBuffers.TryGetValue(numBuff, out previous))
             {
-                WD_Inno_SetDataAddress(ptrAddress, numBuff, size);
+                previous.Free();
             }
+            pinnedDataBuffers[numBuff] = handle;
         }
 
         // <summary>
