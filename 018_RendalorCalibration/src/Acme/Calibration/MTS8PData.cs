@@ -1162,7 +1162,7 @@ namespace Rendalor.Calibration
                         int i = 0;
                         // The frequency is stored in hertz. A file value of 2.5 under a MHZ header
                         // becomes 2.5 × 1,000,000 = 2,500,000.
-                        FreqList.Add(multiplier * Convert.ToDouble(tokens[i]));
+                        FreqList.Add(multiplier * Convert.ToDouble(tokens[i], CultureInfo.InvariantCulture));
 
                         i = 1;
                         // Tokens are consumed in row-major order (S11, S12 … S18, S21 … S88), two
