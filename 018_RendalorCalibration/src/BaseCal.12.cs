@@ -10,8 +10,8 @@ namespace Rendalor.Calibration
     {
         /// <summary>
         /// Single-term variant: copies or interpolates one error term from A_original into eterm.
-        /// Any exception from here or from interp_oneTerm is caught and discarded, so the caller
-        /// gets no signal and eterm may be left partly written.
+        /// Any exception from here or from interp_oneTerm is rethrown as a CalException, so the
+        /// caller is told that eterm may be left partly written.
         /// </summary>
         private void InterpFreqs(IRFCalCoefficientCollection A_original, MTEnum.ErrorTerms myTerm, List<double> newFreqs, List<FloatComplex> eterm)
         {
@@ -27,7 +27,9 @@ namespace Rendalor.Calibration
                 interp_oneTerm(A_original, myTerm, newFreqs, eterm, tolerance, sameFreqs);
             }
             catch
-            { }
+            {
+                throw new CalException("BaseCal.InterpFreqs: Problem");
+            }
         }
 
         /// <summary>
@@ -51,7 +53,9 @@ namespace Rendalor.Calibration
 
             }
             catch
-            { }
+            {
+                throw new CalException("BaseCal.interp_oneTerm: Problem");
+            }
         }
         /// <summary>
         /// Public entry point. It fills B_new's error terms from A_original on B_new's frequency
