@@ -146,16 +146,15 @@ namespace Rendalor.Calibration
             // The true-thru choice comes from the calibrator settings rather than from the caller,
             // so the same inputs can produce different results depending on that setting.
             bool useTrueThru = channelAccessPoint.TrCalibrator.ACParams.useTrueThru;
-            // When the port is left on auto, port 2 is assumed and A and B are passed swapped, so
-            // the flipped measurements act as the insides set; the explicit-port path keeps the
-            // original A, B order.
+            // When the port is left on auto, port 2 is assumed and A and B are passed in the
+            // same order as the explicit-port path, so A remains the insides set.
             if (adaptorPort == MTEnum.AdaptorPortSelEnum.APORT_AUTO)
             {
                 // default to APORT_PORT2
                 adaptorPort = MTEnum.AdaptorPortSelEnum.APORT_PORT2;
-                // Swapping A and B here is deliberate for the auto case; reordering these
-                // arguments changes which set is treated as the adapter's insides measurement.
-                AdapterRemoval(B, A, C, adapterLength, adaptorPort, useTrueThru);
+                // Reordering these arguments changes which set is treated as the adapter's
+                // insides measurement.
+                AdapterRemoval(A, B, C, adapterLength, adaptorPort, useTrueThru);
 
             }
             else
