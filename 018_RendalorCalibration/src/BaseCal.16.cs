@@ -619,9 +619,9 @@ namespace Rendalor.Calibration
                 // The key suffix is one-based: position n = 0 is stored as "L1S1".
                 m_HashTable.Add("L1S" + (n + 1).ToString(), L1S[n]);
 
-                // L2S blocks start six blocks into the buffer. For n = 0 and NPoints = 101, this
-                // slot covers points 606 to 706.
-                L2S[n] = m_SlidingLoadData[new Range((n + 6) * NPoints, (n + 7) * NPoints - 1)];
+                // L2S blocks start after the L1S blocks. For n = 0, NPoints = 101 and six
+                // positions, this slot covers points 606 to 706.
+                L2S[n] = m_SlidingLoadData[new Range((n + m_SlidingLoadPositions) * NPoints, (n + m_SlidingLoadPositions + 1) * NPoints - 1)];
                 m_HashTable.Add("L2S" + (n + 1).ToString(), L2S[n]);
 
                 // Position keys are added only when the base load standard is already listed. The
@@ -660,8 +660,8 @@ namespace Rendalor.Calibration
                 L1SX[n] = m_SlidingLoadData[new Range(n * NPoints, (n + 1) * NPoints - 1)];
                 m_HashTable.Add("L1SX" + (n + 1).ToString(), L1SX[n]);
 
-                // Same six-block offset as L2S.
-                L2SX[n] = m_SlidingLoadData[new Range((n + 6) * NPoints, (n + 7) * NPoints - 1)];
+                // Same offset as L2S.
+                L2SX[n] = m_SlidingLoadData[new Range((n + m_SlidingLoadPositions) * NPoints, (n + m_SlidingLoadPositions + 1) * NPoints - 1)];
                 m_HashTable.Add("L2SX" + (n + 1).ToString(), L2SX[n]);
 
                 if (StandardsKeynames.Contains("L1X"))
