@@ -72,7 +72,7 @@ namespace Rendalor.Calibration
                         AppPoints = channelAccessPoint.FrequencyList.Count - 1;
                 }
                 else if (GetAppPoints > channelAccessPoint.FrequencyIndexes.Count - 1)
-                    AppPoints = channelAccessPoint.FrequencyList.Count - 1;
+                    AppPoints = channelAccessPoint.FrequencyIndexes.Count - 1;
 
                 {
                     /* local copy of param */

@@ -71,9 +71,13 @@ namespace Rendalor.Calibration
                 {
                     npoints = channelAccessPoint.PostProcessingParam.DisplayNumPoints;
                 }
-                else if (channelAccessPoint.ActiveSweepType == SweepTypeEnum.SweepPower || GetAppPoints > channelAccessPoint.FrequencyIndexes.Count - 1)
+                else if (channelAccessPoint.ActiveSweepType == SweepTypeEnum.SweepPower)
                 {
                     npoints = channelAccessPoint.FrequencyList.Count - 1;
+                }
+                else if (GetAppPoints > channelAccessPoint.FrequencyIndexes.Count - 1)
+                {
+                    npoints = channelAccessPoint.FrequencyIndexes.Count - 1;
                 }
                 double k, j;
                 double covn, go, omegaeff, lph, d, freIndex;
