@@ -23,8 +23,8 @@ namespace Rendalor.Calibration
                 List<FloatComplex> myOutBuffer = channelAccessPoint.TraceCollection[trace].InOutData;
 
                 // These indices are shared across loop passes. With a one-port reference plane
-                // they are reassigned at the end of each pass, so later passes use the reassigned
-                // values.
+                // they are reassigned for the rotation at the end of each pass and restored
+                // afterwards, so every pass uses the same values.
                 int srtindex = 0, stopindex = this.channelAccessPoint.PostProcessingParam.ApplicationNumPoints;
 
                 for (int i = 0; i < this.channelAccessPoint.PostProcessingParam.DisplayNumPoints; i++)
@@ -83,6 +83,8 @@ namespace Rendalor.Calibration
                         // The one-port rotation runs once per MFGC frequency pass, after that
                         // pass's transform.
                         RotationTransformByTrace(trace, srtindex, stopindex);
+                        srtindex = 0;
+                        stopindex = this.channelAccessPoint.PostProcessingParam.ApplicationNumPoints;
                     }
                 }
             }
