@@ -463,6 +463,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
             catch (Exception ex)
             {
                 MtELWrapper.WriteErrorToEventLog("Exception caught in HandleAutocalCompleteAfterAssuranceAndFirstAdapterRemoval.", ex);
+            }
+            finally
+            {
                 this.inProcessingCalComplete = false;
             }
         }
