@@ -473,8 +473,6 @@ namespace Mobius_USB_Interface
             retValue = PowerMeter.SetFrequency(tmpFreq);
             retValue = PowerMeter.GetFrequency();
             retValue = PowerMeter.GetPower();
-            float Result;
-            float.TryParse(retValue, out Result);
             hardwareconfiguration.ChangePower(hwportnumber, targetPowerInitialGuess, frequency,
                                             alccalpowerdaclist,
                                             alccalfreqoffsetlist,
