@@ -22,14 +22,13 @@ namespace Rendalor.Calibration
                 MTEnum.MixedModeEnum mixedModePairEnum = MTEnum.MixedModeEnum.ET34;
                 List<FloatComplex> myOutBuffer = channelAccessPoint.TraceCollection[trace].InOutData;
 
-                // These indices are shared across loop passes. With a one-port reference plane
-                // they are reassigned for the rotation at the end of each pass and restored
-                // afterwards, so every pass uses the same values.
-                int srtindex = 0, stopindex = this.channelAccessPoint.PostProcessingParam.ApplicationNumPoints;
-
                 for (int i = 0; i < this.channelAccessPoint.PostProcessingParam.DisplayNumPoints; i++)
                 {
                     int loopIndex = i;
+                    // These indices are set afresh for every pass. With a one-port reference plane
+                    // they are reassigned for the rotation at the end of the pass, which does not
+                    // carry over to the next pass.
+                    int srtindex = 0, stopindex = this.channelAccessPoint.PostProcessingParam.ApplicationNumPoints;
 
                     // Inside the MFGC loop, the rotation targets the buffers of frequency
                     // loopIndex starting at index 0.
@@ -83,8 +82,6 @@ namespace Rendalor.Calibration
                         // The one-port rotation runs once per MFGC frequency pass, after that
                         // pass's transform.
                         RotationTransformByTrace(trace, srtindex, stopindex);
-                        srtindex = 0;
-                        stopindex = this.channelAccessPoint.PostProcessingParam.ApplicationNumPoints;
                     }
                 }
             }
