@@ -23,13 +23,6 @@ namespace AC_MiddleTier.Impl
         protected TrueBurstSetup(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
-            periodValidator = new AC_MiddleTier.Impl.Validation.PulseTimeValidator(
-                    new AC_MiddleTier.Impl.Validation.ValidationSpec<double>(10E-9, 0.25),
-                    2.5e-9
-                );
-            numBurstValidator = new AC_MiddleTier.Impl.Validation.RangeValidator<uint>(
-                new AC_MiddleTier.Impl.Validation.ValidationSpec<uint>(1, 65535)
-                );
             //Reset the property value using the GetValue method.
             try
             {
@@ -110,14 +103,6 @@ namespace AC_MiddleTier.Impl
         public TrueBurstSetup(double w, double d, PulseGenerators parent, int id)
             : base(w, d, parent, id)
         {
-            periodValidator = new AC_MiddleTier.Impl.Validation.PulseTimeValidator(
-                    new AC_MiddleTier.Impl.Validation.ValidationSpec<double>(10E-9, 0.25),
-                    2.5e-9
-                );
-            // Add an additional range validator for the number of bursts.
-            numBurstValidator = new AC_MiddleTier.Impl.Validation.RangeValidator<uint>(
-                new AC_MiddleTier.Impl.Validation.ValidationSpec<uint>(1, 65535)
-                );
         }
         #region Private Member Definitions.
         private uint numBurst = 1;
@@ -133,8 +118,15 @@ namespace AC_MiddleTier.Impl
             set { periodValidator = value; }
         }
 
-        private AC_MiddleTier.Impl.Validation.Validator<double> periodValidator;
-        private AC_MiddleTier.Impl.Validation.Validator<uint> numBurstValidator;
+        // The validators are created by every constructor, including the deserialization one.
+        private AC_MiddleTier.Impl.Validation.Validator<double> periodValidator = new AC_MiddleTier.Impl.Validation.PulseTimeValidator(
+                    new AC_MiddleTier.Impl.Validation.ValidationSpec<double>(10E-9, 0.25),
+                    2.5e-9
+                );
+        // Add an additional range validator for the number of bursts.
+        private AC_MiddleTier.Impl.Validation.Validator<uint> numBurstValidator = new AC_MiddleTier.Impl.Validation.RangeValidator<uint>(
+                new AC_MiddleTier.Impl.Validation.ValidationSpec<uint>(1, 65535)
+                );
 
         #endregion
         #region ITrueBurstSetup Members
