@@ -862,11 +862,10 @@ namespace AC_MiddleTier.Impl
                     if (ChannelCollection.ActiveChannel.CurrentApplication.AppAccessPoint.FrequencySweep.FreqListReady == true)
                     {
                         // PointNumber must index FreqListDisplay. A point past the end is logged
-                        // and dropped, and the guard flag is reset before returning.
+                        // and dropped, and the finally block below resets the guard flag.
                         if (ChannelCollection.ActiveChannel.CurrentApplication.AppAccessPoint.FrequencySweep.FreqListDisplay.Count <= e.Arg1.PointNumber)
                         {
                             MtELWrapper.WriteErrorToEventLog("Lock error occured, frequency list size in the MT is different from that of the frequency list being processed in the NIOS");
-                            parsingLckErrors = false;
                             return;
                         }
 
