@@ -226,14 +226,25 @@ namespace AC_MiddleTier.Impl
         }
       
 
+        /// <summary>
+        /// The CalType of the file: USB, ENA and PXIE use "TimeBaseCal"; other models use
+        /// "TenMHzCal".
+        /// </summary>
+        private string CalTypeName
+        {
+            get
+            {
+                if ((SysCtrl.ValleNor == MTEnum.ValleNor.USB) ||(SysCtrl.ValleNor == MTEnum.ValleNor.USB_2PORT) ||(SysCtrl.ValleNor == MTEnum.ValleNor.ENA) ||(SysCtrl.ValleNor == MTEnum.ValleNor.PXIE))
+                    return "TimeBaseCal";
+                return "TenMHzCal";
+            }
+        }
+
         internal bool WriteContentFile(XmlTextWriter w)
         {
            
 
-            string calname = "TenMHzCal";
-            if ((SysCtrl.ValleNor == MTEnum.ValleNor.USB) ||(SysCtrl.ValleNor == MTEnum.ValleNor.USB_2PORT) ||(SysCtrl.ValleNor == MTEnum.ValleNor.ENA) ||(SysCtrl.ValleNor == MTEnum.ValleNor.PXIE))
-                calname = "TimeBaseCal";
-            GenerateHeader(calname, w);
+            GenerateHeader(CalTypeName, w);
 
             // Version is written as 1; on load it is read and ignored.
             XMLHelper.WriteXMLElementInt("CalVersion", 1, w);
@@ -533,10 +544,7 @@ namespace AC_MiddleTier.Impl
                     // USB, ENA and PXIE files carry the CalType "TimeBaseCal"; other models expect
                     // "TenMHzCal". A file missing the HardwareCal element leaves calType null and
                     // throws NullReferenceException, which is only logged and returns false.
-                    string calname = "TenMHzCal";
-                    if ((SysCtrl.ValleNor == MTEnum.ValleNor.USB) ||(SysCtrl.ValleNor == MTEnum.ValleNor.USB_2PORT) ||(SysCtrl.ValleNor == MTEnum.ValleNor.ENA) ||(SysCtrl.ValleNor == MTEnum.ValleNor.PXIE))
-                        calname = "TimeBaseCal";
-                    if (calType.CompareTo(calname) != 0)
+                    if (calType.CompareTo(CalTypeName) != 0)
                     {
                         ret = false;
                         throw new VNAException.VNASystemException(
