@@ -39,24 +39,14 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// A missing or unreadable key is passed on by the inner catch and logged by the outer one.
-        /// RFCal or RcvrCalModule can then be null after loading.
+        /// A missing or unreadable key is logged by the catch. RFCal or RcvrCalModule can then be
+        /// null after loading.
         /// </summary>
         protected FactoryCal(SerializationInfo info, StreamingContext context)
         {
             try{
-                try
-                {
-
-                    this.rfCal = (IFactoryRFCal)info.GetValue("RFCal", typeof(IFactoryRFCal));
-                    this.rcvrCal = (IFactoryRcvrCalModule)info.GetValue("RcvrCal", typeof(IFactoryRcvrCalModule));
-
-
-                }
-                catch (Exception e)
-                {
-                    throw;
-                }
+                this.rfCal = (IFactoryRFCal)info.GetValue("RFCal", typeof(IFactoryRFCal));
+                this.rcvrCal = (IFactoryRcvrCalModule)info.GetValue("RcvrCal", typeof(IFactoryRcvrCalModule));
             }
             catch(Exception e)
             {
