@@ -407,30 +407,26 @@ namespace AC_MiddleTier.Impl
             // The input holds interleaved real/imaginary pairs. An odd trailing float is dropped
             // by the integer division, so 7 floats give 3 points.
             int numPoints = dataIn.Length / 2;
+            if (numPoints != this.InOutDataAfterMFGC.Count)
             {
-                if (numPoints != this.InOutDataAfterMFGC.Count)
-                {
-                    throw new VNAArgumentException(ExceptionEnum.WrongNumPoints, "Numpoint does not match", "Wrong NumPoint"); //pvcs note differrent parse file
-                }
+                throw new VNAArgumentException(ExceptionEnum.WrongNumPoints, "Numpoint does not match", "Wrong NumPoint"); //pvcs note differrent parse file
             }
+            // The points are written only when the count check has passed. Pairs are read
+            // as real then imaginary, so 2N floats give N complex points.
+            lock (this.InOutDataAfterMFGC)
             {
-                // The points are written only when the count check has passed. Pairs are read
-                // as real then imaginary, so 2N floats give N complex points.
-                lock (this.InOutDataAfterMFGC)
+                int startSweepIndex = 0;
+                for (int uIndx = 0; uIndx < numPoints; uIndx++)
                 {
-                    int startSweepIndex = 0;
-                    for (int uIndx = 0; uIndx < numPoints; uIndx++)
-                    {
-                        float temp1 = dataIn[startSweepIndex++];
-                        float temp2 = dataIn[startSweepIndex++];
-                        FloatComplex val = new FloatComplex(temp1, temp2);
-                        // Only InOutDataAfterMFGC is written here. The DataBeforeMemMath and
-                        // DataBeforePostProcessing buffers keep their contents.
-                        this.InOutDataAfterMFGC[uIndx] = val;
-                        //NOTE: this is for round trip traces.  we aren't supposed to copy into any original input buffers 
-                    }
-                     this.TracePostProcessingStartBlock.AddToProcessQueue(true);
+                    float temp1 = dataIn[startSweepIndex++];
+                    float temp2 = dataIn[startSweepIndex++];
+                    FloatComplex val = new FloatComplex(temp1, temp2);
+                    // Only InOutDataAfterMFGC is written here. The DataBeforeMemMath and
+                    // DataBeforePostProcessing buffers keep their contents.
+                    this.InOutDataAfterMFGC[uIndx] = val;
+                    //NOTE: this is for round trip traces.  we aren't supposed to copy into any original input buffers 
                 }
+                 this.TracePostProcessingStartBlock.AddToProcessQueue(true);
             }
         }
 
