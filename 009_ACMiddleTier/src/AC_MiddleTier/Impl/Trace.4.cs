@@ -679,9 +679,9 @@ namespace AC_MiddleTier.Impl
                             {
                                 // The time-domain block is queued only when the option is licensed
                                 // and a TimeDomain object exists.
-                                if (((Trace)trace).TimeDomainOptionsAvailable == true)
+                                if (trace.TimeDomainOptionsAvailable == true)
                                 {//only do for params that we know are requiring both ch's of data
-                                    ((Impl.PostProcessing.TimeDomain)((Trace)trace).TimeDomain).AddToProcessQueue(true);
+                                    ((Impl.PostProcessing.TimeDomain)trace.TimeDomain).AddToProcessQueue(true);
                                 }
                             }
                         }
