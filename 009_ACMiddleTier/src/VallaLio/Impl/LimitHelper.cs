@@ -432,19 +432,12 @@ namespace AC_MiddleTier.Impl
                 // If they differ then we need to shift the Y start point.
                 double deltaFrequency = startFrequency - segment.X1;
                 // Example: X1 1e9, start 1.5e9, rawStep 1e-8 gives an offset of 5, so Y1 -10
-                // becomes -5 through the branch below.
+                // becomes -5 below.
                 float yOffsetFromStart = Convert.ToSingle(deltaFrequency * rawStep);
 
                 // The offset carries the sign of the slope, so it is added to the first limit
                 // whether the line is decreasing or increasing in frequency.
-                if (rawStep < 0)
-                {
-                    resultantY = segment.Y1 + yOffsetFromStart;
-                }
-                else
-                {
-                    resultantY = segment.Y1 + yOffsetFromStart;
-                }
+                resultantY = segment.Y1 + yOffsetFromStart;
             }
 
             return resultantY;
@@ -460,19 +453,12 @@ namespace AC_MiddleTier.Impl
                 // If they differ then we need to shift the Y stop point.
                 double deltaFrequency = segment.X2 - stopFrequency;
                 // Example: X2 2e9, stop 1.5e9, rawStep 1e-8 gives an offset of 5, so Y2 -20
-                // becomes -25 through the branch below.
+                // becomes -25 below.
                 float yOffsetFromStart = Convert.ToSingle(deltaFrequency * rawStep);
 
                 // The offset carries the sign of the slope, so it is subtracted from the stop limit
                 // whether the line is increasing or decreasing in frequency.
-                if (rawStep < 0)
-                {
-                    resultantY = segment.Y2 - yOffsetFromStart;
-                }
-                else
-                {
-                    resultantY = segment.Y2 - yOffsetFromStart;
-                }
+                resultantY = segment.Y2 - yOffsetFromStart;
             }
 
             return resultantY;
