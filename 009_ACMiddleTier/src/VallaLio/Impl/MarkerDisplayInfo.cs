@@ -240,13 +240,9 @@ namespace AC_MiddleTier.Impl
                             // The absolute marker position is passed as frequency even in delta
                             // mode, while lowerValue may be the delta value.
                             float lcValue = GetLCValue(lowerValue, ParentMrkr.MarkerPosition, graphType);
-                            Terminator.TerminatorType lcTm = Terminator.TerminatorType.NHTerm;
                             // The sign of the reactance picks inductance or capacitance; both
                             // reactance graphs use the same sign convention as GetLCValue.
-                            if (graphType == MTEnum.GraphTypeEnum.ImagReactanceGraph)
-                                lcTm = (lowerValue > 0) ? Terminator.TerminatorType.NHTerm : Terminator.TerminatorType.PHTerm;
-                            else
-                                lcTm = (lowerValue > 0) ? Terminator.TerminatorType.NHTerm : Terminator.TerminatorType.PHTerm;
+                            Terminator.TerminatorType lcTm = (lowerValue > 0) ? Terminator.TerminatorType.NHTerm : Terminator.TerminatorType.PHTerm;
                             LCReadoutString = UnitConversion.GetAppropDisplayValueAndUnitsTrimZero(lcValue, lcTm);
                         }
                     }
