@@ -223,6 +223,10 @@ namespace ManagedGpib
             catch (ObjectDisposedException)
             {
             }
+            catch (InvalidOperationException)
+            {
+                // Stopped before this thread first accepted ("Not listening").
+            }
         }
 
         /// <summary>
