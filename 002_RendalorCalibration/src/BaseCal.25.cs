@@ -74,10 +74,10 @@ namespace Rendalor.Calibration
                     // Reflection coefficient of each port's impedance against the reference: Gamma
                     // = (Z - Zref)/(Z + Zref). Example: Z = 25, Zref = 50 gives (25-50)/(25+50) =
                     // -1/3. A port impedance equal to -Zref divides by zero here.
-                    GammaMatrix[0, 0] = (m_ArbitraryImpedance[0] - refImpedence) / (m_ArbitraryImpedance[0] + refImpedence);
-                    GammaMatrix[1, 1] = (m_ArbitraryImpedance[1] - refImpedence) / (m_ArbitraryImpedance[1] + refImpedence);
-                    GammaMatrix[2, 2] = (m_ArbitraryImpedance[2] - refImpedence) / (m_ArbitraryImpedance[2] + refImpedence);
-                    GammaMatrix[3, 3] = (m_ArbitraryImpedance[3] - refImpedence) / (m_ArbitraryImpedance[3] + refImpedence);
+                    GammaMatrix[0, 0] = (m_ArbitraryImpedance[arb1] - refImpedence) / (m_ArbitraryImpedance[arb1] + refImpedence);
+                    GammaMatrix[1, 1] = (m_ArbitraryImpedance[arb2] - refImpedence) / (m_ArbitraryImpedance[arb2] + refImpedence);
+                    GammaMatrix[2, 2] = (m_ArbitraryImpedance[arb3] - refImpedence) / (m_ArbitraryImpedance[arb3] + refImpedence);
+                    GammaMatrix[3, 3] = (m_ArbitraryImpedance[arb4] - refImpedence) / (m_ArbitraryImpedance[arb4] + refImpedence);
                     // Diagonal scaling term A = sqrt(Re Zref / Re Z) * |Z/Zref| * 2*Zref/(Z +
                     // Zref). Example with real Z = 25, Zref = 50: sqrt(2) * 0.5 * 100/75 ≈ 0.943.
                     // A zero real part in the port impedance makes the square root divide by zero,

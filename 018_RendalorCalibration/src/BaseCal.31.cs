@@ -182,12 +182,12 @@ namespace Rendalor.Calibration {
                     x_unknown[3, 3] = outputBuff[SparamTableEnum._50].DataBuffer[i];
 
                     //Calculate the gamma matrix from input arb impedance and Z0.
-                    gammaMatrix[0, 0] = (m_ArbitraryImpedance[0] - calZ) / (m_ArbitraryImpedance[0] + calZ);
+                    gammaMatrix[0, 0] = (m_ArbitraryImpedance[arb1] - calZ) / (m_ArbitraryImpedance[arb1] + calZ);
                     // Diagonal reflection terms, one per port, with the same formula and the same
                     // example values as in the three-port version.
-                    gammaMatrix[1, 1] = (m_ArbitraryImpedance[1] - calZ) / (m_ArbitraryImpedance[1] + calZ);
-                    gammaMatrix[2, 2] = (m_ArbitraryImpedance[2] - calZ) / (m_ArbitraryImpedance[2] + calZ);
-                    gammaMatrix[3, 3] = (m_ArbitraryImpedance[3] - calZ) / (m_ArbitraryImpedance[3] + calZ);
+                    gammaMatrix[1, 1] = (m_ArbitraryImpedance[arb2] - calZ) / (m_ArbitraryImpedance[arb2] + calZ);
+                    gammaMatrix[2, 2] = (m_ArbitraryImpedance[arb3] - calZ) / (m_ArbitraryImpedance[arb3] + calZ);
+                    gammaMatrix[3, 3] = (m_ArbitraryImpedance[arb4] - calZ) / (m_ArbitraryImpedance[arb4] + calZ);
 
                     // Diagonal scaling terms with the same formula as in the three-port version.
                     // The impedance entries are chosen through arb1 to arb4.
