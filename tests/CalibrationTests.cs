@@ -173,5 +173,34 @@ namespace VnaTests
             // a standard the two-port SOLT cal has no model for is refused
             Assert.Throws<CalException>(() => cal.GetCalStandardModel("O3"));
         }
+
+        [Fact]
+        public void GroupDelayOfASweepWithAOnePointChunkUsesThatSweepsPhaseAtThePoint()
+        {
+            BaseCal cal = OrderOnePortCal();
+            const int n = 8;
+            var freq = new List<double>();
+            for (int i = 0; i < n; i++) freq.Add((i + 1) * 1e9);
+            // a pure delay: 0.1 ns in the first sweep, 0.2 ns in the second
+            Func<double, List<FloatComplex>> sweep = tau =>
+            {
+                var p = new List<FloatComplex>();
+                foreach (double f in freq) p.Add(FloatComplex.FromPolar(1f, (float)(-2 * Math.PI * f * tau)));
+                return p;
+            };
+            var output = new List<FloatComplex>(new FloatComplex[n]);
+            var window = new List<FloatComplex>();
+            int start = 0, stop = 0;
+            cal.comPerformGD(freq, sweep(0.1e-9), output, window, 3, ref start, ref stop, 0, n - 1, n, 0);
+
+            // the second sweep arrives in chunks, one of them a single point
+            List<FloatComplex> second = sweep(0.2e-9);
+            foreach (int[] chunk in new[] { new[] { 0, 3 }, new[] { 4, 4 }, new[] { 5, n - 1 } })
+                cal.comPerformGD(freq, second, output, window, 3, ref start, ref stop, chunk[0], chunk[1], n, 0);
+
+            // every point of the second sweep shows its own delay, also where a window holds point 4
+            for (int i = 0; i < n; i++) Assert.True(Math.Abs(output[i].Real - 0.2e-9) < 1e-12, i + ": " + output[i].Real);
+        }
+
     }
 }

@@ -599,6 +599,14 @@ namespace Rendalor.Calibration
                 // processes only myStart and keeps the same buffer and display state.
                 if (myStart == myStop)  //for one point go to dedicated routine
                 {
+                    if (myPhaseBuffer[myTrace] == null || myPhaseBuffer[myTrace].Count != nPts)
+                    {
+                        myPhaseBuffer[myTrace] = new List<FloatComplex>(myInBuffer);
+                    }
+                    else
+                    {
+                        copyInPhase(myInBuffer, myPhaseBuffer[myTrace], myStart, myStop);
+                    }
                     comPerformGD_1pt(gdfreq, myInBuffer, myOutBuffer, myBuffer, nWindow, ref displayStart, ref displayStop, myStart, myStop, nPts, myTrace);
                     return;
                 }
