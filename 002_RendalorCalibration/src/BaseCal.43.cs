@@ -414,9 +414,7 @@ namespace Rendalor.Calibration
 
                 for (int i = 0; i < fc_freq.Count; i++)
                 {
-                    // This offset is 0.1, while DJFactoryCorrection_1 uses 0.001, so the two paths
-                    // can pick different bins near an edge.
-                    testfreq = fc_freq[i] + 0.1;
+                    testfreq = fc_freq[i] + 0.001;
 
                     int loc_bin = getCajaBin(testfreq);
                     outData = ((OneVariableFunction)this.fc_smag[0, loc_bin]).Evaluate(testfreq);

@@ -93,7 +93,7 @@ namespace Rendalor.Calibration
             {
 
                 // fc_freq is in GHz
-                freq = fc_freq[i] + 1E-1;
+                freq = fc_freq[i] + 1E-3;
 
 
                 // One bin index serves all four S-parameters at this point, so every row of
