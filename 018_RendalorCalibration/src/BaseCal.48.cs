@@ -839,6 +839,7 @@ namespace Rendalor.Calibration
                 case AC_MiddleTierPublic.MTEnum.ResponseEnum.S11:
                 case AC_MiddleTierPublic.MTEnum.ResponseEnum.S22:
                 case AC_MiddleTierPublic.MTEnum.ResponseEnum.S33:
+                case AC_MiddleTierPublic.MTEnum.ResponseEnum.S44:
                 case AC_MiddleTierPublic.MTEnum.ResponseEnum.PowerSensor1Loss:
                 case AC_MiddleTierPublic.MTEnum.ResponseEnum.PowerSensor2Loss:
                 case AC_MiddleTierPublic.MTEnum.ResponseEnum.PowerSensor3Loss:
