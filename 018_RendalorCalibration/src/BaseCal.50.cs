@@ -544,16 +544,17 @@ namespace Rendalor.Calibration
             double rightDenominator = stopRange / tdARStep.Length;
             for (int i = leftPointer; i < tdARStep.Length; i++)
             {
-                double locationLeft = rightDenominator * (rightPointer);
+                int leftIndex = Math.Min(rightPointer, tdARStep.Length - 2);
+                double locationLeft = rightDenominator * (leftIndex);
                 double locationIndex = (leftDenominator * i + startRange);
-                double locationRight = rightDenominator * (rightPointer + 1);
+                double locationRight = rightDenominator * (leftIndex + 1);
 
                 if (rightPointer > 0)
                 {
-                    double locationLeftVal = tempARStep[rightPointer - 1].Real;
-                    double locationRightVal = tempARStep[rightPointer].Real;
-                    // This is straight-line interpolation between source samples rightPointer-1
-                    // and rightPointer.
+                    double locationLeftVal = tempARStep[leftIndex].Real;
+                    double locationRightVal = tempARStep[leftIndex + 1].Real;
+                    // This is straight-line interpolation between source samples leftIndex
+                    // and leftIndex+1.
                     double value = (locationIndex - locationLeft) * (locationRightVal - locationLeftVal) / (locationRight - locationLeft) +
                         locationLeftVal;
                     tdARStep[i] = new DoubleComplex(value);
