@@ -38,7 +38,7 @@ namespace Rendalor.Calibration
                 // The ED4 buffer is paired with S33 and the S44 buffer with S44. Cramer's rule on
                 // the two reflect equations eliminates the cross term.
                 e11 -= (reflectMeasuredData[MTEnum.SparamTableEnum.S44].DataBuffer[index] - output.S44[index])
-                       * output.S14[index] * output.S41[index];
+                       * output.S32[index] * output.S23[index];
                 // The division by gamma has no zero check. A zero reflect coefficient produces
                 // Inf/NaN rather than the exception raised above.
                 e11 /= gamma[index];
@@ -275,8 +275,8 @@ namespace Rendalor.Calibration
                                       (1.0f -
                                        NMathFunctions.Pow(output.S22[index] * gamma22, 2));
                 FloatComplex beta1 = output.S31[index] * output.S11[index] * gamma11 * gamma11 * alpha1;
-                // Unlike beta5, this uses S44, not S22.
-                FloatComplex beta2 = output.S44[index] * output.S42[index] * gamma11 * gamma11 * alpha3;
+                // Like beta5, this uses S22.
+                FloatComplex beta2 = output.S22[index] * output.S42[index] * gamma11 * gamma11 * alpha3;
                 FloatComplex beta3 = output.S31[index] * gamma11 *
                                      (1.0f + output.S11[index]*output.S22[index]*gamma11*gamma11) * alpha1 * alpha3;
                 FloatComplex beta4 = output.S31[index] * output.S11[index] * gamma22 * gamma22 * alpha2;
