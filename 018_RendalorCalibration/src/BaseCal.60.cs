@@ -30,13 +30,12 @@ namespace Rendalor.Calibration
                 FloatComplex rtimesGamma1Bs2Inv = (FloatComplex)1.0f / (1f - NMathFunctions.Pow(output.S22[i] * g2, 2));
                 
                 FloatComplex c1 = output.S31[i] * output.S11[i] * g1 * g1 * DtimesGamma1As2Inv;
-                FloatComplex d1 = output.S44[i] * output.S42[i] * g1 * g1 * rtimesGamma1As2Inv;
+                FloatComplex d1 = output.S22[i] * output.S42[i] * g1 * g1 * rtimesGamma1As2Inv;
                 FloatComplex f1 = output.S31[i] * g1 * (1 + output.S11[i] * output.S22[i] * g1 * g1) *
                     DtimesGamma1As2Inv *
                     rtimesGamma1As2Inv;
                 
                 FloatComplex c2 = output.S31[i] * output.S11[i] * g2 * g2 * DtimesGamma1Bs2Inv;
-                // Unlike d1, which uses S44, this row's d term is built from S22.
                 FloatComplex d2 = output.S22[i] * output.S42[i] * g2 * g2 * rtimesGamma1Bs2Inv;
                 FloatComplex f2 = output.S31[i] * g2 * (1.0f + output.S11[i] * output.S22[i] * g2 * g2) *
                     DtimesGamma1Bs2Inv *
