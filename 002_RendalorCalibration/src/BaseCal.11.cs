@@ -584,6 +584,7 @@ namespace Rendalor.Calibration
                 // taken of -A instead, so the principal complex roots below stay away from their
                 // branch cut on the negative real axis.
                 if (((NMathFunctions.Arg(A[0, 0]) > 2.5) ||
+                      (NMathFunctions.Arg(A[0, 0]) < -2.5) ||
                       (NMathFunctions.Arg(A[1, 1]) < -2.5)))
                 {
                     multFlag = true;

@@ -451,9 +451,10 @@ namespace Rendalor.Calibration
                 // This value is 0 + 1i. Since (i*S)^2 = -S^2, multiplying the root of -A by it
                 // gives a matrix whose square is A again.
                 CenterSpace.NMath.Core.FloatComplex minusJ = new CenterSpace.NMath.Core.FloatComplex(0, 1);
-                // The test is asymmetric: A[0,0] is checked against +2.5 rad and A[1,1] against
-                // -2.5 rad. Either condition triggers the negation of the whole matrix.
+                // A[0,0] is checked against both +2.5 and -2.5 rad, and A[1,1] against
+                // -2.5 rad. Any condition triggers the negation of the whole matrix.
                 if (NMathFunctions.Arg(A[0, 0]) > 2.5 ||
+                   NMathFunctions.Arg(A[0, 0]) < -2.5 ||
                    NMathFunctions.Arg(A[1, 1]) < -2.5)
                 {
                     Inverted = true;
