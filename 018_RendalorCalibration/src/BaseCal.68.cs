@@ -52,13 +52,19 @@ namespace Rendalor.Calibration
 
 
             // Phases are unwrapped along frequency before any averaging, because averaging two
-            // wrapped phases near the ±pi boundary gives a value about pi away from both. The
-            // lists are unwrapped independently, so each can carry a different multiple of 2*pi at
-            // the first point.
+            // wrapped phases near the ±pi boundary gives a value about pi away from both.
             List<Double> unwrapped_3 = unwrap(Phase_thru, Math.PI);
             List<Double> unwrapped_4 = unwrap(Phase_thru_Sxy, Math.PI);
             List<Double> unwrapped_5 = unwrap(Phase_A_refl, Math.PI);
             List<Double> unwrapped_8 = unwrap(Phase_B_refl, Math.PI);
+            // Put the other lists on the same 2*pi branch as the thru Syx at the first frequency.
+            Double offset_4 = 0, offset_5 = 0, offset_8 = 0;
+            if (Num_Freq > 0)
+            {
+                offset_4 = 2 * Math.PI * Math.Round((unwrapped_3[0] - unwrapped_4[0]) / (2 * Math.PI));
+                offset_5 = 2 * Math.PI * Math.Round((unwrapped_3[0] - unwrapped_5[0]) / (2 * Math.PI));
+                offset_8 = 2 * Math.PI * Math.Round((unwrapped_3[0] - unwrapped_8[0]) / (2 * Math.PI));
+            }
 
             // thru_weight is taken as given with no range check. A value of 1 returns the thru
             // alone, 0 returns the reflections alone, and 0.25 yields 0.25*thru + 0.75*refl for
@@ -81,8 +87,8 @@ namespace Rendalor.Calibration
                 Double Syx_B_refl_mag = NMathFunctions.Abs(Syx_fixture_B_refl[Freq]);
 
                 Double Ph_Syx_thru = unwrapped_3[Freq];
-                Double Ph_Syx_A = unwrapped_5[Freq];
-                Double Ph_Syx_B = unwrapped_8[Freq];
+                Double Ph_Syx_A = unwrapped_5[Freq] + offset_5;
+                Double Ph_Syx_B = unwrapped_8[Freq] + offset_8;
 
                 Double Sxy_thru_mag = NMathFunctions.Abs(Sxy_fixture_thru[Freq]);
                 // The reflection has only one measured direction, so the Sxy reflection magnitude
@@ -91,15 +97,13 @@ namespace Rendalor.Calibration
                 Double Sxy_A_refl_mag = Syx_A_refl_mag;
                 Double Sxy_B_refl_mag = Syx_B_refl_mag;
 
-                Double Ph_Sxy_thru = unwrapped_4[Freq];
+                Double Ph_Sxy_thru = unwrapped_4[Freq] + offset_4;
                 Double Ph_Sxy_A = Ph_Syx_A; // the two brach reflection should have same phase.
                 Double Ph_Sxy_B = Ph_Syx_B; // the two brach reflection should have same phase.
 
                 // take the weighted average of the magnitudes and phases
                 Double Syx_mag_A = thru_scale * Syx_thru_mag + refl_scale * Syx_A_refl_mag;
-                // The phase blend is a straight weighted sum of unwrapped radians. If the thru and
-                // reflection unwraps start on different 2*pi branches, the offset is weighted in
-                // as well.
+                // The phase blend is a straight weighted sum of unwrapped radians.
                 Double Ph_Syx_A_ = thru_scale * Ph_Syx_thru + refl_scale * Ph_Syx_A;
                 // Rebuild the complex value from the blended polar form. A magnitude of 1 with
                 // phase pi/2 gives 0 + 1i.
@@ -145,6 +149,10 @@ namespace Rendalor.Calibration
             // would be 0, when the true mean is near pi.
             List<Double> unwrapped_1 = unwrap(Phase_1, Math.PI);
             List<Double> unwrapped_2 = unwrap(Phase_2, Math.PI);
+            // Put the second list on the same 2*pi branch as the first at the first frequency.
+            Double branch_offset = 0;
+            if (Num_Freq > 0)
+                branch_offset = 2 * Math.PI * Math.Round((unwrapped_1[0] - unwrapped_2[0]) / (2 * Math.PI));
 
 
             List<DoubleComplex> Av_fixture = new List<DoubleComplex>(Num_Freq);
@@ -161,7 +169,7 @@ namespace Rendalor.Calibration
                 Double mag_2 = NMathFunctions.Abs(Syx_fixture_2[Freq]);
 
                 Double Ph_Syx_1 = unwrapped_1[Freq];
-                Double Ph_Syx_2 = unwrapped_2[Freq];
+                Double Ph_Syx_2 = unwrapped_2[Freq] + branch_offset;
 
                 // take the average of the magnitudes and the phases
                 Double mag_av = 0.5 * (mag_1 + mag_2);
