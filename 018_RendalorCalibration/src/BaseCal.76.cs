@@ -379,8 +379,8 @@ namespace Rendalor.Calibration
             DoubleComplex tmp;
             for (int i = 1; i <= n; i++)
             {
-                // (n − 1)/2 uses integer division. For n = 5, delta_i runs from −1 to 3.
-                int delta_i = (int)(i - (n - 1) / 2);
+                // (n + 1)/2 uses integer division. For n = 5, delta_i runs from −2 to 2.
+                int delta_i = (int)(i - (n + 1) / 2);
                 if (delta_i == 0)
                 {
                     tmp.Real = (arg1 - arg) / Math.PI;
