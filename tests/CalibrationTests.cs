@@ -202,5 +202,22 @@ namespace VnaTests
             for (int i = 0; i < n; i++) Assert.True(Math.Abs(output[i].Real - 0.2e-9) < 1e-12, i + ": " + output[i].Real);
         }
 
+        [Fact]
+        public void PhaseLocalizationWithAThreeTapFilterKeepsEveryPointInPlace()
+        {
+            BaseCal cal = OrderOnePortCal();
+            // four points with one over-range point before and after them
+            var data = new DoubleComplex[6];
+            for (int i = 0; i < data.Length; i++) data[i] = new DoubleComplex(0.1 * i, 0.2 - 0.05 * i);
+            var filter = new DoubleComplex[] { new DoubleComplex(0, 0), new DoubleComplex(1, 0), new DoubleComplex(0, 0) };
+            var localize = typeof(BaseCal).GetMethod("PhaseLocalizeData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
+                new[] { typeof(DoubleComplex[]), typeof(DoubleComplex[]), typeof(double), typeof(int), typeof(int), typeof(int) }, null);
+
+            var result = (List<DoubleComplex>)localize.Invoke(cal, new object[] { data, filter, 0.0, 4, 1, 1 });
+
+            // the filter's centre tap passes each point through, halved for the two line ends
+            Assert.Equal(4, result.Count);
+            for (int i = 0; i < 4; i++) Assert.True(NMathFunctions.Abs(data[i + 1] / 2.0 - result[i]) < 1e-12, i + ": " + result[i]);
+        }
     }
 }

@@ -377,7 +377,7 @@ namespace Rendalor.Calibration
 
             conv.Convolve(new DoubleComplexVector(data), ref result);
 
-            DoubleComplexVector trimmed = conv.TrimConvolution(result, ConvolutionBase.Windowing.FullKernelOverlap);
+            DoubleComplexVector trimmed = conv.TrimConvolution(result, ConvolutionBase.Windowing.CenterWindow);
 
             return trimmed.ToArray();
         }
@@ -533,8 +533,8 @@ namespace Rendalor.Calibration
 
             DoubleComplex[] localizedData = new DoubleComplex[testDataCount];
             // This replaces the array allocated above with the trimmed convolution result. The
-            // loops below index it up to testDataCount, so the filter length must leave at least
-            // that many points after trimming.
+            // loops below index it up to testDataCount, and the centered trim keeps exactly that
+            // many points.
             localizedData = PerformFloatConvolution(filter, shiftedData);
 
             // Divide by two here, because when we convolve we include the reflection at both ends in the calculation, so we route
