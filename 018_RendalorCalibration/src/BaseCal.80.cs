@@ -315,19 +315,19 @@ namespace Rendalor.Calibration
                 // 1 are compared, and the swapped matrices are returned.
                 if ((NMathFunctions.Abs(BB[0, 1]) - NMathFunctions.Abs(xBB[0, 1])) > (4 * epsM))
                 {
-                    ROOT = new DoubleComplexMatrix(sxBB);
+                    ROOT = new DoubleComplexMatrix(swBB);
                     if (DJ_DEBUG)
                     {
-                        hhh = "!IsEven, NMathFunctions.Abs(BB[0,0]) - NMathFunctions.Abs(xBB[0,0])) > (3*epsM)" + Environment.NewLine + "root is sxBB: " + ROOT.ToString();
+                        hhh = "!IsEven, NMathFunctions.Abs(BB[0,0]) - NMathFunctions.Abs(xBB[0,0])) > (3*epsM)" + Environment.NewLine + "root is sBB: " + ROOT.ToString();
                         result.Add(hhh);
                     }
                 }
                 else if (NMathFunctions.Abs(xBB[0, 1]) - NMathFunctions.Abs(BB[0, 1]) > (4 * epsM))
                 {
-                    ROOT = new DoubleComplexMatrix(swBB);
+                    ROOT = new DoubleComplexMatrix(sxBB);
                     if (DJ_DEBUG)
                     {
-                        hhh = "!IsEven, NMathFunctions.Abs(xBB[0,0]) - NMathFunctions.Abs(BB[0,0])) > (3*epsM)" + Environment.NewLine + "root is sBB: " + ROOT.ToString();
+                        hhh = "!IsEven, NMathFunctions.Abs(xBB[0,0]) - NMathFunctions.Abs(BB[0,0])) > (3*epsM)" + Environment.NewLine + "root is sxBB: " + ROOT.ToString();
                         result.Add(hhh);
                     }
                 }
