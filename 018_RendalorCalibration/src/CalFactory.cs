@@ -556,8 +556,8 @@ namespace Rendalor.Calibration
                 // The keys are copied into a list so that each port can be visited by index.
                 List<MTEnum.CalPort> portKeys = new List<MTEnum.CalPort>(ix.Keys); //All cal ports
                 // The one-port types give every stored port a fixed one-port-and-isolation type,
-                // while the two-port and both types reuse each port's stored type; FULL_S4P and
-                // S2P_FULL_TWO_FORWARD add no port types.
+                // while the two-port and both types reuse each port's stored type; FULL_S4P adds
+                // no port types.
                 if (myCalType == MTEnum.CalType.S2P_FULL_ONE_FORWARD)
                 {
                     for (int i = 0; i < portKeys.Count; i++)
@@ -565,7 +565,8 @@ namespace Rendalor.Calibration
                         calSOLT.addPortType(portKeys[i], MTEnum.CalType.ONE_PORT_AND_ISOLATION_FORWARD);
                     }
                 }
-                else if (myCalType == MTEnum.CalType.S2P_FULL_TWO_REVERSE)
+                else if (myCalType == MTEnum.CalType.S2P_FULL_TWO_REVERSE
+                    || myCalType == MTEnum.CalType.S2P_FULL_TWO_FORWARD)
                 {
                     for (int i = 0; i < portKeys.Count; i++)
                     {
