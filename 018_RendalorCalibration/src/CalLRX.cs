@@ -1245,8 +1245,11 @@ namespace Rendalor.Calibration
                     // rm and xm are scaled in place by the line phase shift. The vectors returned
                     // for the match models are therefore modified by this call.
                     DoubleComplex lineShift = NMathFunctions.Exp(gamma * ll1);
-                    xm[point] = xm[point] * lineShift;
-                    rm[point] = rm[point] * lineShift;
+                    if (passivityPass || !LRXEnforcedPassivity)
+                    {
+                        xm[point] = xm[point] * lineShift;
+                        rm[point] = rm[point] * lineShift;
+                    }
                     matchReflect[point] = xm[point];
                     DoubleComplex modelR = rm[point];
                     DoubleComplex modelX = xm[point];
