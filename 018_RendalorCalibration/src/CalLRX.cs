@@ -1009,6 +1009,7 @@ namespace Rendalor.Calibration
 
                     // choose the root closest to the expected line phase
                     expectedPhase[point] = lineDelay * 2.0 * Math.PI * FreqAdj[point] % (2 * Math.PI);
+                    if (expectedPhase[point] < 0) expectedPhase[point] += 2 * Math.PI;
                     phaseDistance[0] = NMathFunctions.Abs(expectedPhase[point] - NMathFunctions.Imag(propagation[point, 0]));
                     phaseDistance[1] = NMathFunctions.Abs(expectedPhase[point] - NMathFunctions.Imag(propagation[point, 1]));
                     phaseDistance[2] = NMathFunctions.Abs(expectedPhase[point] - NMathFunctions.Imag(propagation[point, 0]) - 2 * Math.PI);

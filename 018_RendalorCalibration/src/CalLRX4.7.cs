@@ -276,6 +276,7 @@ namespace Rendalor.Calibration
 
                 // Expected phase 2*pi*f*(ll2-ll1)/c, wrapped to [0, 2*pi).
                 r6[k] = a * 2 * Math.PI * FreqAdj[k] % (2 * Math.PI);
+                if (r6[k] < 0) r6[k] += 2 * Math.PI;
 
                 // Compare both roots' phases against the expected phase, directly and shifted by
                 // 2*pi, since Log returns a principal value. Even indices pick root 0 and odd
