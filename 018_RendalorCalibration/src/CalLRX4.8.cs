@@ -103,8 +103,12 @@ namespace Rendalor.Calibration
                 // xm and rm are fields multiplied in place, so each call to this method shifts
                 // them again by the line phase; running it twice over the same points compounds
                 // the shift.
-                xm[i] = xm[i] * PropExp;
-                rm[i] = rm[i] * PropExp;
+                // The second passivity pass reuses the values already shifted on the first.
+                if (EnforcedPassivity || !LRXEnforcedPassivity)
+                {
+                    xm[i] = xm[i] * PropExp;
+                    rm[i] = rm[i] * PropExp;
+                }
                 // NoTerm holds the shifted xm so the determinant terms below use the same value as
                 // the quadratic.
                 NoTerm[i] = xm[i];
