@@ -312,7 +312,7 @@ namespace Rendalor.Calibration
                     int iIndexRawCal = i + (j * nPts);
                     int iIndexAllData = i + ((j - iPointStart) * nPts);
 
-                    m_RawS[iIndexAllData] = allData[iIndexRawCal];
+                    m_CorrS[iIndexAllData] = allData[iIndexRawCal];
                 }
             }
 
