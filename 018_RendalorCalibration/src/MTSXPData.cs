@@ -209,7 +209,7 @@ namespace Rendalor.Calibration
                 }
                 else
                 {
-                  this.FreqList.Add(multit * Convert.ToDouble(splits[0]));
+                  this.FreqList.Add(multit * Convert.ToDouble(splits[0], System.Globalization.CultureInfo.InvariantCulture));
                   this.S11.Add(ConvertSParam(convertmode, splits[1], splits[2]));
                   this.S21.Add(ConvertSParam(convertmode, splits[3], splits[4]));
                   this.S12.Add(ConvertSParam(convertmode, splits[5], splits[6]));
@@ -251,17 +251,18 @@ namespace Rendalor.Calibration
       double retval2 = dzero;
       double val     = dzero;
       double val2    = dzero;
-      // An unparseable pair here becomes 0+0j instead of throwing, so a corrupt value is loaded
-      // silently. In dB mode that reads as 0 dB, magnitude 1.
+      // An unparseable pair here is passed on as an exception, so the caller can report the
+      // file as corrupted.
       try
       {
-        val = Convert.ToDouble(sx);
-        val2 = Convert.ToDouble(sy);
+        val = Convert.ToDouble(sx, System.Globalization.CultureInfo.InvariantCulture);
+        val2 = Convert.ToDouble(sy, System.Globalization.CultureInfo.InvariantCulture);
       } 
       catch(Exception)
       {
         val = dzero;
         val2 = dzero;
+        throw;
       }
       ConvMode mcan    = convmode;
       switch (mcan)

@@ -284,7 +284,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                             }
                             // The frequency is scaled to Hz; for example 1.5 under a MHZ option
                             // line becomes 1,500,000.
-                            FreqList.Add((freqmult * Convert.ToDouble(words[0])));
+                            FreqList.Add((freqmult * Convert.ToDouble(words[0], System.Globalization.CultureInfo.InvariantCulture)));
                             S11.Add(ConvertSParam(convmode, words[1], words[2]));
                             // Files store S21 before S12; the writer keeps this same order, so a
                             // read/write round trip stays consistent.
@@ -325,9 +325,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         }
 
         /// <summary>
-        /// Converts one stored pair to a complex value. Text that fails to parse becomes 0+0j
-        /// rather than an error, so a malformed number gives a zero point instead of rejecting the
-        /// file.
+        /// Converts one stored pair to a complex value. Text that fails to parse is passed on as
+        /// an exception, so the caller can report the file as corrupted.
         /// </summary>
         public FloatComplex ConvertSParam(ConvMode convmode, string sx, string sy)
         {
@@ -337,13 +336,14 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             double valy = dzero;
             try
             {
-                valx = Convert.ToDouble(sx);
-                valy = Convert.ToDouble(sy);
+                valx = Convert.ToDouble(sx, System.Globalization.CultureInfo.InvariantCulture);
+                valy = Convert.ToDouble(sy, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
                 valx = dzero;
-                valy = dzero;	//set values to zero on conversion exception
+                valy = dzero;
+                throw;
             }
             switch (convmode)
             {
@@ -761,7 +761,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                             {
                                 throw new Exception();
                             }
-                            FreqList.Add((freqmult * Convert.ToDouble(words[0])));
+                            FreqList.Add((freqmult * Convert.ToDouble(words[0], System.Globalization.CultureInfo.InvariantCulture)));
                             S11.Add(ConvertSParam(convmode, words[1], words[2]));
                         }
 
