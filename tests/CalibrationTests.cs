@@ -156,6 +156,16 @@ namespace VnaTests
         }
 
         [Fact]
+        public void NullThruModelHasNoReflectionAndUnitTransmission()
+        {
+            CalCircuitModel thru = new CalCircuitFactory().orderCircuit(MTEnum.CircuitType.NULL, N);
+            thru.createCircuit();
+            foreach (string key in new[] { "S12", "S21" })
+                foreach (FloatComplex v in thru.DataListOut(key)) Near(new FloatComplex(1, 0), v);
+            foreach (FloatComplex v in thru.DataListOut("S22")) Near(new FloatComplex(0, 0), v);
+        }
+
+        [Fact]
         public void OnePortCalWithoutOpenAndShortLeavesThePortUncorrected()
         {
             BaseCal cal = OrderOnePortCal();

@@ -33,9 +33,9 @@ namespace Rendalor.Calibration
             
             m_HashTable.Add("FREQ", m_Freq);
             m_HashTable.Add("S11", m_S11);
-            m_HashTable.Add("S12", m_S11);
-            m_HashTable.Add("S21", m_S11);
-            m_HashTable.Add("S22", m_S11);
+            m_HashTable.Add("S12", m_S12);
+            m_HashTable.Add("S21", m_S21);
+            m_HashTable.Add("S22", m_S22);
             m_HashTable.Add("REFIMP", 50.0);
             
 
