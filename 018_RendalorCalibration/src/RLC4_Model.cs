@@ -102,9 +102,9 @@ namespace Rendalor.Calibration
         }
         else if (m_circuitType == AC_MiddleTierPublic.MTEnum.CircuitType.LUMPED_CAPACITOR)
         {
-          // The capacitor is modelled as +j/(omega*C). A zero frequency or zero C divides by zero
+          // The capacitor is modelled as -j/(omega*C). A zero frequency or zero C divides by zero
           // here, with no check afterwards.
-          zL = new DoubleComplex(0, 1.0 / (a[i] * C));
+          zL = new DoubleComplex(0, -1.0 / (a[i] * C));
 
         }
 
