@@ -33,9 +33,9 @@ namespace Rendalor.Calibration
             // Add components to the hash table.
             m_HashTable.Add("FREQ", m_Freq);
             m_HashTable.Add("S11", m_S11);
-            m_HashTable.Add("S12", m_S11);
-            m_HashTable.Add("S21", m_S11);
-            m_HashTable.Add("S22", m_S11);
+            m_HashTable.Add("S12", m_S12);
+            m_HashTable.Add("S21", m_S21);
+            m_HashTable.Add("S22", m_S22);
             // Values are stored as boxed doubles and createCircuit casts them back with (double),
             // so anything written under these keys must be a double.
             m_HashTable.Add("REFIMP", 50.0);
@@ -180,11 +180,11 @@ namespace Rendalor.Calibration
                             isComplexZ = true;
 
                             break;
-                        case (AC_MiddleTierPublic.MTEnum.CircuitType.LUMPED_CSERIES):
+                        case (AC_MiddleTierPublic.MTEnum.CircuitType.LUMPED_LPARALLEL):
                             Yp = new DoubleComplex(0.0, 2.0 * Math.PI * m_Freq[i] * L);
                             isComplexZ = true;
                             break;
-                        case (AC_MiddleTierPublic.MTEnum.CircuitType.LUMPED_LPARALLEL):
+                        case (AC_MiddleTierPublic.MTEnum.CircuitType.LUMPED_CSERIES):
                             Yp = new DoubleComplex(0.0, 2.0 * Math.PI * m_Freq[i] * C);
                             Yp = 1.0 / Yp;
                             isComplexZ = true;
@@ -199,7 +199,7 @@ namespace Rendalor.Calibration
                     if (isComplexZ == true)
                     {
                         if (m_circuitType == AC_MiddleTierPublic.MTEnum.CircuitType.LUMPED_LSERIES ||
-                            m_circuitType == AC_MiddleTierPublic.MTEnum.CircuitType.LUMPED_LPARALLEL)
+                            m_circuitType == AC_MiddleTierPublic.MTEnum.CircuitType.LUMPED_CSERIES)
                         {
                             // Series element between two Z0 ports: S11 = Z/(2*Z0 + Z). For
                             // example, Z0 = 50 and Z = j100 give j100/(100 + j100) = 0.5 + 0.5j.
