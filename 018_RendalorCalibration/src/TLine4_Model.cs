@@ -165,6 +165,13 @@ namespace Rendalor.Calibration
         r = 2.0 * Zeven * Z0 * (1.0 / NMathFunctions.Sinh(pEven * delay)) / x;
         tempDZ = 2.0 * Zodd * Z0 * (1.0 / NMathFunctions.Sinh(pOdd * delay)) / xx;
 
+        // A zero-length line is a direct connection: no reflection and unit transmission.
+        if (delay == 0.0)
+        {
+          y = yy = (DoubleComplex)0.0;
+          r = tempDZ = (DoubleComplex)1.0;
+        }
+
         // The modes are combined symmetrically. Each reflection and each through path is the
         // average of the even and odd results, and each coupled path is half their difference.
         // With Zeven = Zodd, the coupled paths are zero.
