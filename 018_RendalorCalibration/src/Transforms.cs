@@ -308,7 +308,7 @@ namespace Rendalor.Calibration
             DoubleComplexVector b = (DoubleComplexVector)dataIn.Clone();
             int m = inM;
             int k = m;
-            int ml = 2 * m;
+            int ml = Math.Max(2 * m, inM + outM);
             // The padded length is sized from outM + inM - 1, the convolution length the outputs
             // require.
             int stageCount = FourierUtils.Log2(outM + inM - 1);
@@ -325,8 +325,8 @@ namespace Rendalor.Calibration
             DoubleComplexVector hnFFT = new DoubleComplexVector(fmn, DoubleComplex.Zero);
             DoubleComplexVector zn = new DoubleComplexVector(fmn);
 
-            // Only wn2[0 .. 2*inM - 2] are filled, which covers lags -(inM-1) to inM-1. The output
-            // step reads wn2[i + k - 1], so outM must not exceed inM.
+            // Only wn2[0 .. ml - 2] are filled, which covers lags -(inM-1) to at least outM-1. The
+            // output step reads wn2[i + k - 1] for each of the outM outputs.
             for (int n = 0; n < (ml - 1); n++)
             {
                 wn2[n] = NMathFunctions.Pow(w, nk2[n]);
@@ -485,7 +485,7 @@ namespace Rendalor.Calibration
             DoubleComplexVector b = (DoubleComplexVector)dataIn.Clone();
             int m = inM;
             int k = m;
-            int ml = 2 * m;
+            int ml = Math.Max(2 * m, inM + outM);
             int stageCount = FourierUtils.Log2(outM + inM - 1);
             int fmn = FourierUtils.Pow2(stageCount);
 
