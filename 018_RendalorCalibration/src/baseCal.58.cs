@@ -254,7 +254,7 @@ namespace Rendalor.Calibration
                 for (int a = 0; a < output2.FreqList.Count; a++)
                 {
                     output2.S31[a] = output1.S13[a];
-                    output2.S32[a] = output1.S41[a];
+                    output2.S32[a] = output1.S14[a];
                     output2.S42[a] = output1.S24[a];
                     output2.S34[a] = output1.S12[a];
                     output2.S12[a] = output1.S34[a];
@@ -349,7 +349,7 @@ namespace Rendalor.Calibration
 
                 d = (((reflectMeasuredData[MTEnum.SparamTableEnum.S22].DataBuffer[a]
                     - output.S22[a]) * output.S13[a] * output.S31[a]) - (
-                    (reflectMeasuredData[MTEnum.SparamTableEnum.S11].DataBuffer[a] - output.S11[a]) * output.S14[a] * output.S41[a]));
+                    (reflectMeasuredData[MTEnum.SparamTableEnum.S11].DataBuffer[a] - output.S11[a]) * output.S23[a] * output.S32[a]));
                 d /= gamma[a];
                 d /= denom;
 
