@@ -166,6 +166,31 @@ namespace VnaTests
         }
 
         [Fact]
+        public void BandPassPhasorWithItsPeakAtTheSecondTimePointIsReturnedAsPlainBandPass()
+        {
+            // 11 points from 1 to 11 GHz and a delay of one time step (0 to 1 ns over 10 points)
+            const int n = 11;
+            double step = 1e-9 / 9;
+            double[] freq = new double[n];
+            var data = new DoubleComplexVector(n);
+            for (int i = 0; i < n; i++)
+            {
+                freq[i] = 1e9 * (i + 1);
+                data[i] = NMathFunctions.Exp(new DoubleComplex(0, -2 * Math.PI * freq[i] * step));
+            }
+            var window = new DoubleVector(n, 1.0);
+            var td = new timeDomain();
+            int points;
+            DoubleComplexVector plain, phasor;
+            td.calcBandPass(n, MTEnum.TDSparamType.Transmission, MTEnum.TDTripDefinitionEnum.RoundTrip1, ref freq, data, 0, 1e-9, ref window, out points, out plain);
+            Assert.Equal(1, NMathFunctions.MaxIndex(NMathFunctions.Abs(plain)));
+
+            td.calcBandPassPhasor(n, MTEnum.TDSparamType.Transmission, MTEnum.TDTripDefinitionEnum.RoundTrip1, ref freq, data, 0, 1e-9, ref window, out points, out phasor);
+
+            for (int i = 0; i < points; i++) Assert.True(NMathFunctions.Abs(plain[i] - phasor[i]) < 1e-9);
+        }
+
+        [Fact]
         public void OnePortCalWithoutOpenAndShortLeavesThePortUncorrected()
         {
             BaseCal cal = OrderOnePortCal();

@@ -1151,7 +1151,7 @@ namespace Rendalor.Calibration
 
             // The phase is flattened only when the peak is away from the ends. Otherwise tdAR is
             // returned as plain band-pass output.
-            if (imax > 0 && imax < (tdPoints - 2))
+            if (imax >= halfN && imax < (tdPoints - 2))
             {
                 for (int i = 0; i < span; i++)
                 {
@@ -1203,7 +1203,7 @@ namespace Rendalor.Calibration
             DoubleMatrix t = new DoubleMatrix(span, 1);
             DoubleVector ddddl = new DoubleVector(span);
 
-            if (imax > 0 && imax < (tdPoints - 2))
+            if (imax >= halfN && imax < (tdPoints - 2))
             {
                 for (int i = 0; i < span; i++)
                 {
