@@ -187,10 +187,10 @@ namespace TORVATIA.D3DControls.Components
         /// <param name="distance">Distance from the target</param>
         public void SetCameraAtAngleFromTarget(float angle, float distance)
         {
-            // The angle is in radians and Y is left unchanged. Example: angle 0, distance 5 gives
-            // X = 0, Z = 5.
-            this.pos.X = (float)(distance * Math.Sin(angle));
-            this.pos.Z = (float)(distance * Math.Cos(angle));
+            // The angle is in radians and Y is left unchanged. Example: angle 0, distance 5 and a
+            // target at the origin give X = 0, Z = 5.
+            this.pos.X = (float)(this.TargetX + distance * Math.Sin(angle));
+            this.pos.Z = (float)(this.TargetZ + distance * Math.Cos(angle));
         }
 
         /// <summary>
@@ -206,11 +206,11 @@ namespace TORVATIA.D3DControls.Components
             // Z computed here is read again below, so these assignments must stay in this order.
             // Example: vAngle 0, distance 5, TargetZ 0 gives Y = 0, Z = 5, then X = 0, Z = 5 for
             // hAngle 0.
-            this.pos.Y = (float)(distance * Math.Sin(vAngle));
+            this.pos.Y = (float)(this.TargetY + distance * Math.Sin(vAngle));
 
             // Do the rotation around the y axis ie. current z distance
-            this.pos.X = (float)(Math.Abs(this.TargetZ - this.pos.Z) * Math.Sin(hAngle));
-            this.pos.Z = (float)(Math.Abs(this.TargetZ - this.pos.Z) * Math.Cos(hAngle));
+            this.pos.X = (float)(this.TargetX + Math.Abs(this.pos.Z) * Math.Sin(hAngle));
+            this.pos.Z = (float)(this.TargetZ + Math.Abs(this.pos.Z) * Math.Cos(hAngle));
         }
 
         /// <summary>
