@@ -163,6 +163,10 @@ namespace Microsoft.DirectX.Direct3D
         public float XDirection { get { return Direction.X; } }
         public float YDirection { get { return Direction.Y; } }
         public float ZDirection { get { return Direction.Z; } }
+        public Vector3 Position { get; set; }
+        public float XPosition { get { return Position.X; } }
+        public float YPosition { get { return Position.Y; } }
+        public float ZPosition { get { return Position.Z; } }
         public bool Enabled { get; set; }
         public void Update() { }
     }

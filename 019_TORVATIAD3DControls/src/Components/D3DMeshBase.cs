@@ -233,9 +233,11 @@ namespace TORVATIA.D3DControls.Components
             }
 
             Matrix shadowMatrix = new Matrix();					
-            // The light's direction components fill the vector for both light types; for a point
-            // light this treats the direction as a position.
-            Vector4 lightPos = new Vector4(light.XDirection, light.YDirection, light.ZDirection, lightPosW);
+            // A directional light fills the vector with its direction; other lights use their
+            // position.
+            Vector4 lightPos = (light.Type == LightType.Directional)
+                ? new Vector4(light.XDirection, light.YDirection, light.ZDirection, lightPosW)
+                : new Vector4(light.XPosition, light.YPosition, light.ZPosition, lightPosW);
 
             // Matrix.Shadow flattens geometry onto groundPlane as seen from lightPos.
             shadowMatrix.Shadow(lightPos, groundPlane);
@@ -429,11 +431,10 @@ namespace TORVATIA.D3DControls.Components
         {
             if (changed)
             {
-                worldSpaceBoundingSphere.Center             = Vector3.Add(boundingSphere.Center, this.Position);
+                worldSpaceBoundingSphere.Center             = Vector3.TransformCoordinate(boundingSphere.Center, this.GetWorldMatrix());
                 // The largest axis scale times the local radius keeps the sphere enclosing under
-                // uneven scale: a scale of (1,3,2) with radius 5 gives 15. The center uses only
-                // Position plus the local center, ignoring rotation, pivot, the scale's effect on
-                // the center and the parent.
+                // uneven scale: a scale of (1,3,2) with radius 5 gives 15. The center is the local
+                // center transformed by the full world matrix.
                 worldSpaceBoundingSphere.Radius             = Math.Max(scaleZ, Math.Max(scaleX, scaleY)) * boundingSphere.Radius;
             }
             // When changed is false this returns the stored sphere, which is zero until a setter
