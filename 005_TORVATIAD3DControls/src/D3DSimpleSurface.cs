@@ -568,6 +568,9 @@ namespace TORVATIA.D3DControls
 					// Immediate presents without waiting for vertical sync.
 					presentParams.PresentationInterval = immediatePresent ? PresentInterval.Immediate : Microsoft.DirectX.Direct3D.PresentInterval.One;
 				}
+				// A forced start replaces the shared device, so the old one is released first.
+				if(d3dDevice != null)
+					d3dDevice.Dispose();
 				try
 				{
 					// With no back buffer size set, a windowed device takes this control's client

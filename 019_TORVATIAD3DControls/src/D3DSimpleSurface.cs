@@ -78,6 +78,20 @@ namespace TORVATIA.D3DControls
         protected override void Dispose(bool disposing)
         {
             Stop();
+            if (disposing)
+            {
+                VenderingEngine.ControlList.Remove(this);
+                if (d3dDevice != null)
+                {
+                    d3dDevice.DeviceReset -= d3dDevice_DeviceReset;
+                    d3dDevice.DeviceResizing -= d3dDevice_DeviceResizing;
+                }
+                lock (this)
+                {
+                    if (swapBackBuffer != null) swapBackBuffer.Dispose();
+                    if (swapChain != null) swapChain.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 
@@ -155,6 +169,7 @@ namespace TORVATIA.D3DControls
                 presentParams.MultiSample = multiSample;
                 presentParams.PresentationInterval = immediatePresent ? PresentInterval.Immediate : PresentInterval.One;
 
+                DisposeD3dDevice();
                 d3dDevice = new Device(Manager.Adapters.Default.Adapter, DeviceType.Hardware, this, vertexProcFlag, new PresentParameters[] { presentParams });
 
                 // make sure the depth stencil surface is available
