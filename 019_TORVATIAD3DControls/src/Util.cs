@@ -65,10 +65,10 @@ namespace TORVATIA.D3DControls
             Viewport viewPort = new Viewport();
             viewPort.X = rect.Left;
             viewPort.Y = rect.Top;
-            // The viewport is one pixel larger than the rectangle in each dimension. For example,
-            // a 640x480 rect gives a 641x481 viewport.
-            viewPort.Width = rect.Width + 1;
-            viewPort.Height = rect.Height + 1;
+            // The viewport matches the rectangle in each dimension. For example,
+            // a 640x480 rect gives a 640x480 viewport.
+            viewPort.Width = rect.Width;
+            viewPort.Height = rect.Height;
             // This is the full depth range, 0 to 1.
             viewPort.MinZ = 0.0f;
             viewPort.MaxZ = 1.0f;
