@@ -70,14 +70,14 @@ namespace CenterSpace.NMath.Core
       }
       public override string ToString()
       {
-         // Uses the current culture, so the decimal separator can be a comma, and then the text
-         // may not parse back the same way.
-         return string.Format("({0},{1})", Real, Imag);
+         // Uses the invariant culture, so the decimal separator is never a comma and the text
+         // parses back the same way.
+         return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0},{1})", Real, Imag);
       }
       public string ToString(string formatString)
       {
-         return string.Format("({0},{1})", Real.ToString(formatString),
-            Imag.ToString(formatString));
+         return string.Format("({0},{1})", Real.ToString(formatString, System.Globalization.CultureInfo.InvariantCulture),
+            Imag.ToString(formatString, System.Globalization.CultureInfo.InvariantCulture));
       }
       private void InternalParse(string s)
       {
@@ -93,8 +93,8 @@ namespace CenterSpace.NMath.Core
       /// <summary>
       /// Splits on spaces, parentheses and commas and keeps the non-empty pieces. "(1.5,2)" gives
       /// real 1.5 and imaginary 2. "3" gives only a real part. A third number makes vals overflow
-      /// and throws IndexOutOfRangeException. Because comma is a separator, a culture that uses a
-      /// comma as its decimal mark cannot be parsed this way.
+      /// and throws IndexOutOfRangeException. Each piece is read with the invariant culture, as
+      /// ToString writes it, so comma only separates the parts.
       /// </summary>
       private void InternalParse(string s, System.Globalization.NumberStyles
          styles, bool style)
@@ -109,9 +109,9 @@ namespace CenterSpace.NMath.Core
             if (arr[i].Length >= 1)
             {
                if (style)
-                  vals[count] = double.Parse(arr[i], styles);
+                  vals[count] = double.Parse(arr[i], styles, System.Globalization.CultureInfo.InvariantCulture);
                else
-                  vals[count] = double.Parse(arr[i]);
+                  vals[count] = double.Parse(arr[i], System.Globalization.CultureInfo.InvariantCulture);
                count++;
             }
          }
