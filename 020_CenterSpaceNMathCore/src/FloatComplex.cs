@@ -51,7 +51,7 @@ namespace CenterSpace.NMath.Core
             return false;
       }
       /// <summary>
-      /// Hashes the culture-formatted text, so values equal under == hash alike.
+      /// Hashes the invariant-formatted text, so values equal under == hash alike.
       /// </summary>
       public override Int32 GetHashCode()
       {
@@ -59,12 +59,12 @@ namespace CenterSpace.NMath.Core
       }
       public override string ToString()
       {
-         return string.Format("({0},{1})", Real, Imag);
+         return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0},{1})", Real, Imag);
       }
       public string ToString(string formatString)
       {
-         return string.Format("({0},{1})", Real.ToString(formatString),
-            Imag.ToString(formatString));
+         return string.Format("({0},{1})", Real.ToString(formatString, System.Globalization.CultureInfo.InvariantCulture),
+            Imag.ToString(formatString, System.Globalization.CultureInfo.InvariantCulture));
       }
       private void InternalParse(string s)
       {
@@ -93,9 +93,9 @@ namespace CenterSpace.NMath.Core
             if (arr[i].Length >= 1)
             {
                if (style)
-                  vals[count] = (float)double.Parse(arr[i], styles);
+                  vals[count] = (float)double.Parse(arr[i], styles, System.Globalization.CultureInfo.InvariantCulture);
                else
-                  vals[count] = (float)double.Parse(arr[i]);
+                  vals[count] = (float)double.Parse(arr[i], System.Globalization.CultureInfo.InvariantCulture);
                count++;
             }
          }

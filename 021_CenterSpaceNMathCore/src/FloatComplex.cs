@@ -134,7 +134,7 @@ namespace CenterSpace.NMath.Core
 		/// <returns></returns>
 		public override int GetHashCode()
 		{
-			// The hash is taken from the "(real,imag)" text, so it follows the current culture's
+			// The hash is taken from the "(real,imag)" text, written with the invariant culture's
 			// number formatting.
 			return ToString().GetHashCode();
 		}
@@ -145,9 +145,9 @@ namespace CenterSpace.NMath.Core
 		/// <returns></returns>
 		public override string ToString()
 		{
-			// String.Format is given no format provider, so both parts are written with the
-			// current culture's number format.
-			return String.Format( "({0},{1})", Real, Imag );
+			// Both parts are written with the invariant culture's number format, so the decimal
+			// separator never collides with the comma between the parts.
+			return String.Format( CultureInfo.InvariantCulture, "({0},{1})", Real, Imag );
 		}
 
 		/// <summary>
@@ -160,8 +160,8 @@ namespace CenterSpace.NMath.Core
 			// The format string is applied to each part on its own. For example, "F2" on (1.5,-2)
 			// gives "(1.50,-2.00)".
 			return String.Format( "({0},{1})",
-				Real.ToString( formatString ),
-				Imag.ToString( formatString ) );
+				Real.ToString( formatString, CultureInfo.InvariantCulture ),
+				Imag.ToString( formatString, CultureInfo.InvariantCulture ) );
 		}
 		#endregion
 
@@ -204,13 +204,13 @@ namespace CenterSpace.NMath.Core
 					{
 						// The token is parsed as a double and then narrowed. Magnitudes beyond
 						// float's range become infinity, and extra digits are rounded away.
-						x[j] = (float)Double.Parse( str[i], styles );
+						x[j] = (float)Double.Parse( str[i], styles, CultureInfo.InvariantCulture );
 					}
 					else
 					{
-						// Without styles, Double.Parse uses the current culture and its default
+						// Without styles, Double.Parse uses the invariant culture and its default
 						// float style.
-						x[j] = (float)Double.Parse( str[i] );
+						x[j] = (float)Double.Parse( str[i], CultureInfo.InvariantCulture );
 					}
 
 					++j;
