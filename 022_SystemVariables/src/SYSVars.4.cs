@@ -207,9 +207,9 @@ namespace SystemVariables
                 calType = MTEnum.NoiseFigureCalType.RevDiffRcvrCal;
             }
             
-            // Passing true makes the finish step read status from the receiver-cal coefficients
-            // rather than the noise-figure data.
-            return svs_FinishRcvrOrNoiseCal(channel, param, true, calType);
+            // Without the noise figure option the finish step reads status from the receiver-cal
+            // coefficients. Otherwise it reads the noise-figure data selected by calType.
+            return svs_FinishRcvrOrNoiseCal(channel, param, !isNoiseFigureOption, calType);
         }
 
         public MTEnum.CalStatus svs_NoiseCal(int channel, int param, int drvport, bool isDiffNF)
@@ -237,6 +237,11 @@ namespace SystemVariables
                 }
             }
             chan.CurrentApplication.RcvrCalModule.PerformNoiseCal(meas, rcvport, (MTEnum.PortNumberEnum)(drvport-1));
+            // For differential noise figure, pass a parameter code that maps to the port used above.
+            if (isDiffNF)
+            {
+                param = (int) (rcvport == MTEnum.PortNumberEnum.Port1 ? MTEnum.ParamDefEnum.R1I1 : MTEnum.ParamDefEnum.B2I2);
+            }
             
             return svs_FinishRcvrOrNoiseCal(channel, param, false, calType);
         }
@@ -650,7 +655,7 @@ namespace SystemVariables
                     {
                         newconn = IFOPEN;
                     }
-                    else if (connector >= SSLTNONE || connector < SSLTNONE + 8)
+                    else if ((connector >= SSLTNONE && connector < SSLTNONE + 8) || (iftype == MTEnum.CalMethod.MSSSTypeCAL && connector == MSSSOTHER))
                     {
                         // This one connector has a fixed code of 66 for MSSS rather than the
                         // offset mapping.
