@@ -602,8 +602,8 @@ namespace SystemVariables
             {
                 svs_channelptr(channel).CurrentApplication.TraceCollection[trace-1].ClearCoupledInfo=false;
             }
-            // This commits the active channel, not the one given in the channel argument.
-            mts.ChannelCollection.ActiveChannel.CurrentApplication.Commit();
+            // This commits the channel given in the channel argument.
+            svs_channelptr(channel).CurrentApplication.Commit();
 		
 	    }
         public ITrace svs_traceptr(int channel, int trace)
