@@ -1016,9 +1016,9 @@ namespace SystemVariables
     {
       AC_MiddleTierPublic.MTEnum.CalPort portSelect = (AC_MiddleTierPublic.MTEnum.CalPort)value;
 
-      // This relies on every CalPort name having a four-character prefix before the port digits;
+      // This relies on every CalPort name having a one-character prefix before the port digits;
       // the digits are what the callers compare character by character.
-      return portSelect.ToString().Remove(0, 4);
+      return portSelect.ToString().Remove(0, 1);
     }
 
     /// <summary>
