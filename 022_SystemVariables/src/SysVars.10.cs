@@ -383,7 +383,7 @@ namespace SystemVariables
 		public string svs_findfirstfilematch(string path, string searchpattern)
 		{
 			string[] files = Directory.GetFiles(path, searchpattern);
-			return files[0];
+			return files.Length > 0 ? files[0] : "";
 		}
 
 		/// <summary>
