@@ -46,7 +46,6 @@ namespace SystemVariables
                     break;
 
             }
-            this.calineffect = CalInEffect.SourceCal;
 
             // IsNiDeviceCtrl stays true only around the start call and its commit, and is cleared
             // again before the long wait.
@@ -146,7 +145,7 @@ namespace SystemVariables
 
             mts.IsNiDeviceCtrl = false;
 
-            svs_registeralcmaxerrevent(false);
+            svs_registeralcmaxerrevent(true);
             // Counts unsettled measurements into svs_unsettled for the duration of the wait. It is
             // unsubscribed again after the wait.
             svs_registeralcunsettledevent(true);
@@ -514,9 +513,9 @@ namespace SystemVariables
             {
                 stateSet = Accal.ACCalCompleteAutoEvent.WaitOne(TM500MS, true);
             }
-            // Cleared after every wait, including the one that just began a calibration. A further
-            // ACCalibrate call therefore begins a new calibration again.
-            this.beginreceived = false;
+            // Cleared only when a device clear aborts the step, so a further ACCalibrate call
+            // completes the current step unless the calibration was aborted.
+            if (dcloccurred == true) this.beginreceived = false;
             if (dcloccurred == true)
             {
                 // An aborted step returns UserAborted rather than the calibrator's own status.
