@@ -707,11 +707,11 @@ namespace SystemVariables
 
             err = svs_selftest_performer(whichone);
 
-            // A timed-out run returns 0 here even though svs_perform_st_test set 0x90; callers
-            // cannot tell a timeout from a pass by this value.
+            // A timed-out run returns 0x90, as svs_perform_st_test does, so callers can tell a
+            // timeout from a pass by this value.
             if (timeExpired)
             {
-                err = 0;
+                err = 0x90;
             }
 
             // Disposing stops the timer if the test ended first, so a late Elapsed cannot flip
@@ -783,7 +783,7 @@ namespace SystemVariables
 
             if (timeExpired)
             {
-                err = 0;
+                err = 0x90;
             }
 
             return err;
