@@ -554,10 +554,10 @@ namespace SystemVariables {
 	        return tmp;
         }
         /// <summary>
-        /// The setter assigns a fixed true to isTEBTrigger, whatever value is passed.
+        /// The setter assigns the passed value to isTEBTrigger.
         /// </summary>
         public void svs_setISTEBTRIGGER(int channel, int trace, int marker, int port, int reg, bool value) {
-	        mts.Trigger.isTEBTrigger = true;
+	        mts.Trigger.isTEBTrigger = value;
         }
         public bool svs_getISTEBTRIGGER(int channel, int trace, int marker, int port, int reg) {
 	        bool tmp;
