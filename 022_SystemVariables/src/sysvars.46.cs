@@ -213,7 +213,13 @@ namespace SystemVariables
                         ((AC_MiddleTierPublic.IModularExtModuleCtrl)mscptr[band - 1].ModularMMExtModuleCtrl).ExtModularCtrlBitEn = onoff;
                     }
                     break;
-                // Any type other than MODULAR, including MMWAVE1_BBAND, writes the broadband
+                case AC_MiddleTierPublic.MTEnum.ExtModuleCtrlType.MMWAVE1_BBAND:
+                    {
+                        mscptr.DefineBands[band - 1].ExtModuleCtrlBitEn = onoff;
+                        mscptr[band - 1].ExtModuleCtrlBitEn = onoff;
+                    }
+                    break;
+                // Any type other than MODULAR and MMWAVE1_BBAND writes the broadband
                 // module control here.
                 default:
                     {
