@@ -1090,10 +1090,10 @@ namespace SystemVariables
 
         private void svs_savelrlcalkit(int channel, int calnum, string calKitFilePath, string calMethod)
         {
-            // A path with no directory part gives an empty dirPath, and Directory.Exists then
-            // returns false.
+            // A path with no directory part gives an empty dirPath; the file then goes to the
+            // current directory and no directory is created.
             string dirPath = System.IO.Path.GetDirectoryName(calKitFilePath);
-            if (!System.IO.Directory.Exists(dirPath))
+            if (!string.IsNullOrEmpty(dirPath) && !System.IO.Directory.Exists(dirPath))
             {
                 System.IO.Directory.CreateDirectory(dirPath);
             }
