@@ -125,7 +125,7 @@ namespace AC_USBIO
 			{
 				Connect();
 				if (!_Connected)
-					return;
+					throw new IOException("Serial port could not be opened.");
 
 				sp.Write(AutoCalCommands.WriteAutoCalData);
 				int prevReadTimeout = sp.ReadTimeout;
@@ -161,6 +161,7 @@ namespace AC_USBIO
 			{
 				BrireZo.ManagedEventLog.Instance.WriteInfoToCajaNueva(ex.Message);
 				Disconnect();
+				throw;
 			}
 		}
 
