@@ -137,6 +137,11 @@ namespace AC_USBIO
                 IList<string> keyList;
                 int count = 0;
                 _PortList = FindUSBAutoCals();
+                foreach (String known in new List<String>(OpenPortList.Keys))
+                {
+                    if (!_PortList.ContainsKey(known))
+                        OpenPortList.Remove(known);
+                }
                 // A null from the filter makes the Keys access throw, which ends this pass with
                 // nothing added.
                 VerifiedList = FilterUnAvailablePorts(_PortList);
