@@ -130,5 +130,20 @@ namespace VnaTests
 
             Assert.Throws<ArgumentException>(() => pal.StartDataTimer(0));
         }
+
+        [Fact]
+        public void PatternGeneratorSelfTestWhoseDoneBitNeverSetsEndsWhenCancelled()
+        {
+            // With no board the done bit never reads set; cancelling the self test must end the wait.
+            var cfg = new IFDigitizerConfigurator();
+            var trigger = typeof(AbstractIFDigitizerConfigurator).GetMethod("TriggerPatternGeneratorTest", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var run = System.Threading.Tasks.Task.Run(() => (MTEnum.CalStatus)trigger.Invoke(cfg,
+                new object[] { new byte[16], new PALIFDigitizerMapper(null, null), 16L, 0u, 0u, PALEnums.DMABuff.AB, true }));
+            System.Threading.Thread.Sleep(500);
+            cfg.AbortSelfTest = true;
+
+            Assert.True(run.Wait(TimeSpan.FromSeconds(30)));
+            Assert.Equal(MTEnum.CalStatus.CANCELLED, run.Result);
+        }
     }
 }

@@ -3188,13 +3188,20 @@ namespace PAL
             GetADPCtrlSetupPatternGenMapperAndSendToFPGA(mapper, 0x01);
 
             retData = 0;
-            // This loop has no count limit. It ends only when bit 2 reads set, and the lock wait
-            // is 20 minutes 100 seconds. If the generator never finishes, the loop spins while
-            // holding AccessLock.
-            using (TimedLock.Lock(AccessLock, new TimeSpan(0, 20, 100)))
+            // This loop ends when bit 2 reads set, when the self test is cancelled, or when the
+            // same 20 minutes 100 seconds used for the lock wait has passed while polling.
+            bool pgDone = true;
+            TimeSpan pgWait = new TimeSpan(0, 20, 100);
+            using (TimedLock.Lock(AccessLock, pgWait))
             {
+                DateTime pgDeadline = DateTime.Now + pgWait;
                 while ((retData & 0x04) != 0x04)
                 {
+                    if (abortSelfTest || DateTime.Now > pgDeadline)
+                    {
+                        pgDone = false;
+                        break;
+                    }
                     ReadData(ref retData, address, barToUse);
                 }
             }
@@ -3202,7 +3209,14 @@ namespace PAL
             GetADPCtrlSetupPatternGenMapperAndSendToFPGA(mapper, 0x04);
 
             ReadData(ref retData, address, barToUse);
-            retVal = GetDMAPatternNCompare(TotalBytes, TotalLoopCount, buff, p, Width, buffType, determineBuffType);
+            if (pgDone)
+            {
+                retVal = GetDMAPatternNCompare(TotalBytes, TotalLoopCount, buff, p, Width, buffType, determineBuffType);
+            }
+            else
+            {
+                retVal = abortSelfTest ? MTEnum.CalStatus.CANCELLED : MTEnum.CalStatus.FAILED;
+            }
             GetADPCtrlSetupPatternGenMapperAndSendToFPGA(mapper, 0x04); //Reset PG
             SetDMAInterruptEnabled(false);
             GetADPModeSetupAndSendToFPGA(mapper, 0, 3, Width); //Reset PG
