@@ -86,10 +86,12 @@ namespace PAL
                     finally
                     {
                         insideCallBack = false;
+                        IsServicingExt10Mhz = false;
                     }
                 }
                 else
                 {
+                    IsServicingExt10Mhz = false;
                     PalELWrapper.WriteErrorToServiceLog("Ext 10 MHz ref callback received.  Not expected for IF Cal.  Data may be invalid, please recycle power.");
                 }
             }
