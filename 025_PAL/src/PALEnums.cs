@@ -261,7 +261,7 @@ namespace PAL
             /// The last item checked by PAL_Check_Status. Entries must be made in order as shown here.
             /// No new entries should be made below the "Pulse_SYNC_TEST" item.
             /// </summary>
-            LastTest = PulseModuleTimer
+            LastTest = PulseSyncFSMTest
         }
 
         /// <summary>
