@@ -50,6 +50,7 @@ namespace PAL
             set
             {
                 channelAccessPoint = value;
+                bAccessPoint = (channelAccessPoint != null);
             }
         }
         #endregion
