@@ -836,7 +836,7 @@ namespace PAL
         private void setupHSTLDriver(bool isPowerDown)
         {
             PALEnums.IFDigitizerMemoryMap map = new PALEnums.IFDigitizerMemoryMap();
-            map.FPGA = 0;
+            map.FPGA = 1;
             map.Section = PALEnums.IFDigitizerSection.Boot_ModGen;
             map.OffsetAddress = 0x300;
             if (isPowerDown)
