@@ -814,9 +814,9 @@ namespace PAL
                     // The setup is re-read at the start of every measurement so that changes to
                     // interval, points or widths take effect before the buffers are sized.
                     this.mDigitizerSetup = this.ActivePalChannel.ChannelAccessPoint.ActiveDigitzerSetup;
-                    mRepetitionInterval = this.mDigitizerSetup.RepetitionInterval;
                     PalELWrapper.WriteToDebugWindow("Perform Pulse Processing at 0 with Expected pulse of : " + ExpectedPulses.ToString());
                     ResetPulseProcessing();
+                    mRepetitionInterval = this.mDigitizerSetup.RepetitionInterval;
                     chunkCount = 0;
                 }
                 chunkCount++;
@@ -915,7 +915,6 @@ namespace PAL
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
 
-                this.RepetitionInterval = this.mDigitizerSetup.RepetitionInterval;
                 this.StartProcessingFrom = 0;
                 int g = this.CaptureSamples();
                 int h = HelperClass.SamplesToBytes(g);
@@ -960,6 +959,7 @@ namespace PAL
                     if (mypointsPerWindow == 1)
                     {
                         myK = this.mDigitizerSetup.ScaleFactorK;
+                        if (myK < 4) myK = 4;
                         calcCoeff((int)myK);
                         DFTDivisor_2p5 = new int[myK];
                         sa1_2p5 = new float[myK];
@@ -999,9 +999,9 @@ namespace PAL
                                         if (i + myK > NumberPulsesComplete[myRecv]) break;
                                         calc2_5_DFT(myRecv, i, j, (int)myK);
                                         // Number of blocks the sum is divided by. For example, 16
-                                        // pulses with K = 8 gives 2. This uses the rounded count,
-                                        // not the number of blocks actually summed.
-                                        double s = Math.Round(((double)NumberPulsesComplete[myRecv] / myK));
+                                        // pulses with K = 8 gives 2. This is the number of whole
+                                        // blocks actually summed.
+                                        double s = Math.Floor(((double)NumberPulsesComplete[myRecv] / myK));
                                         int iCmpl = (int)(i / myK);
                                         mOutputData[myRecv][j] += (myProfileAcc[myRecv][iCmpl][j] / (float)s);
                                     }
@@ -1832,7 +1832,7 @@ namespace PAL
 
             // Finds the sample furthest from the mean, using the first DFTPoints columns. Its
             // sample position then picks the starting phase.
-            for (int j = 0; j < DFTPoints; j++)
+            for (int j = 0; j < DFTPoints && j < myProfileY[myRecv][qPulse].GetLength(1); j++)
             {
                 if (Math.Abs(myProfileY[myRecv][qPulse][mSlice, j] - ymean) > mymax)
                 {
@@ -3833,15 +3833,17 @@ namespace PAL
 
                         Int64 pointsPerWindow = myProfiles[qp.Recv].PointsPerWindow;
 
-                        int[] DFTDivisor = new int[DFTPoints];
+                        // Wide windows always use 4 bins, matching the fixed 4-point DFT below.
+                        int binCount = (pointsPerWindow > DFT_Min_Points) ? 4 : DFTPoints;
+                        int[] DFTDivisor = new int[binCount];
                         for (int i = qp.ThisSliceCounterStart; i <= qp.ThisSliceCounterStop; i++)
                         {
                             if (this.IsCancel)
                             {
                                 return;
                             }
-                            float[] sa1 = new float[DFTPoints];
-                            DFTDivisor = new int[DFTPoints];
+                            float[] sa1 = new float[binCount];
+                            DFTDivisor = new int[binCount];
                             myCounter.Current = myCounterSave;
                             int iQ0;
                             if (i == qp.ThisSliceCounterStart || qp.ThisSampleIndex > myProfiles[qp.Recv].StartIndex[i])
@@ -3852,7 +3854,7 @@ namespace PAL
                             // partial sums instead of zero.
                             if (qp.ThisSampleIndex > myProfiles[qp.Recv].StartIndex[i])
                             {
-                                for (int p = 0; p < DFTPoints; p++)
+                                for (int p = 0; p < binCount; p++)
                                 {
                                     sa1[p] = qp.sa1[i][p];
                                     DFTDivisor[p] = qp.DFTCounter[i][p];
@@ -3924,7 +3926,7 @@ namespace PAL
                                 for (int iq = iQ0; iq < iQ1; iq++)
                                 {
                                     int liq = (int)myCounter.nextRecvSampleIndex(qp.Recv);
-                                    int patternSampleIndex = (int)(qp.ThisSync + iq) % (DFTPoints);
+                                    int patternSampleIndex = (int)(qp.ThisSync + iq) % (binCount);
                                     DFTDivisor[patternSampleIndex]++;
 
                                     PulseProcessingFunctions.UnPacker16(packA, liq, out xA1);
@@ -3936,14 +3938,14 @@ namespace PAL
                                 // ended. An open window keeps its raw sums for the next chunk.
                                 if (qp.StopSliceSample >= myProfiles[qp.Recv].StopIndex[i])
                                 {
-                                    for (int a = 0; a < DFTPoints; a++)
+                                    for (int a = 0; a < binCount; a++)
                                     {
                                         if (DFTDivisor[a] == 0) DFTDivisor[a] = 1;
                                         sa1[a] = sa1[a] / (2 * DFTDivisor[a]);
                                     }
                                 }
-                                // Fixed 4-point DFT. This relies on DFTPoints being 4 on this
-                                // path, since sa1 has only DFTPoints entries.
+                                // Fixed 4-point DFT over the 4 bins that this path always
+                                // uses.
                                 FloatComplex sc = (f1 * sa1[0] + f2 * sa1[1] + f3 * sa1[2] + f4 * sa1[3]);
                                 if (sc.Real == 0 && sc.Imag == 0)
                                 {
@@ -4431,8 +4433,9 @@ namespace PAL
                     }
                     // Single-sample windows are combined into blocks of K pulses, so there are
                     // ExpectedPulses / K accumulators. For example, 100 pulses with K = 8 gives
-                    // 12.
-                    FloatComplex[][] localmyProfileAcc = new FloatComplex[ExpectedPulses / myK][];
+                    // 12. In P2P and CPIP_HW each pulse is its own output point, so there is one
+                    // accumulator per pulse.
+                    FloatComplex[][] localmyProfileAcc = new FloatComplex[IsP2P_or_CPIP() ? ExpectedPulses : ExpectedPulses / myK][];
                     for (int ptr = 0; ptr < localmyProfileAcc.Length; ptr++)
                     {
                         localmyProfileAcc[ptr] = new FloatComplex[mypoints];
