@@ -76,9 +76,9 @@ internal partial class Module1
 
     internal static unsafe uint aypp(CEgParser* b, gpib_input_buffer* gpib_in)
     {
-        // This handler uses the same command 1208 as `ayta`, and both pass the fifth argument as
-        // 0. The two handlers are therefore identical in what they send.
-        return bawk(b, 1208, *(short*)((nint)b + 158526), 0, 0, 0, 0, *(double*)((nint)b + 152571));
+        // This handler uses the same command 1208 as `ayta`, with the fifth argument 1 here and
+        // 0 there.
+        return bawk(b, 1208, *(short*)((nint)b + 158526), 0, 1, 0, 0, *(double*)((nint)b + 152571));
     }
 
     /// <summary>
