@@ -1526,7 +1526,11 @@ internal partial class Module1
             }
 
             // update the cal status
-            baxi(b, uptype, channel, 0, 0, reg, 0, caltype);
+            status = baxi(b, uptype, channel, 0, 0, reg, 0, caltype);
+            if (status != 0)
+            {
+                return status;
+            }
         }
 
         // Check cal status for completion...
