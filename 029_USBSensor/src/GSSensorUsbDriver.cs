@@ -316,9 +316,8 @@ namespace USBSensor
 					}
 					catch
 					{
-						// A failure on the alternate port escapes as an exception rather than
-						// returning false.
-						throw;
+						// A failure on the alternate port falls through to the timeout check
+						// below, so the loop tries again.
 					}
 				}
 				if (sw.ElapsedMilliseconds >= timeoutMilliseconds)
@@ -414,7 +413,7 @@ namespace USBSensor
 				var tmp = new byte[256];
 				var total = string.Empty;
 				// Reads until a newline arrives. Text after the first newline in the same read is
-				// discarded, and a read of 0 bytes on a closed stream repeats without end. A
+				// discarded, and a read of 0 bytes on a closed stream returns empty. A
 				// timeout or I/O error returns empty, which callers treat as failure.
 				while (!total.Contains("\n"))
 				{
@@ -426,6 +425,10 @@ namespace USBSensor
 					catch (System.IO.IOException e)
 					{
 						debugPrint(e.Message);
+						return String.Empty;
+					}
+					if (bytesRead == 0)
+					{
 						return String.Empty;
 					}
 					total += Encoding.ASCII.GetString(tmp, 0, bytesRead);
@@ -1094,9 +1097,8 @@ namespace USBSensor
 					long intFreqInHz;
 					long.TryParse(readStr, out intFreqInHz);
 					// A reply that does not parse as a long leaves the value at 0, and "0" is
-					// reported. The float multiply keeps only about 7 significant digits:
-					// 35000000000 Hz becomes about 35.
-					var freqInGhz = intFreqInHz * 1e-9f;
+					// reported. The decimal division keeps every digit of the reply.
+					var freqInGhz = intFreqInHz / 1000000000m;
 					responseQ.Enqueue(freqInGhz.ToString(CultureInfo.InstalledUICulture));
 					return true;
 				}
@@ -1218,11 +1220,15 @@ namespace USBSensor
 				string response = "";
 				// Reads the instrument error queue one entry at a time until the instrument
 				// reports "no error". The loop has no count limit, so it keeps going as long as
-				// replies lack that text. An empty reply after a read timeout also lacks it.
+				// replies lack that text. An empty reply after a read timeout ends the loop.
 				do
 				{
 					writeLineToSocket(cmd_systErr);
 					response = readLineFromSocket();
+					if (response == string.Empty)
+					{
+						break;
+					}
 					// Anytime you get a discontinous frequency, you should set lastError
 					if (response.Contains("discont"))
 					{
@@ -1403,6 +1409,7 @@ namespace USBSensor
 
 			// Specifically about channel power
 			writeLineToSocket(cmd_chpStat + " ON");
+			powerMode = PowerMode.Channel;
 			writeLineToSocket(cmd_freqCent + " 35 GHz");
 			writeLineToSocket(cmd_freqChwidth + " 21 MHz");
 
@@ -1411,6 +1418,14 @@ namespace USBSensor
 			writeLineToSocket(cmd_acquisition + " HIGH");
 
 			writeLineToSocket(cmd_initCont + " OFF");
+
+			writeLineToSocket(cmd_calcCwmaxCount + "?");
+			int presetCount;
+			if (Int32.TryParse(readLineFromSocket(), out presetCount))
+			{
+				peakCount = presetCount;
+				savedPeakCount = presetCount;
+			}
 			return true;
 		}
 

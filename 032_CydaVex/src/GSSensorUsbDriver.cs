@@ -978,11 +978,10 @@ namespace CydaVex
                     long freqHz;
                     long.TryParse(response, out freqHz);
 
-                    // Hz is converted to GHz through float, whose precision is about 7 digits. For
-                    // example, 35000000000 gives "35", but nearby values can pick up rounding
-                    // digits. A reply that does not parse leaves freqHz at 0, and "0" is returned
-                    // instead of ERR.
-                    float freqGhz = freqHz * (float)1e-9;
+                    // Hz is converted to GHz by decimal division, which keeps every digit: for
+                    // example, 35000000000 gives "35". A reply that does not parse leaves freqHz
+                    // at 0, and "0" is returned instead of ERR.
+                    decimal freqGhz = freqHz / 1000000000m;
 
                     responseQ.Enqueue(freqGhz.ToString());
 
