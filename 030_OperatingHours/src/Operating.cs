@@ -56,6 +56,7 @@ namespace operatinghours
                 if (serl.IsFileExist())
                 {
                     sd = serl.FromStream();
+                    if (sd == null) sd = new SerialData();
                 }
                 else
                 {
@@ -248,11 +249,11 @@ namespace operatinghours
                     };
                     //first primary
                     SoapFormatter bf = new SoapFormatter();
-                    Stream ms = new
-                    FileStream(usefilename, FileMode.Create);
+                    Stream ms = null;
 
                     try
                     {
+                        ms = new FileStream(usefilename, FileMode.Create);
                         // Serialize the contents of the stuff variable to the file.
                         bf.Serialize(ms, stuff);
                         ms.Close();
@@ -266,7 +267,7 @@ namespace operatinghours
                     catch (Exception)
                     {
                         written = false;
-                        ms.Close();
+                        if (ms != null) ms.Close();
                     }
 
 
@@ -274,11 +275,11 @@ namespace operatinghours
                     {
                         //move on the secondary
                         SoapFormatter bfs = new SoapFormatter();
-                        Stream msg = new
-                        FileStream(groupfilename, FileMode.Create);
+                        Stream msg = null;
 
                         try
                         {
+                            msg = new FileStream(groupfilename, FileMode.Create);
                             // Serialize the contents of the stuff variable to the file.
                             bfs.Serialize(msg, stuff);
                             msg.Close();
@@ -292,7 +293,7 @@ namespace operatinghours
                         catch (Exception)
                         {
                             written = false;
-                            msg.Close();
+                            if (msg != null) msg.Close();
                         }
                     }
 
@@ -328,10 +329,10 @@ namespace operatinghours
                 if (!fetched)
                 {
                     SoapFormatter bfs = new SoapFormatter();
-                    Stream mss = new
-                    FileStream(fileName2, FileMode.Open, FileAccess.Read);
+                    Stream mss = null;
                     try
                     {
+                        mss = new FileStream(fileName2, FileMode.Open, FileAccess.Read);
                         returned = (SerialData)bfs.Deserialize(mss);
                         mss.Close();
                         fetched = true;
@@ -344,7 +345,7 @@ namespace operatinghours
                     catch (Exception)
                     {
                         fetched = false;
-                        mss.Close();
+                        if (mss != null) mss.Close();
                     }
                 }
                 return returned;
