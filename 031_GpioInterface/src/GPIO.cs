@@ -63,6 +63,11 @@ namespace Gpio_Interface
 			get{ return scriptName; }
 			set{ scriptName = value; }
 		}
+		private bool HasScript( int index )
+		{
+			string[] names = scriptName;
+			return names != null && index < names.Length && names[index] != null && names[index].Length > 0;
+		}
 
 		/// <summary>
 		/// Each register access is bracketed by this enter sequence and ExitExtendedFunctionMode;
@@ -288,28 +293,28 @@ namespace Gpio_Interface
 						int currentStatus = GetStatus(0);
 
 						// input bit 0
-						if( (bitsConfig & currentStatus & 0x01) != 0 && (lastStatus & 0x01) == 0 && scriptName[0].Length > 0 )
+						if( (bitsConfig & currentStatus & 0x01) != 0 && (lastStatus & 0x01) == 0 && HasScript( 0 ) && !backgroundWorker.IsBusy )
 						{
 							backgroundWorker.RunWorkerAsync( scriptName[0] );
 							waitTime = 30000; // SAT0012-0031, SAT0016-0061 * 30-second delay
 						} // SAT0012-0031, SAT0016-0061 * Rising-edge triggering
 
 						// input bit 1
-						if( (bitsConfig & currentStatus & 0x02) != 0 && (lastStatus & 0x02) == 0 && scriptName[1].Length > 0 )
+						if( (bitsConfig & currentStatus & 0x02) != 0 && (lastStatus & 0x02) == 0 && HasScript( 1 ) && !backgroundWorker.IsBusy )
 						{
 							backgroundWorker.RunWorkerAsync( scriptName[1] );
 							waitTime = 30000; // SAT0012-0031, SAT0016-0061 * 30-second delay
 						} // SAT0012-0031, SAT0016-0061 * Rising-edge triggering
 
 						// input bit 2
-						if( (bitsConfig & currentStatus & 0x04) != 0 && (lastStatus & 0x04) == 0 && scriptName[2].Length > 0 )
+						if( (bitsConfig & currentStatus & 0x04) != 0 && (lastStatus & 0x04) == 0 && HasScript( 2 ) && !backgroundWorker.IsBusy )
 						{
 							backgroundWorker.RunWorkerAsync( scriptName[2] );
 							waitTime = 30000; // SAT0012-0031, SAT0016-0061 * 30-second delay
 						} // SAT0012-0031, SAT0016-0061 * Rising-edge triggering
 
 						// input bit 3
-						if( (bitsConfig & currentStatus & 0x08) != 0 && (lastStatus & 0x08) == 0 && scriptName[3].Length > 0 )
+						if( (bitsConfig & currentStatus & 0x08) != 0 && (lastStatus & 0x08) == 0 && HasScript( 3 ) && !backgroundWorker.IsBusy )
 						{
 							backgroundWorker.RunWorkerAsync( scriptName[3] );
 							waitTime = 30000; // SAT0012-0031, SAT0016-0061 * 30-second delay
