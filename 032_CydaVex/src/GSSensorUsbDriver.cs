@@ -1162,7 +1162,7 @@ namespace CydaVex
                         lastError = 0x100;
                     }
                 }
-                while (!result.ToLower().Contains("no error"));
+                while (result != string.Empty && !result.ToLower().Contains("no error"));
 
                 responseQ.Enqueue("e" + powerResult);
                 return true;
@@ -1209,6 +1209,16 @@ namespace CydaVex
             writeLineToSocket("RES LOW");
             writeLineToSocket("ACQ:MODE HIGH");
             writeLineToSocket("INIT:CONT OFF");
+
+            powerMode = PowerMode.Channel;
+
+            writeLineToSocket("CALC:CWM:COUN?");
+            int presetCount;
+            if (int.TryParse(readLineFromSocket(), out presetCount))
+            {
+                peakCount = presetCount;
+                savedPeakCount = presetCount;
+            }
 
             return true;
         }//end commandHandler_RST()
