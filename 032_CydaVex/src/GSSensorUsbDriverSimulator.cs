@@ -546,10 +546,15 @@ namespace CydaVex
 		{
 			debugPrint( "genericQueryHandler()");
 
-			// The dictionary indexer throws KeyNotFoundException when no value is stored under
-			// cmd. Queries registered here without a default in rememberedSettings only answer
-			// after the matching command has stored one.
-			responseQ.Enqueue( rememberedSettings[cmd]);
+			// When no value is stored under cmd the query is answered with ERR. Queries registered
+			// here without a default in rememberedSettings only answer with a value after the
+			// matching command has stored one.
+			string val;
+			if( !rememberedSettings.TryGetValue( cmd, out val))
+			{
+				val = Response.ERR;
+			}
+			responseQ.Enqueue( val);
 
 			return true;
 		}
