@@ -964,7 +964,7 @@ namespace KittyHawkHWLib
 
                 // Port 1 power cal coefficient extraction for pwrSetCounter = 0
                 HWLib.Instance.ReadPowerCalStamp((byte)(SweepDir == MEAS_DIR_FORWARD ? 1 : 2), ref m_pcTimeStamp);
-                bool calRead = false;
+                bool calRead = (AttenValues.Count > 0 && AttenValues2.Count > 0);
 
                 string appliedFileName = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\PowercalCoefficientsApplied.txt";
                 if (System.IO.File.Exists(appliedFileName))
@@ -973,7 +973,7 @@ namespace KittyHawkHWLib
                 if (PowerCalTimeStamp.CalValidFlag == true)
                 {
                     // calRead reflects only the last read that ran. If neither list was empty, it
-                    // stays false and cal is marked invalid.
+                    // starts true and cal stays valid.
                     _bUsePowerCalUpto40GHz = (PowerCalTimeStamp.SensorID == SensorID_SC8268);
                     if (AttenValues.Count == 0)
                         HWLib.Instance.ReadPowerCalFromEEPROM(ref calRead, ref AttenValues, 1);
@@ -1137,7 +1137,7 @@ namespace KittyHawkHWLib
 
                 // Port 1 power cal coefficient extraction for pwrSetCounter = 0
                 HWLib.Instance.ReadPowerCalStamp((byte)1, ref m_pcTimeStamp);
-                bool calRead = false;
+                bool calRead = (AttenValues.Count > 0 && AttenValues2.Count > 0);
 
                 if (PowerCalTimeStamp.CalValidFlag == true)
                 {
@@ -1270,6 +1270,7 @@ namespace KittyHawkHWLib
             int indexpowercalvalues = 0;
             int indexFactoryCalPoints = 0;
 
+            System.IO.Directory.CreateDirectory(@"C:\Temp");
             if (portNum == 1)
             {
                 using (System.IO.StreamWriter sw = new System.IO.StreamWriter(@"C:\Temp\PowerCalValues_Port1.txt"))
