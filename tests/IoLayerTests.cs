@@ -104,6 +104,18 @@ namespace VnaTests
             Assert.Equal(0u, info.dw_PciVer);
             Assert.Equal(12345678u, info.dwSerialNumber);
         }
+
+        [Fact]
+        public void IFCalibrationWhoseSweepDoesNotStartIsReportedAsFailed()
+        {
+            // Without a unit the list sweep does not start, so no IF gain data may be saved as good.
+            var handler = new KittyHawkHWLib.ifCalibrationHandler();
+            bool? succeeded = null;
+            handler.CalibrationComplete += (s, e) =>
+                succeeded = ((KittyHawkHWLib.HwLibCalibrationEventArgs)e).CalibrationSucceeded;
+            handler.CalibrateIF(true);
+            Assert.False(succeeded);
+        }
     }
 }
 

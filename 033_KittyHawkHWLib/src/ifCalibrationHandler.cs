@@ -39,6 +39,7 @@ namespace KittyHawkHWLib
         private IVNAMeasurement _VNAMeasurement;
 
         private string _IFCalDataFilename;
+        private bool _IFCalDataWritten;
 
         /// <summary>
         /// These defaults stay in use when the EEPROM holds no valid receiver gain data or the read
@@ -140,11 +141,11 @@ namespace KittyHawkHWLib
         /// </summary>
         private void IFCalibrationThread()
         {
+            bool port1OnLeftSwitchState = false;
             try
             {
                 // Port1IsOnLeft is cleared for the sweeps, and the earlier setting is remembered
                 // so it can be put back afterwards.
-                bool port1OnLeftSwitchState = false;
 
                 if (_USBControl.Port1IsOnLeft)
                 {
@@ -163,7 +164,11 @@ namespace KittyHawkHWLib
                 // Each power level is configured and then swept in full before the next level. The
                 // order is max, high, low.
                 Thread.Sleep(5);
-                SingleFullReversingSweep();
+                if (!SingleFullReversingSweep())
+                {
+                    EndFailedIFCalibration(port1OnLeftSwitchState);
+                    return;
+                }
 
 
                 //*******************
@@ -175,7 +180,11 @@ namespace KittyHawkHWLib
                     return;
                 }
                 Thread.Sleep(5);
-                SingleFullReversingSweep();
+                if (!SingleFullReversingSweep())
+                {
+                    EndFailedIFCalibration(port1OnLeftSwitchState);
+                    return;
+                }
 
                 //*******************
                 //LOW OUTPUT POWER
@@ -186,7 +195,11 @@ namespace KittyHawkHWLib
                     return;
                 }
                 Thread.Sleep(5);
-                SingleFullReversingSweep();
+                if (!SingleFullReversingSweep())
+                {
+                    EndFailedIFCalibration(port1OnLeftSwitchState);
+                    return;
+                }
 
 
                 // The sweep is stopped explicitly only on hardware that reports channel support.
@@ -217,10 +230,27 @@ namespace KittyHawkHWLib
             }
             catch (Exception e)
             {
-                // This rethrow happens on the worker thread, not in the caller of CalibrateIF.
+                // Failures on the worker thread are reported through CalibrationComplete.
                 Console.WriteLine(e.Message);
-                throw e;
+                EndFailedIFCalibration(port1OnLeftSwitchState);
             }
+        }
+
+        /// <summary>
+        /// Clears the IF-cal flag, puts Port1IsOnLeft back and reports the calibration as failed.
+        /// </summary>
+        private void EndFailedIFCalibration(bool port1OnLeftSwitchState)
+        {
+            try
+            {
+                _USBControl.WriteDoIFCal(0);
+                if (port1OnLeftSwitchState)
+                {
+                    _USBControl.Port1IsOnLeft = true;
+                }
+            }
+            catch (Exception) { }
+            OnCalibrationComplete(new HwLibCalibrationEventArgs(false));
         }
 
         /// <summary>
@@ -243,10 +273,9 @@ namespace KittyHawkHWLib
 
         private void IFCalDataThread()
         {
+            bool port1OnLeftSwitchState = false;
             try
             {
-                bool port1OnLeftSwitchState = false;
-
                 if (_USBControl.Port1IsOnLeft)
                 {
                     _USBControl.Port1IsOnLeft = false;
@@ -261,7 +290,7 @@ namespace KittyHawkHWLib
 
                 Thread.Sleep(5);
 
-                SingleFullReversingSweep();
+                bool swept = SingleFullReversingSweep();
 
                 if (_USBControl.GetChannelsSupported())
                 {
@@ -279,7 +308,8 @@ namespace KittyHawkHWLib
                 int numMeasurements = _vnaConfig.NumFactoryCalPoints;
                 byte[] Port1DataBuffer = new byte[numMeasurements];
                 byte[] Port2DataBuffer = new byte[numMeasurements];
-                bool dataWasReceived = _USBControl.ReceiveIfGainCalData();
+                bool dataWasReceived = swept && _USBControl.ReceiveIfGainCalData();
+                bool dataWasStored = false;
 
                 if (dataWasReceived)
                 {
@@ -291,14 +321,14 @@ namespace KittyHawkHWLib
                         if (_USBControl.GetMeasurementData(ref Port2DataBuffer, ref numMeasurements))
                         {
                             WriteIFCalDataToFile(ref Port1DataBuffer, ref Port2DataBuffer, ref numMeasurements);
+                            dataWasStored = _IFCalDataWritten;
                         }
                     }
 
                 }
 
-                // Reports success whenever the data was received, even if reading the port buffers
-                // or writing the file did not happen.
-                OnCalibrationComplete(new HwLibCalibrationEventArgs(dataWasReceived));
+                // Reports success only when the data was received, read and written to the file.
+                OnCalibrationComplete(new HwLibCalibrationEventArgs(dataWasStored));
 
                 if (port1OnLeftSwitchState)
                 {
@@ -309,8 +339,17 @@ namespace KittyHawkHWLib
             }
             catch (Exception e)
             {
+                // Failures on the worker thread are reported through CalibrationComplete.
                 Console.WriteLine(e.Message);
-                throw e;
+                try
+                {
+                    if (port1OnLeftSwitchState)
+                    {
+                        _USBControl.Port1IsOnLeft = true;
+                    }
+                }
+                catch (Exception) { }
+                OnCalibrationComplete(new HwLibCalibrationEventArgs(false));
             }
         }
 
@@ -384,6 +423,7 @@ namespace KittyHawkHWLib
                                             ref byte[] p2DataBuffer,
                                             ref int dataBufferSize)
         {
+            _IFCalDataWritten = false;
             try
             {
                 FileStream fileStream = new FileStream(_IFCalDataFilename,
@@ -418,6 +458,7 @@ namespace KittyHawkHWLib
                     }
                 }
                 fileStream.Close();
+                _IFCalDataWritten = true;
             }
             catch (Exception) { }
         }
