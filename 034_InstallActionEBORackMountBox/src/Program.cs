@@ -52,13 +52,14 @@ namespace InstallActionEBORackMountBox
             {
                 ProcessStartInfo startInfo = new ProcessStartInfo(opDirectory + appPath + "SetAdmin.vbs");
                 // GetFolderPath returns no trailing separator, unlike shortcutPath.
-                startInfo.Arguments = strStartupDirectory + "\\ShockLine.lnk";
+                startInfo.Arguments = "\"" + strStartupDirectory + "\\ShockLine.lnk\"";
 
                 startInfo.WorkingDirectory = opDirectory + appPath;
                 startInfo.UseShellExecute = true;
 
                 Process proc = new Process();
                 proc.StartInfo = startInfo;
+                proc.Start();
                 
             }
             catch (Exception ex)
