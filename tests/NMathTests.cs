@@ -106,5 +106,14 @@ namespace VnaTests
         {
             Assert.Throws<MismatchedSizeException>(() => new DoubleMatrix(2, 2) + new DoubleMatrix(2, 3));
         }
+
+        [Fact]
+        public void MatrixColumnSliceRejectsRowsPastTheLast()
+        {
+            var A = new DoubleMatrix(3, 2);
+
+            // rows 1, 2, 3 of a 3-row matrix: row 3 is not there
+            Assert.Throws<IndexOutOfRangeException>(() => A[new Slice(1, 3), 0]);
+        }
     }
 }

@@ -1380,7 +1380,7 @@ namespace CenterSpace.NMath.Core
 
       set
       {
-        if ( row >= rows_ || col >= cols_ )
+        if ( row >= rows_ || col >= cols_ || row < 0 || col < 0 )
         {
           string msg = string.Format( "({0},{1}) is out of bounds.", row, col );
           throw new IndexOutOfRangeException( msg );
@@ -1765,7 +1765,7 @@ namespace CenterSpace.NMath.Core
       // rowEnd is the index of the last row the slice touches. A start of 1, stride 2 and length 3
       // ends at 1 + 2*2 = 5.
       int rowEnd = rowStart + rowStride * (rowLen - 1);
-      if ( rowStart >= rows_ || rowEnd > rows_ || col >= cols_ || col < 0 )
+      if ( rowStart >= rows_ || rowEnd >= rows_ || col >= cols_ || col < 0 )
       {
         string msg = 
           string.Format( "(Slice({0},{1},{2}),{3}) is out of bounds.", 
@@ -1777,7 +1777,7 @@ namespace CenterSpace.NMath.Core
     void CheckColSlice( int row, int colStart, int colLen, int colStride )
     {
       int colEnd = colStart + colStride * (colLen - 1);
-      if ( colStart >= cols_ || colEnd > cols_ || row >= rows_ || row < 0 )
+      if ( colStart >= cols_ || colEnd >= cols_ || row >= rows_ || row < 0 )
       {
         string msg =
           string.Format( "(Slice({0},{1},{2}),{3}) is out of bounds.",
@@ -1792,7 +1792,7 @@ namespace CenterSpace.NMath.Core
     {
       int rowEnd = rowStart + rowStride * (rowLen - 1);
       int colEnd = colStart + colStride * (colLen - 1);
-      if ( colStart >= cols_ || rowStart >= rows_ || rowEnd > rows_ || colEnd > cols_ )
+      if ( colStart >= cols_ || rowStart >= rows_ || rowEnd >= rows_ || colEnd >= cols_ )
       {
         string msg =
           string.Format( "(Slice({0},{1},{2}), Slice({3},{4},{5})) is out of bounds.",
