@@ -115,5 +115,15 @@ namespace VnaTests
             // rows 1, 2, 3 of a 3-row matrix: row 3 is not there
             Assert.Throws<IndexOutOfRangeException>(() => A[new Slice(1, 3), 0]);
         }
+
+        [Fact]
+        public void AppendingAnEmptyVectorLeavesTheVector()
+        {
+            var v = new DoubleVector(1.0, 2.0);
+
+            v.Append(new DoubleVector(0));
+
+            Assert.Equal(new[] { 1.0, 2.0 }, v.ToArray());
+        }
     }
 }

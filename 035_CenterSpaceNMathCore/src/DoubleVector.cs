@@ -429,7 +429,8 @@ namespace CenterSpace.NMath.Core
             Resize( start + v.Length );
             // The range from the old length to the end covers exactly the v.Length new slots, and
             // the slice setter fills them.
-            this[ new Range(start, Position.End) ] = v;
+            if ( v.Length > 0 )
+                this[ new Range(start, Position.End) ] = v;
             return this;
         }
 
@@ -1350,9 +1351,9 @@ namespace CenterSpace.NMath.Core
         private void CheckSlice(int start, int len, int stride)
         {
             // stop is the last logical index the slice reaches. Start 1, length 3 and stride 2
-            // give 1 + 2 * 2 = 5.
+            // give 1 + 2 * 2 = 5. An empty slice reaches none, so only its start is checked.
             int stop = start + stride*(len - 1);
-            if (start >= numElements_ || stop > numElements_)
+            if (start >= numElements_ || (len > 0 && stop >= numElements_))
             {
                 string msg = String.Format("Slice({0},{1},{2}) is out of bounds.", start, len, stride);
                 throw new IndexOutOfRangeException(msg);
