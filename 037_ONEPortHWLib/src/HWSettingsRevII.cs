@@ -914,7 +914,7 @@ namespace ONEPortHWLib
                     if (!(currentLine.StartsWith("//")))
                     {
                         String[] parameters = currentLine.Split(',');
-                        HWCalData.PowerLevelList.Add(new HWCalData.PowerLevels(index, Convert.ToDouble(parameters[0]), Convert.ToInt32(parameters[1]), Convert.ToInt32(parameters[2]), Convert.ToInt32(parameters[3]), Convert.ToInt32(parameters[4]), Convert.ToInt32(parameters[5]), Convert.ToByte(parameters[6]), Convert.ToByte(parameters[7])));
+                        HWCalData.PowerLevelList.Add(new HWCalData.PowerLevels(index, Convert.ToDouble(parameters[0], System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(parameters[1]), Convert.ToInt32(parameters[2]), Convert.ToInt32(parameters[3]), Convert.ToInt32(parameters[4]), Convert.ToInt32(parameters[5]), Convert.ToByte(parameters[6]), Convert.ToByte(parameters[7])));
                         index++;
                     }
                 }

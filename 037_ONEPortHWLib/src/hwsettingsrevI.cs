@@ -685,7 +685,7 @@ namespace ONEPortHWLib
                     if (!str2.StartsWith("//"))
                     {
                         string[] strArray = str2.Split(new char[] { ',' });
-                        HWCalData.PowerLevelList.Add(new HWCalData.PowerLevels(index, Convert.ToDouble(strArray[0]), Convert.ToInt32(strArray[1]), Convert.ToInt32(strArray[2])));
+                        HWCalData.PowerLevelList.Add(new HWCalData.PowerLevels(index, Convert.ToDouble(strArray[0], System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(strArray[1]), Convert.ToInt32(strArray[2])));
                         index++;
                     }
                 }
