@@ -13,7 +13,7 @@ using RabbitMQ.Client.Exceptions;
 namespace System.Messaging
 {
     public enum MessageQueueErrorCode { ServiceNotAvailable = unchecked((int)0xC00E000B), IOTimeout = unchecked((int)0xC00E001B) }
-    public enum MessageQueueAccessRights { FullControl = 0x000F003F }
+    public enum MessageQueueAccessRights { GenericWrite = 0x00020024, GenericRead = 0x0002002B, FullControl = 0x000F003F }
     public enum AccessControlEntryType { Allow = 1 }
 
     public class MessageQueueException : Exception

@@ -49,7 +49,7 @@ namespace SolriFen
             if (!MessageQueue.Exists(queueName))
             {
                 m_Queue = MessageQueue.Create(queueName);
-                m_Queue.SetPermissions("EveryOne", MessageQueueAccessRights.FullControl, AccessControlEntryType.Allow);
+                m_Queue.SetPermissions("EveryOne", MessageQueueAccessRights.GenericRead | MessageQueueAccessRights.GenericWrite, AccessControlEntryType.Allow);
 
                 NTAccount account = new NTAccount("BUILTIN", "Administrators");
                 SecurityIdentifier sid = (SecurityIdentifier)account.Translate(typeof(SecurityIdentifier));
