@@ -254,5 +254,42 @@ namespace VnaTests
             Assert.Equal(4, result.Count);
             for (int i = 0; i < 4; i++) Assert.True(NMathFunctions.Abs(data[i + 1] / 2.0 - result[i]) < 1e-12, i + ": " + result[i]);
         }
+
+        // Smooths one trace of n points with a 5-point window, the whole sweep in one call or point by point.
+        static List<FloatComplex> Smooth(List<FloatComplex> trace, bool pointByPoint)
+        {
+            BaseCal cal = new CalFactory().orderCal(MTEnum.CalMethod.SOLT1, MTEnum.CalType.Port1_1Port);
+            int n = trace.Count, displayStart = 0, displayStop = 0;
+            var smoothed = new List<FloatComplex>(new FloatComplex[n]);
+            var window = new List<FloatComplex>();
+            if (!pointByPoint)
+                cal.comPerformSmoothing(trace, smoothed, window, 5, ref displayStart, ref displayStop, 0, n - 1, n, 0);
+            else
+                for (int i = 0; i < n; i++)
+                    cal.comPerformSmoothing(trace, smoothed, window, 5, ref displayStart, ref displayStop, i, i, n, 0);
+            return smoothed;
+        }
+
+        static List<FloatComplex> Ramp(int n, bool down)
+        {
+            var ramp = new List<FloatComplex>();
+            for (int i = 0; i < n; i++) ramp.Add(new FloatComplex(down ? n - i : 1 + i, 0));
+            return ramp;
+        }
+
+        [Fact]
+        public void SmoothingMirrorsTheSweepAtItsLastPointAsAtItsFirst()
+        {
+            // a rising and a falling ramp smooth to mirror images of each other
+            List<FloatComplex> up = Smooth(Ramp(9, false), false), down = Smooth(Ramp(9, true), false);
+            for (int i = 0; i < 9; i++) Near(up[i], down[8 - i]);
+        }
+
+        [Fact]
+        public void SmoothingPointByPointGivesWhatTheWholeSweepGives()
+        {
+            List<FloatComplex> whole = Smooth(Ramp(9, false), false), byPoint = Smooth(Ramp(9, false), true);
+            for (int i = 0; i < 9; i++) Near(whole[i], byPoint[i]);
+        }
     }
 }

@@ -275,9 +275,9 @@ try
 		int j = displayStart;
 		for (int i = myStart; i <= myStop; i++)
 		{
-			// The last point is never pushed here; the tail block below feeds the end of the
-			// trace.
-			if (myBuffer.Count < nWindow && i < nPts - 1) 
+			// The last point is pushed here too; the tail block below feeds the mirrored
+			// samples past the end of the trace.
+			if (myBuffer.Count < nWindow && i < nPts) 
 			{
 				myBuffer.Add(myInBuffer[i]);
 			}
@@ -429,7 +429,7 @@ try
     }
     int j = displayStart;
     int pt = myStart;
-    if (myBuffer.Count < nWindow && pt < nPts - 1)
+    if (myBuffer.Count < nWindow && pt < nPts)
     {
         myBuffer.Add(myInBuffer[pt]);
     }
@@ -575,7 +575,7 @@ try
 		int j = displayStart;
 		for (int i = myStart; i <= myStop; i++)
 		{
-			if (myBuffer.Count < nWindow && i < nPts - 1) 
+			if (myBuffer.Count < nWindow && i < nPts) 
 			{
 				myBuffer.Add(myInBuffer[i]);
 			}
@@ -706,7 +706,7 @@ ref int displayStart, ref int displayStop, int myStart, int myStop, int nPts, in
             int j = displayStart;
             for (int i = myStart; i <= myStop; i++)
             {
-                if (myBuffer.Count < nWindow && i < nPts - 1)
+                if (myBuffer.Count < nWindow && i < nPts)
                 {
                     myBuffer.Add(myInBuffer[i]);
                 }

@@ -126,9 +126,10 @@ namespace Rendalor.Calibration
                   // do another set
                   // find minimum point that hasn't been performed - just add one!
                   int cntr = 1;
-                  // The loop runs secondhalf times. With nPts = 101 and nWindow = 5, secondhalf is
-                  // 2, so pt covers 99..100 and the mirrored samples 99 and 98 are appended.
-                  for (int pt = SecondHalfPointsLeft; pt < nPts; pt++)
+                  // The loop runs at most secondhalf times, stopping after the last output. With
+                  // nPts = 101 and nWindow = 5, secondhalf is 2, so pt covers 99..100 and the
+                  // mirrored samples 99 and 98 are appended.
+                  for (int pt = SecondHalfPointsLeft; pt < nPts && start < nPts; pt++)
                   {
                      // catch the tail
                      myBuffer.Add(myInBuffer[nPts - 1 - cntr]);

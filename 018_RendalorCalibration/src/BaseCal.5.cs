@@ -105,9 +105,9 @@ namespace Rendalor.Calibration
                     int i = displayStart;
                     for (int n = myStart; n <= myStop; n++)
                     {
-                        // The last point is never added here. The tail block below produces the
-                        // outputs that need it.
-                        if (myBuffer.Count < nWindow && n < nPts - 1)
+                        // The last point is added here as well. The tail block below produces the
+                        // outputs whose windows run past it.
+                        if (myBuffer.Count < nWindow && n < nPts)
                             myBuffer.Add(myInBuffer[n]);
                         // Each full window yields one output, then the oldest sample is dropped.
                         // Between iterations the buffer holds nWindow-1 samples.
@@ -288,12 +288,12 @@ namespace Rendalor.Calibration
                         {
                             myBuffer.Add(myInBuffer[myStart - k]);
                         }
-                        // After the c mirrored samples, in[myStart] down to in[0] are added. With
-                        // nWindow=5 and myStart=2 the buffer is [2,1,2,1,0], already full, and it
+                        // After the c mirrored samples, in[0] up to in[myStart] are added. With
+                        // nWindow=5 and myStart=2 the buffer is [2,1,0,1,2], already full, and it
                         // goes to output 0.
                         for (int k = 0; k <= myStart; k++)
                         {
-                            myBuffer.Add(myInBuffer[myStart - k]);
+                            myBuffer.Add(myInBuffer[k]);
                         }
                         smoothStartFlag[myTrace] = false;
 
@@ -318,7 +318,7 @@ namespace Rendalor.Calibration
 
                 int i = displayStart;
                 int n = myStart;
-                if (myBuffer.Count < nWindow && n < nPts - 1)
+                if (myBuffer.Count < nWindow && n < nPts)
                     myBuffer.Add(myInBuffer[n]);
 
                 bool smoothExecuted = false;
@@ -702,7 +702,7 @@ namespace Rendalor.Calibration
                     int i = displayStart;
                     for (int n = myStart; n <= myStop; n++)
                     {
-                        if (myBuffer.Count < nWindow && n < nPts - 1)
+                        if (myBuffer.Count < nWindow && n < nPts)
                             myBuffer.Add(myInBuffer[n]);
                         if (myBuffer.Count == nWindow)
                         {
@@ -867,7 +867,7 @@ namespace Rendalor.Calibration
                     int i = displayStart;
                     for (int n = myStart; n <= myStop; n++)
                     {
-                        if (myBuffer.Count < nWindow && n < nPts - 1)
+                        if (myBuffer.Count < nWindow && n < nPts)
                             myBuffer.Add(myInBuffer[n]);
 
                         if (myBuffer.Count == nWindow)
@@ -1027,9 +1027,9 @@ namespace Rendalor.Calibration
                     if (myStop == nPts - 1)
                     {
                         int j = 1;
-                        // Exactly maxDisplay tail passes run here, with no check on the output
-                        // length.
-                        for (int n = endOffset; n < nPts; n++)
+                        // At most maxDisplay tail passes run here, stopping once the last output
+                        // index is written.
+                        for (int n = endOffset; n < nPts && i < nPts; n++)
                         {
                             myBuffer.Add(myInBuffer[nPts - 1 - j]);
                             j++;
