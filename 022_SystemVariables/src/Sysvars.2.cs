@@ -558,12 +558,13 @@ public partial class SYSVars
 				if (MyServiceLog.Entries[logtotal].EntryType == EventLogEntryType.Error)
 					errortotal++;
 			}
-			// RestoreLog is skipped when an exception is thrown after SuspendLog.
+			// RestoreLog is also called from the catch when an exception is thrown after SuspendLog.
 			BrireZo.ManagedServiceLog.Instance.RestoreLog();
 		}//try
 		catch (Exception)
 		{
 			timeExpired = true;
+			BrireZo.ManagedServiceLog.Instance.RestoreLog();
 		}
 
 		if (timeExpired)
