@@ -1109,7 +1109,7 @@ namespace Rendalor.Calibration
                         DoubleComplex lineCal3 = oneComplex;
 
                         // When the reference plane is centred, the terms are shifted by the first
-                        // line's model value, and the reflect phase uses half the fitted line
+                        // line's model value, and the reflect phase uses the fitted line
                         // phase.
                         if (MTRLRefPlaneEnds)
                         {
