@@ -258,7 +258,7 @@ namespace VnaTests
         // Smooths one trace of n points with a 5-point window, the whole sweep in one call or point by point.
         static List<FloatComplex> Smooth(List<FloatComplex> trace, bool pointByPoint)
         {
-            BaseCal cal = new CalFactory().orderCal(MTEnum.CalMethod.SOLT1, MTEnum.CalType.Port1_1Port);
+            BaseCal cal = OrderOnePortCal();
             int n = trace.Count, displayStart = 0, displayStop = 0;
             var smoothed = new List<FloatComplex>(new FloatComplex[n]);
             var window = new List<FloatComplex>();
