@@ -146,21 +146,15 @@ namespace Rendalor.Calibration
             // The true-thru choice comes from the calibrator settings rather than from the caller,
             // so the same inputs can produce different results depending on that setting.
             bool useTrueThru = channelAccessPoint.TrCalibrator.ACParams.useTrueThru;
-            // When the port is left on auto, port 2 is assumed and A and B are passed in the
-            // same order as the explicit-port path, so A remains the insides set.
+            // When the port is left on auto, port 2 is assumed; A stays the insides set.
             if (adaptorPort == MTEnum.AdaptorPortSelEnum.APORT_AUTO)
             {
                 // default to APORT_PORT2
                 adaptorPort = MTEnum.AdaptorPortSelEnum.APORT_PORT2;
-                // Reordering these arguments changes which set is treated as the adapter's
-                // insides measurement.
-                AdapterRemoval(A, B, C, adapterLength, adaptorPort, useTrueThru);
-
             }
-            else
-            {
-                AdapterRemoval(A, B, C, adapterLength, adaptorPort, useTrueThru);
-            }
+            // Reordering these arguments changes which set is treated as the adapter's
+            // insides measurement.
+            AdapterRemoval(A, B, C, adapterLength, adaptorPort, useTrueThru);
 
             // AdapterRemoval leaves its result outside C, so C must be refilled from those results
             // before copying on to MT; calling copyOCXtoMT first would push the uncorrected terms.
