@@ -351,7 +351,7 @@ namespace Mobius_USB_Interface
                         if (powerCalStamp_HW.CalValidFlag)
                         {
                             // Stored attenuation values are ten times the dB value, so 150 becomes
-                            // 15. High-level values occupy the first freqList.Length entries.
+                            // 15. High-level values occupy the first NumberOfCalPoints entries.
                             currentAtten = KittyHawkHWLib.FreqListComputation.AttenValues[i] / 10;
                         }
                         else
