@@ -549,22 +549,13 @@ namespace Rendalor.Calibration
                 double locationIndex = (leftDenominator * i + startRange);
                 double locationRight = rightDenominator * (leftIndex + 1);
 
-                if (rightPointer > 0)
-                {
-                    double locationLeftVal = tempARStep[leftIndex].Real;
-                    double locationRightVal = tempARStep[leftIndex + 1].Real;
-                    // This is straight-line interpolation between source samples leftIndex
-                    // and leftIndex+1.
-                    double value = (locationIndex - locationLeft) * (locationRightVal - locationLeftVal) / (locationRight - locationLeft) +
-                        locationLeftVal;
-                    tdARStep[i] = new DoubleComplex(value);
-                }
-                else
-                {
-                    // With no left neighbour there is nothing to interpolate, so a tiny non-zero
-                    // placeholder is written.
-                    tdARStep[i] = new DoubleComplex(.00000001, .00000001);
-                }
+                double locationLeftVal = tempARStep[leftIndex].Real;
+                double locationRightVal = tempARStep[leftIndex + 1].Real;
+                // This is straight-line interpolation between source samples leftIndex
+                // and leftIndex+1.
+                double value = (locationIndex - locationLeft) * (locationRightVal - locationLeftVal) / (locationRight - locationLeft) +
+                    locationLeftVal;
+                tdARStep[i] = new DoubleComplex(value);
                 // The pointer moves on at most one source sample per output sample. This keeps
                 // pace because the output step is never larger than the source step when 0 <=
                 // start < stop.
