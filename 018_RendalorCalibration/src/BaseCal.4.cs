@@ -595,41 +595,30 @@ namespace Rendalor.Calibration
         {
             try
             {
+                // The per-trace phase copy is rebuilt whenever its length no longer matches
+                // nPts, for example after a point-count change, so that later indexing by
+                // absolute point stays in range.
+                if (myPhaseBuffer[myTrace] == null || myPhaseBuffer[myTrace].Count != nPts)
+                {
+                    myPhaseBuffer[myTrace] = new List<FloatComplex>(myInBuffer);
+                }
+                // Only this chunk's points are refreshed; points outside myStart..myStop keep
+                // their values from earlier chunks or earlier sweeps.
+                copyInPhase( myInBuffer, myPhaseBuffer[myTrace], myStart, myStop);
+
                 // A chunk of exactly one point is handled by the single-point routine, which
                 // processes only myStart and keeps the same buffer and display state.
                 if (myStart == myStop)  //for one point go to dedicated routine
                 {
-                    if (myPhaseBuffer[myTrace] == null || myPhaseBuffer[myTrace].Count != nPts)
-                    {
-                        myPhaseBuffer[myTrace] = new List<FloatComplex>(myInBuffer);
-                    }
-                    else
-                    {
-                        copyInPhase(myInBuffer, myPhaseBuffer[myTrace], myStart, myStop);
-                    }
                     comPerformGD_1pt(gdfreq, myInBuffer, myOutBuffer, myBuffer, nWindow, ref displayStart, ref displayStop, myStart, myStop, nPts, myTrace);
                     return;
                 }
                 if (myStart == 0)
                 {
                     GDStartFlag[myTrace] = false;
-                    // The per-trace phase copy is rebuilt whenever its length no longer matches
-                    // nPts, for example after a point-count change, so that later indexing by
-                    // absolute point stays in range.
-                    if (myPhaseBuffer[myTrace] == null || myPhaseBuffer[myTrace].Count != nPts)
-                    {
-                        myPhaseBuffer[myTrace] = new List<FloatComplex>(myInBuffer);
-                    }
-                }
-                else if ( myPhaseBuffer[myTrace] == null || myPhaseBuffer[myTrace].Count != nPts)
-                {
-                        myPhaseBuffer[myTrace] = new List<FloatComplex>(myInBuffer);
                 }
 
                 int wind_size = nWindow / 2;
-                // Only this chunk's points are refreshed; points outside myStart..myStop keep
-                // their values from earlier chunks or earlier sweeps.
-                copyInPhase( myInBuffer, myPhaseBuffer[myTrace], myStart, myStop);
 
                 double t;
                 List<double> myPhase = new List<double>(myInBuffer.Count);
