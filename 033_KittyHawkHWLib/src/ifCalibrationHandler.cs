@@ -166,7 +166,7 @@ namespace KittyHawkHWLib
                 Thread.Sleep(5);
                 if (!SingleFullReversingSweep())
                 {
-                    EndFailedIFCalibration(port1OnLeftSwitchState);
+                    EndFailedIFCalibration(port1OnLeftSwitchState, true);
                     return;
                 }
 
@@ -182,7 +182,7 @@ namespace KittyHawkHWLib
                 Thread.Sleep(5);
                 if (!SingleFullReversingSweep())
                 {
-                    EndFailedIFCalibration(port1OnLeftSwitchState);
+                    EndFailedIFCalibration(port1OnLeftSwitchState, true);
                     return;
                 }
 
@@ -197,7 +197,7 @@ namespace KittyHawkHWLib
                 Thread.Sleep(5);
                 if (!SingleFullReversingSweep())
                 {
-                    EndFailedIFCalibration(port1OnLeftSwitchState);
+                    EndFailedIFCalibration(port1OnLeftSwitchState, true);
                     return;
                 }
 
@@ -232,18 +232,19 @@ namespace KittyHawkHWLib
             {
                 // Failures on the worker thread are reported through CalibrationComplete.
                 Console.WriteLine(e.Message);
-                EndFailedIFCalibration(port1OnLeftSwitchState);
+                EndFailedIFCalibration(port1OnLeftSwitchState, true);
             }
         }
 
         /// <summary>
-        /// Clears the IF-cal flag, puts Port1IsOnLeft back and reports the calibration as failed.
+        /// Clears the IF-cal flag when clearIFCalFlag is set, puts Port1IsOnLeft back and reports
+        /// the calibration as failed.
         /// </summary>
-        private void EndFailedIFCalibration(bool port1OnLeftSwitchState)
+        private void EndFailedIFCalibration(bool port1OnLeftSwitchState, bool clearIFCalFlag)
         {
             try
             {
-                _USBControl.WriteDoIFCal(0);
+                if (clearIFCalFlag) _USBControl.WriteDoIFCal(0);
                 if (port1OnLeftSwitchState)
                 {
                     _USBControl.Port1IsOnLeft = true;
@@ -341,15 +342,7 @@ namespace KittyHawkHWLib
             {
                 // Failures on the worker thread are reported through CalibrationComplete.
                 Console.WriteLine(e.Message);
-                try
-                {
-                    if (port1OnLeftSwitchState)
-                    {
-                        _USBControl.Port1IsOnLeft = true;
-                    }
-                }
-                catch (Exception) { }
-                OnCalibrationComplete(new HwLibCalibrationEventArgs(false));
+                EndFailedIFCalibration(port1OnLeftSwitchState, false);
             }
         }
 
