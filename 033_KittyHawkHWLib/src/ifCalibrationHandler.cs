@@ -39,7 +39,6 @@ namespace KittyHawkHWLib
         private IVNAMeasurement _VNAMeasurement;
 
         private string _IFCalDataFilename;
-        private bool _IFCalDataWritten;
 
         /// <summary>
         /// These defaults stay in use when the EEPROM holds no valid receiver gain data or the read
@@ -321,8 +320,7 @@ namespace KittyHawkHWLib
                         // whatever count the first call left.
                         if (_USBControl.GetMeasurementData(ref Port2DataBuffer, ref numMeasurements))
                         {
-                            WriteIFCalDataToFile(ref Port1DataBuffer, ref Port2DataBuffer, ref numMeasurements);
-                            dataWasStored = _IFCalDataWritten;
+                            dataWasStored = WriteIFCalDataToFile(ref Port1DataBuffer, ref Port2DataBuffer, ref numMeasurements);
                         }
                     }
 
@@ -411,12 +409,12 @@ namespace KittyHawkHWLib
         /// <summary>
         /// The frequency column comes from FactoryCalFrequencyList, which holds Hz values.
         /// dataBufferSize must not exceed that list's length or either buffer's length.
+        /// Returns true once the file is written and closed, false if anything throws.
         /// </summary>
-        public void WriteIFCalDataToFile(ref byte[] p1DataBuffer,
+        public bool WriteIFCalDataToFile(ref byte[] p1DataBuffer,
                                             ref byte[] p2DataBuffer,
                                             ref int dataBufferSize)
         {
-            _IFCalDataWritten = false;
             try
             {
                 FileStream fileStream = new FileStream(_IFCalDataFilename,
@@ -451,9 +449,9 @@ namespace KittyHawkHWLib
                     }
                 }
                 fileStream.Close();
-                _IFCalDataWritten = true;
+                return true;
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
         }
 
         /// <summary>
