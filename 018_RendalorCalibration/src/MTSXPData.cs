@@ -253,17 +253,8 @@ namespace Rendalor.Calibration
       double val2    = dzero;
       // An unparseable pair here is passed on as an exception, so the caller can report the
       // file as corrupted.
-      try
-      {
-        val = Convert.ToDouble(sx, System.Globalization.CultureInfo.InvariantCulture);
-        val2 = Convert.ToDouble(sy, System.Globalization.CultureInfo.InvariantCulture);
-      } 
-      catch(Exception)
-      {
-        val = dzero;
-        val2 = dzero;
-        throw;
-      }
+      val = Convert.ToDouble(sx, System.Globalization.CultureInfo.InvariantCulture);
+      val2 = Convert.ToDouble(sy, System.Globalization.CultureInfo.InvariantCulture);
       ConvMode mcan    = convmode;
       switch (mcan)
       {

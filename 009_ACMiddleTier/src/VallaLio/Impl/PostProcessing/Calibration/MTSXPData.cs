@@ -334,17 +334,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             double resy = dzero;
             double valx = dzero;
             double valy = dzero;
-            try
-            {
-                valx = Convert.ToDouble(sx, System.Globalization.CultureInfo.InvariantCulture);
-                valy = Convert.ToDouble(sy, System.Globalization.CultureInfo.InvariantCulture);
-            }
-            catch (Exception)
-            {
-                valx = dzero;
-                valy = dzero;
-                throw;
-            }
+            valx = Convert.ToDouble(sx, System.Globalization.CultureInfo.InvariantCulture);
+            valy = Convert.ToDouble(sy, System.Globalization.CultureInfo.InvariantCulture);
             switch (convmode)
             {
                 case ConvMode.LogMagPhase:
