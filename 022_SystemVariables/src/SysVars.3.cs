@@ -513,11 +513,11 @@ namespace SystemVariables
             {
                 stateSet = Accal.ACCalCompleteAutoEvent.WaitOne(TM500MS, true);
             }
-            // Cleared only when a device clear aborts the step, so a further ACCalibrate call
-            // completes the current step unless the calibration was aborted.
-            if (dcloccurred == true) this.beginreceived = false;
             if (dcloccurred == true)
             {
+                // Cleared only when a device clear aborts the step, so a further ACCalibrate call
+                // completes the current step unless the calibration was aborted.
+                this.beginreceived = false;
                 // An aborted step returns UserAborted rather than the calibrator's own status.
                 Accal.AbortCalibration(true);
                 svs_commit();
