@@ -417,16 +417,6 @@ namespace AC_MiddleTier.Impl
                 embs3pInterpolated = null;
                 embs3p = null;
                 deembs3p = null;
-                embB1s2p = null;
-                embB2s2p = null;
-                embB1s2pInterpolated = null;
-                embB2s2pInterpolated = null;
-                EmbedVNAB1s2pSParams = null;
-                deembB1s2p = null;
-                deembB2s2p = null;
-                deembB1s2pInterpolated = null;
-                deembB2s2pInterpolated = null;
-                DeembedVNAB1s2pSParams = null;
                 // "Select File" is the placeholder path. All four path setters take it without
                 // loading anything.
                 StrNoiseFigureNetworkPath = "Select File";
