@@ -170,19 +170,10 @@ namespace AC_MiddleTier.Impl
                     
                     // Compress Files
                     String[] filenames = tempfiles.ToArray();
-                    try
-                    {
-                        // Only the listed temp files are zipped, with paths relative to subfolder.
-                        ZipWrap.ZipFiles(subfolder, fullFilePathName, filenames);
-                    }
-                    catch (Exception ex)
-                    {
-                        // Zip failures are wrapped as ERROR_SAVING_SETUP_FILE so the outer catch
-                        // rethrows them and does not swallow them. In that case the temp folder is
-                        // left behind.
-                        throw new VNASystemException(ExceptionEnum.ERROR_SAVING_SETUP_FILE,
-                            ex.Message,ex.Message);    
-                    }
+                    // Only the listed temp files are zipped, with paths relative to subfolder. A zip
+                    // failure is wrapped as ERROR_SAVING_SETUP_FILE by the outer catch, and the temp
+                    // folder is then left behind.
+                    ZipWrap.ZipFiles(subfolder, fullFilePathName, filenames);
 
                     // Remove temp folder
                     if (Directory.Exists(subfolder))
