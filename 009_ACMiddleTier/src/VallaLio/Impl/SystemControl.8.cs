@@ -727,14 +727,10 @@ namespace AC_MiddleTier.Impl
                     if (!errFlag)
                         backupWriter.WriteLine("No Errors");
 
-                    // Closing the writer also closes backupFile. The later Close and Dispose calls
-                    // on backupFile have no further effect.
+                    // Closing the writer also closes backupFile. It is closed here, not only in the
+                    // finally, so a failing final flush still lets the finally restore the log.
                     backupWriter.Close();
-                    backupWriter.Dispose();
                 }
-
-                backupFile.Close();
-                backupFile.Dispose();
             }
             }
             finally
