@@ -167,11 +167,6 @@ namespace AC_MiddleTier.Impl
                 // TRACE_MATH view is switched back to DATA.
                 bool MemAvail = this.MemoryTraceAvailable;
                 MTEnum.MemoryTraceEnum memId = this.MemoryConfiguration.MemoryUseForTraceMath;
-                if (MemoryConfiguration.MemorySetup[memId].MemoryFormattedRecalled)
-                {
-                    MemAvail = false;
-
-                }
 
                 if (this.MemoryConfiguration != null)
                 {
