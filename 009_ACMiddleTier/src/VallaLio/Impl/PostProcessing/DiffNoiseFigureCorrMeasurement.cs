@@ -422,9 +422,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
             else
             {
                 freqVec = new DoubleVector(ChannelComponents.FrequencyList.ToArray());
-                // The vector keeps every entry, so the mean frequency includes the last
-                // point. freqVec[numOfPoint-1] below must still exist after the resize.
-                freqVec.Resize(ChannelComponents.FrequencyList.Count);
             }
      
             avgFreq = NMathFunctions.Mean(freqVec);
