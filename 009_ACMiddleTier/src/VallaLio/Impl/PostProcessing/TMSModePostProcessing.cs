@@ -25,7 +25,8 @@ namespace AC_MiddleTier.Impl.PostProcessing
         private bool TmsInternalSetHoldFunc = false;
 
         public event EventHandler<ThreeParamEventArgs<MTEnum.TMSSweepState, AC_MiddleTierPublic.MTEnum.ChannelEnum, int>> TMSProcessingStatusEvent;
-        private object processingStatusLockObject;
+        // Created by every constructor, including the deserialization one.
+        private object processingStatusLockObject = new Object();
         
 
 
@@ -36,7 +37,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
             // The subscription is made once here and never removed, so the processor keeps this
             // block alive for as long as the processor lives.
             tmsProcessor.TMSProcessingStatusEvent += new EventHandler<ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.TMSSweepState, AC_MiddleTierPublic.MTEnum.ChannelEnum, int>>(tmsProcessor_TMSProcessingStatus);
-            processingStatusLockObject = new Object();
         }
 
 
@@ -62,7 +62,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         /// </summary>
         private TMSModePostProcessing(SerializationInfo info, StreamingContext context)
         {
-            processingStatusLockObject = new Object();
+
         }
 
         #endregion
