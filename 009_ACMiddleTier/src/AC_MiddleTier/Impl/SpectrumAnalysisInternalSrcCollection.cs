@@ -119,10 +119,9 @@ namespace AC_MiddleTier.Impl
                     phaseSyncEnabled = clone.IsPhaseSynchronizationOn;
                     phaseOffsetValue = clone.PhaseOffsetValue;
 
-                    // Takes the clone's stored choice directly where possible, since the
-                    // DualDrivingPorts getter returns Off unless dual drive is allowed.
-                    SpectrumAnalysisInternalSrcCollection srcClone = clone as SpectrumAnalysisInternalSrcCollection;
-                    dualDrivingPorts = (srcClone != null) ? srcClone.DualDrivingPortIgnoringActiveSrc : clone.DualDrivingPorts;
+                    // Takes the clone's stored choice, since the DualDrivingPorts getter returns
+                    // Off unless dual drive is allowed.
+                    dualDrivingPorts = clone.DualDrivingPortIgnoringActiveSrc;
 
                     if (clone.Count > 0)
                     {
