@@ -10,7 +10,8 @@ namespace AC_MiddleTier.Impl
     class SpectrumAnalysisFrequencyControl : ISpectrumAnalysisFrequencyControl, ISerializable
     {
         #region Private fields
-        private Validator<UInt32> numPointsValidator;
+        // The maximum of 25000 is replaced in ValidateNumPoints with the configured maximum.
+        private Validator<UInt32> numPointsValidator = new RangeValidator<uint>(new ValidationSpec<uint>(2, 25000));
         #endregion
 
         #region Protected fields
@@ -28,9 +29,6 @@ namespace AC_MiddleTier.Impl
         public SpectrumAnalysisFrequencyControl(SpectrumAnalysis parent)
         {
             this.parent = parent;
-
-            // The maximum of 25000 is replaced in ValidateNumPoints with the configured maximum.
-            NumPointsValidator = new RangeValidator<uint>(new ValidationSpec<uint>(2, 25000));
 
             SetToDefault();
         }
@@ -59,9 +57,6 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         protected SpectrumAnalysisFrequencyControl(SerializationInfo info, StreamingContext context)
         {
-            // The maximum of 25000 is replaced in ValidateNumPoints with the configured maximum.
-            NumPointsValidator = new RangeValidator<uint>(new ValidationSpec<uint>(2, 25000));
-
             try
             {
                 foreach (SerializationEntry se in info)
