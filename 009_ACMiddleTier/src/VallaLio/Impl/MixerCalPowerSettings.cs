@@ -177,41 +177,16 @@ namespace AC_MiddleTier.Impl
 
             set
             {                
-                // The raw value is stored first. The finally block below then replaces it with
-                // whatever Validate left in attenToUse.
-                int previousAttenuator = attenuator;
-                attenuator = value;
-
-                //validate for any change.... if there is,
-                //we should't really be change, so rethrow
-                //the exception.
+                // Validate puts the value to store, rounded to the attenuator step, into
+                // attenToUse. If it rejects the value it throws to the caller before anything is
+                // stored, so the setting stays as it was and no event fires.
                 int attenToUse = 0;
-                bool rejected = false;
-                try
-                {
-                    // Validate may put a corrected attenuator value into attenToUse. If it rejects
-                    // the value, attenToUse is set back to the previous setting, which the finally
-                    // block stores.
-                    attenValidator.Validate(value, ref attenToUse);
-                }
-                catch (VNAArgumentException)
-                {
-                    attenToUse = previousAttenuator;
-                    rejected = true;
-                    throw;
-                }
-                finally
-                {
-                    // This block runs even when validation throws. The field is then set to
-                    // attenToUse, and the event fires only when the value was not rejected.
-                    if (attenToUse != attenuator)
-                        attenuator = attenToUse;
+                attenValidator.Validate(value, ref attenToUse);
+                attenuator = attenToUse;
 
-                    // Subscribers are told about the change on every accepted set, whether or not
-                    // the stored value actually differs.
-                    if (!rejected)
-                        FireEventIfNeeded(MixerCalPowerSettingType.Attenuator);
-                }
+                // Subscribers are told about the change on every accepted set, whether or not
+                // the stored value actually differs.
+                FireEventIfNeeded(MixerCalPowerSettingType.Attenuator);
             }
 
         }
