@@ -116,10 +116,7 @@ namespace AC_MiddleTier.Impl.Validation
             }
             else if (newValue < valSpec.Min)
             {
-                if (iPortPower.StartPower == valSpec.Min)
-                    result = valSpec.Min + 1.0f;
-                else
-                    result = Math.Max(valSpec.Min, iPortPower.StartPower + 1.0f);
+                result = Math.Max(valSpec.Min, iPortPower.StartPower + 1.0f);
             }
             else if (newValue < iPortPower.StartPower)
             {

@@ -39,12 +39,9 @@ namespace AC_MiddleTier.Impl.Validation
             }
             else if (newValue < valSpec.Min)
             {
-                // If start already sits at Min, stop is set to Min + 1, for example Min -30 gives
-                // -29, so stop stays above start.
-                if (iPortPower.StartPowerAbove54G == valSpec.Min)
-                    result = valSpec.Min + 1.0f;
-                else
-                    result = Math.Max(valSpec.Min, iPortPower.StartPowerAbove54G + 1.0f);
+                // Stop is set to Min, or to 1 dB above start if that is higher, for example start
+                // at Min -30 gives -29, so stop stays above start.
+                result = Math.Max(valSpec.Min, iPortPower.StartPowerAbove54G + 1.0f);
             }
             else if (newValue < iPortPower.StartPowerAbove54G)
             {
