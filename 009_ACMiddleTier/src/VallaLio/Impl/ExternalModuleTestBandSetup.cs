@@ -583,29 +583,15 @@ namespace AC_MiddleTier.Impl
                                     SystemControl.Instance.InformClientOfDisplayMessage(this.chanNum, "Calibration is turned off due to range change.", 
                                         MTEnum.DisplayInfoType.ErrorInfo);
                                 }
-                                // A cal decision never blocks the band change. Only a failed sweep
-                                // check leaves this false.
-                                inCalRange = true;
                             }
-                            if (inCalRange)
-                            {
-                                // bandId must be assigned before the recall, because the setters
-                                // write their values back into TestSetAccess[BandId].
-                                this.bandId = value;
-                                this.recallTestSetParams(this.bandId, true);
-                                // Uses AdjustFreqs after the recall, which already applied
-                                // AdjustMinMaxFreqs, so the channel start and stop follow the new
-                                // band.
-                                this.SetStartStopFreqOfMode();  // add it back so that the OML card can be set with start-stop changes - to make sure cal is valid
-                            }
-                            else
-                            {
-                                // This branch cannot run, because inCalRange is true on entry to
-                                // this block. A failed sweep check is reported by the outer
-                                // else, which throws without changing the band.
-                                throw new VNAException.VNAArgumentException(VNAException.ExceptionEnum.FrequencyOutOfRange,
-                                 "Module exceeds limit of sweep or calibration.", "Genrange");
-                            }
+                            // bandId must be assigned before the recall, because the setters
+                            // write their values back into TestSetAccess[BandId].
+                            this.bandId = value;
+                            this.recallTestSetParams(this.bandId, true);
+                            // Uses AdjustFreqs after the recall, which already applied
+                            // AdjustMinMaxFreqs, so the channel start and stop follow the new
+                            // band.
+                            this.SetStartStopFreqOfMode();  // add it back so that the OML card can be set with start-stop changes - to make sure cal is valid
                         }
                         else
                             throw new VNAException.VNAArgumentException(VNAException.ExceptionEnum.FrequencyOutOfRange,
@@ -684,21 +670,12 @@ namespace AC_MiddleTier.Impl
                                     ChannelComponents.TrCalibrator.CalStatus = false; // cal on/off
                                     SystemControl.Instance.InformClientOfDisplayMessage(this.chanNum, "Calibration is turned off due to range change.", MTEnum.DisplayInfoType.ErrorInfo);
                                 }
-                                inCalRange = true;
                             }
-                            if (inCalRange)
-                            {
-                                // vdiBandID is assigned before the recall so the write-backs land
-                                // in the new band's entry.
-                                this.vdiBandID = value;
-                                this.recallTestSetParams(this.vdiBandID, true);
-                                this.SetStartStopFreqOfMode();
-                            }
-                            else
-                            {
-                                throw new VNAException.VNAArgumentException(VNAException.ExceptionEnum.FrequencyOutOfRange,
-                                 "Module exceeds limit of sweep or calibration.", "Genrange");
-                            }
+                            // vdiBandID is assigned before the recall so the write-backs land
+                            // in the new band's entry.
+                            this.vdiBandID = value;
+                            this.recallTestSetParams(this.vdiBandID, true);
+                            this.SetStartStopFreqOfMode();
                         }
                         else
                             throw new VNAException.VNAArgumentException(VNAException.ExceptionEnum.FrequencyOutOfRange,
