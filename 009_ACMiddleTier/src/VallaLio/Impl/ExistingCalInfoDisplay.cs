@@ -531,9 +531,6 @@ namespace AC_MiddleTier.Impl
 
                if (    (null != s) && (s.Port != MixerPortSelection.None))
                {
-                   // The LO signal held in s is written under the "LO Cal range" label, and the IF
-                   // signal held in l is written under the "IF Cal Range" label, exactly as the
-                   // code pairs them.
                    GetFreqString(ref loCalRange, s);
                    freqString.AppendLine(loCalRange);
                }
