@@ -5,7 +5,7 @@ using System.Resources;
 using AC_MiddleTierPublic;
 
 //
-// File   : FourPortCalLRLCoaxialDlg.cs
+// File   : FourPortCalLRLCoaxialDlg.CalABFormUpdateAndThruInfo.cs
 //
 // See TablesDialogsComponents.cs.
 //
