@@ -567,4 +567,4 @@ namespace AC_Ham
 
 		protected static object driverLock = null;
 	}; // End class DspMsgDriver
-} // GarvaLix
+} // AC_Ham
