@@ -5,7 +5,7 @@ using static AC_MiddleTierPublic.MTEnum;
 namespace AC_MiddleTier.Impl
 {
     /// <summary>
-    /// Members of Trace that only the whole-class version (VallaLio/Impl/Trace.cs, left out)
+    /// Members of Trace that only the whole-class version (Trace.WholeClassRepeat.cs, left out)
     /// held and that ITrace and the kept pieces need.
     /// </summary>
     internal partial class Trace

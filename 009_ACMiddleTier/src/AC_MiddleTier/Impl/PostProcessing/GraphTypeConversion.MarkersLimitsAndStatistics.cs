@@ -799,7 +799,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
         }
 
         /// <summary>
-        /// Find min / max index of the specified GraphtypeConversion.cs data (data type dependent)
+        /// Find min / max index of the specified GraphTypeConversion data (data type dependent)
         /// </summary>
         /// <param name="start">start index</param>
         /// <param name="stop">stop index</param>
