@@ -14,7 +14,7 @@ namespace AC_MiddleTier.Impl {
     internal partial class TransmisionReflection : ApplicationBase, AC_MiddleTierPublic.ITransmissionReflection, AC_MiddleTierPublic.IApplication {
 
         /// <summary>
-        /// Converts one differential pair (num2, num3) plus one single-ended port (num4) into the
+        /// Converts one differential pair (pairPort1, pairPort2) plus one single-ended port (singlePort) into the
         /// mixed-mode terms for points start up to but not including end. Each S-parameter buffer
         /// used must hold at least end entries. Each M3P list in the dictionary must already have
         /// that many slots, because the results are written by index, not added.
@@ -25,28 +25,28 @@ namespace AC_MiddleTier.Impl {
             // The two scale factors differ. Terms that are mixed on one side only use 1/sqrt(2),
             // about 0.7071. Terms that are mixed on both sides use 0.5, which is 1/sqrt(2)
             // squared.
-            double num = 1 / System.Math.Sqrt(2.0);
-            FloatComplex cm = new FloatComplex(0.5, 0);
-            FloatComplex cm2 = new FloatComplex(num, 0);
-            AC_MiddleTierPublic.MTEnum.PortNumberEnum num2 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1;
-            AC_MiddleTierPublic.MTEnum.PortNumberEnum num3 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2;
-            AC_MiddleTierPublic.MTEnum.PortNumberEnum num4 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port3;
+            double rootTwoInverse = 1 / System.Math.Sqrt(2.0);
+            FloatComplex halfFrac = new FloatComplex(0.5, 0);
+            FloatComplex rootTwoFrac = new FloatComplex(rootTwoInverse, 0);
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum pairPort1 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1;
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum pairPort2 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2;
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum singlePort = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port3;
             // The helpers receive these port numbers by ref, so the port setup decides which
             // physical ports the seeded Port1 to Port3 values end up naming.
-            HelperClass.GetIndividualPortPair(ref num2, ref num3, pair1);
-            HelperClass.GetSingletonPortPair(ref num4, singleEndedPort1);
-            MTEnum.SparamTableEnum appropSparamToUse = GetAppropSparamToUse(num4);
-            MTEnum.SparamTableEnum appropSparamToUse2 = GetAppropSparamToUse(num2);
-            MTEnum.SparamTableEnum appropSparamToUse3 = GetAppropSparamToUse(num3);
+            HelperClass.GetIndividualPortPair(ref pairPort1, ref pairPort2, pair1);
+            HelperClass.GetSingletonPortPair(ref singlePort, singleEndedPort1);
+            MTEnum.SparamTableEnum appropSparamToUse = GetAppropSparamToUse(singlePort);
+            MTEnum.SparamTableEnum appropSparamToUse2 = GetAppropSparamToUse(pairPort1);
+            MTEnum.SparamTableEnum appropSparamToUse3 = GetAppropSparamToUse(pairPort2);
             // The two-port lookup is used in both argument orders, so both directions of travel
             // between each pair of ports enter the formulas. Swapping the arguments swaps which
             // direction a buffer holds.
-            MTEnum.SparamTableEnum appropSparamToUse4 = GetAppropSparamToUse(num4, num2);
-            MTEnum.SparamTableEnum appropSparamToUse5 = GetAppropSparamToUse(num2, num4);
-            MTEnum.SparamTableEnum appropSparamToUse6 = GetAppropSparamToUse(num3, num4);
-            MTEnum.SparamTableEnum appropSparamToUse7 = GetAppropSparamToUse(num4, num3);
-            MTEnum.SparamTableEnum appropSparamToUse8 = GetAppropSparamToUse(num2, num3);
-            MTEnum.SparamTableEnum appropSparamToUse9 = GetAppropSparamToUse(num3, num2);
+            MTEnum.SparamTableEnum appropSparamToUse4 = GetAppropSparamToUse(singlePort, pairPort1);
+            MTEnum.SparamTableEnum appropSparamToUse5 = GetAppropSparamToUse(pairPort1, singlePort);
+            MTEnum.SparamTableEnum appropSparamToUse6 = GetAppropSparamToUse(pairPort2, singlePort);
+            MTEnum.SparamTableEnum appropSparamToUse7 = GetAppropSparamToUse(singlePort, pairPort2);
+            MTEnum.SparamTableEnum appropSparamToUse8 = GetAppropSparamToUse(pairPort1, pairPort2);
+            MTEnum.SparamTableEnum appropSparamToUse9 = GetAppropSparamToUse(pairPort2, pairPort1);
             List<FloatComplex> dataBuffer = this.SparamBuffer[appropSparamToUse].DataBuffer;
             List<FloatComplex> dataBuffer2 = this.SparamBuffer[appropSparamToUse2].DataBuffer;
             List<FloatComplex> dataBuffer3 = this.SparamBuffer[appropSparamToUse3].DataBuffer;
@@ -62,25 +62,25 @@ namespace AC_MiddleTier.Impl {
                 // The single-ended-to-differential term uses the difference of the two pair ports,
                 // and the common term uses their sum. For example, 0.4 and 0.4 give Ssd = 0 and
                 // Ssc = 0.7071 * 0.8, about 0.566.
-                list[MixedModeEnum.SsdM3P][i] = cm2 * (dataBuffer4[i] - dataBuffer7[i]);
-                list[MixedModeEnum.SscM3P][i] = cm2 * (dataBuffer4[i] + dataBuffer7[i]);
-                list[MixedModeEnum.SdsM3P][i] = cm2 * (dataBuffer5[i] - dataBuffer6[i]);
-                list[MixedModeEnum.ScsM3P][i] = cm2 * (dataBuffer5[i] + dataBuffer6[i]);
+                list[MixedModeEnum.SsdM3P][i] = rootTwoFrac * (dataBuffer4[i] - dataBuffer7[i]);
+                list[MixedModeEnum.SscM3P][i] = rootTwoFrac * (dataBuffer4[i] + dataBuffer7[i]);
+                list[MixedModeEnum.SdsM3P][i] = rootTwoFrac * (dataBuffer5[i] - dataBuffer6[i]);
+                list[MixedModeEnum.ScsM3P][i] = rootTwoFrac * (dataBuffer5[i] + dataBuffer6[i]);
                 // A purely single-ended reflection has no mode to mix, so it is copied without
                 // scaling.
                 list[MixedModeEnum.SssM3P][i] = dataBuffer[i];
                 // With S22 = S33 = 0.2 and both cross terms equal to 0.1: Sdd = 0.5 * (0.2 - 0.1 -
                 // 0.1 + 0.2) = 0.1 and Scc = 0.5 * 0.6 = 0.3. The Sdc and Scd terms differ only in
                 // which cross term gets the minus sign.
-                list[MixedModeEnum.SddM3P][i] = cm * (dataBuffer2[i] - dataBuffer8[i] - dataBuffer9[i] + dataBuffer3[i]);
-                list[MixedModeEnum.SccM3P][i] = cm * (dataBuffer2[i] + dataBuffer8[i] + dataBuffer9[i] + dataBuffer3[i]);
-                list[MixedModeEnum.SdcM3P][i] = cm * (dataBuffer2[i] + dataBuffer8[i] - dataBuffer9[i] - dataBuffer3[i]);
-                list[MixedModeEnum.ScdM3P][i] = cm * (dataBuffer2[i] - dataBuffer8[i] + dataBuffer9[i] - dataBuffer3[i]);
+                list[MixedModeEnum.SddM3P][i] = halfFrac * (dataBuffer2[i] - dataBuffer8[i] - dataBuffer9[i] + dataBuffer3[i]);
+                list[MixedModeEnum.SccM3P][i] = halfFrac * (dataBuffer2[i] + dataBuffer8[i] + dataBuffer9[i] + dataBuffer3[i]);
+                list[MixedModeEnum.SdcM3P][i] = halfFrac * (dataBuffer2[i] + dataBuffer8[i] - dataBuffer9[i] - dataBuffer3[i]);
+                list[MixedModeEnum.ScdM3P][i] = halfFrac * (dataBuffer2[i] - dataBuffer8[i] + dataBuffer9[i] - dataBuffer3[i]);
             }
         }
 
         /// <summary>
-        /// Handles one differential pair (num2, num3) and two single-ended ports (num4, num5). Each
+        /// Handles one differential pair (pairPort1, pairPort2) and two single-ended ports (singlePort1, singlePort2). Each
         /// single-ended port gets its own set of mode-conversion terms to and from the pair. The
         /// range and pre-sized list rules are the same as in PerformM3PCalc.
         /// </summary>
@@ -88,32 +88,32 @@ namespace AC_MiddleTier.Impl {
             AC_MiddleTierPublic.MTEnum.MixedModePortPairEnum pair1 = this.MXPSetups.M4POneDiffSetup.Pair1;
             AC_MiddleTierPublic.MTEnum.MixedModeSingleEndedPortEnum singleEndedPort = this.MXPSetups.M4POneDiffSetup.SingleEndedPort1;
             AC_MiddleTierPublic.MTEnum.MixedModeSingleEndedPortEnum singleEndedPort2 = this.MXPSetups.M4POneDiffSetup.SingleEndedPort2;
-            double num = 1 / System.Math.Sqrt(2.0);
-            FloatComplex cm = new FloatComplex(0.5, 0);
-            FloatComplex cm2 = new FloatComplex(num, 0);
-            AC_MiddleTierPublic.MTEnum.PortNumberEnum num2 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1;
-            AC_MiddleTierPublic.MTEnum.PortNumberEnum num3 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2;
-            AC_MiddleTierPublic.MTEnum.PortNumberEnum num4 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port3;
-            AC_MiddleTierPublic.MTEnum.PortNumberEnum num5 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port4;
-            HelperClass.GetIndividualPortPair(ref num2, ref num3, pair1);
-            HelperClass.GetSingletonPortPair(ref num4, singleEndedPort);
-            HelperClass.GetSingletonPortPair(ref num5, singleEndedPort2);
-            MTEnum.SparamTableEnum appropSparamToUse = GetAppropSparamToUse(num4);
-            MTEnum.SparamTableEnum appropSparamToUse2 = GetAppropSparamToUse(num5);
-            MTEnum.SparamTableEnum appropSparamToUse3 = GetAppropSparamToUse(num2);
-            MTEnum.SparamTableEnum appropSparamToUse4 = GetAppropSparamToUse(num3);
-            MTEnum.SparamTableEnum appropSparamToUse5 = GetAppropSparamToUse(num4, num5);
-            MTEnum.SparamTableEnum appropSparamToUse6 = GetAppropSparamToUse(num5, num4);
-            MTEnum.SparamTableEnum appropSparamToUse7 = GetAppropSparamToUse(num5, num2);
-            MTEnum.SparamTableEnum appropSparamToUse8 = GetAppropSparamToUse(num2, num5);
-            MTEnum.SparamTableEnum appropSparamToUse9 = GetAppropSparamToUse(num4, num2);
-            MTEnum.SparamTableEnum appropSparamToUse10 = GetAppropSparamToUse(num2, num4);
-            MTEnum.SparamTableEnum appropSparamToUse11 = GetAppropSparamToUse(num3, num4);
-            MTEnum.SparamTableEnum appropSparamToUse12 = GetAppropSparamToUse(num4, num3);
-            MTEnum.SparamTableEnum appropSparamToUse13 = GetAppropSparamToUse(num2, num3);
-            MTEnum.SparamTableEnum appropSparamToUse14 = GetAppropSparamToUse(num3, num2);
-            MTEnum.SparamTableEnum appropSparamToUse15 = GetAppropSparamToUse(num5, num3);
-            MTEnum.SparamTableEnum appropSparamToUse16 = GetAppropSparamToUse(num3, num5);
+            double rootTwoInverse = 1 / System.Math.Sqrt(2.0);
+            FloatComplex halfFrac = new FloatComplex(0.5, 0);
+            FloatComplex rootTwoFrac = new FloatComplex(rootTwoInverse, 0);
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum pairPort1 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1;
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum pairPort2 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2;
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum singlePort1 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port3;
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum singlePort2 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port4;
+            HelperClass.GetIndividualPortPair(ref pairPort1, ref pairPort2, pair1);
+            HelperClass.GetSingletonPortPair(ref singlePort1, singleEndedPort);
+            HelperClass.GetSingletonPortPair(ref singlePort2, singleEndedPort2);
+            MTEnum.SparamTableEnum appropSparamToUse = GetAppropSparamToUse(singlePort1);
+            MTEnum.SparamTableEnum appropSparamToUse2 = GetAppropSparamToUse(singlePort2);
+            MTEnum.SparamTableEnum appropSparamToUse3 = GetAppropSparamToUse(pairPort1);
+            MTEnum.SparamTableEnum appropSparamToUse4 = GetAppropSparamToUse(pairPort2);
+            MTEnum.SparamTableEnum appropSparamToUse5 = GetAppropSparamToUse(singlePort1, singlePort2);
+            MTEnum.SparamTableEnum appropSparamToUse6 = GetAppropSparamToUse(singlePort2, singlePort1);
+            MTEnum.SparamTableEnum appropSparamToUse7 = GetAppropSparamToUse(singlePort2, pairPort1);
+            MTEnum.SparamTableEnum appropSparamToUse8 = GetAppropSparamToUse(pairPort1, singlePort2);
+            MTEnum.SparamTableEnum appropSparamToUse9 = GetAppropSparamToUse(singlePort1, pairPort1);
+            MTEnum.SparamTableEnum appropSparamToUse10 = GetAppropSparamToUse(pairPort1, singlePort1);
+            MTEnum.SparamTableEnum appropSparamToUse11 = GetAppropSparamToUse(pairPort2, singlePort1);
+            MTEnum.SparamTableEnum appropSparamToUse12 = GetAppropSparamToUse(singlePort1, pairPort2);
+            MTEnum.SparamTableEnum appropSparamToUse13 = GetAppropSparamToUse(pairPort1, pairPort2);
+            MTEnum.SparamTableEnum appropSparamToUse14 = GetAppropSparamToUse(pairPort2, pairPort1);
+            MTEnum.SparamTableEnum appropSparamToUse15 = GetAppropSparamToUse(singlePort2, pairPort2);
+            MTEnum.SparamTableEnum appropSparamToUse16 = GetAppropSparamToUse(pairPort2, singlePort2);
             // The dataBuffer numbers do not follow the appropSparamToUse numbers. Check the lookup
             // each buffer comes from before editing a formula below.
             List<FloatComplex> dataBuffer = this.SparamBuffer[appropSparamToUse].DataBuffer;
@@ -133,66 +133,66 @@ namespace AC_MiddleTier.Impl {
             List<FloatComplex> dataBuffer15 = this.SparamBuffer[appropSparamToUse16].DataBuffer;
             List<FloatComplex> dataBuffer16 = this.SparamBuffer[appropSparamToUse8].DataBuffer;
             for (int j = start; j < end; j++) {
-                list[MixedModeEnum.Ss1dM4P][j] = cm2 * (dataBuffer4[j] - dataBuffer7[j]);
-                list[MixedModeEnum.Ss1cM4P][j] = cm2 * (dataBuffer4[j] + dataBuffer7[j]);
-                list[MixedModeEnum.Sds1M4P][j] = cm2 * (dataBuffer5[j] - dataBuffer6[j]);
-                list[MixedModeEnum.Scs1M4P][j] = cm2 * (dataBuffer5[j] + dataBuffer6[j]);
-                // The second single-ended port uses its own buffers (num5 with num2 and num3).
+                list[MixedModeEnum.Ss1dM4P][j] = rootTwoFrac * (dataBuffer4[j] - dataBuffer7[j]);
+                list[MixedModeEnum.Ss1cM4P][j] = rootTwoFrac * (dataBuffer4[j] + dataBuffer7[j]);
+                list[MixedModeEnum.Sds1M4P][j] = rootTwoFrac * (dataBuffer5[j] - dataBuffer6[j]);
+                list[MixedModeEnum.Scs1M4P][j] = rootTwoFrac * (dataBuffer5[j] + dataBuffer6[j]);
+                // The second single-ended port uses its own buffers (singlePort2 with pairPort1 and pairPort2).
                 // Reusing buffers from the first port here would silently duplicate the s1
                 // results.
-                list[MixedModeEnum.Ss2dM4P][j] = cm2 * (dataBuffer13[j] - dataBuffer14[j]);
-                list[MixedModeEnum.Ss2cM4P][j] = cm2 * (dataBuffer13[j] + dataBuffer14[j]);
-                list[MixedModeEnum.Sds2M4P][j] = cm2 * (dataBuffer16[j] - dataBuffer15[j]);
-                list[MixedModeEnum.Scs2M4P][j] = cm2 * (dataBuffer16[j] + dataBuffer15[j]);
+                list[MixedModeEnum.Ss2dM4P][j] = rootTwoFrac * (dataBuffer13[j] - dataBuffer14[j]);
+                list[MixedModeEnum.Ss2cM4P][j] = rootTwoFrac * (dataBuffer13[j] + dataBuffer14[j]);
+                list[MixedModeEnum.Sds2M4P][j] = rootTwoFrac * (dataBuffer16[j] - dataBuffer15[j]);
+                list[MixedModeEnum.Scs2M4P][j] = rootTwoFrac * (dataBuffer16[j] + dataBuffer15[j]);
                 // The four purely single-ended terms between s1 and s2 are copied unscaled, in
                 // both directions.
                 list[MixedModeEnum.Ss1s1M4P][j] = dataBuffer[j];
                 list[MixedModeEnum.Ss2s2M4P][j] = dataBuffer10[j];
                 list[MixedModeEnum.Ss1s2M4P][j] = dataBuffer11[j];
                 list[MixedModeEnum.Ss2s1M4P][j] = dataBuffer12[j];
-                list[MixedModeEnum.SddM4P][j] = cm * (dataBuffer2[j] - dataBuffer8[j] - dataBuffer9[j] + dataBuffer3[j]);
-                list[MixedModeEnum.SccM4P][j] = cm * (dataBuffer2[j] + dataBuffer8[j] + dataBuffer9[j] + dataBuffer3[j]);
-                list[MixedModeEnum.SdcM4P][j] = cm * (dataBuffer2[j] + dataBuffer8[j] - dataBuffer9[j] - dataBuffer3[j]);
-                list[MixedModeEnum.ScdM4P][j] = cm * (dataBuffer2[j] - dataBuffer8[j] + dataBuffer9[j] - dataBuffer3[j]);
+                list[MixedModeEnum.SddM4P][j] = halfFrac * (dataBuffer2[j] - dataBuffer8[j] - dataBuffer9[j] + dataBuffer3[j]);
+                list[MixedModeEnum.SccM4P][j] = halfFrac * (dataBuffer2[j] + dataBuffer8[j] + dataBuffer9[j] + dataBuffer3[j]);
+                list[MixedModeEnum.SdcM4P][j] = halfFrac * (dataBuffer2[j] + dataBuffer8[j] - dataBuffer9[j] - dataBuffer3[j]);
+                list[MixedModeEnum.ScdM4P][j] = halfFrac * (dataBuffer2[j] - dataBuffer8[j] + dataBuffer9[j] - dataBuffer3[j]);
             }
         }
 
         /// <summary>
-        /// Handles two differential pairs. Pair1 (num2, num3) becomes mixed-mode port 1 and Pair2
-        /// (num4, num5) becomes mixed-mode port 2. Every output is a 0.5-scaled sum of four
+        /// Handles two differential pairs. Pair1 (pair1Port1, pair1Port2) becomes mixed-mode port 1 and Pair2
+        /// (pair2Port1, pair2Port2) becomes mixed-mode port 2. Every output is a 0.5-scaled sum of four
         /// single-ended terms. The range and pre-sized list rules are the same as in
         /// PerformM3PCalc.
         /// </summary>
         private void PerformM4PTwoDiffCalc(IDictionary<MTEnum.MixedModeEnum, List<FloatComplex>> list, int start, int end) {
             AC_MiddleTierPublic.MTEnum.MixedModePortPairEnum pair1 = this.MXPSetups.M4PTwoDiffSetup.Pair1;
             AC_MiddleTierPublic.MTEnum.MixedModePortPairEnum pair2 = this.MXPSetups.M4PTwoDiffSetup.Pair2;
-            double num = 1 / System.Math.Sqrt(2.0);
-            FloatComplex cm = new FloatComplex(0.5, 0);
-            FloatComplex cm2 = new FloatComplex(num, 0);
-            AC_MiddleTierPublic.MTEnum.PortNumberEnum num2 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1;
-            AC_MiddleTierPublic.MTEnum.PortNumberEnum num3 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2;
-            AC_MiddleTierPublic.MTEnum.PortNumberEnum num4 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port3;
-            AC_MiddleTierPublic.MTEnum.PortNumberEnum num5 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port4;
-            HelperClass.GetIndividualPortPair(ref num2, ref num3, pair1);
-            HelperClass.GetIndividualPortPair(ref num4, ref num5, pair2);
-            MTEnum.SparamTableEnum appropSparamToUse = GetAppropSparamToUse(num2);
-            MTEnum.SparamTableEnum appropSparamToUse2 = GetAppropSparamToUse(num3);
-            MTEnum.SparamTableEnum appropSparamToUse3 = GetAppropSparamToUse(num4);
-            MTEnum.SparamTableEnum appropSparamToUse4 = GetAppropSparamToUse(num5);
-            MTEnum.SparamTableEnum appropSparamToUse5 = GetAppropSparamToUse(num2, num3);
-            MTEnum.SparamTableEnum appropSparamToUse6 = GetAppropSparamToUse(num3, num2);
-            MTEnum.SparamTableEnum appropSparamToUse7 = GetAppropSparamToUse(num4, num2);
-            MTEnum.SparamTableEnum appropSparamToUse8 = GetAppropSparamToUse(num2, num4);
-            MTEnum.SparamTableEnum appropSparamToUse9 = GetAppropSparamToUse(num4, num3);
-            MTEnum.SparamTableEnum appropSparamToUse10 = GetAppropSparamToUse(num3, num4);
-            MTEnum.SparamTableEnum appropSparamToUse11 = GetAppropSparamToUse(num4, num5);
-            MTEnum.SparamTableEnum appropSparamToUse12 = GetAppropSparamToUse(num5, num4);
-            MTEnum.SparamTableEnum appropSparamToUse13 = GetAppropSparamToUse(num5, num2);
-            MTEnum.SparamTableEnum appropSparamToUse14 = GetAppropSparamToUse(num2, num5);
-            MTEnum.SparamTableEnum appropSparamToUse15 = GetAppropSparamToUse(num5, num3);
-            MTEnum.SparamTableEnum appropSparamToUse16 = GetAppropSparamToUse(num3, num5);
+            double rootTwoInverse = 1 / System.Math.Sqrt(2.0);
+            FloatComplex halfFrac = new FloatComplex(0.5, 0);
+            FloatComplex rootTwoFrac = new FloatComplex(rootTwoInverse, 0);
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum pair1Port1 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port1;
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum pair1Port2 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2;
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum pair2Port1 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port3;
+            AC_MiddleTierPublic.MTEnum.PortNumberEnum pair2Port2 = AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port4;
+            HelperClass.GetIndividualPortPair(ref pair1Port1, ref pair1Port2, pair1);
+            HelperClass.GetIndividualPortPair(ref pair2Port1, ref pair2Port2, pair2);
+            MTEnum.SparamTableEnum appropSparamToUse = GetAppropSparamToUse(pair1Port1);
+            MTEnum.SparamTableEnum appropSparamToUse2 = GetAppropSparamToUse(pair1Port2);
+            MTEnum.SparamTableEnum appropSparamToUse3 = GetAppropSparamToUse(pair2Port1);
+            MTEnum.SparamTableEnum appropSparamToUse4 = GetAppropSparamToUse(pair2Port2);
+            MTEnum.SparamTableEnum appropSparamToUse5 = GetAppropSparamToUse(pair1Port1, pair1Port2);
+            MTEnum.SparamTableEnum appropSparamToUse6 = GetAppropSparamToUse(pair1Port2, pair1Port1);
+            MTEnum.SparamTableEnum appropSparamToUse7 = GetAppropSparamToUse(pair2Port1, pair1Port1);
+            MTEnum.SparamTableEnum appropSparamToUse8 = GetAppropSparamToUse(pair1Port1, pair2Port1);
+            MTEnum.SparamTableEnum appropSparamToUse9 = GetAppropSparamToUse(pair2Port1, pair1Port2);
+            MTEnum.SparamTableEnum appropSparamToUse10 = GetAppropSparamToUse(pair1Port2, pair2Port1);
+            MTEnum.SparamTableEnum appropSparamToUse11 = GetAppropSparamToUse(pair2Port1, pair2Port2);
+            MTEnum.SparamTableEnum appropSparamToUse12 = GetAppropSparamToUse(pair2Port2, pair2Port1);
+            MTEnum.SparamTableEnum appropSparamToUse13 = GetAppropSparamToUse(pair2Port2, pair1Port1);
+            MTEnum.SparamTableEnum appropSparamToUse14 = GetAppropSparamToUse(pair1Port1, pair2Port2);
+            MTEnum.SparamTableEnum appropSparamToUse15 = GetAppropSparamToUse(pair2Port2, pair1Port2);
+            MTEnum.SparamTableEnum appropSparamToUse16 = GetAppropSparamToUse(pair1Port2, pair2Port2);
             // These buffers are also numbered out of step with their lookups. For example,
-            // dataBuffer15 comes from (num4, num2) and dataBuffer8 from (num5, num3).
+            // dataBuffer15 comes from (pair2Port1, pair1Port1) and dataBuffer8 from (pair2Port2, pair1Port2).
             List<FloatComplex> dataBuffer = this.SparamBuffer[appropSparamToUse].DataBuffer;
             List<FloatComplex> dataBuffer2 = this.SparamBuffer[appropSparamToUse6].DataBuffer;
             List<FloatComplex> dataBuffer3 = this.SparamBuffer[appropSparamToUse5].DataBuffer;
@@ -213,24 +213,24 @@ namespace AC_MiddleTier.Impl {
                 // Within each group of four outputs, the sign pattern sets the mode. For dd it is
                 // + - - +, for cc it is all +, for dc it is + - + -, and for cd it is + + - -.
                 // Only the four buffers change with the port indices.
-                list[MixedModeEnum.Sdd11][k] = cm * (dataBuffer[k] - dataBuffer2[k] - dataBuffer3[k] + dataBuffer4[k]);
-                list[MixedModeEnum.Sdd12][k] = cm * (dataBuffer11[k] - dataBuffer12[k] - dataBuffer13[k] + dataBuffer14[k]);
+                list[MixedModeEnum.Sdd11][k] = halfFrac * (dataBuffer[k] - dataBuffer2[k] - dataBuffer3[k] + dataBuffer4[k]);
+                list[MixedModeEnum.Sdd12][k] = halfFrac * (dataBuffer11[k] - dataBuffer12[k] - dataBuffer13[k] + dataBuffer14[k]);
                 // Index 21 takes its four terms between the two pairs, with the pair2 ports in the
                 // first argument of the lookup. Index 12 uses the mirror set.
-                list[MixedModeEnum.Sdd21][k] = cm * (dataBuffer15[k] - dataBuffer16[k] - dataBuffer7[k] + dataBuffer8[k]);
-                list[MixedModeEnum.Sdd22][k] = cm * (dataBuffer9[k] - dataBuffer10[k] - dataBuffer6[k] + dataBuffer5[k]);
-                list[MixedModeEnum.Scc11][k] = cm * (dataBuffer[k] + dataBuffer2[k] + dataBuffer3[k] + dataBuffer4[k]);
-                list[MixedModeEnum.Scc12][k] = cm * (dataBuffer11[k] + dataBuffer12[k] + dataBuffer13[k] + dataBuffer14[k]);
-                list[MixedModeEnum.Scc21][k] = cm * (dataBuffer15[k] + dataBuffer16[k] + dataBuffer7[k] + dataBuffer8[k]);
-                list[MixedModeEnum.Scc22][k] = cm * (dataBuffer9[k] + dataBuffer10[k] + dataBuffer6[k] + dataBuffer5[k]);
-                list[MixedModeEnum.Sdc11][k] = cm * (dataBuffer[k] - dataBuffer2[k] + dataBuffer3[k] - dataBuffer4[k]);
-                list[MixedModeEnum.Sdc12][k] = cm * (dataBuffer11[k] - dataBuffer12[k] + dataBuffer13[k] - dataBuffer14[k]);
-                list[MixedModeEnum.Sdc21][k] = cm * (dataBuffer15[k] - dataBuffer16[k] + dataBuffer7[k] - dataBuffer8[k]);
-                list[MixedModeEnum.Sdc22][k] = cm * (dataBuffer9[k] - dataBuffer10[k] + dataBuffer6[k] - dataBuffer5[k]);
-                list[MixedModeEnum.Scd11][k] = cm * (dataBuffer[k] + dataBuffer2[k] - dataBuffer3[k] - dataBuffer4[k]);
-                list[MixedModeEnum.Scd12][k] = cm * (dataBuffer11[k] + dataBuffer12[k] - dataBuffer13[k] - dataBuffer14[k]);
-                list[MixedModeEnum.Scd21][k] = cm * (dataBuffer15[k] + dataBuffer16[k] - dataBuffer7[k] - dataBuffer8[k]);
-                list[MixedModeEnum.Scd22][k] = cm * (dataBuffer9[k] + dataBuffer10[k] - dataBuffer6[k] - dataBuffer5[k]);
+                list[MixedModeEnum.Sdd21][k] = halfFrac * (dataBuffer15[k] - dataBuffer16[k] - dataBuffer7[k] + dataBuffer8[k]);
+                list[MixedModeEnum.Sdd22][k] = halfFrac * (dataBuffer9[k] - dataBuffer10[k] - dataBuffer6[k] + dataBuffer5[k]);
+                list[MixedModeEnum.Scc11][k] = halfFrac * (dataBuffer[k] + dataBuffer2[k] + dataBuffer3[k] + dataBuffer4[k]);
+                list[MixedModeEnum.Scc12][k] = halfFrac * (dataBuffer11[k] + dataBuffer12[k] + dataBuffer13[k] + dataBuffer14[k]);
+                list[MixedModeEnum.Scc21][k] = halfFrac * (dataBuffer15[k] + dataBuffer16[k] + dataBuffer7[k] + dataBuffer8[k]);
+                list[MixedModeEnum.Scc22][k] = halfFrac * (dataBuffer9[k] + dataBuffer10[k] + dataBuffer6[k] + dataBuffer5[k]);
+                list[MixedModeEnum.Sdc11][k] = halfFrac * (dataBuffer[k] - dataBuffer2[k] + dataBuffer3[k] - dataBuffer4[k]);
+                list[MixedModeEnum.Sdc12][k] = halfFrac * (dataBuffer11[k] - dataBuffer12[k] + dataBuffer13[k] - dataBuffer14[k]);
+                list[MixedModeEnum.Sdc21][k] = halfFrac * (dataBuffer15[k] - dataBuffer16[k] + dataBuffer7[k] - dataBuffer8[k]);
+                list[MixedModeEnum.Sdc22][k] = halfFrac * (dataBuffer9[k] - dataBuffer10[k] + dataBuffer6[k] - dataBuffer5[k]);
+                list[MixedModeEnum.Scd11][k] = halfFrac * (dataBuffer[k] + dataBuffer2[k] - dataBuffer3[k] - dataBuffer4[k]);
+                list[MixedModeEnum.Scd12][k] = halfFrac * (dataBuffer11[k] + dataBuffer12[k] - dataBuffer13[k] - dataBuffer14[k]);
+                list[MixedModeEnum.Scd21][k] = halfFrac * (dataBuffer15[k] + dataBuffer16[k] - dataBuffer7[k] - dataBuffer8[k]);
+                list[MixedModeEnum.Scd22][k] = halfFrac * (dataBuffer9[k] + dataBuffer10[k] - dataBuffer6[k] - dataBuffer5[k]);
             }
         }
 
