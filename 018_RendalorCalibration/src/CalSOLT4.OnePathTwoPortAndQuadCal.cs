@@ -180,15 +180,15 @@ namespace Rendalor.Calibration
 					numerator = reflection * (s22 * (DoubleComplexVector)this.OCX[EPyS] - 1.0) + s22 * (DoubleComplexVector)this.OCX[ETyy];
 					denominator = reflection * (determinant * (DoubleComplexVector)this.OCX[EPyS] - s11) + determinant * (DoubleComplexVector)this.OCX[ETyy];
 					result = numerator / denominator;
-					for (int num = 0; num < this.NPoints; num++)
+					for (int i = 0; i < this.NPoints; i++)
 					{
-						this.OCX[EPxL][num] = new FloatComplex((float)result[num].Real, (float)result[num].Imag);
+						this.OCX[EPxL][i] = new FloatComplex((float)result[i].Real, (float)result[i].Imag);
 					}
 					numerator = -s21 * (DoubleComplexVector)this.sData[Txy] * (DoubleComplexVector)this.OCX[ETyy];
 					result = numerator / denominator;
-					for (int num2 = 0; num2 < this.NPoints; num2++)
+					for (int i = 0; i < this.NPoints; i++)
 					{
-						this.OCX[ETxy][num2] = new FloatComplex((float)result[num2].Real, (float)result[num2].Imag);
+						this.OCX[ETxy][i] = new FloatComplex((float)result[i].Real, (float)result[i].Imag);
 					}
 					return;
 				}
@@ -197,16 +197,16 @@ namespace Rendalor.Calibration
 					numerator = (DoubleComplexVector)(this.sData[Tyy] - this.OCX[EDy]);
 					denominator = numerator / ((DoubleComplexVector)this.OCX[ETyy] + (DoubleComplexVector)this.OCX[EPyS] * numerator);
 					term = delay2 * denominator;
-					for (int num3 = 0; num3 < this.NPoints; num3++)
+					for (int i = 0; i < this.NPoints; i++)
 					{
-						this.OCX[EPxL][num3] = new FloatComplex((float)term[num3].Real, (float)term[num3].Imag);
+						this.OCX[EPxL][i] = new FloatComplex((float)term[i].Real, (float)term[i].Imag);
 					}
 					// This reads the EPxL just written, so the order of these two steps matters.
 					numerator = (DoubleComplexVector)(this.OCX[EPxL] * this.OCX[EPyS]);
 					term = delay * (DoubleComplexVector)this.sData[Txy] * (1.0 - numerator * delayInv);
-					for (int num4 = 0; num4 < this.NPoints; num4++)
+					for (int i = 0; i < this.NPoints; i++)
 					{
-						this.OCX[ETxy][num4] = new FloatComplex((float)term[num4].Real, (float)term[num4].Imag);
+						this.OCX[ETxy][i] = new FloatComplex((float)term[i].Real, (float)term[i].Imag);
 					}
 					return;
 				}
@@ -224,15 +224,15 @@ namespace Rendalor.Calibration
 					numerator = reflection * (s22 * (DoubleComplexVector)this.OCX[EPyS] - 1.0) + s22 * (DoubleComplexVector)this.OCX[ETyy];
 					denominator = reflection * (determinant * (DoubleComplexVector)this.OCX[EPyS] - s11) + determinant * (DoubleComplexVector)this.OCX[ETyy];
 					result = numerator / denominator;
-					for (int num5 = 0; num5 < this.NPoints; num5++)
+					for (int i = 0; i < this.NPoints; i++)
 					{
-						this.OCX[EPxL][num5] = new FloatComplex((float)result[num5].Real, (float)result[num5].Imag);
+						this.OCX[EPxL][i] = new FloatComplex((float)result[i].Real, (float)result[i].Imag);
 					}
 					numerator = -s21 * (DoubleComplexVector)this.sData[Txy] * (DoubleComplexVector)this.OCX[ETyy];
 					result = numerator / denominator;
-					for (int num6 = 0; num6 < this.NPoints; num6++)
+					for (int i = 0; i < this.NPoints; i++)
 					{
-						this.OCX[ETxy][num6] = new FloatComplex((float)result[num6].Real, (float)result[num6].Imag);
+						this.OCX[ETxy][i] = new FloatComplex((float)result[i].Real, (float)result[i].Imag);
 					}
 				}
 			}
@@ -423,16 +423,16 @@ namespace Rendalor.Calibration
 			numerator = (DoubleComplexVector)(this.sData[T22] - this.OCX[6]);
 			denominator = numerator / ((DoubleComplexVector)this.OCX[8] + (DoubleComplexVector)this.OCX[7] * numerator);
 			term = delay2 * denominator;
-			for (int num = 0; num < this.NPoints; num++)
+			for (int i = 0; i < this.NPoints; i++)
 			{
-				this.OCX[10][num] = new FloatComplex((float)term[num].Real, (float)term[num].Imag);
+				this.OCX[10][i] = new FloatComplex((float)term[i].Real, (float)term[i].Imag);
 			}
 			// This must follow the write to OCX[10] above.
 			numerator = (DoubleComplexVector)(this.OCX[10] * this.OCX[7]);
 			term = delay * (DoubleComplexVector)this.sData[T12] * (1.0 - numerator * delayInv);
-			for (int num2 = 0; num2 < this.NPoints; num2++)
+			for (int i = 0; i < this.NPoints; i++)
 			{
-				this.OCX[9][num2] = new FloatComplex((float)term[num2].Real, (float)term[num2].Imag);
+				this.OCX[9][i] = new FloatComplex((float)term[i].Real, (float)term[i].Imag);
 			}
 		}
 
