@@ -122,36 +122,36 @@ namespace Rendalor.Calibration
                     }
                     this.writeStandard("myS21", doubleList);
                     List<double> data = new List<double>();
-                    int num1 = 1;
+                    int pointStep = 1;
                     // This walks adjacent point pairs. With fewer than two points the slope list
                     // stays empty.
-                    for (int index = 0; index < this.NPoints - num1; ++index)
+                    for (int index = 0; index < this.NPoints - pointStep; ++index)
                     {
-                        double num2 = this.FreqAdj[index + num1] - this.FreqAdj[index];
-                        double num3 = 
-                            NMathFunctions.Arg(doubleList[index + num1]) - 
+                        double freqStep = this.FreqAdj[index + pointStep] - this.FreqAdj[index];
+                        double phaseStep = 
+                            NMathFunctions.Arg(doubleList[index + pointStep]) - 
                             NMathFunctions.Arg(doubleList[index]);
                         // A zero frequency step would divide by zero. A phase change outside plus
                         // or minus 2 rad is taken as a wrap or a sign jump and is dropped rather
                         // than unwrapped.
-                        if (num2.CompareTo(0.0) != 0 
-                            && num3 < 2.0 
-                            && num3 > -2.0)
-                            data.Add(num3 / num2);
+                        if (freqStep.CompareTo(0.0) != 0 
+                            && phaseStep < 2.0 
+                            && phaseStep > -2.0)
+                            data.Add(phaseStep / freqStep);
                     }
                     DoubleVector doubleVector3 = 
                         new DoubleVector(data.ToArray());
                     this.writeAutoSlope("myS21Slope", data, data.Count);
                     // The median keeps a few bad slopes from moving the estimate, where a mean
                     // would be pulled by them.
-                    double num4 = 
+                    double medianSlope = 
                         NMathFunctions.Median(doubleVector3);
                     // A slope in rad/Hz becomes a length in Light_Speed units. For example, a
                     // slope of -2π·1e-10 rad/Hz gives 1e-10·Light_Speed.
-                    double num5 = -num4 * Light_Speed / 6.283185307179586;
+                    double autoThruEstimate = -medianSlope * Light_Speed / 6.283185307179586;
                     double autoThru = 
                         this.autoThru_reciprocalAutoCal(
-                            num5, 
+                            autoThruEstimate, 
                             thisPort);
                     myS21Final = autoThru / Light_Speed * 1E+12;
                 }
@@ -446,14 +446,14 @@ namespace Rendalor.Calibration
         {
             if (this.myInternalReciprocal[thisPort])
             {
-                double num1 = 0.106;
-                double num2 = 0.02;
+                double nominalAutoThru = 0.106;
+                double autoThruTolerance = 0.02;
                 CenterSpace.NMath.Core.DoubleComplex[] buffer = new CenterSpace.NMath.Core.DoubleComplex[1];
                 buffer[0] = new CenterSpace.NMath.Core.DoubleComplex(autoThru, autoThru);
-                if (NMathFunctions.Abs(autoThru - num1) > num2)
+                if (NMathFunctions.Abs(autoThru - nominalAutoThru) > autoThruTolerance)
                 {
-                    autoThru = num1;
-                    buffer[0].Imag = num1;
+                    autoThru = nominalAutoThru;
+                    buffer[0].Imag = nominalAutoThru;
                 }
                 this.writeBuffer("AC Recip autoThru " + thisPort.ToString(), buffer);
             }
