@@ -1181,29 +1181,29 @@ namespace Rendalor.Calibration
             DoubleComplexVector R1 = (DoubleComplexVector)GetCalStandardModel("TL" + s1 + s2);
             DoubleComplexVector L2 = (DoubleComplexVector)GetCalStandardModel("TL" + s2 + s1);
             DoubleComplexVector R2 = (DoubleComplexVector)GetCalStandardModel("TL" + s2 + s2);
-            DoubleComplexVector num = new DoubleComplexVector(NPoints);
+            DoubleComplexVector terminatedReflection = new DoubleComplexVector(NPoints);
             DoubleComplexVector ep21 = (DoubleComplexVector)DataOut("EP" + port2 + "L");//EP22L
             DoubleComplexVector ep12 = (DoubleComplexVector)DataOut("EP" + port1 + "L");//EP11L
             // The adapter's reflection as seen at its near port, terminated in the far port's load
             // match: S11 + S12*S21*G/(1 - S22*G). L22 uses the mirror form with the near-side
             // match.
-            num = L1 + ((R1 * L2 * (ep21 - Phase)) / (OneVector - R2 * (ep21 - Phase)));
-            SetCalStandardModelData("TL" + s1 + s1, num);
+            terminatedReflection = L1 + ((R1 * L2 * (ep21 - Phase)) / (OneVector - R2 * (ep21 - Phase)));
+            SetCalStandardModelData("TL" + s1 + s1, terminatedReflection);
             //L22
-            num = R2 + ((R1 * L2 * (ep12 - Phase)) / (OneVector - L1 * (ep12 - Phase)));
+            terminatedReflection = R2 + ((R1 * L2 * (ep12 - Phase)) / (OneVector - L1 * (ep12 - Phase)));
             // R2 is read before TL+s1+s1 is rewritten, and L1 still holds the old value, so both
             // reflections are derived from the uncorrected model.
-            SetCalStandardModelData("TL" + s2 + s2, num);
+            SetCalStandardModelData("TL" + s2 + s2, terminatedReflection);
             //LL11
             L1 = (DoubleComplexVector)GetCalStandardModel("TLL" + s1 + s1);
             R1 = (DoubleComplexVector)GetCalStandardModel("TLL" + s1 + s2);
             L2 = (DoubleComplexVector)GetCalStandardModel("TLL" + s2 + s1);
             R2 = (DoubleComplexVector)GetCalStandardModel("TLL" + s2 + s2);
-            num = L1 + ((R1 * L2 * (ep21 - Phase)) / (OneVector - R2 * (ep21 - Phase)));
-            SetCalStandardModelData("TLL" + s1 + s1, num);
+            terminatedReflection = L1 + ((R1 * L2 * (ep21 - Phase)) / (OneVector - R2 * (ep21 - Phase)));
+            SetCalStandardModelData("TLL" + s1 + s1, terminatedReflection);
             //LL22
-            num = R2 + ((R1 * L2 * (ep12 - Phase)) / (OneVector - L1 * (ep12 - Phase)));
-            SetCalStandardModelData("TLL" + s2 + s2, num);
+            terminatedReflection = R2 + ((R1 * L2 * (ep12 - Phase)) / (OneVector - L1 * (ep12 - Phase)));
+            SetCalStandardModelData("TLL" + s2 + s2, terminatedReflection);
             //LLL11
             L1 = (DoubleComplexVector)GetCalStandardModel("TLLL" + s1 + s1);
             R1 = (DoubleComplexVector)GetCalStandardModel("TLLL" + s1 + s2);
@@ -1216,11 +1216,11 @@ namespace Rendalor.Calibration
             SetCalStandardModelData("ASSUR" + s2 + s1, L2);
             SetCalStandardModelData("ASSUR" + s2 + s2, R2);
 
-            num = L1 + ((R1 * L2 * (ep21 - Phase)) / (OneVector - R2 * (ep21 - Phase)));
-            SetCalStandardModelData("TLLL" + s1 + s1, num);
+            terminatedReflection = L1 + ((R1 * L2 * (ep21 - Phase)) / (OneVector - R2 * (ep21 - Phase)));
+            SetCalStandardModelData("TLLL" + s1 + s1, terminatedReflection);
             //LLL22
-            num = R2 + ((R1 * L2 * (ep12 - Phase)) / (OneVector - L1 * (ep12 - Phase)));
-            SetCalStandardModelData("TLLL" + s2 + s2, num);
+            terminatedReflection = R2 + ((R1 * L2 * (ep12 - Phase)) / (OneVector - L1 * (ep12 - Phase)));
+            SetCalStandardModelData("TLLL" + s2 + s2, terminatedReflection);
         }
 
 
@@ -1453,9 +1453,9 @@ namespace Rendalor.Calibration
             // Of the two loads, the one with the larger total measured magnitude gets weight 2
             // (less influence) and the other gets weight 1. This overrides W1 and W4 from the
             // table.
-            double num = NMathFunctions.Sum(NMathFunctions.Abs(L));
-            double num2 = NMathFunctions.Sum(NMathFunctions.Abs(LL));
-            if (num < num2)
+            double sumAbsL = NMathFunctions.Sum(NMathFunctions.Abs(L));
+            double sumAbsLL = NMathFunctions.Sum(NMathFunctions.Abs(LL));
+            if (sumAbsL < sumAbsLL)
             {
                 doods[0] = 1.0f; doods[3] = 2.0f;
             }
@@ -1611,9 +1611,9 @@ namespace Rendalor.Calibration
                 prt = port.ToString();
             }
 
-            double num = NMathFunctions.Sum(NMathFunctions.Abs(L));
-            double num2 = NMathFunctions.Sum(NMathFunctions.Abs(LL));
-            if (num < num2)
+            double sumAbsL = NMathFunctions.Sum(NMathFunctions.Abs(L));
+            double sumAbsLL = NMathFunctions.Sum(NMathFunctions.Abs(LL));
+            if (sumAbsL < sumAbsLL)
             {
                 doods[0] = 1.0f; doods[3] = 2.0f;
             }
