@@ -363,23 +363,23 @@ namespace SolriFen.MenuComponents.Menus
             this.AnyMarkerOn = this.MarkerCollection.IsAnyMarkerOn;
 
             MarkerEnum num = MarkerEnum.Mrkr5;
-            MarkerEnum num2 = MarkerEnum.Num_Markers;
+            MarkerEnum markerEnd = MarkerEnum.Num_Markers;
 
             if(ActiveTrace.MarkerCollection.MarkerType != MarkerTypeEnum.SegmentedFrequency)
             {
-                num2 = MarkerEnum.Mrkr7;
+                markerEnd = MarkerEnum.Mrkr7;
             }
             else
             {
-                num2 = MarkerEnum.Num_Markers;
+                markerEnd = MarkerEnum.Num_Markers;
             }
 
             IMarkerRMenuItem crntMrkr, drMrkr;
-            // num2 is an exclusive bound. Mrkr7 limits the loop to Mrkr5 and Mrkr6, and only
+            // markerEnd is an exclusive bound. Mrkr7 limits the loop to Mrkr5 and Mrkr6, and only
             // segmented frequency runs on to the last marker before Num_Markers. The plain and ref
             // items mirror the same on and active state, but the ref item shows the delta
             // position.
-            for (num = MarkerEnum.Mrkr5; num < num2; num++)
+            for (num = MarkerEnum.Mrkr5; num < markerEnd; num++)
             {
                 //update the markers
                 crntMrkr = GetWorkingMrkr(num);
@@ -460,17 +460,17 @@ namespace SolriFen.MenuComponents.Menus
                         MarkerCollection.MarkerPositionChangeEvent += new EventHandler<MarkerEventArgs<double>>(MarkerCollection_MarkerPositionChangeEvent);
                         MarkerCollection.MarkerTypeChangeEvent += new EventHandler<ThreeParamEventArgs<MarkerTypeEnum>>(MarkerCollection_MarkerTypeChangeEvent);
 
-                        MarkerEnum num, num2;
+                        MarkerEnum num, markerEnd;
                         if(markerType != MTEnum.MarkerTypeEnum.SegmentedFrequency)
                         {
-                            num2 = MarkerEnum.Mrkr7;
+                            markerEnd = MarkerEnum.Mrkr7;
                         }
                         else
                         {
-                            num2 = MarkerEnum.Num_Markers;
+                            markerEnd = MarkerEnum.Num_Markers;
                         }
 
-                        for (num = MarkerEnum.Mrkr5; num < num2; num++)
+                        for (num = MarkerEnum.Mrkr5; num < markerEnd; num++)
                         {
                             MarkerCollection[num].MarkerIsOnEvent += new EventHandler<MarkerEventArgs<bool>>(Marker2Menu_MarkerIsOnEvent);
 
@@ -512,17 +512,17 @@ namespace SolriFen.MenuComponents.Menus
                 MarkerCollection.ActiveMarkerNumEvent -= new EventHandler<MarkerEventArgs<MarkerEnum>>(MarkerCollection_ActiveMarkerNumEvent);
                 MarkerCollection.MarkerPositionChangeEvent -= new EventHandler<MarkerEventArgs<double>>(MarkerCollection_MarkerPositionChangeEvent);
                 MarkerCollection.MarkerTypeChangeEvent -= new EventHandler<ThreeParamEventArgs<MarkerTypeEnum>>(MarkerCollection_MarkerTypeChangeEvent);
-                MarkerEnum num, num2;
+                MarkerEnum num, markerEnd;
                 if (markerType != MTEnum.MarkerTypeEnum.SegmentedFrequency)
                 {
-                    num2 = MarkerEnum.Mrkr7;
+                    markerEnd = MarkerEnum.Mrkr7;
                 }
                 else
                 {
-                    num2 = MarkerEnum.Num_Markers;
+                    markerEnd = MarkerEnum.Num_Markers;
                 }
 
-                for (num = MarkerEnum.Mrkr5; num < num2; num++)
+                for (num = MarkerEnum.Mrkr5; num < markerEnd; num++)
                 {
                     MarkerCollection[num].MarkerIsOnEvent -= new EventHandler<MarkerEventArgs<bool>>(Marker2Menu_MarkerIsOnEvent);
 
