@@ -39,9 +39,8 @@ namespace SolriFen.RendererStyle
             Graphics graphics = e.Graphics;
             int num=
                e.AffectedBounds.Height;
-            int num2 = num;
             int width = e.AffectedBounds.Width;
-            int num3 = num2 - 1;
+            int num3 = num - 1;
             // The brush rectangle is one pixel shorter than the filled area; with a height of 1 it
             // gets zero height, which LinearGradientBrush rejects.
             using (Brush brush = new LinearGradientBrush(new Rectangle(0, 0, width, num3), start, end, LinearGradientMode.ForwardDiagonal))
