@@ -37,13 +37,13 @@ namespace SolriFen.RendererStyle
             Color end = Color.FromArgb(104,154,121);
             ToolStrip toolStrip = e.ToolStrip;
             Graphics graphics = e.Graphics;
-            int num=
+            int height=
                e.AffectedBounds.Height;
             int width = e.AffectedBounds.Width;
-            int num3 = num - 1;
+            int brushHeight = height - 1;
             // The brush rectangle is one pixel shorter than the filled area; with a height of 1 it
             // gets zero height, which LinearGradientBrush rejects.
-            using (Brush brush = new LinearGradientBrush(new Rectangle(0, 0, width, num3), start, end, LinearGradientMode.ForwardDiagonal))
+            using (Brush brush = new LinearGradientBrush(new Rectangle(0, 0, width, brushHeight), start, end, LinearGradientMode.ForwardDiagonal))
             {
                graphics.FillRectangle(brush, e.AffectedBounds);
             }
