@@ -1212,8 +1212,8 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 // p1 and p2 start as P1 and P2 and are overwritten by reference from the active
                 // transmission port. Cal B below starts from Cal A's resulting pair.
                 HelperClass.GetPortEnumPairFromTransmissionPort(ref p1, ref p2, prms.ActiveTransmissionPort);
-                string str1 = GetAppropPort(p1);
-                string str2 = GetAppropPort(p2);
+                string p1Name = GetAppropPort(p1);
+                string p2Name = GetAppropPort(p2);
                 SelectionRMenuItem or1 = GetAppropOrientationItem(p1);
                 SelectionRMenuItem or2 = GetAppropOrientationItem(p2);
 
@@ -1222,19 +1222,19 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                     // The result is one text such as "P1=A;P2=B" for SmartCal, or
                     // "P1=Left;P2=Right" for the box, on the Cal A row. The Cal B row below uses
                     // the same format.
-                    port1Orientation.Selection = string.Format("{0}={1};{2}={3}", str1, GetAutoCalPortStr(prms.GetACPortMapping(p1), true),
-                                                                                   str2, GetAutoCalPortStr(prms.GetACPortMapping(p2), true));
+                    port1Orientation.Selection = string.Format("{0}={1};{2}={3}", p1Name, GetAutoCalPortStr(prms.GetACPortMapping(p1), true),
+                                                                                   p2Name, GetAutoCalPortStr(prms.GetACPortMapping(p2), true));
                 }
                 else
                 {
                     if (!ACBoxBackwards)
                     {
-                        port1Orientation.Selection = string.Format("{0}=Left;{1}=Right", str1, str2);
+                        port1Orientation.Selection = string.Format("{0}=Left;{1}=Right", p1Name, p2Name);
                         port1Orientation.Enabled = true;
                     }
                     else
                     {
-                        port1Orientation.Selection = string.Format("{0}=Right;{1}=Left", str1, str2);
+                        port1Orientation.Selection = string.Format("{0}=Right;{1}=Left", p1Name, p2Name);
                         port1Orientation.Enabled = true;
                     }
                 }
@@ -1246,26 +1246,26 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 if (prms.CalUsed || CalType == MTEnum.CalType.FourPort)
                 {
                     HelperClass.GetPortEnumPairFromTransmissionPort(ref p1, ref p2, prms.ActiveTransmissionPort);
-                    str1 = GetAppropPort(p1);
-                    str2 = GetAppropPort(p2);
+                    p1Name = GetAppropPort(p1);
+                    p2Name = GetAppropPort(p2);
                     or1 = GetAppropOrientationItem(p1);
                     or2 = GetAppropOrientationItem(p2);
 
                     if (MTCalibrator.CalMethod == MTEnum.CalMethod.SmartCal)
                     {
-                        port2Orientation.Selection = string.Format("{0}={1};{2}={3}", str1, GetAutoCalPortStr(prms.GetACPortMapping(p1), true),
-                                                           str2, GetAutoCalPortStr(prms.GetACPortMapping(p2), true));
+                        port2Orientation.Selection = string.Format("{0}={1};{2}={3}", p1Name, GetAutoCalPortStr(prms.GetACPortMapping(p1), true),
+                                                           p2Name, GetAutoCalPortStr(prms.GetACPortMapping(p2), true));
                     }
                     else
                     {
                         if (!ACBoxBackwardsB)
                         {
-                            port2Orientation.Selection = string.Format("{0}=Left;{1}=Right", str1, str2);
+                            port2Orientation.Selection = string.Format("{0}=Left;{1}=Right", p1Name, p2Name);
                             port2Orientation.Enabled = true;
                         }
                         else
                         {
-                            port2Orientation.Selection = string.Format("{0}=Right;{1}=Left", str1, str2);
+                            port2Orientation.Selection = string.Format("{0}=Right;{1}=Left", p1Name, p2Name);
                             port2Orientation.Enabled = true;
                         }
                     }
