@@ -759,26 +759,26 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         protected override void updatePortXLabel()
         {
-            string str = "Port 1";
-            string str1 = "----Port 1----";
+            string portName = "Port 1";
+            string portHeader = "----Port 1----";
             switch (selectedPort)
             {
                 case AC_MiddleTierPublic.MTEnum.PortNumberEnum.One:
-                    str = "Port 1"; str1 = "----Port 1----";
+                    portName = "Port 1"; portHeader = "----Port 1----";
                     break;
                 case AC_MiddleTierPublic.MTEnum.PortNumberEnum.Two:
-                    str = "Port 2"; str1 = "----Port 2----";
+                    portName = "Port 2"; portHeader = "----Port 2----";
                     break;
                 case AC_MiddleTierPublic.MTEnum.PortNumberEnum.Three:
-                    str = "Port 3"; str1 = "----Port 3----";
+                    portName = "Port 3"; portHeader = "----Port 3----";
                     break;
                 case AC_MiddleTierPublic.MTEnum.PortNumberEnum.Four:
-                    str = "Port 4"; str1 = "----Port 4----";
+                    portName = "Port 4"; portHeader = "----Port 4----";
                     break;
             }
 
-            connectorTypeLO.ParamLabel = str + " Connector";
-            portUsed.ParamLabel = str1;
+            connectorTypeLO.ParamLabel = portName + " Connector";
+            portUsed.ParamLabel = portHeader;
         }
 
         /// <summary>
