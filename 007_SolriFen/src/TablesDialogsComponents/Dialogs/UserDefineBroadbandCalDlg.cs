@@ -361,45 +361,45 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		private void CreateShortsObjects()
 		{
 			shortsUIObjects = new Dictionary<BroadbandShortType, IShortUIObjects>();
-			IShortUIObjects obj1 = new ShortUIObjects();
-			AssignShortObjects(obj1, DefineShortRadioButton, LoadShortFileRadioButton, ShortPSToMMPictureBox, ShortLoadS1PButton, ShortViewS1PButton);
-			AssignShortOffsetLength(obj1, ShortOffsetLengthLabel, ShortOffsetLengthPE);
-			AssignShortInductance0(obj1, ShortInductance0Label, ShortInductance0PE);
-			AssignShortInductance1(obj1, ShortInductance1Label, ShortInductance1PE);
-			AssignShortInductance2(obj1, ShortInductance2Label, ShortInductance2PE);
-			AssignShortInductance3(obj1, ShortInductance3Label, ShortInductance3PE);
+			IShortUIObjects zeroLengthShortUI = new ShortUIObjects();
+			AssignShortObjects(zeroLengthShortUI, DefineShortRadioButton, LoadShortFileRadioButton, ShortPSToMMPictureBox, ShortLoadS1PButton, ShortViewS1PButton);
+			AssignShortOffsetLength(zeroLengthShortUI, ShortOffsetLengthLabel, ShortOffsetLengthPE);
+			AssignShortInductance0(zeroLengthShortUI, ShortInductance0Label, ShortInductance0PE);
+			AssignShortInductance1(zeroLengthShortUI, ShortInductance1Label, ShortInductance1PE);
+			AssignShortInductance2(zeroLengthShortUI, ShortInductance2Label, ShortInductance2PE);
+			AssignShortInductance3(zeroLengthShortUI, ShortInductance3Label, ShortInductance3PE);
 			
 			// The zero-length short is the plain Short group. The offset types map to groups 1 to
 			// 3.
-			shortsUIObjects.Add(BroadbandShortType.zeroLength, obj1);
+			shortsUIObjects.Add(BroadbandShortType.zeroLength, zeroLengthShortUI);
 
-			IShortUIObjects obj2 = new ShortUIObjects();
-			AssignShortObjects(obj2, DefineShort1RadioButton, LoadShort1FileRadioButton, Short1PSToMMPictureBox, Short1LoadS1PButton, Short1ViewS1PButton);
-			AssignShortOffsetLength(obj2, Short1OffsetLengthLabel, Short1OffsetLengthPE);
-			AssignShortInductance0(obj2, Short1Inductance0Label, Short1Inductance0PE);
-			AssignShortInductance1(obj2, Short1Inductance1Label, Short1Inductance1PE);
-			AssignShortInductance2(obj2, Short1Inductance2Label, Short1Inductance2PE);
-			AssignShortInductance3(obj2, Short1Inductance3Label, Short1Inductance3PE);
-			shortsUIObjects.Add(BroadbandShortType.offsetShort1, obj2);
+			IShortUIObjects offsetShort1UI = new ShortUIObjects();
+			AssignShortObjects(offsetShort1UI, DefineShort1RadioButton, LoadShort1FileRadioButton, Short1PSToMMPictureBox, Short1LoadS1PButton, Short1ViewS1PButton);
+			AssignShortOffsetLength(offsetShort1UI, Short1OffsetLengthLabel, Short1OffsetLengthPE);
+			AssignShortInductance0(offsetShort1UI, Short1Inductance0Label, Short1Inductance0PE);
+			AssignShortInductance1(offsetShort1UI, Short1Inductance1Label, Short1Inductance1PE);
+			AssignShortInductance2(offsetShort1UI, Short1Inductance2Label, Short1Inductance2PE);
+			AssignShortInductance3(offsetShort1UI, Short1Inductance3Label, Short1Inductance3PE);
+			shortsUIObjects.Add(BroadbandShortType.offsetShort1, offsetShort1UI);
 
-			IShortUIObjects obj3 = new ShortUIObjects();
-			AssignShortObjects(obj3, DefineShort2RadioButton, LoadShort2FileRadioButton, Short2PSToMMPictureBox, Short2LoadS1PButton, Short2ViewS1PButton);
-			AssignShortOffsetLength(obj3, Short2OffsetLengthLabel, Short2OffsetLengthPE);
-			AssignShortInductance0(obj3, Short2Inductance0Label, Short2Inductance0PE);
-			AssignShortInductance1(obj3, Short2Inductance1Label, Short2Inductance1PE);
-			AssignShortInductance2(obj3, Short2Inductance2Label, Short2Inductance2PE);
-			AssignShortInductance3(obj3, Short2Inductance3Label, Short2Inductance3PE);
-			shortsUIObjects.Add(BroadbandShortType.offsetShort2, obj3);
+			IShortUIObjects offsetShort2UI = new ShortUIObjects();
+			AssignShortObjects(offsetShort2UI, DefineShort2RadioButton, LoadShort2FileRadioButton, Short2PSToMMPictureBox, Short2LoadS1PButton, Short2ViewS1PButton);
+			AssignShortOffsetLength(offsetShort2UI, Short2OffsetLengthLabel, Short2OffsetLengthPE);
+			AssignShortInductance0(offsetShort2UI, Short2Inductance0Label, Short2Inductance0PE);
+			AssignShortInductance1(offsetShort2UI, Short2Inductance1Label, Short2Inductance1PE);
+			AssignShortInductance2(offsetShort2UI, Short2Inductance2Label, Short2Inductance2PE);
+			AssignShortInductance3(offsetShort2UI, Short2Inductance3Label, Short2Inductance3PE);
+			shortsUIObjects.Add(BroadbandShortType.offsetShort2, offsetShort2UI);
 
-			IShortUIObjects obj4 = new ShortUIObjects();
-			AssignShortObjects(obj4, DefineShort3RadioButton, LoadShort3FileRadioButton, Short3PSToMMPictureBox, Short3LoadS1PButton, Short3ViewS1PButton); 
-			AssignShortOffsetLength(obj4, Short3OffsetLengthLabel, Short3OffsetLengthPE);
-			AssignShortInductance0(obj4, Short3Inductance0Label, Short3Inductance0PE);
-			AssignShortInductance1(obj4, Short3Inductance1Label, Short3Inductance1PE);
-			AssignShortInductance2(obj4, Short3Inductance2Label, Short3Inductance2PE);
-			AssignShortInductance3(obj4, Short3Inductance3Label, Short3Inductance3PE);
+			IShortUIObjects offsetShort3UI = new ShortUIObjects();
+			AssignShortObjects(offsetShort3UI, DefineShort3RadioButton, LoadShort3FileRadioButton, Short3PSToMMPictureBox, Short3LoadS1PButton, Short3ViewS1PButton); 
+			AssignShortOffsetLength(offsetShort3UI, Short3OffsetLengthLabel, Short3OffsetLengthPE);
+			AssignShortInductance0(offsetShort3UI, Short3Inductance0Label, Short3Inductance0PE);
+			AssignShortInductance1(offsetShort3UI, Short3Inductance1Label, Short3Inductance1PE);
+			AssignShortInductance2(offsetShort3UI, Short3Inductance2Label, Short3Inductance2PE);
+			AssignShortInductance3(offsetShort3UI, Short3Inductance3Label, Short3Inductance3PE);
 			
-			shortsUIObjects.Add(BroadbandShortType.offsetShort3, obj4);
+			shortsUIObjects.Add(BroadbandShortType.offsetShort3, offsetShort3UI);
 		}
 
 		/// <summary>
