@@ -1802,25 +1802,25 @@ namespace AC_MiddleTier.Impl
                     LastPenetratingFreq = Fc + (((int)this.spectrumView.MaxOrder / 2) + 1) * Delta;
                     break;
                 case SweepTypeEnum.segmented:
-                    Int64 str1 = 0;
-                    Int64 stp1 = 0;
-                    Int64 str2 = 0;
-                    Int64 stp2 = 0;
-                    Int64 str3 = 0;
-                    Int64 stp3 = 0;
+                    Int64 start1 = 0;
+                    Int64 stop1 = 0;
+                    Int64 start2 = 0;
+                    Int64 stop2 = 0;
+                    Int64 start3 = 0;
+                    Int64 stop3 = 0;
                     // The second order bounds are applied before the MaxOrder segments are
                     // computed, so those segments use the coerced Delta and Fc.
                     if (imdCh.SpectrumView.IncludeSecondOrder)
                     {
-                        IMDHelperFunctions.GetSegmentStartStop(out str1, out stp1, 2, IMDProductType.Lower, Fc, Delta);
-                        IMDHelperFunctions.GetSegmentStartStop(out str2, out stp2, 2, IMDProductType.Upper, Fc, Delta);
+                        IMDHelperFunctions.GetSegmentStartStop(out start1, out stop1, 2, IMDProductType.Lower, Fc, Delta);
+                        IMDHelperFunctions.GetSegmentStartStop(out start2, out stop2, 2, IMDProductType.Upper, Fc, Delta);
                         retVal |= this.BoundLowestDeltaForL2(ref Delta, minInstrumentFreq);
                         retVal |= this.BoundHighestFcForH2(ref Fc, maxInstrumentFreq);
                     }
-                    IMDHelperFunctions.GetSegmentStartStop(out str1, out stp1, (int)this.spectrumView.MaxOrder, IMDProductType.Lower, Fc, Delta);
-                    IMDHelperFunctions.GetSegmentStartStop(out str3, out stp3, (int)this.spectrumView.MaxOrder, IMDProductType.Upper, Fc, Delta);
-                    FirstPenetratingFreq = str1;
-                    LastPenetratingFreq = stp3;
+                    IMDHelperFunctions.GetSegmentStartStop(out start1, out stop1, (int)this.spectrumView.MaxOrder, IMDProductType.Lower, Fc, Delta);
+                    IMDHelperFunctions.GetSegmentStartStop(out start3, out stop3, (int)this.spectrumView.MaxOrder, IMDProductType.Upper, Fc, Delta);
+                    FirstPenetratingFreq = start1;
+                    LastPenetratingFreq = stop3;
                     break;
             }
 
