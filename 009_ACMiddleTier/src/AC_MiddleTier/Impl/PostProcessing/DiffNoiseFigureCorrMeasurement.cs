@@ -218,14 +218,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
         {
             try
             {
-                string param1 = param;
                 if(Write_DEBUG)
                 {
                     string str1 = "C:\\";
                     if (!Directory.Exists(str1 + "DebugData"))
                         Directory.CreateDirectory(str1 + "DebugData");
                     string str = str1 + "\\DebugData\\";
-                    StreamWriter writer = new StreamWriter(str + param1 + N.ToString() + ".txt");
+                    StreamWriter writer = new StreamWriter(str + param + N.ToString() + ".txt");
                     int iCnt = data.Count;
 
                     for (int i = 0; i < iCnt; i++)
