@@ -220,11 +220,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
             {
                 if(Write_DEBUG)
                 {
-                    string str1 = "C:\\";
-                    if (!Directory.Exists(str1 + "DebugData"))
-                        Directory.CreateDirectory(str1 + "DebugData");
-                    string str = str1 + "\\DebugData\\";
-                    StreamWriter writer = new StreamWriter(str + param + N.ToString() + ".txt");
+                    string debugRoot = "C:\\";
+                    if (!Directory.Exists(debugRoot + "DebugData"))
+                        Directory.CreateDirectory(debugRoot + "DebugData");
+                    string debugFolder = debugRoot + "\\DebugData\\";
+                    StreamWriter writer = new StreamWriter(debugFolder + param + N.ToString() + ".txt");
                     int iCnt = data.Count;
 
                     for (int i = 0; i < iCnt; i++)
