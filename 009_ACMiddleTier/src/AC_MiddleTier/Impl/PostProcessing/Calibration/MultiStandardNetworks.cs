@@ -87,15 +87,15 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 				this.extractionType = type;
 				this.reflectSetup = new GeneralizedBStandards(GeneralizedBStandardNumKey.Reflect);
 				this.line = new Dictionary<uint, IMultiStandardLineInfo>();
-				for (uint num = 0U; num < 2U; num += 1U)
+				for (uint lineIndex = 0U; lineIndex < 2U; lineIndex += 1U)
 				{
 					IMultiStandardLineInfo value = new MultiStandardLineInfo();
-					this.line.Add(num, value);
+					this.line.Add(lineIndex, value);
 				}
 				this.portFileName = new Dictionary<uint, string>();
-				for (uint num2 = 0U; num2 < 4U; num2 += 1U)
+				for (uint portIndex = 0U; portIndex < 4U; portIndex += 1U)
 				{
-					this.portFileName.Add(num2, "Select File");
+					this.portFileName.Add(portIndex, "Select File");
 				}
 				this.CreateMeasureData();
 			}
