@@ -681,10 +681,10 @@ namespace ONEPortHWLib
                 int index = 0;
                 while (!reader.EndOfStream)
                 {
-                    string str2 = reader.ReadLine();
-                    if (!str2.StartsWith("//"))
+                    string line = reader.ReadLine();
+                    if (!line.StartsWith("//"))
                     {
-                        string[] strArray = str2.Split(new char[] { ',' });
+                        string[] strArray = line.Split(new char[] { ',' });
                         HWCalData.PowerLevelList.Add(new HWCalData.PowerLevels(index, Convert.ToDouble(strArray[0], System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(strArray[1]), Convert.ToInt32(strArray[2])));
                         index++;
                     }
