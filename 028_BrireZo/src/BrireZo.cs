@@ -120,8 +120,7 @@ namespace BrireZo
             if (!this.cnblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     Log.Clear();
@@ -135,7 +134,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -203,8 +202,7 @@ namespace BrireZo
             if (!this.cnblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     this.WriteMsgFromSource(src, message, EventLogEntryType.Error);
@@ -215,7 +213,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -225,8 +223,7 @@ namespace BrireZo
             if (!this.cnblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     this.WriteToCajaNueva(message, EventLogEntryType.Error);
@@ -237,7 +234,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -247,8 +244,7 @@ namespace BrireZo
             if (!this.cnblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     this.WriteToDebug(message, EventLogEntryType.Error);
@@ -259,7 +255,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -269,8 +265,7 @@ namespace BrireZo
             if (!this.cnblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     this.WriteMsgFromSource(src, message, EventLogEntryType.Information);
@@ -281,7 +276,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -291,8 +286,7 @@ namespace BrireZo
             if (!this.cnblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     this.WriteToCajaNueva(message, EventLogEntryType.Information);
@@ -303,7 +297,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -313,8 +307,7 @@ namespace BrireZo
             if (!this.cnblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     this.WriteToDebug(message, EventLogEntryType.Information);
@@ -325,7 +318,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -335,8 +328,7 @@ namespace BrireZo
             if (!this.cnblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     // Event ID 100 and category 6 (CATEGORY_GENERAL). A src value outside 0..5
@@ -349,7 +341,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -359,8 +351,7 @@ namespace BrireZo
             if (!this.cnblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     // Always written under the InstrumentLog source, with event ID 100 and
@@ -373,7 +364,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -383,8 +374,7 @@ namespace BrireZo
             if (!this.cnblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     // Category 7 (CATEGORY_DEBUG), unlike the other writers, which use 6.
@@ -396,7 +386,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -406,8 +396,7 @@ namespace BrireZo
             if (!this.cnblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     // The short is cast without any check. The value must be one of the
@@ -430,7 +419,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -621,8 +610,7 @@ namespace BrireZo
             if (!this.vsblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     Log.Clear();
@@ -633,7 +621,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -692,8 +680,7 @@ namespace BrireZo
             if (!this.vsblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     this.WriteMsgFromSource(src, message, EventLogEntryType.Error);
@@ -704,7 +691,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -714,8 +701,7 @@ namespace BrireZo
             if (!this.vsblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     this.WriteToCajaNueva(message, EventLogEntryType.Error);
@@ -726,7 +712,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -736,8 +722,7 @@ namespace BrireZo
             if (!this.vsblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     this.WriteToDebug(message, EventLogEntryType.Error);
@@ -748,7 +733,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -758,8 +743,7 @@ namespace BrireZo
             if (!this.vsblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     this.WriteMsgFromSource(src, message, EventLogEntryType.Information);
@@ -770,7 +754,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -780,8 +764,7 @@ namespace BrireZo
             if (!this.vsblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     this.WriteToCajaNueva(message, EventLogEntryType.Information);
@@ -792,7 +775,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -802,8 +785,7 @@ namespace BrireZo
             if (!this.vsblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     this.WriteToDebug(message, EventLogEntryType.Information);
@@ -814,7 +796,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -824,8 +806,7 @@ namespace BrireZo
             if (!this.vsblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     EventLog.WriteEntry(SourceStrings[(int)src], message, elet, 100, 6);
@@ -842,7 +823,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -852,8 +833,7 @@ namespace BrireZo
             if (!this.vsblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     // Category 6 under the ShockLineLog source, with event ID 100.
@@ -869,7 +849,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -879,8 +859,7 @@ namespace BrireZo
             if (!this.vsblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     // Category 7 (CATEGORY_DEBUG) under the ShockLineDebug source.
@@ -896,7 +875,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
@@ -906,8 +885,7 @@ namespace BrireZo
             if (!this.vsblockflag)
             {
                 object obj2 = new object();
-                object obj3;
-                Monitor.Enter(obj3 = obj2);
+                Monitor.Enter(obj2);
                 try
                 {
                     EventLogEntryType type2 = (EventLogEntryType)type;
@@ -929,7 +907,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj3);
+                    Monitor.Exit(obj2);
                 }
             }
         }
