@@ -119,8 +119,8 @@ namespace BrireZo
             // While suspended, the clear is skipped rather than deferred.
             if (!this.cnblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     Log.Clear();
@@ -134,7 +134,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -201,8 +201,8 @@ namespace BrireZo
             // calls.
             if (!this.cnblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     this.WriteMsgFromSource(src, message, EventLogEntryType.Error);
@@ -213,7 +213,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -222,8 +222,8 @@ namespace BrireZo
         {
             if (!this.cnblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     this.WriteToCajaNueva(message, EventLogEntryType.Error);
@@ -234,7 +234,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -243,8 +243,8 @@ namespace BrireZo
         {
             if (!this.cnblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     this.WriteToDebug(message, EventLogEntryType.Error);
@@ -255,7 +255,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -264,8 +264,8 @@ namespace BrireZo
         {
             if (!this.cnblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     this.WriteMsgFromSource(src, message, EventLogEntryType.Information);
@@ -276,7 +276,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -285,8 +285,8 @@ namespace BrireZo
         {
             if (!this.cnblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     this.WriteToCajaNueva(message, EventLogEntryType.Information);
@@ -297,7 +297,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -306,8 +306,8 @@ namespace BrireZo
         {
             if (!this.cnblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     this.WriteToDebug(message, EventLogEntryType.Information);
@@ -318,7 +318,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -327,8 +327,8 @@ namespace BrireZo
         {
             if (!this.cnblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     // Event ID 100 and category 6 (CATEGORY_GENERAL). A src value outside 0..5
@@ -341,7 +341,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -350,8 +350,8 @@ namespace BrireZo
         {
             if (!this.cnblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     // Always written under the InstrumentLog source, with event ID 100 and
@@ -364,7 +364,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -373,8 +373,8 @@ namespace BrireZo
         {
             if (!this.cnblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     // Category 7 (CATEGORY_DEBUG), unlike the other writers, which use 6.
@@ -386,7 +386,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -395,8 +395,8 @@ namespace BrireZo
         {
             if (!this.cnblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     // The short is cast without any check. The value must be one of the
@@ -419,7 +419,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -609,8 +609,8 @@ namespace BrireZo
             // While suspended, the clear is skipped. Errors, including a null Log, are kept in ex.
             if (!this.vsblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     Log.Clear();
@@ -621,7 +621,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -679,8 +679,8 @@ namespace BrireZo
             // While suspended, the message and its notification are both dropped.
             if (!this.vsblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     this.WriteMsgFromSource(src, message, EventLogEntryType.Error);
@@ -691,7 +691,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -700,8 +700,8 @@ namespace BrireZo
         {
             if (!this.vsblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     this.WriteToCajaNueva(message, EventLogEntryType.Error);
@@ -712,7 +712,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -721,8 +721,8 @@ namespace BrireZo
         {
             if (!this.vsblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     this.WriteToDebug(message, EventLogEntryType.Error);
@@ -733,7 +733,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -742,8 +742,8 @@ namespace BrireZo
         {
             if (!this.vsblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     this.WriteMsgFromSource(src, message, EventLogEntryType.Information);
@@ -754,7 +754,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -763,8 +763,8 @@ namespace BrireZo
         {
             if (!this.vsblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     this.WriteToCajaNueva(message, EventLogEntryType.Information);
@@ -775,7 +775,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -784,8 +784,8 @@ namespace BrireZo
         {
             if (!this.vsblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     this.WriteToDebug(message, EventLogEntryType.Information);
@@ -796,7 +796,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -805,8 +805,8 @@ namespace BrireZo
         {
             if (!this.vsblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     EventLog.WriteEntry(SourceStrings[(int)src], message, elet, 100, 6);
@@ -823,7 +823,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -832,8 +832,8 @@ namespace BrireZo
         {
             if (!this.vsblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     // Category 6 under the ShockLineLog source, with event ID 100.
@@ -849,7 +849,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -858,8 +858,8 @@ namespace BrireZo
         {
             if (!this.vsblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     // Category 7 (CATEGORY_DEBUG) under the ShockLineDebug source.
@@ -875,7 +875,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
@@ -884,8 +884,8 @@ namespace BrireZo
         {
             if (!this.vsblockflag)
             {
-                object obj2 = new object();
-                Monitor.Enter(obj2);
+                object syncObject = new object();
+                Monitor.Enter(syncObject);
                 try
                 {
                     EventLogEntryType type2 = (EventLogEntryType)type;
@@ -907,7 +907,7 @@ namespace BrireZo
                 }
                 finally
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(syncObject);
                 }
             }
         }
