@@ -165,8 +165,8 @@ namespace BrireZo
             // This creates an EventLog object for the log, but it never writes to it.
             if (!EventLog.Exists(logName))
             {
-                string str2 = "InstrumentDebug";
-                EventLog log = new EventLog(logName, this.MachineName, str2);
+                string sourceName = "InstrumentDebug";
+                EventLog log = new EventLog(logName, this.MachineName, sourceName);
                 log.MaximumKilobytes = 2048L;
                 // With OverwriteAsNeeded, the retention-days argument is ignored. The 2048 KB size
                 // matches m_iEventLogSize and is a multiple of 64 KB, as MaximumKilobytes
@@ -649,8 +649,8 @@ namespace BrireZo
             // to it.
             if (!EventLog.Exists(logName))
             {
-                string str2 = "ShockLineDebug";
-                EventLog log = new EventLog(logName, this.MachineName, str2);
+                string sourceName = "ShockLineDebug";
+                EventLog log = new EventLog(logName, this.MachineName, sourceName);
                 log.MaximumKilobytes = 2048L;
                 // 2048 KB, the same as m_iEventLogSize. The day count is ignored with
                 // OverwriteAsNeeded.
