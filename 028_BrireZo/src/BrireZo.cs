@@ -106,7 +106,7 @@ namespace BrireZo
             // Oldest entries are overwritten when the log is full. The 0 is ignored for this
             // overflow action.
             Log.ModifyOverflowPolicy(OverflowAction.OverwriteAsNeeded, 0);
-            Log.MaximumKilobytes = 2048L;
+            Log.MaximumKilobytes = m_iEventLogSize;
             if (Log != null)
             {
                 this.Source = src;
@@ -167,11 +167,11 @@ namespace BrireZo
             {
                 string sourceName = "InstrumentDebug";
                 EventLog log = new EventLog(logName, this.MachineName, sourceName);
-                log.MaximumKilobytes = 2048L;
+                log.MaximumKilobytes = m_iEventLogSize;
                 // With OverwriteAsNeeded, the retention-days argument is ignored. The 2048 KB size
                 // matches m_iEventLogSize and is a multiple of 64 KB, as MaximumKilobytes
                 // requires.
-                log.ModifyOverflowPolicy(OverflowAction.OverwriteAsNeeded, 0x800);
+                log.ModifyOverflowPolicy(OverflowAction.OverwriteAsNeeded, m_iEventLogSize);
             }
         }
 
@@ -596,7 +596,7 @@ namespace BrireZo
             // Replaces the static Log that CajaClearLog clears.
             Log = new EventLog(this.LogName, this.MachineName, src);
             Log.ModifyOverflowPolicy(OverflowAction.OverwriteAsNeeded, 0);
-            Log.MaximumKilobytes = 2048L;
+            Log.MaximumKilobytes = m_iEventLogSize;
             if (Log != null)
             {
                 this.Source = src;
@@ -651,10 +651,10 @@ namespace BrireZo
             {
                 string sourceName = "ShockLineDebug";
                 EventLog log = new EventLog(logName, this.MachineName, sourceName);
-                log.MaximumKilobytes = 2048L;
+                log.MaximumKilobytes = m_iEventLogSize;
                 // 2048 KB, the same as m_iEventLogSize. The day count is ignored with
                 // OverwriteAsNeeded.
-                log.ModifyOverflowPolicy(OverflowAction.OverwriteAsNeeded, 0x800);
+                log.ModifyOverflowPolicy(OverflowAction.OverwriteAsNeeded, m_iEventLogSize);
             }
         }
 
