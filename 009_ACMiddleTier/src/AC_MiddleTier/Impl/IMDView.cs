@@ -2281,12 +2281,12 @@ namespace AC_MiddleTier.Impl
                     case IMDSweepModeEnum.swept_frequency:
                         CenterStartFreq = sweptFrequency.CenterStartFreq;
                         CenterStopFreq = sweptFrequency.CenterStopFreq;
-                        MainToneDeltaFreq = (Int64)sweptFrequency.MainToneDeltaOnDisplay;
+                        MainToneDeltaFreq = sweptFrequency.MainToneDeltaOnDisplay;
                         break;
                     case IMDSweepModeEnum.fast:
                         CenterStartFreq = spectrumView.CenterFrequency;
                         CenterStopFreq = spectrumView.CenterFrequency;
-                        MainToneDeltaFreq = (Int64)spectrumView.MainToneDeltaOnDisplay;
+                        MainToneDeltaFreq = spectrumView.MainToneDeltaOnDisplay;
                         break;
                 }
 
@@ -2296,7 +2296,7 @@ namespace AC_MiddleTier.Impl
                 {
                     // A tone validation error returns right away, before any coercion is written
                     // back or the calibration settings change.
-                    result |= ((IMDViewController)SystemControl.Instance.IMDViewController).ValidateTones(this, this.tone1Source, this.tone2Source, true);
+                    result |= SystemControl.Instance.IMDViewController.ValidateTones(this, this.tone1Source, this.tone2Source, true);
 
                     if ((result & MTEnum.IMDStatus.ImdViewValidationError) != MTEnum.IMDStatus.NONE)
                     {
@@ -2536,7 +2536,7 @@ namespace AC_MiddleTier.Impl
                 // requested and no tone status was set.
                 if (configure && lastValidateStatus.OveralStat == MTEnum.IMDStatus.NONE)
                 {
-                    ((IMDViewController)SystemControl.Instance.IMDViewController).DoneEditing(this.chanNum, turnIMDOn);
+                    SystemControl.Instance.IMDViewController.DoneEditing(this.chanNum, turnIMDOn);
                     this.isInDefineMode = false;
                 }
             }
@@ -2591,7 +2591,7 @@ namespace AC_MiddleTier.Impl
         {
             try
             {
-                ((IMDViewController)SystemControl.Instance.IMDViewController).RevertBack(this.chanNum);
+                SystemControl.Instance.IMDViewController.RevertBack(this.chanNum);
             }
             catch (System.Exception)
             {
