@@ -178,7 +178,7 @@ namespace Rendalor.Calibration
             ifreqbinTS = new List<int>(npts);
             // ifreqbinTS is filled to npts entries here and not left as an empty list with
             // capacity npts.
-            initListLoad(ifreqbinTS, (int)npts);
+            initListLoad(ifreqbinTS, npts);
             ACCounter = 0;
 
             // Every port pair must have an entry, because the thru solvers index
