@@ -116,22 +116,22 @@ namespace SolriFen.MenuComponents.Menus
 
         private void UpdatePositionalVal()
         {
-            MTEnum.MarkerEnum num = MTEnum.MarkerEnum.MarkerNum1;
-            num = MTEnum.MarkerEnum.MarkerNum1;
+            MTEnum.MarkerEnum markerNum = MTEnum.MarkerEnum.MarkerNum1;
+            markerNum = MTEnum.MarkerEnum.MarkerNum1;
             // Covers the four numbered markers, starting at MarkerNum1, with both their absolute
             // and delta rows.
-            for (; num < MTEnum.MarkerEnum.MarkerNum1 + 4; num++)
+            for (; markerNum < MTEnum.MarkerEnum.MarkerNum1 + 4; markerNum++)
             {
-                IMarkerRMenuItem item = GetWorkingMrkr(num);
-                item.Position = MarkerCollection[num].MarkerPosition;
+                IMarkerRMenuItem item = GetWorkingMrkr(markerNum);
+                item.Position = MarkerCollection[markerNum].MarkerPosition;
 
-                IMarkerRMenuItem deltaItem = GetDeltaRefWorkingMrkr(num);
-                deltaItem.Position = MarkerCollection[num].DeltaMarkerPosition;
+                IMarkerRMenuItem deltaItem = GetDeltaRefWorkingMrkr(markerNum);
+                deltaItem.Position = MarkerCollection[markerNum].DeltaMarkerPosition;
             }
             // The reference marker has only an absolute row.
-            num = MTEnum.MarkerEnum.ReferenceMarkerNum;
-            IMarkerRMenuItem itemRef = GetWorkingMrkr(num);
-            itemRef.Position = MarkerCollection[num].MarkerPosition;
+            markerNum = MTEnum.MarkerEnum.ReferenceMarkerNum;
+            IMarkerRMenuItem itemRef = GetWorkingMrkr(markerNum);
+            itemRef.Position = MarkerCollection[markerNum].MarkerPosition;
         }
 
         private void SetCorrectTerminatorBaseOnMarkerMode()
@@ -277,24 +277,24 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        private bool CheckIfActiveMrkInMenu(AC_MiddleTierPublic.MTEnum.MarkerEnum num)
+        private bool CheckIfActiveMrkInMenu(AC_MiddleTierPublic.MTEnum.MarkerEnum markerNum)
         {
             bool isInMenu = false;
             // Only underlying values 0 to 3 and the reference marker have rows in this menu. Every
             // other marker number is handled elsewhere.
-            if ( ((int)num >= 0 && (int)num <= 3) ||
-                  num == MTEnum.MarkerEnum.ReferenceMarkerNum)
+            if ( ((int)markerNum >= 0 && (int)markerNum <= 3) ||
+                  markerNum == MTEnum.MarkerEnum.ReferenceMarkerNum)
             {
                 isInMenu = true;                
             }
             return isInMenu;
         }
 
-        private void SetActiveMrkNum(AC_MiddleTierPublic.MTEnum.MarkerEnum num)
+        private void SetActiveMrkNum(AC_MiddleTierPublic.MTEnum.MarkerEnum markerNum)
         {
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
         }
 
@@ -404,29 +404,29 @@ namespace SolriFen.MenuComponents.Menus
                 AnyMarkerOn = MarkerCollection.IsAnyMarkerOn;
                 MarkerType = MarkerCollection.MarkerType;
                 isDiscrete = MarkerCollection.IsDiscreteMode;
-                MTEnum.MarkerEnum num = MTEnum.MarkerEnum.MarkerNum1;
-                num = MTEnum.MarkerEnum.MarkerNum1;
+                MTEnum.MarkerEnum markerNum = MTEnum.MarkerEnum.MarkerNum1;
+                markerNum = MTEnum.MarkerEnum.MarkerNum1;
                 // Both row sets are filled whatever the current mode, so a later mode swap shows
                 // up-to-date values.
-                for (; num < MTEnum.MarkerEnum.MarkerNum1 + 4; num++)
+                for (; markerNum < MTEnum.MarkerEnum.MarkerNum1 + 4; markerNum++)
                 {
-                    IMarkerRMenuItem item = GetWorkingMrkr(num);
-                    item.IsOn = MarkerCollection[num].IsOn;
-                    item.IsActive = MarkerCollection[num].IsActive;
-                    item.Position = MarkerCollection[num].MarkerPosition;
+                    IMarkerRMenuItem item = GetWorkingMrkr(markerNum);
+                    item.IsOn = MarkerCollection[markerNum].IsOn;
+                    item.IsActive = MarkerCollection[markerNum].IsActive;
+                    item.Position = MarkerCollection[markerNum].MarkerPosition;
 
-                    IMarkerRMenuItem deltaItem = GetDeltaRefWorkingMrkr(num);
+                    IMarkerRMenuItem deltaItem = GetDeltaRefWorkingMrkr(markerNum);
                     // Delta rows copy the flags from the absolute row just set, so the two sets
                     // always agree.
                     deltaItem.IsOn = item.IsOn;
                     deltaItem.IsActive = item.IsActive;
-                    deltaItem.Position = MarkerCollection[num].DeltaMarkerPosition;
+                    deltaItem.Position = MarkerCollection[markerNum].DeltaMarkerPosition;
                 }
-                num = MTEnum.MarkerEnum.ReferenceMarkerNum;
-                IMarkerRMenuItem itemRef = GetWorkingMrkr(num);
-                itemRef.IsOn = MarkerCollection[num].IsOn;
-                itemRef.IsActive = MarkerCollection[num].IsActive;
-                itemRef.Position = MarkerCollection[num].MarkerPosition;
+                markerNum = MTEnum.MarkerEnum.ReferenceMarkerNum;
+                IMarkerRMenuItem itemRef = GetWorkingMrkr(markerNum);
+                itemRef.IsOn = MarkerCollection[markerNum].IsOn;
+                itemRef.IsActive = MarkerCollection[markerNum].IsActive;
+                itemRef.Position = MarkerCollection[markerNum].MarkerPosition;
                 
                 // The ActiveMrkNum setter runs HandleActiveMarkerEvent. That sets ActiveMarker
                 // only when the number has a row in this menu. The next line assigns it in every
@@ -571,18 +571,18 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        private void HandleActiveMarkerEvent(AC_MiddleTierPublic.MTEnum.MarkerEnum num)
+        private void HandleActiveMarkerEvent(AC_MiddleTierPublic.MTEnum.MarkerEnum markerNum)
         {
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
                 IMarkerRMenuItem item; 
 
                 // In delta mode the delta rows are the visible ones, so the active flag goes
                 // there. The reference marker uses mrkrRefPE in both modes.
                 if (!RefMode)
-                    item = GetWorkingMrkr(num);
+                    item = GetWorkingMrkr(markerNum);
                 else
-                    item = GetDeltaRefWorkingMrkr(num);
+                    item = GetDeltaRefWorkingMrkr(markerNum);
 
                 mrkr1PE.IsActive = mrkr2PE.IsActive = mrkr3PE.IsActive = mrkr4PE.IsActive = mrkrRefPE.IsActive =
                     refMrkr1PE.IsActive = refMrkr2PE.IsActive = refMrkr3PE.IsActive = refMrkr4PE.IsActive = false;
@@ -625,14 +625,14 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        private void HandleMarkerOnEvent(AC_MiddleTierPublic.MTEnum.MarkerEnum num, bool isActive, bool on)
+        private void HandleMarkerOnEvent(AC_MiddleTierPublic.MTEnum.MarkerEnum markerNum, bool isActive, bool on)
         {
                 IMarkerRMenuItem item;
 
                 if (!RefMode)
-                    item = GetWorkingMrkr(num);
+                    item = GetWorkingMrkr(markerNum);
                 else
-                    item = GetDeltaRefWorkingMrkr(num);
+                    item = GetDeltaRefWorkingMrkr(markerNum);
 
                 item.IsOn = on;
                 item.IsActive = isActive;
@@ -650,11 +650,11 @@ namespace SolriFen.MenuComponents.Menus
                 }
         }
 
-        private IMarkerRMenuItem GetWorkingMrkr(AC_MiddleTierPublic.MTEnum.MarkerEnum num)
+        private IMarkerRMenuItem GetWorkingMrkr(AC_MiddleTierPublic.MTEnum.MarkerEnum markerNum)
         {
             // Any number other than markers 1 to 4 and the reference marker falls back to mrkr1PE.
             IMarkerRMenuItem item = mrkr1PE;
-            switch (num)
+            switch (markerNum)
             {
                 case AC_MiddleTierPublic.MTEnum.MarkerEnum.MarkerNum1:
                     item = mrkr1PE;
@@ -675,10 +675,10 @@ namespace SolriFen.MenuComponents.Menus
             return item;                
         }
 
-        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(AC_MiddleTierPublic.MTEnum.MarkerEnum num)
+        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(AC_MiddleTierPublic.MTEnum.MarkerEnum markerNum)
         {
             IMarkerRMenuItem item = refMrkr1PE;
-            switch (num)
+            switch (markerNum)
             {
                 case AC_MiddleTierPublic.MTEnum.MarkerEnum.MarkerNum1:
                     item = refMrkr1PE;
@@ -816,27 +816,27 @@ namespace SolriFen.MenuComponents.Menus
 
          private void MarkerCollection_MarkerPositionChangeEvent(object sender, MarkerEventArgs<double> e)
          {
-             AC_MiddleTierPublic.MTEnum.MarkerEnum num = e.MarkerNum;
+             AC_MiddleTierPublic.MTEnum.MarkerEnum markerNum = e.MarkerNum;
              // The same range as CheckIfActiveMrkInMenu. Position changes for markers without a
              // row here are ignored.
-             if ( ((int)num >= 0 && (int)num <= 3) ||
-                  num == MTEnum.MarkerEnum.ReferenceMarkerNum)
+             if ( ((int)markerNum >= 0 && (int)markerNum <= 3) ||
+                  markerNum == MTEnum.MarkerEnum.ReferenceMarkerNum)
              {
                  if (RefMode)
                  {
-                     SetRefMrkrPosition(e, num);
+                     SetRefMrkrPosition(e, markerNum);
                  }
                  else
                  {
-                     SetMrkrPosition(e, num);
+                     SetMrkrPosition(e, markerNum);
                  }
                  UpdateTextBox();
              }
          }
 
-         private void SetMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum num)
+         private void SetMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum markerNum)
          {
-             switch (num)
+             switch (markerNum)
              {
                  case AC_MiddleTierPublic.MTEnum.MarkerEnum.MarkerNum1:
                      mrkr1PE.Position = e.ParamValue;                     
@@ -857,9 +857,9 @@ namespace SolriFen.MenuComponents.Menus
              
          }
 
-         private void SetRefMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum num)
+         private void SetRefMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum markerNum)
          {
-             switch (num)
+             switch (markerNum)
              {
                  case AC_MiddleTierPublic.MTEnum.MarkerEnum.MarkerNum1:
                      // Delta rows show the marker's DeltaMarkerPosition taken from the marker
