@@ -320,11 +320,11 @@ namespace SolriFen.MenuComponents.Menus
         /// Returns true for mk5 to mk12 even though the local is named "empty". The range test,
         /// like the ++ loops elsewhere, depends on mk5 through mk12 being consecutive enum values.
         /// </summary>
-        bool CheckIfActiveMrkInMenu(MTEnum.MarkerEnum num)
+        bool CheckIfActiveMrkInMenu(MTEnum.MarkerEnum markerNum)
         {
             bool empty = false;
-            if (num >= AC_MiddleTierPublic.MTEnum.MarkerEnum.mk5 && 
-                num <= AC_MiddleTierPublic.MTEnum.MarkerEnum.mk12)
+            if (markerNum >= AC_MiddleTierPublic.MTEnum.MarkerEnum.mk5 && 
+                markerNum <= AC_MiddleTierPublic.MTEnum.MarkerEnum.mk12)
             {
                 empty = true;
             }
@@ -337,12 +337,12 @@ namespace SolriFen.MenuComponents.Menus
         /// This funtion is used to set the new active marker and to update the soft key 
         /// present in the marker menu.
         /// </summary>
-        /// <param name="num">This specifies the new marker number</param>
-        void SetActiveMrkNum(MTEnum.MarkerEnum num)
+        /// <param name="markerNum">This specifies the new marker number</param>
+        void SetActiveMrkNum(MTEnum.MarkerEnum markerNum)
         {
-            if (CheckIfActiveMrkInMenu(num ) )
+            if (CheckIfActiveMrkInMenu(markerNum ) )
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
         }
          #endregion Properties       
@@ -617,17 +617,17 @@ namespace SolriFen.MenuComponents.Menus
         /// also opened. For any other number, the first highlighted pair found in the chain is
         /// cleared, and only that pair.
         /// </summary>
-        private void HandleActiveMarkerEvent(MTEnum.MarkerEnum num)
+        private void HandleActiveMarkerEvent(MTEnum.MarkerEnum markerNum)
         {
             MTEnum.MarkerEnum end = AC_MiddleTierPublic.MTEnum.MarkerEnum.mk6;			// Currently, scaled markers only work for the first 2 markers, not all 8.
-            if (num >= MTEnum.MarkerEnum.mk5 && num <= end)
+            if (markerNum >= MTEnum.MarkerEnum.mk5 && markerNum <= end)
             {
                 IMarkerRMenuItem mkr;
                 // Reading RefMode here also resyncs the cached mode from the collection.
                 if (!RefMode)
-                    mkr = this.GetWorkingMrkr(num);
+                    mkr = this.GetWorkingMrkr(markerNum);
                 else
-                    mkr = this.GetDeltaRefWorkingMrkr(num);
+                    mkr = this.GetDeltaRefWorkingMrkr(markerNum);
                 mrkr5PE.IsActive = mrkr6PE.IsActive = mrkr7PE.IsActive = mrkr8PE.IsActive = mrkr9PE.IsActive = mrkr10PE.IsActive =
                     mrkr11PE.IsActive = mrkr12PE.IsActive = refMrkr5PE.IsActive = refMrkr6PE.IsActive = refMrkr7PE.IsActive =
                     refMrkr8PE.IsActive = refMrkr9PE.IsActive = refMrkr10PE.IsActive = refMrkr11PE.IsActive = refMrkr12PE.IsActive = false;
@@ -687,14 +687,14 @@ namespace SolriFen.MenuComponents.Menus
         /// The item is picked from the set for the current mode. Positions and the text box are
         /// refreshed only for the active marker, or when no marker is left on.
         /// </summary>
-        private void HandleMarkerOnEvent(MTEnum.MarkerEnum num, bool isActive, bool on)
+        private void HandleMarkerOnEvent(MTEnum.MarkerEnum markerNum, bool isActive, bool on)
         {
             IMarkerRMenuItem mkr;
             if (!RefMode)
-                mkr = this.GetWorkingMrkr(num);
+                mkr = this.GetWorkingMrkr(markerNum);
             else
-                mkr = this.GetDeltaRefWorkingMrkr(num);
-            if (CheckIfActiveMrkInMenu(num))
+                mkr = this.GetDeltaRefWorkingMrkr(markerNum);
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
                 mkr.IsOn = on;
                 mkr.IsActive = isActive;
@@ -713,10 +713,10 @@ namespace SolriFen.MenuComponents.Menus
         /// Any number outside mk5 to mk12, such as mkRef, returns mrkr5PE. The same holds for
         /// refMrkr5PE in GetDeltaRefWorkingMrkr.
         /// </summary>
-        private IMarkerRMenuItem GetWorkingMrkr(MTEnum.MarkerEnum num)
+        private IMarkerRMenuItem GetWorkingMrkr(MTEnum.MarkerEnum markerNum)
         {
             IMarkerRMenuItem im = mrkr5PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.mk5:
                     im = mrkr5PE;
@@ -746,10 +746,10 @@ namespace SolriFen.MenuComponents.Menus
             return im;
         }
 
-        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MTEnum.MarkerEnum num)
+        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MTEnum.MarkerEnum markerNum)
         {
             IMarkerRMenuItem im = refMrkr5PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.mk5:
                     im = refMrkr5PE;
@@ -881,26 +881,26 @@ namespace SolriFen.MenuComponents.Menus
 		private void MarkerCollection_MarkerPositionChangeEvent(object sender, MarkerEventArgs<double> e)
 		{
 
-			MTEnum.MarkerEnum num = e.MarkerNum;
-			if ((num >= MTEnum.MarkerEnum.mk5 && num <= MTEnum.MarkerEnum.mk12) || (num == MTEnum.MarkerEnum.mkRef))
+			MTEnum.MarkerEnum markerNum = e.MarkerNum;
+			if ((markerNum >= MTEnum.MarkerEnum.mk5 && markerNum <= MTEnum.MarkerEnum.mk12) || (markerNum == MTEnum.MarkerEnum.mkRef))
 			{
 				if (RefMode)
 				{
 					// In ref mode the readout is the delta, read from e.Marker, not the event's
 					// ParamValue.
-					SetRefMrkrPosition(e, num);
+					SetRefMrkrPosition(e, markerNum);
 				}
 				else
 				{
-					SetMrkrPosition(e, num);
+					SetMrkrPosition(e, markerNum);
 				}
 				UpdateTextBox();
 			}
 		}
 
-		private void SetMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum num)
+		private void SetMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum markerNum)
 		{
-			switch (num)
+			switch (markerNum)
 			{
 				case AC_MiddleTierPublic.MTEnum.MarkerEnum.mk5:
 					mrkr5PE.Position = e.ParamValue;
@@ -929,9 +929,9 @@ namespace SolriFen.MenuComponents.Menus
 			}
 		}
 
-		private void SetRefMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum num)
+		private void SetRefMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum markerNum)
 		{
-			switch (num)
+			switch (markerNum)
 			{
 				case AC_MiddleTierPublic.MTEnum.MarkerEnum.mk5:
 					refMrkr5PE.Position = e.Marker.DeltaMarkerPosition;
@@ -985,10 +985,10 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void MarkerCollection_ActiveMarkerNumEvent(object sender, MarkerEventArgs<MTEnum.MarkerEnum> e)
         {
-            MTEnum.MarkerEnum num = e.ParamValue;
-            if (num >= MTEnum.MarkerEnum.mk5 && num <= MTEnum.MarkerEnum.mk12)
+            MTEnum.MarkerEnum markerNum = e.ParamValue;
+            if (markerNum >= MTEnum.MarkerEnum.mk5 && markerNum <= MTEnum.MarkerEnum.mk12)
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
             else
             {
