@@ -182,13 +182,13 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        private bool CheckIfActiveMrkInMenu(MTEnum.MarkerEnum num)
+        private bool CheckIfActiveMrkInMenu(MTEnum.MarkerEnum markerNum)
         {
             bool retVal = false;
             // This relies on One to Four being consecutive enum values. Only those four and
             // Reference have rows in this menu.
-            if ((num >= MTEnum.MarkerEnum.One && num <= MTEnum.MarkerEnum.Four)
-                || num == MTEnum.MarkerEnum.Reference)
+            if ((markerNum >= MTEnum.MarkerEnum.One && markerNum <= MTEnum.MarkerEnum.Four)
+                || markerNum == MTEnum.MarkerEnum.Reference)
             {
                 retVal = true;
             }
@@ -198,11 +198,11 @@ namespace SolriFen.MenuComponents.Menus
 
             
             
-        private void SetActiveMrkNum(MTEnum.MarkerEnum num)
+        private void SetActiveMrkNum(MTEnum.MarkerEnum markerNum)
         {
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
         }
 
@@ -328,7 +328,7 @@ namespace SolriFen.MenuComponents.Menus
                 {
                     MarkerRMenuItem itm = (MarkerRMenuItem)item;
                     string itmName = itm.Name;
-                    MTEnum.MarkerEnum num = MTEnum.MarkerEnum.InvalidMarker;
+                    MTEnum.MarkerEnum markerNum = MTEnum.MarkerEnum.InvalidMarker;
                     // The case labels must match the Name values set in InitializeComponent. An
                     // unmatched name leaves InvalidMarker, and whatever the collection then throws
                     // is logged below.
@@ -337,22 +337,22 @@ namespace SolriFen.MenuComponents.Menus
                         // ----- Normal reference -----------
                         case "mrkr1PE":
                         case "refMrkr1PE":
-                            num = MTEnum.MarkerEnum.One;
+                            markerNum = MTEnum.MarkerEnum.One;
                             break;
                         case "mrkr2PE":
                         case "refMrkr2PE":
-                            num = MTEnum.MarkerEnum.Two;
+                            markerNum = MTEnum.MarkerEnum.Two;
                             break;
                         case "mrkr3PE":
                         case "refMrkr3PE":
-                            num = MTEnum.MarkerEnum.Three;
+                            markerNum = MTEnum.MarkerEnum.Three;
                             break;
                         case "mrkr4PE":
                         case "refMrkr4PE":
-                            num = MTEnum.MarkerEnum.Four;
+                            markerNum = MTEnum.MarkerEnum.Four;
                             break;
                         case "mrkrRefPE":
-                            num = MTEnum.MarkerEnum.Reference;
+                            markerNum = MTEnum.MarkerEnum.Reference;
                             break;
                         
                     }
@@ -363,16 +363,16 @@ namespace SolriFen.MenuComponents.Menus
                     {
                         if (itm.IsActive)
                         {
-                            ActiveTrace.MarkerCollection[num].IsOn = false;
+                            ActiveTrace.MarkerCollection[markerNum].IsOn = false;
                         }
                         else
                         {
-                            ActiveTrace.MarkerCollection.ActiveMarkerNum = num;
+                            ActiveTrace.MarkerCollection.ActiveMarkerNum = markerNum;
                         }
                     }
                     else
                     {
-                        ActiveTrace.MarkerCollection[num].IsOn = true;
+                        ActiveTrace.MarkerCollection[markerNum].IsOn = true;
                     }
                 }
                 catch (Exception e)
@@ -559,15 +559,15 @@ namespace SolriFen.MenuComponents.Menus
         /// For markers in this menu, the row comes from whichever set is visible. The cast to
         /// NumericRMenuItem assumes that every marker row is a numeric item.
         /// </summary>
-        private void HandleActiveMarkerEvent(MTEnum.MarkerEnum num)
+        private void HandleActiveMarkerEvent(MTEnum.MarkerEnum markerNum)
         {                       
-            if (CheckIfActiveMrkInMenu(num) == true)
+            if (CheckIfActiveMrkInMenu(markerNum) == true)
             {
                 IMarkerRMenuItem markerItem; 
                 if (!RefMode)
-                    markerItem = GetWorkingMrkr(num);
+                    markerItem = GetWorkingMrkr(markerNum);
                 else
-                    markerItem = GetDeltaRefWorkingMrkr(num);
+                    markerItem = GetDeltaRefWorkingMrkr(markerNum);
                 
                 mrkr1PE.IsActive = mrkr2PE.IsActive = mrkr3PE.IsActive = mrkr4PE.IsActive = mrkrRefPE.IsActive =
                     refMrkr1PE.IsActive = refMrkr2PE.IsActive = refMrkr3PE.IsActive = refMrkr4PE.IsActive = false;
@@ -618,13 +618,13 @@ namespace SolriFen.MenuComponents.Menus
         /// IsAnyMarkerOnChangeEvent, no marker is on. AnyMarkerOn is whatever that event last
         /// reported.
         /// </summary>
-        private void HandleMarkerOnEvent(MTEnum.MarkerEnum num, bool isActive, bool on)
+        private void HandleMarkerOnEvent(MTEnum.MarkerEnum markerNum, bool isActive, bool on)
         {
             IMarkerRMenuItem markerItem;
             if (!RefMode)
-                markerItem = GetWorkingMrkr(num);
+                markerItem = GetWorkingMrkr(markerNum);
             else
-                markerItem = GetDeltaRefWorkingMrkr(num);
+                markerItem = GetDeltaRefWorkingMrkr(markerNum);
             
             markerItem.IsOn = on;
             markerItem.IsActive = isActive;
@@ -644,10 +644,10 @@ namespace SolriFen.MenuComponents.Menus
         /// Any number not listed falls back to mrkr1PE, so callers filter with
         /// CheckIfActiveMrkInMenu first or they would silently change marker 1.
         /// </summary>
-        private IMarkerRMenuItem GetWorkingMrkr(MTEnum.MarkerEnum num)
+        private IMarkerRMenuItem GetWorkingMrkr(MTEnum.MarkerEnum markerNum)
         {
             IMarkerRMenuItem retVal = mrkr1PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.One:
                     retVal = mrkr1PE;
@@ -672,10 +672,10 @@ namespace SolriFen.MenuComponents.Menus
         /// The reference marker has no delta row, so Reference maps to the single mrkrRefPE here
         /// too, and it always shows an absolute position.
         /// </summary>
-        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MTEnum.MarkerEnum num)
+        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MTEnum.MarkerEnum markerNum)
         {
             IMarkerRMenuItem retVal = refMrkr1PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.One:
                     retVal = refMrkr1PE;
@@ -780,27 +780,27 @@ namespace SolriFen.MenuComponents.Menus
         // --- this function will fire when there is changes to the markers -----
         private void MarkerCollection_MarkerPositionChangeEvent(object sender, MarkerEventArgs<double> e)
         {
-            MTEnum.MarkerEnum num = e.MarkerNum;
-            if ((num >= MTEnum.MarkerEnum.One && num <= MTEnum.MarkerEnum.Four) 
-                || num == MTEnum.MarkerEnum.Reference)
+            MTEnum.MarkerEnum markerNum = e.MarkerNum;
+            if ((markerNum >= MTEnum.MarkerEnum.One && markerNum <= MTEnum.MarkerEnum.Four) 
+                || markerNum == MTEnum.MarkerEnum.Reference)
             {
                 // RefMode is read fresh from the collection on each event, so the matching row set
                 // is updated.
                 if (RefMode)
                 {
-                    SetRefMrkrPosition(e, num);
+                    SetRefMrkrPosition(e, markerNum);
                 }
                 else
                 {
-                    SetMrkrPosition(e, num);
+                    SetMrkrPosition(e, markerNum);
                 }
                 UpdateTextBox();
             }
         }
         
-        private void SetMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum num)
+        private void SetMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum markerNum)
         {
-            switch(num)
+            switch(markerNum)
             {
                 case MTEnum.MarkerEnum.One:
                     mrkr1PE.Position = e.Marker.MarkerDataPointValue;
@@ -820,9 +820,9 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
         
-        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum num)
+        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum markerNum)
         {
-            switch(num)
+            switch(markerNum)
             {
                 case MTEnum.MarkerEnum.One:
                     refMrkr1PE.Position = e.Marker.DeltaMarkerDataPointValue;
@@ -864,10 +864,10 @@ namespace SolriFen.MenuComponents.Menus
         /// </summary>
         private void MarkerCollection_ActiveMarkerNumEvent(object sender, MarkerEventArgs<MTEnum.MarkerEnum> e)
         {
-            MTEnum.MarkerEnum num = e.ParamValue;
-            if (CheckIfActiveMrkInMenu(num) == true)
+            MTEnum.MarkerEnum markerNum = e.ParamValue;
+            if (CheckIfActiveMrkInMenu(markerNum) == true)
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
             else
             {
