@@ -160,24 +160,24 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        private bool CheckIfActiveMrkInMenu( MarkerEnum num)
+        private bool CheckIfActiveMrkInMenu( MarkerEnum markerNum)
         {
             bool validNum = false;
-            // This relies on Marker1 to Marker4 being consecutive enum values, as do the num++
+            // This relies on Marker1 to Marker4 being consecutive enum values, as do the markerNum++
             // loops in this class.
-            if ( (num >= MarkerEnum.Marker1 && num <= MarkerEnum.Marker4)
-                ||num==MarkerEnum.DeltaRefMarker)
+            if ( (markerNum >= MarkerEnum.Marker1 && markerNum <= MarkerEnum.Marker4)
+                ||markerNum==MarkerEnum.DeltaRefMarker)
             {
                 validNum = true;
             }
             return validNum;
         }
-        private void SetActiveMrkNum(MarkerEnum num)
+        private void SetActiveMrkNum(MarkerEnum markerNum)
         {
 
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
         }
 
@@ -308,7 +308,7 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>
         /// A click cycles the clicked marker: off becomes on, on but inactive becomes active, and
         /// on and active becomes off. The marker is found by the item's Name string, so renaming a
-        /// designer item breaks the mapping. An unknown name leaves num at MarkerNull.
+        /// designer item breaks the mapping. An unknown name leaves markerNum at MarkerNull.
         /// </summary>
         protected override void HandleSubClick(BaseRMenuItem item)
         {
@@ -318,27 +318,27 @@ namespace SolriFen.MenuComponents.Menus
                 {
                     MarkerRMenuItem mrkrPE = (MarkerRMenuItem)item;
                     string name = mrkrPE.Name;
-                    MarkerEnum num = MarkerEnum.MarkerNull; ;
+                    MarkerEnum markerNum = MarkerEnum.MarkerNull; ;
                     switch (name)
                     {
                         case "mrkr1PE":
                         case "refMrkr1PE":
-                            num = MarkerEnum.Marker1;
+                            markerNum = MarkerEnum.Marker1;
                             break;
                         case "mrkr2PE":
                         case "refMrkr2PE":
-                            num = MarkerEnum.Marker2;
+                            markerNum = MarkerEnum.Marker2;
                             break;
                         case "mrkr3PE":
                         case "refMrkr3PE":
-                            num = MarkerEnum.Marker3;
+                            markerNum = MarkerEnum.Marker3;
                             break;
                         case "mrkr4PE":
                         case "refMrkr4PE":
-                            num = MarkerEnum.Marker4;
+                            markerNum = MarkerEnum.Marker4;
                             break;
                         case "mrkrRefPE":
-                            num = MarkerEnum.DeltaRefMarker;
+                            markerNum = MarkerEnum.DeltaRefMarker;
                             break;
                         
                     }
@@ -346,16 +346,16 @@ namespace SolriFen.MenuComponents.Menus
                     {
                         if (mrkrPE.IsActive)
                         {
-                            ActiveTrace.MarkerCollection[num].IsOn = false;
+                            ActiveTrace.MarkerCollection[markerNum].IsOn = false;
                         }
                         else
                         {
-                            ActiveTrace.MarkerCollection.ActiveMarkerNum = num;
+                            ActiveTrace.MarkerCollection.ActiveMarkerNum = markerNum;
                         }
                     }
                     else
                     {
-                        ActiveTrace.MarkerCollection[num].IsOn = true;
+                        ActiveTrace.MarkerCollection[markerNum].IsOn = true;
                     }
                 }
                 catch (Exception ex)
@@ -380,29 +380,29 @@ namespace SolriFen.MenuComponents.Menus
             AnyMarkerOn = MarkerCollection.IsAnyMarkerOn;
             isDiscrete = MarkerCollection.IsDiscreteMode;
 
-            MarkerEnum num = MarkerEnum.Marker1;
+            MarkerEnum markerNum = MarkerEnum.Marker1;
             // marker 1-4
-            for (num = MarkerEnum.Marker1; num <= MarkerEnum.Marker4; num++)
+            for (markerNum = MarkerEnum.Marker1; markerNum <= MarkerEnum.Marker4; markerNum++)
             {
-                IMarkerRMenuItem mrkr = GetWorkingMrkr(num);
-                mrkr.IsOn = MarkerCollection[num].IsOn;
-                mrkr.IsActive = MarkerCollection[num].IsActive;
-                mrkr.Position = MarkerCollection[num].MarkerDisplayIndexValue;
+                IMarkerRMenuItem mrkr = GetWorkingMrkr(markerNum);
+                mrkr.IsOn = MarkerCollection[markerNum].IsOn;
+                mrkr.IsActive = MarkerCollection[markerNum].IsActive;
+                mrkr.Position = MarkerCollection[markerNum].MarkerDisplayIndexValue;
 
-                IMarkerRMenuItem refMrkr = GetDeltaRefWorkingMrkr(num);
+                IMarkerRMenuItem refMrkr = GetDeltaRefWorkingMrkr(markerNum);
                 // The delta row copies the on and active state from the absolute row but takes its
                 // own delta position.
                 refMrkr.IsOn = mrkr.IsOn;
                 refMrkr.IsActive = mrkr.IsActive;
-                refMrkr.Position = MarkerCollection[num].DeltaMarkerDisplayIndexValue;
+                refMrkr.Position = MarkerCollection[markerNum].DeltaMarkerDisplayIndexValue;
 
             }
             // marker ref.
-            num = MarkerEnum.DeltaRefMarker;
-            IMarkerRMenuItem marker = GetWorkingMrkr(num);
-            marker.IsOn = MarkerCollection[num].IsOn;
-            marker.IsActive = MarkerCollection[num].IsActive;
-            marker.Position = MarkerCollection[num].MarkerDisplayIndexValue;
+            markerNum = MarkerEnum.DeltaRefMarker;
+            IMarkerRMenuItem marker = GetWorkingMrkr(markerNum);
+            marker.IsOn = MarkerCollection[markerNum].IsOn;
+            marker.IsActive = MarkerCollection[markerNum].IsActive;
+            marker.Position = MarkerCollection[markerNum].MarkerDisplayIndexValue;
 
             // This assignment runs HandleActiveMarkerEvent, which checks the row's IsOn before
             // giving it focus. The IsOn values written above must therefore already be in place.
@@ -487,9 +487,9 @@ namespace SolriFen.MenuComponents.Menus
                         MarkerCollection.ActiveMarkerNumEvent += MarkerCollection_ActiveMarkerNumEvent;
                         MarkerCollection.MarkerPositionChangeEvent += MarkerCollection_MarkerPositionChangeEvent;
                         MarkerCollection.MarkerTypeChangeEvent += MarkerCollection_MarkerTypeChangeEvent;
-                        for (MarkerEnum num = MarkerEnum.Marker1; num <= MarkerEnum.Marker4; num++)
+                        for (MarkerEnum markerNum = MarkerEnum.Marker1; markerNum <= MarkerEnum.Marker4; markerNum++)
                         {
-                            MarkerCollection[num].MarkerIsOnEvent += MarkerMenu_MarkerIsOnEvent;
+                            MarkerCollection[markerNum].MarkerIsOnEvent += MarkerMenu_MarkerIsOnEvent;
                         }
                         MarkerCollection[MarkerEnum.DeltaRefMarker].MarkerIsOnEvent += MarkerMenu_RefMarkerIsOnEvent;
                         MarkerCollection.IsAnyMarkerOnChangeEvent += MarkerCollection_IsAnyMarkerOnChangeEvent;
@@ -524,9 +524,9 @@ namespace SolriFen.MenuComponents.Menus
                 MarkerCollection.ActiveMarkerNumEvent -= MarkerCollection_ActiveMarkerNumEvent;
                 MarkerCollection.MarkerPositionChangeEvent -= MarkerCollection_MarkerPositionChangeEvent;
                 MarkerCollection.MarkerTypeChangeEvent -= MarkerCollection_MarkerTypeChangeEvent;
-                for (MarkerEnum num = MarkerEnum.Marker1; num <= MarkerEnum.Marker4; num++)
+                for (MarkerEnum markerNum = MarkerEnum.Marker1; markerNum <= MarkerEnum.Marker4; markerNum++)
                 {
-                    MarkerCollection[num].MarkerIsOnEvent -= MarkerMenu_MarkerIsOnEvent;
+                    MarkerCollection[markerNum].MarkerIsOnEvent -= MarkerMenu_MarkerIsOnEvent;
                 }
                 MarkerCollection[MarkerEnum.DeltaRefMarker].MarkerIsOnEvent -= MarkerMenu_RefMarkerIsOnEvent;
                 MarkerCollection.IsAnyMarkerOnChangeEvent -= MarkerCollection_IsAnyMarkerOnChangeEvent;
@@ -539,15 +539,15 @@ namespace SolriFen.MenuComponents.Menus
         /// on. The cast requires the row to be a NumericRMenuItem. Any other number clears only the
         /// first active pair found.
         /// </summary>
-        private void HandleActiveMarkerEvent(MarkerEnum num)
+        private void HandleActiveMarkerEvent(MarkerEnum markerNum)
         {
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
                 IMarkerRMenuItem tempMrkr;
                 if(!RefMode)
-                    tempMrkr = GetWorkingMrkr(num);
+                    tempMrkr = GetWorkingMrkr(markerNum);
                 else
-                    tempMrkr = GetDeltaRefWorkingMrkr(num);
+                    tempMrkr = GetDeltaRefWorkingMrkr(markerNum);
 
                 for (MarkerEnum m = MarkerEnum.Marker1; m <= MarkerEnum.Marker4; m++)
                 {
@@ -594,13 +594,13 @@ namespace SolriFen.MenuComponents.Menus
         /// When the changed marker is active or no marker is on, all four positions in the current
         /// mode are reread.
         /// </summary>
-        private void HandleMarkerOnEvent(MarkerEnum num, bool isActive, bool on)
+        private void HandleMarkerOnEvent(MarkerEnum markerNum, bool isActive, bool on)
         {
             IMarkerRMenuItem mrkr;
             if (!RefMode)
-                mrkr = GetWorkingMrkr(num);
+                mrkr = GetWorkingMrkr(markerNum);
             else
-                mrkr = GetDeltaRefWorkingMrkr(num);
+                mrkr = GetDeltaRefWorkingMrkr(markerNum);
 
             mrkr.IsOn = on;
             mrkr.IsActive = isActive;
@@ -617,10 +617,10 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>
         /// Unmatched numbers, such as MarkerNull, fall back to mrkr1PE.
         /// </summary>
-        private IMarkerRMenuItem GetWorkingMrkr(MarkerEnum num)
+        private IMarkerRMenuItem GetWorkingMrkr(MarkerEnum markerNum)
         {
             IMarkerRMenuItem markerRMenuItem = mrkr1PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Marker1:
                     markerRMenuItem = mrkr1PE;
@@ -645,10 +645,10 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>
         /// The reference marker maps to mrkrRefPE in both lookups.
         /// </summary>
-        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MarkerEnum num)
+        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MarkerEnum markerNum)
         {
             IMarkerRMenuItem markerRMenuItem = refMrkr1PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Marker1:
                     markerRMenuItem = refMrkr1PE;
@@ -765,17 +765,17 @@ namespace SolriFen.MenuComponents.Menus
 
         void MarkerCollection_MarkerPositionChangeEvent(object sender, MarkerEventArgs<double> e)
         {
-            MarkerEnum num = e.MarkerNum;
-            if ((num >= MarkerEnum.Marker1 && num <= MarkerEnum.Marker4)
-                || num == MarkerEnum.DeltaRefMarker)
+            MarkerEnum markerNum = e.MarkerNum;
+            if ((markerNum >= MarkerEnum.Marker1 && markerNum <= MarkerEnum.Marker4)
+                || markerNum == MarkerEnum.DeltaRefMarker)
             {
                 if (RefMode)
                 {
-                    SetRefMrkrPosition(e, num);
+                    SetRefMrkrPosition(e, markerNum);
                 }
                 else
                 {
-                    SetMrkrPosition(e, num);
+                    SetMrkrPosition(e, markerNum);
                 }
                 UpdateTextBox();
             }
@@ -783,9 +783,9 @@ namespace SolriFen.MenuComponents.Menus
 
         }
 
-        private void SetMrkrPosition(MarkerEventArgs<double> e, MarkerEnum num)
+        private void SetMrkrPosition(MarkerEventArgs<double> e, MarkerEnum markerNum)
         {
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Marker1:
                     mrkr1PE.Position = e.Marker.MarkerDisplayIndexValue;
@@ -805,9 +805,9 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MarkerEnum num)
+        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MarkerEnum markerNum)
         {
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Marker1:
                     refMrkr1PE.Position = e.Marker.DeltaMarkerDisplayIndexValue;
@@ -849,10 +849,10 @@ namespace SolriFen.MenuComponents.Menus
         {
             // A marker outside 1 to 4 and the reference marker cannot be shown here. The menu
             // switches to Marker2CwMenu and records this menu as the one to return to.
-            MarkerEnum num = e.ParamValue;
-            if (CheckIfActiveMrkInMenu(num))
+            MarkerEnum markerNum = e.ParamValue;
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
             else
             {
