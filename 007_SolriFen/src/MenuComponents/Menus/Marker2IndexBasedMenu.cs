@@ -33,9 +33,9 @@ namespace SolriFen.MenuComponents.Menus
             get { return markerCollection != null && markerCollection.DeltaRefMode; }
         }
 
-        private int IndexOf(MarkerEnum num)
+        private int IndexOf(MarkerEnum markerNum)
         {
-            return Array.IndexOf(Markers, num);
+            return Array.IndexOf(Markers, markerNum);
         }
 
         protected override void SubscribeEvents(bool subscribe)
@@ -53,8 +53,8 @@ namespace SolriFen.MenuComponents.Menus
                 markerCollection.MarkerPositionChangeEvent += MarkerCollection_MarkerPositionChangeEvent;
                 markerCollection.ActiveMarkerNumEvent += MarkerCollection_ActiveMarkerNumEvent;
                 markerCollection.MarkerTypeChangeEvent += MarkerCollection_MarkerTypeChangeEvent;
-                foreach (MarkerEnum num in Markers)
-                    markerCollection[num].MarkerIsOnEvent += Marker_MarkerIsOnEvent;
+                foreach (MarkerEnum markerNum in Markers)
+                    markerCollection[markerNum].MarkerIsOnEvent += Marker_MarkerIsOnEvent;
                 subscribeEvent = true;
                 updateLocalVariables();
             }
@@ -71,8 +71,8 @@ namespace SolriFen.MenuComponents.Menus
                 markerCollection.MarkerPositionChangeEvent -= MarkerCollection_MarkerPositionChangeEvent;
                 markerCollection.ActiveMarkerNumEvent -= MarkerCollection_ActiveMarkerNumEvent;
                 markerCollection.MarkerTypeChangeEvent -= MarkerCollection_MarkerTypeChangeEvent;
-                foreach (MarkerEnum num in Markers)
-                    markerCollection[num].MarkerIsOnEvent -= Marker_MarkerIsOnEvent;
+                foreach (MarkerEnum markerNum in Markers)
+                    markerCollection[markerNum].MarkerIsOnEvent -= Marker_MarkerIsOnEvent;
                 subscribeEvent = false;
             }
         }
