@@ -149,25 +149,25 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             }
         }
 
-        private bool CheckIfActiveMrkInMenu(MarkerEnum num)
+        private bool CheckIfActiveMrkInMenu(MarkerEnum markerNum)
         {
             bool ret = false;
 
             // && binds tighter than ||, so this accepts Marker_1 through Marker_4 or RefMarker.
             // The range test assumes the four markers are consecutive enum values.
-            if ((num >= MarkerEnum.Marker_1) && (num <= MarkerEnum.Marker_4) ||
-                (num == MarkerEnum.RefMarker))
+            if ((markerNum >= MarkerEnum.Marker_1) && (markerNum <= MarkerEnum.Marker_4) ||
+                (markerNum == MarkerEnum.RefMarker))
             {
                 ret = true;
             }
             return ret;
         }
 
-        private void SetActiveMrkNum(MarkerEnum num)
+        private void SetActiveMrkNum(MarkerEnum markerNum)
         {
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
         }
 
@@ -524,18 +524,18 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             }
         }
 
-        private void HandleActiveMarkerEvent(MarkerEnum num)
+        private void HandleActiveMarkerEvent(MarkerEnum markerNum)
         {
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
                 IMarkerRMenuItem eItem;
 
                 // RefMode re-syncs from the collection here, so the row chosen matches the
                 // collection's current delta mode.
                 if (!RefMode)
-                    eItem = GetWorkingMrkr(num);
+                    eItem = GetWorkingMrkr(markerNum);
                 else
-                    eItem = GetDeltaRefWorkingMrkr(num);
+                    eItem = GetDeltaRefWorkingMrkr(markerNum);
                 
                 mrkr1PE.IsActive = mrkr2PE.IsActive = mrkr3PE.IsActive = mrkr4PE.IsActive = mrkrRefPE.IsActive =
                     refMrkr1PE.IsActive = refMrkr2PE.IsActive = refMrkr3PE.IsActive = refMrkr4PE.IsActive = false;
@@ -581,15 +581,15 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             }
         }
 
-        private void HandleMarkerOnEvent(MarkerEnum num, bool isActive, bool on)
+        private void HandleMarkerOnEvent(MarkerEnum markerNum, bool isActive, bool on)
         {
           
             IMarkerRMenuItem eItem;
 
             if (!RefMode)
-                eItem = GetWorkingMrkr(num);
+                eItem = GetWorkingMrkr(markerNum);
             else
-                eItem = GetDeltaRefWorkingMrkr(num);
+                eItem = GetDeltaRefWorkingMrkr(markerNum);
             
             eItem.IsOn = on;
             eItem.IsActive = isActive;
@@ -610,11 +610,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>
         /// Numbers outside Marker_1 through Marker_4 and RefMarker fall back to the Marker 1 row.
         /// </summary>
-        private IMarkerRMenuItem GetWorkingMrkr(MarkerEnum num)
+        private IMarkerRMenuItem GetWorkingMrkr(MarkerEnum markerNum)
         {
             IMarkerRMenuItem workingItem = mrkr1PE;
 
-            switch(num)
+            switch(markerNum)
             {
                 case MarkerEnum.Marker_1:
                     workingItem = mrkr1PE;
@@ -635,13 +635,13 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             return workingItem;
         }
 
-        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MarkerEnum num)
+        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MarkerEnum markerNum)
         {
             // RefMarker maps to the shared reference row because the reference has no delta row.
             // Unmatched numbers fall back to the Mkr1-Ref row.
             IMarkerRMenuItem workingItem = refMrkr1PE;
 
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Marker_1:
                     workingItem = refMrkr1PE;
@@ -747,28 +747,28 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         private void MarkerCollection_MarkerPositionChangeEvent(object sender, MarkerEventArgs<double> e)
         {
-            MarkerEnum num = e.MarkerNum;
+            MarkerEnum markerNum = e.MarkerNum;
 
             // Position changes for markers outside this menu are ignored, including the text box
             // update.
-            if (num >= MarkerEnum.Marker_1 && num <= MarkerEnum.Marker_4 || num == MarkerEnum.RefMarker)
+            if (markerNum >= MarkerEnum.Marker_1 && markerNum <= MarkerEnum.Marker_4 || markerNum == MarkerEnum.RefMarker)
             {
                 if (RefMode)
                 {
-                    SetRefMrkrPosition(e, num);
+                    SetRefMrkrPosition(e, markerNum);
                 }
                 else
                 {
-                    SetMrkrPosition(e, num);
+                    SetMrkrPosition(e, markerNum);
                 }
 
                 UpdateTextBox();
             }
         }        
   
-        private void SetMrkrPosition(MarkerEventArgs<double> e, MarkerEnum num)
+        private void SetMrkrPosition(MarkerEventArgs<double> e, MarkerEnum markerNum)
         {
-             switch(num)
+             switch(markerNum)
             {
                 case MarkerEnum.Marker_1:
                     mrkr1PE.Position = e.Marker.MarkerDataPointValue;
@@ -788,9 +788,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             }
         }
 
-        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MarkerEnum num)
+        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MarkerEnum markerNum)
         {
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Marker_1:
                     refMrkr1PE.Position = e.Marker.DeltaMarkerDataPointValue;
@@ -828,11 +828,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         private void MarkerCollection_ActiveMarkerNumEvent(object sender, MarkerEventArgs<MarkerEnum> e)
         {
-            MarkerEnum num = e.ParamValue;
+            MarkerEnum markerNum = e.ParamValue;
 
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
             else
             {
