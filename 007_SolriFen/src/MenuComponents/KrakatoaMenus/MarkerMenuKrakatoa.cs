@@ -262,12 +262,12 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         #endregion
 
         #region Private call back subroutines
-        private bool CheckIfActiveMrkInMenu(MTEnum.MarkerEnum num)
+        private bool CheckIfActiveMrkInMenu(MTEnum.MarkerEnum markerNum)
         {
             bool bActive = false;
             // && binds tighter than ||, so this reads as (Mkr1..Mkr4) or Ref. The range test
             // relies on Mkr1 to Mkr4 being consecutive enum values.
-            if (num >= MTEnum.MarkerEnum.Mkr1 && num <= MTEnum.MarkerEnum.Mkr4 || num == MTEnum.MarkerEnum.Ref)
+            if (markerNum >= MTEnum.MarkerEnum.Mkr1 && markerNum <= MTEnum.MarkerEnum.Mkr4 || markerNum == MTEnum.MarkerEnum.Ref)
             {
                 bActive = true;
             }
@@ -276,12 +276,12 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         }
 
-        private void SetActiveMrkNum(MTEnum.MarkerEnum num)
+        private void SetActiveMrkNum(MTEnum.MarkerEnum markerNum)
         {
             // Markers without a row in this menu are ignored.
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
         }
 
@@ -335,44 +335,44 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 {
                     MarkerRMenuItem mItem = (MarkerRMenuItem)item;
                     string itemName = mItem.Name;
-                    MTEnum.MarkerEnum num = MTEnum.MarkerEnum.NotApp; 
+                    MTEnum.MarkerEnum markerNum = MTEnum.MarkerEnum.NotApp; 
                     // The normal and delta rows of a marker map to the same marker number.
                     switch (itemName)
                     {
                         case "mrkr1PE":
                         case "refMrkr1PE":
-                            num = MTEnum.MarkerEnum.Mkr1;
+                            markerNum = MTEnum.MarkerEnum.Mkr1;
                             break;
                         case "mrkr2PE":
                         case "refMrkr2PE":
-                            num = MTEnum.MarkerEnum.Mkr2;
+                            markerNum = MTEnum.MarkerEnum.Mkr2;
                             break;
                         case "mrkr3PE":
                         case "refMrkr3PE":
-                            num = MTEnum.MarkerEnum.Mkr3;
+                            markerNum = MTEnum.MarkerEnum.Mkr3;
                             break;
                         case "mrkr4PE":
                         case "refMrkr4PE":
-                            num = MTEnum.MarkerEnum.Mkr4;
+                            markerNum = MTEnum.MarkerEnum.Mkr4;
                             break;
                         case "mrkrRefPE":
-                            num = MTEnum.MarkerEnum.Ref;
+                            markerNum = MTEnum.MarkerEnum.Ref;
                             break;
                     }
                     if (mItem.IsOn)
                     {
                         if (mItem.IsActive)
                         {
-                            ActiveTrace.MarkerCollection[num].IsOn = false;
+                            ActiveTrace.MarkerCollection[markerNum].IsOn = false;
                         }
                         else
                         {
-                            ActiveTrace.MarkerCollection.ActiveMarkerNum = num;
+                            ActiveTrace.MarkerCollection.ActiveMarkerNum = markerNum;
                         }
                     }
                     else
                     {
-                        ActiveTrace.MarkerCollection[num].IsOn = true;
+                        ActiveTrace.MarkerCollection[markerNum].IsOn = true;
                     }
                 }
 
@@ -589,15 +589,15 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// shared row in both sets. The row is passed to HandleNumericClick only when its marker is
         /// on.
         /// </summary>
-        private void HandleActiveMarkerEvent(MTEnum.MarkerEnum num)
+        private void HandleActiveMarkerEvent(MTEnum.MarkerEnum markerNum)
         {
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
                 IMarkerRMenuItem tempMrk;
                 if (!RefMode)
-                    tempMrk = GetWorkingMrkr(num);
+                    tempMrk = GetWorkingMrkr(markerNum);
                 else
-                    tempMrk = GetDeltaRefWorkingMrkr(num);
+                    tempMrk = GetDeltaRefWorkingMrkr(markerNum);
 
 
                 mrkr1PE.IsActive = mrkr2PE.IsActive = mrkr3PE.IsActive = mrkr4PE.IsActive = mrkrRefPE.IsActive =
@@ -644,13 +644,13 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// Positions are refreshed only when the changed marker is active or no marker is on at
         /// all.
         /// </summary>
-        private void HandleMarkerOnEvent(MTEnum.MarkerEnum num, bool isActive, bool on)
+        private void HandleMarkerOnEvent(MTEnum.MarkerEnum markerNum, bool isActive, bool on)
         {
             IMarkerRMenuItem tempMrk;
             if (!RefMode)
-                tempMrk = GetWorkingMrkr(num);
+                tempMrk = GetWorkingMrkr(markerNum);
             else
-                tempMrk = GetDeltaRefWorkingMrkr(num);
+                tempMrk = GetDeltaRefWorkingMrkr(markerNum);
 
             tempMrk.IsOn = on;
             tempMrk.IsActive = isActive;
@@ -665,12 +665,12 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             }
         }
 
-        private IMarkerRMenuItem GetWorkingMrkr(MTEnum.MarkerEnum num)
+        private IMarkerRMenuItem GetWorkingMrkr(MTEnum.MarkerEnum markerNum)
         {
             // Any number other than Mkr1-Mkr4 and Ref falls back to mrkr1PE, so callers check the
             // range first.
             IMarkerRMenuItem tempMrk = mrkr1PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.Mkr1:
                         tempMrk = mrkr1PE;
@@ -692,10 +692,10 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             return tempMrk;
         }
 
-        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MTEnum.MarkerEnum num)
+        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MTEnum.MarkerEnum markerNum)
         {
             IMarkerRMenuItem tempMrk = refMrkr1PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.Mkr1:
                     tempMrk = refMrkr1PE;
@@ -856,9 +856,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         }
 
-        private void SetMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum num)
+        private void SetMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum markerNum)
         {
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.Mkr1:
                     mrkr1PE.Position = e.ParamValue; ;
@@ -879,9 +879,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
  
         }
 
-        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum num)
+        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum markerNum)
         {
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.Mkr1:
                     refMrkr1PE.Position = e.Marker.DeltaMarkerPosition;
@@ -919,12 +919,12 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         private void MarkerCollection_ActiveMarkerNumEvent(object sender, AC_MiddleTierPublic.MarkerEventArgs<MTEnum.MarkerEnum> e)
         {
-            MTEnum.MarkerEnum num = e.ParamValue;
-            if(CheckIfActiveMrkInMenu(num))
+            MTEnum.MarkerEnum markerNum = e.ParamValue;
+            if(CheckIfActiveMrkInMenu(markerNum))
             {
                 // Markers beyond this menu's rows are shown in Marker2Menu. This menu is recorded
                 // as its previous menu so returning comes back here.
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
             else
             {
