@@ -205,12 +205,12 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>
         /// Inclusive range Mrk5 to Mrk12, the same whether or not IsVesuvius is set.
         /// </summary>
-        private bool CheckIfActiveMrkInMenu(MTEnum.MarkerEnum num)
+        private bool CheckIfActiveMrkInMenu(MTEnum.MarkerEnum markerNum)
         {
             bool inMenu = false;
 
-            if (num >= MTEnum.MarkerEnum.Mrk5 &&
-                num <= MTEnum.MarkerEnum.Mrk12)
+            if (markerNum >= MTEnum.MarkerEnum.Mrk5 &&
+                markerNum <= MTEnum.MarkerEnum.Mrk12)
             {
                 inMenu = true;
             }
@@ -221,11 +221,11 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>
         /// A number outside this menu is ignored, leaving the current active number unchanged.
         /// </summary>
-        private void SetActiveMrkNum(MTEnum.MarkerEnum num)
+        private void SetActiveMrkNum(MTEnum.MarkerEnum markerNum)
         {
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
         }                   
         private MTEnum.MarkerEnum ActiveMrkNum
@@ -625,19 +625,19 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// For a marker in range, the item in the visible set is flagged active. If that marker is
         /// on, its numeric entry is opened.
         /// </summary>
-        private void HandleActiveMarkerEvent(MTEnum.MarkerEnum num)
+        private void HandleActiveMarkerEvent(MTEnum.MarkerEnum markerNum)
         {
             MTEnum.MarkerEnum top = MTEnum.MarkerEnum.MrkRef;
             if (this.IsVesuvius)
                 top = MTEnum.MarkerEnum.Mrk7;
-            if (num >= MTEnum.MarkerEnum.Mrk5 &&
-                num < top)
+            if (markerNum >= MTEnum.MarkerEnum.Mrk5 &&
+                markerNum < top)
             {
                 IMarkerRMenuItem mrkr;
                 if (!RefMode)
-                    mrkr = this.GetWorkingMrkr(num);
+                    mrkr = this.GetWorkingMrkr(markerNum);
                 else
-                    mrkr = this.GetDeltaRefWorkingMrkr(num);
+                    mrkr = this.GetDeltaRefWorkingMrkr(markerNum);
 
                 mrkr5PE.IsActive = mrkr6PE.IsActive = mrkr7PE.IsActive = mrkr8PE.IsActive = mrkr9PE.IsActive = mrkr10PE.IsActive =
                     mrkr11PE.IsActive = mrkr12PE.IsActive = refMrkr5PE.IsActive = refMrkr6PE.IsActive = refMrkr7PE.IsActive =
@@ -700,13 +700,13 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// set in line on the next swap. All positions are reloaded only when this marker is active
         /// or no marker is on.
         /// </summary>
-        private void HandleMarkerOnEvent(MTEnum.MarkerEnum num, bool isActive, bool on)
+        private void HandleMarkerOnEvent(MTEnum.MarkerEnum markerNum, bool isActive, bool on)
         {
             IMarkerRMenuItem mrkr;
             if (!RefMode)
-                mrkr = this.GetWorkingMrkr(num);
+                mrkr = this.GetWorkingMrkr(markerNum);
             else
-                mrkr = this.GetDeltaRefWorkingMrkr(num);
+                mrkr = this.GetDeltaRefWorkingMrkr(markerNum);
 
             mrkr.IsOn = on;
             mrkr.IsActive = isActive;
@@ -725,10 +725,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>
         /// Any number without its own case, MrkRef included, falls back to the marker 5 item.
         /// </summary>
-        private IMarkerRMenuItem GetWorkingMrkr(MTEnum.MarkerEnum num)
+        private IMarkerRMenuItem GetWorkingMrkr(MTEnum.MarkerEnum markerNum)
         {
             IMarkerRMenuItem wMrkr = (IMarkerRMenuItem)this.mrkr5PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.Mrk5:
                     wMrkr = (IMarkerRMenuItem)this.mrkr5PE;
@@ -761,10 +761,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>
         /// Same mapping for the delta items, again falling back to marker 5.
         /// </summary>
-        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MTEnum.MarkerEnum num)
+        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MTEnum.MarkerEnum markerNum)
         {
             IMarkerRMenuItem wMrkr = (IMarkerRMenuItem)this.refMrkr5PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.Mrk5:
                     wMrkr = (IMarkerRMenuItem)this.refMrkr5PE;
@@ -927,29 +927,29 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void MarkerCollection_MarkerPositionChangeEvent(object sender, MarkerEventArgs<double> e)
         {
-            MTEnum.MarkerEnum num = e.MarkerNum;
+            MTEnum.MarkerEnum markerNum = e.MarkerNum;
             MTEnum.MarkerEnum top = MTEnum.MarkerEnum.Mrk12;
             if (this.IsVesuvius)
                 top = MTEnum.MarkerEnum.Mrk6;
-            if (num >= MTEnum.MarkerEnum.Mrk5 &&
-                num <= top ||
-                num == MTEnum.MarkerEnum.MrkRef)
+            if (markerNum >= MTEnum.MarkerEnum.Mrk5 &&
+                markerNum <= top ||
+                markerNum == MTEnum.MarkerEnum.MrkRef)
             {
                 if (RefMode)
                 {
-                    this.SetRefMrkrPosition(e, num);
+                    this.SetRefMrkrPosition(e, markerNum);
                 }
                 else
                 {
-                    this.SetMrkrPosition(e, num);
+                    this.SetMrkrPosition(e, markerNum);
                 }
                 this.UpdateTextBox();
             }
         }
 
-        private void SetMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum num)
+        private void SetMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum markerNum)
         {
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.Mrk5:
                     this.mrkr5PE.Position = e.Marker.MarkerDataPointValue;
@@ -977,9 +977,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                     break;
             }
         }
-        private void SetRefMrkrPosition(MarkerEventArgs<double> argv, MTEnum.MarkerEnum num)
+        private void SetRefMrkrPosition(MarkerEventArgs<double> argv, MTEnum.MarkerEnum markerNum)
         {
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.Mrk5:
                     this.refMrkr5PE.Position = argv.Marker.DeltaMarkerDataPointValue;
@@ -1041,10 +1041,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void MarkerCollection_ActiveMarkerNumEvent(object sender, MarkerEventArgs<MTEnum.MarkerEnum> e)
         {
-            MTEnum.MarkerEnum num = e.ParamValue;
-            if (CheckIfActiveMrkInMenu(num))
+            MTEnum.MarkerEnum markerNum = e.ParamValue;
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
             else
             {
