@@ -161,12 +161,12 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// This relies on FiveMarker to TwelveMarker being consecutive in the enum. It ignores
         /// IsVesuvius, unlike HandleActiveMarkerEvent.
         /// </summary>
-        private bool CheckIfActiveMrkInMenu(MTEnum.MarkerEnum num)
+        private bool CheckIfActiveMrkInMenu(MTEnum.MarkerEnum markerNum)
         {
             bool bRet = false;
 
-            if ((num >= MTEnum.MarkerEnum.FiveMarker)  &&
-               (num <= MTEnum.MarkerEnum.TwelveMarker))
+            if ((markerNum >= MTEnum.MarkerEnum.FiveMarker)  &&
+               (markerNum <= MTEnum.MarkerEnum.TwelveMarker))
             {
                 bRet = true;
             }
@@ -177,13 +177,13 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>
         /// Updates the active marker, which can be any of markers 5-12
         /// </summary>
-        /// <param name="num"></param>
-        private void SetActiveMrkNum(MTEnum.MarkerEnum num)
+        /// <param name="markerNum"></param>
+        private void SetActiveMrkNum(MTEnum.MarkerEnum markerNum)
         {
             // Numbers outside 5 to 12 are ignored and the current active marker is kept.
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
         }
 
@@ -231,59 +231,59 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                     //this is a workaround until the menu items can adopt faster key separation technique
                     //like the other fixed setting menu items.
                     string menuName = mrkrItem.Name; //we don't need to check for prefix because it is prohibited to have the boolean's name same as the number's
-                    MTEnum.MarkerEnum num = MTEnum.MarkerEnum.NoMarkers;
+                    MTEnum.MarkerEnum markerNum = MTEnum.MarkerEnum.NoMarkers;
                     // The case labels must equal the Name values set in InitializeComponent. An
-                    // unmatched name leaves num at NoMarkers, and any exception from using it is
+                    // unmatched name leaves markerNum at NoMarkers, and any exception from using it is
                     // logged.
                     switch (menuName)
                     {
                         case "mrkr5PE":
                         case "refMrkr5PE":
-                            num = MTEnum.MarkerEnum.FiveMarker;
+                            markerNum = MTEnum.MarkerEnum.FiveMarker;
                             break;
                         case "mrkr6PE":
                         case "refMrkr6PE":
-                            num = MTEnum.MarkerEnum.SixMarker;
+                            markerNum = MTEnum.MarkerEnum.SixMarker;
                             break;
                         case "mrkr7PE":
                         case "refMrkr7PE":
-                            num = MTEnum.MarkerEnum.SevenMarker;
+                            markerNum = MTEnum.MarkerEnum.SevenMarker;
                             break;
                         case "mrkr8PE":
                         case "refMrkr8PE":
-                            num = MTEnum.MarkerEnum.EightMarker;
+                            markerNum = MTEnum.MarkerEnum.EightMarker;
                             break;
                         case "mrkr9PE":
                         case "refMrkr9PE":
-                            num = MTEnum.MarkerEnum.NineMarker;
+                            markerNum = MTEnum.MarkerEnum.NineMarker;
                             break;
                         case "mrkr10PE":
                         case "refMrkr10PE":
-                            num = MTEnum.MarkerEnum.TenMarker;
+                            markerNum = MTEnum.MarkerEnum.TenMarker;
                             break;
                         case "mrkr11PE":
                         case "refMrkr11PE":
-                            num = MTEnum.MarkerEnum.ElevenMarker;
+                            markerNum = MTEnum.MarkerEnum.ElevenMarker;
                             break;
                         case "mrkr12PE":
                         case "refMrkr12PE":
-                            num = MTEnum.MarkerEnum.TwelveMarker;
+                            markerNum = MTEnum.MarkerEnum.TwelveMarker;
                             break;
                     }
                     if (mrkrItem.IsOn)
                     {
                         if (mrkrItem.IsActive)
                         {
-                            ActiveTrace.MarkerCollection[num].IsOn = false;
+                            ActiveTrace.MarkerCollection[markerNum].IsOn = false;
                         }
                         else
                         {
-                            ActiveTrace.MarkerCollection.ActiveMarkerNum = num;
+                            ActiveTrace.MarkerCollection.ActiveMarkerNum = markerNum;
                         }
                     }
                     else
                     {
-                        ActiveTrace.MarkerCollection[num].IsOn = true;
+                        ActiveTrace.MarkerCollection[markerNum].IsOn = true;
                     }
                 }
                 catch (Exception e)
@@ -457,25 +457,25 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             }
         }
 
-        private void HandleActiveMarkerEvent(MTEnum.MarkerEnum num)
+        private void HandleActiveMarkerEvent(MTEnum.MarkerEnum markerNum)
         {
             // When IsVesuvius is set, markers 7 to 12 fall into the else branch, because their
             // items are hidden.
             MTEnum.MarkerEnum markerNumMax = MTEnum.MarkerEnum.TwelveMarker;
             if (IsVesuvius)
                 markerNumMax = MTEnum.MarkerEnum.SixMarker;
-            if ((num >= MTEnum.MarkerEnum.FiveMarker) && (num <= markerNumMax))
+            if ((markerNum >= MTEnum.MarkerEnum.FiveMarker) && (markerNum <= markerNumMax))
             {
                 IMarkerRMenuItem menuItem;
                 // The item is taken from the set shown in the current mode. The other set catches
                 // up through CloneMarker when the mode changes.
                 if (!RefMode)
                 {
-                    menuItem = GetWorkingMrkr(num);
+                    menuItem = GetWorkingMrkr(markerNum);
                 }
                 else
                 {
-                    menuItem = GetDeltaRefWorkingMrkr(num);
+                    menuItem = GetDeltaRefWorkingMrkr(markerNum);
                 }
                 mrkr5PE.IsActive = mrkr6PE.IsActive = mrkr7PE.IsActive = mrkr8PE.IsActive = mrkr9PE.IsActive = mrkr10PE.IsActive =
                     mrkr11PE.IsActive = mrkr12PE.IsActive = refMrkr5PE.IsActive = refMrkr6PE.IsActive = refMrkr7PE.IsActive =
@@ -535,16 +535,16 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             }
         }
 
-        private void HandleMarkerOnEvent(MTEnum.MarkerEnum num, bool isActive, bool on)//Marker2MenuVectorStar_MarkerIsOnEvent
+        private void HandleMarkerOnEvent(MTEnum.MarkerEnum markerNum, bool isActive, bool on)//Marker2MenuVectorStar_MarkerIsOnEvent
         {
             IMarkerRMenuItem menuItem;
             if (!RefMode)
             {
-                menuItem = GetWorkingMrkr(num);
+                menuItem = GetWorkingMrkr(markerNum);
             }
             else
             {
-                menuItem = GetDeltaRefWorkingMrkr(num);
+                menuItem = GetDeltaRefWorkingMrkr(markerNum);
             }
             menuItem.IsOn = on;
             menuItem.IsActive = isActive;
@@ -564,13 +564,13 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>
         /// Returns the marker that is currently shown
         /// </summary>
-        /// <param name="num"></param>
+        /// <param name="markerNum"></param>
         /// <returns></returns>
-        private IMarkerRMenuItem GetWorkingMrkr(MTEnum.MarkerEnum num)
+        private IMarkerRMenuItem GetWorkingMrkr(MTEnum.MarkerEnum markerNum)
         {
             // Any value outside 5 to 12, including RefMkr, falls back to the marker 5 item.
             IMarkerRMenuItem menuItemToEdit = this.mrkr5PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.FiveMarker:
                     menuItemToEdit = mrkr5PE;
@@ -603,13 +603,13 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>
         /// Returns the marker reference that is currently shown
         /// </summary>
-        /// <param name="num"></param>
+        /// <param name="markerNum"></param>
         /// <returns></returns>
-        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MTEnum.MarkerEnum num)
+        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MTEnum.MarkerEnum markerNum)
         {
             // Any value outside 5 to 12, including RefMkr, falls back to the marker 5 ref item.
             IMarkerRMenuItem menuItemToEdit = this.refMrkr5PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.FiveMarker:
                     menuItemToEdit = refMrkr5PE;
@@ -1019,26 +1019,26 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
         private void MarkerCollection_MarkerPositionChangeEvent(object sender, MarkerEventArgs<double> e)
         {
-            MTEnum.MarkerEnum num = e.MarkerNum;
-            if (((num >= MTEnum.MarkerEnum.FiveMarker) && (num <= MTEnum.MarkerEnum.TwelveMarker)) ||		// Five Six Seven Eight Nine Ten Eleven Twelve
-               (num == MTEnum.MarkerEnum.RefMkr))	// RefMkr
+            MTEnum.MarkerEnum markerNum = e.MarkerNum;
+            if (((markerNum >= MTEnum.MarkerEnum.FiveMarker) && (markerNum <= MTEnum.MarkerEnum.TwelveMarker)) ||		// Five Six Seven Eight Nine Ten Eleven Twelve
+               (markerNum == MTEnum.MarkerEnum.RefMkr))	// RefMkr
             {
                 if (RefMode)
                 {
-                    SetRefMrkrPosition(e, num);
+                    SetRefMrkrPosition(e, markerNum);
                 }
                 else
                 {
-                    SetMrkrPosition(e, num);
+                    SetMrkrPosition(e, markerNum);
                 }
 
                 UpdateTextBox();
             }
         }
 
-        private void SetMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum num)
+        private void SetMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum markerNum)
         {
-            switch (num)
+            switch (markerNum)
             {
                 case MTEnum.MarkerEnum.FiveMarker:
                     mrkr5PE.Position = e.ParamValue;
@@ -1071,9 +1071,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             }
         }
 
-        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum num)
+        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MTEnum.MarkerEnum markerNum)
         {
-            switch (num)
+            switch (markerNum)
             {
 
                 case MTEnum.MarkerEnum.FiveMarker:
@@ -1138,12 +1138,12 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
         private void MarkerCollection_ActiveMarkerNumEvent(object sender, MarkerEventArgs<MTEnum.MarkerEnum> e)
         {
-            MTEnum.MarkerEnum num = e.ParamValue;
+            MTEnum.MarkerEnum markerNum = e.ParamValue;
             // An active marker outside 5 to 12 (markers 1 to 4 or the reference) returns to the
             // first marker menu. PrevMenuName is set so that going back leads there as well.
-            if ((num >= MTEnum.MarkerEnum.FiveMarker) && (num <= MTEnum.MarkerEnum.TwelveMarker))
+            if ((markerNum >= MTEnum.MarkerEnum.FiveMarker) && (markerNum <= MTEnum.MarkerEnum.TwelveMarker))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
             else
             {
