@@ -145,15 +145,15 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             }
         }
 
-        private bool CheckIfActiveMrkInMenu( MarkerEnum num )
+        private bool CheckIfActiveMrkInMenu( MarkerEnum markerNum )
         {
             bool b = false;
 
             // Markers 1 to 4 are tested as a range, so their enum values must stay contiguous. Any
             // other marker besides the reference belongs to a different menu.
-            if ( ( ( num >= MarkerEnum.Marker1 ) &&
-                   ( num <= MarkerEnum.Marker4 ) ) ||
-                   ( num == MarkerEnum.MarkerRef ) )
+            if ( ( ( markerNum >= MarkerEnum.Marker1 ) &&
+                   ( markerNum <= MarkerEnum.Marker4 ) ) ||
+                   ( markerNum == MarkerEnum.MarkerRef ) )
             {
                 b = true;
             }
@@ -161,11 +161,11 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             return b;
         }
 
-        private void SetActiveMrkNum( MarkerEnum num )
+        private void SetActiveMrkNum( MarkerEnum markerNum )
         {
-            if ( CheckIfActiveMrkInMenu(num) )
+            if ( CheckIfActiveMrkInMenu(markerNum) )
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
         }
 
@@ -522,16 +522,16 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
         #region event handlers
 
-        private void HandleActiveMarkerEvent( MarkerEnum num )
+        private void HandleActiveMarkerEvent( MarkerEnum markerNum )
         {
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
                 IMarkerRMenuItem mrkr = null;
 
                 if ( !RefMode )
-                    mrkr = GetWorkingMrkr(num);
+                    mrkr = GetWorkingMrkr(markerNum);
                 else
-                    mrkr = GetDeltaRefWorkingMrkr(num);
+                    mrkr = GetDeltaRefWorkingMrkr(markerNum);
 
                 mrkr1PE.IsActive = mrkr2PE.IsActive = mrkr3PE.IsActive = mrkr4PE.IsActive = mrkrRefPE.IsActive =
                     refMrkr1PE.IsActive = refMrkr2PE.IsActive = refMrkr3PE.IsActive = refMrkr4PE.IsActive = false;
@@ -577,14 +577,14 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             }
         }
 
-        private void HandleMarkerOnEvent( MarkerEnum num, bool isActive, bool on )
+        private void HandleMarkerOnEvent( MarkerEnum markerNum, bool isActive, bool on )
         {
             IMarkerRMenuItem mrkr = null;
 
             if ( !RefMode )
-                mrkr = GetWorkingMrkr( num );
+                mrkr = GetWorkingMrkr( markerNum );
             else
-                mrkr = GetDeltaRefWorkingMrkr( num );
+                mrkr = GetDeltaRefWorkingMrkr( markerNum );
 
             mrkr.IsOn = on;
             mrkr.IsActive = isActive;
@@ -604,13 +604,13 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
         #endregion
 
-        private IMarkerRMenuItem GetWorkingMrkr( MarkerEnum num )
+        private IMarkerRMenuItem GetWorkingMrkr( MarkerEnum markerNum )
         {
             // Any number outside Marker1 to Marker4 and MarkerRef falls back to the marker 1 row.
             // The reference marker has a single row that serves both modes.
             IMarkerRMenuItem mrkr = mrkr1PE;
 
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Marker1:
                     mrkr = mrkr1PE;
@@ -631,13 +631,13 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             return mrkr;
         }
 
-        private IMarkerRMenuItem GetDeltaRefWorkingMrkr( MarkerEnum num )
+        private IMarkerRMenuItem GetDeltaRefWorkingMrkr( MarkerEnum markerNum )
         {
             // The same fallback applies here, to the delta row of marker 1, and MarkerRef again
             // maps to the shared reference row.
             IMarkerRMenuItem mrkr = refMrkr1PE;
 
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Marker1:
                     mrkr = refMrkr1PE;
@@ -779,27 +779,27 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
         private void MarkerCollection_MarkerPositionChangeEvent(object sender, MarkerEventArgs<double> e)
         {
-            MarkerEnum num = e.MarkerNum;
+            MarkerEnum markerNum = e.MarkerNum;
 
             // Position changes for markers this menu does not list are ignored.
-            if ((num >= MarkerEnum.Marker1 && num <= MarkerEnum.Marker4) || num == MarkerEnum.MarkerRef)
+            if ((markerNum >= MarkerEnum.Marker1 && markerNum <= MarkerEnum.Marker4) || markerNum == MarkerEnum.MarkerRef)
             {
                 if ( RefMode )
                 {
-                    SetRefMrkrPosition( e, num );
+                    SetRefMrkrPosition( e, markerNum );
                 }
                 else
                 {
-                    SetMrkrPosition( e, num );
+                    SetMrkrPosition( e, markerNum );
                 }
 
                 UpdateTextBox();
             }
         }
 
-        private void SetMrkrPosition( MarkerEventArgs<double> e, MarkerEnum num )
+        private void SetMrkrPosition( MarkerEventArgs<double> e, MarkerEnum markerNum )
         {
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Marker1:
                     mrkr1PE.Position = e.Marker.MarkerDataPointValue;
@@ -819,9 +819,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             }
         }
 
-        private void SetRefMrkrPosition( MarkerEventArgs<double> e, MarkerEnum num )
+        private void SetRefMrkrPosition( MarkerEventArgs<double> e, MarkerEnum markerNum )
         {
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Marker1:
                     refMrkr1PE.Position = e.Marker.DeltaMarkerDataPointValue;
@@ -861,11 +861,11 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
         private void MarkerCollection_ActiveMarkerNumEvent(object sender, MarkerEventArgs<MarkerEnum> e)
         {
-            MarkerEnum num = e.ParamValue;
+            MarkerEnum markerNum = e.ParamValue;
 
-            if ( CheckIfActiveMrkInMenu(num) )
+            if ( CheckIfActiveMrkInMenu(markerNum) )
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
             else
             {
