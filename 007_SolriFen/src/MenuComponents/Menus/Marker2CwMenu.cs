@@ -139,23 +139,23 @@ namespace SolriFen.MenuComponents.Menus
         }
 
 
-        private bool CheckIfActiveMrkInMenu(MarkerEnum num)
+        private bool CheckIfActiveMrkInMenu(MarkerEnum markerNum)
         {
             bool result = false;
             // This relies on Mrkr5 through Mrkr12 being consecutive in MarkerEnum, with both ends
             // included.
-            if (num >= MarkerEnum.Mrkr5 && num <= MarkerEnum.Mrkr12)
+            if (markerNum >= MarkerEnum.Mrkr5 && markerNum <= MarkerEnum.Mrkr12)
             {
                 result = true;
             }
             return result;
         }
 
-        private void SetActiveMrkNum(MarkerEnum num)
+        private void SetActiveMrkNum(MarkerEnum markerNum)
         {
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
         }
 
@@ -284,34 +284,34 @@ namespace SolriFen.MenuComponents.Menus
                     MarkerRMenuItem mrkr = (MarkerRMenuItem)item;
 
                     //default is error
-                    MarkerEnum num = MarkerEnum.Error;
+                    MarkerEnum markerNum = MarkerEnum.Error;
                     // The plain and ref items of the same marker map to one number. An unknown
                     // name leaves MarkerEnum.Error, which is still used as an index below.
                     switch (mrkr.Name)
                     {
                         case "mrkr5PE":
-                        case "refMrkr5PE": num = MarkerEnum.Mrkr5; break;
+                        case "refMrkr5PE": markerNum = MarkerEnum.Mrkr5; break;
 
                         case "mrkr6PE":
-                        case "refMrkr6PE": num = MarkerEnum.Mrkr6; break;
+                        case "refMrkr6PE": markerNum = MarkerEnum.Mrkr6; break;
 
                         case "mrkr7PE":
-                        case "refMrkr7PE": num = MarkerEnum.Mrkr7; break;
+                        case "refMrkr7PE": markerNum = MarkerEnum.Mrkr7; break;
 
                         case "mrkr8PE":
-                        case "refMrkr8PE": num = MarkerEnum.Mrkr8; break;
+                        case "refMrkr8PE": markerNum = MarkerEnum.Mrkr8; break;
 
                         case "mrkr9PE":
-                        case "refMrkr9PE": num = MarkerEnum.Mrkr9; break;
+                        case "refMrkr9PE": markerNum = MarkerEnum.Mrkr9; break;
 
                         case "mrkr10PE":
-                        case "refMrkr10PE": num = MarkerEnum.Mrkr10; break;
+                        case "refMrkr10PE": markerNum = MarkerEnum.Mrkr10; break;
 
                         case "mrkr11PE":
-                        case "refMrkr11PE": num = MarkerEnum.Mrkr11; break;
+                        case "refMrkr11PE": markerNum = MarkerEnum.Mrkr11; break;
 
                         case "mrkr12PE":
-                        case "refMrkr12PE": num = MarkerEnum.Mrkr12; break;
+                        case "refMrkr12PE": markerNum = MarkerEnum.Mrkr12; break;
 
                         default:
                             break;
@@ -326,19 +326,19 @@ namespace SolriFen.MenuComponents.Menus
                         if (mrkr.IsActive)
                         {
                             //if the same turn it off
-                            ActiveTrace.MarkerCollection[num].IsOn = false;
+                            ActiveTrace.MarkerCollection[markerNum].IsOn = false;
 
                         }
                         else
                         {
                             //else set the active marker
-                            ActiveTrace.MarkerCollection.ActiveMarkerNum = num;
+                            ActiveTrace.MarkerCollection.ActiveMarkerNum = markerNum;
                         }
                     }
                     else
                     {
                         //not on so turn it on
-                        ActiveTrace.MarkerCollection[num].IsOn = true;
+                        ActiveTrace.MarkerCollection[markerNum].IsOn = true;
                     }
                 }
                 catch (Exception ex)
@@ -362,7 +362,7 @@ namespace SolriFen.MenuComponents.Menus
             this.RefMode = this.MarkerCollection.DeltaRefMode;
             this.AnyMarkerOn = this.MarkerCollection.IsAnyMarkerOn;
 
-            MarkerEnum num = MarkerEnum.Mrkr5;
+            MarkerEnum markerNum = MarkerEnum.Mrkr5;
             MarkerEnum markerEnd = MarkerEnum.Num_Markers;
 
             if(ActiveTrace.MarkerCollection.MarkerType != MarkerTypeEnum.SegmentedFrequency)
@@ -379,18 +379,18 @@ namespace SolriFen.MenuComponents.Menus
             // segmented frequency runs on to the last marker before Num_Markers. The plain and ref
             // items mirror the same on and active state, but the ref item shows the delta
             // position.
-            for (num = MarkerEnum.Mrkr5; num < markerEnd; num++)
+            for (markerNum = MarkerEnum.Mrkr5; markerNum < markerEnd; markerNum++)
             {
                 //update the markers
-                crntMrkr = GetWorkingMrkr(num);
-                crntMrkr.IsOn = MarkerCollection[num].IsOn;
-                crntMrkr.IsActive = MarkerCollection[num].IsActive;
-                crntMrkr.Position = MarkerCollection[num].MarkerDataPointValue;
+                crntMrkr = GetWorkingMrkr(markerNum);
+                crntMrkr.IsOn = MarkerCollection[markerNum].IsOn;
+                crntMrkr.IsActive = MarkerCollection[markerNum].IsActive;
+                crntMrkr.Position = MarkerCollection[markerNum].MarkerDataPointValue;
 
-                drMrkr = GetDeltaRefWorkingMrkr(num);
+                drMrkr = GetDeltaRefWorkingMrkr(markerNum);
                 drMrkr.IsOn = crntMrkr.IsOn;
                 drMrkr.IsActive = crntMrkr.IsActive;
-                drMrkr.Position =  MarkerCollection[num].DeltaMarkerDataPointValue;
+                drMrkr.Position =  MarkerCollection[markerNum].DeltaMarkerDataPointValue;
 
                
             }
@@ -460,7 +460,7 @@ namespace SolriFen.MenuComponents.Menus
                         MarkerCollection.MarkerPositionChangeEvent += new EventHandler<MarkerEventArgs<double>>(MarkerCollection_MarkerPositionChangeEvent);
                         MarkerCollection.MarkerTypeChangeEvent += new EventHandler<ThreeParamEventArgs<MarkerTypeEnum>>(MarkerCollection_MarkerTypeChangeEvent);
 
-                        MarkerEnum num, markerEnd;
+                        MarkerEnum markerNum, markerEnd;
                         if(markerType != MTEnum.MarkerTypeEnum.SegmentedFrequency)
                         {
                             markerEnd = MarkerEnum.Mrkr7;
@@ -470,9 +470,9 @@ namespace SolriFen.MenuComponents.Menus
                             markerEnd = MarkerEnum.Num_Markers;
                         }
 
-                        for (num = MarkerEnum.Mrkr5; num < markerEnd; num++)
+                        for (markerNum = MarkerEnum.Mrkr5; markerNum < markerEnd; markerNum++)
                         {
-                            MarkerCollection[num].MarkerIsOnEvent += new EventHandler<MarkerEventArgs<bool>>(Marker2Menu_MarkerIsOnEvent);
+                            MarkerCollection[markerNum].MarkerIsOnEvent += new EventHandler<MarkerEventArgs<bool>>(Marker2Menu_MarkerIsOnEvent);
 
                         }
                         // The reference marker is watched for every type kept here, since turning
@@ -512,7 +512,7 @@ namespace SolriFen.MenuComponents.Menus
                 MarkerCollection.ActiveMarkerNumEvent -= new EventHandler<MarkerEventArgs<MarkerEnum>>(MarkerCollection_ActiveMarkerNumEvent);
                 MarkerCollection.MarkerPositionChangeEvent -= new EventHandler<MarkerEventArgs<double>>(MarkerCollection_MarkerPositionChangeEvent);
                 MarkerCollection.MarkerTypeChangeEvent -= new EventHandler<ThreeParamEventArgs<MarkerTypeEnum>>(MarkerCollection_MarkerTypeChangeEvent);
-                MarkerEnum num, markerEnd;
+                MarkerEnum markerNum, markerEnd;
                 if (markerType != MTEnum.MarkerTypeEnum.SegmentedFrequency)
                 {
                     markerEnd = MarkerEnum.Mrkr7;
@@ -522,9 +522,9 @@ namespace SolriFen.MenuComponents.Menus
                     markerEnd = MarkerEnum.Num_Markers;
                 }
 
-                for (num = MarkerEnum.Mrkr5; num < markerEnd; num++)
+                for (markerNum = MarkerEnum.Mrkr5; markerNum < markerEnd; markerNum++)
                 {
-                    MarkerCollection[num].MarkerIsOnEvent -= new EventHandler<MarkerEventArgs<bool>>(Marker2Menu_MarkerIsOnEvent);
+                    MarkerCollection[markerNum].MarkerIsOnEvent -= new EventHandler<MarkerEventArgs<bool>>(Marker2Menu_MarkerIsOnEvent);
 
                 }
                 MarkerCollection[MarkerEnum.Ref].MarkerIsOnEvent -= new EventHandler<MarkerEventArgs<bool>>(Marker2Menu_RefMarkerIsOnEvent);
@@ -535,20 +535,20 @@ namespace SolriFen.MenuComponents.Menus
 
 
 
-        private void HandleActiveMarkerEvent(MarkerEnum num)
+        private void HandleActiveMarkerEvent(MarkerEnum markerNum)
         {
 
             // Mrkr5 up to but not including Num_Markers belong to this menu. For any other number,
             // the else branch clears only the first active pair it finds, from 5 up to 12, which
             // assumes at most one pair is active.
-            if (num >= MarkerEnum.Mrkr5 && num < MarkerEnum.Num_Markers)
+            if (markerNum >= MarkerEnum.Mrkr5 && markerNum < MarkerEnum.Num_Markers)
             {
                 //valid
                 IMarkerRMenuItem mrkr;
                 if (!RefMode)
-                    mrkr = GetWorkingMrkr(num);
+                    mrkr = GetWorkingMrkr(markerNum);
                 else
-                    mrkr = GetDeltaRefWorkingMrkr(num);
+                    mrkr = GetDeltaRefWorkingMrkr(markerNum);
 
                 mrkr5PE.IsActive = mrkr6PE.IsActive = mrkr7PE.IsActive = mrkr8PE.IsActive = mrkr9PE.IsActive = mrkr10PE.IsActive =
                     mrkr11PE.IsActive = mrkr12PE.IsActive = refMrkr5PE.IsActive = refMrkr6PE.IsActive = refMrkr7PE.IsActive =
@@ -614,14 +614,14 @@ namespace SolriFen.MenuComponents.Menus
 
 
 
-        private void HandleMarkerOnEvent(MarkerEnum num, bool isActive, bool on)
+        private void HandleMarkerOnEvent(MarkerEnum markerNum, bool isActive, bool on)
         {
             IMarkerRMenuItem mrkr;
             if (!RefMode)
-                mrkr = GetWorkingMrkr(num);
+                mrkr = GetWorkingMrkr(markerNum);
             else
-                mrkr = GetDeltaRefWorkingMrkr(num);
-            if (CheckIfActiveMrkInMenu(num))
+                mrkr = GetDeltaRefWorkingMrkr(markerNum);
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
                 mrkr.IsOn = on;
 
@@ -641,12 +641,12 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        private IMarkerRMenuItem GetWorkingMrkr(MarkerEnum num)
+        private IMarkerRMenuItem GetWorkingMrkr(MarkerEnum markerNum)
         {
             // Any number outside 5 to 12, including Ref and Error, falls back to the marker-5
             // item.
             IMarkerRMenuItem mrkr = mrkr5PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Mrkr5: mrkr = mrkr5PE; break;
                 case MarkerEnum.Mrkr6: mrkr = mrkr6PE; break;
@@ -660,11 +660,11 @@ namespace SolriFen.MenuComponents.Menus
             return mrkr;
         }
 
-        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MarkerEnum num)
+        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MarkerEnum markerNum)
         {
             // This has the same fallback, to the marker-5 ref item.
             IMarkerRMenuItem mrkr = refMrkr5PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Mrkr5: mrkr = refMrkr5PE; break;
                 case MarkerEnum.Mrkr6: mrkr = refMrkr6PE; break;
@@ -753,21 +753,21 @@ namespace SolriFen.MenuComponents.Menus
 
         private void MarkerCollection_MarkerPositionChangeEvent(object sender, MarkerEventArgs<double> e)
         {
-            MarkerEnum num = (MarkerEnum)e.MarkerNum;
+            MarkerEnum markerNum = e.MarkerNum;
             // Mrkr5, Mrkr6 and Ref pass this check. Ref passes only if it sorts at or after Mrkr5
             // in MarkerEnum. Outside ref mode, a Ref change reaches SetMrkrPosition, which has no
             // Ref case and changes nothing.
-            if ((num >= MarkerEnum.Mrkr5) && (num <= MarkerEnum.Mrkr6 || num == MarkerEnum.Ref))
+            if ((markerNum >= MarkerEnum.Mrkr5) && (markerNum <= MarkerEnum.Mrkr6 || markerNum == MarkerEnum.Ref))
             {
 
                 if (RefMode)
                 {
-                    SetRefMrkrPosition(e, num);
+                    SetRefMrkrPosition(e, markerNum);
                 }
                 else
                 {
 
-                    SetMrkrPosition(e, num);
+                    SetMrkrPosition(e, markerNum);
                 }
                 UpdateTextBox();
             }
@@ -775,10 +775,10 @@ namespace SolriFen.MenuComponents.Menus
 
 
 
-        private void SetMrkrPosition(MarkerEventArgs<double> e, MarkerEnum num)
+        private void SetMrkrPosition(MarkerEventArgs<double> e, MarkerEnum markerNum)
         {
 
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Mrkr5: mrkr5PE.Position = e.Marker.MarkerDataPointValue; break;
                 case MarkerEnum.Mrkr6: mrkr6PE.Position = e.Marker.MarkerDataPointValue; break;
@@ -791,10 +791,10 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MarkerEnum num)
+        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MarkerEnum markerNum)
         {
 
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.Mrkr5: refMrkr5PE.Position = e.Marker.DeltaMarkerDataPointValue; break;
                 case MarkerEnum.Mrkr6: refMrkr6PE.Position = e.Marker.DeltaMarkerDataPointValue; break;
@@ -847,7 +847,7 @@ namespace SolriFen.MenuComponents.Menus
             // These casts sit outside the try, so a wrong argument type throws here rather than
             // being caught below.
             Events.NumericItemEvent numEvent = (Events.NumericItemEvent)e;
-            NumericRMenuItem num = (NumericRMenuItem)sender;
+            NumericRMenuItem item = (NumericRMenuItem)sender;
 
             try
             {
