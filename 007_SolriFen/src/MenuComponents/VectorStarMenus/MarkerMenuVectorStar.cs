@@ -659,18 +659,18 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// If the marker belongs to this menu, its visible item is marked active, and numeric entry
         /// opens if the marker is on. Otherwise the active flag is cleared from this menu's items.
         /// </summary>
-        private void HandleActiveMarkerEvent(MarkerEnum num)
+        private void HandleActiveMarkerEvent(MarkerEnum markerNum)
         {
 
 
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
                 IMarkerRMenuItem workingMrkr;
                 if (!RefMode)
-                    workingMrkr = GetWorkingMrkr(num);
+                    workingMrkr = GetWorkingMrkr(markerNum);
                 else
                 {
-                    workingMrkr = GetDeltaRefWorkingMrkr(num);
+                    workingMrkr = GetDeltaRefWorkingMrkr(markerNum);
                 }
                 mrkr1PE.IsActive = mrkr2PE.IsActive = mrkr3PE.IsActive = mrkr4PE.IsActive = mrkrRefPE.IsActive =
                     refMrkr1PE.IsActive = refMrkr2PE.IsActive = refMrkr3PE.IsActive = refMrkr4PE.IsActive = false;
@@ -711,23 +711,23 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             }
         }
 
-        private bool CheckIfActiveMrkInMenu(MarkerEnum num)
+        private bool CheckIfActiveMrkInMenu(MarkerEnum markerNum)
         {
             bool result = false;
             // Only markers 1-4 and the reference marker have items here. Any other number belongs
             // to Marker2Menu.
-            if ((num >= MarkerEnum.MARKER1 && num <= MarkerEnum.MARKER4) || num == MarkerEnum.MARKER_REF)
+            if ((markerNum >= MarkerEnum.MARKER1 && markerNum <= MarkerEnum.MARKER4) || markerNum == MarkerEnum.MARKER_REF)
             {
                 result = true;
             }
             return result;
         }
 
-        private void SetActiveMrkNum(MarkerEnum num)
+        private void SetActiveMrkNum(MarkerEnum markerNum)
         {
-            if (CheckIfActiveMrkInMenu(num))
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
         }
 
@@ -735,13 +735,13 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// The item is chosen from the current mode. Positions are refreshed only when the marker
         /// became active or no marker is on.
         /// </summary>
-        private void HandleMarkerOnEvent(MarkerEnum num, bool isActive, bool on)
+        private void HandleMarkerOnEvent(MarkerEnum markerNum, bool isActive, bool on)
         {
             IMarkerRMenuItem workingMrkr;
             if (!RefMode)
-                workingMrkr = GetWorkingMrkr(num);
+                workingMrkr = GetWorkingMrkr(markerNum);
             else
-                workingMrkr = GetDeltaRefWorkingMrkr(num);
+                workingMrkr = GetDeltaRefWorkingMrkr(markerNum);
             workingMrkr.IsOn = on;
             workingMrkr.IsActive = isActive;
             if (isActive || !AnyMarkerOn)
@@ -754,12 +754,12 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             }
         }
 
-        private IMarkerRMenuItem GetWorkingMrkr(MarkerEnum num)
+        private IMarkerRMenuItem GetWorkingMrkr(MarkerEnum markerNum)
         {
             // Numbers without an item fall back to mrkr1PE. Callers check CheckIfActiveMrkInMenu
             // first where that matters.
             IMarkerRMenuItem wMrkr = mrkr1PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.MARKER1:
                     wMrkr = mrkr1PE;
@@ -780,10 +780,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             return wMrkr;
         }
 
-        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MarkerEnum num)
+        private IMarkerRMenuItem GetDeltaRefWorkingMrkr(MarkerEnum markerNum)
         {
             IMarkerRMenuItem wMrkr = refMrkr1PE;
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.MARKER1:
                     wMrkr = refMrkr1PE;
@@ -929,26 +929,26 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
         private void MarkerCollection_MarkerPositionChangeEvent(object sender, MarkerEventArgs<double> e)
         {
-            MarkerEnum num = e.MarkerNum;
-            if ((num >= MarkerEnum.MARKER1 && num <= MarkerEnum.MARKER4) || num == MarkerEnum.MARKER_REF)
+            MarkerEnum markerNum = e.MarkerNum;
+            if ((markerNum >= MarkerEnum.MARKER1 && markerNum <= MarkerEnum.MARKER4) || markerNum == MarkerEnum.MARKER_REF)
             {
                 if (RefMode)
                 {
                     // In delta mode, positions come from the marker's delta value, not the event
                     // value.
-                    SetRefMrkrPosition(e, num);
+                    SetRefMrkrPosition(e, markerNum);
                 }
                 else
                 {
-                    SetMrkrPosition(e, num);
+                    SetMrkrPosition(e, markerNum);
                 }
                 UpdateTextBox();
             }
         }
 
-        private void SetMrkrPosition(MarkerEventArgs<double> e, MarkerEnum num)
+        private void SetMrkrPosition(MarkerEventArgs<double> e, MarkerEnum markerNum)
         {
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.MARKER1:
                     mrkr1PE.Position = e.ParamValue;
@@ -972,9 +972,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// Delta items show e.Marker.DeltaMarkerPosition. The reference marker shows its own
         /// absolute position.
         /// </summary>
-        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MarkerEnum num)
+        private void SetRefMrkrPosition(MarkerEventArgs<double> e, MarkerEnum markerNum)
         {
-            switch (num)
+            switch (markerNum)
             {
                 case MarkerEnum.MARKER1:
                     refMrkr1PE.Position = e.Marker.DeltaMarkerPosition;
@@ -1017,10 +1017,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
             // Markers this menu cannot show send the user to Marker2Menu. Its back link is set to
             // this menu so returning lands here.
-            MarkerEnum num = e.ParamValue;
-            if (CheckIfActiveMrkInMenu(num))
+            MarkerEnum markerNum = e.ParamValue;
+            if (CheckIfActiveMrkInMenu(markerNum))
             {
-                ActiveMrkNum = num;
+                ActiveMrkNum = markerNum;
             }
             else
             {
@@ -1038,7 +1038,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         private void mrkr_NumericValueChanged(object sender, System.EventArgs e)
         {
             NumericItemEvent ne = (NumericItemEvent)e;
-            NumericRMenuItem num = (NumericRMenuItem)sender;
+            NumericRMenuItem item = (NumericRMenuItem)sender;
 
             try
             {
