@@ -29,7 +29,6 @@ namespace SolriFen.MainFrame
             // non-fatal step still fails startup. Most steps rethrow at once, and the outer catch
             // then logs the same error a second time.
             Exception exception = null;
-            Exception ex = null;
             try
             {
                 try
@@ -43,9 +42,8 @@ namespace SolriFen.MainFrame
                         keyBoardFilter.SetBackLight(GUIEnum.FrontPanelKeys.All);
                     }
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     exception = ex;
                     WriteErrorToEventLog(
                         "Exception caught on startup in creating front panel object.",
@@ -66,9 +64,8 @@ namespace SolriFen.MainFrame
 
                     m_strTopicString = "MainMenu";
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     exception = ex;
                     WriteErrorToEventLog(
                         "Exception caught on startup in creating Help System Objects.",
@@ -90,9 +87,8 @@ namespace SolriFen.MainFrame
                         systemControl.Configuration.SetExtTestSetSimulateVar(false);
                     }
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -106,9 +102,8 @@ namespace SolriFen.MainFrame
                 {
                     InitializeMiddleTier();
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -122,9 +117,8 @@ namespace SolriFen.MainFrame
                 {
                     CheckFor100K();
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -150,9 +144,8 @@ namespace SolriFen.MainFrame
                         }
                     }
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -172,9 +165,8 @@ namespace SolriFen.MainFrame
                 {
                     InitializeDisplayController();
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -188,9 +180,8 @@ namespace SolriFen.MainFrame
                 {
                     InitializeTableDialogController();
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -205,9 +196,8 @@ namespace SolriFen.MainFrame
                 {
                     InitializeMarkerTable();
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -225,9 +215,8 @@ namespace SolriFen.MainFrame
                     if (lateRecallDetachedFormsAllCh.HasValue)
                         TraceMenu.DeserializeDetachedForms(lateRecallDetachedFormsAllCh.Value);
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -241,9 +230,8 @@ namespace SolriFen.MainFrame
                 {
                     InitializeToolBar();
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -257,9 +245,8 @@ namespace SolriFen.MainFrame
                 {
                     InitializeStatusBar();
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -273,9 +260,8 @@ namespace SolriFen.MainFrame
                 {
                     InitializeColorFeature(); // DisplayColors 
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -298,11 +284,10 @@ namespace SolriFen.MainFrame
                     else    //For 4 port
                         InitializeGPIB();   // Gpib also is required 
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
                     // A GPIB failure is logged and recorded, but startup continues; it surfaces
                     // only through the final rethrow.
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -327,9 +312,8 @@ namespace SolriFen.MainFrame
                     }
 
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -348,9 +332,8 @@ namespace SolriFen.MainFrame
                         systemControl.ValleNor != MiddleTierPub.MTEnum.ValleNor.X5601B)
                         ScaleToFillScreen(this);
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -377,9 +360,8 @@ namespace SolriFen.MainFrame
                         InitializeSelfTest();
                     }
                 }
-                catch (Exception obj)
+                catch (Exception ex)
                 {
-                    ex = obj;
                     if (exception == null)
                         exception = ex;
                     WriteErrorToEventLog(
@@ -532,9 +514,8 @@ namespace SolriFen.MainFrame
                     throw exception;
 
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
-                ex = obj;
                 WriteErrorToEventLog(
                     "Exception caught in MainForm initialization. See eventlog for details",
                     ex);
