@@ -1070,7 +1070,7 @@ namespace SolriFen.MenuComponents
         /// from Channels. ChannelMenu has its own subscription method, so it is driven through its
         /// states instead of the base pair.
         /// </summary>
-        private void HandleChannelEventSubscription(CHANNELTRACE enumChannelTrace, MTEnum.ChannelEnum num, MTEnum.TraceEnum traceNum)
+        private void HandleChannelEventSubscription(CHANNELTRACE enumChannelTrace, MTEnum.ChannelEnum chanNum, MTEnum.TraceEnum traceNum)
         {
             ChannelMenu chMenu = this as ChannelMenu;
             if (chMenu != null)
@@ -1086,7 +1086,7 @@ namespace SolriFen.MenuComponents
             // as 0 and is not used.
             if (enumChannelTrace == CHANNELTRACE.Channel)
             {
-                activeChanNum = num;
+                activeChanNum = chanNum;
             }
             else if (enumChannelTrace == CHANNELTRACE.Trace)
             {
@@ -1108,7 +1108,7 @@ namespace SolriFen.MenuComponents
         /// Requires MenuCtrl to be a MenuController with ActiveMenuName set; otherwise the cast or
         /// the comparison throws.
         /// </summary>
-        private void ChangeActiveChan(MTEnum.ChannelEnum num)
+        private void ChangeActiveChan(MTEnum.ChannelEnum chanNum)
         {
             //If we have made a blind channel change, we should always handle the 
             // event. This is so we don't get screwed by a bug in front panel key
@@ -1120,7 +1120,7 @@ namespace SolriFen.MenuComponents
             if (0 == ((MenuController)MenuCtrl).ActiveMenuName.CompareTo(menuName))
             {
                 // 0 fills the unused trace argument; only the channel number is applied.
-                HandleChannelEventSubscription(CHANNELTRACE.Channel, num, 0);
+                HandleChannelEventSubscription(CHANNELTRACE.Channel, chanNum, 0);
 
                 foreach (ToolStripItem item in rMenuStrip.Items)
                 {
