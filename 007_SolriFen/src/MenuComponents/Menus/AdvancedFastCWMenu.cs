@@ -999,8 +999,8 @@ namespace SolriFen.MenuComponents.Menus
                 // The NumericValueChanged event carries a NumericItemEvent. The cast throws
                 // InvalidCastException for any other args type, and that exception is not caught
                 // here.
-                NumericItemEvent obj = (NumericItemEvent)e;
-                AdvancedFastCWSetup.SynchInterval = Convert.ToDouble(obj.NumericVal);
+                NumericItemEvent numEvent = (NumericItemEvent)e;
+                AdvancedFastCWSetup.SynchInterval = Convert.ToDouble(numEvent.NumericVal);
             }
             catch (VNAArgumentException)
             {
@@ -1016,10 +1016,10 @@ namespace SolriFen.MenuComponents.Menus
         {
             try
             {
-                NumericItemEvent obj = (NumericItemEvent)e;
+                NumericItemEvent numEvent = (NumericItemEvent)e;
                 // delayPE is wired to this handler too, so editing Delay in Point by Point mode
                 // writes StartDelay for the active receiver.
-                AdvancedFastCWSetup.Measurements[ActiveRcvr].StartDelay = Convert.ToDouble(obj.NumericVal);
+                AdvancedFastCWSetup.Measurements[ActiveRcvr].StartDelay = Convert.ToDouble(numEvent.NumericVal);
             }
             catch (VNAArgumentException)
             {
@@ -1035,8 +1035,8 @@ namespace SolriFen.MenuComponents.Menus
         {
             try
             {
-                NumericItemEvent obj = (NumericItemEvent)e;
-                AdvancedFastCWSetup.Measurements[ActiveRcvr].StopDelay = Convert.ToDouble(obj.NumericVal);
+                NumericItemEvent numEvent = (NumericItemEvent)e;
+                AdvancedFastCWSetup.Measurements[ActiveRcvr].StopDelay = Convert.ToDouble(numEvent.NumericVal);
             }
             catch (VNAArgumentException)
             {
@@ -1052,8 +1052,8 @@ namespace SolriFen.MenuComponents.Menus
         {
             try
             {
-                NumericItemEvent obj = (NumericItemEvent)e;
-                AdvancedFastCWSetup.Measurements[ActiveRcvr].MeasurementWidth = Convert.ToDouble(obj.NumericVal);
+                NumericItemEvent numEvent = (NumericItemEvent)e;
+                AdvancedFastCWSetup.Measurements[ActiveRcvr].MeasurementWidth = Convert.ToDouble(numEvent.NumericVal);
             }
             catch (VNAArgumentException)
             {
@@ -1069,11 +1069,11 @@ namespace SolriFen.MenuComponents.Menus
         {
             try
             {
-                NumericItemEvent obj = (NumericItemEvent)e;
+                NumericItemEvent numEvent = (NumericItemEvent)e;
                 // Convert.ToUInt32 rounds fractional decimals. A negative or oversized value
                 // throws OverflowException, which is not caught here; the item's range of 1 to
                 // 100000 keeps the input within bounds.
-                AdvancedFastCWSetup.ModeSelectedNumberOfPointsOrPulses = Convert.ToUInt32(obj.NumericVal);
+                AdvancedFastCWSetup.ModeSelectedNumberOfPointsOrPulses = Convert.ToUInt32(numEvent.NumericVal);
             }
             catch (VNAArgumentException)
             {
@@ -1113,8 +1113,8 @@ namespace SolriFen.MenuComponents.Menus
         {
             try
             {
-                NumericItemEvent obj = (NumericItemEvent)e;
-                AdvancedFastCWSetup.DesireCaptureDuration = Convert.ToDouble(obj.NumericVal);
+                NumericItemEvent numEvent = (NumericItemEvent)e;
+                AdvancedFastCWSetup.DesireCaptureDuration = Convert.ToDouble(numEvent.NumericVal);
             }
             catch (VNAArgumentException)
             {
