@@ -346,13 +346,13 @@ namespace SolriFen.MenuComponents.Menus
         /// The selector text is updated only when the external ports test set is on; any other port
         /// value leaves it showing "Port 1".
         /// </summary>
-        private void updatePortSelection(MTEnum.PortNumberEnum num)
+        private void updatePortSelection(MTEnum.PortNumberEnum portNumber)
         {
             if(SystemControl.Configuration.IsExternalPortsTestSetOn)
             {
                 string port = "Port 1";
             
-                switch(num)
+                switch(portNumber)
                 {
                     case MTEnum.PortNumberEnum.Port1:
                         port = "Port 1";
@@ -377,7 +377,7 @@ namespace SolriFen.MenuComponents.Menus
         /// A port outside Port1 to Port4 leaves the current title unchanged when the powers are not
         /// coupled.
         /// </summary>
-        private void updateTitle(MTEnum.PortNumberEnum num)
+        private void updateTitle(MTEnum.PortNumberEnum portNumber)
         {
             if(Couple)
             {
@@ -385,7 +385,7 @@ namespace SolriFen.MenuComponents.Menus
             }
             else
             {
-                switch(num)
+                switch(portNumber)
                 {
                     case MTEnum.PortNumberEnum.Port1:
                         Title = "Power Setup [1]";

@@ -419,8 +419,8 @@ namespace SolriFen.MenuComponents.Menus
         /// The function updates the title of the menu to reflect the port it should set 
         /// source power values for.
         /// </summary>
-        /// <param name="num"></param>
-        private void updateTitle(MTEnum.PortNumberEnum num)
+        /// <param name="portNumber"></param>
+        private void updateTitle(MTEnum.PortNumberEnum portNumber)
         {
             if (Couple)
             {
@@ -429,7 +429,7 @@ namespace SolriFen.MenuComponents.Menus
             else
             {
                 // Values outside PortA to PortD leave Title unchanged.
-                switch ( num )
+                switch ( portNumber )
                 {
                     case MTEnum.PortNumberEnum.PortA:
                         Title = "Power Setup [1]";

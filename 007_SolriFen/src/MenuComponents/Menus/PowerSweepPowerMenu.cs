@@ -404,7 +404,7 @@ namespace SolriFen.MenuComponents.Menus
         /// Changes the menu's title, depends on whether it's
         /// coupled or not.
         /// </summary>
-        private void updateTitle(AC_MiddleTierPublic.MTEnum.PortNumberEnum num)
+        private void updateTitle(AC_MiddleTierPublic.MTEnum.PortNumberEnum portNumber)
         {
             // When coupled, the title names no port. A port other than 1 to 4 leaves the title as
             // it was.
@@ -414,7 +414,7 @@ namespace SolriFen.MenuComponents.Menus
             }
             else
             {
-                switch (num)
+                switch (portNumber)
                 {
                     case MTEnum.PortNumberEnum.Port_1:
                         Title = "Power [1]";
@@ -436,14 +436,14 @@ namespace SolriFen.MenuComponents.Menus
         /// This function is called when the port selection changes.
         /// It updates the UI.
         /// </summary>
-        private void updatePortSelection(AC_MiddleTierPublic.MTEnum.PortNumberEnum num)
+        private void updatePortSelection(AC_MiddleTierPublic.MTEnum.PortNumberEnum portNumber)
         {
             if (SystemControl.Configuration.IsExternalPortsTestSetOn)
             {
                 // Any port outside 1 to 4 shows as Port 1.
                 string selection = "Port 1";
 
-                switch (num)
+                switch (portNumber)
                 {
                     case MTEnum.PortNumberEnum.Port_1:
                         selection = "Port 1";
