@@ -121,9 +121,9 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             }
         }
 
-        internal void SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum num)
+        internal void SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum newCalNum)
         {
-            calNum = num;
+            calNum = newCalNum;
         }
 
         private AC_MiddleTierPublic.PostProcessing.Calibration.ILRXSubSet LrxParams

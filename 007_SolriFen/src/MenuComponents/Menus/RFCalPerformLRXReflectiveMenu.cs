@@ -185,9 +185,9 @@ namespace SolriFen.MenuComponents.Menus
         /// Writes the field without clearing the cached subset. The new number takes effect when
         /// updateLocalVar reads collection[CalNum] again.
         /// </summary>
-        internal void SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum num)
+        internal void SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum newCalNum)
         {
-            this.calNum = num;
+            this.calNum = newCalNum;
         }
 
         /// <summary>

@@ -145,9 +145,9 @@ namespace SolriFen.MenuComponents.Menus
         /// This sets only the field. The cached mtrlParams and devices still belong to the previous
         /// CalNum until updateLocalVar reloads them.
         /// </summary>
-        internal void SetCalNum(MTEnum.CalNum num)
+        internal void SetCalNum(MTEnum.CalNum newCalNum)
         {
-            calNum = num;
+            calNum = newCalNum;
         }
 
         public MTEnum.LRXDeviceType Device3Type

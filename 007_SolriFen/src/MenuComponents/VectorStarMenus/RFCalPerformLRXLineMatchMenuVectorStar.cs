@@ -195,9 +195,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// This sets only the field. The cached LrxParams and Devices change when updateLocalVar
         /// next runs.
         /// </summary>
-        internal void SetCalNum(MTEnum.CalNum num)
+        internal void SetCalNum(MTEnum.CalNum newCalNum)
         {
-            calNum = num;
+            calNum = newCalNum;
         }
 
         public LRXDeviceType Device3Type

@@ -108,9 +108,9 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// Changes only the field; the cached LRX subset keeps the one for the earlier number until
         /// the next refresh.
         /// </summary>
-        internal void SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum num)
+        internal void SetCalNum(AC_MiddleTierPublic.MTEnum.CalNum newCalNum)
         {
-            calNum = num;
+            calNum = newCalNum;
         }
 
         /// <summary>
