@@ -407,11 +407,11 @@ namespace SolriFen.MenuComponents.Menus
                 // If the event args are not a NumericItemEvent this cast throws. The exception is
                 // only logged, and the commit flag is still set in the finally block. Unlike a
                 // radio click, this handler does not leave the menu.
-                NumericItemEvent num = (NumericItemEvent)e;
+                NumericItemEvent numEvent = (NumericItemEvent)e;
                 // NumericVal is a decimal and is narrowed to float. Whole numbers up to the
                 // 8000000 maximum convert exactly. Fractions can round at large values: between
                 // 4194304 and 8388608 floats are 0.5 apart, so 7999999.125 becomes 7999999.0.
-                ActiveTrace.TraceImpedance = (float)num.NumericVal;
+                ActiveTrace.TraceImpedance = (float)numEvent.NumericVal;
             }
             catch (Exception ex)
             {
@@ -436,8 +436,8 @@ namespace SolriFen.MenuComponents.Menus
             {
                 // Same rules as the resistive handler: a failed cast or write is only logged, and
                 // the commit flag is still set.
-                NumericItemEvent num = (NumericItemEvent)e;
-                ActiveTrace.TraceImpedanceReactiveTerm = (float)num.NumericVal;
+                NumericItemEvent numEvent = (NumericItemEvent)e;
+                ActiveTrace.TraceImpedanceReactiveTerm = (float)numEvent.NumericVal;
             }
             catch (Exception ex)
             {
