@@ -245,9 +245,9 @@ namespace SolriFen.MenuComponents
         /// </summary>
         public void TextBoxValueChanged(NumericItemEvent args)
         {
-            decimal num = UnitConversion.ConvertToMKSUnitRtnDec(args.TerminatorPrefix, args.NumericVal, TerminatorType);
+            decimal mksValue = UnitConversion.ConvertToMKSUnitRtnDec(args.TerminatorPrefix, args.NumericVal, TerminatorType);
 
-            args.NumericVal = num;
+            args.NumericVal = mksValue;
 
             if (null != numericValueChanged)
                 numericValueChanged(this, args);
