@@ -296,12 +296,12 @@ namespace Rendalor.Calibration
                     MultiVariableFunction func = new MultiVariableFunction(new Func<DoubleVector, double>(testfun_PLG));
                     double[] d = { -0.02, 0.001, 0, 0, 0, 0, 0.001, 0.015 };
                     DoubleVector intial_simplex = new DoubleVector(d);
-                    // size is the tolerance and num the iteration limit passed to
+                    // size is the tolerance and maxIterations the iteration limit passed to
                     // DownhillSimplexMinimizer.
                     double size = 0.0001;
-                    int num = 10000;
+                    int maxIterations = 10000;
 
-                    DownhillSimplexMinimizer minimizer = new DownhillSimplexMinimizer(size, num);
+                    DownhillSimplexMinimizer minimizer = new DownhillSimplexMinimizer(size, maxIterations);
                     return minimizer.Minimize(func, intial_simplex);
                 }
                 catch
