@@ -249,7 +249,7 @@ namespace Rendalor.Calibration
                     int i = 0;
                     // Each band takes two line device numbers, for example Device1Line and
                     // Device2Line for the first band, with six arrays each.
-                    foreach (MTEnum.BandNum num in Enum.GetValues(typeof(MTEnum.BandNum)))
+                    foreach (MTEnum.BandNum band in Enum.GetValues(typeof(MTEnum.BandNum)))
                     {
                         i++;
                         strBandXLine = "Device" + i.ToString() + "Line";
@@ -292,7 +292,7 @@ namespace Rendalor.Calibration
                 int i = 0;
                 // Match devices use only the even numbers, for example Device2Match and
                 // Device4Match. This keeps them aligned with each band's second device.
-                foreach (MTEnum.BandNum num in Enum.GetValues(typeof(MTEnum.BandNum)))
+                foreach (MTEnum.BandNum band in Enum.GetValues(typeof(MTEnum.BandNum)))
 				{
                     i++;
                     i++;
@@ -365,7 +365,7 @@ namespace Rendalor.Calibration
                 for (int jj = 1; jj <= ii - 1; jj++)
                 {
                 int i = 0;
-                foreach (MTEnum.BandNum num in Enum.GetValues(typeof(MTEnum.BandNum)))
+                foreach (MTEnum.BandNum band in Enum.GetValues(typeof(MTEnum.BandNum)))
                 {
                     i++;
                     m_calStandardModel[myModelsIndex] = factory.orderCalDevice(CalStandard.Line, NPoints);
@@ -383,7 +383,7 @@ namespace Rendalor.Calibration
             for (int ii = 1; ii <= NPorts; ii++)
             {
                 int i = 0;
-                foreach (MTEnum.BandNum num in Enum.GetValues(typeof(MTEnum.BandNum)))
+                foreach (MTEnum.BandNum band in Enum.GetValues(typeof(MTEnum.BandNum)))
                 {
                     i++;
                     i++;
