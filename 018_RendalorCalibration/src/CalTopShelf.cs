@@ -646,26 +646,26 @@ namespace Rendalor.Calibration
 			DoubleVector dvOne = new DoubleVector(NPoints, 1.0);
 			// tlcar is zero, so the terms ed − tlcar reduce to ed.
 			double tlcar = 0.0;
-			DoubleComplexVector GMAIA, GMAIB, GMBIA, GMBIB, num, den;
+			DoubleComplexVector GMAIA, GMAIB, GMBIA, GMBIB, loadedReflection, den;
 			GMAIA = (DoubleComplexVector)this.GetCalStandardModel("TL11");
 			GMAIB = (DoubleComplexVector)this.GetCalStandardModel("TL12");
 			GMBIA = (DoubleComplexVector)this.GetCalStandardModel("TL21");
 			GMBIB = (DoubleComplexVector)this.GetCalStandardModel("TL22");
-			num = new DoubleComplexVector(NPoints);
+			loadedReflection = new DoubleComplexVector(NPoints);
 			DoubleComplexVector ed2 = (DoubleComplexVector)this.DataOut("EP2L");
 			DoubleComplexVector ed1 = (DoubleComplexVector)this.DataOut("EP1L");
-			num = GMAIA + GMBIA * GMAIB * (ed2 - tlcar) / (dvOne - GMBIB * (ed2 - tlcar));
-			this.SetCalStandardModelData("TL11", num);
-			num = GMBIB + GMBIA * GMAIB * (ed1 - tlcar) / (dvOne - GMAIA * (ed1 - tlcar));
-			this.SetCalStandardModelData("TL22", num);
+			loadedReflection = GMAIA + GMBIA * GMAIB * (ed2 - tlcar) / (dvOne - GMBIB * (ed2 - tlcar));
+			this.SetCalStandardModelData("TL11", loadedReflection);
+			loadedReflection = GMBIB + GMBIA * GMAIB * (ed1 - tlcar) / (dvOne - GMAIA * (ed1 - tlcar));
+			this.SetCalStandardModelData("TL22", loadedReflection);
 			GMAIA = (DoubleComplexVector)this.GetCalStandardModel("TLL11");
 			GMAIB = (DoubleComplexVector)this.GetCalStandardModel("TLL12");
 			GMBIA = (DoubleComplexVector)this.GetCalStandardModel("TLL21");
 			GMBIB = (DoubleComplexVector)this.GetCalStandardModel("TLL22");
-			num = GMAIA + GMBIA * GMAIB * (ed2 - tlcar) / (dvOne - GMBIB * (ed2 - tlcar));
-			this.SetCalStandardModelData("TLL11", num);
-			num = GMBIB + GMBIA * GMAIB * (ed1 - tlcar) / (dvOne - GMAIA * (ed1 - tlcar));
-			this.SetCalStandardModelData("TLL22", num);
+			loadedReflection = GMAIA + GMBIA * GMAIB * (ed2 - tlcar) / (dvOne - GMBIB * (ed2 - tlcar));
+			this.SetCalStandardModelData("TLL11", loadedReflection);
+			loadedReflection = GMBIB + GMBIA * GMAIB * (ed1 - tlcar) / (dvOne - GMAIA * (ed1 - tlcar));
+			this.SetCalStandardModelData("TLL22", loadedReflection);
 			GMAIA = (DoubleComplexVector)this.GetCalStandardModel("TLLL11");
 			GMAIB = (DoubleComplexVector)this.GetCalStandardModel("TLLL12");
 			GMBIA = (DoubleComplexVector)this.GetCalStandardModel("TLLL21");
@@ -676,10 +676,10 @@ namespace Rendalor.Calibration
 			this.SetCalStandardModelData("ASSUR12", GMAIB);
 			this.SetCalStandardModelData("ASSUR21", GMBIA);
 			this.SetCalStandardModelData("ASSUR22", GMBIB);
-			num = GMAIA + GMBIA * GMAIB * (ed2 - tlcar) / (dvOne - GMBIB * (ed2 - tlcar));
-			this.SetCalStandardModelData("TLLL11", num);
-			num = GMBIB + GMBIA * GMAIB * (ed1 - tlcar) / (dvOne - GMAIA * (ed1 - tlcar));
-			this.SetCalStandardModelData("TLLL22", num);
+			loadedReflection = GMAIA + GMBIA * GMAIB * (ed2 - tlcar) / (dvOne - GMBIB * (ed2 - tlcar));
+			this.SetCalStandardModelData("TLLL11", loadedReflection);
+			loadedReflection = GMBIB + GMBIA * GMAIB * (ed1 - tlcar) / (dvOne - GMAIA * (ed1 - tlcar));
+			this.SetCalStandardModelData("TLLL22", loadedReflection);
 		}
 
         protected override void Perform1PCal(int port)
