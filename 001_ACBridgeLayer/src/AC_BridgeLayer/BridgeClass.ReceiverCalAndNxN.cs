@@ -102,7 +102,7 @@ namespace AC_BridgeLayer
             uint retVal = 0;
             // Holds the power meter error code. It is only filled when the calibration reports
             // failure.
-            short num = 0;
+            short powerMeterError = 0;
             try
             {
                 retVal = SegmentedSweepPowerCalibration.Instance().IsSegmentedSweepPowerCalibrationSuccessful(this, SessionList[sessionId], sessionId, portNumber, ref isCalSuccessful);
@@ -110,12 +110,12 @@ namespace AC_BridgeLayer
                 // failed one asks the power meter why.
                 if (!isCalSuccessful)
                 {
-                    // The return value of GetPowerMeterError is ignored. If it leaves num at zero,
+                    // The return value of GetPowerMeterError is ignored. If it leaves powerMeterError at zero,
                     // the conversion below still runs with that value.
-                    GetPowerMeterError(sessionId, ref num);
+                    GetPowerMeterError(sessionId, ref powerMeterError);
                     // Overwrites retVal, so the status returned is the converted power meter error
                     // rather than the middle tier's status.
-                    ConversionFunctions.ConvertPowerMeterErrorToViStatus(num, ref retVal);
+                    ConversionFunctions.ConvertPowerMeterErrorToViStatus(powerMeterError, ref retVal);
                 }
             }
             catch (Exception ex)
