@@ -707,7 +707,7 @@ namespace AC_BridgeLayer
             return status;
         }
 
-        private UInt32 GetAppropriateUintSerialNum(UInt32 num)
+        private UInt32 GetAppropriateUintSerialNum(UInt32 packedSerialNum)
         {
             string strSerialNum = "";
             string strYear = "";
@@ -728,12 +728,12 @@ namespace AC_BridgeLayer
             {
                 // Serial number is packed as bits: 0-13 count (0..16383), 14-19 week (0..63),
                 // 20-24 year (0..31), and bits 25-31 form the value read into asciiOffset.
-                count = (UInt32)(num & 0x00003fff);
-                week = ((num & 0x000fc000) >> 14);
-                year = ((num & 0x01f00000) >> 20);
+                count = (UInt32)(packedSerialNum & 0x00003fff);
+                week = ((packedSerialNum & 0x000fc000) >> 14);
+                year = ((packedSerialNum & 0x01f00000) >> 20);
                 // The top seven bits are turned into a char but that char is not part of the
                 // result; only year, week and count make up the returned number.
-                asciiOffset = (num >> 25);
+                asciiOffset = (packedSerialNum >> 25);
                 char y = Convert.ToChar(asciiOffset);
 
                 // Fields are zero padded to fixed widths, year two digits, week two and count
