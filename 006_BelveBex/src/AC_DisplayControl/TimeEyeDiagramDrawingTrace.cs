@@ -216,7 +216,7 @@ namespace AC_DisplayControl
             Rectangle rect = rc.RectCalculator.GetGridDrawRectangle(rc.D3dDevice, hostTrace.IsDualAxisDisplay);
             //find how many point for each
             this.xAxisPointList.Clear();
-            int num = hostTrace.NumEyePlottingPoints;
+            int plotPointCount = hostTrace.NumEyePlottingPoints;
             // Dividing by a double keeps the division in floating point.
             double denom = (double)hostTrace.NumEyePlottingPoints; // cast to double otherwise sometimes it will throw overflow exception
             if (denom <= 0)
@@ -227,7 +227,7 @@ namespace AC_DisplayControl
             double res = (rect.Width / denom);
 
             //Because TimeEyeDiagramDrawingTrace only deals with the real data then we do not need the gap between the divisions
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < plotPointCount; i++)
             {
                 float screenx = (float)(i * res);
                 this.xAxisPointList.Add(new FreqPointList(i,screenx + 1, i));
