@@ -1990,12 +1990,12 @@ namespace PAL
                 if (this.DJ_DEBUG)
                 {
                     double dt = this.HardwareIFBoardParams.SamplingInterval;
-                    int num = data.Count; ;
+                    int sampleCount = data.Count; ;
                     string bpath = "C:\\";
                     if (!Directory.Exists(bpath + "DJData")) Directory.CreateDirectory(bpath + "DJData");
                     string dpath = bpath + "\\DJData\\";
                     StreamWriter w = new StreamWriter(dpath + param + ".txt");
-                    for (int i = 0; i < num; i++)
+                    for (int i = 0; i < sampleCount; i++)
                     {
                         w.WriteLine("{0}\t{1}", (i * dt), data[i]);
                     }
@@ -2014,12 +2014,12 @@ namespace PAL
                 if (this.DJ_DEBUG)
                 {
                     double dt = this.HardwareIFBoardParams.SamplingInterval;
-                    int num = data.Count; ;
+                    int sampleCount = data.Count; ;
                     string bpath = "C:\\";
                     if (!Directory.Exists(bpath + "DJData")) Directory.CreateDirectory(bpath + "DJData");
                     string dpath = bpath + "\\DJData\\";
                     StreamWriter w = new StreamWriter(dpath + param + ".txt");
-                    for (int i = 0; i < num; i++)
+                    for (int i = 0; i < sampleCount; i++)
                     {
                         w.WriteLine("{0}", data[i]);
                     }
@@ -2100,12 +2100,12 @@ namespace PAL
             {
                 if (this.DJ_DEBUG)
                 {
-                    int num = data.Count; ;
+                    int sampleCount = data.Count; ;
                     string bpath = "C:\\";
                     if (!Directory.Exists(bpath + "DJData")) Directory.CreateDirectory(bpath + "DJData");
                     string dpath = bpath + "\\DJData\\";
                     StreamWriter w = new StreamWriter(dpath + param + ".txt");
-                    for (int i = 0; i < num; i++)
+                    for (int i = 0; i < sampleCount; i++)
                     {
                         w.WriteLine("{0}\t{1}\t{2}", i, data[i].Real, data[i].Imag);
                     }
