@@ -720,26 +720,26 @@ namespace ONEPortHWLib
 
         public bool GetNumberOfSamplesMinus1(uint Point, out uint SamplesPerPoint)
         {
-            bool flag = false;
+            bool pointInRange = false;
             if (Point < this.numberOfPoints)
             {
                 SamplesPerPoint = this.settings[Point].NumberOfSamplesMinus1;
-                flag = true;
+                pointInRange = true;
             }
             else
             {
                 // For an out-of-range point this reports 1 and returns false.
                 SamplesPerPoint = 1;
             }
-            return flag;
+            return pointInRange;
         }
 
         public void ResetIFOkay(uint point)
         {
-            byte num = 0x80;
+            byte slaveFlagMask = 0x80;
             // Clears the bit-7 flag that slave points set in LO byte 0x10, and sets the increment
             // pot to 1.
-            this.settings[point].LOPLL[0x10] = (byte) (this.settings[point].LOPLL[0x10] & ~num);
+            this.settings[point].LOPLL[0x10] = (byte) (this.settings[point].LOPLL[0x10] & ~slaveFlagMask);
             this.settings[point].IncRFDACPOT = 1;
         }
 
