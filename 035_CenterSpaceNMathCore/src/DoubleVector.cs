@@ -1268,11 +1268,11 @@ namespace CenterSpace.NMath.Core
             // Only the logical elements are stored, densely and in index order, under the key
             // "Data". Stride, offset and spare block capacity are not stored, so a view serializes
             // as just its own values.
-            double[] array = new double[numElements_];
+            double[] storedValues = new double[numElements_];
             for (int i = 0; i < numElements_; ++i)
-                array[i] = this[i];
+                storedValues[i] = this[i];
             
-            si.AddValue(DataName, array, array.GetType());
+            si.AddValue(DataName, storedValues, storedValues.GetType());
         }
         #endregion
 
