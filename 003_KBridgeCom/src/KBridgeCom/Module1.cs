@@ -85,19 +85,19 @@ namespace KBridgeCom
 		/// </summary>
 		internal static unsafe int GetAveragingOnOff(uint sessionId, ushort* value)
 		{
-			ushort num;
-			// The flag starts false, so if the bridge leaves it untouched the caller receives 0.
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetAveragingOnOff(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			// boolValue starts false, so if the bridge leaves it untouched the caller receives 0.
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetAveragingOnOff(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*value = num;
+			*value = viBoolean;
 			return result;
 		}
 
@@ -119,18 +119,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetSmoothingMode(uint sessionId, uint traceNum, ushort* mode)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetSmoothingMode(sessionId, traceNum, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetSmoothingMode(sessionId, traceNum, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*mode = num;
+			*mode = viBoolean;
 			return result;
 		}
 
@@ -182,18 +182,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetCwMode(uint sessionId, ushort* cwOnOff)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetCwMode(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetCwMode(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*cwOnOff = num;
+			*cwOnOff = viBoolean;
 			return result;
 		}
 
@@ -208,18 +208,18 @@ namespace KBridgeCom
 		/// </summary>
 		internal static unsafe int GetExistingRFCalHighSensistivity(uint sessionId, ushort* isHigh)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetExistingRFCalHighSensistivity(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetExistingRFCalHighSensistivity(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*isHigh = num;
+			*isHigh = viBoolean;
 			return result;
 		}
 
@@ -237,18 +237,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetRFCalStatus(uint sessionId, ushort* status)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetRFCalStatus(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetRFCalStatus(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*status = num;
+			*status = viBoolean;
 			return result;
 		}
 
@@ -283,18 +283,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetRFCalExistStatus(uint sessionId, ushort* status)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetRFCalExistStatus(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetRFCalExistStatus(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*status = num;
+			*status = viBoolean;
 			return result;
 		}
 
@@ -341,18 +341,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetAutoCalModuleOrientation(uint sessionId, short portNum, ushort* isLeft)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetAutoCalModuleOrientation(sessionId, portNum, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetAutoCalModuleOrientation(sessionId, portNum, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*isLeft = num;
+			*isLeft = viBoolean;
 			return result;
 		}
 
@@ -377,18 +377,18 @@ namespace KBridgeCom
 
 		internal static unsafe int IsAutoCalibrationComplete(uint sessionId, ushort* status)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsAutoCalibrationComplete(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsAutoCalibrationComplete(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*status = num;
+			*status = viBoolean;
 			return result;
 		}
 
@@ -404,52 +404,52 @@ namespace KBridgeCom
 
 		internal static unsafe int IsReadyForTrueThru(uint sessionId, ushort* status)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsReadyForTrueThru(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsReadyForTrueThru(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*status = num;
+			*status = viBoolean;
 			return result;
 		}
 
 		internal static unsafe int IsReadyForIsolationAfterACTrueThru(uint sessionId, ushort* status)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsReadyForIsolationAfterACTrueThru(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsReadyForIsolationAfterACTrueThru(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*status = num;
+			*status = viBoolean;
 			return result;
 		}
 
 		internal static unsafe int GetAdditionalThru(uint sessionId, uint destPort, uint srcPort, ushort* isIncluded)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetAdditionalThru(sessionId, destPort, srcPort, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetAdditionalThru(sessionId, destPort, srcPort, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*isIncluded = num;
+			*isIncluded = viBoolean;
 			return result;
 		}
 
@@ -482,18 +482,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetIsThruReciprocal(uint sessionId, uint destPort, uint srcPort, ushort* isThruReciprocal)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetIsThruReciprocal(sessionId, destPort, srcPort, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetIsThruReciprocal(sessionId, destPort, srcPort, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*isThruReciprocal = num;
+			*isThruReciprocal = viBoolean;
 			return result;
 		}
 
@@ -505,52 +505,52 @@ namespace KBridgeCom
 
 		internal static unsafe int IsAutoCalibrationSuccessful(uint sessionId, ushort* status)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsAutoCalibrationSuccessful(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsAutoCalibrationSuccessful(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*status = num;
+			*status = viBoolean;
 			return result;
 		}
 
 		internal static unsafe int GetIsCompleteNeededMeasurement(uint sessionId, ushort* isComplete)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetIsCompleteNeededMeasurement(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetIsCompleteNeededMeasurement(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*isComplete = num;
+			*isComplete = viBoolean;
 			return result;
 		}
 
 		internal static unsafe int GetIsLastRFStandardMeasurementDone(uint sessionId, ushort* done)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetIsLastRFStandardMeasurementDone(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetIsLastRFStandardMeasurementDone(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*done = num;
+			*done = viBoolean;
 			return result;
 		}
 
@@ -695,22 +695,22 @@ namespace KBridgeCom
 		{
 			// A managed buffer of exactly readCount elements is filled by the bridge and then
 			// copied out element by element.
-			float[] array = new float[readCount];
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetSparameterData(sessionId, response, dataType, array, readCount);
+			float[] sparameterValues = new float[readCount];
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetSparameterData(sessionId, response, dataType, sparameterValues, readCount);
 			// The caller's buffer is written only on status 0. On any other status it is left as
 			// it was.
 			if (result == 0)
 			{
-				uint num = 0;
-				if (num < readCount)
+				uint i = 0;
+				if (i < readCount)
 				{
 					do
 					{
-						// The index expression (num*4)/4 reduces to num, so element num of the
-						// managed array lands at element num of data.
-						data[(int)(num * 4) / 4] = array[(int)num];
+						// The index expression (i*4)/4 reduces to i, so element i of the
+						// managed array lands at element i of data.
+						data[(int)(i * 4) / 4] = sparameterValues[(int)i];
 					}
-					while (++num < readCount);
+					while (++i < readCount);
 				}
 			}
 			return result;
@@ -722,7 +722,7 @@ namespace KBridgeCom
 		/// </summary>
 		internal static unsafe int GetTraceFormattedDataValues(uint sessionId, uint traceNum, ushort isMemoryTrace, float* data, uint* readCount)
 		{
-			float[] array2 = null;
+			float[] formattedValues = null;
 			int traceFormattedDataValues;
 			byte isMemoryTrace2;
 			if (isMemoryTrace == 1)
@@ -736,13 +736,13 @@ namespace KBridgeCom
 
 			// The bridge allocates and returns the array, so its length, not readCount, decides
 			// how many values exist.
-			traceFormattedDataValues = (int)KBridgeCom.Module1.GetBridgeClass().GetTraceFormattedDataValues(sessionId, traceNum, isMemoryTrace2 != 0, out array2);
+			traceFormattedDataValues = (int)KBridgeCom.Module1.GetBridgeClass().GetTraceFormattedDataValues(sessionId, traceNum, isMemoryTrace2 != 0, out formattedValues);
 
-			// array2 is dereferenced only on status 0. On any other status neither data nor
+			// formattedValues is dereferenced only on status 0. On any other status neither data nor
 			// readCount is touched.
 			if (traceFormattedDataValues == 0)
 			{
-				uint thisLength = (uint)array2.GetLength(0);
+				uint thisLength = (uint)formattedValues.GetLength(0);
 				uint otherLength = *readCount;
 				// The copy is clamped to the smaller of the two lengths. For example, 401 points
 				// into a 201-float buffer copies 201 and reports 201, while 101 points into the
@@ -752,7 +752,7 @@ namespace KBridgeCom
 					thisLength = otherLength;
 				}
 
-				Marshal.Copy(array2, 0, (IntPtr)data, (int)thisLength);
+				Marshal.Copy(formattedValues, 0, (IntPtr)data, (int)thisLength);
 				*readCount = thisLength;
 			}
 			return traceFormattedDataValues;
@@ -766,15 +766,15 @@ namespace KBridgeCom
 		{
 			// The native values are copied into a managed array before the bridge call, so the
 			// bridge never holds the caller's pointer.
-			float[] array = new float[readCount];
-			uint num = 0u;
+			float[] unformattedValues = new float[readCount];
+			uint i = 0u;
 			if (0u < readCount)
 			{
 				do
 				{
-					array[(int)num] = data[(int)(num * 4u) / 4];
+					unformattedValues[(int)i] = data[(int)(i * 4u) / 4];
 				}
-				while (++num < readCount);
+				while (++i < readCount);
 			}
 			byte memoryTrace;
 			// Only 1 selects the memory trace.
@@ -787,7 +787,7 @@ namespace KBridgeCom
 				memoryTrace = 0;
 			}
 
-			return (int)KBridgeCom.Module1.GetBridgeClass().SetTraceUnFormattedDataValues(sessionId, traceNum, memoryTrace != 0, array, readCount);
+			return (int)KBridgeCom.Module1.GetBridgeClass().SetTraceUnFormattedDataValues(sessionId, traceNum, memoryTrace != 0, unformattedValues, readCount);
 		}
 
 		/// <summary>
@@ -796,21 +796,21 @@ namespace KBridgeCom
 		/// </summary>
 		internal static unsafe int GetFrequencyValues(uint sessionId, double* data, uint* readCount)
 		{
-			double[] array2 = null;
-			int frequencyValues = (int)KBridgeCom.Module1.GetBridgeClass().GetFrequencyValues(sessionId, out array2);
+			double[] frequencies = null;
+			int frequencyValues = (int)KBridgeCom.Module1.GetBridgeClass().GetFrequencyValues(sessionId, out frequencies);
 			{
 				// The copy happens only on status 0. The same clamping applies: for example, 1601
 				// frequencies with room for 1000 copies 1000 and reports 1000.
 				if (frequencyValues == 0)
 				{
-					uint thisLength = (uint)array2.GetLength(0);
+					uint thisLength = (uint)frequencies.GetLength(0);
 					uint otherLength = *readCount;
 					if (thisLength > otherLength)
 					{
 						thisLength = otherLength;
 					}
 
-					Marshal.Copy(array2, 0, (IntPtr)data, (int)thisLength);
+					Marshal.Copy(frequencies, 0, (IntPtr)data, (int)thisLength);
 					*readCount = thisLength;
 				}
 				return frequencyValues;
@@ -822,17 +822,17 @@ namespace KBridgeCom
 		/// </summary>
 		internal static unsafe int GetPowerValues_ByPort(uint sessionId, uint drivingPort, int arraySize, double* data)
 		{
-			float[] array2 = null;
-			int getPowerValues_ByPort = (int)KBridgeCom.Module1.GetBridgeClass().GetPowerValues_ByPort(sessionId, drivingPort, arraySize, out array2);
-			int num = 0;
+			float[] powerValues = null;
+			int getPowerValues_ByPort = (int)KBridgeCom.Module1.GetBridgeClass().GetPowerValues_ByPort(sessionId, drivingPort, arraySize, out powerValues);
+			int i = 0;
 			// arraySize elements are read from the returned array and written to data, so data
 			// must hold arraySize doubles. A zero or negative arraySize copies nothing.
 			if (0 < arraySize)
 			{
 				do
 				{
-					data[num] = array2[num];
-				} while (++num < arraySize);
+					data[i] = powerValues[i];
+				} while (++i < arraySize);
 			}
 			return getPowerValues_ByPort;
 		}
@@ -843,18 +843,18 @@ namespace KBridgeCom
 		/// </summary>
 		internal static unsafe int GetPowerValues_ByTrace(uint sessionId, uint traceNum, int arraySize, double* data)
 		{
-			double[] array = new double[arraySize];
-			int powerValues_ByTrace = (int)KBridgeCom.Module1.GetBridgeClass().GetPowerValues_ByTrace(sessionId, traceNum, arraySize, array);
-			int num = 0;
+			double[] powerValues = new double[arraySize];
+			int powerValues_ByTrace = (int)KBridgeCom.Module1.GetBridgeClass().GetPowerValues_ByTrace(sessionId, traceNum, arraySize, powerValues);
+			int i = 0;
 			// The copy runs whatever status the bridge returns, so data always receives arraySize
 			// values. These are zeros where the bridge wrote nothing.
 			if (0 < arraySize)
 			{
 				do
 				{
-					data[num] = array[num];
+					data[i] = powerValues[i];
 				}
-				while (++num < arraySize);
+				while (++i < arraySize);
 			}
 			return powerValues_ByTrace;
 		}
@@ -881,18 +881,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetLastReadTriggerReady(uint sessionId, ushort* triggerReady)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetLastReadTriggerReady(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetLastReadTriggerReady(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*triggerReady = num;
+			*triggerReady = viBoolean;
 			return result;
 		}
 
@@ -943,18 +943,18 @@ namespace KBridgeCom
 
 		internal static unsafe int IsMemoryTraceAvailable(uint sessionId, uint traceNum, ushort* isAvailable)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsMemoryTraceAvailable(sessionId, traceNum, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsMemoryTraceAvailable(sessionId, traceNum, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*isAvailable = num;
+			*isAvailable = viBoolean;
 			return result;
 		}
 
@@ -1139,18 +1139,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetDelayPerPointMode(uint sessionId, ushort* onOff)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetDelayPerPointMode(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetDelayPerPointMode(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*onOff = num;
+			*onOff = viBoolean;
 			return result;
 		}
 
@@ -1174,20 +1174,20 @@ namespace KBridgeCom
 		/// </summary>
 		internal static unsafe int GetSweepCompleteFlag(uint sessionId, uint waitTime, ushort* sweepComplete)
 		{
-			ushort num;
-			bool flag = false;
+			ushort viBoolean;
+			bool boolValue = false;
 			// The wait time is reinterpreted as a signed int. Values above 2147483647 turn
 			// negative, for example 4294967295 becomes -1.
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetSweepCompleteFlag(sessionId, (int)waitTime, ref flag);
-			if (flag == true)
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetSweepCompleteFlag(sessionId, (int)waitTime, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*sweepComplete = num;
+			*sweepComplete = viBoolean;
 			return result;
 		}
 
@@ -1198,18 +1198,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetHighSensitivity(uint sessionId, ushort* isHigh)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetHighSensitivity(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetHighSensitivity(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*isHigh = num;
+			*isHigh = viBoolean;
 			return result;
 		}
 
@@ -1250,20 +1250,20 @@ namespace KBridgeCom
 
 		internal static unsafe int GetChannelReconfigCompleteFlag(uint sessionId, uint waitTime, ushort* complete)
 		{
-			ushort num;
-			bool flag = false;
+			ushort viBoolean;
+			bool boolValue = false;
 			// The wait time gets the same unsigned-to-signed reinterpretation as in
 			// GetSweepCompleteFlag.
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetChannelReconfigCompleteFlag(sessionId, (int)waitTime, ref flag);
-			if (flag == true)
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetChannelReconfigCompleteFlag(sessionId, (int)waitTime, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*complete = num;
+			*complete = viBoolean;
 			return result;
 		}
 
@@ -1272,9 +1272,9 @@ namespace KBridgeCom
 		/// </summary>
 		internal static unsafe int Initialize(uint deviceId, ushort idQuery, ushort reset, uint* sessionId)
 		{
-			uint num = 0;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().Initialize(deviceId, ConvertViBooleanToBool(idQuery), ConvertViBooleanToBool(reset), ref num);
-			*sessionId = num;
+			uint newSessionId = 0;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().Initialize(deviceId, ConvertViBooleanToBool(idQuery), ConvertViBooleanToBool(reset), ref newSessionId);
+			*sessionId = newSessionId;
 			return result;
 		}
 
@@ -1289,18 +1289,18 @@ namespace KBridgeCom
 		/// </summary>
 		internal static unsafe int GetPciBarAddress(uint id, uint* barAddress, uint barAddrLength)
 		{
-			uint[] array = new uint[barAddrLength];
-			int pciBarAddress = (int)KBridgeCom.Module1.GetBridgeClass().GetPciBarAddress(id, array, barAddrLength);
-			uint num = 0;
+			uint[] barAddresses = new uint[barAddrLength];
+			int pciBarAddress = (int)KBridgeCom.Module1.GetBridgeClass().GetPciBarAddress(id, barAddresses, barAddrLength);
+			uint i = 0;
 			// The copy runs whatever status the bridge returns. Entries the bridge did not fill
 			// come out as zero.
 			if (0u < barAddrLength)
 			{
 				do
 				{
-					barAddress[(int)(num * 4) / 4] = array[(int)num];
+					barAddress[(int)(i * 4) / 4] = barAddresses[(int)i];
 				}
-				while (++num < barAddrLength);
+				while (++i < barAddrLength);
 			}
 			return pciBarAddress;
 		}
@@ -1310,36 +1310,36 @@ namespace KBridgeCom
 		/// </summary>
 		internal static unsafe int GetPciBarSize(uint id, uint* barSize, uint barSizeLength)
 		{
-			uint[] array = new uint[barSizeLength];
-			int pciBarSize = (int)KBridgeCom.Module1.GetBridgeClass().GetPciBarSize(id, array, barSizeLength);
-			uint num = 0;
+			uint[] barSizes = new uint[barSizeLength];
+			int pciBarSize = (int)KBridgeCom.Module1.GetBridgeClass().GetPciBarSize(id, barSizes, barSizeLength);
+			uint i = 0;
 			if (0u < barSizeLength)
 			{
 				do
 				{
-					barSize[(int)(num * 4) / 4] = array[(int)num];
+					barSize[(int)(i * 4) / 4] = barSizes[(int)i];
 				}
-				while (++num < barSizeLength);
+				while (++i < barSizeLength);
 			}
 			return pciBarSize;
 		}
 
 		internal static unsafe int GetRegenerateWholeSweepCompleteFlag(uint sessionId, uint waitTime, ushort* completeFlag)
 		{
-			ushort num;
-			bool flag = false;
+			ushort viBoolean;
+			bool boolValue = false;
 			// The wait time is reinterpreted as signed here too, so 4294967295 reaches the bridge
 			// as -1.
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetRegenerateWholeSweepCompleteFlag(sessionId, (int)waitTime, ref flag);
-			if (flag == true)
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetRegenerateWholeSweepCompleteFlag(sessionId, (int)waitTime, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*completeFlag = num;
+			*completeFlag = viBoolean;
 			return result;
 		}
 
@@ -1424,18 +1424,18 @@ namespace KBridgeCom
 
 		internal static unsafe int IsOptionAvailable(uint sessionId, ushort optionNum, ushort* isAvailable)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsOptionAvailable(sessionId, optionNum, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsOptionAvailable(sessionId, optionNum, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*isAvailable = num;
+			*isAvailable = viBoolean;
 			return result;
 		}
 
@@ -1461,15 +1461,15 @@ namespace KBridgeCom
 		{
 			float[] coefficients = new float[readCount];
 			int rfCalCoefficients = (int)KBridgeCom.Module1.GetBridgeClass().GetRFCalCoefficients(sessionId, errorTerm, coefficients, readCount);
-			uint num = 0;
+			uint i = 0;
 			// The coefficients are copied out whatever status the bridge returns.
 			if (0u < readCount)
 			{
 				do
 				{
-					calCoefficients[(int)(num * 4) / 4] = coefficients[(int)num];
+					calCoefficients[(int)(i * 4) / 4] = coefficients[(int)i];
 				}
-				while (++num < readCount);
+				while (++i < readCount);
 			}
 			return rfCalCoefficients;
 		}
@@ -1481,16 +1481,16 @@ namespace KBridgeCom
 		internal static unsafe int SetDiscreteFrequencyValues(uint sessionId, double* freqList, uint numFreqs)
 		{
 			double[] freqLis = new double[numFreqs];
-			int num = 0;
+			int i = 0;
 			// The int counter is compared with a uint. Both are widened to long, so the loop ends
 			// after numFreqs elements.
 			if (0 < numFreqs)
 			{
 				do
 				{
-					freqLis[num] = freqList[num];
+					freqLis[i] = freqList[i];
 				}
-				while (++num < numFreqs);
+				while (++i < numFreqs);
 			}
 			return (int)KBridgeCom.Module1.GetBridgeClass().SetDiscreteFrequencyValues(sessionId, freqLis, numFreqs);
 		}
@@ -1618,18 +1618,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetTimeDomainRangeSetupPhasorImpulse(uint sessionId, uint traceNum, ushort* phasorImpulse)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetTimeDomainRangeSetupPhasorImpulse(sessionId, traceNum, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetTimeDomainRangeSetupPhasorImpulse(sessionId, traceNum, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*phasorImpulse = num;
+			*phasorImpulse = viBoolean;
 			return result;
 		}
 
@@ -1706,18 +1706,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetTimeDomainGateSetupNotch(uint sessionId, uint traceNum, ushort* notch)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetTimeDomainGateSetupNotch(sessionId, traceNum, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetTimeDomainGateSetupNotch(sessionId, traceNum, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*notch = num;
+			*notch = viBoolean;
 			return result;
 		}
 
@@ -1746,20 +1746,20 @@ namespace KBridgeCom
 			int timeDomainRawGateData = (int)KBridgeCom.Module1.GetBridgeClass().GetTimeDomainRawGateData(sessionId, traceNum, values, readCount);
 			if (timeDomainRawGateData == 0)
 			{
-				uint num = 0;
+				uint i = 0;
 				if (0u < readCount)
 				{
 					do
 					{
-						data[(int)(num * 4) / 4] = values[(int)num];
+						data[(int)(i * 4) / 4] = values[(int)i];
 					}
-					while (++num < readCount);
+					while (++i < readCount);
 				}
 			}
 			return timeDomainRawGateData;
 		}
 		/// <summary>
-		/// This mirrors GetTimeDomainRawGateData for doubles. (num*8)/8 reduces to num.
+		/// This mirrors GetTimeDomainRawGateData for doubles. (i*8)/8 reduces to i.
 		/// </summary>
 		internal static unsafe int GetTimeDistanceValues(uint sessionId, uint traceNum, double* data, uint readCount)
 		{
@@ -1767,15 +1767,15 @@ namespace KBridgeCom
 			int timeDistanceValues = (int)KBridgeCom.Module1.GetBridgeClass().GetTimeDistanceValues(sessionId, traceNum, values, readCount);
 			if (timeDistanceValues == 0)
 			{
-				uint num = 0u;
+				uint i = 0u;
 				if (0u < readCount)
 				{
 					do
 					{
-						// The index expression equals num, so the copy is element for element.
-						data[(int)(num * 8u) / 8] = values[(int)num];
+						// The index expression equals i, so the copy is element for element.
+						data[(int)(i * 8u) / 8] = values[(int)i];
 					}
-					while (++num < readCount);
+					while (++i < readCount);
 				}
 			}
 			return timeDistanceValues;
@@ -1797,18 +1797,18 @@ namespace KBridgeCom
 
 		internal static unsafe int IsTimeDomainOptionInstalled(uint sessionId, ushort* bInstalled)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsTimeDomainOptionInstalled(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsTimeDomainOptionInstalled(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*bInstalled = num;
+			*bInstalled = viBoolean;
 			return result;
 		}
 
@@ -1819,8 +1819,8 @@ namespace KBridgeCom
 
 		internal static unsafe int ChangeUserDefinedLocationDisplayString(uint sessionId, uint userDefinedConnectorId, sbyte* to)
 		{
-			string text = new string(to);
-			return (int)KBridgeCom.Module1.GetBridgeClass().ChangeUserDefinedLocationDisplayString(sessionId, userDefinedConnectorId, text);
+			string displayString = new string(to);
+			return (int)KBridgeCom.Module1.GetBridgeClass().ChangeUserDefinedLocationDisplayString(sessionId, userDefinedConnectorId, displayString);
 		}
 
 		/// <summary>
@@ -2853,18 +2853,18 @@ namespace KBridgeCom
 
 		internal static unsafe int IsAutoCalReadyForConnectionToNextPort(uint sessionId, ushort* status)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsAutoCalReadyForConnectionToNextPort(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsAutoCalReadyForConnectionToNextPort(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*status = num;
+			*status = viBoolean;
 			return result;
 		}
 
@@ -2966,18 +2966,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetNXNIFDeEmbed(uint sessionId, ushort* applyIFDeEmbed)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetNXNIFDeEmbed(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetNXNIFDeEmbed(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*applyIFDeEmbed = num;
+			*applyIFDeEmbed = viBoolean;
 			return result;
 		}
 
@@ -2998,18 +2998,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetNXNIFSweepDirection(uint sessionId, ushort* bDirection)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetNXNIFSweepDirection(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetNXNIFSweepDirection(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*bDirection = num;
+			*bDirection = viBoolean;
 			return result;
 		}
 
@@ -3071,18 +3071,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetLimitTestingOnOff(uint sessionId, uint traceNum, ushort* onOff)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetLimitTestingOnOff(sessionId, traceNum, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetLimitTestingOnOff(sessionId, traceNum, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*onOff = num;
+			*onOff = viBoolean;
 			return result;
 		}
 
@@ -3102,18 +3102,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetLimitTestResultSign(uint sessionId, ushort* onOff)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetLimitTestResultSign(sessionId, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetLimitTestResultSign(sessionId, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*onOff = num;
+			*onOff = viBoolean;
 			return result;
 		}
 
@@ -3179,18 +3179,18 @@ namespace KBridgeCom
 		/// </summary>
 		internal static unsafe int IsLimitTestPass(uint sessionId, uint traceNum, ushort* passNoPass)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsLimitTestPass(sessionId, traceNum, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().IsLimitTestPass(sessionId, traceNum, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*passNoPass = num;
+			*passNoPass = viBoolean;
 			return result;
 		}
 
@@ -3211,18 +3211,18 @@ namespace KBridgeCom
 
 		internal static unsafe int GetLimitLinesOnOff(uint sessionId, uint traceNum, ushort* onOff)
 		{
-			ushort num;
-			bool flag = false;
-			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetLimitLinesOnOff(sessionId, traceNum, ref flag);
-			if (flag == true)
+			ushort viBoolean;
+			bool boolValue = false;
+			int result = (int)KBridgeCom.Module1.GetBridgeClass().GetLimitLinesOnOff(sessionId, traceNum, ref boolValue);
+			if (boolValue == true)
 			{
-				num = 1;
+				viBoolean = 1;
 			}
 			else
 			{
-				num = 0;
+				viBoolean = 0;
 			}
-			*onOff = num;
+			*onOff = viBoolean;
 			return result;
 		}
 	}
