@@ -728,7 +728,7 @@ namespace AC_BridgeLayer
             {
                 // Serial number is packed as bits: 0-13 count (0..16383), 14-19 week (0..63),
                 // 20-24 year (0..31), and bits 25-31 form the value read into asciiOffset.
-                count = (UInt32)(packedSerialNum & 0x00003fff);
+                count = (packedSerialNum & 0x00003fff);
                 week = ((packedSerialNum & 0x000fc000) >> 14);
                 year = ((packedSerialNum & 0x01f00000) >> 20);
                 // The top seven bits are turned into a char but that char is not part of the
