@@ -106,7 +106,7 @@ namespace SolriFen.MenuComponents.Menus
             referencePlaneSub.ParamLabel = "Reference" + Environment.NewLine + "Plane";
             numberOfDivisionFunc.ParamLabel = "Apply # of Div." + Environment.NewLine + "to All Channels";
 
-            #region GmbH TRC Release #39674 - Autoscale Context Menu needs updates
+            #region Autoscale context menu
             autoscaleActiveChanFunc.Enabled = true;
             autoscaleActiveTraceFunc.Enabled = true;
             autoscaleAllChans.Enabled = true;
@@ -132,7 +132,7 @@ namespace SolriFen.MenuComponents.Menus
             #endregion
         }
 
-        #region GmbH TRC Release #39674 - Autoscale Context Menu needs updates
+        #region Autoscale context menu
         private float AperturePercentage
         {
             get
@@ -232,7 +232,7 @@ namespace SolriFen.MenuComponents.Menus
             refValue = ActiveTrace.Scaling.ReferenceValue;
             referenceValuePE.DNumericVal = refValue;
             resolution = ActiveTrace.Scaling.Resolution;
-            // per TRC issue resolution of 1.000000E-006 shows as .990000/Div in menu
+            // otherwise a resolution of 1.000000E-006 shows as .990000/Div in menu
             // Cast to double to get rid of the large decimal, then round to the 
             // appropriate number of decimal places.
             double shrunkResolution = 0;  // per TRC issue resolution of 1.000000E-006 shows as 1.06M/Div in menu
@@ -259,7 +259,7 @@ namespace SolriFen.MenuComponents.Menus
             // always show the same value.
             phaseOffsetPE.DNumericVal = lowerPhaseOffsetPE.DNumericVal = phaseOffset;
 
-            #region GmbH TRC #39510 - Added Aperature setting
+            #region Aperture setting
             // The percentage and the point count are read separately here, and each also has its
             // own change event below.
             AperturePercentage = ActiveTrace.GroupDelay.SmoothingAperturePercentage;
@@ -303,7 +303,7 @@ namespace SolriFen.MenuComponents.Menus
 
                 ActiveTrace.ResponseEvent += new EventHandler<ThreeParamEventArgs<MTEnum.ResponseEnum>>(ActiveTrace_ResponseEvent);
 
-                #region GmbH TRC #39510 - Added Aperature setting
+                #region Aperture setting
                 ActiveTrace.GroupDelay.SmoothingAperturePercentageEvent += new EventHandler<ThreeParamEventArgs<float>>(GroupDelay_SmoothingAperturePercentageEvent);
                 ActiveTrace.GroupDelay.GroupDelayPointsChangedEvent += new EventHandler<ThreeParamEventArgs<Int32>>(GroupDelay_GroupDelayPointsChangedEvent);
                 #endregion
@@ -334,7 +334,7 @@ namespace SolriFen.MenuComponents.Menus
 
                 ActiveTrace.ResponseEvent -= new EventHandler<ThreeParamEventArgs<MTEnum.ResponseEnum>>(ActiveTrace_ResponseEvent);
 
-                #region GmbH TRC #39510 - Added Aperature setting
+                #region Aperture setting
                 ActiveTrace.GroupDelay.SmoothingAperturePercentageEvent -= new EventHandler<ThreeParamEventArgs<float>>(GroupDelay_SmoothingAperturePercentageEvent);
                 ActiveTrace.GroupDelay.GroupDelayPointsChangedEvent -= new EventHandler<ThreeParamEventArgs<Int32>>(GroupDelay_GroupDelayPointsChangedEvent);
                 #endregion
@@ -402,7 +402,7 @@ namespace SolriFen.MenuComponents.Menus
             // holds for the other scaling handlers below.
             ThreeParamEventArgs<float> t = (ThreeParamEventArgs<float>)e;
             resolution = t.ParamValue;
-            // per TRC issue resolution of 1.000000E-006 shows as .990000/Div in menu
+            // otherwise a resolution of 1.000000E-006 shows as .990000/Div in menu
             // Cast to double to get rid of the large decimal, then round to the 
             // appropriate number of decimal places.
             double shrunkResolution = 0;  // per TRC issue resolution of 1.000000E-006 shows as 1.06M/Div in menu
@@ -431,7 +431,7 @@ namespace SolriFen.MenuComponents.Menus
         {
             ThreeParamEventArgs<float> t = (ThreeParamEventArgs<float>)e;
             lowerResolution = t.ParamValue;
-            // per TRC issue resolution of 1.000000E-006 shows as .990000/Div in menu
+            // otherwise a resolution of 1.000000E-006 shows as .990000/Div in menu
             // Cast to double to get rid of the large decimal, then round to the 
             // appropriate number of decimal places.
             double shrunkResolution = Math.Round((double)lowerResolution, 6);
@@ -641,7 +641,7 @@ namespace SolriFen.MenuComponents.Menus
                 SendCommit = true;
             }
         }
-        #region GmbH TRC Release #39674 - Autoscale Context Menu needs updates
+        #region Autoscale context menu
         /// <summary>
         /// Sets the proper terminator for the active trace response for resolution and reference value
         /// </summary>
@@ -1131,7 +1131,7 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        #region GmbH TRC #39510 - Added Aperature setting
+        #region Aperture setting
         /// <summary>
         /// Event handler for the aperture
         /// </summary>
@@ -1142,7 +1142,7 @@ namespace SolriFen.MenuComponents.Menus
                 NumericItemEvent numEvent = (NumericItemEvent)e;
                 ActiveTrace.GroupDelay.SmoothingAperturePercentage = (float)numEvent.NumericVal;
             }
-            #region GmbH TRC #40308 Remove message box and add to event log
+            #region Event log entry instead of a message box
             catch (VNAException.VNAArgumentException vnaex)
             {
                 WriteInfoToEventLog(vnaex);
@@ -1201,7 +1201,7 @@ namespace SolriFen.MenuComponents.Menus
             catch (LockTimeoutException ex)
             {
                 ee = ex;
-                #region GmbH TRC #39643 - Direct X Busy message properties fix
+                #region Direct X busy message
                 // The user is told to retry; the autoscale is not attempted again automatically.
                 MessageBox.Show("System Busy -- Retry later", "Information");
                 #endregion
@@ -2147,7 +2147,7 @@ namespace SolriFen.MenuComponents.Menus
 
         #endregion
 
-        #region GmbH TRC Release #39674 - Autoscale Context Menu needs updates
+        #region Autoscale context menu
         private void autoscaleActiveChanFunc_Click(Object sender, EventArgs e)
         {
             // The channel is looked up in Channels by activeChanNum, not taken from ActiveChannel.
