@@ -216,7 +216,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         }
 
         /// <summary>
-        /// This will resolve issue 653, where 2-port smart cal gets into a weird path if
+        /// This keeps 2-port smart cal out of a weird path if the
         /// user didn't use the dialog to setup VNAPortMap.
         /// </summary>
         /// <param name="config"></param>

@@ -1178,7 +1178,6 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             if (graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar || graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag) {
                 resolutionDoubleVal = System.Math.Round((double)resolution, 9);
             }
-            // bug fix - GUIP-733
             else if (graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.GroupDelay) {
                 resolutionDoubleVal = System.Math.Round((double)resolution, 13);
             }
@@ -1715,7 +1714,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
 
         // Marker Interpolation of Impedance/Admittance terminators needs LUT feature.
         // When marker interpolation is off, then we will still get 0 to 360 units
-        // and we don't want to update scale fields in that case.  See GUIP-1627 for what happens with this.
+        // and we don't want to update scale fields in that case.
         AC_MiddleTierPublic.Utilities.Terminator.TerminatorType GetAppropRealGraphtypeTerminator() {
             // Ratio, unless the trace is S11 driven from port 1, the system is in CalCollect, and
             // troubleshooting is not in interpolation plot stimulus mode; then OSValue. With no

@@ -275,7 +275,7 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        #region NWA1624, Ease of use: samplerBounce
+        #region Ease of use: samplerBounce
         /// <summary>
         /// This goes through the property so only the toggle is redrawn. The channel already holds
         /// this value.

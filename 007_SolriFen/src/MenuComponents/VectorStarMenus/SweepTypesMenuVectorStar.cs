@@ -200,7 +200,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         protected override void updateLocalVariables()
         {
-            // Disable if amp mode -- MAT-3296
+            // Disable if amp mode
             MTEnum.ApplicationEnum appType = ActiveChannel.ApplicationType;
             // Both branches set all three items, so they come back when the channel returns to the
             // VECTOR application.
