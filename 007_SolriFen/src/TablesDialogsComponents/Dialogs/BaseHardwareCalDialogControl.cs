@@ -110,7 +110,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         this.HardwareCal.IFCal.PercentageCompleteChangeEvent += new EventHandler<OneParamEventArg<float>>(HardwareCal_PercentageCompleteChangeEvent);
                         this.HardwareCal.IFCal.CalAbortCompleteEvent += new EventHandler<OneParamEventArg<MTEnum.CalStatus>>(HardwareCal_CalAbortCompleteEvent);
 
-                        // See defect #6427 - NIVNA lite does not allow aborting IF cal
+                        // NIVNA lite does not allow aborting IF cal
                         if (SystemControl.ValleNor == MTEnum.ValleNor.VNA430_C ||SystemControl.ValleNor == MTEnum.ValleNor.VNA435_C)
                         {
                             // Store away current setting of abort button so we can restore when event is unregistered.
@@ -214,7 +214,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         this.HardwareCal.IFCal.CalStatusEvent -= new EventHandler<OneParamEventArg<MTEnum.CalStatus>>(HardwareCal_CalStatusEvent);
                         this.HardwareCal.IFCal.PercentageCompleteChangeEvent -= new EventHandler<OneParamEventArg<float>>(HardwareCal_PercentageCompleteChangeEvent);
                         this.HardwareCal.IFCal.CalAbortCompleteEvent -= new EventHandler<OneParamEventArg<MTEnum.CalStatus>>(HardwareCal_CalAbortCompleteEvent);
-                        // See defect #6427 - NIVNA lite does not allow aborting IF cal
+                        // NIVNA lite does not allow aborting IF cal
                         if (SystemControl.ValleNor == MTEnum.ValleNor.VNA430_C || SystemControl.ValleNor == MTEnum.ValleNor.VNA435_C)
                         {
                             // Restore abortCal button visibility on dialog.

@@ -943,7 +943,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 ELWrapper.WriteErrorToEventLog("Exception occurred in HandleMeasureButton().", ex);
             }
-            finally  // Bug 10663: make sure commit will occur in Settings dlg
+            finally  // make sure commit will occur in Settings dlg
             {
                 SendCommit = true;
             }

@@ -56,7 +56,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             EffectiveLengthNoteCalA.Visible = false;
             EffectiveLengthNoteCalB.Visible = false;
 
-            // Fix for the bug 26788
             groupBox1.Text = "Reflection Component (Note: Reflection offset length is always referenced from the Ends of Line1 and is based on physical length.)";
             groupBox2.Text = "Reflection Component (Note: Reflection offset length is always referenced from the Ends of Line1 and is based on physical length.)";
             // End Fix
@@ -201,7 +200,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         private void ChangeNameOfTheDialog()
         {
-            // Fix for the bug 24807
             if (this.LineType == LineType.COAX)
             {
                this.Text = "Two Port Cal Setup (mTRL, Coaxial)";
@@ -210,7 +208,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                this.Text = "Two Port Cal Setup (mTRL, Non-Dispersive)";
             }
-            // End bug 24807
         }
 
         protected override void SubscribeEvents(bool subscribe)
@@ -225,7 +222,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             IMTRLSubSetCollection mtrlSubSet = MTCalibrator.MTRLParams.MTRLSubSetCollections;
             if (subscribe)
             {
-                // Fix for the bug 24807
                 ChangeNameOfTheDialog();
 
                 MTCalibrator.RefImpedanceEvent += MTCalibrator_RefImpedanceEvent;
@@ -551,7 +547,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 }
                 else
                 {
-                    // Fix for the bug 24807
                     string message = "At least one of the entries in the ";
                     // The header text is read from the grid, so the message names the column as it
                     // is currently shown.

@@ -226,7 +226,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 
                 // This model has only port 1, so port 1 is forced on and the port-2 controls are
                 // hidden after the model values were loaded.
-                if (SystemControl.ValleNor == MTEnum.ValleNor.ZNRS_200)  // #162:Disable 2-ports CAL for N1,N2/Q2
+                if (SystemControl.ValleNor == MTEnum.ValleNor.ZNRS_200)  // Disable 2-ports CAL for N1,N2/Q2
                 {
                     port2Check.Visible = false;
                     port2Check.Checked = false;
