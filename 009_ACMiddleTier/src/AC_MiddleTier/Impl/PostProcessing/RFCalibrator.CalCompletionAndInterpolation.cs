@@ -611,7 +611,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                 // completion.
                                 if (!inThruUpdateBeforeProcessingCalComplete)
                                 {
-                                    //CR1114: Recover the CalExist and CalStatus, otherwise, for
+                                    //Recover the CalExist and CalStatus, otherwise, for
                                     //the unbalanced test port, the
                                     //CalStatus is not updated, and these two flag are not in
                                     //sync.
@@ -626,7 +626,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                     this.CalStatus = true;
                                 }
                             }
-                            //CR3896, if doing embedding before jmatrix cal, after jmatrix cal, save cal to this embedding
+                            //if doing embedding before jmatrix cal, after jmatrix cal, save cal to this embedding
                             //for it to be effective
                             if (this.channelComponents.EmbeddingDeembedding != null)
                             {
@@ -640,7 +640,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 catch (Exception ex)
                 {
                     MtELWrapper.WriteErrorToEventLog("Error in RFCalibrator.CalComplete. ", ex);
-                    //CR2791 after clear, recover indicator to 'Cal behind'
+                    //after clear, recover indicator to 'Cal behind'
                     this.ChannelComponents.InformClientOfDisplayMessage("Error occured when trying to SetCalComplete.", DisplayInfoType.DIM_COMPLETE_CAL);
                     throw ex;
                 }
@@ -754,7 +754,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             //First setup the correct Calkit to be used.
                             this.InternalActiveCal.SetupCalKit(this.BaseCal);
                             this.BaseCal.PerformCal();
-                            //CR2923, recover the UseS2PThru
+                            //recover the UseS2PThru
                             this.BaseCal.UseS2PThru = false;
                         }
 
@@ -830,7 +830,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             catch (Exception ex)
             {
                 MtELWrapper.WriteErrorToEventLog("Error in AdapterRemoval.CalComplete. ", ex);
-                //CR2791 after clear, recover indicator to 'Cal behind'
+                //after clear, recover indicator to 'Cal behind'
                 this.ChannelComponents.InformClientOfDisplayMessage("Error occured Finish Adapter Removal.", DisplayInfoType.DIM_COMPLETE_CAL);
                 throw ex;
             }
@@ -849,7 +849,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
         /// Goes done directly to the calibration complete stage and 
         /// doesn't do actual calibration.  This will allow the system to do
         /// a simulated calibration in a test test set may not actually be connected too.
-        /// CR2703
         /// The port selection is used when it is port 1 or port 2, otherwise port 1 is used.
         /// </summary>
         /// <param name="caltype">caltype to be used for the simulated cal</param>
@@ -871,7 +870,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
         /// Goes done directly to the calibration complete stage and 
         /// doesn't do actual calibration.  This will allow the system to do
         /// a simulated calibration in a test test set may not actually be connected tothe vna.
-        /// CR2703
         /// </summary>
         /// <param name="caltype">caltype to be used for the simulated cal</param>
         /// <param name="port">port to be used for simulated cal, if the port is not valid for the two port
@@ -1335,7 +1333,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
                         break;
                                 
-                    //The linear and log freq sweep type need not checking. CR3924
+                    //The linear and log freq sweep type need not checking.
                     //All the cases in below simply falls through and do nothing.
                     case SweepTypeEnum.LINEAR_FREQUENCY:
                     case SweepTypeEnum.LOG_FREQUENCY:

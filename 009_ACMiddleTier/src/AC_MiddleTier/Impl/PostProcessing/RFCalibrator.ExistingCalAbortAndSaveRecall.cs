@@ -38,7 +38,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
             int CalPoints = GetAppropriateNumPoints();
             CommonRFAccess.CalPoints = CalPoints;
 
-            // #44231
             // this used to be set in assigcommonparams, but that runs the risk of having the value overwritten by the set commonparams
             if (SysConfig.IsExternalPortsTestSetOn)
             {
@@ -435,7 +434,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 }
                 else if (this.SysCtrl.ValleNor == ValleNor.FE || this.SysCtrl.ValleNor == ValleNor.MMS)
                 {
-                    // #49750
                     // when running in the factory we want to make sure we default to the proper portselection
                     if (this.FactoryCalInProgress())
                     {

@@ -49,7 +49,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
         {
             try
             {
-                //bug 34484
                 //show POST, after calling 'calrecall' in ProcessStateEngine.Recall(), the HandleRecallResult method gets called and
                 //falsely assumes that for 3 port fullband 1st stage, the 2nd stage is needed for recall call, so it calls 
                 //the processing.GetResponse(false), which leads into RFCalibrator.Execute(), which set all the InOutBuffer (under
@@ -361,7 +360,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             }
             return ret;
         }
-        //Bug 39787 Fatal error might occur by sweeping with a 3-port TRL calibration setup
+        //Fatal error might occur by sweeping with a 3-port TRL calibration setup
         //For 3-port Singleton using SignleEndPort 1 or Single End Port 2; FirstCal has to be a Through..
         private bool isThreePortSingletonCalType()
         {
@@ -795,7 +794,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                 rcActiveCal = this.acCal;
                                 break;
                             // UserDefined and any unlisted method fall through to solxCal.
-                            case MTEnum.CalMethod.UserDefined://Bug 42336 : User Defined cal go to else part.
+                            case MTEnum.CalMethod.UserDefined://User Defined cal go to else part.
                             default:
                                 rcActiveCal = this.solxCal; //gives solx a default solution because, its the most basic.
                                 break;
@@ -882,7 +881,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         {
                             if (FlexibleCal.AnyTermsApplied()) // then flexcal on (user selected ippaterm on) but this correction doesnt actually use it.
                             {
-                                //bug 27148, Proper Vernier set up should be done when FlexCal is on also.
+                                //Proper Vernier set up should be done when FlexCal is on also.
                                 this.BaseCal.PerformFlexCorrection(FlexibleCal.TermsApplied);
                             }
                         }

@@ -701,7 +701,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         if (ts.TotalMinutes >= 2)
                         {
                             //Call IF Cal only when >= 2 mins elapsed (CCDC will warning if IF cal is performed too often)
-                            //Workaround due to changing IFCAL type programatically from Autocal to None, Defect #31245 
+                            //Workaround due to changing IFCAL type programatically from Autocal to None
                             LastIFCal = System.DateTime.Now;
                             mobius2.StopSweep();
                             status = Mobius_USB_Interface.RETURN_STATUS_INFO.NIOS_RET_PC_SUCCESS;

@@ -59,7 +59,6 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 ssstCal.CommonRFStructures = commonRFCalAcces;
                 ((Calibration.SSSTCalPortCollection)ssstCal.PortConnectors).AssignCommonStruct(commonRFCalAcces);
 
-                //Fix for Defect#8860.
                 //if Cal is calmegnals, then it is one of those lrx cal.
                 //So we have to fix the parent structure.
                 try
