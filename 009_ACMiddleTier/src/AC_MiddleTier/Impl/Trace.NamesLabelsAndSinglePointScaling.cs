@@ -389,7 +389,7 @@ namespace AC_MiddleTier.Impl
                 case MTEnum.ResponseEnum.MIXED_MODE:
                     stp = "Mixed-Mode";
                     break;
-                case MTEnum.ResponseEnum.NOISE_FIGURE_POST_PROCESSING_RESPONSE: //SUP-1623
+                case MTEnum.ResponseEnum.NOISE_FIGURE_POST_PROCESSING_RESPONSE:
                     stp = GetNoiseFigurePostProcessingLabel();
                     break;
                 case MTEnum.ResponseEnum.PARAM_INVALID_DEFAULT:
@@ -399,7 +399,6 @@ namespace AC_MiddleTier.Impl
             return stp;
         }
 
-        //SUP-1623
         private string GetNoiseFigurePostProcessingLabel()
         {
             string stp = "Noise Figure";
@@ -514,9 +513,6 @@ namespace AC_MiddleTier.Impl
         }
         #endregion
         #region Noise Figure
-        /// <summary>
-        /// For SUP-1623
-        /// </summary>
         public MTEnum.NoiseFigurePostProcessingEnum NoiseFigurePostProcessing
         {
             get
@@ -563,9 +559,6 @@ namespace AC_MiddleTier.Impl
             return isCombinerType;
         }
 
-        /// <summary>
-        /// For SUP-1623
-        /// </summary>
         public MTEnum.NoiseFigureResponseConfigurationEnum NoiseFigureResponseConfiguration
         {
             get
@@ -723,7 +716,6 @@ namespace AC_MiddleTier.Impl
         #endregion Eye Diagram Related
         #region Math - Utilities
         /// <summary>
-        /// For SUP-2062
         /// Used by the "isCircGraphAvailable"
         /// </summary>
         /// <param name="graphTypeVal">Graph type to check.</param>

@@ -561,7 +561,7 @@ namespace AC_MiddleTier.Impl
             }
         }
         /// <summary>
-        ///  Sets the trace data before mem math.   Item #283/#284/#954/#960
+        ///  Sets the trace data before mem math.
         /// </summary>
         /// <param name="dataIn">The data in.</param>
         public void SetTraceDataBeforeMemMath(float[] dataIn)
@@ -581,7 +581,7 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// Sets the trace final data. Item #939
+        /// Sets the trace final data.
         /// </summary>
         /// <param name="dataIn">The data in.</param>
         /// <exception cref="VNAArgumentException">Wrong NumPoint</exception>
@@ -613,7 +613,7 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// Gets the data before post processing. Item #954
+        /// Gets the data before post processing.
         /// </summary>
         /// <value>
         /// The data before post processing.
@@ -627,7 +627,7 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// Sets the trace data before post processing. Item #960/#283
+        /// Sets the trace data before post processing.
         /// </summary>
         /// <param name="dataIn">The data in.</param>
         /// <exception cref="VNAArgumentException">Wrong NumPoint</exception>
@@ -832,7 +832,7 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         /// <param name="fileName">Name of the file.</param>
         /// <param name="recallIntoMemory">if set to <c>true</c> [recall into memory].</param>
-        public void RecallFormattedData(string fileName, bool recallIntoMemory)//Item #924
+        public void RecallFormattedData(string fileName, bool recallIntoMemory)
         {
             if (!this.EyeDiagramOn)
             {
