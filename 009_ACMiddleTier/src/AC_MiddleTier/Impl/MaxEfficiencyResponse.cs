@@ -428,7 +428,7 @@ namespace AC_MiddleTier.Impl
                                                   GetFloatData(i, port2Thru), GetFloatData(i, port2Refl));
               // Power-sensor cases average in linear magnitude and phase, then convert back to
               // real and imaginary.
-              if ((Numerator == ParamDefEnum.PowerSensor) || (Denominator == ParamDefEnum.PowerSensor))//SPR 8274, SPR 7428
+              if ((Numerator == ParamDefEnum.PowerSensor) || (Denominator == ParamDefEnum.PowerSensor))
               {
                   if (SysCtrl.ChannelCollection[ipp.ChanNum].CurrentApplication.AppConfigType == AppConfigType.Mobius)
                   {
@@ -465,8 +465,6 @@ namespace AC_MiddleTier.Impl
               }
           }
 		  /*
-           * This fixes SPR number 4200
-           * 
            * Here if it was a B/Z or ratio measurement then
            * if it was a mobius measurement then we must 
            * convert the raw to mobius and store the result in raw data.

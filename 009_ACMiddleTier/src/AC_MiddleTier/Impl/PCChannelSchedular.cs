@@ -1893,7 +1893,6 @@ namespace AC_MiddleTier.Impl
                     }
                 }
 
-                // Bug J539
                 // Small delta IMD Sampling rate should use src select.
                 if (GetIMDViewConfigurationHelper().MeasuringSmallDelta && 
                     !GetIMDViewConfigurationHelper().DigitalFilteringSamplingFrequencyFound &&
@@ -2245,7 +2244,7 @@ namespace AC_MiddleTier.Impl
                 measConfig.ALCBandWidthHigh = 0;
             }
 
-            // Bug J614: Default alternative IF to false;
+            // Default alternative IF to false;
             if (GetIMDViewConfigurationHelper().UseAlternativeIFFreq)
             {
                 measConfig.UseAlternativeIFFreq = 1;
@@ -2351,7 +2350,7 @@ namespace AC_MiddleTier.Impl
             if (GetIMDViewConfigurationHelper().MeasuringSmallDelta && 
                 !GetIMDViewConfigurationHelper().DigitalFilteringSamplingFrequencyFound)
             {
-                // Bug J587: the active source is now CW
+                // the active source is now CW
                 measConf.InternalSourceStatus[0] = DspConst.INT_SRC_STATE_ENUM.INT_SRC_SWEPT;
                 measConf.InternalSourceStatus[1] = DspConst.INT_SRC_STATE_ENUM.INT_SRC_SWEPT;
 
@@ -2863,7 +2862,7 @@ namespace AC_MiddleTier.Impl
                         shouldTriggerSchedular = true;
                     }
                 }
-                else if (IsInPCCtrlPtByPt) //bug1136
+                else if (IsInPCCtrlPtByPt)
                 {
                     // Point-by-point advances by one per reported point. The loop is woken by
                     // TriggerNextPoint instead.

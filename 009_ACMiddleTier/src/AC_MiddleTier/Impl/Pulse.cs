@@ -1054,7 +1054,7 @@ namespace AC_MiddleTier.Impl
                         {
                             try
                             {
-                                // SR 8730/9277 A-094HGG / a.08.31A.00.04 : VNA does not respond to GPIB -first time only
+                                // VNA does not respond to GPIB -first time only
                                 if (statusValue.Warnings.Contains(AC_MiddleTierPublic.MTEnum.PulseWarningStatus.PRI_Adjusted))
                                 {
                                     pri  = definePulse.pri;
@@ -1873,7 +1873,7 @@ namespace AC_MiddleTier.Impl
 
                                     }
                                     // Coverity 10.3 Version 5.3
-                                    // Defect 2770 : Possible problem(unused value)
+                                    // Possible problem(unused value)
                                     rcvrsWithInvalidMeasurement.Remove(rcvrsWithInvalidMeasurement.Length - 1);
                                     rtnstr += rcvrsWithInvalidMeasurement + System.Environment.NewLine;
 
@@ -2860,7 +2860,6 @@ namespace AC_MiddleTier.Impl
             // an active Apply copy.
             set
             {
-                // 17 Aug 2007 Defect 4555
                 try
                 {
                     levelingMode = value;

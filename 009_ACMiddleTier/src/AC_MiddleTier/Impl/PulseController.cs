@@ -99,7 +99,7 @@ namespace AC_MiddleTier.Impl
 					SystemControl.Instance.PCSchedular.Pause();
 				}
 				#endregion
-				#region Peak Jitter case 12582
+				#region Peak Jitter
 				// The edited copy takes the applied setup's CW frequency before being copied over,
 				// so editing never changes CwFreq.
 				if (DefinePulseSetups[ch].CwFreq != PulseSetups[ch].CwFreq)

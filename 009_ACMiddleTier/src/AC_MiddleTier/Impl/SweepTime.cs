@@ -418,7 +418,7 @@ namespace AC_MiddleTier.Impl
             }
             set
             {
-                //partial close BUG 259.5//256.13 //pc ono handle other than LINEAR and LOG sweep type
+                //pc ono handle other than LINEAR and LOG sweep type
                 AC_MiddleTierPublic.MTEnum.SweepTypeEnum sweepType = ((AC_MiddleTierPublic.IApplication)this.ActionClass.ISysCtrl.ChannelCollection[this.ActionClass.ChannelNumber].TransmisionReflection).SweepType;
 
                 // A set to the current value raises no event and sets no flag. InitializeFromClone
@@ -428,7 +428,6 @@ namespace AC_MiddleTier.Impl
 
                     try
                     {
-                        //partial close BUG 259.5
                         if (sweepType == AC_MiddleTierPublic.MTEnum.SweepTypeEnum.Linear || sweepType == AC_MiddleTierPublic.MTEnum.SweepTypeEnum.Logarithmic)
                         {
                             this.enableSweepTime = value;

@@ -352,8 +352,8 @@ namespace AC_MiddleTier.Impl
                          (InitializationPhase))
                 { // NOSAVE case is added in so that VNA will recover from a bad cal file.
                   // In NOSAVE case, offset data will be loaded from saves state only if it
-                  // is found in the .htm file.  Return NO_FILE on failure.  See bug 1395.
-                  // InitFromCache() will also load the cal set name (Bug 1887).
+                  // is found in the .htm file.  Return NO_FILE on failure.
+                  // InitFromCache() will also load the cal set name.
                     if (!((AC_MiddleTier.Impl.PostProcessing.Calibration.CalKitAccessPoint) calKitAccess).InitFromCache())
                     {
                         CalKitAccess.SetToDefault();

@@ -255,7 +255,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 // while the lock is held.
                 lock (inOutDataBuffer)
                 {
-                    // NPPT-92.  Lock this buffer for the COM thread so the MT's ConvertToDouble
+                    // Lock this buffer for the COM thread so the MT's ConvertToDouble
                     // routine won't fail when @ this point.
                     MTEnum.NoiseFigureGainType noiseFigureGainType = this.NoiseFigureColl.GainType;
                     for (sweepIndex = startIndex; sweepIndex <= stopIndex; sweepIndex++)
@@ -486,7 +486,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             {
                 lock (inOutDataBuffer)
                 {
-                    // NPPT-92.  Lock this buffer for the COM thread so the MT's ConvertToDouble
+                    // Lock this buffer for the COM thread so the MT's ConvertToDouble
                     // routine won't fail when @ this point.
                     for (int sweepIndex = startIndex; sweepIndex <= stopIndex; sweepIndex++)
                     {

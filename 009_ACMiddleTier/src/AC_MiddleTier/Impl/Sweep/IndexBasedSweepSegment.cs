@@ -192,7 +192,7 @@ namespace AC_MiddleTier.Impl.Sweep
 
       if (tmpValue > this.Parent.MaxFreq)
       {
-        //Fix B#4878020 User able  Enter NumPoints >20001 in Index Sweep SegmentDialog, and doing Patch Calibration creates VNA crash 
+        //User able  Enter NumPoints >20001 in Index Sweep SegmentDialog, and doing Patch Calibration creates VNA crash 
         tmpValue = this.Parent.MaxFreq;
         valid = false;
       }

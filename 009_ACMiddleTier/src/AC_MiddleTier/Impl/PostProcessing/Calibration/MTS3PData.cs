@@ -178,7 +178,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             if (SystemControl.Instance != null)
             {
-                //issue 295 - makepassiveadn MakeCausal modifications with HS
+                //makepassiveadn MakeCausal modifications with HS
                 ISnPSetups snp = SystemControl.Instance.ChannelCollection[chanNum].TransmisionReflection.SnPSetups;
                 Boolean failure = false;
                 Boolean MakePassivePassed = true;
