@@ -76,7 +76,7 @@ namespace Mobius_USB_Interface
 
         protected SerialPort serialPortControl = new SerialPort();
 
-        // #2336 - to disallow non-english characters. Initialize all strings...
+        // to disallow non-english characters. Initialize all strings...
         protected string m_SerialNumber = string.Empty;
         protected string m_ModelNumber = string.Empty;
         protected string m_SensorVID = string.Empty;

@@ -11,7 +11,7 @@ namespace Mobius_USB_Interface
         public GPIBPowerMeterPowerSensorModel()
             : base()
 		{
-            this.m_ModelNumber = "NI USB 5680";       // #2336 - was KH_MA24106A
+            this.m_ModelNumber = "NI USB 5680";       // was KH_MA24106A
             this.m_SensorVID = "VID_0B5B";
             this.m_SensorPID = "PID_FFC9";
             this.m_minFrequencyMHz = 50;              // 50MHz based on http://www.ni.com/pdf/manuals/374141a.pdf

@@ -3,7 +3,6 @@ using VNAException = AC_MiddleTierPublic.VNAException;
 
 namespace Mobius_USB_Interface
 {
-    //#2336 - added comments/refactoring
     public class GPIBPowerSensorManager
     {
         IPowerMeterControl m_PowerMeterForCalibration = null;
@@ -48,7 +47,7 @@ namespace Mobius_USB_Interface
         private bool ValidateSensor(PowerMeterModel powerMeterModel)
         {
             bool isSensorSupported = false;
-            // #2336 - only accepting Rendalor and HP power meters anymore and so far none other available
+            // only accepting Rendalor and HP power meters anymore and so far none other available
             switch (powerMeterModel)
             {
                  case PowerMeterModel.ML2438A:                    

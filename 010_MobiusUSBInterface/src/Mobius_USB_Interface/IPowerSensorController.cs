@@ -29,7 +29,6 @@ namespace Mobius_USB_Interface
 
         STATUS RefreshSensorList();
         
-        //Issue # 82595
         List<string> PowerSensors
         {
             get;

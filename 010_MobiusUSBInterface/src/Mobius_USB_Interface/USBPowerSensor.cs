@@ -32,7 +32,7 @@ namespace Mobius_USB_Interface
 
         protected SerialPort serialPortControl = new SerialPort();
 
-        // #2336 - to disallow non-english characters. Initialize all strings...
+        // to disallow non-english characters. Initialize all strings...
         protected string m_SerialNumber = string.Empty;
         protected string m_ModelNumber = string.Empty;
         protected string m_SensorVID = string.Empty;
@@ -207,7 +207,7 @@ namespace Mobius_USB_Interface
         {
             string strResult = string.Empty;
 
-            // #2336 - allow 3 attempts to send the starting command
+            // allow 3 attempts to send the starting command
             try
             {
                 for (int i = 0; i < 3; i++)
@@ -293,11 +293,11 @@ namespace Mobius_USB_Interface
             }
             catch
             {
-                // #2336 - decided just to use separate outputs for emergency situations, we 
+                // decided just to use separate outputs for emergency situations, we 
                 // don't really need to return any strings...
                 strResult = "ERR";
 
-                // #2336 - adding an exception to show a message dialog when a power measurement fails.
+                // adding an exception to show a message dialog when a power measurement fails.
                 // Note that we should only get here if the GPIB command itself fails, something of a weird situation, as the API method
                 // will TimeOut on the COM Port if it doesn't receive a response in 1S without throwing an exception.
                 throw new VNAException.VNASystemException(VNAException.ExceptionEnum.PowerMeter,

@@ -10,7 +10,7 @@ namespace Mobius_USB_Interface
         public USBPowerSensor_MA24106A()
             : base()
         {
-            this.m_ModelNumber = "MA24106A";        // #2336 - was KH_MA24106A
+            this.m_ModelNumber = "MA24106A";        // was KH_MA24106A
             this.m_SensorVID = "VID_0B5B";
             this.m_SensorPID = "PID_FFC9";
             this.m_minFrequencyMHz = 50;            // 50MHz based on Kitty Hawk spec(MA24106A_IM).pdf
@@ -44,7 +44,7 @@ namespace Mobius_USB_Interface
         public USBPowerSensor_MA24118A()
             : base()
         {
-            this.m_ModelNumber = "MA24118A";        // #2336 - was KH_MA24118A
+            this.m_ModelNumber = "MA24118A";        // was KH_MA24118A
             this.m_SensorVID = "VID_0B5B";
             this.m_SensorPID = "PID_FFCB";
             this.m_minFrequencyMHz = 10;             // 10MHz based on Kitty Hawk spec(MA24118A_IM).pdf
@@ -78,7 +78,7 @@ namespace Mobius_USB_Interface
         public USBPowerSensor_MA24108A()
             : base()
         {
-            this.m_ModelNumber = "MA24108A";        // #2336 - was KH_MA24108A
+            this.m_ModelNumber = "MA24108A";        // was KH_MA24108A
             this.m_SensorVID = "VID_0B5B";
             this.m_SensorPID = "PID_FFCE";
             this.m_minFrequencyMHz = 10;            // 10MHz based on spec
@@ -92,7 +92,7 @@ namespace Mobius_USB_Interface
         public USBPowerSensor_MA24126A()
             : base()
         {
-            this.m_ModelNumber = "MA24126A";        // #2336 - was KH_MA24126A
+            this.m_ModelNumber = "MA24126A";        // was KH_MA24126A
             this.m_SensorVID = "VID_0B5B";
             this.m_SensorPID = "PID_FFCF";
             this.m_minFrequencyMHz = 10;          // 10MHz based on specs

@@ -7,7 +7,7 @@ namespace Mobius_USB_Interface
     using System.Windows.Forms;
     using AC_MiddleTierPublic;
 
-    // Output files vary so the full path is needed #167948
+    // Output files vary so the full path is needed
 
 
     /// <summary>
@@ -28,7 +28,7 @@ namespace Mobius_USB_Interface
         /// </summary>
         private const uint DACPERDBM_HIGHFREQUENCY = 100;
 
-        private const double DAC_ADJUST_BAND1_HIGH = 35e9;           // #102457
+        private const double DAC_ADJUST_BAND1_HIGH = 35e9;
         /// <summary>
         /// Above this frequency GetDacAdjustment leaves the adjustment at zero, so GetNextDac stops
         /// changing the DAC and FindDacValueForPower ends with NoMoreDACModulation.
@@ -39,7 +39,7 @@ namespace Mobius_USB_Interface
         /// Upper bound on set-and-measure passes per point in FindDacValueForPower; on the last
         /// pass without convergence the point fails with ExceededMaxNumAttemps.
         /// </summary>
-        protected const int NUMBER_OF_POWER_CONVERGENCE_ITERATIONS = 30; // #181167
+        protected const int NUMBER_OF_POWER_CONVERGENCE_ITERATIONS = 30;
         #endregion
 
         #region Fields
@@ -211,7 +211,7 @@ namespace Mobius_USB_Interface
                         HardwareConfiguration hwObject = hwObjFactory.HCInstance;
                         hwObject.AlcBandList = _alcCal.DspConfig.AlcBandList;
 
-                        //MT has not implemented this as of date, have to do it manually #113681
+                        //MT has not implemented this as of date, have to do it manually
                         hwObject._ALCCalFreqAndOffsetList = _alcCal.DspConfig.ALCCalFrequencyPowerOffsetList;
                         hwObject._ALCCalPowerAndDACList = _alcCal.DspConfig.ALCCalPowerDacList;
 
@@ -509,7 +509,7 @@ namespace Mobius_USB_Interface
             }
             catch (Exception)
             {
-                slope = 500;  //Issue #83006
+                slope = 500;
                 status = STATUS.Fail;
                 _failureCode = FAILURECODEuW.ExceptionSlopeCalculation;
             }
@@ -588,7 +588,7 @@ namespace Mobius_USB_Interface
         /// <param name="dac"> DAC that is output</param>
         /// <param name="power">Power need to therefore be output
         /// It can be something close to the target power
-        /// #44755</param>
+        /// </param>
         /// <returns></returns>
         public override STATUS GetStartDacTargetPower(double frequency, ref long dac, ref float power)
         {
@@ -614,7 +614,7 @@ namespace Mobius_USB_Interface
             // 100 dac is 1 dbm
             if (frequency <= DAC_ADJUST_BAND1_HIGH)
             {
-                //for BBSensorUSB, achived power is little bit lower #80468
+                //for BBSensorUSB, achived power is little bit lower
                 dacAdjustment = (long)(difference * (float)DACPERDBM_LOWFREQUENCY);
             }
             else if ((frequency > DAC_ADJUST_BAND1_HIGH)
@@ -679,7 +679,6 @@ namespace Mobius_USB_Interface
         /// <param name="slope">Returned calculated slope of the port</param>
         /// <returns>method status</returns>
         ///  slope = measured DAC Difference / 5
-        /// Issue #88371
         public override STATUS CalculateSlope(MTEnum.PortNumberEnum portNumber, HardwareConfiguration.FREQ_DAC frqDac, ref double slope)
         {
             // status comes from the second search; a failure in the first search does not appear
@@ -702,7 +701,7 @@ namespace Mobius_USB_Interface
                   ref minusTenDBMPower, SLOPECALCULATIONTYPE.Unassigned);
             // Integer division truncates before the double is stored; for example DACs 40000 and
             // 30500 give (30500 - 40000) / -19 = 500.
-            slope = (minusSixeenDBMDAC - fiveDBMDAC) / (-19);//actually -1/(19) expected Issue # 86163
+            slope = (minusSixeenDBMDAC - fiveDBMDAC) / (-19);//actually -1/(19) expected
             return status;
         }
         #endregion
@@ -780,7 +779,7 @@ namespace Mobius_USB_Interface
                             done = true;
                             actualPower = currentPower;
                             dac = tempDAC;
-                            status = STATUS.Fail;       //Issue #111052
+                            status = STATUS.Fail;
                             _failureCode = FAILURECODEuW.NoMoreDACModulation;
                             break;//outofloop
                         }
@@ -835,7 +834,6 @@ namespace Mobius_USB_Interface
         #region 8. DetermineBasebandDAC
 
         /// Microwave Calibration
-        /// Issue #80031
         //test to see at which point uat test passes
         private long DetermineBasebandDAC(MTEnum.PortNumberEnum portNumber, double frequency, long startDac, float power,
               ref List<HardwareConfiguration.POWER_DAC> lstbbPowerDac)

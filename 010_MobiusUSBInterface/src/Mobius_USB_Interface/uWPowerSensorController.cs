@@ -12,9 +12,6 @@ namespace Mobius_USB_Interface
 
     #endregion
 
-    /// <summary>
-    /// Done  #116194
-    /// </summary>
     internal class uWPowerSensorController : PowerSensorControllerBase
     {
         //Match with DecoderNG version with uW sensor
@@ -228,7 +225,6 @@ namespace Mobius_USB_Interface
         /// <returns>Status of the method call</returns>
 
         /// SensorModel,      SerialNumber,     Port
-        /// Issue #83213
 
         public override STATUS DetectAvailableSensors(List<string> devices)
         {
@@ -333,7 +329,6 @@ namespace Mobius_USB_Interface
 
             try
             {
-                //issue #82596 
                 PowerSensors.Clear();
                 // Must be cleared before rescanning, because DetectAvailableSensors adds each
                 // model with Add, which rejects duplicates.
