@@ -560,7 +560,7 @@ namespace Rendalor.Calibration
 
 
 
-        /// CCR 962.  This routine is called to compute the square root of a matrix.  
+        /// This routine is called to compute the square root of a matrix.  
  
         public void eigSQRT_1(FloatComplexMatrix A, out FloatComplexMatrix AA)
         {

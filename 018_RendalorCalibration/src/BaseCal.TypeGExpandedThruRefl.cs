@@ -16,7 +16,7 @@ namespace Rendalor.Calibration
 {
     public partial class BaseCal
     {
-        #region [MTA SYS_681, NMTA PR 13] - Enhancement NTWK Extraction P-TYPE(G) with Expanded S4P Cal: Thru+Refl
+        #region NTWK Extraction P-TYPE(G) with Expanded S4P Cal: Thru+Refl
         /// <summary>
         /// Derives both fixture S4Ps from one thru S4P and two reflect S2Ps. Fixture A's ports 1
         /// and 3 and fixture B's ports 2 and 4 are gated directly from measured data. The opposite

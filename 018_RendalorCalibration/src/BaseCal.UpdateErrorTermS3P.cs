@@ -8,7 +8,7 @@ namespace Rendalor.Calibration
         //This is main function to update Calibration. 
         public void UpdateErrorTerm(IS3PData s3pData, MTS3PData calS3PData, CalPort eoCalPort, CalPort oeCalPort)
         {
-            //[EPU-318] use the raw sParameter to calculate the Error Term.
+            //use the raw sParameter to calculate the Error Term.
             sxPInterp(s3pData, calS3PData);
             // The eoCalPort/oeCalPort pair picks the two error terms to update. Any combination
             // not listed below, including a pair that shares a port, leaves every error term

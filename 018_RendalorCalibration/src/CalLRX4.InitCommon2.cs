@@ -411,7 +411,6 @@ namespace Rendalor.Calibration {
     }
     #endregion
 
-    // Resolves CR7880
     private bool isThreePortSingletonCalType() {
       // True only for the LRRM_LRX error model with the OnePathSingleStandard three-port type.
       // FullCal_TRX never takes the singleton path.
@@ -453,7 +452,6 @@ namespace Rendalor.Calibration {
           // Both full models share the same flow: a quad or singleton error-term solve, followed
           // by the quad isolation.
           case MTEnum.CalType.FullCal_TRX:
-            // Resolves CR7880
             if (isThreePortSingletonCalType())
               Perform_Plus_Singleton_TRX();
             else
