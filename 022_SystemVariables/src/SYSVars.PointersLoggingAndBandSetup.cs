@@ -403,7 +403,6 @@ public partial class SYSVars
 		//send down
 		svs_channelptr(channel).CurrentApplication.MultipleSource.DoneEditing();
 		
-		//for CR 336116
 		if(IsMultipleSourceOn == false && WasMultipleSourceOn == true)
 		{
 			WasMultipleSourceOn = false;

@@ -348,7 +348,7 @@ namespace SystemVariables
         {
             // The path must contain a backslash, or LastIndexOf returns -1 and Substring throws.
             // Only the directory is checked, so the file itself does not have to exist.
-            String DirName = filespec.Substring(0, filespec.LastIndexOf("\\"));//CR15860
+            String DirName = filespec.Substring(0, filespec.LastIndexOf("\\"));
             if (Directory.Exists(DirName) == true)
             {
                 target = filespec;
@@ -356,7 +356,7 @@ namespace SystemVariables
             else
             {
                 // On failure the target is left unchanged.
-                throw new System.Exception("Directory does not exist");//CR15860
+                throw new System.Exception("Directory does not exist");
             }
         }
         /// <summary>
