@@ -4,7 +4,6 @@ namespace PAL
     /// Equivalent to AbsDigitizerProcessing where classes that want to process data should implement
     /// Note: When a factory is created in PALbridge, it's AbsDigitizerProcessing is initialized to DigitizerProcessingRF.
     /// This happens in DigitizerProcessingClass.cs => AccessPalDLL.cs
-    /// Defined in Architecture Design Document (ADD) ECO 23305 (Appendix A : Classes)
     /// </summary>
     public interface IPALFactory
     {

@@ -8,7 +8,6 @@ namespace PAL
 {
     /// <summary>
     /// RF Specific Interface
-    /// defined in Phase 2B Detail Design Document (DDD) ECO 23306 (3.0 Packages and Classes)
     /// </summary>
     public interface IPALIFDigitizerProcessing
     {
