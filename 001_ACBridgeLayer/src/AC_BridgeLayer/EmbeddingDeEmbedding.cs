@@ -662,7 +662,7 @@ namespace AC_BridgeLayer
                     {
                         sessionObject.TRApp.EmbeddingDeembedding.IsOn = enable;
                     }
-                    //Fix for defect#12611 Disable function returns error if cannot be turned off (multi-channel)
+                    //Disable function returns error if cannot be turned off (multi-channel)
                     else if (enable == false)
                     {
                         sessionObject.TRApp.EmbeddingDeembedding.IsOn = enable;

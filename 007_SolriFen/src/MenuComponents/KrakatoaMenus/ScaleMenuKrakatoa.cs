@@ -1322,7 +1322,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
             if (graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolar || graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.LinearPolarRealImag)
                 resolutionDoubleVal = System.Math.Round((double)resolution, 9);
             else if (graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.GroupDelay)
-                resolutionDoubleVal = System.Math.Round((double)resolution, 13);  // bug fix - GUIP-733
+                resolutionDoubleVal = System.Math.Round((double)resolution, 13);
             else if ((graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Inductance) || (graphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.Capacitance))
                 resolutionDoubleVal = AC_MiddleTierPublic.Utilities.UnitConversion.FloatToDoubleRound((float)resolution);
             else

@@ -235,7 +235,7 @@ namespace SolriFen.MenuComponents.Menus
             // otherwise a resolution of 1.000000E-006 shows as .990000/Div in menu
             // Cast to double to get rid of the large decimal, then round to the 
             // appropriate number of decimal places.
-            double shrunkResolution = 0;  // per TRC issue resolution of 1.000000E-006 shows as 1.06M/Div in menu
+            double shrunkResolution = 0;  // otherwise a resolution of 1.000000E-006 shows as 1.06M/Div in menu
             // Rounding the widened float strips float noise from the shown value. For example,
             // 1E-6f widens to about 9.99999997E-7, and Math.Round to 6 places gives 0.000001.
             // Group delay keeps 13 places because its resolution is in seconds and can be far
@@ -405,7 +405,7 @@ namespace SolriFen.MenuComponents.Menus
             // otherwise a resolution of 1.000000E-006 shows as .990000/Div in menu
             // Cast to double to get rid of the large decimal, then round to the 
             // appropriate number of decimal places.
-            double shrunkResolution = 0;  // per TRC issue resolution of 1.000000E-006 shows as 1.06M/Div in menu
+            double shrunkResolution = 0;  // otherwise a resolution of 1.000000E-006 shows as 1.06M/Div in menu
             // This reads graphType as it stands when the event arrives. A resolution event handled
             // before the matching graph type event is rounded by the previous type.
             if (graphType == MTEnum.GraphTypeEnum.LinearPolar || graphType == MTEnum.GraphTypeEnum.LinearPolarPhase)

@@ -2516,7 +2516,7 @@ namespace AC_MiddleTier.Impl
 
                 List<double> freqPts = axs.ClassicalModeSubSweeps[spaSwpCnt].FreqList;
                 // An empty sub-sweep list falls back to the channel's own frequency list.
-                if (freqPts.Count <= 0) // bug 1387
+                if (freqPts.Count <= 0)
                 {
                     freqPts = this.ChannelComponents.FrequencyList;
                 }

@@ -956,7 +956,7 @@ namespace AC_MiddleTier.Impl
         {
             // These three graph types use the group-delay worker, and all others use the generic
             // worker.
-            AutoScaleWorker trace; //Item #1019
+            AutoScaleWorker trace;
             switch (GraphType)
             {
                 case GraphTypeEnum.GroupDelay:
