@@ -131,7 +131,7 @@ namespace SolriFen.MainFrame
             }
         }
 
-        // PTR00047677 -- The instrument reports the channels failing the limit test.
+        // The instrument reports the channels failing the limit test.
 
         // This method is called whenever the Limit Test fails or is passed.
 
@@ -619,7 +619,7 @@ namespace SolriFen.MainFrame
             }
         }
 
-        // PTR00047050 - The firmware version info is displayed incorrectly in 
+        // The firmware version info is displayed incorrectly in 
         //  the GUI overview and is not displayed in the GUI in the Master.
         // 
         // parse dspVersion to NiosVal and FpgaVal
@@ -676,7 +676,7 @@ namespace SolriFen.MainFrame
         }
 
         /// <summary>
-        /// PTR00047050 - The firmware version info is displayed incorrectly in 
+        /// The firmware version info is displayed incorrectly in 
         ///   the GUI overview and is not displayed in the GUI in the Master.
         /// Returns true if the file was found to exist and was read correctly.
         ///     Outputs NiosVal and FpgaVal

@@ -41,7 +41,7 @@ namespace SolriFen.MenuComponents.Menus
         protected SubRMenuItem tempBalancedDifferential;
         private System.ComponentModel.IContainer components = null;
 
-        // NWA 1624, Ease of use: samplerBounce
+        // Ease of use: samplerBounce
         protected ToggleRMenuItem samplerBounceTO;
         protected ToolStripSeparator samplerBounceTOSeparator;
         protected GroupSeparator samplerBounceGrpSeparator;
@@ -182,7 +182,7 @@ namespace SolriFen.MenuComponents.Menus
 
             lineTypeSubSeparator.Visible = false;
 
-            // NWA 1624, Ease of use: samplerBounce
+            // Ease of use: samplerBounce
             samplerBounceTO.Visible = false;
             samplerBounceTOSeparator.Visible = false;
             samplerBounceGrpSeparator.Visible = false;
@@ -225,7 +225,7 @@ namespace SolriFen.MenuComponents.Menus
             // updates dielectricSub from the reference plane.
             MediaType = RefPlane.LineType;
             DielectricType = RefPlane.DielectricType;
-            SamplerBounce = ActiveChannel.SamplerBounce; // NWA1624, Ease of use: samplerBounce
+            SamplerBounce = ActiveChannel.SamplerBounce; // Ease of use: samplerBounce
             base.updateLocalVariables();
         }
         /// <summary>
@@ -257,7 +257,7 @@ namespace SolriFen.MenuComponents.Menus
                 RefPlane.DielectricChangeEvent += new EventHandler<ThreeParamEventArgs<MTEnum.DielectricEnum>>(RefPlane_DielectricChangeEvent);
                 RefPlane.LineTypeChangeEvent += new EventHandler<ThreeParamEventArgs<MTEnum.LineType>>(RefPlane_LineTypeChangeEvent);
 
-                // NWA 1624, Ease of use: samplerBounce
+                // Ease of use: samplerBounce
                 ActiveChannel.SamplerBounceChangeEvent += new EventHandler<ThreeParamEventArgs<bool>>(ActiveChannel_SamplerBounceChangeEvent);
 
                 //Call the method to get the current setting of the variables
@@ -270,7 +270,7 @@ namespace SolriFen.MenuComponents.Menus
                 RefPlane.DielectricChangeEvent -= new EventHandler<ThreeParamEventArgs<MTEnum.DielectricEnum>>(RefPlane_DielectricChangeEvent);
                 RefPlane.LineTypeChangeEvent -= new EventHandler<ThreeParamEventArgs<MTEnum.LineType>>(RefPlane_LineTypeChangeEvent);
 
-                // NWA 1624, Ease of use: samplerBounce
+                // Ease of use: samplerBounce
                 ActiveChannel.SamplerBounceChangeEvent -= new EventHandler<ThreeParamEventArgs<bool>>(ActiveChannel_SamplerBounceChangeEvent);
             }
         }
@@ -384,7 +384,7 @@ namespace SolriFen.MenuComponents.Menus
             }
         }
 
-        // NWA 1624, Ease of use: samplerBounce
+        // Ease of use: samplerBounce
         private void samplerBounceTO_Click(object sender, EventArgs e)
         {
             // This handler works like edeTO_Click. It also sets SendCommit in the finally block,

@@ -1867,7 +1867,6 @@ namespace AC_MiddleTier.Impl
             get 
             {
                 int ret = 1;
-                //ER: MKT00176256
                 //UI crashes on startup if prodInfo.xml doesn't exist or 
                 //is empty, as it calls ChannelCollection .Add() -> 
                 //Circular.CircularArray.Add(IChannel) -> Exception("Queue Full")

@@ -335,7 +335,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction
                 while (!QueueEmptyEvents[(int)channelInex].WaitOne(5, false))
                 {
                     //If applying configuration is executed, ResetDspQueue will be called.
-                    //Data is lost and it cause FREEZED.(HQ00005745)
+                    //Data is lost and it cause FREEZED.
                     //In version 5.05 and newer, we check preset situation and terminate the data processing when preset is in progress.
                     if (HamClass.GetSysControl().IsPresetPending) { break; }
 
