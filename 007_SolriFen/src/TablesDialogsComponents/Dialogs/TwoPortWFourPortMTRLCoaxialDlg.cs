@@ -58,7 +58,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
             groupBox1.Text = "Reflection Component (Note: Reflection offset length is always referenced from the Ends of Line1 and is based on physical length.)";
             groupBox2.Text = "Reflection Component (Note: Reflection offset length is always referenced from the Ends of Line1 and is based on physical length.)";
-            // End Fix
             
         }
 
@@ -256,7 +255,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         ((ILineReflectCalLineModel)mtrlSubSet[calNum].MTRLDevice[lRXDevicesNum].LineModel).LineLengthChangedEvent += MTRLSubSet_LineLengthChangedEvent;
                     }
 
-                    // End Fix.
                 }
 
                 // Update this form and tabcontrols
@@ -558,7 +556,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     }
                     message += "should be different.";
                     MessageBox.Show(this, message, "Invalid Entry", MessageBoxButtons.OK, MessageBoxIcon.Warning); 
-                    // End fix for 24807
                 }
             }
             catch (Exception ex)
