@@ -222,13 +222,13 @@ namespace AC_MiddleTier.Impl
         public event EventHandler OnSettingChange;
 
         /// <summary>
-        /// fired when the frequency should be blanked (Item 115).
+        /// fired when the frequency should be blanked.
         /// </summary>
         [field: NonSerialized]
         public event EventHandler BlankFrequencyEvent;
 
         /// <summary>
-        /// fired when the frequency should be displayed (Item 116).
+        /// fired when the frequency should be displayed.
         /// </summary>
         [field: NonSerialized]
         public event EventHandler<OneParamEventArg<bool>> DisplayFrequencyLabelEvent;

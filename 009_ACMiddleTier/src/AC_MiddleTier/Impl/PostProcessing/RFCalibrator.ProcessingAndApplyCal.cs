@@ -90,7 +90,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         {
                             if (FlexibleCal.FlexCalIsOn)
                             {
-                                //Bug:47252 If FlexCal is On, we only Assign InOutBuffer if
+                                //If FlexCal is On, we only Assign InOutBuffer if
                                 //FlexCalApplied. 
                                 if (FlexibleCal.AnyTermsApplied())
                                 {
