@@ -131,7 +131,7 @@ namespace SolriFen.DisplayComponents
             // formatting at that prefix's decimal count gives "12.500", and trimming gives "12.5".
             // A whole value such as 2.000 becomes "2." and then "2".
             Terminator.TerminatorPrefix tpx;
-            string num = " ";
+            string timeStr = " ";
             string numVal = " ";
             Terminator.TerminatorType timeType = Terminator.TerminatorType.TIME;            
             double value = UnitConversion.ConvertToCurrentUnit(val, timeType,
@@ -162,10 +162,10 @@ namespace SolriFen.DisplayComponents
             // The result is number, space, prefix text, then unit text, for example "12.5 "
             // followed by the prefix and unit strings for time. The casts index the terminator
             // string tables by enum value.
-            num = numVal + " "
+            timeStr = numVal + " "
                   + Terminator.TerminatorPrefixString[(int)tpx] +
                   Terminator.TerminatorTypeString[(int)timeType];
-            return num;
+            return timeStr;
         }
 
 
@@ -3054,7 +3054,7 @@ namespace SolriFen.DisplayComponents
         ///
         private string GetFreqString(double val, Terminator.TerminatorType tmType, out Terminator.TerminatorPrefix code)
         {
-            string num;
+            string freqStr;
             //convert according to unit
 
             double value = UnitConversion.ConvertToCurrentUnit(val,
@@ -3066,32 +3066,32 @@ namespace SolriFen.DisplayComponents
                 // cases the prefix code still comes from the real value.
                 if (!frequencyBlanking)
                 {
-                    num = value.ToString();
-                    if (num.Contains("."))
+                    freqStr = value.ToString();
+                    if (freqStr.Contains("."))
                     {
                         System.Globalization.NumberFormatInfo nfi = new System.Globalization.NumberFormatInfo();
                         // The decimal count depends on the prefix chosen, so different scales keep
                         // different precision.
                         nfi.NumberDecimalDigits = UnitConversion.GetCorrectFreqDecimals(code);
-                        num = value.ToString("N", nfi);
-                        num = num.TrimEnd(new char[] { '0' });
-                        if (num.EndsWith("."))
+                        freqStr = value.ToString("N", nfi);
+                        freqStr = freqStr.TrimEnd(new char[] { '0' });
+                        if (freqStr.EndsWith("."))
                         {
-                            num = num.Trim(new char[] { '.' });
+                            freqStr = freqStr.Trim(new char[] { '.' });
                         }
                     }
                 }
-                else num = "XXXXXX";
+                else freqStr = "XXXXXX";
             }
             else
             {
                 // make sure that displayFrequencyLabel is true for powerswept frequency
                 {
-                    num = " "; //displayFrequencyLabel is false
+                    freqStr = " "; //displayFrequencyLabel is false
                 }
             }
 
-            return num;
+            return freqStr;
         }
 
         /// <summary>
@@ -3187,7 +3187,7 @@ namespace SolriFen.DisplayComponents
 
                 Terminator.TerminatorPrefix prefixCode;
 
-                string num = " ";
+                string rangeStr = " ";
                 string portStr = "";
                 string strCwFreq = "";
 
@@ -3251,9 +3251,9 @@ namespace SolriFen.DisplayComponents
 
                 // Both powers share one unit suffix, for example " -10 to 0" followed by the
                 // prefix and unit.
-                num = " " + strtStr + " to " + stpStr;
+                rangeStr = " " + strtStr + " to " + stpStr;
 
-                tmpStr = portStr + preceeding + num +
+                tmpStr = portStr + preceeding + rangeStr +
                     " " + Terminator.TerminatorPrefixString[(int)prefixCode] +
                     Terminator.TerminatorTypeString[(int)tmType] + strCwFreq;
             }
@@ -3274,14 +3274,14 @@ namespace SolriFen.DisplayComponents
             // Blank if displayFrequencyLabel is false
             if (displayFrequencyLabel)
             {
-                string num = " ";
+                string startStr = " ";
                 // This switches on the property, not the parameter, so the text follows the sweep
                 // type currently cached in this control.
                 switch (SweepType)
                 {
                     case MTEnum.SweepTypeEnum.SegSweep_FreqB:
-                        num = GetFreqString(val, tmType, out prefixCode);
-                        str = "Start " + num +
+                        startStr = GetFreqString(val, tmType, out prefixCode);
+                        str = "Start " + startStr +
                               " " + Terminator.TerminatorPrefixString[(int)prefixCode] +
                               Terminator.TerminatorTypeString[(int)tmType];
                         // The horizontal type decides the FreqBase or IndexBase tag on
@@ -3298,8 +3298,8 @@ namespace SolriFen.DisplayComponents
                     case MTEnum.SweepTypeEnum.SegSweep_Index:
                         // Index-based segmented sweeps show the raw number with no unit conversion
                         // or blanking.
-                        num = val.ToString();
-                        str = "Start " + num;
+                        startStr = val.ToString();
+                        str = "Start " + startStr;
                         str = str + "  IndexBase ";
                         break;
                     default:
@@ -3307,8 +3307,8 @@ namespace SolriFen.DisplayComponents
                         // pass has no effect on this choice.
                         if (!CwMode)
                         {
-                            num = GetFreqString(val, tmType, out prefixCode);
-                            str = "Start " + num +
+                            startStr = GetFreqString(val, tmType, out prefixCode);
+                            str = "Start " + startStr +
                                   " " + Terminator.TerminatorPrefixString[(int)prefixCode] +
                                   Terminator.TerminatorTypeString[(int)tmType];
                             if (SweepType == MTEnum.SweepTypeEnum.FreqSweep_Log)
@@ -3318,8 +3318,8 @@ namespace SolriFen.DisplayComponents
                         {
                             // In CW mode the start field shows the application's CW frequency
                             // instead of the value passed in.
-                            num = GetFreqString(CurrentApp.LinearFrequencySweep.CwMode.CwFrequency, tmType, out prefixCode);
-                            str = "CW Frequency   " + num +
+                            startStr = GetFreqString(CurrentApp.LinearFrequencySweep.CwMode.CwFrequency, tmType, out prefixCode);
+                            str = "CW Frequency   " + startStr +
                                   " " + Terminator.TerminatorPrefixString[(int)prefixCode] +
                                   Terminator.TerminatorTypeString[(int)tmType];
                         }
@@ -3340,7 +3340,7 @@ namespace SolriFen.DisplayComponents
         {
             Terminator.TerminatorPrefix prefixCode;
             string str = " ";
-            string num = " ";
+            string valueStr = " ";
 
             //convert according to unit
             double value = UnitConversion.ConvertToCurrentUnit(val,
@@ -3351,23 +3351,23 @@ namespace SolriFen.DisplayComponents
             {
                 if (!frequencyBlanking)
                 {
-                    num = value.ToString();
-                    if (num.Contains("."))
+                    valueStr = value.ToString();
+                    if (valueStr.Contains("."))
                     {
                         System.Globalization.NumberFormatInfo nfi = new System.Globalization.NumberFormatInfo();
                         // Time and distance use the terminator type's maximum decimal count, not
                         // the frequency prefix rule.
                         nfi.NumberDecimalDigits = UnitConversion.GetMaxDecimalPerTerminatorType(tmType);
-                        num = value.ToString("N", nfi);
-                        num = num.TrimEnd(new char[] { '0' });
-                        if (num.EndsWith("."))
+                        valueStr = value.ToString("N", nfi);
+                        valueStr = valueStr.TrimEnd(new char[] { '0' });
+                        if (valueStr.EndsWith("."))
                         {
-                            num = num.Trim(new char[] { '.' });
+                            valueStr = valueStr.Trim(new char[] { '.' });
                         }
                     }
                 }
-                else num = "XXXXXX";
-                str = num + " " +
+                else valueStr = "XXXXXX";
+                str = valueStr + " " +
                               Terminator.TerminatorPrefixString[(int)prefixCode] +
                               Terminator.TerminatorTypeString[(int)tmType];
             }
@@ -3382,7 +3382,7 @@ namespace SolriFen.DisplayComponents
         private string GetDacRangeString(uint val)
         {
             string str = " ";
-            string num = " ";
+            string dacStr = " ";
 
             uint value = val;
 
@@ -3393,10 +3393,10 @@ namespace SolriFen.DisplayComponents
                 {
                     // DAC numbers are whole numbers, shown as-is with a " Dac" suffix, for example
                     // "1200 Dac".
-                    num = value.ToString();
+                    dacStr = value.ToString();
                 }
-                else num = "XXXXXX";
-                str = num + " Dac";
+                else dacStr = "XXXXXX";
+                str = dacStr + " Dac";
             }
             else
             {
@@ -3419,28 +3419,28 @@ namespace SolriFen.DisplayComponents
             // Blank if displayFrequencyLabel is false
             if (displayFrequencyLabel)
             {
-                string num = " ";
+                string stopStr = " ";
                 switch (SweepType)
                 {
                     case MTEnum.SweepTypeEnum.SegSweep_FreqB:
-                        num = GetFreqString(val, tmType, out prefixCode);
-                        str = "Stop " + num +
+                        stopStr = GetFreqString(val, tmType, out prefixCode);
+                        str = "Stop " + stopStr +
                                   " " + Terminator.TerminatorPrefixString[(int)prefixCode] +
                                   Terminator.TerminatorTypeString[(int)tmType];
                         break;
                     case MTEnum.SweepTypeEnum.SegSweep_Index:
                         // Like the start text, index-based segmented sweeps show the raw number
                         // with no unit.
-                        num = val.ToString();
-                        str = "Stop " + num;
+                        stopStr = val.ToString();
+                        str = "Stop " + stopStr;
                         break;
                     default:
                         // In CW mode the stop field stays a single space, because the start field
                         // already carries the CW frequency.
                         if (!CwMode)
                         {
-                            num = GetFreqString(val, tmType, out prefixCode);
-                            str = "Stop " + num +
+                            stopStr = GetFreqString(val, tmType, out prefixCode);
+                            str = "Stop " + stopStr +
                                   " " + Terminator.TerminatorPrefixString[(int)prefixCode] +
                                   Terminator.TerminatorTypeString[(int)tmType];
                         }
@@ -3461,7 +3461,7 @@ namespace SolriFen.DisplayComponents
         {
             Terminator.TerminatorPrefix prefixCode;
             string str = " ";
-            string num = " ";
+            string stopStr = " ";
 
             //convert according to unit
             double value = UnitConversion.ConvertToCurrentUnit(val,
@@ -3472,21 +3472,21 @@ namespace SolriFen.DisplayComponents
             {
                 if (!frequencyBlanking)
                 {
-                    num = value.ToString();
-                    if (num.Contains("."))
+                    stopStr = value.ToString();
+                    if (stopStr.Contains("."))
                     {
                         System.Globalization.NumberFormatInfo nfi = new System.Globalization.NumberFormatInfo();
                         nfi.NumberDecimalDigits = UnitConversion.GetCorrectFreqDecimals(prefixCode);
-                        num = value.ToString("N", nfi);
-                        num = num.TrimEnd(new char[] { '0' });
-                        if (num.EndsWith("."))
+                        stopStr = value.ToString("N", nfi);
+                        stopStr = stopStr.TrimEnd(new char[] { '0' });
+                        if (stopStr.EndsWith("."))
                         {
-                            num = num.Trim(new char[] { '.' });
+                            stopStr = stopStr.Trim(new char[] { '.' });
                         }
                     }
                 }
-                else num = "XXXXXX";
-                str = "Stop " + num +
+                else stopStr = "XXXXXX";
+                str = "Stop " + stopStr +
                               " " + Terminator.TerminatorPrefixString[(int)prefixCode] +
                               Terminator.TerminatorTypeString[(int)tmType];
 
