@@ -1760,10 +1760,10 @@ namespace SolriFen.DisplayComponents
             return temp;
           }
 
-          private static string GetDrivingPortString(MTEnum.PortNumberEnum num)
+          private static string GetDrivingPortString(MTEnum.PortNumberEnum drivingPort)
           {
             string temp = "";
-            switch (num)
+            switch (drivingPort)
             {
               case MTEnum.PortNumberEnum.PORT_1:
                 temp = "P1";
