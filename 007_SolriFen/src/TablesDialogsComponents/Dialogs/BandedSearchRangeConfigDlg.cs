@@ -528,9 +528,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
 
         //Gets the Range string from the current counter
-        private string GetRangeString(int num)
+        private string GetRangeString(int rangeNumber)
         {
-            return "Range " + num;
+            return "Range " + rangeNumber;
         }
 
         //needs to be called when the user goes into this screen.
