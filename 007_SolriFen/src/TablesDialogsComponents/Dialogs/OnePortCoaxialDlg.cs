@@ -10,8 +10,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs {
             coll = null;
             coll = new System.Collections.Generic.List <IOnePortCalObj>();
             for ( AC_MiddleTierPublic.MTEnum.PortNumberEnum p = AC_MiddleTierPublic.MTEnum.PortNumberEnum.TestPort1; p <= maxPort; p++ ) {
-                IOnePortCalObj obj = new OnePortCalObj( p );
-                coll.Add( obj );
+                IOnePortCalObj portCalObj = new OnePortCalObj( p );
+                coll.Add( portCalObj );
             }
         }
 

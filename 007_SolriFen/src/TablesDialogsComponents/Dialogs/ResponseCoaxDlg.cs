@@ -128,21 +128,21 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         private void decodeStandard(MTEnum.PortNumberEnum port, ComboBox sel)
         {
-            IResponseObj obj = ResponseCollObj[port];
+            IResponseObj portResponse = ResponseCollObj[port];
             switch (CalMethod)
             {
                 case MTEnum.CalMethod.CalKitSOLT1:
                 case MTEnum.CalMethod.Manual:
-                    obj.SOLXId = m_Connector.DecodeCoaxSOLX(sel.SelectedIndex);
+                    portResponse.SOLXId = m_Connector.DecodeCoaxSOLX(sel.SelectedIndex);
                     break;
                 case MTEnum.CalMethod.SSLT:
-                    obj.SSLTId = m_Connector.DecodeCoaxSSL(sel.SelectedIndex);
+                    portResponse.SSLTId = m_Connector.DecodeCoaxSSL(sel.SelectedIndex);
                     break;
                 case MTEnum.CalMethod.SSST:
-                    obj.SSSTId = m_Connector.DecodeCoaxSSS(sel.SelectedIndex);
+                    portResponse.SSSTId = m_Connector.DecodeCoaxSSS(sel.SelectedIndex);
                     break;
             }
-            obj.ConnectorSex = m_Connector.ConnectorSex;
+            portResponse.ConnectorSex = m_Connector.ConnectorSex;
         }
 
         private void standardSel3_SelectedIndexChanged(object sender, EventArgs e)

@@ -20,8 +20,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // below PORT_1, the collection is empty.
             for (MTEnum.PortNumberEnum p = MTEnum.PortNumberEnum.PORT_1; p <= maxPort; p++)
             {
-                IResponseObj obj = new ResponseObj(p);
-                coll.Add(obj);
+                IResponseObj portResponse = new ResponseObj(p);
+                coll.Add(portResponse);
             }
         }
 
