@@ -916,34 +916,34 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         private void updateMTSOLX()
         {
-            foreach ( IOnePortCalObj obj in this.CollObj )
+            foreach ( IOnePortCalObj portCalObj in this.CollObj )
             {
-                PortNumberEnum p = obj.PortSelection;
-                this.SOLXport[p].Connector.ConnectorType = obj.SOLXId;
-                this.SOLXport[p].Connector.ConnectorSex = obj.ConnectorSex;
-                this.SOLXport[p].LoadSelection = obj.LoadSelection;
+                PortNumberEnum p = portCalObj.PortSelection;
+                this.SOLXport[p].Connector.ConnectorType = portCalObj.SOLXId;
+                this.SOLXport[p].Connector.ConnectorSex = portCalObj.ConnectorSex;
+                this.SOLXport[p].LoadSelection = portCalObj.LoadSelection;
             }
         }
 
         private void updateMTSSLT()
         {
-            foreach ( IOnePortCalObj obj in this.CollObj )
+            foreach ( IOnePortCalObj portCalObj in this.CollObj )
             {
-                PortNumberEnum p = obj.PortSelection;
-                this.SSLTport[p].Connector.ConnectorType = obj.SSLTId;
-                this.SSLTport[p].Connector.ConnectorSex = obj.ConnectorSex;
-                this.SSLTport[p].LoadSelection = obj.LoadSelection;
+                PortNumberEnum p = portCalObj.PortSelection;
+                this.SSLTport[p].Connector.ConnectorType = portCalObj.SSLTId;
+                this.SSLTport[p].Connector.ConnectorSex = portCalObj.ConnectorSex;
+                this.SSLTport[p].LoadSelection = portCalObj.LoadSelection;
             }
         }
 
         private void updateMTSSST()
         {
-            foreach ( IOnePortCalObj obj in this.CollObj )
+            foreach ( IOnePortCalObj portCalObj in this.CollObj )
             {
-                PortNumberEnum p = obj.PortSelection;
-                this.SSSTport[p].Connector.ConnectorType = obj.SSSTId;
-                this.SSSTport[p].Connector.ConnectorSex = obj.ConnectorSex;
-                this.SSSTport[p].LoadSelection = obj.LoadSelection;
+                PortNumberEnum p = portCalObj.PortSelection;
+                this.SSSTport[p].Connector.ConnectorType = portCalObj.SSSTId;
+                this.SSSTport[p].Connector.ConnectorSex = portCalObj.ConnectorSex;
+                this.SSSTport[p].LoadSelection = portCalObj.LoadSelection;
             }
         }
 
