@@ -272,42 +272,42 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		#endregion
 
 		#region creational methods 
-		private void AssignShortInductance0(IShortUIObjects obj, Label lo, NumericTextBox editBox)
+		private void AssignShortInductance0(IShortUIObjects shortUI, Label lo, NumericTextBox editBox)
 		{
-			obj.Inductance0Label = lo;
-			obj.Inductance0PE = editBox;
+			shortUI.Inductance0Label = lo;
+			shortUI.Inductance0PE = editBox;
 		}
-		private void AssignShortInductance1(IShortUIObjects obj, Label lo, NumericTextBox editBox)
+		private void AssignShortInductance1(IShortUIObjects shortUI, Label lo, NumericTextBox editBox)
 		{
-			obj.Inductance1Label = lo;
-			obj.Inductance1PE = editBox;
+			shortUI.Inductance1Label = lo;
+			shortUI.Inductance1PE = editBox;
 		}
-		private void AssignShortInductance2(IShortUIObjects obj, Label lo, NumericTextBox editBox)
+		private void AssignShortInductance2(IShortUIObjects shortUI, Label lo, NumericTextBox editBox)
 		{
-			obj.Inductance2Label = lo;
-			obj.Inductance2PE = editBox;
+			shortUI.Inductance2Label = lo;
+			shortUI.Inductance2PE = editBox;
 		}
-		private void AssignShortInductance3(IShortUIObjects obj, Label lo, NumericTextBox editBox)
+		private void AssignShortInductance3(IShortUIObjects shortUI, Label lo, NumericTextBox editBox)
 		{
-			obj.Inductance3Label = lo;
-			obj.Inductance3PE = editBox;
+			shortUI.Inductance3Label = lo;
+			shortUI.Inductance3PE = editBox;
 		}		
-		private void AssignShortOffsetLength(IShortUIObjects obj, Label lo, NumericTextBox editBox)
+		private void AssignShortOffsetLength(IShortUIObjects shortUI, Label lo, NumericTextBox editBox)
 		{
-			obj.OffsetLengthLabel = lo;
-			obj.OffsetLengthPE = editBox;
+			shortUI.OffsetLengthLabel = lo;
+			shortUI.OffsetLengthPE = editBox;
 		}		
-		private void AssignShortObjects(IShortUIObjects obj, RadioButton defineRadioButton, RadioButton loadShortFileRadioButton, PictureBox pBox, Button loadS1P, Button viewS1P)
+		private void AssignShortObjects(IShortUIObjects shortUI, RadioButton defineRadioButton, RadioButton loadShortFileRadioButton, PictureBox pBox, Button loadS1P, Button viewS1P)
 		{
-			obj.DefineRadioButton = defineRadioButton;
-			obj.LoadShortFileRadioButton = loadShortFileRadioButton;
-			obj.PsToMMPictureBox = pBox;
-			obj.LoadS1PButton = loadS1P;
-			obj.ViewS1PButton = viewS1P;
+			shortUI.DefineRadioButton = defineRadioButton;
+			shortUI.LoadShortFileRadioButton = loadShortFileRadioButton;
+			shortUI.PsToMMPictureBox = pBox;
+			shortUI.LoadS1PButton = loadS1P;
+			shortUI.ViewS1PButton = viewS1P;
 		}
-		private void AssignShortModel(IShortUIObjects obj, IShortModel model)
+		private void AssignShortModel(IShortUIObjects shortUI, IShortModel model)
 		{
-			obj.Model = model;
+			shortUI.Model = model;
 		}
 		#endregion creational methods
 
