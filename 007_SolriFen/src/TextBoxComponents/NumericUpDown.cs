@@ -139,45 +139,45 @@ namespace SolriFen.TextBoxComponents
 
         //
         //Add and Subtract Operations with array of int32s, use radix 2^32, low int first.
-        private void wideNumberMultiplyBy10(Int32[] num)
+        private void wideNumberMultiplyBy10(Int32[] words)
         {
             // Each word is read as unsigned, low word first, and the upper 32 bits of each product
             // carry into the next word. A carry out of the last word is dropped.
             Int64 carry = 0;
-            for (int i = 0; i < num.Length; ++i)
+            for (int i = 0; i < words.Length; ++i)
             {
-                Int64 val = carry + (10 * (UInt32)num[i]);
+                Int64 val = carry + (10 * (UInt32)words[i]);
                 carry = val >> 32;
-                num[i] = (Int32)val;
+                words[i] = (Int32)val;
             }
         }
 
-        private void wideNumberMultiplyBy16(Int32[] num)
+        private void wideNumberMultiplyBy16(Int32[] words)
         {
             // Shifts the whole number left by four bits: the top nibble of each word becomes the
             // low nibble of the next word. The top nibble of the last word is lost, so values must
             // stay within the array's 128 bits.
             Int32 shift = 0;
-            for (int i = 0; i < num.Length; ++i)
+            for (int i = 0; i < words.Length; ++i)
             {
                 Int32 tmpShift = shift;
-                shift = (num[i] >> 28) & 0xf;
-                num[i] = (Int32)((num[i] << 4) | tmpShift);
+                shift = (words[i] >> 28) & 0xf;
+                words[i] = (words[i] << 4) | tmpShift;
             }
         }
 
-        private void wideNumberDivideBy16(Int32[] num)
+        private void wideNumberDivideBy16(Int32[] words)
         {
             // Runs from the most significant word down. The low nibble of each word becomes the
             // top nibble of the next lower word.
             Int32 shift = 0;
-            for (int i = num.Length - 1; i >= 0; --i)
+            for (int i = words.Length - 1; i >= 0; --i)
             {
                 Int32 tmpShift = shift;
-                shift = num[i] << 28;
-                num[i] = ((num[i] >> 4) & 0x0fffffff) | tmpShift;
+                shift = words[i] << 28;
+                words[i] = ((words[i] >> 4) & 0x0fffffff) | tmpShift;
             }
-            //this only works if the lower 4 bits of num[0] are zero 
+            //this only works if the lower 4 bits of words[0] are zero 
             //or we don't care about those bits.
         }
 
@@ -1989,17 +1989,17 @@ namespace SolriFen.TextBoxComponents
 
         private bool IsDecrementRequired(double dCurVal, double dAdjustedValue)
         {
-            bool flag = false;
+            bool decrementRequired = false;
             // True when the first decimal digit of dCurVal / dAdjustedValue is 0. 120 / 10 = 12
             // gives true, and 125 / 10 = 12.5 gives false.
             uint upperBit = (uint)(dCurVal / dAdjustedValue);
-            uint NValue = (uint)upperBit * 10;
+            uint NValue = upperBit * 10;
             uint lastBit = (uint)((dCurVal / dAdjustedValue) * 10);
             if (NValue == lastBit)
             {
-                flag = true;
+                decrementRequired = true;
             }
-            return flag;
+            return decrementRequired;
         }
 
         private double CalculateIncrement(double freqValue, GUIEnum.IncrementMode adjustByIncrement, double dAdjustment)
