@@ -669,13 +669,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                             {
                                 for (int i = 0; i < numCellsClipBoard; i++)
                                 {
-                                    string[] array = new string[7];
-                                    array = st.Split(new char[] { ',' });
+                                    string[] clipValues = new string[7];
+                                    clipValues = st.Split(new char[] { ',' });
                                     // Values are assigned from the end of SelectedCells backwards,
                                     // so the cell at the highest index takes the first value.
                                     // Fewer values than selected cells run past the array, and the
                                     // exception is logged.
-                                    initializeSourceDataGridView.SelectedCells[numCellsClipBoard - 1 - i].Value = array[i];
+                                    initializeSourceDataGridView.SelectedCells[numCellsClipBoard - 1 - i].Value = clipValues[i];
                                 }
                             }
                             else
