@@ -3384,8 +3384,6 @@ namespace SolriFen.DisplayComponents
             string str = " ";
             string dacStr = " ";
 
-            uint value = val;
-
             // Blank if displayFrequencyLabel is false
             if (displayFrequencyLabel)
             {
@@ -3393,7 +3391,7 @@ namespace SolriFen.DisplayComponents
                 {
                     // DAC numbers are whole numbers, shown as-is with a " Dac" suffix, for example
                     // "1200 Dac".
-                    dacStr = value.ToString();
+                    dacStr = val.ToString();
                 }
                 else dacStr = "XXXXXX";
                 str = dacStr + " Dac";
