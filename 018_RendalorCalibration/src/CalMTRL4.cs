@@ -428,7 +428,7 @@ namespace Rendalor.Calibration
                 }
                 m_Freq = null;
                 initCommon(NPoints);
-                DataIn("FREQ", tempFreq); // 071008: fix for bug 3704
+                DataIn("FREQ", tempFreq);
             }
             catch (CalException)
             {

@@ -223,7 +223,7 @@ namespace Mobius_USB_Interface
                         // full-scale value 65535.
                         frqPowerDAC.rfFreqDac = (_basebandDac == 0) ? (long)65535 : _basebandDac;
                         frqPowerDAC.port = dac1.port;
-                        frqPowerDAC.slope = dac1.slope;	//issue 82058/83065
+                        frqPowerDAC.slope = dac1.slope;
                     }
 
                     // FindDacValueForPower starts from the seed DAC in frqPowerDAC and returns the

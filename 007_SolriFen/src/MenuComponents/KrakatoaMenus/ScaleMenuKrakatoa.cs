@@ -1419,7 +1419,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus {
                 // MathDbl::IsZeroWithinEpsilon() doesn't allow small enough values for 
                 // termprefix 'n' to show up, yet we need that behavior for Ref Value field.
                 // Polar Charts will have Zero values, and we want to show '0 ns' not '0 ps'
-                if (System.Math.Abs(val) < System.Double.Epsilon)	// bug fix GUIP-1743 
+                if (System.Math.Abs(val) < System.Double.Epsilon)
                     referenceValuePE.TerminatorPrefix = saveTermPrefix;
             }
             else
