@@ -80,9 +80,9 @@ namespace AC_MiddleTier.Impl
             StatisticInfo = new PostProcessing.Statistics(trace);
             sharedSearchRange = new MarkerSearchRange(chanNum);
             activeSearchRange = new ActiveMarkerSearchRange(this);
-            for (MTEnum.MarkerEnum num = MTEnum.MarkerEnum.Mkr1; num <= MTEnum.MarkerEnum.Mkr12; num++)
+            for (MTEnum.MarkerEnum markerNum = MTEnum.MarkerEnum.Mkr1; markerNum <= MTEnum.MarkerEnum.Mkr12; markerNum++)
             {
-                markers.Add(num, new Marker(this, num));
+                markers.Add(markerNum, new Marker(this, markerNum));
             }
             markers.Add(MTEnum.MarkerEnum.DeltaRef, new Marker(this, MTEnum.MarkerEnum.DeltaRef));
         }
