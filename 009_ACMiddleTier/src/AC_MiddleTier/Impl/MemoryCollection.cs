@@ -612,7 +612,7 @@ namespace AC_MiddleTier.Impl
 
                                 // numStrings[0] should be "Memory", and there should be no more after that...
                                 // extract the number from the 2nd part
-                                MemoryTraceEnum num = (MemoryTraceEnum)(Convert.ToInt32(numStrings[1], System.Globalization.CultureInfo.InvariantCulture) - 1);
+                                MemoryTraceEnum memoryNum = (MemoryTraceEnum)(Convert.ToInt32(numStrings[1], System.Globalization.CultureInfo.InvariantCulture) - 1);
 
                                 // A missing NumPoints attribute converts to 0, which takes the
                                 // reset path.
@@ -638,7 +638,7 @@ namespace AC_MiddleTier.Impl
                                     // 0.
                                     r.ReadEndElement();
                                 }
-                                Memory memory = (Memory)this[num];
+                                Memory memory = (Memory)this[memoryNum];
                                 // Set to Default if no Memory data in the file
                                 if (numPoints == 0)
                                 {
@@ -647,9 +647,9 @@ namespace AC_MiddleTier.Impl
                                     memory.SetToDefault();
                                     foreach (ITrace trace in TraceCollection)
                                     {
-                                        if (trace.MemoryConfiguration[num].Display == true)
+                                        if (trace.MemoryConfiguration[memoryNum].Display == true)
                                         {
-                                            trace.MemoryConfiguration[num].Display = false;
+                                            trace.MemoryConfiguration[memoryNum].Display = false;
                                         }
                                     }
                                 }
@@ -669,9 +669,9 @@ namespace AC_MiddleTier.Impl
                                     {
                                         foreach (ITrace someTrace in TraceCollection)
                                         {
-                                            if (someTrace.MemoryConfiguration[num].Display == true)
+                                            if (someTrace.MemoryConfiguration[memoryNum].Display == true)
                                             {
-                                                someTrace.MemoryConfiguration[num].Display = false;
+                                                someTrace.MemoryConfiguration[memoryNum].Display = false;
                                             }
                                         }
                                     }
