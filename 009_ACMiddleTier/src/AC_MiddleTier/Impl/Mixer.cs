@@ -82,14 +82,14 @@ namespace AC_MiddleTier.Impl
             // failing one are not read, so those fields keep their defaults.
             try
             {
-                System.Runtime.Serialization.SerializationInfoEnumerator enumerator =
+                System.Runtime.Serialization.SerializationInfoEnumerator entryEnumerator =
                 info.GetEnumerator();
                 // Entries are matched by name, so they may come in any order. Unknown names are
                 // ignored, and a missing name leaves the field at its initializer value.
-                while (enumerator.MoveNext())
+                while (entryEnumerator.MoveNext())
                 {
                     System.Runtime.Serialization.SerializationEntry entry =
-                      enumerator.Current;
+                      entryEnumerator.Current;
                     switch (entry.Name)
                     {
                         case "RFSignal": rfSignal = (IMixerSignalSetup)(entry.Value);

@@ -77,11 +77,11 @@ namespace AC_MiddleTier.Impl
                 SerializationEntry entry;
                 // Entries are read by name with unknown ones ignored, so setups missing or adding
                 // a key still load.
-                SerializationInfoEnumerator enumerator = info.GetEnumerator();
+                SerializationInfoEnumerator entryEnumerator = info.GetEnumerator();
 
-                while (enumerator.MoveNext())
+                while (entryEnumerator.MoveNext())
                 {
-                    entry = enumerator.Current;
+                    entry = entryEnumerator.Current;
                     switch (entry.Name)
                     {
                         case "UserRcvrCalOffsetData":

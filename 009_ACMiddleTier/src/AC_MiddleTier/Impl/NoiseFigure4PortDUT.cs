@@ -124,10 +124,10 @@ namespace AC_MiddleTier.Impl
                 // Entries are read by name in stream order, so a missing or unknown name is simply
                 // skipped and the field keeps its initializer or the base constructor's value
                 // rather than failing.
-                SerializationInfoEnumerator enumerator = info.GetEnumerator();
-                while (enumerator.MoveNext())
+                SerializationInfoEnumerator entryEnumerator = info.GetEnumerator();
+                while (entryEnumerator.MoveNext())
                 {
-                    SerializationEntry entry = (SerializationEntry)(enumerator.Current);
+                    SerializationEntry entry = entryEnumerator.Current;
 
                     switch (entry.Name)
                     {

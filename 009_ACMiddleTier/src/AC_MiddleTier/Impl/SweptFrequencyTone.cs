@@ -76,10 +76,10 @@ namespace AC_MiddleTier.Impl
         {
             try
             {
-                System.Runtime.Serialization.SerializationInfoEnumerator enumerator = info.GetEnumerator();
-                while (enumerator.MoveNext())
+                System.Runtime.Serialization.SerializationInfoEnumerator entryEnumerator = info.GetEnumerator();
+                while (entryEnumerator.MoveNext())
                 {
-                    System.Runtime.Serialization.SerializationEntry entry = enumerator.Current;
+                    System.Runtime.Serialization.SerializationEntry entry = entryEnumerator.Current;
                     switch (entry.Name)
                     {
                         case "Power":
