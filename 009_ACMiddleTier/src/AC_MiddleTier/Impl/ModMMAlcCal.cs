@@ -51,9 +51,9 @@ namespace AC_MiddleTier.Impl
         /// Sets the flag first and then signals the change, so the change handler sees the new
         /// flag.
         /// </summary>
-        private void SetAction(ActionBitField.Flag flag)
+        private void SetAction(ActionBitField.Flag actionFlag)
         {
-            this.ActionClass.ActionFlag.SetOn(flag);
+            this.ActionClass.ActionFlag.SetOn(actionFlag);
             this.ActionClass.SettingChanges();
         }
         
