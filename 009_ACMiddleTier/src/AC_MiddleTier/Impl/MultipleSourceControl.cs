@@ -1983,19 +1983,19 @@ namespace AC_MiddleTier.Impl
             }
         }
         /// <summary>
-        /// In define mode, band num comes from the snapshot when the snapshot has that many bands;
+        /// In define mode, the band at bandIndex comes from the snapshot when the snapshot has that many bands;
         /// otherwise the live list is used.
         /// </summary>
-        internal IMultipleSrcBand GetAppropriateBandToUse(int num)
+        internal IMultipleSrcBand GetAppropriateBandToUse(int bandIndex)
         {
             if (isInDefineMode)
             {
-                if (this.storedBands.Count > num)
+                if (this.storedBands.Count > bandIndex)
                 {
-                    return this.storedBands[num];
+                    return this.storedBands[bandIndex];
                 }
             }
-            return this[num];
+            return this[bandIndex];
         }
         #endregion
         #endregion  
