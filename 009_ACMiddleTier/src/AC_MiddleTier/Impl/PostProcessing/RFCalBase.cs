@@ -1220,10 +1220,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
         /// Redefines a display trace as a user ratio with the given driving port, numerator and
         /// denominator. The casts require the response to implement IResponseSetting.
         /// </summary>
-        private void SetUserDefineTrace(ACMTEnum.TraceEnum num, ACMTEnum.PortNumberEnum drivingPort,
+        private void SetUserDefineTrace(ACMTEnum.TraceEnum traceNum, ACMTEnum.PortNumberEnum drivingPort,
             ACMTEnum.ParamDefEnum numer, ACMTEnum.ParamDefEnum denom)
         {
-            ACMT.IResponse resp = TraceCollection[(int)num].Response;
+            ACMT.IResponse resp = TraceCollection[(int)traceNum].Response;
             ((ACMT.IResponseSetting)resp).DrivingPort = drivingPort;
             ((ACMT.IResponseSetting)resp).Numerator = numer;
             ((ACMT.IResponseSetting)resp).Denominator = denom;
