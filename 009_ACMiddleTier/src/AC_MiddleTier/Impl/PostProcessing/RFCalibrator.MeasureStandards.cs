@@ -93,7 +93,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 				// for the port.
 				if (!measurementNeededBitField[(int)port].AnyOn(mask))
 				{
-					bool flag = true;
+					bool rejectPort = true;
 					if (mask == CalMeasurementBitField.Flag.Load)
 					{
 						switch (CalType)
@@ -101,11 +101,11 @@ namespace AC_MiddleTier.Impl.PostProcessing
 						case CalType.NMATypeA:
 						case CalType.LRRM:
 						case CalType.MQSOLT:
-							flag = false;
+							rejectPort = false;
 							break;
 						}
 					}
-					if (flag)
+					if (rejectPort)
 					{
 						throw new VNAArgumentException(ExceptionEnum.NoCalibration, "Wrong port selection for current caltype or calmethod.", "Not Allowed.");
 					}
@@ -134,9 +134,9 @@ namespace AC_MiddleTier.Impl.PostProcessing
 				// Isolation masks are never rejected here, even when isolation is not needed.
 				if (!transMeasurementNeededBitField[0].AnyOn(mask))
 				{
-					bool num = mask == CalTransMeasurementBitField.Flag.Isol12 || mask == CalTransMeasurementBitField.Flag.Isol13 || mask == CalTransMeasurementBitField.Flag.Isol14 || mask == CalTransMeasurementBitField.Flag.Isol23 || mask == CalTransMeasurementBitField.Flag.Isol24 || mask == CalTransMeasurementBitField.Flag.Isol34;
-					bool flag = !num;
-					if (flag)
+					bool isIsolationMask = mask == CalTransMeasurementBitField.Flag.Isol12 || mask == CalTransMeasurementBitField.Flag.Isol13 || mask == CalTransMeasurementBitField.Flag.Isol14 || mask == CalTransMeasurementBitField.Flag.Isol23 || mask == CalTransMeasurementBitField.Flag.Isol24 || mask == CalTransMeasurementBitField.Flag.Isol34;
+					bool rejectPort = !isIsolationMask;
+					if (rejectPort)
 					{
 						throw new VNAArgumentException(ExceptionEnum.NoCalibration, "Wrong port selection for current caltype or calmethod.", "Not Allowed.");
 					}
@@ -720,12 +720,12 @@ namespace AC_MiddleTier.Impl.PostProcessing
 			try
 			{
 				// CW mode keeps only one point in the interpolation table.
-				int num = ChannelComponents.LinearFrequencySweep.Frequency.NumPoints;
+				int numPoints = ChannelComponents.LinearFrequencySweep.Frequency.NumPoints;
 				if (ChannelComponents.LinearFrequencySweep.CwMode.IsCwOn)
 				{
-					num = 1;
+					numPoints = 1;
 				}
-				((RFCalCoefficientCollection)InterpolativeCoefficientCollection).CreateCoefficientTable(CommonRFAccess.GetMaxErrorTermsNeeded(), num);
+				((RFCalCoefficientCollection)InterpolativeCoefficientCollection).CreateCoefficientTable(CommonRFAccess.GetMaxErrorTermsNeeded(), numPoints);
 				AssignFreqListToCoeff(InterpolativeCoefficientCollection);
 				// Errors are written to the event log and not thrown. With no BaseCal, the table
 				// is built but not filled.
@@ -744,12 +744,12 @@ namespace AC_MiddleTier.Impl.PostProcessing
 		{
 			try
 			{
-				int num = ChannelComponents.LinearFrequencySweep.Frequency.NumPoints;
+				int numPoints = ChannelComponents.LinearFrequencySweep.Frequency.NumPoints;
 				if (ChannelComponents.LinearFrequencySweep.CwMode.IsCwOn)
 				{
-					num = 1;
+					numPoints = 1;
 				}
-				((RFCalCoefficientCollection)InterpolativeCoefficientCollection).CreateCoefficientTable(CommonRFAccess.GetMaxErrorTermsNeeded(), num);
+				((RFCalCoefficientCollection)InterpolativeCoefficientCollection).CreateCoefficientTable(CommonRFAccess.GetMaxErrorTermsNeeded(), numPoints);
 				AssignFreqListToCoeff(InterpolativeCoefficientCollection);
 				BaseCal.PerformInterpCal(CoefficientsCollection, InterpolativeCoefficientCollection);
 				// After interpolating, the base calibration is recalled. Errors are logged, not
@@ -780,13 +780,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
 		private void InformCalOfFreqChange()
 		{
-			bool flag = false;
+			bool calBusy = false;
 			// A frequency change is ignored while the acCal calibration is busy.
 			if ((object)InternalActiveCal == acCal)
 			{
-				flag = acCal.isACCalBusy;
+				calBusy = acCal.isACCalBusy;
 			}
-			if (flag)
+			if (calBusy)
 			{
 				return;
 			}
