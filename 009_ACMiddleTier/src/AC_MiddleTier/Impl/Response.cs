@@ -165,9 +165,9 @@ namespace AC_MiddleTier.Impl
 				return paramString;
 			}
 		}
-		private static string GetDrivingPortString(uint num)
+		private static string GetDrivingPortString(uint portIndex)
 		{
-			string portString = "P" + (num + 1).ToString();
+			string portString = "P" + (portIndex + 1).ToString();
 			return portString;
 		}
 		/// <summary>
@@ -456,9 +456,9 @@ namespace AC_MiddleTier.Impl
 		/// </summary>
 		private static bool FindExtraneousElement(double val)
 		{
-			bool flag = -1 == val ? true : false;
+			bool isExtraneous = -1 == val ? true : false;
 
-			return flag;
+			return isExtraneous;
 		}
 		/// <summary>
 		/// Only for the MMVNA configuration, and only when stop is not 0. Every other case leaves
