@@ -740,21 +740,21 @@ namespace AC_MiddleTier.Impl
         {
             get
             {
-                int num = 201;
+                int numPoints = 201;
                 if (this.LimitTestDataType == LimitTestDataTypeEnum.CwMode)
                 {
-                    num = this.ChannelComponent.CwMode.NumPoints;
+                    numPoints = this.ChannelComponent.CwMode.NumPoints;
                 }
                 else
                 {
-                    num = this.ChannelComponent.FrequencySweep.NumPoints;
+                    numPoints = this.ChannelComponent.FrequencySweep.NumPoints;
                 }
-                if (num > this.FrequencyIndexes.Count)
+                if (numPoints > this.FrequencyIndexes.Count)
                 {
-                    num = this.FrequencyIndexes.Count;
+                    numPoints = this.FrequencyIndexes.Count;
                 }
 
-                return num;
+                return numPoints;
             }
         }
 
@@ -1159,18 +1159,18 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         public override void SaveLimit(string path)
         {
-            RippleLimitSegmentList list = new RippleLimitSegmentList();
+            RippleLimitSegmentList segmentList = new RippleLimitSegmentList();
             int index = 1;
             RippleLimitSegmentItem item;
             foreach (Pair<IRippleLimitSegment, IRippleLimitSegment> limit in this.LimitCollection)
             {
                 item = new RippleLimitSegmentItem(index++, true, limit.First.TestType, limit.First.X1, limit.First.Y1, limit.First.X2, limit.First.Y2, limit.First.CircleRadius);
-                list.AddItem(item);
+                segmentList.AddItem(item);
             }
             XmlSerializer serializer = new XmlSerializer(typeof(RippleLimitSegmentList));
             {
                 TextWriter writer = new StreamWriter(path);
-                serializer.Serialize(writer, list);
+                serializer.Serialize(writer, segmentList);
                 writer.Close();
             }
         }
@@ -1654,29 +1654,29 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         private int GetAppropriateIndex(LimitTestDataTypeEnum testDataType, double value)
         {
-            int num = 0;
+            int pointIndex = 0;
             switch (testDataType)
             {
                 case LimitTestDataTypeEnum.Time:
                 case LimitTestDataTypeEnum.Distance:
-                    num = ActionHelper.FindClosestPositionalValue(value, HostTrace.TimeDomain.RangeSetup.TimeList, 0);
+                    pointIndex = ActionHelper.FindClosestPositionalValue(value, HostTrace.TimeDomain.RangeSetup.TimeList, 0);
                     break;
                 case LimitTestDataTypeEnum.Dac:
                     List<uint> dacList = SysCtrl.Diagnostics.TroubleShooting.DacListControl.DacList;
                     List<double> listData = dacList.ConvertAll<double>(UintToDouble);
-                    num = ActionHelper.FindClosestPositionalValue(value, listData, 0);
+                    pointIndex = ActionHelper.FindClosestPositionalValue(value, listData, 0);
                     break;
                 case LimitTestDataTypeEnum.Power:
                     List<float> _powerList = ((PowerSweepPortPower)GetAppropriatePowerSweepPort).EffPowerList;
                     List<double> powerList = _powerList.ConvertAll<double>(FloatToDouble);
-                    num = ActionHelper.FindClosestPositionalValue((float)value, powerList, 0);
+                    pointIndex = ActionHelper.FindClosestPositionalValue((float)value, powerList, 0);
                     break;
                 default:// all frequency case 
-                    num = ActionHelper.FindClosestValue(value, ChannelComponent.CwMode.IsCwOn, false, ChannelComponent.FrequencyList, ChannelComponent.FrequencyIndexes);
+                    pointIndex = ActionHelper.FindClosestValue(value, ChannelComponent.CwMode.IsCwOn, false, ChannelComponent.FrequencyList, ChannelComponent.FrequencyIndexes);
                     break;
 
             }
-            return num;
+            return pointIndex;
         }
 
         /// <summary>
