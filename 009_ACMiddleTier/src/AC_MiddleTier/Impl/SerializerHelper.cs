@@ -24,9 +24,9 @@ namespace AC_MiddleTier.Impl {
 			for(int k=0;k<count;k++) {
 				string keyName = collectionName+"Item"+k.ToString();
 				TKey key = (TKey)info.GetValue(keyName, typeof(TKey));
-				TValue obj = (TValue)info.GetValue(key.ToString(),typeof(TValue));
+				TValue value = (TValue)info.GetValue(key.ToString(),typeof(TValue));
 				try {
-					results.Add(key,obj);
+					results.Add(key,value);
 				}
 				catch(ArgumentException e) {
 					System.Diagnostics.Trace.WriteLine(e.Message);
@@ -42,9 +42,9 @@ namespace AC_MiddleTier.Impl {
 			List<T> genericList = new List<T>(count);
 			for(int k=0;k<count;k++) {
 				string fieldName = collectionName+"Item"+k.ToString();
-				T obj = (T)info.GetValue(fieldName,typeof(T));
+				T item = (T)info.GetValue(fieldName,typeof(T));
 				try {
-					genericList.Add(obj);
+					genericList.Add(item);
 				}
 				catch {
 					throw;
