@@ -235,14 +235,14 @@ namespace AC_MiddleTier.Impl.Sweep
                 total += ((FrequencySweepSegment)seg).NonCwNumPoints;
             totalNumPoints = total;
 
-            List<double> list = new List<double>(new double[total]);
+            List<double> newFreqList = new List<double>(new double[total]);
             List<int> index = new List<int>(new int[total + 1]);
             List<int> displayIndex = new List<int>(new int[TotalActiveSegNumPoints + 1]);
             int freqStart = 0, displayStart = 0;
-            freqList = list;
+            freqList = newFreqList;
             foreach (IFrequencySweepSegment seg in segments)
             {
-                CalcIndividualSegFreq(list, freqStart, seg);
+                CalcIndividualSegFreq(newFreqList, freqStart, seg);
                 CalcIndividualSegIndex(index, displayIndex, freqStart, displayStart, seg);
                 freqStart += ((FrequencySweepSegment)seg).NonCwNumPoints;
                 if (seg.IsOn)
@@ -284,13 +284,13 @@ namespace AC_MiddleTier.Impl.Sweep
 
         #region Changes
         /// <summary>Has the action class act on a change and tells listeners which segment changed.</summary>
-        internal void InformClientOfChange(IFrequencySweepSegment seg, bool informDSP, ActionBitField.Flag flag, bool updateAll)
+        internal void InformClientOfChange(IFrequencySweepSegment seg, bool informDSP, ActionBitField.Flag actionFlag, bool updateAll)
         {
             if (seg != null)
                 NeedToGenerateFreqList = true;
             if (informDSP && ChannelComponents != null && ActionClass != null)
             {
-                ActionClass.ActionFlag.SetOn(flag);
+                ActionClass.ActionFlag.SetOn(actionFlag);
                 ActionClass.SettingChanges();
             }
             if (seg != null && SegmentUpdatedEvent != null)
@@ -478,11 +478,11 @@ namespace AC_MiddleTier.Impl.Sweep
         {
             System.Globalization.CultureInfo inv = System.Globalization.CultureInfo.InvariantCulture;
             FrequencySweepSegment prev = null;
-            uint num = 1;
+            uint segmentNum = 1;
             int pts = 0;
             while (r.ReadToFollowing("Segment"))
             {
-                FrequencySweepSegment seg = new FrequencyBaseSweepSegment(this, num++,
+                FrequencySweepSegment seg = new FrequencyBaseSweepSegment(this, segmentNum++,
                     Convert.ToDouble(r.GetAttribute("Start"), inv), Convert.ToDouble(r.GetAttribute("Stop"), inv),
                     Convert.ToInt32(r.GetAttribute("Points"), inv), MaxPortCount, SysCtrl.ValleNor, ChannelComponents);
                 seg.CwMode = Convert.ToBoolean(r.GetAttribute("CwMode"));
