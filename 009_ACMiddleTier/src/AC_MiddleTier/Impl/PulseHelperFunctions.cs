@@ -231,15 +231,15 @@ namespace AC_MiddleTier.Impl
             try
             {
                 // Traverse the switchlist and add the delay of each hit switch to the accesstime 
-                foreach (IIHardwareSwitchFrequency obj in switchList)
+                foreach (IIHardwareSwitchFrequency hardwareSwitch in switchList)
                 {
-                    if (obj.Hit)
+                    if (hardwareSwitch.Hit)
                     {
-                        if (obj.Type == AC_MiddleTierPublic.MTEnum.HardwareSwitchType.PINSwitchReflective)
+                        if (hardwareSwitch.Type == AC_MiddleTierPublic.MTEnum.HardwareSwitchType.PINSwitchReflective)
                         {
                             accessTime += 0.006;
                         }
-                        else if (obj.Type == AC_MiddleTierPublic.MTEnum.HardwareSwitchType.PINSwitchTransmissive)
+                        else if (hardwareSwitch.Type == AC_MiddleTierPublic.MTEnum.HardwareSwitchType.PINSwitchTransmissive)
                         {
                             accessTime += 0.001; // added the delay into the accessTime 
                         }
