@@ -729,24 +729,24 @@ namespace AC_MiddleTier.Impl
             protected virtual List<float> GetTraceDataBuffer()
             {
                 /* returns a list object that has the single point scaling points */
-                List<float> array = FinalData.RealValues;
+                List<float> dataBuffer = FinalData.RealValues;
                 FinalDataEnum dataType = GetTraceDataType();
                 switch (dataType)
                 {
                     case FinalDataEnum.upper:
-                        array = FinalData.RealValues;
+                        dataBuffer = FinalData.RealValues;
 
                         break;
                     case FinalDataEnum.lower:
-                        array = FinalData.ImagValue;
+                        dataBuffer = FinalData.ImagValue;
 
                         break;
                     case FinalDataEnum.both:
-                        array = FinalData.RealValues;
+                        dataBuffer = FinalData.RealValues;
 
                         break;
                 }
-                return array;
+                return dataBuffer;
             }
 
 
@@ -757,16 +757,16 @@ namespace AC_MiddleTier.Impl
             protected float GetMaxValue()
             {
                 float maxValue = float.MinValue;
-                List<float> array = GetTraceDataBuffer();
+                List<float> dataBuffer = GetTraceDataBuffer();
                 float element;
 
-                lock (array)
+                lock (dataBuffer)
                 {
                     try
                     {
-                        foreach (float k in array)
+                        foreach (float k in dataBuffer)
                         {
-                            element = (float)k;
+                            element = k;
                             maxValue = Math.Max(maxValue, element);
                         }
                     }
@@ -787,16 +787,16 @@ namespace AC_MiddleTier.Impl
             {
                  
                 float minValue = float.MaxValue;
-                List<float> array = GetTraceDataBuffer();
+                List<float> dataBuffer = GetTraceDataBuffer();
                 float element;
 
-                lock (array)
+                lock (dataBuffer)
                 {
                     try
                     {
-                        foreach (float k in array)
+                        foreach (float k in dataBuffer)
                         {
-                            element = (float)k;
+                            element = k;
                             minValue = Math.Min(minValue, element);
 
                         }
@@ -1253,22 +1253,22 @@ namespace AC_MiddleTier.Impl
             protected override List<float> GetTraceDataBuffer()
             {
                 /* returns a list object that has the single point scaling points */
-                List<float> array = FinalData.RealValues;
+                List<float> dataBuffer = FinalData.RealValues;
                 FinalDataEnum dataType = GetTraceDataType();
                 switch (dataType)
                 {
                     case FinalDataEnum.upper:
-                        array = FinalData.RealValues;
+                        dataBuffer = FinalData.RealValues;
                         break;
                     case FinalDataEnum.lower:
-                        array = FinalData.ImagValue;
+                        dataBuffer = FinalData.ImagValue;
                         break;
                     // Unlike the base worker, both reads the imaginary values.
                     case FinalDataEnum.both:
-                        array = FinalData.ImagValue;
+                        dataBuffer = FinalData.ImagValue;
                         break;
                 }
-                return array;
+                return dataBuffer;
             }
 
 
