@@ -279,10 +279,10 @@ namespace AC_MiddleTier.Impl
         /// Ports other than 1 to 4 give an empty string, so the label shows nothing after the "|"
         /// separator.
         /// </summary>
-        private string GetDrivingPortString(MTEnum.PortNumberEnum num)
+        private string GetDrivingPortString(MTEnum.PortNumberEnum drivingPort)
         {
             string stp = "";
-            switch (num)
+            switch (drivingPort)
             {
                 case MTEnum.PortNumberEnum.PORT1:
                     stp = "P1";
