@@ -1848,7 +1848,7 @@ namespace AC_MiddleTier.Impl
                         AC_MiddleTierPublic.MTEnum.GraphTypeEnum.TS_LOG_MAG;
             int numPoints = 0;
             bool returnVal = true;
-            AC_MiddleTierPublic.MTEnum.DataUsage num =
+            AC_MiddleTierPublic.MTEnum.DataUsage dataUsage =
                         AC_MiddleTierPublic.MTEnum.DataUsage.DATAUSAGE_BOTH;
             // The default limit is one less than the number of frequency indexes, so a live-trace
             // load keeps at most Count - 1 points. For example, 201 indexes allow 200 points.
@@ -1890,9 +1890,9 @@ namespace AC_MiddleTier.Impl
                     // How many values each point carries follows from the graph type: both gives
                     // two columns, first or second gives one column, read from the slot after the
                     // x value.
-                    num = HelperFunctions.GetDataUsagePerGraphType(iType);
+                    dataUsage = HelperFunctions.GetDataUsagePerGraphType(iType);
 
-                    switch (num)
+                    switch (dataUsage)
                     {
                         case AC_MiddleTierPublic.MTEnum.DataUsage.DATAUSAGE_BOTH:
                             first = new List<float>();
@@ -1935,7 +1935,7 @@ namespace AC_MiddleTier.Impl
 
                     if (isIntoMemory == true)
                     {
-                        this.parent.SetMemoryFinalData(first, second, smallerSize, num);
+                        this.parent.SetMemoryFinalData(first, second, smallerSize, dataUsage);
                         // A formatted load into memory keeps only final data, so the raw memory
                         // buffer is emptied below to stop it pairing old raw points with the new
                         // formatted ones.
@@ -1950,7 +1950,7 @@ namespace AC_MiddleTier.Impl
                         // For the live trace the parsed values go through
                         // GraphTypeConversion.SetFinalData rather than straight into the trace
                         // buffers.
-                        this.Parent.GraphTypeConversion.SetFinalData(first, second, smallerSize, num);
+                        this.Parent.GraphTypeConversion.SetFinalData(first, second, smallerSize, dataUsage);
                     }
                 }
 
