@@ -215,7 +215,7 @@ namespace AC_MiddleTier.Impl
         {
             MTEnum.MemoryTraceEnum ndxAvailable = MTEnum.MemoryTraceEnum.kNumMemories; // invalid value
             MTEnum.MemoryTraceEnum tmpEnum = this.LastMemoryStoredLocation;
-            MTEnum.MemoryTraceEnum num = MTEnum.MemoryTraceEnum.kMem1;
+            MTEnum.MemoryTraceEnum memoriesChecked = MTEnum.MemoryTraceEnum.kMem1;
             while (ndxAvailable == MTEnum.MemoryTraceEnum.kNumMemories)
             {
                 // The first choice is a memory that holds no usable trace, so nothing in use is
@@ -228,11 +228,11 @@ namespace AC_MiddleTier.Impl
                     break;
                 }
 
-                // num counts the memories checked. After kNumMemories of them, every memory holds
+                // memoriesChecked counts the memories checked. After kNumMemories of them, every memory holds
                 // data owned by this trace, so the location after the last stored one is taken,
                 // wrapping to kMem1. For example, with 16 memories and the last store in kMem3,
                 // the result is kMem4. With the last store in kMem16, the result is kMem1.
-                if (num >= MTEnum.MemoryTraceEnum.kNumMemories)
+                if (memoriesChecked >= MTEnum.MemoryTraceEnum.kNumMemories)
                 {
                     if (this.LastMemoryStoredLocation >= (MTEnum.MemoryTraceEnum.kNumMemories - 1))
                     {
@@ -256,8 +256,8 @@ namespace AC_MiddleTier.Impl
                     break;
                 }
 
-                // num grows on every pass, so the loop always ends within kNumMemories + 1 passes.
-                num++;
+                // memoriesChecked grows on every pass, so the loop always ends within kNumMemories + 1 passes.
+                memoriesChecked++;
                 tmpEnum++;
                 // At the end of the range the scan restarts just after the last stored location,
                 // not at kMem1, unless that location is the final memory. In that case
