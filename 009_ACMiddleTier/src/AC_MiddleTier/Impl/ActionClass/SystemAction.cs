@@ -664,13 +664,13 @@ namespace AC_MiddleTier.Impl.ActionClass
             return multipleSourceEquationData;
         }
 
-        private int GetSegmentForFrequency(List<IFrequencySweepSegment> list, double dFrequency)
+        private int GetSegmentForFrequency(List<IFrequencySweepSegment> segments, double dFrequency)
         {
             int iSegment = -1;
 
-            if (list != null && list.Count > 0)
+            if (segments != null && segments.Count > 0)
             {
-                foreach (IFrequencySweepSegment si in list)
+                foreach (IFrequencySweepSegment si in segments)
                 {
                     if (dFrequency >= si.StartFreq && dFrequency <= si.StopFreq)
                     {
