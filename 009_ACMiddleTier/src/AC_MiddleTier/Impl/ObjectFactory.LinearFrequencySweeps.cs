@@ -285,13 +285,13 @@ namespace AC_MiddleTier.Impl
                 // port, including ports on an external test set.
                 List<IPortPower> portPowers = new List<IPortPower>(sysControl.Configuration.MaxPortsAvailableWithExtTestSetIntVal);
 
-                String str = null;
+                String flatnessCalPath = null;
                 for (int i=0; i<sysControl.Configuration.MaxPortsAvailableWithExtTestSetIntVal; i++)
                 {
                     // The file name uses a 1-based port number and always uses the "Ch1" prefix,
                     // whatever chanNum is. For example, i = 2 gives
                     // "...\FlatPowerCal\Ch1_Port3FlatnessCal.xml".
-                    str = DependenciesFolderPath + "\\FlatPowerCal\\Ch1_Port" + (i + 1).ToString() + "FlatnessCal.xml";
+                    flatnessCalPath = DependenciesFolderPath + "\\FlatPowerCal\\Ch1_Port" + (i + 1).ToString() + "FlatnessCal.xml";
                     // The loop index is cast directly to PortNumberEnum, so index 0 is assumed to
                     // map to port A and later indexes to the following letters.
                     var port = new PortPower((PortNumberEnum)i, pp);
@@ -300,7 +300,7 @@ namespace AC_MiddleTier.Impl
                     // The calibration is only marked as present when its file exists; if the file
                     // is missing, CalExist keeps the default set by the FlatTestPortCalibration
                     // constructor.
-                    if (System.IO.File.Exists(str))
+                    if (System.IO.File.Exists(flatnessCalPath))
                     {
                         port.FlatTestPort.CalInfo.CalExist = true;
                     }
