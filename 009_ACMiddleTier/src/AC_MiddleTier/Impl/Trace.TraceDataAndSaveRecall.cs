@@ -132,10 +132,10 @@ namespace AC_MiddleTier.Impl
                 int dataIndex = 0;
                 for (int uIndx = 0; uIndx < numPoints; uIndx++)
                 {
-                    float temp1 = dataIn[dataIndex++];
-                    float temp2 = dataIn[dataIndex++];
-                    upper.Add(temp1);
-                    lower.Add(temp2);
+                    float realValue = dataIn[dataIndex++];
+                    float imagValue = dataIn[dataIndex++];
+                    upper.Add(realValue);
+                    lower.Add(imagValue);
                 }
             }
             // These index writes happen before the overload below resets NumPoints, so the
@@ -181,12 +181,11 @@ namespace AC_MiddleTier.Impl
             // The memory location is made current and the active buffers are switched first, so
             // that this.MemoryData refers to the buffer for loc before its NumPoints is set.
             this.SetCurrentMemoryLocationAndSwitchMemoryBuffers(loc);
-            int temp = numPoints;
-            this.MemoryData.NumPoints = temp;
+            this.MemoryData.NumPoints = numPoints;
             IFinalData data = this.MemoryConfiguration[loc].MemoryData;
             // The slot's data and the active MemoryData are both resized to the same count, so
             // readers of either see the same length.
-            data.NumPoints = temp;
+            data.NumPoints = numPoints;
 
             lock (this.MemoryData)
             {
@@ -196,20 +195,20 @@ namespace AC_MiddleTier.Impl
                 switch (usage)
                 {
                     case DataUsage.real_and_imaginary:
-                        for (int index = 0; index < temp; index++)
+                        for (int index = 0; index < numPoints; index++)
                         {
                             data.RealValues[index] = upper[index];
                             data.ImagValue[index] = lower[index];
                         }
                         break;
                     case DataUsage.real_only:
-                        for (int index = 0; index < temp; index++)
+                        for (int index = 0; index < numPoints; index++)
                         {
                             data.RealValues[index] = upper[index];
                         }
                         break;
                     case DataUsage.imaginary_only:
-                        for (int index = 0; index < temp; index++)
+                        for (int index = 0; index < numPoints; index++)
                         {
                             data.ImagValue[index] = lower[index];
                         }
@@ -379,9 +378,9 @@ namespace AC_MiddleTier.Impl
                   }
                     for (int uIndx = 0; uIndx < numPoints; uIndx++)
                     {
-                        float temp1 = realBuff[uIndx];
-                        float temp2 = imagBuff[uIndx];
-                        FloatComplex val = new FloatComplex(temp1, temp2);
+                        float realValue = realBuff[uIndx];
+                        float imagValue = imagBuff[uIndx];
+                        FloatComplex val = new FloatComplex(realValue, imagValue);
                         this.InOutDataAfterMFGC[uIndx] = val;
                         // Both pre-processing buffers get the same value, so memory math and
                         // post-processing start from the recalled points and not from the last
@@ -418,9 +417,9 @@ namespace AC_MiddleTier.Impl
                 int startSweepIndex = 0;
                 for (int uIndx = 0; uIndx < numPoints; uIndx++)
                 {
-                    float temp1 = dataIn[startSweepIndex++];
-                    float temp2 = dataIn[startSweepIndex++];
-                    FloatComplex val = new FloatComplex(temp1, temp2);
+                    float realValue = dataIn[startSweepIndex++];
+                    float imagValue = dataIn[startSweepIndex++];
+                    FloatComplex val = new FloatComplex(realValue, imagValue);
                     // Only InOutDataAfterMFGC is written here. The DataBeforeMemMath and
                     // DataBeforePostProcessing buffers keep their contents.
                     this.InOutDataAfterMFGC[uIndx] = val;
@@ -603,10 +602,10 @@ namespace AC_MiddleTier.Impl
                     int startSweepIndex = 0;
                     for (int uIndx = 0; uIndx < numPoints; uIndx++)
                     {
-                        float temp1 = dataIn[startSweepIndex++];
-                        float temp2 = dataIn[startSweepIndex++];
-                        this.FinalData.RealValues[uIndx] = temp1;
-                        this.FinalData.ImagValue[uIndx] = temp2;
+                        float realValue = dataIn[startSweepIndex++];
+                        float imagValue = dataIn[startSweepIndex++];
+                        this.FinalData.RealValues[uIndx] = realValue;
+                        this.FinalData.ImagValue[uIndx] = imagValue;
                     }
                 }
             }
@@ -653,9 +652,9 @@ namespace AC_MiddleTier.Impl
                     int startSweepIndex = 0;
                     for (int uIndx = 0; uIndx < numPoints; uIndx++)
                     {
-                        float temp1 = dataIn[startSweepIndex++];
-                        float temp2 = dataIn[startSweepIndex++];
-                        FloatComplex val = new FloatComplex(temp1, temp2);
+                        float realValue = dataIn[startSweepIndex++];
+                        float imagValue = dataIn[startSweepIndex++];
+                        FloatComplex val = new FloatComplex(realValue, imagValue);
                         // The response buffer and InOutData receive the same value. An S-parameter
                         // also gets its raw interface buffer written, so later processing that
                         // reads raw data sees the same points.
