@@ -2258,8 +2258,7 @@ namespace AC_MiddleTierPublic.Utilities
             foreach( double d in phaseOffsetList )
             {
                 float f;
-                double temp = d;
-                f = (float)temp;
+                f = (float)d;
                 config.phaseOffsetList[i++] = f;
             }
             config.numPoints = phaseOffsetList.Count;
@@ -2301,8 +2300,7 @@ namespace AC_MiddleTierPublic.Utilities
             foreach (double d in powerOffsetList)
             {
                 float f;
-                double temp = d;
-                f = (float)temp;
+                f = (float)d;
                 config.powerOffsetList[i++] = f;
             }
             config.numPoints = powerOffsetList.Count;
