@@ -1149,10 +1149,10 @@ namespace AC_MiddleTier.Impl
 
                     minmum = captureValue;
 
-                    double temp1 = masimum - minmum;
+                    double span = masimum - minmum;
 
                     // No 15% headroom here, so the span is exactly max minus min.
-                    double screenRange = Math.Abs(temp1);
+                    double screenRange = Math.Abs(span);
                     float beginRange = (float)screenRange / nd;
 
 
