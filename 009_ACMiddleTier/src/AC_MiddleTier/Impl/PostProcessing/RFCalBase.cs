@@ -2045,13 +2045,13 @@ namespace AC_MiddleTier.Impl.PostProcessing
         /// </summary>
         public virtual void SetSlidingLoad(Rendalor.Calibration.BaseCal cal)
         {
-            bool tmp = false;
-            cal.setSlidingLoad(ACMTEnum.CalPort.Port1, tmp);
-            cal.setSlidingLoad(ACMTEnum.CalPort.Port2, tmp);
+            bool useSlidingLoad = false;
+            cal.setSlidingLoad(ACMTEnum.CalPort.Port1, useSlidingLoad);
+            cal.setSlidingLoad(ACMTEnum.CalPort.Port2, useSlidingLoad);
             if (SysConfig.IsExternalPortsTestSetOn)
             {
-                cal.setSlidingLoad(ACMTEnum.CalPort.Port3, tmp);
-                cal.setSlidingLoad(ACMTEnum.CalPort.Port4, tmp);
+                cal.setSlidingLoad(ACMTEnum.CalPort.Port3, useSlidingLoad);
+                cal.setSlidingLoad(ACMTEnum.CalPort.Port4, useSlidingLoad);
             }
         }
 
