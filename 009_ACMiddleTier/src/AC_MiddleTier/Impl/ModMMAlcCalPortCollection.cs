@@ -34,8 +34,8 @@ namespace AC_MiddleTier.Impl
             // starting from port value zero.
             for (PortNumberEnum port = 0; port <= maxPorts; port++)
             {
-                ModMMAlcPort tmp = new ModMMAlcPort(port);
-                this.AlcPorts.Add(tmp);
+                ModMMAlcPort alcPort = new ModMMAlcPort(port);
+                this.AlcPorts.Add(alcPort);
             }
         }
 
