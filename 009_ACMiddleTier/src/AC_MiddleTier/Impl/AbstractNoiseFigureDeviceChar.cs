@@ -1122,9 +1122,9 @@ namespace AC_MiddleTier.Impl
 
                     System.IO.StreamWriter file = new System.IO.StreamWriter(path + name + ".txt");
 
-                    int num = data.Count;
+                    int dataCount = data.Count;
 
-                    for (int i = 0; i < num; i++)
+                    for (int i = 0; i < dataCount; i++)
                     {
                         file.WriteLine("{0}\t{1}", freqList[i], data[i]);
                     }
