@@ -3315,10 +3315,10 @@ namespace AC_MiddleTier.Impl.ActionClass
                         // In a segmented sweep, StartFreq and StopFreq receive the indexes of the
                         // closest list points, not the frequencies.
                         List<double> tempList = ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList;
-                        int ind3 = ActionHelper.FindClosestPositionalValue(this.MinFreq, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
-                        int ind4 = ActionHelper.FindClosestPositionalValue(this.MaxFreq, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
-                        FreqSweep.StartFreq = ind3;
-                        FreqSweep.StopFreq = ind4;
+                        int startIndex = ActionHelper.FindClosestPositionalValue(this.MinFreq, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
+                        int stopIndex = ActionHelper.FindClosestPositionalValue(this.MaxFreq, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
+                        FreqSweep.StartFreq = startIndex;
+                        FreqSweep.StopFreq = stopIndex;
                         break;
 
                 }
@@ -3431,10 +3431,10 @@ namespace AC_MiddleTier.Impl.ActionClass
                     case MTEnum.SweepTypeEnum.Segmented:
 
                         List<double> tempList = ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList;
-                        int ind3 = ActionHelper.FindClosestPositionalValue(all_freqstart, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
-                        int ind4 = ActionHelper.FindClosestPositionalValue(all_freqstop, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
-                        FreqSweep.StartFreq = ind3;
-                        FreqSweep.StopFreq = ind4;
+                        int startIndex = ActionHelper.FindClosestPositionalValue(all_freqstart, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
+                        int stopIndex = ActionHelper.FindClosestPositionalValue(all_freqstop, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
+                        FreqSweep.StartFreq = startIndex;
+                        FreqSweep.StopFreq = stopIndex;
                         break;
                 }
                     ((FrequencySweep)FreqSweep).SetValSegMinMax(min, max);
@@ -3516,10 +3516,10 @@ namespace AC_MiddleTier.Impl.ActionClass
                         break;
                     case MTEnum.SweepTypeEnum.Segmented:
                         List<double> tempList = ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList;
-                        int ind3 = ActionHelper.FindClosestPositionalValue(all_freqstart, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
-                        int ind4 = ActionHelper.FindClosestPositionalValue(all_freqstop, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
-                        FreqSweep.StartFreq = ind3;
-                        FreqSweep.StopFreq = ind4;
+                        int startIndex = ActionHelper.FindClosestPositionalValue(all_freqstart, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
+                        int stopIndex = ActionHelper.FindClosestPositionalValue(all_freqstop, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
+                        FreqSweep.StartFreq = startIndex;
+                        FreqSweep.StopFreq = stopIndex;
                         break;
                 }
                 ((FrequencySweep)FreqSweep).SetValSegMinMax(setMin, setMax);
@@ -3637,8 +3637,8 @@ namespace AC_MiddleTier.Impl.ActionClass
 
                         tempStart = tempList[ChannelComponents.LinearSegmentedSweep.IndexBased.StartIndexOfFirstActiveSeg];
                         tempStop = tempList[ChannelComponents.LinearSegmentedSweep.IndexBased.StopIndexOfLastActiveSeg];
-                        int ind3 = ActionHelper.FindClosestPositionalValue(tempStart, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
-                        int ind4 = ActionHelper.FindClosestPositionalValue(tempStop, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
+                        int startIndex = ActionHelper.FindClosestPositionalValue(tempStart, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
+                        int stopIndex = ActionHelper.FindClosestPositionalValue(tempStop, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
                         break;
                 }
                 ((FrequencySweep)FreqSweep).SetValSegMinMax(min, max);
@@ -3756,8 +3756,8 @@ namespace AC_MiddleTier.Impl.ActionClass
                         List<double> tempList = ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList;
                         tempStart = tempList[ChannelComponents.LinearSegmentedSweep.IndexBased.StartIndexOfFirstActiveSeg];
                         tempStop = tempList[ChannelComponents.LinearSegmentedSweep.IndexBased.StopIndexOfLastActiveSeg];
-                        int ind3 = ActionHelper.FindClosestPositionalValue(tempStart, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
-                        int ind4 = ActionHelper.FindClosestPositionalValue(tempStop, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
+                        int startIndex = ActionHelper.FindClosestPositionalValue(tempStart, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
+                        int stopIndex = ActionHelper.FindClosestPositionalValue(tempStop, ((SegmentedSweepBase)ChannelComponents.LinearSegmentedSweep.IndexBased).FreqList, 0);
                         break;
                 }
                 ((FrequencySweep)FreqSweep).SetValSegMinMax(min, max);
