@@ -43,13 +43,13 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 	/// Ensures time-domain processing actually runs on a full rerun. This applies only when the
 	/// time-domain option is present and the block, or its parent trace, has time domain applied.
 	/// </summary>
-	private void SetPerformTDIfNeedTo(IIPostProcessingControl temp)
+	private void SetPerformTDIfNeedTo(IIPostProcessingControl postProcessingBlock)
 	{
 		if (parent.ISysConfig.OptionsAvailable.TimeDomain_002)
 		{
-			if (((object)temp) is StartTracePostProcessingBlock)
+			if (((object)postProcessingBlock) is StartTracePostProcessingBlock)
 			{
-				IIParentTrace trace = ((StartTracePostProcessingBlock)(object)temp).ParentTrace;
+				IIParentTrace trace = ((StartTracePostProcessingBlock)(object)postProcessingBlock).ParentTrace;
 				if (trace.TimeDomain.IsApply)
 				{
 					AC_MiddleTier.Impl.PostProcessing.TimeDomain timeDomain = (AC_MiddleTier.Impl.PostProcessing.TimeDomain)(object)trace.TimeDomain;
@@ -59,12 +59,12 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 					}
 				}
 			}
-			else if (((object)temp) is AC_MiddleTier.Impl.PostProcessing.TimeDomain)
+			else if (((object)postProcessingBlock) is AC_MiddleTier.Impl.PostProcessing.TimeDomain)
 			{
-				AC_MiddleTier.Impl.PostProcessing.TimeDomain timeDomain2 = (AC_MiddleTier.Impl.PostProcessing.TimeDomain)(object)temp;
-				if (timeDomain2.IsApply && !timeDomain2.PerformTD)
+				AC_MiddleTier.Impl.PostProcessing.TimeDomain timeDomain = (AC_MiddleTier.Impl.PostProcessing.TimeDomain)(object)postProcessingBlock;
+				if (timeDomain.IsApply && !timeDomain.PerformTD)
 				{
-					timeDomain2.PerformTD = true;
+					timeDomain.PerformTD = true;
 				}
 			}
 		}
@@ -84,10 +84,10 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 				PowerSweepPortPower powerSweepPortPower = (PowerSweepPortPower)(object)collection;
 				if (powerSweepPortPower.NeedToSendPowerList)
 				{
-					DspConst.POWER_LIST list = parent.GetPowerList(((PowerSweepPortPower)(object)powerSweepPortPower).PortNum);
-					parent.DspChannel.Config.PowerList(list, ActionHelper.GetDSPPort(((PowerSweepPortPower)(object)powerSweepPortPower).PortNum));
+					DspConst.POWER_LIST list = parent.GetPowerList(powerSweepPortPower.PortNum);
+					parent.DspChannel.Config.PowerList(list, ActionHelper.GetDSPPort(powerSweepPortPower.PortNum));
 					MtELWrapper.WriteInfoToEventLog("Send PowerList for " + powerSweepPortPower.PortNum);
-					((PowerSweepPortPower)(object)powerSweepPortPower).NeedToSendPowerList = false;
+					powerSweepPortPower.NeedToSendPowerList = false;
 				}
 			}
 			parent.LocalAction.SetOff(ActionBitField.Flag.SendPowerList);
@@ -103,15 +103,15 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 			{
 				if (parent.LocalAction.AnyOn(ActionBitField.Flag.SendPowerIndex))
 				{
-					foreach (IPowerSweepPortPower collection2 in parent.ChannelComponents.PowerSweepPortPowerCollection)
+					foreach (IPowerSweepPortPower collection in parent.ChannelComponents.PowerSweepPortPowerCollection)
 					{
-						PowerSweepPortPower powerSweepPortPower2 = (PowerSweepPortPower)(object)collection2;
-						if (powerSweepPortPower2.NeedToSendPowerIndex)
+						PowerSweepPortPower powerSweepPortPower = (PowerSweepPortPower)(object)collection;
+						if (powerSweepPortPower.NeedToSendPowerIndex)
 						{
-							DspConst.POWER_INDEX list2 = parent.GetPowerIndex(((PowerSweepPortPower)(object)powerSweepPortPower2).PortNum);
-							parent.DspChannel.Config.PowerIndex(list2, ActionHelper.GetDSPPort(((PowerSweepPortPower)(object)powerSweepPortPower2).PortNum));
-							MtELWrapper.WriteInfoToEventLog("Send PowerIndexList for " + powerSweepPortPower2.PortNum);
-							((PowerSweepPortPower)(object)powerSweepPortPower2).NeedToSendPowerIndex = false;
+							DspConst.POWER_INDEX powerIndex = parent.GetPowerIndex(powerSweepPortPower.PortNum);
+							parent.DspChannel.Config.PowerIndex(powerIndex, ActionHelper.GetDSPPort(powerSweepPortPower.PortNum));
+							MtELWrapper.WriteInfoToEventLog("Send PowerIndexList for " + powerSweepPortPower.PortNum);
+							powerSweepPortPower.NeedToSendPowerIndex = false;
 						}
 					}
 					parent.LocalAction.SetOff(ActionBitField.Flag.SendPowerIndex);
