@@ -1098,7 +1098,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
             // Both counts start as a single space, so the error log shows blank counts if the
             // failure happened before they were read.
             string count = " ";
-            string count2 = " ";                
+            string listCount = " ";                
 
             try
             {
@@ -1107,7 +1107,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
                     this.parent.SysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.AppAccessPoint.FrequencyIndexes;
 
                 int freqCnt = freqIndexList.Count;
-                count2 = freqIndexList.Count.ToString();
+                listCount = freqIndexList.Count.ToString();
 
                 count = freqCnt.ToString();
 
@@ -1121,7 +1121,7 @@ namespace AC_MiddleTier.Impl.ActionClass.KittyHawk
             }
             catch (Exception e)
             {
-                MtELWrapper.WriteErrorToEventLog("Error in GetFrequencyList : " + count+"--"+count2 +" "+ e.Message);
+                MtELWrapper.WriteErrorToEventLog("Error in GetFrequencyList : " + count+"--"+listCount +" "+ e.Message);
             }
             // On failure the struct is returned anyway, and its Index array may be null.
             return freqIdxStruct;
