@@ -506,9 +506,9 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                             parent.DspChannel.Config.UpdateFirmware(parent.SysCtrl.FirmwareUpdateFiles, (uint)FirmwareType.eBackdoor);
                         }
                     }
-                    catch (Exception e1)
+                    catch (Exception ex)
                     {
-                        MtELWrapper.WriteErrorToEventLog("Some problem occur when trying to UpdateFirmware.", e1);
+                        MtELWrapper.WriteErrorToEventLog("Some problem occur when trying to UpdateFirmware.", ex);
                     }
 
                     localAction.SetOff(ActionBitField.Flag.UpdateFirmware);
@@ -797,9 +797,9 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                 }
                 parent.LocalAction.SetOff(ActionBitField.Flag.UpdateRcvrFreqList);
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                MtELWrapper.WriteErrorToEventLog("Some problem occur when trying to update rcvrfreqlist of SystemAction.", e1);
+                MtELWrapper.WriteErrorToEventLog("Some problem occur when trying to update rcvrfreqlist of SystemAction.", ex);
                 // The flag is also cleared on failure so a failing interpolation is not retried on
                 // every pass.
                 parent.LocalAction.SetOff(ActionBitField.Flag.UpdateRcvrFreqList);
@@ -883,10 +883,10 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
                     stFreqIndexes.Index[i] = dataPointIndexes[i];
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 // On failure, the returned struct may hold a null Index array.
-                MtELWrapper.WriteErrorToEventLog("Error in GetFrequencyList : " + countStr + "--" + removedcountStr + " " + e1.Message);
+                MtELWrapper.WriteErrorToEventLog("Error in GetFrequencyList : " + countStr + "--" + removedcountStr + " " + ex.Message);
             }
 
             return stFreqIndexes;
