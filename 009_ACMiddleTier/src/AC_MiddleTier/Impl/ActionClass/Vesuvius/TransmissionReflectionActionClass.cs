@@ -1342,13 +1342,13 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
         /// This only applies when the time domain option is present. A trace start block with time
         /// domain applied, or a time domain node that is applied, is marked to perform TD once.
         /// </summary>
-        private void SetPerformTDIfNeedTo(AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl temp)
+        private void SetPerformTDIfNeedTo(AC_MiddleTier.Impl.PostProcessing.IIPostProcessingControl postProcessingBlock)
         {
             if (parent.SysCtrl.Configuration.OptionsAvailable.TimeDomain_002)
             {
-                if (temp is StartTracePostProcessingBlock)
+                if (postProcessingBlock is StartTracePostProcessingBlock)
                 {
-                    IIParentTrace pt = ((StartTracePostProcessingBlock)temp).ParentTrace;
+                    IIParentTrace pt = ((StartTracePostProcessingBlock)postProcessingBlock).ParentTrace;
                     if (pt.TimeDomain.IsApply)
                     {
                         TimeDomain ptd = (TimeDomain)pt.TimeDomain;
@@ -1360,9 +1360,9 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                     }
                 }
 
-                if (temp is TimeDomain)
+                if (postProcessingBlock is TimeDomain)
                 {
-                    TimeDomain ptd = (TimeDomain)temp;
+                    TimeDomain ptd = (TimeDomain)postProcessingBlock;
                     if (ptd.IsApply && ptd.PerformTD == false)
                     {
                         ptd.PerformTD = true;
@@ -1379,8 +1379,8 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
         {
             while (parent.ProcessingQueue.Count > 0)
             {
-                IIPostProcessingControl temp = (IIPostProcessingControl)parent.ProcessingQueue.Dequeue();
-                temp.IsAddToProcessingQueue = false;
+                IIPostProcessingControl postProcessingBlock = parent.ProcessingQueue.Dequeue();
+                postProcessingBlock.IsAddToProcessingQueue = false;
 
                 if (parent.WaitForRegeneratePC == true)
                 {
@@ -1388,13 +1388,13 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                 }
                 // A full rerun is needed when the point count shrank below what was processed,
                 // when a custom hold is set, or when a whole-sweep regeneration was requested.
-                if (parent.Datapoints < temp.LastProcessedIndex || parent.ISysCtrl.HoldSetup[parent.ChannelNumber].Function == HoldFunctionEnum.Custom || parent.RegenerateWholeSweep)
+                if (parent.Datapoints < postProcessingBlock.LastProcessedIndex || parent.ISysCtrl.HoldSetup[parent.ChannelNumber].Function == HoldFunctionEnum.Custom || parent.RegenerateWholeSweep)
                 {
                     //for trace with td and also td node itself, the TD coefficient computation is postponed to Regeneration PC from zero
-                    SetPerformTDIfNeedTo(temp);
+                    SetPerformTDIfNeedTo(postProcessingBlock);
                     // The end index is inclusive. For example, 201 data points are processed as
                     // indices 0 to 200.
-                    temp.Execute(0, parent.Datapoints - 1);
+                    postProcessingBlock.Execute(0, parent.Datapoints - 1);
                     if (parent.AnyTraceInGroupDelay())
                     {
                         parent.SendRestartSweepAction(true);
@@ -1413,7 +1413,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
                         // In recall state a partial block is only dequeued; it is not reprocessed.
                         if (!parent.SysCtrl.InRecallState)
                         {
-                            temp.Execute(0, temp.LastProcessedIndex);
+                            postProcessingBlock.Execute(0, postProcessingBlock.LastProcessedIndex);
                         }
                     }
                 }
