@@ -429,11 +429,10 @@ namespace AC_MiddleTier.Impl
 		/// layout menu (4 channels: R2C2, the split the remote side names in SYSVars). Counts with no layout of their own, and counts above 16,
 		/// fall to the 16-channel layout.
 		/// </summary>
-		private ChannelSubChannelLayoutEnum findProperLayout(int num)
+		private ChannelSubChannelLayoutEnum findProperLayout(int channelCount)
 		{
 			ChannelSubChannelLayoutEnum layout = ChannelSubChannelLayoutEnum._1Ch_1ChSg_1Div;
-			int layoutNum = num;
-			switch(layoutNum)
+			switch(channelCount)
 			{
 				case 1:
 					layout = ChannelSubChannelLayoutEnum._1Ch_1ChSg_1Div;
@@ -805,8 +804,7 @@ namespace AC_MiddleTier.Impl
 		private int GetAllowableNumChannels (int numChan)
 		{
 			int allowableChan = 1;
-			int num = numChan;
-			switch(num)
+			switch(numChan)
 			{
 				case 1:
 				case 2:
@@ -842,8 +840,7 @@ namespace AC_MiddleTier.Impl
 		private int GetMinAllowableNumChannels(int numChan)
 		{
 			int allowableChan = 1;
-			int num = numChan;
-			switch(num)
+			switch(numChan)
 			{
 				case 1:
 				case 2:
