@@ -1032,7 +1032,7 @@ namespace AC_MiddleTier.Impl
         private bool convertfloatcomplex(string str, DoubleComplexVector acdsparam)
         {
             bool convert = true;
-            DoubleComplex tmp;
+            DoubleComplex complexValue;
             convert = true;
             string[] lines;
             string[] pt;
@@ -1051,9 +1051,9 @@ namespace AC_MiddleTier.Impl
                     nreal = pt.Length;
                     if (nreal == 2)
                     {
-                        tmp.Real = Convert.ToDouble(pt[0].Trim(),CultureInfo.InvariantCulture);
-                        tmp.Imag = Convert.ToDouble(pt[1].Trim(),CultureInfo.InvariantCulture);
-                        acdsparam[index] = tmp;
+                        complexValue.Real = Convert.ToDouble(pt[0].Trim(),CultureInfo.InvariantCulture);
+                        complexValue.Imag = Convert.ToDouble(pt[1].Trim(),CultureInfo.InvariantCulture);
+                        acdsparam[index] = complexValue;
                         index++;
                     }
                     else
@@ -1560,13 +1560,13 @@ namespace AC_MiddleTier.Impl
                     {
                         string qt = "\"";
                         sw.NewLine = Environment.NewLine;
-                        DateTime d1 = DateTime.Now;
+                        DateTime creationTime = DateTime.Now;
                         // Date and time use the current culture's short formats; readCreationTime
                         // parses them with DateTime.Parse under the current culture, so both must
                         // run with the same culture.
-                        strelement = "Autocal.Characterization "+"Date="+qt+d1.ToString("d")+qt+" Time="+qt+d1.ToString("t")+qt;
+                        strelement = "Autocal.Characterization "+"Date="+qt+creationTime.ToString("d")+qt+" Time="+qt+creationTime.ToString("t")+qt;
                         writeelement(ref sw, strelement, true);
-                        CreateTime = d1;
+                        CreateTime = creationTime;
                         writeelement(ref sw, "Version", true);
                         // The version written is always versionTH, not the version read from a
                         // file.
@@ -1658,9 +1658,9 @@ namespace AC_MiddleTier.Impl
             }
         }
 
-        private float Square(float num)
+        private float Square(float value)
         {
-            return (float)num * (float)num;
+            return value * value;
         }
 
         /// <summary>
