@@ -682,9 +682,9 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             return sparam;
         }
 
-        private float Square(float num)
+        private float Square(float value)
         {
-            return num * num;
+            return value * value;
         }
         #endregion
     }
