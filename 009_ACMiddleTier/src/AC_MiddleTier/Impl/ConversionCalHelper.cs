@@ -203,18 +203,18 @@ namespace AC_MiddleTier.Impl
 			// index and do not append.
 			freqList = new List<double>(numpts + 1);
 			freqIndex = new List<int>(numpts + 1);
-			List<double> freqList2 = null;
+			List<double> ascendingFreqList = null;
 			// A reversed range is built ascending in a scratch list and then copied back in
 			// reverse. The index is calculated from the ascending copy, so it follows ascending
 			// order even though freqList is descending.
 			if (isReverseRange)
 			{
-				freqList2 = new List<double>(numpts + 1);
+				ascendingFreqList = new List<double>(numpts + 1);
 				for (int i = 0; i < numpts + 1; i++)
 				{
 					freqList.Add(0.0);
 					freqIndex.Add(0);
-					freqList2.Add(0.0);
+					ascendingFreqList.Add(0.0);
 				}
 			}
 			else
@@ -236,9 +236,9 @@ namespace AC_MiddleTier.Impl
 											start,
 											stop,
 											stepSize,
-											freqList2);
+											ascendingFreqList);
 					ActionClass.ActionHelper.CalculateFreqIndex(datapts,
-							   freqList2,
+							   ascendingFreqList,
 							   freqIndex,
 							   cmode,
 							   signal.CWFreq);
@@ -248,7 +248,7 @@ namespace AC_MiddleTier.Impl
 					int ino = numpts - 1;
 					for (int i = 0; i < numpts; i++)
 					{
-						freqList[i] = freqList2[ino - i];
+						freqList[i] = ascendingFreqList[ino - i];
 					}
 				}
 				else
@@ -476,10 +476,10 @@ namespace AC_MiddleTier.Impl
 		public void SetCurrentPortFreqToUse(MTEnum.PortNumberEnum p)
 		{
 			activePort = p;
-			IMixerSignalSetup tmp;
+			IMixerSignalSetup signal;
 			string	  msg;
 			double start, stop;
-			GetAppropriateStartStopValueAndSignal(p, out tmp, out msg, out start, out stop);
+			GetAppropriateStartStopValueAndSignal(p, out signal, out msg, out start, out stop);
 			SystemControl.Instance.InformClientOfDisplayMessageIgnoringSuppress(msg, MTEnum.DisplayInfoType.Cal);
 
 			// The CW digitizer application sets only the CW frequency and returns before any band
@@ -487,27 +487,27 @@ namespace AC_MiddleTier.Impl
 			if (AppAccessPt.IsCwDigitizerApp)
 			{
 				AppAccessPt.LinearFrequencySweep.CwMode.IsCwOn = true;
-				AppAccessPt.LinearFrequencySweep.CwMode.CwFrequency = tmp.CWFreq;
+				AppAccessPt.LinearFrequencySweep.CwMode.CwFrequency = signal.CWFreq;
 
 				return;
 			}
 
-			if (MixerHelperFunctions.GetAppropriateCwMode(tmp))
+			if (MixerHelperFunctions.GetAppropriateCwMode(signal))
 			{
-				start = tmp.CWFreq;
+				start = signal.CWFreq;
 				// CW is treated as a 2 Hz range starting at the CW frequency so the calibrator
 				// frequencies still span a range; for a 1 GHz CW this gives 1e9 to 1e9 + 2.
-				stop = tmp.CWFreq + 2;
-				SetMSStartStop(start, stop, tmp, p);
+				stop = signal.CWFreq + 2;
+				SetMSStartStop(start, stop, signal, p);
 				((RFCalibrator)AppAccessPt.TrCalibrator).ActionClass.AdjustFreqs(start, stop);
 				if (SweepType == MTEnum.SweepTypeEnum.LinearStepped)
 				{
-					AppAccessPt.LinearPowerSweep.FrequencyUsed = tmp.CWFreq;
+					AppAccessPt.LinearPowerSweep.FrequencyUsed = signal.CWFreq;
 				}
 				else
 				{
 					AppAccessPt.LinearFrequencySweep.CwMode.IsCwOn = true;
-					AppAccessPt.LinearFrequencySweep.CwMode.CwFrequency = tmp.CWFreq;
+					AppAccessPt.LinearFrequencySweep.CwMode.CwFrequency = signal.CWFreq;
 					// The CW point count is copied from the frequency sweep only when at least one
 					// of LO, RF or IF is swept and not fixed.
 					if (CheckIfAnySignalIsNotFixed())
@@ -518,7 +518,7 @@ namespace AC_MiddleTier.Impl
 			}
 			else
 			{
-				SetMSStartStop(start, stop, tmp, p);
+				SetMSStartStop(start, stop, signal, p);
 				((RFCalibrator)AppAccessPt.TrCalibrator).ActionClass.AdjustFreqs(start, stop);
 				if (AppAccessPt.LinearFrequencySweep.CwMode.IsCwOn == true)
 				{
@@ -571,7 +571,7 @@ namespace AC_MiddleTier.Impl
 		}
 
 		private void GetAppropriateStartStopValueAndSignal(MTEnum.PortNumberEnum p,
-															out IMixerSignalSetup tmp,
+															out IMixerSignalSetup signal,
 															out string msg,
 															out double strt, out double stp)
 		{
@@ -579,18 +579,18 @@ namespace AC_MiddleTier.Impl
 			// match neither.
 			if (p == PortXPort)
 			{
-				tmp = PortXSignal;
+				signal = PortXSignal;
 			}
 			else
 			{
-				tmp = PortYSignal;
+				signal = PortYSignal;
 			}
-			string tmpStr = GetAppropriatePortNumString(p);
-			msg = "Setting FreqList to " + tmpStr;
+			string portNumString = GetAppropriatePortNumString(p);
+			msg = "Setting FreqList to " + portNumString;
 		
 			if (isModularBB)
 			{
-				msg = "Setting MS equation appropriately for " + tmpStr + " signal.";
+				msg = "Setting MS equation appropriately for " + portNumString + " signal.";
 			}	
 			// Start and stop always come from the active port's list, so activePort must be set
 			// before this runs; SetCurrentPortFreqToUse assigns it first.
