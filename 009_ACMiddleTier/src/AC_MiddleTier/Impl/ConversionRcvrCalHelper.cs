@@ -133,14 +133,14 @@ namespace AC_MiddleTier.Impl
         /// Two traces are displayed, and the chosen trace is set to a ratioed magnitude of numer
         /// over denom, driven from drivingPort.
         /// </summary>
-        private void SetUserDefineTrace(MTEnum.TraceEnum num, MTEnum.PortNumberEnum drivingPort, MTEnum.ParamDefEnum numer, MTEnum.ParamDefEnum denom)
+        private void SetUserDefineTrace(MTEnum.TraceEnum trace, MTEnum.PortNumberEnum drivingPort, MTEnum.ParamDefEnum numer, MTEnum.ParamDefEnum denom)
         {
             //Ensure display of two traces
             this.TraceCollection.NumberOfDisplayTrace = 2;
 
-            this.TraceCollection[(int)num].GraphType = MTEnum.GraphTypeEnum.Magnitude;
-            this.TraceCollection[num].SetResponse(MTEnum.ResponseEnum.Ratioed);
-            IResponseSetting res = (IResponseSetting)this.TraceCollection[(int)num].Response;
+            this.TraceCollection[(int)trace].GraphType = MTEnum.GraphTypeEnum.Magnitude;
+            this.TraceCollection[trace].SetResponse(MTEnum.ResponseEnum.Ratioed);
+            IResponseSetting res = (IResponseSetting)this.TraceCollection[(int)trace].Response;
             res.DrivingPort = drivingPort;
             res.Numerator = numer;
             res.Denominator = denom;
@@ -368,20 +368,20 @@ namespace AC_MiddleTier.Impl
         {
             //Which port is the driving port
             //Which port is the receiver port
-            PortNumberEnum port = MixerHelperFunctions.GetPortNumberAssociatedWithMixerPort(this.Parent.PortXSignal.Port);
-            PortNumberEnum port2 = MixerHelperFunctions.GetPortNumberAssociatedWithMixerPort(this.Parent.PortYSignal.Port);
+            PortNumberEnum portX = MixerHelperFunctions.GetPortNumberAssociatedWithMixerPort(this.Parent.PortXSignal.Port);
+            PortNumberEnum portY = MixerHelperFunctions.GetPortNumberAssociatedWithMixerPort(this.Parent.PortYSignal.Port);
 
             // For a conversion match cal, the X signal port drives and the Y port receives. Every
             // other cal type swaps the roles.
             if (this.parent.CalType == MixerMatchCalType.ConversionMatch)
             {
-                this.drivingPort = port;
-                this.rcvrPort = port2;
+                this.drivingPort = portX;
+                this.rcvrPort = portY;
             }
             else
             {
-                this.drivingPort = port2;
-                this.rcvrPort = port; 
+                this.drivingPort = portY;
+                this.rcvrPort = portX; 
             }
             // The current driving-port power has to be captured before AssignedRcvrPowerSettings
             // overwrites it. Otherwise the restore after Combine would bring back the cal power
