@@ -95,15 +95,15 @@ namespace AC_MiddleTier.Impl
             }
             set
             {
-                ushort num = value;
+                ushort validatedValue = value;
                 // Writing the value already held does nothing: no event and no config resend.
                 if (this.ifAttenValue != value)
                 {
                     try
                     {
-                        // Validate may hand back an adjusted value in num, and that value is
+                        // Validate may hand back an adjusted value in validatedValue, and that value is
                         // the one stored.
-                        this.IFAttenValidator.Validate((ushort) value, out num);
+                        this.IFAttenValidator.Validate(value, out validatedValue);
                     }
                     catch (Exception exception)
                     {
@@ -111,7 +111,7 @@ namespace AC_MiddleTier.Impl
                     }
                     // Reached only when validation succeeded, so a rejected value is neither
                     // stored nor notified.
-                    this.ifAttenValue = num;
+                    this.ifAttenValue = validatedValue;
                     this.Parent.FireAttenuatorChangeEvent(this.MeasChannel);
                 }
             }
@@ -125,7 +125,7 @@ namespace AC_MiddleTier.Impl
             }
             set
             {
-                ushort num = value;
+                ushort validatedValue = value;
                 // A model without a gain validator (see the constructor) keeps the value: it is
                 // stored before Validate's null reference reaches the caller.
                 bool validated = this.IFGainRangingValidator == null;
@@ -135,7 +135,7 @@ namespace AC_MiddleTier.Impl
                 {
                     try
                     {
-                        this.IFGainRangingValidator.Validate((ushort) value, out num);
+                        this.IFGainRangingValidator.Validate(value, out validatedValue);
                         validated = true;
                     }
                     catch (Exception exception)
@@ -145,11 +145,11 @@ namespace AC_MiddleTier.Impl
                 }
                 finally
                 {
-                    // Runs on failure as well, so num is stored and the parent notified only
+                    // Runs on failure as well, so validatedValue is stored and the parent notified only
                     // when validation succeeded or there is no validator.
                     if (validated)
                     {
-                        this.ifGainRangingValue = num;
+                        this.ifGainRangingValue = validatedValue;
                         this.Parent.FireGainRangingChangeEvent(this.MeasChannel);
                     }
                 }
