@@ -784,8 +784,8 @@ namespace AC_MiddleTier.Impl
                             el = r.Name;
                             if (el.Contains("Index"))
                             {
-                                string tmp = r.ReadElementContentAsString();
-                                string[] splitStr = tmp.Split(new char[] { ',' });
+                                string indexText = r.ReadElementContentAsString();
+                                string[] splitStr = indexText.Split(new char[] { ',' });
                                 tempCalData.Freq.Add(Convert.ToDouble(splitStr[0].Trim()));
                                 tempCalData.Pwr_offset_tbl.Add((float)Convert.ToDouble(splitStr[1].Trim()));
                             }
