@@ -1553,14 +1553,14 @@ namespace AC_MiddleTier.Impl
 			bool ret = true;
 			// This clamps to 0..2^bits-1. For bits = 4 the range is 0..15, so 20 becomes 15 and -3
 			// becomes 0.
-			int max = (int)(1) << bits;
-			int temp = 0;
+			int max = 1 << bits;
+			int parsedValue = 0;
 
 			try
 			{
 				// Parsing uses Convert.ToInt32 with the current culture. Non-numeric or
 				// overflowing text returns false and output keeps its value.
-				temp = Convert.ToInt32(input);
+				parsedValue = Convert.ToInt32(input);
 			}
 			catch (Exception)
 			{
@@ -1569,12 +1569,12 @@ namespace AC_MiddleTier.Impl
 
 			if (ret)
 			{
-				if (temp >= max)
+				if (parsedValue >= max)
 					output = (byte)(max - 1);
-				else if (temp < 0)
+				else if (parsedValue < 0)
 					output = 0;
 				else
-					output = (byte)temp;
+					output = (byte)parsedValue;
 			}
 
 			return ret;
