@@ -131,8 +131,8 @@ namespace AC_MiddleTier.Impl
             int trim = filePath.LastIndexOf(@"\");
             if (trim != -1)
             {
-                string temp = filePath.Remove(trim, filePath.Length - trim);
-                file = temp + @"\Dependencies\Serialization\HamConfig.xml";
+                string parentFolder = filePath.Remove(trim, filePath.Length - trim);
+                file = parentFolder + @"\Dependencies\Serialization\HamConfig.xml";
             }
             
             //Test file
@@ -187,8 +187,8 @@ namespace AC_MiddleTier.Impl
             int trim = filePath.LastIndexOf(@"\");
             if (trim != -1)
             {
-                string temp = filePath.Remove(trim, filePath.Length - trim);
-                file = temp + @"\Dependencies\Serialization\HamConfig.xml";
+                string parentFolder = filePath.Remove(trim, filePath.Length - trim);
+                file = parentFolder + @"\Dependencies\Serialization\HamConfig.xml";
             }
 
             //Test file
@@ -535,7 +535,7 @@ namespace AC_MiddleTier.Impl
         public static int GetDigitFromString(string item, ref bool digitFound)
         {
             StringBuilder stb = new StringBuilder();
-            int num = 0;
+            int number = 0;
 
             digitFound = false;
             int j = 0;
@@ -550,9 +550,9 @@ namespace AC_MiddleTier.Impl
             }
             if (digitFound)
             {
-                num = Convert.ToInt32(stb.ToString());
+                number = Convert.ToInt32(stb.ToString());
             }
-            return num;
+            return number;
         }
 
         /// <summary>
@@ -1893,20 +1893,20 @@ namespace AC_MiddleTier.Impl
         public static bool CheckInRange(List<double> freqs, double min, double max)
         {
             bool inRange = true;
-            double num;
+            double freq;
             // The scan stops at the -1 marker. Because the bound is Count - 1, the last slot of
             // the list is never checked, which matches the marker slot that SortAndDedupeFreqList
             // leaves behind. An empty list returns true.
             for (int i = 0; i < freqs.Count - 1; i++)
             {
                 if (freqs[i] == -1) break;
-                num = freqs[i];
-                if(num < min)
+                freq = freqs[i];
+                if(freq < min)
                 {
                     inRange = false;
                     break;
                 }
-                if(num > max)
+                if(freq > max)
                 {
                     inRange = false;
                     break;
@@ -1979,46 +1979,45 @@ namespace AC_MiddleTier.Impl
             lock (list)
             {
                 int newSize = size;
-                List<t> temp = list;
                 
-                if (newSize > temp.Count)
+                if (newSize > list.Count)
                 {
-                    int sizeDiff = newSize - temp.Count;
+                    int sizeDiff = newSize - list.Count;
 
-                    for (int i = 0; i < temp.Count; ++i)
+                    for (int i = 0; i < list.Count; ++i)
                     {
-                        temp[i] = dftVal;                        
+                        list[i] = dftVal;                        
                     }
                     for (int i = 0; i < sizeDiff; ++i)
                     {
-                        temp.Add(dftVal);
+                        list.Add(dftVal);
                     }
                 }
-                else if (newSize < temp.Count)
+                else if (newSize < list.Count)
                 {
-                    int sizeDiff = temp.Count - newSize;
+                    int sizeDiff = list.Count - newSize;
                     int startIdx = newSize;
-                    temp.RemoveRange(startIdx, sizeDiff);
+                    list.RemoveRange(startIdx, sizeDiff);
 
-                    for (int i = 0; i < temp.Count; ++i)
+                    for (int i = 0; i < list.Count; ++i)
                     {
-                        temp[i] = dftVal;
+                        list[i] = dftVal;
                     }
 
                     // The backing array is shrunk only when the unused capacity is larger than
                     // MaxGenericListLength. Smaller slack is kept, so trimming and regrowing does
                     // not happen over and over.
-                    if (HelperFunctions.CallTrimExcess<t>(temp))
+                    if (HelperFunctions.CallTrimExcess<t>(list))
                     {
-                        temp.TrimExcess();
-                        temp.Capacity = temp.Count;
+                        list.TrimExcess();
+                        list.Capacity = list.Count;
                     }
                 }
                 else
                 {
-                    for (int i = 0; i < temp.Count; i++)
+                    for (int i = 0; i < list.Count; i++)
                     {
-                        temp[i] = dftVal;
+                        list[i] = dftVal;
                     }
                 }                
             }
@@ -2116,15 +2115,15 @@ namespace AC_MiddleTier.Impl
             {
                 int idxS = AC_MiddleTier.Impl.ActionClass.ActionHelper.FindClosestPositionalValue(startFreq, freq, 0);
                 int idxE = AC_MiddleTier.Impl.ActionClass.ActionHelper.FindClosestPositionalValue(stopFreq, freq, 0);
-                int num = 0;
+                int calIndexCount = 0;
                 for (int i = idxS; i <= idxE; i = i + density)
                 {
-                    num++;
+                    calIndexCount++;
                 }
-                if (num < 2)
-                    num = 2;
-                if(num < sweepPoints)
-                    sweepPoints = num;
+                if (calIndexCount < 2)
+                    calIndexCount = 2;
+                if(calIndexCount < sweepPoints)
+                    sweepPoints = calIndexCount;
             }
             return sweepPoints;
         }
@@ -2900,37 +2899,36 @@ namespace AC_MiddleTier.Impl
             lock (list)
             {
                 int newSize = size;
-                List<FloatComplex> temp = list;
-                if (newSize > temp.Count)
+                if (newSize > list.Count)
                 {
-                    int sizeDiff = newSize - temp.Count;
+                    int sizeDiff = newSize - list.Count;
 
-                    for (int i = 0; i < temp.Count; ++i)
+                    for (int i = 0; i < list.Count; ++i)
                     {
-                        temp[i] = IntMTConstants.OneComplex;
+                        list[i] = IntMTConstants.OneComplex;
                     }
                     for (int i = 0; i < sizeDiff; ++i)
                     {
-                        temp.Add(IntMTConstants.OneComplex);
+                        list.Add(IntMTConstants.OneComplex);
                     }
                 }
                 // After growing, Count equals newSize, so this shrink branch cannot run on the
                 // same call.
-                if (newSize < temp.Count)
+                if (newSize < list.Count)
                 {
-                    int sizeDiff = temp.Count - newSize;
+                    int sizeDiff = list.Count - newSize;
                     int startIdx = newSize;
-                    temp.RemoveRange(startIdx, sizeDiff);
+                    list.RemoveRange(startIdx, sizeDiff);
 
-                    for (int i = 0; i < temp.Count; ++i)
+                    for (int i = 0; i < list.Count; ++i)
                     {
-                        temp[i] = IntMTConstants.OneComplex;                        
+                        list[i] = IntMTConstants.OneComplex;                        
                     }
 
-                    if (HelperFunctions.CallTrimExcess(temp))
+                    if (HelperFunctions.CallTrimExcess(list))
                     {
-                        temp.TrimExcess();
-                        temp.Capacity = temp.Count;
+                        list.TrimExcess();
+                        list.Capacity = list.Count;
                     }
                 }        
             }
@@ -3192,9 +3190,9 @@ namespace AC_MiddleTier.Impl
             if (Enum.TryParse(trimmed, true, out trace) && Enum.IsDefined(typeof(MTEnum.TraceEnum), trace))
                 return trace;
             System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(trimmed, @"^tr(?:ace)?_?(\d+)$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-            int num;
-            if (m.Success && int.TryParse(m.Groups[1].Value, out num) && num >= 1 && num <= (int)MTEnum.TraceEnum.TraceMax)
-                return (MTEnum.TraceEnum)(num - 1);
+            int traceNumber;
+            if (m.Success && int.TryParse(m.Groups[1].Value, out traceNumber) && traceNumber >= 1 && traceNumber <= (int)MTEnum.TraceEnum.TraceMax)
+                return (MTEnum.TraceEnum)(traceNumber - 1);
             return MTEnum.TraceEnum.None;
         }
 
