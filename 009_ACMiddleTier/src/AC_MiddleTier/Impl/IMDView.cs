@@ -1898,25 +1898,25 @@ namespace AC_MiddleTier.Impl
 
 
             Int64 LowestMainOrdersFreq, HighestMainOrdersFreq, LowestSecondOrderFreq, HighSecondOrderFreq;
-            Int64 str, stp;
+            Int64 start, stop;
 
-            IMDHelperFunctions.GetSegmentStartStop(out str, out stp, (int)MaxOrder, IMDProductType.Lower, Fc, Delta);
+            IMDHelperFunctions.GetSegmentStartStop(out start, out stop, (int)MaxOrder, IMDProductType.Lower, Fc, Delta);
 
-            LowestMainOrdersFreq = str;
+            LowestMainOrdersFreq = start;
 
-            IMDHelperFunctions.GetSegmentStartStop(out str, out stp, (int)MaxOrder, IMDProductType.Upper, Fc, Delta);
+            IMDHelperFunctions.GetSegmentStartStop(out start, out stop, (int)MaxOrder, IMDProductType.Upper, Fc, Delta);
 
-            HighestMainOrdersFreq = stp;
+            HighestMainOrdersFreq = stop;
 
-            IMDHelperFunctions.GetSegmentStartStop(out str, out stp, 2, IMDProductType.Lower, Fc, Delta);
+            IMDHelperFunctions.GetSegmentStartStop(out start, out stop, 2, IMDProductType.Lower, Fc, Delta);
 
             // The lower second order segment is compared by its stop and the upper one by its
             // start, which are the edges that face the main products.
-            LowestSecondOrderFreq = stp;
+            LowestSecondOrderFreq = stop;
 
-            IMDHelperFunctions.GetSegmentStartStop(out str, out stp, 2, IMDProductType.Upper, Fc, Delta);
+            IMDHelperFunctions.GetSegmentStartStop(out start, out stop, 2, IMDProductType.Upper, Fc, Delta);
 
-            HighSecondOrderFreq = str;
+            HighSecondOrderFreq = start;
 
             //Based on lowest/highest Fc calculated above, determine if second order products are overlapped.
             //Determine this overlap.
@@ -2547,11 +2547,11 @@ namespace AC_MiddleTier.Impl
         }
         protected bool ValidIfToneSelectionValidForCondor()
         {
-            bool test = true;
+            bool isValid = true;
             // With the external ports test set on, every tone selection is accepted.
             if (SystemControl.Instance.Configuration.IsExternalPortsTestSetOn)
             {
-                return test;
+                return isValid;
             }
             if (this.CurrentApp.IsInModBB)
             {
@@ -2559,15 +2559,15 @@ namespace AC_MiddleTier.Impl
                 // least one tone must be embL when it is not.
                 if (SystemControl.Instance.Configuration.OptionsAvailable.SecondSource_031)
                 {
-                    if (Tone1IMDSource != IMDSource.gen && Tone2IMDSource != IMDSource.gen) test = false;
+                    if (Tone1IMDSource != IMDSource.gen && Tone2IMDSource != IMDSource.gen) isValid = false;
                 }
                 else
                 {
-                    if (Tone1IMDSource != IMDSource.embL && Tone2IMDSource != IMDSource.embL) test = false;
+                    if (Tone1IMDSource != IMDSource.embL && Tone2IMDSource != IMDSource.embL) isValid = false;
                 }
             }
 
-            return test;
+            return isValid;
         }
 
         private bool IsActiveModeAboveCondorSwitchBandWhenInModBB
