@@ -110,13 +110,13 @@ namespace AC_MiddleTier.Impl
         {
             get
             {
-                bool flag = false;
+                bool isInIMDView = false;
                 if (SystemControl.Instance.IMDViewObjectCreated)
                 {
                     if (CChannel.TransmisionReflection.IMDViewSetup.IsOn)
-                        flag = true;
+                        isInIMDView = true;
                 }
-                return flag;
+                return isInIMDView;
             }
         }
 
