@@ -76,10 +76,10 @@ namespace AC_MiddleTier.Impl
                 {
                     if (segment.StopIndex > segment.StartIndex)
                     {
-                        // Worked example: StartIndex 2, StopIndex 7, Y1 0, Y2 10 gives temp 5 and
+                        // Worked example: StartIndex 2, StopIndex 7, Y1 0, Y2 10 gives indexSpan 5 and
                         // a step of 2, so indexes 2 to 7 get 0, 2, 4, 6, 8, 10.
-                        int temp = ((int)(segment.StopIndex) - (int)(segment.StartIndex));
-                        float yStepinFreq = (segment.Y2 - segment.Y1) / temp;
+                        int indexSpan = ((int)(segment.StopIndex) - (int)(segment.StartIndex));
+                        float yStepinFreq = (segment.Y2 - segment.Y1) / indexSpan;
                         float segmentStepSum = 0;
                         for (int i = (int)(segment.StartIndex); i <= (int)(segment.StopIndex); i++)
                         {
@@ -363,33 +363,33 @@ namespace AC_MiddleTier.Impl
         {
             // NaN marks that no radius has been taken yet, so the first matching segment is used
             // as it is.
-            float temp = float.NaN;
+            float radius = float.NaN;
             foreach (ILimitSegment segment in HostController.LimitCollection)
             {
                 if (this.IsTargetTestType(segment))
                 {
-                    if (float.IsNaN(temp))
+                    if (float.IsNaN(radius))
                     {
-                        temp = segment.CircleRadius;
+                        radius = segment.CircleRadius;
                     }
                     else
                     {
                         if (segment.TestType == MTEnum.LimitTestType.Upper)
                         {
-                            temp = Math.Min(temp, segment.CircleRadius);
+                            radius = Math.Min(radius, segment.CircleRadius);
                         }
                         if (segment.TestType == MTEnum.LimitTestType.Lower)
                         {
-                            temp = Math.Max(temp, segment.CircleRadius);
+                            radius = Math.Max(radius, segment.CircleRadius);
                         }
                     }
                 }
             }
-            if (float.IsNaN(temp))
+            if (float.IsNaN(radius))
             {
-                temp = -1f;
+                radius = -1f;
             }
-            return temp;
+            return radius;
         }
 
         /// <summary>
