@@ -1094,7 +1094,7 @@ namespace AC_MiddleTier.Impl
                     int numDataPoints = NumberOfDataPoint;
                     results = new List<ILimitPoint>(numDataPoints);
 
-                    double tmp;
+                    double position;
 
                     List<ILimitPoint> tmpPoints = new List<ILimitPoint>(numDataPoints);
                     if (ChannelComponent.FrequencyIndexes.Count >= numDataPoints)
@@ -1105,11 +1105,11 @@ namespace AC_MiddleTier.Impl
 
                     for (int i = 0; i < numDataPoints; i++)
                     {
-                        tmp = GetAppropriateLimitPointPosition(i);
+                        position = GetAppropriateLimitPointPosition(i);
 
-                        if (tmp <= index1)
+                        if (position <= index1)
                         {
-                            tmpPoints.Add(new LimitPoint(i, tmp, 0.0f));
+                            tmpPoints.Add(new LimitPoint(i, position, 0.0f));
 
                         }
                     }
@@ -1123,10 +1123,10 @@ namespace AC_MiddleTier.Impl
 
                     for (int i = 0; i < numDataPoints; i++)
                     {
-                        tmp = GetAppropriateLimitPointPosition(i);
-                        if (tmp <= index2 & tmp >= index1)
+                        position = GetAppropriateLimitPointPosition(i);
+                        if (position <= index2 & position >= index1)
                         {
-                            results.Add(new LimitPoint(i, tmp, 0.0f));
+                            results.Add(new LimitPoint(i, position, 0.0f));
                         }
 
                     }
@@ -1412,8 +1412,8 @@ namespace AC_MiddleTier.Impl
                             double x = GetAppropriateLimitPointPosition(SweepIndex);
                             float y = LimitValue;
                             float yVal = finalData[SweepIndex];
-                            ILimitFailPoint pt2 = new LimitPoint(LimitTestType.LowerLine, x, y, SweepIndex, yVal);
-                            limitCollectioin.LimitFailPoints.Add(pt2);
+                            ILimitFailPoint failPoint = new LimitPoint(LimitTestType.LowerLine, x, y, SweepIndex, yVal);
+                            limitCollectioin.LimitFailPoints.Add(failPoint);
                         }
                     }
                 }
@@ -1434,8 +1434,8 @@ namespace AC_MiddleTier.Impl
                             double x = GetAppropriateLimitPointPosition(SweepIndex);
                             float y = LimitValue;
                             float yVal = finalData[SweepIndex];
-                            ILimitFailPoint pt2 = new LimitPoint(LimitTestType.LowerLine, x, y, SweepIndex, yVal);
-                            limitCollectioin.LimitFailPoints.Add(pt2);
+                            ILimitFailPoint failPoint = new LimitPoint(LimitTestType.LowerLine, x, y, SweepIndex, yVal);
+                            limitCollectioin.LimitFailPoints.Add(failPoint);
                         }
                     }
                 }
@@ -1477,9 +1477,9 @@ namespace AC_MiddleTier.Impl
                             bret = false;
                             double x = GetAppropriateLimitPointPosition(SweepIndex);
                             float y = finalData[SweepIndex];
-                            ILimitFailPoint pt2 = new LimitPoint(LimitTestType.UpperLine, x, LimitValue,
+                            ILimitFailPoint failPoint = new LimitPoint(LimitTestType.UpperLine, x, LimitValue,
                                 SweepIndex, y);
-                            limitCollectioin.LimitFailPoints.Add(pt2);
+                            limitCollectioin.LimitFailPoints.Add(failPoint);
                         }
                     }
                 }
@@ -1500,9 +1500,9 @@ namespace AC_MiddleTier.Impl
 
                             double x = GetAppropriateLimitPointPosition(SweepIndex);
                             float y = finalData[SweepIndex];
-                            ILimitFailPoint pt2 = new LimitPoint(LimitTestType.UpperLine, x, LimitValue,
+                            ILimitFailPoint failPoint = new LimitPoint(LimitTestType.UpperLine, x, LimitValue,
                                 SweepIndex, y);
-                            limitCollectioin.LimitFailPoints.Add(pt2);
+                            limitCollectioin.LimitFailPoints.Add(failPoint);
                         }
                     }
                 }
