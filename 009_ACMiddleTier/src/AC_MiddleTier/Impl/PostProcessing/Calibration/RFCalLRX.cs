@@ -222,13 +222,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             cal.BreakPoint = CalA.BreakPointFrequency;
             for (int i = 0; i < CalA.LRXDevice.Count; i++)
             {
-                LRXDevicesNum num = (LRXDevicesNum)i;
-                ILRXDevice device = CalA.LRXDevice[num];
+                LRXDevicesNum deviceNum = (LRXDevicesNum)i;
+                ILRXDevice device = CalA.LRXDevice[deviceNum];
                 if (device.Type == LRXDeviceType.Line)
                 {
-                    cal.CalKitDataIn(HelperFunctions.ConvertLRXDeviceNumToStdType(num), StdParam.STD_LENGTH, CalPort.UNKNOWN, device.LineModel.Length);
-                    cal.CalKitDataIn(HelperFunctions.ConvertLRXDeviceNumToStdType(num), StdParam.STD_LOSS, CalPort.UNKNOWN, device.LineModel.LineLoss);
-                    cal.CalKitDataIn(HelperFunctions.ConvertLRXDeviceNumToStdType(num), StdParam.STD_LOSS_FREQ, CalPort.UNKNOWN, device.LineModel.RefFrequency);
+                    cal.CalKitDataIn(HelperFunctions.ConvertLRXDeviceNumToStdType(deviceNum), StdParam.STD_LENGTH, CalPort.UNKNOWN, device.LineModel.Length);
+                    cal.CalKitDataIn(HelperFunctions.ConvertLRXDeviceNumToStdType(deviceNum), StdParam.STD_LOSS, CalPort.UNKNOWN, device.LineModel.LineLoss);
+                    cal.CalKitDataIn(HelperFunctions.ConvertLRXDeviceNumToStdType(deviceNum), StdParam.STD_LOSS_FREQ, CalPort.UNKNOWN, device.LineModel.RefFrequency);
                 }
                 else if (device.Type == LRXDeviceType.Match)
                 {
