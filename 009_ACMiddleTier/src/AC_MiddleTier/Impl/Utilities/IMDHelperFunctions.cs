@@ -88,29 +88,29 @@ namespace AC_MiddleTier.Impl.Utilities
             // Delta/2 clamp further down always does. Messages from failed checks are appended to
             // ret, so its null start survives only when every check passes.
             String ret = null;
-            long test2 = (long)(Math.Round((1.0), 0));
-            long test3 = (long)(Math.Round((1000000.0), 0));
+            long minIFBW = (long)(Math.Round((1.0), 0));
+            long maxIFBW = (long)(Math.Round((1000000.0), 0));
             // ModulatedBB channels keep the 1 Hz floor but get a 200 MHz ceiling instead of 1 MHz.
             if (SystemControl.Instance.ChannelCollection[imdCh.ChannelNum].ApplicationMeasurementType
                 == ApplicationMeasurementEnum.ModulatedBB)
             {
-                test2 = (long)(Math.Round((1.0), 0));
-                test3 = (long)(Math.Round((200000000.0), 0));
+                minIFBW = (long)(Math.Round((1.0), 0));
+                maxIFBW = (long)(Math.Round((200000000.0), 0));
             }
-            if (MainToneIFBW < test2)
+            if (MainToneIFBW < minIFBW)
             {
                 if (CorrectErrors)
                 {
-                    MainToneIFBW = test2;
+                    MainToneIFBW = minIFBW;
                 }
 
                 ret += Resources.MainToneIFBWMin + Environment.NewLine + Environment.NewLine;
             }
-            if (MainToneIFBW > test3)
+            if (MainToneIFBW > maxIFBW)
             {
                 if (CorrectErrors)
                 {
-                    MainToneIFBW = test3;
+                    MainToneIFBW = maxIFBW;
                 }
 
                 ret += Resources.MainToneIFBWMax + Environment.NewLine + Environment.NewLine;
@@ -141,9 +141,9 @@ namespace AC_MiddleTier.Impl.Utilities
             // This follows the same rules as the main-tone check, with a fixed 1 Hz to 1 MHz
             // range. The Delta/2 clamp is applied whatever CorrectErrors says.
             String ret = null;
-            long test2 = 1;
-            long test3 = (1000000);
-            if (ProductToneIFBW < test2)
+            long minIFBW = 1;
+            long maxIFBW = (1000000);
+            if (ProductToneIFBW < minIFBW)
             {
                 if (CorrectErrors)
                 {
@@ -152,11 +152,11 @@ namespace AC_MiddleTier.Impl.Utilities
 
                 ret += Resources.ProductToneIFBWMin + Environment.NewLine + Environment.NewLine;
             }
-            if (ProductToneIFBW > test3)
+            if (ProductToneIFBW > maxIFBW)
             {
                 if (CorrectErrors)
                 {
-                    ProductToneIFBW = test3;
+                    ProductToneIFBW = maxIFBW;
                 }
 
                 ret += Resources.ProductToneIFBWMax + Environment.NewLine + Environment.NewLine;
@@ -776,8 +776,8 @@ namespace AC_MiddleTier.Impl.Utilities
             {
                 if (response.Value.IsDisplay)
                 {
-                    SortedSet<ReceiverSweepLocation> temp = IMDHelperFunctions.GetReceiverSweepLocations(response.Value);
-                    ret.UnionWith(temp);
+                    SortedSet<ReceiverSweepLocation> responseLocations = IMDHelperFunctions.GetReceiverSweepLocations(response.Value);
+                    ret.UnionWith(responseLocations);
                 }
             }
 
@@ -787,12 +787,12 @@ namespace AC_MiddleTier.Impl.Utilities
             {
                 if (response.Value.IsDisplay && ret.Count > 0 && (response.Value.ReferencePlane == IMDResponseRefPlaneEnum.Input))
                 {
-                    ReceiverSweepLocation temp = new ReceiverSweepLocation(ret.Max());
-                    temp.ReceiverFrequencyArrayIndex = IMDTonesFreqIdx.IMDLowerRefTone_F1;
-                    temp.ReceiverIMOrder = IMDResponseIMOrderEnum.First;
-                    temp.ResponseFreqLocation = FreqLocation.l;
-                    temp.StimulusToneLocation = FreqLocation.l;
-                    ret.Add(temp);
+                    ReceiverSweepLocation f1Location = new ReceiverSweepLocation(ret.Max());
+                    f1Location.ReceiverFrequencyArrayIndex = IMDTonesFreqIdx.IMDLowerRefTone_F1;
+                    f1Location.ReceiverIMOrder = IMDResponseIMOrderEnum.First;
+                    f1Location.ResponseFreqLocation = FreqLocation.l;
+                    f1Location.StimulusToneLocation = FreqLocation.l;
+                    ret.Add(f1Location);
                 }
             }
 
@@ -802,9 +802,9 @@ namespace AC_MiddleTier.Impl.Utilities
         public static bool ValidateCombinedMSEquations(IMDView imdCh)
         {
             bool ret = true;
-            var test = ActionClass.ActionsCollection.Instance[imdCh.ChannelNum].ActiveAppActionObj;
+            var activeAppAction = ActionClass.ActionsCollection.Instance[imdCh.ChannelNum].ActiveAppActionObj;
 
-            ret = (((MultipleSourceControl)(test.ChannelComponents.MultipleSourceControl)).ValidateAllBands());
+            ret = (((MultipleSourceControl)(activeAppAction.ChannelComponents.MultipleSourceControl)).ValidateAllBands());
 
             return ret;
         }
