@@ -350,7 +350,7 @@ namespace AC_MiddleTier.Impl.Sweep
     protected override void SetNumPoints(int value)
     {
       bool valid = true;
-      int num = this.NumPoints;
+      int previousNumPoints = this.NumPoints;
 
       int numPoints = this.freqNumPoints;
 
