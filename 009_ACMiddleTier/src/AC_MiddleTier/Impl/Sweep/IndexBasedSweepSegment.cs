@@ -158,21 +158,21 @@ namespace AC_MiddleTier.Impl.Sweep
         isNeg = true;
 
       // use positive value
-      double tmp = System.Math.Abs(value);
+      double absStepSize = System.Math.Abs(value);
 
-      if (tmp < MinStepSize)
+      if (absStepSize < MinStepSize)
       {
         stepSize = MinStepSize;
         valid = false;
       }
-      else if (tmp > MaxStepSize)
+      else if (absStepSize > MaxStepSize)
       {
         stepSize = MaxStepSize;
         valid = false;
       }
       else
       {
-        stepSize = tmp;
+        stepSize = absStepSize;
       }
 
       if (isNeg)
@@ -261,7 +261,7 @@ namespace AC_MiddleTier.Impl.Sweep
     {
       bool valid = true;
 
-      int num = this.NumPoints;
+      int previousNumPoints = this.NumPoints;
       int numPoints = this.freqNumPoints;
       try
       {
@@ -281,9 +281,9 @@ namespace AC_MiddleTier.Impl.Sweep
       }
       finally
       {
-        if (num != numPoints)
+        if (previousNumPoints != numPoints)
         {
-          int diffPoint = numPoints - num;
+          int diffPoint = numPoints - previousNumPoints;
           this.cwPoints=this.freqNumPoints = numPoints;
 
           // must also calculate step size
