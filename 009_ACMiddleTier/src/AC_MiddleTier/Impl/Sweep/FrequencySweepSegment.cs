@@ -278,9 +278,9 @@ namespace AC_MiddleTier.Impl.Sweep
             powerCollections = new SegPortPowerCollection(maxPorts, this, appAp);
             // This loop assumes seg has a power entry for every port from 0 up to maxPorts - 1.
             // SetSrcPowerOnInit is used so that copying does not raise change notifications.
-            for (MTEnum.PortNumberEnum num = (MTEnum.PortNumberEnum)0; num < (MTEnum.PortNumberEnum)maxPorts; num++)
+            for (MTEnum.PortNumberEnum port = (MTEnum.PortNumberEnum)0; port < (MTEnum.PortNumberEnum)maxPorts; port++)
             {
-                ((SegPortPower)powerCollections[num]).SetSrcPowerOnInit(seg.PowerCollections[num].SrcPower);
+                ((SegPortPower)powerCollections[port]).SetSrcPowerOnInit(seg.PowerCollections[port].SrcPower);
             }
             isDiscrete = seg.isDiscrete;
         }
@@ -351,9 +351,9 @@ namespace AC_MiddleTier.Impl.Sweep
             // The power limits are passed in here rather than taken from an application access
             // point, because a blank segment has no access point.
             powerCollections = new SegPortPowerCollection(maxPorts, this, minSrcPwr, maxSrcPwr);
-            for (MTEnum.PortNumberEnum num = (MTEnum.PortNumberEnum)0; num < (MTEnum.PortNumberEnum)maxPorts; num++)
+            for (MTEnum.PortNumberEnum port = (MTEnum.PortNumberEnum)0; port < (MTEnum.PortNumberEnum)maxPorts; port++)
             {
-                ((SegPortPower)powerCollections[num]).SetSrcPowerOnInit(seg.PowerCollections[num].SrcPower);
+                ((SegPortPower)powerCollections[port]).SetSrcPowerOnInit(seg.PowerCollections[port].SrcPower);
             }
             isDiscrete = seg.IsDiscrete;
         }
@@ -614,10 +614,10 @@ namespace AC_MiddleTier.Impl.Sweep
 
         virtual protected double CalculateNumPointBaseOnStepSize(double start, double stop, int stepSize)
         {
-            double num = 0;
+            double numPoints = 0;
             double span = stop - start;
-            num = span / stepSize;
-            return num;
+            numPoints = span / stepSize;
+            return numPoints;
         }
 
         protected virtual void PerformNeededActionBaseOnVariableSpan()
@@ -663,10 +663,10 @@ namespace AC_MiddleTier.Impl.Sweep
         /// The point count is only changed while the segment is in discrete mode; in any other
         /// state the call does nothing.
         /// </summary>
-        internal void SetFreqNumPoints(int num)
+        internal void SetFreqNumPoints(int numPoints)
         {
             if (isDiscrete)
-                freqNumPoints = num;
+                freqNumPoints = numPoints;
         }
         /// <summary>
         /// Obtain number of point of a segment
