@@ -924,19 +924,17 @@ namespace AC_MiddleTier.Impl.Sweep
             {
                 double fullStart = StartFreqOfFirstSeg;
                 double fullStop = StopFreqOFLastSeg;
-                double value1 = msStart;
-                double value2 = msStop;
                 // The full segment span must lie exactly within [msStart, msStop]. Any overhang
                 // raises a warning and throws instead of returning false.
-                if (fullStart > value2 || fullStop < value1)
+                if (fullStart > msStop || fullStop < msStart)
                 {
                     isValidSweep = false;
                 }
-                else if (fullStart < value1)
+                else if (fullStart < msStart)
                 {
                     isValidSweep = false;
                 }
-                else if (fullStop > value2)
+                else if (fullStop > msStop)
                 {
                     isValidSweep = false;
                 }
