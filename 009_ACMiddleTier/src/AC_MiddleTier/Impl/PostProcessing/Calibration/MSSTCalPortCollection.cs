@@ -57,15 +57,15 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
     /// <summary>
     /// Create CalPortList.
     /// </summary>
-    /// <param name="num">Number of cal ports</param>
+    /// <param name="portCount">Number of cal ports</param>
     /// <param name="commonStruct">IICommonRFCalParamAccess variable</param>
-    private void CreateCalPortList(int num, IICommonRFCalParamAccess commonStruct)
+    private void CreateCalPortList(int portCount, IICommonRFCalParamAccess commonStruct)
     {
       try
       {
         this.commonStruct = commonStruct;
-        calPortList = new List<AC_MiddleTierPublic.PostProcessing.Calibration.IMSSSTCalPort>(num);
-        for (int i = 0; i < num; i++)
+        calPortList = new List<AC_MiddleTierPublic.PostProcessing.Calibration.IMSSSTCalPort>(portCount);
+        for (int i = 0; i < portCount; i++)
         {
           // Each port takes its index as its port number, so the list position and port number
           // always match from here.
