@@ -410,12 +410,12 @@ namespace AC_MiddleTier.Impl.Sweep
 			DspConst.PHASE_LIST phaseList = new DspConst.PHASE_LIST();
 
 			string errStr = " ";
-			string errStr1 = " ";
+			string listCountStr = " ";
 
 			try
 			{
 				int count = (PhaseList.Count - 1);
-				errStr1 = PhaseList.Count.ToString();
+				listCountStr = PhaseList.Count.ToString();
 				errStr = count.ToString();
 
 				phaseList.Phase = new double[count + 1];
@@ -437,7 +437,7 @@ namespace AC_MiddleTier.Impl.Sweep
 			}
 			catch (Exception ex)
 			{
-				MtELWrapper.WriteErrorToEventLog("Error in SendPhaseList : " + errStr + "--" + errStr1 + " " + ex.Message);
+				MtELWrapper.WriteErrorToEventLog("Error in SendPhaseList : " + errStr + "--" + listCountStr + " " + ex.Message);
 			}
 		}
 
