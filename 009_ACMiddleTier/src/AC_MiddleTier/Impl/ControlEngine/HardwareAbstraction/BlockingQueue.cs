@@ -272,7 +272,7 @@ namespace AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction
         /// </summary>
         private object Dequeue(bool DoNotWaitForEvent)
         {
-            object o=null;
+            object item=null;
             if(!DoNotWaitForEvent)
             {
                 availableEvent.WaitOne();
@@ -285,7 +285,7 @@ namespace AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction
             {
                 if(base.Count>0)
                 {
-                    o = base.Dequeue();
+                    item = base.Dequeue();
                 }
                 // The model check is paired with a type check, so the as-cast below cannot yield
                 // null.
@@ -322,7 +322,7 @@ namespace AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction
                     }
                 }
             }
-            return o;
+            return item;
         }
         /// <summary>
         /// Same pattern as Dequeue, except the re-arm follows new data on this channel from the
@@ -330,7 +330,7 @@ namespace AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction
         /// </summary>
         internal object DequeueTraceData(ChannelEnum channel, IHardwareAbstraction hmClass)
         {
-            object o = null;
+            object item = null;
             availableEvent.WaitOne();
             if (isShutDown)
             {
@@ -340,14 +340,14 @@ namespace AC_MiddleTier.Impl.ControlEngine.HardwareAbstraction
             {
                 if (base.Count > 0)
                 {
-                    o = base.Dequeue();
+                    item = base.Dequeue();
                 }
                 if (hmClass.IsGotNewChannelData(channel))
                 {
                     availableEvent.Set();
                 }
             }
-            return o;
+            return item;
         }
         #endregion
         // Meant to wake up all threads waiting on the queue.
