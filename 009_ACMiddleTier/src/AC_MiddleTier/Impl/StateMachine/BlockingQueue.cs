@@ -231,7 +231,7 @@ namespace AC_MiddleTier.Impl.StateMachine
         public override object Dequeue()
         {
             // Blocks with no timeout until an item is present or the queue is closed.
-            object o=null;
+            object item=null;
 			lock(this.SyncRoot)
             {
                 // This is a loop, not an if, because another thread may take the item before the
@@ -239,9 +239,9 @@ namespace AC_MiddleTier.Impl.StateMachine
                 while(base.Count==0 && !closed)
 					Monitor.Wait(this.SyncRoot);
                 if(base.Count>0)
-                    o=base.Dequeue();
+                    item=base.Dequeue();
             }
-            return o;
+            return item;
         }
         #endregion
 	}
