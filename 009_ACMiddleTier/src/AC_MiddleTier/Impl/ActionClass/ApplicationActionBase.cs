@@ -3906,9 +3906,9 @@ namespace AC_MiddleTier.Impl.ActionClass
                         case DspConst.START_FUNCTION.START_TRIGGER_SELFTEST:
                         case DspConst.START_FUNCTION.START_POWERUP_SELFTEST:
 
-                            SelfTest test = (SelfTest)Diagnostics.SelfTest;
+                            SelfTest selfTest = (SelfTest)Diagnostics.SelfTest;
                             GenericStart<DspConst.START_FUNCTION, DspConst.HARDWARE_MODULE_TYPE> tc;
-                            tc = test.GenericStart;
+                            tc = selfTest.GenericStart;
 
                             DspChannel.Execute.StartGeneric<DspConst.START_FUNCTION,
                                 DspConst.HARDWARE_MODULE_TYPE>(tc.Status, tc.SubStatus);
