@@ -411,15 +411,15 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                   MtELWrapper.WriteErrorToEventLog(ChanNum.ToString() + ex.Message);
                               }
 
-                              for (int i3 = 0; i3 < sizeFrArray; i3++)
+                              for (int toneSlot = 0; toneSlot < sizeFrArray; toneSlot++)
                               {
-                                  // Only requested tones are written. Output slot i3 matches
-                                  // one-based tone index i3+1.
-                                  if (AllRequestedIMDToneFreqIdx.Contains(i3 + 1))
+                                  // Only requested tones are written. Output slot toneSlot matches
+                                  // one-based tone index toneSlot+1.
+                                  if (AllRequestedIMDToneFreqIdx.Contains(toneSlot + 1))
                                   {
                                       // Dividing by the sinc factor undoes the filter roll-off at
                                       // each tone's offset from the IF.
-                                      SystemControl.Instance.IMDViewController.DUTIMPowerValues[(MTEnum.IMDTonesFreqIdx)(i3 + 1)][this.IMDSwpCnt] = (float)(outBuffer[i3] / CorrectionFactorArray[i3]);
+                                      SystemControl.Instance.IMDViewController.DUTIMPowerValues[(MTEnum.IMDTonesFreqIdx)(toneSlot + 1)][this.IMDSwpCnt] = (float)(outBuffer[toneSlot] / CorrectionFactorArray[toneSlot]);
                                   }
                               }
 
