@@ -373,12 +373,12 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             bool bronetwo = false;
             if (ACBoxType == ACType.MT1810B_S_AD)
             {
-                AUTO_CAL_PORT ac1 = GetActiveACParams().GetACPortMapping(m_ePortA);
-                AUTO_CAL_PORT ac2 = GetActiveACParams().GetACPortMapping(m_ePortB);
+                AUTO_CAL_PORT acPortA = GetActiveACParams().GetACPortMapping(m_ePortA);
+                AUTO_CAL_PORT acPortB = GetActiveACParams().GetACPortMapping(m_ePortB);
                 // Comparing the enum values orders the autocal ports; when port A maps to a later
                 // autocal port than port B, the thru data is loaded reversed, the same as a
                 // backwards box.
-                if (ac1 > ac2)
+                if (acPortA > acPortB)
                 {
                     bronetwo = true;
                 }
