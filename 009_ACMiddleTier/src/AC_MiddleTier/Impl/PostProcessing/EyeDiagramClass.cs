@@ -386,10 +386,10 @@ namespace AC_MiddleTier.Impl.PostProcessing
             if (eyeParams.NoiseRMSAmplSettingsOn == true)
             {
                 //Generate AWGN
-                RandGenNormal gauss3 = new RandGenNormal(0.0d, (eyeParams.NoiseRMSAmp / 1000));
+                RandGenNormal amplitudeNoise = new RandGenNormal(0.0d, (eyeParams.NoiseRMSAmp / 1000));
                 for (int i = 0; i < vectorSize; i++)
                 {
-                    newOutArrayModified[i] = newOutArrayModified[i] + gauss3.NextFloat();
+                    newOutArrayModified[i] = newOutArrayModified[i] + amplitudeNoise.NextFloat();
                 }
             }
         }
@@ -537,7 +537,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             double diracProbability = 0.0d;
             double diracSpikeRandProb = 0.0d;
             Random rndPos = new Random();
-            RandGenNormal gauss1 = new RandGenNormal(0.0d, Convert.ToDouble(randomRmsJitterInTimeStepUnits));
+            RandGenNormal jitterNoise = new RandGenNormal(0.0d, Convert.ToDouble(randomRmsJitterInTimeStepUnits));
             int n = -1;
             while (n < vectorSize - 2)
             {
@@ -568,7 +568,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     //randomRMS jitter contribution scenario
                     if (eyeParams.RandomRMSSettingsOn == true)
                     {
-                        deltaRandDet_D = deltaRandDet_D + 1 * gauss1.NextDouble();
+                        deltaRandDet_D = deltaRandDet_D + 1 * jitterNoise.NextDouble();
                     }
                     //sine wave with user inputted (picosec) amplitude jitter contribution scenario
                     if (eyeParams.Sin1SettingsOn == true)
