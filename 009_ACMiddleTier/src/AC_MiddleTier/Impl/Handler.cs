@@ -947,7 +947,7 @@ namespace AC_MiddleTier.Impl
 		{
 			uint result = 0;
 			bool bPushProtect = false;
-			int tempInt = 0;
+			int mergedByte = 0;
 			byte soutBinary=0;
 			byte newBits = 0;
 			// Caller values are active high. They are complemented once here into the box's
@@ -1045,14 +1045,14 @@ namespace AC_MiddleTier.Impl
 						if (result == 0)
 						{
 							// set the port C bits
-							tempInt = (int)(allBytes[PORTCBYTE] & 0xF0);
-							tempInt |= (int)(out1bIn1b & 0x0F);
-							allBytes[PORTCBYTE] = (byte)tempInt;
+							mergedByte = allBytes[PORTCBYTE] & 0xF0;
+							mergedByte |= out1bIn1b & 0x0F;
+							allBytes[PORTCBYTE] = (byte)mergedByte;
 
 							// set the port D bits
-							tempInt = (int)(allBytes[PORTDBYTE] & 0xF0);
-							tempInt |= (int)((out1bIn1b >> 4) & 0x0F);
-							allBytes[PORTDBYTE] = (byte)tempInt;
+							mergedByte = allBytes[PORTDBYTE] & 0xF0;
+							mergedByte |= (out1bIn1b >> 4) & 0x0F;
+							allBytes[PORTDBYTE] = (byte)mergedByte;
 
 							// write all bytes back to the port 'gotta keep all bytes the same state for it to work
 							result = AIOUSB.DIO_WriteAll(device, allBytes);
@@ -1512,17 +1512,17 @@ namespace AC_MiddleTier.Impl
 		private void SetBit(ref byte BYTE, uint bit, bool val)
 		{
 			// declare and init vars
-			int tempInt = 0;
-			tempInt = (int)BYTE;
+			int byteValue = 0;
+			byteValue = (int)BYTE;
 
 			// set the bit accordingly
 			if (val)
-				tempInt |= (int)1 << (int)bit;
+				byteValue |= 1 << (int)bit;
 			else
-				tempInt &= ~((int)1 << (int)bit);
+				byteValue &= ~(1 << (int)bit);
 
 			// set the byte
-			BYTE = (byte)tempInt;
+			BYTE = (byte)byteValue;
 		}
 
 		private bool StringToBool(string input, string trueVal, string falseVal, ref bool output)
