@@ -323,11 +323,11 @@ namespace AC_MiddleTier.Impl
             }
 
             int i = 0;
-            foreach (ILimitSegment x in limitCollectioin)
+            foreach (ILimitSegment segment in limitCollectioin)
             {
-                if (x.IsActive)
+                if (segment.IsActive)
                 {
-                    seg = x as LimitSegment;
+                    seg = segment as LimitSegment;
                     bret = true;
                     break;
                 }
@@ -375,9 +375,9 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         private void ClearAllSegmentActiveState()
         {
-            foreach (LimitSegment x in LimitSegments)
+            foreach (LimitSegment segment in LimitSegments)
             {
-                x.SetActive(false);
+                segment.SetActive(false);
             }
 
             UpdateLimits();
@@ -391,9 +391,9 @@ namespace AC_MiddleTier.Impl
         protected void ResortSegmentIndex()
         {
             int i = 0;
-            foreach (LimitSegment x in limitCollectioin)
+            foreach (LimitSegment segment in limitCollectioin)
             {
-                x.SegmentNumber = i++;
+                segment.SegmentNumber = i++;
             }
         }
 
@@ -440,10 +440,10 @@ namespace AC_MiddleTier.Impl
         /// <returns></returns>
         public override void DeleteLimitSegment()
         {
-            ILimitSegment x = deleteLimitSegment();
+            ILimitSegment deletedSegment = deleteLimitSegment();
 
             UpdateLimits();
-            FireLimitSegmentUpdateAllEvent(x);
+            FireLimitSegmentUpdateAllEvent(deletedSegment);
         }
 
         /// <summary>
@@ -1218,10 +1218,10 @@ namespace AC_MiddleTier.Impl
         public override void SaveLimit(string path)
         {
             LimitSegmentList segmentList = new LimitSegmentList();
-            int x = 1;
+            int segmentNumber = 1;
             foreach (LimitSegment seg in LimitCollection)
             {
-                LimitSegmentItem item = new LimitSegmentItem(x++, true, seg.TestType, seg.X1
+                LimitSegmentItem item = new LimitSegmentItem(segmentNumber++, true, seg.TestType, seg.X1
                     , seg.Y1, seg.X2, seg.Y2, seg.CircleRadius);
                 segmentList.AddItem(item);
             }
