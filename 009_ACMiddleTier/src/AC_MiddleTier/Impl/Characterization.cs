@@ -319,9 +319,9 @@ namespace AC_MiddleTier.Impl
                     }                        
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                exx = x;
+                exx = ex;
             }
             finally
             {
@@ -357,13 +357,13 @@ namespace AC_MiddleTier.Impl
                 if (fs != null)
                     fs.Close();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 if (fs != null)
                     fs.Close();
                 result = false;
                 serialnum = "";
-                exx = x;
+                exx = ex;
             }
             return result;
         }
@@ -381,13 +381,13 @@ namespace AC_MiddleTier.Impl
                 if (fs != null)
                     fs.Close();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 if (fs != null)
                     fs.Close();
                 result = false;
                 moduletype = "";
-                exx = x;
+                exx = ex;
             }
             return result;
         }
@@ -408,13 +408,13 @@ namespace AC_MiddleTier.Impl
                 if (fs != null)
                     fs.Close();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 if (fs != null)
                     fs.Close();
                 result = false;
                 _hasassurance = false;
-                exx = x;
+                exx = ex;
             }
             return result;
         }
@@ -434,13 +434,13 @@ namespace AC_MiddleTier.Impl
                 if (fs != null)
                     fs.Close();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 if (fs != null)
                     fs.Close();
                 result = false;
                 startf = -1;
-                exx = x;
+                exx = ex;
             }
             return result;
         }
@@ -458,13 +458,13 @@ namespace AC_MiddleTier.Impl
                 if (fs != null)
                     fs.Close();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 if (fs != null)
                     fs.Close();
                 result = false;
                 stopf = -1;
-                exx = x;
+                exx = ex;
             }
             return result;
         }
@@ -508,13 +508,13 @@ namespace AC_MiddleTier.Impl
                 if (fs != null)
                     fs.Close();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 if (fs != null)
                     fs.Close();
                 result = false;
                 numpoints = 0;
-                exx = x;
+                exx = ex;
             }
             return result;
         }
@@ -934,12 +934,12 @@ namespace AC_MiddleTier.Impl
                         readcount++;
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 if (fs != null)
                     fs.Close();
                 result = false;
-                exx = x;
+                exx = ex;
                 throw new Exception("Error reading Autocal Characterizaton File");
             }
 
@@ -1011,14 +1011,14 @@ namespace AC_MiddleTier.Impl
                 myXmlReader.Close();
                 fs.Close();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 if (fs != null)
                     fs.Close();
                 if (myXmlReader != null)
                     myXmlReader.Close();
                 datastring = "";
-                exx = x;
+                exx = ex;
                 throw new Exception("Error Searching for Characterization File Field");
             }
             return found;
@@ -1172,12 +1172,12 @@ namespace AC_MiddleTier.Impl
                 }
                 //* Either way, a copy of the sucessfully read acd file has been saved and named 'file'
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 if (sin != null)
                     sin.Close();
                 result = false;
-                exx = x;
+                exx = ex;
             }
             return result;
         }
@@ -1274,10 +1274,10 @@ namespace AC_MiddleTier.Impl
                     }
                     File.Copy(currentacd, target, true);
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
                     result = false;
-                    throw x;
+                    throw ex;
                 }
             }
             return result;
@@ -1402,10 +1402,10 @@ namespace AC_MiddleTier.Impl
                 sin.Close();
                 fs.Close();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 result = false;
-                exx = x;
+                exx = ex;
                 if (oXmlTextWriter != null)
                     oXmlTextWriter.Close();
                 if (inputFileStream != null)
@@ -1476,10 +1476,10 @@ namespace AC_MiddleTier.Impl
                 sin.Close();
                 fs.Close();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 result = false;
-                exx = x;
+                exx = ex;
                 if (oXmlTextWriter != null)
                     oXmlTextWriter.Close();
                 if (inputFileStream != null)
@@ -1610,14 +1610,14 @@ namespace AC_MiddleTier.Impl
                     fs.Close();
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 if (fs != null)
                     fs.Close();
                 if (sw != null)
                     sw.Close();
                 result = false;
-                exx = x;
+                exx = ex;
                 throw new Exception("Error Writing Autocal Characterizaton File");
             }
             return result;
@@ -1798,10 +1798,10 @@ namespace AC_MiddleTier.Impl
                     fs.Close();
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 result = false;
-                exx = x;
+                exx = ex;
                 throw new Exception("Error Writing Autocal Characterizaton File");
             }
 
@@ -1829,14 +1829,14 @@ namespace AC_MiddleTier.Impl
                     fs.Close();
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 if (fs != null)
                     fs.Close();
                 if (sw != null)
                     sw.Close();
                 result = false;
-                exx = x;
+                exx = ex;
                 throw new Exception("Error Writing Autocal Characterizaton File");
             }
             return result;
