@@ -79,9 +79,9 @@ namespace AC_MiddleTier.Impl.Sweep
             {
                 isFrequencyDisplayMode = info.GetBoolean("IsFrequencyBase");
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                MtELWrapper.WriteErrorToEventLog("error in Serialization of FrequencyBaseSegmentedSweep.", x);
+                MtELWrapper.WriteErrorToEventLog("error in Serialization of FrequencyBaseSegmentedSweep.", ex);
             }
 
         }
@@ -93,9 +93,9 @@ namespace AC_MiddleTier.Impl.Sweep
                 base.GetObjectData(info, context);
                 info.AddValue("IsFrequencyBase", isFrequencyDisplayMode);
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                MtELWrapper.WriteErrorToEventLog("error in GetObjectData of FrequencyBaseSegmentedSweep.cs", x);
+                MtELWrapper.WriteErrorToEventLog("error in GetObjectData of FrequencyBaseSegmentedSweep.cs", ex);
             }
 
         }
@@ -224,9 +224,9 @@ namespace AC_MiddleTier.Impl.Sweep
                 {
                     throw ve;
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
-                    MtELWrapper.WriteErrorToEventLog("Error in setting StartFreq of FreqBaseSegmented Sweep.", x);
+                    MtELWrapper.WriteErrorToEventLog("Error in setting StartFreq of FreqBaseSegmented Sweep.", ex);
                 }
                 finally
                 {
@@ -288,9 +288,9 @@ namespace AC_MiddleTier.Impl.Sweep
                 {
                     throw ve;
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
-                    MtELWrapper.WriteErrorToEventLog("Error in setting StopFreq of FreqBaseSegmented Sweep.", x);
+                    MtELWrapper.WriteErrorToEventLog("Error in setting StopFreq of FreqBaseSegmented Sweep.", ex);
                 }
                 finally
                 {
@@ -807,10 +807,10 @@ namespace AC_MiddleTier.Impl.Sweep
                 // false.
                 throw vne;
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 isOK = false;
-                MtELWrapper.WriteErrorToEventLog("Error in ReadXMLFile of FrequencyBaseSegmentedSweep.", x);
+                MtELWrapper.WriteErrorToEventLog("Error in ReadXMLFile of FrequencyBaseSegmentedSweep.", ex);
             }
             return isOK;
         }
