@@ -560,47 +560,46 @@ namespace AC_MiddleTier.Impl.Sweep
 				{
 					#region Update all of phaseList
 					int newSize = size;
-					List<double> tempList = phaseList;
 
 					// Locking the list itself means other code that locks the same list instance
 					// is kept out while it is resized.
 					System.Threading.Monitor.Enter(phaseList, ref isLock);
 
 					// if just number of points has changed, we don't worry about bad values on the end
-					if (newSize > tempList.Count)
+					if (newSize > phaseList.Count)
 					{
-						int difference = newSize - tempList.Count;
+						int difference = newSize - phaseList.Count;
 						// When the list grows, every existing entry is zeroed too, so the caller
 						// must refill all of it afterwards.
-						for (int i = 0; i < tempList.Count; i++)
+						for (int i = 0; i < phaseList.Count; i++)
 						{
-							tempList[i] = 0;
+							phaseList[i] = 0;
 						}
 
 						for (int j = 0; j < difference; j++)
 						{
-							tempList.Add(0);
+							phaseList.Add(0);
 						}
 					}
 
-					if (newSize < tempList.Count)
+					if (newSize < phaseList.Count)
 					{
-						int difference = tempList.Count - newSize;
+						int difference = phaseList.Count - newSize;
 
 						int startIndex = newSize;
-						tempList.RemoveRange(startIndex, difference);
+						phaseList.RemoveRange(startIndex, difference);
 						// After shrinking, the remaining entries are also zeroed; in both cases
 						// only the size is kept, never the old values.
-						for (int i = 0; i < tempList.Count; i++)
+						for (int i = 0; i < phaseList.Count; i++)
 						{
-							tempList[i] = 0;
+							phaseList[i] = 0;
 						}
 
-						if (HelperFunctions.CallTrimExcess(tempList) == true)
+						if (HelperFunctions.CallTrimExcess(phaseList) == true)
 						{
 							// Reclaim space
-							tempList.TrimExcess();
-							tempList.Capacity = tempList.Count;
+							phaseList.TrimExcess();
+							phaseList.Capacity = phaseList.Count;
 						}
 					}
 					#endregion
