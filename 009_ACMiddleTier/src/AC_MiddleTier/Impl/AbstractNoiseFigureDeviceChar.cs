@@ -199,38 +199,38 @@ namespace AC_MiddleTier.Impl
                 needToReInterpolateUserData = true;
                 NeedToReInterpolateNetwork = true;
 
-                SerializationEntry tempEntry;
+                SerializationEntry entry;
                 SerializationInfoEnumerator infoEnumerator = info.GetEnumerator();
                 while (infoEnumerator.MoveNext())
                 {
-                    tempEntry = infoEnumerator.Current;
+                    entry = infoEnumerator.Current;
                     // Entries are matched by name, and unknown names are skipped, so streams with
                     // extra or fewer fields still load.
-                    switch (tempEntry.Name)
+                    switch (entry.Name)
                     {
                         case "UserSParameterData":
-                            userSParameterData = (MTS2PDoubleData)tempEntry.Value;
+                            userSParameterData = (MTS2PDoubleData)entry.Value;
                             break;
                         case "LossBeforeDut":
-                            lossBeforeDut_mW = (double)tempEntry.Value;
+                            lossBeforeDut_mW = (double)entry.Value;
                             break;
                         case "LossAfterDut":
-                            lossAfterDut_mW = (double)tempEntry.Value;
+                            lossAfterDut_mW = (double)entry.Value;
                             break;
                         case "UserDeviceType":
-                            userDeviceType = (NoiseFigure.DeviceType)tempEntry.Value;
+                            userDeviceType = (NoiseFigure.DeviceType)entry.Value;
                             break;
                         case "UserRcvrCalOffsetData":
-                            userRcvrCalOffsetData=(NoiseFigureRcvrCalOffset)tempEntry.Value;
+                            userRcvrCalOffsetData=(NoiseFigureRcvrCalOffset)entry.Value;
                             break;
                         case "isRcvrCalOffsetOn":
                             // This goes through the property, so it throws if no B2 offset data is
                             // loaded yet. The catch below logs that error, and any entries after
                             // this one are skipped.
-                            IsRcvrCalOffsetOn = (bool)tempEntry.Value;
+                            IsRcvrCalOffsetOn = (bool)entry.Value;
                             break;
                         case "ReceiverChannel":
-                            ReceiverChannel = (AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum)(tempEntry.Value);
+                            ReceiverChannel = (AC_MiddleTierPublic.MTEnum.DiffNoiseFigureRcvrChannelEnum)(entry.Value);
                             break;
                         default:
                             break;
