@@ -80,10 +80,10 @@ namespace AC_MiddleTier.Impl
         float effPwr;
         float coeff;
 
-        internal RcvrCalObject(double f, float c, float pwr)
+        internal RcvrCalObject(double freq, float coeff, float pwr)
         {
-            this.freq = f;
-            this.coeff = c;
+            this.freq = freq;
+            this.coeff = coeff;
             this.effPwr = pwr;
         }
         public double Freq
