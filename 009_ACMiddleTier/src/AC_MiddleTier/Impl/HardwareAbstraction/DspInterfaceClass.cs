@@ -238,8 +238,8 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction
             {
                 for (int i = 0; i < NumberOfChannel; i++)
                 {
-                    Queue<byte[]> q = new Queue<byte[]>();
-                    rawDspDataQueue[i] = q;
+                    Queue<byte[]> channelQueue = new Queue<byte[]>();
+                    rawDspDataQueue[i] = channelQueue;
                 }
             }
 
