@@ -663,11 +663,11 @@ namespace AC_MiddleTier.Impl
             try
             {
                 SerializationEntry entry;
-                SerializationInfoEnumerator enumerator = info.GetEnumerator();
+                SerializationInfoEnumerator infoEnumerator = info.GetEnumerator();
 
-                while (enumerator.MoveNext())
+                while (infoEnumerator.MoveNext())
                 {
-                    entry = enumerator.Current;
+                    entry = infoEnumerator.Current;
                     switch (entry.Name)
                     {
                         case "IsOn":
