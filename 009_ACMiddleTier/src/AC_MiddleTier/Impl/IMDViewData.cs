@@ -44,10 +44,10 @@ namespace AC_MiddleTier.Impl
             {
                 // Entries are matched by name, so the order they were written in does not matter
                 // and unknown names are skipped.
-                SerializationInfoEnumerator enumerator = info.GetEnumerator();
-                while (enumerator.MoveNext())
+                SerializationInfoEnumerator infoEnumerator = info.GetEnumerator();
+                while (infoEnumerator.MoveNext())
                 {
-                    SerializationEntry entry = enumerator.Current;
+                    SerializationEntry entry = infoEnumerator.Current;
                     switch (entry.Name)
                     {
                         case "Data":
