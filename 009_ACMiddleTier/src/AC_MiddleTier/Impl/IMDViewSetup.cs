@@ -89,10 +89,10 @@ namespace AC_MiddleTier.Impl
         {
             try
             {
-                System.Runtime.Serialization.SerializationInfoEnumerator enumerator = info.GetEnumerator();
-                while (enumerator.MoveNext())
+                System.Runtime.Serialization.SerializationInfoEnumerator infoEnumerator = info.GetEnumerator();
+                while (infoEnumerator.MoveNext())
                 {
-                    System.Runtime.Serialization.SerializationEntry entry = enumerator.Current;
+                    System.Runtime.Serialization.SerializationEntry entry = infoEnumerator.Current;
                     switch (entry.Name)
                     {
                         case "ToneSetup":
