@@ -111,11 +111,11 @@ namespace AC_MiddleTier.Impl
         {
             // Only the two colour entries are restored; parent and trace number are not serialized
             // and stay default.
-            System.Runtime.Serialization.SerializationInfoEnumerator enumerator = info.GetEnumerator();
+            System.Runtime.Serialization.SerializationInfoEnumerator infoEnumerator = info.GetEnumerator();
 
-            while (enumerator.MoveNext())
+            while (infoEnumerator.MoveNext())
             {
-                System.Runtime.Serialization.SerializationEntry entry = enumerator.Current;
+                System.Runtime.Serialization.SerializationEntry entry = infoEnumerator.Current;
 
                 switch (entry.Name)
                 {
