@@ -108,10 +108,10 @@ namespace AC_MiddleTier.Impl
                 // Only the names present are restored. The serializer bypasses the normal
                 // constructor, so field initializers never run here, and a missing entry leaves
                 // its field at the type default, for example 0 points or null dictionaries.
-                SerializationInfoEnumerator enumerator = info.GetEnumerator();
-                while (enumerator.MoveNext())
+                SerializationInfoEnumerator infoEnumerator = info.GetEnumerator();
+                while (infoEnumerator.MoveNext())
                 {
-                    SerializationEntry entry = enumerator.Current;
+                    SerializationEntry entry = infoEnumerator.Current;
                     switch (entry.Name)
                     {
                             case "NumPoints":
