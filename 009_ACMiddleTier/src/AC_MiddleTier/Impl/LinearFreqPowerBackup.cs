@@ -39,10 +39,10 @@ namespace AC_MiddleTier.Impl
                 // Entries are matched by name, so unknown names are skipped and a missing name
                 // leaves that power at 0. Any exception is logged and the object keeps whatever
                 // was read before it.
-                SerializationInfoEnumerator enumerator = info.GetEnumerator();
-                while (enumerator.MoveNext())
+                SerializationInfoEnumerator infoEnumerator = info.GetEnumerator();
+                while (infoEnumerator.MoveNext())
                 {
-                    SerializationEntry entry = enumerator.Current;
+                    SerializationEntry entry = infoEnumerator.Current;
                     switch (entry.Name)
                     {
                         case "SrcPower":
