@@ -121,10 +121,10 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             try
             {
                 SerializationEntry entry;
-                SerializationInfoEnumerator enumerator = info.GetEnumerator();
-                while (enumerator.MoveNext())
+                SerializationInfoEnumerator infoEnumerator = info.GetEnumerator();
+                while (infoEnumerator.MoveNext())
                 {
-                    entry = enumerator.Current;
+                    entry = infoEnumerator.Current;
                     switch (entry.Name)
                     {
                         case "TypeSelected":
