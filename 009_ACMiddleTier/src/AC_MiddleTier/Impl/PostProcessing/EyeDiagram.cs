@@ -1011,16 +1011,15 @@ namespace AC_MiddleTier.Impl.PostProcessing
             int numEyePoints = EyeParams.EyePlottingPoints * ((TraceMemory)parentTrace.MemoryConfiguration.MemorySetup[kvp.Key]).MemoryEyeParams.Persistence;
             ((TraceMemory)parentTrace.MemoryConfiguration.MemorySetup[kvp.Key]).MemoryEyeDataAfterGTC.NumPoints = numEyePoints; 
             List<FloatComplex> dutdata = parentTrace.MemoryConfiguration.MemorySetup[kvp.Key].Memory.MemoryInOutBuff;
-            List<FloatComplex> loc = dutdata;
             List<float> transformedData = ((TraceMemory)parentTrace.MemoryConfiguration.MemorySetup[kvp.Key]).MemoryEyeDataAfterGTC[MTEnum.FinalDataEnum.YMagnitude];
-            lock (loc)
+            lock (dutdata)
             {
                 try
                 {
                     float[] dutdataArray = new float[dutdata.Count];
                     for (int i = 0; i < dutdata.Count; i++)
                     {
-                        dutdataArray[i] = loc[i].Real;
+                        dutdataArray[i] = dutdata[i].Real;
                     }
 
                     float[] convolveresult = this.PerformFloatConvolution(dutdataArray, memoryDataStreamArray);
