@@ -857,8 +857,7 @@ namespace AC_MiddleTier.Impl
 
         protected int getAppNPoints()
         {
-            int n = this.ChannelAccess.PostProcessingParam.ApplicationNumPoints;
-            return n;
+            return this.ChannelAccess.PostProcessingParam.ApplicationNumPoints;
         }
 
         /// <summary>
@@ -1388,13 +1387,13 @@ namespace AC_MiddleTier.Impl
                 pri = 200e-6;
             }
             
-            int n = this.getAppNPoints();
+            int numPoints = this.getAppNPoints();
             if(this.ContinuousAcquisitionControlType == ContinuousAcquisitionControlType.WithoutGo)
             {
-                n = n + 1;
+                numPoints = numPoints + 1;
             }
 
-            dur = pri * n;
+            dur = pri * numPoints;
             return dur;
         }
        
