@@ -918,7 +918,7 @@ namespace AC_BridgeLayer
             if (errorCode == 0)
             {
                 //convert port number to CalPorts
-                switch ((Int16)portNumber)
+                switch (portNumber)
                 {
                     case 1:
                         calPort = AC_MiddleTierPublic.MTEnum.CalPort.Port1;
@@ -1103,7 +1103,7 @@ namespace AC_BridgeLayer
       {
           NIVNAProduct productName = NIVNAProduct.Krakatoa;
 
-          CalPort calPort = (CalPort)AC_MiddleTierPublic.MTEnum.CalPort.Unassigned;
+          CalPort calPort = AC_MiddleTierPublic.MTEnum.CalPort.Unassigned;
 
           // Any cal type other than FullTwoPort or TwoCals leaves the subset type at EightTerm.
           TwoPortCalType calAMtType = TwoPortCalType.EightTerm;
@@ -1165,9 +1165,9 @@ namespace AC_BridgeLayer
 
             NIVNAProduct productName = NIVNAProduct.Unassigned;
 
-            CalPort calPort = (CalPort)AC_MiddleTierPublic.MTEnum.CalPort.Unassigned;
+            CalPort calPort = AC_MiddleTierPublic.MTEnum.CalPort.Unassigned;
            
-            TransmissionPort tfrPort = (TransmissionPort)AC_MiddleTierPublic.MTEnum.TransmissionPort.Unassigned;
+            TransmissionPort tfrPort = AC_MiddleTierPublic.MTEnum.TransmissionPort.Unassigned;
 
             try
             {

@@ -234,7 +234,7 @@ namespace AC_BridgeLayer
                 {
                     // The port number must be valid for the detected product before it is
                     // converted.
-                    errorCode = this.ValidatePortNumberInput(product, (short)portNumber);
+                    errorCode = this.ValidatePortNumberInput(product, portNumber);
                 }
 
                 // The port number is converted to a port enum only after the session and port
@@ -248,7 +248,7 @@ namespace AC_BridgeLayer
                     // block below, because that block has not been entered yet.
                     if (product == NIVNAProduct.Unassigned && portNum >= PortNumberEnum.THRURE)
                     {
-                        return (uint)ErrorCodes.COMMON_PORTSSELECTED_INCOMPATIBLE_WITH_RF_CALS;
+                        return ErrorCodes.COMMON_PORTSSELECTED_INCOMPATIBLE_WITH_RF_CALS;
                     }
                     // CalStandard
                     CalStandardModel stdType = CalStandardModel.Undefined;
@@ -503,7 +503,7 @@ namespace AC_BridgeLayer
                     }
                     else
                     {
-                        errorCode = (uint)ErrorCodes.MTERROR_BRIDGELAYER1007;
+                        errorCode = ErrorCodes.MTERROR_BRIDGELAYER1007;
                     }
                 }
             }

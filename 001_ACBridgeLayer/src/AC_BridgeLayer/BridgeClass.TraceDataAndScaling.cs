@@ -52,7 +52,7 @@ namespace AC_BridgeLayer
                 int sizeNeeded =  SessionList[sessionId].ChannelComponents.FrequencyList.Count - 1;
                 // Each point needs two floats, so 201 points need at least 402 slots. A larger
                 // array is accepted, and the slots past that are left untouched.
-                if((int)data.Length < (sizeNeeded * 2))
+                if(data.Length < (sizeNeeded * 2))
                 {
                     throw new VNAArgumentException(ExceptionEnum.BAD_PARAM, "size too small", "Bad Parameter");
                 }
@@ -279,7 +279,7 @@ namespace AC_BridgeLayer
                 int size = ((IApplication)SessionList[sessionId].TRApp).LinearFrequencySweep.Frequency.FreqListDisplay.Count - 1;
 
                 // The array must hold at least two floats per point; a larger array is accepted.
-                if ((int)data.Length < (size * 2))
+                if (data.Length < (size * 2))
                 {
                     throw new VNAArgumentException(ExceptionEnum.BAD_PARAM, "Size too small", "Too small");
                 }
@@ -345,7 +345,7 @@ namespace AC_BridgeLayer
                 int size = ((IApplication)SessionList[sessionId].TRApp).LinearFrequencySweep.Frequency.FreqListDisplay.Count - 1;
 
                 // Any length other than exactly size * 2 is rejected, both too long and too short.
-                if ((int)data.Length != (size * 2))
+                if (data.Length != (size * 2))
                 {
                     throw new VNAArgumentException(ExceptionEnum.BAD_PARAM, "Size too small", "Too small");
                 }
@@ -491,7 +491,7 @@ namespace AC_BridgeLayer
 
                 // The required length is the value count minus the trailing entry, so copying
                 // data.Length values never reaches that last entry.
-                if ((int)data.Length != sizeNeeded)
+                if (data.Length != sizeNeeded)
                 {
                     throw new VNAArgumentException(ExceptionEnum.BAD_PARAM, "Size too small", "Too small");
                 }

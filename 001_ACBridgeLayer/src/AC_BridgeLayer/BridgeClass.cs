@@ -752,10 +752,10 @@ namespace AC_BridgeLayer
                     kraDeviceStatus = EnumerateKrakatoaDevices(ref numDevices);
 
                     //next look for ONEPort devices and populate the device list
-                    onePortDeviceStatus = (uint)(numPCIDevices == 0 ? EnumerateONEPortDevices(ref numDevices) : (uint)AC_StatusCodes_enum.STATUS_SUCCESS);
+                    onePortDeviceStatus = (numPCIDevices == 0 ? EnumerateONEPortDevices(ref numDevices) : (uint)AC_StatusCodes_enum.STATUS_SUCCESS);
 
                     // next look for KittyHawk devices and populate the device list
-                    khDeviceStatus = (uint)(numPCIDevices == 0 ? EnumerateKittyHawkDevices(ref numDevices) : (uint)AC_StatusCodes_enum.STATUS_SUCCESS);
+                    khDeviceStatus = (numPCIDevices == 0 ? EnumerateKittyHawkDevices(ref numDevices) : (uint)AC_StatusCodes_enum.STATUS_SUCCESS);
 
                     //treat this as an xor - only one STATUS_INCOMPATIBLE can exist
                     if (vesDeviceStatus == (uint)AC_StatusCodes_enum.STATUS_INCOMPATIBLE

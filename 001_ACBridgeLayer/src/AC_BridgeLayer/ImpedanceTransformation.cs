@@ -220,7 +220,7 @@ namespace AC_BridgeLayer
             // Example: port 0 or 3 gives NotAllowed; ports 1 and 2 pass and return the session
             // result.
             if (portNumber < 1 || portNumber > 2 )
-                return (UInt32)BridgeConstants.NotAllowed;
+                return BridgeConstants.NotAllowed;
             return retVal;
 
         }
@@ -233,7 +233,7 @@ namespace AC_BridgeLayer
             if (niVNAProduct == NIVNAProduct.Unassigned) return BridgeConstants.BadParameter;
             // Example: port 5 or 0 gives NotAllowed; ports 1 to 4 return the session result.
             if (portNumber != 1 && portNumber != 2 && portNumber != 3 && portNumber != 4)
-                return (UInt32)BridgeConstants.NotAllowed;
+                return BridgeConstants.NotAllowed;
             return retVal;
         }
     }

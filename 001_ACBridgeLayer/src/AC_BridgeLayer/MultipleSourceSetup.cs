@@ -53,14 +53,14 @@ namespace AC_BridgeLayer
                 // before the error code because ValidateSession may leave it as NoError in that
                 // case.
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Adding a band with parameters is not supported
-                apiErrCode = (uint) ErrorCode.FunctionNotSupported;
+                apiErrCode = ErrorCode.FunctionNotSupported;
             }
             catch( Exception e )
             {
@@ -101,16 +101,16 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Get an empty band structure and load it with
                 //  the passed in parameters
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // ValidateSource limits srcReceiver to 1..3 without the external ports test
                     // set and 1..6 with it; out-of-range values are reported as InvalidSessionId
                     // rather than a parameter error.
-                    if( ValidateSource( sessionObject, srcReceiver ) == (uint)ErrorCode.NoError )
+                    if( ValidateSource( sessionObject, srcReceiver ) == ErrorCode.NoError )
                     {
                         // Maps the 1-based source/receiver number onto the equation-source and
                         // source-number pair used to index MSEquations; for example 3 becomes
@@ -134,7 +134,7 @@ namespace AC_BridgeLayer
                             // Validate
                             if( sessionObject.TRApp.MultipleSource.ValidateSrc( startFreq, stopFreq, thisBand.MSEquations[thisEnumSrc][thisEnumSrcNum], thisEnumSrc, ref bandErrorMessage ) == false )
                             {
-                                apiErrCode = (uint) ErrorCode.InvalidMultiSrcSetupParameters;
+                                apiErrCode = ErrorCode.InvalidMultiSrcSetupParameters;
                             }
                             else
                             {
@@ -144,7 +144,7 @@ namespace AC_BridgeLayer
                                 // changed.
                                 if( bandErrorMessage != string.Empty )
                                 {
-                                    apiErrCode = (uint) ErrorCode.InvalidMultiSrcSetupParameters;
+                                    apiErrCode = ErrorCode.InvalidMultiSrcSetupParameters;
                                 }
 
                                 // Set the band
@@ -152,10 +152,10 @@ namespace AC_BridgeLayer
                             }
                         }
                         else
-                            apiErrCode = (uint) ErrorCode.InvalidSessionId;
+                            apiErrCode = ErrorCode.InvalidSessionId;
                     }
                     else
-                        apiErrCode = (uint) ErrorCode.InvalidSessionId;
+                        apiErrCode = ErrorCode.InvalidSessionId;
                 }
             }
             catch( Exception e )
@@ -181,14 +181,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ((int)validSerialNo == (int)NIVNAProduct.Unassigned)
-                    return ( (uint)(uint)ErrorCode.InvalidSessionId );
+                    return ( ErrorCode.InvalidSessionId );
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
 
                 // add a band
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                     sessionObject.TRApp.MultipleSource.AddBand();                
 
             }
@@ -215,14 +215,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ((int)validSerialNo == (int)NIVNAProduct.Unassigned)
-                    return ( (uint)(uint)ErrorCode.InvalidSessionId );
+                    return ( ErrorCode.InvalidSessionId );
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
 
                 // delete a band
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                     sessionObject.TRApp.MultipleSource.DeleteBand();                
 
             }
@@ -249,14 +249,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ((int)validSerialNo == (int)NIVNAProduct.Unassigned)
-                    return ( (uint)(uint)ErrorCode.InvalidSessionId );
+                    return ( ErrorCode.InvalidSessionId );
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
 
                 // Clear all bands
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                     sessionObject.TRApp.MultipleSource.ClearAllBands();                
 
             }
@@ -283,14 +283,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ((int)validSerialNo == (int)NIVNAProduct.Unassigned)
-                    return ( (uint)(uint)ErrorCode.InvalidSessionId );
+                    return ( ErrorCode.InvalidSessionId );
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
 
                 // Finish editing bands
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                     sessionObject.TRApp.MultipleSource.DoneEditing();                
 
             }
@@ -320,16 +320,16 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Set this internal source
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
-                    if( ValidateSource( sessionObject, src ) == (uint)ErrorCode.NoError )
+                    if( ValidateSource( sessionObject, src ) == ErrorCode.NoError )
                     {
                         // If the number cannot be mapped, nothing is set and NoError is still
                         // returned; ValidateSource above normally rules this out for numbers 1..6.
@@ -352,7 +352,7 @@ namespace AC_BridgeLayer
                         }
                     }
                     else
-                        return( (uint)ErrorCode.InvalidSessionId );
+                        return ErrorCode.InvalidSessionId;
                 }
             }
             catch( Exception e )
@@ -384,16 +384,16 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get source activity
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
-                    if( ValidateSource( sessionObject, src ) == (uint)ErrorCode.NoError )
+                    if( ValidateSource( sessionObject, src ) == ErrorCode.NoError )
                     {
                         if( ConvertSrcReceiverTypeNumberToEnum( src, ref thisEnumSrc, ref thisEnumSrcNum ) == true )
                         {
@@ -415,7 +415,7 @@ namespace AC_BridgeLayer
                         }
                     }
                     else
-                        return( (uint)ErrorCode.InvalidSessionId );
+                        return ErrorCode.InvalidSessionId;
                 }
             }
             catch( Exception e )
@@ -441,14 +441,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Set this internal source
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // Same rule as the indexed setter, but fixed to the Lo internal source
                     // control.
@@ -488,14 +488,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get source activity
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // Auto is reported before IsActive so that a stale on/off flag is hidden while
                     // the source is automatic.
@@ -533,14 +533,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Set this internal source
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // Same rule as the Lo setter, applied to the Turns internal source control.
                     if( (short)NIVNAMultiSourceState.NIVNAMultiSourceStateAuto == activeInactive )
@@ -578,14 +578,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get source activity
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // Reads the Turns control with the same auto-first rule and answer values as
                     // the Lo getter.
@@ -623,14 +623,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Set phase invert
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                     sessionObject.TRApp.MultipleSource.InvertPhase = phaseInvert;
             }
             catch( Exception e )
@@ -656,14 +656,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get phase invert
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                     phaseInvert = sessionObject.TRApp.MultipleSource.InvertPhase;;
             }
             catch( Exception e )
@@ -689,14 +689,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Set measuremet on/off state
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                     sessionObject.TRApp.AppConfigType = (msmOn == true ? MTEnum.AppConfigType.MultipleSource : MTEnum.AppConfigType.Stepped ) ;
             }
             catch( Exception e )
@@ -722,14 +722,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get measuremet on/off state
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                     msmOn = ( sessionObject.TRApp.AppConfigType == MTEnum.AppConfigType.MultipleSource ? true : false );;
             }
             catch( Exception e )
@@ -766,16 +766,16 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get the src/receiver setups from the selected band
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
-                    if( ValidateSource( sessionObject, srcReceiver ) == (uint)ErrorCode.NoError )
+                    if( ValidateSource( sessionObject, srcReceiver ) == ErrorCode.NoError )
                     {
                         if( ConvertSrcReceiverTypeNumberToEnum( srcReceiver, ref thisEnumSrc, ref thisEnumSrcNum ) == true )
                         {
@@ -791,10 +791,10 @@ namespace AC_BridgeLayer
                             offsetFrequency = sessionObject.TRApp.MultipleSource[bandNumber].MSEquations[thisEnumSrc][thisEnumSrcNum].Offset;
                         }
                         else
-                            apiErrCode = (uint)ErrorCode.InvalidSessionId;
+                            apiErrCode = ErrorCode.InvalidSessionId;
                     }
                     else
-                        apiErrCode = (uint)ErrorCode.InvalidSessionId;
+                        apiErrCode = ErrorCode.InvalidSessionId;
                 }
             }
             catch( Exception e )
@@ -820,14 +820,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get number of bands
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                     numBands = sessionObject.TRApp.MultipleSource.NumBands;
             }
             catch( Exception e )
@@ -852,14 +852,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Set StartFrequency
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // Checks the session and returns its result without touching the instrument;
                     // the frequency argument is ignored.
@@ -892,14 +892,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get StartFrequency
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // The ref argument is never written, so the caller keeps whatever value it
                     // passed in.
@@ -933,14 +933,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Set StopFrequency
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     ;// No start/stop frequency support but needed "stub" for testing
                 }
@@ -971,14 +971,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get StopFrequency
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     ;// No start/stop frequency support but needed "stub" for testing
                 }
@@ -1010,14 +1010,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Set CWMode
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // Checks the session only; cwMode is ignored. CW mode is set per equation
                     // through ConfigureMultipleSourceSrcReceiver.
@@ -1050,14 +1050,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get CWMode
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // cwMode is left as the caller passed it.
                     ;// No CW Mode support but needed "stub" for testing
@@ -1091,14 +1091,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Set Multiplier
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // Checks the session only; multiplier, band and source arguments are ignored.
                     ;// No Multiplier support but needed "stub" for testing
@@ -1130,14 +1130,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get Multiplier
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // multiplier is left unchanged; band values are read through
                     // GetMultipleSourceSetupBandParameters.
@@ -1171,14 +1171,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Set Divisor
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // Checks the session only; divisor is ignored.
                     ;// No Divisor support but needed "stub" for testing
@@ -1210,14 +1210,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get Divisor
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // divisor is left unchanged.
                     ;// No Divisor support but needed "stub" for testing
@@ -1250,14 +1250,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Set OffsetFrequency
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // Checks the session only; offsetFrequency is ignored.
                     ;// No OffsetFrequency support but needed "stub" for testing
@@ -1289,14 +1289,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get OffsetFrequency
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                 {
                     // offsetFrequency is left unchanged.
                     ;// No OffsetFrequency support but needed "stub" for testing
@@ -1390,17 +1390,17 @@ namespace AC_BridgeLayer
         //-----------------------------------------------------------
         private uint ValidateSource( ISessionObj  sessionObject, short srcReceiver )
         {
-            uint retVal = (uint)ErrorCode.NoError;
+            uint retVal = ErrorCode.NoError;
                 
             // Three source/receiver numbers are allowed without the external ports test set and
             // six with it; failures use InvalidSessionId, as the callers expect.
             if( ( sessionObject.SystemControl.Configuration.IsExternalPortsTestSetOn == false ) && ( (srcReceiver < 1 ) || ( srcReceiver > 3) ) )
             {
-                retVal = (uint)ErrorCode.InvalidSessionId;
+                retVal = ErrorCode.InvalidSessionId;
             }
             else if( ( sessionObject.SystemControl.Configuration.IsExternalPortsTestSetOn == true ) && ( (srcReceiver < 1) || ( srcReceiver > 6 ) ) )
             {
-                retVal = (uint)ErrorCode.InvalidSessionId;
+                retVal = ErrorCode.InvalidSessionId;
             }
             return retVal;
         }
@@ -1419,14 +1419,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo ); 
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint)ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Set sequential mode
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                     sessionObject.TRApp.AppConfigType = sequential == true ? MTEnum.AppConfigType.Sequential : MTEnum.AppConfigType.Stepped;
 
             }
@@ -1449,14 +1449,14 @@ namespace AC_BridgeLayer
                 apiErrCode = bridge.ValidateSession( sessionId, out validSerialNo );
 
                 if ( (int)validSerialNo == (int)NIVNAProduct.Unassigned )
-                    return (uint)ErrorCode.InvalidSessionId;
+                    return ErrorCode.InvalidSessionId;
                 
                 // Return if bad session
-                if ( apiErrCode != (uint) ErrorCode.NoError )
+                if ( apiErrCode != ErrorCode.NoError )
                     return apiErrCode;
                 
                 // Get sequential mode
-                if( apiErrCode == (uint)ErrorCode.NoError )
+                if( apiErrCode == ErrorCode.NoError )
                     sequential = ( sessionObject.TRApp.AppConfigType == MTEnum.AppConfigType.Sequential ? true : false );
         
             }

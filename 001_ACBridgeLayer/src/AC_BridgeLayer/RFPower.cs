@@ -29,7 +29,7 @@ namespace AC_BridgeLayer
             uint sessionId, bool bTurnOn)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             try
             {
@@ -57,7 +57,7 @@ namespace AC_BridgeLayer
             uint sessionId, ref bool bTurnOn)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             try
             {
@@ -86,7 +86,7 @@ namespace AC_BridgeLayer
             uint sessionId, bool bMinimize)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             try
             {
@@ -115,7 +115,7 @@ namespace AC_BridgeLayer
             uint sessionId, ref bool bMinimize)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             try
             {

@@ -33,7 +33,7 @@ namespace AC_BridgeLayer
             Int16 portNumber, bool bApply)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
             // PORT3 is only an initial value for the ref argument; it is overwritten when the
             // conversion succeeds and unused when it fails.
             MTEnum.PortNumberEnum pnum = MTEnum.PortNumberEnum.PORT3;
@@ -41,7 +41,7 @@ namespace AC_BridgeLayer
             try
             {
                 //Validate Session Id
-                rc = bridge.ValidateSession(sessionId, (Int16)portNumber,out instr);
+                rc = bridge.ValidateSession(sessionId, portNumber,out instr);
                 // An Unassigned instrument is treated as an invalid session regardless of the code
                 // ValidateSession returned, so this check must stay before the rc test.
                 if (instr == NIVNAProduct.Unassigned)
@@ -76,13 +76,13 @@ namespace AC_BridgeLayer
             Int16 portNumber, ref bool bApply)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
             MTEnum.PortNumberEnum pnum = MTEnum.PortNumberEnum.PORT3;
 
             try
             {
                 //Validate Session Id
-                rc = bridge.ValidateSession(sessionId, (Int16)portNumber,out instr);
+                rc = bridge.ValidateSession(sessionId, portNumber,out instr);
                 if (instr == NIVNAProduct.Unassigned)
                     return ((uint)AC_BridgeLayer.ReturnVal.RC.INVALID_SESSION_ID);
                 if (rc == (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS)
@@ -109,13 +109,13 @@ namespace AC_BridgeLayer
             Int16 portNumber, bool bApply)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
             MTEnum.PortNumberEnum pnum = MTEnum.PortNumberEnum.PORT3;
 
             try
             {
                 //Validate Session Id
-                rc = bridge.ValidateSession(sessionId, (Int16)portNumber,out instr);
+                rc = bridge.ValidateSession(sessionId, portNumber,out instr);
                 if (instr == NIVNAProduct.Unassigned)
                     return ((uint)AC_BridgeLayer.ReturnVal.RC.INVALID_SESSION_ID);
                 if (rc == (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS)
@@ -141,13 +141,13 @@ namespace AC_BridgeLayer
             Int16 portNumber, ref bool bApply)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
             MTEnum.PortNumberEnum pnum = MTEnum.PortNumberEnum.PORT3;
 
             try
             {
                 //Validate Session Id
-                rc = bridge.ValidateSession(sessionId, (Int16)portNumber,out instr);
+                rc = bridge.ValidateSession(sessionId, portNumber,out instr);
                 if (instr == NIVNAProduct.Unassigned)
                     return ((uint)AC_BridgeLayer.ReturnVal.RC.INVALID_SESSION_ID);
                 if (rc == (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS)
@@ -174,13 +174,13 @@ namespace AC_BridgeLayer
             Int16 portNumber, ref bool exists)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
             MTEnum.PortNumberEnum pnum = MTEnum.PortNumberEnum.PORT3;
 
             try
             {
                 //Validate Session Id
-                rc = bridge.ValidateSession(sessionId, (Int16)portNumber, out instr);
+                rc = bridge.ValidateSession(sessionId, portNumber, out instr);
                 if (instr == NIVNAProduct.Unassigned)
                     return ((uint)AC_BridgeLayer.ReturnVal.RC.INVALID_SESSION_ID);
                 if (rc == (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS)
@@ -207,13 +207,13 @@ namespace AC_BridgeLayer
             Int16 portNumber, ref bool exists)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
             MTEnum.PortNumberEnum pnum = MTEnum.PortNumberEnum.PORT3;
 
             try
             {
                 //Validate Session Id
-                rc = bridge.ValidateSession(sessionId, (Int16)portNumber, out instr);
+                rc = bridge.ValidateSession(sessionId, portNumber, out instr);
                 if (instr == NIVNAProduct.Unassigned)
                     return ((uint)AC_BridgeLayer.ReturnVal.RC.INVALID_SESSION_ID);
                 if (rc == (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS)
@@ -244,7 +244,7 @@ namespace AC_BridgeLayer
             Int16 receiverType)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             MTEnum.MeasChannelEnum MeasChan = MTEnum.MeasChannelEnum.CHANNEL_A;
 
@@ -280,7 +280,7 @@ namespace AC_BridgeLayer
             ref Int16 receiverType)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             try
             {
@@ -310,7 +310,7 @@ namespace AC_BridgeLayer
             Int16 portNumber)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
             AC_MiddleTierPublic.MTEnum.PortNumberEnum pnum = MTEnum.PortNumberEnum.PORT3;
 
 
@@ -347,7 +347,7 @@ namespace AC_BridgeLayer
             ref Int16 portNumber)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             try
             {
@@ -377,14 +377,14 @@ namespace AC_BridgeLayer
             Int16 portNumber)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             AC_MiddleTierPublic.MTEnum.PortNumberEnum portnumEnum = MTEnum.PortNumberEnum.PORT3;
 
             try
             {
                 //Validate Session Id
-                rc = bridge.ValidateSession(sessionId, (Int16)portNumber,out instr);
+                rc = bridge.ValidateSession(sessionId, portNumber,out instr);
                 if (instr == NIVNAProduct.Unassigned)
                     return ((uint)AC_BridgeLayer.ReturnVal.RC.INVALID_SESSION_ID);
                 if (rc == (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS)
@@ -416,7 +416,7 @@ namespace AC_BridgeLayer
             ref Int16 portNumber)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
 
             try
@@ -447,7 +447,7 @@ namespace AC_BridgeLayer
         public uint PerformReceiverCalibration(IBridgeClass bridge, ISessionObj sessionObject, uint sessionId)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             try
             {
@@ -486,7 +486,7 @@ namespace AC_BridgeLayer
             Int32 waittimeinmillisecs, ref bool bComplete)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             try
             {
@@ -516,7 +516,7 @@ namespace AC_BridgeLayer
             uint sessionId, ref AC_MiddleTierPublic.MTEnum.CalStatus status)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             try
             {
@@ -547,7 +547,7 @@ namespace AC_BridgeLayer
             string strFilename)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             AC_MiddleTierPublic.MTEnum.PortNumberEnum pnum = MTEnum.PortNumberEnum.PORT3;
 
@@ -592,7 +592,7 @@ namespace AC_BridgeLayer
             string strFileName)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             try
             {
@@ -625,7 +625,7 @@ namespace AC_BridgeLayer
             bool bApply)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
 
             try
             {
@@ -654,7 +654,7 @@ namespace AC_BridgeLayer
             uint sessionId, ref bool bApply)
         {
             uint rc = (uint)AC_BridgeLayer.ReturnVal.RC.SUCCESS;
-            NIVNAProduct instr = (NIVNAProduct)AC_BridgeLayer.NIVNAProduct.Unassigned;
+            NIVNAProduct instr = AC_BridgeLayer.NIVNAProduct.Unassigned;
             try
             {
                 //Validate Session Id

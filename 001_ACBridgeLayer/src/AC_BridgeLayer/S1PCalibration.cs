@@ -719,11 +719,11 @@ namespace AC_BridgeLayer
                         linetypeCalMethod == (short)LineDeviceCalMethod.Coax_T_LineThru)
                     {
                         // Both coax methods, reflect and line-thru, share the same coax SOLX kits.
-                        HandleCoaxSOLTS1PConfiguration((ISessionObj)sessionObject, connectorId, model, calstandard, useS1P, strFileName);
+                        HandleCoaxSOLTS1PConfiguration(sessionObject, connectorId, model, calstandard, useS1P, strFileName);
                     }
                     else if (linetypeCalMethod == (short)LineDeviceCalMethod.Microstrip_T_Reflect)
                     {
-                        HandleMicrostripSOLTS1PConfiguration((ISessionObj)sessionObject, connectorId, model, calstandard, useS1P, strFileName);
+                        HandleMicrostripSOLTS1PConfiguration(sessionObject, connectorId, model, calstandard, useS1P, strFileName);
                     }
                     else
                     {
@@ -771,11 +771,11 @@ namespace AC_BridgeLayer
                     if (linetypeCalMethod == (short)LineDeviceCalMethod.Coax_T_Reflect ||  
                         linetypeCalMethod == (short)LineDeviceCalMethod.Coax_T_LineThru)
                     {
-                        QueryCoaxSOLTS1PConfiguration((ISessionObj)sessionObject, connectorId, model, calstandard, ref useS1P, ref strFileName);
+                        QueryCoaxSOLTS1PConfiguration(sessionObject, connectorId, model, calstandard, ref useS1P, ref strFileName);
                     }
                     else if (linetypeCalMethod == (short)LineDeviceCalMethod.Microstrip_T_Reflect)
                     {
-                        QueryMicrostripSOLTS1PConfiguration((ISessionObj)sessionObject, connectorId, model, calstandard, ref useS1P, ref strFileName);
+                        QueryMicrostripSOLTS1PConfiguration(sessionObject, connectorId, model, calstandard, ref useS1P, ref strFileName);
                     }
                     else
                     {
@@ -816,11 +816,11 @@ namespace AC_BridgeLayer
                     if (linetypeCalMethod == (short)LineDeviceCalMethod.Coax_T_Reflect ||  
                         linetypeCalMethod == (short)LineDeviceCalMethod.Coax_T_LineThru)
                     {
-                        HandleCoaxSSLTS1PConfiguration((ISessionObj)sessionObject, connectorId, model, calstandard, useS1P, strFileName);
+                        HandleCoaxSSLTS1PConfiguration(sessionObject, connectorId, model, calstandard, useS1P, strFileName);
                     }
                     else if (linetypeCalMethod == (short)LineDeviceCalMethod.Microstrip_T_Reflect)
                     {
-                        HandleMicrostripSSLTS1PConfiguration((ISessionObj)sessionObject, connectorId, model, calstandard, useS1P, strFileName);
+                        HandleMicrostripSSLTS1PConfiguration(sessionObject, connectorId, model, calstandard, useS1P, strFileName);
                     }
                     else
                     {
@@ -862,11 +862,11 @@ namespace AC_BridgeLayer
                     if (linetypeCalMethod == (short)LineDeviceCalMethod.Coax_T_Reflect ||  
                         linetypeCalMethod == (short)LineDeviceCalMethod.Coax_T_LineThru)
                     {
-                        QueryCoaxSSLTS1PConfiguration((ISessionObj)sessionObject, connectorId, model, calstandard, ref useS1P, ref strFileName);
+                        QueryCoaxSSLTS1PConfiguration(sessionObject, connectorId, model, calstandard, ref useS1P, ref strFileName);
                     }
                     else if (linetypeCalMethod == (short)LineDeviceCalMethod.Microstrip_T_Reflect)
                     {
-                        QueryMicrostripSSLTS1PConfiguration((ISessionObj)sessionObject, connectorId, model, calstandard, ref useS1P, ref strFileName);
+                        QueryMicrostripSSLTS1PConfiguration(sessionObject, connectorId, model, calstandard, ref useS1P, ref strFileName);
                     }
                     else
                     {
@@ -906,11 +906,11 @@ namespace AC_BridgeLayer
                     if (linetypeCalMethod == (short)LineDeviceCalMethod.Coax_T_Reflect ||
                         linetypeCalMethod == (short)LineDeviceCalMethod.Coax_T_LineThru)
                     {
-                        HandleCoaxSSSTS1PConfiguration((ISessionObj)sessionObject, connectorId, model, calstandard, useS1P, strFileName);
+                        HandleCoaxSSSTS1PConfiguration(sessionObject, connectorId, model, calstandard, useS1P, strFileName);
                     }
                     else if (linetypeCalMethod == (short)LineDeviceCalMethod.Microstrip_T_Reflect)
                     {
-                        HandleMicrostripSSSTS1PConfiguration((ISessionObj)sessionObject, connectorId, model, calstandard, useS1P, strFileName);
+                        HandleMicrostripSSSTS1PConfiguration(sessionObject, connectorId, model, calstandard, useS1P, strFileName);
                     }
                     else
                     {
@@ -952,11 +952,11 @@ namespace AC_BridgeLayer
                     if (linetypeCalMethod == (short)LineDeviceCalMethod.Coax_T_Reflect ||
                         linetypeCalMethod == (short)LineDeviceCalMethod.Coax_T_LineThru)
                     {
-                        QueryCoaxSSSTS1PConfiguration((ISessionObj)sessionObject, connectorId, model, calstandard, ref useS1P, ref strFileName);
+                        QueryCoaxSSSTS1PConfiguration(sessionObject, connectorId, model, calstandard, ref useS1P, ref strFileName);
                     }
                     else if (linetypeCalMethod == (short)LineDeviceCalMethod.Microstrip_T_Reflect)
                     {
-                        QueryMicrostripSSSTS1PConfiguration((ISessionObj)sessionObject, connectorId, model, calstandard, ref useS1P, ref strFileName);
+                        QueryMicrostripSSSTS1PConfiguration(sessionObject, connectorId, model, calstandard, ref useS1P, ref strFileName);
                     }
                     else
                     {
