@@ -671,7 +671,7 @@ namespace KBridgeCom
 		internal static unsafe int PerformSelfTest(uint sessionId, ushort* selfTestResult)
 		{
 			// The self-test flag passed to the bridge is always false.
-			uint result = (uint)KBridgeCom.Module1.GetBridgeClass().PerformSelfTest(sessionId, false);
+			uint result = KBridgeCom.Module1.GetBridgeClass().PerformSelfTest(sessionId, false);
 			*(short*)selfTestResult = 0;
 			return (int)result;
 		}
