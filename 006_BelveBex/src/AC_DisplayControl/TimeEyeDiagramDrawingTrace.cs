@@ -436,7 +436,7 @@ namespace AC_DisplayControl
                     {
                         for (int x = 0; x <= this.verts.Length - 1; x++)
                         {
-                            PointF temp_point = DataPointToScreenPoint(hostTrace, rc, this.verts[x].X, this.verts[x].Y, (int)this.verts.Length);
+                            PointF temp_point = DataPointToScreenPoint(hostTrace, rc, this.verts[x].X, this.verts[x].Y, this.verts.Length);
                             // CustomVertex.TransformedColored is a struct, so this test is always
                             // false and the else branch always runs.
                             if ((traceVertexlist[x].Equals(null)))
