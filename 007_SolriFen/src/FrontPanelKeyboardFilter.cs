@@ -442,7 +442,7 @@ namespace SolriFen
         public KeyConstants BacklightSetting
         {
             get { return (backlightSetting); }
-            set { backlightSetting = value; m_frontPanel.SetKeyBackLight((KeyConstants)backlightSetting); }
+            set { backlightSetting = value; m_frontPanel.SetKeyBackLight(backlightSetting); }
         }
         /// <summary>
         /// Handling of the front panel buttons.

@@ -520,8 +520,8 @@ namespace SolriFen.MainFrame
 
                 using (Image textImage = new Bitmap(path))
                 {
-                    iLeft = (int)aleft;
-                    iTop = (int)atop;
+                    iLeft = aleft;
+                    iTop = atop;
                     iWidth = textImage.Width;
                     iHeight = textImage.Height;
                     x_print = iWidth;
@@ -546,9 +546,9 @@ namespace SolriFen.MainFrame
                 {
                     // The graph starts below the text image plus half the margin, and hrange is
                     // reduced by that offset.
-                    iHeight = iHeight + (int)atop / 2;
-                    iLeft = (int)aleft;
-                    iTop = (int)atop + iHeight;
+                    iHeight = iHeight + atop / 2;
+                    iLeft = aleft;
+                    iTop = atop + iHeight;
                     hrange = hrange - iHeight;
                     iWidth = printimage.Width;
                     iHeight = printimage.Height;

@@ -880,7 +880,7 @@ namespace SolriFen.MenuComponents
         {
             try
             {
-                RMenuItemEventArg e = (RMenuItemEventArg)MenuEventArg.Args;
+                RMenuItemEventArg e = MenuEventArg.Args;
 			    object sender = MenuEventArg.Sender;
                 // A text-box request from a sender that is not an INumericRMenuItem does nothing.
                 if (e.ShowTextBox && !e.SwitchMenu)
@@ -978,7 +978,7 @@ namespace SolriFen.MenuComponents
         private void UpdateItemSelected(MenuItemEventObject val)
         { 
            
-            RMenuItemEventArg e = (RMenuItemEventArg)val.Args;
+            RMenuItemEventArg e = val.Args;
             if (e.ShowTextBox)
             {
                 if (val.Sender is INumericRMenuItem)

@@ -167,14 +167,14 @@ namespace SolriFen.MenuComponents
                 this.CreateDefaultMenuObject(rfCalPerformLRXReflectiveMenuKrakatoa, "RFCalPerformLRXReflectiveMenu",
                                  "Missing Menu", GUIEnum.FrontPanelKeys.Calibration);
                 // REQUIRED TO ALLOW FOR THE 2ND TOUCH TO JUMP TO GRAPH
-                ((SolriFen.MenuComponents.KrakatoaMenus.RFCalPerformLRXReflectiveMenuKrakatoa)this.rfCalPerformLRXReflectiveMenuKrakatoa).TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
+                this.rfCalPerformLRXReflectiveMenuKrakatoa.TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
                 this.menuCollections.Add("RFCalPerformLRXReflectiveMenu", this.rfCalPerformLRXReflectiveMenuKrakatoa);
 
                 this.rfCalPerformLRXLineMatchMenuKrakatoa = new MenuComponents.KrakatoaMenus.RFCalPerformLRXLineMatchMenuKrakatoa();
                 this.CreateDefaultMenuObject(rfCalPerformLRXLineMatchMenuKrakatoa, "RFCalPerformLRXLineMatchMenu",
                                  "Missing Menu", GUIEnum.FrontPanelKeys.Calibration);
                 // REQUIRED TO ALLOW FOR THE 2ND TOUCH TO JUMP TO GRAPH
-                ((SolriFen.MenuComponents.KrakatoaMenus.RFCalPerformLRXLineMatchMenuKrakatoa)this.rfCalPerformLRXLineMatchMenuKrakatoa).TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
+                this.rfCalPerformLRXLineMatchMenuKrakatoa.TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
                 this.menuCollections.Add("RFCalPerformLRXLineMatchMenu", this.rfCalPerformLRXLineMatchMenuKrakatoa);
             }
 
@@ -247,14 +247,14 @@ namespace SolriFen.MenuComponents
                 this.rfCalPerform1PortCalSetupMenuKrakatoa = new MenuComponents.KrakatoaMenus.RFCalPerform1PortCalSetupMenuKrakatoa(SystemControl.ValleNor);
                 this.CreateDefaultMenuObject(rfCalPerform1PortCalSetupMenuKrakatoa, "RFCalPerform1PortCalSetupMenu",
                                  "Missing menu", GUIEnum.FrontPanelKeys.Calibration);
-                ((SolriFen.MenuComponents.KrakatoaMenus.RFCalPerform1PortCalSetupMenuKrakatoa)this.rfCalPerform1PortCalSetupMenuKrakatoa).TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
+                this.rfCalPerform1PortCalSetupMenuKrakatoa.TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
                 this.menuCollections.Add("RFCalPerform1PortCalSetupMenu", this.rfCalPerform1PortCalSetupMenuKrakatoa);
 
                 this.rfCalPerformReflectiveDeviceMenuKrakatoa = new MenuComponents.KrakatoaMenus.RFCalPerformReflectiveDeviceMenuKrakatoa();
                 this.CreateDefaultMenuObject(rfCalPerformReflectiveDeviceMenuKrakatoa, "RFCalPerformReflectiveDeviceMenu",
                   m_bIsMultiPortMode ? "ReflDevicesMenu_4PortVNA" : "ReflDevicesMenu",
                   GUIEnum.FrontPanelKeys.Calibration);
-                ((SolriFen.MenuComponents.KrakatoaMenus.RFCalPerformReflectiveDeviceMenuKrakatoa)this.rfCalPerformReflectiveDeviceMenuKrakatoa).TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
+                this.rfCalPerformReflectiveDeviceMenuKrakatoa.TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
                 this.menuCollections.Add("RFCalPerformReflectiveDeviceMenu", this.rfCalPerformReflectiveDeviceMenuKrakatoa);
 
                 this.rfCalPerformCalMenuKrakatoa = new MenuComponents.KrakatoaMenus.RFCalPerformCalMenuKrakatoa();
@@ -272,7 +272,7 @@ namespace SolriFen.MenuComponents
                     this.CreateDefaultMenuObject(rfCalPerformSlidingLoadMenuKrakatoa, "RFCalPerformSlidingLoadMenu",
                       m_bIsMultiPortMode ? "SlidingLoadMenu_4PortVNA" : "SlidingLoadMenu",
                       GUIEnum.FrontPanelKeys.Calibration);
-                    ((SolriFen.MenuComponents.KrakatoaMenus.RFCalPerformSlidingLoadMenuKrakatoa)this.rfCalPerformSlidingLoadMenuKrakatoa).TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
+                    this.rfCalPerformSlidingLoadMenuKrakatoa.TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
                     this.menuCollections.Add("RFCalPerformSlidingLoadMenu", this.rfCalPerformSlidingLoadMenuKrakatoa);
 
                     // The Krakatoa reciprocal-thru menu takes the model value as a constructor
@@ -280,7 +280,7 @@ namespace SolriFen.MenuComponents
                     rfCalPerformThruRecipMenuKrakatoa = new MenuComponents.KrakatoaMenus.RFCalPerformThruRecipMenuKrakatoa(SystemControl.ValleNor);
                     this.CreateDefaultMenuObject(rfCalPerformThruRecipMenuKrakatoa, "RFCalPerformThruRecipMenu", "ThruRecipMenu",
                   GUIEnum.FrontPanelKeys.Calibration);
-                    ((SolriFen.MenuComponents.KrakatoaMenus.RFCalPerformThruRecipMenuKrakatoa)this.rfCalPerformThruRecipMenuKrakatoa).TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
+                    this.rfCalPerformThruRecipMenuKrakatoa.TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
                     this.menuCollections.Add("RFCalPerformThruRecipMenu", this.rfCalPerformThruRecipMenuKrakatoa);
 
                     rfCalPerformThruUpdateMenuKrakatoa = new MenuComponents.KrakatoaMenus.RFCalPerformThruUpdateMenuKrakatoa();
@@ -288,7 +288,7 @@ namespace SolriFen.MenuComponents
                  m_bIsMultiPortMode ? "ThruUpdateMenu_4PortVNA" : "ThruUpdateMenu",
                  GUIEnum.FrontPanelKeys.Calibration);
                     // REQUIRED TO ALLOW FOR THE 2ND TOUCH TO JUMP TO GRAPH
-                    ((SolriFen.MenuComponents.KrakatoaMenus.RFCalPerformThruUpdateMenuKrakatoa)this.rfCalPerformThruUpdateMenuKrakatoa).TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
+                    this.rfCalPerformThruUpdateMenuKrakatoa.TypeOfMenu = GUIEnum.MenuType.RFCalPerform;
                     this.menuCollections.Add("RFCalPerformThruUpdateMenu", this.rfCalPerformThruUpdateMenuKrakatoa);
                 }
 

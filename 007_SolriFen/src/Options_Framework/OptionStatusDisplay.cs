@@ -437,7 +437,7 @@ namespace SolriFen.Options_Framework
             arrControls[0] = (Control)optionLabel;
             arrControls[1] = (Control)buttonreference;
 
-            m_CurrentState.SetDisplayState(enumOptionName, (Control[])arrControls);     
+            m_CurrentState.SetDisplayState(enumOptionName, arrControls);     
         }
         /// <summary>
         /// Refreshes every option row through the current state. An exception on one row skips the

@@ -69,9 +69,9 @@ namespace SolriFen.Options_Framework
                 m_htOptionDependency = (Hashtable)info.GetValue("OptionDependency", typeof(Hashtable));
                 m_eStatus = (OptionStatus)info.GetValue("Status", typeof(OptionStatus));
                 m_ePromotion = (PromotionalStatus)info.GetValue("Promotion", typeof(PromotionalStatus));
-                m_dtExpirationDate = (DateTime)info.GetDateTime("ExpirationDate");
-                m_dtInstallationDate = (DateTime)info.GetDateTime("InstallationDate");
-                m_strDescription = (string)info.GetString("Description");
+                m_dtExpirationDate = info.GetDateTime("ExpirationDate");
+                m_dtInstallationDate = info.GetDateTime("InstallationDate");
+                m_strDescription = info.GetString("Description");
                 m_eOptionType = (OptionType)info.GetValue("OptionType", typeof(OptionType));
                 m_lOptionNumber = (long)info.GetValue("OptionNumber", typeof(long));
                 m_strDisplayOptionStatus = (string)info.GetValue("DisplayOptionStatus", typeof(string));

@@ -206,13 +206,13 @@ namespace SolriFen.TablesDialogsComponents
                   externalSourcesLabel.Visible = true;
                   // When both tones are external, the lower enum value goes on the left and the
                   // higher on the right, whichever tone called.
-                  if (selectedSources[(int)ToneSrc.Tone1] >= IMDToneSource.ExtSource1 && selectedSources[(int)ToneSrc.Tone2] >= IMDToneSource.ExtSource1)
+                  if (selectedSources[ToneSrc.Tone1] >= IMDToneSource.ExtSource1 && selectedSources[ToneSrc.Tone2] >= IMDToneSource.ExtSource1)
                   {
                       externalSourceLeftLabel.Visible = true;
                       externalSourceRightLabel.Visible = true;
 
                       // Want Src3 on left and Src4 on right, regardless of which Src is primary
-                      if (selectedSources[(int)thisSource] < selectedSources[(int)otherSource])
+                      if (selectedSources[thisSource] < selectedSources[otherSource])
                       {
                           thisLoc = dotLocs[(int)Source.Ext1_Left];
                           otherLoc = dotLocs[(int)Source.Ext2_Right];
@@ -298,13 +298,13 @@ namespace SolriFen.TablesDialogsComponents
                   updateLabelText(externalSourceSingleLabel, selectedSources[otherSource]);
                     break;
                 default:
-                  if (selectedSources[(int)ToneSrc.Tone1] >= IMDToneSource.ExtSource1 && selectedSources[(int)ToneSrc.Tone2] >= IMDToneSource.ExtSource1)
+                  if (selectedSources[ToneSrc.Tone1] >= IMDToneSource.ExtSource1 && selectedSources[ToneSrc.Tone2] >= IMDToneSource.ExtSource1)
                   {
                       externalSourceLeftLabel.Visible = true;
                       externalSourceRightLabel.Visible = true;
 
                       // Want Src3 on left and Src4 on right, regardless of which Src is primary
-                      if (selectedSources[(int)thisSource] < selectedSources[(int)otherSource])
+                      if (selectedSources[thisSource] < selectedSources[otherSource])
                       {
                           thisLoc = dotLocs[(int)Source.Ext1_Left];
                           otherLoc = dotLocs[(int)Source.Ext2_Right];
@@ -372,7 +372,7 @@ namespace SolriFen.TablesDialogsComponents
             {
                 // Internal sources are grouped by enum order: IntSource4 and below are one module,
                 // up to IntSource8 the other, anything higher is external.
-                if (selectedSources[(int)thisSrc] <= IMDToneSource.IntSource4)
+                if (selectedSources[thisSrc] <= IMDToneSource.IntSource4)
                 {
                     // The other tone is placed in slot 1 without reading its source.
                     thisLoc = condorDotLocs[left1Right4];
@@ -381,13 +381,13 @@ namespace SolriFen.TablesDialogsComponents
                     internalSource1Label.Enabled = true;
                     internalSource2Label.Enabled = true;
                 }
-                else if (selectedSources[(int)thisSrc] <= IMDToneSource.IntSource8)
+                else if (selectedSources[thisSrc] <= IMDToneSource.IntSource8)
                 {
                     thisLoc = condorDotLocs[left2Right3];
                     internalSourcesLabel.Enabled = true;
                     internalSource2Label.Enabled = true;
 
-                    if (selectedSources[(int)otherSrc] <= IMDToneSource.IntSource4)
+                    if (selectedSources[otherSrc] <= IMDToneSource.IntSource4)
                     {
                         otherLoc = condorDotLocs[left1Right4];
                         internalSource1Label.Enabled = true;
@@ -418,7 +418,7 @@ namespace SolriFen.TablesDialogsComponents
                 externalSourcesLabel.Visible = true;
                 externalSourceSingleLabel.Visible = true;
 
-                if (selectedSources[(int)thisSrc] <= IMDToneSource.IntSource4)
+                if (selectedSources[thisSrc] <= IMDToneSource.IntSource4)
                 {
                     thisLoc = condorDotLocs[left3Right2];
                     otherLoc = condorDotLocs[left4Right1];
@@ -537,7 +537,7 @@ namespace SolriFen.TablesDialogsComponents
             else
             {
                 // With one source, tone 1 at IntSource4 or below puts tone 1 on the main module.
-                if (selectedSources[(int)ToneSrc.Tone1] <= IMDToneSource.IntSource4)
+                if (selectedSources[ToneSrc.Tone1] <= IMDToneSource.IntSource4)
                 {
                     condorAuxModuleLabel.Text = condorAuxModuleString + "Tone 2";
 
@@ -712,10 +712,10 @@ namespace SolriFen.TablesDialogsComponents
             defineIMDView.LogSamples = CheckBoxLogSamples.Checked;
 
             // Primary tone
-            defineIMDView.Tone1Source = selectedSources[(int)ToneSrc.Tone1];
+            defineIMDView.Tone1Source = selectedSources[ToneSrc.Tone1];
 
             // Secondary tone
-            defineIMDView.Tone2Source = selectedSources[(int)ToneSrc.Tone2];
+            defineIMDView.Tone2Source = selectedSources[ToneSrc.Tone2];
 
             // Main tone IFBW
             defineIMDView.MainToneIFBW = (long)UnitConversion.ConvertToMKSUnit(

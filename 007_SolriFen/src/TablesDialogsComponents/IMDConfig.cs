@@ -276,7 +276,7 @@ namespace SolriFen.TablesDialogsComponents
                     // are left as they are.
                     if (row.Visible && ((row.Cells["traceNameCol"].Value) != null))
                     {
-                        row.Cells[0].Value = (bool)true;
+                        row.Cells[0].Value = true;
                         firstVisibleResponse = row;
                         break;
                     }

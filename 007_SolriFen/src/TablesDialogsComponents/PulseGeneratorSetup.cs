@@ -815,7 +815,7 @@ namespace SolriFen.TablesDialogsComponents
             msender.MinimumVal = customDataGridViewTextBoxColumn.MinimumVal;
             msender.SmallIncrement = customDataGridViewTextBoxColumn.SmallIncrement;
             msender.LargeIncrement = customDataGridViewTextBoxColumn.LargeIncrement;
-            msender.ParamLabelVal = (string)tableGrid.Columns[ColIndex].HeaderText;
+            msender.ParamLabelVal = tableGrid.Columns[ColIndex].HeaderText;
         }
         //InitializeTextBoxForNumeric
         private void initilazeTextBoxToolStripForNumeric(int RowIndex, int ColIndex,  CustomDataGridViewTextBoxColumn customDataGridViewTextBoxColumn)

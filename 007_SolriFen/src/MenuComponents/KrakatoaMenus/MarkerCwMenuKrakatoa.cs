@@ -116,7 +116,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 // The getter quietly re-syncs the cached flag from the collection's DeltaRefMode
                 // but does not call HandleRefModeChange, so reading RefMode never swaps the
                 // visible rows. Only the setter swaps them.
-                if (refMode != (bool)MarkerCollection.DeltaRefMode)
+                if (refMode != MarkerCollection.DeltaRefMode)
                     refMode = MarkerCollection.DeltaRefMode; 
                 return refMode;
             }

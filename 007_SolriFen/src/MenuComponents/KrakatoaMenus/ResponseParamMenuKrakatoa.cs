@@ -127,7 +127,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                     changeLabelFunc.Enabled = false;
 
 
-                    menuName = ((MTEnum.ResponseEnum)responseName).ToString();
+                    menuName = responseName.ToString();
                     break;
                 case MTEnum.ResponseEnum.RMM:
                     this.numeratorSub.Visible = true;
@@ -290,7 +290,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 case MTEnum.ResponseEnum.M2Raw:
                 case MTEnum.ResponseEnum.R1Raw:
                 case MTEnum.ResponseEnum.R2Raw:
-                    menuName = ((MTEnum.ResponseEnum)name).ToString();
+                    menuName = name.ToString();
                     break;
                 case MTEnum.ResponseEnum.RMM:
                     menuName = "Mixed-Mode(N/A)";

@@ -189,7 +189,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                     // Only the four readout radio items are matched by their designer Name; any
                     // other name leaves curType equal to the current mode, so nothing is written
                     // to the trace below.
-                    switch ((string)((SubRMenuItem)item).Name)
+                    switch (((SubRMenuItem)item).Name)
                     {
                         case "smithLinPhaseSel":
                             curType = AC_MiddleTierPublic.MTEnum.GraphTypeEnum.SmithLinPhase;

@@ -119,7 +119,7 @@ namespace SolriFen.MenuComponents.Menus {
         void OpticalTO_Click(object sender, EventArgs e)
         {
             // The cast assumes this handler is attached only to a ToggleRMenuItem.
-            GUIEnum.ToggleSel toggleSel = (SolriFen.GUIEnum.ToggleSel)((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
+            GUIEnum.ToggleSel toggleSel = ((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
             try
             {
                 if (toggleSel == SolriFen.GUIEnum.ToggleSel.Selection1)
@@ -165,7 +165,7 @@ namespace SolriFen.MenuComponents.Menus {
         }
 
         void OOAmplitudeTO_Click(object sender, EventArgs e) {
-            GUIEnum.ToggleSel toggleSel = (SolriFen.GUIEnum.ToggleSel)((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
+            GUIEnum.ToggleSel toggleSel = ((SolriFen.MenuComponents.ToggleRMenuItem)sender).ToggleValue;
             try {
                 // Selection1 maps to Modulation. Every other value writes OpticalPower, matching
                 // the designer labels "Modulation" and "Optical Power".

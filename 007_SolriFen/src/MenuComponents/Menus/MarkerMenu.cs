@@ -197,7 +197,7 @@ namespace SolriFen.MenuComponents.Menus
             : base()
         {
             InitializeComponent();
-            defaultDecimalPlaces = (int)mrkr1PE.DecimalPlaces;
+            defaultDecimalPlaces = mrkr1PE.DecimalPlaces;
             refMode = false;
             // The menu starts with the absolute rows visible. The real mode is applied when
             // updateLocalVariables runs.

@@ -270,7 +270,7 @@ namespace SolriFen.MenuComponents.Menus
         {
             try
             {
-                NumericItemEvent nie = (NumericItemEvent)(EventArgs)e;
+                NumericItemEvent nie = (NumericItemEvent)e;
                 // Convert.ToSingle keeps the hundredths entered in the control. The control's range of
                 // -10000 to 10000 fits in a float.
                 FlatTestPort.TargetPower = Convert.ToSingle(nie.NumericVal);

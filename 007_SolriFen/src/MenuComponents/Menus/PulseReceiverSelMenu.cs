@@ -126,7 +126,7 @@ namespace SolriFen.MenuComponents.Menus
 					case "b4Sel": NewPulseRcvrType = AC_MiddleTierPublic.MTEnum.PulseReceiverType.PulseReceiver_B4;
 						break;
 				}
-				PulseSetup.ActiveRcvrSelection = (AC_MiddleTierPublic.MTEnum.PulseReceiverType)NewPulseRcvrType;
+				PulseSetup.ActiveRcvrSelection = NewPulseRcvrType;
 			}
 			catch (Exception ex)
 			{

@@ -66,51 +66,51 @@ namespace SolriFen.MenuComponents.Menus
                 {
                     case "portXPosition1Func":
                         portPosition("X", 1).ShowChecked = false;
-                        MTCalibrator.MeasureSlidingLoad1((MTEnum.PortNumberEnum)PortX);
+                        MTCalibrator.MeasureSlidingLoad1(PortX);
                         break;
                     case "portXPosition2Func":
                         portPosition("X", 2).ShowChecked = false;
-                        MTCalibrator.MeasureSlidingLoad2((MTEnum.PortNumberEnum)PortX);
+                        MTCalibrator.MeasureSlidingLoad2(PortX);
                         break;
                     case "portXPosition3Func":
                         portPosition("X", 3).ShowChecked = false;
-                        MTCalibrator.MeasureSlidingLoad3((MTEnum.PortNumberEnum)PortX);
+                        MTCalibrator.MeasureSlidingLoad3(PortX);
                         break;
                     case "portXPosition4Func":
                         portPosition("X", 4).ShowChecked = false;
-                        MTCalibrator.MeasureSlidingLoad4((MTEnum.PortNumberEnum)PortX);
+                        MTCalibrator.MeasureSlidingLoad4(PortX);
                         break;
                     case "portXPosition5Func":
                         portPosition("X", 5).ShowChecked = false;
-                        MTCalibrator.MeasureSlidingLoad5((MTEnum.PortNumberEnum)PortX);
+                        MTCalibrator.MeasureSlidingLoad5(PortX);
                         break;
                     case "portXPosition6Func":
                         portPosition("X", 6).ShowChecked = false;
-                        MTCalibrator.MeasureSlidingLoad6((MTEnum.PortNumberEnum)PortX);
+                        MTCalibrator.MeasureSlidingLoad6(PortX);
                         break;
                     case "portYPosition1Func":
                         portPosition("Y", 1).ShowChecked = false;
-                        MTCalibrator.MeasureSlidingLoad1((MTEnum.PortNumberEnum)PortY);
+                        MTCalibrator.MeasureSlidingLoad1(PortY);
                         break;
                     case "portYPosition2Func":
                         portPosition("Y", 2).ShowChecked = false;
-                        MTCalibrator.MeasureSlidingLoad2((MTEnum.PortNumberEnum)PortY);
+                        MTCalibrator.MeasureSlidingLoad2(PortY);
                         break;
                     case "portYPosition3Func":
                         portPosition("Y", 3).ShowChecked = false;
-                        MTCalibrator.MeasureSlidingLoad3((MTEnum.PortNumberEnum)PortY);
+                        MTCalibrator.MeasureSlidingLoad3(PortY);
                         break;
                     case "portYPosition4Func":
                         portPosition("Y", 4).ShowChecked = false;
-                        MTCalibrator.MeasureSlidingLoad4((MTEnum.PortNumberEnum)PortY);
+                        MTCalibrator.MeasureSlidingLoad4(PortY);
                         break;
                     case "portYPosition5Func":
                         portPosition("Y", 5).ShowChecked = false;
-                        MTCalibrator.MeasureSlidingLoad5((MTEnum.PortNumberEnum)PortY);
+                        MTCalibrator.MeasureSlidingLoad5(PortY);
                         break;
                     case "portYPosition6Func":
                         portPosition("Y", 6).ShowChecked = false;
-                        MTCalibrator.MeasureSlidingLoad6((MTEnum.PortNumberEnum)PortY);
+                        MTCalibrator.MeasureSlidingLoad6(PortY);
                         break;
                 }
             }

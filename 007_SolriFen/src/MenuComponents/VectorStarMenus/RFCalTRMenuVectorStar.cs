@@ -93,7 +93,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             AllowThruUpdate = TrApp.RFCalibrator.AllowThruUpdate();
             // Must follow the AllowThruUpdate assignment above, because that setter enables thru
             // update unconditionally and troubleshooting mode has to override it.
-            InTroubleshooting = (bool)SystemControl.Diagnostics.TroubleShooting.InTroubleShootingMode;
+            InTroubleshooting = SystemControl.Diagnostics.TroubleShooting.InTroubleShootingMode;
 
             // The Cal Status toggle cannot be used while InRFCalState is true.
             if (TrApp.RFCalibrator.InRFCalState)

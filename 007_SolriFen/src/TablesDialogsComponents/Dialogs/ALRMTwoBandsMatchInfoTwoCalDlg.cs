@@ -372,11 +372,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         private ILRXSubSet LrxRFCalA
         {
-            get { return (ILRXSubSet)this.MTcalibrator.LRXParams.LRXSubSetCollections[MTEnum.CalNum.RXCalA]; }
+            get { return this.MTcalibrator.LRXParams.LRXSubSetCollections[MTEnum.CalNum.RXCalA]; }
         }
         private ILRXSubSet LrxRFCalB
         {
-            get { return (ILRXSubSet)this.MTcalibrator.LRXParams.LRXSubSetCollections[MTEnum.CalNum.RXCalB]; }
+            get { return this.MTcalibrator.LRXParams.LRXSubSetCollections[MTEnum.CalNum.RXCalB]; }
         }
 
         private ILoadModel B1P1CalculatedMatchCalA

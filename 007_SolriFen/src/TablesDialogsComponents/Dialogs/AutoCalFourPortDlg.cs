@@ -272,8 +272,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // Written to the fields so the CalAPort setter does not run updateCalAPort; each case
             // sets the boxes itself. updateThisForm then calls SetAppropriatePort, which replaces
             // calBPort with the complement of Cal A's pair.
-            calAPort = (TransmissionPort)MTCalibrator.TwoPortCalSubSet[CalNum.CalA].PortSelection;
-            calBPort = (TransmissionPort)MTCalibrator.TwoPortCalSubSet[CalNum.CalB].PortSelection;
+            calAPort = MTCalibrator.TwoPortCalSubSet[CalNum.CalA].PortSelection;
+            calBPort = MTCalibrator.TwoPortCalSubSet[CalNum.CalB].PortSelection;
 
             // A pair outside these cases leaves the boxes as they were and checkedPorts all false,
             // so SetAppropriatePort falls back to Thru12.
@@ -626,7 +626,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     // m_ConfigColl must be set before updateThisForm, which reads it. Any failure
                     // here is logged and leaves the form as the designer built it.
-                    m_ConfigColl = ((AC_MiddleTierPublic.ITransmissionReflection)Channels.ActiveChannel.TransmisionReflection).RFCalibrator.AutoCalConfigColl;
+                    m_ConfigColl = Channels.ActiveChannel.TransmisionReflection.RFCalibrator.AutoCalConfigColl;
                     // Subscribe to value change event of global autocal COM port name
                     MTCalibrator.ACParams.ACComPortNameChanged += new EventHandler(ACParams_ACComPortNameChangedEvent);
 
@@ -1344,17 +1344,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // Nothing is written unless both configs exist.
                 if (m_ConfigColl[CalXConfig.ConfigA] != null && m_ConfigColl[CalXConfig.ConfigB] != null)
                 {
-                    ((AC_MiddleTierPublic.ITransmissionReflection)Channels.ActiveChannel.TransmisionReflection).RFCalibrator.TwoPortCalSubSet.SetCalAPort(CalAPort);
+                    Channels.ActiveChannel.TransmisionReflection.RFCalibrator.TwoPortCalSubSet.SetCalAPort(CalAPort);
                     // Only Full 2 Port is written through CalType. With adapter removal selected,
                     // CalType is left unchanged and only IsAdapterRemovalMode is set below.
                     if (calAFull2PortSel.Checked)
                     {
-                        ((AC_MiddleTierPublic.ITransmissionReflection)Channels.ActiveChannel.TransmisionReflection).RFCalibrator.TwoPortCalSubSet[CalNum.CalA].CalType = TwoPortCalType.Full2Port;
+                        Channels.ActiveChannel.TransmisionReflection.RFCalibrator.TwoPortCalSubSet[CalNum.CalA].CalType = TwoPortCalType.Full2Port;
                     }
 
                     if (calBFull2PortSel.Checked)
                     {
-                        ((AC_MiddleTierPublic.ITransmissionReflection)Channels.ActiveChannel.TransmisionReflection).RFCalibrator.TwoPortCalSubSet[CalNum.CalB].CalType = TwoPortCalType.Full2Port;
+                        Channels.ActiveChannel.TransmisionReflection.RFCalibrator.TwoPortCalSubSet[CalNum.CalB].CalType = TwoPortCalType.Full2Port;
                     }
                     m_ConfigColl[CalXConfig.ConfigA].IsAdapterRemovalMode = calAAdapterRemovalSel.Checked;
                     m_ConfigColl[CalXConfig.ConfigB].IsAdapterRemovalMode = calBAdapterRemovalSel.Checked;
@@ -1401,7 +1401,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
                     //Auto-Sense
                     MTCalibrator.ACParams.useAutoSense = autoSenseCheckBox.Checked;
-                    ((AC_MiddleTierPublic.ITransmissionReflection)Channels.ActiveChannel.TransmisionReflection).RFCalibrator.TwoPortCalSubSet.SetCalBIsUsed(true);
+                    Channels.ActiveChannel.TransmisionReflection.RFCalibrator.TwoPortCalSubSet.SetCalBIsUsed(true);
                     MTCalibrator.CalMethod = rbSmartCal.Checked? CalMethod.SmartCal : CalMethod.AutoCal;                    
                 }
             }

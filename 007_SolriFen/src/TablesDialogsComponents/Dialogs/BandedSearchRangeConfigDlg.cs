@@ -1377,7 +1377,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             try
             {
                 DataGridView gridview = (DataGridView)sender;
-                DataGridViewCellEventArgs args = (DataGridViewCellEventArgs)e;
+                DataGridViewCellEventArgs args = e;
                 int RowIndex = args.RowIndex;
                 int Colindex = args.ColumnIndex;
 

@@ -108,7 +108,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // An index past the last step does nothing, so a click after the end is harmless here.
             if ((this.stepList != null) && (this.stepList.Count > Idx))
             {
-                XmlNode currentNode = (XmlNode)this.stepList.Item(Idx);
+                XmlNode currentNode = this.stepList.Item(Idx);
                 if (currentNode == null) 
                     return;
 

@@ -2098,7 +2098,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         private void UpdateDataStreamSelection()
         {
-            switch ((MTEnum.DataStream)EyeDiagram.EyeParams.DataStreamSelection)
+            switch (EyeDiagram.EyeParams.DataStreamSelection)
             {
 
                 case MTEnum.DataStream.PrsBS:
@@ -2128,7 +2128,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
         private void UpdateSignalingFormatSelection()
         {
-            switch ((MTEnum.SignalingFormat)EyeDiagram.EyeParams.SignalingFormat)
+            switch (EyeDiagram.EyeParams.SignalingFormat)
             {
 
                 case MTEnum.SignalingFormat.NRZ:

@@ -131,7 +131,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             catch (Exception ex)
             {
-                String errMessage = (String)"Error in updating FourPortCalMTRLMicrostripDlg: " + ex.Message;
+                String errMessage = "Error in updating FourPortCalMTRLMicrostripDlg: " + ex.Message;
                 WriteErrorToEventLog(errMessage);
             }
         }

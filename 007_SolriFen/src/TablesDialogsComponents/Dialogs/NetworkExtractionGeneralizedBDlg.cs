@@ -1584,7 +1584,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             this.GeneralizedBStandards3.ShortOffsetLengthInMeter = 0D;
             this.GeneralizedBStandards3.ShortRefFreq = 0D;
             this.GeneralizedBStandards3.Size = new Size(335, 165);
-            this.GeneralizedBStandards3.StandardNum = ((uint)(3u));
+            this.GeneralizedBStandards3.StandardNum = 3u;
             this.GeneralizedBStandards3.StandardSelection = MTEnum.GeneralizedBStandardType.Load;
             this.GeneralizedBStandards3.TabIndex = 5;
             // 
@@ -1605,7 +1605,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             this.GeneralizedBStandards2.ShortOffsetLengthInMeter = 0D;
             this.GeneralizedBStandards2.ShortRefFreq = 0D;
             this.GeneralizedBStandards2.Size = new Size(335, 165);
-            this.GeneralizedBStandards2.StandardNum = ((uint)(2u));
+            this.GeneralizedBStandards2.StandardNum = 2u;
             this.GeneralizedBStandards2.StandardSelection = MTEnum.GeneralizedBStandardType.Open;
             this.GeneralizedBStandards2.TabIndex = 4;
             // 
@@ -1626,7 +1626,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             this.GeneralizedBStandards1.ShortOffsetLengthInMeter = 0D;
             this.GeneralizedBStandards1.ShortRefFreq = 0D;
             this.GeneralizedBStandards1.Size = new Size(335, 165);
-            this.GeneralizedBStandards1.StandardNum = ((uint)(1u));
+            this.GeneralizedBStandards1.StandardNum = 1u;
             this.GeneralizedBStandards1.StandardSelection = MTEnum.GeneralizedBStandardType.Short;
             this.GeneralizedBStandards1.TabIndex = 3;
             // 

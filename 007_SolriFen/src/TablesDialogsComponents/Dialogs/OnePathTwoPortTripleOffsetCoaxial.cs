@@ -114,7 +114,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         
         private void selectDirSel_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            CalType = Direction.DecodeOnePathTwoPortDir((int)selectDirSel.SelectedIndex);
+            CalType = Direction.DecodeOnePathTwoPortDir(selectDirSel.SelectedIndex);
             PortSelection = Direction.DecodePortByCalType(CalType);
             updatePortInfo();
         }

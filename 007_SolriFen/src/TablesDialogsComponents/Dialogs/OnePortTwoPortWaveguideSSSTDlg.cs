@@ -238,7 +238,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void waveguideParamSel_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Indexes follow the connector's list order, so they decode straight to a kit id.
-            this.SSSTWaveguideId = Connector.DecodeWaveguideSSS((int)(waveguideParamSel.SelectedIndex));         
+            this.SSSTWaveguideId = Connector.DecodeWaveguideSSS(waveguideParamSel.SelectedIndex);         
         }
 
 

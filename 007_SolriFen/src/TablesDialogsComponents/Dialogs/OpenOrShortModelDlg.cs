@@ -443,9 +443,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.openOffsetLengthPE.AllowSpace = false;
             this.openOffsetLengthPE.Location = new System.Drawing.Point(483, 45);
-            this.openOffsetLengthPE.Maximum = ((long)(10000000000));
+            this.openOffsetLengthPE.Maximum = 10000000000;
             this.openOffsetLengthPE.MaxLength = 9;
-            this.openOffsetLengthPE.Minimum = ((long)(-10000000000));
+            this.openOffsetLengthPE.Minimum = (-10000000000);
             this.openOffsetLengthPE.Name = "openOffsetLengthPE";
             this.openOffsetLengthPE.Size = new System.Drawing.Size(84, 20);
             this.openOffsetLengthPE.TabIndex = 7;
@@ -456,9 +456,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.openCapacitance3PE.AllowSpace = false;
             this.openCapacitance3PE.Location = new System.Drawing.Point(381, 45);
-            this.openCapacitance3PE.Maximum = ((long)(10000000000));
+            this.openCapacitance3PE.Maximum = 10000000000;
             this.openCapacitance3PE.MaxLength = 9;
-            this.openCapacitance3PE.Minimum = ((long)(-10000000000));
+            this.openCapacitance3PE.Minimum = (-10000000000);
             this.openCapacitance3PE.Name = "openCapacitance3PE";
             this.openCapacitance3PE.Size = new System.Drawing.Size(60, 20);
             this.openCapacitance3PE.TabIndex = 6;
@@ -469,9 +469,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.openCapacitance2PE.AllowSpace = false;
             this.openCapacitance2PE.Location = new System.Drawing.Point(304, 45);
-            this.openCapacitance2PE.Maximum = ((long)(10000000000));
+            this.openCapacitance2PE.Maximum = 10000000000;
             this.openCapacitance2PE.MaxLength = 9;
-            this.openCapacitance2PE.Minimum = ((long)(-10000000000));
+            this.openCapacitance2PE.Minimum = (-10000000000);
             this.openCapacitance2PE.Name = "openCapacitance2PE";
             this.openCapacitance2PE.Size = new System.Drawing.Size(60, 20);
             this.openCapacitance2PE.TabIndex = 5;
@@ -482,9 +482,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.openCapacitance1PE.AllowSpace = false;
             this.openCapacitance1PE.Location = new System.Drawing.Point(227, 45);
-            this.openCapacitance1PE.Maximum = ((long)(10000000000));
+            this.openCapacitance1PE.Maximum = 10000000000;
             this.openCapacitance1PE.MaxLength = 9;
-            this.openCapacitance1PE.Minimum = ((long)(-10000000000));
+            this.openCapacitance1PE.Minimum = (-10000000000);
             this.openCapacitance1PE.Name = "openCapacitance1PE";
             this.openCapacitance1PE.Size = new System.Drawing.Size(60, 20);
             this.openCapacitance1PE.TabIndex = 4;
@@ -495,9 +495,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.openCapacitance0PE.AllowSpace = false;
             this.openCapacitance0PE.Location = new System.Drawing.Point(148, 45);
-            this.openCapacitance0PE.Maximum = ((long)(10000000000));
+            this.openCapacitance0PE.Maximum = 10000000000;
             this.openCapacitance0PE.MaxLength = 9;
-            this.openCapacitance0PE.Minimum = ((long)(-10000000000));
+            this.openCapacitance0PE.Minimum = (-10000000000);
             this.openCapacitance0PE.Name = "openCapacitance0PE";
             this.openCapacitance0PE.Size = new System.Drawing.Size(60, 20);
             this.openCapacitance0PE.TabIndex = 3;
@@ -631,9 +631,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.shortOffsetLengthPE.AllowSpace = false;
             this.shortOffsetLengthPE.Location = new System.Drawing.Point(482, 45);
-            this.shortOffsetLengthPE.Maximum = ((long)(10000000000));
+            this.shortOffsetLengthPE.Maximum = 10000000000;
             this.shortOffsetLengthPE.MaxLength = 9;
-            this.shortOffsetLengthPE.Minimum = ((long)(-10000000000));
+            this.shortOffsetLengthPE.Minimum = (-10000000000);
             this.shortOffsetLengthPE.Name = "shortOffsetLengthPE";
             this.shortOffsetLengthPE.Size = new System.Drawing.Size(84, 20);
             this.shortOffsetLengthPE.TabIndex = 7;
@@ -644,9 +644,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.shortInductance3PE.AllowSpace = false;
             this.shortInductance3PE.Location = new System.Drawing.Point(379, 45);
-            this.shortInductance3PE.Maximum = ((long)(10000000000));
+            this.shortInductance3PE.Maximum = 10000000000;
             this.shortInductance3PE.MaxLength = 9;
-            this.shortInductance3PE.Minimum = ((long)(-10000000000));
+            this.shortInductance3PE.Minimum = (-10000000000);
             this.shortInductance3PE.Name = "shortInductance3PE";
             this.shortInductance3PE.Size = new System.Drawing.Size(60, 20);
             this.shortInductance3PE.TabIndex = 6;
@@ -657,9 +657,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.shortInductance2PE.AllowSpace = false;
             this.shortInductance2PE.Location = new System.Drawing.Point(303, 45);
-            this.shortInductance2PE.Maximum = ((long)(10000000000));
+            this.shortInductance2PE.Maximum = 10000000000;
             this.shortInductance2PE.MaxLength = 9;
-            this.shortInductance2PE.Minimum = ((long)(-10000000000));
+            this.shortInductance2PE.Minimum = (-10000000000);
             this.shortInductance2PE.Name = "shortInductance2PE";
             this.shortInductance2PE.Size = new System.Drawing.Size(60, 20);
             this.shortInductance2PE.TabIndex = 5;
@@ -670,9 +670,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.shortInductance1PE.AllowSpace = false;
             this.shortInductance1PE.Location = new System.Drawing.Point(226, 45);
-            this.shortInductance1PE.Maximum = ((long)(10000000000));
+            this.shortInductance1PE.Maximum = 10000000000;
             this.shortInductance1PE.MaxLength = 9;
-            this.shortInductance1PE.Minimum = ((long)(-10000000000));
+            this.shortInductance1PE.Minimum = (-10000000000);
             this.shortInductance1PE.Name = "shortInductance1PE";
             this.shortInductance1PE.Size = new System.Drawing.Size(60, 20);
             this.shortInductance1PE.TabIndex = 4;
@@ -683,9 +683,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // 
             this.shortInductance0PE.AllowSpace = false;
             this.shortInductance0PE.Location = new System.Drawing.Point(147, 45);
-            this.shortInductance0PE.Maximum = ((long)(10000000000));
+            this.shortInductance0PE.Maximum = 10000000000;
             this.shortInductance0PE.MaxLength = 9;
-            this.shortInductance0PE.Minimum = ((long)(-10000000000));
+            this.shortInductance0PE.Minimum = (-10000000000);
             this.shortInductance0PE.Name = "shortInductance0PE";
             this.shortInductance0PE.Size = new System.Drawing.Size(60, 20);
             this.shortInductance0PE.TabIndex = 3;

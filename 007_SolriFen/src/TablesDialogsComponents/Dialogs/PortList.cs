@@ -40,7 +40,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		{
 			get
 			{ 
-				return (int)coll.Count;
+				return coll.Count;
 			}
 		}
 		public bool this[PortNumberEnum key]

@@ -355,12 +355,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             try
             {
-                SystemControl.FreqDispMode = (MTEnum.FreqMode)freqMode;
-                SystemControl.SparamConvMode = (MTEnum.ConvMode)convMode;
+                SystemControl.FreqDispMode = freqMode;
+                SystemControl.SparamConvMode = convMode;
 
-                CurrentApp.SnPSetups.S1PPort = (AC_MiddleTierPublic.MTEnum.S1PPortEnum)s1p;
-                CurrentApp.SnPSetups.S2PPort = (AC_MiddleTierPublic.MTEnum.S2PPortEnum)s2p;
-                CurrentApp.SnPSetups.S3PPort = (AC_MiddleTierPublic.MTEnum.S3PPortEnum)s3p;
+                CurrentApp.SnPSetups.S1PPort = s1p;
+                CurrentApp.SnPSetups.S2PPort = s2p;
+                CurrentApp.SnPSetups.S3PPort = s3p;
             }
             catch (Exception)
             {

@@ -646,11 +646,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 {
                     // Both branches index the same kit through GetAppropriateConnectorId and
                     // differ only in the male or female model they take.
-                    model = (AC_MiddleTierPublic.PostProcessing.Calibration.IBroadbandCalRefModel)(MTCalibrator.CalKitAccess.BroadbandCalCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(this.ConnectorId)].MaleModel);
+                    model = MTCalibrator.CalKitAccess.BroadbandCalCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(this.ConnectorId)].MaleModel;
                 }
                 else
                 {
-                    model = (AC_MiddleTierPublic.PostProcessing.Calibration.IBroadbandCalRefModel)(MTCalibrator.CalKitAccess.BroadbandCalCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(this.ConnectorId)].FemaleModel);
+                    model = MTCalibrator.CalKitAccess.BroadbandCalCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(this.ConnectorId)].FemaleModel;
                 }
             }
         }

@@ -156,7 +156,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             SystemControl.ChannelCollection.ActiveChannel.CurrentApplication.GetAppropriateStartStopFreq(ref startfreq, ref stopfreq);
             this.trlLineDefTableControl.UpdateControl(mtrlPort.MTRLSubSetCollections[CalNum.CalA], MTCalibrator, startfreq, stopfreq, isInitialization);
             //update line representation
-            SetLineRepresentation((LRXLineRepresentation)calA.LineRepresentation);
+            SetLineRepresentation(calA.LineRepresentation);
             //update reflection component
             UpdateReflectionComponent(mtrlPort);
             //send Commit to the PNA

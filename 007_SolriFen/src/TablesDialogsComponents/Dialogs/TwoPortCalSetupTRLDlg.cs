@@ -572,7 +572,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 }
                 
                 // Update the form accordingly
-                UpdateThisForm((ITRXCal)defaultTRXPort);
+                UpdateThisForm(defaultTRXPort);
             }
         }
 

@@ -1177,7 +1177,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             // The calibrator's TRXParams is cast to the line-reflect calibration interface. Every
             // cal-specific read and write here goes through it.
-            get { return (PostProcessing.Calibration.ITRXCal)MTCalibrator.TRXParams; }
+            get { return MTCalibrator.TRXParams; }
         }
 
         private readonly HelperClassForMTRLAndLRL.TwoPortAndFourPortTRLCommonFunctions commonFunctions;
@@ -1512,23 +1512,23 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // Both cal sets are subscribed, whether or not Cal B is enabled.
                 for (CalNum calNum = CalNum.CALA; calNum <= CalNum.CALB; calNum++)
                 {
-                    ((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).LineRepresentationChangedEvent += new EventHandler<TwoParamEventArgs<MTEnum.LRXLineRepresentation, CalNum>>(TRLSubSet_LineRepresentationChangedEvent);
-                    ((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).ReflectionTypeToUseChangedEvent += new EventHandler<ThreeParamEventArgs<MTEnum.LRXReflectionTypeUse, MTEnum.BandNum, CalNum>>(TRLSubSet_ReflectionTypeToUseChangedEvent);
-                    ((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).ReflectComponent.OpenLike.OffsetLengthChangedEvent += new EventHandler<TwoParamEventArgs<double, CalNum>>(TRLSubSet_OpenOffsetLengthChangedEvent);
-                    ((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).ReflectComponent.ShortLike.OffsetLengthChangedEvent += new EventHandler<TwoParamEventArgs<double, CalNum>>(TRLSubSet_ShortOffsetLengthChangedEvent);
-                    ((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).ReflectComponent.EnforcedPassivityChangedEvent += new EventHandler<TwoParamEventArgs<bool, CalNum>>(TRLSubSet_EnforcedPassivityChangedEvent);
-                    ((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).NumBandChangedEvent += new EventHandler<TwoParamEventArgs<short, CalNum>>(TRLSubSet_NumBandChangedEvent);
+                    ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].LineRepresentationChangedEvent += new EventHandler<TwoParamEventArgs<MTEnum.LRXLineRepresentation, CalNum>>(TRLSubSet_LineRepresentationChangedEvent);
+                    ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].ReflectionTypeToUseChangedEvent += new EventHandler<ThreeParamEventArgs<MTEnum.LRXReflectionTypeUse, MTEnum.BandNum, CalNum>>(TRLSubSet_ReflectionTypeToUseChangedEvent);
+                    ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].ReflectComponent.OpenLike.OffsetLengthChangedEvent += new EventHandler<TwoParamEventArgs<double, CalNum>>(TRLSubSet_OpenOffsetLengthChangedEvent);
+                    ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].ReflectComponent.ShortLike.OffsetLengthChangedEvent += new EventHandler<TwoParamEventArgs<double, CalNum>>(TRLSubSet_ShortOffsetLengthChangedEvent);
+                    ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].ReflectComponent.EnforcedPassivityChangedEvent += new EventHandler<TwoParamEventArgs<bool, CalNum>>(TRLSubSet_EnforcedPassivityChangedEvent);
+                    ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].NumBandChangedEvent += new EventHandler<TwoParamEventArgs<short, CalNum>>(TRLSubSet_NumBandChangedEvent);
 
                     // Each cal set has ten line devices, and every one is watched for length and
                     // type changes.
                     for (LRXDevicesNum lineModelNum = LRXDevicesNum.LINE1; (int)lineModelNum < 10; lineModelNum++)
                     {
-                        ((PostProcessing.Calibration.ILineReflectCalLineModel)((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).LRXDevice[lineModelNum].LineModel).LineLengthChangedEvent += new EventHandler<ThreeParamEventArgs<double, LRXDevicesNum, CalNum>>(TRLSubSet_LineLengthChangedEvent);
-                        ((PostProcessing.Calibration.ILineReflectCalDevice)((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).LRXDevice[lineModelNum]).DeviceTypeChangedEvent += new EventHandler<ThreeParamEventArgs<LRXDeviceType, LRXDevicesNum, CalNum>>(TRLSubSet_DeviceTypeChangedEvent);
+                        ((PostProcessing.Calibration.ILineReflectCalLineModel)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].LRXDevice[lineModelNum].LineModel).LineLengthChangedEvent += new EventHandler<ThreeParamEventArgs<double, LRXDevicesNum, CalNum>>(TRLSubSet_LineLengthChangedEvent);
+                        ((PostProcessing.Calibration.ILineReflectCalDevice)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].LRXDevice[lineModelNum]).DeviceTypeChangedEvent += new EventHandler<ThreeParamEventArgs<LRXDeviceType, LRXDevicesNum, CalNum>>(TRLSubSet_DeviceTypeChangedEvent);
                     }
                     for (LRXBreakPointBand bpNum = LRXBreakPointBand.BP1; bpNum <= LRXBreakPointBand.BP4; bpNum++)
                     {
-                        ((PostProcessing.Calibration.ITRXSubSet)GetAppropTRXSubSet(calNum)).BreakPointFreqChangedEvent += new EventHandler<ThreeParamEventArgs<LRXBreakPointBand, double, CalNum>>(TRLSubSet_BreakPointFreqChangedEvent);
+                        GetAppropTRXSubSet(calNum).BreakPointFreqChangedEvent += new EventHandler<ThreeParamEventArgs<LRXBreakPointBand, double, CalNum>>(TRLSubSet_BreakPointFreqChangedEvent);
                     }
                 }
 
@@ -1550,21 +1550,21 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 MTCalibrator.RefImpedanceEvent -= new EventHandler(MTCalibrator_RefImpedanceEvent);
                 for (CalNum calNum = CalNum.CALA; calNum <= CalNum.CALB; calNum++)
                 {
-                    ((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).LineRepresentationChangedEvent -= new EventHandler<TwoParamEventArgs<MTEnum.LRXLineRepresentation, CalNum>>(TRLSubSet_LineRepresentationChangedEvent);
-                    ((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).ReflectionTypeToUseChangedEvent -= new EventHandler<ThreeParamEventArgs<MTEnum.LRXReflectionTypeUse, MTEnum.BandNum, CalNum>>(TRLSubSet_ReflectionTypeToUseChangedEvent);
-                    ((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).ReflectComponent.OpenLike.OffsetLengthChangedEvent -= new EventHandler<TwoParamEventArgs<double, CalNum>>(TRLSubSet_OpenOffsetLengthChangedEvent);
-                    ((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).ReflectComponent.ShortLike.OffsetLengthChangedEvent -= new EventHandler<TwoParamEventArgs<double, CalNum>>(TRLSubSet_ShortOffsetLengthChangedEvent);
-                    ((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).ReflectComponent.EnforcedPassivityChangedEvent -= new EventHandler<TwoParamEventArgs<bool, CalNum>>(TRLSubSet_EnforcedPassivityChangedEvent);
-                    ((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).NumBandChangedEvent -= new EventHandler<TwoParamEventArgs<short, CalNum>>(TRLSubSet_NumBandChangedEvent);
+                    ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].LineRepresentationChangedEvent -= new EventHandler<TwoParamEventArgs<MTEnum.LRXLineRepresentation, CalNum>>(TRLSubSet_LineRepresentationChangedEvent);
+                    ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].ReflectionTypeToUseChangedEvent -= new EventHandler<ThreeParamEventArgs<MTEnum.LRXReflectionTypeUse, MTEnum.BandNum, CalNum>>(TRLSubSet_ReflectionTypeToUseChangedEvent);
+                    ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].ReflectComponent.OpenLike.OffsetLengthChangedEvent -= new EventHandler<TwoParamEventArgs<double, CalNum>>(TRLSubSet_OpenOffsetLengthChangedEvent);
+                    ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].ReflectComponent.ShortLike.OffsetLengthChangedEvent -= new EventHandler<TwoParamEventArgs<double, CalNum>>(TRLSubSet_ShortOffsetLengthChangedEvent);
+                    ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].ReflectComponent.EnforcedPassivityChangedEvent -= new EventHandler<TwoParamEventArgs<bool, CalNum>>(TRLSubSet_EnforcedPassivityChangedEvent);
+                    ((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].NumBandChangedEvent -= new EventHandler<TwoParamEventArgs<short, CalNum>>(TRLSubSet_NumBandChangedEvent);
 
                     for (LRXDevicesNum lineModelNum = LRXDevicesNum.LINE1; (int)lineModelNum < 10; lineModelNum++)
                     {
-                        ((PostProcessing.Calibration.ILineReflectCalLineModel)((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).LRXDevice[lineModelNum].LineModel).LineLengthChangedEvent -= new EventHandler<ThreeParamEventArgs<double, LRXDevicesNum, CalNum>>(TRLSubSet_LineLengthChangedEvent);
-                        ((PostProcessing.Calibration.ILineReflectCalDevice)((PostProcessing.Calibration.ITRXSubSet)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)]).LRXDevice[lineModelNum]).DeviceTypeChangedEvent -= new EventHandler<ThreeParamEventArgs<LRXDeviceType, LRXDevicesNum, CalNum>>(TRLSubSet_DeviceTypeChangedEvent);
+                        ((PostProcessing.Calibration.ILineReflectCalLineModel)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].LRXDevice[lineModelNum].LineModel).LineLengthChangedEvent -= new EventHandler<ThreeParamEventArgs<double, LRXDevicesNum, CalNum>>(TRLSubSet_LineLengthChangedEvent);
+                        ((PostProcessing.Calibration.ILineReflectCalDevice)((PostProcessing.Calibration.ILineRelfectCalSubSetCollection)v)[(calNum)].LRXDevice[lineModelNum]).DeviceTypeChangedEvent -= new EventHandler<ThreeParamEventArgs<LRXDeviceType, LRXDevicesNum, CalNum>>(TRLSubSet_DeviceTypeChangedEvent);
                     }
                     for (LRXBreakPointBand bpNum = LRXBreakPointBand.BP1; bpNum <= LRXBreakPointBand.BP4; bpNum++)
                     {
-                        ((PostProcessing.Calibration.ITRXSubSet)GetAppropTRXSubSet(calNum)).BreakPointFreqChangedEvent -= new EventHandler<ThreeParamEventArgs<LRXBreakPointBand, double, CalNum>>(TRLSubSet_BreakPointFreqChangedEvent);
+                        GetAppropTRXSubSet(calNum).BreakPointFreqChangedEvent -= new EventHandler<ThreeParamEventArgs<LRXBreakPointBand, double, CalNum>>(TRLSubSet_BreakPointFreqChangedEvent);
                     }
                 }
                 if (LineType == LineType.MICROSTRIP)
@@ -1607,7 +1607,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                return ((PostProcessing.Calibration.ITRXCal)this.MTCalibrator.TRXParams).LRXSubSetCollections;
+                return this.MTCalibrator.TRXParams.LRXSubSetCollections;
             }
         }
         private PostProcessing.Calibration.ITRXSubSet GetAppropTRXSubSet(MTEnum.CalNum type)
@@ -1853,8 +1853,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             // The calibrator's stored ports win over the dialog's fields. Any pair other than the
             // four allowed ones falls back to 1,3 and 2,4.
-            calAPort = ((PostProcessing.Calibration.ITRXSubSet)GetAppropTRXSubSet(CalNum.CALA)).PortSelection;
-            calBPort = ((PostProcessing.Calibration.ITRXSubSet)GetAppropTRXSubSet(CalNum.CALB)).PortSelection;
+            calAPort = GetAppropTRXSubSet(CalNum.CALA).PortSelection;
+            calBPort = GetAppropTRXSubSet(CalNum.CALB).PortSelection;
             UpdateMatchPortSelection();
 
             switch (calAPort)

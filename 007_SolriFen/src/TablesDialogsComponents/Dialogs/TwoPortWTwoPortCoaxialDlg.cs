@@ -170,7 +170,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                return (AC_MiddleTierPublic.PostProcessing.Calibration.ISOLXCalPortCollection)this.MTCalibrator.SolxParams.PortConnectors;
+                return this.MTCalibrator.SolxParams.PortConnectors;
             }
         }
 
@@ -181,7 +181,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                return (AC_MiddleTierPublic.PostProcessing.Calibration.ISSLTCalPortCollection)this.MTCalibrator.SSLTParams.PortConnectors;
+                return this.MTCalibrator.SSLTParams.PortConnectors;
             }
         }
 
@@ -192,7 +192,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             get
             {
-                return (AC_MiddleTierPublic.PostProcessing.Calibration.ISSSTCalPortCollection)this.MTCalibrator.SSSTParams.PortConnectors;
+                return this.MTCalibrator.SSSTParams.PortConnectors;
             }
         }
 

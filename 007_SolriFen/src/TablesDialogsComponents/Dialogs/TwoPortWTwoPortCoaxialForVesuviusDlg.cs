@@ -218,7 +218,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // so the combo text is encoded from the values just loaded.
             foreach (IOnePortCalObj r in CollObj)
             {
-                r.SOLXId = (SOLXConnectorId)SOLXport[r.PortSelection].Connector.ConnectorType;
+                r.SOLXId = SOLXport[r.PortSelection].Connector.ConnectorType;
                 r.ConnectorSex = SOLXport[r.PortSelection].Connector.ConnectorSex;
                 r.LoadSelection = SOLXport[r.PortSelection].LoadSelection;
             }
@@ -389,14 +389,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     {
                         subDialogName = "UserDefineSOLLDialog";
                         CalKitAccess.TempUserDefinedIndex = standardSel.SelectedIndex;
-                        ((UserDefineSOLLDlg)DialogCollections[subDialogName]).ConnectorId = (SOLXConnectorId)id;
+                        ((UserDefineSOLLDlg)DialogCollections[subDialogName]).ConnectorId = id;
                         ((UserDefineSOLLDlg)DialogCollections[subDialogName]).Sex = sex;
 
                     }
                     else
                     {
                         subDialogName = "StndrdInfoSOLXDialog";
-                        ((StandardInfoSOLXDlg)DialogCollections[subDialogName]).ConnectorId = (SOLXConnectorId)id;
+                        ((StandardInfoSOLXDlg)DialogCollections[subDialogName]).ConnectorId = id;
                         ((StandardInfoSOLXDlg)DialogCollections[subDialogName]).Sex = sex;
                     }
                     break;

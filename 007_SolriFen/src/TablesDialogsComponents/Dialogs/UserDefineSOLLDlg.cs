@@ -645,7 +645,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // In define mode the file data is never used. In file mode it is used only once a file
             // name has been stored. This flag is set as soon as the radio button changes, before
             // Apply, whereas IsLoadS1P is set only on save.
-            Load1.UseS1PData = visible ? false : (String ) Load1.S1PFileName != String.Empty;
+            Load1.UseS1PData = visible ? false : Load1.S1PFileName != String.Empty;
         }
 
         private void defineLoad2(bool visible)

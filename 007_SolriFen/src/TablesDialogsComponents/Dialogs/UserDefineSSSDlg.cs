@@ -100,7 +100,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             else
             {
-                model = ((ISSSTMicrostripRefModelKit)MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId]).Model;
+                model = MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId].Model;
             }
         }
 
@@ -209,7 +209,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 // Microstrip kits have no Save To Disk. The apply button takes that button's place
                 // and reads "OK".
-                serialNumberPE.Text = ((ISSSTMicrostripRefModelKit)MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId]).SerialNumber.ToString();
+                serialNumberPE.Text = MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId].SerialNumber.ToString();
                 saveToDiskbutton.Visible = false;
 
                 applyButton.Location = saveToDiskbutton.Location;
@@ -217,7 +217,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
             else if (LineType == MTEnum.LineType.COAX || LineType == MTEnum.LineType.CAL_AWARE)
             {
-                serialNumberPE.Text = ((ISSSTCoaxRefModelKit)MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)]).SerialNumber.ToString();
+                serialNumberPE.Text = MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber.ToString();
                 saveToDiskbutton.Visible = true;
 
                 applyButton.Location = btnApplyLocation;
@@ -285,13 +285,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // of the change. On failure nothing is written and no message is shown here.
                 if (LineType == MTEnum.LineType.COAX || LineType == MTEnum.LineType.CAL_AWARE)
                 {
-                    ((ISSSTCoaxRefModelKit)MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)]).Label = tempLabel;
-                    ((ISSSTCoaxRefModelKit)MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)]).InUse = true;
+                    MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)].Label = tempLabel;
+                    MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)].InUse = true;
                 }
                 else
                 {
-                    ((ISSSTMicrostripRefModelKit)MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId]).Label = tempLabel;
-                    ((ISSSTMicrostripRefModelKit)MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId]).InUse = true;
+                    MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId].Label = tempLabel;
+                    MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId].InUse = true;
                 }
 
                 Events.ValueChangedEventArg arg = new Events.ValueChangedEventArg(tempLabel);
@@ -339,11 +339,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // Set Serial Number
             if (LineType == MTEnum.LineType.MICROSTRIP)
             {
-                ((ISSSTMicrostripRefModelKit)MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId]).SerialNumber = serialNumberPE.Text;
+                MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId].SerialNumber = serialNumberPE.Text;
             }
             else if (LineType == MTEnum.LineType.COAX || LineType == MTEnum.LineType.CAL_AWARE)
             {
-                ((ISSSTCoaxRefModelKit)MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)]).SerialNumber = serialNumberPE.Text;
+                MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber = serialNumberPE.Text;
             }
 
             // Closes the form itself, so callers must not use the controls after a successful
@@ -603,11 +603,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 if (LineType == MTEnum.LineType.MICROSTRIP)
                 {
-                    ((ISSSTMicrostripRefModelKit)MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId]).SerialNumber = tempSerialNum;
+                    MTCalibrator.CalKitAccess.SSSTMicrostripKits[(CalKitConst.SSSTMicrostripConnectorId)ConnectorId].SerialNumber = tempSerialNum;
                 }
                 else if (LineType == MTEnum.LineType.COAX || LineType == MTEnum.LineType.CAL_AWARE)
                 {
-                    ((ISSSTCoaxRefModelKit)MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)]).SerialNumber = tempSerialNum;
+                    MTCalibrator.CalKitAccess.SSSTCoaxKits[AC_MiddleTierPublic.Utilities.HelperClass.GetAppropriateConnectorId(ConnectorId)].SerialNumber = tempSerialNum;
                 }
             }
 

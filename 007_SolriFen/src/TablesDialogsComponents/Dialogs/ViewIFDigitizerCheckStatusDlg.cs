@@ -279,7 +279,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 // Folder creation or lookup failures are shown to the user; any other exception is
                 // only logged.
-                MessageBox.Show(this, (string)ioEx.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, ioEx.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
             catch (Exception generalEx)

@@ -339,7 +339,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
             int connectorIdLocation = 0;
             int defaultCount = 24 - userDefinedOffset;
             int indexToUse = 0;
-            int MaxIndex = (int)(255);
+            int MaxIndex = 255;
             try
             {
                 // User can not modify standard connector label.

@@ -22,7 +22,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
 			{
 				case (int)AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.DECIBELS:
 				// Relies on powerTerminatorSel holding at least one entry.
-				r = powerTerminatorSel[(int)0];
+				r = powerTerminatorSel[0];
 				break;
 
 				default: break;

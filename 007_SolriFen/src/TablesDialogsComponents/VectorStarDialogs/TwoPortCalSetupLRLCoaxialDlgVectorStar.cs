@@ -595,7 +595,7 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
             // Stored as 1 or 2, shown as index 0 or 1. A value outside that range makes the
             // assignment throw. This runs last so its handler applies band 2 visibility on top of
             // everything loaded above.
-            numberOfBandSel.SelectedIndex = (int)(LRXport.NumBands - 1);
+            numberOfBandSel.SelectedIndex = (LRXport.NumBands - 1);
             SendCommit = true;
         }
         protected virtual bool ValidateEntries()

@@ -974,7 +974,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
         /// </summary>
         protected virtual int getCurrentTraceId()
         {
-            int result1 = (int)this.traceComboBox.SelectedIndex + 1;
+            int result1 = this.traceComboBox.SelectedIndex + 1;
 
             try
             {

@@ -65,7 +65,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Utilities
                 // Steps through the enum from LINE_0 to LINE_7 by incrementing it, so those eight
                 // values must be contiguous. The passed dictionary must hold all eight keys, or
                 // the lookup throws here, outside any try.
-                for (MTEnum.BackPlaneTriggerLines i = (MTEnum.BackPlaneTriggerLines)MTEnum.BackPlaneTriggerLines.TRIGLINE_LINE_0; (int)i <= (int)MTEnum.BackPlaneTriggerLines.TRIGLINE_LINE_7; i++)
+                for (MTEnum.BackPlaneTriggerLines i = MTEnum.BackPlaneTriggerLines.TRIGLINE_LINE_0; (int)i <= (int)MTEnum.BackPlaneTriggerLines.TRIGLINE_LINE_7; i++)
                 {
                     TriggerLineCheckBox[i].Checked = MtTriggerLines[i].IsEnable;
                 }
@@ -120,7 +120,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Utilities
                 // both dictionaries before closing.
                 if (MtTriggerLines != null)
                 {
-                    for (MTEnum.BackPlaneTriggerLines i = (MTEnum.BackPlaneTriggerLines)MTEnum.BackPlaneTriggerLines.TRIGLINE_LINE_0; (int)i <= (int)MTEnum.BackPlaneTriggerLines.TRIGLINE_LINE_7; i++)
+                    for (MTEnum.BackPlaneTriggerLines i = MTEnum.BackPlaneTriggerLines.TRIGLINE_LINE_0; (int)i <= (int)MTEnum.BackPlaneTriggerLines.TRIGLINE_LINE_7; i++)
                     {
                         MtTriggerLines[i].IsEnable = TriggerLineCheckBox[i].Checked;
                     }

@@ -782,7 +782,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls
 				{
 					// A match band shows a "Match Info" button in the Device Y length cell, and
 					// the cell is made read-only. Clicking it opens the match dialog in CellClick.
-					if (!(bool)isLineCellList_DevY[e.RowIndex])
+					if (!isLineCellList_DevY[e.RowIndex])
 					{
 						this.bandDefGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly = true;
 						Rectangle r = e.CellBounds;
@@ -823,7 +823,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.RFCalibration.UserControls
 			{
 				if (e.ColumnIndex == this.bandDefGridView.Columns["deviceYLengthCol"].Index)
 				{
-					if (!(bool)isLineCellList_DevY[e.RowIndex])
+					if (!isLineCellList_DevY[e.RowIndex])
 					{
 						// The cache is filled from the calibrator the first time a band's match
 						// data is opened without UpdateControl having stored it.
