@@ -507,7 +507,7 @@ namespace AC_Ham
 					// from. An inByte above int.MaxValue turns negative in the cast below, and
 					// Marshal.Copy then throws.
 					IntPtr local = (IntPtr)(p + 48); 
-					IntPtr src = (IntPtr)local;
+					IntPtr src = local;
 					System.Runtime.InteropServices.Marshal.Copy(src, pDataIn, 0, (int) inByte );
 				}
 			}

@@ -573,7 +573,7 @@ namespace AC_Ham
                         difClass = new DifClass(hamConfig.DataSource, false, GetDspDriverInterface(), SystemMode.DIF_SINGLE_CHANNEL_NODE_MODE);
 
                         //CHECK IF NODE (to error out if no USB)
-                        Mobius_USB_Interface_KittyHawk.DspQuery query = new Mobius_USB_Interface_KittyHawk.DspQuery(((DifClass)difClass).GetDataFilter());
+                        Mobius_USB_Interface_KittyHawk.DspQuery query = new Mobius_USB_Interface_KittyHawk.DspQuery(difClass.GetDataFilter());
                         if (query != null)
                         {
                             Boolean ok = query.DownloadUSBFirmwareMessage();
@@ -782,7 +782,7 @@ namespace AC_Ham
                         difClass = new DifClass(hamConfig.DataSource, false, GetDspDriverInterface(), SystemMode.DIF_ONEPORT_MODE);
 
                         //CHECK IF ONE-PORT (to error out if no USB)
-                        Mobius_USB_Interface_ONEPort.DspQuery query = new Mobius_USB_Interface_ONEPort.DspQuery(((DifClass)difClass).GetDataFilter());
+                        Mobius_USB_Interface_ONEPort.DspQuery query = new Mobius_USB_Interface_ONEPort.DspQuery(difClass.GetDataFilter());
                         if (query != null)
                         {
                             Boolean ok = query.DownloadUSBFirmwareMessage();
