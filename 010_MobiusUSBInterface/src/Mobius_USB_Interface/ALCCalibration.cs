@@ -870,7 +870,7 @@ namespace Mobius_USB_Interface
                 switch (r.NodeType)
                 {
                     case XmlNodeType.Element:
-                        string FreqStr = (string)r.Name;
+                        string FreqStr = r.Name;
                         if (FreqStr.Contains("Freq_"))
                         {
                             ALCBand.Frequency.Add(r.ReadElementContentAsDouble() * InstrConstants.MEGA);
@@ -982,7 +982,7 @@ namespace Mobius_USB_Interface
                 switch (r.NodeType)
                 {
                     case XmlNodeType.Element:
-                        string FreqStr = (string)r.Name;
+                        string FreqStr = r.Name;
                         if (FreqStr.Contains("Freq_"))
                         {
                             Freq = r.ReadElementContentAsDouble() * InstrConstants.MEGA;
@@ -1429,7 +1429,7 @@ namespace Mobius_USB_Interface
                         {
                             case XmlNodeType.Element:
                                 // loop to find the band count
-                                string FreqStr = (string)r.Name;
+                                string FreqStr = r.Name;
                                 if (FreqStr.CompareTo("NumOfBands") == 0)
                                 {
                                     numOfBands = r.ReadElementContentAsInt();

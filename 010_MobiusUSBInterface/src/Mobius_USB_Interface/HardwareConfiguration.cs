@@ -755,7 +755,7 @@ namespace Mobius_USB_Interface
             if (srcRev == SrcBoardRevisonType.NewPhaseDetectorFreq)
             {
                 pll1Freq = (UInt64)((Single)(DDS_Range * 16)) * (ulong)FreqUnits.MHZ;
-                PLL2Freq = a_tSource.freq + (UInt64)pll1Freq;
+                PLL2Freq = a_tSource.freq + pll1Freq;
                 // The DDS output is PLL2 divided by 32 on the new board and by 64 on the old one.
                 dOutDDSClockMHz = (double)((double)PLL2Freq / 32);
                 usr2DDSClock = GetDDSClockRev3(dOutDDSClockMHz / (Single)FreqUnits.MHZ, ref a_tSource);
@@ -763,7 +763,7 @@ namespace Mobius_USB_Interface
             else
             {
                 pll1Freq = (UInt64)((Single)(DDS_Range * 32)) * (ulong)FreqUnits.MHZ;
-                PLL2Freq = a_tSource.freq + (UInt64)pll1Freq;
+                PLL2Freq = a_tSource.freq + pll1Freq;
                 dOutDDSClockMHz = (double)((double)PLL2Freq / 64);
                 usr2DDSClock = GetDDSClockRev2(dOutDDSClockMHz / (Single)FreqUnits.MHZ, ref a_tSource);
             }
@@ -993,7 +993,7 @@ namespace Mobius_USB_Interface
                         }
                         else
                         {
-                            PLL2Freq = a_tSource.freq + (UInt64)pll1Freq;                           
+                            PLL2Freq = a_tSource.freq + pll1Freq;                           
                         }
 
 
@@ -1183,7 +1183,7 @@ namespace Mobius_USB_Interface
             else if (a_fPLL1Freq > (Single)(ulong)FreqBands.PLL1_FREQ_START_FOURTH * (Single)FreqUnits.MHZ && a_fPLL1Freq <= (Single)(ulong)FreqBands.PLL1_FREQ_START_FIFTH * (Single)FreqUnits.MHZ)
                 a_tSource.PLL2_PLL1_Loop_Gain |= 0x08;
             else if (a_fPLL1Freq > (Single)(ulong)FreqBands.PLL1_FREQ_START_FIFTH * (Single)FreqUnits.MHZ && a_fPLL1Freq <= (Single)(ulong)FreqBands.PLL2_FREQ_START_FIRST *(Single)FreqUnits.MHZ)//4000
-                a_tSource.PLL2_PLL1_Loop_Gain = (byte)(a_tSource.PLL2_PLL1_Loop_Gain);
+                a_tSource.PLL2_PLL1_Loop_Gain = a_tSource.PLL2_PLL1_Loop_Gain;
             else
                 a_tSource.PLL2_PLL1_Loop_Gain |= 0x0F;// >4000
         }
@@ -1312,8 +1312,8 @@ namespace Mobius_USB_Interface
                 {
                     int lDelay = 0;
                     thisSettingsInfo.uWSettings.uWBits = bandInfo.uWBits;
-                    RFMultiplier = (int)bandInfo.RFMultiplier;
-                    LOMultiplier = (int)bandInfo.LOMultiplier;
+                    RFMultiplier = bandInfo.RFMultiplier;
+                    LOMultiplier = bandInfo.LOMultiplier;
                     if (RFMultiplier > 1)
                     {
                         // Only bands with an RF multiplier above 1 pick a level set. Negative
@@ -1419,7 +1419,7 @@ namespace Mobius_USB_Interface
                 IF_DDSCalcFTW(ulIFFreq, 0, ref thisSettingsInfo.IF_Chain.IF_DDS_CAL);
                 // The LO sits one IF above the source 1 frequency. Both values are truncated to
                 // whole Hz before adding.
-                thisSettingsInfo.Synth_LO.freq = ((UInt64)dataFreqSrc1.Freq[a_iPointNum] + (UInt64)ulIFFreq);
+                thisSettingsInfo.Synth_LO.freq = ((UInt64)dataFreqSrc1.Freq[a_iPointNum] + ulIFFreq);
 
                 // With no LO calibration table, the LO level falls back to the fixed DAC word
                 // 0xD000.
@@ -1926,7 +1926,7 @@ namespace Mobius_USB_Interface
 
                 // The CW frequency is passed for every point, so the band and delay are set only
                 // on the first point. Later points see no frequency jump.
-                SetupBand(a_dCWFreq, SrcPower, ref FrequencyList[l_lCtr], (ushort)MeasurementDirection, out RFMultiplier, out LOMultiplier, ref DACValue);
+                SetupBand(a_dCWFreq, SrcPower, ref FrequencyList[l_lCtr], MeasurementDirection, out RFMultiplier, out LOMultiplier, ref DACValue);
 
                 FrequencyList[l_lCtr].PointNum = (uint)l_lCtr;
 
@@ -1943,7 +1943,7 @@ namespace Mobius_USB_Interface
                     DACValue[1] = AlcDACValues[1][l_lCtr];
                 }
 
-                SetSrcConfiguration(SrcPower, DACValue, ref FrequencyList[l_lCtr], (ushort)MeasurementDirection, TSFixedGain, internalSrcStatus, (int)l_lCtr);
+                SetSrcConfiguration(SrcPower, DACValue, ref FrequencyList[l_lCtr], MeasurementDirection, TSFixedGain, internalSrcStatus, (int)l_lCtr);
             }
 
             // The buffer is a raw byte image of FrequencyList in memory. Any change to field
@@ -2928,7 +2928,7 @@ namespace Mobius_USB_Interface
 
                 FrequencyList[l_lCtr].PointNum = (uint)l_lCtr;
 
-                SetupBand(dataFreq.Freq[l_lCtr], SrcPower, ref FrequencyList[l_lCtr], (ushort)MeasurementDirection, out RFMultiplier, out LOMultiplier, ref DACValue);
+                SetupBand(dataFreq.Freq[l_lCtr], SrcPower, ref FrequencyList[l_lCtr], MeasurementDirection, out RFMultiplier, out LOMultiplier, ref DACValue);
                 if (TSFixedGain)
                 {
                     DACValue[0] = TSDACValue;
@@ -2940,7 +2940,7 @@ namespace Mobius_USB_Interface
                     DACValue[1] = AlcDACValues[1][l_lCtr];
                 }   
 
-                SetSrcConfiguration(SrcPower, DACValue, ref FrequencyList[l_lCtr], (ushort)MeasurementDirection, TSFixedGain, internalSrcStatus, (int)l_lCtr);
+                SetSrcConfiguration(SrcPower, DACValue, ref FrequencyList[l_lCtr], MeasurementDirection, TSFixedGain, internalSrcStatus, (int)l_lCtr);
 
             }
 
@@ -3090,9 +3090,9 @@ namespace Mobius_USB_Interface
                     IF_DDSCalcFTW((ulong)Math.Round(ulIFFreq / 11d * 64), 0, ref FrequencyList[0].IF_Chain.IF_DDS_ADC);
                 }
                 IF_DDSCalcFTW(ulIFFreq, 0, ref FrequencyList[0].IF_Chain.IF_DDS_CAL);
-                FrequencyList[0].Synth_LO.freq = ((UInt64)l_dSrc1Freq + (UInt64)ulIFFreq);
+                FrequencyList[0].Synth_LO.freq = ((UInt64)l_dSrc1Freq + ulIFFreq);
                 FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)l_dSrc1Freq;
-                FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
+                FrequencyList[0].Synth_Src1_Rvrs.freq = FrequencyList[0].Synth_LO.freq;
                 // During LO calibration the active sources run at the ALC DAC word 0x8000, and the
                 // LO takes the port 1 DAC value instead of its table.
                 if (!isLoCal)
@@ -3104,7 +3104,7 @@ namespace Mobius_USB_Interface
                     FrequencyList[0].Synth_Src1_Frwd.AlcDac = ALC_MAX_POWER;
                 }
                 
-                FrequencyList[0].Synth_Src1_Rvrs.AlcDac = (UInt16)NO_POWER;
+                FrequencyList[0].Synth_Src1_Rvrs.AlcDac = NO_POWER;
 
                 SetSrcOutSignals(ref FrequencyList[0].Synth_Src1_Frwd, false, SrcActiveInactive.Active, 0);
                 SetSrcOutSignals(ref FrequencyList[0].Synth_Src1_Rvrs, false, SrcActiveInactive.InActive, 0);
@@ -3115,7 +3115,7 @@ namespace Mobius_USB_Interface
 
                 FrequencyList[0].Synth_Src1_Rvrs.ALC_Mode = 0x01;
 
-                FrequencyList[0].Synth_Src2_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
+                FrequencyList[0].Synth_Src2_Frwd.freq = FrequencyList[0].Synth_LO.freq;
                 FrequencyList[0].Synth_Src2_Frwd.AlcDac = NO_POWER;
                 FrequencyList[0].Synth_Src2_Frwd.ALC_Mode = 0x01;
                 FrequencyList[0].Synth_Src2_Rvrs.freq = (UInt64)l_dSrc1Freq;
@@ -3174,7 +3174,7 @@ namespace Mobius_USB_Interface
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)l_dSrc1Freq;
                             FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)l_dSrc1Freq;
-                            FrequencyList[0].Synth_Src2_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src2_Frwd.freq = FrequencyList[0].Synth_LO.freq;
                             FrequencyList[0].Synth_Src2_Rvrs.freq = (UInt64)l_dSrc2Freq;
 
                             SRC_DDSCalcFTW(ref FrequencyList[0].Synth_Src1_Frwd, SrcActiveInactive.Active, 0, IntSourceIdx.Src1Fwd, 0);
@@ -3225,8 +3225,8 @@ namespace Mobius_USB_Interface
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)l_dSrc1Freq;
                             FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)l_dSrc1Freq;
-                            FrequencyList[0].Synth_Src2_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
-                            FrequencyList[0].Synth_Src2_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src2_Frwd.freq = FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src2_Rvrs.freq = FrequencyList[0].Synth_LO.freq;
 
                             SRC_DDSCalcFTW(ref FrequencyList[0].Synth_Src1_Frwd, SrcActiveInactive.Active, 0, IntSourceIdx.Src1Fwd, 0);
                             SRC_DDSCalcFTW(ref FrequencyList[0].Synth_Src1_Rvrs, SrcActiveInactive.Active, 0, IntSourceIdx.Src1Rev, 0);
@@ -3250,7 +3250,7 @@ namespace Mobius_USB_Interface
                     case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Active:
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)l_dSrc1Freq;
-                            FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src1_Rvrs.freq = FrequencyList[0].Synth_LO.freq;
                             FrequencyList[0].Synth_Src2_Frwd.freq = (UInt64)l_dSrc2Freq;
                             FrequencyList[0].Synth_Src2_Rvrs.freq = (UInt64)l_dSrc2Freq;
 
@@ -3275,8 +3275,8 @@ namespace Mobius_USB_Interface
                     case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Auto:
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)l_dSrc1Freq;
-                            FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
-                            FrequencyList[0].Synth_Src2_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src1_Rvrs.freq = FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src2_Frwd.freq = FrequencyList[0].Synth_LO.freq;
                             FrequencyList[0].Synth_Src2_Rvrs.freq = (UInt64)l_dSrc2Freq;
 
                             SRC_DDSCalcFTW(ref FrequencyList[0].Synth_Src1_Frwd, SrcActiveInactive.Active, 0, IntSourceIdx.Src1Fwd, 0);
@@ -3301,9 +3301,9 @@ namespace Mobius_USB_Interface
                     case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Auto_Source2Inactive:
                         {
                             FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)l_dSrc1Freq;
-                            FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
-                            FrequencyList[0].Synth_Src2_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
-                            FrequencyList[0].Synth_Src2_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src1_Rvrs.freq = FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src2_Frwd.freq = FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src2_Rvrs.freq = FrequencyList[0].Synth_LO.freq;
 
                             SRC_DDSCalcFTW(ref FrequencyList[0].Synth_Src1_Frwd, SrcActiveInactive.Active, 0, IntSourceIdx.Src1Fwd, 0);
                             SRC_DDSCalcFTW(ref FrequencyList[0].Synth_Src1_Rvrs, SrcActiveInactive.InActive, 0, IntSourceIdx.Src1Rev, 0);
@@ -3327,8 +3327,8 @@ namespace Mobius_USB_Interface
 
                     case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Active:
                         {
-                            FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
-                            FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src1_Frwd.freq = FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src1_Rvrs.freq = FrequencyList[0].Synth_LO.freq;
                             FrequencyList[0].Synth_Src2_Frwd.freq = (UInt64)l_dSrc2Freq;
                             FrequencyList[0].Synth_Src2_Rvrs.freq = (UInt64)l_dSrc2Freq;
 
@@ -3354,9 +3354,9 @@ namespace Mobius_USB_Interface
 
                     case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1InActive_Source2Auto:
                         {
-                            FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
-                            FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
-                            FrequencyList[0].Synth_Src2_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src1_Frwd.freq = FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src1_Rvrs.freq = FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src2_Frwd.freq = FrequencyList[0].Synth_LO.freq;
                             FrequencyList[0].Synth_Src2_Rvrs.freq = (UInt64)l_dSrc2Freq;
 
                             SRC_DDSCalcFTW(ref FrequencyList[0].Synth_Src1_Frwd, SrcActiveInactive.InActive, 0, IntSourceIdx.Src1Fwd, 0);
@@ -3381,10 +3381,10 @@ namespace Mobius_USB_Interface
 
                     case AC_MiddleTierPublic.MTEnum.InternalSourceStatus.Source1Inactive_Source2Inactive:
                         {
-                            FrequencyList[0].Synth_Src1_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
-                            FrequencyList[0].Synth_Src1_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
-                            FrequencyList[0].Synth_Src2_Frwd.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
-                            FrequencyList[0].Synth_Src2_Rvrs.freq = (UInt64)FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src1_Frwd.freq = FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src1_Rvrs.freq = FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src2_Frwd.freq = FrequencyList[0].Synth_LO.freq;
+                            FrequencyList[0].Synth_Src2_Rvrs.freq = FrequencyList[0].Synth_LO.freq;
 
                             SRC_DDSCalcFTW(ref FrequencyList[0].Synth_Src1_Frwd, SrcActiveInactive.InActive, 0, IntSourceIdx.Src1Fwd, 0);
                             SRC_DDSCalcFTW(ref FrequencyList[0].Synth_Src1_Rvrs, SrcActiveInactive.InActive, 0, IntSourceIdx.Src1Rev, 0);
@@ -3424,7 +3424,7 @@ namespace Mobius_USB_Interface
                 byte* ptr = (byte*)ptrFrequency;
 				for (long i = 0; i < NumDataBufferBytes; i++)
 				{
-					DataBuffer[i] = (byte)*ptr;
+					DataBuffer[i] = *ptr;
 					ptr = ptr + 1;
 				}
 			}

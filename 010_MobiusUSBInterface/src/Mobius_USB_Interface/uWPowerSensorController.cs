@@ -182,7 +182,7 @@ namespace Mobius_USB_Interface
             string tempValue = string.Empty;
             try
             {
-                switch ((Sensorparameters)param)
+                switch (param)
                 {
                     case Sensorparameters.Model:
                         // Model, serial and firmware are fields 1, 2 and 3 of the split IDN reply;

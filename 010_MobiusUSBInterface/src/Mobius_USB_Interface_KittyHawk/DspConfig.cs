@@ -109,7 +109,7 @@ namespace Mobius_USB_Interface_KittyHawk
 
 			// A trailing -1 in the index array is the end sentinel. It is excluded from the point
 			// count, so the buffer holds one 4-byte entry per real point.
-			int pTSize = (int)fdx.Index.Length;
+			int pTSize = fdx.Index.Length;
 			if (fdx.Index[fdx.Index.Length - 1] == -1)
 				pTSize--;
 
@@ -173,7 +173,7 @@ namespace Mobius_USB_Interface_KittyHawk
 		{
 			uint tokens = CalcSamplesPerPoint(iFBWVal, average);
 
-			if ((UInt32)this.samplesPerPoint != tokens)
+			if (this.samplesPerPoint != tokens)
 			{
 				this.samplesPerPoint = tokens;
 				return true;

@@ -310,7 +310,7 @@ namespace Mobius_USB_Interface_Krakatoa
                     //Get CalVal
                     fixed (byte* p3 = &CalData.CalVal[0])
                     {
-                        byte* pCal = (byte*)p3;
+                        byte* pCal = p3;
                         for (j = 0; j < (CalData.CalVal.Length); j++)
                             *pCal++ = Data[i++];
                     }
@@ -377,7 +377,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                 fixed (byte* p3 = &CalData.CalVal[0])
                 {
-                    byte* pCalVal = (byte*)p3;
+                    byte* pCalVal = p3;
                     for (j = 0; j < (CalData.CalVal.Length); j++)
                         b[d++] = *pCalVal++;
                 }
@@ -888,7 +888,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 byte[] b = new byte[sizeof(byte)];
                 int size = sizeof(byte);
-                b[0] = (byte)value;
+                b[0] = value;
                 bool bRetVal = WriteMsgData(CommandType.CONFIG,
                     MessageType.ISR_SET_FREQUENCY_OPT, ref b, ref size);
                 // The cache is updated only when the device accepted the write.
@@ -902,7 +902,7 @@ namespace Mobius_USB_Interface_Krakatoa
             {
                 byte[] b = new byte[sizeof(byte)];
                 int size = sizeof(byte);
-                b[0] = (byte)value;
+                b[0] = value;
                 WriteMsgData(CommandType.CONFIG,
                     MessageType.ISR_SET_BACKP, ref b, ref size);
             }
@@ -911,7 +911,7 @@ namespace Mobius_USB_Interface_Krakatoa
         {
             byte[] b = new byte[sizeof(byte)];
             int size = sizeof(byte);
-            b[0] = (byte)setting;
+            b[0] = setting;
             WriteMsgData(CommandType.CONFIG,
                 MessageType.ISR_SET_TRIGOUT, ref b, ref size);    
         }

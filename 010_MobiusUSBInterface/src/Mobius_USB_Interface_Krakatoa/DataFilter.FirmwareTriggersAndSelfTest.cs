@@ -212,7 +212,7 @@ namespace Mobius_USB_Interface_Krakatoa {
                 c1 = (c1 + data[c]) % 65521;
                 c2 = (c2 + c1) % 65521;
             }
-            return (UInt32)((c2 << 16) | c1);
+            return ((c2 << 16) | c1);
         } // end adler32
 
         public virtual bool IsValidEEPROM() {

@@ -604,7 +604,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         TraceHeaderInfoEx.TraceStopIndex = (UInt32)(TraceHeaderInfoEx.TraceStartIndex + measPerPointCount - 1);
 
                         if (TraceHeaderInfoEx.TraceStopIndex > (tmpChannel.TotalNumberOfPoints - 1))
-                            TraceHeaderInfoEx.TraceStopIndex = (UInt32)(tmpChannel.TotalNumberOfPoints - 1);
+                            TraceHeaderInfoEx.TraceStopIndex = (tmpChannel.TotalNumberOfPoints - 1);
 
                         TraceHeaderInfoEx.Refchannel = PORT_NUM_TYPE.PORT_1;
                         TraceHeaderInfoEx.SweepCount = 0;
@@ -748,7 +748,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 UInt32 byteCntoffset = 48;
                 UInt32 totalBytesFortraceHDArray = (UInt32)sizeof(TRACE_HEAD);
                 UInt32 totalBytesFortraceDataArray = (UInt32)port1.Length;
-                headerEx.m_channel_Num = (uint)((uint)_MeasureChannel);
+                headerEx.m_channel_Num = ((uint)_MeasureChannel);
                 headerEx.m_Id = 0;
                 headerEx.m_Type = 4;
                 headerEx.m_Start_Segment = 0;

@@ -119,7 +119,7 @@ namespace Mobius_USB_Interface_Krakatoa
 			{
 				// size is passed by ref, so the driver may change it. The buffer is still sized
 				// from the full structure.
-				if (KrakatoaDriverWrapper.WD_Driver_Get_Data((uint)(Mobius_USB_Interface.Device)device,
+				if (KrakatoaDriverWrapper.WD_Driver_Get_Data((uint)device,
 					buffer, 0, ref size, 0) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 				{
 					retVal = false;
@@ -452,7 +452,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
 				fixed (byte* ptrDt = &CalData.CalVal[0])
 				{
-					byte* p = (byte*)ptrDt;
+					byte* p = ptrDt;
 					for(int j=0;j<CalData.CalVal.Length;j++)
 						*(p++) = buffer[i++];
 				}
@@ -509,7 +509,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
 				fixed (byte* ptrDt = &CalData.CalVal[0])
 				{
-					byte* p = (byte*)ptrDt;
+					byte* p = ptrDt;
 					for(int j=0;j<CalData.CalVal.Length;j++)
 						buffer[i++] = *(p++);
 				}

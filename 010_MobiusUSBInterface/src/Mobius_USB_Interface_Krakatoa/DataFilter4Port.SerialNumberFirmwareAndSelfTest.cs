@@ -154,7 +154,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 {
                     byte* dstRamDataByte = (byte*)pdstRamData;
                     for (int index = 0; index < length; index++)
-                        *dstRamDataByte++ = (byte)packageData[index];
+                        *dstRamDataByte++ = packageData[index];
                 }
 
                 k_a1_10dB = new Complex(KFGains.cmplx_10dB_r, KFGains.cmplx_10dB_i);
@@ -600,9 +600,9 @@ namespace Mobius_USB_Interface_Krakatoa
             // UInt16 test count, all little-endian.
             SelfTestConfigStr.st = new SelfTestStruct[120];
             int length = 1;
-            int byteCount = (int)(sizeof(SelfTestStruct)) * SelfTestConfigStr.st.Length;
+            int byteCount = (sizeof(SelfTestStruct)) * SelfTestConfigStr.st.Length;
 
-            length = (int)(byteCount + sizeof(UInt16) + sizeof(UInt16));
+            length = (byteCount + sizeof(UInt16) + sizeof(UInt16));
 
             byte[] packageData = new byte[length];
 
@@ -655,7 +655,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         byte* dstRamDataByte = (byte*)pdstRamData;
 
                         for (int index = 0; index < byteCount; index++)
-                            *dstRamDataByte++ = (byte)packageData[index];
+                            *dstRamDataByte++ = packageData[index];
                     }
 
                     // Overall pass is the UInt16 right after the records; any value other than 1

@@ -219,7 +219,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         Marshal.StructureToPtr(Data[n], ip, true);
 
                         Buffer = ip;
-					    if (KrakatoaDriverWrapper.WD_Driver_Write_Byte((uint)DeviceIdx, (DriverConstants.WD_Driver_Request_Mode)myRequest, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+					    if (KrakatoaDriverWrapper.WD_Driver_Write_Byte(DeviceIdx, (DriverConstants.WD_Driver_Request_Mode)myRequest, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                         {
                             bResult = false;
                             // The first failure stops the loop. Bytes already written to either
@@ -277,7 +277,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 Marshal.StructureToPtr(Data[n], ip, true);
 
                 Buffer = ip;
-				if (KrakatoaDriverWrapper.WD_Driver_Write_Byte((uint)DeviceIdx, (DriverConstants.WD_Driver_Request_Mode)myRequest, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+				if (KrakatoaDriverWrapper.WD_Driver_Write_Byte(DeviceIdx, (DriverConstants.WD_Driver_Request_Mode)myRequest, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
                 {
                     bResult = false;
                     break;
@@ -314,7 +314,7 @@ namespace Mobius_USB_Interface_Krakatoa
 				int n;
 				for (n = 0; n < numBytes; n++)
 				{
-					if (KrakatoaDriverWrapper.WD_Driver_Read_Byte((uint)DeviceIdx, DriverConstants.WD_Driver_Request_Mode.REQUEST_REGISTER_RAM, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
+					if (KrakatoaDriverWrapper.WD_Driver_Read_Byte(DeviceIdx, DriverConstants.WD_Driver_Request_Mode.REQUEST_REGISTER_RAM, (uint)((uint)Address + n), ref Data[n]) != DriverConstants.WD_Driver_RetType.WD_DRIVER_STATUS_OK)
 					{
 						bResult = false;
 					}
@@ -512,22 +512,22 @@ namespace Mobius_USB_Interface_Krakatoa
                 for (int i = 0; i < 48; i++)
                 {
                     *arry2 = *hdr2;
-                    hdr2 = (byte*) hdr2 + 1;
-                    arry2 = (byte*) arry2 + 1;
+                    hdr2 = hdr2 + 1;
+                    arry2 = arry2 + 1;
                 }
 
                 for (int i = 0; i < sizeof(RalleRa.DspConst.TRACE_HEAD); i++)
                 {
                     *arry2 = *desc2;
-                    desc2 = (byte*) desc2 + 1;
-                    arry2 = (byte*) arry2 + 1;
+                    desc2 = desc2 + 1;
+                    arry2 = arry2 + 1;
                 }
 
                 for (int i = 0; i < numByteTracePoints; i++)
                 {
                     *arry2 = *meas2;
-                    meas2 = (byte*) meas2 + 1;
-                    arry2 = (byte*) arry2 + 1;
+                    meas2 = meas2 + 1;
+                    arry2 = arry2 + 1;
                 }
             }
         }
@@ -626,7 +626,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         return false;
                     }
 
-                    numCount = (int)(numBytesToGetAtOneTime / numBytes);
+                    numCount = (numBytesToGetAtOneTime / numBytes);
                 }
                 catch (Exception err)
                 {
@@ -672,7 +672,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         return false;
                     }
 
-                    numCount = (int)(numBytesToGetAtOneTime / numBytes);
+                    numCount = (numBytesToGetAtOneTime / numBytes);
                 }
                 catch (Exception err)
                 {
@@ -720,7 +720,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                     // numCount counts whole records in the new fetch only. It is set only when a
                     // refill happens.
-                    numCount = (int)(numBytesToGetAtOneTime / numBytes);
+                    numCount = (numBytesToGetAtOneTime / numBytes);
                 }
                 catch (Exception err)
                 {
@@ -788,7 +788,7 @@ namespace Mobius_USB_Interface_Krakatoa
                         return false;
                     }
                     
-                    numCount = (int)(numBytesToGetAtOneTime / numBytes);
+                    numCount = (numBytesToGetAtOneTime / numBytes);
                 }
                 catch (Exception err)
                 {

@@ -69,30 +69,30 @@ namespace Mobius_USB_Interface_Krakatoa
             // index 0 is A1
             int i = 0;
             RawData[i].real_1 = MeasurementToTranslate.a1_r_0_2;
-            RawData[i].real_0 = (long) (MeasurementToTranslate.a1_r_0_2 + 1); //manual +1
+            RawData[i].real_0 = (MeasurementToTranslate.a1_r_0_2 + 1); //manual +1
             RawData[i].imag_1 = MeasurementToTranslate.a1_i_1_2;
-            RawData[i].imag_0 =(long) (MeasurementToTranslate.a1_i_0_2 + 1); //manual +1
+            RawData[i].imag_0 =(MeasurementToTranslate.a1_i_0_2 + 1); //manual +1
 
             // index 1 is B1
             i = 1;
             RawData[i].real_1 = MeasurementToTranslate.b1_r_1_2;
-            RawData[i].real_0 = (long) (MeasurementToTranslate.b1_r_0_2 + 1);  //manual +1
+            RawData[i].real_0 = (MeasurementToTranslate.b1_r_0_2 + 1);  //manual +1
             RawData[i].imag_1 = MeasurementToTranslate.b1_i_1_2;
-            RawData[i].imag_0 = (long) (MeasurementToTranslate.b1_i_0_2 + 1); //manual +1
+            RawData[i].imag_0 = (MeasurementToTranslate.b1_i_0_2 + 1); //manual +1
 
             // index 2 is B2
             i = 2;
             RawData[i].real_1 = MeasurementToTranslate.b2_r_1_2;
-            RawData[i].real_0 = (long) (MeasurementToTranslate.b2_r_0_2 + 1); //manual +1
+            RawData[i].real_0 = (MeasurementToTranslate.b2_r_0_2 + 1); //manual +1
             RawData[i].imag_1 = MeasurementToTranslate.b2_i_1_2;
-            RawData[i].imag_0 = (long) (MeasurementToTranslate.b2_i_0_2 + 1); //manual +1
+            RawData[i].imag_0 = (MeasurementToTranslate.b2_i_0_2 + 1); //manual +1
 
             // index 3 is A2
             i = 3;
             RawData[i].real_1 = MeasurementToTranslate.a2_r_1_2;
-            RawData[i].real_0 = (long) (MeasurementToTranslate.a2_r_0_2 + 1);  //manual +1
+            RawData[i].real_0 = (MeasurementToTranslate.a2_r_0_2 + 1);  //manual +1
             RawData[i].imag_1 = MeasurementToTranslate.a2_i_1_2;
-            RawData[i].imag_0 = (long) (MeasurementToTranslate.a2_i_0_2 + 1);  //manual +1
+            RawData[i].imag_0 = (MeasurementToTranslate.a2_i_0_2 + 1);  //manual +1
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 }
                 else
                 {
-                    RawData.real_0 = (long) (RawData.real_0 + 1);
+                    RawData.real_0 = (RawData.real_0 + 1);
                 }
                 sign = -1.0f;
             }
@@ -158,7 +158,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 }
                 else
                 {
-                    RawData.imag_0 = (long) (RawData.imag_0 + 1);
+                    RawData.imag_0 = (RawData.imag_0 + 1);
                 }
                 sign = -1.0f;
             }
@@ -234,7 +234,7 @@ namespace Mobius_USB_Interface_Krakatoa
                             // A channel with no processed points receiving a nonzero first point
                             // number means the sweep started mid-trace, and the sweep is stopped.
                             // The point is still queued, and processing continues.
-                            if ((uint) this.Channels[channelTmp].NumberOfPointsProcessed == 0 && structure.PointNumber != 0)
+                            if (this.Channels[channelTmp].NumberOfPointsProcessed == 0 && structure.PointNumber != 0)
                             {
                                 tracePointsInByteFake = new byte[1][];
                                 tracePointsInByteFake[0] = null;
@@ -303,7 +303,7 @@ namespace Mobius_USB_Interface_Krakatoa
 
                         if (traceHead.TraceStopIndex> (channel.TotalNumberOfPoints - 1))
                         {
-                            traceHead.TraceStopIndex = (uint)(channel.TotalNumberOfPoints - 1);
+                            traceHead.TraceStopIndex = (channel.TotalNumberOfPoints - 1);
                         }
 
                         traceHead.Refchannel = PORT_NUM_TYPE.PORT_1;

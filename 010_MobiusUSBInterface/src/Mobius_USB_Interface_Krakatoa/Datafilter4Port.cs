@@ -569,11 +569,11 @@ namespace Mobius_USB_Interface_Krakatoa
                     // names.
                     if (deviceIdx == 1)
                     {
-                        currentSrc = (int)(pointData4Port1.CurrentSrc & 0x0F);
+                        currentSrc = (pointData4Port1.CurrentSrc & 0x0F);
                     }
                     else if (deviceIdx == 0)
                     {
-                        currentSrc = (int)(pointData4Port2.CurrentSrc & 0x0F);
+                        currentSrc = (pointData4Port2.CurrentSrc & 0x0F);
                     }
 
                     // 1 or 4 means port 1 and 2 or 8 means port 2. 3 and any other value keep the

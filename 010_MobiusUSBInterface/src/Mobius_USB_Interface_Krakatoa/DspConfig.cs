@@ -572,7 +572,7 @@ namespace Mobius_USB_Interface_Krakatoa
                      {
                          Frequency[size] = (Int64)alcCalFrequencyPowerOffsetList[count].frequency;
                          offset[size] = (Int32)(alcCalFrequencyPowerOffsetList[count].powerOffset * FloatMultiplier);
-                         band[size] = (Int32)alcCalFrequencyPowerOffsetList[count].band;
+                         band[size] = alcCalFrequencyPowerOffsetList[count].band;
                          size++;
                      }
                  }
@@ -664,7 +664,7 @@ namespace Mobius_USB_Interface_Krakatoa
                      {
                          power[size] = (Int32)(alcCalPowerDacList[count].power * FloatMultiplier);
                          DAC[size] = (Int32)alcCalPowerDacList[count].dac;
-                         band[size] = (Int32)alcCalPowerDacList[count].band;                         
+                         band[size] = alcCalPowerDacList[count].band;                         
                          size++;
                      }
                  }
@@ -772,7 +772,7 @@ namespace Mobius_USB_Interface_Krakatoa
                  for (int count = 0; count < size; count++)
                  {
                      frqPwrOffset.frequency = Frequency[count];
-                     frqPwrOffset.powerOffset = (float)offset[(int)count] / FloatMultiplier;
+                     frqPwrOffset.powerOffset = (float)offset[count] / FloatMultiplier;
                      frqPwrOffset.band = band[count];
                      frqPwrOffset.port = portNumber;
                      alcCalFrequencyPowerOffsetList.Add(frqPwrOffset);
@@ -1827,7 +1827,7 @@ namespace Mobius_USB_Interface_Krakatoa
                  Mobius_USB_Interface.PowerCalFrequencySweep pwrCalInfo = new Mobius_USB_Interface.PowerCalFrequencySweep();
                  // PortNumber enum values start at 1, so Port1 maps to dictionary key 0.
                  int portNumber = (Int32)portNum - 1;  //Hardware configuration enums has port number starting from 1, so pcal prot nums.
-                 string filepath = pwrCalInfo.DependenciesFolderPath + "\\FlatPowerCal\\Ch1_" + ((Mobius_USB_Interface.HardwareConfiguration.PortNumber)(portNum)).ToString() + "FlatnessCal.xml"; if (!this.m_UserPowerCalFrequencySweepInfo.ContainsKey(portNumber))
+                 string filepath = pwrCalInfo.DependenciesFolderPath + "\\FlatPowerCal\\Ch1_" + portNum.ToString() + "FlatnessCal.xml"; if (!this.m_UserPowerCalFrequencySweepInfo.ContainsKey(portNumber))
                  {
                      this.m_UserPowerCalFrequencySweepInfo.Add(portNumber, pwrCalInfo);
                  }

@@ -201,7 +201,7 @@ namespace Mobius_USB_Interface_ONEPort
         {
             // Only the first attenuation entry is used, sent in tenths: 12.5 becomes 125, and the
             // cast drops any smaller fraction.
-            uint attenVal = (uint)(config.atten[0] * 10);
+            uint attenVal = (config.atten[0] * 10);
             mobius2.WriteOutputAttenuation(attenVal, 0, 0);
         }
 
@@ -469,7 +469,7 @@ namespace Mobius_USB_Interface_ONEPort
                 if (config.SegmentPts[i] > 0)
                 {
                     int j;
-                    spp = CalcSamplesPerPoint(config.SegmentParam[i].SegIFBWVal, (uint)config.SegmentParam[i].SegAvg);
+                    spp = CalcSamplesPerPoint(config.SegmentParam[i].SegIFBWVal, config.SegmentParam[i].SegAvg);
                     for (j = 0; j < config.SegmentPts[i]; j++)
                     {
                         sppList.Add(spp);
@@ -493,7 +493,7 @@ namespace Mobius_USB_Interface_ONEPort
             {
                 for (i = 0; i < fdx.Index.Length; i++)
                 {
-                    sppListIdx.Add(sppList[(int)fdx.Index[i]]);
+                    sppListIdx.Add(sppList[fdx.Index[i]]);
                 }
             }
             else

@@ -478,7 +478,7 @@ namespace Mobius_USB_Interface_Vesuvius
             // whole step. DF must be at least 1, or DF - 1 wraps around.
             if (*NxF > (DF - 1))
             {
-                *NxF = (UInt32)(DF - 1);
+                *NxF = (DF - 1);
             }
         }
 
@@ -716,7 +716,7 @@ namespace Mobius_USB_Interface_Vesuvius
                         ComputeFromFrequency(StartFrequency, StopFrequency, CurrentFrequency, ptr, currMeasurementDirection, MeasurementType);
 
                         ptr = ptr + 1;
-                        Index2 = (int)(Index2 + 1);
+                        Index2 = (Index2 + 1);
                         Index = (UInt16)(Index + 1);
                     }
                 }
@@ -731,7 +731,7 @@ namespace Mobius_USB_Interface_Vesuvius
                 for (Index2 = 0; Index2 < this.NumDataBufferBytes; Index2++)
                 {
                     this.DataBuffer[Index2] = *pZ;
-                    pZ = (Byte*)pZ + 1;
+                    pZ = pZ + 1;
                 }
             }
         }

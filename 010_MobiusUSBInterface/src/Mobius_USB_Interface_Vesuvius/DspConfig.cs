@@ -257,7 +257,7 @@ namespace Mobius_USB_Interface_Vesuvius
             UInt32 stepFreqSetting = Convert.ToUInt32((float)stepFreq / 10f + 0.1);
 
             VTDAC_CAL_Data data = new VTDAC_CAL_Data();
-            using (Compute compute = new Compute((uint)numPoints))
+            using (Compute compute = new Compute(numPoints))
             {
                 // VCO calibration results are loaded into Compute before the list is computed,
                 // because the setting data depends on them.
@@ -275,7 +275,7 @@ namespace Mobius_USB_Interface_Vesuvius
                     d15bitSweepTime = true;
                 }
 
-                compute.ComputeFrequencyList(startFreq, stopFreq, stepFreq, (uint) numPoints, numGroups, (UInt32)measureMode, config);
+                compute.ComputeFrequencyList(startFreq, stopFreq, stepFreq, numPoints, numGroups, (UInt32)measureMode, config);
 
                 // When auto normalization is on, every new frequency list asks for an IF
                 // calibration on the next Start.
@@ -285,7 +285,7 @@ namespace Mobius_USB_Interface_Vesuvius
                 }
 
                 if (!mobius2.WriteConfiguration(startFreqSetting, stopFreqSetting, stepFreqSetting,
-                    (uint)numPoints, samplesPerPoint, is_8753 == true, d15bitSweepTime == true))
+                    numPoints, samplesPerPoint, is_8753 == true, d15bitSweepTime == true))
                 {
                     throw new System.Exception("Error writing FREQ_LIST configuration.");
                 }
@@ -365,7 +365,7 @@ namespace Mobius_USB_Interface_Vesuvius
             UInt32 stopFreqSetting = Convert.ToUInt32((float)stopFreq / 10f + 0.1);
             UInt32 stepFreqSetting = Convert.ToUInt32((float)stepFreq / 10f + 0.1);
 
-            Compute compute = new Compute((uint)numPoints * 2);
+            Compute compute = new Compute(numPoints * 2);
 
             VTDAC_CAL_Data data = new VTDAC_CAL_Data();
             mobius2.GetVCOCalResults(ref data);
@@ -381,7 +381,7 @@ namespace Mobius_USB_Interface_Vesuvius
                 d15bitSweepTime = true;
             }
 
-            compute.ComputeFrequencyList(startFreq, stopFreq, stepFreq, (uint) numPoints * 2, numGroups, (UInt32)measureMode, config);
+            compute.ComputeFrequencyList(startFreq, stopFreq, stepFreq, numPoints * 2, numGroups, (UInt32)measureMode, config);
 
             if (autoIfNormation)
             {
@@ -389,7 +389,7 @@ namespace Mobius_USB_Interface_Vesuvius
             }
 
             if (!mobius2.WriteConfiguration(startFreqSetting, stopFreqSetting, stepFreqSetting,
-                (uint)numPoints, samplesPerPoint, is_8753 == true, d15bitSweepTime == true))
+                numPoints, samplesPerPoint, is_8753 == true, d15bitSweepTime == true))
             {
                 throw new System.Exception("Error writing FREQ_LIST configuration.");
             }

@@ -359,7 +359,7 @@ namespace Mobius_USB_Interface_Vesuvius
                     m_singleSweep = System.Convert.ToByte(1);
 
 
-                    if (!mobius2.WriteSingleSweep((byte)m_singleSweep))
+                    if (!mobius2.WriteSingleSweep(m_singleSweep))
                     {
                         throw new Exception("Error setting single sweep and hold per disp channel sweep.");
                     }
@@ -395,7 +395,7 @@ namespace Mobius_USB_Interface_Vesuvius
                     // here do nothing.
                     m_singleSweep = System.Convert.ToByte(0);
 
-                    if (!mobius2.WriteSingleSweep((byte)m_singleSweep))
+                    if (!mobius2.WriteSingleSweep(m_singleSweep))
                     {
                         throw new Exception("Error setting single sweep and hold per disp channel sweep.");
                     }
