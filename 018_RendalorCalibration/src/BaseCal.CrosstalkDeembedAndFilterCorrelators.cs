@@ -380,7 +380,7 @@ namespace Rendalor.Calibration
             for (int i = 1; i <= n; i++)
             {
                 // (n + 1)/2 uses integer division. For n = 5, delta_i runs from −2 to 2.
-                int delta_i = (int)(i - (n + 1) / 2);
+                int delta_i = (i - (n + 1) / 2);
                 if (delta_i == 0)
                 {
                     tmp.Real = (arg1 - arg) / Math.PI;

@@ -188,7 +188,7 @@ namespace Rendalor.Calibration
                     FloatComplexVector myVec = (FloatComplexVector)m_HashTable[dataReference];
                     for (int i = 0; i < NPoints; i++)
                     {
-                        myVec[i] = (FloatComplex)dataSet[i];
+                        myVec[i] = dataSet[i];
                     }
                 }
             }
@@ -207,7 +207,7 @@ namespace Rendalor.Calibration
                     FloatComplexVector myVec = (FloatComplexVector)m_HashTable[m_aliasTable[dataReference]];
                     for (int i = 0; i < NPoints; i++)
                     {
-                        myVec[i] = (FloatComplex)dataSet[i];
+                        myVec[i] = dataSet[i];
                     }
                 }
             }
@@ -252,7 +252,7 @@ namespace Rendalor.Calibration
                     FloatComplexVector myVec = (FloatComplexVector)m_HashTable[dataReference];
                     for (int i = 0; i < dataSet.Count; i++)
                     {
-                        myVec[i] = (FloatComplex)dataSet[i];
+                        myVec[i] = dataSet[i];
                     }
                 }
             }
@@ -271,7 +271,7 @@ namespace Rendalor.Calibration
                     FloatComplexVector myVec = (FloatComplexVector)m_HashTable[m_aliasTable[dataReference]];
                     for (int i = 0; i < NPoints; i++)
                     {
-                        myVec[i] = (FloatComplex)dataSet[i];
+                        myVec[i] = dataSet[i];
                     }
                 }
 

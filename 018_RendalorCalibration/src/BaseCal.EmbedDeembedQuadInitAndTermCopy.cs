@@ -561,7 +561,7 @@ namespace Rendalor.Calibration
         /// </summary>
         private void copyTerm(FloatComplexVector fcv, MTEnum.ErrorTerms errorTerms)
         {
-            for (int i = 0; i < (int)NPoints; i++)
+            for (int i = 0; i < NPoints; i++)
             {
                 ChannelAccessPoint.RFCalCoefficientsTable[errorTerms].DataValue[i] = fcv[i];
             }
@@ -571,7 +571,7 @@ namespace Rendalor.Calibration
         /// </summary>
         private void copyTermFactory(FloatComplexVector fcv, MTEnum.ErrorTerms errorTerms)
         {
-            for (int i = 0; i < (int)NPoints; i++)
+            for (int i = 0; i < NPoints; i++)
             {
                 ChannelAccessPoint.FactoryRFCalCoefficientsTable[errorTerms].DataValue[i] = fcv[i];
             }
@@ -587,7 +587,7 @@ namespace Rendalor.Calibration
             if (m_HashTable.ContainsKey(dataReference))
             {
                 FloatComplexVector fcv = (FloatComplexVector)m_HashTable[dataReference];
-                for (int i = 0; i < (int)NPoints; i++)
+                for (int i = 0; i < NPoints; i++)
                 {
                     fcv[i] = ChannelAccessPoint.RFCalCoefficientsTable[errorTerms].DataValue[i];
                 }

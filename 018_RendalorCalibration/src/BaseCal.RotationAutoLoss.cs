@@ -235,7 +235,7 @@ namespace Rendalor.Calibration
 			{
 				fList.Add(channelAccessPoint.FrequencyList[channelAccessPoint.FrequencyIndexes[i]]);
 			}
-			if ((LineType)myRefPlane.LineType == LineType.Microstrip)
+			if (myRefPlane.LineType == LineType.Microstrip)
 			{
 				MicroStripDataIn(LineTypeParameters.MicroStripDielectric, myRefPlane.MicroStripParams.EffectiveDielectric);
 				MicroStripDataIn(LineTypeParameters.MicroStripWidth, myRefPlane.MicroStripParams.StripWidth);
@@ -244,7 +244,7 @@ namespace Rendalor.Calibration
 				MicroStripDataIn(LineTypeParameters.ImpedanceValue, myRefPlane.MicroStripParams.Impedance);
 				adjustMSFreq(fList);
 			}
-			if ((LineType)myRefPlane.LineType == LineType.WaveGuide)
+			if (myRefPlane.LineType == LineType.WaveGuide)
 			{
 				WaveGuideDataIn(LineTypeParameters.WaveGuideDielectric, myRefPlane.WaveGuideParams.Dielectric);
 				WaveGuideDataIn(LineTypeParameters.CutoffFreq, myRefPlane.WaveGuideParams.CutOffFrequency);
@@ -263,7 +263,7 @@ namespace Rendalor.Calibration
             // A CW trace has no frequency slope, so length comes from the mean phase at one
             // frequency: d = -phase*c/(2*pi*f). Example: -pi/2 rad at 1 GHz gives about 0.075 m.
             dist = -meanAng * Light_Speed / (2.0 * Math.PI) / fList[0];
-            if ((LineType)myRefPlane.LineType != LineType.Microstrip && (LineType)myRefPlane.LineType != LineType.WaveGuide)
+            if (myRefPlane.LineType != LineType.Microstrip && myRefPlane.LineType != LineType.WaveGuide)
                 dist /= Math.Sqrt(RpDiel1);
             dist = GetAppropriateDistanceForAutoLengthBasedOnResponse(myTrace, dist);
 			return dist;
@@ -322,7 +322,7 @@ namespace Rendalor.Calibration
                         fList.Add(channelAccessPoint.FrequencyList[channelAccessPoint.FrequencyIndexes[i]]);
                     }
 				}
-				if ((LineType)myRefPlane.LineType == LineType.Microstrip)
+				if (myRefPlane.LineType == LineType.Microstrip)
 				{
 					MicroStripDataIn(LineTypeParameters.MicroStripDielectric, myRefPlane.MicroStripParams.EffectiveDielectric);
 					MicroStripDataIn(LineTypeParameters.MicroStripWidth, myRefPlane.MicroStripParams.StripWidth);
@@ -331,7 +331,7 @@ namespace Rendalor.Calibration
 					MicroStripDataIn(LineTypeParameters.ImpedanceValue, myRefPlane.MicroStripParams.Impedance);
 					adjustMSFreq(fList);
 				}
-				if ((LineType)myRefPlane.LineType == LineType.WaveGuide)
+				if (myRefPlane.LineType == LineType.WaveGuide)
 				{
 					WaveGuideDataIn(LineTypeParameters.WaveGuideDielectric, myRefPlane.WaveGuideParams.Dielectric);
 					WaveGuideDataIn(LineTypeParameters.CutoffFreq, myRefPlane.WaveGuideParams.CutOffFrequency);
@@ -437,7 +437,7 @@ namespace Rendalor.Calibration
 				}
                 if (fList.Count != size) size = fList.Count;
 
-				if ((LineType)myRefPlane.LineType == LineType.Microstrip)
+				if (myRefPlane.LineType == LineType.Microstrip)
 				{
 					MicroStripDataIn(LineTypeParameters.MicroStripDielectric, myRefPlane.MicroStripParams.EffectiveDielectric);
 					MicroStripDataIn(LineTypeParameters.MicroStripWidth, myRefPlane.MicroStripParams.StripWidth);
@@ -446,7 +446,7 @@ namespace Rendalor.Calibration
 					MicroStripDataIn(LineTypeParameters.ImpedanceValue, myRefPlane.MicroStripParams.Impedance);
 					adjustMSFreq(fList);
 				}
-				if ((LineType)myRefPlane.LineType == LineType.WaveGuide)
+				if (myRefPlane.LineType == LineType.WaveGuide)
 				{
 					WaveGuideDataIn(LineTypeParameters.WaveGuideDielectric, myRefPlane.WaveGuideParams.Dielectric);
 					WaveGuideDataIn(LineTypeParameters.CutoffFreq, myRefPlane.WaveGuideParams.CutOffFrequency);

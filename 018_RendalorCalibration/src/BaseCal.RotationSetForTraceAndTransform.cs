@@ -156,7 +156,7 @@ namespace Rendalor.Calibration
 
 
 
-                TDSparamType traceType = checkSPType((int)myTrace);
+                TDSparamType traceType = checkSPType(myTrace);
 
 
                 isDispTime = IsDispTimeByTrace(myRefPlane, traceMy);

@@ -37,16 +37,16 @@ namespace Rendalor.Calibration
 
                 // Ports 1 and 2 are always read, so the plane must hold both even on a two-port
                 // setup.
-                ReferencePort RP1 = (ReferencePort)myRefPlane.ReferencePortCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.PORT1];
-                ReferencePort RP2 = (ReferencePort)myRefPlane.ReferencePortCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.PORT2];
+                ReferencePort RP1 = myRefPlane.ReferencePortCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.PORT1];
+                ReferencePort RP2 = myRefPlane.ReferencePortCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.PORT2];
                 ReferencePort RP3 = null;
                 ReferencePort RP4 = null;
                 // Ports 3 and 4 are fetched only for four ports. RP3 and RP4 stay null otherwise,
                 // and every later use of them sits behind the same NPorts == 4 test.
                 if (NPorts == 4)
                 {
-                    RP3 = (ReferencePort)myRefPlane.ReferencePortCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.PORT3];
-                    RP4 = (ReferencePort)myRefPlane.ReferencePortCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.PORT4];
+                    RP3 = myRefPlane.ReferencePortCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.PORT3];
+                    RP4 = myRefPlane.ReferencePortCollection[AC_MiddleTierPublic.MTEnum.PortNumberEnum.PORT4];
                 }
 
                 // Rotate_init runs before the point count is known, so any sizing it does cannot

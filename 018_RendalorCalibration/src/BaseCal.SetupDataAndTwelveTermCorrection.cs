@@ -39,12 +39,12 @@ namespace Rendalor.Calibration
                  // The ED3 and ET31 error-term index values serve here as block numbers. The slice
                  // is exactly one block long only while ET31 is one more than ED3, which the alias
                  // table (OC13, OC14) shows.
-                 L3S[i] = m_SlidingLoadData[new Range(((i + (int)ED3)) * NPoints, ((i +
-                  (int)ET31)) * NPoints - 1)];
+                 L3S[i] = m_SlidingLoadData[new Range(((i + ED3)) * NPoints, ((i +
+                  ET31)) * NPoints - 1)];
                  m_HashTable.Add("L3S" + (i + 1).ToString(), L3S[i]);
                  // EP3L and EP3S are likewise used as block offsets and are adjacent (OC19, OC20),
                  // giving one block per position.
-                 L4S[i] = m_SlidingLoadData[new Range(((i +  (int)EP3L)) * NPoints, ((i + (int)EP3S)) * NPoints - 1)];
+                 L4S[i] = m_SlidingLoadData[new Range(((i +  EP3L)) * NPoints, ((i + EP3S)) * NPoints - 1)];
                  m_HashTable.Add("L4S" + (i + 1).ToString(), L4S[i]);
                  // Per-position standard names are added only when the base load standard is in
                  // use. The Contains check keeps repeated setups from listing a name twice.
@@ -100,29 +100,29 @@ namespace Rendalor.Calibration
               FloatComplex unity = new FloatComplex(1.0);
               for (int i = 0; i < NPoints; i++)
               {
-                OCX[(int)ET21][i] = unity;
-                OCX[(int)ET12][i] = unity; ;
-                OCX[(int)ET11][i] = unity; ;
-                OCX[(int)ET22][i] = unity;
+                OCX[ET21][i] = unity;
+                OCX[ET12][i] = unity; ;
+                OCX[ET11][i] = unity; ;
+                OCX[ET22][i] = unity;
                 // ED4 has index 24, so the three-port terms are set up whenever at least 24 terms
                 // are present. The four-port terms are set up only for exactly 40.
-                if (m_MaxTerms >= (int)ED4)
+                if (m_MaxTerms >= ED4)
                 {
-                    OCX[(int)ET31][i] = unity; ;
-                    OCX[(int)ET13][i] = unity; ;
-                    OCX[(int)ET23][i] = unity; ;
-                    OCX[(int)ET32][i] = unity; ;
-                    OCX[(int)ET33][i] = unity; ;
+                    OCX[ET31][i] = unity; ;
+                    OCX[ET13][i] = unity; ;
+                    OCX[ET23][i] = unity; ;
+                    OCX[ET32][i] = unity; ;
+                    OCX[ET33][i] = unity; ;
                 }
                 if (m_MaxTerms == 40)
                 {
-                    OCX[(int)ET41][i] = unity; ;
-                    OCX[(int)ET14][i] = unity; ;
-                    OCX[(int)ET24][i] = unity; ;
-                    OCX[(int)ET42][i] = unity; ;
-                    OCX[(int)ET34][i] = unity; ;
-                    OCX[(int)ET43][i] = unity; ;
-                    OCX[(int)ET44][i] = unity; ;
+                    OCX[ET41][i] = unity; ;
+                    OCX[ET14][i] = unity; ;
+                    OCX[ET24][i] = unity; ;
+                    OCX[ET42][i] = unity; ;
+                    OCX[ET34][i] = unity; ;
+                    OCX[ET43][i] = unity; ;
+                    OCX[ET44][i] = unity; ;
                 }
               }
 
@@ -147,7 +147,7 @@ namespace Rendalor.Calibration
               m_aliasTable.Add("ET12", "OC10");       //   ET12
               m_aliasTable.Add("EP1L", "OC11");       //10 EP1L
               m_aliasTable.Add("EX12", "OC12");       //   EX12
-              if (m_MaxTerms >= (int)ED4)
+              if (m_MaxTerms >= ED4)
               {
                   m_aliasTable.Add("ED3", "OC13");    // 12  ED3
                   m_aliasTable.Add("ET31", "OC14");   //     ET31
@@ -257,7 +257,7 @@ namespace Rendalor.Calibration
                   // The three-port keys read SPc[4]..SPc[8] and the four-port keys read up to
                   // SPc[15]. These branches therefore need NPorts of at least 3 and 4
                   // respectively.
-                  if (m_MaxTerms >= (int)ED4)
+                  if (m_MaxTerms >= ED4)
                   {
                       m_HashTable.Add("S13C", SPc[4]);
                       m_HashTable.Add("S23C", SPc[5]);
@@ -339,17 +339,17 @@ namespace Rendalor.Calibration
                 for (int i = 0; i < NAppPoints; i++)
                 {
                     indexed = m_freqMap[i];
-                    p11 = (S11r[i] - OCX[(int)ED1][indexed]) / OCX[(int)ET11][indexed];
-                    p12 = (S12r[i] - OCX[(int)EX12][indexed]) / OCX[(int)ET12][indexed];
-                    p21 = (S21r[i] - OCX[(int)EX21][indexed]) / OCX[(int)ET21][indexed];
-                    p22 = (S22r[i] - OCX[(int)ED2][indexed]) / OCX[(int)ET22][indexed];
+                    p11 = (S11r[i] - OCX[ED1][indexed]) / OCX[ET11][indexed];
+                    p12 = (S12r[i] - OCX[EX12][indexed]) / OCX[ET12][indexed];
+                    p21 = (S21r[i] - OCX[EX21][indexed]) / OCX[ET21][indexed];
+                    p22 = (S22r[i] - OCX[ED2][indexed]) / OCX[ET22][indexed];
                     // numer22 and numer11 carry the source-match terms and numer12 and numer21 the
                     // load-match terms. denom is shared by all four outputs, so a zero determinant
                     // affects every corrected parameter at that point.
-                    numer22 = p11 * OCX[(int)EP1S][indexed] + 1;
-                    numer12 = OCX[(int)EP1L][indexed] * p12;
-                    numer21 = OCX[(int)EP2L][indexed] * p21;
-                    numer11 = p22 * OCX[(int)EP2S][indexed] + 1;
+                    numer22 = p11 * OCX[EP1S][indexed] + 1;
+                    numer12 = OCX[EP1L][indexed] * p12;
+                    numer21 = OCX[EP2L][indexed] * p21;
+                    numer11 = p22 * OCX[EP2S][indexed] + 1;
                     denom = calculate_determinant2x2(numer22, numer12, numer21, numer11);
                     S11c[i] = calculate_determinant2x2(p11, p12, numer21, numer11) / denom;
                     S12c[i] = calculate_determinant2x2(numer22, numer12, p11, p12) / denom;
@@ -362,14 +362,14 @@ namespace Rendalor.Calibration
                 for (int i = 0; i < NAppPoints; i++)
                 {
                     indexed = m_freqMap[i];
-                    p11 = (S11r[i] - OCX[(int)ED1][indexed]) / OCX[(int)ET11][indexed];
-                    p12 = S12r[i] / OCX[(int)ET12][indexed];
-                    p21 = S21r[i] / OCX[(int)ET21][indexed];
-                    p22 = (S22r[i] - OCX[(int)ED2][indexed]) / OCX[(int)ET22][indexed];
-                    numer22 = p11 * OCX[(int)EP1S][indexed] + 1;
-                    numer12 = OCX[(int)EP1L][indexed] * p12;
-                    numer21 = OCX[(int)EP2L][indexed] * p21;
-                    numer11 = p22 * OCX[(int)EP2S][indexed] + 1;
+                    p11 = (S11r[i] - OCX[ED1][indexed]) / OCX[ET11][indexed];
+                    p12 = S12r[i] / OCX[ET12][indexed];
+                    p21 = S21r[i] / OCX[ET21][indexed];
+                    p22 = (S22r[i] - OCX[ED2][indexed]) / OCX[ET22][indexed];
+                    numer22 = p11 * OCX[EP1S][indexed] + 1;
+                    numer12 = OCX[EP1L][indexed] * p12;
+                    numer21 = OCX[EP2L][indexed] * p21;
+                    numer11 = p22 * OCX[EP2S][indexed] + 1;
                     denom = calculate_determinant2x2(numer22, numer12, numer21, numer11);
                     S11c[i] = calculate_determinant2x2(p11, p12, numer21, numer11) / denom;
                     S12c[i] = calculate_determinant2x2(numer22, numer12, p11, p12) / denom;
@@ -390,14 +390,14 @@ namespace Rendalor.Calibration
             int indexed = m_freqMap[index];
             if (IncludeIsolation)
             {
-                p11 = (S11r[indexed] - OCX[(int)ED1][indexed]) / OCX[(int)ET11][indexed];
-                p12 = (S12r[indexed] - OCX[(int)EX12][indexed]) / OCX[(int)ET12][indexed];
-                p21 = (S21r[indexed] - OCX[(int)EX21][indexed]) / OCX[(int)ET21][indexed];
-                p22 = (S22r[indexed] - OCX[(int)ED2][indexed]) / OCX[(int)ET22][indexed];
-                numer22 = p11 * OCX[(int)EP1S][indexed] + 1;
-                numer12 = OCX[(int)EP1L][indexed] * p12;
-                numer21 = OCX[(int)EP2L][indexed] * p21;
-                numer11 = p22 * OCX[(int)EP2S][indexed] + 1;
+                p11 = (S11r[indexed] - OCX[ED1][indexed]) / OCX[ET11][indexed];
+                p12 = (S12r[indexed] - OCX[EX12][indexed]) / OCX[ET12][indexed];
+                p21 = (S21r[indexed] - OCX[EX21][indexed]) / OCX[ET21][indexed];
+                p22 = (S22r[indexed] - OCX[ED2][indexed]) / OCX[ET22][indexed];
+                numer22 = p11 * OCX[EP1S][indexed] + 1;
+                numer12 = OCX[EP1L][indexed] * p12;
+                numer21 = OCX[EP2L][indexed] * p21;
+                numer11 = p22 * OCX[EP2S][indexed] + 1;
                 denom = calculate_determinant2x2(numer22, numer12, numer21, numer11);
                 S11c[indexed] = calculate_determinant2x2(p11, p12, numer21, numer11) / denom;
                 S12c[indexed] = calculate_determinant2x2(numer22, numer12, p11, p12) / denom;
@@ -406,14 +406,14 @@ namespace Rendalor.Calibration
             }
             else
             {
-                p11 = (S11r[indexed] - OCX[(int)ED1][indexed]) / OCX[(int)ET11][indexed];
-                p12 = S12r[indexed] / OCX[(int)ET12][indexed];
-                p21 = S21r[indexed] / OCX[(int)ET21][indexed];
-                p22 = (S22r[indexed] - OCX[(int)ED2][indexed]) / OCX[(int)ET22][indexed];
-                numer22 = p11 * OCX[(int)EP1S][indexed] + 1;
-                numer12 = OCX[(int)EP1L][indexed] * p12;
-                numer21 = OCX[(int)EP2L][indexed] * p21;
-                numer11 = p22 * OCX[(int)EP2S][indexed] + 1;
+                p11 = (S11r[indexed] - OCX[ED1][indexed]) / OCX[ET11][indexed];
+                p12 = S12r[indexed] / OCX[ET12][indexed];
+                p21 = S21r[indexed] / OCX[ET21][indexed];
+                p22 = (S22r[indexed] - OCX[ED2][indexed]) / OCX[ET22][indexed];
+                numer22 = p11 * OCX[EP1S][indexed] + 1;
+                numer12 = OCX[EP1L][indexed] * p12;
+                numer21 = OCX[EP2L][indexed] * p21;
+                numer11 = p22 * OCX[EP2S][indexed] + 1;
                 denom = calculate_determinant2x2(numer22, numer12, numer21, numer11);
                 S11c[indexed] = calculate_determinant2x2(p11, p12, numer21, numer11) / denom;
                 S12c[indexed] = calculate_determinant2x2(numer22, numer12, p11, p12) / denom;
@@ -455,8 +455,8 @@ namespace Rendalor.Calibration
                 indexed = get_imap(i);
                 if (IncludeIsolation)
                 {
-                    FloatComplex OCX_9 = OCX[(int)ET12][indexed];
-                    FloatComplex OCX_3 = OCX[(int)ET21][indexed];
+                    FloatComplex OCX_9 = OCX[ET12][indexed];
+                    FloatComplex OCX_3 = OCX[ET21][indexed];
 
                     // The length adjustment is skipped for QuickPlus, which uses the stored
                     // tracking terms unchanged.
@@ -483,25 +483,25 @@ namespace Rendalor.Calibration
                         delf = (0.0 - delf) * 2.0;
                         FloatComplex knum = new FloatComplex(0.0, delf);
                         knum = NMathFunctions.Exp(knum);
-                        FloatComplex tt = OCX[(int)EP1L][indexed] * OCX[(int)EP2S][indexed];
+                        FloatComplex tt = OCX[EP1L][indexed] * OCX[EP2S][indexed];
                         FloatComplex zz = ksnc * (1 - tt * knum);
-                        OCX_9 = OCX_9 - OCX[(int)EX12][indexed] * zz;
+                        OCX_9 = OCX_9 - OCX[EX12][indexed] * zz;
 
-                        tt = OCX[(int)EP1S][indexed] * OCX[(int)EP2L][indexed];
+                        tt = OCX[EP1S][indexed] * OCX[EP2L][indexed];
                         zz = ksnc * (1 - tt * knum);
-                        OCX_3 = OCX_3 - OCX[(int)EX21][indexed] * zz;
+                        OCX_3 = OCX_3 - OCX[EX21][indexed] * zz;
                     }
 
                     // The adjusted OCX_9 and OCX_3 replace ET12 and ET21 only within this point,
                     // so the stored terms are not changed.
-                    p11 = (S11r[i] - OCX[(int)ED1][indexed]) / OCX[(int)ET11][indexed];
-                    p12 = (S12r[i] - OCX[(int)EX12][indexed]) / OCX_9;
-                    p21 = (S21r[i] - OCX[(int)EX21][indexed]) / OCX_3;
-                    p22 = (S22r[i] - OCX[(int)ED2][indexed]) / OCX[(int)ET22][indexed];
-                    numer22 = p11 * OCX[(int)EP1S][indexed] + 1;
-                    numer12 = OCX[(int)EP1L][indexed] * p12;
-                    numer21 = OCX[(int)EP2L][indexed] * p21;
-                    numer11 = p22 * OCX[(int)EP2S][indexed] + 1;
+                    p11 = (S11r[i] - OCX[ED1][indexed]) / OCX[ET11][indexed];
+                    p12 = (S12r[i] - OCX[EX12][indexed]) / OCX_9;
+                    p21 = (S21r[i] - OCX[EX21][indexed]) / OCX_3;
+                    p22 = (S22r[i] - OCX[ED2][indexed]) / OCX[ET22][indexed];
+                    numer22 = p11 * OCX[EP1S][indexed] + 1;
+                    numer12 = OCX[EP1L][indexed] * p12;
+                    numer21 = OCX[EP2L][indexed] * p21;
+                    numer11 = p22 * OCX[EP2S][indexed] + 1;
                     denom = calculate_determinant2x2(numer22, numer12, numer21, numer11);
                     S11c[i] = calculate_determinant2x2(p11, p12, numer21, numer11) / denom;
                     S12c[i] = calculate_determinant2x2(numer22, numer12, p11, p12) / denom;
@@ -512,14 +512,14 @@ namespace Rendalor.Calibration
                     continue;
                 }
 
-                p11 = (S11r[i] - OCX[(int)ED1][indexed]) / OCX[(int)ET11][indexed];
-                p12 = S12r[i] / OCX[(int)ET12][indexed];
-                p21 = S21r[i] / OCX[(int)ET21][indexed];
-                p22 = (S22r[i] - OCX[(int)ED2][indexed]) / OCX[(int)ET22][indexed];
-                numer22 = p11 * OCX[(int)EP1S][indexed] + 1;
-                numer12 = OCX[(int)EP1L][indexed] * p12;
-                numer21 = OCX[(int)EP2L][indexed] * p21;
-                numer11 = p22 * OCX[(int)EP2S][indexed] + 1;
+                p11 = (S11r[i] - OCX[ED1][indexed]) / OCX[ET11][indexed];
+                p12 = S12r[i] / OCX[ET12][indexed];
+                p21 = S21r[i] / OCX[ET21][indexed];
+                p22 = (S22r[i] - OCX[ED2][indexed]) / OCX[ET22][indexed];
+                numer22 = p11 * OCX[EP1S][indexed] + 1;
+                numer12 = OCX[EP1L][indexed] * p12;
+                numer21 = OCX[EP2L][indexed] * p21;
+                numer11 = p22 * OCX[EP2S][indexed] + 1;
                 denom = calculate_determinant2x2(numer22, numer12, numer21, numer11);
                 S11c[i] = calculate_determinant2x2(p11, p12, numer21, numer11) / denom;
                 S12c[i] = calculate_determinant2x2(numer22, numer12, p11, p12) / denom;
@@ -552,19 +552,19 @@ namespace Rendalor.Calibration
 
                     // srcMatch1 and srcMatch2 are read once per point and then used for both
                     // numer12 and numer21.
-                    FloatComplex srcMatch1 = OCX[(int)EP1S][indexed];
-                    FloatComplex srcMatch2 = OCX[(int)EP2S][indexed];
+                    FloatComplex srcMatch1 = OCX[EP1S][indexed];
+                    FloatComplex srcMatch2 = OCX[EP2S][indexed];
 
                     if (IncludeIsolation)
                     {
-                        p11 = (S11r[i] - OCX[(int)ED1][indexed]) / OCX[(int)ET11][indexed];
-                        p12 = (S12r[i] - OCX[(int)EX12][indexed]) / ET13;
-                        p21 = (S21r[i] - OCX[(int)EX21][indexed]) / ET31;
-                        p22 = (S22r[i] - OCX[(int)ED2][indexed]) / OCX[(int)ET22][indexed];
-                        numer22 = p11 * OCX[(int)EP1S][indexed] + 1;
+                        p11 = (S11r[i] - OCX[ED1][indexed]) / OCX[ET11][indexed];
+                        p12 = (S12r[i] - OCX[EX12][indexed]) / ET13;
+                        p21 = (S21r[i] - OCX[EX21][indexed]) / ET31;
+                        p22 = (S22r[i] - OCX[ED2][indexed]) / OCX[ET22][indexed];
+                        numer22 = p11 * OCX[EP1S][indexed] + 1;
                         numer12 = srcMatch1 * p12;
                         numer21 = srcMatch2 * p21;
-                        numer11 = p22 * OCX[(int)EP2S][indexed] + 1;
+                        numer11 = p22 * OCX[EP2S][indexed] + 1;
                         denom = calculate_determinant2x2(numer22, numer12, numer21, numer11);
                         S11c[i] = calculate_determinant2x2(p11, p12, numer21, numer11) / denom;
                         S12c[i] = calculate_determinant2x2(numer22, numer12, p11, p12) / denom;
@@ -573,14 +573,14 @@ namespace Rendalor.Calibration
                     }
                     else
                     {
-                        p11 = (S11r[i] - OCX[(int)ED1][indexed]) / OCX[(int)ET11][indexed];
+                        p11 = (S11r[i] - OCX[ED1][indexed]) / OCX[ET11][indexed];
                         p12 = S12r[i] / ET13;
                         p21 = S21r[i] / ET31;
-                        p22 = (S22r[i] - OCX[(int)ED2][indexed]) / OCX[(int)ET22][indexed];
-                        numer22 = p11 * OCX[(int)EP1S][indexed] + 1;
+                        p22 = (S22r[i] - OCX[ED2][indexed]) / OCX[ET22][indexed];
+                        numer22 = p11 * OCX[EP1S][indexed] + 1;
                         numer12 = srcMatch1 * p12;
                         numer21 = srcMatch2 * p21;
-                        numer11 = p22 * OCX[(int)EP2S][indexed] + 1;
+                        numer11 = p22 * OCX[EP2S][indexed] + 1;
                         denom = calculate_determinant2x2(numer22, numer12, numer21, numer11);
                         S11c[i] = calculate_determinant2x2(p11, p12, numer21, numer11) / denom;
                         S12c[i] = calculate_determinant2x2(numer22, numer12, p11, p12) / denom;
@@ -621,19 +621,19 @@ namespace Rendalor.Calibration
                     ET31 = calcET21TMS(indexed);
                     ET13 = calcET12TMS(indexed);
 
-                    FloatComplex srcMatch1 = OCX[(int)EP1S][indexed];
-                    FloatComplex srcMatch2 = OCX[(int)EP2S][indexed];
+                    FloatComplex srcMatch1 = OCX[EP1S][indexed];
+                    FloatComplex srcMatch2 = OCX[EP2S][indexed];
 
                     if (IncludeIsolation)
                     {
-                        p11 = (raw11[j] - OCX[(int)ED1][indexed]) / OCX[(int)ET11][indexed];
-                        p12 = (raw12[j] - OCX[(int)EX12][indexed]) / ET13;
-                        p21 = (raw21[j] - OCX[(int)EX21][indexed]) / ET31;
-                        p22 = (raw22[j] - OCX[(int)ED2][indexed]) / OCX[(int)ET22][indexed];
-                        numer22 = p11 * OCX[(int)EP1S][indexed] + 1;
+                        p11 = (raw11[j] - OCX[ED1][indexed]) / OCX[ET11][indexed];
+                        p12 = (raw12[j] - OCX[EX12][indexed]) / ET13;
+                        p21 = (raw21[j] - OCX[EX21][indexed]) / ET31;
+                        p22 = (raw22[j] - OCX[ED2][indexed]) / OCX[ET22][indexed];
+                        numer22 = p11 * OCX[EP1S][indexed] + 1;
                         numer12 = srcMatch1 * p12;
                         numer21 = srcMatch2 * p21;
-                        numer11 = p22 * OCX[(int)EP2S][indexed] + 1;
+                        numer11 = p22 * OCX[EP2S][indexed] + 1;
                         denom = calculate_determinant2x2(numer22, numer12, numer21, numer11);
                         corr11[j] = calculate_determinant2x2(p11, p12, numer21, numer11) / denom;
                         corr12[j] = calculate_determinant2x2(numer22, numer12, p11, p12) / denom;
@@ -642,14 +642,14 @@ namespace Rendalor.Calibration
                     }
                     else
                     {
-                        p11 = (raw11[j] - OCX[(int)ED1][indexed]) / OCX[(int)ET11][indexed];
+                        p11 = (raw11[j] - OCX[ED1][indexed]) / OCX[ET11][indexed];
                         p12 = raw12[j] / ET13;
                         p21 = raw21[j] / ET31;
-                        p22 = (raw22[j] - OCX[(int)ED2][indexed]) / OCX[(int)ET22][indexed];
-                        numer22 = p11 * OCX[(int)EP1S][indexed] + 1;
+                        p22 = (raw22[j] - OCX[ED2][indexed]) / OCX[ET22][indexed];
+                        numer22 = p11 * OCX[EP1S][indexed] + 1;
                         numer12 = srcMatch1 * p12;
                         numer21 = srcMatch2 * p21;
-                        numer11 = p22 * OCX[(int)EP2S][indexed] + 1;
+                        numer11 = p22 * OCX[EP2S][indexed] + 1;
                         denom = calculate_determinant2x2(numer22, numer12, numer21, numer11);
                         corr11[j] = calculate_determinant2x2(p11, p12, numer21, numer11) / denom;
                         corr12[j] = calculate_determinant2x2(numer22, numer12, p11, p12) / denom;
@@ -669,8 +669,8 @@ namespace Rendalor.Calibration
         {
             try
             {
-                FloatComplex x = OCX[(int)ET21][imap] * OCX[(int)ET22][imap];
-                FloatComplex z = OCX[(int)ET22][imap] + OCX[(int)ED2][imap] * (OCX[(int)EP2L][imap] - OCX[(int)EP2S][imap]);
+                FloatComplex x = OCX[ET21][imap] * OCX[ET22][imap];
+                FloatComplex z = OCX[ET22][imap] + OCX[ED2][imap] * (OCX[EP2L][imap] - OCX[EP2S][imap]);
                 return x / z;
             }
             catch (Exception)
@@ -687,8 +687,8 @@ namespace Rendalor.Calibration
         {
             try
             {
-                FloatComplex x = OCX[(int)ET12][imap] * OCX[(int)ET11][imap];
-                FloatComplex z = OCX[(int)ET11][imap] + OCX[(int)ED1][imap] * (OCX[(int)EP1L][imap] - OCX[(int)EP1S][imap]);
+                FloatComplex x = OCX[ET12][imap] * OCX[ET11][imap];
+                FloatComplex z = OCX[ET11][imap] + OCX[ED1][imap] * (OCX[EP1L][imap] - OCX[EP1S][imap]);
                 return x / z;
             }
             catch (Exception)

@@ -438,7 +438,7 @@ namespace Rendalor.Calibration
                 MTEnum.TDSparamType mySpType = checkSPType(myTrace);
                 // This is the trace's live buffer, not a copy. It is overwritten element by
                 // element after processing, so other holders of the list see the result.
-                List<FloatComplex> localInOutData = channelAccessPoint.TraceCollection[(Int32)myTrace].InOutData;
+                List<FloatComplex> localInOutData = channelAccessPoint.TraceCollection[myTrace].InOutData;
                 List<FloatComplex> myWorkSpace = new List<FloatComplex>(localInOutData);
                 List<FloatComplex> myTraceGatedData;                
 
@@ -558,7 +558,7 @@ namespace Rendalor.Calibration
         {
             try
             {
-                List<FloatComplex> localInOutData = channelAccessPoint.TraceCollection[(Int32)myTrace].InOutData;
+                List<FloatComplex> localInOutData = channelAccessPoint.TraceCollection[myTrace].InOutData;
                 List<FloatComplex> myWorkSpace = new List<FloatComplex>(localInOutData);
                 MTEnum.TDSparamType mySpType = checkSPType(myTrace);
 

@@ -444,14 +444,14 @@ namespace Rendalor.Calibration
 
                 for (int n = 0; n < numberOfPoints; n++)
                 {
-                    FloatComplex addN = (FloatComplex)(dutdata_S21[n] +
+                    FloatComplex addN = (dutdata_S21[n] +
                                         dutdata_S43[n]);
-                    FloatComplex addN_1 = (FloatComplex)(dutdata_S41[n] +
+                    FloatComplex addN_1 = (dutdata_S41[n] +
                                         dutdata_S23[n]);
                     // sD_2 = 0.5 * ((S21 + S43) - (S41 + S23)), computed per point in single
                     // precision. It is the thru-derived term that both the solve and the downscale
                     // steps take as their reference.
-                    sD_2.Add((FloatComplex)(0.5f * (addN - addN_1)));
+                    sD_2.Add((0.5f * (addN - addN_1)));
                 }
                 writeBuffer("sd2d1", sD_2);
 

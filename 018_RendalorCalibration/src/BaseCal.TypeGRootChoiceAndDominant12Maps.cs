@@ -299,7 +299,7 @@ namespace Rendalor.Calibration
                     primarylist = ((IS3PData)myS4P_out).S13;
                     break;
                 case MTEnum.SparamSXPEnum.S14:
-                    primarylist = ((IS4PData)myS4P_out).S14;
+                    primarylist = myS4P_out.S14;
                     break;
                 case MTEnum.SparamSXPEnum.S21:
                     primarylist = myS4P_out.S21;
@@ -311,7 +311,7 @@ namespace Rendalor.Calibration
                     primarylist = ((IS3PData)myS4P_out).S23;
                     break;
                 case MTEnum.SparamSXPEnum.S24:
-                    primarylist = ((IS4PData)myS4P_out).S24;
+                    primarylist = myS4P_out.S24;
                     break;
                 case MTEnum.SparamSXPEnum.S31:
                     primarylist = ((IS3PData)myS4P_out).S31;
@@ -323,19 +323,19 @@ namespace Rendalor.Calibration
                     primarylist = ((IS3PData)myS4P_out).S33;
                     break;
                 case MTEnum.SparamSXPEnum.S34:
-                    primarylist = ((IS4PData)myS4P_out).S34;
+                    primarylist = myS4P_out.S34;
                     break;
                 case MTEnum.SparamSXPEnum.S41:
-                    primarylist = ((IS4PData)myS4P_out).S41;
+                    primarylist = myS4P_out.S41;
                     break;
                 case MTEnum.SparamSXPEnum.S42:
-                    primarylist = ((IS4PData)myS4P_out).S42;
+                    primarylist = myS4P_out.S42;
                     break;
                 case MTEnum.SparamSXPEnum.S43:
-                    primarylist = ((IS4PData)myS4P_out).S43;
+                    primarylist = myS4P_out.S43;
                     break;
                 case MTEnum.SparamSXPEnum.S44:
-                    primarylist = ((IS4PData)myS4P_out).S44;
+                    primarylist = myS4P_out.S44;
                     break;
             }
             return primarylist;

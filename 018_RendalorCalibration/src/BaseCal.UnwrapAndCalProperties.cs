@@ -868,12 +868,12 @@ namespace Rendalor.Calibration
         /// </summary>
         protected void removeSLfromKeynames()
         {
-            for (int i = 0; i < (int)m_SlidingLoadPositions; i++)
+            for (int i = 0; i < m_SlidingLoadPositions; i++)
             {
                 if (StandardsKeynames.Contains("L1S" + (i + 1).ToString()))
                     StandardsKeynames.Remove("L1S" + (i + 1).ToString());
             }
-            for (int i = 0; i < (int)m_SlidingLoadPositions; i++)
+            for (int i = 0; i < m_SlidingLoadPositions; i++)
             {
                 if (StandardsKeynames.Contains("L2S" + (i + 1).ToString()))
                     StandardsKeynames.Remove("L2S" + (i + 1).ToString());

@@ -432,7 +432,7 @@ namespace Rendalor.Calibration
                     if (ErrorModel == MTEnum.CalType.Full_2_Port)
                     {
                         myCalNum = MTEnum.CalNum.TX_CalNum;
-                        ITRXSubSet subSet = (ITRXSubSet)((ILineRelfectCalSubSetCollection)lrxSubSets)[myCalNum];
+                        ITRXSubSet subSet = ((ILineRelfectCalSubSetCollection)lrxSubSets)[myCalNum];
                         int numBands = subSet.NumBands;
                         foundFirstLRXBand = false;
                         int start = 0;
@@ -571,7 +571,7 @@ namespace Rendalor.Calibration
                     if (ErrorModel == MTEnum.CalType.Full_2_Port)
                     {
                         myCalNum = MTEnum.CalNum.TX_CalNum;
-                        ITRXSubSet subSet = (ITRXSubSet)((ILineRelfectCalSubSetCollection)lrxSubSets)[myCalNum];
+                        ITRXSubSet subSet = ((ILineRelfectCalSubSetCollection)lrxSubSets)[myCalNum];
                         int numBands = subSet.NumBands;
                         foundFirstLRXBand = false;
                         int start = 0;
@@ -697,7 +697,7 @@ namespace Rendalor.Calibration
                     if (ErrorModel == MTEnum.CalType.Full_2_Port)
                     {
                         myCalNum = MTEnum.CalNum.TX_CalNum;
-                        ITRXSubSet subSet = (ITRXSubSet)((ILineRelfectCalSubSetCollection)lrxSubSets)[myCalNum];
+                        ITRXSubSet subSet = ((ILineRelfectCalSubSetCollection)lrxSubSets)[myCalNum];
                         int numBands = subSet.NumBands;
                         foundFirstLRXBand = false;
                         int start = 0;
@@ -827,7 +827,7 @@ namespace Rendalor.Calibration
                 ll1 = GetCalStandardModelParam(strBandXLine + "Path" + strPathPort_x + strPathPort_y, "LENGTH");
                 GLLine = base.GetCalStandardModel(strBandXLine + "Path" + strPathPort_x + strPathPort_y);
 
-                ITRXSubSet subSet = (ITRXSubSet)((ILineRelfectCalSubSetCollection)lrxSubSets)[myCalNum];
+                ITRXSubSet subSet = ((ILineRelfectCalSubSetCollection)lrxSubSets)[myCalNum];
                 switch (subSet.GetBandCalMethods(band))
                 {
                     case MTEnum.CalMethod.LRL:

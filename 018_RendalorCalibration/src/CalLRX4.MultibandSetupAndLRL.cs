@@ -68,7 +68,7 @@ namespace Rendalor.Calibration
             ll1 = GetCalStandardModelParam(strBandXLine+"Path"+strPathPort_x + strPathPort_y, "LENGTH"); // lower-band length
             GLLine = base.GetCalStandardModel(strBandXLine + "Path" + strPathPort_x + strPathPort_y);   // lower-band structure
 
-            AC_MiddleTierPublic.MTEnum.CalMethod calMethod = ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXSubSet)((AC_MiddleTierPublic.PostProcessing.Calibration.ILineRelfectCalSubSetCollection)myLRXCal)[myCalNum]).GetBandCalMethods(band); 
+            AC_MiddleTierPublic.MTEnum.CalMethod calMethod = ((AC_MiddleTierPublic.PostProcessing.Calibration.ILineRelfectCalSubSetCollection)myLRXCal)[myCalNum].GetBandCalMethods(band); 
             switch (calMethod)
             {
                 case AC_MiddleTierPublic.MTEnum.CalMethod.LRL:
@@ -85,7 +85,7 @@ namespace Rendalor.Calibration
 
                     ll2 = GetCalStandardModelParam(strBandYLine+"Path"+strPathPort_x+strPathPort_y, "LENGTH");//upper-band length
 
-                    if (((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXSubSet)((AC_MiddleTierPublic.PostProcessing.Calibration.ILineRelfectCalSubSetCollection)myLRXCal)[myCalNum]).GetReflectionType(band) == AC_MiddleTierPublic.MTEnum.LRXReflectionTypeUse.SHORT)
+                    if (((AC_MiddleTierPublic.PostProcessing.Calibration.ILineRelfectCalSubSetCollection)myLRXCal)[myCalNum].GetReflectionType(band) == AC_MiddleTierPublic.MTEnum.LRXReflectionTypeUse.SHORT)
                     {
                         localShort = true;
                     }
@@ -104,7 +104,7 @@ namespace Rendalor.Calibration
 
                     xm = (DoubleComplexVector)base.GetCalStandardModel(strBandMatch + "Port" + strPathPort_y);
                     
-                    if (((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXSubSet)((AC_MiddleTierPublic.PostProcessing.Calibration.ILineRelfectCalSubSetCollection)myLRXCal)[myCalNum]).GetReflectionType(band) == AC_MiddleTierPublic.MTEnum.LRXReflectionTypeUse.SHORT)
+                    if (((AC_MiddleTierPublic.PostProcessing.Calibration.ILineRelfectCalSubSetCollection)myLRXCal)[myCalNum].GetReflectionType(band) == AC_MiddleTierPublic.MTEnum.LRXReflectionTypeUse.SHORT)
                     {
                         localShort = true;
                     }
@@ -120,7 +120,7 @@ namespace Rendalor.Calibration
                     Match1 = int.Parse(m_aliasTable[strBandMatch + "Port" + strPathPort_x + "_base"]);
                     Match2 = int.Parse(m_aliasTable[strBandMatch + "Port" + strPathPort_y + "_base"]);
 
-                    myMatchPort = ((AC_MiddleTierPublic.PostProcessing.Calibration.ITRXSubSet)((AC_MiddleTierPublic.PostProcessing.Calibration.ILineRelfectCalSubSetCollection)myLRXCal)[myCalNum]).LRXDevice[secondDevice].MatchModel.MatchUseInALRM;
+                    myMatchPort = ((AC_MiddleTierPublic.PostProcessing.Calibration.ILineRelfectCalSubSetCollection)myLRXCal)[myCalNum].LRXDevice[secondDevice].MatchModel.MatchUseInALRM;
 
                     if (myMatchPort == AC_MiddleTierPublic.MTEnum.LRXMatchType.MATCH_USE_PORT_1)
                     {

@@ -397,7 +397,7 @@ namespace Rendalor.Calibration
                 myCalNum = (CalNum)0;
                 if (ChannelAccessPoint != null)
                 {
-                    CalPort = (CalPort)myLRXSubSetCollection[(AC_MiddleTierPublic.MTEnum.CalNum)myCalNum].PortSelection;
+                    CalPort = (CalPort)myLRXSubSetCollection[myCalNum].PortSelection;
                 }
                 else
                 {

@@ -536,11 +536,11 @@ namespace Rendalor.Calibration
             MTEnum.CalPort port2 = MTEnum.CalPort.CALPORT24;
             if (ChannelAccessPoint != null)
             {
-                port1 = (MTEnum.CalPort)((ITRXSubSet)((ILineRelfectCalSubSetCollection)ss)[MTEnum.CalNum.CAL1]).PortSelection;
+                port1 = (MTEnum.CalPort)((ILineRelfectCalSubSetCollection)ss)[MTEnum.CalNum.CAL1].PortSelection;
             }
             if (ChannelAccessPoint != null)
             {
-                port2 = (MTEnum.CalPort)((ITRXSubSet)((ILineRelfectCalSubSetCollection)ss)[MTEnum.CalNum.CAL2]).PortSelection;
+                port2 = (MTEnum.CalPort)((ILineRelfectCalSubSetCollection)ss)[MTEnum.CalNum.CAL2].PortSelection;
             }
             // A MIDDLE reference plane places the plane at half of that thru. Half of each such
             // thru's length is removed from this port's length.

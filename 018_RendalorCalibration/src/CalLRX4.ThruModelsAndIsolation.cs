@@ -142,11 +142,11 @@ namespace Rendalor.Calibration
                     // loop.
                     DoubleComplex cal_eX = D[i] / Gamma_A[i];
                     denm = new FloatComplex((float)cal_eX.Real, (float)cal_eX.Imag);
-                    S21_R[i] = (FloatComplex)CenterSpace.NMath.Core.NMathFunctions.Sqrt(denm * OCX[ETxx][i] / OCX[ETyy][i]);
+                    S21_R[i] = CenterSpace.NMath.Core.NMathFunctions.Sqrt(denm * OCX[ETxx][i] / OCX[ETyy][i]);
                     denm = OCX[EPyL][i] - OCX[EPyS][i];
-                    OCX[ETyx][i] = (FloatComplex)(S21_R[i] * (OCX[ETyy][i] + OCX[EDy][i] * denm));
+                    OCX[ETyx][i] = (S21_R[i] * (OCX[ETyy][i] + OCX[EDy][i] * denm));
                     denm = OCX[EPxL][i] - OCX[EPxS][i];
-                    OCX[ETxy][i] = (FloatComplex)((1 / S21_R[i]) * (OCX[ETxx][i] + OCX[EDx][i] * denm));
+                    OCX[ETxy][i] = ((1 / S21_R[i]) * (OCX[ETxx][i] + OCX[EDx][i] * denm));
                 }
 
                 // DJCorrection reads its input through DataIn, so all four reflect-and-reciprocal
@@ -182,9 +182,9 @@ namespace Rendalor.Calibration
 
                     // ETyx and ETxy are recomputed here so they carry the sign chosen just above.
                     FloatComplex denm = OCX[EPyL][i] - OCX[EPyS][i];
-                    OCX[ETyx][i] = (FloatComplex)(S21_R[i] * (OCX[ETyy][i] + OCX[EDy][i] * denm));
+                    OCX[ETyx][i] = (S21_R[i] * (OCX[ETyy][i] + OCX[EDy][i] * denm));
                     denm = OCX[EPxL][i] - OCX[EPxS][i];
-                    OCX[ETxy][i] = (FloatComplex)((1 / S21_R[i]) * (OCX[ETxx][i] + OCX[EDx][i] * denm));
+                    OCX[ETxy][i] = ((1 / S21_R[i]) * (OCX[ETxx][i] + OCX[EDx][i] * denm));
                 }
 
                 // The raw data is corrected a second time so that S11_R through S22_R reflect the

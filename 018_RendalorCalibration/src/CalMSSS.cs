@@ -378,7 +378,7 @@ namespace Rendalor.Calibration
                     // short on this port.
                     int X = int.Parse(m_aliasTable[singleShortString + PortPowerString + "_base"]);
                     ShortX[index] = X++;
-                    GLShortX[index] = (FloatComplexVector)(GetCalStandardModel(singleShortString + PortPowerString)); // short gamma and length
+                    GLShortX[index] = GetCalStandardModel(singleShortString + PortPowerString); // short gamma and length
 
 
                 }

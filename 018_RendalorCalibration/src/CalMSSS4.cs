@@ -488,7 +488,7 @@ namespace Rendalor.Calibration
 					// ShortX is filled for all MAX_NUM_MSSS_SHORTS slots, but only the first
 					// MSSSNumShorts are read. The post-increment of x has no later effect.
 					ShortX[shortIndex] = x++;
-					GLShortX[shortIndex] = (FloatComplexVector)GetCalStandardModel(shortport + s);
+					GLShortX[shortIndex] = GetCalStandardModel(shortport + s);
 				}
 
 				if (port == 1)

@@ -2820,7 +2820,7 @@ namespace Rendalor.Calibration
                 FLIndex = 4; // OCX[Index array value]
             }
 
-            tmp1 = (DoubleComplexVector)((DoubleComplexVector)sData[removeBX]
+            tmp1 = ((DoubleComplexVector)sData[removeBX]
                 - (DoubleComplexVector)tempFloatComplexVector);
 
 
@@ -2880,7 +2880,7 @@ namespace Rendalor.Calibration
 
             }
 
-            tmp1 = (DoubleComplexVector)((DoubleComplexVector)sData[removeBX]
+            tmp1 = ((DoubleComplexVector)sData[removeBX]
                 - (DoubleComplexVector)tempFloatComplexVector);
 
 
@@ -2951,7 +2951,7 @@ namespace Rendalor.Calibration
                 removeReducedThru = OCX[8];
             }
 
-            tmp1 = (DoubleComplexVector)((DoubleComplexVector)sData[removeBX]
+            tmp1 = ((DoubleComplexVector)sData[removeBX]
                 - (DoubleComplexVector)removeDieX);
 
 
@@ -3071,7 +3071,7 @@ namespace Rendalor.Calibration
             {
                 if (null != this.ChannelAccessPoint.ApplyMixerSetup)
                 {
-                    if (((IMixerConfig)this.ChannelAccessPoint.ApplyMixerSetup).EnableUpConverter)
+                    if (this.ChannelAccessPoint.ApplyMixerSetup.EnableUpConverter)
                     {
                         return correctionFactor;
                     }

@@ -40,7 +40,7 @@ namespace Rendalor.Calibration
                     thruCalType = this.PortCalMethod[thisPort];
                     // The complex-model path wins over the cal method for any method except SOLR,
                     // and an S2P thru forces it whatever the method is.
-                    if ((isBothTypeModels && thruCalType != AC_MiddleTierPublic.MTEnum.CalMethod.SOLR) || (UseS2PThruOn((AC_MiddleTierPublic.MTEnum.CalPort)thisPort)))
+                    if ((isBothTypeModels && thruCalType != AC_MiddleTierPublic.MTEnum.CalMethod.SOLR) || (UseS2PThruOn(thisPort)))
                     {
                         //LinearModel found for Thru
                         DoComplexModelThru(notDoneTerms, doneTerms, thisPort);
@@ -181,7 +181,7 @@ namespace Rendalor.Calibration
                         init_Quad(thisPort);
                         bool isBothTypeModels = GetCalStandardModelComplexThru(this.strPort);
                         thruCalType = this.PortCalMethod[thisPort];
-                        if ((isBothTypeModels && thruCalType != AC_MiddleTierPublic.MTEnum.CalMethod.SOLR) || (UseS2PThruOn((AC_MiddleTierPublic.MTEnum.CalPort)thisPort)))
+                        if ((isBothTypeModels && thruCalType != AC_MiddleTierPublic.MTEnum.CalMethod.SOLR) || (UseS2PThruOn(thisPort)))
                         {
                             //LinearModel found for Thru
                             DoComplexModelThru(notDoneTerms, doneTerms, thisPort);
@@ -287,7 +287,7 @@ namespace Rendalor.Calibration
                 init_Quad(thisPort);
                 bool isBothTypeModels = GetCalStandardModelComplexThru(this.strPort);
                 thruCalType = this.PortCalMethod[thisPort];
-                if ((isBothTypeModels && thruCalType != AC_MiddleTierPublic.MTEnum.CalMethod.SOLR) || (UseS2PThruOn((AC_MiddleTierPublic.MTEnum.CalPort)thisPort)))
+                if ((isBothTypeModels && thruCalType != AC_MiddleTierPublic.MTEnum.CalMethod.SOLR) || (UseS2PThruOn(thisPort)))
                 {
                     //LinearModel found for Thru
                     DoComplexModelThru(notDoneTerms, doneTerms, thisPort);

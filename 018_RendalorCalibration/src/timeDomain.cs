@@ -3067,7 +3067,7 @@ namespace Rendalor.Calibration
 
             DoubleVector pi2 = new DoubleVector(temp2, 0.0);
 
-            DoubleVector holderVector = (DoubleVector)arg / temp2;
+            DoubleVector holderVector = arg / temp2;
 
             double divFctr = 2 * Math.PI;
 
@@ -3279,7 +3279,7 @@ namespace Rendalor.Calibration
 
             DoubleVector pi2 = new DoubleVector(temp2, 0.0);
 
-            DoubleVector holderVector = (DoubleVector)arg / temp2;
+            DoubleVector holderVector = arg / temp2;
 
             double divFctr = 2 * Math.PI;
 
