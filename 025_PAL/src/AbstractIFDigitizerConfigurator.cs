@@ -2949,7 +2949,7 @@ namespace PAL
             {
                 FailIdx = 0;
             }
-            uint ddr2OffsetStarting = ddr2OffsetInput + (uint)ExactFailIndex;
+            uint ddr2OffsetStarting = ddr2OffsetInput + ExactFailIndex;
             uint ddr2Offset = ddr2OffsetInput + FailIdx;
             // At most 1024 bytes are dumped, 16 per line. Each line is prefixed with its DDR2
             // offset.

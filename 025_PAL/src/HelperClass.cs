@@ -16,7 +16,7 @@ namespace PAL
         public static uint SwapBytes32(uint value)
         {
             // Masks select byte 1, byte 0, byte 2 and byte 3 respectively.
-            uint temp1 = (uint)65280, temp2 = (uint)255, temp3 = (uint)16711680, temp4 = (uint)4278190080u;
+            uint temp1 = (uint)65280, temp2 = (uint)255, temp3 = (uint)16711680, temp4 = 4278190080u;
 
             return (value & temp2) << 24 | (value & temp1) << 8 | (value & temp3) >> 8 | (value & temp4) >> 24;
         }

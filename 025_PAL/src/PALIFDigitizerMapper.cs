@@ -1369,7 +1369,7 @@ namespace PAL
         private void Setup_AAF_filter(uint DataImage, double freq)
         {
             // The band's filter code is shifted into bits 8 and 9. Example: code 2 gives 0x200.
-            uint IFBausBand = (uint)(AAF_Filter[HelperClass.GetCurrentFreqBand(freq)]) << 8;
+            uint IFBausBand = AAF_Filter[HelperClass.GetCurrentFreqBand(freq)] << 8;
             Set_AAF_filter_Bits(DataImage, IFBausBand);
         }
         

@@ -442,7 +442,7 @@ namespace PAL
             {
                 // Advances to the next word and points at byte 1 of it, where syncA4UnPacker reads
                 // the sync flag. For example, Current 800 gives 809.
-                Int64 temp = (Int64)nextWordIndex();
+                Int64 temp = nextWordIndex();
                 Int64 add = 1;
                 if (temp >= 0)
                 {
@@ -454,13 +454,13 @@ namespace PAL
                     // that ever changes. It would force a read at byte 1.
                     mCurrent = 1;
                 }
-                return (Int64)mCurrent;
+                return mCurrent;
             }
             internal Int64 nextAbsoluteSyncIndex()
             {
                 // Same step as nextSyncIndex, but the result is converted to an absolute byte so
                 // it can be compared with TotalStopIndex.
-                Int64 temp = (Int64)nextWordIndex();
+                Int64 temp = nextWordIndex();
                 Int64 add = 1;
                 if (temp >= 0)
                 {
@@ -470,7 +470,7 @@ namespace PAL
                 {
                     mCurrent = 1;
                 }
-                return ((Int64)mCurrent) + TotalStartIndex;
+                return mCurrent + TotalStartIndex;
             }
             internal Int64 nextSampleIndex(PulseReceiverType myRecv)
             {
@@ -480,7 +480,7 @@ namespace PAL
                 Int64 myUpper = nextWordIndex();
                 Int64 myMod = mOffset[myRecv];
                 mCurrent = myUpper + myMod;
-                return checkMaxIndex((Int64)mCurrent);
+                return checkMaxIndex(mCurrent);
             }
 
             internal Int64 nextWordIndex()
@@ -492,7 +492,7 @@ namespace PAL
                     mCurrent = mCurrent + (BoxSize - myTest);
                 else
                     mCurrent = (Int64)0;
-                return checkMaxIndex((Int64)mCurrent);
+                return checkMaxIndex(mCurrent);
             }
 
             /// <summary>
@@ -505,7 +505,7 @@ namespace PAL
                     mCurrent = mCurrent + (BoxSize - myTest);
                 else
                     mCurrent = (Int64)0;
-                return (Int64)mCurrent;
+                return mCurrent;
             }
 
             internal Int64 nextRecvSampleIndex(PulseReceiverType myRecv)
@@ -619,7 +619,7 @@ namespace PAL
                 this.mStopIndex = new List<int>((int)this.mNumPts);
                 // Always sized for 4 entries, because this class's DFTPoints is fixed at 4 and is
                 // separate from the outer class's DFTPoints.
-                this.mDFTDivisor = new List<int>((int)this.DFTPoints);
+                this.mDFTDivisor = new List<int>(this.DFTPoints);
                 calculateStartStopTimes();
                 calculateDFTDivisor();
             }
@@ -646,7 +646,7 @@ namespace PAL
                     int baseDiv = (int)Math.Floor(divResult);
                     // Remainder after filling whole groups. The first `mod` bins each take one
                     // extra sample.
-                    int mod = (int)((mPointsPerWindow) % (baseDiv * DFTPoints));
+                    int mod = ((mPointsPerWindow) % (baseDiv * DFTPoints));
                     for (int i = 0; i < DFTPoints; i++)
                     {
                         if (mod == 0)
@@ -1119,7 +1119,7 @@ namespace PAL
             {
                 qOdd = (int)Math.Floor((pcK) / (double)(K * odd));
             }
-            int ifout = (int)((startIndex + (pcK + qOdd)) % K);
+            int ifout = ((startIndex + (pcK + qOdd)) % K);
             return ifout;
         }
 
@@ -1196,7 +1196,7 @@ namespace PAL
                 qOdd = (int)Math.Floor((pcK) / (double)(K * odd));
             }
 
-            return (int)(qOdd);
+            return qOdd;
         }
         #endregion
 
@@ -2270,7 +2270,7 @@ namespace PAL
                     packA = new byte[uBytes];
                 }
                 int a = 0;
-                for (int i = 0; i < (int)totalSamples; i++)
+                for (int i = 0; i < totalSamples; i++)
                 {
                     pack = PulseProcessingFunctions.ULWordPacker(pcUp[i], w[i], z[i], y[i], x[i]);
                     for (int j = 0; j < 8; j++)
@@ -3416,7 +3416,7 @@ namespace PAL
                 Int64 expectedPredictNextSync;
                 if (LastSyncFoundSample >= 0)
                 {
-                    expectedPredictNextSync = (Int64)(LastSyncFoundSample + this.PRIStepSample);
+                    expectedPredictNextSync = (LastSyncFoundSample + this.PRIStepSample);
                     if (this.DigitizerSetup.IsExternalTriggerMarkingUsed || this.DigitizerSetup.ProcessingMode == DigitizerProcessingMode.CPIP_HW)
                         expectedPredictNextSync = (Int64)(LastSyncFoundSample + this.PRIStepSample * expected);
                     myCounter.moveToAbsoluteSample(expectedPredictNextSync);
@@ -3777,7 +3777,7 @@ namespace PAL
                     {
                         qp.Continue = false;
                         qp.NextSliceCounterStart = 0;
-                        qp.NextSampleIndex = (int)0;
+                        qp.NextSampleIndex = 0;
                         if (DigitizerSetup.ProcessingMode == DigitizerProcessingMode.CPIP_HW && myTSCS < 0)
                             qp.PcFoundByte = 0;
                         qp.StopSliceSample = myProfiles[qp.Recv].StopIndex[localSlices - 1];
