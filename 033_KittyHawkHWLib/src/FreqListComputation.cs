@@ -1117,7 +1117,7 @@ namespace KittyHawkHWLib
                 // fixed.
                 for (i = 0; i < NumDataBufferBytes; i++)
                 {
-                    DataBuffer[i] = (byte)pAddress[i];
+                    DataBuffer[i] = pAddress[i];
                 }
             }
         }
@@ -1186,7 +1186,7 @@ namespace KittyHawkHWLib
                 byte* pAddress = (byte*)pValue;
                 for (i = 0; i < NumDataBufferBytes; i++)
                 {
-                    DataBuffer[i] = (byte)pAddress[i];
+                    DataBuffer[i] = pAddress[i];
                 }
             }
             if (bOutputDebugInfo == true)

@@ -521,7 +521,7 @@ namespace KittyHawkHWLib
 
             _USBControl.ResetUSBFifos();
             _USBControl.WriteMeasurementType((byte)Direction);
-            _USBControl.WriteCalModeType((byte)CAL_MODE_NORMAL);
+            _USBControl.WriteCalModeType(CAL_MODE_NORMAL);
             if (!_USBControl.GetExpSegSweepSupported())
             {
                 _USBControl.WriteOutputLevel(OutputPowerLow);
@@ -554,7 +554,7 @@ namespace KittyHawkHWLib
             Console.WriteLine("Sensitive" + Direction.ToString() + ": " + _vnaMeasData.IncdReal.ToString() + ", " + _vnaMeasData.IncdImag.ToString() +
                               "    " + _vnaMeasData.ReflReal.ToString() + ", " + _vnaMeasData.ReflImag.ToString() + ", " + _vnaMeasData.TransReal.ToString() + ", " + _vnaMeasData.TransImag.ToString());
             // The second reading is taken in sensitive mode with the same frequency and direction.
-            _USBControl.WriteCalModeType((byte)CAL_MODE_SENSITIVE);
+            _USBControl.WriteCalModeType(CAL_MODE_SENSITIVE);
             _USBControl.ConfigureIfGainRangingCal();
             while (_USBControl.Busy()) ;
             _USBControl.GetSingleReading();
@@ -569,7 +569,7 @@ namespace KittyHawkHWLib
                               ", " + _vnaMeasData.TransReal.ToString() + ", " + _vnaMeasData.TransImag.ToString());
 
             // Puts the cal mode back to none so later sweeps do not run in sensitive mode.
-            _USBControl.WriteCalModeType((byte)CAL_MODE_NONE);
+            _USBControl.WriteCalModeType(CAL_MODE_NONE);
 
             return measPof / measPdf;
         }
