@@ -864,7 +864,7 @@ namespace AC_MiddleTier
 											// PortNumber is 1-based in the file and marks that
 											// zero-based port as having ALC data.
 											port = r.ReadElementContentAsInt() - 1;
-											dspConfig.SetALCAvailable((int)port, true);
+											dspConfig.SetALCAvailable(port, true);
 											switch (port)
 											{
 												case 0:
@@ -901,7 +901,7 @@ namespace AC_MiddleTier
 					{
 						// On failure, only the port being read when the error occurred is marked
 						// unavailable.
-						dspConfig.SetALCAvailable((int)port, false);
+						dspConfig.SetALCAvailable(port, false);
 						success = false;
 						throw new Exception("Fail to read: " + ex.Message);
 					}

@@ -258,7 +258,7 @@ namespace AC_MiddleTier.Impl
 					this.snpSetups = (ISnPSetups) info.GetValue("SnPSetups", typeof(ISnPSetups));
 
 					//Recallable in options.
-					this.rcvrOffsetOptionAvail = (bool) info.GetBoolean("RcvrOffsetOptions");
+					this.rcvrOffsetOptionAvail = info.GetBoolean("RcvrOffsetOptions");
 				}
 				catch (Exception ) 
 				{

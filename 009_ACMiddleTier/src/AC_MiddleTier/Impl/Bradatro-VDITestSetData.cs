@@ -391,8 +391,8 @@ namespace AC_MiddleTier.Impl
                         case TestSetConst.VDITestSetBand.VDI_WR12:
                             BandStartFreq = TestSetConst.VDIWR12BandStart;
                             BandStopFreq = TestSetConst.VDIWR12BandStop;
-                            RFDiv = (int)TestSetConst.VDIWR12RFDivNeg24;
-                            LODiv = (int)TestSetConst.VDIWR12LODivNeg24;
+                            RFDiv = TestSetConst.VDIWR12RFDivNeg24;
+                            LODiv = TestSetConst.VDIWR12LODivNeg24;
                             CommonOffset = true;
                             break;
                     }
@@ -487,8 +487,8 @@ namespace AC_MiddleTier.Impl
                         case TestSetConst.VDITestSetBand.VDI_WR12:
                             BandStartFreq = TestSetConst.VDIWR12BandStart;
                             BandStopFreq = TestSetConst.VDIWR12BandStop;
-                            RFDiv = (int)TestSetConst.VDIWR12RFDivNeg20;
-                            LODiv = (int)TestSetConst.VDIWR12LODivNeg20;
+                            RFDiv = TestSetConst.VDIWR12RFDivNeg20;
+                            LODiv = TestSetConst.VDIWR12LODivNeg20;
                             CommonOffset = true;
                             break;
                     }

@@ -236,7 +236,7 @@ namespace AC_MiddleTier.Impl
 			{
 				 // The enum value is used directly as the list index, so Channel1 is expected to
 				 // equal index 0.
-				 return (IChannel)(channelList[(int) activeChannelNumber]);
+				 return channelList[(int) activeChannelNumber];
 			}
 		}
 		
@@ -937,7 +937,7 @@ namespace AC_MiddleTier.Impl
 			// Cycling wraps within the displayed channels: the last displayed channel goes to 0,
 			// and 0 goes to the last displayed channel.
 			if ((int)activeChannelNumber < NumOfDisplayChannels-1)
-				ActiveChannelNumber = (ChannelEnum)(ActiveChannelNumber+1);
+				ActiveChannelNumber = (ActiveChannelNumber+1);
 			else
 				ActiveChannelNumber = (ChannelEnum)(0);
 		}
@@ -945,7 +945,7 @@ namespace AC_MiddleTier.Impl
 		public void PrevChanActive()
 		{
 			if ((int)activeChannelNumber > 0)
-				ActiveChannelNumber = (ChannelEnum)(ActiveChannelNumber-1);
+				ActiveChannelNumber = (ActiveChannelNumber-1);
 			else
 				ActiveChannelNumber = (ChannelEnum)(NumOfDisplayChannels-1);
 		}

@@ -116,13 +116,13 @@ namespace AC_MiddleTier.Impl
 
             int resInd = 0;
             int leftInd = 0;
-            int numFreqCal = (int)CalNumFreq;
+            int numFreqCal = CalNumFreq;
 
             // With no cal points, nothing is interpolated or written to the instrument.
             if (numFreqCal > 0)
             {
-                double calEndFeq = (double)this.CalFreqList[(int)this.CalNumFreq - 1];
-                float calEndCoeff = (float)this.CalCoeffList[(int)this.CalNumFreq - 1];
+                double calEndFeq = (double)this.CalFreqList[this.CalNumFreq - 1];
+                float calEndCoeff = (float)this.CalCoeffList[this.CalNumFreq - 1];
 
                 try
                 {

@@ -538,21 +538,21 @@ namespace AC_MiddleTier.Impl
 			bool rf = true;
 			bool If = true;
 
-			if (((IMixerSignalSetup)((IMixerConfig)AppAccessPt.ApplyMixerSetup).LOSignal).Port == MTEnum.MixerPortSelection.Fixed ||
-				((IMixerSignalSetup)((IMixerConfig)AppAccessPt.ApplyMixerSetup).LOSignal).MixerMode == MTEnum.MixerMode.SWEPT_HARMONIC ||
-				((IMixerSignalSetup)((IMixerConfig)AppAccessPt.ApplyMixerSetup).LOSignal).MixerMode == MTEnum.MixerMode.SWEPT_SSB)
+			if (((IMixerSignalSetup)AppAccessPt.ApplyMixerSetup.LOSignal).Port == MTEnum.MixerPortSelection.Fixed ||
+				((IMixerSignalSetup)AppAccessPt.ApplyMixerSetup.LOSignal).MixerMode == MTEnum.MixerMode.SWEPT_HARMONIC ||
+				((IMixerSignalSetup)AppAccessPt.ApplyMixerSetup.LOSignal).MixerMode == MTEnum.MixerMode.SWEPT_SSB)
 			{
 				lo = false;
 			}
-			if (((IMixerConfig)AppAccessPt.ApplyMixerSetup).RFSignal.Port == MTEnum.MixerPortSelection.Fixed ||
-				((IMixerConfig)AppAccessPt.ApplyMixerSetup).RFSignal.MixerMode == MTEnum.MixerMode.SWEPT_HARMONIC ||
-				((IMixerConfig)AppAccessPt.ApplyMixerSetup).RFSignal.MixerMode == MTEnum.MixerMode.SWEPT_SSB)
+			if (AppAccessPt.ApplyMixerSetup.RFSignal.Port == MTEnum.MixerPortSelection.Fixed ||
+				AppAccessPt.ApplyMixerSetup.RFSignal.MixerMode == MTEnum.MixerMode.SWEPT_HARMONIC ||
+				AppAccessPt.ApplyMixerSetup.RFSignal.MixerMode == MTEnum.MixerMode.SWEPT_SSB)
 			{
 				rf = false;
 			}
-			if (((IMixerConfig)AppAccessPt.ApplyMixerSetup).IFSignal.Port == MTEnum.MixerPortSelection.Fixed ||
-				((IMixerConfig)AppAccessPt.ApplyMixerSetup).IFSignal.MixerMode == MTEnum.MixerMode.SWEPT_HARMONIC ||
-				((IMixerConfig)AppAccessPt.ApplyMixerSetup).IFSignal.MixerMode == MTEnum.MixerMode.SWEPT_SSB)
+			if (AppAccessPt.ApplyMixerSetup.IFSignal.Port == MTEnum.MixerPortSelection.Fixed ||
+				AppAccessPt.ApplyMixerSetup.IFSignal.MixerMode == MTEnum.MixerMode.SWEPT_HARMONIC ||
+				AppAccessPt.ApplyMixerSetup.IFSignal.MixerMode == MTEnum.MixerMode.SWEPT_SSB)
 			{
 				If = false;
 			}

@@ -239,18 +239,18 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         private void Init(uint numPoints)
         {
-            if (numPoints == 0 || (uint)numPoints > DspInterfaceClass.MaximumPoints)
+            if (numPoints == 0 || numPoints > DspInterfaceClass.MaximumPoints)
                 throw new ArgumentOutOfRangeException("Number of data point out of range");
 
-            this.numPoints = (uint)numPoints;
+            this.numPoints = numPoints;
             CreateTracePoints();
 
             // Port1's count is the reference, since every change applies to all four ports
             // equally.
-            if ((uint)numPoints > tracePoints[MTEnum.PortNumberEnum.Port1].Count)
+            if (numPoints > tracePoints[MTEnum.PortNumberEnum.Port1].Count)
                 AddTracePoints(numPoints);
 
-            if ((uint)numPoints < tracePoints[MTEnum.PortNumberEnum.Port1].Count)
+            if (numPoints < tracePoints[MTEnum.PortNumberEnum.Port1].Count)
                 ReduceTracePoints(numPoints);
         }
         
@@ -276,7 +276,7 @@ namespace AC_MiddleTier.Impl
         {
             // Example: 201 existing points and numPoints 401 gives 200 default points added to
             // each port.
-            int pointToAdd = (int)numPoints - (int)tracePoints[MTEnum.PortNumberEnum.Port1].Count;
+            int pointToAdd = (int)numPoints - tracePoints[MTEnum.PortNumberEnum.Port1].Count;
             for (MTEnum.PortNumberEnum channel = MTEnum.PortNumberEnum.Port1;
                 channel <= MTEnum.PortNumberEnum.Port4; channel++)
             {

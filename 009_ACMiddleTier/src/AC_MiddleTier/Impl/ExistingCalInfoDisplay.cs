@@ -309,11 +309,11 @@ namespace AC_MiddleTier.Impl
                    // On a four-port system Cal A is always shown, and Cal B is added only when its
                    // subset is marked as used.
                    caltype = "Cal A: " + this.GetAppropriateTwoPortCaltype(this.ExistingCal.TwoPortSubSets[CalNum.A].CalType);
-                   port = port + "Cal A: " + this.GetPortSelection(((ITwoPortCalSubSet)ExistingCal.TwoPortSubSets[CalNum.A]).PortSelection);
-                   if (((ITwoPortCalSubSet)ExistingCal.TwoPortSubSets[CalNum.B]).IsUsed)
+                   port = port + "Cal A: " + this.GetPortSelection(ExistingCal.TwoPortSubSets[CalNum.A].PortSelection);
+                   if (ExistingCal.TwoPortSubSets[CalNum.B].IsUsed)
                    {
                        caltype = caltype + "   Cal B: " + this.GetAppropriateTwoPortCaltype(this.ExistingCal.TwoPortSubSets[CalNum.B].CalType);
-                       port = port + "  Cal B: " + this.GetPortSelection(((ITwoPortCalSubSet)ExistingCal.TwoPortSubSets[CalNum.B]).PortSelection);
+                       port = port + "  Cal B: " + this.GetPortSelection(ExistingCal.TwoPortSubSets[CalNum.B].PortSelection);
                    }
                }
                else

@@ -90,42 +90,42 @@ namespace AC_MiddleTier.Impl
 		{ 
 			// The getter goes through QryPort, which returns -1 on error. The cast turns -1 into
 			// 255.
-			get { return (byte)QryPort((MTEnum.PortSet)MTEnum.PortSet.PortA); } 
-			set { SetPort((MTEnum.PortSet)MTEnum.PortSet.PortA, value); } 
+			get { return (byte)QryPort(MTEnum.PortSet.PortA); } 
+			set { SetPort(MTEnum.PortSet.PortA, value); } 
 		}
 		
 		public byte PortBOut 
 		{ 
-			get { return (byte)QryPort((MTEnum.PortSet)MTEnum.PortSet.PortB); } 
-			set { SetPort((MTEnum.PortSet)MTEnum.PortSet.PortB, value); } 
+			get { return (byte)QryPort(MTEnum.PortSet.PortB); } 
+			set { SetPort(MTEnum.PortSet.PortB, value); } 
 		}
 		
 		public byte PortCOut 
 		{ 
-			get { return (byte)QryPort((MTEnum.PortSet)MTEnum.PortSet.PortC); } 
-			set { SetPort((MTEnum.PortSet)MTEnum.PortSet.PortC, value); } 
+			get { return (byte)QryPort(MTEnum.PortSet.PortC); } 
+			set { SetPort(MTEnum.PortSet.PortC, value); } 
 		}
 		
 		public byte PortDOut 
 		{ 
-			get { return (byte)QryPort((MTEnum.PortSet)MTEnum.PortSet.PortD); } 
-			set { SetPort((MTEnum.PortSet)MTEnum.PortSet.PortD, value); } 
+			get { return (byte)QryPort(MTEnum.PortSet.PortD); } 
+			set { SetPort(MTEnum.PortSet.PortD, value); } 
 		}
 		
 		public byte PortEOut 
 		{ 
 			// PortD | PortC is expected to produce the PortE member, which SetPort and QryPort
 			// handle as the combined C/D nibbles.
-			get { return (byte)QryPort((MTEnum.PortSet)MTEnum.PortSet.PortD | (MTEnum.PortSet)MTEnum.PortSet.PortC); }
-			set { SetPort((MTEnum.PortSet)MTEnum.PortSet.PortD | (MTEnum.PortSet)MTEnum.PortSet.PortC, value); }
+			get { return (byte)QryPort(MTEnum.PortSet.PortD | MTEnum.PortSet.PortC); }
+			set { SetPort(MTEnum.PortSet.PortD | MTEnum.PortSet.PortC, value); }
 		}
 		
 		public short PortFOut 
 		{ 
 			// PortA | PortB is expected to produce PortF. The value is 16 bits, with port A in the
 			// low byte and port B in the high byte.
-			get { return QryPort((MTEnum.PortSet)MTEnum.PortSet.PortA | (MTEnum.PortSet)MTEnum.PortSet.PortB); } 
-			set { SetPort((MTEnum.PortSet)MTEnum.PortSet.PortA | (MTEnum.PortSet)MTEnum.PortSet.PortB, value); }
+			get { return QryPort(MTEnum.PortSet.PortA | MTEnum.PortSet.PortB); } 
+			set { SetPort(MTEnum.PortSet.PortA | MTEnum.PortSet.PortB, value); }
 		}
 
 		public byte StatusOut
@@ -137,25 +137,25 @@ namespace AC_MiddleTier.Impl
 		public Boolean PortAState
 		{
 			get { return hs.portAState; }
-			set { SetPortState((MTEnum.PortSet)MTEnum.PortSet.PortA, value); }
+			set { SetPortState(MTEnum.PortSet.PortA, value); }
 		}
 		
 		public Boolean PortBState
 		{
 			get { return hs.portBState; }
-			set { SetPortState((MTEnum.PortSet)MTEnum.PortSet.PortB, value); }
+			set { SetPortState(MTEnum.PortSet.PortB, value); }
 		}
 
 		public Boolean PortCDir
 		{
 			get { return hs.portCDir; }
-			set { SetPortState((MTEnum.PortSet)MTEnum.PortSet.PortC, value); }
+			set { SetPortState(MTEnum.PortSet.PortC, value); }
 		}
 		
 		public Boolean PortDDir
 		{
 			get { return hs.portDDir; }
-			set { SetPortState((MTEnum.PortSet)MTEnum.PortSet.PortD, value); }
+			set { SetPortState(MTEnum.PortSet.PortD, value); }
 		}
 
 		public Boolean IndexOn
@@ -301,7 +301,7 @@ namespace AC_MiddleTier.Impl
 
 			// Ports C and D and byte 0 start at 0. Only A, B and status take their values from the
 			// fresh settings.
-			byte[] portOut = new byte[] {0, hs.portAOut, hs.portBOut, 0, 0, (byte)statusOut};
+			byte[] portOut = new byte[] {0, hs.portAOut, hs.portBOut, 0, 0, statusOut};
 
 			try
 			{
@@ -386,7 +386,7 @@ namespace AC_MiddleTier.Impl
 
 			// set the value
 			isTestMode = testMode;
-			byte[] portOut = new byte[] { 0, hs.portAOut, hs.portBOut, 0, 0, (byte)statusOut };
+			byte[] portOut = new byte[] { 0, hs.portAOut, hs.portBOut, 0, 0, statusOut };
 
 			// activate
 			if (testMode)
@@ -736,7 +736,7 @@ namespace AC_MiddleTier.Impl
 			{
 				// The status byte is sent as it is. The caller must run UpdateStatusAndMask first
 				// so the direction bits match hs.
-				byte[] portOut = new byte[] { (byte)0, hs.portAOut, hs.portBOut, hs.portCOut, hs.portDOut, (byte)statusOut};
+				byte[] portOut = new byte[] { (byte)0, hs.portAOut, hs.portBOut, hs.portCOut, hs.portDOut, statusOut};
 				short iocfg = DEFAULTIOCFG;
 
 				// mask off any un-enabled ones if we are not setting defaults
@@ -860,7 +860,7 @@ namespace AC_MiddleTier.Impl
 						if (hs.portCDir != val)
 						{
 							// define new state of port A & B w/ mask if needed
-							antiAliasConfigeration = new byte[] { 0, hs.portAOut, hs.portBOut, hs.portCOut, hs.portDOut, (byte)statusOut	};
+							antiAliasConfigeration = new byte[] { 0, hs.portAOut, hs.portBOut, hs.portCOut, hs.portDOut, statusOut	};
 							{
 								if (!hs.portAState)
 									antiAliasConfigeration[PORTABYTE] = DEFAULTPORTOUT;
@@ -895,7 +895,7 @@ namespace AC_MiddleTier.Impl
 							SetBit(ref byteVal[0], 4, val);
 
 							// define new state of port A & B w/ mask if needed
-							antiAliasConfigeration = new byte[] {0, hs.portAOut, hs.portBOut, hs.portCOut, hs.portDOut, (byte)statusOut 
+							antiAliasConfigeration = new byte[] {0, hs.portAOut, hs.portBOut, hs.portCOut, hs.portDOut, statusOut 
 							};
 							{
 								if (!hs.portAState)

@@ -548,7 +548,7 @@ namespace AC_MiddleTier.Impl
                     AC_IntCommonInterfaces.IDspChannel dspCh = dspChCollection.GetChannel(DspConst.DSP_Accessed_Channels.ACTIVE_CHNL);
 
                     DspConst.GEN_CHANNEL_CONFIG genChanConfig = new DspConst.GEN_CHANNEL_CONFIG();
-                    genChanConfig.AutoIfNormalization = (bool)value;
+                    genChanConfig.AutoIfNormalization = value;
 
                     dspCh.Config.GenChannelConfig(genChanConfig);
                 }

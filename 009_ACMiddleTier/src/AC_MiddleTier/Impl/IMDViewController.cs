@@ -425,7 +425,7 @@ namespace AC_MiddleTier.Impl
             // With averaging on, the IFBW used for the spur windows shrinks by the averaging
             // factor. Example: ProductIFBW 1000 with factor 10 gives 100. An averaging factor of 0
             // would throw a divide-by-zero here.
-            effIFBW = (long)imdCh.ProductIFBW / averageFacter;
+            effIFBW = imdCh.ProductIFBW / averageFacter;
 
             switch (imdCh.SweepMode)
             {
@@ -1650,7 +1650,7 @@ namespace AC_MiddleTier.Impl
                     {
                         using (TimedLock lk = TimedLock.Lock(DUTIMPowerSynchObj, new TimeSpan(0, 0, 30)))
                         {
-                            int numPoint = ((IIApplicationAccessPoint)SystemControl.Instance.ChannelCollection[(ChannelEnum)ch].TransmisionReflection.AppAccessPoint).GetAppropriateNumPointsUsed();
+                            int numPoint = ((IIApplicationAccessPoint)SystemControl.Instance.ChannelCollection[ch].TransmisionReflection.AppAccessPoint).GetAppropriateNumPointsUsed();
                             imdCh.NormalizationCalModule.DUTGain.NumPoints = numPoint;
                             imdCh.NormalizationCalModule.ResetDUTGain();
 

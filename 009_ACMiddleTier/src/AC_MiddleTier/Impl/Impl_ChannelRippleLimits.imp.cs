@@ -451,7 +451,7 @@ namespace AC_MiddleTier.Impl
 				{
 					foreach (SystemRippleLimitController limitController in channelLimitController.LimitControllerList)
 					{
-						SystemRippleLimitController ch = (SystemRippleLimitController)limitController;
+						SystemRippleLimitController ch = limitController;
 						ch.LimitLineColor = value;
 					}
 				}

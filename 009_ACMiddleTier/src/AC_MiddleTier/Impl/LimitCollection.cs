@@ -115,7 +115,7 @@ namespace AC_MiddleTier.Impl
         {
             get
             {
-                return (int)limitSegmentList.Count;
+                return limitSegmentList.Count;
             }
         }
 

@@ -388,7 +388,7 @@ namespace AC_MiddleTier.Impl
                 {
                     foreach (LimitController limCtrl in ch.LimitControllerList)
                     {
-                        LimitController tmp = (LimitController)limCtrl;
+                        LimitController tmp = limCtrl;
                         tmp.LimitLineColor = value;
                     }
                 }

@@ -1057,7 +1057,7 @@ namespace AC_MiddleTier.Impl
                     {
                         if (i <= index2 & i >= index1)
                         {
-                            results.Add(new LimitPoint((int)i, (double)i, 0.0f));
+                            results.Add(new LimitPoint(i, (double)i, 0.0f));
                         }
                     }
 

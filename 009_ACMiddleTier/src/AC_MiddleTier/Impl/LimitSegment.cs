@@ -413,7 +413,7 @@ namespace AC_MiddleTier.Impl
             // index into RealValues.
             foreach (LimitPoint point in SegmentIndexes)
             {
-                float measuredValue = finalData.RealValues[(int)point.Index];
+                float measuredValue = finalData.RealValues[point.Index];
                 switch (this.TestType)
                 {
                     case AC_MiddleTierPublic.MTEnum.LimitTestType.Max:

@@ -158,7 +158,7 @@ namespace AC_MiddleTier.Impl
 			// only during a recall; otherwise the default is kept.
 			try
 			{
-				this.is100KSetup = (Boolean)info.GetBoolean ("Is100KSetup");
+				this.is100KSetup = info.GetBoolean ("Is100KSetup");
 			}
 			catch(SerializationException)
 			{

@@ -877,9 +877,9 @@ namespace AC_MiddleTier.Impl
                     double freq1 = 0, freq2 = 0;
                     double distanceToP1 = MarkerDataPointValue;
                     int target = (int)mdp;
-                    if (target >= (int)Parent.ParentTrace.ActionClass.DisplayDatapoints)
+                    if (target >= Parent.ParentTrace.ActionClass.DisplayDatapoints)
                     {
-                        target = (int)Parent.ParentTrace.ActionClass.DisplayDatapoints - 1;
+                        target = Parent.ParentTrace.ActionClass.DisplayDatapoints - 1;
                     }
 
                     List<double> myFreqList = GetAppropriateListRange();
@@ -2689,7 +2689,7 @@ namespace AC_MiddleTier.Impl
             if (!name.StartsWith("RANGE") || !int.TryParse(name.Substring(5), out rangeNumber))
                 return null;
             IApplication app = SystemControl.Instance.ChannelCollection[this.ChanNum].CurrentApplication;
-            MTEnum.BandedSearchRangeDomainEnum domain = ((IIParentTrace)Parent.ParentTrace).TimeDomainIsApply
+            MTEnum.BandedSearchRangeDomainEnum domain = Parent.ParentTrace.TimeDomainIsApply
                 ? MTEnum.BandedSearchRangeDomainEnum.DIST : MTEnum.BandedSearchRangeDomainEnum.FREQ;
             IBandedMarkerSearchRangeCollection bands;
             if (app == null || app.BandedSearchRangeCollection == null || !app.BandedSearchRangeCollection.TryGetValue(domain, out bands))

@@ -472,7 +472,7 @@ namespace AC_MiddleTier.Impl
           rawData = DataBuffer;
           postProcessedData = DataBuffer;
           HandlePerPortMobiusInterpolation((uint)ipp.StartIndex, (uint)ipp.StopIndex, ChannelComponents.FrequencyList,
-                                       (PortNumberEnum)DrivingPort, RawMobiusDataBuffer, ref rawData, ref postProcessedData,
+                                       DrivingPort, RawMobiusDataBuffer, ref rawData, ref postProcessedData,
                                        channelData, 0, ipp.ChanNum);
       }
     }

@@ -162,7 +162,7 @@ namespace AC_MiddleTier.Impl
             // as the port count used in the loop below.
             bitFieldSwp2 = new ResponseTableBitField[4];
 
-            for (int ctr = 0; ctr < (int)SystemControl.Instance.Configuration.MaxPortsAvailableWithExtTestSetIntVal;
+            for (int ctr = 0; ctr < SystemControl.Instance.Configuration.MaxPortsAvailableWithExtTestSetIntVal;
                 ctr++)
             {
                 (bitFieldSwp2[ctr]).ClearField();
@@ -482,7 +482,7 @@ namespace AC_MiddleTier.Impl
 
 		internal void ClearAllBitField()
 		{
-            for (int i = 0; i < (int)SystemControl.Instance.Configuration.MaxPortsAvailableWithExtTestSetIntVal;
+            for (int i = 0; i < SystemControl.Instance.Configuration.MaxPortsAvailableWithExtTestSetIntVal;
                 i++)
             {
                 BitField[i].ClearField();

@@ -639,7 +639,7 @@ namespace AC_MiddleTier.Impl
         {
            IHardwareCalStatus log = null;
 
-           log = ((IModMMAlcPort)(this.ActiveAlcCalPorts[this.CurrentPortPerform])).CalInfo;
+           log = this.ActiveAlcCalPorts[this.CurrentPortPerform].CalInfo;
 
            string prefix = GetAppropriateHeaderStr(); 
 
@@ -890,7 +890,7 @@ namespace AC_MiddleTier.Impl
                         if (port.PortNum > AC_MiddleTierPublic.MTEnum.PortNumberEnum.Port2)
                             break;
                     w.WriteStartElement(port.PortNum.ToString() + "_AlcCal");
-                    cal = ((ModMMAlcPort)port).SavedCal;
+                    cal = port.SavedCal;
                     GenerateAlcCalFileToSave(w, ref cal, ActionHelper.GetDSPPort(port.PortNum));
                     w.WriteEndElement();
                 }
@@ -908,7 +908,7 @@ namespace AC_MiddleTier.Impl
                         w.WriteStartElement(port.PortNum.ToString() + "_AlcCal");
                         if (port.CalInfo.CalExist)
                         {
-                            cal = ((ModMMAlcPort)port).SavedCal;
+                            cal = port.SavedCal;
                             GenerateAlcCalFileToSave(w, ref cal, ActionHelper.GetDSPPort(port.PortNum));
                         }
                         w.WriteEndElement();

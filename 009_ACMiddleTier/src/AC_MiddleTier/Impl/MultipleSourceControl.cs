@@ -694,7 +694,7 @@ namespace AC_MiddleTier.Impl
                                         // minus one, so it assumes valid bands come first in the
                                         // list, which DeleteInvalidBand inside ValidateAllBands
                                         // ensures.
-                                        int high = ((int)(this.GetValidNumBands())) - 1;
+                                        int high = this.GetValidNumBands() - 1;
                                         double minFreq = bands[0].StartFreq;
                                         double maxFreq = bands[high].StopFreq;
                                         found = CheckCalInRange(minFreq, maxFreq);
@@ -949,7 +949,7 @@ namespace AC_MiddleTier.Impl
         {
             get
             {
-                return (this.ChannelComponents.SysControl.ChannelCollection[(ChannelEnum)chanNum]);
+                return (this.ChannelComponents.SysControl.ChannelCollection[chanNum]);
             }
         }
 

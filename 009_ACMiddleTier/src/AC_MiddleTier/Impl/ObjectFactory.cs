@@ -505,7 +505,7 @@ numOfChs);
                         DriverWrapper_Vesuvius.VesuviusDriverWrapper.WD_Vesuvius_GetDeviceInfo(deviceId, out wd_Device_Info);
                     if (deviceChkRetType == DriverWrapper_Vesuvius.WD_Vesuvius_RetType.WD_VESUVIUS_STATUS_OK)
                     {
-                        fwVersionNo = (uint)wd_Device_Info.dwFirmwareRev;
+                        fwVersionNo = wd_Device_Info.dwFirmwareRev;
                         oldestCompVersionNo = wd_Device_Info.dwOldestCompatibleFwRev;
                     }
                     else

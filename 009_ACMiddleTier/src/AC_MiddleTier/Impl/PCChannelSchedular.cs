@@ -2679,7 +2679,7 @@ namespace AC_MiddleTier.Impl
                         ((TransmisionReflection)this.CChannel.TransmisionReflection).IMDViewProcessor.InitializeProcessor();                        
                         ((TransmisionReflection)this.CChannel.TransmisionReflection).IMDViewIFFiltering.Initialize();
                     }
-                    ((IMDViewController)SystemControl.Instance.IMDViewController).SweepCntTrigger = sweepCount;
+                    SystemControl.Instance.IMDViewController.SweepCntTrigger = sweepCount;
                     SendMeasureConfigForIMD();
                     startSweep = true;
                     //Small delta IMD

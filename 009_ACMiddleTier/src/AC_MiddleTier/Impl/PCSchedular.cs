@@ -500,9 +500,9 @@ namespace AC_MiddleTier.Impl
 
                         if (p.IsInIMDView)
                         {
-                            ((IMDViewController)SystemControl.Instance.IMDViewController).SetProcessIMDData(false, p.ChanNum);
-                            ((IMDViewController)SystemControl.Instance.IMDViewController).AllocatePowerValuesAndDUTGain(p.ChanNum);
-                            ((IMDViewController)SystemControl.Instance.IMDViewController).SetProcessIMDData(true, p.ChanNum);
+                            SystemControl.Instance.IMDViewController.SetProcessIMDData(false, p.ChanNum);
+                            SystemControl.Instance.IMDViewController.AllocatePowerValuesAndDUTGain(p.ChanNum);
+                            SystemControl.Instance.IMDViewController.SetProcessIMDData(true, p.ChanNum);
                         }
 
                         // Stops the IMD display messages of the channel swept before, so only the

@@ -280,7 +280,7 @@ namespace AC_MiddleTier.Impl
                 // beyond sixteen bits, so the narrowing cast drops the bit and also gives Clear.
                 if ((actionFlagIndex > 0) && (actionFlagIndex <= 64))
                 {
-                    temp = (ulong)1 << ((byte)actionFlagIndex - 1);
+                    temp = (ulong)1 << (actionFlagIndex - 1);
                 }
                 actionFlag = (ActionFlag)(ushort)temp;
             }

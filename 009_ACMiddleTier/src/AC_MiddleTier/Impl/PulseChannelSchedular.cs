@@ -605,7 +605,7 @@ namespace AC_MiddleTier.Impl
                     traceHeader.TraceStartIndex = (uint)0;
                     // In CW mode the trace always covers every acquired point, from 0 to
                     // TotalAcquirePoints - 1, whatever the sweep indexes are.
-                    traceHeader.TraceStopIndex = ((uint)(TotalAcquirePoints - 1));
+                    traceHeader.TraceStopIndex = (TotalAcquirePoints - 1);
                     break;
                 default:
                     traceHeader.TraceStartIndex = 0;

@@ -766,7 +766,7 @@ namespace AC_MiddleTier.Impl
             {
                 if (ActiveChannelSchedular != null)
                 {
-                    return (uint)ActiveChannelSchedular.TriggerStatus;
+                    return ActiveChannelSchedular.TriggerStatus;
                 }
                 return 0;
             }

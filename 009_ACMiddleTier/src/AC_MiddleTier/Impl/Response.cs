@@ -630,7 +630,7 @@ namespace AC_MiddleTier.Impl
 		{
 			for (uint i = start; i <= stop; i++)
 			{
-				portData.Add(channelData.TracePoints[(MiddleTierPublic.MTEnum.PortNumberEnum)portNumber][(int)i]);
+				portData.Add(channelData.TracePoints[portNumber][(int)i]);
 			}
 		}
 		private void ExtractFrequencyList(uint start, uint stop, Channel channel, ref List<double> freqList)

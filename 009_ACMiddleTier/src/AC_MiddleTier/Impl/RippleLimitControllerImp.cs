@@ -1496,7 +1496,7 @@ namespace AC_MiddleTier.Impl
         protected virtual List<float> SwithTestDataSource()
         {
             List<float> finalData = this.HostTrace.FinalData.RealValues;
-            FinalDataEnum linetype = this.GetTracePointBuffer((Trace)(this.HostTrace as Trace));
+            FinalDataEnum linetype = this.GetTracePointBuffer((this.HostTrace as Trace));
             switch (linetype)
             {
                 case ((FinalDataEnum.upper)):
@@ -1563,7 +1563,7 @@ namespace AC_MiddleTier.Impl
         {
             if (this.ChannelComponent.SysControl.Configuration.IsExternalPortsTestSetOn)
             {
-                MtEnum.PortNumberEnum test = (MtEnum.PortNumberEnum)HostTrace.Response.DrivingPort;
+                MtEnum.PortNumberEnum test = HostTrace.Response.DrivingPort;
                 if (test == MtEnum.PortNumberEnum.PORT_1 || test == MtEnum.PortNumberEnum.PORT_2)
                 {
                     return MtEnum.PortNumberEnum.PORT_1;
@@ -1575,7 +1575,7 @@ namespace AC_MiddleTier.Impl
             }
             else
             {
-                return (MtEnum.PortNumberEnum)HostTrace.Response.DrivingPort;
+                return HostTrace.Response.DrivingPort;
             }
         }
         internal IPowerSweepPortPower GetAppropriatePowerSweepPort
@@ -1626,7 +1626,7 @@ namespace AC_MiddleTier.Impl
                             List<float> _powerList = ((PowerSweepPortPower)GetAppropriatePowerSweepPort).EffPowerList;
                             // Maps the point index through PowerIndexList into EffPowerList, so
                             // point i shows the effective power of that sweep step.
-                            position = Convert.ToDouble(_powerList[(int)powerIndexList[indexer]]);
+                            position = Convert.ToDouble(_powerList[powerIndexList[indexer]]);
 
                             break;
                         default:// all frequency case 

@@ -2124,7 +2124,7 @@ namespace AC_MiddleTier.Impl
                         // set correct freq
                         try
                         {
-                            foreach (ChannelActions chActn in (((SystemControl)srcSysCtrl).ActionCollectionInstance).ChannelActionsList)
+                            foreach (ChannelActions chActn in (srcSysCtrl.ActionCollectionInstance).ChannelActionsList)
                             {
                                 try
                                 {
@@ -2135,7 +2135,7 @@ namespace AC_MiddleTier.Impl
                                     /// 
                                     /// we need to let "ActiveAppActionObj" know, the info that was stored in sysCtrl.PresetSetting's 
                                     /// channel state of srcSctrl.
-                                    if (((SystemControl)srcSysCtrl).IsInPresetState == true)
+                                    if (srcSysCtrl.IsInPresetState == true)
                                     {
                                         if ((sysCtrl.PresetSetting.Type == PresetSetupEnum.PwrMtr)                                            
                                             || (sysCtrl.PresetSetting.Type == PresetSetupEnum.OptPwrMtr))

@@ -174,7 +174,7 @@ namespace AC_MiddleTier.Impl
                 System.Runtime.Serialization.SerializationEntry currEntry;
                 while (allValues.MoveNext())
                 {
-                    currEntry = (System.Runtime.Serialization.SerializationEntry)allValues.Current;
+                    currEntry = allValues.Current;
                     switch (currEntry.Name)
                     {
                         case "IsOn":
@@ -570,7 +570,7 @@ namespace AC_MiddleTier.Impl
                 // Step 2: Configure.
                 if (configure && lastValidateStatus.OverallStatus == MTEnum.SAValidStatus.VALID && this.creationType == MTEnum.CreationType.DEFINED)
                 {
-                    ((SpectrumAnalysisController)SystemControl.Instance.SpectrumAnalysisController).DoneEditing(this.chanNum);
+                    SystemControl.Instance.SpectrumAnalysisController.DoneEditing(this.chanNum);
                     this.isInDefineMode = false;
                 }
             }
@@ -585,7 +585,7 @@ namespace AC_MiddleTier.Impl
             try
             {
                 // if trying to revert back to previous in non-valid case, will throw exception. exception should be displayed by GUI
-                ((SpectrumAnalysisController)SystemControl.Instance.SpectrumAnalysisController).RevertBack(this.chanNum);
+                SystemControl.Instance.SpectrumAnalysisController.RevertBack(this.chanNum);
             }
             catch (System.Exception sEx)
             {

@@ -192,7 +192,7 @@ namespace AC_MiddleTier.Impl
         {
             // The enum value is used directly as the list index, so Source1 has to map to 0 and
             // Source2 to 1.
-            get { return ((ISpectrumAnalysisInternalSrcSettings)(internalSources[(int)key])); }
+            get { return internalSources[(int)key]; }
 
             internal set { internalSources[(int)key] = value; }
         }
@@ -206,8 +206,8 @@ namespace AC_MiddleTier.Impl
         {
             // Reads positions Source1 and Source2 directly, so it throws when the list has fewer
             // than two entries.
-            get { return (((ISpectrumAnalysisInternalSrcSettings)internalSources[(int)IntSrcEnum.Source1]).IntSrcState == IntSrcStateEnum.SrcOn) &&
-                         (((ISpectrumAnalysisInternalSrcSettings)internalSources[(int)IntSrcEnum.Source2]).IntSrcState == IntSrcStateEnum.SrcOn);
+            get { return (internalSources[(int)IntSrcEnum.Source1].IntSrcState == IntSrcStateEnum.SrcOn) &&
+                         (internalSources[(int)IntSrcEnum.Source2].IntSrcState == IntSrcStateEnum.SrcOn);
             }
         }
 

@@ -343,7 +343,7 @@ namespace AC_MiddleTier.Impl
                         // this stops the sweep.
                         if (Parent.IsOn && Parent.CreationType == CreationType.UserDefined)
                         {
-                            ((IMDViewController)SystemControl.Instance.IMDViewController).SetChannelSettingsWithStopSweep((ApplyIMDView)Parent);
+                            SystemControl.Instance.IMDViewController.SetChannelSettingsWithStopSweep((ApplyIMDView)Parent);
                         }
                         if (Parent.CreationType == CreationType.UserDefined)
                         {
@@ -418,7 +418,7 @@ namespace AC_MiddleTier.Impl
 
                         if (Parent.IsOn)
                         {
-                            ((IMDViewController)SystemControl.Instance.IMDViewController).SetChannelSettingsWithStopSweep((ApplyIMDView)Parent);
+                            SystemControl.Instance.IMDViewController.SetChannelSettingsWithStopSweep((ApplyIMDView)Parent);
                         }                        
                     }
                     

@@ -235,7 +235,7 @@ namespace AC_MiddleTier.Impl
                         /*when the value is changed, the sweep has to be restarted.*/
                         if (Parent.IsOn)
                         {
-                            ((IMDViewController)SystemControl.Instance.IMDViewController).SetChannelSettingsWithStopSweep((ApplyIMDView)Parent);
+                            SystemControl.Instance.IMDViewController.SetChannelSettingsWithStopSweep((ApplyIMDView)Parent);
                         }
                     }
                 }
@@ -298,7 +298,7 @@ namespace AC_MiddleTier.Impl
                         SystemControl.Instance.ChannelCollection[Parent.ChannelNum].CurrentApplication.LinearFrequencySweep.Frequency.StartFreq = value;
                         if (Parent.IsOn)
                         {
-                            ((IMDViewController)SystemControl.Instance.IMDViewController).SetChannelSettingsWithStopSweep((ApplyIMDView)Parent);
+                            SystemControl.Instance.IMDViewController.SetChannelSettingsWithStopSweep((ApplyIMDView)Parent);
                         }
                     }
                     else

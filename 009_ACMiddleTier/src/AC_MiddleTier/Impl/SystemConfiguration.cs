@@ -1688,7 +1688,7 @@ namespace AC_MiddleTier.Impl
                         {
                             //when there is no TestSet card moved to one port KittyHA FW model str will be empty, but when we move this to kittymmd FW product string start working
                         }
-                        option = (MTEnum.SystemOptionBitMask)(UInt64)Convert.ToUInt64(ParseString(Tmp.Option_str, 128));
+                        option = (MTEnum.SystemOptionBitMask)Convert.ToUInt64(ParseString(Tmp.Option_str, 128));
                         this.optionStr = Convert.ToUInt64(this.option).ToString() + IntMTConstants.ScrambleString;
                         this.serialNum = ParseString(Tmp.Serial_num, 128);
                         this.externalSerialNum = ParseString(Tmp.KeyTwo, 128);

@@ -36,7 +36,7 @@ namespace AC_MiddleTier.Impl
             // The application type is set before CurrentApplication is read, so app below refers
             // to the TransReflection application.
             channelCollection[ch].ApplicationType =
-                (ApplicationEnum) ApplicationEnum.TransReflection;
+                ApplicationEnum.TransReflection;
             IApplication app = channelCollection[ch].CurrentApplication;
             channelCollection[ch].TransmisionReflection.RFCalibrator.SetToDefault();
 						if (this.m_ValleNor == ValleNor.NIVNA_5048) {
@@ -752,7 +752,7 @@ namespace AC_MiddleTier.Impl
 							return this.systemAction;
 					}
 				   set {
-							this.systemAction = (IIActionClass)value;
+							this.systemAction = value;
 							if (systemAction != null)
 							{
 								// Each assignment adds a handler and none is removed, so assigning

@@ -34,7 +34,7 @@ namespace AC_MiddleTier.Impl
                     autoControlEnabled = value;
                     if (AutoEnabledChangeEvent != null)
                     {
-                        AutoEnabledChangeEvent(this, new OneParamEventArg<bool>((bool)autoControlEnabled));
+                        AutoEnabledChangeEvent(this, new OneParamEventArg<bool>(autoControlEnabled));
                     }
 
                     // Setting true again, even when it is already true, resets the gains to 6 and
@@ -65,7 +65,7 @@ namespace AC_MiddleTier.Impl
                     a1Gain = value;
                     if (A1ChangeEvent != null)
                     {
-                        A1ChangeEvent(this, new OneParamEventArg<uint>((uint)a1Gain));
+                        A1ChangeEvent(this, new OneParamEventArg<uint>(a1Gain));
                     }
                 }
                 catch (VNAArgumentException e)
@@ -85,7 +85,7 @@ namespace AC_MiddleTier.Impl
                     a2Gain = value;
                     if (A2ChangeEvent != null)
                     {
-                        A2ChangeEvent(this, new OneParamEventArg<uint>((uint)a2Gain));
+                        A2ChangeEvent(this, new OneParamEventArg<uint>(a2Gain));
                     }
                 }
                 catch (VNAArgumentException e)
@@ -105,7 +105,7 @@ namespace AC_MiddleTier.Impl
                     b1Gain = value;
                     if (B1ChangeEvent != null)
                     {
-                        B1ChangeEvent(this, new OneParamEventArg<uint>((uint)b1Gain));
+                        B1ChangeEvent(this, new OneParamEventArg<uint>(b1Gain));
                     }
                 }
                 catch (VNAArgumentException e)
@@ -125,7 +125,7 @@ namespace AC_MiddleTier.Impl
                     b2Gain = value;
                     if (B2ChangeEvent != null)
                     {
-                        B2ChangeEvent(this, new OneParamEventArg<uint>((uint)b2Gain));
+                        B2ChangeEvent(this, new OneParamEventArg<uint>(b2Gain));
                     }
                 }
                 catch (VNAArgumentException e)

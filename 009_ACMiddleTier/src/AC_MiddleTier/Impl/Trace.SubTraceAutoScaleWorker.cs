@@ -100,7 +100,7 @@ namespace AC_MiddleTier.Impl
                 float beginAbsValue = maxValue - (absValue / (float)2.0);
 
                 // Integer division: with 5 divisions the center line is 2.
-                int center = (int)(tempInt / 2);
+                int center = (tempInt / 2);
                 float offsetValue = (float)0.0;
 
                 int lowerOffset = 0;

@@ -32,7 +32,7 @@ namespace AC_MiddleTier.Impl
 
                     for (int i = 0; i < NumPts; i++)
                     {
-                        FreqIndexes.Add((Int32)i);
+                        FreqIndexes.Add(i);
                         FreqList.Add(ChannelComponents.FrequencySweep.FreqListDisplay[tmpNormalPostProcessParam.PwrSwpFreqIndex]);
                     }
                 }
@@ -219,7 +219,7 @@ namespace AC_MiddleTier.Impl
 
                     for (int i = 0; i < NumPts; i++)
                     {
-                        FreqIndexes.Add((Int32)i);
+                        FreqIndexes.Add(i);
                         FreqList.Add(ChannelComponents.FrequencySweep.FreqListDisplay[tmpNormalPostProcessParam.PwrSwpFreqIndex]);
                     }
                 }

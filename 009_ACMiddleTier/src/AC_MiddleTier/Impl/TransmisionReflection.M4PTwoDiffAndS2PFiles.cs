@@ -49,7 +49,7 @@ namespace AC_MiddleTier.Impl
                         // In power-sweep mode every point is written against the display frequency
                         // found at PwrSwpFreqIndex, scaled like the swept list. All rows
                         // of the file then share the same frequency.
-                        freqList.Add(ChannelComponents.FrequencySweep.FreqListDisplay[(int)processingParam.PwrSwpFreqIndex]);
+                        freqList.Add(ChannelComponents.FrequencySweep.FreqListDisplay[processingParam.PwrSwpFreqIndex]);
                     }
                 }
 
@@ -411,7 +411,7 @@ namespace AC_MiddleTier.Impl
                     for (int i = 0; i < numPoints; i++)
                     {
                         indices.Add(i);
-                        freqList.Add(ChannelComponents.FrequencySweep.FreqListDisplay[(int)processingParam.PwrSwpFreqIndex]);
+                        freqList.Add(ChannelComponents.FrequencySweep.FreqListDisplay[processingParam.PwrSwpFreqIndex]);
                     }
                 }
 

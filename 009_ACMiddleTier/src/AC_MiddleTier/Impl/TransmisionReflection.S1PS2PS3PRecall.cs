@@ -394,7 +394,7 @@ namespace AC_MiddleTier.Impl
 
     			// aa is built on a fresh copy of the display frequencies, so it shares no list
     			// with the sweep settings. The interpolation fills aa at exactly these points.
-    			List<double> fs2d = new List<double>(((List<double>) fs).ToArray());
+    			List<double> fs2d = new List<double>(fs.ToArray());
     			IMTS2PData aa = new MTS2PData(fs2d);
     			
                 s2PInterp(S2PData, aa);
@@ -528,7 +528,7 @@ namespace AC_MiddleTier.Impl
                     bool ifCalStatus = ChannelComponents.TrCalibrator.CalStatus;
                     ISparamDataCollection SparamCollection = ChannelComponents.SparamData;
 
-        			List<double> fs2d = new List<double>(((List<double>) fs).ToArray());
+        			List<double> fs2d = new List<double>(fs.ToArray());
         			MTS1PData aa = new MTS1PData(fs2d);
         			
                     // The one-port data goes through sxPInterp, not s2PInterp, onto the same
@@ -601,7 +601,7 @@ namespace AC_MiddleTier.Impl
                     bool ifCalStatus = ChannelComponents.TrCalibrator.CalStatus;
                     ISparamDataCollection SparamCollection = ChannelComponents.SparamData;
 
-                    List<double> fs2d = new List<double>(((List<double>)fs).ToArray());
+                    List<double> fs2d = new List<double>(fs.ToArray());
                     MTS3PData aa = new MTS3PData(fs2d);
                     // As with one-port data, sxPInterp fills aa at the display frequencies.
                     sxPInterp(S3PData, aa);

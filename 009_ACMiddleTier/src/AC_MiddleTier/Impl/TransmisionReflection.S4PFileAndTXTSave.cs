@@ -40,7 +40,7 @@ namespace AC_MiddleTier.Impl
                         freqindexlist.Add(i);
                         // The frequency at PwrSwpFreqIndex is written and scaled like any other
                         // frequency in the loop below.
-                        freqvals.Add(ChannelComponents.FrequencySweep.FreqListDisplay[(int)post.PwrSwpFreqIndex]);
+                        freqvals.Add(ChannelComponents.FrequencySweep.FreqListDisplay[post.PwrSwpFreqIndex]);
                     }
                 }
 
@@ -247,7 +247,7 @@ namespace AC_MiddleTier.Impl
                     for (int i = 0; i < numpts; i++)
                     {
                         freqindexlist.Add(i);
-                        freqvals.Add(ChannelComponents.FrequencySweep.FreqListDisplay[(int)post.PwrSwpFreqIndex]);
+                        freqvals.Add(ChannelComponents.FrequencySweep.FreqListDisplay[post.PwrSwpFreqIndex]);
                     }
                 }
 

@@ -615,7 +615,7 @@ namespace AC_MiddleTier.Impl
 					//Validate First the Driving Port wrt to System State (Also the revised port is passed on error)
 					string errString = "";
 					uint revised = (uint)value;
-					ValidateDrivingPort((PortNumberEnum)value,ref errString,ref revised);
+					ValidateDrivingPort(value,ref errString,ref revised);
 					// Recover to avoid bad configuration  
 
 					this.drivingPort = (PortNumberEnum)revised;
@@ -718,7 +718,7 @@ namespace AC_MiddleTier.Impl
 					// The Mobius raw buffer is reset only when the sweep covers the first point,
 					// so a partial update keeps the earlier contents.
 					if (Index == 0)
-						InitializeRawMobiusDataBuffer((int)this.ChannelComponents.MobiusFrequencyListP2.Count,PpParam);
+						InitializeRawMobiusDataBuffer(this.ChannelComponents.MobiusFrequencyListP2.Count,PpParam);
 
 					FloatComplex Numerator = GetFloatData(ChanData, Index,(uint)DrivingPort,this.numerParamDef);
 					FloatComplex Denominator = GetFloatData(ChanData, Index,(uint)DrivingPort,this.denomParamDef);
@@ -742,7 +742,7 @@ namespace AC_MiddleTier.Impl
 				this.rawData = this.DataBuffer;
 				this.postProcessedData = this.DataBuffer;
 
-				HandlePerPortMobiusInterpolation((uint)PpParam.StartIndex,(uint)PpParam.StopIndex,this.ChannelComponents.FrequencyList,(PortNumberEnum)DrivingPort,
+				HandlePerPortMobiusInterpolation((uint)PpParam.StartIndex,(uint)PpParam.StopIndex,this.ChannelComponents.FrequencyList,DrivingPort,
 					RawMobiusDataBuffer,ref this.rawData,ref this.postProcessedData,ChanData,ResponseEnum.UserDefined,PpParam.ChanNum);
 			}
 
@@ -765,7 +765,7 @@ namespace AC_MiddleTier.Impl
 				for (int index = PpParam.StartIndex; index <= PpParam.StopIndex; index ++)
 				{
 					if (index == 0)
-						InitializeRawMobiusDataBuffer((int)this.ChannelComponents.MobiusFrequencyListP2.Count,PpParam);
+						InitializeRawMobiusDataBuffer(this.ChannelComponents.MobiusFrequencyListP2.Count,PpParam);
 
 					FloatComplex Numerator = GetFloatData(ChanData, index, (uint)DrivingPort, numerParamDef);
 					FloatComplex Denominator = GetFloatData(ChanData, index, (uint)DrivingPort, denomParamDef);
@@ -812,7 +812,7 @@ namespace AC_MiddleTier.Impl
 				this.rawData = this.DataBuffer;
 				this.postProcessedData = this.DataBuffer;
 
-				HandlePerPortMobiusInterpolation((uint)PpParam.StartIndex,(uint)PpParam.StopIndex,this.ChannelComponents.FrequencyList,(PortNumberEnum)DrivingPort,
+				HandlePerPortMobiusInterpolation((uint)PpParam.StartIndex,(uint)PpParam.StopIndex,this.ChannelComponents.FrequencyList,DrivingPort,
 					RawMobiusDataBuffer,ref this.rawData,ref this.postProcessedData,ChanData,ResponseEnum.UserDefined,PpParam.ChanNum);
 			}
 

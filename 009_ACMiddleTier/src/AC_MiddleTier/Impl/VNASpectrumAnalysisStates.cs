@@ -158,7 +158,7 @@ namespace AC_MiddleTier.Impl
                 SerializationInfoEnumerator i = info.GetEnumerator();
                 while (i.MoveNext())
                 {
-                    s = (SerializationEntry)i.Current;
+                    s = i.Current;
                     if (s.Name == "AutoRBW")
                     {
                         isAutoRBW = (bool)s.Value;
@@ -443,7 +443,7 @@ namespace AC_MiddleTier.Impl
         {
             get
             {
-                return ((SpectrumAnalysis)parent).CounterSA.RBWSetup;
+                return parent.CounterSA.RBWSetup;
             }
         }
         #endregion

@@ -2520,7 +2520,7 @@ namespace AC_MiddleTierPublic.Utilities
 
                         // If no partner port can be found for the reference port, no power is
                         // changed.
-                        if (nonRefPortNum != (PortNumberEnum)PortNumberEnum.PORT_NUM_UNDEFINED)
+                        if (nonRefPortNum != PortNumberEnum.PORT_NUM_UNDEFINED)
                         {
                             switch (trApp.ApplicationConfiguration.ActiveSweepType)
                             {
@@ -2689,7 +2689,7 @@ namespace AC_MiddleTierPublic.Utilities
                         // SystemRefPortNum, and power is copied from that port.
                         PortNumberEnum nonRefPortNum = GetRelativePortNumerForPort(refToPortNum, SystemControl.Instance.Configuration.IsExternalPortsTestSetOn, trace1);
 
-                        if (nonRefPortNum != (PortNumberEnum)PortNumberEnum.PORT_NUM_UNDEFINED)
+                        if (nonRefPortNum != PortNumberEnum.PORT_NUM_UNDEFINED)
                         {
                             switch (trApp.ApplicationConfiguration.ActiveSweepType)
                             {
@@ -2834,7 +2834,7 @@ namespace AC_MiddleTierPublic.Utilities
 
         public static PortNumberEnum GetRelativePortNumerForPort(PortNumberEnum portNum, bool fourPortSystem, ITrace anyTrace)
         {
-            PortNumberEnum retPort = (PortNumberEnum)PortNumberEnum.PORT_NUM_UNDEFINED;
+            PortNumberEnum retPort = PortNumberEnum.PORT_NUM_UNDEFINED;
 
             // On a four-port test set, the partner is found from Trace 1's mixed-mode pairs. A
             // differential setup tries pair 1 and then pair 2. Other mixed-mode types give an
@@ -2856,7 +2856,7 @@ namespace AC_MiddleTierPublic.Utilities
                     case MixedModeType.MIXEDMODE_TYPE_DIFF:
                         portPair = anyTrace.MixedModePortSettings.TwoDifferentialSetup.Pair1;
                         retPort = GetRelativePortNumberForPortFromGivenPortPair(portNum, portPair);
-                        if (retPort == (PortNumberEnum)PortNumberEnum.PORT_NUM_UNDEFINED)
+                        if (retPort == PortNumberEnum.PORT_NUM_UNDEFINED)
                         {
                             portPair = anyTrace.MixedModePortSettings.TwoDifferentialSetup.Pair2;
                             retPort = GetRelativePortNumberForPortFromGivenPortPair(portNum, portPair);
@@ -2870,8 +2870,8 @@ namespace AC_MiddleTierPublic.Utilities
             {
                 // With two ports, port 1 maps to port 2, and every other value, including port 2,
                 // maps to port 1.
-                retPort = (portNum == (PortNumberEnum)PortNumberEnum.PORT_NUM_1) ? (PortNumberEnum)PortNumberEnum.PORT_NUM_2 :
-                                                                                    (PortNumberEnum)PortNumberEnum.PORT_NUM_1;
+                retPort = (portNum == PortNumberEnum.PORT_NUM_1) ? PortNumberEnum.PORT_NUM_2 :
+                                                                                    PortNumberEnum.PORT_NUM_1;
             }
 
             return retPort;
@@ -2879,7 +2879,7 @@ namespace AC_MiddleTierPublic.Utilities
 
         public static PortNumberEnum GetRelativePortNumberForPortFromGivenPortPair(PortNumberEnum portNum, MixedModePortPairEnum portPair)
         {
-            PortNumberEnum relativeRefPort = (PortNumberEnum)PortNumberEnum.PORT_NUM_UNDEFINED;
+            PortNumberEnum relativeRefPort = PortNumberEnum.PORT_NUM_UNDEFINED;
 
             // Port1_and_Port2, Port3_and_Port4 and unknown pairs give an undefined port. So does a
             // port that is not a member of the given pair.

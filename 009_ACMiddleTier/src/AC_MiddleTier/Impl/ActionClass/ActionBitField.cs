@@ -557,7 +557,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 			try
 			{
 				// x8 pads to at least eight hex digits. Masks above 0xFFFFFFFF print more digits.
-				hexStr = String.Format ("{0:x8}", (ulong)this.Mask);
+				hexStr = String.Format ("{0:x8}", this.Mask);
 			}
 			catch (System.ArgumentNullException e)
 			{

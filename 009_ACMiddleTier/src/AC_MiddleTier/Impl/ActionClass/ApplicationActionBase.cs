@@ -914,7 +914,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
             // Datapoints is left alone while the self-test sweep type is active, so only the
             // display count follows the list.
-            if ((MTEnum.SweepTypeEnum)this.AppConfiguration.ActiveSweepType != MTEnum.SweepTypeEnum.SelfTest)
+            if (this.AppConfiguration.ActiveSweepType != MTEnum.SweepTypeEnum.SelfTest)
             {
                 Datapoints = DisplayDatapoints = freqInd.Count - 1;
             }
@@ -991,7 +991,7 @@ namespace AC_MiddleTier.Impl.ActionClass
             freqList[numpoint] = -1;
             freqInd[numpoint] = -1;
 
-            if ((MTEnum.SweepTypeEnum)this.AppConfiguration.ActiveSweepType != MTEnum.SweepTypeEnum.SelfTest)
+            if (this.AppConfiguration.ActiveSweepType != MTEnum.SweepTypeEnum.SelfTest)
             {
                 Datapoints = DisplayDatapoints = freqInd.Count - 1;
             }
@@ -1275,7 +1275,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 }
 
                 ActionHelper.CalculateFreqIndex(datapo, freqList, freqInd, IsCwOn, this.CwSweep.CwFrequency);
-                if ((MTEnum.SweepTypeEnum)this.AppConfiguration.ActiveSweepType != MTEnum.SweepTypeEnum.SelfTest)
+                if (this.AppConfiguration.ActiveSweepType != MTEnum.SweepTypeEnum.SelfTest)
                 {
                     Datapoints = DisplayDatapoints = freqInd.Count - 1;
                 }
@@ -3989,7 +3989,7 @@ namespace AC_MiddleTier.Impl.ActionClass
             set
             {
                 this.regenerateWholeSweep = value;
-                ((TransmisionReflection)this.SysCtrl.ChannelCollection[(MTEnum.ChannelEnum)this.chanNum].TransmisionReflection).RegenerateWholeSweep = value;
+                ((TransmisionReflection)this.SysCtrl.ChannelCollection[this.chanNum].TransmisionReflection).RegenerateWholeSweep = value;
             }
         }
 

@@ -303,7 +303,7 @@ namespace AC_MiddleTier.Impl.ActionClass
         {
             try
             {
-                DspConst.IF_GR_CONFIG irGrConfig = (DspConst.IF_GR_CONFIG)this.GetIFGRConfig();
+                DspConst.IF_GR_CONFIG irGrConfig = this.GetIFGRConfig();
                 DspChannel.Config.GainRanging(irGrConfig);
                 localAction.SetOff(ActionBitField.Flag.SendIFGainRangingConfig);
 
@@ -326,15 +326,15 @@ namespace AC_MiddleTier.Impl.ActionClass
         {
             try
             {
-                DspConst.SEGMENT_SWEEP_CONFIG segmentedSweepConfig = (DspConst.SEGMENT_SWEEP_CONFIG)this.GetSegmentSweepConfig();
+                DspConst.SEGMENT_SWEEP_CONFIG segmentedSweepConfig = this.GetSegmentSweepConfig();
                 DspChannel.Config.ChannelSegSweepConfig(segmentedSweepConfig);
 
                 if (SysCtrl.ValleNor == MTEnum.ValleNor.KittyHawk && true == SysCtrl.IsExpandedSegSweepSupported)
                 {
                     if (!LocalAction.AnyOn(ActionBitField.Flag.SendFreqList) && !LocalAction.AnyOn(ActionBitField.Flag.SendFreqIndex))
                     {
-                        DspConst.FREQ_INDEX freqIndex = (DspConst.FREQ_INDEX)this.GetFrequencyIndex();
-                        DspConst.FREQ_LIST freqList = (DspConst.FREQ_LIST)this.GetFrequencyList();
+                        DspConst.FREQ_INDEX freqIndex = this.GetFrequencyIndex();
+                        DspConst.FREQ_LIST freqList = this.GetFrequencyList();
 
                         ((Mobius_USB_Interface_KittyHawk.DspConfig)DspChannel.Config).UpdateSegSweepSamplesPerPoint(segmentedSweepConfig, freqIndex, freqList);
                         ((Mobius_USB_Interface_KittyHawk.DspConfig)DspChannel.Config).UpdateSegSweepPowerLevel(segmentedSweepConfig, freqIndex);
@@ -371,7 +371,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     powerSweepPortPower = (PowerSweepPortPower)port;
                     if (powerSweepPortPower.NeedToSendPowerIndex)
                     {
-                        DspConst.POWER_INDEX powerIndex = (DspConst.POWER_INDEX)GetPowerIndex(powerSweepPortPower.PortNum);
+                        DspConst.POWER_INDEX powerIndex = GetPowerIndex(powerSweepPortPower.PortNum);
                         this.DspChannel.Config.PowerIndex(powerIndex, ActionHelper.GetDSPPort(powerSweepPortPower.PortNum));
 
                         MtELWrapper.WriteInfoToEventLog("Send PowerIndexList for " + powerSweepPortPower.PortNum.ToString());
@@ -409,7 +409,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     //Need to send powerslope
                     if (powerSlopePort.NeedToSendSlope())
                     {
-                        DspConst.POWER_INDEX powerSlopeIndex = (DspConst.POWER_INDEX)GetPowerSlopeIndex(powerSlopePort.PortNum);
+                        DspConst.POWER_INDEX powerSlopeIndex = GetPowerSlopeIndex(powerSlopePort.PortNum);
                         this.DspChannel.Config.PowerIndex(powerSlopeIndex, ActionHelper.GetDSPPort(powerSlopePort.PortNum));
 
                         MtELWrapper.WriteInfoToEventLog("Send PowerSlopeIndexList for " + powerSlopePort.PortNum.ToString());
@@ -466,7 +466,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             //Need to send powerslope
                             if (powerSlopePort.NeedToSendSlope())
                             {
-                                DspConst.POWER_INDEX powerSlopeIndex = (DspConst.POWER_INDEX)GetPowerSlopeIndex(powerSlopePort.PortNum);
+                                DspConst.POWER_INDEX powerSlopeIndex = GetPowerSlopeIndex(powerSlopePort.PortNum);
                                 this.DspChannel.Config.PowerIndex(powerSlopeIndex, ActionHelper.GetDSPPort(powerSlopePort.PortNum));
 
                                 MtELWrapper.WriteInfoToEventLog("Send PowerSlopeIndexList for " + powerSlopePort.PortNum.ToString());
@@ -596,7 +596,7 @@ namespace AC_MiddleTier.Impl.ActionClass
 
                             if (powerSweepPort.NeedToSendPowerIndex)
                             {
-                                DspConst.POWER_INDEX powerIndex = (DspConst.POWER_INDEX)GetPowerIndex(powerSweepPort.PortNum);
+                                DspConst.POWER_INDEX powerIndex = GetPowerIndex(powerSweepPort.PortNum);
                                 this.DspChannel.Config.PowerIndex(powerIndex, ActionHelper.GetDSPPort(powerSweepPort.PortNum));
                                 MtELWrapper.WriteInfoToEventLog("Send PowerIndexList for " + powerSweepPort.PortNum.ToString());
 
@@ -625,9 +625,9 @@ namespace AC_MiddleTier.Impl.ActionClass
         {
             try
             {
-                DspConst.FREQ_LIST freqList = (DspConst.FREQ_LIST)this.GetFrequencyListDisplay();
-                DspConst.MEAS_CONFIG measConfig = (DspConst.MEAS_CONFIG)this.GetMeasConfig();
-                DspConst.GEN_CHANNEL_CONFIG genChConfig = (DspConst.GEN_CHANNEL_CONFIG)this.GetGenChannelConfig();
+                DspConst.FREQ_LIST freqList = this.GetFrequencyListDisplay();
+                DspConst.MEAS_CONFIG measConfig = this.GetMeasConfig();
+                DspConst.GEN_CHANNEL_CONFIG genChConfig = this.GetGenChannelConfig();
 
                 RFCalibrator cal = (RFCalibrator)ChannelComponents.TrCalibrator;
                 IPowerSweepPortPower PowerSweepPort1ListControlBase = ChannelComponents.PowerSweepPortPowerCollection[MTEnum.PortNumberEnum.Port1];
@@ -649,7 +649,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     dataPointAttributes.FreqSweepPoints = (uint)(freqList.Freq.Length - 1);
                 }
 
-                dataPointAttributes.FreqTotalPoints = (uint)(((List<Double>)ChannelComponents.FrequencyList).Count - 1);              
+                dataPointAttributes.FreqTotalPoints = (uint)(ChannelComponents.FrequencyList.Count - 1);              
 
                 // A power sweep is described as one frequency point in CW mode, so it overrides
                 // the frequency counts worked out above.
@@ -918,13 +918,13 @@ namespace AC_MiddleTier.Impl.ActionClass
         {
             try
             {
-                DspConst.FREQ_LIST freqList = (DspConst.FREQ_LIST)this.GetFrequencyListDisplay();
+                DspConst.FREQ_LIST freqList = this.GetFrequencyListDisplay();
 
-                DspConst.MEAS_CONFIG measConfig = (DspConst.MEAS_CONFIG)this.GetMeasConfig();
+                DspConst.MEAS_CONFIG measConfig = this.GetMeasConfig();
 
-                DspConst.GEN_CHANNEL_CONFIG genChConfig = (DspConst.GEN_CHANNEL_CONFIG)this.GetGenChannelConfig();
+                DspConst.GEN_CHANNEL_CONFIG genChConfig = this.GetGenChannelConfig();
 
-                DspConst.SEGMENT_SWEEP_CONFIG segSweepConfig = (DspConst.SEGMENT_SWEEP_CONFIG)this.GetSegmentSweepConfig();
+                DspConst.SEGMENT_SWEEP_CONFIG segSweepConfig = this.GetSegmentSweepConfig();
 
                 IPowerSweepPortPower PowerSweepPort1ListControlBase = ChannelComponents.PowerSweepPortPowerCollection[MTEnum.PortNumberEnum.Port1];
                 IPowerSweepPortPower PowerSweepPort2ListControlBase = ChannelComponents.PowerSweepPortPowerCollection[MTEnum.PortNumberEnum.Port2];
@@ -1342,7 +1342,7 @@ namespace AC_MiddleTier.Impl.ActionClass
             {
                 try
                 {
-                    DspConst.FREQ_LIST freqList = (DspConst.FREQ_LIST)this.GetFrequencyListDisplay();
+                    DspConst.FREQ_LIST freqList = this.GetFrequencyListDisplay();
 
                     List<double> frequencyList = ChannelComponents.FrequencyList;
                     DspConst.MEAS_CONFIGURATION measurementConfiguration = new DspConst.MEAS_CONFIGURATION();
@@ -1366,7 +1366,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                             // the list is sent.
                             if (2 == measurementConfiguration.SweepType)
                             {
-                                krDspConfig.SegmentedSweepConfiguration = (DspConst.SEGMENT_SWEEP_CONFIG)this.GetSegmentSweepConfig();
+                                krDspConfig.SegmentedSweepConfiguration = this.GetSegmentSweepConfig();
                             }
 
                             if (true == SysCtrl.Configuration.IsExternalPortsTestSetOn)
@@ -1418,7 +1418,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     // pairs a new list with an old index.
                     if (localAction.AnyOn(ActionBitField.Flag.SendFreqIndex))
                     {
-                        DspConst.FREQ_INDEX freqIndex = (DspConst.FREQ_INDEX)this.GetFrequencyIndex();
+                        DspConst.FREQ_INDEX freqIndex = this.GetFrequencyIndex();
                         this.DspChannel.Config.FrequencyIndex(freqIndex);
                         localAction.SetOff(ActionBitField.Flag.SendFreqIndex);
 
@@ -1443,7 +1443,7 @@ namespace AC_MiddleTier.Impl.ActionClass
         /// </summary>
         private void GetPowerConfiguration(Device deviceId, ref DspConst.MEAS_CONFIGURATION measurementConfiguration)
         {
-            DspConst.MEAS_CONFIG measConfig = (DspConst.MEAS_CONFIG)this.GetMeasConfig();
+            DspConst.MEAS_CONFIG measConfig = this.GetMeasConfig();
             uint srcConfig = 0;
             byte fwd = 0;
             byte rev = 0;
@@ -1578,7 +1578,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 {
                     /// Operation of "ApplyNewMeasureTranslationAndNewSrcTable"
                     DspChannel.Config.ChannelMeasureTranslation(this.LastSendTranslationTable = meas_trans_table);
-                    DspConst.MEAS_CONFIG measConfig = (DspConst.MEAS_CONFIG)this.GetMeasConfig();
+                    DspConst.MEAS_CONFIG measConfig = this.GetMeasConfig();
                     DspConst.MEASUREMENT_DIRECTION direction = DspConst.MEASUREMENT_DIRECTION.S22;
 
                     measConfig.Measure_Direction = ActionHelper.GetMeasurementDirection(meas_trans_table, ref direction);
@@ -1707,7 +1707,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     PtsToCollect = Datapoints;
                 }
 
-                DspConst.GEN_CHANNEL_CONFIG genChannelConfig = (DspConst.GEN_CHANNEL_CONFIG)this.GetGenChannelConfig();
+                DspConst.GEN_CHANNEL_CONFIG genChannelConfig = this.GetGenChannelConfig();
                 this.DspChannel.Config.GenChannelConfig(genChannelConfig);
                 localAction.SetOff(ActionBitField.Flag.SendGenChannelConfig);
 
@@ -1732,11 +1732,11 @@ namespace AC_MiddleTier.Impl.ActionClass
             {
                 if (SysCtrl.ValleNor == MTEnum.ValleNor.KittyHawk || SysCtrl.ValleNor == MTEnum.ValleNor.Vesuvius)
                 {                    
-                    DspConst.MEAS_CONFIG measConfig = (DspConst.MEAS_CONFIG)this.GetMeasConfig();
+                    DspConst.MEAS_CONFIG measConfig = this.GetMeasConfig();
                     DspChannel.Config.ChannelMeasurement(this.LastSendMeasConfig = measConfig);
 
-                    DspConst.FREQ_INDEX freqIndex = (DspConst.FREQ_INDEX)this.GetFrequencyIndex();
-                    DspConst.FREQ_LIST freqList = (DspConst.FREQ_LIST)this.GetFrequencyList();
+                    DspConst.FREQ_INDEX freqIndex = this.GetFrequencyIndex();
+                    DspConst.FREQ_LIST freqList = this.GetFrequencyList();
              
                     if (SweepType != DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_FREQ_BASED && SweepType != DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_POINT_BASED)
                     {
@@ -1751,7 +1751,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     }
                     else if (false == SysCtrl.IsExpandedSegSweepSupported)
                     {
-                        DspConst.SEGMENT_SWEEP_CONFIG segmentedSweepConfig = (DspConst.SEGMENT_SWEEP_CONFIG)this.GetSegmentSweepConfig();
+                        DspConst.SEGMENT_SWEEP_CONFIG segmentedSweepConfig = this.GetSegmentSweepConfig();
                         ((Mobius_USB_Interface_KittyHawk.DspConfig)DspChannel.Config).UpdateSegSweepSamplesPerPoint(segmentedSweepConfig, freqIndex, freqList);
                         ((Mobius_USB_Interface_KittyHawk.DspConfig)DspChannel.Config).UpdateSegSweepPowerLevel(segmentedSweepConfig, freqIndex);
                     }
@@ -1773,7 +1773,7 @@ namespace AC_MiddleTier.Impl.ActionClass
         {
             try
             {
-                DspConst.FREQ_INDEX freqIndex = (DspConst.FREQ_INDEX)this.GetFrequencyIndex();
+                DspConst.FREQ_INDEX freqIndex = this.GetFrequencyIndex();
 
                 // With a calibration on, KittyHawk receives the index with its extra flag set to
                 // true. Every other model gets the same call as without a calibration.
@@ -2293,7 +2293,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     }
                 case DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_FREQ_BASED:
                     {
-                        Datapoints = (int)(ChannelComponents.LinearSegmentedSweep.FreqBased.TotalDisplayPoints);
+                        Datapoints = ChannelComponents.LinearSegmentedSweep.FreqBased.TotalDisplayPoints;
 
                         DisplayDatapoints = Datapoints;
                         IsCwOn = false;
@@ -2301,7 +2301,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     }
                 case DspConst.SWEEP_TYPE.LINEAR_SEGMENT_SWEEP_POINT_BASED:
                     {
-                        Datapoints = (int)(ChannelComponents.LinearSegmentedSweep.IndexBased.TotalDisplayPoints);
+                        Datapoints = ChannelComponents.LinearSegmentedSweep.IndexBased.TotalDisplayPoints;
 
                         DisplayDatapoints = Datapoints;
                         IsCwOn = false;
@@ -2309,7 +2309,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                     }
                 case DspConst.SWEEP_TYPE.POWER_SWEEP:
                     {
-                        Datapoints = (int)(ChannelComponents.LinearPowerSweep.NumPoints);
+                        Datapoints = ChannelComponents.LinearPowerSweep.NumPoints;
 
                         DisplayDatapoints = Datapoints;
                         IsCwOn = false;
@@ -2319,7 +2319,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 // frequency point count, so the two counts can differ.
                 case DspConst.SWEEP_TYPE.CW_TIME_SWEEP:
                     {
-                        Datapoints = (int)(ChannelComponents.LinearPowerSweep.NumPoints);
+                        Datapoints = ChannelComponents.LinearPowerSweep.NumPoints;
 
                         if (CwSweep.IsCwOn == true)
                         {
@@ -3030,7 +3030,7 @@ namespace AC_MiddleTier.Impl.ActionClass
                 IMobius dataFilter = SysCtrl.HamClass.HamFactory.GetDifClass().GetDataFilter();
                 if (dataFilter != null)
                 {
-                    dataFilter.InputFreqIndexList((DspConst.FREQ_INDEX)this.GetFrequencyIndex());
+                    dataFilter.InputFreqIndexList(this.GetFrequencyIndex());
                 }
                 MtELWrapper.WriteInfoToEventLog("Send sweep controller FreqIndex");
             }

@@ -167,7 +167,7 @@ namespace AC_MiddleTier.Impl.HardwareAbstraction {
             // dispatch.
             lock (dspInfoSyn) {
                 if (IsGotDspInfoData()) {
-                    eArgs = (AC_Ham.DspInfoEventArgs)DspInfoEventQueue.Dequeue();
+                    eArgs = DspInfoEventQueue.Dequeue();
                     if (eArgs != null) {
                         DispatchDspInfoEvent(eArgs);
                     }

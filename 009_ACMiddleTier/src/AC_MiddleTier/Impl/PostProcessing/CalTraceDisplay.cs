@@ -34,7 +34,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
         public CalTraceDisplay(ITraceCollection traceColl, ChannelEnum chanNum)
         {
-            traceCollection = (ITraceCollection)traceColl;
+            traceCollection = traceColl;
             currentChannel = chanNum;
         }
 

@@ -223,7 +223,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
 		/// </summary>
 		private bool LastTrace()
 		{
-		    return ((int)ParentTrace.TraceNum == ((int)ChannelComponents.TraceCollection.NumberOfDisplayTrace -1)) ? true : false;
+		    return ((int)ParentTrace.TraceNum == (ChannelComponents.TraceCollection.NumberOfDisplayTrace -1)) ? true : false;
 		}
 		
 		public override void PerformProcessing()

@@ -120,7 +120,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                         {
                             // This waits up to 30 seconds for the IMD power lock. The power values
                             // are read only while it is held.
-                            using (TimedLock lk = TimedLock.Lock(((IMDViewController)SystemControl.Instance.IMDViewController).DUTIMPowerSynchObj, new TimeSpan(0, 0, 30)))
+                            using (TimedLock lk = TimedLock.Lock(SystemControl.Instance.IMDViewController.DUTIMPowerSynchObj, new TimeSpan(0, 0, 30)))
                             {
                                 IPostProcessingParam postProcessingParam = this.ChannelComponents.PostProcessingParam;
                                 IIMDViewResponse CurrentResponse = ChannelComponents.IMDViewSetup.ResponseSetups[traceNum];

@@ -244,7 +244,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                   // The current sweep count picks the frequency-list entry, so the list must hold
                   // at least as many points as sweeps are counted.
                   long[] ffSweepFrequencyArray = new long[] { (long)Math.Round(this.ChannelComponents.FrequencyList[swpCnt]) };
-                  using ( TimedLock.Lock((object)this.SynchObj, new TimeSpan(0, 0, 60)) )
+                  using ( TimedLock.Lock(this.SynchObj, new TimeSpan(0, 0, 60)) )
                   {
                       IPostProcessingParam postProcessingParam = this.ChannelComponents.PostProcessingParam;
                       ChannelData channelData = this.ChannelComponents.ChannelData;

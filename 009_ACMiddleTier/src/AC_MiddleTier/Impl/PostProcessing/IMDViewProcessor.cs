@@ -221,7 +221,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                             //but can't be sure this function is called in that context, so to be safe will protect here
                             //in addition to making sure there are no deadlock situations entering/exiting 
                             //multiple critical sections
-                            using (TimedLock.Lock(((IMDViewController)SystemControl.Instance.IMDViewController).DUTIMPowerSynchObj, new TimeSpan(0, 0, 30)))
+                            using (TimedLock.Lock(SystemControl.Instance.IMDViewController.DUTIMPowerSynchObj, new TimeSpan(0, 0, 30)))
                             {
                                 if (ShouldCalculateWithAveraging())
                                 {

@@ -582,7 +582,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             try
             {
                 calExist = info.GetBoolean("CalExist");
-                timeStamp = (System.DateTime)info.GetDateTime("TimeStamp");
+                timeStamp = info.GetDateTime("TimeStamp");
                 lastCalStatus = (MTEnum.CalStatus)info.GetValue("LastCalStatus", typeof(MTEnum.CalStatus));
             }
             catch (Exception e)

@@ -2112,7 +2112,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                 {
                     SetupThruCalKit(cal,
                         HelperFunctions.ConvertTransmissionPortToCalPort(pairThru.Value.PortId),
-                        (ACMT.MTEnum.TransmissionPort)pairThru.Key);
+                        pairThru.Key);
                 }
             }
         }
@@ -2291,7 +2291,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
             {
                 SetupFactoryThruCalKit(cal,
                     HelperFunctions.ConvertTransmissionPortToCalPort(pairThru.Value.PortId),
-                    (ACMT.MTEnum.TransmissionPort)pairThru.Key);
+                    pairThru.Key);
             }
         }
 

@@ -314,7 +314,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                                                 // buffer.
                                                 for (int jj = ProcessingParams.StartIndex; jj <= ProcessingParams.StopIndex; jj++)
                                                 {
-                                                    (temppar[ii]).InOutData[jj] = (FloatComplex)((SParameter)temppar[ii].Response).CorrectedDataInterface.DataBuffer[jj];
+                                                    (temppar[ii]).InOutData[jj] = ((SParameter)temppar[ii].Response).CorrectedDataInterface.DataBuffer[jj];
                                                     spar.PostProcessDataInterface.DataBuffer[jj] = spar.CorrectedDataInterface.DataBuffer[jj];
                                                 }
                                             }

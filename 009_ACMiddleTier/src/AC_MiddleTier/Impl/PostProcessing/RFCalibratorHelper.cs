@@ -346,14 +346,14 @@ namespace AC_MiddleTier.Impl.PostProcessing
 
             if (this.existingCal.SyntheticCalRecord.Tag1 == 1)
             {
-                objRecord[0] = ((CommonSSTCalCalorimetry)this.calFactory.Calorimetry).ExportPublicErrCoeffSetForSerialization(calTypeList[0], 1, measKeys[0], numObjs[0]);
+                objRecord[0] = this.calFactory.Calorimetry.ExportPublicErrCoeffSetForSerialization(calTypeList[0], 1, measKeys[0], numObjs[0]);
                 calRecord = ((SerializationCoeff)CoefficientsCollection).Serialize(objRecord);
                 this.existingCal.SyntheticCalRecord.CalSpecString0 = calRecord;
             }
 
             if (this.existingCal.SyntheticCalRecord.Tag2 == 1)
             {
-                objRecord[0] = ((CommonSSTCalCalorimetry)this.calFactory.Calorimetry).ExportPublicErrCoeffSetForSerialization(calTypeList[0], 2, measKeys[0], numObjs[0]);
+                objRecord[0] = this.calFactory.Calorimetry.ExportPublicErrCoeffSetForSerialization(calTypeList[0], 2, measKeys[0], numObjs[0]);
                 calRecord = ((SerializationCoeff)CoefficientsCollection).Serialize(objRecord);
                 this.existingCal.SyntheticCalRecord.CalSpecString1 = calRecord;
             }

@@ -576,7 +576,7 @@ namespace AC_MiddleTier.Impl.Sweep
                     index[i] = i;
                 //add the displayed points
 
-                if (((IFrequencySweepSegment)seg).IsOn) //if this segment is turn off, no need to add to the freq index.
+                if (seg.IsOn) //if this segment is turn off, no need to add to the freq index.
                     displayIndex[startPt] = ActionHelper.FindClosestPositionalValue(seg.CwFreq, freqList, freqList.Count - 1);
             }
             else
@@ -591,7 +591,7 @@ namespace AC_MiddleTier.Impl.Sweep
                 for (i = freqStartPt; i < iEnd; i++)
                 {
                     index[i] = i;
-                    if (((IFrequencySweepSegment)seg).IsOn && (startPoint < endpoint))
+                    if (seg.IsOn && (startPoint < endpoint))
                         displayIndex[startPoint] = i;
                     startPoint++;
                 }

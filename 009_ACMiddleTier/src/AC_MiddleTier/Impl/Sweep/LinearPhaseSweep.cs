@@ -160,13 +160,13 @@ namespace AC_MiddleTier.Impl.Sweep
 
 			internal AC_MiddleTier.Impl.Validation.Validator<double> PhaseListValidator
 			{
-				get { return (AC_MiddleTier.Impl.Validation.Validator<double>)phaseListValidator; }
+				get { return phaseListValidator; }
 				set { phaseListValidator = value; }
 			}
 
 			internal AC_MiddleTier.Impl.Validation.Validator<int> NumPointsValidator
 			{
-				get { return (AC_MiddleTier.Impl.Validation.Validator<int>)numPointsValidator; }
+				get { return numPointsValidator; }
 				set { numPointsValidator = value; }
 			}
 		#endregion

@@ -864,7 +864,7 @@ namespace AC_MiddleTier.Impl.Utilities
             MSEqnSrc eqnSrc = MSEqnSrc.SrcStimulus;
             SrcEnum src = MTEnum.SrcEnum.Src1;
             double toneDelta = (double)imdView.SweptFrequency.MainToneDelta;
-            long toneDeltaL = (long)imdView.SweptFrequency.MainToneDelta;
+            long toneDeltaL = imdView.SweptFrequency.MainToneDelta;
 
             // Sweep mode and wide band analysis has same ret band, loop through order will lead to duplicated results
             if (imdView.ConfigurationHelper.WideBandAnalysis == DeltaDependentAnalysis.Wide)
@@ -1129,7 +1129,7 @@ namespace AC_MiddleTier.Impl.Utilities
             SrcEnum src = MTEnum.SrcEnum.Src1;
             // Delta is truncated to whole Hz. Delta / 2 is then integer division, so an odd Delta
             // loses half a hertz on each tone.
-            long Delta = (long)imdView.SpectrumView.MainToneDelta;
+            long Delta = imdView.SpectrumView.MainToneDelta;
 
             // set up the source equations
             GetMSEqnSrcAndSrcNumBaseOnToneSrc(imdView.Tone1Source, ref eqnSrc, ref src);
@@ -1280,8 +1280,8 @@ namespace AC_MiddleTier.Impl.Utilities
                 // The span is ±5·maxOrder·Delta/9 around the center, with maxOrder taken as its
                 // enum value. For example, a value of 3 with Delta 1 MHz gives ±1,666,667 Hz.
                 long maxOrder = (long)(setup.MaxOrder);
-                long CenterFrequency = (long)setup.CenterFrequency;
-                long MainToneDelta = (long)setup.MainToneDelta;
+                long CenterFrequency = setup.CenterFrequency;
+                long MainToneDelta = setup.MainToneDelta;
                 start = (long)Math.Round(CenterFrequency - (5 * maxOrder) * (MainToneDelta) / 9.0 , 0);
                 // Limits are clamped to minFreq and maxFreq. The LowSrcFreq assignment just before
                 // each clamp is overwritten at once.

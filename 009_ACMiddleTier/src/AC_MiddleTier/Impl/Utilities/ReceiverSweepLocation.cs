@@ -88,7 +88,7 @@ namespace AC_MiddleTier.Impl.Utilities
 			throw new Exception("Subtraction is not defined for 2nd order IMD.");
 
 		// Result is the signed index difference, for example index 5 minus index 2 gives 3.
-		return (int)(MinuendReceiverSweepLocation.ReceiverFrequencyArrayIndex -
+		return (MinuendReceiverSweepLocation.ReceiverFrequencyArrayIndex -
 			SubtrahendReceiverSweepLocation.ReceiverFrequencyArrayIndex);
 	}
 

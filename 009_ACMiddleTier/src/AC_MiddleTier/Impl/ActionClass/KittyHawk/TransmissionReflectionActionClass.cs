@@ -224,7 +224,7 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 						for (int i = 0; i < Files.Length; i++)
 						{
 							// Only the last path segment, the bare file name, is decoded.
-							string[] fileNames = ((string)Files[i]).Split('\\');
+							string[] fileNames = Files[i].Split('\\');
 							if (parent.decodePowerCalFileName(fileNames[fileNames.Length - 1], ref PortNum, ref chNum))
 							{
 								IFlatTestPortCalControl ctrl = parent.Diagnostics.HardwareCal.FlatTestPortCalCtrl;
@@ -234,8 +234,8 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 									((FlatTestPortCalibration)(object)cal).LoadedCalCompleteEvent.Reset();
 									parent.StartFunction.ChannelEnum = chNum;
 									parent.StartFunction.Port = PortNum;
-									parent.DspChannel.Config.FlatPowerCalConfig(parent.GetFlatPowerCalConfig(((string[])Files)[i]), parent.StartFunction.DSPPort, parent.StartFunction.DSPChannel);
-									MtELWrapper.WriteInfoToEventLog("Send Flat power config in T/R action for channel : " + ((int)chNum).ToString() + " for port: " + ((int)PortNum).ToString() + ".");
+									parent.DspChannel.Config.FlatPowerCalConfig(parent.GetFlatPowerCalConfig(Files[i]), parent.StartFunction.DSPPort, parent.StartFunction.DSPChannel);
+									MtELWrapper.WriteInfoToEventLog("Send Flat power config in T/R action for channel : " + chNum.ToString() + " for port: " + PortNum.ToString() + ".");
 									((FlatTestPortCalibration)(object)cal).LoadedCalCompleteEvent.WaitOne();
 									((FlatTestPortCalControl)(object)ctrl).IsAlreadySent[chNum, PortNum] = true;
 								}
@@ -257,7 +257,7 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 						string[] Files2 = System.IO.Directory.GetFiles(pathName2);
 						for (int j = 0; j < Files2.Length; j++)
 						{
-							string[] fileNames2 = ((string)Files2[j]).Split('\\');
+							string[] fileNames2 = Files2[j].Split('\\');
 							if (parent.decodePowerCalFileName(fileNames2[fileNames2.Length - 1], ref PortNum2, ref chNum2))
 							{
 								ILinearPowerCalControl ctrl2 = parent.ISysCtrl.Diagnostics.HardwareCal.LinearPowerCalCtrl;
@@ -267,8 +267,8 @@ internal partial class TransmissionReflectionActionClass : IITransmissionReflect
 									((LinearPowerCal)(object)cal2).LoadedCalCompleteEvent.Reset();
 									parent.StartFunction.ChannelEnum = chNum2;
 									parent.StartFunction.Port = PortNum2;
-									parent.DspChannel.Config.LinearPowerCalConfig(parent.GetLinearPowerCalConfig(((string[])Files2)[j]), parent.StartFunction.DSPPort, parent.StartFunction.DSPChannel);
-									MtELWrapper.WriteInfoToEventLog("Send Linear power config in T/R action for channel : " + ((int)chNum2).ToString() + " for port: " + ((int)PortNum2).ToString() + ".");
+									parent.DspChannel.Config.LinearPowerCalConfig(parent.GetLinearPowerCalConfig(Files2[j]), parent.StartFunction.DSPPort, parent.StartFunction.DSPChannel);
+									MtELWrapper.WriteInfoToEventLog("Send Linear power config in T/R action for channel : " + chNum2.ToString() + " for port: " + PortNum2.ToString() + ".");
 									((LinearPowerCal)(object)cal2).LoadedCalCompleteEvent.WaitOne();
 									((LinearPowerCalControl)(object)ctrl2).IsAlreadySent[chNum2, PortNum2] = true;
 								}

@@ -37,7 +37,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
         /// </summary>
         public void PerformPowerUpSelfTest(ref ActionBitField localAction)
         {
-            if (localAction.AnyOn(ActionBitField.Flag.SendStartFunction) && ((RalleRa.DspConst.START_FUNCTION)parent.StartFunction.Function == RalleRa.DspConst.START_FUNCTION.START_POWERUP_SELFTEST))
+            if (localAction.AnyOn(ActionBitField.Flag.SendStartFunction) && (parent.StartFunction.Function == RalleRa.DspConst.START_FUNCTION.START_POWERUP_SELFTEST))
             {
                 if (localAction.AnyOn(ActionBitField.Flag.SendStopSweep))
                 {
@@ -911,7 +911,7 @@ namespace AC_MiddleTier.Impl.ActionClass.ONEPort
             {
                 system_meas_config.BlankFreq = 0;
             }
-            system_meas_config.System_Model = (DspConst.MODEL_TYPE)ActionHelper.GetDspModel(parent.SysCtrl.Configuration.ModelType);
+            system_meas_config.System_Model = ActionHelper.GetDspModel(parent.SysCtrl.Configuration.ModelType);
             system_meas_config.System_Option = (DspConst.SYSTEM_OPTION_MASKS)((Int32)parent.SysCtrl.Configuration.OptionMask);
             system_meas_config.Freq_Counter_addr = (uint)parent.SysCtrl.GpibSetup.FrequencyCounterAddress;
             system_meas_config.Power_Meter_addr = (uint)parent.SysCtrl.GpibSetup.PowerMeterAddress;

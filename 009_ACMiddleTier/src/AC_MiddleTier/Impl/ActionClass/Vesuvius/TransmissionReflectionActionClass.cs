@@ -1200,7 +1200,7 @@ namespace AC_MiddleTier.Impl.ActionClass.Vesuvius
 
                 foreach (PowerSweepPortPower pxPower in parent.ChannelComponents.PowerSweepPortPowerCollection)
                 {
-                    var currPowerSweepPortPower = (PowerSweepPortPower) pxPower;
+                    var currPowerSweepPortPower = pxPower;
 
 
                     powerListArray[i] = parent.GetPowerSlopeList(currPowerSweepPortPower.PortNum);

@@ -123,7 +123,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         }
         private void SetField(ushort flg)
         {
-            Mask = (ushort)flg;
+            Mask = flg;
         }
         public void SetOn(CalActionBitField.ActionFlag flg)
         {

@@ -515,7 +515,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             //Load
             if (_port.UseMatch)
             {
-                CalPort loadCalPort = (CalPort)calPort;
+                CalPort loadCalPort = calPort;
                 ILoadModel match = _port.MatchInfo.Match;
                 // The S1P data is used only when the load is defined as S1P and the user has also
                 // chosen to use that data. Otherwise the parametric model below is loaded.

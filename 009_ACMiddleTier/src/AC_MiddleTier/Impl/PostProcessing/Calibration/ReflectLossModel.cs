@@ -20,8 +20,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         {
             // Lock-free subscribe: retries the CompareExchange until no other thread replaced the
             // delegate in between.
-            add { EventHandler eventHandlerHoldref = mc; EventHandler eventHandlerHold; do { eventHandlerHold = eventHandlerHoldref; eventHandlerHoldref = System.Threading.Interlocked.CompareExchange<EventHandler>(ref mc, ((EventHandler)(Delegate.Combine(eventHandlerHold, ((EventHandler)(value))))), eventHandlerHold); } while ((eventHandlerHoldref != eventHandlerHold)); }
-            remove { EventHandler eventHandlerHoldref = mc; EventHandler eventHandlerHold; do { eventHandlerHold = eventHandlerHoldref; eventHandlerHoldref = System.Threading.Interlocked.CompareExchange<EventHandler>(ref mc, ((EventHandler)(Delegate.Remove(eventHandlerHold, ((EventHandler)(value))))), eventHandlerHold); } while ((eventHandlerHoldref != eventHandlerHold)); }
+            add { EventHandler eventHandlerHoldref = mc; EventHandler eventHandlerHold; do { eventHandlerHold = eventHandlerHoldref; eventHandlerHoldref = System.Threading.Interlocked.CompareExchange<EventHandler>(ref mc, ((EventHandler)(Delegate.Combine(eventHandlerHold, value))), eventHandlerHold); } while ((eventHandlerHoldref != eventHandlerHold)); }
+            remove { EventHandler eventHandlerHoldref = mc; EventHandler eventHandlerHold; do { eventHandlerHold = eventHandlerHoldref; eventHandlerHoldref = System.Threading.Interlocked.CompareExchange<EventHandler>(ref mc, ((EventHandler)(Delegate.Remove(eventHandlerHold, value))), eventHandlerHold); } while ((eventHandlerHoldref != eventHandlerHold)); }
         }
 
         /// <summary>

@@ -145,8 +145,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.TMS
             // port three and four table; zero means the state is skipped.
             for (int i = 0; i < 2; i++)
             {
-                totalNumOfSweep = totalNumOfSweep + (uint)lastSendTranslationTable.Sweep_Count[i];
-                totalNumOfSweep = totalNumOfSweep + (uint)lastSendTranslationTable.Sweep_Count_p3p4_mp[i];
+                totalNumOfSweep = totalNumOfSweep + lastSendTranslationTable.Sweep_Count[i];
+                totalNumOfSweep = totalNumOfSweep + lastSendTranslationTable.Sweep_Count_p3p4_mp[i];
             }
 
             // Stores the count so post-processing knows how many sweeps to expect.
