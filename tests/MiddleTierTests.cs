@@ -10,8 +10,11 @@ namespace VnaTests
     /// <summary>
     /// The simulated instrument: the start-path data files (HamConfig.xml in simulation mode, the
     /// simulated receiver data) where the program reads them, then one system control for the class.
+    /// At the end the program's own shutdown stops its sweeps, so no display that a test left draws
+    /// while the test host's exit frees the fonts (libgdiplus can free a font twice beside another
+    /// thread's font calls).
     /// </summary>
-    public class SimulatedInstrumentFixture
+    public class SimulatedInstrumentFixture : IDisposable
     {
         public readonly ISystemControl SysCtrl;
 
@@ -27,6 +30,11 @@ namespace VnaTests
             IObjectFactory factory = RootFactory.Instance.GetFactory("");
             factory.ValleNor = MTEnum.ValleNor.MS46522;
             SysCtrl = factory.GetSystemControl("tests");
+        }
+
+        public void Dispose()
+        {
+            SysCtrl.ShutDownApplication();
         }
 
         private static void Place(string from, string to, string pattern)
