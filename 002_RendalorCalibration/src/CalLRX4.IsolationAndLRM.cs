@@ -173,25 +173,25 @@ namespace Rendalor.Calibration
                 case MTEnum.CalType.TRLQ:
                     if (calMethod == MTEnum.CalMethod.LRM)
                         myCalPorts = new List<CalPortBitField>(myCalTypes.Keys);
-                    // Each configured pair is calibrated for band 1 with its isolation terms and
-                    // is then removed from myThruPorts.
+                    // Each configured pair is calibrated for both bands with its isolation terms
+                    // and is then removed from myThruPorts.
                     for (int i = 0; i < myCalPorts.Count; i++)
                     {
                         CalPort.Mask = (UInt16)myCalPorts[i];
+                        init_Quad((MTEnum.CalPortBit)CalPort.Mask);
                         this.Perform_12TCal_ALRM_1(0, NPoints, 1);
                         PerformIsolationQuad((MTEnum.CalPortBit)CalPort.Mask);
+                        // Here band 2 runs for each pair, from the breakpoint index to NPoints.
+                        if (bPoint2 > 0)
+                        {
+                            bpIndex = findFreqIndex(bPoint2);
+
+                            if (calMethod2 == MTEnum.CalMethod.LRM)
+                                this.Perform_12TCal_ALRM_1(bpIndex, NPoints, 2);
+                        }
                         myThruPorts.Remove((CalPortBitField)(MTEnum.CalPortBit)(int)CalPort.Mask);
                     }
                     PerformIsolation();
-                    // Here band 2 runs once after the loop, from the breakpoint index to NPoints,
-                    // using the CalPort.Mask left by the last iteration.
-                    if (bPoint2 > 0)
-                    {
-                        bpIndex = findFreqIndex(bPoint2);
-
-                        if (calMethod2 == MTEnum.CalMethod.LRM)
-                            this.Perform_12TCal_ALRM_1(bpIndex, NPoints, 2);
-                    }
                     break;
             }
         }
@@ -213,6 +213,7 @@ namespace Rendalor.Calibration
                         for (int i = 0; i < myCalPorts.Count; i++)
                         {
                             CalPort.Mask = (UInt16)myCalPorts[i];
+                            init_Quad((MTEnum.CalPortBit)CalPort.Mask);
                             this.Perform_12TCal_ALRM_2(0, NPoints, 1);
                             PerformIsolationQuad((MTEnum.CalPortBit)CalPort.Mask);
 
