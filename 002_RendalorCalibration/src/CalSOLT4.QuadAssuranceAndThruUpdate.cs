@@ -27,6 +27,12 @@ namespace Rendalor.Calibration
             FloatComplexVector correctedSparam = null;
             FloatComplexVector rawSparam;
             DoubleComplexVector assuraceStandard = null;
+            // The AUTO assurance data and models cover ports 1 and 2 only (ASSUR11 to ASSUR22), so
+            // ports 3 and 4 have nothing to check against.
+            if (calMethod == MTEnum.CalMethod.AUTO && (myPort == 3 || myPort == 4))
+            {
+                return MTEnum.CalStatus.ASSURANCE_NOT_PERFORMED;
+            }
             // Only ports 1 to 4 are handled. For any other port, correctedSparam stays null and
             // the loop below throws.
             if (myPort == 1)
