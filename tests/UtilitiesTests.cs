@@ -208,5 +208,37 @@ namespace VnaTests
                 sysCtrl.Configuration.SetExtTestSetSimulateVar(false);
             }
         }
+
+        /// <summary>A system control (and its channels) whose calls return at once: true, a stand-in or the default.</summary>
+        private class QuickSystem : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            public QuickSystem(Type type) : base(type) { }
+
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+                Type type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                object value = type == typeof(bool) ? true : type.IsInterface ? new QuickSystem(type).GetTransparentProxy()
+                    : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                return new System.Runtime.Remoting.Messaging.ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void PresetThatEndsBeforeItsProgressDialogShowsStillClosesIt()
+        {
+            MainForm main = (MainForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MainForm));
+            GC.SuppressFinalize(main);
+            System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            typeof(MainForm).GetField("systemControl", own).SetValue(main, new QuickSystem(typeof(ISystemControl)).GetTransparentProxy());
+            typeof(MainForm).GetField("channels", own).SetValue(main, new QuickSystem(typeof(IChannelCollection)).GetTransparentProxy());
+            foreach (string item in new[] { "browseHelpMenuItem", "contextSensitiveHelpMenuItem" })
+                typeof(MainForm).GetField(item, own).SetValue(main, new ToolStripMenuItem());
+            typeof(MainForm).GetMethod("DefaultSetup", own).Invoke(main, null);
+            System.Threading.Thread.Sleep(3000);
+            Assert.Null(typeof(MainForm).GetField("presetDlg", own).GetValue(main));
+            foreach (Form open in Application.OpenForms)
+                Assert.IsNotType<SolriFen.NonMarqueProgress>(open);
+        }
     }
 }

@@ -691,6 +691,10 @@ namespace SolriFen.MainFrame
                 }
                 finally
                 {
+                    // Waits until the progress thread has created the dialog's window, or has
+                    // ended without one, so a preset that ends first still closes the dialog.
+                    while (ar != null && (presetDlg == null || !presetDlg.IsHandleCreated) && !ar.IsCompleted)
+                        System.Threading.Thread.Sleep(10);
                     if (presetDlg != null && presetDlg.IsDisplay)
                     {
                         presetDlg.CloseDlg();
