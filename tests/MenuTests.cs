@@ -394,5 +394,32 @@ namespace VnaTests
                 }
             }
         }
+
+        /// <summary>Display > Gain Compression shows in a power sweep and opens its setup menu.</summary>
+        [Fact]
+        public void GainCompressionInAPowerSweepIsShownAndOpens()
+        {
+            IChannel channel = sysCtrl.ChannelCollection[MTEnum.ChannelEnum.ChannelA];
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                channel.CurrentApplication.SweepType = MTEnum.SweepTypeEnum.LINEAR_POWER;
+                try
+                {
+                    Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu("DisplayMenu"));
+                    IMenu display = menus.MenuCollection["DisplayMenu"];
+                    BaseRMenuItem gc = Items(display).First(i => i.Name == "gcSetupSub");
+                    Assert.True(gc.Visible && gc.Enabled);
+                    Click(display, gc);
+                    Assert.True(((Control)menus.MenuCollection["MFGCSetupMenu"]).Visible);
+                }
+                finally
+                {
+                    menus.ChangeActiveMenu("MainMenu");
+                    channel.CurrentApplication.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                }
+            }
+        }
     }
 }

@@ -122,7 +122,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 			traceImpedanceLOSeparator.Visible = false;
 			traceRelatedGroupSeparator.Visible = false;
 			gcSetupSubSeparator.Visible = false;
-			// Gain compression starts hidden. updateGainCompressionEn only ever hides it.
+			// Gain compression starts hidden. updateGainCompressionEn shows it for a power sweep.
 			gcSetupSub.Visible = false;
 		}
 
@@ -241,12 +241,14 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         private void updateGainCompressionEn()
         {
-            // Only the two power sweep types are left untouched. For them this changes nothing, so
-            // the entry keeps whatever visibility it already had.
+            // The two power sweep types show and enable the entry; every other type hides it.
             switch (((IApplication)ActiveChannel.TransmisionReflection).SweepType)
             {
                 case MTEnum.SweepTypeEnum.Power_Sweep:
                 case MTEnum.SweepTypeEnum.SWEEP_SOURCE_POWER_BALANCED_RECEIVER:
+                    gcSetupSub.Enabled = true;
+                    gcSetupSub.Visible = true;
+                    gcSetupSubSeparator.Visible = true;
                     break;
 
                 default:
