@@ -421,5 +421,16 @@ namespace VnaTests
                 }
             }
         }
+
+        /// <summary>The multi-target search's target value on a series inductance trace is in henries.</summary>
+        [Fact]
+        public void MultiTargetValueOfAnInductanceTraceIsInHenries()
+        {
+            IMenu menu = menus.MenuCollection["MarkerSearchMultiTargetMenu"];
+            // The graph type as the trace's GraphTypeEvent hands it to the menu.
+            menu.GetType().GetProperty("GraphType", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(menu, MTEnum.GraphTypeEnum.Inductance_Series);
+            var target = (NumericRMenuItem)Items(menu).First(i => i.Name == "targetValuePE");
+            Assert.Equal(Terminator.TerminatorType.Henry, target.TerminatorType);
+        }
     }
 }

@@ -367,6 +367,9 @@ namespace SolriFen.MenuComponents.Menus {
                     break;
                 case g.GraphTypeEnum.Inductance_Series:
                 case g.GraphTypeEnum.Inductance_Parallel:
+                    targetValuePE.TerminatorType = Terminator.TerminatorType.Henry;
+                    targetValuePE.TerminatorPrefix = Terminator.TerminatorPrefix.Invisible;
+                    break;
                 case g.GraphTypeEnum.Capacitance_Series:
                 case g.GraphTypeEnum.Capacitance_Parallel:
                     targetValuePE.TerminatorType = Terminator.TerminatorType.farad;
