@@ -289,20 +289,16 @@ namespace SolriFen.MenuComponents.Menus
         /// <param name="val">should be set visible or hidden</param>
         private void SetVisibleAppConfigItems(bool val)
         {
-            // Only hiding is done here. Passing true leaves item visibility as it already is.
-            if (!val)
-            {
-                mixerSetupSub.Visible = val;
-                mixerSetupSubSeparator.Visible = val;
-                BBorMMWaveSetupSub.Visible = val;
-                BBorMMWaveSetupSubSeparator.Visible = val;
-                appTypeBBorMMWaveSel.Visible = val;
-                appTypeBBorMMWaveSelSeparator.Visible = val;
-                appTypeMixerSelection.Visible = val;
-                appTypeMixerSelectionSeparator.Visible = val;
-                appTypeModularBB.Visible = val;
-                appTypeModularBBSeparator.Visible = val;
-            }
+            mixerSetupSub.Visible = val;
+            mixerSetupSubSeparator.Visible = val;
+            BBorMMWaveSetupSub.Visible = val;
+            BBorMMWaveSetupSubSeparator.Visible = val;
+            appTypeBBorMMWaveSel.Visible = val;
+            appTypeBBorMMWaveSelSeparator.Visible = val;
+            appTypeMixerSelection.Visible = val;
+            appTypeMixerSelectionSeparator.Visible = val;
+            appTypeModularBB.Visible = val;
+            appTypeModularBBSeparator.Visible = val;
 
             // For these two models the multiple-source items are hidden whatever val is.
             if (SystemControl.ValleNor == MTEnum.ValleNor.ZNB2 ||
