@@ -557,10 +557,11 @@ namespace AC_BridgeLayer
         }
 
         /// <summary>
-        /// Runs the trigger self-test through the session. The return value is only the error code.
+        /// Runs the trigger self-test through the session. selfTestResult receives whether it
+        /// passed; the return value is the error code.
         /// </summary>
         public uint PerformSelfTest(uint sessionId,
-            bool selfTestResult)
+            ref bool selfTestResult)
         {
             uint errorCode = 0;
             try

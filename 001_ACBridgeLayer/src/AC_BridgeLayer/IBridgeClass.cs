@@ -369,7 +369,7 @@ namespace AC_BridgeLayer
         /// </summary>
         uint Preset(uint sessionId);
 
-        uint PerformSelfTest(uint sessionId, bool selfTestResult);
+        uint PerformSelfTest(uint sessionId, ref bool selfTestResult);
 
         uint GetSoftwareVersion(uint sessionId, ref string version);
         uint GetInstrumentInformation(uint sessionId, ref string instrumentInfo);

@@ -670,9 +670,9 @@ namespace KBridgeCom
 
 		internal static unsafe int PerformSelfTest(uint sessionId, ushort* selfTestResult)
 		{
-			// The self-test flag passed to the bridge is always false.
-			uint result = KBridgeCom.Module1.GetBridgeClass().PerformSelfTest(sessionId, false);
-			*(short*)selfTestResult = 0;
+			bool passed = false;
+			uint result = KBridgeCom.Module1.GetBridgeClass().PerformSelfTest(sessionId, ref passed);
+			*(short*)selfTestResult = (short)(passed ? 1 : 0);
 			return (int)result;
 		}
 
