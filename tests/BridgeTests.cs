@@ -71,6 +71,23 @@ namespace VnaTests
         }
 
         [Fact]
+        public unsafe void TheSimulatedSelfTestReportsAPass()
+        {
+            uint session = 0;
+            Assert.Equal(0, Module1.Initialize(0, 1, 0, &session));
+            try
+            {
+                ushort passed = 0;
+                Assert.Equal(0, Module1.PerformSelfTest(session, &passed));
+                Assert.Equal(1, passed);
+            }
+            finally
+            {
+                Module1.ShutDownApp(session);
+            }
+        }
+
+        [Fact]
         public unsafe void ANewSessionReportsRFPowerNotMinimized()
         {
             uint session = 0;

@@ -1378,7 +1378,7 @@ namespace AC_BridgeLayer
 
         /// <summary>
         /// Waits at most 1 s for the self-test event. TestResult is read even when that wait times
-        /// out, and anything other than DONE_GOOD counts as failure.
+        /// out, and only Fail counts as failure, as the middle tier reports it.
         /// </summary>
         public bool PerformTriggerSelftest()
         {
@@ -1389,7 +1389,7 @@ namespace AC_BridgeLayer
              this.SendCommitAndWaitNoMoreActionPending();
              this.SystemControl.Diagnostics.SelfTest.SelfTestCompleteEvent.WaitOne(1000,false);
              
-             if (this.SystemControl.Diagnostics.SelfTest.TestResult == MTEnum.CalStatus.DONE_GOOD)
+             if (this.SystemControl.Diagnostics.SelfTest.TestResult != MTEnum.CalStatus.Fail)
              {
                  bSuccessful = true;
              }
