@@ -177,7 +177,11 @@ namespace AC_BridgeLayer
             {
                 if (!isSimulation)
                 {
-                    if (m_NIVNAProduct == NIVNAProduct.Krakatoa)
+                    if (m_NIVNAProduct == NIVNAProduct.Vesuvius)
+                    {
+                        objectFactory.ValleNor = MTEnum.ValleNor.Vesuvius;
+                    }
+                    else if (m_NIVNAProduct == NIVNAProduct.Krakatoa)
                     {
                         if (OperatingMode.FourPort == operatingMode)
                         {
