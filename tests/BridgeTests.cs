@@ -60,6 +60,13 @@ namespace VnaTests
         }
 
         [Fact]
+        public void SweepTypeOfAnUnknownSessionIsNotASuccess()
+        {
+            short sweepType = 0;
+            Assert.NotEqual(0u, Module1.GetBridgeClass().GetSweepType(12345, ref sweepType));
+        }
+
+        [Fact]
         public void UnknownSessionIsAnsweredSessionNotFoundBySettersThatCommit()
         {
             Assert.Equal(1102, Module1.ReadTemperature(12345));

@@ -314,12 +314,12 @@ namespace AC_BridgeLayer
             {
                 hr = ValidateSession(sessionId, out prodCode);
 
-                // For an unassigned product this method reports a linear sweep and returns
-                // success, while SetSweepType returns 1007 in the same case.
+                // For an unassigned product this method reports a linear sweep and returns 1007,
+                // as SetSweepType does in the same case.
                 if (NIVNAProduct.Unassigned == prodCode)
                 {
                     sweepType = ConversionFunctions.ConvertSweepTypeToShort(MTEnum.SweepTypeEnum.LinearSweep, prodCode);
-                    return (uint)VesuviusStatusCodes.VI_SUCCESS;
+                    return 1007;
                 }
 
                 if ((uint)VesuviusStatusCodes.VI_SUCCESS == hr)
