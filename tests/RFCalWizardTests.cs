@@ -564,5 +564,35 @@ namespace VnaTests
                 Assert.Equal(edited, kits.Text);
             }
         }
+
+        // Generalized B standard, the ps-to-mm converter: closed without OK it leaves the offset length alone
+        // (its 0 mm replaced the value); OK applies it.
+        [Fact]
+        public void ThePsToMmConverterSetsTheOffsetLengthOnlyOnOk()
+        {
+            using (var std = new SolriFen.TablesDialogsComponents.DialogItems.GeneralizedBStandards())
+            {
+                var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                var box = (System.Windows.Forms.NumericUpDown)std.GetType().GetField("ShortLengthPE", own).GetValue(std);
+                foreach (bool ok in new[] { false, true })
+                {
+                    box.Value = 5;
+                    var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                            if (f is SolriFen.TablesDialogsComponents.Dialogs.ConvertpsTOmmDlg)
+                            {
+                                timer.Stop();
+                                if (ok) ((System.Windows.Forms.Button)f.GetType().GetField("okButton", own).GetValue(f)).PerformClick(); else f.Close();
+                                break;
+                            }
+                    };
+                    std.GetType().GetMethod("PsToMMPictureBox_Click", own).Invoke(std, new[] { std.GetType().GetField("ShortPsToMMPictureBox", own).GetValue(std), EventArgs.Empty });
+                    timer.Dispose();
+                    Assert.Equal(ok ? 0m : 5m, box.Value);
+                }
+            }
+        }
 }
 }

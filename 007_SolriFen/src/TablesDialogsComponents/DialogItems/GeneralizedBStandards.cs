@@ -666,10 +666,12 @@ namespace SolriFen.TablesDialogsComponents.DialogItems
             {
                 ConvertpsTOmmDlg psTOmmDlg = new ConvertpsTOmmDlg();
 
-                psTOmmDlg.ShowDialog();
+                // Only OK applies LengthInMM; closing the dialog otherwise keeps the box's value.
+                if (psTOmmDlg.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
 
-                // The dialog result is not checked, so closing the dialog without accepting still
-                // applies LengthInMM.
                 decimal length = Convert.ToDecimal(psTOmmDlg.LengthInMM);
 
                 string name = ((PictureBox)sender).Name;
