@@ -644,15 +644,15 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // GHz entry stored in Hz.
                 device.LineModel.RefFrequency = Convert.ToDouble(device1LossFreqCalAPE.Value) * 1e9;               
 
-                // Line C is encoded before line B, because a short-offset line B copies line C's
-                // line model at this point.
-                encodeDeviceType(device2TypeSelCalA.SelectedIndex, LRXDevicesNum.LINEC, LRXport);
-				encodeDeviceType(device3TypeSelCalA.SelectedIndex, LRXDevicesNum.LINEB, LRXport);
-                encodeDeviceType(device4TypeSelCalA.SelectedIndex, LRXDevicesNum.LINED, LRXport);
-
 				// Controls that are not visible are skipped, so the engine keeps whatever value it
 				// already held for that device.
 				if (device2LineLengthCalAPE.Visible) LRXport.LRXDevice[LRXDevicesNum.LINEC].LineModel.Length = Convert.ToDouble(device2LineLengthCalAPE.Value) / 1000;
+
+                // Line C's length and type are written before line B is encoded, because a
+                // short-offset line B copies line C's line model at this point.
+                encodeDeviceType(device2TypeSelCalA.SelectedIndex, LRXDevicesNum.LINEC, LRXport);
+				encodeDeviceType(device3TypeSelCalA.SelectedIndex, LRXDevicesNum.LINEB, LRXport);
+                encodeDeviceType(device4TypeSelCalA.SelectedIndex, LRXDevicesNum.LINED, LRXport);
 
 				// These values replace whatever line B copied from line A or line C during
 				// encoding.
