@@ -565,33 +565,39 @@ namespace VnaTests
             }
         }
 
-        // Generalized B standard, the ps-to-mm converter: closed without OK it leaves the offset length alone
-        // (its 0 mm replaced the value); OK applies it.
+        // Generalized B standard: the ps-to-mm converter and the S1P file browser closed without OK leave the
+        // offset length and the file path alone (0 mm and an empty path replaced them); the converter's OK applies.
         [Fact]
-        public void ThePsToMmConverterSetsTheOffsetLengthOnlyOnOk()
+        public void ThePsToMmConverterAndTheS1PBrowserChangeTheStandardOnlyOnOk()
         {
-            using (var std = new SolriFen.TablesDialogsComponents.DialogItems.GeneralizedBStandards())
+            using (var std = new SolriFen.TablesDialogsComponents.DialogItems.GeneralizedBStandards { DataPath = System.IO.Path.GetTempPath(), S1PFilePath = "kept.s1p" })
             {
                 var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
                 var box = (System.Windows.Forms.NumericUpDown)std.GetType().GetField("ShortLengthPE", own).GetValue(std);
-                foreach (bool ok in new[] { false, true })
+                object pic = std.GetType().GetField("ShortPsToMMPictureBox", own).GetValue(std);
+                Action<string, object, bool> click = (handler, sender, ok) =>
                 {
-                    box.Value = 5;
                     var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
                     timer.Tick += (s, e) =>
                     {
                         foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
-                            if (f is SolriFen.TablesDialogsComponents.Dialogs.ConvertpsTOmmDlg)
+                            if (f.Modal)
                             {
                                 timer.Stop();
                                 if (ok) ((System.Windows.Forms.Button)f.GetType().GetField("okButton", own).GetValue(f)).PerformClick(); else f.Close();
                                 break;
                             }
                     };
-                    std.GetType().GetMethod("PsToMMPictureBox_Click", own).Invoke(std, new[] { std.GetType().GetField("ShortPsToMMPictureBox", own).GetValue(std), EventArgs.Empty });
+                    std.GetType().GetMethod(handler, own).Invoke(std, new[] { sender, EventArgs.Empty });
                     timer.Dispose();
-                    Assert.Equal(ok ? 0m : 5m, box.Value);
-                }
+                };
+                box.Value = 5;
+                click("PsToMMPictureBox_Click", pic, false);
+                Assert.Equal(5m, box.Value);
+                click("PsToMMPictureBox_Click", pic, true);
+                Assert.Equal(0m, box.Value);
+                click("S1PBrowseBtn_Click", null, false);
+                Assert.Equal("kept.s1p", std.S1PFilePath);
             }
         }
 }

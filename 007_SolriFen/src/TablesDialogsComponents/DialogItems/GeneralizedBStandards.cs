@@ -609,8 +609,8 @@ namespace SolriFen.TablesDialogsComponents.DialogItems
 
         private void S1PBrowseBtn_Click(object sender, EventArgs e)
         {
-            // A cancelled dialog or an exception returns null, and a null Text clears the box.
-            S1PFilePathEntry.Text = GetPathName("(S1P File)(*.s1p)|*.s1p");
+            // A cancelled dialog or an exception returns null, and the box then keeps its path.
+            S1PFilePathEntry.Text = GetPathName("(S1P File)(*.s1p)|*.s1p") ?? S1PFilePathEntry.Text;
         }
 
         /// <summary>
