@@ -826,8 +826,11 @@ namespace SolriFen.TablesDialogsComponents.Controls
         {
             SolriFen.TablesDialogsComponents.Dialogs.ConvertpsTOmmDlg dlg = 
                 new ConvertpsTOmmDlg();
-            // The result is copied whether the dialog was accepted or cancelled.
-            dlg.ShowDialog();
+            // Only OK copies the result; closing the dialog otherwise keeps the box's value.
+            if (dlg.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             string tempVal=dlg.LengthInMM.ToString();
             string tempStr = ((PictureBox)sender).Name;
             switch (tempStr)

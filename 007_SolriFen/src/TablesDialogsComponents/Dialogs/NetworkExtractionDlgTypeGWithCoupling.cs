@@ -2583,7 +2583,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			try
 			{
 				ConvertpsTOmmDlg convertPsDialog = new ConvertpsTOmmDlg();
-				convertPsDialog.ShowDialog();
+				// Only OK applies LengthInMM; closing the dialog otherwise keeps the box's value.
+				if (convertPsDialog.ShowDialog() != DialogResult.OK)
+				{
+					return;
+				}
                 decimal lengthconvertedInMM = Convert.ToDecimal(convertPsDialog.LengthInMM);
 				// Clamped to the control's limits, because setting Value outside Minimum and
 				// Maximum throws ArgumentOutOfRangeException. The lower limit is also a length.

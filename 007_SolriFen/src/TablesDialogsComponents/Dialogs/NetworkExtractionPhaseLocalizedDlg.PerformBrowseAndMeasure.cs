@@ -440,7 +440,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             try
             {
                 ConvertpsTOmmDlg convertTimeToLengthDlg = new ConvertpsTOmmDlg();
-                convertTimeToLengthDlg.ShowDialog();
+                // Only OK applies LengthInMM; closing the dialog otherwise keeps the box's value.
+                if (convertTimeToLengthDlg.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
 
                 // The converted length is clamped to the target control's range before it is
                 // assigned, because setting Value outside Minimum and Maximum throws. An

@@ -1120,7 +1120,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             try
             {
                 ConvertpsTOmmDlg dlg = new ConvertpsTOmmDlg();
-                dlg.ShowDialog();
+                // Only OK applies LengthInMM; closing the dialog otherwise keeps the box's value.
+                if (dlg.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 decimal length = Convert.ToDecimal(dlg.LengthInMM);
                 string val = ((PictureBox) sender).Name;
                 NumericUpDown lengthUpDown = null;
