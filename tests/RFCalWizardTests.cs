@@ -565,8 +565,8 @@ namespace VnaTests
             }
         }
 
-        // Generalized B standard: the ps-to-mm converter and the S1P file browser closed without OK leave the
-        // offset length and the file path alone (0 mm and an empty path replaced them); the converter's OK applies.
+        // Generalized B standard (and the ALRM match's calculator): the ps-to-mm converter and the S1P file browser
+        // closed without OK leave the offset length and the file path alone (0 mm and an empty path replaced them); the converter's OK applies.
         [Fact]
         public void ThePsToMmConverterAndTheS1PBrowserChangeTheStandardOnlyOnOk()
         {
@@ -575,7 +575,7 @@ namespace VnaTests
                 var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
                 var box = (System.Windows.Forms.NumericUpDown)std.GetType().GetField("ShortLengthPE", own).GetValue(std);
                 object pic = std.GetType().GetField("ShortPsToMMPictureBox", own).GetValue(std);
-                Action<string, object, bool> click = (handler, sender, ok) =>
+                Action<object, string, object, bool> click = (target, handler, sender, ok) =>
                 {
                     var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
                     timer.Tick += (s, e) =>
@@ -588,16 +588,23 @@ namespace VnaTests
                                 break;
                             }
                     };
-                    std.GetType().GetMethod(handler, own).Invoke(std, new[] { sender, EventArgs.Empty });
+                    target.GetType().GetMethod(handler, own).Invoke(target, new[] { sender, EventArgs.Empty });
                     timer.Dispose();
                 };
                 box.Value = 5;
-                click("PsToMMPictureBox_Click", pic, false);
+                click(std, "PsToMMPictureBox_Click", pic, false);
                 Assert.Equal(5m, box.Value);
-                click("PsToMMPictureBox_Click", pic, true);
+                click(std, "PsToMMPictureBox_Click", pic, true);
                 Assert.Equal(0m, box.Value);
-                click("S1PBrowseBtn_Click", null, false);
+                click(std, "S1PBrowseBtn_Click", null, false);
                 Assert.Equal("kept.s1p", std.S1PFilePath);
+                using (var match = new SolriFen.TablesDialogsComponents.Controls.ALRMMatchInfoControl())
+                {
+                    var text = (System.Windows.Forms.Control)match.GetType().GetField("loadxLineLengthPE", own).GetValue(match);
+                    text.Text = "5";
+                    click(match, "convertPsToMMCalculator_Click", match.GetType().GetField("pxCalculator", own).GetValue(match), false);
+                    Assert.Equal("5", text.Text);
+                }
             }
         }
 }
