@@ -217,6 +217,28 @@ namespace VnaTests
             }
         }
 
+        /// <summary>The Main Menu's Power in a linear power sweep opens the power sweep's menu.</summary>
+        [Fact]
+        public void PowerKeyInALinearPowerSweepOpensThePowerSweepMenu()
+        {
+            IChannel channel = sysCtrl.ChannelCollection[MTEnum.ChannelEnum.ChannelA];
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                channel.CurrentApplication.SweepType = MTEnum.SweepTypeEnum.LinearPowerSweep;
+                try
+                {
+                    Click(menus.MenuCollection["MainMenu"], Items(menus.MenuCollection["MainMenu"]).First(i => i.ParamLabel == "Power"));
+                    Assert.Equal("PowerSweepPowerMenu", menus.MenuCollection.First(m => ((Control)m.Value).Visible).Key);
+                }
+                finally
+                {
+                    channel.CurrentApplication.SweepType = MTEnum.SweepTypeEnum.LinearFrequencySweep;
+                }
+            }
+        }
+
         /// <summary>Opening the power cal menu in a power sweep keeps the power sweep's own port.</summary>
         [Fact]
         public void PowerCalMenuOpenedInAPowerSweepKeepsItsPort()

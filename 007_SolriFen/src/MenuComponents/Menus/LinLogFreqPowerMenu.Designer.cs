@@ -244,6 +244,7 @@ namespace SolriFen.MenuComponents.Menus
                     break;
                 case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.Lin_Power:
                 case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.Log_Power:
+                case AC_MiddleTierPublic.MTEnum.SweepTypeEnum.LinearPowerSweep:
                     menuName = "PowerSweepPowerMenu";
                     break;
             }

@@ -321,12 +321,12 @@ namespace SolriFen.MenuComponents.Menus
             {
                 case MTEnum.SweepTypeEnum.LinearFrequencySweep:
                 case MTEnum.SweepTypeEnum.LogFrequencySweep:
-                case MTEnum.SweepTypeEnum.LinearPowerSweep:
-                case MTEnum.SweepTypeEnum.PowerPowerSweep:
             
                     currentMenu = "LinLogFreqPowerMenu";
                     break;
                 case MTEnum.SweepTypeEnum.PowerSweep:
+                case MTEnum.SweepTypeEnum.LinearPowerSweep:
+                case MTEnum.SweepTypeEnum.PowerPowerSweep:
                 case MTEnum.SweepTypeEnum.SegmentFrequencySweep:
 
                     // Choosing a menu for power sweeps also shows source cal and hides

@@ -134,6 +134,7 @@ namespace SolriFen.MenuComponents.Menus
                     break;
                 case MTEnum.SweepTypeEnum.CW:
                 case MTEnum.SweepTypeEnum.PowerSweep:
+                case MTEnum.SweepTypeEnum.LinearPowerSweep:
                     // Power sweeps use this menu only while calibration is on and the calibrated
                     // power sweep has exactly one point.
                     if (MTCalibrator.CalStatus && 
