@@ -239,6 +239,31 @@ namespace VnaTests
             }
         }
 
+        /// <summary>Time domain range setup with the display unit Time takes its start in time.</summary>
+        [Fact]
+        public void TimeDomainRangeInTimeUnitsTakesTimeEntries()
+        {
+            ITimeDomain td = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace.TimeDomain;
+            MTEnum.TDDisplayUnitEnum unit = td.DisplayUnitType;
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                try
+                {
+                    td.DisplayUnitType = MTEnum.TDDisplayUnitEnum.Time;
+                    Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu("TDRangeSetupMenu"));
+                    var start = (NumericRMenuItem)Items(menus.MenuCollection["TDRangeSetupMenu"]).First(i => i.ParamLabel == "Start");
+                    Assert.Equal(Terminator.TerminatorType.Time, start.TerminatorType);
+                }
+                finally
+                {
+                    menus.ChangeActiveMenu("MainMenu");
+                    td.DisplayUnitType = unit;
+                }
+            }
+        }
+
         /// <summary>Opening the power cal menu in a power sweep keeps the power sweep's own port.</summary>
         [Fact]
         public void PowerCalMenuOpenedInAPowerSweepKeepsItsPort()

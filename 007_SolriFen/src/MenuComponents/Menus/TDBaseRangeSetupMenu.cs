@@ -65,10 +65,10 @@ namespace SolriFen.MenuComponents.Menus
                 else
                 {
                     displayUnitTO.ToggleValue = GUIEnum.ToggleSel.Selection1;
-                    spanRangePE.TerminatorType = Terminator.TerminatorType.Length;
-                    startRangePE.TerminatorType = Terminator.TerminatorType.Length;
-                    stopRangePE.TerminatorType = Terminator.TerminatorType.Length;
-                    centerRangePE.TerminatorType = Terminator.TerminatorType.Length;
+                    spanRangePE.TerminatorType = Terminator.TerminatorType.Time;
+                    startRangePE.TerminatorType = Terminator.TerminatorType.Time;
+                    stopRangePE.TerminatorType = Terminator.TerminatorType.Time;
+                    centerRangePE.TerminatorType = Terminator.TerminatorType.Time;
 
                     UpdateTimeRange();
                 }
