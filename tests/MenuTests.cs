@@ -383,6 +383,26 @@ namespace VnaTests
             }
         }
 
+        /// <summary>Modify Cal Setup decodes the port-2 thru response as a response, as it does port 1's.</summary>
+        [Fact]
+        public void ModifyCalSetupDecodesThePort2ThruResponseAsAResponse()
+        {
+            var menu = new SolriFen.MenuComponents.Menus.RFCalModifyCalSetupMenu();
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var calType = menu.GetType().GetProperty("CalType", flags);
+            object type = calType.GetValue(menu);
+            try
+            {
+                calType.SetValue(menu, MTEnum.CalType.TwoPortRespP2Thru);
+                Assert.Equal((object)GUIEnum.CalPerformMenuType.Response, menu.GetType().GetProperty("CalMenuType", flags).GetValue(menu));
+            }
+            finally
+            {
+                calType.SetValue(menu, type);
+                menu.Dispose();
+            }
+        }
+
         [Fact]
         public void EditCalParamsOfAManualTwoPortCalShowsAndKeepsEachPortsLoad()
         {

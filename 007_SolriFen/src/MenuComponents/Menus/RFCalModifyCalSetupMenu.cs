@@ -213,11 +213,12 @@ namespace SolriFen.MenuComponents.Menus
             switch (type)
             {
 
-                // Both one-port response types and the port-1 thru response map to Response, which
+                // Both one-port response types and both thru responses map to Response, which
                 // GetCorrectDialogName routes to the frequency response dialogs.
                 case MTEnum.CalType.OnePortRespP1:
                 case MTEnum.CalType.OnePortRespP2:
                 case MTEnum.CalType.TwoPortRespP1Thru:
+                case MTEnum.CalType.TwoPortRespP2Thru:
                     CalMenuType = GUIEnum.CalPerformMenuType.Response;
                     break;
                 case MTEnum.CalType.OnePortP1:
@@ -234,7 +235,6 @@ namespace SolriFen.MenuComponents.Menus
                 case MTEnum.CalType.TwoPortP2P1:
                 case MTEnum.CalType.TwoPortP1WfRatioed:
                 case MTEnum.CalType.TwoPortP1Thru:
-                case MTEnum.CalType.TwoPortRespP2Thru:
                     CalMenuType = GUIEnum.CalPerformMenuType.FullTwoPort;
                     break;
                 case MTEnum.CalType.ThreePortP1P2P3:
