@@ -433,6 +433,18 @@ namespace VnaTests
             }
         }
 
+        /// <summary>The Display menu's format text names the log and the linear magnitude-and-phase formats as they are.</summary>
+        [Fact]
+        public void DisplayMenuNamesTheLogAndLinearMagAndPhaseFormats()
+        {
+            using (var menu = new SolriFen.MenuComponents.VectorStarMenus.DisplayMenuVectorStar())
+            {
+                var label = menu.GetType().GetMethod("GetProperGraphLabel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                Assert.Equal("Log Mag+Phase", label.Invoke(menu, new object[] { MTEnum.GraphTypeEnum.LogMagPlusPhase }));
+                Assert.Equal("Lin Mag+Phase", label.Invoke(menu, new object[] { MTEnum.GraphTypeEnum.MagnitudeAndAngle }));
+            }
+        }
+
         /// <summary>
         /// Display > Trace Format > Smith (R+jX) on a trace shown in Log Mag: picking a readout
         /// writes that Smith format to the trace.

@@ -398,13 +398,13 @@ namespace SolriFen.MenuComponents.VectorStarMenus
           retVal = "Linear Mag";
           break;
         case MTEnum.GraphTypeEnum.LogMagPlusPhase:
-          retVal = "Lin Mag+Phase";
+          retVal = "Log Mag+Phase";
           break;
         case MTEnum.GraphTypeEnum.LogarithmicMagnitude:
           retVal = "Log Mag";
           break;
         case MTEnum.GraphTypeEnum.MagnitudeAndAngle:
-          retVal = "Log Mag+Phase";
+          retVal = "Lin Mag+Phase";
           break;
         case MTEnum.GraphTypeEnum.Phase:
           retVal = "Phase";
