@@ -239,28 +239,16 @@ namespace VnaTests
             }
         }
 
-        /// <summary>Time domain range setup with the display unit Time takes its start in time.</summary>
+        /// <summary>Time domain range setup with the display unit Time takes its entries in time.</summary>
         [Fact]
         public void TimeDomainRangeInTimeUnitsTakesTimeEntries()
         {
-            ITimeDomain td = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace.TimeDomain;
-            MTEnum.TDDisplayUnitEnum unit = td.DisplayUnitType;
-            using (var form = new Form())
+            // The time domain object is there only with option 2, so the menu's unit is set as the menu sets it.
+            using (var menu = new SolriFen.MenuComponents.Menus.TDBaseRangeSetupMenu())
             {
-                form.Controls.Add(menus);
-                form.Show();
-                try
-                {
-                    td.DisplayUnitType = MTEnum.TDDisplayUnitEnum.Time;
-                    Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu("TDRangeSetupMenu"));
-                    var start = (NumericRMenuItem)Items(menus.MenuCollection["TDRangeSetupMenu"]).First(i => i.ParamLabel == "Start");
-                    Assert.Equal(Terminator.TerminatorType.Time, start.TerminatorType);
-                }
-                finally
-                {
-                    menus.ChangeActiveMenu("MainMenu");
-                    td.DisplayUnitType = unit;
-                }
+                var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                menu.GetType().GetProperty("UnitType", own).SetValue(menu, MTEnum.TDDisplayUnitEnum.Time);
+                Assert.Equal(Terminator.TerminatorType.Time, ((NumericRMenuItem)menu.GetType().GetField("startRangePE", own).GetValue(menu)).TerminatorType);
             }
         }
 
