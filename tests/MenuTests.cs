@@ -246,9 +246,9 @@ namespace VnaTests
             // The time domain object is there only with option 2, so the menu's unit is set as the menu sets it.
             using (var menu = new SolriFen.MenuComponents.Menus.TDBaseRangeSetupMenu())
             {
-                var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-                menu.GetType().GetProperty("UnitType", own).SetValue(menu, MTEnum.TDDisplayUnitEnum.Time);
-                Assert.Equal(Terminator.TerminatorType.Time, ((NumericRMenuItem)menu.GetType().GetField("startRangePE", own).GetValue(menu)).TerminatorType);
+                const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                menu.GetType().GetProperty("UnitType", flags).SetValue(menu, MTEnum.TDDisplayUnitEnum.Time);
+                Assert.Equal(Terminator.TerminatorType.Time, ((NumericRMenuItem)menu.GetType().GetField("startRangePE", flags).GetValue(menu)).TerminatorType);
             }
         }
 
