@@ -142,5 +142,18 @@ namespace VnaTests
             Assert.Equal(MTEnum.DataStream.K28p5, (MTEnum.DataStream)info.GetValue("DataStream", typeof(MTEnum.DataStream)));
             Assert.Equal(511, info.GetInt32("PatternLength"));
         }
+
+        [Fact]
+        public void ImdPointCountOutOfRangeKeepsTheCountSet()
+        {
+            // An IMD view at 101 points: 30000 (over 25000) is refused and the count stays 101.
+            var imd = (IIMDView)Activator.CreateInstance(typeof(RootFactory).Assembly.GetType("AC_MiddleTier.Impl.IMDView"),
+                MTEnum.CreationType.Normal, MTEnum.ChannelEnum.ChOne, false);
+            imd.ModeSelectedNumberOfPoints = 101;
+            imd.ModeSelectedNumberOfPoints = 30000;
+            Assert.Equal(101u, imd.ModeSelectedNumberOfPoints);
+            Assert.ThrowsAny<Exception>(() => imd.SweptFrequency.NumberOfPoints = 30000);
+            Assert.Equal(101u, imd.SweptFrequency.NumberOfPoints);
+        }
     }
 }

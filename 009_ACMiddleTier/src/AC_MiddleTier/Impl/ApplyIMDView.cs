@@ -886,6 +886,8 @@ namespace AC_MiddleTier.Impl
                 }
                 catch (Exception e)
                 {
+                    // A refused count keeps the old one.
+                    returnValue = actualValue;
                     throw e;
                 }
                 finally
@@ -896,15 +898,15 @@ namespace AC_MiddleTier.Impl
                     {
                         if (this.SweepMode == MTEnum.IMDSweepModeEnum.SpectrumSearch)
                         {
-                            ((SpectrumViewSetup)this.SpectrumView).NumberOfPoints = value;
+                            ((SpectrumViewSetup)this.SpectrumView).NumberOfPoints = returnValue;
                         }
                         else if (this.SweepMode == MTEnum.IMDSweepModeEnum.Condor)
                         {
-                            this.SweptFrequency.NumberOfPoints = value;
+                            this.SweptFrequency.NumberOfPoints = returnValue;
                         }
                         else
                         {
-                            this.SweptFrequency.NumberOfPoints = value;
+                            this.SweptFrequency.NumberOfPoints = returnValue;
                         }
                     }
                 }

@@ -1656,6 +1656,8 @@ namespace AC_MiddleTier.Impl
                 }
                 catch (System.Exception ex)
                 {
+                    // A refused count keeps the old one.
+                    newValue = oldValue;
                     throw ex;
                 }
                 finally
@@ -1667,13 +1669,13 @@ namespace AC_MiddleTier.Impl
                         switch (this.SweepMode)
                         {
                             case IMDSweepModeEnum.fast:
-                                ((SpectrumViewSetup)this.SpectrumView).NumberOfPoints = value;
+                                ((SpectrumViewSetup)this.SpectrumView).NumberOfPoints = newValue;
                                 break;
                             case IMDSweepModeEnum.swept_frequency:
-                                ((SweptFrequencySetup)this.SweptFrequency).NumberOfPoints = value;
+                                ((SweptFrequencySetup)this.SweptFrequency).NumberOfPoints = newValue;
                                 break;
                             default:
-                                ((SweptFrequencySetup)this.SweptFrequency).NumberOfPoints = value;
+                                ((SweptFrequencySetup)this.SweptFrequency).NumberOfPoints = newValue;
                                 break;
                         }
                     }

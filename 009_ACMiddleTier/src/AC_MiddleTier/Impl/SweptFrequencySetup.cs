@@ -492,8 +492,7 @@ namespace AC_MiddleTier.Impl
                 return _numberOfPoints;
             }
             // ValidateNumPoints writes the accepted value into initValue, and the finally block
-            // stores it. If validation throws first, initValue is still 0, so the point count
-            // becomes 0 and the exception is rethrown.
+            // stores it. If validation throws, the count is kept and the exception is rethrown.
             set
             {
                 uint initValue = (uint)0;
@@ -504,6 +503,7 @@ namespace AC_MiddleTier.Impl
                 }
                 catch (System.Exception eX)
                 {
+                    initValue = _numberOfPoints;
                     throw eX;//this is done so that the finally part is executed. this will be handled gracefully by the callers.
                 }
                 finally
