@@ -155,5 +155,16 @@ namespace VnaTests
             Assert.ThrowsAny<Exception>(() => imd.SweptFrequency.NumberOfPoints = 30000);
             Assert.Equal(101u, imd.SweptFrequency.NumberOfPoints);
         }
+
+        [Fact]
+        public void MeanReadWhileEmptyLeavesLaterMeansWhole()
+        {
+            var mean = new AC_MiddleTier.Impl.MeanCalculator();
+            Assert.Equal(0d, mean.Mean);
+            mean.AddData(4);
+            Assert.Equal(4d, mean.Mean);
+            mean.AddData(8);
+            Assert.Equal(6d, mean.Mean);
+        }
     }
 }

@@ -36,10 +36,9 @@ namespace AC_MiddleTier.Impl
         {
             get
             {
-                // Stores 1 when empty, so the mean of no data is 0 rather than NaN; this getter
-                // changes state.
-                this.count = this.count == 0 ? 1 : this.count;
-                return this.sum / this.count;
+                // Divides by 1 when empty, so the mean of no data is 0 rather than NaN.
+                int divisor = this.count == 0 ? 1 : this.count;
+                return this.sum / divisor;
             }
         }
     }
