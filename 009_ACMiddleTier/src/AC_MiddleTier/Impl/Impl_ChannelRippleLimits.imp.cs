@@ -449,9 +449,9 @@ namespace AC_MiddleTier.Impl
 
 				foreach (ChannelRippleLimitController channelLimitController in this.ChannelRippleLimitControllers)
 				{
-					foreach (SystemRippleLimitController limitController in channelLimitController.LimitControllerList)
+					foreach (RippleLimitController limitController in channelLimitController.LimitControllerList)
 					{
-						SystemRippleLimitController ch = limitController;
+						RippleLimitController ch = limitController;
 						ch.LimitLineColor = value;
 					}
 				}
