@@ -499,5 +499,27 @@ namespace VnaTests
             var target = (NumericRMenuItem)Items(menu).First(i => i.Name == "targetValuePE");
             Assert.Equal(Terminator.TerminatorType.Henry, target.TerminatorType);
         }
+
+        /// <summary>Copying a time domain tab onto a trace whose range and gate stops lie below the copied starts keeps the starts.</summary>
+        [Fact]
+        public void TimeDomainTabCopiedAboveTheTargetsStopsKeepsItsStarts()
+        {
+            using (var from = new SolriFen.TablesDialogsComponents.Dialogs.Time_Domain.TraceTabPanel())
+            using (var to = new SolriFen.TablesDialogsComponents.Dialogs.Time_Domain.TraceTabPanel())
+            {
+                foreach (var p in new[] { to, from })
+                {
+                    p.RSStopSpinGroup.SetValue(p == to ? 1e-9 : 4e-9, false);
+                    p.RSStartSpinGroup.SetValue(p == to ? 0 : 2e-9, false);
+                    p.GSStopSpinGroup.SetValue(p == to ? 1e-9 : 4e-9, false);
+                    p.GSStartSpinGroup.SetValue(p == to ? 0 : 2e-9, false);
+                }
+                from.CopyToTrace(to);
+                Assert.Equal(2e-9, to.RSStartSpinGroup.GetValue(), 15);
+                Assert.Equal(4e-9, to.RSStopSpinGroup.GetValue(), 15);
+                Assert.Equal(2e-9, to.GSStartSpinGroup.GetValue(), 15);
+                Assert.Equal(4e-9, to.GSStopSpinGroup.GetValue(), 15);
+            }
+        }
     }
 }

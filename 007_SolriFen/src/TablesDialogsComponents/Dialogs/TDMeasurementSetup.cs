@@ -839,8 +839,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 if (tr != null && tr.TimeDomain != null && tr.TimeDomain.RangeSetup != null) {
                     // The instrument stores the range in time. It is converted to distance for
                     // display only when the trace's unit is distance.
-                    panels[TrNum].RSStartSpinGroup.SetValue(GetAppropDisplayUnit(tr.TimeDomain.DisplayUnitType, tr.TimeDomain.RangeSetup.Start), false);
+                    // Stop goes first, as in TraceTabPanel.CopyToTrace: the panel pulls a start
+                    // above its stop down to that stop.
                     panels[TrNum].RSStopSpinGroup.SetValue(GetAppropDisplayUnit(tr.TimeDomain.DisplayUnitType, tr.TimeDomain.RangeSetup.Stop), false);
+                    panels[TrNum].RSStartSpinGroup.SetValue(GetAppropDisplayUnit(tr.TimeDomain.DisplayUnitType, tr.TimeDomain.RangeSetup.Start), false);
 
                     // A DC term that is neither value leaves the combo box as it was.
                     if (tr.TimeDomain.RangeSetup.DCTerm == MTEnum.TDDCTerm.TDDC_EXTRAPOLATE)
@@ -918,7 +920,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 if (tr != null && tr.TimeDomain != null && tr.TimeDomain.RangeSetup != null) {
                     // DisplayUnitType was written by UpdatetDomainUnit just before, so the
                     // conversion uses the unit the panel shows. UpdateDielectric has also already
-                    // written the dielectric the conversion reads.
+                    // written the dielectric the conversion reads. A start above the trace's stop
+                    // would not stand (the range keeps start below stop), so the stop is written
+                    // first then.
+                    if (GetAppropUnit(tr.TimeDomain.DisplayUnitType, panels[TrNum].RSStartSpinGroup.GetValue()) > tr.TimeDomain.RangeSetup.Stop)
+                        tr.TimeDomain.RangeSetup.Stop = GetAppropUnit(tr.TimeDomain.DisplayUnitType, panels[TrNum].RSStopSpinGroup.GetValue());
                     tr.TimeDomain.RangeSetup.Start = GetAppropUnit(tr.TimeDomain.DisplayUnitType,
                     panels[TrNum].RSStartSpinGroup.GetValue());
                     tr.TimeDomain.RangeSetup.Stop = GetAppropUnit(tr.TimeDomain.DisplayUnitType,
@@ -965,6 +971,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             try {
                 ITrace tr = CurrentApp.TraceCollection[TrNum];
                 if (tr != null && tr.TimeDomain != null && tr.TimeDomain.GateSetup != null) {
+                    // As for the range: the stop first when the start lies above the gate's stop.
+                    if (GetAppropUnit(tr.TimeDomain.DisplayUnitType, panels[TrNum].GSStartSpinGroup.GetValue()) > tr.TimeDomain.GateSetup.Stop)
+                        tr.TimeDomain.GateSetup.Stop = GetAppropUnit(tr.TimeDomain.DisplayUnitType, panels[TrNum].GSStopSpinGroup.GetValue());
                     tr.TimeDomain.GateSetup.Start = GetAppropUnit(tr.TimeDomain.DisplayUnitType, panels[TrNum].GSStartSpinGroup.GetValue());
                     tr.TimeDomain.GateSetup.Stop = GetAppropUnit(tr.TimeDomain.DisplayUnitType, panels[TrNum].GSStopSpinGroup.GetValue());
 
@@ -1010,8 +1019,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             try {
                 ITrace tr = CurrentApp.TraceCollection[TrNum];
                 if (tr != null && tr.TimeDomain != null && tr.TimeDomain.GateSetup != null) {
-                    panels[TrNum].GSStartSpinGroup.SetValue(GetAppropDisplayUnit(tr.TimeDomain.DisplayUnitType, tr.TimeDomain.GateSetup.Start), false);
                     panels[TrNum].GSStopSpinGroup.SetValue(GetAppropDisplayUnit(tr.TimeDomain.DisplayUnitType, tr.TimeDomain.GateSetup.Stop), false);
+                    panels[TrNum].GSStartSpinGroup.SetValue(GetAppropDisplayUnit(tr.TimeDomain.DisplayUnitType, tr.TimeDomain.GateSetup.Start), false);
 
                     //06/24/08
                     if (tr.TimeDomain.GateSetup.Function == MTEnum.TDGateFunctionEnum.TDGATE_DISPLAY)

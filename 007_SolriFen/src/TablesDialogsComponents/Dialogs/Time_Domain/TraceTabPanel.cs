@@ -504,10 +504,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
             ToTrace.dielValue.Value = dielValue.Value;
 
             // The prefix is written before the value, so the value is read in the source's scale.
-            ToTrace.RSStartSpinGroup.numericUpDown.TerminatorPrefix = RSStartSpinGroup.numericUpDown.TerminatorPrefix;
-            ToTrace.RSStartSpinGroup.numericUpDown.Value = RSStartSpinGroup.numericUpDown.Value;
+            // Stop goes first: the destination pulls a start above its stop down to that stop,
+            // and the start written after it then stands.
             ToTrace.RSStopSpinGroup.numericUpDown.TerminatorPrefix = RSStopSpinGroup.numericUpDown.TerminatorPrefix;
             ToTrace.RSStopSpinGroup.numericUpDown.Value = RSStopSpinGroup.numericUpDown.Value;
+            ToTrace.RSStartSpinGroup.numericUpDown.TerminatorPrefix = RSStartSpinGroup.numericUpDown.TerminatorPrefix;
+            ToTrace.RSStartSpinGroup.numericUpDown.Value = RSStartSpinGroup.numericUpDown.Value;
 
             // Each combo index is copied before its spin value. That way the destination's shape
             // handler has already set the spin maximum when the value arrives.
@@ -517,10 +519,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Time_Domain
             ToTrace.advSelWSUpDown.numericUpDown.Value = advSelWSUpDown.numericUpDown.Value;
             ToTrace.aliasUpDown.Value = aliasUpDown.Value;
 
-            ToTrace.GSStartSpinGroup.numericUpDown.TerminatorPrefix = GSStartSpinGroup.numericUpDown.TerminatorPrefix;
-            ToTrace.GSStartSpinGroup.numericUpDown.Value = GSStartSpinGroup.numericUpDown.Value;
             ToTrace.GSStopSpinGroup.numericUpDown.TerminatorPrefix = GSStopSpinGroup.numericUpDown.TerminatorPrefix;
             ToTrace.GSStopSpinGroup.numericUpDown.Value = GSStopSpinGroup.numericUpDown.Value;
+            ToTrace.GSStartSpinGroup.numericUpDown.TerminatorPrefix = GSStartSpinGroup.numericUpDown.TerminatorPrefix;
+            ToTrace.GSStartSpinGroup.numericUpDown.Value = GSStartSpinGroup.numericUpDown.Value;
 
             ToTrace.GShapeComboBox.SelectedIndex = GShapeComboBox.SelectedIndex;
             ToTrace.advSelGSUpDown.numericUpDown.Value = advSelGSUpDown.numericUpDown.Value;
