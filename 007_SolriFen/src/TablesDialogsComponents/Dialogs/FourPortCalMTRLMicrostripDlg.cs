@@ -62,8 +62,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             base.restoreDefaultBtn_Click(sender, e);
 
             // Index zero is the first standard kit; setting it fires the selection handler, which
-            // resets the permittivity too.
+            // resets the permittivity too. With that kit already selected nothing fires, so the
+            // permittivity is reset here as well.
             microstripKitSel.SelectedIndex = 0;
+            SetDielectricValuebyMicrostripKitSelection();
         }
 
         protected override void SubscribeEvents(Boolean subscribe)

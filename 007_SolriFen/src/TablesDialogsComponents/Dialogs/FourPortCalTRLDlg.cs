@@ -1307,7 +1307,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 }
                 UpdateNonCalSpecificParamsToDefaults();
                 if (LineType == MTEnum.LineType.Microstrip)
+                {
+                    // The dielectric follows the kit even when it was already selected and no
+                    // SelectedIndexChanged comes.
                     microstripKitSel.SelectedIndex = 0;
+                    SetDielectricValuebyMicrostripKitSelection();
+                }
                 else if (LineType == MTEnum.LineType.Waveguide)
                 {
                     waveguideCutoffFreqPE.Value = Convert.ToDecimal(MTConstants.DfltWGCutOffFreq);

@@ -3482,7 +3482,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 UpdateNonCalSpecificParamsToDefaults();
 
                 if (LineType == AC_MiddleTierPublic.MTEnum.LineType.microstrip)
+                {
+                    // The dielectric follows the kit even when it was already selected and no
+                    // SelectedIndexChanged comes.
                     microstripKitSel.SelectedIndex = 0;
+                    SetDielectricValuebyMicrostripKitSelection();
+                }
                 else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.waveguide)
                 {
                     waveguideCutoffFreqPE.Value = Convert.ToDecimal(AC_MiddleTierPublic.MTConstants.DfltWGCutOffFreq);

@@ -201,8 +201,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             base.restoreDefaultBtn_Clicked(sender, e);
             // Runs after the base restore, so the kit choice is reset on top of the base defaults;
-            // index 0 is the first kit in the list.
+            // index 0 is the first kit in the list. The dielectric follows the kit even when that
+            // kit was already selected and no SelectedIndexChanged comes.
             microstripKitSel.SelectedIndex = 0; // 10 mil kit
+            SetDielectricValuebyMicrostripKitSelection();
         }
 
         #endregion

@@ -564,7 +564,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // Line-type specific controls are reset before the form is refilled, so the refill
                 // reads these default values.
                 if (LineType == LineType.Microstrip)
+                {
+                    // The dielectric follows the kit even when it was already selected and no
+                    // SelectedIndexChanged comes.
                     microstripKitSel.SelectedIndex = 0;
+                    SetDielectricValuebyMicrostripKitSelection();
+                }
                 else if (LineType == LineType.Waveguide)
                 {
                     waveguideCutoffFreqPE.Value = Convert.ToDecimal(MTConstants.DfltWGCutOffFreq);

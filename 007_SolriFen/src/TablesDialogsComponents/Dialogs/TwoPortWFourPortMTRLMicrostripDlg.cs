@@ -82,12 +82,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         /// <summary>
         /// Index 0 is the first fixed kit; setting it raises SelectedIndexChanged, which also
-        /// resets the dielectric value.
+        /// resets the dielectric value. With that kit already selected no event comes, so the
+        /// dielectric is reset here as well.
         /// </summary>
         protected override void restoreDefaultBtn_Click(object sender, EventArgs e)
         {
             base.restoreDefaultBtn_Click(sender, e);
             microstripKitSel.SelectedIndex = 0;
+            SetDielectricValuebyMicrostripKitSelection();
         }
 
         private IMicrostripKitCollection kitInfo

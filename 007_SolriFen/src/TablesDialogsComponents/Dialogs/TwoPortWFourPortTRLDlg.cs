@@ -2085,7 +2085,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 UpdateNonCalSpecificParamsToDefaults();
 
                 if (this.LineType == LineType.MICROSTRIP)
+                {
+                    // The dielectric follows the kit even when it was already selected and no
+                    // SelectedIndexChanged comes.
                     this.microstripKitSel.SelectedIndex = 0;
+                    this.SetDielectricValuebyMicrostripKitSelection();
+                }
                 else if (this.LineType == LineType.WAVEGUIDE)
                 {
                     this.waveguideCutoffFreqPE.Value = Convert.ToDecimal(AC_MiddleTierPublic.MTConstants.DfltWGCutOffFreq);
