@@ -25,9 +25,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (status != null)
             {
                 String message = "There is an invalid setup: " + Environment.NewLine;
-                // For a warning status, a message box appears only when there is at least one
-                // warning. The dialog itself is closed by the caller.
-                if (status.OveralStat == MTEnum.PulseValidStatus.ConfigAndValidWithWarning)
+                // For a valid status (the middle tier's no-error status, warnings or not), a
+                // message box appears only when there is at least one warning. The dialog itself
+                // is closed by the caller.
+                if (status.OveralStat == MTEnum.PulseValidStatus.ConfigAndValidWithWarning || status.OveralStat == MTEnum.PulseValidStatus.PULSE_VALID_NO_ERROR)
                 {
                     if (definePulseSetup.LastConfigureAndValidateStatus.Warnings.Count > 0)
                     {
@@ -123,9 +124,9 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 else
                     UpdateStatusLabel();
                 // This runs after UpdateStatusLabel, so any warning text has already been shown. A
-                // setup with warnings is committed and the dialog closes. An invalid setup only
-                // closes from inside UpdateStatusLabel, when the user picks Yes.
-                if (status.OveralStat == MTEnum.PulseValidStatus.ConfigAndValidWithWarning)
+                // valid setup, with or without warnings, is committed and the dialog closes. An
+                // invalid setup only closes from inside UpdateStatusLabel, when the user picks Yes.
+                if (status.OveralStat == MTEnum.PulseValidStatus.ConfigAndValidWithWarning || status.OveralStat == MTEnum.PulseValidStatus.PULSE_VALID_NO_ERROR)
                 {
                     this.SendCommit = true;
                     Close();

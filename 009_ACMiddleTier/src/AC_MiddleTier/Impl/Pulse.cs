@@ -1995,11 +1995,11 @@ namespace AC_MiddleTier.Impl
                     lastValidateStatus.Warnings.Add(AC_MiddleTierPublic.MTEnum.PulseWarningStatus.DesiredCaptureDurationChanged);
                 }
 
-                // Only a valid Define copy is pushed to the instrument. Pushing it also ends
-                // define mode.
+                // Only a valid Define copy (no errors: PulseStatus gives PULSE_VALID_NO_ERROR) is
+                // pushed to the instrument. Pushing it also ends define mode.
                 if (configure)
                 {
-                    if (lastValidateStatus.OveralStat == AC_MiddleTierPublic.MTEnum.PulseValidStatus.SetupIsValid)
+                    if (lastValidateStatus.OveralStat == AC_MiddleTierPublic.MTEnum.PulseValidStatus.SetupIsValid || lastValidateStatus.OveralStat == AC_MiddleTierPublic.MTEnum.PulseValidStatus.PULSE_VALID_NO_ERROR)
                     {
                         if (creationType == AC_MiddleTierPublic.MTEnum.CreationType.Define)
                         {
