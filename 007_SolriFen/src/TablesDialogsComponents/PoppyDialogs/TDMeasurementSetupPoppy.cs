@@ -235,7 +235,7 @@ namespace SolriFen.TablesDialogsComponents.PoppyDialogs
 					// Walks the tab order inside responsePanel starting from the reflection
 					// button. The loop ends at the first enabled, checked button, or when no next
 					// control exists.
-					control = panels[TrNum].responsePanel.GetNextControl(rbtn, true);
+					control = panels[TrNum].responsePanel.GetNextControl(control, true);
 
 				} while (control != null && !found);
 
