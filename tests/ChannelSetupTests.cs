@@ -549,5 +549,39 @@ namespace VnaTests
             Assert.Throws<VNAArgumentException>(() => app.Averaging.AveragingFactor = 1000000);
             Assert.Equal(16, app.Averaging.AveragingFactor);
         }
+
+        [Fact]
+        public void SegmentTableShowsTheColumnsItsDisplaySelectionsAskFor()
+        {
+            AC_MiddleTierPublic.Sweep.ILinearSegmentedSweep sweep = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearSegmentedSweep;
+            var table = new SolriFen.TablesDialogsComponents.Tables.SegmentedSweepSetupTable { SegSweepType = MTEnum.SegSweepType.FreqBased };
+            var columns = ((System.Windows.Forms.DataGridView)table.Controls.Find("segmentSweepDataGridView", true).Single()).Columns;
+            try
+            {
+                // Display IFBW and Display Averaging on, then the table is shown (a full refresh).
+                sweep.DisplayIFBWSelection = true;
+                sweep.DisplayAveragingSelection = true;
+                table.Channels = sysCtrl.ChannelCollection;
+                table.SystemControl = sysCtrl;
+                table.Visible = false;
+                table.Visible = true;
+                Assert.True(columns["IFBWCol"].Visible);
+                Assert.True(columns["averagingCol"].Visible);
+                // Display Power on adds the source power columns and keeps the others.
+                sweep.DisplayPowerSelection = true;
+                Assert.True(columns["p1SrcPowerCol"].Visible);
+                Assert.True(columns["p2SrcPowerCol"].Visible);
+                Assert.True(columns["IFBWCol"].Visible);
+                Assert.True(columns["averagingCol"].Visible);
+            }
+            finally
+            {
+                table.Visible = false;
+                table.Dispose();
+                sweep.DisplayIFBWSelection = false;
+                sweep.DisplayAveragingSelection = false;
+                sweep.DisplayPowerSelection = false;
+            }
+        }
     }
 }

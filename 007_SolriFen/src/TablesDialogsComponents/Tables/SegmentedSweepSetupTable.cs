@@ -569,12 +569,12 @@ namespace SolriFen.TablesDialogsComponents.Tables
 
         private void updateDisplayPowerSel()
         {
-            p1SrcPowerCol.Visible = false;
-            p2SrcPowerCol.Visible = false;
+            p1SrcPowerCol.Visible = LinearSegmentSweep.DisplayPowerSelection;
+            p2SrcPowerCol.Visible = LinearSegmentSweep.DisplayPowerSelection;
             p3SrcPowerCol.Visible = false;
             p4SrcPowerCol.Visible = false;
-            averagingCol.Visible = false;
-            IFBWCol.Visible = false;
+            averagingCol.Visible = LinearSegmentSweep.DisplayAveragingSelection;
+            IFBWCol.Visible = LinearSegmentSweep.DisplayIFBWSelection;
         }
 
         private void LinearSegmentSweep_DisplayIFBWSelectionChangeEvent(object sender, ThreeParamEventArgs<bool> e)
