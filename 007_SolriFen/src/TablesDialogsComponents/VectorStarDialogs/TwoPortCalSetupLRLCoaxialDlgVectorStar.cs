@@ -713,19 +713,19 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
 
                 LRXport.NumBands = (short)(numberOfBandSel.SelectedIndex + 1);
 
-                // Device 1 is written before encodeDeviceType so that device 3, when it reuses
-                // device 1, copies the new values.
+                // Devices 1 and 2 are written before encodeDeviceType so that device 3, when it
+                // reuses device 1 or device 2, copies the new values.
                 LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum1].LineModel.Length = System.Convert.ToDouble(device1LineLengthPE.Value) / 1000.0;
                 LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum1].LineModel.LineLoss = System.Convert.ToDouble(device1LineLossPE.Value) * 1000.0;
                 LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum1].LineModel.RefFrequency = System.Convert.ToDouble(device1LossFreqPE.Value) * 1e9;
+
+                if (device2LineLengthPE.Visible == true)
+                    LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2].LineModel.Length = System.Convert.ToDouble(device2LineLengthPE.Value) / 1000.0;
 
                 encodeDeviceType(device2TypeSel.SelectedIndex, AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2);
                 encodeDeviceType(device3TypeSel.SelectedIndex, AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum3);
                 encodeDeviceType(device4TypeSel.SelectedIndex, AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum4);
                 
-                if (device2LineLengthPE.Visible == true)
-                    LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2].LineModel.Length = System.Convert.ToDouble(device2LineLengthPE.Value) / 1000.0;
-
                 if (device3LineLengthPE.Visible == true)
                 {
                     LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum3].LineModel.Length = System.Convert.ToDouble(device3LineLengthPE.Value) / 1000.0;
