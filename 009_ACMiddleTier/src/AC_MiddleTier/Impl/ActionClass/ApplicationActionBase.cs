@@ -2176,16 +2176,16 @@ namespace AC_MiddleTier.Impl.ActionClass
                         {
                             MeasTable.Ext_Analog_In[firstIndex] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF;
                             MeasTable.Ext_Analog_In[secondIndex] = dcType;
-                        }
-                        else
-                        {
-                            MeasTable.Ext_Analog_In[firstIndex] = dcType;
-                            MeasTable.Ext_Analog_In[secondIndex] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF;
                             // On Hornet, a DC-only port still needs one sweep.
                             if (SysCtrl.ValleNor == MTEnum.ValleNor.Hornet
                                 && dcType != DspConst.DC_TYPE.DC2_OFF_DC1_OFF
                                 && MeasTable.Sweep_Count[(int)outPortNum] == 0)
                                 MeasTable.Sweep_Count[(int)outPortNum] = 1;
+                        }
+                        else
+                        {
+                            MeasTable.Ext_Analog_In[firstIndex] = dcType;
+                            MeasTable.Ext_Analog_In[secondIndex] = DspConst.DC_TYPE.DC2_OFF_DC1_OFF;
                         }
                     }
                 }
