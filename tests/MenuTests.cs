@@ -521,5 +521,42 @@ namespace VnaTests
                 Assert.Equal(4e-9, to.GSStopSpinGroup.GetValue(), 15);
             }
         }
+
+        /// <summary>LRL/LRM Edit Cal Params, two bands, device 3 reusing the device 2 line: OK gives device 3 device 2's new length.</summary>
+        [Fact]
+        public void LrlDeviceThreeReusingDeviceTwoTakesItsEnteredLength()
+        {
+            var lrx = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator.LRXParams;
+            var two = lrx.LRXDevice[MTEnum.LRXDevicesNum.Device2];
+            var three = lrx.LRXDevice[MTEnum.LRXDevicesNum.Device3];
+            short bands = lrx.NumBands;
+            MTEnum.LRXDeviceType type2 = two.Type, type3 = three.Type;
+            double length2 = two.LineModel.Length, length3 = three.LineModel.Length;
+            var dlg = (Form)menus.TableDialogController.DialogControl.DialogCollection["TwoPortLRLCoaxDialogKrakatoa"];
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            Type lrl = typeof(SolriFen.TablesDialogsComponents.VectorStarDialogs.TwoPortCalSetupLRLCoaxialDlgVectorStar);
+            Func<string, object> field = name => lrl.GetField(name, flags).GetValue(dlg);
+            try
+            {
+                dlg.Show();
+                ((ComboBox)field("numberOfBandSel")).SelectedIndex = 1;
+                ((ComboBox)field("device2TypeSel")).SelectedIndex = 0;
+                ((ComboBox)field("device3TypeSel")).SelectedIndex = 2;
+                var entry = (System.Windows.Forms.NumericUpDown)field("device2LineLengthPE");
+                entry.Value = entry.Value == 20m ? 30m : 20m;
+                lrl.GetMethod("updateMTVariables", flags).Invoke(dlg, null);
+                Assert.Equal((double)entry.Value / 1000.0, two.LineModel.Length, 9);
+                Assert.Equal((double)entry.Value / 1000.0, three.LineModel.Length, 9);
+            }
+            finally
+            {
+                dlg.Hide();
+                lrx.NumBands = bands;
+                two.Type = type2;
+                three.Type = type3;
+                two.LineModel.Length = length2;
+                three.LineModel.Length = length3;
+            }
+        }
     }
 }

@@ -125,14 +125,14 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
             // Both match-info buttons open the same sub-dialog entry, so DeviceNum must be set
             // before switching to tell it which device to edit.
             this.subDialogName = "UserDefineMatchDialog";
-            ((UserDefineMatchDlg)DialogCollections[subDialogName]).DeviceNum = AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2;
+            ((UserDefineMatchDlg)DialogCollections[subDialogName]).DeviceNum = AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2;
             changeDialog_Click(sender, e);
 
         }
         void device4MatchInfoButton_Click(object sender, EventArgs e)
         {
             this.subDialogName = "UserDefineMatchDialog";
-            ((UserDefineMatchDlg)DialogCollections[subDialogName]).DeviceNum = AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum4;
+            ((UserDefineMatchDlg)DialogCollections[subDialogName]).DeviceNum = AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device4;
             changeDialog_Click(sender, e);
         }
         protected override void changeDialog_Click(object sender, EventArgs e)
@@ -532,31 +532,31 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
                 endOfBand1RadioButton.Checked = true;
             else middleOfBand1RadioButton.Checked = true;
 
-            device1LineLengthPE.Value = updateLineLength(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum1);
-            device2LineLengthPE.Value = updateLineLength(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2);
-            device3LineLengthPE.Value = updateLineLength(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum3);
-            device4LineLengthPE.Value = updateLineLength(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum4);
+            device1LineLengthPE.Value = updateLineLength(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device1);
+            device2LineLengthPE.Value = updateLineLength(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2);
+            device3LineLengthPE.Value = updateLineLength(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device3);
+            device4LineLengthPE.Value = updateLineLength(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device4);
 
-            device1LineLossPE.Value = updateLineLoss(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum1);
-            device1LossFreqPE.Value = updateLossFreq(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum1);
+            device1LineLossPE.Value = updateLineLoss(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device1);
+            device1LossFreqPE.Value = updateLossFreq(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device1);
 
-            device3LineLossPE.Value = updateLineLoss(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum3);
-            device3LossFreqPE.Value = updateLossFreq(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum3);
+            device3LineLossPE.Value = updateLineLoss(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device3);
+            device3LossFreqPE.Value = updateLossFreq(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device3);
 
-            switch (LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2].MatchModel.MatchUseInALRM)
+            switch (LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2].MatchModel.MatchUseInALRM)
             {
                 case AC_MiddleTierPublic.MTEnum.LRXMatchType.PORT1_MATCH: usePort1MatchRadioButton.Checked = true; break;
                 case AC_MiddleTierPublic.MTEnum.LRXMatchType.PORT2_MATCH: usePort2MatchRadioButton.Checked = true; break;
             }
-            switch (LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum4].MatchModel.MatchUseInALRM)
+            switch (LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device4].MatchModel.MatchUseInALRM)
             {
                 case AC_MiddleTierPublic.MTEnum.LRXMatchType.PORT1_MATCH: usePort1MatchRadioButton2.Checked = true; break;
                 case AC_MiddleTierPublic.MTEnum.LRXMatchType.PORT2_MATCH: usePort2MatchRadioButton2.Checked = true; break;
             }
 
-            device2TypeSel.SelectedIndex = decodeDeviceType(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2);
-            device3TypeSel.SelectedIndex = decodeDeviceType(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum3);
-            device4TypeSel.SelectedIndex = decodeDeviceType(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum4);
+            device2TypeSel.SelectedIndex = decodeDeviceType(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2);
+            device3TypeSel.SelectedIndex = decodeDeviceType(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device3);
+            device4TypeSel.SelectedIndex = decodeDeviceType(AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device4);
 
             switch (LRXport.Band1ReflectionTypeToUse)
             {
@@ -680,7 +680,7 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
         {
             // Device 1 and any unmatched type give 0, which is the first list entry.
             int result = 0;
-            if (deviceNum == AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2 || deviceNum == AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum4)
+            if (deviceNum == AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2 || deviceNum == AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device4)
             {
                 switch (LRXport.LRXDevice[deviceNum].Type)
                 {
@@ -688,7 +688,7 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
                     case AC_MiddleTierPublic.MTEnum.LRXDeviceType.MATCH: result = 1; break;                    
                 }
             }
-            else if (deviceNum == AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum3)
+            else if (deviceNum == AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device3)
             {
                 switch (LRXport.LRXDevice[deviceNum].Type)
                 {
@@ -715,25 +715,25 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
 
                 // Devices 1 and 2 are written before encodeDeviceType so that device 3, when it
                 // reuses device 1 or device 2, copies the new values.
-                LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum1].LineModel.Length = System.Convert.ToDouble(device1LineLengthPE.Value) / 1000.0;
-                LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum1].LineModel.LineLoss = System.Convert.ToDouble(device1LineLossPE.Value) * 1000.0;
-                LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum1].LineModel.RefFrequency = System.Convert.ToDouble(device1LossFreqPE.Value) * 1e9;
+                LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device1].LineModel.Length = System.Convert.ToDouble(device1LineLengthPE.Value) / 1000.0;
+                LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device1].LineModel.LineLoss = System.Convert.ToDouble(device1LineLossPE.Value) * 1000.0;
+                LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device1].LineModel.RefFrequency = System.Convert.ToDouble(device1LossFreqPE.Value) * 1e9;
 
                 if (device2LineLengthPE.Visible == true)
-                    LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2].LineModel.Length = System.Convert.ToDouble(device2LineLengthPE.Value) / 1000.0;
+                    LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2].LineModel.Length = System.Convert.ToDouble(device2LineLengthPE.Value) / 1000.0;
 
-                encodeDeviceType(device2TypeSel.SelectedIndex, AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2);
-                encodeDeviceType(device3TypeSel.SelectedIndex, AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum3);
-                encodeDeviceType(device4TypeSel.SelectedIndex, AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum4);
+                encodeDeviceType(device2TypeSel.SelectedIndex, AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2);
+                encodeDeviceType(device3TypeSel.SelectedIndex, AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device3);
+                encodeDeviceType(device4TypeSel.SelectedIndex, AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device4);
                 
                 if (device3LineLengthPE.Visible == true)
                 {
-                    LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum3].LineModel.Length = System.Convert.ToDouble(device3LineLengthPE.Value) / 1000.0;
-                    LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum3].LineModel.LineLoss = System.Convert.ToDouble(device3LineLossPE.Value) * 1000.0;
-                    LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum3].LineModel.RefFrequency = System.Convert.ToDouble(device3LossFreqPE.Value) * 1e9;
+                    LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device3].LineModel.Length = System.Convert.ToDouble(device3LineLengthPE.Value) / 1000.0;
+                    LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device3].LineModel.LineLoss = System.Convert.ToDouble(device3LineLossPE.Value) * 1000.0;
+                    LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device3].LineModel.RefFrequency = System.Convert.ToDouble(device3LossFreqPE.Value) * 1e9;
                 }
                 if (device4LineLengthPE.Visible == true)
-                    LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum4].LineModel.Length = System.Convert.ToDouble(device4LineLengthPE.Value) / 1000.0;
+                    LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device4].LineModel.Length = System.Convert.ToDouble(device4LineLengthPE.Value) / 1000.0;
 
                 switch(typeOfReflectionSel1.SelectedIndex)
                 {
@@ -749,14 +749,14 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
                 }
                 if (useMatchGroupBox1.Visible == true)
                 {
-                    if (usePort1MatchRadioButton.Checked) LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2].MatchModel.MatchUseInALRM = AC_MiddleTierPublic.MTEnum.LRXMatchType.PORT1_MATCH;
-                    else if (usePort2MatchRadioButton.Checked) LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2].MatchModel.MatchUseInALRM = AC_MiddleTierPublic.MTEnum.LRXMatchType.PORT2_MATCH;
+                    if (usePort1MatchRadioButton.Checked) LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2].MatchModel.MatchUseInALRM = AC_MiddleTierPublic.MTEnum.LRXMatchType.PORT1_MATCH;
+                    else if (usePort2MatchRadioButton.Checked) LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2].MatchModel.MatchUseInALRM = AC_MiddleTierPublic.MTEnum.LRXMatchType.PORT2_MATCH;
 
                 }
                 if (useMatchGroupBox2.Visible == true)
                 {
-                    if (usePort1MatchRadioButton2.Checked) LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum4].MatchModel.MatchUseInALRM = AC_MiddleTierPublic.MTEnum.LRXMatchType.PORT1_MATCH;
-                    else if (usePort2MatchRadioButton2.Checked) LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum4].MatchModel.MatchUseInALRM = AC_MiddleTierPublic.MTEnum.LRXMatchType.PORT2_MATCH;
+                    if (usePort1MatchRadioButton2.Checked) LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device4].MatchModel.MatchUseInALRM = AC_MiddleTierPublic.MTEnum.LRXMatchType.PORT1_MATCH;
+                    else if (usePort2MatchRadioButton2.Checked) LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device4].MatchModel.MatchUseInALRM = AC_MiddleTierPublic.MTEnum.LRXMatchType.PORT2_MATCH;
 
                 }
                 // The recommended value is read back from the text box, which holds GHz as text,
@@ -782,7 +782,7 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
         /// </summary>
         protected void encodeDeviceType(int index, AC_MiddleTierPublic.MTEnum.LRXDevicesNum deviceNum)
         {
-            if (deviceNum == AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2 || deviceNum == AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum4)
+            if (deviceNum == AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2 || deviceNum == AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device4)
             {
                 switch (index)
                 {
@@ -790,22 +790,22 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
                     case 1: LRXport.LRXDevice[deviceNum].Type = AC_MiddleTierPublic.MTEnum.LRXDeviceType.MATCH; break;
                 }
             }
-            else if (deviceNum == AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum3)
+            else if (deviceNum == AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device3)
             {
                 switch (index)
                 {
                     case 0: LRXport.LRXDevice[deviceNum].Type = AC_MiddleTierPublic.MTEnum.LRXDeviceType.LINE; break;
                     case 1:
                         LRXport.LRXDevice[deviceNum].Type = AC_MiddleTierPublic.MTEnum.LRXDeviceType.DEVICE1_IN_BAND2;
-                        LRXport.LRXDevice[deviceNum].LineModel.Length = LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum1].LineModel.Length;
-                        LRXport.LRXDevice[deviceNum].LineModel.LineLoss = LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum1].LineModel.LineLoss;
-                        LRXport.LRXDevice[deviceNum].LineModel.RefFrequency = LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum1].LineModel.RefFrequency;
+                        LRXport.LRXDevice[deviceNum].LineModel.Length = LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device1].LineModel.Length;
+                        LRXport.LRXDevice[deviceNum].LineModel.LineLoss = LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device1].LineModel.LineLoss;
+                        LRXport.LRXDevice[deviceNum].LineModel.RefFrequency = LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device1].LineModel.RefFrequency;
                         break;
                     case 2:
                         LRXport.LRXDevice[deviceNum].Type = AC_MiddleTierPublic.MTEnum.LRXDeviceType.DEVICE2_IN_BAND2;
-                        LRXport.LRXDevice[deviceNum].LineModel.Length = LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2].LineModel.Length;
-                        LRXport.LRXDevice[deviceNum].LineModel.LineLoss = LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2].LineModel.LineLoss;
-                        LRXport.LRXDevice[deviceNum].LineModel.RefFrequency = LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.LRXDeviceNum2].LineModel.RefFrequency;
+                        LRXport.LRXDevice[deviceNum].LineModel.Length = LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2].LineModel.Length;
+                        LRXport.LRXDevice[deviceNum].LineModel.LineLoss = LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2].LineModel.LineLoss;
+                        LRXport.LRXDevice[deviceNum].LineModel.RefFrequency = LRXport.LRXDevice[AC_MiddleTierPublic.MTEnum.LRXDevicesNum.Device2].LineModel.RefFrequency;
 
                         break;
                 }
