@@ -166,5 +166,21 @@ namespace VnaTests
             mean.AddData(8);
             Assert.Equal(6d, mean.Mean);
         }
+
+        [Fact]
+        public void SettingChangeOfTheIMDApplicationIsAnnounced()
+        {
+            // An IMD action with its application and configuration, as the factory builds the
+            // harmonic one, on an access point of its own.
+            var asm = typeof(RootFactory).Assembly;
+            object access = Activator.CreateInstance(asm.GetType("AC_MiddleTier.Impl.ChannelAccessPoint"), MTEnum.ChannelEnum.Ch1, MTEnum.ApplicationEnum.IMD, sysCtrl);
+            object action = Activator.CreateInstance(asm.GetType("AC_MiddleTier.Impl.ActionClass.IMDAction"), access, MTEnum.ChannelEnum.Ch1, MTEnum.ApplicationEnum.IMD);
+            object imd = Activator.CreateInstance(asm.GetType("AC_MiddleTier.Impl.IMDApp"), action, MTEnum.ChannelEnum.Ch1);
+            action.GetType().GetProperty("AppConfiguration").SetValue(action, Activator.CreateInstance(asm.GetType("AC_MiddleTier.Impl.AppConfig"), imd));
+            int raised = 0;
+            action.GetType().GetEvent("OnSettingChanges").AddEventHandler(action, (EventHandler)((s, e) => raised++));
+            action.GetType().GetMethod("SettingChanges").Invoke(action, null);
+            Assert.Equal(1, raised);
+        }
     }
 }

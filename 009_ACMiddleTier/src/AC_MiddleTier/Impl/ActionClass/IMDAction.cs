@@ -28,9 +28,9 @@ namespace AC_MiddleTier.Impl.ActionClass
 
         public override void SettingChanges()
         {
-            // Listeners are told only when the configured AppName is ImageMotionDetection. For any
-            // other application the call returns without raising anything.
-            if (AppConfiguration.AppName == MTEnum.ApplicationEnum.ImageMotionDetection)
+            // Listeners are told only when the configured AppName is IMD. For any other
+            // application the call returns without raising anything.
+            if (AppConfiguration.AppName == MTEnum.ApplicationEnum.IMD)
             {
                 // The null check skips raising the event when there are no subscribers.
                 if (OnSettingChanges != null)
