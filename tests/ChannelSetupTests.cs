@@ -583,5 +583,22 @@ namespace VnaTests
                 sweep.DisplayPowerSelection = false;
             }
         }
+
+        [Fact]
+        public void DivisionCountPastItsLimitIsRefusedAndTheCountKept()
+        {
+            IChannel channel = sysCtrl.ChannelCollection.ActiveChannel;
+            ushort before = channel.NumberOfDivision;
+            try
+            {
+                channel.NumberOfDivision = 8;
+                Assert.Throws<VNAArgumentException>(() => channel.NumberOfDivision = 40);
+                Assert.Equal(8, channel.NumberOfDivision);
+            }
+            finally
+            {
+                channel.NumberOfDivision = before;
+            }
+        }
     }
 }

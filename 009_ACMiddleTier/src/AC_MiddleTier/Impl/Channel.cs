@@ -343,9 +343,9 @@ namespace AC_MiddleTier.Impl {
                 return this.numberOfDivision;
             }
             set {
-                // If the validator leaves this value at 5, the finally block sees that it differs
-                // from the stored count and stores 5. This happens even when Validate throws.
-                UInt16 oldNumberOfDivision = 5;
+                // The validator writes the accepted count here; when it throws, the stored count
+                // stays, so the finally block sees no change.
+                UInt16 oldNumberOfDivision = this.numberOfDivision;
                 try {
                     // Odd values are rounded away from the current count so the count stays even.
                     // Example: with 10 stored, 7 becomes 6 and 11 becomes 12.
