@@ -407,5 +407,26 @@ namespace VnaTests
                 }
             }
         }
+
+        [Fact]
+        public void ActiveLimitSegmentLookupGivesTheUpperTracesActiveSegment()
+        {
+            ILimitController limits = trace.LimitController;
+            try
+            {
+                limits.AddLimitSegment();
+                limits.AddLimitSegment();
+                limits.ActiveLimitSegmentNum = 1;
+                object[] args = { -1 };
+                var lookup = limits.GetType().GetMethod("GetActiveSegment", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance,
+                    null, new[] { typeof(int).MakeByRefType() }, null);
+                Assert.True((bool)lookup.Invoke(limits, args));
+                Assert.Equal(1, args[0]);
+            }
+            finally
+            {
+                limits.ClearAll();
+            }
+        }
     }
 }

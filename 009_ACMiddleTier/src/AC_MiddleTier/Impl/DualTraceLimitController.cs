@@ -264,11 +264,11 @@ namespace AC_MiddleTier.Impl
         }
 
         /// <summary>
-        /// Calls itself with the same argument, so any call recurses until the stack overflows.
+        /// The active segment is the upper controller's, as ActiveLimitSegmentNum gives it.
         /// </summary>
-        protected override bool GetActiveSegment(ref int index)
+        protected internal override bool GetActiveSegment(ref int index)
         {
-            return GetActiveSegment(ref index);
+            return upperController.GetActiveSegment(ref index);
         }
 
         /// <summary>

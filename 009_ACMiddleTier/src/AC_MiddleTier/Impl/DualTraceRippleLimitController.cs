@@ -206,8 +206,8 @@ namespace AC_MiddleTier.Impl {
             this.lowerController.DeleteLimitSegmentAt(segNum);
         }
 
-        protected override bool GetActiveSegment(ref int index) {
-            return this.GetActiveSegment(ref index);
+        protected internal override bool GetActiveSegment(ref int index) {
+            return this.upperController.GetActiveSegment(ref index);
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace AC_MiddleTier.Impl
         #endregion
 
         #region "abstract members"
-        protected abstract bool GetActiveSegment(ref int index);
+        protected internal abstract bool GetActiveSegment(ref int index);
         public abstract IIApplicationAccessPoint ChannelComponent { get; set; }
         public abstract ILimitCollection LimitCollection { get; set; }
         public abstract ILimitCollection LowerTraceLimitCollection { get; set; }

@@ -266,7 +266,7 @@ namespace AC_MiddleTier.Impl
         /// </summary>
         /// <param name="index">The active segment number</param>
         /// <returns>True if succeed, false if no segment is active</returns>
-        protected override bool GetActiveSegment(ref int index)
+        protected internal override bool GetActiveSegment(ref int index)
         {
             LimitSegment SelectedSegment = null;
             if (GetActiveSegment(out SelectedSegment) == false)

@@ -45,7 +45,7 @@ using AC_MiddleTierPublic.Utilities;
         public abstract void DeleteLimitSegment();
         public abstract void DeleteLimitSegmentAt(int segNum, int numSeg);
         public abstract void DeleteLimitSegmentAt(int segNum);
-        protected abstract bool GetActiveSegment(ref int index);
+        protected internal abstract bool GetActiveSegment(ref int index);
         public abstract void GetFailedLimitPoints(ref List<IRippleLimitFailPoint> dataPoints);
         public abstract void GetObjectData(SerializationInfo info, StreamingContext context);
         public abstract MTEnum.GraphTypeEnum GraphType { get; set; }

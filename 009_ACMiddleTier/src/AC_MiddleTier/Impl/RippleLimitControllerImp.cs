@@ -141,7 +141,7 @@ namespace AC_MiddleTier.Impl
             return new LowerRippleLimitHelper();
         }
 
-        protected override bool GetActiveSegment(ref int index)
+        protected internal override bool GetActiveSegment(ref int index)
         {
             RippleLimitSegment seg = null;
             if (GetActiveSegment(out seg) == false)
