@@ -607,5 +607,62 @@ namespace VnaTests
                 }
             }
         }
+
+        // Manual Cal, line type Waveguide, a SOLX method (SOLT, SOLR, quad SOLXR): the kit list holds the user SOLX kits only
+        // (WGUserDefined1-8), so the kit Info button opens the selected kit's SOLX editor (the list's entries all read as
+        // installed kits: no dialog was chosen, or the SSL info dialog with the SSLT kit id).
+        [Fact]
+        public void TheWaveguideKitInfoOfASOLXCalOpensTheSelectedSOLXKit()
+        {
+            const System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+            const string ns = "SolriFen.TablesDialogsComponents.Dialogs.";
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            var asm = typeof(SolriFen.TablesDialogsComponents.Dialogs.ConnectorList).Assembly;
+            var store = typeof(SolriFen.TablesDialogsComponents.Dialogs.BaseDialogControl).GetField("dialogCollections", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object saved = store.GetValue(null);
+            var subs = new System.Collections.Generic.Dictionary<string, SolriFen.TablesDialogsComponents.IDialog>();
+            foreach (string[] d in new[] { new[] { "UserDefineWvgdSOLLDialog", "UserDefineWaveguideSOLLDlg" }, new[] { "UserDefineWvgdParamDialog", "UserDefineWaveguideParamDlg" },
+                                           new[] { "UserDefineWvgdOpenDialog", "UserDefineWaveguideOpenDlg" }, new[] { "WvgdInfoSSLDialog", "WaveguideInfoSSLDlg" }, new[] { "WvgdInfoSSSDialog", "WaveguideInfoSSSDlg" } })
+                subs[d[0]] = (SolriFen.TablesDialogsComponents.IDialog)Activator.CreateInstance(asm.GetType(ns + d[1]));
+            // dialog, kit list, info handler, cal method, the SOLX kit's dialog
+            var cases = new[] { Tuple.Create("OnePortCalSetupSOLXWaveguideDlg", "waveguideParamSel", "connectorInfoButton_Click", MTEnum.CalMethod.SOLT, "UserDefineWvgdSOLLDialog"),
+                                Tuple.Create("OnePortResponseWaveguideDlg", "waveguideKitSel", "waveguideInfoButton_Click", MTEnum.CalMethod.SOLT, "UserDefineWvgdOpenDialog"),
+                                Tuple.Create("ResponseTwoPortWaveguideDlg", "waveguideKitSel", "getCorrectDialog", MTEnum.CalMethod.SOLR, "UserDefineWvgdOpenDialog"),
+                                Tuple.Create("TFRTwoPortWaveguideDlg", "waveguideKitSel", "waveguideInfoButton_Click", MTEnum.CalMethod.SOLT, "UserDefineWvgdParamDialog"),
+                                Tuple.Create("TFRWaveguideDlg", "waveguideKitSel", "waveguideInfoButton_Click", MTEnum.CalMethod.SOLT, "UserDefineWvgdParamDialog"),
+                                Tuple.Create("TFRWaveguideDlg", "waveguideKitSel", "waveguideInfoButton_Click", MTEnum.CalMethod.TSD, "UserDefineWvgdParamDialog"),
+                                Tuple.Create("TwoPortReflectionSOLXWaveguideDlg", "waveguideParamSel", "waveguideInfoButton_Click", MTEnum.CalMethod.QuadSOLXR, "UserDefineWvgdSOLLDialog") };
+            string want = "", got = "";
+            try
+            {
+                foreach (var c in cases)
+                    using (var dlg = (SolriFen.TablesDialogsComponents.Dialogs.BaseDialogControl)Activator.CreateInstance(asm.GetType(ns + c.Item1)))
+                    {
+                        dlg.DialogCollections = subs;
+                        Func<string, System.Reflection.PropertyInfo> prop = n => { for (Type t = dlg.GetType(); ; t = t.BaseType) { var p = t.GetProperty(n, own | System.Reflection.BindingFlags.DeclaredOnly); if (p != null) return p; } };
+                        prop("MTCalibrator").SetValue(dlg, cal);
+                        prop("LineType").SetValue(dlg, MTEnum.LineType.Waveguide);
+                        prop("CalMethod").SetValue(dlg, c.Item4);
+                        var list = (SolriFen.TablesDialogsComponents.Dialogs.ConnectorList)typeof(SolriFen.TablesDialogsComponents.Dialogs.BaseDialogControl).GetField("m_Connector", own).GetValue(dlg);
+                        list.MTCalibrator = cal; list.LineType = MTEnum.LineType.Waveguide; list.CalMethod = c.Item4;
+                        list.getCorrectConnectorType();
+                        var kits = (System.Windows.Forms.ComboBox)dlg.GetType().GetField(c.Item2, own).GetValue(dlg);
+                        kits.Items.AddRange(list.ConnectorType);
+                        kits.SelectedIndex = 1;
+                        var f = dlg.GetType().GetField("ResponseType", own);
+                        if (f != null) f.SetValue(dlg, MTEnum.ResponseCalType.Open);
+                        dlg.GetType().GetMethod(c.Item3, own).Invoke(dlg, c.Item3 == "getCorrectDialog" ? new object[] { MTEnum.ResponseCalType.OPEN } : new object[] { null, EventArgs.Empty });
+                        want += c.Item1 + ": " + c.Item5 + " WGUserDefined2\n";
+                        got += c.Item1 + ": " + dlg.SubDialogName + " " + subs[c.Item5].GetType().GetField("SOLXWaveguideId").GetValue(subs[c.Item5]) + "\n";
+                    }
+                Assert.True(want == got, got);
+            }
+            finally
+            {
+                store.SetValue(null, saved);
+                foreach (var d in subs.Values)
+                    ((IDisposable)d).Dispose();
+            }
+        }
 }
 }

@@ -1102,7 +1102,8 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
                     if (lrx) return Enum.GetValues(typeof(LRXWaveGuideKitId));
                     if (sslt) return Enum.GetValues(typeof(SSLTWaveGuideKitId));
                     if (ssst) return Enum.GetValues(typeof(SSSTWaveGuideKitId));
-                    return Enum.GetValues(typeof(SOLXWaveGuideKitId));
+                    // SOLX: no factory kit; the connector list holds the user kits only
+                    return new SOLXWaveGuideKitId[0];
                 case MTEnum.LineType.Microstrip:
                     if (sslt) return Enum.GetValues(typeof(SSLTMicrostripConnectorId));
                     if (ssst) return Enum.GetValues(typeof(SSSTMicrostripConnectorId));
