@@ -610,7 +610,8 @@ namespace VnaTests
 
         // Manual Cal, line type Waveguide, a SOLX method (SOLT, SOLR, quad SOLXR): the kit list holds the user SOLX kits only
         // (WGUserDefined1-8), so the kit Info button opens the selected kit's SOLX editor (the list's entries all read as
-        // installed kits: no dialog was chosen, or the SSL info dialog with the SSLT kit id).
+        // installed kits: no dialog was chosen, or the SSL info dialog with the SSLT kit id; the two-port transmission
+        // setup, matching the line type against MS/WG, kept its microstrip info dialog).
         [Fact]
         public void TheWaveguideKitInfoOfASOLXCalOpensTheSelectedSOLXKit()
         {
@@ -631,7 +632,8 @@ namespace VnaTests
                                 Tuple.Create("TFRTwoPortWaveguideDlg", "waveguideKitSel", "waveguideInfoButton_Click", MTEnum.CalMethod.SOLT, "UserDefineWvgdParamDialog"),
                                 Tuple.Create("TFRWaveguideDlg", "waveguideKitSel", "waveguideInfoButton_Click", MTEnum.CalMethod.SOLT, "UserDefineWvgdParamDialog"),
                                 Tuple.Create("TFRWaveguideDlg", "waveguideKitSel", "waveguideInfoButton_Click", MTEnum.CalMethod.TSD, "UserDefineWvgdParamDialog"),
-                                Tuple.Create("TwoPortReflectionSOLXWaveguideDlg", "waveguideParamSel", "waveguideInfoButton_Click", MTEnum.CalMethod.QuadSOLXR, "UserDefineWvgdSOLLDialog") };
+                                Tuple.Create("TwoPortReflectionSOLXWaveguideDlg", "waveguideParamSel", "waveguideInfoButton_Click", MTEnum.CalMethod.QuadSOLXR, "UserDefineWvgdSOLLDialog"),
+                                Tuple.Create("TwoPortTransmissionMicrostripDlg", "microstripKitSel", "microstripInfoButton_Click", MTEnum.CalMethod.SOLR, "UserDefineWvgdParamDialog") };
             string want = "", got = "";
             try
             {

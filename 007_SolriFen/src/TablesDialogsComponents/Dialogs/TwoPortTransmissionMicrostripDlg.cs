@@ -68,13 +68,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             Connector.LineType = LineType;
             Connector.CalMethod = CalMethod;
 
-            if (LineType == AC_MiddleTierPublic.MTEnum.LineType.MS)
+            if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Microstrip)
             {
                 microstripKitLabel.Text = "Microstrip Kit";
                 microstripInfoButton.Text = "Microstrip Info";
                 MicrostripKitId = MTCalibrator.MicrostripKitId;
             }
-            else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.WG)
+            else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Waveguide)
             {
                 // SOLT and SOLR share one waveguide id. Any other method leaves all three ids as
                 // they were.
@@ -109,12 +109,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // index.
             microstripKitSel.Items.Clear();
 
-            if (LineType == AC_MiddleTierPublic.MTEnum.LineType.MS)
+            if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Microstrip)
             {
                 microstripKitSel.Items.AddRange(Connector.getMicrostripKitList());
                 microstripKitSel.Text = Connector.EncodeMicrostripKit(MicrostripKitId);
             }
-            else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.WG)
+            else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Waveguide)
             {
                 // This is called before ConnectorType is read; keep this order.
                 Connector.getCorrectConnectorType();
@@ -144,11 +144,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             try
             {
-                if (LineType == AC_MiddleTierPublic.MTEnum.LineType.MS)
+                if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Microstrip)
                 {
                     MTCalibrator.MicrostripKitId = MicrostripKitId;
                 }
-                else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.WG)
+                else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Waveguide)
                 {
                     switch (CalMethod)
                     {
@@ -175,16 +175,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         /// <summary>
         /// Index-to-id decoding must follow the order in which updateConnectorInfo filled the list.
-        /// Line types other than MS and WG are ignored.
+        /// Line types other than Microstrip and Waveguide are ignored.
         /// </summary>
         private void microstripKitSel_SelectedIndexChanged(object sender, EventArgs e)
         {
             switch (LineType)
             {
-                case AC_MiddleTierPublic.MTEnum.LineType.MS:
+                case AC_MiddleTierPublic.MTEnum.LineType.Microstrip:
                     MicrostripKitId = Connector.DecodeMicrostripKit(microstripKitSel.SelectedIndex);
                     break;
-                case AC_MiddleTierPublic.MTEnum.LineType.WG:
+                case AC_MiddleTierPublic.MTEnum.LineType.Waveguide:
                     switch (CalMethod)
                     {
                         case AC_MiddleTierPublic.MTEnum.CalMethod.SOLT:
@@ -212,7 +212,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             BaseCalKitDialogControl c = new BaseCalKitDialogControl();
             c.LineType = LineType;
             c.CalMethod = CalMethod;
-            if (LineType == AC_MiddleTierPublic.MTEnum.LineType.MS)
+            if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Microstrip)
             {
                 if (microstripKitSel.SelectedIndex < Connector.userDefineStartIndexMicrostripKit)
                 {
@@ -225,7 +225,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     ((UserDefineMicrostripDlg)DialogCollections[subDialogName]).MicrostripKitId = MicrostripKitId;
                 }
             }
-            else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.WG)
+            else if (LineType == AC_MiddleTierPublic.MTEnum.LineType.Waveguide)
             {
                 if (microstripKitSel.SelectedIndex < Connector.UserDefineStartIndex())
                 {
