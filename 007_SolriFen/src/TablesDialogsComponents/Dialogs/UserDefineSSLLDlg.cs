@@ -910,15 +910,25 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if ( dctSSLTID2ConnID == null )
             {
                 dctSSLTID2ConnID = new Dictionary<CalKitConst.SSLTConnectorId, CalKitConst.ConnetorId>();
-                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.N75, CalKitConst.ConnetorId.RENDALOR_MMG_3_5mm );
-                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.RENDALOR_MMG_3_5mm, CalKitConst.ConnetorId.TWO_92mm_F_M );
-                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.TWO_92mm_F_M, CalKitConst.ConnetorId.TWO_4mm );
-                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.TWO_4mm, CalKitConst.ConnetorId.TWO_4mm_3_3mm );
-                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.TWO_4mm_3_3mm, CalKitConst.ConnetorId.TEST_PORT );
-                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.TEST_PORT, CalKitConst.ConnetorId.C432 );
-                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.C432, CalKitConst.ConnetorId.C432Ext );
-                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.C432Ext, CalKitConst.ConnetorId.BNC );
-                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.BNC, CalKitConst.ConnetorId.BNC_2 );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.N75, CalKitConst.ConnetorId.NType75 );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.RENDALOR_MMG_3_5mm, CalKitConst.ConnetorId.RENDALOR_MMG_3_5mm );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.TWO_92mm_F_M, CalKitConst.ConnetorId.TWO_92mm_F_M );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.TWO_4mm, CalKitConst.ConnetorId.TWO_4mm );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.TWO_4mm_3_3mm, CalKitConst.ConnetorId.TWO_4mm_3_3mm );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.TEST_PORT, CalKitConst.ConnetorId.TEST_PORT );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.C432, CalKitConst.ConnetorId.C432 );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.C432Ext, CalKitConst.ConnetorId.C432Ext );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.BNC, CalKitConst.ConnetorId.BNC );
+                // The user-defined kits go by the ids the kit file writer reads them from: Lightning
+                // for the first, then CK2 to CK8.
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.CoaxUserDefined1, CalKitConst.ConnetorId.Lightning );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.CoaxUserDefined2, CalKitConst.ConnetorId.CK2 );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.CoaxUserDefined3, CalKitConst.ConnetorId.CK3 );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.CoaxUserDefined4, CalKitConst.ConnetorId.CK4 );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.CoaxUserDefined5, CalKitConst.ConnetorId.CK5 );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.CoaxUserDefined6, CalKitConst.ConnetorId.CK6 );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.CoaxUserDefined7, CalKitConst.ConnetorId.CK7 );
+                dctSSLTID2ConnID.Add( CalKitConst.SSLTConnectorId.CoaxUserDefined8, CalKitConst.ConnetorId.CK8 );
             }
         }
 
