@@ -441,6 +441,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
             {
                 if (label == saveConnector.ConnectorType[i])
                 {
+                    status = true;
                     break;
                 }
             }
