@@ -240,5 +240,30 @@ namespace VnaTests
             foreach (Form open in Application.OpenForms)
                 Assert.IsNotType<SolriFen.NonMarqueProgress>(open);
         }
+
+        // Diagnostics > Time Base Cal: a DAC number the middle tier sets from its own thread is shown without being
+        // taken as the user's (the flag was cleared before the queued update ran, so the dialog performed it again).
+        [Fact]
+        public void TimeBaseCalShowsAMiddleTierDacNumberWithoutPerformingIt()
+        {
+            using (var dlg = new SolriFen.TablesDialogsComponents.KrakatoaDialogs.TimeBaseCalDlgKrakatoa())
+            {
+                System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                dlg.SystemControl = (ISystemControl)new QuickSystem(typeof(ISystemControl)).GetTransparentProxy();
+                dlg.CurrentApp = (IApplication)new QuickSystem(typeof(IApplication)).GetTransparentProxy();
+                dlg.GetType().GetField("hundredMHzCal", own).SetValue(dlg, new QuickSystem(typeof(ISystemReferenceCal)).GetTransparentProxy());
+                var dac = (NumericUpDown)dlg.GetType().GetField("dacNumPE", own).GetValue(dlg);
+                dac.Value = 5;
+                dac.Enabled = true;
+                IntPtr handle = dlg.Handle;
+                var worker = new System.Threading.Thread(() => dlg.GetType().GetMethod("ManualCal_DacNumChangeEvent", own).Invoke(dlg, new object[] { null, EventArgs.Empty }));
+                worker.Start();
+                while (!worker.Join(10))
+                    Application.DoEvents();
+                Application.DoEvents();
+                Assert.Equal(0m, dac.Value);
+                Assert.True(dac.Enabled);
+            }
+        }
     }
 }

@@ -207,11 +207,12 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
         private void ManualCal_DacNumChangeEvent(object sender, EventArgs e)
         {
             // The flag stops dacNumPE_ValueChanged from writing a value that came from the middle
-            // tier back to it and calling Perform again.
+            // tier back to it and calling Perform again. Invoke is synchronous, so the flag stays
+            // raised for the whole control update.
             doNotUpdateMT = true;
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new MethodInvoker(updateDACValue));
+                this.Invoke(new MethodInvoker(updateDACValue));
             }
             else
                 updateDACValue();
