@@ -666,5 +666,41 @@ namespace VnaTests
                     ((IDisposable)d).Dispose();
             }
         }
+
+        // Cal Kit > Create/Edit Kit, an SSL coax kit's Save To Disk: the kit goes to the file under its own connector
+        // (N75 went as RENDALOR 3.5mm, each as the connector listed after it, and a user kit as the factory kit).
+        [Fact]
+        public void SaveToDiskOfAnSSLCoaxKitNamesItsOwnConnector()
+        {
+            using (var dlg = new SolriFen.TablesDialogsComponents.Dialogs.UserDefineSSLLDlg())
+            {
+                var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                dlg.GetType().GetMethod("InitDctCoaxSSLT2ConnID", own).Invoke(dlg, null);
+                Func<AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTConnectorId, AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId> save = id =>
+                    (AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId)dlg.GetType().GetMethod("SSLTConnId2ConnID", own).Invoke(dlg, new object[] { id });
+                Assert.Equal(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.NType75, save(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTConnectorId.N75));
+                Assert.Equal(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.RENDALOR_MMG_3_5mm, save(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTConnectorId.RENDALOR_MMG_3_5mm));
+                Assert.Equal(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.BNC, save(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTConnectorId.BNC));
+                Assert.Equal(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.Lightning, save(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTConnectorId.CoaxUserDefined1));
+            }
+        }
+
+        // Cal Kit > Install Cal Kit, a label that the connector list already holds: it counts as a duplicate (the
+        // check found the label and still answered no, so a second kit took the same label).
+        [Fact]
+        public void InstallingACalKitUnderAListedLabelIsADuplicate()
+        {
+            using (var dlg = new SolriFen.TablesDialogsComponents.KrakatoaDialogs.InstallCalKit3DlgKrakatoa { LineType = MTEnum.LineType.Coax, CalMethod = MTEnum.CalMethod.SOLT })
+            {
+                var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+                typeof(SolriFen.TablesDialogsComponents.Dialogs.BaseManageCalKitDialogControl).GetProperty("MTCalibrator", own).SetValue(dlg, cal);
+                var list = new SolriFen.TablesDialogsComponents.Dialogs.saveCalKitConnectorList { MTCalibrator = cal, LineType = MTEnum.LineType.Coax, CalMethod = MTEnum.CalMethod.SOLT };
+                list.getCorrectConnectorType();
+                Func<string, bool> dup = label => (bool)dlg.GetType().GetMethod("IsLabelDuplicated", own).Invoke(dlg, new object[] { label });
+                Assert.True(dup(list.ConnectorType[0]));
+                Assert.False(dup("NoSuchKit"));
+            }
+        }
 }
 }
