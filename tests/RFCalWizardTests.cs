@@ -685,6 +685,24 @@ namespace VnaTests
             }
         }
 
+        // Cal Kit > Create/Edit Kit, Save To Disk of an SOL or SSS coax user kit: the file holds that user kit (the
+        // writer got no user kit id and wrote the factory 2.4mm or PC292 kit instead).
+        [Fact]
+        public void SaveToDiskOfAnSOLOrSSSCoaxUserKitNamesTheUserKit()
+        {
+            var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var sol = new SolriFen.TablesDialogsComponents.Dialogs.UserDefineSOLLDlg())
+            using (var sss = new SolriFen.TablesDialogsComponents.Dialogs.UserDefineSSSDlg())
+            {
+                sol.GetType().GetMethod("InitDctSOLXID2ConnID", own).Invoke(sol, null);
+                sss.GetType().GetMethod("InitDctSSST2ConnID", own).Invoke(sss, null);
+                Assert.Equal(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.CK8, sol.GetType().GetMethod("SOLXConnId2ConnID", own)
+                    .Invoke(sol, new object[] { AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXConnectorId.CoaxUserDefined8 }));
+                Assert.Equal(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.Lightning, sss.GetType().GetMethod("SSSTConnId2ConnID", own)
+                    .Invoke(sss, new object[] { AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSSTConnectorId.CoaxUserDefined1 }));
+            }
+        }
+
         // Cal Kit > Install Cal Kit, a label that the connector list already holds: it counts as a duplicate (the
         // check found the label and still answered no, so a second kit took the same label).
         [Fact]

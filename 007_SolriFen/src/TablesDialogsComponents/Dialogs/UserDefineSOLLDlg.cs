@@ -841,6 +841,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 dctSOLXID2ConnID.Add(CalKitConst.SOLXConnectorId.Custom6, CalKitConst.ConnetorId.USER_DEFINED_6);
                 dctSOLXID2ConnID.Add(CalKitConst.SOLXConnectorId.Custom7, CalKitConst.ConnetorId.USER_DEFINED_7);
                 dctSOLXID2ConnID.Add(CalKitConst.SOLXConnectorId.Custom8, CalKitConst.ConnetorId.USER_DEFINED_8);
+                // The user-defined kits go by the ids the kit file writer reads them from: Lightning
+                // for the first, then CK2 to CK8.
+                dctSOLXID2ConnID.Add(CalKitConst.SOLXConnectorId.CoaxUserDefined1, CalKitConst.ConnetorId.Lightning);
+                dctSOLXID2ConnID.Add(CalKitConst.SOLXConnectorId.CoaxUserDefined2, CalKitConst.ConnetorId.CK2);
+                dctSOLXID2ConnID.Add(CalKitConst.SOLXConnectorId.CoaxUserDefined3, CalKitConst.ConnetorId.CK3);
+                dctSOLXID2ConnID.Add(CalKitConst.SOLXConnectorId.CoaxUserDefined4, CalKitConst.ConnetorId.CK4);
+                dctSOLXID2ConnID.Add(CalKitConst.SOLXConnectorId.CoaxUserDefined5, CalKitConst.ConnetorId.CK5);
+                dctSOLXID2ConnID.Add(CalKitConst.SOLXConnectorId.CoaxUserDefined6, CalKitConst.ConnetorId.CK6);
+                dctSOLXID2ConnID.Add(CalKitConst.SOLXConnectorId.CoaxUserDefined7, CalKitConst.ConnetorId.CK7);
+                dctSOLXID2ConnID.Add(CalKitConst.SOLXConnectorId.CoaxUserDefined8, CalKitConst.ConnetorId.CK8);
             }
         }
         /// <summary>

@@ -562,7 +562,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         private void InitDctSSST2ConnID()
         {
-            // Built once per dialog instance. Nine SSST ids are mapped.
+            // Built once per dialog instance. Seventeen SSST ids are mapped.
             if (dctSSSTID2ConnID == null)
             {
                 dctSSSTID2ConnID = new Dictionary<CalKitConst.SSSTConnectorId, CalKitConst.ConnetorId>();
@@ -575,6 +575,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 dctSSSTID2ConnID.Add(CalKitConst.SSSTConnectorId.USER_DEFINED6, CalKitConst.ConnetorId.Ssst_UserDefined6);
                 dctSSSTID2ConnID.Add(CalKitConst.SSSTConnectorId.USER_DEFINED7, CalKitConst.ConnetorId.Ssst_UserDefined7);
                 dctSSSTID2ConnID.Add(CalKitConst.SSSTConnectorId.USER_DEFINED8, CalKitConst.ConnetorId.Ssst_UserDefined8);
+                // The user-defined kits go by the ids the kit file writer reads them from: Lightning
+                // for the first, then CK2 to CK8.
+                dctSSSTID2ConnID.Add(CalKitConst.SSSTConnectorId.CoaxUserDefined1, CalKitConst.ConnetorId.Lightning);
+                dctSSSTID2ConnID.Add(CalKitConst.SSSTConnectorId.CoaxUserDefined2, CalKitConst.ConnetorId.CK2);
+                dctSSSTID2ConnID.Add(CalKitConst.SSSTConnectorId.CoaxUserDefined3, CalKitConst.ConnetorId.CK3);
+                dctSSSTID2ConnID.Add(CalKitConst.SSSTConnectorId.CoaxUserDefined4, CalKitConst.ConnetorId.CK4);
+                dctSSSTID2ConnID.Add(CalKitConst.SSSTConnectorId.CoaxUserDefined5, CalKitConst.ConnetorId.CK5);
+                dctSSSTID2ConnID.Add(CalKitConst.SSSTConnectorId.CoaxUserDefined6, CalKitConst.ConnetorId.CK6);
+                dctSSSTID2ConnID.Add(CalKitConst.SSSTConnectorId.CoaxUserDefined7, CalKitConst.ConnetorId.CK7);
+                dctSSSTID2ConnID.Add(CalKitConst.SSSTConnectorId.CoaxUserDefined8, CalKitConst.ConnetorId.CK8);
             }
         }
 
