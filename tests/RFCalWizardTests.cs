@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 using Xunit;
 
 namespace VnaTests
@@ -667,39 +668,27 @@ namespace VnaTests
             }
         }
 
-        // Cal Kit > Create/Edit Kit, an SSL coax kit's Save To Disk: the kit goes to the file under its own connector
-        // (N75 went as RENDALOR 3.5mm, each as the connector listed after it, and a user kit as the factory kit).
+        // Cal Kit > Create/Edit Kit, Save To Disk of a coax kit: the kit goes to the file under its own connector (the SSL
+        // dialog gave N75 as RENDALOR 3.5mm, each as the connector listed after it; the SSL, SOL and SSS dialogs gave a
+        // user kit no user kit id, so the writer wrote a factory kit instead).
         [Fact]
-        public void SaveToDiskOfAnSSLCoaxKitNamesItsOwnConnector()
-        {
-            using (var dlg = new SolriFen.TablesDialogsComponents.Dialogs.UserDefineSSLLDlg())
-            {
-                var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-                dlg.GetType().GetMethod("InitDctCoaxSSLT2ConnID", own).Invoke(dlg, null);
-                Func<AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTConnectorId, AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId> save = id =>
-                    (AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId)dlg.GetType().GetMethod("SSLTConnId2ConnID", own).Invoke(dlg, new object[] { id });
-                Assert.Equal(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.NType75, save(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTConnectorId.N75));
-                Assert.Equal(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.RENDALOR_MMG_3_5mm, save(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTConnectorId.RENDALOR_MMG_3_5mm));
-                Assert.Equal(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.BNC, save(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTConnectorId.BNC));
-                Assert.Equal(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.Lightning, save(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSLTConnectorId.CoaxUserDefined1));
-            }
-        }
-
-        // Cal Kit > Create/Edit Kit, Save To Disk of an SOL or SSS coax user kit: the file holds that user kit (the
-        // writer got no user kit id and wrote the factory 2.4mm or PC292 kit instead).
-        [Fact]
-        public void SaveToDiskOfAnSOLOrSSSCoaxUserKitNamesTheUserKit()
+        public void SaveToDiskOfACoaxKitNamesItsOwnConnector()
         {
             var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var ssl = new SolriFen.TablesDialogsComponents.Dialogs.UserDefineSSLLDlg())
             using (var sol = new SolriFen.TablesDialogsComponents.Dialogs.UserDefineSOLLDlg())
             using (var sss = new SolriFen.TablesDialogsComponents.Dialogs.UserDefineSSSDlg())
             {
+                ssl.GetType().GetMethod("InitDctCoaxSSLT2ConnID", own).Invoke(ssl, null);
                 sol.GetType().GetMethod("InitDctSOLXID2ConnID", own).Invoke(sol, null);
                 sss.GetType().GetMethod("InitDctSSST2ConnID", own).Invoke(sss, null);
-                Assert.Equal(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.CK8, sol.GetType().GetMethod("SOLXConnId2ConnID", own)
-                    .Invoke(sol, new object[] { AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SOLXConnectorId.CoaxUserDefined8 }));
-                Assert.Equal(AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.ConnetorId.Lightning, sss.GetType().GetMethod("SSSTConnId2ConnID", own)
-                    .Invoke(sss, new object[] { AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst.SSSTConnectorId.CoaxUserDefined1 }));
+                Func<object, string, object, object> save = (dlg, convert, id) => dlg.GetType().GetMethod(convert, own).Invoke(dlg, new[] { id });
+                Assert.Equal(CalKitConst.ConnetorId.NType75, save(ssl, "SSLTConnId2ConnID", CalKitConst.SSLTConnectorId.N75));
+                Assert.Equal(CalKitConst.ConnetorId.RENDALOR_MMG_3_5mm, save(ssl, "SSLTConnId2ConnID", CalKitConst.SSLTConnectorId.RENDALOR_MMG_3_5mm));
+                Assert.Equal(CalKitConst.ConnetorId.BNC, save(ssl, "SSLTConnId2ConnID", CalKitConst.SSLTConnectorId.BNC));
+                Assert.Equal(CalKitConst.ConnetorId.Lightning, save(ssl, "SSLTConnId2ConnID", CalKitConst.SSLTConnectorId.CoaxUserDefined1));
+                Assert.Equal(CalKitConst.ConnetorId.CK8, save(sol, "SOLXConnId2ConnID", CalKitConst.SOLXConnectorId.CoaxUserDefined8));
+                Assert.Equal(CalKitConst.ConnetorId.Lightning, save(sss, "SSSTConnId2ConnID", CalKitConst.SSSTConnectorId.CoaxUserDefined1));
             }
         }
 
