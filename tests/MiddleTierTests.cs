@@ -182,5 +182,23 @@ namespace VnaTests
             action.GetType().GetMethod("SettingChanges").Invoke(action, null);
             Assert.Equal(1, raised);
         }
+
+        [Fact]
+        public void IndexBasedRangeOfAnApplicationStartsAtItsStartIndex()
+        {
+            // An IMD application (the base class's range) in the channel's index-based segmented sweep.
+            var asm = typeof(RootFactory).Assembly;
+            object access = Activator.CreateInstance(asm.GetType("AC_MiddleTier.Impl.ChannelAccessPoint"), MTEnum.ChannelEnum.Ch1, MTEnum.ApplicationEnum.IMD, sysCtrl);
+            object action = Activator.CreateInstance(asm.GetType("AC_MiddleTier.Impl.ActionClass.IMDAction"), access, MTEnum.ChannelEnum.Ch1, MTEnum.ApplicationEnum.IMD);
+            var imd = (IApplication)Activator.CreateInstance(asm.GetType("AC_MiddleTier.Impl.IMDApp"), action, MTEnum.ChannelEnum.Ch1);
+            object config = Activator.CreateInstance(asm.GetType("AC_MiddleTier.Impl.AppConfig"), imd);
+            config.GetType().GetProperty("ActiveSweepType").SetValue(config, MTEnum.SweepTypeEnum.SEGMENTED_INDEX_BASED);
+            imd.GetType().GetProperty("AppConfig").SetValue(imd, config);
+            var segmented = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.LinearSegmentedSweep;
+            access.GetType().GetProperty("LinearSegmentedSweep").SetValue(access, segmented);
+            Assert.Equal(segmented.IndexBased.DisplayStartIndex, imd.StartRange);
+            Assert.Equal(segmented.IndexBased.DisplayStopIndex, imd.StopRange);
+            Assert.NotEqual(imd.StartRange, imd.StopRange);
+        }
     }
 }

@@ -1819,7 +1819,7 @@ namespace AC_MiddleTier.Impl
 						tempRange =this.channelComponents.LinearSegmentedSweep.FreqBased.DisplayStartFreq;
 						break;
 					case MTEnum.SweepTypeEnum.SEGMENTED_INDEX_BASED:
-						tempRange =this.channelComponents.LinearSegmentedSweep.IndexBased.DisplayStopIndex;
+						tempRange =this.channelComponents.LinearSegmentedSweep.IndexBased.DisplayStartIndex;
 						break;
 					default:
 						tempRange =this.linearFrequencySweep.Start;
