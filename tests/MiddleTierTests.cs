@@ -200,5 +200,28 @@ namespace VnaTests
             Assert.Equal(segmented.IndexBased.DisplayStopIndex, imd.StopRange);
             Assert.NotEqual(imd.StartRange, imd.StopRange);
         }
+
+        [Fact]
+        public void PhaseSweepStartOrStopOutOfRangeIsRefusedAndKept()
+        {
+            // A phase sweep recalled at 30 to 90 degrees, its phases checked against -180 to 180.
+            var asm = typeof(RootFactory).Assembly;
+            var info = new System.Runtime.Serialization.SerializationInfo(typeof(object), new System.Runtime.Serialization.FormatterConverter());
+            info.AddValue("PhaseList", new System.Collections.Generic.List<double>());
+            info.AddValue("StartPhase", 30.0);
+            info.AddValue("StopPhase", 90.0);
+            info.AddValue("NumPoints", 2);
+            var sweep = (AC_MiddleTierPublic.Sweep.ILinearPhaseSweep)Activator.CreateInstance(asm.GetType("AC_MiddleTier.Impl.Sweep.LinearPhaseSweep"),
+                info, new System.Runtime.Serialization.StreamingContext());
+            object spec = Activator.CreateInstance(asm.GetType("AC_MiddleTier.Impl.Validation.ValidationSpec`1").MakeGenericType(typeof(double)), -180.0, 180.0);
+            object validator = Activator.CreateInstance(asm.GetType("AC_MiddleTier.Impl.Validation.RangeValidator`1").MakeGenericType(typeof(double)), spec);
+            sweep.GetType().GetProperty("PhaseListValidator", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(sweep, validator);
+            Exception refused = Record.Exception(() => sweep.StartPhase = 200);
+            Assert.Equal(30.0, sweep.StartPhase);
+            Assert.IsType<VNAArgumentException>(refused);
+            refused = Record.Exception(() => sweep.StopPhase = -200);
+            Assert.Equal(90.0, sweep.StopPhase);
+            Assert.IsType<VNAArgumentException>(refused);
+        }
     }
 }

@@ -229,7 +229,7 @@ namespace AC_MiddleTier.Impl.Sweep
 			get { return startPhase; }
 			set
 			{
-				double phase = 0.0;
+				double phase = this.startPhase;
 
 				try
 				{
@@ -245,8 +245,8 @@ namespace AC_MiddleTier.Impl.Sweep
 				}
 				finally
 				{
-					// This runs from finally, so when the validator throws a non-argument
-					// exception, phase stays 0.0 and the start phase is set to 0.
+					// This runs from finally; when the validator refuses the value or throws,
+					// phase is still the stored start phase, so nothing changes.
 					if (this.startPhase != phase)
 					{
 						startPhase = phase;
@@ -278,7 +278,7 @@ namespace AC_MiddleTier.Impl.Sweep
 			get { return stopPhase; }
 			set
 			{
-				double phase = 0.0;
+				double phase = this.stopPhase;
 
 				try
 				{
@@ -294,8 +294,8 @@ namespace AC_MiddleTier.Impl.Sweep
 				}
 				finally
 				{
-					// As with StartPhase, a logged validator failure leaves phase at 0.0 and the
-					// stop phase becomes 0.
+					// As with StartPhase, a refused value or a validator failure leaves phase at
+					// the stored stop phase.
 					if (this.stopPhase != phase)
 					{
 						stopPhase = phase;
@@ -328,7 +328,7 @@ namespace AC_MiddleTier.Impl.Sweep
 			get { return numPoints; }
 			set
 			{
-				int iTempNumPts = 0;
+				int iTempNumPts = this.numPoints;
 
 				try
 				{
@@ -339,8 +339,8 @@ namespace AC_MiddleTier.Impl.Sweep
 				}
 				finally
 				{
-					// Any validator failure is swallowed and leaves iTempNumPts at 0, so the point
-					// count is then set to 0.
+					// Any validator failure is swallowed and leaves iTempNumPts at the stored
+					// count, so the point count stays as it was.
 					if (this.numPoints != iTempNumPts)
 					{
 						this.numPoints = iTempNumPts;
