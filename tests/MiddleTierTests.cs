@@ -223,5 +223,25 @@ namespace VnaTests
             Assert.Equal(90.0, sweep.StopPhase);
             Assert.IsType<VNAArgumentException>(refused);
         }
+
+        [Fact]
+        public void TwoDictionariesWithTheSameKeySerializeSideBySide()
+        {
+            // Two collections of one object, both holding key 1, saved into one serialization info.
+            var helper = typeof(RootFactory).Assembly.GetType("AC_MiddleTier.Impl.SerializerHelper");
+            System.Reflection.MethodInfo save = null, load = null;
+            foreach (var m in helper.GetMethods())
+                if (m.GetGenericArguments().Length == 2)
+                {
+                    if (m.Name == "SerializeGenericCollection") save = m.MakeGenericMethod(typeof(int), typeof(string));
+                    else load = m.MakeGenericMethod(typeof(int), typeof(string));
+                }
+            var info = new System.Runtime.Serialization.SerializationInfo(typeof(object), new System.Runtime.Serialization.FormatterConverter());
+            var context = new System.Runtime.Serialization.StreamingContext();
+            save.Invoke(null, new object[] { info, context, new System.Collections.Generic.Dictionary<int, string> { { 1, "one" } }, "English" });
+            save.Invoke(null, new object[] { info, context, new System.Collections.Generic.Dictionary<int, string> { { 1, "uno" } }, "Italian" });
+            Assert.Equal("one", ((System.Collections.Generic.Dictionary<int, string>)load.Invoke(null, new object[] { info, context, "English" }))[1]);
+            Assert.Equal("uno", ((System.Collections.Generic.Dictionary<int, string>)load.Invoke(null, new object[] { info, context, "Italian" }))[1]);
+        }
     }
 }

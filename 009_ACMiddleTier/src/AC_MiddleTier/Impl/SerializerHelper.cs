@@ -13,7 +13,7 @@ namespace AC_MiddleTier.Impl {
 				TValue tValue = item.Value;
 				TKey tKey = item.Key;
 				info.AddValue(collectionName+"Item"+currentCount.ToString(),tKey);
-				info.AddValue(tKey.ToString(),tValue);
+				info.AddValue(collectionName+"Value"+currentCount.ToString(),tValue);
 				currentCount++;
 			}
 		}
@@ -24,7 +24,7 @@ namespace AC_MiddleTier.Impl {
 			for(int k=0;k<count;k++) {
 				string keyName = collectionName+"Item"+k.ToString();
 				TKey key = (TKey)info.GetValue(keyName, typeof(TKey));
-				TValue value = (TValue)info.GetValue(key.ToString(),typeof(TValue));
+				TValue value = (TValue)info.GetValue(collectionName+"Value"+k.ToString(),typeof(TValue));
 				try {
 					results.Add(key,value);
 				}
