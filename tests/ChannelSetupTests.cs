@@ -252,6 +252,27 @@ namespace VnaTests
         }
 
         [Fact]
+        public void ActiveChannelPastTheShownChannelsIsRefusedWithoutAChange()
+        {
+            IChannelCollection channels = sysCtrl.ChannelCollection;
+            int changes = 0;
+            EventHandler changed = (sender, e) => changes++;
+            channels.ActiveChannelChangeEvent += changed;
+            try
+            {
+                // One channel shown: channel 2 is past the layout's last channel.
+                channels.NumOfDisplayChannels = 1;
+                Assert.Throws<VNAArgumentException>(() => channels.ActiveChannelNumber = MTEnum.ChannelEnum.Channel2);
+                Assert.Equal(MTEnum.ChannelEnum.Channel1, channels.ActiveChannelNumber);
+                Assert.Equal(0, changes);
+            }
+            finally
+            {
+                channels.ActiveChannelChangeEvent -= changed;
+            }
+        }
+
+        [Fact]
         public void SecondChannelSweepsWithItsOwnPointCount()
         {
             IChannelCollection channels = sysCtrl.ChannelCollection;

@@ -272,11 +272,13 @@ namespace AC_MiddleTier.Impl
 				if ((value != activeChannelNumber) || (SysCtrl.IsInPresetState))
 				{
 					bool isActiveChanChangeSucc = false;
+					bool isValueAccepted = false;
 					MTEnum.ChannelEnum realChannel = activeChannelNumber;
 
 					try
 					{
 						ActiveChannelNumberValidator.Validate(value, ref realChannel);
+						isValueAccepted = true;
 					}
 					catch (VNAArgumentException e) 
 					{
@@ -285,10 +287,9 @@ namespace AC_MiddleTier.Impl
 					finally
 					{
 						// Validate may have replaced the requested value with realChannel, so the
-						// displayed check uses the channel the validator settled on. Because this
-						// runs in a finally block, it also runs when validation throws;
-						// realChannel then still holds the previous active channel.
-						if (ChannelList[(int)realChannel].IsDisplay)
+						// displayed check uses the channel the validator settled on. A value the
+						// validator refused changes nothing here: no change, event or hold handling.
+						if (isValueAccepted && ChannelList[(int)realChannel].IsDisplay)
 						{
 							activeChannelNumber = realChannel;
 							isActiveChanChangeSucc = true;
@@ -300,7 +301,7 @@ namespace AC_MiddleTier.Impl
 							// and the decrement steps back to the one before it. Example: with
 							// channels 0 to 3 displayed and channel 6 requested, the scan stops at
 							// 4, i becomes 3, and channel 3 is made active.
-							if ((int)realChannel >= NumOfDisplayChannels)
+							if (isValueAccepted && (int)realChannel >= NumOfDisplayChannels)
 							{
 								int minNum = (int)MTEnum.ChannelEnum.Channel1;
 								int maxNum = 15;
