@@ -292,6 +292,31 @@ namespace VnaTests
         }
 
         [Fact]
+        public void SlopedLimitSegmentTestsItsLastPointAgainstItsStopValue()
+        {
+            ILimitController limits = trace.LimitController;
+            try
+            {
+                Click("EditLimitLineMenu", Item<ToolStripItem>("EditLimitLineMenu", "addLimitFunc"));
+                ILimitSegment segment = limits.LimitCollection[limits.LimitCollection.Count - 1];
+                // An upper line over the sweep from 0 dB at 1 GHz down to -20.1 dB at 3 GHz: the
+                // -20 dB data stays under it up to the last point, which is over its -20.1 dB.
+                segment.X2 = 3e9;
+                segment.X1 = 1e9;
+                segment.Y1 = 0f;
+                segment.Y2 = -20.1f;
+                limits.Show();
+                Assert.False((bool)segment.GetType().GetMethod("TestLimit").Invoke(segment, new object[] { trace.FinalData }));
+                Assert.Equal(new[] { 100 }, segment.FailedSegmentIndexes.Select(p => p.Index));
+            }
+            finally
+            {
+                limits.Hide();
+                limits.ClearAll();
+            }
+        }
+
+        [Fact]
         public void MarkerPickedWhileOffLeavesTheOtherRowsInactive()
         {
             var m1 = Item<MarkerRMenuItem>("MarkerMenu", "mrkr1PE");

@@ -404,10 +404,10 @@ namespace AC_MiddleTier.Impl
                 this.IsTestPass = true;
             }
 
-            // The limit moves linearly from Y1 and never reaches Y2. For example, with Y1 0, Y2 10
-            // and 5 points, the limits are 0, 2, 4, 6, 8. An empty SegmentIndexes skips the loop,
-            // and the segment passes.
-            float increment = (Y2 - Y1) / (float)(SegmentIndexes.Count); //get a slope
+            // The limit moves linearly from Y1 at the first point to Y2 at the last. For example,
+            // with Y1 0, Y2 10 and 5 points, the limits are 0, 2.5, 5, 7.5, 10. An empty
+            // SegmentIndexes skips the loop, and the segment passes.
+            float increment = (Y2 - Y1) / (float)(SegmentIndexes.Count - 1); //get a slope
             float limitValue = Y1;
             // Every element must be a LimitPoint, or the cast throws; point.Index must be a valid
             // index into RealValues.
