@@ -390,6 +390,36 @@ namespace VnaTests
         }
 
         [Fact]
+        public void NextMemoryAfterAStoreInTheLastOfSixteenFullMemoriesIsTheFirst()
+        {
+            // Channel 2's third trace: no other test uses it or its channel's memories.
+            ITrace trace = sysCtrl.ChannelCollection[MTEnum.ChannelEnum.Channel2].CurrentApplication.TraceCollection[MTEnum.TraceEnum.Tr3];
+            ITraceMemoryConfiguation memories = trace.MemoryConfiguration;
+            var held = memories.MemorySetup.Values.Select(m => Tuple.Create(m.Memory, m.Memory.TraceNum, m.Memory.MemoryTraceAvailable)).ToList();
+            MTEnum.MemoryTraceEnum last = memories.LastMemoryStoredLocation;
+            try
+            {
+                // Every memory holds this trace's data and the last store went to memory 16.
+                foreach (ITraceMemory memory in memories.MemorySetup.Values)
+                {
+                    memory.Memory.TraceNum = trace.TraceNum;
+                    memory.Memory.MemoryTraceAvailable = true;
+                }
+                memories.SetTraceMemoryLocation(MTEnum.MemoryTraceEnum.kMem16);
+                Assert.Equal(MTEnum.MemoryTraceEnum.kMem1, memories.AssignNextAvailableMemoryLocation());
+            }
+            finally
+            {
+                foreach (var memory in held)
+                {
+                    memory.Item1.TraceNum = memory.Item2;
+                    memory.Item1.MemoryTraceAvailable = memory.Item3;
+                }
+                memories.SetTraceMemoryLocation(last);
+            }
+        }
+
+        [Fact]
         public void EquationEditorTakesNestedAndTwoOperandFunctions()
         {
             IEquationEditorParser parser = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace.EquationEditorParser;

@@ -260,14 +260,13 @@ namespace AC_MiddleTier.Impl
                 memoriesChecked++;
                 tmpEnum++;
                 // At the end of the range the scan restarts just after the last stored location,
-                // not at kMem1, unless that location is the final memory. In that case
-                // LastMemoryStoredLocation itself is reset to kMem1 before the scan continues.
+                // not at kMem1, unless that location is the final memory. In that case the scan
+                // continues at kMem1, and LastMemoryStoredLocation is left for the fallback above.
                 if (tmpEnum == MTEnum.MemoryTraceEnum.kNumMemories)
                 {
                     if (this.LastMemoryStoredLocation >= (MTEnum.MemoryTraceEnum.kNumMemories - 1))
                     {
-                        this.LastMemoryStoredLocation = MTEnum.MemoryTraceEnum.kMem1;
-                        tmpEnum = this.LastMemoryStoredLocation;
+                        tmpEnum = MTEnum.MemoryTraceEnum.kMem1;
                     }
                     else
                     {
