@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using AC_MiddleTierPublic;
 using Xunit;
 
@@ -61,6 +62,39 @@ namespace VnaTests
                 app.ReferencePlane.ReferencePortCollection[MTEnum.PortNumberEnum.Port1].PhaseOffset = 0f;
                 app.Commit();
             }
+        }
+
+        // The mixer measurement's pieces in the middle tier, reached by reflection on their internal types.
+        private static readonly System.Reflection.BindingFlags Internal =
+            System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static;
+
+        private static Type MiddleTierType(string name)
+        {
+            return typeof(ISystemControl).Assembly.GetType("AC_MiddleTier.Impl." + name, true);
+        }
+
+        private static IMixerSignalSetup MixerSignal(MTEnum.MixerSignals type, MTEnum.MixerPortSelection port)
+        {
+            var signal = (IMixerSignalSetup)Activator.CreateInstance(MiddleTierType("MixerSignal"), type);
+            signal.Port = port;
+            return signal;
+        }
+
+        [Fact]
+        public void MixerCalSetupTakesEachSignalOfTheMixerByItsRole()
+        {
+            sysCtrl.StartSystem();
+            var mixer = (IMixer)Activator.CreateInstance(MiddleTierType("Mixer"), MTEnum.CreationType.Normal, MTEnum.ChannelEnum.Ch1);
+            var role = MiddleTierType("MixerSignal").GetProperty("MsEqnSrcEquivalent");
+            role.SetValue(mixer.RFSignal, MTEnum.MSEqnSrc.Receiver);
+            role.SetValue(mixer.IFSignal, MTEnum.MSEqnSrc.Source);
+            role.SetValue(mixer.LOSignal, MTEnum.MSEqnSrc.Ext);
+            var setup = (IMixerCalSetup)Activator.CreateInstance(MiddleTierType("MixerCalSetup"));
+            setup.GetType().GetMethod("InitializeFromClone", Internal, null, new[] { typeof(IMixer) }, null).Invoke(setup, new object[] { mixer });
+            // The source signal is the one whose role is Source, the receiver signal Receiver's, the external source Ext's.
+            Assert.Equal(MTEnum.MixerSignals.IF, setup.SrcSignal.Type);
+            Assert.Equal(MTEnum.MixerSignals.RF, setup.RcvrSignal.Type);
+            Assert.Equal(MTEnum.MixerSignals.LO, setup.ExtSrcSignal.Type);
         }
     }
 }

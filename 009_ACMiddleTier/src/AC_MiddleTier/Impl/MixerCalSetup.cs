@@ -159,44 +159,44 @@ namespace AC_MiddleTier.Impl
             IMixerSignalSetup extVal = null;
 
             // Signals are checked in the order RF, IF, LO, and the first one with the matching
-            // role wins. The signal whose role is Receiver is copied into srcSignal.
-            if (applySetup.RFSignal.MsEqnSrcEquivalent == MSEqnSrc.Receiver)
+            // role wins. The signal whose role is Source is copied into srcSignal.
+            if (applySetup.RFSignal.MsEqnSrcEquivalent == MSEqnSrc.Source)
             {
                 srcVal = applySetup.RFSignal;
             }
-            else if (applySetup.IFSignal.MsEqnSrcEquivalent == MSEqnSrc.Receiver)
+            else if (applySetup.IFSignal.MsEqnSrcEquivalent == MSEqnSrc.Source)
             {
                 srcVal = applySetup.IFSignal;
             }
-            else if (applySetup.LOSignal.MsEqnSrcEquivalent == MSEqnSrc.Receiver)
+            else if (applySetup.LOSignal.MsEqnSrcEquivalent == MSEqnSrc.Source)
             {
                 srcVal = applySetup.LOSignal;
             }
 
-            // The signal whose role is Ext is copied into rcvrSignal.
-            if (applySetup.RFSignal.MsEqnSrcEquivalent == MSEqnSrc.Ext)
+            // The signal whose role is Receiver is copied into rcvrSignal.
+            if (applySetup.RFSignal.MsEqnSrcEquivalent == MSEqnSrc.Receiver)
             {
                 rcvrVal = applySetup.RFSignal;
             }
-            else if (applySetup.IFSignal.MsEqnSrcEquivalent == MSEqnSrc.Ext)
+            else if (applySetup.IFSignal.MsEqnSrcEquivalent == MSEqnSrc.Receiver)
             {
                 rcvrVal = applySetup.IFSignal;
             }
-            else if (applySetup.LOSignal.MsEqnSrcEquivalent == MSEqnSrc.Ext)
+            else if (applySetup.LOSignal.MsEqnSrcEquivalent == MSEqnSrc.Receiver)
             {
                 rcvrVal = applySetup.LOSignal;
             }
 
-            // The signal whose role is Source is copied into extSrcSignal.
-            if (applySetup.RFSignal.MsEqnSrcEquivalent == MSEqnSrc.Source)
+            // The signal whose role is Ext is copied into extSrcSignal.
+            if (applySetup.RFSignal.MsEqnSrcEquivalent == MSEqnSrc.Ext)
             {
                 extVal = applySetup.RFSignal;
             }
-            else if (applySetup.IFSignal.MsEqnSrcEquivalent == MSEqnSrc.Source)
+            else if (applySetup.IFSignal.MsEqnSrcEquivalent == MSEqnSrc.Ext)
             {
                 extVal = applySetup.IFSignal;
             }
-            else if (applySetup.LOSignal.MsEqnSrcEquivalent == MSEqnSrc.Source)
+            else if (applySetup.LOSignal.MsEqnSrcEquivalent == MSEqnSrc.Ext)
             {
                 extVal = applySetup.LOSignal;
             }
