@@ -96,5 +96,33 @@ namespace VnaTests
             Assert.Equal(MTEnum.MixerSignals.RF, setup.RcvrSignal.Type);
             Assert.Equal(MTEnum.MixerSignals.LO, setup.ExtSrcSignal.Type);
         }
+
+        [Fact]
+        public void MixerConversionCalOnPorts3And4WithAnExternalLOTakesThePort34Pair()
+        {
+            sysCtrl.StartSystem();
+            var testSet = sysCtrl.Configuration.GetType().GetField("isExternalPortTestSetOn", Internal);
+            object wasOn = testSet.GetValue(sysCtrl.Configuration);
+            testSet.SetValue(sysCtrl.Configuration, true);
+            try
+            {
+                // External test set on: input on port 3, output on port 4, LO on no port (and on an external source).
+                foreach (var loPort in new[] { MTEnum.MixerPortSelection.None, MTEnum.MixerPortSelection.ExternalSrc1 })
+                {
+                    object[] args = { MixerSignal(MTEnum.MixerSignals.RF, MTEnum.MixerPortSelection.Port3), MixerSignal(MTEnum.MixerSignals.LO, loPort),
+                        MixerSignal(MTEnum.MixerSignals.IF, MTEnum.MixerPortSelection.Port4), false,
+                        MTEnum.MixerConversionCalDirection.UNDEFINED, MTEnum.TransmissionPort.Port12 };
+                    object canCal = MiddleTierType("MixerHelperFunctions").GetMethods(Internal)
+                        .Single(m => m.Name == "CheckIfCanEnableConversionCal" && m.GetParameters().Length == 6).Invoke(null, args);
+                    Assert.True((bool)canCal);
+                    Assert.Equal(MTEnum.MixerConversionCalDirection.MixerConv_Forward, args[4]);
+                    Assert.Equal(MTEnum.TransmissionPort.Port34, args[5]);
+                }
+            }
+            finally
+            {
+                testSet.SetValue(sysCtrl.Configuration, wasOn);
+            }
+        }
     }
 }

@@ -923,11 +923,9 @@ namespace AC_MiddleTier.Impl
                             }
                             else if (loSignal.Port == MixerPortSelection.None || isExternalSrcPort(loSignal.Port))
                             {
-                                // This LO case sets Port24 as the calPort, while the LO case above
-                                // for the same ports sets Port34.
                                 retVal = true;
                                 calDirection = MixerConversionCalDirection.MixerConv_Forward;
-                                calPort = TransmissionPort.Port24;
+                                calPort = TransmissionPort.Port34;
                             }
                         }
 
