@@ -124,5 +124,26 @@ namespace VnaTests
                 testSet.SetValue(sysCtrl.Configuration, wasOn);
             }
         }
+
+        [Fact]
+        public void MixerWizardResponseOfAMeasurementFillsInItsDenominator()
+        {
+            sysCtrl.StartSystem();
+            var wizard = (IMixerWizard)Activator.CreateInstance(MiddleTierType("MixerWizard"), new object[] { false });
+            // Configuration one, as the wizard's measurements of that configuration read it.
+            var config = (IMixerWizardConfigurationSetup)Activator.CreateInstance(MiddleTierType("MixerWizardConfigurationSetup"),
+                MTEnum.MixerConfigurationSel.One, wizard, false);
+            wizard.ConfigurationSelected[MTEnum.MixerConfigurationSel.One] = config;
+            config.RFSignal.Port = MTEnum.MixerPortSelection.Port1;
+            config.IFSignal.Port = MTEnum.MixerPortSelection.Port2;
+            // Forward conversion from port 1 to port 2: S21, b2 over a1, port 1 driving.
+            object[] args = { MTEnum.MixerMeasurementEnum.MeasIndex_FwConversionGainLoss, MTEnum.ResponseEnum.None,
+                MTEnum.ParamDefEnum.CHANNEL_1, MTEnum.ParamDefEnum.CHANNEL_2, MTEnum.PortNumberEnum.Port4 };
+            MiddleTierType("MixerWizard").GetMethod("GetAppropriateResponse", Internal).Invoke(wizard, args);
+            Assert.Equal(MTEnum.ResponseEnum.S21, args[1]);
+            Assert.Equal(MTEnum.ParamDefEnum.B2, args[2]);
+            Assert.Equal(MTEnum.ParamDefEnum.A1, args[3]);
+            Assert.Equal(MTEnum.PortNumberEnum.Port1, args[4]);
+        }
     }
 }

@@ -438,7 +438,7 @@ namespace AC_MiddleTier.Impl
         /// Routes a measurement to the helper for its configuration. An unknown type falls to
         /// default and leaves every ref value as passed in.
         /// </summary>
-        internal void GetAppropriateResponse(MTEnum.MixerMeasurementEnum measurementType, ref MTEnum.ResponseEnum resp, ref MTEnum.ParamDefEnum numer, MTEnum.ParamDefEnum denom, ref MTEnum.PortNumberEnum drivingPort)
+        internal void GetAppropriateResponse(MTEnum.MixerMeasurementEnum measurementType, ref MTEnum.ResponseEnum resp, ref MTEnum.ParamDefEnum numer, ref MTEnum.ParamDefEnum denom, ref MTEnum.PortNumberEnum drivingPort)
         {
             switch (measurementType)
             {
