@@ -130,10 +130,7 @@ namespace VnaTests
         {
             sysCtrl.StartSystem();
             var wizard = (IMixerWizard)Activator.CreateInstance(MiddleTierType("MixerWizard"), new object[] { false });
-            // Configuration one, as the wizard's measurements of that configuration read it.
-            var config = (IMixerWizardConfigurationSetup)Activator.CreateInstance(MiddleTierType("MixerWizardConfigurationSetup"),
-                MTEnum.MixerConfigurationSel.One, wizard, false);
-            wizard.ConfigurationSelected[MTEnum.MixerConfigurationSel.One] = config;
+            var config = wizard.ConfigurationSelected[MTEnum.MixerConfigurationSel.One];
             config.RFSignal.Port = MTEnum.MixerPortSelection.Port1;
             config.IFSignal.Port = MTEnum.MixerPortSelection.Port2;
             // Forward conversion from port 1 to port 2: S21, b2 over a1, port 1 driving.

@@ -2094,6 +2094,7 @@ namespace AC_MiddleTierPublic
 
         public enum MixerConfigurationSel
         {
+            NO_GROUPING,
             Config1FreqSweep,
             Config1PwrSweep,
             Config2FreqSweep,
@@ -2135,7 +2136,6 @@ namespace AC_MiddleTierPublic
             DevUnderTestConvertedTwoTunedSrc,
             DevUnderTestNotConvertedThreeTunedSrc,
             DevUnderTestNotConvertedTwoTunedSrc,
-            NO_GROUPING,
             VECTOR_TEST_SET_SP6T,
         }
 
