@@ -1118,23 +1118,25 @@ namespace AC_MiddleTierPublic
             S1PFile,
         }
 
+        // Standards one to three, numbered from 0 (callers cast the standard's index to a key);
+        // the other names are the same three standards.
         public enum GeneralizedBStandardNumKey
         {
-            open,
-            thru,
             One,
-            Standard1,
             Two,
-            GeneralizedBKey1,
-            GeneralizedBKey2,
             Three,
-            Standard2,
-            unknown,
-            GeneralizedBKey3,
             Reflect,
-            STANDARD_3,
-            STANDARD_1 = Standard1,
-            STANDARD_2 = Standard2,
+            thru = One,
+            open = Two,
+            unknown = Three,
+            Standard1 = One,
+            Standard2 = Two,
+            GeneralizedBKey1 = One,
+            GeneralizedBKey2 = Two,
+            GeneralizedBKey3 = Three,
+            STANDARD_1 = One,
+            STANDARD_2 = Two,
+            STANDARD_3 = Three,
         }
 
         public enum GeneralizedBStandardType
