@@ -709,5 +709,25 @@ namespace VnaTests
                 Assert.False(dup("NoSuchKit"));
             }
         }
+
+        // AutoCal's power detector at -10 C and at +50 C: the voltage a level gives there reads as the power that the
+        // level's 25 C voltage reads (the -10 C slope was spread over 25 degrees and the +50 C one over 35, the other's span).
+        [Fact]
+        public void TheAutoCalPowerMeterReadsAColdOrHotLevelAsItsRoomTemperatureLevel()
+        {
+            Type t = typeof(ISystemControl).Assembly.GetType("AC_MiddleTier.Impl.PostProcessing.Calibration.AutoCal.abPowerMeter");
+            object meter = Activator.CreateInstance(t);
+            Func<float, float, float> read = (volts, tempC) =>
+            {
+                t.GetProperty("CurrentTempC").SetValue(meter, tempC);
+                object[] args = { volts, 0f };
+                t.GetMethod("Calibrate").Invoke(meter, args);
+                return (float)args[1];
+            };
+            // The first level of the -10 C, 25 C and +50 C sensitivity tables.
+            float room = read(0.0002002f, 25f);
+            Assert.Equal(room, read(0.0001861f, -10f), 2);
+            Assert.Equal(room, read(0.0001769f, 50f), 2);
+        }
 }
 }

@@ -438,13 +438,13 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration.AutoCal
             {
                 // The -10 C slope is the voltage shift over 35 degrees below 25 C, negated so that
                 // ApplyTempCal can add factor * |T - 25|. For example, rows 0.0001861 at -10 C and
-                // 0.0002002 at 25 C give -(-0.0000141/25) = 5.64e-7.
+                // 0.0002002 at 25 C give -(-0.0000141/35) = 4.03e-7.
                 dtTempData[0].Rows[i][CAL_FACTOR] = -(((float)dtTempData[0].Rows[i][RAW_ADC]
-                    - (float)dtTempData[1].Rows[i][RAW_ADC])/25);
-                // The +50 C slope is the shift over 25 degrees above 25 C, negated in the same
-                // way. For example, 0.0001769 against 0.0002002 gives -(-0.0000233/35) = 6.66e-7.
-                dtTempData[2].Rows[i][CAL_FACTOR] = -(((float)dtTempData[2].Rows[i][RAW_ADC]
                     - (float)dtTempData[1].Rows[i][RAW_ADC])/35);
+                // The +50 C slope is the shift over 25 degrees above 25 C, negated in the same
+                // way. For example, 0.0001769 against 0.0002002 gives -(-0.0000233/25) = 9.32e-7.
+                dtTempData[2].Rows[i][CAL_FACTOR] = -(((float)dtTempData[2].Rows[i][RAW_ADC]
+                    - (float)dtTempData[1].Rows[i][RAW_ADC])/25);
             }
         }
 
