@@ -141,5 +141,23 @@ namespace VnaTests
                 MTEnum.PortNumberEnum.Port1, 0, false, true, true, n, ref unbounded, ref passive, ref causal, false);
             Assert.False(causal);
         }
+    
+
+        // True-mode stimulus with no RF cal on: the default error terms are the ideal ones (no directivity or match, unit
+        // tracking), so a unit switch term delivers 0 degrees and 0 dB (transmission tracking defaulted to 0, which gave
+        // D = 0: no phase and an amplitude of minus infinity).
+        [Fact]
+        public void TheDefaultRfCalTermsDeliverAUnitSwitchTermUnchanged()
+        {
+            var ed = TrueModeStimulusUtilities.GetDefaultRfCalErrorTerm(MTEnum.ErrorTerms.Directivity);
+            var ep = TrueModeStimulusUtilities.GetDefaultRfCalErrorTerm(MTEnum.ErrorTerms.PortMatch);
+            var er = TrueModeStimulusUtilities.GetDefaultRfCalErrorTerm(MTEnum.ErrorTerms.ReflectionTracking);
+            var et = TrueModeStimulusUtilities.GetDefaultRfCalErrorTerm(MTEnum.ErrorTerms.TransmissionTracking);
+            float phase = 1, amplitude = 1;
+            TrueModeStimulusUtilities.CalculateDeliveredPhaseAndAmplitude(new CenterSpace.NMath.Core.FloatComplex(0.1f, 0.2f), new CenterSpace.NMath.Core.FloatComplex(0.5f, 0),
+                new CenterSpace.NMath.Core.FloatComplex(1, 0), ep, ep, ed, ed, er, et, er, ref phase, ref amplitude);
+            Assert.Equal(0f, phase);
+            Assert.Equal(0f, amplitude);
+        }
     }
 }

@@ -2200,9 +2200,9 @@ namespace AC_MiddleTierPublic.Utilities
                 case ErrorTerms.Directivity:
                 case ErrorTerms.PortMatch:
                 case ErrorTerms.PortMatch2:
-                case ErrorTerms.TransmissionTracking:
                     error = new FloatComplex(0.0f, 0.0f);
                     break;
+                case ErrorTerms.TransmissionTracking:
                 case ErrorTerms.ForwardMatch:
                 case ErrorTerms.ForwardMatch2:
                 case ErrorTerms.ReflectionTracking:
