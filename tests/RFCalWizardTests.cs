@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
@@ -728,6 +729,25 @@ namespace VnaTests
             float room = read(0.0002002f, 25f);
             Assert.Equal(room, read(0.0001861f, -10f), 2);
             Assert.Equal(room, read(0.0001769f, 50f), 2);
+        }
+
+        // File > Recall of an S3P file (and the noise figure's S3P files), and the network extraction's one-port
+        // reflection data: the parameters read back under their names (the three- and one-port keys stood apart from
+        // the two-port ones, so the data held no S11 and a file read as corrupted).
+        [Fact]
+        public void S3PAndS1PDataReadBackTheirParametersByName()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "# HZ S RI R 50\n1000000000 11 0 12 0 13 0\n21 0 22 0 23 0\n31 0 32 0 33 0\n");
+            Type t = typeof(ISystemControl).Assembly.GetType("AC_MiddleTier.Impl.PostProcessing.Calibration.MTS3PData");
+            var data = (IS3PData)Activator.CreateInstance(t, file);
+            System.IO.File.Delete(file);
+            Assert.Equal(1, data.NumPoints);
+            Assert.Equal(new float[] { 11, 12, 13, 21, 22, 23, 31, 32, 33 },
+                new[] { data.S11, data.S12, data.S13, data.S21, data.S22, data.S23, data.S31, data.S32, data.S33 }.Select(s => s[0].Real));
+            var reflection = (IS1PData)Activator.CreateInstance(typeof(ISystemControl).Assembly.GetType("Rendalor.Calibration.MTS1PData"),
+                new System.Collections.Generic.List<double> { 1e9 }, null, new CenterSpace.NMath.Core.FloatComplex(0.5f, 0));
+            Assert.Equal(0.5f, reflection.S11[0].Real);
         }
 }
 }
