@@ -749,5 +749,27 @@ namespace VnaTests
                 new System.Collections.Generic.List<double> { 1e9 }, null, new CenterSpace.NMath.Core.FloatComplex(0.5f, 0));
             Assert.Equal(0.5f, reflection.S11[0].Real);
         }
+
+        // Noise figure and EO/OE S3P data with ports 2 and 3 reassigned: each parameter takes the one of the mapped
+        // ports (S13 took S21 where S12 was meant, as the pairs with port 3 numbered their ports the other way).
+        [Fact]
+        public void ReassigningPortsTwoAndThreeOfAnS3PSwapsTheirParameters()
+        {
+            Type t = typeof(ISystemControl).Assembly.GetType("AC_MiddleTier.Impl.PostProcessing.Calibration.MTS3PData");
+            var data = (IS3PData)Activator.CreateInstance(t, new double[] { 1e9 });
+            var all = new[] { data.S11, data.S12, data.S13, data.S21, data.S22, data.S23, data.S31, data.S32, data.S33 };
+            float[] names = { 11, 12, 13, 21, 22, 23, 31, 32, 33 };
+            for (int i = 0; i < all.Length; i++)
+                all[i][0] = new CenterSpace.NMath.Core.FloatComplex(names[i], 0);
+            var swap = new System.Collections.Generic.Dictionary<MTEnum.PortNumberEnum, MTEnum.PortNumberEnum>
+            {
+                { MTEnum.PortNumberEnum.Port1, MTEnum.PortNumberEnum.Port1 },
+                { MTEnum.PortNumberEnum.Port2, MTEnum.PortNumberEnum.Port3 },
+                { MTEnum.PortNumberEnum.Port3, MTEnum.PortNumberEnum.Port2 },
+            };
+            t.GetMethod("ReassignPorts").Invoke(data, new object[] { swap });
+            Assert.Equal(new float[] { 11, 13, 12, 31, 33, 32, 21, 23, 22 },
+                new[] { data.S11, data.S12, data.S13, data.S21, data.S22, data.S23, data.S31, data.S32, data.S33 }.Select(s => s[0].Real));
+        }
 }
 }

@@ -487,7 +487,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     reference = PortNumberEnum.Port1;
                     break;
 
-                case SparamSXPEnum.S13p:
+                case SparamSXPEnum.S31p:
                     driving = PortNumberEnum.Port3;
                     reference = PortNumberEnum.Port1;
                     break;
@@ -507,7 +507,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     reference = PortNumberEnum.Port2;
                     break;
 
-                case SparamSXPEnum.S23p:
+                case SparamSXPEnum.S32p:
                     driving = PortNumberEnum.Port3;
                     reference = PortNumberEnum.Port2;
                     break;
@@ -518,12 +518,12 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     break;
 
 
-                case SparamSXPEnum.S31p:
+                case SparamSXPEnum.S13p:
                     driving = PortNumberEnum.Port1;
                     reference = PortNumberEnum.Port3;
                     break;
 
-                case SparamSXPEnum.S32p:
+                case SparamSXPEnum.S23p:
                     driving = PortNumberEnum.Port2;
                     reference = PortNumberEnum.Port3;
                     break;
@@ -582,7 +582,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                             break;
 
                         case PortNumberEnum.Port3:
-                            sparam = SparamSXPEnum.S13p;
+                            sparam = SparamSXPEnum.S31p;
                             break;
 
                         case PortNumberEnum.Port4:
@@ -603,7 +603,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                             break;
 
                         case PortNumberEnum.Port3:
-                            sparam = SparamSXPEnum.S23p;
+                            sparam = SparamSXPEnum.S32p;
                             break;
 
                         case PortNumberEnum.Port4:
@@ -616,11 +616,11 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
                     switch (driving)
                     {
                         case PortNumberEnum.Port1:
-                            sparam = SparamSXPEnum.S31p;
+                            sparam = SparamSXPEnum.S13p;
                             break;
 
                         case PortNumberEnum.Port2:
-                            sparam = SparamSXPEnum.S32p;
+                            sparam = SparamSXPEnum.S23p;
                             break;
 
                         case PortNumberEnum.Port3:
