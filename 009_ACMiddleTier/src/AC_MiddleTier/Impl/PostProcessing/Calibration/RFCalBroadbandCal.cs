@@ -1316,10 +1316,10 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 
 			// Third, Lets merge them
 			IDictionary<string, IRFCalCoefficient> outMixerError = CreateMixerTermsOut(numPts);
-			// Only the first needed-list entry supplies the break frequency for the mixer merge.
-			// The entry exists because this path runs only when calNeeded is Both, and that
-			// requires GetNeededBroadbandCal to have added at least one entry.
-			IIBroadbandCalLists calneededListsData = calNeededLists[0];
+			// The break frequency for the mixer merge is the first subset's, the one
+			// GetBroadbandCalTypeUsed reads for a mixer cal. GetNeededBroadbandCal adds no
+			// needed-list entry for the mixer cal types, so that list is empty here.
+			double breakPointFreq = calSubSets[MTEnum.CalNum.First].BreakPointFreq;
 			foreach (KeyValuePair<string, IRFCalCoefficient> item in outMixerError) {
 				// Each term is split on the frequency list of the port it belongs to. After the
 				// up-converter swap, that can be the RF list or the IF list.
@@ -1329,8 +1329,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration {
 				int numPoints = arrFreqList.Count;
 				// This uses the same step-back rule as HandleMerge: breakPoint ends as the last
 				// point at or below the break frequency, or -1 if every point lies above it.
-				int breakPoint = AC_MiddleTier.Impl.ActionClass.ActionHelper.FindClosestPositionalValue(calneededListsData.BreakPointFreq, arrFreqList, arrFreqList.Count);
-				if (arrFreqList[breakPoint] > calneededListsData.BreakPointFreq) {
+				int breakPoint = AC_MiddleTier.Impl.ActionClass.ActionHelper.FindClosestPositionalValue(breakPointFreq, arrFreqList, arrFreqList.Count);
+				if (arrFreqList[breakPoint] > breakPointFreq) {
 					breakPoint--;
 				}
 				// Every pass copies the same ranges, so the result equals a single pass.
