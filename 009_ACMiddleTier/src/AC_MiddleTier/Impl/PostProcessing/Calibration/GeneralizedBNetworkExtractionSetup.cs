@@ -605,19 +605,20 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             {
                 isClassicalOSModel = value;
                 // Turning the classical model on forces two standards, with the thru slot typed as
-                // a short and the open slot as an open. Turning it off changes nothing else.
+                // an open and the open slot as a short, the slots MeasureClassicalOpen and
+                // MeasureClassicalShort measure into. Turning it off changes nothing else.
                 if (value)
                 {
                     // Set through the field, so the range check and event of NumberOfStandardsUse
                     // are skipped. A single event is raised at the end.
                     numberOfStandardsUse = 2;
-                    if (standardCollection[MTEnum.GeneralizedBStandardNumKey.thru].TypeSelected != MTEnum.GeneralizedBStandardType.short_)
+                    if (standardCollection[MTEnum.GeneralizedBStandardNumKey.thru].TypeSelected != MTEnum.GeneralizedBStandardType.open)
                     {
-                        standardCollection[MTEnum.GeneralizedBStandardNumKey.thru].TypeSelected = MTEnum.GeneralizedBStandardType.short_;
+                        standardCollection[MTEnum.GeneralizedBStandardNumKey.thru].TypeSelected = MTEnum.GeneralizedBStandardType.open;
                     }
-                    if (standardCollection[MTEnum.GeneralizedBStandardNumKey.open].TypeSelected != MTEnum.GeneralizedBStandardType.open)
+                    if (standardCollection[MTEnum.GeneralizedBStandardNumKey.open].TypeSelected != MTEnum.GeneralizedBStandardType.short_)
                     {
-                        standardCollection[MTEnum.GeneralizedBStandardNumKey.open].TypeSelected = MTEnum.GeneralizedBStandardType.open;
+                        standardCollection[MTEnum.GeneralizedBStandardNumKey.open].TypeSelected = MTEnum.GeneralizedBStandardType.short_;
                     }
                 }
                 if (ChangeParamStatusEvent != null)
