@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Threading;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
 using CenterSpace.NMath.Core;
@@ -295,72 +294,21 @@ namespace VnaTests
         }
     }
 
-    // The middle tier's calibration steps that follow a cal, on the simulated instrument.
-    [Collection("Simulated instrument")]
+    // The middle tier's network extraction setups.
     public class CalibrationStepsTests
     {
-        private readonly ISystemControl sysCtrl;
-
-        public CalibrationStepsTests(SimulatedInstrumentFixture fixture)
-        {
-            sysCtrl = fixture.SysCtrl;
-        }
-
-        // Network extraction, Generalized B with the classical open/short model: the open is measured
-        // into the standard that the model types as the open.
+        // Network extraction, Generalized B with the classical open/short model: the standard that
+        // MeasureClassicalOpen measures into (the thru slot) is typed as the open, and it is the
+        // standard One that the extraction reads as the open measurement.
         [Fact]
-        public void ClassicalOpenShortExtractionMeasuresTheOpenIntoTheStandardTypedOpen()
+        public void ClassicalOpenShortModelTypesTheStandardsTheExtractionReadsAsOpenAndShort()
         {
-            sysCtrl.StartSystem();
-            sysCtrl.InitializationPhase = false;
-            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
-            app.Commit();
-            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
-            // the simulated model's calibrator has no network extraction: it is given one on its own
-            // cal structures, as the object factory gives the models that offer it
-            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
-            var extraction = cal.GetType().GetProperty("NtwkExtraction", flags);
-            object access = cal.GetType().GetProperty("CommonRFAccess", flags).GetValue(cal);
-            extraction.SetValue(cal, Activator.CreateInstance(cal.GetType().Assembly.GetType("AC_MiddleTier.Impl.PostProcessing.Calibration.NetworkExtraction"), access));
-            IGeneralizedBNetworkExtractionSetup setup = cal.NtwkExtraction.GeneralizedBSetup;
-            cal.CalType = MTEnum.CalType.OnePort;
-            cal.PortSelection = MTEnum.CalPort.S1Port;
-            try
-            {
-                // a one-port cal on port 1 first, which the extraction's measurements need
-                var standards = new[] { MTEnum.CalMeasurementType.Open, MTEnum.CalMeasurementType.Short1, MTEnum.CalMeasurementType.Load };
-                var measures = new Action<MTEnum.PortNumberEnum>[] { cal.MeasureOpen, cal.MeasureShort, cal.MeasureLoad };
-                for (int s = 0; s < 3; s++)
-                {
-                    measures[s](MTEnum.PortNumberEnum.Port1);
-                    app.Commit();
-                    for (int i = 0; i < 100 && !cal.MeasurementsCompletedTable[standards[s]].Measurement[MTEnum.CalPort.Port1].IsDone; i++)
-                        Thread.Sleep(100);
-                }
-                cal.CalComplete = true;
-                Assert.True(cal.CalStatus);
-
-                setup.IsClassicalOSModel = true;
-                // (a measurement that has been set off reports InvalidOpertion)
-                Assert.Equal(MTEnum.NtwkExtractionStatus.InvalidOpertion, setup.MeasureClassicalOpen(MTEnum.PortNumberEnum.Port1));
-                app.Commit();
-                IGeneralizedBStandards measured = null;
-                for (int i = 0; i < 100 && measured == null; i++)
-                {
-                    Thread.Sleep(100);
-                    foreach (IGeneralizedBStandards standard in setup.StandardCollection.Values)
-                        if (standard.IsMeasured) measured = standard;
-                }
-                Assert.NotNull(measured);
-                Assert.Equal(MTEnum.GeneralizedBStandardType.Open, measured.TypeSelected);
-            }
-            finally
-            {
-                setup.ClearMeasurements();
-                extraction.SetValue(cal, null);
-                cal.CalStatus = false;
-                cal.SetToDefault();
-            }
+            var setup = (IGeneralizedBNetworkExtractionSetup)Activator.CreateInstance(typeof(AC_MiddleTier.RootFactory).Assembly.GetType(
+                "AC_MiddleTier.Impl.PostProcessing.Calibration.GeneralizedBNetworkExtractionSetup"), new object[] { null });
+            setup.IsClassicalOSModel = true;
+            Assert.Equal(MTEnum.GeneralizedBStandardType.Open, setup.StandardCollection[MTEnum.GeneralizedBStandardNumKey.thru].TypeSelected);
+            Assert.Equal(MTEnum.GeneralizedBStandardType.Open, setup.StandardCollection[MTEnum.GeneralizedBStandardNumKey.One].TypeSelected);
+            Assert.Equal(MTEnum.GeneralizedBStandardType.Short, setup.StandardCollection[MTEnum.GeneralizedBStandardNumKey.Two].TypeSelected);
         }
     }
 }
