@@ -166,3 +166,82 @@ namespace VnaTests
         }
     }
 }
+
+namespace VnaTests
+{
+    [Collection("Simulated instrument")]
+    public class KrakatoaHardwareCalFileTests
+    {
+        private const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance |
+            System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+        private readonly AC_MiddleTierPublic.ISystemControl sysCtrl;
+
+        public KrakatoaHardwareCalFileTests(SimulatedInstrumentFixture fixture)
+        {
+            sysCtrl = fixture.SysCtrl;
+        }
+
+        private static object Member(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                var property = t.GetProperty(name, Any | System.Reflection.BindingFlags.DeclaredOnly);
+                if (property != null)
+                    return property.GetValue(owner);
+                var field = t.GetField(name, Any | System.Reflection.BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return field.GetValue(owner);
+            }
+            throw new MissingMemberException(owner.GetType().Name, name);
+        }
+
+        [Fact]
+        public void CombinedHardwareCalFileRestoresItsLOAndALCSections()
+        {
+            object hwcal = sysCtrl.Diagnostics.HardwareCal;
+            Type type = hwcal.GetType().Assembly.GetType("AC_MiddleTier.Impl.KrakatoaCal");
+            var cal = (AC_MiddleTierPublic.IMsVesuviusCal)Activator.CreateInstance(type, Any, null, new[] { hwcal }, null);
+            object sys = Member(cal, "SysCtrl");
+            int number = Convert.ToInt32(Member(Member(Member(sys, "ActionClass"), "StartFunction"), "DSPChannel"));
+            var channel = ((AC_Ham.DspChannelCollection)Member(Member(sys, "HamClass"), "DspChannelCollection")).GetChannel(number);
+            // The simulated channel has the no-hardware configuration; the cal file is the Krakatoa module's.
+            var field = channel.GetType().GetField("config", Any);
+            object simulated = field.GetValue(channel);
+            var config = new Mobius_USB_Interface_Krakatoa.DspConfig(null);
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "allhwcal_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                field.SetValue(channel, config);
+                // One LO row, and one ALC band with one row of each table on port 1.
+                config.LOFreqAndDACTable.Add(new Mobius_USB_Interface.HardwareConfiguration.FREQ_DAC { Frequency = 1500e6, Dac = 0xA700, Power = -9 });
+                config.AlcBandList.Clear();
+                config.AlcBandList.Add(new Mobius_USB_Interface.HardwareConfiguration.FREQ_BANDS { Frequency = 2500e6 });
+                config.ALCCalFrequencyPowerOffsetList.Add(new Mobius_USB_Interface.HardwareConfiguration.FREQ_POWER_POWEROFFSET { frequency = 1e9, powerOffset = 0.5f });
+                config.ALCCalPowerDacList.Add(new Mobius_USB_Interface.HardwareConfiguration.POWER_DAC { power = -3, dac = 0x1A });
+                Assert.True(cal.SaveAllHardwareCal(path));
+
+                config.LOFreqAndDACTable.Clear();
+                config.AlcBandList.Clear();
+                config.ALCCalFrequencyPowerOffsetList.Clear();
+                config.ALCCalPowerDacList.Clear();
+                Assert.True(cal.LoadAllHardwareCal(path));
+
+                var row = Assert.Single(config.LOFreqAndDACTable);
+                Assert.Equal(1500e6, row.Frequency);
+                Assert.Equal(0xA700, row.Dac);
+                Assert.Equal(2500e6, Assert.Single(config.AlcBandList).Frequency);
+                Assert.Equal(0.5f, Assert.Single(config.ALCCalFrequencyPowerOffsetList).powerOffset);
+                Assert.Equal(0x1A, Assert.Single(config.ALCCalPowerDacList).dac);
+            }
+            finally
+            {
+                field.SetValue(channel, simulated);
+                if (System.IO.File.Exists(path))
+                {
+                    System.IO.File.SetAttributes(path, System.IO.FileAttributes.Normal);
+                    System.IO.File.Delete(path);
+                }
+            }
+        }
+    }
+}

@@ -554,6 +554,7 @@ namespace AC_MiddleTier
 							tw.WriteEndElement();
 						}
 						tw.WriteEndElement();
+						tw.WriteEndElement();
 					}
 					catch(Exception ex)
 					{
@@ -895,7 +896,6 @@ namespace AC_MiddleTier
 									break;
 							}
 						}
-						r.Close();
 					}
 					catch (Exception ex)
 					{
@@ -1056,6 +1056,7 @@ namespace AC_MiddleTier
 							XMLHelper.WriteXMLElementString("Index" + i, freqDac, tw); 
 						}
 						tw.WriteEndElement();
+						tw.WriteEndElement();
 					}
 					catch(Exception ex)
 					{
@@ -1206,7 +1207,6 @@ namespace AC_MiddleTier
 									break;
 							}
 						}
-						r.Close();
 					}
 					catch(Exception ex)
 					{
@@ -3211,10 +3211,16 @@ namespace AC_MiddleTier
 									if (elementName == "HardwareCal")
 									{ 
 										location = r.GetAttribute("CalType");
-										// Only these six CalTypes are dispatched; any other
+										// Only these eight CalTypes are dispatched; any other
 										// section in the file is passed over by this switch.
 										switch (location)
 										{
+											case "LO":
+												LoadLOCal(r);
+												break;
+											case "ALC":
+												LoadALCCal(r);
+												break;
 											case "TimeBaseCal":
 												LoadTimeBaseCal(r);
 												break;
