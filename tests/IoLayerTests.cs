@@ -243,5 +243,28 @@ namespace VnaTests
                 }
             }
         }
+
+        [Fact]
+        public void IFFilterCalFileReadsBackEachChannelsCodeIntoItsOwnSlot()
+        {
+            object hwcal = sysCtrl.Diagnostics.HardwareCal;
+            Type type = hwcal.GetType().Assembly.GetType("AC_MiddleTier.Impl.KrakatoaCal");
+            var cal = (AC_MiddleTierPublic.IMsVesuviusCal)Activator.CreateInstance(type, Any, null, new[] { hwcal }, null);
+            var saved = new Mobius_USB_Interface.IF_FILTER_CAL_CONFIG { Fine_BW_Code = new byte[] { 1, 2, 3, 4 } };
+            type.GetField("ifFilterSavedCal", Any).SetValue(cal, saved);
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "iffilter_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                Assert.True((bool)type.GetMethod("GenerateFileToSave", Any).Invoke(cal,
+                    new object[] { path, AC_MiddleTierPublic.MTEnum.HardwareCalEnum.IFFilterCal }));
+                Assert.True(cal.LoadIFFilterCal(path));
+                var loaded = (Mobius_USB_Interface.IF_FILTER_CAL_CONFIG)type.GetField("ifFilterLoadedCal", Any).GetValue(cal);
+                Assert.Equal(new byte[] { 1, 2, 3, 4 }, loaded.Fine_BW_Code);
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
     }
 }

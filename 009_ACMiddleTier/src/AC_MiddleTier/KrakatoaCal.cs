@@ -2372,18 +2372,18 @@ namespace AC_MiddleTier
 											ReadTimeElement(r, ref ifFilterLoadedCal.time_stamp);
 											break;
 										case "A1":
-											// The reader maps A1 to slot 0, B1 to 1, A2 to 2 and
-											// B2 to 3.
+											// The reader maps A1 to slot 0, B1 to 1, A2 to 3 and
+											// B2 to 2, as the writer does.
 											ifFilterLoadedCal.Fine_BW_Code[0] = Convert.ToByte(r.ReadElementContentAsInt());
 											break;
 										case "B1":
 											ifFilterLoadedCal.Fine_BW_Code[1] = Convert.ToByte(r.ReadElementContentAsInt());
 											break;
 										case "A2":
-											ifFilterLoadedCal.Fine_BW_Code[2] = Convert.ToByte(r.ReadElementContentAsInt());
+											ifFilterLoadedCal.Fine_BW_Code[3] = Convert.ToByte(r.ReadElementContentAsInt());
 											break;
 										case "B2":
-											ifFilterLoadedCal.Fine_BW_Code[3] = Convert.ToByte(r.ReadElementContentAsInt());
+											ifFilterLoadedCal.Fine_BW_Code[2] = Convert.ToByte(r.ReadElementContentAsInt());
 											break;
 										case "Temperature":
 											// The cast to short happens before scaling by 100, so
