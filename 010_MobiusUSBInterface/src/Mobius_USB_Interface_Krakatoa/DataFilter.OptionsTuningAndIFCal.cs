@@ -665,6 +665,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 try
                 {
                     tempByteArray = new byte[4];
+                    length = tempByteArray.Length;
 
                     lock (AccessLock)
                     {

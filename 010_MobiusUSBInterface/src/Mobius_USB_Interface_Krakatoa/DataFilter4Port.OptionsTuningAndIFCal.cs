@@ -472,6 +472,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 try
                 {
                     pMsgData = new byte[4];
+                    msgSize = pMsgData.Length;
                     // read back the response
                     lock (AccessLock)
                     {
@@ -540,6 +541,7 @@ namespace Mobius_USB_Interface_Krakatoa
                 try
                 {
                     pMsgData = new byte[4];
+                    msgSize = pMsgData.Length;
                     // read back the response
                     lock (AccessLock)
                     {
