@@ -39,7 +39,8 @@ namespace Mobius_USB_Interface_AXIe
             // branch does not fill stays at 0.0 when it is passed to SRC_DDSCalcFTW.
             SRC_LO_FREQ_DOUBLE_PRECISION source_LO_Frequency = new SRC_LO_FREQ_DOUBLE_PRECISION();
 
-            long[] power1 = new long[2];
+            // Source 1 and Source 2 are both driven at the one DAC value given.
+            long[] power1 = new long[] { a_lAlcDacValue1, a_lAlcDacValue1 };
 
 
 
