@@ -213,7 +213,7 @@ namespace AC_MiddleTier
 							case HardwareCalEnum.IFFilterCal:
 								SysCtrl.InformClientOfDisplayMessage("Loading IFFilter Cal, Please Wait....", DisplayInfoType.ProgressInformation);
 								try {
-									Mobius2.ReadIFFilterCalData(ref ifFilterLoadedCal);
+									Mobius2.SendIFFilterCalInformation(ref ifFilterLoadedCal);
 								} catch(Exception ex) {
 									MtELWrapper.WriteErrorToEventLog(ex.Message + ": ConnectToMobiusToLoadAllHWCal()->LoadIFNormalizationData()");
 								}
