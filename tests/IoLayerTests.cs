@@ -158,6 +158,22 @@ namespace VnaTests
         }
 
         [Fact]
+        public void ScannedSensorsAreListedOncePerComPort()
+        {
+            var manager = new Mobius_USB_Interface.USBPowerSensorManager();
+            var report = typeof(Mobius_USB_Interface.USBPowerSensorManager).GetMethod("m_USBPowerSensorController_UpdateSensorListEvent",
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            // The first sensor is on COM3, the second on COM1, then the first is reported again.
+            report.Invoke(manager, new object[] { USBSensor.SensorModel.MA24106A, "100", "COM3" });
+            report.Invoke(manager, new object[] { USBSensor.SensorModel.MA24106A, "200", "COM1" });
+            report.Invoke(manager, new object[] { USBSensor.SensorModel.MA24106A, "100", "COM3" });
+            Assert.Equal(new[] { "MA24106A_100_COM3", "MA24106A_200_COM1" }, manager.GetListOfAvailaleMeters());
+            int comPort;
+            manager.GetPowerMeterComPort(2, out comPort);
+            Assert.Equal(1, comPort);
+        }
+
+        [Fact]
         public void PowerSweepCalThatThrowsIsNotReportedAsSuccess()
         {
             // No Mobius layer is attached, so the IF calibration step throws.

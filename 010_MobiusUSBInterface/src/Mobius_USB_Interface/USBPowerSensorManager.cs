@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using Mobius_USB_Interface;
 using AC_MiddleTierPublic;
 using VNAException = AC_MiddleTierPublic.VNAException;
@@ -288,9 +289,9 @@ namespace Mobius_USB_Interface
                 int foundInt = comPort.IndexOfAny(digits);
                 tempPowerMeterCount = Convert.ToInt32(comPort.Substring(foundInt)); 
 
-                // The check is against the COM port number but entries are keyed by count + 1, so
-                // the two only match by coincidence.
-                if (!powerMeterColl.ContainsKey(tempPowerMeterCount))
+                // A sensor on a COM number already listed is not added again; entries stay keyed
+                // by count + 1.
+                if (!powerMeterColl.Values.Any(meter => Convert.ToInt32(meter.COMPort.Substring(meter.COMPort.IndexOfAny(digits))) == tempPowerMeterCount))
                 {
                     powerMeterColl.Add(powerMeterColl.Count + 1, sensor);
                     m_USBPowerSensorController.availablePowerSensors.Add(sensor.ModelNumber + "_" + sensor.SerialNumber + "_" + sensor.COMPort);
