@@ -181,10 +181,7 @@ namespace VnaTests
             Assert.NotEqual(0, cal.Perform());
         }
     }
-}
 
-namespace VnaTests
-{
     [Collection("Simulated instrument")]
     public class KrakatoaHardwareCalFileTests
     {

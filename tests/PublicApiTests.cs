@@ -141,7 +141,6 @@ namespace VnaTests
                 MTEnum.PortNumberEnum.Port1, 0, false, true, true, n, ref unbounded, ref passive, ref causal, false);
             Assert.False(causal);
         }
-    
 
         // True-mode stimulus with no RF cal on: the default error terms are the ideal ones (no directivity or match, unit
         // tracking), so a unit switch term delivers 0 degrees and 0 dB (transmission tracking defaulted to 0, which gave

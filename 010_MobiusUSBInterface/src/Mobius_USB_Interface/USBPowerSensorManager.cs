@@ -289,9 +289,9 @@ namespace Mobius_USB_Interface
                 int foundInt = comPort.IndexOfAny(digits);
                 tempPowerMeterCount = Convert.ToInt32(comPort.Substring(foundInt)); 
 
-                // A sensor on a COM number already listed is not added again; entries stay keyed
+                // A sensor on a COM port already listed is not added again; entries stay keyed
                 // by count + 1.
-                if (!powerMeterColl.Values.Any(meter => Convert.ToInt32(meter.COMPort.Substring(meter.COMPort.IndexOfAny(digits))) == tempPowerMeterCount))
+                if (!powerMeterColl.Values.Any(meter => meter.COMPort == sensor.COMPort))
                 {
                     powerMeterColl.Add(powerMeterColl.Count + 1, sensor);
                     m_USBPowerSensorController.availablePowerSensors.Add(sensor.ModelNumber + "_" + sensor.SerialNumber + "_" + sensor.COMPort);
