@@ -119,15 +119,14 @@ namespace USBSensor
                 {
                     serialPortControl = new System.IO.Ports.SerialPort();
                 }
-                //Set the port name.
-                serialPortControl.PortName = COMPort;
-
                 // An already open port is closed first so that the new PortName and the timeouts
                 // apply to a fresh session.
                 if (serialPortControl.IsOpen == true)
                 {
                     serialPortControl.Close();
                 }
+                //Set the port name.
+                serialPortControl.PortName = COMPort;
                 //Open the COM port
                 try
                 {

@@ -130,8 +130,6 @@ namespace Mobius_USB_Interface
                 {
                     serialPortControl = new SerialPort();
                 }
-               
-                serialPortControl.PortName = COMPort;
 
                 // attempt to close before opening
                 try
@@ -139,6 +137,8 @@ namespace Mobius_USB_Interface
                     serialPortControl.Close();
                 }
                 catch { }
+
+                serialPortControl.PortName = COMPort;
 
                 try
                 {
