@@ -191,6 +191,9 @@ namespace AC_USBIO
             try
             {
                 serialPortInstance.PortName = portName;
+                // A device that does not answer ends the query with a TimeoutException after
+                // 100 ms, the timeout of every exchange in AutoCalUSBCommunication.
+                serialPortInstance.ReadTimeout = 100;
                 serialPortInstance.Open();
                 tries = 0;
                 // Sends "#" until the device answers with a nonzero first byte, up to MAX_TRIES
