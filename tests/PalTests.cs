@@ -105,6 +105,15 @@ namespace VnaTests
         }
 
         [Fact]
+        public void BootClockConfigChoosesItsDDSFilterAgainstTheThresholdItIsGiven()
+        {
+            new ProgrammedDigitizerConfig(0.5e8);
+
+            // 79.2 MHz is below a 100 MHz threshold, so the second DDS filter is chosen.
+            Assert.Equal(2u, new ProgrammedDigitizerConfig(1e8, 0.0792e9).DDSFilter);
+        }
+
+        [Fact]
         public void MuxBitsFollowPulseModeReceiverConfigurationAndBand()
         {
             var cfg = new ProgrammedDigitizerConfig(new FreqPlanVal(), null, 0.7e8);

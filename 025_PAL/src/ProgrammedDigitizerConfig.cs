@@ -60,8 +60,8 @@ namespace PAL
 
         public ProgrammedDigitizerConfig(double ddsFilterThresholdFreq, double ADCFreq )
         {
-            ConfigureADCClockForDefault(ADCFreq);
             IFDigitizerDDSFilterThresholdFreq = ddsFilterThresholdFreq;
+            ConfigureADCClockForDefault(ADCFreq);
         }
 
         /// <summary>
