@@ -154,5 +154,38 @@ namespace VnaTests
             Assert.True(run.Wait(TimeSpan.FromSeconds(30)));
             Assert.Equal(MTEnum.CalStatus.CANCELLED, run.Result);
         }
+
+        /// <summary>A digitizer whose 10 MHz reference never locks.</summary>
+        private class UnlockedReference : IFDigitizerConfiguratorSim
+        {
+            public override bool Handle10MHzRefClkSwitch(IPALIFDigitizerMapper mapper) { return false; }
+        }
+
+        /// <summary>An interface whose members return their type's default.</summary>
+        private class Defaults : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            public Defaults(Type type) : base(type) { }
+
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+                Type type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                return new System.Runtime.Remoting.Messaging.ReturnMessage(type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void ExternalReferenceChangeEndsWhenTheReferenceNeverLocks()
+        {
+            var settings = new PALBridgeConfigurations { IsSimulation = true, LogInfoIntoCaja = false };
+            var pal = new PALBridge(new List<IChannelAccessPoint> { null }, null, new UnlockedReference(), settings);
+            var channel = (PALFactory)pal.ActivePalChannel;
+            channel.ChannelAccessPoint = (IChannelAccessPoint)new Defaults(typeof(IChannelAccessPoint)).GetTransparentProxy();
+            channel.ProcessingParams = (IPalProcessingParam)new Defaults(typeof(IPalProcessingParam)).GetTransparentProxy();
+            var handle = typeof(PALBridge).GetMethod("HandleExt10Mhz", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+            var run = System.Threading.Tasks.Task.Run(() => handle.Invoke(pal, null));
+            Assert.True(run.Wait(TimeSpan.FromSeconds(30)));
+        }
     }
 }

@@ -53,18 +53,20 @@ namespace PAL
                         }
                         using (TimedLock Lock = TimedLock.Lock(configurator.AccessLock, new TimeSpan(0, 0, 180)))
                         {
-                            // The resync is repeated until it succeeds, and then the whole loop
-                            // runs a second time. There is no try limit, so a reference that never
-                            // locks blocks this thread and holds the configurator lock.
+                            // The resync is repeated until it succeeds, up to PULSE_PLL_LOCK_REPEAT
+                            // tries, and then the whole loop runs a second time, so a reference that
+                            // never locks ends the resync instead of holding the configurator lock.
+                            uint tries = 0;
                             do
                             {
 
-                            } while (!Resynchronize10MhzClock());
+                            } while (!Resynchronize10MhzClock() && ++tries < PALConstants.PULSE_PLL_LOCK_REPEAT);
 
+                            tries = 0;
                             do
                             {
 
-                            } while (!Resynchronize10MhzClock());
+                            } while (!Resynchronize10MhzClock() && ++tries < PALConstants.PULSE_PLL_LOCK_REPEAT);
                             Thread.Sleep(10);
                             // The flag is cleared only after both resyncs, so configure calls stay
                             // suppressed for the whole resync.
