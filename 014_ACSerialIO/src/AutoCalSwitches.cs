@@ -526,9 +526,8 @@ namespace AC_SerialIO
             {
                 count = 0;
                 status = false;
-                // count rises only when sending 't' fails, so a successful send followed by a
-                // failed one-character read repeats without bound as long as sends keep
-                // succeeding.
+                // count rises when sending 't' fails and when the reply character after it
+                // cannot be read, so at most 16 tries are made.
                 while (count < 16 && status == false)
                 {
                     status = sendSerialByte((byte)'t');
@@ -543,6 +542,8 @@ namespace AC_SerialIO
                             goodshake = handshake;
                             switchtype = (int)str[0];
                         }
+                        else
+                            count++;
                     }
                     else
                         count++;
@@ -574,8 +575,8 @@ namespace AC_SerialIO
             {
                 count = 0;
                 status = false;
-                // The same retry rule applies as in getHandShake: only failed sends use up the 16
-                // tries.
+                // The same retry rule applies as in getHandShake: failed sends and failed reads
+                // use up the 16 tries.
                 while (count < 16 && status == false)
                 {
                     status = sendSerialByte((byte)'t');
@@ -587,6 +588,8 @@ namespace AC_SerialIO
                             goodshake = handshake;
                             switchtype = (int)str[0];
                         }
+                        else
+                            count++;
                     }
                     else
                         count++;
@@ -631,6 +634,8 @@ namespace AC_SerialIO
                             // value set by getSwitchType or getHandShake.
                             switchtype = (int)str[0];
                         }
+                        else
+                            count++;
                     }
                     else
                         count++;
