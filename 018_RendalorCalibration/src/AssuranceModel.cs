@@ -13,14 +13,14 @@ namespace Rendalor.Calibration
         public AssuranceModel(int nPoints)
         {
             m_HashTable.Clear();
-            m_HashTable.Add("MODEL", m_ModelData);
-            m_HashTable.Add("FREQ", m_Freq);
             m_HashTable.Add("REFIMP", 50.0);
             m_HashTable.Add("CoaxTwoPointFourV", 0.0);
             m_NumberPoints = nPoints;
             m_Freq = new DoubleVector(nPoints);
             m_FreqAdj = new DoubleVector(nPoints);
             m_ModelData = new FloatComplexVector(nPoints);
+            m_HashTable.Add("MODEL", m_ModelData);
+            m_HashTable.Add("FREQ", m_Freq);
         }
         public override FloatComplexVector ModelOut()
         {

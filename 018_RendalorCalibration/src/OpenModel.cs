@@ -13,12 +13,9 @@ namespace Rendalor.Calibration
 
         public OpenModel(int nPoints)
         {
-            // The table entries for FREQ and MODEL are added before m_Freq and m_ModelData are
-            // reassigned below, so they hold whatever those fields referenced at that moment, not
-            // the new vectors.
+            // The table entries for FREQ and MODEL are added after m_Freq and m_ModelData are
+            // created below, so they hold the new vectors.
             m_HashTable.Clear();
-            m_HashTable.Add("FREQ", m_Freq);
-            m_HashTable.Add("MODEL", m_ModelData);
             m_HashTable.Add("REFIMP", 50.0);
             m_HashTable.Add("LINELOSS", 0.0);
             m_HashTable.Add("ATFREQ", 0.0);
@@ -32,6 +29,8 @@ namespace Rendalor.Calibration
             m_Freq = new DoubleVector(nPoints);
             m_FreqAdj = new DoubleVector(nPoints);
             m_ModelData = new FloatComplexVector(nPoints);
+            m_HashTable.Add("FREQ", m_Freq);
+            m_HashTable.Add("MODEL", m_ModelData);
         }
 
         public override FloatComplexVector ModelOut()

@@ -13,8 +13,6 @@ namespace Rendalor.Calibration
         public ShortModel(int nPoints)
         {
             m_HashTable.Clear();
-            m_HashTable.Add("FREQ", m_Freq);
-            m_HashTable.Add("MODEL", m_ModelData);
             m_HashTable.Add("REFIMP", 50.0);
             m_HashTable.Add("LINELOSS", 0.0);
             m_HashTable.Add("ATFREQ", 0.0);
@@ -28,6 +26,8 @@ namespace Rendalor.Calibration
             m_Freq = new DoubleVector(nPoints);
             m_FreqAdj = new DoubleVector(nPoints);
             m_ModelData = new FloatComplexVector(nPoints);
+            m_HashTable.Add("FREQ", m_Freq);
+            m_HashTable.Add("MODEL", m_ModelData);
         }
 
         public override FloatComplexVector ModelOut()

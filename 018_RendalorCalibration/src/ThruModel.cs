@@ -15,9 +15,7 @@ namespace Rendalor.Calibration
         public ThruModel(int nPoints)
         {
             m_HashTable.Clear();
-            m_HashTable.Add("FREQ", m_Freq);
             m_HashTable.Add("REFIMP", 50.0);
-            m_HashTable.Add("MODEL", m_ModelData);
             m_HashTable.Add("LINEIMPED", 50.0);
             m_HashTable.Add("LINELOSS", 0.0);
             m_HashTable.Add("ATFREQ", 0.0);
@@ -27,6 +25,8 @@ namespace Rendalor.Calibration
             m_Freq = new DoubleVector(nPoints);
             m_FreqAdj = new DoubleVector(nPoints);
             m_ModelData = new FloatComplexVector(nPoints);
+            m_HashTable.Add("FREQ", m_Freq);
+            m_HashTable.Add("MODEL", m_ModelData);
         }
         //===========================================
         // Model Out
