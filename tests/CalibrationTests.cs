@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 using CenterSpace.NMath.Core;
 using Rendalor.Calibration;
 using Xunit;
@@ -291,6 +292,38 @@ namespace VnaTests
         {
             List<FloatComplex> whole = Smooth(Ramp(9, false), false), byPoint = Smooth(Ramp(9, false), true);
             for (int i = 0; i < 9; i++) Near(whole[i], byPoint[i]);
+        }
+
+        // Answers every call with its result type's default, so no passivity or causality is enforced.
+        class DefaultSnPSetups : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            public DefaultSnPSetups() : base(typeof(ISnPSetups)) { }
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+                Type t = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                return new System.Runtime.Remoting.Messaging.ReturnMessage(t.IsValueType && t != typeof(void) ? Activator.CreateInstance(t) : null, null, 0, null, call);
+            }
+        }
+
+        [Fact]
+        public void ZeroedSParametersSavedInDbReadBackAsZero()
+        {
+            var setups = (ISnPSetups)new DefaultSnPSetups().GetTransparentProxy();
+            var freqs = new List<double>(Freq);
+            string file = System.IO.Path.GetTempFileName();
+            int db = (int)MTEnum.ConvMode.LogMagPhase;
+            new MTS2PData(freqs, setups).writes2pfile(db, file, MTEnum.ChannelEnum.Ch1);
+            var s2p = new MTS2PData(file, setups);
+            new MTS4PData(freqs, setups).writesFile(db, file, MTEnum.ChannelEnum.Ch1);
+            var s4p = new MTS4PData(file, setups);
+            // the middle tier's own four-port data
+            Type middle = typeof(AC_MiddleTier.RootFactory).Assembly.GetType("AC_MiddleTier.Impl.PostProcessing.Calibration.MTS4PData");
+            ((IS4PData)Activator.CreateInstance(middle, freqs)).writesFile(db, file, MTEnum.ChannelEnum.Ch1);
+            var mid = (IS4PData)Activator.CreateInstance(middle, file);
+            System.IO.File.Delete(file);
+            foreach (List<FloatComplex> sp in new[] { s2p.S11, s2p.S21, s4p.S11, s4p.S21, mid.S11, mid.S21 })
+                foreach (FloatComplex v in sp) Assert.True(NMathFunctions.Abs(v) < 1e-3, v.ToString());
         }
     }
 

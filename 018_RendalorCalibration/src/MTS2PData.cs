@@ -382,8 +382,8 @@ namespace Rendalor.Calibration
     /// </summary>
     public void writes2pfile(int convmode, string filename, ChannelEnum chanNum)
     {
-      // Writes without zeroMatch, so an exact-zero S11 or S22 is written unchanged.
-      writes2pfile(convmode, filename, chanNum, false);
+      // Writes with zeroMatch, so in dB mode an exact-zero S11 or S22 is written as -100 dB.
+      writes2pfile(convmode, filename, chanNum, true);
     }
 
     public void writes2pfile(int convmode, string filename,
@@ -441,15 +441,15 @@ namespace Rendalor.Calibration
         {
           // Hz times 1e-9 gives GHz to match the header, so 2.5e9 is written as 2.500000000000.
           sw.Write("{0,0:F12}", gkilo * FreqList[i]);
-          // Only S11 and S22 honour zeroMatch; the transmission terms never get the -100 dB
+          // Only S11 and S22 honour zeroMatch; the transmission terms always get the -100 dB
           // substitute.
           fval2 = ConvertSParamOut(mcon, S11[i], zeroMatch);
           sw.Write(formfloat(fval2.Real));
           sw.Write(formfloat(fval2.Imag));
-          fval2 = ConvertSParamOut(mcon, S21[i], false);
+          fval2 = ConvertSParamOut(mcon, S21[i], true);
           sw.Write(formfloat(fval2.Real));
           sw.Write(formfloat(fval2.Imag));
-          fval2 = ConvertSParamOut(mcon, S12[i], false);
+          fval2 = ConvertSParamOut(mcon, S12[i], true);
           sw.Write(formfloat(fval2.Real));
           sw.Write(formfloat(fval2.Imag));
           fval2 = ConvertSParamOut(mcon, S22[i], zeroMatch);

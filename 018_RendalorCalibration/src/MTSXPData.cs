@@ -390,12 +390,14 @@ namespace Rendalor.Calibration
       double out2 = dzero;
       double in1 = rei.Real;
       double in2 = rei.Imag;
-      // Exact zero is passed through unchanged because Log10(0) would be -infinity, so in dB mode
-      // the file shows 0 where a tiny value would show a large negative dB.
+      // Exact zero is passed through unchanged because Log10(0) would be -infinity; in dB mode the
+      // magnitude is written as -100 dB instead.
       if ((rei.Real == fzero) && (rei.Imag == fzero))
       {
         out1 = in1;
         out2 = in2;
+        if (convmode == ConvMode.LogMagPhase)
+          out1 = -100.0;
       }
       else
       {

@@ -457,8 +457,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
         }
 
         /// <summary>
-        /// Converts a stored complex value to the output pair. Exact zero is written as 0,0 in
-        /// every mode, because log10(0) would give negative infinity in dB.
+        /// Converts a stored complex value to the output pair. Exact zero is written as 0,0, or as
+        /// -100 dB at 0 degrees in dB mode, because log10(0) would give negative infinity.
         /// </summary>
         public FloatComplex ConvertSParamOut(ConvMode convmode, FloatComplex rei)
         {
@@ -470,6 +470,8 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
             {
                 resx = tempreal;
                 resy = tempimag;
+                if (convmode == ConvMode.LogMagPhase)
+                    resx = -100.0;
             }
             else
             {
@@ -535,7 +537,7 @@ namespace AC_MiddleTier.Impl.PostProcessing.Calibration
 
         /// <summary>
         /// As ConvertSParamOut(convmode, rei), but a term that is to be zeroed (a match term with
-        /// zeroMatch, a coupling term with zeroCoupling) is written as 0,0.
+        /// zeroMatch, a coupling term with zeroCoupling) is written as zero.
         /// </summary>
         public FloatComplex ConvertSParamOut(ConvMode convmode, FloatComplex rei, bool zeroMatch, bool zeroCoupling)
         {
