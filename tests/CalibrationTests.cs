@@ -294,6 +294,25 @@ namespace VnaTests
             for (int i = 0; i < 9; i++) Near(whole[i], byPoint[i]);
         }
 
+        [Fact]
+        public void ThruLineBelowTheReferenceImpedanceHasTheLineFormulasReflection()
+        {
+            BaseCal cal = new CalFactory().orderCal(MTEnum.CalMethod.SOLT1, MTEnum.CalType.ThruReflect);
+            cal.init(N);
+            cal.DataIn("FREQ", Freq);
+            cal.setupData_2();
+            // a lossless 25 ohm thru line, 5 cm long, in the 50 ohm system
+            cal.SetCalStandardModelParam("T12", "LINEIMPED", 25.0);
+            cal.SetCalStandardModelParam("T12", "LENGTH", 0.05);
+            FloatComplexVector s11 = cal.GetCalStandardModel_S11("T12");
+            for (int i = 0; i < N; i++)
+            {
+                var gl = new DoubleComplex(0, 2 * Math.PI * Freq[i] * 0.05 / CalStandardModel.Light_Speed);
+                DoubleComplex g = (25.0 * 25 - 50.0 * 50) * NMathFunctions.Sinh(gl) / (2 * 25.0 * 50 * NMathFunctions.Cosh(gl) + (25.0 * 25 + 50.0 * 50) * NMathFunctions.Sinh(gl));
+                Near(new FloatComplex((float)g.Real, (float)g.Imag), s11[i]);
+            }
+        }
+
         // Answers every call with its result type's default, so no passivity or causality is enforced.
         class DefaultSnPSetups : System.Runtime.Remoting.Proxies.RealProxy
         {

@@ -160,11 +160,11 @@ namespace Rendalor.Calibration
                 for (int i = 0; i < NPoints; i++)
                 {
                     DoubleComplex left = new DoubleComplex(log10[i], bL0[i]);
-                    // The numerator coefficient Z0² − Z² is clamped to at least 0.1, so a matched
-                    // line (Z0 = Z) still gives a small nonzero S11, and Z0 < Z never yields a
-                    // negative or sign-flipped reflection.
+                    // A numerator coefficient Z0² − Z² within 0.1 of zero is set to 0.1, so a
+                    // matched line (Z0 = Z) still gives a small nonzero S11; Z0 < Z keeps its
+                    // negative coefficient and reflection.
                     double numa = Z0 * Z0 - Z * Z;
-                    if (numa < 0.1)
+                    if (System.Math.Abs(numa) < 0.1)
                         numa = 0.1;
                     double numb = Z0 * Z0 + Z * Z;
                     double numbr = 2 * Z0 * Z;
@@ -210,7 +210,7 @@ namespace Rendalor.Calibration
             {
                 DoubleComplex left = new DoubleComplex(log10[i], bL0[i]);
                 double numa = Z0 * Z0 - Z * Z;
-                if (numa < 0.1)
+                if (System.Math.Abs(numa) < 0.1)
                     numa = 0.1;
                 double numb = Z0 * Z0 + Z * Z;
                 double numbr = 2 * Z0 * Z;
