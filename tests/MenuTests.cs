@@ -522,6 +522,37 @@ namespace VnaTests
             }
         }
 
+        /// <summary>The active trace's conversion switched as the Conversion menu's toggle switches it.</summary>
+        private void ToggleConversion()
+        {
+            menus.ChangeActiveMenu("ConversionMenu");
+            ((ToggleRMenuItem)Items(menus.MenuCollection["ConversionMenu"]).First(i => i.Name == "conversionTO")).OnClickEvent();
+            menus.ChangeActiveMenu("MainMenu");
+        }
+
+        /// <summary>Conversion turned on in the Conversion menu: the Trace Operation menu opened after it shows Conversion ON.</summary>
+        [Fact]
+        public void TraceOperationMenuShowsTheConversionTurnedOn()
+        {
+            ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                ToggleConversion();
+                try
+                {
+                    Assert.True(trace.TraceConversion.ConversionMode);
+                    Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu("TraceMathMenu"));
+                    Assert.Equal("ON", ((SelectionRMenuItem)Items(menus.MenuCollection["TraceMathMenu"]).First(i => i.Name == "conversionSub")).Selection);
+                }
+                finally
+                {
+                    ToggleConversion();
+                }
+            }
+        }
+
         /// <summary>LRL/LRM Edit Cal Params, two bands, device 3 reusing the device 2 line: OK gives device 3 device 2's new length.</summary>
         [Fact]
         public void LrlDeviceThreeReusingDeviceTwoTakesItsEnteredLength()

@@ -147,7 +147,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             set
             {
                 // Only a real change rewrites the label. The field starts false to match the
-                // designer's "OFF". Within this class, only the conversion event handler sets it.
+                // designer's "OFF". updateLocalVariables and the conversion event handler set it.
                 if (conversionMode != value)
                 {
                     conversionMode = value;
@@ -264,6 +264,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
             // the time that refresh ends.
             updateOperation();
             TimeDomainMode = ActiveTrace.TimeDomainIsApply;
+            ConversionMode = ActiveTrace.TraceConversion.ConversionMode;
             base.updateLocalVariables();
         }
         /// <summary>
@@ -281,6 +282,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 ActiveTrace.IntraTrace.IntraTraceOperationTypeChangedEvent += IntraTrace_IntraTraceOperationTypeChangedEvent;
                 ActiveTrace.IntraTrace.Operand1ChangedEvent += IntraTrace_Operand1ChangedEvent;
                 ActiveTrace.IntraTrace.Operand2ChangedEvent += IntraTrace_Operand2ChangedEvent;
+                ActiveTrace.TraceConversion.ConversionModeChangedEvent += new EventHandler(TraceConversion_ConversionModeChangedEvent);
                 if (SystemControl.Configuration.OptionsAvailable.TimeDomain_002)
                     ActiveTrace.TimeDomain.TimeDomainIsOnChangedEvent += TimeDomain_TimeDomainIsOnChangedEvent;
                 // Pulls the current state once on subscribe, because the handler only reports
@@ -295,6 +297,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                 ActiveTrace.IntraTrace.IntraTraceOperationTypeChangedEvent -= IntraTrace_IntraTraceOperationTypeChangedEvent;
                 ActiveTrace.IntraTrace.Operand1ChangedEvent -= IntraTrace_Operand1ChangedEvent;
                 ActiveTrace.IntraTrace.Operand2ChangedEvent -= IntraTrace_Operand2ChangedEvent;
+                ActiveTrace.TraceConversion.ConversionModeChangedEvent -= new EventHandler(TraceConversion_ConversionModeChangedEvent);
                 if (SystemControl.Configuration.OptionsAvailable.TimeDomain_002)
                     ActiveTrace.TimeDomain.TimeDomainIsOnChangedEvent -= TimeDomain_TimeDomainIsOnChangedEvent;
             }
