@@ -553,6 +553,31 @@ namespace VnaTests
             }
         }
 
+        /// <summary>The two-port model's Trace Operation menu, opened on a trace with conversion on, shows Conversion ON.</summary>
+        [Fact]
+        public void TwoPortTraceOperationMenuLoadsTheTracesConversion()
+        {
+            var menu = new SolriFen.MenuComponents.Menus.TraceMathMenu { SystemControl = sysCtrl, Channels = sysCtrl.ChannelCollection };
+            var subscribe = menu.GetType().GetMethod("SubscribeEvents", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                ToggleConversion();
+                try
+                {
+                    subscribe.Invoke(menu, new object[] { true });
+                    Assert.Equal("ON", ((SelectionRMenuItem)Items(menu).First(i => i.Name == "conversionSub")).Selection);
+                }
+                finally
+                {
+                    subscribe.Invoke(menu, new object[] { false });
+                    menu.Dispose();
+                    ToggleConversion();
+                }
+            }
+        }
+
         /// <summary>LRL/LRM Edit Cal Params, two bands, device 3 reusing the device 2 line: OK gives device 3 device 2's new length.</summary>
         [Fact]
         public void LrlDeviceThreeReusingDeviceTwoTakesItsEnteredLength()

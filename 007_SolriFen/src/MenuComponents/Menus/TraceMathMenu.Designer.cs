@@ -179,6 +179,9 @@ namespace SolriFen.MenuComponents.Menus
         protected override void updateLocalVariables()
         {
             updateOperation();
+            TimeDomainMode = ActiveTrace.TimeDomainIsApply;
+            if (ActiveTrace.TraceConversion != null)
+                ConversionMode = ActiveTrace.TraceConversion.ConversionMode;
 
             base.updateLocalVariables();
         }
@@ -192,6 +195,10 @@ namespace SolriFen.MenuComponents.Menus
                 ActiveTrace.IntraTrace.IntraTraceOperationTypeChangedEvent += IntraTrace_IntraTraceOperationTypeChangedEvent;
                 ActiveTrace.IntraTrace.Operand1ChangedEvent += IntraTrace_Operand1ChangedEvent;
                 ActiveTrace.IntraTrace.Operand2ChangedEvent += IntraTrace_Operand2ChangedEvent;
+                if (ActiveTrace.TraceConversion != null)
+                    ActiveTrace.TraceConversion.ConversionModeChangedEvent += new EventHandler(TraceConversion_ConversionModeChangedEvent);
+                if (SystemControl.Configuration.OptionsAvailable.TimeDomain_002)
+                    ActiveTrace.TimeDomain.TimeDomainIsOnChangedEvent += TimeDomain_TimeDomainIsOnChangedEvent;
                 updateLocalVariables();
             }
             else
@@ -200,6 +207,10 @@ namespace SolriFen.MenuComponents.Menus
                 ActiveTrace.IntraTrace.IntraTraceOperationTypeChangedEvent -= IntraTrace_IntraTraceOperationTypeChangedEvent;
                 ActiveTrace.IntraTrace.Operand1ChangedEvent -= IntraTrace_Operand1ChangedEvent;
                 ActiveTrace.IntraTrace.Operand2ChangedEvent -= IntraTrace_Operand2ChangedEvent;
+                if (ActiveTrace.TraceConversion != null)
+                    ActiveTrace.TraceConversion.ConversionModeChangedEvent -= new EventHandler(TraceConversion_ConversionModeChangedEvent);
+                if (SystemControl.Configuration.OptionsAvailable.TimeDomain_002)
+                    ActiveTrace.TimeDomain.TimeDomainIsOnChangedEvent -= TimeDomain_TimeDomainIsOnChangedEvent;
             }
         }
 
