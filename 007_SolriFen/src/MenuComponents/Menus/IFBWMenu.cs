@@ -271,6 +271,16 @@ namespace SolriFen.MenuComponents.Menus
                         oneHertzSel.RadioSelected = true;
                         selIFBW = MTEnum.IFBWEnum.H1;
                         break;
+                    // No step names a bandwidth below 1 Hz, so these are sent in hertz for the
+                    // middle tier to apply or refuse; the finally still requests the commit.
+                    case "pointThreeHertzSel":
+                        pointThreeHertzSel.RadioSelected = true;
+                        CurrentApp.IFBWVal = 0.3;
+                        return;
+                    case "pointOneHertzSel":
+                        pointOneHertzSel.RadioSelected = true;
+                        CurrentApp.IFBWVal = 0.1;
+                        return;
                 }// SWITCH
                 // The cached ifbw is not changed here. It is refreshed only by
                 // updateLocalVariables or the IFBWEvent handler.
