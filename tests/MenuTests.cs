@@ -530,7 +530,7 @@ namespace VnaTests
             menus.ChangeActiveMenu("MainMenu");
         }
 
-        /// <summary>Conversion turned on in the Conversion menu: the Trace Operation menu opened after it shows Conversion ON.</summary>
+        /// <summary>Conversion turned on in the Conversion menu: the Trace Operation menu opened after it shows Conversion ON, and OFF once the trace's conversion is turned off.</summary>
         [Fact]
         public void TraceOperationMenuShowsTheConversionTurnedOn()
         {
@@ -544,11 +544,14 @@ namespace VnaTests
                 {
                     Assert.True(trace.TraceConversion.ConversionMode);
                     Assert.Equal(GUIEnum.PassFail.Success, menus.ChangeActiveMenu("TraceMathMenu"));
-                    Assert.Equal("ON", ((SelectionRMenuItem)Items(menus.MenuCollection["TraceMathMenu"]).First(i => i.Name == "conversionSub")).Selection);
+                    var conversion = (SelectionRMenuItem)Items(menus.MenuCollection["TraceMathMenu"]).First(i => i.Name == "conversionSub");
+                    Assert.Equal("ON", conversion.Selection);
+                    trace.TraceConversion.ConversionMode = false;
+                    Assert.Equal("OFF", conversion.Selection);
                 }
                 finally
                 {
-                    ToggleConversion();
+                    trace.TraceConversion.ConversionMode = false;
                 }
             }
         }

@@ -43,7 +43,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     return;
                 conversionMode = value;
                 if (ConversionModeChangedEvent != null)
-                    ConversionModeChangedEvent(this, EventArgs.Empty);
+                    ConversionModeChangedEvent(this, new ThreeParamEventArgs<bool>(value, ChanNum, ActionClass.AppName));
                 AddToProcessQueue(true);
             }
         }
@@ -57,7 +57,7 @@ namespace AC_MiddleTier.Impl.PostProcessing
                     return;
                 conversionType = value;
                 if (ConversionTypeChangedEvent != null)
-                    ConversionTypeChangedEvent(this, EventArgs.Empty);
+                    ConversionTypeChangedEvent(this, new ThreeParamEventArgs<MTEnum.TraceConversionEnum>(value, ChanNum, ActionClass.AppName));
                 if (conversionMode)
                     AddToProcessQueue(true);
             }
