@@ -508,7 +508,7 @@ namespace SystemVariables
         public List<double> svs_getTDDISTVECTOR(int channel, int trace, int marker, int port, int reg)
         {
 			List<double> rdata =
-             svs_traceptr(channel, trace).TimeDomain.RangeSetup.TimeList;
+             svs_traceptr(channel, trace).TimeDomain.RangeSetup.DistanceList;
             return rdata;
 		}
 
