@@ -654,12 +654,11 @@ namespace SystemVariables
             try
             {
 
-                // The commit runs first, which lets the measurement proceed.
-                // CalMeasurementComplete is reset only afterwards, so a completion raised during
-                // the commit itself would be overwritten and the loop would wait for dcloccurred.
+                // CalMeasurementComplete is reset before the commit lets the measurement proceed,
+                // so a completion raised during or right after the commit ends the loop below.
+                CalMeasurementComplete = false;
                 svs_commit();
                 mts.SetDrawOnIdleFlag(true);
-                CalMeasurementComplete = false;
 
                 // This blocks the calling thread in 20 ms polls. It ends only on the completion
                 // event or a DCL; there is no timeout.
@@ -866,9 +865,9 @@ namespace SystemVariables
                     // MeasurementAlreadyMade is treated like success, and the code still waits for
                     // the status event.
                     case MTEnum.NtwkExtractionStatus.MeasurementAlreadyMade:
+                        CalMeasurementComplete = false;
                         svs_commit();
                         mts.SetDrawOnIdleFlag(true);
-                        CalMeasurementComplete = false;
                         // This uses the same unbounded 20 ms wait as the cal standards, ended by
                         // the status event or a DCL.
                         while (!CalMeasurementComplete && !dcloccurred)
@@ -941,9 +940,9 @@ namespace SystemVariables
         /// </summary>
         private void WaitForPhaseLocalizedMeasurement()
         {
+            CalMeasurementComplete = false;
             svs_commit();
             mts.SetDrawOnIdleFlag(true);
-            CalMeasurementComplete = false;
             while (!CalMeasurementComplete && !dcloccurred)
             {
                 System.Threading.Thread.Sleep(20);

@@ -165,12 +165,13 @@ namespace SystemVariables
 						// Commits and enables draw-on-idle before waiting. The sweep that raises
 						// the completion event depends on this, so the wait loop below would not
 						// end through CalMeasurementComplete without it.
+                        CalMeasurementComplete = false;
 						svs_commit();
                         mts.SetDrawOnIdleFlag(true);
-                        CalMeasurementComplete = false;
                         // Polls every 20 ms until the status handler sets CalMeasurementComplete
-                        // or a device clear occurs. The flag is reset just above so a completion
-                        // left over from an earlier run cannot end this wait early.
+                        // or a device clear occurs. The flag is reset before the commit so a
+                        // completion left over from an earlier run cannot end this wait early,
+                        // and one raised during or right after the commit is not lost.
                         while (!CalMeasurementComplete && !dcloccurred)
                         {
                             System.Threading.Thread.Sleep(20);
