@@ -471,5 +471,15 @@ namespace VnaTests
                 trace.Scaling.ReferenceLine = 5;
             }
         }
+
+        [Fact]
+        public void RawDataFileThatCannotBeReadIsReportedAsNotLoaded()
+        {
+            ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            object helper = trace.GetType().GetProperty("Helper", flags).GetValue(trace);
+            string missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".srd");
+            Assert.False((bool)helper.GetType().GetMethod("ParseUnFormattedDataFile", flags).Invoke(helper, new object[] { missing, true }));
+        }
     }
 }

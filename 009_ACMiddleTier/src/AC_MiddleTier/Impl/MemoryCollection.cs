@@ -761,7 +761,7 @@ namespace AC_MiddleTier.Impl
 
         internal bool RecallAllMemoryUnFormattedDataFile(string pathName, IIApplicationAccessPoint channelComponents, IICommonAppConfig appConfig)
         {
-            // rc is never changed, so this always returns true, including after a logged failure.
+            // rc turns false when the file cannot be read, after the failure is logged.
             bool rc = true;
             // These are stored before reading because appConfig (DisplayDataPoints) and
             // channelComponents (TraceCollection) are used while parsing.
@@ -784,11 +784,12 @@ namespace AC_MiddleTier.Impl
             catch (VNASystemException)
             {
                 // Only VNASystemException reaches the caller. Other errors are logged and the
-                // method still returns true.
+                // method returns false.
                 throw;
             }
             catch (Exception e)
             {
+                rc = false;
                 MtELWrapper.WriteErrorToEventLog("Error in ParseUnFormattedDataFile of MemoryCollection.cs", e);
             }
 

@@ -1834,6 +1834,7 @@ namespace AC_MiddleTier.Impl
             }
             catch (Exception ex)
             {
+                returnVal = false;
                 MtELWrapper.WriteErrorToEventLog(
                     "Error in ReadCalDetail of AlcCal.cs", ex);
 
@@ -1962,6 +1963,7 @@ namespace AC_MiddleTier.Impl
             }
             catch (Exception ex)
             {
+                returnVal = false;
                 MtELWrapper.WriteErrorToEventLog(
                     "Error in ReadCalDetail of AlcCal.cs", ex);
 
