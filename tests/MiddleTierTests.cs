@@ -243,5 +243,15 @@ namespace VnaTests
             Assert.Equal("one", ((System.Collections.Generic.Dictionary<int, string>)load.Invoke(null, new object[] { info, context, "English" }))[1]);
             Assert.Equal("uno", ((System.Collections.Generic.Dictionary<int, string>)load.Invoke(null, new object[] { info, context, "Italian" }))[1]);
         }
+
+        [Fact]
+        public void MixerSetupWithoutASweepTypeIsNotRecalled()
+        {
+            IMixerWizard wizard = sysCtrl.MixerController.MixerWizard;
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mwzd");
+            File.WriteAllText(file, wizard.DualSourceArchitecture ? "<MixerWizardSetup_DS />" : "<MixerWizardSetup />");
+            try { Assert.False(wizard.RecallSetup(file)); }
+            finally { File.Delete(file); }
+        }
     }
 }

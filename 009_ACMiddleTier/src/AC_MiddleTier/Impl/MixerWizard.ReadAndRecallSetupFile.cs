@@ -704,12 +704,13 @@ namespace AC_MiddleTier.Impl
             }
             catch (VNAException.VNASystemException exception)
             {
-                // System exceptions are passed on to the caller. Any other exception is only
-                // logged, and the method returns whatever result held at that moment.
+                // System exceptions are passed on to the caller. Any other exception is logged,
+                // and the method returns false.
                 throw exception;
             }
             catch (Exception e)
             {
+                result = false;
                 MtELWrapper.WriteErrorToEventLog("Error in recalling MixerSetup.",e);
             }
 
