@@ -253,5 +253,12 @@ namespace VnaTests
             try { Assert.False(wizard.RecallSetup(file)); }
             finally { File.Delete(file); }
         }
+
+        [Fact]
+        public void FirmwareUpdateWithAMissingFileFails()
+        {
+            string missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Assert.Throws<VNASystemException>(() => sysCtrl.UpdateFirmware(0, missing + ".bin", missing + ".fpga", missing + ".opt", MTEnum.FirmwareType.FPGA));
+        }
     }
 }

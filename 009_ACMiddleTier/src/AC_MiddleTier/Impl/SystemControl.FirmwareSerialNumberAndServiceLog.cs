@@ -37,7 +37,7 @@ namespace AC_MiddleTier.Impl
 
             // Krakatoa needs all three files to exist. The request only queues the update by
             // raising the DSPUpdateFirmware action flag. Any exception, including the missing-file
-            // one thrown below, is logged here and does not reach the caller.
+            // one thrown below, is logged here and passed on to the caller.
             if (m_ValleNor == ValleNor.KRAKATOA)
             {
                 try
@@ -76,14 +76,14 @@ namespace AC_MiddleTier.Impl
                     }
                     else
                     {
-                        // This exception is caught by the catch below. It only reaches the event
-                        // log and is never seen by the caller.
+                        // This exception is logged by the catch below and passed on to the caller.
                         throw new VNASystemException(ExceptionEnum.E_MT_FILE_DOES_NOT_EXIST, "File does not exist.", "Invalid File.");
                     }
                 }
                 catch (System.Exception e)
                 {
                     MtELWrapper.WriteErrorToEventLog("Exception caught in UpdateFPGA.", e);
+                    throw;
                 }
             }
             #endregion
@@ -129,9 +129,9 @@ namespace AC_MiddleTier.Impl
             }
             #endregion
 
-            // This runs on every path that does not throw, including a failed Krakatoa file check
-            // and models with no branch here. The event therefore only means the request was
-            // handled, not that the firmware update finished.
+            // This runs on every path that does not throw, including models with no branch here.
+            // The event therefore only means the request was handled, not that the firmware update
+            // finished.
             SendFirmwareUpdateCompleteEvent();
         }
 
