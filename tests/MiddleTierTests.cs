@@ -260,5 +260,22 @@ namespace VnaTests
             string missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Assert.Throws<VNASystemException>(() => sysCtrl.UpdateFirmware(0, missing + ".bin", missing + ".fpga", missing + ".opt", MTEnum.FirmwareType.FPGA));
         }
+
+        [Fact]
+        public void MixerSetupFileCutShortIsNotRecalled()
+        {
+            IMixerWizard wizard = sysCtrl.MixerController.MixerWizard;
+            MTEnum.SweepTypeEnum sweep = wizard.SweepType;
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mwzd");
+            try
+            {
+                wizard.SweepType = MTEnum.SweepTypeEnum.MIXER_FREQUENCYSWEPT;
+                Assert.True(wizard.SaveSetup(file));
+                string text = File.ReadAllText(file);
+                File.WriteAllText(file, text.Substring(0, text.IndexOf("</StartingChannel>")));
+                Assert.False(wizard.RecallSetup(file));
+            }
+            finally { wizard.SweepType = sweep; File.Delete(file); }
+        }
     }
 }

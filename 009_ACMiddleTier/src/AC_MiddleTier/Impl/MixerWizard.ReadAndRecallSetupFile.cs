@@ -670,9 +670,9 @@ namespace AC_MiddleTier.Impl
                                 return result;
                             }
                             
-                            // ReadXMLFile logs its own failures, and its result is not folded into
-                            // the value returned here.
-                            ReadXMLFile(r);
+                            // ReadXMLFile logs its own failures; its result is the value
+                            // returned here.
+                            result = ReadXMLFile(r);
                         }
                     }
                     else
@@ -697,7 +697,7 @@ namespace AC_MiddleTier.Impl
                                 return result;
                             }
                             
-                            ReadXMLFile(r);
+                            result = ReadXMLFile(r);
                         }
                     }
                 }
