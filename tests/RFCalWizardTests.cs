@@ -771,5 +771,52 @@ namespace VnaTests
             Assert.Equal(new float[] { 11, 13, 12, 31, 33, 32, 21, 23, 22 },
                 new[] { data.S11, data.S12, data.S13, data.S21, data.S22, data.S23, data.S31, data.S32, data.S33 }.Select(s => s[0].Real));
         }
+
+        // AutoCal progress, Close at the end of a run that reported no assurance pass: calibration is turned off (a pass
+        // reported in an earlier run of the dialog kept it on).
+        [Fact]
+        public void AutoCalCloseAfterARunWithoutAnAssurancePassTurnsTheCalOff()
+        {
+            var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            sysCtrl.StartSystem();
+            sysCtrl.InitializationPhase = false;
+            IApplication app = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication;
+            app.Commit();
+            for (int i = 0; i < 100 && app.TraceCollection.ActiveTrace.FinalData.Count != app.LinearFrequencySweep.Frequency.NumPoints; i++)
+                Thread.Sleep(100);
+            IRFCalibrator cal = sysCtrl.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
+            var store = typeof(SolriFen.TablesDialogsComponents.Dialogs.BaseDialogControl).GetField("dialogCollections", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object saved = store.GetValue(null);
+            using (var orient = new SolriFen.TablesDialogsComponents.Dialogs.AutoCalModuleOrientationDlg())
+            using (var dlg = new SolriFen.TablesDialogsComponents.KrakatoaDialogs.AutoCalAbortDlgKrakatoa { Channels = sysCtrl.ChannelCollection, IsCalibration = true })
+                try
+                {
+                    cal.CalType = MTEnum.CalType.OnePort;
+                    cal.PortSelection = MTEnum.CalPort.S1Port;
+                    cal.CalType = MTEnum.CalType.RFCOneRefl;
+                    cal.MeasureShort(MTEnum.PortNumberEnum.Port1);
+                    app.Commit();
+                    for (int i = 0; i < 100 && !cal.CompleteNeededMeasurement; i++)
+                        Thread.Sleep(100);
+                    cal.CalComplete = true;
+                    Assert.True(cal.CalStatus, "done");
+                    store.SetValue(null, new System.Collections.Generic.Dictionary<string, SolriFen.TablesDialogsComponents.IDialog> { { "AutoCalModuleOrientDialog", orient } });
+                    var show = dlg.GetType().GetMethod("SubscribeEvents", own);
+                    show.Invoke(dlg, new object[] { true });
+                    dlg.GetType().GetMethod("ACCal_PercentCompleteChangeEvent", own).Invoke(dlg, new object[] { null, new TwoParamEventArgs<MTEnum.ACEnum, int>(MTEnum.ACEnum.PASS_FINAL_ASSURANCE, 0) });
+                    show.Invoke(dlg, new object[] { false });
+                    show.Invoke(dlg, new object[] { true });
+                    dlg.GetType().GetMethod("closeButton_Click", own).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                    show.Invoke(dlg, new object[] { false });
+                    Assert.False(cal.CalStatus);
+                }
+                finally
+                {
+                    store.SetValue(null, saved);
+                    cal.CalStatus = false;
+                    cal.SetToDefault();
+                }
+        }
+
 }
 }

@@ -36,8 +36,8 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
         private string assuranceMessage = "";
         private bool calFailed = false;
         /// <summary>
-        /// Set only by the pass and fail assurance events, and not reset when the dialog is shown
-        /// again. closeButton_Click reads it to decide whether calibration stays on.
+        /// Set by the pass and fail assurance events, and cleared when the dialog is shown for a
+        /// new run. closeButton_Click reads it to decide whether calibration stays on.
         /// </summary>
         private bool assuranceResult = false;
         /// <summary>
@@ -90,6 +90,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                 MTCalibrator = Channels.ActiveChannel.TransmisionReflection.RFCalibrator;
                 calProgressBar.Value = 0;
                 assuranceMessage = "";
+                assuranceResult = false;
                 inCalibration(true);
                 calFailed = false;
                 // An auto-sense calibration starts with abort disabled. A later ABORT_ENABLED

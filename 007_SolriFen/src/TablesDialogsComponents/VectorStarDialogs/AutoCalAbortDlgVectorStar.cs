@@ -77,6 +77,7 @@ namespace SolriFen.TablesDialogsComponents.VectorStarDialogs
                 // sees the previous run's failure or assurance text.
                 calProgressBar.Value = 0;
                 this.assuranceMessage = "";
+                this.assuranceResult = false;
                 this.inCalibration(true);
                 this.calFailed = false;
                 // During an auto-sense calibration, abort starts disabled. AbortCommandEnabled and
