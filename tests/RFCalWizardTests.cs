@@ -818,5 +818,30 @@ namespace VnaTests
                 }
         }
 
+        // User mSSS kit info: a short switched between its circuit model and file loading, then Cancel: the short's S1P use
+        // stays as its file choice (the switch reached the short's S1P use at once, and the cal then read the other one).
+        [Fact]
+        public void CancellingTheMSSSKitDialogKeepsEachShortsS1PUse()
+        {
+            var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var dlg = new SolriFen.TablesDialogsComponents.Dialogs.UserDefinemSSSDlg { Channels = sysCtrl.ChannelCollection, ConnectorId = CalKitConst.SSSTConnectorId.MicrostripUserDefined1 })
+            {
+                var lineType = dlg.LineType;
+                dlg.LineType = MTEnum.LineType.Microstrip;
+                var show = dlg.GetType().GetMethod("SubscribeEvents", own);
+                try
+                {
+                    show.Invoke(dlg, new object[] { true });
+                    string other = dlg.Shorts[0].IsLoadS1P ? "defineOffsetShort1RadioButton" : "loadOffsetShort1FileRadioButton";
+                    ((System.Windows.Forms.RadioButton)dlg.GetType().GetField(other, own).GetValue(dlg)).Checked = true;
+                    show.Invoke(dlg, new object[] { false });
+                    Assert.Equal(dlg.Shorts[0].IsLoadS1P, dlg.Shorts[0].UseS1PData);
+                }
+                finally
+                {
+                    dlg.LineType = lineType;
+                }
+            }
+        }
 }
 }

@@ -1487,30 +1487,30 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         private void updateThisForm()
         {            
-            // When a short is set to use a file, only the flag is stored and its model fields keep
+            // When a short is set to use a file, only the flags are stored and its model fields keep
             // their old values. The edited circuit values are written back only for shorts on the
             // circuit model.
             if (loadOffsetShort1FileRadioButton.Checked)
-                Shorts[0].IsLoadS1P = true;
+                Shorts[0].IsLoadS1P = Shorts[0].UseS1PData = true;
             else
             {
-                Shorts[0].IsLoadS1P = false;
+                Shorts[0].IsLoadS1P = Shorts[0].UseS1PData = false;
                 updateShort1Model();
             }
 
             if (loadOffsetShort2FileRadioButton.Checked)
-                Shorts[1].IsLoadS1P = true;
+                Shorts[1].IsLoadS1P = Shorts[1].UseS1PData = true;
             else
             {
-                Shorts[1].IsLoadS1P = false;
+                Shorts[1].IsLoadS1P = Shorts[1].UseS1PData = false;
                 updateShort2Model();
             }
 
             if (loadOffsetShort3FileRadioButton.Checked)
-                Shorts[2].IsLoadS1P = true;
+                Shorts[2].IsLoadS1P = Shorts[2].UseS1PData = true;
             else
             {
-                Shorts[2].IsLoadS1P = false;
+                Shorts[2].IsLoadS1P = Shorts[2].UseS1PData = false;
                 updateShort3Model();
             }
 
@@ -1592,14 +1592,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         /// <summary>
         /// When visible is true, the circuit-model inputs are shown and the file buttons are
-        /// hidden. The same flag also sets UseS1PData on the model immediately, before Apply is
-        /// pressed.
+        /// hidden. The model's UseS1PData follows the choice only when OK is pressed
+        /// (updateThisForm).
         /// </summary>
         private void defineShort1(bool visible)
         {
             loadShort1S1PButton.Visible = !visible;
             viewShort1S1PButton.Visible = !visible;
-            Shorts[0].UseS1PData = !visible;
 
             short1Inductance0PE.Visible = visible;
             short1Inductance1PE.Visible = visible;
@@ -1624,7 +1623,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             loadShort2S1PButton.Visible = !visible;
             viewShort2S1PButton.Visible = !visible;
-            Shorts[1].UseS1PData = !visible;
 
             short2Inductance0PE.Visible = visible;
             short2Inductance1PE.Visible = visible;
@@ -1651,7 +1649,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             loadShort3S1PButton.Visible = !visible;
             viewShort3S1PButton.Visible = !visible;
-            Shorts[2].UseS1PData = !visible;
 
             short3Inductance0PE.Visible = visible;
             short3Inductance1PE.Visible = visible;
