@@ -843,5 +843,26 @@ namespace VnaTests
                 }
             }
         }
+
+        // E/O-O/E two-port measurement, Browse for the setup (.chx) file, then Cancel in the file dialog: the path already
+        // in the box stays (the cancelled dialog's null emptied it).
+        [Fact]
+        public void CancellingTheOEMeasurementsFileBrowserKeepsTheChosenPath()
+        {
+            var own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var dlg = new SolriFen.TablesDialogsComponents.Dialogs.TwoPortOEMeasurementDlg { SystemControl = sysCtrl })
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true })
+            {
+                var box = (System.Windows.Forms.TextBox)dlg.GetType().GetField("chxTxtbox", own).GetValue(dlg);
+                box.Text = "kept.chx";
+                timer.Tick += (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                        if (f.Modal) { timer.Stop(); f.Close(); break; }
+                };
+                dlg.GetType().GetMethod("chxBrowseBtn_Click", own).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                Assert.Equal("kept.chx", box.Text);
+            }
+        }
 }
 }

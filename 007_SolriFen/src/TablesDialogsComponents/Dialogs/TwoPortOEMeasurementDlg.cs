@@ -184,13 +184,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private void chxBrowseBtn_Click(object sender, EventArgs e)
         {
             toolStripStatusLabel.Text = string.Empty;
-            chxTxtbox.Text = GetPathName("(Setup File)(*.chx)|*.chx");
+            chxTxtbox.Text = GetPathName("(Setup File)(*.chx)|*.chx") ?? chxTxtbox.Text;
         }
 
         private void s2pBrowseBtn_Click(object sender, EventArgs e)
         {
             toolStripStatusLabel.Text = string.Empty;
-            s2PFileEOTxtBox.Text = GetPathName("(S2P File)(*.s2p)|*.s2p");
+            s2PFileEOTxtBox.Text = GetPathName("(S2P File)(*.s2p)|*.s2p") ?? s2PFileEOTxtBox.Text;
         }
 
         private void measureEObutton_Click(object sender, EventArgs e)
@@ -248,8 +248,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         private string GetPathName(string filter)
         {
-            // Stays null when the user cancels or an error is logged. The caller writes this into
-            // the text box, which then shows an empty string.
+            // Stays null when the user cancels or an error is logged. The callers then keep the
+            // path already in their text box.
             string pathname = null;
             try
             {
