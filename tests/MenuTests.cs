@@ -556,6 +556,31 @@ namespace VnaTests
             }
         }
 
+        /// <summary>Z : Reflection picked in the Conversion menu is the Z reflection conversion that the trace computes.</summary>
+        [Fact]
+        public void ConversionMenuZReflectionIsTheTracesZReflection()
+        {
+            ITrace trace = sysCtrl.ChannelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace;
+            using (var form = new Form())
+            {
+                form.Controls.Add(menus);
+                form.Show();
+                trace.TraceConversion.ConversionType = MTEnum.TraceConversionEnum.OneOverS;
+                menus.ChangeActiveMenu("ConversionMenu");
+                try
+                {
+                    IMenu menu = menus.MenuCollection["ConversionMenu"];
+                    Click(menu, Items(menu).First(i => i.Name == "zReflectionSelection"));
+                    Assert.Equal((int)MTEnum.TraceConversionEnum.ZReflection, (int)trace.TraceConversion.ConversionType);
+                }
+                finally
+                {
+                    trace.TraceConversion.ConversionType = MTEnum.TraceConversionEnum.ZReflection;
+                    menus.ChangeActiveMenu("MainMenu");
+                }
+            }
+        }
+
         /// <summary>The two-port model's Trace Operation menu, opened on a trace with conversion on, shows Conversion ON.</summary>
         [Fact]
         public void TwoPortTraceOperationMenuLoadsTheTracesConversion()

@@ -15158,15 +15158,16 @@ namespace AC_MiddleTierPublic
             YReflection,
             YTransmission, 
             OneOverS,
-            daY = 6,
-            daZ,
-            dbY,
-            dbZ,
-            AdmittanceInverse,
-            AdmittanceReal,
-            AdmittanceTotal,
-            ImpedanceReal,
-            ImpedanceTotal,
+            // the menu's and the trace annotation's names for the five conversions above
+            daY = YReflection,
+            daZ = ZReflection,
+            dbY = YTransmission,
+            dbZ = ZTransmission,
+            AdmittanceInverse = OneOverS,
+            AdmittanceReal = YReflection,
+            AdmittanceTotal = YTransmission,
+            ImpedanceReal = ZReflection,
+            ImpedanceTotal = ZTransmission,
         }
         
         public enum TraceDataBuffEnum

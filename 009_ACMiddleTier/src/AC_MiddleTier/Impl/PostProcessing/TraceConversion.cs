@@ -110,23 +110,18 @@ namespace AC_MiddleTier.Impl.PostProcessing
             switch (conversionType)
             {
                 case MTEnum.TraceConversionEnum.ZReflection:
-                case MTEnum.TraceConversionEnum.ImpedanceReal:
-                case MTEnum.TraceConversionEnum.ImpedanceTotal:
                     result = Divide(z0 * (1 + s), 1 - s);
                     return true;
                 case MTEnum.TraceConversionEnum.ZTransmission:
                     result = Divide(2 * z0 * (1 - s), s);
                     return true;
                 case MTEnum.TraceConversionEnum.YReflection:
-                case MTEnum.TraceConversionEnum.AdmittanceReal:
-                case MTEnum.TraceConversionEnum.AdmittanceTotal:
                     result = Divide(1 - s, z0 * (1 + s));
                     return true;
                 case MTEnum.TraceConversionEnum.YTransmission:
                     result = Divide(s, 2 * z0 * (1 - s));
                     return true;
                 case MTEnum.TraceConversionEnum.OneOverS:
-                case MTEnum.TraceConversionEnum.AdmittanceInverse:
                     result = Divide(1, s);
                     return true;
                 default:
