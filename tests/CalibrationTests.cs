@@ -313,22 +313,11 @@ namespace VnaTests
             }
         }
 
-        // Answers every call with its result type's default, so no passivity or causality is enforced.
-        class DefaultSnPSetups : System.Runtime.Remoting.Proxies.RealProxy
-        {
-            public DefaultSnPSetups() : base(typeof(ISnPSetups)) { }
-            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
-            {
-                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
-                Type t = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
-                return new System.Runtime.Remoting.Messaging.ReturnMessage(t.IsValueType && t != typeof(void) ? Activator.CreateInstance(t) : null, null, 0, null, call);
-            }
-        }
-
         [Fact]
         public void ZeroedSParametersSavedInDbReadBackAsZero()
         {
-            var setups = (ISnPSetups)new DefaultSnPSetups().GetTransparentProxy();
+            // Every setting at its default, so no passivity or causality is enforced.
+            var setups = (ISnPSetups)new PalTests.Defaults(typeof(ISnPSetups)).GetTransparentProxy();
             var freqs = new List<double>(Freq);
             string file = System.IO.Path.GetTempFileName();
             int db = (int)MTEnum.ConvMode.LogMagPhase;

@@ -162,7 +162,7 @@ namespace VnaTests
         }
 
         /// <summary>An interface whose members return their type's default.</summary>
-        private class Defaults : System.Runtime.Remoting.Proxies.RealProxy
+        internal class Defaults : System.Runtime.Remoting.Proxies.RealProxy
         {
             public Defaults(Type type) : base(type) { }
 
